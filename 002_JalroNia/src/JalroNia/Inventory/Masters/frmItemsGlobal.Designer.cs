@@ -1,0 +1,6 @@
+namespace JalroNia.Inventory.Masters
+{
+    partial class frmItemsGlobal
+    {
+    }
+}

@@ -1,0 +1,363 @@
+using System;
+using System.Windows.Forms;
+using ZenbeVia;
+
+namespace JalroNia.Inventory.Masters
+{
+    public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Saves per-item limits row by row. Rows are written as the loop goes, so a later message
+        /// and return leaves the earlier rows already stored.
+        /// </summary>
+        private void btnSaveQtyLimit_Click(object sender, EventArgs e)
+        {
+            if (dgvProductQtyLimit.Rows.Count > 0)
+            {
+                try
+                {
+                    double Qty = 0;
+                    // Stops at the first row with no ItemId or no "chk" value, so rows after it
+                    // are never sent.
+                    for (int J = 0; J < dgvProductQtyLimit.Rows.Count; J++)
+                    {
+                        if (dgvProductQtyLimit.Rows[J].Cells["ItemId"].Value == null || dgvProductQtyLimit.Rows[J].Cells["chk"].Value == null)
+                        {
+                            break;
+                        }
+
+                        // A nonzero limit in txtQtylmt takes this branch and sends that one
+                        // textbox value for each row to P_DELETE_SADQL. The per-row UpToQty is
+                        // only tested for being non-empty here.
+                        if (dgvProductQtyLimit.Rows[J].Cells["UpToQty"].Value.ToString() != "" && General.Val(txtQtylmt.Text) > 0)
+                        {
+                            object[,] param = new object[4, 2] { { "@BranchId", General.BRANCHID }, { "@AccountId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["AccountId"].Value.ToString()) },{ "@ItemId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["ItemId"].Value.ToString()) }, { "@Qty", Convert.ToDouble(txtQtylmt.Text) } };
+                            long QtyIndex = 0;
+                            QtyIndex = Convert.ToInt64(DB.ExecuteScalar_SP("P_DELETE_SADQL", param));
+                        }
+                        else if (dgvProductQtyLimit.Rows[J].Cells["chk"].Value.ToString() != "" && General.Val(dgvProductQtyLimit.Rows[J].Cells["UpToQty"].Value.ToString()) >= 0 && General.Val(txtQtylmt.Text) == 0)
+                        {
+                            Qty = General.Val(dgvProductQtyLimit.Rows[J].Cells["UpToQty"].Value.ToString());
+                            object[,] param = new object[4, 2] { { "@BranchId", General.BRANCHID }, { "@AccountId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["AccountId"].Value.ToString()) }, { "@ItemId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["ItemId"].Value.ToString()) }, { "@Qty", Qty } };
+                            long QtyIndex = 0;
+                            QtyIndex = Convert.ToInt64(DB.ExecuteScalar_SP("P_INSERT_SADQL", param));
+
+                        }
+                        else
+                        {
+                            // Returning here skips ClearQtyLimitControlls, so the grid keeps what
+                            // the user entered.
+                            ZenbeVia.General.ShowMessageBox("Enter Up to qty", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            return;
+                        }
+                    }
+                    // Reached only when every row up to the first null row was handled without a
+                    // message.
+                    ClearQtyLimitControlls();
+                }
+                catch (Exception ex)
+                {
+                    ZenbeVia.General.ShowMessageBox("Error", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            else
+            {
+                ZenbeVia.General.ShowMessageBox("No Row in the Grid", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
+        /// Enter copies the txtQtylmt text into UpToQty on every row. btnSaveQtyLimit then reads
+        /// those cells.
+        /// </summary>
+        private void txtQtylmt_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+            {
+                try
+                {
+                    if (dgvProductQtyLimit.Rows.Count >= 1)
+                    {
+                        for (int i = 0; i < dgvProductQtyLimit.Rows.Count; i++)
+                        {
+                            // The first row without a "chk" value ends the copy, and focus stays
+                            // in the textbox.
+                            if (dgvProductQtyLimit.Rows[i].Cells["chk"].Value == null)
+                                return;
+                            dgvProductQtyLimit.Rows[i].Cells["UpToQty"].Value = txtQtylmt.Text;
+                        }
+                        btnSaveQtyLimit.Focus();
+                    }
+                    else
+                    {
+                        ZenbeVia.General.ShowMessageBox("Select Department", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        cbQtyDept.Focus();
+                        return;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    ZenbeVia.General.ShowMessageBox("Error", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    cbQtyDept.Focus();
+                }
+            }
+        }
+
+        private void cbQtyDept_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LoadProductQtyLimitProductsForGrid();
+        }
+
+        /// <summary>
+        /// Appends one slab row at index QtySlabRownumber. This works only while that counter
+        /// equals the number of rows in the grid. With 2 rows and a counter of 2, the new row goes
+        /// to index 2 and is labelled "3".
+        /// </summary>
+        private void BtnSlabAdd_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cbSlabAmtOrPer.SelectedIndex < 0)
+                {
+                    ZenbeVia.General.ShowMessageBox("Please Select 'Amount' or '%'", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    cbSlabAmtOrPer.Focus();
+                    return;
+                }
+
+
+
+                // Both bounds must be filled in and From must not exceed To. Equal bounds such as
+                // 5 to 5 pass.
+                if (txtSlabQtyfrm.Text.Trim() != "" && txtSlabQtyTo.Text.Trim() != "" && General.Val(txtSlabQtyfrm.Text) <= General.Val(txtSlabQtyTo.Text))
+                {
+                    // SelectedValue must be set, so typed text that matches no list entry is
+                    // refused.
+                    if (txtSlabItem.Text != "" && txtSlabItem.SelectedValue != null)
+                    {
+                        dgvQtySlabOffer.Rows.Add(1);
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Height = 45;
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["Numbers"].Value = (QtySlabRownumber + 1).ToString();
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabItem"].Value = Convert.ToInt64(txtSlabItem.SelectedValue);
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabItem2"].Value = txtSlabItem.Text;
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabCol1"].Value = cbSlabAmtOrPer.Text;
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabCol2"].Value = txtSlabValue.Text;
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["QtyFrom"].Value = General.Val(txtSlabQtyfrm.Text);
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["QtyTo"].Value = General.Val(txtSlabQtyTo.Text);
+                        // The delete mark is stored as the string "false" here, while
+                        // chkSlabQtyToDetele_CheckedChanged writes bool values into the same cell.
+                        dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["chkSlabQtyTo"].Value = "false";
+
+                        QtySlabRownumber++;
+
+                        // Passing false resets only the input controls, so the grid rows and the
+                        // counter are kept.
+                        ClearQtySlabControls(false);
+                        txtSlabItem.Focus();
+                    }
+                    else
+                    {
+                        ZenbeVia.General.ShowMessageBox("Select a valid item", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
+                }
+                else
+                {
+                    ZenbeVia.General.ShowMessageBox("From Qty should be less than To Qty", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        /// <summary>
+        /// With isClear true, the grid and QtySlabRownumber are reset together. Both must change as
+        /// a pair or the row-index arithmetic elsewhere goes out of step.
+        /// </summary>
+        private void ClearQtySlabControls(bool isClear)
+        {
+            try
+            {
+                if (isClear)
+                {
+                    dgvQtySlabOffer.ClearGridView();
+                    dgvQtySlabOffer.Rows.Clear();
+
+                    QtySlabRownumber = 0;
+                }
+                txtSlabQtyfrm.Text = "0";
+                txtSlabQtyTo.Text = "0";
+                cbSlabAmtOrPer.SelectedIndex = -1;
+                txtSlabValue.Text = "0";
+                txtSlabItem.SelectedIndex = -1;
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void dgvQtySlabOffer_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            try
+            {
+                if (e.ColumnIndex > -1 && e.RowIndex > -1)
+                {
+                    if (dgvQtySlabOffer.Columns[e.ColumnIndex].Name == "SlabDelete")
+                    {
+                        // Removing a row lowers the counter, and then only the rows from the
+                        // removed index onward are renumbered. Example: rows 1–4, deleting the
+                        // second (index 1) leaves the counter at 3, and indexes 1 and 2 become "2"
+                        // and "3".
+                        dgvQtySlabOffer.Rows.RemoveAt(e.RowIndex);
+                        QtySlabRownumber--;
+                        for (int i = e.RowIndex; i < QtySlabRownumber; i++)
+                        {
+                            dgvQtySlabOffer.Rows[i].Cells["Numbers"].Value = (i + 1).ToString();
+                        }
+                    }
+                }
+
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void btnSlabClear_Click(object sender, EventArgs e)
+        {
+            ClearQtySlabControls(true);
+        }
+
+        /// <summary>
+        /// Loops to QtySlabRownumber rather than Rows.Count, relying on the same counter invariant.
+        /// </summary>
+        private void btnSlabSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (dgvQtySlabOffer.Rows.Count > 0)
+                {
+                    for (int i = 0; i < QtySlabRownumber; i++)
+                    {
+                        if (dgvQtySlabOffer.Rows[i].Cells["SlabItem"].Value.ToString() != "")
+                        {
+                            object[,] param = new object[6, 2] { { "@BranchId", General.BRANCHID }, { "@sadlIndex", Convert.ToInt64(dgvQtySlabOffer.Rows[i].Cells["SlabItem"].Value.ToString()) }, { "@slabCol1", dgvQtySlabOffer.Rows[i].Cells["SlabCol1"].Value.ToString() }, { "@slabCol2", General.Val(dgvQtySlabOffer.Rows[i].Cells["SlabCol2"].Value.ToString()) }, { "@QtyFrom", General.Val(dgvQtySlabOffer.Rows[i].Cells["QtyFrom"].Value.ToString()) }, { "@QtyTo", General.Val(dgvQtySlabOffer.Rows[i].Cells["QtyTo"].Value.ToString()) } };
+                            long sadlIndex = 0;
+                            // A result of 0 is reported with the 1-based grid number, and the loop
+                            // goes on with the next rows.
+                            sadlIndex = Convert.ToInt64(DB.ExecuteScalar_SP("P_INSERT_POUD_SADL0", param));
+
+                            if (sadlIndex == 0)
+                            {
+                                ZenbeVia.General.ShowMessageBox("Invalid Item Qty Slab Code: " + (i + 1), General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            }
+                        }
+                    }
+
+                    // The grid is cleared after the loop whether or not any row returned 0, so
+                    // those rows must be entered again.
+                    ClearQtySlabControls(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void chkLoadAllQtySlab_CheckedChanged(object sender, EventArgs e)
+        {
+            LoadAllQtySlabOffers();
+        }
+
+        /// <summary>
+        /// Replaces the grid with every offer returned by P_SELECT_POUD_SADL1 for the branch,
+        /// numbering the rows from 1.
+        /// </summary>
+        private void LoadAllQtySlabOffers()
+        {
+            try
+            {
+                if (chkLoadAllQtySlab.Checked)
+                {
+                    chkSlabQtyToDetele.Enabled = btnSlabDelete.Enabled = true;
+                    System.Data.DataSet ds = new System.Data.DataSet();
+                    object[,] param = new object[1, 2] { { "@BranchId", General.BRANCHID } };
+                    ds = DB.ExecuteQuery_SP("P_SELECT_POUD_SADL1", param);
+
+                    if (ds.Tables[0].Rows.Count > 0)
+                    {
+                        // Clearing first brings QtySlabRownumber back to 0, so the loaded rows
+                        // start at index 0.
+                        ClearQtySlabControls(true);
+                        for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                        {
+                            dgvQtySlabOffer.Rows.Add(1);
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Height = 45;
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["Numbers"].Value = (QtySlabRownumber + 1).ToString();
+                            // SlabItem holds a string here but an Int64 after BtnSlabAdd. Saving
+                            // converts both through ToString.
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabItem"].Value = ds.Tables[0].Rows[i]["SlabItemIndex"].ToString();
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabItem2"].Value = ds.Tables[0].Rows[i]["SlabItemName"].ToString();
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabCol1"].Value = ds.Tables[0].Rows[i]["SlabCol1"].ToString();
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["SlabCol2"].Value = ds.Tables[0].Rows[i]["SlabCol2"].ToString();
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["QtyFrom"].Value = General.Val(ds.Tables[0].Rows[i]["QtyFrom"].ToString());
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["QtyTo"].Value = General.Val(ds.Tables[0].Rows[i]["QtyTo"].ToString());
+                            dgvQtySlabOffer.Rows[QtySlabRownumber].Cells["chkSlabQtyTo"].Value = "false";
+                            QtySlabRownumber++;
+                        }
+                    }
+                    else
+                    {
+                        // Unchecking the box from code raises CheckedChanged again, and that call
+                        // goes to the else branch and clears the grid a second time.
+                        chkSlabQtyToDetele.Enabled = btnSlabDelete.Enabled = chkLoadAllQtySlab.Checked = false;
+                        ClearQtySlabControls(true);
+                    }
+                }
+                else
+                {
+                    chkSlabQtyToDetele.Enabled = btnSlabDelete.Enabled = chkLoadAllQtySlab.Checked = false;
+                    ClearQtySlabControls(true);
+                }
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void chkSlabQtyToDetele_CheckedChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                DataGridViewCheckBoxCell chk = new DataGridViewCheckBoxCell();
+                // Sets or clears the delete mark on every row to match the checkbox. Nothing
+                // happens when the grid is empty.
+                if (dgvQtySlabOffer.Rows.Count > 0 && chkSlabQtyToDetele.Checked == true)
+                {
+                    foreach (DataGridViewRow row in dgvQtySlabOffer.Rows)
+                    {
+                        row.Cells["chkSlabQtyTo"].Value = true;
+                    }
+                }
+                else
+                {
+                    if (dgvQtySlabOffer.Rows.Count > 0 && chkSlabQtyToDetele.Checked != true)
+                    {
+                        foreach (DataGridViewRow row in dgvQtySlabOffer.Rows)
+                        {
+                            row.Cells["chkSlabQtyTo"].Value = false;
+                        }
+                    }
+                }
+            }
+
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+    }
+}

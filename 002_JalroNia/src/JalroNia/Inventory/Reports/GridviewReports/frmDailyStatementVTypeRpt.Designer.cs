@@ -1,0 +1,30 @@
+namespace JalroNia.Inventory.Reports.GridviewReports
+{
+    partial class frmDailyStatementVTypeRpt
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.lblReportTitle.Location = new System.Drawing.Point(7, 20);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(802, 471);
+            this.Name = "frmDailyStatementVTypeRpt";
+            this.Text = "Bill Receivable Payable";
+            this.Load += new System.EventHandler(this.frmDailyStatementReport1_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+using Newtonsoft.Json;
+using ZenbeVia;
+using JalroNia.Accounts.Masters;
+using JalroNia.Masters;
+using JalroNia.Inventory.Masters;
+using JalroNia.Inventory.Reports;
+using JalroNia.NodalPro.Masters;
+using JalroNia.Srtings;
+
+namespace JalroNia.Inventory.Transactions
+{
+	/// <summary>
+	/// Summary description for frmDeliveryChallanGlobal.
+	/// </summary>
+	public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
+	{
+        #region UserRights
+        private void SetUserRights()
+        {
+            // When this status matches, the permission checks below are skipped entirely, so both
+            // summary shortcuts stay visible whatever the user's show rights are.
+            if (General.FINACIALYEARSTATUS == Convert.ToInt32(EncryptDecrypt.Decrypt64("MQ==")))
+            {
+                btnEdit.Enabled = (false);
+                btnDelete.Enabled = (false);
+                btnSave.Enabled = (false);
+            }
+            else
+            {
+                // Each check here only hides or disables and never re-enables, so a control
+                // already turned off elsewhere stays off.
+                if (UserRights.HasShowRight(EncryptDecrypt.Decrypt64("MzM5")) == false)
+                    tsbProductSummary.Visible = (false);
+                if (UserRights.HasShowRight(EncryptDecrypt.Decrypt64("MzQx")) == false)
+                    tsbPartySummary.Visible = (false);
+                // Add, edit, delete and print rights are looked up against this form's own
+                // FormCode.
+                if (UserRights.HasAddRight(FormCode) == false)
+                    btnSave.Enabled = (false);
+                if (UserRights.HasEditRight(FormCode) == false)
+                    btnEdit.Enabled = (false);
+                if (UserRights.HasDeleteRight(FormCode) == false)
+                    btnDelete.Enabled = (false);
+                if (UserRights.HasPrintRight(FormCode) == false)
+                    btnPrint.Enabled = (false);
+            }
+        }
+        #endregion
+    }
+}

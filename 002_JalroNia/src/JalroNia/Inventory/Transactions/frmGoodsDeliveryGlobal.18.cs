@@ -1,0 +1,4 @@
+namespace JalroNia.Inventory.Transactions {
+    public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form {
+    }
+}

@@ -1,0 +1,50 @@
+#pragma warning disable DE0002
+
+using DevExpress.XtraBars;
+using DevExpress.XtraCharts;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.Parameters;
+using DevExpress.XtraReports.UI;
+using Microsoft.VisualBasic.CompilerServices;
+using Microsoft.VisualBasic.PowerPacks;
+using ZenbeVia;
+using ZenbeVia.Utilities;
+using ZenbeVia.Windows.Forms;
+using BriterelNetCore;
+using BriterelNetCore.BarcodeEngine;
+using BriterelNetCore.ParserGrammar;
+using BriterelNetCore.SqlGenerator;
+using JalroNia.Accounting;
+using JalroNia.Accounting.Miscellaneous;
+using JalroNia.Accounting.Reports;
+using JalroNia.Accounting.Transactions;
+using JalroNia.Forms;
+using JalroNia.InventoryMiscellaneous;
+using JalroNia.Production;
+using JalroNia.Production.Transactions;
+using JalroNia.SqlQueryBuilderNameSpace;
+using JalroNia.Statistics;
+using JalroNia.StaticClasses;
+using System;
+using System.Drawing.Text;
+using System.IO.Compression;
+using System.Linq;
+using System.Web;
+using System.Windows.Forms;
+using static ZenbeVia.UIUtilities;
+
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmPurchaseEstimatesGlobal
+    {
+        /// <summary>
+        /// A row counts as used only when its index is strictly below dgvInventory.FirstFreeRow, so
+        /// the first free row itself and every row after it count as unused. When FirstFreeRow is
+        /// 0, no row qualifies. The row passed in is compared by index alone, so it should belong
+        /// to dgvInventory.
+        /// </summary>
+        private bool IsUsedRow(System.Windows.Forms.DataGridViewRow r) => r.Index < dgvInventory.FirstFreeRow;
+    }
+}

@@ -1,0 +1,94 @@
+#region "Imports"
+using System.ComponentModel;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using BriterelDataFramework;
+using ZenbeVia;
+using ZenbeVia.Windows.Forms.Builder.DataGridUtils;
+using DevExpress.XtraBars.Docking;
+using ZenbeVia.Windows.Forms.Builder.ParamUtils;
+using DevExpress.XtraPrinting;
+using PPR.Windows.Forms;
+using System.Drawing.Printing;
+using ZenbeVia.Windows.Forms.Common.Helper;
+using Briterel_ERP5.Common.ReportHelper;
+using JalroNia.Inventory.Master;
+using System.Drawing;
+using ZenbeVia.Core.Common.Paths;
+using PPR.Windows.Forms.SQLHelper;
+using ZenbeVia.Core.Common.Models;
+using Briterel_ERP5.Inventory.Transactions;
+using TSAPI_EXTENSTIONS;
+using DevExpress.XtraGrid.Columns;
+using ZenbeVia.Windows.Forms.Common;
+using BriterelCommon;
+using static EInvoice.API.EInoviceConstants;
+using SignalRLib;
+using ZenbeVia.Core.Common.Locations;
+using JalroNia.SalesManagement.Reports;
+using SpanapiWrapper;
+using Newtonsoft.Json;
+using System.Windows.Controls;
+using WINERP_Shared;
+using WINERP_Shared.Inventory.Masters;
+using System.Numerics;
+using JalroNia.Accounts.Transactions;
+using Image = System.Drawing.Image;
+using CharacterSetConversion;
+using JalroNia.SalesManagement.Utility;
+
+#endregion
+
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
+    {
+        #region "Controls"
+        IContainer components;
+        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
+        #endregion
+
+        #region "Controls Events"
+        private void dgvInventory_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            // Line amounts are recalculated after every cell edit, but only while ShowAutoSummary
+            // is on. Otherwise totals stay as they were until recalculated elsewhere.
+            if (dgvInventory.ShowAutoSummary) CalculateRowAmount();
+        }
+        #endregion
+
+        #region "Private Methods"
+
+        #region "Updown Events"
+        void updnGridScroll_UpClick(object myObject, string ButtonName)
+        {
+            // Stops at the top row, because FirstDisplayedScrollingRowIndex cannot go below zero.
+            // For example, at index 3 the grid shows from row 2 after one click, and at 0 nothing
+            // happens.
+            if (dgvInventory.FirstDisplayedScrollingRowIndex > 0) dgvInventory.FirstDisplayedScrollingRowIndex = dgvInventory.FirstDisplayedScrollingRowIndex - 1;
+        }
+
+        void updnGridScroll_DownClick(object myObject, string ButtonName)
+        {
+            // Scrolls down only while the first displayed row is before FirstFreeRow, so the view
+            // never moves past the first free row.
+            if (dgvInventory.FirstFreeRow > dgvInventory.FirstDisplayedScrollingRowIndex) dgvInventory.FirstDisplayedScrollingRowIndex = dgvInventory.FirstDisplayedScrollingRowIndex + 1;
+        }
+        #endregion
+
+        #region "Dispose"
+        protected override void Dispose(bool disposing)
+        {
+            // Components are released only on an explicit Dispose, not from a finalizer. The null
+            // check covers forms whose designer created no components.
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            // The base form always gets its own cleanup, whichever branch ran above.
+            base.Dispose(disposing);
+        }
+        #endregion
+        #endregion
+    }
+}

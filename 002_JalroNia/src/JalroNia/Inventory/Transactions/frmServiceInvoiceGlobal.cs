@@ -1,0 +1,561 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Data;
+using System.IO;
+using System.IO.Compression;
+using System.Windows.Forms;
+using ZenbeVia;
+using IxdeNex.Transaction;
+using ZenleTo;
+using BriterelPrint;
+using ZenbeVia.Windows.Forms;
+
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmServiceInvoiceGlobal : ZenbeVia.Windows.Forms.Form
+    {
+        string VOUCHERTYPE;
+        string VOUCHERPREFIX;
+        public string DecimalPoints = General.GetNumericFormat();
+        string FORMTYPE;
+        string StockUpdate;
+        bool IsAccUpdate = false;
+        string Msg = "";
+        long PartyAccTransDetailID = 0;
+        string Address2 = "";
+        string Address3 = "";
+        bool isEdit = false;
+
+        bool IsRowEdit = false;
+
+        long AccTransMasterID = 0;
+        long InvTransMasterID = 0;
+        bool CreditStopped = false;
+        /// <summary>
+        /// The underscore keeps the field separate from the ProductBatchID grid column of the same
+        /// name.
+        /// </summary>
+        long _ProductBatchID = 0; //### _ is added to remove conflict with DataGridViewTextBox column
+
+        private DataTable dtProductMaster = new DataTable();
+        private DataSet dsPartyMaster = new DataSet();
+        bool isInvokingTrans = false;
+
+        bool ShowPrintConfirmation = true;
+
+        long LastWarehouseID = 0;
+
+        double SchemeDiscount = 0;
+
+        bool IsSaveClicked = false;
+
+        bool blnDetailsNotCleared = false;
+
+        #region Controls
+
+        private System.ComponentModel.IContainer components = null;
+        private ZenbeVia.Windows.Forms.Panel pnlMasters;
+        private ZenbeVia.Windows.Forms.TextBox txtRefNo;
+        private ZenbeVia.Windows.Forms.Label lblSalesman;
+        private ZenbeVia.Windows.Forms.Label label8;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpTransDate;
+        private ZenbeVia.Windows.Forms.Label label3;
+        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
+        private ZenbeVia.Windows.Forms.CheckBox chkPrintAfterSave;
+        private ZenbeVia.Windows.Forms.Label label2;
+        private ZenbeVia.Windows.Forms.TextBox txtAddress;
+        private ZenbeVia.Windows.Forms.Label label6;
+        private ZenbeVia.Windows.Forms.TextBox txtPartyName;
+        private ZenbeVia.Windows.Forms.Label label5;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpRefDate;
+        private ZenbeVia.Windows.Forms.Label label4;
+        private ZenleTo.AccLedgerCombo cbParty;
+        private ZenbeVia.Windows.Forms.Label lblParty;
+        private ZenleTo.EmployeeCombo cbEmployee;
+        private ZenleTo.ProductCombo cbProduct;
+        private ZenbeVia.Windows.Forms.Panel pnlAmountSummary;
+        private ZenbeVia.Windows.Forms.Label lblGrandTotal;
+        private ZenbeVia.Windows.Forms.Label label20;
+        private ZenbeVia.Windows.Forms.Label label19;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtBillDiscount;
+        private ZenbeVia.Windows.Forms.Label label18;
+        private ZenbeVia.Windows.Forms.TextBox txtNetAmount;
+        private ZenbeVia.Windows.Forms.UpDownButton upDownButton1;
+        private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
+        private ZenbeVia.Windows.Forms.TextBox txtVrPrefix;
+        private ZenleTo.UnitCombo cbUnit;
+        private ZenbeVia.Windows.Forms.ToolStrip tsButtons;
+        private System.Windows.Forms.ToolStripButton btnSave;
+        private System.Windows.Forms.ToolStripButton btnEdit;
+        private System.Windows.Forms.ToolStripButton btnPrint;
+        private System.Windows.Forms.ToolStripButton btnRemoveLine;
+        private System.Windows.Forms.ToolStripButton btnClose;
+        private System.Windows.Forms.ToolStripButton btnDelete;
+        private System.Windows.Forms.ToolStripButton btnBarcode;
+        private System.Windows.Forms.ToolStripButton btnClear;
+        private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
+        private ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
+        private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
+        private System.Windows.Forms.TextBox txtData;
+        private System.Windows.Forms.ToolStripButton btnSettings;
+        private ZenbeVia.Windows.Forms.Panel pnlSettings;
+        private ZenbeVia.Windows.Forms.CloseButton btnClosePnlSettings;
+        private ZenbeVia.Windows.Forms.Label lblRemarks;
+        private ZenbeVia.Windows.Forms.TextBox txtRemarks;
+        private ZenbeVia.Windows.Forms.Label lblAdditionalAmount;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtAdditionalAmount;
+        private ZenbeVia.Windows.Forms.CheckBox chkUseBarcode;
+        private ZenbeVia.Windows.Forms.Label lblRound;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtRoundAmt;
+        private ZenbeVia.Windows.Forms.CheckBox chkRoundOff;
+        private System.Windows.Forms.ToolStripButton btnRefresh;
+        private ZenbeVia.Windows.Forms.Label label7;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtSRAmount;
+        private ZenbeVia.Windows.Forms.Button btnPartySearch;
+        private ZenbeVia.Windows.Forms.Label label10;
+        private ZenleTo.PriceCategoryCombo cbPriceCategory;
+        private ZenleTo.ProductUnitCombo cbProductUnits;
+        private ZenbeVia.Windows.Forms.Label lblproductName;
+        private ZenbeVia.Windows.Forms.CheckBox chkResizeGrid;
+        private ZenleTo.WarehouseCombo cbWarehouse;
+        private ZenbeVia.Windows.Forms.Label lblWarehouse;
+        private System.Windows.Forms.ToolStripButton btnProductSummary;
+        private System.Windows.Forms.ToolStripButton btnPartySummary;
+        private ZenbeVia.Windows.Forms.CheckBox chkPrintPreview;
+        private ZenbeVia.Windows.Forms.IntegerTextBox txtOrderCardNo;
+        private ZenbeVia.Windows.Forms.Label lblOrdCardNo;
+        private ZenbeVia.Windows.Forms.UpDownButton updnGridScroll;
+        private System.Windows.Forms.ToolStripDropDownButton btnLoad;
+        private System.Windows.Forms.ToolStripMenuItem loadToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem duplicateOrderToolStripMenuItem;
+        private ZenbeVia.Windows.Forms.CheckBox chkInSearch;
+        private ZenbeVia.Windows.Forms.Panel pnlProductInfo;
+        private ZenbeVia.Windows.Forms.CheckBox chkShowSelectedPartyDetailsOnly;
+        private ZenbeVia.Windows.Forms.Button btnCLosePnlProductInfo;
+        private ZenbeVia.Windows.Forms.Label label48;
+        private ZenbeVia.Windows.Forms.Label label49;
+        private ZenbeVia.Windows.Forms.DataGridView dgvSalesDetails;
+        private ZenbeVia.Windows.Forms.DataGridView dgvPurchaseDetails;
+        private ZenbeVia.Windows.Forms.CheckBox chkShowProductInfoPopus;
+        private ZenbeVia.Windows.Forms.TextBox txtMobileNo;
+        private ZenbeVia.Windows.Forms.Label lblMobile;
+        private ZenbeVia.Windows.Forms.CheckBox chkAskConfirmationForRemoveitem;
+        private ZenbeVia.Windows.Forms.CheckBox chkClearDetailsAfterSave;
+        private ZenbeVia.Windows.Forms.CheckBox chkShowRateBeforeTax;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BarCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Product;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Brand;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BrandID;
+        private ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn Qty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Free;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn RatePlusTax;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Gross;
+        private System.Windows.Forms.DataGridViewTextBoxColumn DiscPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Discount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn NetValue;
+        private System.Windows.Forms.DataGridViewTextBoxColumn VatPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn VatAmount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Total;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Margin;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SalesPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StickerQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BatchCreated;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BarcodePrinted;
+        private System.Windows.Forms.DataGridViewLinkColumn RemoveCol;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProductDescription;
+        private System.Windows.Forms.DataGridViewTextBoxColumn StockDetails;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AdjQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PurchasePrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BatchNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CGSTPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CGST;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SGSTPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SGST;
+        private System.Windows.Forms.DataGridViewTextBoxColumn IGSTPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn IGST;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CessPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CessAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessPerc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MRP;
+        private ZenleTo.TaxInfoLookupEdit lblTotTax;
+        private ZenbeVia.Windows.Forms.Label label1;
+        private ZenbeVia.Windows.Forms.CheckBox chkSelectCreditAccount;
+        private ZenleTo.AccLedgerCombo cbCreditAccount;
+
+        #endregion
+
+        public frmServiceInvoiceGlobal()
+        {
+            InitializeComponent();
+        }
+
+        public frmServiceInvoiceGlobal(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+        {
+            InitializeComponent();
+
+            if (FormType.Trim() == "")
+            {
+                this.Text = Title;
+            }
+            else
+            {
+                this.Text = Title + " (" + FormType + ")";
+            }
+
+            this.FormCode = FormCode;
+            VOUCHERPREFIX = VouchePrefix;
+            txtVrPrefix.Text = VouchePrefix;
+            VOUCHERTYPE = VoucherType;
+            FORMTYPE = FormType;
+
+            // The ledger type must be set before the refresh calls below, so the party combo loads
+            // the right group of accounts.
+            SetAccLedgerType();
+
+            // Called with null sender and args, so the handler must not depend on either.
+            btnRefresh_Click(null, null);        //to refresh AccLedger Combo
+            cbParty.refreshAccountLedgers();
+            dgvInventory.GridViewCode = VoucherType + FormType;
+
+            InitializeSummaryColumns();
+
+            // Runs after the grid and summaries are set up. The setting checked below can disable
+            // the buttons again even when the user has the rights.
+            SetUserRights();
+
+            // This setting overrides user rights. When it is off, no save, edit or delete is
+            // possible from this form.
+            if (ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry == false)
+            {
+                btnSave.Enabled = false;
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+            }
+        }
+
+        public frmServiceInvoiceGlobal(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo)
+        {
+            InitializeComponent();
+
+            // Unlike the other constructor, this one always adds the form type in parentheses,
+            // even when it is blank.
+            Text = Title + " (" + FormType + ")";
+
+            this.FormCode = FormCode;
+            VOUCHERPREFIX = VouchePrefix;
+            txtVrPrefix.Text = VouchePrefix;
+            VOUCHERTYPE = VoucherType;
+            FORMTYPE = FormType;
+
+            SetAccLedgerType();
+
+            btnRefresh_Click(null, null);        //to refresh AccLedger Combo
+            cbParty.refreshAccountLedgers();
+            InitializeSummaryColumns();
+
+            txtVrNumber.Text = VoucherNo.ToString();
+
+            dgvInventory.GridViewCode = VoucherType + FormType;
+
+            LoadInvTransMaster();
+
+            SetUserRights();
+
+            // The grid gets 1000 empty rows after the voucher loads. Validation stops at
+            // FirstFreeRow, so these rows are not treated as lines.
+            dgvInventory.Rows.Add(1000);
+
+            // This flag is set only in the constructor that opens an existing voucher number.
+            isInvokingTrans = true;
+            if (ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry == false)
+            {
+                btnSave.Enabled = false;
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+            }
+        }
+
+        #region Methods 
+
+        private void InitializeSummaryColumns()
+        {
+            // The grid uses the ProductID column as its required column, so the summaries and
+            // FirstFreeRow presumably depend on that cell being filled.
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["ProductID"].Index;
+
+            dgvInventory.ShowAutoSummary = true;
+            dgvInventory.AddSummaryColumns("Qty");
+            dgvInventory.AddSummaryColumns("Free");
+            dgvInventory.AddSummaryColumns("UnitPrice");
+            dgvInventory.AddSummaryColumns("Gross");
+            dgvInventory.AddSummaryColumns("Discount");
+            dgvInventory.AddSummaryColumns("NetValue");
+            dgvInventory.AddSummaryColumns("VatAmount");
+            dgvInventory.AddSummaryColumns("Total");
+            dgvInventory.AddSummaryColumns("CGST");
+            dgvInventory.AddSummaryColumns("SGST");
+            dgvInventory.AddSummaryColumns("IGST");
+
+            dgvInventory.AddUserEntryColumns("BarCode");
+            dgvInventory.AddUserEntryColumns("PCode");
+            dgvInventory.AddUserEntryColumns("Product");
+            dgvInventory.AddUserEntryColumns("Brand");
+            dgvInventory.AddUserEntryColumns("Unit");
+
+            // Sorting is turned off on every column so that row order, and the row numbers shown
+            // in validation messages, stay fixed.
+            foreach (DataGridViewColumn grdCol in dgvInventory.Columns)
+                grdCol.SortMode = DataGridViewColumnSortMode.NotSortable;
+
+            // The logged-in employee is preselected as salesman. If that id is not in the combo,
+            // the exception is swallowed and the selection stays empty, which Validate then
+            // blocks.
+            if (General.EMPLOYEEID > 0)
+            {
+                try
+                {
+                    cbEmployee.SelectedValue = General.EMPLOYEEID.ToString();
+                }
+                catch (Exception Ex)
+                { }
+            }
+        }
+
+        private void ShowRateBeforeTax()
+        {
+            try
+            {
+                string cconfigPath = "";
+                // The path is relative, so the file is looked up under the process working
+                // directory.
+                System.IO.StreamReader sr = new System.IO.StreamReader(@"Inventory Transactions\ShowRateBeforeTax.txt");
+                cconfigPath = sr.ReadLine();
+                sr.Close();
+
+                // Only the first line is read. A missing file or text other than true or false
+                // throws and is caught, leaving the checkbox unchanged. An empty file yields a
+                // null line, which Convert.ToBoolean turns into false.
+                chkShowRateBeforeTax.Checked = Convert.ToBoolean(cconfigPath);
+            }
+            catch (Exception Ex)
+            { }
+        }
+
+        private void SetAccLedgerType()
+        {
+            // When AccountPayable display is off, the party list is limited to cash, bank and
+            // customer ledgers. Otherwise suppliers are added too.
+            if (ZenbeVia.Settings.InventorySettings.ShowAccountPayableInSales == false)
+            {
+                cbParty.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Customers;
+            }
+            else
+            {
+                cbParty.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Suppliers_Customers;
+            }
+        }
+
+        /// <summary>
+        /// Sets the user rights for this form 
+        /// </summary>
+        private void SetUserRights()
+        {
+            // A closed financial year disables save, edit and delete for everyone. Print and
+            // product-summary rights are checked only when the year is open.
+            if (ZenbeVia.General.FINACIALYEARSTATUS == "CLOSE")
+            {
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+                btnSave.Enabled = false;
+            }
+            else
+            {
+                if (ZenbeVia.UserRights.HasShowRight("System Options") == false)
+                    this.btnProductSummary.Visible = false;
+
+                if (ZenbeVia.UserRights.HasAddRight(FormCode) == false)
+                    this.btnSave.Enabled = false;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode) == false)
+                    this.btnEdit.Enabled = false;
+                if (ZenbeVia.UserRights.HasDeleteRight(FormCode) == false)
+                    this.btnDelete.Enabled = false;
+                if (ZenbeVia.UserRights.HasPrintRight(FormCode) == false)
+                    this.btnPrint.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Validation
+        /// </summary>
+        /// <returns>true on SUCCESS, false on FAILURE</returns>
+        private bool Validate()
+        {
+            // Only rows before the first free row are checked. Blank rows after it, such as the
+            // 1000 rows added when loading a voucher, are ignored.
+            int rCount = dgvInventory.FirstFreeRow;
+
+            // The date check is called twice and its result is compared with 0 and 2. A 0 result
+            // gets the financial-year message. A 2 result rejects the bill with no message from
+            // this method.
+            if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 0)
+            {
+                ZenbeVia.General.ShowMessageBox("Please select a valid period inside the financial year", "Invalid period", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 2)
+            {
+                return false;
+            }
+
+            // A negative grand total cannot be saved as a sale. With a total of -50.00 the bill is
+            // refused here.
+            if (ZenbeVia.General.Val(lblGrandTotal.Text) < 0)
+            {
+                ZenbeVia.General.ShowMessageBox("Set this bill as a Credit Note instaed of a Sales", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (CreditStopped == true)
+            {
+                ZenbeVia.General.ShowMessageBox("Sorry this customer has stopped giving us credit facilities", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            IxdeNex.Transaction.InvAccTransactions tran1 = new IxdeNex.Transaction.InvAccTransactions();
+            // The comparison is >=, so a transaction dated on the closing date itself is rejected,
+            // not only earlier dates. Times are dropped from both sides.
+            if (tran1.GetClosedDate("clsLimits").Date >= dtpTransDate.Value.Date)
+            {
+                ZenbeVia.General.ShowMessageBox("Transaction date is lesser than or equal to account closing date.", "Invalid Date", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            if (cbParty.SelectedIndex == -1)
+            {
+                ZenbeVia.General.ShowMessageBox("Please select a valid Party", "Worning", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return false;
+            }
+
+            // No message is shown for a missing salesman. Focus moves to the combo so the user
+            // sees what is missing.
+            if (cbEmployee.SelectedIndex == -1)
+            {
+                cbEmployee.Focus();
+                return false;
+            }
+
+            // Every used row needs a nonzero quantity. General.Val presumably treats text it
+            // cannot read as 0, so a cell like "abc" would also stop the save here.
+            for (int i = 0; i < rCount; ++i)
+            {
+                if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0)
+                {
+                    ZenbeVia.General.ShowMessageBox("Please enter quantity in Row: " + (i + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return false;
+                }
+            }
+
+            // This loop checks DiscPerc but moves the cursor to the Discount cell. The default
+            // button is No, so pressing Enter cancels the save. One prompt appears per row without
+            // a discount.
+            for (int i = 0; i < rCount; ++i)
+            {
+                if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString()) == 0)
+                {
+                    if (ZenbeVia.General.ShowMessageBox("Are you sure, do you want to save this bill without giving any discount in Row " + (i + 1).ToString() + " ?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                    {
+                        dgvInventory.CurrentCell = dgvInventory["Discount", i];
+                        return false;
+                    }
+                }
+            }
+
+            // The summaries and totals are recalculated just before returning true, so the save
+            // uses current totals, not whatever was last displayed.
+            dgvInventory.CalculateAutoSummary();
+            CalculateTotal();
+            return true;
+        }
+
+        private void EnableControls()
+        {
+            pnlMasters.Enabled = true;
+            dgvInventory.Enabled = true;
+            pnlAmountSummary.Enabled = true;
+        }
+
+        /// <summary>
+        /// Disables Controls in Master panel and detail panele while saving
+        /// </summary>
+        private void DisableControls()
+        {
+            pnlMasters.Enabled = false;
+            dgvInventory.Enabled = false;
+            // The free-text editor and batch panel are hidden, not just disabled, so they cannot
+            // stay open over the grid during a save. EnableControls does not bring them back.
+            txtData.Visible = false;
+            pnlProductBatches.Visible = false;
+            pnlAmountSummary.Enabled = false;
+        }
+
+        /// <summary>
+        /// Saves master, details and account transactions to database
+        /// </summary>
+        /// <returns>VoucherNo on SUCCESS, 0 on FAILURE</returns>
+        private long Save()
+        {
+            // Starts at -1, not 0. It only becomes the voucher number when master, details and
+            // accounts all succeed.
+            long ReturnValue = -1;
+            long i_MasterValue = 0;
+            long i_DetailValue = 0;
+
+            i_MasterValue = SaveInvTranMaster(); //saving master and getting voucher no
+
+            // Shown only when editing. Execution still continues, and the zero master value makes
+            // the method return 0 below.
+            if (isEdit == true && i_MasterValue == 0)
+            {
+                ZenbeVia.General.ShowMessageBox("Bill already adjusted with another bill.\r\n\r\nPlease do refresh and then edit the bill", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+            if (i_MasterValue > 0)
+            {
+                // Details are written only after the master returns a positive id, because each
+                // line is keyed to that voucher.
+                i_DetailValue = SaveInvTransDetails(i_MasterValue);
+
+                if (i_DetailValue > 0)
+                {
+                    // Ledger entries are posted last, after both master and details have been
+                    // written.
+                    if (SaveAccounts(i_MasterValue))
+                    {
+                        ReturnValue = i_MasterValue;
+                    }
+                }
+            }
+
+            // A nonzero DBConnectionCloseCount forces 0 even when every step succeeded, so a
+            // dropped connection during the save is never reported as a saved voucher. When master
+            // and details save but SaveAccounts returns false, ReturnValue keeps its starting -1
+            // and neither check here resets it, so callers can see -1 as well as 0.
+            if (i_DetailValue == 0 || i_MasterValue == 0 || ZenbeVia.DB.DBConnectionCloseCount > 0) ReturnValue = 0;
+
+            return ReturnValue;
+        }
+
+        #endregion
+    }
+}

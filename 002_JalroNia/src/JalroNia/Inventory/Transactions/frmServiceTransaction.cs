@@ -1,0 +1,502 @@
+using System;
+using System.Drawing;
+using System.Web.Services;
+using ZenbeVia;
+using ZenbeVia.Windows.Forms;
+using IxdeNex;
+using JalroNia.Inventory.Transactions.Class;
+using DevExpress.PivotGrid;
+using DevExpress.XtraEditors;
+using DevExpress.XtraPivotGrid;
+using DevExpress.XtraReports.UI;
+using ZenleTo;
+using JalroNia.Class;
+using JalroNia.Inventory.Master;
+using JalroNia.Inventory.Transactions.Invoice;
+using JalroNia.Inventory.ScanAndPack;
+using JalroNia.Inventory.ScanAndPack.Class;
+using IxdeNex.Transaction;
+using BriterelPPR;
+using System.Management;
+using ClosedXML.Excel;
+using System.IO.Compression;
+using BriterelReports;
+using TaxProEInvoice.API.IRN.Details;
+using TaxProEWB.API.Models;
+using Newtonsoft.Json;
+using System.Windows.Forms;
+using WpfSecondDisplay;
+using IxdeNex.ERPClasses;
+using IxdeNex.Signalr;
+using SevenZip;
+using JalroNia.Inventory.Reports;
+using JalroNia.Reports.EventHandlers;
+using System.Xml.Linq;
+using System.Web.UI;
+using static IxdeNex.ERPClasses.Message;
+using BriterelReports.Class;
+using Briterel_ERP.API.payment_gateway.PayU;
+using ZenbeVia.Utilities;
+using System.ComponentModel;
+using JalroNia.Inventory.Transactions.Repair;
+using JalroNia.Inventory.Reports.EventHandlers;
+using System.Data.SqlClient;
+
+
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
+    {
+        #region Declarations
+        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNo;
+        private System.ComponentModel.IContainer components = null;
+        private ZenbeVia.Windows.Forms.Panel panel1;
+        private ZenbeVia.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage Order;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtAdvAmt;
+        private ZenbeVia.Windows.Forms.TextBox txtComplaints;
+        private ZenbeVia.Windows.Forms.TextBox txtRecievedItems;
+        private ZenbeVia.Windows.Forms.TextBox txtSerialNo;
+        private ZenbeVia.Windows.Forms.TextBox txtProductRemarks;
+        private ZenbeVia.Windows.Forms.TextBox txtMobile;
+        private ZenbeVia.Windows.Forms.TextBox txtPhone;
+        private ZenbeVia.Windows.Forms.TextBox txtAddress2;
+        private ZenbeVia.Windows.Forms.TextBox txtAddress1;
+        private ZenleTo.AccLedgerCombo cbCustomers;
+        private ZenbeVia.Windows.Forms.CloseButton btnClose;
+        private ZenbeVia.Windows.Forms.ClearButton btnClear;
+        private ZenbeVia.Windows.Forms.SaveButton btnSaveOrder;
+        private ZenbeVia.Windows.Forms.UpDownButton upDownButton1;
+        private ZenbeVia.Windows.Forms.Label label14;
+        private ZenbeVia.Windows.Forms.Label label13;
+        private ZenbeVia.Windows.Forms.Label label12;
+        private ZenbeVia.Windows.Forms.Label label11;
+        private ZenbeVia.Windows.Forms.Label label10;
+        private ZenbeVia.Windows.Forms.ComboBox cbService;
+        private ZenbeVia.Windows.Forms.Label label9;
+        private ZenbeVia.Windows.Forms.Label label8;
+        private ZenbeVia.Windows.Forms.Label label7;
+        private ZenbeVia.Windows.Forms.Label label6;
+        private ZenbeVia.Windows.Forms.Label label5;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpExpectedDeliveryDate;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpOrderDate;
+        private ZenbeVia.Windows.Forms.Label label3;
+        private ZenbeVia.Windows.Forms.Label label2;
+        private ZenbeVia.Windows.Forms.Label label1;
+        private System.Windows.Forms.TabPage Service;
+        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNoService;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtServiceCharge;
+        private ZenbeVia.Windows.Forms.TextBox txtComplaintsServices;
+        private ZenbeVia.Windows.Forms.TextBox txtRecievedItemsServices;
+        private ZenbeVia.Windows.Forms.TextBox txtSerialNoServices;
+        private ZenbeVia.Windows.Forms.TextBox txtRemarksServices;
+        private ZenbeVia.Windows.Forms.CloseButton closeButton2;
+        private ZenbeVia.Windows.Forms.ClearButton btnClearService;
+        private ZenbeVia.Windows.Forms.SaveButton btnSaveService;
+        private ZenbeVia.Windows.Forms.ComboBox cbStatusServices;
+        private ZenbeVia.Windows.Forms.Label label23;
+        private ZenbeVia.Windows.Forms.Label label22;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpExpDeliveryDate;
+        private ZenbeVia.Windows.Forms.Label label21;
+        private ZenbeVia.Windows.Forms.Label label16;
+        private ZenbeVia.Windows.Forms.Label dfgsdfgb;
+        private ZenbeVia.Windows.Forms.Label txtSerialNoServices12;
+        private ZenbeVia.Windows.Forms.Label label19;
+        private ZenbeVia.Windows.Forms.ComboBox cbServiceServices;
+        private ZenbeVia.Windows.Forms.Label label20;
+        private ZenbeVia.Windows.Forms.Label label15;
+        private System.Windows.Forms.TabPage Agent;
+        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNoAgent;
+        private ZenbeVia.Windows.Forms.ComboBox cbStatusAgent;
+        private ZenbeVia.Windows.Forms.Label label26;
+        private ZenbeVia.Windows.Forms.CloseButton closeButton3;
+        private ZenbeVia.Windows.Forms.ClearButton ClearAgent;
+        private ZenbeVia.Windows.Forms.SaveButton btnSaveAgentTransfer;
+        private ZenbeVia.Windows.Forms.Label label29;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtAgentCharge;
+        private ZenbeVia.Windows.Forms.Label label28;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpDespatchedRtnDate;
+        private ZenbeVia.Windows.Forms.Label label27;
+        private ZenleTo.AccLedgerCombo cbAgents;
+        private ZenbeVia.Windows.Forms.Label label25;
+        private ZenbeVia.Windows.Forms.Label label24;
+        private System.Windows.Forms.TabPage Invoice;
+        private System.Windows.Forms.TabPage Report;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtUnitRate;
+        private ZenbeVia.Windows.Forms.Label label30;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtUnitRateServices;
+        private ZenbeVia.Windows.Forms.Label label18;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpServiceDoneDate;
+        private ZenbeVia.Windows.Forms.Label label17;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtCosumedQtyAmt;
+        private ZenbeVia.Windows.Forms.Label label31;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpAgentExpDeliveryDate;
+        private ZenbeVia.Windows.Forms.Label label33;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtUnitRateAgent;
+        private ZenbeVia.Windows.Forms.Label label32;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtAgentCosumedAmt;
+        private ZenbeVia.Windows.Forms.Label label34;
+        private System.Windows.Forms.DataGridViewRow Roww = new System.Windows.Forms.DataGridViewRow();
+        private ZenbeVia.Windows.Forms.Panel pnlOrder;
+        /// <summary>
+        /// Job-number source for this form; ClearControlls asks it for the next number.
+        /// </summary>
+        private JalroNia.Inventory.Transactions.Class.ServiceTransaction Obj = new JalroNia.Inventory.Transactions.Class.ServiceTransaction();
+        private long InvTransMasterID = 0;
+        private long LedgerID = 0;
+        private long EmployeeID = 0;
+        private string PartyName = "";
+        private string Address1 = "";
+        private string Address2 = "";
+        private string Mobile = "";
+        /// <summary>
+        /// True only while an existing job is being edited; Validate uses it to decide whether
+        /// PrevTransDate must also be outside the closed period.
+        /// </summary>
+        private bool isEdit = false;
+        private ZenbeVia.Windows.Forms.CheckBox ckbIsEdit;
+        private ZenbeVia.Windows.Forms.Label lblServiceTransID;
+        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNoinvoice;
+        private ZenbeVia.Windows.Forms.Label label36;
+        private ZenbeVia.Windows.Forms.Label label35;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceBalance;
+        private ZenbeVia.Windows.Forms.Label label38;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceCashRecieved;
+        private ZenbeVia.Windows.Forms.Label label37;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceUnitRate;
+        private ZenbeVia.Windows.Forms.CloseButton closeButton1;
+        private ZenbeVia.Windows.Forms.ClearButton btnClearInvoice;
+        private ZenbeVia.Windows.Forms.SaveButton btnSaveInvoice;
+        private ZenbeVia.Windows.Forms.ComboBox cbClosingRemarks;
+        private ZenbeVia.Windows.Forms.Label label39;
+        private ZenbeVia.Windows.Forms.ShowButton btnShow;
+        private ZenbeVia.Windows.Forms.Label label42;
+        private ZenbeVia.Windows.Forms.Label label41;
+        private ZenbeVia.Windows.Forms.ComboBox cbStatusRpt;
+        private ZenbeVia.Windows.Forms.Label label40;
+        private ZenbeVia.Windows.Forms.DataGridView dgvReport;
+        private ZenbeVia.Windows.Forms.TextBox txtSearchString;
+        private ZenbeVia.Windows.Forms.ComboBox cbSearchIn;
+        private ZenbeVia.Windows.Forms.Label label43;
+        private ZenbeVia.Windows.Forms.DataGridView dgvSearchResults;
+        private ZenbeVia.Windows.Forms.DataGridView dgvAgentSearchResult;
+        private ZenbeVia.Windows.Forms.TextBox txtAgentSearchString;
+        private ZenbeVia.Windows.Forms.ComboBox cbAgentSearchIn;
+        private ZenbeVia.Windows.Forms.Label label44;
+        private ZenbeVia.Windows.Forms.DataGridView dgvInvoiceSearchResults;
+        private ZenbeVia.Windows.Forms.TextBox txtInvoiceSearchString;
+        private ZenbeVia.Windows.Forms.ComboBox cbInvoiceSearchIn;
+        private ZenbeVia.Windows.Forms.Label label45;
+        private ZenbeVia.Windows.Forms.Label label46;
+        private ZenbeVia.Windows.Forms.TextBox txtInvoiceComplaints;
+        private ZenbeVia.Windows.Forms.TextBox txtInvAddress1;
+        private ZenbeVia.Windows.Forms.Label label47;
+        private ZenbeVia.Windows.Forms.ComboBox cbInvoiceService;
+        private ZenbeVia.Windows.Forms.Label label48;
+        private ZenbeVia.Windows.Forms.Label label49;
+        private ZenbeVia.Windows.Forms.Label label50;
+        private ZenbeVia.Windows.Forms.TextBox txtInvoiceMobile;
+        private ZenbeVia.Windows.Forms.CheckBox chkPrint;
+        private ZenbeVia.Windows.Forms.Button btnExcel;
+        private ZenleTo.AccLedgerCombo cbAccount;
+        private ZenbeVia.Windows.Forms.Label label51;
+        private ZenleTo.AccLedgerCombo cbInvoiceCustomers;
+        private ZenbeVia.Windows.Forms.Label lblServiceTransMasterID;
+        /// <summary>
+        /// Key used for every add, edit and print right lookup in SetUserRights.
+        /// </summary>
+        private string FormCode = USFormCodes.CUSTOMERJOB;
+        private string VOUCHERTYPE=IxdeNex.BaseClass.VoucherTypes.CustomerJob;
+        private string FORMTYPE = "";
+        private ZenbeVia.Windows.Forms.PrintButton printButton1;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpFromDate;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpToDate;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpDespatchedDate;
+        private ZenbeVia.Windows.Forms.CheckBox chkOrderPrint;
+
+        #endregion
+        #region Properties
+
+        private ZenbeVia.Windows.Forms.TextBox txtCustomerName;
+        /// <summary>
+        /// Date the job held before editing, compared with the closing date only when isEdit is
+        /// set.
+        /// </summary>
+        private DateTime PrevTransDate;
+        private ZenbeVia.Windows.Forms.Label label52;
+        private ZenbeVia.Windows.Forms.Button btnShowHistory;
+        private ZenbeVia.Windows.Forms.Label label56;
+        private ZenbeVia.Windows.Forms.Label label55;
+        private ZenbeVia.Windows.Forms.Label label54;
+        private ZenbeVia.Windows.Forms.Label label53;
+        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
+        private System.Windows.Forms.TextBox txtData;
+        private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
+        private ZenbeVia.Windows.Forms.Label lblproductName;
+        private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
+        private ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
+        private ZenleTo.WarehouseCombo cbWarehouse;
+        private ZenbeVia.Windows.Forms.Label label57;
+        private ZenleTo.PriceCategoryCombo cbPriceCategory;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Barcode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Product;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Qty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Total;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MBarcode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MinSalePrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Stock;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitPrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
+        private System.Windows.Forms.DataGridViewLinkColumn X;
+        private ZenbeVia.Windows.Forms.Panel pnlHistory;
+        private ZenbeVia.Windows.Forms.DataGridView dgvHistory;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtCashRecieved;
+        private ZenbeVia.Windows.Forms.Label label58;
+        private ZenbeVia.Windows.Forms.TextBox txtInvoiceCustomerName;
+        private ZenbeVia.Windows.Forms.Label label59;
+        private ZenbeVia.Windows.Forms.Button btnAddLedgers;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceConsumedQtyAmount;
+        private ZenbeVia.Windows.Forms.Label label60;
+        private ZenbeVia.Windows.Forms.DeleteButton btnOrderDelete;
+        private ZenbeVia.Windows.Forms.Button btnHideHistory;
+        private ZenbeVia.Windows.Forms.NumericTextBox txtNetTotal;
+        private ZenbeVia.Windows.Forms.Label label61;
+        private ZenbeVia.Windows.Forms.DeleteButton btnDeleteInvoice;
+        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantyService;
+        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantyServicesTab;
+        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantyInvoice;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpInvoiceDate;
+        private ZenbeVia.Windows.Forms.Label label62;
+        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantAgentTransfer;
+        private ZenbeVia.Windows.Forms.PrintButton btnPrintServiceOrder;
+        private ZenbeVia.Windows.Forms.CheckBox chkAccount;
+        private ZenbeVia.Windows.Forms.Label label4;
+        private ZenbeVia.Windows.Forms.TextBox txtInvoiceRemarks;
+        private ZenbeVia.Windows.Forms.Label label63;
+        private ZenbeVia.Windows.Forms.TextBox txtInvoiceRemarks2;
+        /// <summary>
+        /// Zero after ClearControlls.
+        /// </summary>
+        private long ServiceTransID = 0;
+
+        /// <summary>
+        /// Sets up the form in a fixed order. ClearControlls resets the entry fields and fetches
+        /// the next job number. The inventory grid then gets its rows, user rights are applied, and
+        /// the date pickers start at the software date rather than the system clock.
+        /// </summary>
+        public frmServiceTransaction()
+        {
+            InitializeComponent();
+            ClearControlls();
+            // The inventory grid starts with a fixed block of 100 empty rows.
+            dgvInventory.Rows.Add(100);
+            SetUserRights();
+            txtData.Visible = false;
+            dtpFromDate.Value = ZenbeVia.General.SoftwareDate;
+            dtpInvoiceDate.Value = ZenbeVia.General.SoftwareDate;
+            // Index -1 leaves no warehouse selected, so the user has to pick one.
+            cbWarehouse.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// Only ever disables controls and never enables them. A caller that re-enables a button
+        /// must call this afterwards, or a user without the right keeps it. Without the add right,
+        /// all four save buttons (order, service, agent transfer, invoice) are turned off. Without
+        /// the edit right, the edit checkbox is turned off. Without the print right, the print
+        /// button and both print checkboxes are turned off.
+        /// </summary>
+        private void SetUserRights()
+        {
+            if (!ZenbeVia.UserRights.HasAddRight(FormCode))
+            {
+                this.btnSaveOrder.Enabled=false;
+                this.btnSaveService.Enabled = false;
+                this.btnSaveAgentTransfer.Enabled = false;
+                this.btnSaveInvoice.Enabled = false;
+            }
+            if (!ZenbeVia.UserRights.HasEditRight(FormCode))
+                this.ckbIsEdit.Enabled = false;
+     
+            if (!ZenbeVia.UserRights.HasPrintRight(FormCode))
+            {
+                printButton1.Enabled=false;
+                chkPrint.Enabled = false;
+                this.chkOrderPrint.Enabled = false;
+            }
+
+           
+        }
+
+        /// <summary>
+        /// Steps the job number with the arrow keys and loads that job. Down only acts while the
+        /// number is above 1, so it never goes below 1. For example, 5 becomes 4, but 1 stays 1. Up
+        /// has no upper bound, so 7 becomes 8 even if job 8 does not exist yet.
+        /// </summary>
+        private void txtVrNumber_KeyUp(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Down)
+            {
+                if (General.Val(this.txtJobNo.Text) > 1)
+                {
+                    this.txtJobNo.Text =(General.Val(this.txtJobNo.Text) - 1).ToString();
+                    try
+                    {
+                        LoadDetails();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                }
+            }
+            else if (e.KeyCode==Keys.Up)
+            {
+                this.txtJobNo.Text =(General.Val(this.txtJobNo.Text) + 1).ToString();
+                try
+                {
+                    LoadDetails();
+                }
+                catch (Exception)
+                {
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Both arrow buttons reuse the key handler with a synthetic key event, so the same lower
+        /// bound and the same load apply.
+        /// </summary>
+        private void upDownButton1_UpClick(object myObject, string ButtonName)
+        {
+            try
+            {
+                txtVrNumber_KeyUp(myObject, new KeyEventArgs(Keys.Up));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void upDownButton1_DownClick(object myObject, string ButtonName)
+        {
+            try
+            {
+                txtVrNumber_KeyUp(myObject, new KeyEventArgs(Keys.Down));
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            this.ClearControlls();
+        }
+
+        /// <summary>
+        /// Puts the order entry back to a fresh, non-edit state and picks up the next job number.
+        /// </summary>
+        private void ClearControlls()
+        {
+            // Chained assignment: unticks the account checkbox, then locks the customer combo with
+            // the same false.
+            this.cbCustomers.Enabled = this.chkAccount.Checked = false;
+            this.btnOrderDelete.Visible = false;
+            this.txtJobNo.Enabled = true;
+            ckbIsEdit.Enabled = true;
+            dtpOrderDate.Value = General.SoftwareDate;
+            // When a counter-wise cash ledger is set and the sales counter is allowed, both the
+            // order and invoice customer combos are fixed to that ledger. The order combo is also
+            // locked. Otherwise the order customer falls back to the default cash ledger and stays
+            // unlocked unless a counter ledger applied.
+            if (General.COUNTERWISECASHLEDGERID > 0 && ZenbeVia.Settings.AccountsSettings.AllowSalesCounter)
+            {
+                cbCustomers.SelectedValue = General.COUNTERWISECASHLEDGERID;
+                cbCustomers.Enabled = false;
+                cbInvoiceCustomers.SelectedValue = General.COUNTERWISECASHLEDGERID;
+            }
+            else
+                cbCustomers.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
+            txtAddress1.Text = "";
+            txtAddress2.Text = "";
+            txtAdvAmt.Text = "0.00";
+            txtComplaints.Text = "";
+            txtJobNo.Text = "0";
+            this.txtCashRecieved.Text = this.txtInvoiceBalance.Text = "0.00";
+            txtMobile.Text = "";
+            txtPhone.Text = "";
+            txtProductRemarks.Text = "";
+            txtRecievedItems.Text = "";
+            txtSerialNo.Text = "";
+            txtUnitRate.Text = "0.00";
+            // Drops the id of any job loaded earlier.
+            ServiceTransID = 0;
+            // The job number shown always comes from the service transaction object, replacing the
+            // "0" set above.
+            txtJobNo.Text =Obj.NextJobNo().ToString();
+            pnlOrder.Enabled = true;
+            // Re-enables save before SetUserRights runs below. That call then switches it off
+            // again for users without the add right, so this order must be kept.
+            this.btnSaveOrder.Enabled = true;
+            // A cleared form is never in edit mode, so Validate skips the previous-date check
+            // until a job is loaded for editing.
+            ckbIsEdit.Visible = false;
+            isEdit = false;
+            SetUserRights();
+            txtCustomerName.Text = "";
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+        /// <summary>
+        /// Checks an entry date before saving and shows its own message on each failure. The checks
+        /// run in order: the date must pass the general transaction-date check, must fall after the
+        /// sales-invoice closing date, and when editing, the job's previous date must also fall
+        /// after that closing date.
+        /// </summary>
+        private bool Validate(DateTime dtTransDate)
+        {
+            // A zero result from the general date check rejects the date outright, before the
+            // closing date is fetched.
+            if (General.ValiddateTransactionDate(dtTransDate.Date, false) == 0)
+            {
+                ZenbeVia.General.ShowMessageBox(ZenbeVia.MessageData.DataSaveFailure, ZenbeVia.CaptionData.InvalidDate, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return false;
+            }
+            // The closing date is taken for the sales invoice voucher type, so jobs are locked by
+            // the same period close as sales invoices.
+            DateTime Closingdate = new InvAccTransactions().GetClosedDate(VoucherTypes.SalesInvoice);
+            // The comparison is inclusive, so the closing day itself counts as closed. If the
+            // books are closed through day D, an entry dated D is rejected and one dated D+1 is
+            // accepted.
+            if (Closingdate.Date >= dtTransDate.Date)
+            {
+                ZenbeVia.General.ShowMessageBox(ZenbeVia.MessageData.BackDateEntryWarning, ZenbeVia.CaptionData.Warning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return false;
+            }
+            if (isEdit)
+            {
+                // Stops an edit from moving a job that already sits in a closed period to an open
+                // date. The new date alone would pass the check above.
+                if (Closingdate.Date >= PrevTransDate)
+                {
+                    General.ShowMessageBox(ZenbeVia.MessageData.EditException, ZenbeVia.CaptionData.Warning, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,145 @@
+namespace JalroNia.com.briterel.ppos3 {
+    using System.Diagnostics;
+    using System.Web.Services;
+    using System.ComponentModel;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://briterel.com/")]
+    public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+
+        private bool useDefaultCredentialsSetExplicitly;
+
+        private System.Threading.SendOrPostCallback GetVanStockOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateClientDevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateAllDevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateAllDevicesNewOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateClientInfoOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateClientInfo_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateClientInfo_New2OperationCompleted;
+        private System.Threading.SendOrPostCallback ResetServerDatabaseOperationCompleted;
+        private System.Threading.SendOrPostCallback ResetServerDatabaseByEmailOperationCompleted;
+        private System.Threading.SendOrPostCallback ResetServerSelectedTablesByEmailOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveClientDevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveClientDevicesNewOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteDevicesRoutesOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteDevicesEmployeesOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteClientDeviceOperationCompleted;
+        private System.Threading.SendOrPostCallback CheckDevicesStatusOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateTransactionsNotDownloadedOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllProductsOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllLedgersOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllBrandsOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllEmployeeOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllRoutesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllUsersOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAllDevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetPendingRequestsOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateDBRequestOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveLedgerOperationCompleted;
+        private System.Threading.SendOrPostCallback GetMasterDBIDOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDevicesCountOperationCompleted;
+        private System.Threading.SendOrPostCallback GetClientDeviceForComboOperationCompleted;
+        private System.Threading.SendOrPostCallback GetClientDeviceDetailsByIDOperationCompleted;
+        private System.Threading.SendOrPostCallback SavePriceCategoryOperationCompleted;
+        private System.Threading.SendOrPostCallback GetPriceCategoryDSOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteDevicesRoutes_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_DevicesRoutes_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteDevicesEmployees_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_DevicesEmployees_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetWarehouseIDByDeviceIDOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_VanStocks_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetLastSalesRateMaxChangeIDOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_LastSalesRateOperationCompleted;
+        private System.Threading.SendOrPostCallback GetVanStock_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDevicesCount_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUsersOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUsersDTOperationCompleted;
+        private System.Threading.SendOrPostCallback GetClientDeviceCodeOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAccLedgersOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAccLedgersModifedOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAccLedgersModifedDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetAccLedgersModifedDS_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetBrandsOperationCompleted;
+        private System.Threading.SendOrPostCallback GetBrandsDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSalesShiftForDownloadOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDeviceTransactionReportViewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDeviceInvTransactionDetailsViewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetEmployeesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetEmployeesDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetProductsOperationCompleted;
+        private System.Threading.SendOrPostCallback GetProductForDeviceIDOperationCompleted;
+        private System.Threading.SendOrPostCallback GetProductsModifiedOperationCompleted;
+        private System.Threading.SendOrPostCallback GetProductsModifiedDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetProductsModifiedDS_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetClientDevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSalesRouteOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUnitsOperationCompleted;
+        private System.Threading.SendOrPostCallback GetPricesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetPricesDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUnitsModifiedOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUnitsModified_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUnitsModifiedDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetUnitsModifiedDS_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback GetLastTransactionofAllRouteOperationCompleted;
+        private System.Threading.SendOrPostCallback GetLastTransactionofByRouteOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSettingsOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSettingsBySerialandEmailOperationCompleted;
+        private System.Threading.SendOrPostCallback GetSettings2OperationCompleted;
+        private System.Threading.SendOrPostCallback SelectAccTransactionsOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectAccTransactions_XMLOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectSalesmanRoutesOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectInvTransDetailsOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectInvTransDetailsbyInvTransMasterIDOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectClientDevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectInvTransMasterOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectBillNosOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectInvTransMaster_XMLOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectInvTransDetails_XMLOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_AccLedgerOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_AccLedger_NewOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_BrandOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_ConnectedDBsOperationCompleted;
+        private System.Threading.SendOrPostCallback Get_ConnectedDBsOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_SalesRoutesOperationCompleted;
+        private System.Threading.SendOrPostCallback ResetDownloadStatusOfTransactionOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_EmployeeOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateBillNosOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateBillNosNewOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_UsersOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_UnitsOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_PricesOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_VanStocksOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteVanStocksOperationCompleted;
+        private System.Threading.SendOrPostCallback DeleteVanStocksByDeviceIDOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateMismatchInvTransDetailsOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_DevicesRoutesOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_DevicesOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_DevicesEmployeesOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateDownloadedStatusOperationCompleted;
+        private System.Threading.SendOrPostCallback SelectInvTransactionTotalOperationCompleted;
+        private System.Threading.SendOrPostCallback UpddateInvTransAllDetailsUpdated_falseOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateDownloadedStatusAccTransactionOperationCompleted;
+        private System.Threading.SendOrPostCallback UpdateDownloadedStatusInvTransactionOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_ProductGroupOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_ProductOperationCompleted;
+        private System.Threading.SendOrPostCallback Save_LastTransactionsOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveAccTransactionsOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveInvTransactionsMasterOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveInvTransactionsMasterNewOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveInvTransactionsDetailsOperationCompleted;
+        private System.Threading.SendOrPostCallback SaveVisitAreaOperationCompleted;
+        private System.Threading.SendOrPostCallback GetVisitAreaOperationCompleted;
+        private System.Threading.SendOrPostCallback GetBillNosOperationCompleted;
+        private System.Threading.SendOrPostCallback GetBillNosDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDevicesRoutesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDevicesRoutesDSOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDevicesEmployeesOperationCompleted;
+        private System.Threading.SendOrPostCallback GetDevicesEmployeesDSOperationCompleted;
+    }
+}

@@ -1,0 +1,595 @@
+#region "USE"
+using Dapper;
+using DevExpress.XtraEditors;
+using Newtonsoft.Json;
+using IxdeNex;
+using ZenbeVia;
+using ZenbeVia;
+using ZenbeVia.EntityFramework;
+using ZenbeVia.Model;
+using PelneTo.POSFormSettings;
+using BriterelPrint;
+using BriterelSMS;
+using JalroNia.Accounts.MasterClasses;
+using JalroNia.Administration_Settings.Settings;
+using JalroNia.frmPrint2;
+using JalroNia.GSTForms;
+using JalroNia.Inventory.Accounts;
+using JalroNia.Inventory.Masters;
+using JalroNia.Inventory.POS;
+using JalroNia.Inventory.POS.Spica;
+using JalroNia.Inventory.StockIn;
+using JalroNia.Inventory.Transactions.Class;
+using JalroNia.Penta_Views_and_API;
+using JalroNia.Properties;
+using JalroNia.Report640x;
+using JalroNia.Transactions;
+using JalroNia.Transactions.GSTForms;
+using JalroNia.Transactions.InvoicePrinting;
+using JalroNia.Transactions.Queires;
+using PPR;
+using PPR2;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO.Compression;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Threading;
+using PelneTo;
+using POSFormSettings;
+using R = PelneTo.Properties.Resources;
+#endregion
+namespace PelneTo
+{
+    /// <summary>   Form for viewing the point of sale. </summary>
+    public partial class frmPOS : ZenbeVia.Windows.Forms.Form
+    {
+        #region "Public Declarations"
+
+        /// <summary>   Specifies the voucher type. </summary>
+        public string VOUCHERTYPE = "POS_VOUCHER";
+        /// <summary>   Type of the customer. </summary>
+        public string CUSTOMER_TYPE = "";
+        /// <summary>   The voucherprefix. </summary>
+        public string VOUCHERPREFIX = "";
+        /// <summary>   State of the activate. </summary>
+        public bool Activate = !true;
+        /// <summary>   State of the allow stock update. </summary>
+        public bool AllowStockUpdate = true;
+        /// <summary>   The random key. </summary>
+        public int RandomKey = 0;
+        /// <summary>   State of the is accessory update. </summary>
+        public bool IsAccUpdate = true;
+        /// <summary>   The pnls. </summary>
+        ArrayList PNLS;
+        /// <summary>   The pnlvisiblecnt. </summary>
+        public int pnlvisiblecnt = 0;
+
+        private int creditSaleAuthorizedUserID = 0;
+        /// <summary>   Gets or sets the identifier of the credit sale authorized user. </summary>
+        ///
+        /// <value> The identifier of the credit sale authorized user. </value>
+        public int CreditSaleAuthorizedUserID { get => creditSaleAuthorizedUserID; set => creditSaleAuthorizedUserID = value; }
+
+        /// <summary>   State of the is edit. </summary>
+        public bool IsEdit = false;
+        /// <summary>   State of the is row edit. </summary>
+        public bool IsRowEdit = false;
+        /// <summary>   Identifier for the account transaction master. </summary>
+        public long AccTransMasterID = 0;
+        /// <summary>   Identifier for the inventory transaction master. </summary>
+        public long InvTransMasterID = 0;
+        /// <summary>   State of the is posted transaction. </summary>
+        public bool IsPostedTransaction = false;
+        /// <summary>   Identifier of the product batch. </summary>
+        private long _ProductBatchID = 0;
+        /// <summary>   Identifier of the selected product batch. </summary>
+        public long SelectedProductBatchID = 0;
+        /// <summary>   The scheme discount. </summary>
+        public double SchemeDiscount = 0;
+        /// <summary>   List of models of the gifts. </summary>
+        public List<GiftModel> GiftModels = new List<GiftModel>();
+        /// <summary>   The totalbank amount. </summary>
+        public double totalbankAmt = 0;
+        /// <summary>   Identifier for the gift product batch. </summary>
+        public long GiftProductBatchID = 0;
+        /// <summary>   State of the gift claimed. </summary>
+        public bool GiftClaimed = false;
+        /// <summary>   State of the gift avoid. </summary>
+        public bool giftAvoid = false;
+        /// <summary>   Identifier of the old ledger. </summary>
+        public long OldLedgerID = 0;
+        /// <summary>   Identifier of the gift batch. </summary>
+        public long GiftBatchID = 0;
+        /// <summary>   The gift product qty. </summary>
+        public double GiftProductQty = 0;
+        /// <summary>   The gift product price. </summary>
+        public double GiftProductPrice = 0;
+        /// <summary>   The ob parent. </summary>
+        public DataGridViewComboBoxCell obParent = null;
+        /// <summary>   The ob child. </summary>
+        public DataGridViewComboBoxCell obChild = null;
+        /// <summary>   The dt product master. </summary>
+        public DataTable dtProductMaster = new DataTable();
+        /// <summary>   The ds party master. </summary>
+        public DataSet dsPartyMaster = new DataSet();
+        /// <summary>   State of the is invoking trans. </summary>
+        private bool isInvokingTrans = false;
+        /// <summary>   State of the is save clicked. </summary>
+        public bool IsSaveClicked = false;
+        /// <summary>   Identifier for the party account transaction detail. </summary>
+        public long PartyAccTransDetailID = 0;
+        /// <summary>   Identifier for the party cash rcvd transaction detail. </summary>
+        public long PartyCashRcvdTransDetailID = 0;
+        /// <summary>   The gu id transaction. </summary>
+        public string GuId_Transaction = "";
+        /// <summary>   Identifier of the privilage card. </summary>
+        public int PrivilageCardID = 0;
+        /// <summary>   The bill wise transactions. </summary>
+        public DataSet DsBillWiseTrans=null;
+
+        /// <summary>   State of the constructor. </summary>
+        public bool Constructor = false;
+        private DataTable dtTemp = new DataTable();
+
+        /// <summary>   State of the close after save. </summary>
+        public bool CloseAfterSave = false;
+        /// <summary>   State of the is loading. </summary>
+        public bool IsLoading = false;
+        /// <summary>   State of the is both. </summary>
+        public bool IsBoth = false;
+        /// <summary>   The row number. </summary>
+        public int RowNumber = 0;
+        /// <summary>   The gift product row. </summary>
+        public int GiftProductRow = 0;
+        /// <summary>   The last selected row number. </summary>
+        public int LastSelectedRowNumber = 0;
+        /// <summary>   State of the discount athenticated. </summary>
+        public bool DiscountAthenticated = true;
+        /// <summary>   The discount athenticated amount. </summary>
+        public double DiscountAthenticatedAmount = 0;
+        /// <summary>   State of the has un saved transactions. </summary>
+        public bool HasUnSavedTransactions = false;
+        /// <summary>   State of the card ledgeer. </summary>
+        public bool cardLedgeer = false;
+
+        /// <summary>   Identifier of the discount authentication employee. </summary>
+        public int DiscAuthenticationEmpID = 0;
+
+        /// <summary>   The dt nb citems. </summary>
+        public DataTable dtNBCitems = new DataTable();
+        /// <summary>   Identifier for the invoice master for reprint. </summary>
+        public long InvMasterIDForReprint = 0;
+        /// <summary>   State of the is sales order. </summary>
+        public bool IsSalesOrder = false;
+        /// <summary>   State of the privilage card disc. </summary>
+        public bool IsPrivilageCardDisc = false;
+        /// <summary>	The sales order vch no. </summary>
+        public long SalesOrderVchNo = 0;
+        /// <summary>	Identifier for the so transaction master. </summary>
+        public long SOTransMasterID = 0;
+        /// <summary>   The message. </summary>
+        public String Msg = "";
+        /// <summary>   State of the credit stopped. </summary>
+        public bool CreditStopped = false;
+        /// <summary>   Identifier of the upiledger. </summary>
+        public long UPIledger = 0;
+        /// <summary>   Identifier of the bank cardledger. </summary>
+        public long BankCardledger = 0;
+        /// <summary>   The total upi amount. </summary>
+        public double TotalUPIAmount = 0;
+        /// <summary>   The total card amount. </summary>
+        public double TotalCardAmount = 0;
+        /// <summary>   The redeem point. </summary>
+        public double RedeemPoint = 0;
+        /// <summary>   State of the is all in posted. </summary>
+        public bool IsAllinOnePosted = false;
+        /// <summary>   Zero-based index of the bank card. </summary>
+        public int BankCardIndex = 0;
+        /// <summary>   Zero-based index of the bank upi. </summary>
+        public int BankUPIIndex = 0;
+        /// <summary>   The privilage card number. </summary>
+        public string PrevilageCardNumber = "";
+        /// <summary>   State of the is cellclick. </summary>
+        public bool isCellclick = false;
+        /// <summary>   State of the is credit sale. </summary>
+        public bool IsCreditSale = false;
+        /// <summary>   The loyalty card perc. </summary>
+        public double LoyaltyCardPerc = 0;
+        /// <summary>   Identifier of the free item batch. </summary>
+        public long FreeItemBatchID = 0;
+        /// <summary>   This is the data table or worksheet object representing the data source from which the information can be retrieved. </summary>
+        public DataTable dtFreeQty = new DataTable();
+        /// <summary>   The bill coupon. </summary>
+        public bool BillCoupon;
+        /// <summary>   The dt coupon details. </summary>
+        public DataTable dtCouponDetails = new DataTable();
+        /// <summary>   State of the nextpage. </summary>
+        public bool Nextpage;
+
+        /// <summary>   The path. </summary>
+        public string path;
+        private string fbarcode;
+        /// <summary>   Identifier of the default price category. </summary>
+        public int DefaultPriceCategoryId=0;
+
+        /// <summary>
+        /// Sets WS_EX_COMPOSITED (0x02000000) while form-level double buffering is on, so the form
+        /// and its child controls paint together off screen and flicker less. When it is off, the
+        /// style saved on the first read is restored.
+        /// </summary>
+        protected override CreateParams CreateParams
+        {
+            get
+            {
+                // Add the WS_EX_COMPOSITED style and keep all others
+                if (originalExStyle == -1) originalExStyle = base.CreateParams.ExStyle;
+                CreateParams cp = base.CreateParams;
+                // Windows reads CreateParams when the handle is created, so changing
+                // enableFormLevelDoubleBuffering takes effect only when the handle is created
+                // again.
+                if(this.enableFormLevelDoubleBuffering)
+                    cp.ExStyle |= 0x02000000; // WS_EX_COMPOSITED
+                else
+                    cp.ExStyle = this.originalExStyle;
+                return cp; 
+            }
+        }
+
+        int originalExStyle =-1;
+        bool enableFormLevelDoubleBuffering = true;
+        #endregion
+
+        #region "Public Initializing..."
+        public bool WrongWeight = false;
+        bool IsAuthorised = false;
+
+        public bool HasMultiSOSelected = false;
+        public long CrediNoteTransID = 0;
+        bool blnAskAuthorizationforHold = false;
+
+        public System.Windows.Forms.Timer clockTimer { get; private set; }
+        public double RedeemDiscountAmt { get; set; }
+
+        public bool SDBillDetailsShow = false;
+        /// <summary>   The second display bill details timer. </summary>
+        public int SDBillDetailsTimer = 0;
+
+        public frmPOS(string VoucherType, string FormType, bool IsStartingform = false)
+        {
+            InitializeComponent();
+
+            VOUCHERTYPE = VoucherType;
+            // FormCode and FORMTYPE are set before anything that reads them, such as GetNextVrNo
+            // further down, which numbers by form type and voucher type.
+            FormCode = VoucherType + FormType;
+            FORMTYPE = FormType;
+
+            dgvInventory.Rows.Add(15);   // As datagridview m_data_grid_view_cal not loading in correct order
+            InitializeSummaryColumns();
+
+            dtpTransDate.Value =General.SoftwareDate;
+            lblDateTime.Text = General.SoftwareDate.ToString("dd-MMM-yyyy (dddd) hh:mm tt");
+            cbCreditCardBankAccount.refreshAccountLedgers();
+            // A preset warehouse is forced and locked. Without one, the default warehouse from
+            // inventory settings is selected and the user can still change it.
+            if (General.PRESETWAREHOUSEID > 0)
+            {
+                cbWarehouse.SelectedValue = General.PRESETWAREHOUSEID;
+                cbWarehouse.Enabled = false;
+            }
+            else
+            {
+                cbWarehouse.SelectedValue = Settings.InventorySettings.defaultWareHouse;
+            }
+            // In a retail business, wholesale and rack sales list only cash and bank ledgers as
+            // the party. If employees are to be shown in sales, that check runs second and so
+            // overrides this choice.
+            if ((FORMTYPE == "WHOLESALE" || FORMTYPE == "RACKSALES") && (Settings.MainSettings.BusinessType == "RETAIL"))
+            {
+                cbParty.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.Cash_Bank;
+            }
+            if (Settings.AccountsSettings.ShowEmployeesInSales)
+            {
+                cbParty.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.Cash_Bank_Customers_Employees;
+            }
+            // The ledger type must be set before this refresh, because the list is loaded for the
+            // type in effect at this point.
+            cbParty.refreshAccountLedgers();
+            cbSalesMan.RefreshEmployees();
+            // Runs after FORMTYPE and VOUCHERTYPE are assigned, because the next number depends on
+            // both.
+            GetNextVrNo();
+
+            // Only the starting form registers itself as pos1. The parameterless constructor
+            // registers only when pos1 is still unset.
+            if (IsStartingform)
+            {
+                pos1 = this;
+                pos1.Tag = "";
+            }
+            pnlFirst.Visible = false;
+
+            lblCounterName.Text = lblCounterName.Text + " : " + General.COUNTERNAME;
+            lblLoggedUser.Text = lblLoggedUser.Text + " : " + General.LOGGED_USERNAME;
+            LoadCounterShiftDetails();
+
+            // The counter's cash ledger is resolved here. When one exists and sales counters are
+            // allowed, it is forced as the party and the party and ledger-code inputs are locked.
+            // Otherwise the default cash ledger is preselected.
+            Counter objCounter = new Counter();
+            objCounter.SetCounterWiseCashLedger();
+            // This runs after cbParty.refreshAccountLedgers, so the ledger being selected is
+            // already in the list.
+            if (General.COUNTERWISECASHLEDGERID > 0 && Settings.AccountsSettings.AllowSalesCounter)
+            {
+                cbParty.SelectedValue = General.COUNTERWISECASHLEDGERID;
+                cbParty.Enabled = false;
+                txtLedCode.Enabled = false;
+            }
+            else
+            {
+                cbParty.SelectedValue = Settings.AccountsSettings.DefaultCashLedgerID;
+            }
+             chkPrintAfterSave.Checked= Settings.InventorySettings.printAfterSave;
+            cbCreditCardBankAccount.SelectedValue = Settings.AccountsSettings.DefaultCreditCardAccID;
+
+            if (VOUCHERTYPE == VoucherTypes.POS)
+            {
+                this.Text = this.Text + " " + FORMTYPE;
+            }
+            else if (VOUCHERTYPE == VoucherTypes.POSReturn)
+            {
+                this.Text = this.Text + " " + FORMTYPE;
+                // Return vouchers get a different alternating row colour, so they are easy to tell
+                // apart from sales.
+                dgvInventory.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(190, 247, 230);
+            }
+            else if (VOUCHERTYPE == VoucherTypes.SalesOrder)
+            {
+                this.Text = this.Text + " " + FORMTYPE;
+                // Sales orders are marked here. Only the title changes for POS and return
+                // vouchers.
+                IsSalesOrder = true;
+            }
+            cbSalesMan.SelectedValue = ZenbeVia.General.EMPLOYEEID;
+            txtBarcode.Focus();
+            llbParty.Enabled = true;
+
+            HideButtons();
+            SetupCouponDataColumn();
+
+            ShowFastMovingGroupWiseProducts("All");
+
+            // The fast-moving items tab opens by default only for this one database identifier.
+            if (General.DBID_VALUE == R.DBT01)
+            {
+                tabControl2.SelectTab(tabFastMovingItem);
+            }
+
+            try
+            {
+                if (ZenbeVia.Settings.MainSettings.EnableSecondDisplay)
+                {
+                    // The second display is placed just past the right edge of the primary screen,
+                    // i.e. on a monitor to its right. The window is set to Normal before Left is
+                    // set so the position applies, then maximized on the screen it now sits on.
+                    double leftVal = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width + 25;
+                    SDWPF.WindowState = System.Windows.WindowState.Normal;
+                    SDWPF.Left = leftVal;
+                    SDWPF.Show();
+                    SDWPF.WindowState = System.Windows.WindowState.Maximized;
+                }
+            }
+            catch (Exception ex)
+            {
+            }
+            // The gift check handler is attached once, here in the constructor, so the background
+            // worker runs it each time it is started.
+            this.BWGiftChecker.DoWork += new System.ComponentModel.DoWorkEventHandler(giftChecker_DoWork);
+        }
+
+        //Common Controls
+        private void HideButtons()
+        {
+            // Credit note, order and card buttons apply only to POS vouchers and are hidden for
+            // every other voucher type. The loyalty card button stays visible on those forms only
+            // when privilege cards are allowed.
+            if (VOUCHERTYPE != VoucherTypes.POS)
+            {
+                btnCreditNote.Visible = false;
+                if (!Settings.MainSettings.AllowPrivilegeCard)
+                    btnLoyaltyCard.Visible = false;
+                btnOrder.Visible = false;
+                btnCard.Visible = false;
+            }
+        }
+
+        /// <summary>   Sets the up coupon data column. </summary>
+        private void SetupCouponDataColumn()
+        {
+            // All coupon columns are strings, so values read from this table need converting
+            // before numeric use. This must run only once per table, since adding a column name
+            // twice throws.
+            dtCouponDetails.Columns.Add(ERPTable.CouponIssue.COLUMN_PRODUCT_ID, typeof(string));
+            dtCouponDetails.Columns.Add(ERPTable.CouponIssue.COLUMN_COUPON_LEDGER_ID, typeof(string));
+            dtCouponDetails.Columns.Add(ERPTable.CouponIssue.COLUMN_COUPON_EXPENSE_LEDGER_ID, typeof(string));
+            dtCouponDetails.Columns.Add(ERPTable.CouponIssue.COLUMN_COUPON_CATEGORY_ID, typeof(string));
+            dtCouponDetails.Columns.Add(ERPTable.CouponIssue.COLUMN_LEDGER_ID, typeof(string));
+            dtCouponDetails.Columns.Add(ERPTable.CouponIssue.COLUMN_VALUE, typeof(string));
+        }
+
+        /// <summary>   Shows the first. </summary>
+        public void ShowFirst()
+        {
+                pos1.Show();
+                pos1.BringToFront();
+
+        }
+        /// <summary>
+        /// Builds the form without the starting-form setup: no warehouse, party or counter presets,
+        /// and no second display. It registers itself as pos1 only if no form has done so yet.
+        /// </summary>
+        public frmPOS(bool Pending = false)
+        {
+            InitializeComponent();
+            LoadSilently();
+            if (pos1 == null)
+            {
+                pos1 = this;
+                pos1.Tag = "";
+            }
+
+            llbParty.Enabled = true;
+        }
+        public void LoadSilently()
+        {
+            // 500 rows are preallocated so that rows can be filled by index, such as RowNumber,
+            // without adding rows first.
+            dgvInventory.Rows.Add(500);
+            InitializeSummaryColumns();
+            lblDateTime.Text = DateTime.Today.ToString("dd-MMM-yyyy (dddd) hh:mm tt");
+            cbCreditCardBankAccount.refreshAccountLedgers();
+            cbParty.refreshAccountLedgers();
+            cbSalesMan.RefreshEmployees();
+            cbSalesMan.SelectedValue = ZenbeVia.General.EMPLOYEEID;
+
+            // The form type comes from the default sales form type here, since this path takes
+            // none as an argument. It must be set before GetNextVrNo.
+            FORMTYPE = ZenbeVia.Settings.MainSettings.DefaultSalesFormType;
+            GetNextVrNo();
+        }
+        private void GetNextVrNo()
+        {
+            try
+            {
+                String Prefix = "";
+                Boolean m_status = false;
+                // A counter prefix is used only when counter-wise prefixes are enabled and the
+                // counter has a non-empty prefix. m_status tells the lookup that the prefix is
+                // fixed.
+                if (ZenbeVia.Settings.MainSettings.MaintainCounterWisePrefixForTransaction && General.COUNTER_VR_PREFIX != "")
+                {
+                    Prefix = General.COUNTER_VR_PREFIX;
+                    lblVchrPrefix.Text = Prefix;
+                    m_status = true;
+                }
+                // 1 is the value passed in by reference. The lookup writes both the prefix and the
+                // number back, and both labels are then refreshed from them.
+                long vrdNo = 1;
+                ZenbeVia.General.getLastVoucherNumber(FORMTYPE, VOUCHERTYPE, lblVchrPrefix.Text, m_status, ref Prefix, ref vrdNo);
+                lblVchrPrefix.Text = Prefix;
+                lblVoucherNum.Text = vrdNo.ToString();
+
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        #region "Grid"
+        private void InitializeSummaryColumns()
+        {
+            // Summary columns get footer totals. User-entry columns are the ones the grid treats
+            // as typed by the user.
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns[R.ProductCode].Index;  // To avoide Adding one extra Row when move to Next Cell
+            dgvInventory.ShowAutoSummary = true;
+            dgvInventory.AddSummaryColumns(R.Qty);
+            dgvInventory.AddSummaryColumns(R.rate);
+            dgvInventory.AddSummaryColumns(R.GrossAmount);
+            dgvInventory.AddSummaryColumns(R.Discount_Amount);
+            dgvInventory.AddSummaryColumns(R.Tax_Amount);
+            dgvInventory.AddSummaryColumns(R.Net_Amount);
+            dgvInventory.AddSummaryColumns(R.Itamt);
+            dgvInventory.AddSummaryColumns(R.Taxx);
+            dgvInventory.AddUserEntryColumns(R.Qty);
+            dgvInventory.AddUserEntryColumns(R.rate);
+            dgvInventory.AddUserEntryColumns(R.IGST);
+            dgvInventory.AddUserEntryColumns(R.ItCharges);
+            dgvInventory.AddUserEntryColumns(R.ICess);
+            dgvInventory.AddUserEntryColumns(R.slmMRP);
+
+            // Sorting is disabled on every column so rows stay in entry order, which row indexes
+            // such as RowNumber rely on.
+            foreach (DataGridViewColumn dc in dgvInventory.Columns)
+            {
+                dc.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+        }
+        #endregion
+        /// <summary>   Loads the gms multi barcode products. </summary>
+        ///
+        /// <param name="Barcode">  The barcode. </param>
+        private void LoadGMSMultiBarcodeProducts(String Barcode)
+        {
+            DataTable dt = new DataTable();
+            // Fixed-position parse: characters 2-3 are the product code and 4-7 the variant. The
+            // expiry text is built from 8-9, a month name from the number in 10-11, then 12-13,
+            // joined by dashes. The barcode must be at least 14 characters long, or Substring
+            // throws ArgumentOutOfRangeException, and 10-11 must be numeric for Convert.ToInt32.
+            String ProductCode = Barcode.Substring(2, 2);
+            String Variant = Barcode.Substring(4, 4);
+            String ExpiryDate = Barcode.Substring(8, 2) + "-" + General.GetMonthName(Convert.ToInt32(Barcode.Substring(10, 2))) + "-" + Barcode.Substring(12, 2);
+            dt = new IxdeNex.Masters.Products().GetProductsFromGMSByMultiBarcode(ProductCode, Variant, ExpiryDate);
+            if (dt.Rows.Count > 0)
+            {
+                // Each matching product fills the grid row at RowNumber and moves RowNumber on, so
+                // several items from one barcode go into consecutive rows starting at the current
+                // row.
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    dgvInventory.Rows[RowNumber].Cells[R.ProductID].Value = dt.Rows[i][ERPTable.Product.COLUMN_PRODUCT_ID].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.ProductCode].Value = dt.Rows[i][ERPTable.ProductBatch.COLUMN_PRODUCT_CODE].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.BatchCode].Value = dt.Rows[i][ERPTable.InventoryTransactionDetails.COLUMN_BATCH_CODE].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.Description].Value = dt.Rows[i][ERPTable.Product.COLUMN_PRODUCT_NAME].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.P_BATCH_ID].Value = dt.Rows[i]["ProductBatchID"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.P_BATCH].Value = dt.Rows[i]["Batch"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.itempkgs].Value = dt.Rows[i][ERPTable.Product.COLUMN_PACK_QTY].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.Unit].Value = dt.Rows[i]["UnitName"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.unitID].Value = dt.Rows[i]["ID"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.Rate].Value = dt.Rows[i]["Rate"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.SCLmDefaultPCId].Value = dt.Rows[i]["CategoryID"].ToString();
+                    // This replaces the raw rate written above with the parsed value formatted to
+                    // the application's numeric format, so the copy below to AcutalRate gets the
+                    // formatted figure.
+                    dgvInventory.Rows[RowNumber].Cells[R.Rate].Value = ZenbeVia.General.Val(dt.Rows[i]["Rate"].ToString()).ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[RowNumber].Cells[R.slmMRP].Value = dt.Rows[i]["MRP"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.AcutalRate].Value = dgvInventory.Rows[RowNumber].Cells[R.Rate].Value;
+                    double rateBeforeTax = 0;
+                    double taxPerc = 0;
+                    taxPerc = ZenbeVia.General.Val(dgvInventory.Rows[RowNumber].Cells[R.IGST].Value.ToString());
+                    // The tax-exclusive rate is shown in the MRP column only when the row has a
+                    // positive IGST percentage and the rate-before-tax option is checked. Example:
+                    // rate 118 at 18% gives 118 / 1.18 = 100.
+                    if (taxPerc > 0 && chkShowRateBeforeTax.Checked)
+                    {
+                        rateBeforeTax = ZenbeVia.General.Val(dgvInventory.Rows[RowNumber].Cells[R.Rate].Value.ToString()) / (1 + (taxPerc / 100));
+                        dgvInventory.Rows[RowNumber].Cells[R.MRP].Value = rateBeforeTax.ToString(General.GetNumericFormat());
+                    }
+                    dgvInventory.CurrentCell = dgvInventory.Rows[RowNumber].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
+                    RowNumber++;
+                }
+                // After the loop the cursor goes to the row after the last one filled. That row
+                // must already exist in the grid, since the rows are preallocated by the
+                // constructors.
+                dgvInventory.CurrentCell = dgvInventory.Rows[RowNumber].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
+                // Totals are recalculated once, after all rows are filled, and not for each row.
+                dgvInventory.CalculateAutoSummary();
+            }
+        }
+        /// <summary>   Loads the batch grid to show multi products. </summary>
+        ///
+        /// <param name="ProductID">    Identifier for the product. </param>
+        /// <param name="ProductName">  Name of the product. </param>
+        private void LoadBatchGridToShowMultiProducts(long ProductID, string ProductName)
+        {
+
+        }
+    }
+}
+#endregion

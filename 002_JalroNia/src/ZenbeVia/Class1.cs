@@ -1,0 +1,10 @@
+namespace ZenbeVia
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class Class1
+    {
+
+    }
+}

@@ -1,0 +1,49 @@
+using DevExpress.XtraEditors;
+using IxdeNex.Masters;
+using System.ComponentModel;
+
+namespace ZenleTo
+{
+    /// <summary>
+    /// Product lookup that loads its list when constructed.
+    /// </summary>
+    public class DevProductCombo : LookUpEdit
+    {
+        public DevProductCombo()
+        {
+            RefreshProducts();
+        }
+
+        public void RefreshProducts()
+        {
+            LoadProducts();
+        }
+
+        private void LoadProducts()
+        {
+            try
+            {
+                // Loads only when no data source is set yet, so RefreshProducts does nothing after
+                // the first successful load.
+                if (this.Properties.DataSource == null)
+                {
+                    LookUpEdit cboProduct = this;
+                    Products prods = new Products();
+                    prods.LoadProductsToDropdown2(ref cboProduct);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            ((ISupportInitialize)this.Properties).BeginInit();
+            this.SuspendLayout();
+            this.EnterMoveNextControl = true;
+            ((ISupportInitialize)this.Properties).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
