@@ -5,16 +5,20 @@ namespace WpfSecondDisplay.UserControls
 {
     public partial class UPIQRPanel : UserControl
     {
-        /// <summary>
-        /// QRData is registered without a CLR wrapper, so it is set only through SetValue or
-        /// bindings.
-        /// </summary>
         public static readonly DependencyProperty QRDataProperty = DependencyProperty.Register(nameof(QRData), typeof(string), typeof(UPIQRPanel));
         public static readonly DependencyProperty Desc1Property = DependencyProperty.Register(nameof(Desc1), typeof(string), typeof(UPIQRPanel));
 
         public UPIQRPanel()
         {
             InitializeComponent();
+        }
+        /// <summary>
+        /// The text that the QR code carries.
+        /// </summary>
+        public string QRData
+        {
+            get { return (string)GetValue(QRDataProperty); }
+            set { SetValue(QRDataProperty, value); }
         }
         /// <summary>
         /// Text shown under the QR image.
