@@ -1,14 +1,10 @@
 #region   ::USING
 using ZenbeVia;
-using JalroNia.BriterelP_POS.POSClass;
-using JalroNia.BriterelP_POS.POSTerminal.Class;
-using JalroNia.BriterelS_Sales.Class;
 using System;
 using System.Data;
 using System.Web;
 using System.Windows.Forms;
 using JalroNia.BriterelP_POS.PPOSMaster.Class;
-using JalroNia.BriterelM_Master.Class;
 #endregion
 namespace JalroNia.BriterelP_POS
 {

@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid.Columns;
 using ZenbeVia;
 using JalroNia.com.briterel.ppos3;
-using JalroNia.BriterelClasses;
 using JalroNia.BriterelP_POS.PPOSMaster.Class;
 using JalroNia.BriterelP_POS.PPOSTransaction.Class;
 using System;

@@ -5,15 +5,11 @@ namespace JalroNia.BriterelP_POS
     using System.Windows.Forms;
 
     using ZenbeVia;
-    using ZenbeVia.Data;
     using ZenbeVia.Windows.Forms;
-    using ZenbeVia.Windows.Forms.Data;
-    using ZenbeVia.Windows.Forms.Validator;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Views.Grid;
-    using ZenbeVia.Business;
     using JalroNia.com.briterel.ppos3;
     #region partial class frmVanSales
 

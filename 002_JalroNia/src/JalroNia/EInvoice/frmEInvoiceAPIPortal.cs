@@ -1,7 +1,6 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.EInvoice.KSA;
-using JalroNia.EInvoice.Models;
 using JalroNia.Registration.Briterel.com;
 using System;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows;
-using ZenbeVia.BussinessLayer;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Production

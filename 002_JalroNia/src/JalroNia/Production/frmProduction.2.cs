@@ -3,24 +3,17 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using IxdeNex.ControlDataSource;
 using IxdeNex.Masters;
-using IxdeNex.Sales;
-using ZenbeVia.Data;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Production;
 using IxdeNex;
 using System.Linq;
-using JalroNia.Sales;
 using System.Data.Common;
 using System.Data.Odbc;
 using Microsoft.VisualBasic;
 using System.Security.Cryptography;
 using System.IO;
 
-using IxdeNex.Controler;
-using IxdeNex.Utilities;
 #endregion
 
 namespace JalroNia.Production

@@ -3,13 +3,10 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Controls;
-using BriterelPrint;
 using ZenleTo;
 using Glbal = ZenbeVia.General;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using ZenbeVia.Printing;
 
 namespace JalroNia.Production
 {

@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using BriterelERPEmployeeClass;
-using BriterelERPCashFlowClasses;
 using IxdeNex.Masters;
 using WpfSecondDisplay;
-using BriterelERPFlynamics.Transaction;
-using ZenbeVia.Data;
 
 namespace JalroNia.Production
 {

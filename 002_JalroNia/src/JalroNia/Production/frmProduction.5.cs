@@ -3,21 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
-using BriterelERPAccounting.Masters;
 using ZenbeVia;
 using IxdeNex.Reports;
 using IxdeNex.Masters;
-using BriterelERPOffice.Masters;
-using BriterelPrint;
-using IxdeNex.Utility;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.PrintDotMatrix;
-using ZenbeVia.API;
-using ZenbeVia.Printing;
 using Microsoft.Reporting.WinForms;
-using ZenbeVia.Datalibrary;
-using IxdeNex.Transaction.ProductionProcess;
-using BriterelERP5.Production;
 
 namespace JalroNia.Production
 {

@@ -6,10 +6,8 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General;
-using IxdeNex.Accounts;
 using WpfSecondDisplay;
 using DevExpress.XtraReports.UI;
-using PPR;
 
 namespace JalroNia.Production
 {

@@ -6,8 +6,6 @@ using empTypeSpecial = ZenleTo.EmployeeCombo.EmployeeType;
 using Elements = ZenleTo;
 using Controls = ZenbeVia.Windows.Forms;
 using System.IO.Compression;
-using BriterelReports;
-using BriterelElementGeneration;
 using System.Data.SqlClient;
 using Dapper;
 using static BriterelRestProvider.ViewModel;

@@ -8,9 +8,7 @@ using System.Data.SqlClient;
 
 using System.Management;
 using ZenbeVia;
-using BriterelLibrary;
 using PrintingTools;
-using ZenbeVia.AddOns;
 
 namespace JalroNia.Production
 {

@@ -7,7 +7,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraRichEdit.Model;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPivotGrid.Customization;
 using DevExpress.XtraPivotGrid;

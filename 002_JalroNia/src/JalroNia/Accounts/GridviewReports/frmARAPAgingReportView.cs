@@ -8,8 +8,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Reports.DevExpressReports;
 using JalroNia.General.Classes;
-using JalroNia.Reporting;
-using BriterelPrint;
 namespace JalroNia.Accounts.GridviewReports
 {
     public class frmARAPAgingReportView : ReportForm

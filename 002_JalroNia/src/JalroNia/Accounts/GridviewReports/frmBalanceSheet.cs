@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DAL;
 namespace JalroNia.Accounts.GridviewReports
 {
     /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data.SqlClient;
-using BriterelSecurity;
 
 namespace JalroNia.Accounts.GridviewReports
 {

@@ -7,7 +7,6 @@ using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using System.Security.Cryptography;
 using DevExpress.XtraEditors;
-using JalroNia.POS;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.Windows.Controls;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Globalization;
 using PrintingLibrary;
 

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Constants;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.PivotGrid;

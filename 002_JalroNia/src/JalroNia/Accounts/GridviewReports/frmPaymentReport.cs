@@ -1,5 +1,4 @@
 using System;
-using BriterelDataLayer;
 
 namespace JalroNia.Accounts.GridviewReports
 {

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Utility;
 using JalroNia.General.Classes;
 
 namespace JalroNia.Accounts.GridviewReports

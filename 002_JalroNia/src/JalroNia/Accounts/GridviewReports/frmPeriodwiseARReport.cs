@@ -3,10 +3,7 @@ using System.Data;
 
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DataVisualization;
-using ZenbeVia.Dsa;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Printing;
 
 
 namespace JalroNia.Accounts.GridviewReports

@@ -3,7 +3,6 @@ using DevExpress.XtraCharts;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data;
-using ZenbeVia.Reports;
 namespace JalroNia.Accounts.GridviewReports
 {
 	public class frmProfitAndLossByCostCentre : ZenbeVia.Windows.Forms.ReportForm2

@@ -7,9 +7,6 @@ using System.Resources;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.DataGridView.Print;
-using ZenbeVia.Windows.Forms.Helper;
-using JalroNia.Accounts.EntryForms;
 using JalroNia.Accounts.GridviewReports;
 
 namespace JalroNia.Accounts.GridviewReports

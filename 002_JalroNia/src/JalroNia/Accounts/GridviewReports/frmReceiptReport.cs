@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 
-using ZenbeVia.Enums;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Accounts.GridviewReports
 {

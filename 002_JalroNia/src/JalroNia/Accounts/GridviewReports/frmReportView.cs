@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 using Dapper;
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows;
-using ZenbeVia.Internet.ELogistic;
 
 namespace JalroNia.Accounts.GridviewReports
 {

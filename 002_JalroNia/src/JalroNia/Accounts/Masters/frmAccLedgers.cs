@@ -11,7 +11,6 @@ using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 
 namespace JalroNia.Accounts.Masters

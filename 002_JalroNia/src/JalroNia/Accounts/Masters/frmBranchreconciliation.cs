@@ -6,10 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
 using JalroNia.Inventory.Reports.DevExpressReports;
-using JalroNia.Purchase.Reports.DevExpressReports;
-using JalroNia.Reports.DevExpressReports;
-using JalroNia.Sales.Reports.DevExpressReports;
-using JalroNia.Vouchers;
 
 namespace JalroNia.Accounts.Masters
 {

@@ -16,8 +16,6 @@ using CydaVo.Masters;
 using ZenbeVia;
 using ZenbeVia.Extensions;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Accounts.Voucher;
-using JalroNia.Common;
 
 namespace JalroNia.Accounts.Masters
 {

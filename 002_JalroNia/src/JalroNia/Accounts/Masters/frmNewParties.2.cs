@@ -1,9 +1,7 @@
 using DevExpress.XtraEditors;
-using CydaVo.AppUtility;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using System;

@@ -3,17 +3,11 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DB;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Security;
-using ZenbeVia.Class;
 using ZenleTo;
 using CydaVo.Masters;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
-using BriterelInterfaces;
-using ZenbeVia.Barcoding;
-using ZenbeVia.Barcoding.XtraReport;
 using ZenleToDevX;
 using Newtonsoft.Json;
 

@@ -9,9 +9,7 @@ using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using System.IO;
 using CydaVo.Transactions;
-using BriterelLanguagePack;
 using ZenbeViaClasses.General;
-using BriterelPPR;
 using JalroNia;
 
 namespace JalroNia.Accounts.Masters

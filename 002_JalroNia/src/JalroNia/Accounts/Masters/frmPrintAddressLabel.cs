@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using ZenbeVia.Windows;
 using ZenbeVia;
-using BriterelMVC;
 
 
 namespace JalroNia.Accounts.Masters

@@ -1,6 +1,5 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Data;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 

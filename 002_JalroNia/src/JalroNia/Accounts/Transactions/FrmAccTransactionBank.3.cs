@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ZenbeVia.Settings;
+using ZenbeVia;
 
 
 namespace JalroNia.Accounts.Transactions

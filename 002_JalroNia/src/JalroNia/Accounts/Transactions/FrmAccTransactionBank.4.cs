@@ -5,16 +5,11 @@ using System.Data.SqlTypes;
 using System.Windows.Forms;
 using CydaVo.Transactions;
 using ZenbeVia;
-using BriterelERPClass.Masters;
-using ZenbeVia.ATC;
-using ZenbeVia.DataBaseActions;
 using Newtonsoft.Json;
 using TaxProEInvoice.API.Model;
 using TaxProEInvoice.API;
-using BriterelERPClass.Transactions;
 using ZenleTo;
 using DevExpress.XtraGrid;
-using BriterelERPClass.CommonClasses;
 
 namespace JalroNia.Accounts.Transactions
 {

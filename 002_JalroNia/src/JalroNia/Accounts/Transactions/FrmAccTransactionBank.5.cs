@@ -2,18 +2,14 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CydaVo.Masters;
-using CydaVo.Tables;
 using ZenbeVia;
 using CydaVo.Transactions;
-using IxdeNex.Tables;
 using JalroNia.Accounts.Masters;
 using ZenleTo;
-using CydaVo.Reports;
 using DevExpress.XtraEditors;
 using JalroNia.Inventory.Masters;
 using License;
 using IxdeNex.Masters;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Accounts.Transactions
 {

@@ -7,7 +7,6 @@ using ZenbeVia;
 
 using static ZenbeVia.General;
 using CydaVo.Transactions;
-using ZenbeVia.Settings;
 using Microsoft.SqlServer.Management.Smo;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;

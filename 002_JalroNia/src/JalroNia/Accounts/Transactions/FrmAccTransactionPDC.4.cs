@@ -6,7 +6,6 @@ namespace JalroNia.Accounts.Transactions
     using System.Windows.Forms;
     using CydaVo.Masters;
     using ZenbeVia;
-    using ZenbeVia.Settings;
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     { 
         private void UndoEditMode()

@@ -6,11 +6,10 @@ using System.Web.Script.Serialization;
 using System.Management;
 using System.Windows.Forms;
 using Newtonsoft;
-using IxdeNex.Master;
+using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Base;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 

@@ -7,7 +7,6 @@ using System.Data;
 using ZenbeVia;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using ZenbeVia.Windows.Forms.DataGridView;
 using DevExpress.XtraGrid.Columns;
 using Dapper;
 using ZenbeVia.Windows.Forms;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using BriterelHelper;
 using ZenleTo;
 using System.Data.SqlClient;
 using ZenbeVia;

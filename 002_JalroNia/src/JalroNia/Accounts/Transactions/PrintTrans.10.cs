@@ -1,10 +1,6 @@
 using System.Windows.Forms;
-using JalroNia.Data;
 using System.Runtime;
 using System.Drawing.Printing;
-using BriterelPrint;
-using JalroNia.Accounts.BusinessCategory;
-using JalroNia.Accounts.Sales;
 
 namespace JalroNia.Accounts.Transactions
 {

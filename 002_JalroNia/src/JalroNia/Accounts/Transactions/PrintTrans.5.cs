@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using ZenbeVia;
 using JalroNia.General;
-using JalroNia.SPAN;
 using System.Drawing.Imaging;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrintingLinks;

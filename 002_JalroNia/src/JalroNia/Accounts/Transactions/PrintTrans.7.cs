@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint;
 using System.Data.SqlClient;
 
 namespace JalroNia.Accounts.Transactions

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.Accounts.Print;
 namespace JalroNia.Accounts.Transactions
 {
     public partial class PrintTrans

@@ -6,9 +6,7 @@ using System.Drawing.Imaging;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Data;
-using JalroNia.Masters;
 using ZenbeVia;
-using BriterelPrint;
 
 namespace JalroNia.Accounts.Transactions
 {

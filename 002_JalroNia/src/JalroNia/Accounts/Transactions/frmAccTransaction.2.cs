@@ -1,21 +1,13 @@
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Events;
-using ZenbeVia.JSonClasses;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;
 using System.Web;
 using System.Windows.Forms;
-using ZenbeVia.Classes;
-using ZenbeVia.Settings;
-using BriterelPrint;
-using PPR.Bussiness;
-using Briterel_Accounts.Vouchers;
 using System.Data.SqlClient;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using ZenbeVia.SMSEmail;
 
 namespace JalroNia.Accounts.Transactions
 {

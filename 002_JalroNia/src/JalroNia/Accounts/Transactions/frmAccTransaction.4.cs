@@ -2,18 +2,12 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CydaVo.T_HR_Transactions;
 using CydaVo.Masters;
-using CydaVo.Reports;
-using ZenbeVia.Integration;
-using ZenbeVia.Tables;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
 using CydaVo;
-using JalroNia.Forms.Misc;
-using JalroNia.Forms.Accounts.Transactions;
 
 
 namespace JalroNia.Accounts.Transactions

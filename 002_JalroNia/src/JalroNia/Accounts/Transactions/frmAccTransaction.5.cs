@@ -10,8 +10,6 @@ using ZenbeVia;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Reports;
-using BriterelSecurityClass.UserActivity;
 namespace JalroNia.Accounts.Transactions
 {
     public partial class frmAccTransaction : ZenbeVia.Windows.Forms.Form

@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using JalroNia.Inventory.Transactions;
-using CydaVo.TransactionTypes;
 
 namespace JalroNia.Accounts.Transactions
 {

@@ -7,7 +7,6 @@ using ZenbeVia;
 
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelERPMastersClass.Security;
 using JalroNia.Accounts.DevExpressReports;
 using JalroNia.General;
 using System.Windows.Forms.VisualStyles;

@@ -9,8 +9,6 @@ using System.Drawing.Printing;
 
 using ZenbeVia;
 
-using PPR;
-using Briterel_SecurityV2;
 namespace JalroNia.Accounts.Transactions
 {
     public class frmBankReconciliation : ZenbeVia.Windows.Forms.Form

@@ -1,7 +1,6 @@
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Designs;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,20 +1,13 @@
 using System;
 using System.Windows.Forms;
-using CydaVo.Report;
 using IxdeNex;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
-using BriterelERPPurchaseOrderClass;
-using BriterelERPEmployeeClass;
 using ZenleTo;
 using IxdeNex.Reports;
-using BriterelPrint;
-using BriterelPrint.POSCLASS;
-using BriterelPrint.SevenZipFileExtractor;
 using CydaVo;
 using TaxProInvoice;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.UTILITIES;
 
 namespace JalroNia.Accounts.Transactions
 {

@@ -1,14 +1,9 @@
-using ZenleTo.ComboExtension;
 using CydaVo.Masters;
-using CydaVo.ReportUtils;
-using CydaVo.Transaction;
-using CydaVo.Utilities;
+using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
-using IxdeNex.Utilities;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;

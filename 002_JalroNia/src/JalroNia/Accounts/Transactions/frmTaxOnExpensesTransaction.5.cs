@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Data;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.SQL;
-using ZenbeVia.Windows.ReportViewers;
 
 
 namespace JalroNia.Accounts.Transactions

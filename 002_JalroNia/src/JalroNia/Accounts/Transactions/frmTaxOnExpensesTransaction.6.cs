@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Reporting;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
-using ZenbeVia.Data;
 using ZenbeVia.Windows;
 
 namespace JalroNia.Accounts.Transactions

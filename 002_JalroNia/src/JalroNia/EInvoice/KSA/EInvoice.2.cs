@@ -12,7 +12,6 @@ using Newtonsoft.Json;
 using TaxProEInvoice.API;
 using System.Net.NetworkInformation;
 using UblSharp;
-using PPR;
 using JalroNia.EInvoice.KSA;
 using Dapper;
 

@@ -1,10 +1,8 @@
 using Newtonsoft.Json;
 using ZenbeVia;
 using JalroNia;
-using JalroNia.EInvoice.KSA.CommonModels;
 using JalroNia.EInvoice.KSA.Model;
 using JalroNia.Properties;
-using JalroNia.Samagri.SalesInvoice;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -16,11 +16,9 @@ using System.Web;
 using Newtonsoft.Json;
 using System.Xml;
 using System.Xml.Serialization;
-using BriterelPrintEngine;
 using System.Xml.Linq;
 using System.Threading.Tasks;
 using IxdeNex.Transaction;
-using BriterelERP;
 
 namespace JalroNia.EInvoice.KSA
 {

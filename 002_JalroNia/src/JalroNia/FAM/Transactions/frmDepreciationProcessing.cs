@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
-using ZenbeVia.Reports;
 using System.Globalization;
 using System.Linq;
 using CydaVo.Transactions;

@@ -1,5 +1,4 @@
 using ZenbeVia;
-using BriterelPrint;
 using JalroNia.HR.Masters;
 using System;
 using System.Data;

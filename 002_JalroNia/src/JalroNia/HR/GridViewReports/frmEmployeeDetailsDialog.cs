@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint.HR;
-using BriterelPrint;
 
 namespace JalroNia.HR.GridViewReports
 {

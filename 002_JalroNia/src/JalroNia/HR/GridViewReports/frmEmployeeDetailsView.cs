@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.SP;
 using System.Drawing.Printing;
 using ZenbeVia;
 using System.IO;

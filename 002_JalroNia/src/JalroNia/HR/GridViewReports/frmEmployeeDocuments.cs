@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint;
 
 namespace JalroNia.HR.GridViewReports
 {

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenbeVia.General;
+using ZenbeVia;
 
 
 namespace JalroNia.HR.GridViewReports

@@ -8,7 +8,6 @@ using System.Data;
 using ValraTo;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using BriterelADOGeneral;
 using System.IO;
 using ZenleTo;
 using DevExpress.XtraEditors;

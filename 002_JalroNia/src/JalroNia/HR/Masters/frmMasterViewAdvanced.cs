@@ -1,6 +1,4 @@
 using Microsoft.VisualBasic;
-using BriterelERP.HR.Masters;
-using BriterelERP.HR.Transactions;
 using ValraTo.Masters;
 using ZenbeVia.Extensions;
 using System;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using BriterelPrint.HR;
-using BriterelPrint;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using DevExpress.XtraPrinting.Preview;

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Classes;
 using ValraTo.Transactions;
 
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using JalroNia.HR.GridViewReports;
-using JalroNia.Reports.GridReport;
 
 namespace JalroNia.HR.Transactions
 {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ValraTo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ValraTo.Masters;
 using CydaVo.Masters;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValraTo.Transactions;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 namespace JalroNia.HR.Transactions

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ValraTo.Masters;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.HR.Transactions

@@ -1,9 +1,7 @@
 using System;
 using System.Data.SqlClient;
-using JalroNia.Inventory.General;
 using ZenbeVia;
 using System.Windows.Forms;
-using JalroNia.Common;
 
 namespace JalroNia.HR.Transactions
 {

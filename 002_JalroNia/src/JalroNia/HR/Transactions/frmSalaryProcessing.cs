@@ -1,4 +1,3 @@
-using ZenbeVia.Reports;
 using System;
 using System.Windows.Forms;
 using System.Linq;

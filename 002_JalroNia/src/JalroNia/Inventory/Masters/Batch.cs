@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
 using System.Data.SqlClient;
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters

@@ -5,9 +5,6 @@ namespace JalroNia.Inventory.Masters
     using ZenbeVia.Windows.Forms;
     using JalroNia;
     using JalroNia.Accounts;
-    using JalroNia.Administration;
-    using JalroNia.Controls;
-    using BriterelReports;
     using System;
     using System.Windows.Forms;
     using ZenleTo;
@@ -16,7 +13,6 @@ namespace JalroNia.Inventory.Masters
     using DevExpress.XtraEditors.Repository;
     using System.Management;
     using System.Dynamic;
-    using JalroNia.CommonForms;
     using DevExpress.XtraEditors;
 
     public partial class frmItems : ZenbeVia.Windows.Forms.Form

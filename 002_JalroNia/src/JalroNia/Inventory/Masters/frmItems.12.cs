@@ -5,7 +5,6 @@ using System.Web;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.AppCode;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -9,24 +9,10 @@ using ApiLibrary;
 using ApiLibrary.Response;
 using ClosedXML.Excel;
 using DevExpress.XtraEditors;
-using BriterelBarcodeGenerator;
-using IxdeNex.Common;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
-using ZenbeVia.BarcodePrinting;
-using ZenbeVia.Controls;
-using ZenbeVia.Controls.Buttons;
-using ZenbeVia.Controls.Common;
-using ZenbeVia.Controls.Grid;
-using ZenbeVia.Data;
-using ZenbeVia.Settings;
-using ZenbeVia.Utility;
+using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using JalroNia.Common;
-using JalroNia.Inventory.Mtransfers;
-using JalroNia.PaymentAndReceipt.Receipts;
-using JalroNia.Sales.Return;
 using DataSetExtensions = ZenbeVia.Data.DataSetExtensions;
 
 namespace JalroNia.Inventory.Masters

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using ZenleTo;
-using BriterelPrint;
 using System.Linq.Expressions;
 using Dapper;
 

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows;
 
 

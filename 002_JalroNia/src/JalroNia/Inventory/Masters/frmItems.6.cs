@@ -2,32 +2,18 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using JalroNia.Common;
 using System.Data;
-using JalroNia.Common.Functions;
 using JalroNia.Inventory.Masters;
-using JalroNia.Sales;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
-using JalroNia.Reports;
-using JalroNia.Print_Reports;
-using JalroNia.Common.Classes;
 using DevExpress.XtraGrid.Views.Base;
-using JalroNia.Payroll.Masters;
-using JalroNia.Reports.ProductReports;
-using JalroNia.Settings;
 using JalroNia.Inventory;
-using JalroNia.Payroll.Transactions;
 using ZenbeVia;
-using ZenbeVia.Data;
 using CsvHelper;
 using DevExpress.XtraEditors.Repository;
-using Briterel.MyOffice.Supports.Security.Classes;
-using Briterel.MyOffice.Supports.Common.Forms;
 using System.Linq.Expressions;
-using JalroNia.Common.Constants;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -9,7 +9,6 @@ using ZenbeVia;
 using System.Web.Services.Description;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
-using JalroNia.Modules.Customer;
 
 namespace JalroNia.Inventory.Masters
 {

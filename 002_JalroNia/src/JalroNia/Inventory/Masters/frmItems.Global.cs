@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using JalroNia.Inventory.Reports;
 using System.IO;
 using IxdeNex.Masters;
-using ZenbeVia.Inventory;
 using ERP_1.Inventory.Masters;
 using DevExpress.XtraReports.Design;
 

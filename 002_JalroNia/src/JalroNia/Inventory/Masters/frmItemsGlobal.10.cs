@@ -1,7 +1,4 @@
-using BriterelBLL.Common;
-using BriterelCommon;
 using ZenleTo;
-using JalroNia.BarcodeGenerationConverter;
 using ReportService;
 using System;
 using System.Collections.Generic;

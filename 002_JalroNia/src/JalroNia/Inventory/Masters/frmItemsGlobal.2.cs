@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ZenbeVia.Controller;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using IxdeNex;
 using IxdeNex.Masters;
 

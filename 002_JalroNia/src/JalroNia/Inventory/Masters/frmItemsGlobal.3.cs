@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using BriterelWinERP.Sales;
 using System.Transactions;
 using ZenbeVia.Extensions;
 using DataSet = System.Data.DataSet;

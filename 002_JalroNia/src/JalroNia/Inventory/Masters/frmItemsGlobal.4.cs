@@ -17,10 +17,8 @@ using IxdeNex;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Extensions;
-using ZenbeVia.ItemsGlobalClass;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
-using BriterelPrint.Reports.Inventory;
 using System.Threading;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -29,12 +27,8 @@ using System.Windows.Forms.VisualStyles;
 using ZenbeVia.Windows.Forms;
 using System.Security.Policy;
 using static ZenbeVia.General;
-using BriterelReports;
-using BriterelReports.Reports.Inventory;
 using static ZenbeVia.DB;
 using System.Data.OleDb;
-using BriterelPrint;
-using ZenbeVia.Controls.Forms.Inventory;
 
 namespace JalroNia.Inventory.Masters
 {

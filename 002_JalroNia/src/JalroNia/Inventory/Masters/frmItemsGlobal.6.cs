@@ -6,15 +6,11 @@ using DevExpress.XtraEditors;
 using IxdeNex.Masters;
 using DevExpress.XtraEditors.Repository;
 using CydaVo;
-using BriterelGWRSDK;
-using BriterelPrint;
 using ZenbeVia;
 using ZenbeVia.Extensions;
 using System.IO;
 using SpanapiWrapper;
 using System.IO.Compression;
-using BriterelPrint.Supplier;
-using BriterelPrint.Purchase;
 using System.Threading;
 using System.Net.Http;
 using System.Drawing.Drawing2D;
@@ -23,7 +19,6 @@ using ZenbeVia.Windows.Forms;
 using System.Linq;
 
 using DevExpress.XtraReports;
-using IxdeNex.Logistics;
 
 namespace JalroNia.Inventory.Masters
 {

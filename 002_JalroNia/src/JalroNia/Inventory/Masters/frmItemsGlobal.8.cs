@@ -6,21 +6,14 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Extensions;
-using BriterelPrint;
 using System.Data.OleDb;
 using System.IO;
 using System.Globalization;
 using ZenbeVia.Windows.Forms;
 
-using BriterelApplication;
-using BriterelPrint.Bills;
-using ZenbeVia.RISAPIService;
 using DevExpress.XtraReports.UI;
-using ZenbeVia.Priviliges;
 using Dapper;
-using JalroNia.Masters;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using JalroNia.Masters.Dialog;
 using TaxPro.SpanWrapper;
 
 

@@ -5,17 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.UtilityClass;
-using ZenbeVia.BusinessLogic;
 using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
-using JalroNia.Inventory.Helper.RestAPI;
 
-using JalroNia.Inventory.DataLink.Hospitality;
 using static JalroNia.Inventory.BusinessLogic.Sales.ClsFnSales;
 using System.Web.UI;
-using JalroNia.Inventory.Helper;
 namespace JalroNia.Inventory.Masters
 {
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form

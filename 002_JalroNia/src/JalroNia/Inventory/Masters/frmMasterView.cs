@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Extensions;
 using IxdeNex.Masters;
-using PPR;
 using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Masters

@@ -10,16 +10,10 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraWaitForm;
-using BriterelERP_Inventory.Operations.MasterForms;
 using IxdeNex.Masters;
 using ZenbeVia;
-using BriterelSmartForms.Pos.MasterForms;
-using BriterelSmartForms.Reports;
-using BriterelSmartForms.Reports.frmReports;
-using BriterelSmartForms.ERP_Inventory.Operations.Masters;
 using ExInventory = BriterelSmartInventory.GeneralClass.ExInventory;
 using BriterelERPAccount = ZenbeVia.GeneralClass.BriterelERPAccount;
-using ZenbeVia.GeneralClass;
 using ZenbeVia.Extensions;
 using System.Windows.Forms;
 

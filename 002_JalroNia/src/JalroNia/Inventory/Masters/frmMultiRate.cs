@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using System.Data;
 
 using ZenbeVia;
-using ZenbeVia.Controls.Classes;
 
 using IxdeNex.Masters;
-using BriterelERPFinanceClass.Masters;
 
 
 namespace JalroNia.Inventory.Masters

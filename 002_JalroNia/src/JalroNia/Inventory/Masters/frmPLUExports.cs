@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 using System.Data;

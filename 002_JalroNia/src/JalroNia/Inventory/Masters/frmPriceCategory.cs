@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using IxdeNex.Masters;
-using ZenbeVia.Settings;
+using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {

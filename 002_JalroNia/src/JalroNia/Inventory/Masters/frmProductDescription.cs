@@ -5,7 +5,6 @@ namespace JalroNia.Inventory.Masters
     using ZenbeVia;
     using ZenbeVia.Windows;
     using ZenbeVia.Windows.Forms;
-    using BriterelPrint;
     using System;
     using System.Data;
     using System.Windows.Forms;

@@ -6,19 +6,10 @@ using System.Windows.Forms;
 /* Using BriterelERP Frameworks */
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.UserControls;
 using ZenleTo;
 /* Using Constants Files */
-using BriterelConstants.Inventory.ConPurchase;
-using BriterelConstants.General.ConTax;
-using BriterelConstants.Inventory.ConProduct;
-using BriterelApplicationTask.Inventory.Masters;
-using BriterelConstants.Inventory.ConSales;
-using BriterelConstants.Inventory.ConStockTrasactions;
-using BriterelConstants.Inventory.ConSettings;
 /* Using Inventory Collection */
 using IxdeNex.Masters;
-using BriterelInventoryForm.Sales;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 /* Using BriterelERP Frameworks */
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelConstants.Inventory.ConProject;
 using DevExpress.XtraEditors;
-using BriterelInventoryForm.Grid.Masters;
 
 namespace JalroNia.Inventory.Masters
 {

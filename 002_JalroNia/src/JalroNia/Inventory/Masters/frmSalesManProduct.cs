@@ -8,7 +8,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 // DataBase Search Engine
-using ZenbeVia.BriterelSearchEngine;
 
 using IxdeNex.Masters;
 

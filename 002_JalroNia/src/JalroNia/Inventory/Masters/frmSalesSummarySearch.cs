@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.RealTime;
 using ZenleTo;
 
 namespace JalroNia.Inventory.Masters

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BriterelFunctions;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using System.Runtime.CompilerServices;

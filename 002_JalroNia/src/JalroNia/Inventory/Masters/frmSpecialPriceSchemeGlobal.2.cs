@@ -7,7 +7,6 @@ using ZenbeVia;
 using ZenleTo;
 
 using IxdeNex.Masters;
-using IxdeNex.Contract;
 
 
 

@@ -1,7 +1,6 @@
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using ZenbeVia;
-using BriterelPContext;
 using System;
 using System.Data;
 using System.Linq;

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.DataAccess;
-using JalroNia.Inventory.Libraries;
 using ZenleTo;
 
 namespace JalroNia.Inventory.Masters

@@ -1,5 +1,3 @@
-using BriterelCommon;
-using BriterelPrint;
 using IxdeNex.Masters;
 using ZenbeVia;
 using JalroNia.Inventory.Transactions;
@@ -8,12 +6,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using IxdeNex.InventoryReports;
 using IxdeNex;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.Templates.Invetory;
-using BriterelReports.Templates;
-using BriterelReports;
 using static ZenbeVia.ReportClass;
 using DevExpress.Data.Extensions;
 using DevExpress.XtraBars;

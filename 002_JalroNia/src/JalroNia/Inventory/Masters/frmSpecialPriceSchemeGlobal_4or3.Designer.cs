@@ -1,12 +1,9 @@
-using PPRSyncUp.Scripts;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Core;
-using ZenbeVia.Interface;
 using GlobalPOSNew.NewGlobalPOS.BriterelPOS;
 using System.Drawing;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
-using BriterelERP;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -1,6 +1,5 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using System.Data.SqlClient;

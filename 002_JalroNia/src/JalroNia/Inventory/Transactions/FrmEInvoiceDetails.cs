@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZenbeVia;
 using ZenbeVia.Extensions;
-using ZenbeVia.Settings;
 using AltaTor.Helper.Services;
 using JalroNia.Accounts.Transactions;
 using System;

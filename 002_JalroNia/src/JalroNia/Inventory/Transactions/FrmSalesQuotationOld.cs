@@ -1,8 +1,6 @@
 using PCSAPIClient.Helpers;
-using BriterelBusinessLayer.Common.STOCK;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.LicensingSys;
 using System;
 using System.ComponentModel;
 using System.Data;

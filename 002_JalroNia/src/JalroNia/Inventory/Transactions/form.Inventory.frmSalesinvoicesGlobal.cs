@@ -4,29 +4,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Security.Policy;
 using System.Windows.Forms;
-using BriterelPrint;
-using BriterelBClass;
-using JalroNia.Common.Windows;
-using ZenbeVia.CustomControls;
 using ZenbeVia.Windows;
-using ZenbeVia.Classes;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.Transactions.ReebsModern;
 using System.Runtime.Remoting.Messaging;
 using DevExpress.XtraReports.Serialization;
 using DevExpress.DataAccess.Native.Data;
-using JalroNia.Common.ADO;
-using JalroNia.Administartion.Windows;
-using JalroNia.Administartion.Windows.Entry;
 using Newtonsoft.Json;
-using JalroNia.Integration.EInvoice;
-using PPR;
-using JalroNia.Integration.EWayBill;
-using JalroNia.Integration.EInvoice.API;
-using JalroNia.Integration.EWayBill.API;
 using System.Linq.Expressions;
 using Newtonsoft.Json.Linq;
-using BriterelCryptoKeyManager;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,9 +3,7 @@ namespace JalroNia.Inventory.Transactions
     using CydaVo.Masters;
     using CydaVo.Transactions;
     using ZenbeVia;
-    using ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;
-    using BriterelInvClasses.Master;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -6,15 +6,12 @@ using ZenbeVia;
 using ZenleTo;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using BriterelAccounts;
 using System.IO.Ports;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using ZenleTo.FormSupport;
 using JalroNia.General;
 using DevExpress.XtraReports;
-using ZenbeVia.Classes;
 using FrameWork = ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions

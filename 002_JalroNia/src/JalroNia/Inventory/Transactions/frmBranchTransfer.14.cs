@@ -4,11 +4,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using ZenbeVia.Windows.Forms;
-using BriterelQueryMaster;
 using ZenleTo;
-using BriterelPrint;
 using IxdeNex.Transaction;
-using PPR.ProductMaster;
 
 using static ZenbeVia.General;
 using static System.Windows.Forms.Control;
@@ -17,7 +14,6 @@ using EXT = BriterelExtensions;
 using System.Web.UI.WebControls;
 using DevExpress.XtraBars.Alerter;
 using System.Web.SessionState;
-using BriterelExtensions;
 using JalroNia.Inventory.Masters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting.Preview;

@@ -6,17 +6,8 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using ZenbeVia.Settings;
-using ZenbeVia.SearchEngine;
-using IxdeNex.EInvoice;
-using IxdeNex.EWayBill;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using IxdeNex.Transaction.InvTransactionMasterInfo;
-using PPR.HMS;
-using PPR.HMS.HISInterface;
-using IxdeNex.Masters.StockUpdates;
-using IxdeNex.PointOfSale;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,8 +7,6 @@ using ZenbeVia.Windows.Forms;
 using System.Web;
 using System.Security.Policy;
 using System.Diagnostics.Contracts;
-using JalroNia.Master;
-using JalroNia.Accounting.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

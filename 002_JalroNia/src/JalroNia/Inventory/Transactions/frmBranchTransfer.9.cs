@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using IxdeNex;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Xml.XPath;
 using System.Web;
 using ZenbeVia.Windows.Forms;

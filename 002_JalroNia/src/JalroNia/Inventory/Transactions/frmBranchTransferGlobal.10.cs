@@ -8,24 +8,15 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.FormControls;
-using ZenbeVia.Managers;
-using ZenbeVia.Subledger_Client;
 
 
 
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using CydaVo.Operations;
-using CydaVo.Admin;
-using CydaVo.Subledger;
 using DevExpress.XtraEditors;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex.Reports;
-using ZenbeVia.Forms;
-using ZenbeVia.SrvReports;
-using ZenbeVia.GspHsn;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions

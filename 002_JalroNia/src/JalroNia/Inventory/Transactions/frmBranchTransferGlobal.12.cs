@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using ZenbeVia.Classes;
 using ZenleTo;
-using BriterelLINQ.Inventory;
 using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions

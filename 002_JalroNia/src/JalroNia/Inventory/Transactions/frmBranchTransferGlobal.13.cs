@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using IxdeNex.Masters;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using System.Media;
 using IxdeNex;
-using PPR;
 using JalroNia.Inventory.Reports.GridviewReports;
 
 namespace JalroNia.Inventory.Transactions

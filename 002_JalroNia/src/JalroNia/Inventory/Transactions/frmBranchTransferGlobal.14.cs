@@ -6,19 +6,14 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
-using BriterelERPAccountingClass.Transaction;
-using BriterelERP5;
-using BriterelERP5.Transactions;
 using System.Windows.Forms.VisualStyles;
 using System.IO;
 
-using BriterelDB_API;
 using JalroNia.Inventory.Masters;
 using System.Drawing.Printing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using BriterelEBill.Classes;
 using TaxProEInvoice.Classes.Request;
 using System.Security.Cryptography;
 

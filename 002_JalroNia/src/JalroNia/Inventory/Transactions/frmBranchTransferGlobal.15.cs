@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.SypFunctions;
 using IxdeNex.Transaction;
 using System.IO;
 

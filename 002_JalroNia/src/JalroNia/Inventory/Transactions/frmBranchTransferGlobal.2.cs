@@ -3,20 +3,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelERPFinanceClass.Reports;
-using BriterelERPFinanceClass.Master;
 using IxdeNex.Transaction;
-using IxdeNex.Report;
+using IxdeNex.Reports;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Reports;
-using BriterelERPFinanceClass.Transaction;
 using ZenbeVia.Windows;
-using IxdeNex.Master;
-using BriterelERPFinanceClass;
-using IxdeNex.Report.ProductGroup;
+using IxdeNex.Masters;
 using ZenleTo;
-using BriterelERPClass;
-using BriterelPrint;
 using IxdeNex;
 
 namespace JalroNia.Inventory.Transactions

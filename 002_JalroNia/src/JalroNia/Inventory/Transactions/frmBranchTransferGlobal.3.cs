@@ -1,9 +1,7 @@
-using BriterelERPCommon;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelInventoryPrefix;
 using System;
 using System.Data;
 using System.Data.SqlClient;

@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using BriterelEvents;
 using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,7 +6,6 @@ using ZenleTo;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelReports.Print;
 using TaxProEWB.API;
 using AutoCompleteStringCollection = System.Windows.Forms.AutoCompleteStringCollection;
 using Form = ZenbeVia.Windows.Forms.Form;

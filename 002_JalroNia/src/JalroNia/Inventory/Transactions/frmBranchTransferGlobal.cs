@@ -1,13 +1,7 @@
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.BarcodeManagement;
-using ZenbeVia.Common.Constants;
-using ZenbeVia.Common.LookUp;
-using ZenbeVia.Controller;
-using ZenbeVia.KSA_EINVOICE;
 using ZenbeVia.Windows.Forms;
 using PolosysPrint;
-using PPR;
 using System;
 using System.Data;
 using System.Data.OleDb;

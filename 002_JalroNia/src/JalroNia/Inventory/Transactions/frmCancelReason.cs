@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using IxdeNex.Customers;
 using ZenbeVia;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Data;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,5 +1,4 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System;
 
 namespace JalroNia.Inventory.Transactions

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint.InventoryPrintObjects;
 using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions

@@ -16,7 +16,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
 using CydaVo;
-using BriterelPrint;
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -27,9 +26,6 @@ using DevExpress.XtraTab.ViewInfo;
 using DevExpress.XtraCharts;
 using DevExpress.XtraBars;
 using PelneTo;
-using BriterelERPInventoryLendingClass;
-using BriterelSQLBLLServiceReference;
-using BriterelSQLBLLClassLibrary;
 using System.Dynamic;
 using System.Web;
 

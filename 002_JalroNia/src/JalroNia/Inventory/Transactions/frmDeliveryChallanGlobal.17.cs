@@ -1,7 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -1,22 +1,15 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelERPSaleClass;
-using BriterelERPSettings;
 using CydaVo;
 using System.Data;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using System.Security.Cryptography;
 using System.IO;
 using IxdeNex.Transaction;
 using ZenleTo;
-using BriterelERPItemClass.Masters;
-using JalroNia.Distribution.Transactions;
-using IxdeNex.Utility;
-using BriterelPrint;
-using BriterelERPSaleClass.SalesCalcMaster;
 
 using System.Threading;
 using System.Collections.Concurrent;

@@ -1,12 +1,9 @@
 using CydaVo.Masters;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using ZenbeVia.Setup;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
 using JalroNia.General;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Management;
-using BriterelPrint.SendToPrint;
 using Newtonsoft.Json;
 using TaxProEInvoice.API;
 using TaxProEWB.API;

@@ -7,8 +7,6 @@ using System.Data;
 using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelERP.BriterelClass;
-using BriterelERP.LibraryClass;
 using JalroNia.General;
 using FRAMEWORK;
 

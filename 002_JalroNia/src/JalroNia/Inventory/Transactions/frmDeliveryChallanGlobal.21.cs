@@ -9,12 +9,8 @@ using static ZenbeVia.General;
 using System.Windows.Input;
 using System.Net.Http;
 using Newtonsoft.Json;
-using BriterelPrint;
 using System.Drawing;
-using BriterelCore.ViewModels;
-using ZenbeVia.DatabaseCode;
 using TaxPro.EInvoice.Library;
-using BriterelCore;
 using System.Windows.Forms.DataVisualization.Charting;
 using JalroNia.Inventory.Masters;
 using System.Security.AccessControl;
@@ -24,19 +20,7 @@ using Document = iTextSharp.text.Document;
 using Image = System.Drawing.Image;
 using Microsoft.VisualBasic.Devices;
 using ZenbeVia.Windows.Forms;
-using JalroNia.WebReferenceBarcode;
-using JalroNia.Inventory.Explorer;
-using JalroNia.Finance.Explorer;
 using System.ComponentModel;
-using BriterelCore.Repositories.OfflineOnline;
-using ZenbeVia.Settings;
-using ZenleTo.Classes;
-using BriterelCore.Repositories;
-using BriterelCore.Enums;
-using BriterelCore.Managers;
-using ZenleTo.Controls;
-using JalroNia.Finance.Masters;
-using BriterelCore.ViewModels.OfflineOnline;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,9 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Uitilities;
 using JalroNia.Inventory.Masters;
-using JalroNia.Accounts.Interface;
 using PrintHelper;
 using JalroNia.General;
 using DevExpress.XtraGrid.Columns;
@@ -20,7 +18,6 @@ using DevExpress.XtraReports.UI;
 using TaxProEInvoice.API;
 using TaxProEWB.API;
 using Newtonsoft.Json;
-using ZenbeVia.WebApiCont;
 using static ZenbeVia.ApiClasses;
 
 namespace JalroNia.Inventory.Transactions

@@ -2,22 +2,12 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Briterel.UIControls;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Classes;
-using ZenbeVia.Settings.Classes;
-using ZenbeVia.Utilities;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.Reports.Accounts.Masters;
-using BriterelPrint.Reports.Inventory.Transactions;
-using BriterelPrinter.Accounts.Transactions;
-using BriterelPrinter.Inventory.Transactions;
-using BriterelWebERP5.Models;
-using JalroNia.Transactions;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form

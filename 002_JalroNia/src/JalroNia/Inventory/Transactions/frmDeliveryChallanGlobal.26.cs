@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Windows.Forms;
 using ZenleTo;
-using BriterelPrint;
 using IxdeNex.Transaction;
 using DevExpress.XtraGrid.Columns;
 

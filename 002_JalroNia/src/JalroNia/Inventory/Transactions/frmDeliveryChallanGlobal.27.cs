@@ -4,23 +4,17 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
-using BriterelERPFrameworkClass;
-using BriterelERPMasterClass;
 using IxdeNex;
 using IxdeNex.Transaction;
 using CydaVo;
 using ValraTo;
 using ValraTo.Masters;
-using BriterelClassLibrary.POSPollingService;
 using ClosedXML.Excel;
-using JalroNia.Authentication;
 using Newtonsoft.Json;
 
-using BriterelInventoryApi.API;
 using static BriterelClassLibrary.POSPollingService.PollingService;
 using static ZenbeVia.Scan;
 using Dapper;
-using BriterelERPCommonClass.GeoLocation;
 using SpanapiWrapper;
 using ZenbeVia.Windows.Forms;
 

@@ -1,7 +1,4 @@
 using DevExpress.XtraEditors;
-using BriterelERP.BusinessLogics;
-using BriterelERP5.BusinessLogics;
-using BriterelERP9;
 using ValraTo.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;

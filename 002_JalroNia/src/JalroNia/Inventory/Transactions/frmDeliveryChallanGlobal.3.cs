@@ -6,11 +6,8 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using ZenbeVia;
 using JalroNia.Accounts.Masters;
-using JalroNia.Masters;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.NodalPro.Masters;
-using JalroNia.Srtings;
 
 namespace JalroNia.Inventory.Transactions
 {

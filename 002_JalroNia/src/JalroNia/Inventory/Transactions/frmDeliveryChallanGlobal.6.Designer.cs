@@ -1,13 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using ZenbeVia.Business;
-using ZenbeVia.Helpers;
-using ZenbeVia.Windows.Controls;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using JalroNia.Inventory.AdhocReports;
-using JalroNia.Inventory.Master;
+using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
 using JalroNia.Properties;
 using System;

@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
-using ZenbeVia.ERP;
-using ZenbeVia.Drawing;
 using CydaVo;
 using System.Data.SqlClient;
-using IxdeNex.Reports.Transactions;
 using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Transactions

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Linq;
 using ZenbeVia.Windows.Forms;
 

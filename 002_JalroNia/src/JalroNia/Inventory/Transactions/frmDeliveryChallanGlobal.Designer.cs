@@ -2,14 +2,11 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BriterelWin;
 using JalroNia;
 using ZenbeVia;
-using BriterelWinERP;
 using ZenbeVia.Windows.Forms;
 using System.Web;
 using System.Net.Http;
-using ZenbeVia.Windows.SQLControls;
 using Newtonsoft.Json;
 using SpanapiWrapper;
 using JalroNia.Inventory.Transactions;
@@ -18,15 +15,9 @@ using TaxProGSP;
 using AltaTor.Helper;
 using TaxProEInvoice.API;
 using TaxProEWB.API;
-using AltaTor.Helper.Std;
-using AltaTor.Services.Std;
-using AltaTor.Model.Std;
 using AltaTor.Helper.Services;
 using System.Linq;
 using DrarebexTaxPortal.Model;
-using JalroNia.Inventory.ErpIntegration;
-using PPRDashboard;
-using JalroNia.Inventory.ClientServices;
 
 
 

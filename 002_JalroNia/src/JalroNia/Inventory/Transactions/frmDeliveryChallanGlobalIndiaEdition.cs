@@ -4,14 +4,10 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using CydaVo.Masters;
-using CydaVo.Tranascations;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using BriterelPrint.Inventory;
-using BriterelPrint.Windows;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Inventory.Transaction.Lookups;
 
 namespace JalroNia.Inventory.Transactions
 {

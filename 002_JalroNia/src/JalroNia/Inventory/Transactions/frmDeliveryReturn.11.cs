@@ -5,33 +5,18 @@ using System.Data;
 using ZenbeVia.Windows.Forms;
 using System.Linq;
 using System.Data.SqlClient;
-using ZenbeVia.Controls;
-using ZenbeVia.Controls.Buttons;
 using ZenleTo;
-using ZenbeVia.Accounts;
 using System.ComponentModel;
-using BriterelPrint.Printing;
-using BriterelPrint.Printing.Settings;
-using BriterelPrint;
 using System.Printing;
-using BriterelPrint.Printing.Connector;
 using System.Data.SqlTypes;
-using ZenbeVia.Htmlizer;
 using DevExpress.XtraEditors;
-using JalroNia.CoreModules.Loader;
-using CydaVo.Transactions.RVoucherClasses;
 using DevExpress.XtraGrid.Views.Grid;
-using ZenbeVia.Settings;
 using ClosedXML.Excel;
-using BriterelPrint.Printing.Models;
-using CydaVo.Settings;
 using Security;
-using JalroNia.Inventory.Loader;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.General;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,19 +1,14 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Pur.Transaction;
-using ZenbeVia.Controls;
 using DevExpress.XtraGrid.Columns;
-using ZenbeVia.Inventory.Masters;
 using ZenbeVia.Windows.Forms;
 using DevExpress.Printing.Localization;
 using Newtonsoft.Json;
-using ZenbeVia.Windows.Classes;
 using SpanAddinFunction;
 using TaxProEInvoice.API.Controllers;
 using System.IO.Compression;
 using System.Linq.Dynamic;
-using ZenbeVia.TaxProGSP.E_InvoiceClasses;
 
 namespace JalroNia.Inventory.Transactions
 {

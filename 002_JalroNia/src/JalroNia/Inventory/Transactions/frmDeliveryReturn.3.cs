@@ -1,6 +1,5 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using CydaVo.Transactions;
 using CydaVo.Masters;
 using ValraTo.Masters;

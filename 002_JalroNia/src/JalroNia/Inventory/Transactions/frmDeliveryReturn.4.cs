@@ -3,13 +3,10 @@ using System.Data;
 using System.Linq;
 using ZenbeVia;
 using System.Windows.Forms;
-using JalroNia.Reports;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Transactions;
-using CydaVo.Masters.Common;
 using CydaVo;
 using CydaVo.Masters;
-using ZenbeVia.Data.SqlServer;
 
 namespace JalroNia.Inventory.Transactions
 {

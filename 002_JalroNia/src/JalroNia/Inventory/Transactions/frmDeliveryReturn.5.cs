@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.Utils.Win;
 using System.Data.OleDb;
 using Core = BriterelERPMainClass.Miscellaneous.Core;
-using PPR;
-using BriterelPrint;
 using DevExpress.XtraReports.UI;
 using System.IO.Compression;
 using DevExpress.XtraEditors.Controls;

@@ -8,7 +8,7 @@ using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using Microsoft.VisualBasic;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using System.Linq;
 using ZenbeVia.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.ComponentModel;

@@ -4,8 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
-using BriterelBarcode;
-using BriterelCOMERP.Inventory.Sales;
 using ZenleTo;
 using ZenbeVia;
 

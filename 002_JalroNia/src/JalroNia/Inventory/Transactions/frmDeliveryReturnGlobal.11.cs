@@ -3,7 +3,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
+using ZenbeVia;
 using System.Data.SqlClient;
 using System.Security;
 using ClosedXML.Excel;
@@ -15,13 +15,11 @@ using AccountsClass = CydaVo.Masters;
 using SettingsClass = ZenbeVia.Settings;
 using SecurityClass = BriterelERPSuperClass.Masters;
 using System.Web.UI;
-using BriterelPrint;
 using HtmlTableHelper;
 using DevExpress.XtraGrid;
 using System.Management;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Accounts.GridviewReports;
-using PPR;
 
 
 namespace JalroNia.Inventory.Transactions

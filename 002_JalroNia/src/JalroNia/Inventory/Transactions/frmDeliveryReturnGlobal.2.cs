@@ -17,7 +17,7 @@ using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using CydaVo.Masters;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using ZenleTo;
 using IxdeNex.Transaction;
 using CsvHelper;

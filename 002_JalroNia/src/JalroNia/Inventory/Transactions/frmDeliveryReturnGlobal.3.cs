@@ -6,15 +6,10 @@ using IxdeNex.Transaction;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ValraTo.Masters;
-using BriterelERPCountryClass;
-using BriterelERPCommonClass.Masters;
-using BriterelPrint;
-using PPR;
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Masters;
 using ZenbeVia.Windows.Forms;
 using System;
-using ZenbeVia.Windows.Classes;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 

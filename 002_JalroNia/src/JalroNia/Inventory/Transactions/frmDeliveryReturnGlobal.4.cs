@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.Settings;
-using ZenbeVia.Views.Datasets;
-using ZenbeVia.Views.Datasets.Inventory;
 
 
 

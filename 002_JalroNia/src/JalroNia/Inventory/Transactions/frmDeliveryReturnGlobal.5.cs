@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using BriterelDatabase;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 
 using IxdeNex;

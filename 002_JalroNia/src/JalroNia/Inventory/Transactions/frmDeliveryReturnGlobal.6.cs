@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IxdeNex.AccInterface;
 using ZenbeVia.Windows.Forms;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 using DataGridViewCellEventArgs = System.Windows.Forms.DataGridViewCellEventArgs;
@@ -18,7 +17,7 @@ using Timer = System.Windows.Forms.Timer;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenleTo;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using System.Linq;
 
 

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Linq;
-using BriterelPrint;
 using ZenbeVia;
-using ZenbeVia.Language;
 using DataTable = System.Data.DataTable;
 using System.Security.Cryptography;
 using System.IO.Compression;
@@ -17,7 +15,6 @@ using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows.Forms;
 using System.Net.Http;
 using IxdeNex.Masters;
-using Briterel.WinERP.SalesTransactions;
 
 namespace JalroNia.Inventory.Transactions
 {

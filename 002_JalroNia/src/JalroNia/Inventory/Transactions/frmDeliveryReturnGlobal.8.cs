@@ -3,10 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.DB;
 using ZenleTo;
-using ZenbeVia.Utilities;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,11 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Authentication;
-using ZenbeVia.Exceptions;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows;
-using BriterelInventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,10 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Data;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using BriterelForLab.Report;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 using ZenbeVia.Extensions;
-using JalroNia.General.Settings;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions

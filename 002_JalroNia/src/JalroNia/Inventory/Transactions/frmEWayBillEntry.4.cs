@@ -3,15 +3,11 @@ using System;
 using System.Windows.Forms;
 
 using System.Data.Common;
-using JalroNia.Admin.Masters;
-using JalroNia.Admin.Transactions;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Masters;
 using JalroNia.Accounts.Masters;
-using JalroNia.Utilities;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using JalroNia.Properties;
 using Microsoft.SqlServer.Server;
 using System.Data.SqlClient;

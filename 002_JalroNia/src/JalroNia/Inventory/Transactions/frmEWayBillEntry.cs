@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using SpanCompassApiWrapper;

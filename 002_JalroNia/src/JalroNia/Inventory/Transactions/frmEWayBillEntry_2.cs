@@ -7,7 +7,6 @@ using TaxProEInvoice.API.Authorization;
 using TaxProEInvoice.API.Response;
 using TaxProEInvoice;
 using ZenbeVia;
-using JalroNia.Masters;
 using TaxProEInvoice.API.Request;
 using AltaTor.Helper.Models;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,14 +1,11 @@
 using System;
 using System.Data;
 using System.Linq;
-using ZenbeVia.EntityClasses;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
-using ZenbeVia.DataGridCombo;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using BriterelERPMasterClass.Masters;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form

@@ -6,15 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using Newtonsoft.Json;
-using ZenbeVia.Model;
-using BriterelPrint;
-using PPRUI.UserControls;
-using PPRUI.Windows;
 using IxdeNex.Masters;
-using JalroNia.Masters.Common;
-using JalroNia.Reports;
-using BriterelWinERPInventory.Transactions;
-using BriterelERP.Inventory.Statements;
 
 namespace JalroNia.Inventory.Transactions
 {

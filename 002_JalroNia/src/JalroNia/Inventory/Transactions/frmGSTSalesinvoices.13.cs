@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
-using Briterel.Models.Views;
 using ZenbeVia;
 using ZenleTo;
 

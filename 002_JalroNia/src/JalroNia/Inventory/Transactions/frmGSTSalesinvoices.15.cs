@@ -3,16 +3,13 @@ using System.Windows.Forms;
 using ZenbeVia;
 using System.Data.SqlClient;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Accounts.TransactionMasters;
 using CydaVo.Masters;
 
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using System.IO;
 using System.Linq.Expressions;
-using JalroNia.Inventory.Utilities;
 using JalroNia.Inventory.Masters;
-using JalroNia.Payroll.Transactions;
 using Newtonsoft.Json.Linq;
 using TaxProEWB.API.Classes;
 using Newtonsoft.Json;

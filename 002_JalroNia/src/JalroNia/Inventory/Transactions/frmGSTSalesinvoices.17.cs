@@ -17,7 +17,6 @@ using DevExpress.Utils;
 using ZenbeVia;
 using DevExpress.XtraReports.UI;
 using System.Net.Sockets;
-using PPR;
 using DevExpress.XtraBars;
 
 namespace JalroNia.Inventory.Transactions

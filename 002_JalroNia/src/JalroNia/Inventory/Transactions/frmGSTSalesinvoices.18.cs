@@ -11,16 +11,9 @@ using System.Windows.Forms;
 using CydaVo;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using BriterelERPGeneralClass.Masters;
-using BriterelERPGSTClass;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.Classes;
-using ZenbeVia.Windows.Forms.Classes.Toolbar;
-using ZenbeVia.Printing;
-using ZenbeVia.Enumerators;
 using DevExpress.PivotGrid.Data;
-using JalroNia.Inventory.Products;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using System.Drawing.Printing;
@@ -28,10 +21,8 @@ using DevExpress.XtraPrinting;
 using ClosedXML.Excel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using JalroNia.Inventory.Reports.AttractiveReports;
 
 using DevExpress.XtraCharts;
-using JalroNia.Accounts.PayrollManagement;
 
 using TaxProEInvoice.API.Constants;
 using JalroNia.Inventory.Transactions;

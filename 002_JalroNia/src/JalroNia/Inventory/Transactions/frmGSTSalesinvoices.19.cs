@@ -1,8 +1,7 @@
 using System;
 using System.Windows.Forms;
-using BriterelERPMastersClass.Masters;
 using ZenbeVia;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data;
@@ -10,13 +9,8 @@ using System.Drawing.Drawing2D;
 using IxdeNex.Masters;
 using ZenbeVia.Windows.Forms;
 using System.Drawing.Imaging;
-using BriterelERPMastersClass;
 using CydaVo.Masters;
-using BriterelERPPayrollClass.Masters;
-using BriterelERPPayrollClass.Transaction;
-using BriterelPrint;
 using DevExpress.LookAndFeel;
-using ZenbeVia.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {

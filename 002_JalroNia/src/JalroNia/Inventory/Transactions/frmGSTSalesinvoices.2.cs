@@ -3,18 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using IxdeNex;
 using IxdeNex.Masters;
-using IxdeNex.Security;
-using IxdeNex.Settings;
 using IxdeNex.Transaction;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
-using IxdeNex.Accounts;
-using BriterelPrint;
-using IxdeNex.Payroll;
 using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Transactions

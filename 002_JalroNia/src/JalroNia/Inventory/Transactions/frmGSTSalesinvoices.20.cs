@@ -4,7 +4,6 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ValraTo.Masters;
 using IxdeNex.Transaction;
 

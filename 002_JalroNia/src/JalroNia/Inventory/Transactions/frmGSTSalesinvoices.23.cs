@@ -2,8 +2,7 @@ using System;
 using System.Windows.Forms;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Settings;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
@@ -17,7 +16,6 @@ using CydaVo.Transactions;
 using System.Security.Cryptography;
 using DevExpress.XtraPrinting;
 using JalroNia.General;
-using PPR;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form

@@ -7,8 +7,7 @@ using CydaVo;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using CydaVo.Transaction;
-using IxdeNex.Printing;
+using CydaVo.Transactions;
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Masters;
 

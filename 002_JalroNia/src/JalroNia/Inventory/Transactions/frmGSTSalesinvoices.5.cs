@@ -3,32 +3,21 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenleTo;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia.Windows.Forms;
 using System.Net.Http;
 using Newtonsoft.Json;
-using ZenbeVia.Models;
-using PPR;
-using ZenbeVia.Utilities;
 using Newtonsoft.Json.Linq;
 using IExcel = ClosedXML.Excel;
-using ZenbeVia.Windows.Utilities;
 using System.Drawing.Imaging;
-using ZenbeVia.Data;
 using DevExpress.XtraGrid.Columns;
 
 using SpanAPI;
-using BriterelDB;
-using ZenbeVia.Models.TaxProTE_EWB.API;
 using SpanAPI.examples;
-using BriterelPrint.Printing;
 using ZenbeVia.Windows;
-using ZenbeVia.Windows.Controls;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using ZenbeVia.Models.Inventory;
 
 
 namespace JalroNia.Inventory.Transactions

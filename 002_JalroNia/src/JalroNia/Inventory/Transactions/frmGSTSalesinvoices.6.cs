@@ -3,10 +3,9 @@ using System.Runtime;
 using System.Windows.Forms;
 using ZenbeVia;
 using CydaVo.Masters;
-using IxdeNex.Master;
+using IxdeNex.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
-using BriterelERPPOSClass.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,8 +6,6 @@ using Newtonsoft.Json.Linq;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using JalroNia.Marketing;
 using Spanapi;
 using System;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CydaVo.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

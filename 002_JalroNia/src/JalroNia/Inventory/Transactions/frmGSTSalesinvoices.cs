@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.PowerPacks;
-using JalroNia.Reports;
 using Microsoft.Win32;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -14,7 +13,6 @@ using TaxProEInvoice.API;
 using JalroNia.Properties;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
-using JalroNia.Admin.User;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,13 +10,8 @@ using Microsoft.SqlServer.Server;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
-using JalroNia.Admin.Masters;
-using JalroNia.Admin.Transactions;
 using JalroNia.Inventory.Transactions;
-using JalroNia.Utilities;
-using PPR;
 using static JalroNia.Inventory.Transactions.frmSalesinvoicesGlobal;
-using BriterelPrint;
 using JalroNia.Properties;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.Inventory.Reports.GridviewReports;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,8 +1,7 @@
 using DevExpress.XtraPrinting;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
-using ZenbeVia.Partner;
+using IxdeNex.Transaction;
 using JalroNia.General;
 using System;
 using System.Data;

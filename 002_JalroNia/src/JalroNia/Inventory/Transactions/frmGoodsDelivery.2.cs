@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
-using BriterelPrint;
 using SignalRDatabaseListener;
 using MessageHandlers;
 using IxdeNex.Transaction;
-using BriterelERPSQLServer.PrivilegeCard;
-using BriterelPPRClass.TableUpdateListener;
-using BriterelAPPMailerClass;
 
 namespace JalroNia.Inventory.Transactions
 {

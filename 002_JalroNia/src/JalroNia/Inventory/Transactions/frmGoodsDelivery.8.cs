@@ -5,18 +5,11 @@ using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Transaction;
 using System.Data.SqlClient;
-using IxdeNex.Masters.Items;
-using IxdeNex.Masters.Party;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using IxdeNex.Masters.GradeAndGroup;
-using CydaVo.Transaction;
-using ZenbeVia.Drawing;
-using CydaVo.Common;
-using BriterelERC.GST;
+using CydaVo.Transactions;
 using System.IO;
 using System.Data.OleDb;
-using BriterelERPPayRollClass.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 
 using System.Linq;
 using System.Windows.Forms;
-using JalroNia.Accounting.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,8 +1,6 @@
-using JalroNia.Classes.Domain;
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using JalroNia.Classes;
 using System.ComponentModel;
 
 namespace JalroNia.Inventory.Transactions

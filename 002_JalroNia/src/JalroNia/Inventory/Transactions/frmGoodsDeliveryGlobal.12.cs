@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using System.Media;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Data.SqlClient;
-using BriterelPrint;
-using BriterelPrint.Templates.ReportPreview;
 using DevExpress.XtraPrintingLinks;
-using ZenbeVia.Extentions;
 using JalroNia;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,5 +1,4 @@
 using ZenbeVia;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.Linq;

@@ -4,22 +4,16 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using ZenbeVia.Settings;
 using CydaVo;
 using DevExpress.XtraPrinting;
-using BriterelPPR;
-using BriterelPrinting;
-using PPRReports;
 using System.Linq;
 using DevExpress.XtraReports.UI;
 using SpanapiWrapper;
 using System.Management;
-using BriterelPrinting.POSPrinting;
-using PPRReports.PPPOSPrintQTempReports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,36 +4,22 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia;
-using ZenbeVia.Services;
-using ZenbeVia.Settings;
-using ZenbeVia.UIX;
 using ZenbeVia.Windows.Forms;
 
 using IxdeNex;
 using IxdeNex.Transaction;
-using BriterelERPMasterClass;
-using BriterelERPMasterClass.Masters;
 using CydaVo;
 using CydaVo.Masters;
 using ValraTo.Masters;
-using BriterelERPSalesClass.Masters;
-using BriterelERPManufacturingClass.Masters;
 
-using JalroNia.Masters;
 using Microsoft.VisualBasic;
 using DevExpress.XtraBars;
-using JalroNia.UIX;
-using ZenbeVia.Windows.Forms.Controls;
 using Microsoft.VisualBasic.CompilerServices;
-using BriterelWS.v2;
 using JalroNia.General;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using CsvHelper;
 using CsvHelper.Configuration;
 using ClosedXML.Excel;
-using BriterelERPSalesClass.Transaction;
-using ZenbeVia.CustomClasses;
-using ZenbeVia.CustomExceptions;
 using lCDAsW5mfE1qB1o2W5;
 
 

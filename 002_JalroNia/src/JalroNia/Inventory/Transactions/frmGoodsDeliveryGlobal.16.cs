@@ -1,5 +1,4 @@
 using ZenbeVia;
-using BriterelPrint;
 using System;
 using System.ComponentModel;
 using System.Drawing;

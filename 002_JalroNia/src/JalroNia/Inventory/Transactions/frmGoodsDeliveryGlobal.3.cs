@@ -1,10 +1,8 @@
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelERPCommon.Masters;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using System;
@@ -16,17 +14,10 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using JalroNia.Masters;
-using JalroNia.Reports;
-using JalroNia.TSS;
 using JalroNia.Inventory.Transactions;
-using JalroNia.Education;
-using JalroNia.Security;
-using JalroNia.Utilities;
 
 using JalroNia;
 
-using ZenbeVia.UI.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
 using static ZenbeVia.FinUtils;
@@ -45,7 +36,6 @@ using static JalroNia.PreloginReports;
 using static JalroNia.Utilities.EInvoice_Functions;
 using static JalroNia.Common.Global_Statics;
 using static JalroNia.Masters.frmParty;
-using BriterelERPCommon;
 using DevExpress.Utils;
 using DevExpress.Pdf.Native;
 using DevExpress.XtraBars.Commands;
@@ -57,13 +47,11 @@ using static BriterelPrint.PosPrint;
 using System.Windows.Media;
 using Color = System.Drawing.Color;
 using DevExpress.Data.Utils.ServiceModel;
-using BriterelERPCommon.Functions;
 using DevExpress.DataAccess.Native.Excel;
 using static JalroNia.TSS.FrmDespatchEditing_TP;
 using System.Media;
 
 using static JalroNia.Common.Global_Statics;
-using JalroNia.Report.FormDesigner;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraPrinting;
 
@@ -77,7 +65,6 @@ using SolidBrush = System.Drawing.SolidBrush;
 using static JalroNia.Financials.Transactions.AccTransactionAmountChecking;
 
 using static JalroNia.Common.V_POS;
-using JalroNia.Utilities.Tally2XML;
 using System.Windows.Media.Animation;
 
 using Control = System.Windows.Forms.Control;
@@ -85,7 +72,6 @@ using DevExpress.Pdf.Xmp;
 using Font = System.Drawing.Font;
 using DevExpress.PivotGrid.Criteria;
 using System.Net.NetworkInformation;
-using BriterelERPCommon.Transactions;
 using DevExpress.XtraBars.Ribbon.Design;
 using Ionic.Zip;
 
@@ -101,7 +87,6 @@ using HtmlAgilityPack;
 using CsvHelper;
 
 
-using ZenbeVia.Engine;
 using static JalroNia.API_Calls;
 using DevExpress.XtraExport.Implementation;
 
@@ -110,16 +95,9 @@ using DevExpress.XtraExport.Helpers;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraExport;
 using static System.Collections.Specialized.BitVector32;
-using BriterelERPSHOPClass.Masters.Configuration;
-using BriterelERPSHOPClass.Masters.UserPOS;
 using CountdownTimer = System.Windows.Forms.Timer;
-using BriterelERPSHOPClass.Transaction.POS;
-using BriterelERPSHOPClass.Masters.Restaurant.KOT;
-using BriterelMessageExpress.Data;
 using System.Web.UI.WebControls;
 using System.Collections.Concurrent;
-using JalroNia.POS.Masters;
-using JalroNia.EventsNode;
 
 using TTS_AI.Interactive_Pages;
 using TTS_AI.Interactive_Dispatch;
@@ -137,30 +115,17 @@ using static JalroNia.Communication.CommunicationFunctions;
 
 using static JalroNia.Communication.CommunicationRegistration;
 using static JalroNia.Inventory.Transactions.frmProformaInvoice_Global;
-using JalroNia.CRM.Masters;
 using static JalroNia.TSS.FrmTransporterAssign;
-using JalroNia.CRM;
-using JalroNia.CRM.Transactions;
 using static JalroNia.BillCounter.FrmDispatchInvoice;
-using JalroNia.BillCounter;
 using JalroNia.Inventory.Masters;
 using static JalroNia.Inventory.Masters.frmEmployee;
-using JalroNia.Master_Years;
-using ZenbeVia.Models;
 
 using static JalroNia.Inventory.Transactions.frmSalesOrder_Global;
 using static JalroNia.Inventory.Transactions.frmSalesInvoice_Global;
-using PPR;
 
-using ZenbeVia.Engine.Extend;
 using static JalroNia.Masters.frmPriceCategory;
 using static JalroNia.Common.Functions;
 using ZenbeVia.Windows.Forms;
-using BriterelERPCommon.ViewModels;
-using BriterelERPCommon.Models;
-using BriterelERPCommon.Functions;
-using BriterelERPCommon.Data;
-using BriterelERPCommon.BO;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form

@@ -7,16 +7,12 @@ using System.Media;
 using DevExpress.XtraEditors;
 using JalroNia.General;
 using ZenbeVia;
-using ZenbeVia.SDK;
-using ZenbeVia.SQL;
-using ZenbeVia.Settings;
 using CydaVo.Transactions;
 using CydaVo.Masters;
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Reports;
 using ValraTo.Masters;
 using ZenleTo;
-using ZenbeVia.Utilities;
 
 namespace JalroNia.Inventory.Transactions
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using CydaVo;
 using JalroNia.Inventory.Masters;
 namespace JalroNia.Inventory.Transactions

@@ -3,20 +3,12 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using Briterel.Core;
-using Briterel.Core.SmartView;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using System.Data.SqlClient;
-using BriterelFunctions;
-using Briterel.ElementHandler;
 using JalroNia;
-using Briterel.LoadMaster;
-using BriterelFOS.UI.UserControls;
 using System.Linq.Expressions;
-using BriterelFOS.Core;
-using JalroNia.Reports.Initiator;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,7 +7,6 @@ using ZenbeVia;
 using IxdeNex;
 using PrintingClass;
 using JalroNia.Inventory.Masters;
-using JalroNia.USBPeripherals;
 
 
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
-using BriterelERPAccountingClass;
 using JalroNia.General;
 using ZenbeVia;
 using IxdeNex;

@@ -7,10 +7,6 @@ namespace JalroNia.Inventory.Transactions {
 	using System.Windows.Forms;
 
 	using ZenbeVia;
-	using ZenbeVia.Settings;
-	using ZenbeVia.Controls;
-	using ZenbeVia.Controls.BriterelDataGridView;
-	using ZenbeVia.Windows.Controls;
 	using ZenbeVia.Windows.Forms;
 
 	using ZenleTo;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelERP_BLL;
 using IxdeNex;
 using CydaVo;
 using ZenbeVia;

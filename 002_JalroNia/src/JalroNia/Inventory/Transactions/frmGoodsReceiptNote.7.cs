@@ -7,15 +7,11 @@ using ZenbeVia;
 using MySql.Data.MySqlClient;
 using ZenleTo;
 using IxdeNex;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using BriterelDynDataSet;
 using tsDataAccess;
 using System.Linq;
-using BriterelERPAccountingClasses.Transactions;
 using IxdeNex.Reports;
-using BriterelERPAccountingClasses.Masters;
-using PPR;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 

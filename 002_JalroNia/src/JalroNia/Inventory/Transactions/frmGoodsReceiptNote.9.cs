@@ -5,8 +5,6 @@ using System.Data;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using IxdeNex.Entity;
-using IxdeNex.Common.Property;
 
 namespace JalroNia.Inventory.Transactions
 {

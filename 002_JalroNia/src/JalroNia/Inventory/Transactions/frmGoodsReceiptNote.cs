@@ -1,10 +1,8 @@
 using DevExpress.XtraReports.Design;
 using CydaVo;
 using CydaVo.Masters;
-using CydaVo.Reporting;
 using IxdeNex;
-using IxdeNex.Reporting;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
 using System;
 using System.ComponentModel;

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Data.SqlClient;
 using IxdeNex.Transaction;
 using DevExpress.XtraEditors.ViewInfo;

@@ -6,7 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using TaxProEInvoiceApi;
 using Newtonsoft.Json;
-using JalroNia.Inventory.Reports.Formats;
 using System.Net.Http.Headers;
 
 

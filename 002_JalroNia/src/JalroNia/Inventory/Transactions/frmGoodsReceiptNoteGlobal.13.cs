@@ -1,15 +1,10 @@
 using ZenbeVia;
-using ZenbeVia.Reporting;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Properties;
-using ZenbeVia.Settings;
 using DevExpress.XtraEditors.DXErrorProvider;
-using ZenbeVia.Configuration;
-using ZenbeVia.AutomaticConversion;
 using ZenleTo;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;

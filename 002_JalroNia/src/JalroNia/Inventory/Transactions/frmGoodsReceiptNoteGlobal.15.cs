@@ -1,7 +1,4 @@
-using BriterelBarcode;
 using ZenbeVia;
-using BriterelHardwareWorker.Printing.NonGenuineMachine;
-using BriterelPrint;
 using JalroNia;
 using System;
 using System.Data;

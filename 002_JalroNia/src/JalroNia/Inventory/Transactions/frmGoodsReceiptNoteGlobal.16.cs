@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using System.Data;
 using ZenleTo;
 using ValraTo.Masters;
-using BriterelPrint;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BriterelCommonLib;
 using ZenbeVia.Windows.Forms;
-using BriterelLabel;
-using BriterelPrint;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Administration;
-using JalroNia.Masters;
-using JalroNia.ReportFormats.Inventory;
 using static ZenbeVia.Windows.Forms.CommonForm;
 
 namespace JalroNia.Inventory.Transactions

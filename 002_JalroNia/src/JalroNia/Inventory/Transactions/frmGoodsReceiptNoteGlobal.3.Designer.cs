@@ -1,5 +1,3 @@
-using ZenbeVia.Components.TextBox;
-using ZenbeVia.Components.Buttons;
 using JalroNia.Accounts;
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 using IxdeNex;
 using IxdeNex.Transaction;

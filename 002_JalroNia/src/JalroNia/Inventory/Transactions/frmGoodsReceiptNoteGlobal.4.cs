@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenleTo;
-using BriterelERPAccountsRegionClass;
-using BriterelERPExciseReturnsClass;
 using ZenbeVia;
-using ZenbeVia.Reports;
 using ZenbeVia.Windows.Forms;
 using ZenbeViaHelper;
 using ZenbeViaWin;
@@ -14,20 +11,15 @@ using ZenbeViaWin.Invokes.Events;
 using ZenbeViaWin.Print;
 using IxdeNex;
 using IxdeNex.Masters;
-using Briterel.Data;
 using System.Data.SqlClient;
 using CsvHelper;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
 using ZenbeViaWin.ConnectOnline;
 using ZenleTo;
-using BriterelERPSystemClass.TaxPro;
-using Briterel.Common;
 using ZenbeViaWin.Utility;
-using BriterelERPSystemClass.QROrder;
 using ZenbeViaWin.ConnectOnline.Invokes;
 using ZenbeViaWin.ConnectOnline.Services;
-using BriterelERPPurchaseClass;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,15 +1,10 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Transaction;
-using IxdeNex.Setting;
 using CydaVo.Transactions;
-using CydaVo.Settings;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;
-using ZenbeVia.Data;
 using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions

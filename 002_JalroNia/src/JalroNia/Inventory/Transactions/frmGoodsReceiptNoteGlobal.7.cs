@@ -2,12 +2,10 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using JalroNia.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using ZenbeVia;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Master;
+using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using System.Data.SqlClient;
 using System.Linq;

@@ -1,19 +1,15 @@
 using ZenbeVia;
-using BriterelERPMainClass;
-using BriterelERPInventory.Transactions;
 using IxdeNex.Masters;
 using CydaVo.Transactions;
 using CydaVo;
 using CydaVo.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using BriterelPrint;
 using ClosedXML;
-using BriterelERPAccounts.Transactions;
 using static IxdeNex.Masters.Products;
 using SpanapiWrapper;
 

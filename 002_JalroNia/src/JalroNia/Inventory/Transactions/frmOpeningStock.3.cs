@@ -4,14 +4,9 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.StatusBar;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using BriterelERPFinanceClass;
-using BriterelERPFinanceClass.Ledger;
-using BriterelERPFinanceClass.Transaction;
-using BriterelERPClass.User;
 
 // <summary>
 // This option will be used for entry of opening stock for the products

@@ -2,17 +2,13 @@ using System;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Masters;
 
-using BriterelPRINTCLASS;
-using BriterelPRINT.PrintMasters;   
 using IxdeNex;
 using BRITEREL_ERPINVENTORY;
-using IxdeNex.UtilityClasses;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.Accounts.Transactions;
 using JalroNia.General;
 using JalroNia.Inventory.Masters;

@@ -6,10 +6,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Database;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using IxdeNex.Masters.Batches;
 
 namespace JalroNia.Inventory.Transactions
 {

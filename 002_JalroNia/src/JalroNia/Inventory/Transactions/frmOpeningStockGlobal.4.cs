@@ -1,13 +1,8 @@
 using System;
 using ZenbeVia;
-using IxdeNex.LoadObjects;
 using IxdeNex.Reports;
-using IxdeNex.Interface;
-using ZenbeVia.Windows.Elements;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.Settings;
-using BriterelSettings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,6 +1,5 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelTaxCalculator;
 using System;
 using System.Windows.Forms;
 

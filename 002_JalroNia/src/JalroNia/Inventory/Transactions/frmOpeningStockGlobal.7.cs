@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
-using BriterelFunctions;
-using BriterelPrint;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -12,21 +10,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.Text.RegularExpressions;
 using DevExpress.XtraReports.Parameters;
 using System.IO;
-using Briterel.Models.Menus;
 using Newtonsoft.Json;
-using Briterel.Models.App.InventoryTransaction;
-using Briterel.Models.Enums;
-using Briterel.Models.Admin;
-using Briterel.Models.App.Commands;
-using Briterel.Models.Common;
 using Master = Briterel.Models.Masters.Master;
 using log4net;
-using Briterel.Models.Masters;
-using BriterelPrint.XtraReports;
-using Briterel.Common;
 using Microsoft.Office.Interop.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
-using Briterel.Utilities.Inventory;
 
 namespace JalroNia.Inventory.Transactions
 {

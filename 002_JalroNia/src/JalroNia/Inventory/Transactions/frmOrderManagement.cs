@@ -1,15 +1,4 @@
 using IxdeNex.Transaction;
-using IxdeNex.Transaction.GoodsDelivery;
-using IxdeNex.Transaction.GoodsReceiptNote;
-using IxdeNex.Transaction.JobOrder;
-using IxdeNex.Transaction.JornalVoucher;
-using IxdeNex.Transaction.PurchaseInvoice;
-using IxdeNex.Transaction.PurchaseOrder;
-using IxdeNex.Transaction.PurchaseQuotation;
-using IxdeNex.Transaction.SalesInvoice;
-using IxdeNex.Transaction.SalesOrder;
-using IxdeNex.Transaction.SalesQuotation;
-using IxdeNex.Transaction.SalesSRInvoice;
 using JalroNia.Inventory.Reports.GridviewReports;
 using System;
 using System.Collections.Generic;

@@ -4,19 +4,15 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using Briterel.Models.Views;
 
 using DevExpress.XtraGrid;
-using BriterelGeneralClass;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
-using Briterel.Print;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Printing;
 
-using BriterelPrint;
 using DevExpress.XtraRichEdit;
 using IxdeNex;
 using IxdeNex.Transaction;

@@ -1,12 +1,10 @@
 using DevExpress.XtraReports.UI;
 using CydaVo.Masters;
-using CydaVo.Reports;
 using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Reports;
 using System;
 using System.Data;
 using System.Management;

@@ -4,7 +4,6 @@ using System;
 using System.Linq;
 
 
-using ZenbeVia.UIComponents.Controls;
 
 using ZenleTo;
 
@@ -20,7 +19,7 @@ using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Masters;
 
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 
 using System.Windows.Forms;
 

@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenleTo;
-using Briterel.DataControls;
 using ZenleTo;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
-using BriterelReports.Inventory;
+using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {

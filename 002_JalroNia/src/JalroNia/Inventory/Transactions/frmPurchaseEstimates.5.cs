@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex.Masters;
 using JalroNia.General;
 

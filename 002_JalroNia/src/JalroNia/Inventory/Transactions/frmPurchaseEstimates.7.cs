@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Web.Script.Serialization;
 using DevExpress.XtraPrinting;
 
-using JalroNia.Inventory.DataSets;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Transactions;
 

@@ -3,12 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.Build;
-using ZenbeVia.Windows.Forms.DataGridColumns;
-using ZenbeVia.Windows.Forms.MessageBoxes;
 using ZenleTo;
 using IxdeNex.Masters;
-using BriterelPrint;
 using WF = System.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,12 +4,10 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex;
-using BriterelRecords;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
-using IxdeNex.Settings;
 using Newtonsoft.Json;
 using DevExpress.Office;
 

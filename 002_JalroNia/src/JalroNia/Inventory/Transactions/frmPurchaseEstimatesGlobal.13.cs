@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Web;
 using DevExpress.XtraGrid.Columns;
 using JalroNia.Inventory.Masters;
-using BriterelPrint;
 using ProEInvoice;
 using System.Security.Cryptography;
 using TaxProERP.Core;

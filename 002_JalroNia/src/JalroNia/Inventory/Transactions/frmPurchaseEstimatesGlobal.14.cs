@@ -9,8 +9,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using ZenleTo;
-using JalroNia.UserControls.NewControls;
-using BriterelPrint;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Controls;
 using ZenbeVia.Windows.Forms;
@@ -19,8 +17,6 @@ using DevExpress.XtraPrinting;
 using HWIDNS;
 using Microsoft.AspNet.SignalR.Client.Hubs;
 using DevExpress.XtraGrid.Views.Grid;
-using JalroNia.AccountsManager.Transactions;
-using BriterelPrintService;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,14 +10,11 @@ namespace JalroNia.Inventory.Transactions
 
 
    using ZenbeVia;
-   using BriterelELists;
    using ZenbeVia.Windows.Forms;
    using IxdeNex.Transaction;
-   using BriterelERPSettingsClass.Settings;
    using IxdeNex.Masters;
    using JalroNia.Accounts.Transactions;
    using TaxProEInvoice.API;
-   using BriterelELists.ELIV;
    using Microsoft.AspNetCore.StaticFiles;
    using TaxProEWB.API;
 

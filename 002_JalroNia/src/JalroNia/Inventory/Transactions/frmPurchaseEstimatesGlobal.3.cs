@@ -1,14 +1,8 @@
 using CydaVo.Transactions;
-using CydaVo.Utility;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Controls;
-using ZenbeVia.DB;
-using ZenbeVia.Messages;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.Print;
-using JalroNia.HelperClasses;
 using System;
 using System.Data;
 using System.Linq;

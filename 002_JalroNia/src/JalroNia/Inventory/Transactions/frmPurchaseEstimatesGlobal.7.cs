@@ -1,11 +1,7 @@
-using BriterelERPCommonClass.Masters;
-using IxdeNex.Ledgers;
 using IxdeNex.Masters;
-using ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.Windows.Forms;

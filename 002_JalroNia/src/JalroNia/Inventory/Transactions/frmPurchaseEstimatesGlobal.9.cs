@@ -4,20 +4,10 @@ using System.Data;
 using System.Linq;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Mapping;
-using ZenbeVia.DataAccess;
 using IxdeNex;
-using BriterelERPAccountingClasses;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
-using BriterelERP5.Utilities;
-using BriterelERP5.General;
-using ZenbeVia.Windows.Controls;
 using InvalidOperationException = System.InvalidOperationException;
-using BriterelERP5.Accounting_Reports;
-using BriterelERP5.Masters;
-using BriterelERP5.Accounting_transactions;
-using BriterelReports.Reports;
 using System.Drawing.Printing;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,15 +1,10 @@
 using System;
 using System.Windows.Forms;
-using BriterelPrint;
 using ClosedXML.Excel;
 using System.Data.OleDb;
 using TaxProEInvoice.COnnector.Models;
 using Newtonsoft.Json;
 using static JalroNia.ProductDesign.frmProductMaster;
-using BriterelPPR;
-using JalroNia.ProductDesign;
-using JalroNia.API;
-using JalroNia.TaxIntegration;
 
 
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
 using ZenleTo;
 using IxdeNex.Masters;
 

@@ -3,7 +3,6 @@ using System.Data;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

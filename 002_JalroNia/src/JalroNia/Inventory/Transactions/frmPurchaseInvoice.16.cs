@@ -1,8 +1,6 @@
 using static ZenbeVia.ExceptionHandler;
 using static ZenbeVia.General;
 using JalroNia.General;
-using JalroNia.DataAccess;
-using JalroNia.Entity;
 using ZenbeVia;
 using System;
 using System.Drawing;

@@ -7,7 +7,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Converters;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.SQL;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,8 +12,6 @@ using ZenleTo;
 using System.Net.Http;
 using Microsoft.VisualBasic;
 using ZenbeVia;
-using Briterel9.API;
-using Briterel9.API.TaxProNIC;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form

@@ -4,24 +4,15 @@ using System.Linq;
 using System.Data;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Library;
-using ZenbeVia.Windows.Controls;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenleTo;
 using ZenbeViaERPExamples;
-using ZenbeVia.Settings;
 using IxdeNex.Masters;
 using System.IO;
-using BriterelSelectionForms;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Inventory.Transactions.scanning;
-using ZenbeVia.Security;
-using JalroNia.Security;
 using TaxProEWaybill;
-using CydaVo.Masters.PartyMasters;
-using ZenbeVia.Securities;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,22 +2,17 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelERPCommonClass;
-using BriterelPrint.Account;
 using DevExpress.XtraPrintingLinks;
 using System.Data;
 using System.Data.OleDb;
-using BriterelDatabase.Common;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
 using IxdeNex.Masters;
 using DevExpress.XtraEditors;
-using BriterelERPPersonalizeData.Masters;
 using DevExpress.XtraCharts;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
 using System.Net.Http;
-using BriterelPrint.Inventory;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Diagnostics;
 using ZenbeVia;
-using ZenbeVia.BaseClasses;
 using ZenbeVia.Windows.Forms;
 
 using Settings = ZenbeVia.Settings;

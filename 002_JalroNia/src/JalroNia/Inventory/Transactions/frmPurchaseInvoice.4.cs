@@ -3,11 +3,8 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelInvTransactionClass;
-using BriterelAccTransactionClass;
 using IxdeNex;
 using IxdeNex.Transaction;
-using IxdeNex.Settings;
 using CydaVo;
 using CydaVo.Transactions;
 using CydaVo.Masters;

@@ -1,12 +1,10 @@
 using JalroNia.Inventory.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System;
 using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using IxdeNex.Masters;
-using JalroNia.Administrator.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,7 +7,6 @@ using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Collections;
 using ZenbeVia.Windows.Forms;
 using Settings = ZenbeVia.Settings;

@@ -1,9 +1,8 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Controls;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using DevExpress.XtraRichEdit;
@@ -14,7 +13,6 @@ using static ZenbeVia.Windows.Forms.Form;
 using Newtonsoft.Json;
 using TaxProEInvoice.API.Models;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
-using BriterelPrint;
 using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Transactions

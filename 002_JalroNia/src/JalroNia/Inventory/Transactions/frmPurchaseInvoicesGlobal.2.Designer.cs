@@ -1,4 +1,3 @@
-using ZenbeVia.Lang;
 
 namespace JalroNia.Inventory.Transactions
 {

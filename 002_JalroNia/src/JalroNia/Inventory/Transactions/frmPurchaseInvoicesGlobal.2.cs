@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using BriterelGlobals;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,7 +1,4 @@
 using ZenbeVia;
-using JalroNia.Controls;
-using ZenbeVia.DB.Classes;
-using BriterelERPClass;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -10,12 +7,8 @@ using System.Windows.Forms;
 using JalroNia;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
-using IxdeNex.Reports.Activities;
 using JalroNia.General;
-using BriterelERPClass.Print;
-using JalroNia.Controls.DataGrid;
 using JalroNia.Inventory.Masters;
-using BriterelERPClass.Utilities;
 using IxdeNex;
 using JalroNia.Accounts.Masters;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BriterelDAL;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using JalroNia.General;

@@ -2,22 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CsvHelper;
-using BriterelERP5.Class;
 using ZenbeVia;
-using ZenbeVia.Data;
-using ZenbeVia.Infrastructure;
 using ZenbeVia.Windows.Forms;
-using BriterelPOPriceChange;
-using BriterelPrint;
 using JalroNia.General;
-using PPR.Data;
 using XceedPrint;
-using JalroNia.Common.Commands;
-using BriterelUtility.General;
 using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
 using briterelUsercontrols;
-using ZenbeVia.Data.MetaData;
 using ClosedXML.Excel;
 using DevExpress.XtraReports.UI;
 
@@ -31,7 +22,6 @@ using System.Data.SqlTypes;
 using System.Linq.Expressions;
 using DevExpress.PivotGrid.Criteria;
 using System.Data.SqlTypes;
-using PPR.Reports.Common;
 
 namespace JalroNia.Inventory.Transactions
 {

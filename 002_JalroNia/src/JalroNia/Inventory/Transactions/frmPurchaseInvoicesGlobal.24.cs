@@ -2,7 +2,6 @@ using System;
 
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Drawing;
 
 namespace JalroNia.Inventory.Transactions

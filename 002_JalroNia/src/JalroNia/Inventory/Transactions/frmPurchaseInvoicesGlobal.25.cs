@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
 using JalroNia.Inventory.Masters;
-using JalroNia.Accounting.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,21 +6,13 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
 using System.Data.SqlClient;
-using ZenbeVia.Components.Localization;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using CydaVo.Transactions;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Modules.Inventory.Masters.Products;
 using DevExpress.XtraGrid.Views.Grid;
-using JalroNia.Sales.Transactions;
-using JalroNia.Common;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Accounts.Voucher_Entries;
-using JalroNia.Inventory.ReceiptCampaign.Transction;
-using JalroNia.Modules.Inventory.Processes.QualityControl;
-using ZenbeVia.Eventlogs;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form

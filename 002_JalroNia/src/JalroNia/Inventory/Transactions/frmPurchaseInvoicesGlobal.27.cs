@@ -1,24 +1,17 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelBussinessClass.Inventory;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using JalroNia.Administration.Masters;
 using ZenleTo;
 using DevExpress.XtraEditors;
-using CydaVo.Reports;
 using System.Linq;
-using BriterelERPClass.Reports;
-using ZenbeVia.Settings;
 using JalroNia.Accounts.Transactions;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using System.IO;
 using DevExpress.XtraGrid.Columns;
-using JalroNia.Retail.Transactions;
-using JalroNia.Utils;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form

@@ -5,13 +5,11 @@ using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using IxdeNex.BusinessLogic;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ValraTo.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using Briterel.Print;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Controls;
@@ -37,7 +35,6 @@ using DevExpress.XtraRichEdit.Fields;
 using DevExpress.Utils;
 using DevExpress.DataProcessing;
 using DevExpress.XtraEditors;
-using IxdeNex.Service;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,14 +8,11 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Repository;
 using ZenbeVia;
-using BriterelERPAccountingClass;
 using IxdeNex.Transaction;
 using ZenleTo;
-using JalroNia.Accounts.Utilites;
 using ClosedXML.Excel;
 using CsvHelper;
 using DevExpress.XtraGrid.Views.Grid;
-using JalroNia.Reports;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Reports.GridviewReports;
 

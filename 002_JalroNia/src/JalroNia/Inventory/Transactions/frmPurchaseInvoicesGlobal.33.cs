@@ -8,15 +8,11 @@ using JalroNia;
 using Db;
 using DBO;
 using ZenbeVia;
-using JalroNia.Code;
-using Briterel.Security;
 using ChartCommands;
 using Database;
 using static Db.Db;
-using Briterel.PCForms;
 using T19_Service_Access_Library;
 using GSTNImplementation;
-using BriterelPrintUtilities;
 using static JalroNia.Code.BriterelEnums;
 using container = JalroNia.Code.container;
 

@@ -1,7 +1,5 @@
 using System;
-using BriterelERPClass;
 using IxdeNex;
-using IxdeNex.Settings;
 using IxdeNex.Transaction;
 using DevExpress.Data;
 using System.Windows.Forms;

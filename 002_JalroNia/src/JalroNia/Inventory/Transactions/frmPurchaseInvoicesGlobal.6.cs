@@ -4,12 +4,10 @@ using JalroNia;
 using CydaVo;
 using CydaVo.Transactions;
 using IxdeNex;
-using IxdeNex.Master;
+using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Masters;
-using IxdeNex.Settings;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Utils;
 using DevExpress.Utils.Extensions;
 using Button = System.Windows.Forms.Button;
 using DataGridView = System.Windows.Forms.DataGridView;
@@ -18,13 +16,9 @@ using MessageBox = ZenbeVia.MessageBox;
 using JalroNia.Accounts.Masters;
 using System.Net.Http;
 using CydaVo.Masters;
-using Briterel.Common;
-using BriterelColors;
 using System.Runtime.InteropServices;
 using DevExpress.XtraRichEdit;
-using JalroNia.Masters;
 using ZenleTo;
-using JalroNia.Inventory.Masters.Dialog;
 using DevExpress.XtraPrinting.Native;
 
 namespace JalroNia.Inventory.Transactions

@@ -9,7 +9,6 @@ using ZenbeVia;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 
-using ZenbeVia.Data;
 using Microsoft.ReportingServices.Diagnostics.Internal;
 using System.Security.Cryptography;
 using System.Web.UI.WebControls;
@@ -20,9 +19,8 @@ using Dapper;
 
 using CsvHelper;
 using CsvHelper.Configuration;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using BriterelERPAdminClass.EmailTemplates;
 using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Transactions

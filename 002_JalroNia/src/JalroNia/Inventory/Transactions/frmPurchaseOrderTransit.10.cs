@@ -4,8 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using IxdeNex;
 using JalroNia.Inventory.Masters;
-using ZenbeVia.Enums;
-using ZenbeVia.Settings;
 using ZenbeVia;
 using JalroNia.General;
 using Microsoft.VisualBasic.PowerPacks;
@@ -16,23 +14,19 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Linq;
 using DevExpress.XtraBars;
-using IxdeNex.Utilities;
 using DevExpress.XtraCharts;
 using System.Windows.Controls;
 using DevExpress.XtraRichEdit.Commands;
 using System.Diagnostics.Eventing.Reader;
-using JalroNia.Reservations.Transactions;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using static SevenZip.CompressionMethod;
 using frm = ZenbeVia.Windows.Forms.Form;
 using ERPSource.Transactions;
-using JalroNia.Financial.Transactions;
 using static ZenbeVia.DB.BarcodeGeneration;
 using ERPSource.Masters;
 using DevExpress.XtraPivotGrid.Server;
-using JalroNia.Inventory.Reports.GlobalReports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,7 +2,7 @@ namespace JalroNia.Inventory.Transactions
 {
     using ZenleTo;
     using CydaVo.Masters;
-    using CydaVo.Transaction;
+    using CydaVo.Transactions;
     using ValraTo.Masters;
     using IxdeNex.Masters;
     using IxdeNex.Transaction;

@@ -25,11 +25,9 @@ using System.Linq;
 
 using System.Data.SqlClient;
 
-using ZenbeVia.Data;
 
 
 
-using BriterelPrint;
 
 using ZenbeVia.Windows.Forms;
 

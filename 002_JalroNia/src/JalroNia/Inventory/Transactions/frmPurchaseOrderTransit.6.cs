@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using ZenbeVia.Calendar;
 using System.Data.SqlClient;
 using TaxProEWB.API.Models.ValidateEwayBill;
-using ZenbeVia.DataAccess;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 
 

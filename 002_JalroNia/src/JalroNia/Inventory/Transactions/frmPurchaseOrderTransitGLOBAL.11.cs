@@ -3,7 +3,6 @@ using ZenbeVia;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using JalroNia.Reports;
 using System.Data;
 using System.Web;
 
@@ -16,14 +15,8 @@ using TaxProEWB.API;
 using TaxProEInvoice.API;
 using System.IO.Compression;
 using System.Data.SqlClient;
-using ZenbeVia.ToolTipControl;
-using JalroNia.Settings.Register.SalesInvoiceTypes;
-using JalroNia.Settings;
-using JalroNia.StaffandMachine.Transactions;
 using System.Web.UI.WebControls;
-using JalroNia.Taxation.Transactions;
 using System.Drawing.Drawing2D;
-using BriterelPrint.CreateQueueOnPrinter;
 
 namespace JalroNia.Inventory.Transactions
 {

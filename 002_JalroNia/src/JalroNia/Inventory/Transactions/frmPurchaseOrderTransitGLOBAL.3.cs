@@ -1,31 +1,18 @@
-using BriterelWinERP;
 using NetworkCommon;
-using JalroNia.AccountsSetup;
 using JalroNia.General;
-using JalroNia.UserSettings;
-using JalroNia.General.PrintReports;
 using JalroNia.Inventory;
-using BriterelAppCommon;
-using CydaVo.Directories;
 using CydaVo.Masters;
-using CydaVo.Transactions.Cheques;
 using ValraTo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
-using IxdeNex.Settings.UserPrivileges;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Controls;
-using ZenbeVia.DataGridView;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Point = System.Drawing.Point;
-using JalroNia.Interfaces.MasterForms;
 using DevExpress.XtraReports.UI.PivotGrid;
-using CydaVo.Directories.Tags;
 
 namespace JalroNia.Inventory.Transactions
 {

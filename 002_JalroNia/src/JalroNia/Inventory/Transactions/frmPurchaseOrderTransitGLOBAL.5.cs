@@ -1,4 +1,3 @@
-using BriterelERPSettingsClass.SystemSettings;
 using ZenbeVia;
 using ZenleTo;
 using System;
@@ -9,7 +8,6 @@ using CydaVo.Masters;
 using ValraTo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using BriterelPayroll.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using ZenbeVia;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using IxdeNex.Stock;
 using IxdeNex.Transaction;
 using CydaVo;
 using CydaVo.Masters;

@@ -6,7 +6,6 @@ using System.Data;
 using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelCoreClass;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

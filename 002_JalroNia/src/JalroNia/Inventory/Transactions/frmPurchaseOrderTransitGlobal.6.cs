@@ -6,11 +6,6 @@ using DevExpress.XtraEditors;
 
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Controlls;
-using ZenbeVia.Controlls.Data;
-using ZenbeVia.Controlls.DataDesigner;
-using BriterelERPCashClass.Transaction;
-using BriterelERPCashClass.Masters;
 using ZenleTo;
 
 

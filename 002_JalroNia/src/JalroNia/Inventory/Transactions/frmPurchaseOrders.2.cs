@@ -6,9 +6,6 @@ using ZenbeVia;
 using IxdeNex.Transaction;
 using JalroNia.Accounts.Transactions;
 using CydaVo.Transactions;
-using ZenbeVia.Classes;
-using ZenbeVia.Reporting;
-using BriterelERPDoctors.Classes;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

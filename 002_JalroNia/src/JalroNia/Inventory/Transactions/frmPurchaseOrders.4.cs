@@ -3,15 +3,12 @@ using System.Drawing.Printing;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using System.Windows.Forms;
-using BriterelPrintLib;
-using CydaVo.Reports;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using CydaVo.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using Microsoft.SqlServer.Management.Smo;
-using IxdeNex.UserManagement;
 
 
 

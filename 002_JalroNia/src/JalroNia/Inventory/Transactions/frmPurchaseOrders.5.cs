@@ -1,6 +1,5 @@
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using StringProtection;
 using System;

@@ -6,8 +6,6 @@ using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Transactions;
-using ZenbeVia.Report;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Serialization;

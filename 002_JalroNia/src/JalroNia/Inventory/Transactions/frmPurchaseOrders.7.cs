@@ -4,15 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Management;
 using System.Linq;
-using BriterelBusinessObjects;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.Helper;
-using ZenbeVia.Controllers;
-using ZenbeVia.Settings;
-using ZenbeVia.Enums;
 using Dapper;
-using BriterelERPInventoryInterface;
 
 namespace JalroNia.Inventory.Transactions
 {

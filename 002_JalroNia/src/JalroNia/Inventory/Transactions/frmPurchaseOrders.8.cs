@@ -3,7 +3,6 @@ using System.Linq;
 using ZenbeVia;
 using ZenleTo;
 using System.Windows.Forms;
-using BriterelPosDatalink;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
 

@@ -6,10 +6,8 @@ using ValraTo.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.General;
 using JalroNia.Inventory.Reports;
 using JalroNia.Inventory.Reports.GridviewReports;
-using BriterelWinERPConstants;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,10 +6,7 @@ using IxdeNex;
 using IxdeNex.Masters;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using IxdeNex.Frameworks;
 using System.Drawing;
-using BriterelERPFinanceFrameWork;
-using BriterelERPFinanceClass;
 using System.Data.SqlClient;
 using System.Linq;
 

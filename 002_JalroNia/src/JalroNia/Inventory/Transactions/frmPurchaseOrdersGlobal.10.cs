@@ -7,7 +7,6 @@ using ZenbeVia.Windows.Forms;
 using JalroNia.General;
 using JalroNia.Inventory;
 using ZenleTo;
-using BriterelDBLib;
 using DevExpress.XtraPrinting.Native.ContinuousPaging;
 using JalroNia.Inventory.Masters;
 

@@ -5,13 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data.OleDb;
-using BriterelPrint;
-using JalroNia.Settings;
 using JalroNia.General;
 using Microsoft.AspNet.SignalR.Client;
 using JalroNia.Properties;
-using BriterelWebAPIClient;
-using JalroNia.Accounts.MasterForms;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseOrdersGlobal : ZenbeVia.Windows.Forms.Form

@@ -6,17 +6,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using BriterelERPCommonClass.Transaction;
 using ValraTo.Masters;
-using BriterelERPInventory.Transactions;
-using IxdeNex.EInvoice;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using IxdeNex.WorkFlowInfo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using BriterelPrint.PrintDocuments.nVoucher;
 
 namespace JalroNia.Inventory.Transactions
 {

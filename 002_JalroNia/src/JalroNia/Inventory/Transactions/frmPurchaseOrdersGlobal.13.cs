@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using System.Web.UI;
 using System.Windows.Forms;
-using ZenbeVia.Procedures;
-using ZenbeVia.Reports;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

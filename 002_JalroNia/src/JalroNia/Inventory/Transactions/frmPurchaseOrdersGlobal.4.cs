@@ -6,18 +6,11 @@ using System.Data;
 using IxdeNex.Transaction;
 using ZenleTo;
 using IxdeNex;
-using ZenbeVia.Settings;
-using CydaVo.UtilityClasses;
 using DevExpress.XtraReports.UI;
 using System.Linq;
-using BriterelReportShell;
 using System.Collections.Generic;
-using CydaVo.TransactionTypes;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using BriterelERPAccountsEngine.Extensions;
-using BriterelERPAccountsEngine.TransactionEntry;
-using BriterelERPAccountsEngine.Models;
 using System.Data.Common;
 using DevExpress.XtraEditors.Repository;
 

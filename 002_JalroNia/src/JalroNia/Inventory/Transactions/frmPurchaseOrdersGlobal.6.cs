@@ -1,15 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using JalroNia.Masters;
-using JalroNia.CommonForms.CommonControls;
-using JalroNia.CommonForms.Lookups;
-using JalroNia.CommonForms.CommonReports;
-using JalroNia.Analytics;
-using JalroNia.Payment.Receipts;
 using ZenleTo;
-using BriterelPOS.Classes;
-using IxdeNex.HelperClasses;
 using JalroNia;
 
 namespace JalroNia.Inventory.Transactions

@@ -5,10 +5,8 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using IxdeNex;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
-using BriterelPaymentsCommonClass;
-using BriterelPrint;
 
 namespace JalroNia.Inventory.Transactions
 {

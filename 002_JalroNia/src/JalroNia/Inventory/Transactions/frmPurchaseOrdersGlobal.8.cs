@@ -9,11 +9,8 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.DataObject;
-using IxdeNex.Master;
-using ZenbeVia.Class;
+using IxdeNex.Masters;
 using DevExpress.XtraEditors;
-using JalroNia.NumbersAndLanguage;
 
 namespace JalroNia.Inventory.Transactions
 {

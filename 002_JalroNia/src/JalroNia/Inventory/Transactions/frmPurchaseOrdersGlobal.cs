@@ -5,18 +5,13 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ZenbeVia.Reports.Previewers;
-using ZenbeVia.Windows.DataGridViewSelectionReports;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Dashboard;
 using ClosedXML.Excel;
 using DevExpress.Utils;
-using JalroNia.Dashboard.UserConfiguration;
 using ZenleTo;
 using Dapper;
-using JalroNia.Class.Common;
 using JalroNia.General;
-using BriterelPrint;
 
 namespace JalroNia.Inventory.Transactions
 {

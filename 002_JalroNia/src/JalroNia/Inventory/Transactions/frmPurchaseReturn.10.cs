@@ -3,11 +3,8 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
-using IxdeNex.General;
+using IxdeNex.Transaction;
 using CydaVo.Masters;
-using JalroNia.Inventory.General;
-using JalroNia.Inventory.ProductViews;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 

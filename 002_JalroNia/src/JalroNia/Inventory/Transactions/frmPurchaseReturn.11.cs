@@ -3,22 +3,13 @@ using System.Data;
 using System.Windows.Forms;
 using CydaVo.Transactions;
 using ZenbeVia;
-using ZenbeVia.General;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
-using ZenbeVia.Exception_Handling;
 using System.IO;
 using DevExpress.XtraRichEdit.Layout;
-using BriterelERPInventory.Transactions;
-using Briterel_Exception;
 using ReactElixir.NumberSpellChecker;
 using CydaVo.Masters;
-using BriterelERPInventory.Masters;
-using ZenbeVia.Print;
-using ZenbeVia.Settings;
 using System.Linq;
-using JalroNia.Banking.Reports;
-using BriterelERPPayrollClass.Masters;
 using JalroNia.General;
 
 namespace JalroNia.Inventory.Transactions

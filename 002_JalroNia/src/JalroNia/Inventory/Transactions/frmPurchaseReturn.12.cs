@@ -6,8 +6,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using PP;
 using PP.PrintReports;
-using JalroNia.DBManager;
-using BriterelWinFW.DataAccess;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,20 +2,15 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelPrint;
-using BriterelERPTaxClass;
-using BriterelERPPOSClass;
 using TaxProEInvoice.API.Model.Ksa;
 using TaxProEInvoice.API.Model.Ksa.Pos;
 using IxdeNex.Transaction;
 using SpanapiWrapper;
-using JalroNia.POS;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,21 +1,16 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using JalroNia.Accounts.UserControls;
 using Newtonsoft.Json;
 using static ZenbeVia.Windows.Forms.DataGridView;
 using static JalroNia.Inventory.UserControls.CustConsigneeControl;
 using Microsoft.Reporting.WinForms;
-using JalroNia.PrintForms;
-using JalroNia.DesktopGST;
 using TaxProEInvoice.API;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using ProjLib.Constants;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
-using Briterel.Models.Inter_System;
 
 namespace JalroNia.Inventory.Transactions
 {

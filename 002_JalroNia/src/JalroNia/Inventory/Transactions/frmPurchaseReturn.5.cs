@@ -2,24 +2,17 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
-using IxdeNex.General;
 using IxdeNex.Transaction;
 using System.Data.SqlClient;
 using System.Data;
-using CydaVo.General;
 using CydaVo.Transactions;
 using ZenleTo;
-using ZenleTo.Functions;
-using BriterelERPInventorySave;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using static IxdeNex.Transaction.OldGstIndiaClass;
-using BriterelTaxIndia;
 using Newtonsoft.Json;
-using BriterelApiAggregator;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -9,14 +9,10 @@ using System.Data.SqlClient;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
-using PPR;
 using PersonnelPayrollReporter;
 using CydaVo.Transactions;
 using ZenleTo;
 using CydaVo;
-using ZenbeVia.Globalization;
-using BriterelPrint;
-using ZenbeVia.MsgManager;
 
 using System.IO;
 using System.Management;
@@ -30,21 +26,14 @@ using TaxProEInvoice.API.Class;
 using TaxProEWB.API;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using IxdeNex.DAO;
 
 using System.Data.OleDb;
 using System.IO.Compression;
 using DevExpress.XtraLayout;
-using Briterel_WinERP.Forms;
 using DPS.InventoryDAO.Objects;
-using IxdeNex.Server.Masters;
-using CydaVo.Server.Transactions;
 using System.Security.Cryptography;
 using POSConnect.InventoryConnect;
-using ZenleTo.Inventory;
 using DPS;
-using ZenbeVia.DBManager;
-using PPR_DataTier.Masters;
 using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,13 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using IxdeNex;
-using IxdeNex.Transactions;
-using BriterelPrint.USERDefined;
+using IxdeNex.Transaction;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using TaxProEInvoice.API;
@@ -24,9 +22,7 @@ using ClosedXML.Excel;
 using System.Windows;
 using DevExpress.XtraEditors;
 using IxdeNex.Masters;
-using BriterelPrint;
 
-using ZenleTo.AutoCompleteTextBox;
 using Screen = System.Windows.Forms.Screen;
 using ListViewItem = IxdeNex.ListViewItem;
 

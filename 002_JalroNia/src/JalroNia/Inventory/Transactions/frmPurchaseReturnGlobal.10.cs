@@ -3,7 +3,6 @@ using System.Data;
 using System.Dynamic;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint;
 using System.Linq.Expressions;
 using System.Web;
 using System.Linq;

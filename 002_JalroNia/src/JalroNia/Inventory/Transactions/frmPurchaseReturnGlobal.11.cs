@@ -6,24 +6,17 @@ using System.IO;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using CydaVo.DataView;
-using IxdeNex.DataView;
 using IxdeNex.Transaction;
-using JalroNia.CRMAndRetail;
 using DevExpress.XtraPrinting;
-using JalroNia.Accounts.Payroll;
 using JalroNia.Accounts.Masters;
-using BriterelPrint;
 using WpfSecondDisplay;
 using System.Resources;
 using System.Drawing.Imaging;
 using CydaVo.Masters;
-using ZenleTo.DataView;
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
 using ZenleTo;
 using TaxProEWB.API;
-using CydaVo.Products;
 
 
 namespace JalroNia.Inventory.Transactions

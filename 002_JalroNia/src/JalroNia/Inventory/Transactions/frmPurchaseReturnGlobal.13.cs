@@ -3,12 +3,10 @@ using System.Linq;
 using System.Media;
 using CsvHelper;
 using System.Web;
-using ZenbeVia.Classes;
 using IxdeNex;
 using System.Windows.Forms;
 using JalroNia;
 using JalroNia.Inventory.Masters;
-using BriterelPrint;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,17 +6,13 @@ using System.Windows.Forms;
 using System.IO;
 
 using ZenbeVia;
-using BriterelInventoryClass.Masters;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
 using System.Xml.XPath;
 using System.Web;
-using ZenbeVia.Printing;
 using CydaVo.Masters;
-using BriterelInventoryClass.Transactions;
 using CydaVo.Transactions;
 using JalroNia.Inventory.Masters;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,7 +8,7 @@ using System.Security.Principal;
 using System.Web;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
-using IxdeNex.Master;
+using IxdeNex.Masters;
 
 using Microsoft.Win32;
 using System.Xml.Serialization;
@@ -21,7 +21,6 @@ using System.Management;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.IO.Pipes;
-using JalroNia.ClassCode;
 using TaxProEInvoice.API;
 using System.Linq.Expressions;
 using JalroNia.Accounts.Transactions;

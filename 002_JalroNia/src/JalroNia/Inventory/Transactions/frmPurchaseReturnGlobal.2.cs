@@ -1,8 +1,6 @@
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelObjects;
-using BriterelPrint.Reports.Inventory;
 using System;
 using System.Data;
 using System.Linq;

@@ -5,11 +5,8 @@ using ZenbeVia;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using ZenbeVia.Settings;
 using System.Security.Cryptography;
 using ZenbeVia.Windows.Forms;
-using BriterelERPSpectrumClass;
-using JalroNia.Cloud;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using JalroNia.Accounts.Transactions;

@@ -4,10 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using BriterelUtilities;
 
 namespace JalroNia.Inventory.Transactions
 {

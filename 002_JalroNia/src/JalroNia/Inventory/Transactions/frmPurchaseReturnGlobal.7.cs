@@ -6,10 +6,8 @@ using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using System.Data;
 using DevExpress.XtraBars.Docking;
-using BriterelPrint;
 using DevExpress.DataAccess.Excel;
 using DevExpress.XtraReports.UI;
-using PPR;
 using DevExpress.XtraReports.UserDesigner;
 using System.Collections.Generic;
 using System.ServiceProcess;
@@ -18,7 +16,6 @@ using TaxProEInvoice.API;
 using SpanapiWrapper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using JalroNia.Inventory.Transactions.SharedContextModel;
 
 namespace JalroNia.Inventory.Transactions
 {

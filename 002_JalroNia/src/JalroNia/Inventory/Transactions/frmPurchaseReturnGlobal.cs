@@ -12,7 +12,7 @@ using ZenleTo;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 
 using DevExpress.XtraReports.UI;
 
@@ -21,9 +21,7 @@ using System.Web;
 using Microsoft.AspNetCore.StaticFiles;
 using System.IO.Compression;
 
-using BriterelPrint.Inventory.Transactions;
 using TestPOS.BrandProvider;
-using BriterelPrint.Accounts.Transaction;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using static ZenleTo.AccLedgerCombo;

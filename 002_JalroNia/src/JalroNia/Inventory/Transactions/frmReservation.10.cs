@@ -4,19 +4,13 @@ using System.Data;
 using DevExpress.XtraEditors;
 using ZenbeVia;
 using System.Windows.Controls;
-using ZenbeVia.Settings;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Spreadsheet;
 using System.Resources;
 using ZenbeVia.Windows.Forms;
 using IMAGEACQUIREc;
-using PPR;
-using BriterelPrint;
-using ZenbeVia.File_and_Folder;
-using IxdeNex.Report;
+using IxdeNex.Reports;
 using DevExpress.XtraGrid.Columns;
-using ZenbeVia.Windows.Forms.FormFramework;
-using ZenbeVia.Interface;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace JalroNia.Inventory.Transactions

@@ -2,18 +2,13 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using BriterelFormsLib;
 using WinERP.DBOperation;
 using ZenleTo;
-using ZenleTo.Renders;
 using System.Drawing;
 using System.Data.SqlClient;
 using Transitions;
 
-using BriterelPrint.Controls;
-using BriterelPrint.Classes;
 using GstFileGenaration;
-using BriterelPrint.Model;
 using Microsoft.VisualBasic.PowerPacks;
 using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;

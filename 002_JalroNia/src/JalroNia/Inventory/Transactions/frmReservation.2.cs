@@ -2,13 +2,8 @@ using System;
 using System.Windows.Forms;
 using IxdeNex;
 using IxdeNex.Transaction;
-using BriterelMelnomexBarAndRestaurant.Restaurant;
-using BriterelStockSummary;
-using BriterelERPPrinting.Printing;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelReportsExporter;
-using JalroNia.Reports.Passins;
 
 namespace JalroNia.Inventory.Transactions
 {

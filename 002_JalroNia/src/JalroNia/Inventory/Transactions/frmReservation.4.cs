@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelERPCashManagement.Transactions;
 using ZenleTo;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.UI;
@@ -18,8 +16,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
-using BriterelPrint.Traditional;
-using CydaVo.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,11 +2,10 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
-using IxdeNex.Master;
+using IxdeNex.Masters;
 using CydaVo.Transactions;
 using CydaVo.Masters;
 using System.Data;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

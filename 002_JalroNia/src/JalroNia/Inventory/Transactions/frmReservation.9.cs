@@ -4,22 +4,15 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using ZenbeVia;
-using ZenbeVia.Utilities;
 using ZenbeVia.Windows.Forms;
-using CydaVo.Reports;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ValraTo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
-using IxdeNex.Settings;
+using IxdeNex.Transaction;
 using IxdeNex.Reports;
-using JalroNia.Articles.Reports.PrintAddOns;
 using DevExpress.XtraEditors;
 using static ZenbeVia.General;
-using JalroNia.Invoicing;
-using JalroNia.Inventory.Transactions.ThirdPartyTransfers;
-using ZenbeVia.Windows.Controls;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form

@@ -6,16 +6,11 @@ using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.Vouchers.Inventory.Transactions;
-using BriterelPrint.Vouchers.General;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using Microsoft.SqlServer.Management.Smo;
 using Microsoft.SqlServer.Management.Common;
-using ZenbeVia.Networking;
 using System.Security.Cryptography;
-using ZenbeVia.Help;
-using ZenbeVia.Communications;
 
 
 

@@ -2,15 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using BriterelDBOperations;
-using ZenbeVia.UI.Forms;
 using Formulas = BriterelDomains.Formulas;
 using TaxCalculator = ZenbeVia.TaxCalculator;
 using CydaVo;
 using CydaVo.Transactions;
 using CydaVo.Masters;
-using CydaVo.Common;
 
 using IxdeNex.Masters;
 using IxdeNex.Transaction;

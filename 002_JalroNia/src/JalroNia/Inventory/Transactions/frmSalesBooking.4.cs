@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using ZenleTo;
 using TaxProEInvoice.API;
 using ClosedXML.Excel;

@@ -6,9 +6,8 @@ using ZenbeVia;
 using AutoCompleteTextbox;
 using System.Runtime.CompilerServices;
 using CydaVo.Transactions;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using ZenbeVia.Attributes;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenleTo;

@@ -10,11 +10,9 @@ using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Accounts.Master;
+using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Administration;
-using JalroNia.Administration.FormInterface.MDIForms;
-using JalroNia.Inventory.Master;
+using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {

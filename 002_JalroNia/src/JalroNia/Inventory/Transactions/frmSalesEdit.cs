@@ -4,7 +4,6 @@ using System.Linq;
 using ZenbeVia;
 using IxdeNex.Transaction;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Classes;
 using System.Data;
 using IxdeNex.Reports;
 using System.Windows.Forms;

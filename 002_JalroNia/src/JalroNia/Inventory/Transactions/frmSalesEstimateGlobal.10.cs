@@ -3,14 +3,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
-using JalroNia.Accounts.MasterForms;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Accounts.Ledgers;
 using JalroNia.Inventory.Masters;
-using JalroNia.Inventory.OtherForms;
 
 namespace JalroNia.Inventory.Transactions
 {

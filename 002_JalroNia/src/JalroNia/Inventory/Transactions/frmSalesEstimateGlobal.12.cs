@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.Language;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -11,7 +11,6 @@ using ZenleTo;
 using System.Management;
 using System.IO.Compression;
 using System.Net.NetworkInformation;
-using ZenbeVia.SharedSettingsAndFunctions;
 using SpanapiWrapper;
 namespace JalroNia.Inventory.Transactions
 { 

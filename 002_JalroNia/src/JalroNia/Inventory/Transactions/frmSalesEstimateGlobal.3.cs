@@ -8,8 +8,6 @@ using ZenbeVia;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.IO.Compression;
-using BriterelERPCommon.POSClasses.ProfileMasters;
-using ZenbeVia.SpecialControls;
 
 
 namespace JalroNia.Inventory.Transactions

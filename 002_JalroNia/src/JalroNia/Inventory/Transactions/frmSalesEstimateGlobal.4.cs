@@ -5,7 +5,6 @@ using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using BriterelERPMasterClass;
 using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions

@@ -8,7 +8,6 @@ using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
-using ZenbeVia.Settings;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

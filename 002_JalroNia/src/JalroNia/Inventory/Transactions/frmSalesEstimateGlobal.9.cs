@@ -4,15 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelERPClass.Masters;
-using BriterelERPClass.Transactions;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenleTo;
-using ZenbeVia.Security;
 using System.Web;
 using PrintBarcode;
-using ZenbeVia.Win;
 
 namespace JalroNia.Inventory.Transactions
 {

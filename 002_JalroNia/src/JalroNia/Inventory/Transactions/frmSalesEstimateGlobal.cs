@@ -2,11 +2,7 @@
 
 using DevExpress.XtraReports.Extensions;
 using Dapper;
-using PPR;
 using ZenbeVia;
-using BriterelPrint.Inventory;
-using BriterelPrint.Reports.Classes;
-using JalroNia.Settings;
 using System;
 using System.Transactions;
 using System.ComponentModel;
@@ -20,26 +16,15 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using Microsoft.VisualBasic;
-using BriterelWeb.WebServices.Common.MoveOut;
-using BriterelFork.Windows;
-using BriterelPrint;
-using BriterelWeb.WebServices.Retail.SellingSupport;
-using BriterelWeb.WebServices.Common.Retail30.NoConnectors;
-using JalroNia.Service;
-using BriterelFork.Windows;
 using Newtonsoft.Json.Linq;
-using BriterelPrint.Accounting;
 using TaxProEWB.API.Modal;
 using TaxProEInvoice.API;
-using JalroNia.Other;
 using CsvHelper;
 using DevExpress.Printing.Preview.Native.Pdf;
 using System.Dynamic;
 using TaxProEWB.API;
 
 using System.Diagnostics.Eventing.Reader;
-using JalroNia.Service.dataaccess;
-using BriterelWeb.WebServices.Common.SqlSardines;
 
 #endregion
 

@@ -8,23 +8,12 @@ using System.Drawing.Drawing2D;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Engine;
-using ZenbeVia.Print;
 
 
-using BriterelERPClassLibrary.Masters;
-using BriterelERPClassLibrary.Transactions;
 using IxdeNex.Masters;
-using IxdeNex.Inventory;
 using IxdeNex.Transaction;
-using BriterelPrint;
-using BriterelPrint.Transactions;
-using BriterelPrint.Preview;
-using BriterelPrint.BarCodes;
 
 using ZenleTo;
-using ZenleTo.Masters;
-using ZenleTo.Masters.Inventory;
 using Newtonsoft.Json;
 using Org.BouncyCastle.Asn1.Misc;
 using TaxProEInvoice.API;
@@ -32,7 +21,6 @@ using CydaVo.Transactions;
 using CydaVo.Masters;
 using System.Net.Http.Headers;
 using TaxProEWB.API;
-using IxdeNex.Setup;
 using DevExpress.XtraPrinting.Export.Pdf.Compression;
 using System.Security;
 using DevExpress.XtraPrinting.Native;

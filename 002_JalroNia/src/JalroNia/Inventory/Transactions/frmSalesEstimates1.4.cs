@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenleTo;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelChildWindow;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,10 +1,6 @@
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Data;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.FormTextLibrary;
-using BriterelPrint;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
 using System;

@@ -7,7 +7,6 @@ using CsvHelper;
 using System.Media;
 using DevExpress.XtraTreeList.Blending;
 using System.Data.SqlClient;
-using CydaVo.Inventory;
 using TaxProEInvoice.API.Model.Common;
 using TaxProEInvoice.API.Controllers;
 using TaxProEInvoice.API.Helps;

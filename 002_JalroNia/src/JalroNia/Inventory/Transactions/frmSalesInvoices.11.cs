@@ -13,17 +13,13 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
-using BriterelPrint;
 
 using Docs;
-using BriterelVattedApiWrapper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web.Services;
 
-using ZenbeVia.Global.Wrapper;
 
-using ZenbeVia.Global;
 
 namespace JalroNia.Inventory.Transactions
 {

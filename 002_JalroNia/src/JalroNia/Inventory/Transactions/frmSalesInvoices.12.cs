@@ -11,7 +11,6 @@ using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using IxdeNex.Reports;
-using IxdeNex.Settings;
 
 #endregion
 

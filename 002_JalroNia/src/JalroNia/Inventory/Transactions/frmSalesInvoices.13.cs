@@ -6,15 +6,11 @@ using Microsoft.VisualBasic.PowerPacks;
 using System.Transactions;
 
 using CydaVo.Masters;
-using BriterelERPOrdersClass.Masters;
 using IxdeNex.Masters;
 using CydaVo.Transactions;
-using IxdeNex.Transactions;
-using BriterelERPOrdersClass.Transactions;
-using BriterelERPHRMSClass.Masters;
+using IxdeNex.Transaction;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.Inventory.Transactions.Class;
 using JalroNia.Inventory.Masters;
 using System.Net.Http;
@@ -22,9 +18,6 @@ using System.Net.Http.Headers;
 using Newtonsoft.Json;
 using System.Windows.Input;
 using Keys = System.Windows.Forms.Keys;
-using BriterelReports;
-using JalroNia.Common;
-using BriterelERPHRMSClass.Transactions;
 using Microsoft.AspNetCore.StaticFiles;
 using ClosedXML.Excel;
 using SecondScreenLib;

@@ -5,17 +5,12 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Controls.Classes;
 using IxdeNex;
 using ZenleTo;
 using System.IO.Ports;
 
-using ZenbeVia.Windows.Forms.Controls.Classes;
-using BriterelPrint.Classes;
-using BriterelPrint;
 using IxdeNex.Masters;
 using OfflineManager;
-using JalroNia.Inventory.Pharmacy;
 using JalroNia.Inventory.Reports;
 using OfflineManager.DTO;
 using IxdeNex.Reports;

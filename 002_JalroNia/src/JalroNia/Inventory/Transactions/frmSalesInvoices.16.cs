@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using PelneTo;
 using DevExpress.XtraReports.UI;
-using ZenbeVia.UserControl;
 using System.Net.Http;
 using TaxProEWB.API;
 using Newtonsoft.Json.Linq;

@@ -2,14 +2,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using PPR;
 using IxdeNex.Transaction;
 using OfflineBilling;
-using JalroNia.Classes.Accounting;
-using BriterelerpWindowsFrameWork;
-using BriterelERPWin5.Utilities;
 using JalroNia.Properties;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

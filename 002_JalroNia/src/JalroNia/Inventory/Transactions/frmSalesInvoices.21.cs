@@ -5,8 +5,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.Parameters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Converters;
-using ZenbeVia.SQLCommands;
 using Microsoft.Win32;
 using Dapper;
 using System.Drawing.Drawing2D;

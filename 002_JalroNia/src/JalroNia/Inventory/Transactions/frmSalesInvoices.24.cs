@@ -6,9 +6,6 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using CydaVo;
-using BriterelDatabaseManager;
-using JalroNia.Inventory.AccountingIntegration;
-using JalroNia.Inventory.Menus;
 
 using CydaVo.Masters;
 

@@ -11,8 +11,6 @@ using CydaVo.Masters;
 using IxdeNex;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using BriterelGeneratedFiles;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IxdeNex.Settings;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using ZenbeVia;
 using System.IO;
-using PPR;
 using IxdeNex;
 using System.Windows.Forms;
 using IxdeNex.Transaction;

@@ -12,13 +12,9 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Printing;
-using ZenbeVia.Counters;
-using ZenbeVia.StandardReports;
 
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using IxdeNex.Common;
 
 using ValraTo.Masters;
 
@@ -28,7 +24,6 @@ using Newtonsoft.Json;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
-using BriterelPrint;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors.Repository;
@@ -36,19 +31,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 
-using JalroNia.Transactions;
-using JalroNia.Common;
-using IxdeNex.ControlRooms;
-using IxdeNex.Stock;
 using SpanApiWrapper.Infrastructure;
-using JalroNia.Inventory.Infrastructure;
 
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Masters;
 
 using WindowsFormsApp2;
 
-using BriterelCloudProject.Inventory.InventoryTransaction;
 
 namespace JalroNia.Inventory.Transactions
 {

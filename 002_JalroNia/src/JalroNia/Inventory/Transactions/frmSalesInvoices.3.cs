@@ -3,24 +3,12 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelERP.Inv.Transactions;
-using CydaVo.Transaction;
-using BriterelERPExternalModuleClass.Modules;
-using IxdeNex.ItemMasters;
+using CydaVo.Transactions;
 using IxdeNex.Masters;
-using IxdeNex.Models;
 using IxdeNex.Transaction;
-using IxdeNex.Utility;
-using BriterelERPLib;
 using ZenbeVia;
-using ZenbeVia.Classes;
-using ZenbeVia.General;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.Functions;
 using JalroNia.Inventory.Masters;
-using CydaVo.Models;
-using IxdeNex.Utility.InventoryDefaults;
 
 #endregion
 

@@ -10,8 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
-using JalroNia.Inventory.Transactions.Batch_CSV;
-using ZenbeVia.Windows.Forms.Controls;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using SevenZip;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using JalroNia.General;
 using TaxProEInvoice.DTO;
 

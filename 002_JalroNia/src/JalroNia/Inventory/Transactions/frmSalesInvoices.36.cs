@@ -2,7 +2,6 @@ using System.Data.SqlClient;
 
 using System;
 using System.Windows.Forms;
-using BriterelPrint;
 using System.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -12,15 +11,10 @@ using System.Data.SqlTypes;
 using System.Windows.Input;
 using Exception = System.Exception;
 using System.Data.Common;
-using BriterelPrint.Reports.GST;
-using BriterelMessageBox;
-using BriterelPrint.Reports.Accounting;
 using DevExpress.DataAccess.Excel;
 using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 using System.Net.NetworkInformation;
-using ZenbeVia.Windows.CustomControls.DataGridLists;
 using DevExpress.Data.XtraMessageBoxes;
-using ZenbeVia.Windows.CustomControls;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form

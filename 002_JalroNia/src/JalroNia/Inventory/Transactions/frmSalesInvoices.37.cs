@@ -12,12 +12,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraReports.UI;
 using Microsoft.SqlServer.Management.Common;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using JalroNia.Inventory.Transactions.SaleReturns;
-using JalroNia.Reports.Purchase;
-using BriterelWinERP6;
-using BriterelWinERP6.Authentication.Masters;
-using PPReports;
 using Cursor = System.Windows.Forms.Cursor;
 
 namespace JalroNia.Inventory.Transactions

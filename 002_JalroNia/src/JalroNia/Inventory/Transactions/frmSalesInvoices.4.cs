@@ -5,7 +5,6 @@
 
 #region Using
 
-using BriterelVASUtilities.TaxProEInvoice.Forms;
 
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
@@ -16,10 +15,7 @@ using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelResource;
 using CydaVo;
-using BriterelVAS.TaxProEInvoice;
 using TaxPRO.EInvoice.EINVOICECommon;
 using Menu;
 using Newtonsoft.Json;
@@ -35,7 +31,6 @@ using DevExpress.XtraTreeList.ViewInfo;
 using System;
 using JalroNia.Inventory.Masters;
 
-using BriterelDTG2;
 using FlagMasterClass;
 using System.IO.Compression;
 using SevenZip;

@@ -1,5 +1,4 @@
 using ZenleTo;
-using JalroNia.Inventory.General;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -4,28 +4,20 @@ using System;
 using System.Windows.Forms;
 using CarouselControls;
 using DevExpress.XtraReports.UI;
-using BriterelDB.Masters;
 using ZenbeVia;
 using System.IO;
 using System.Data;
 using IxdeNex.Transaction;
 using ZenleTo;
-using ZenleTo.Balance_Declaration;
-using BriterelInterface.Transaction;
 using IxdeNex.Masters;
-using BriterelERPHandle;
 using Microsoft.VisualBasic;
-using BriterelPrint;
 using JalroNia.Inventory.Masters;
 using ClosedXML.Excel;
 using System.Security.Policy;
 using int16 = System.Int16;
-using BriterelERPClass;
 using DevExpress.XtraEditors;
-using BriterelPrint.Reports;
 using static ZenbeVia.General;
 using System.Management;
-using BriterelInterface.Transaction.TaxPro;
 
 #endregion
 

@@ -9,7 +9,6 @@ using DevExpress.LookAndFeel;
 using CydaVo.Masters;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Masters;
@@ -22,9 +21,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraGrid.Columns;
 
-using BriterelPrint;
 
-using CydaVo.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,7 +2,6 @@ using CydaVo.Masters;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows;
-using ZenbeVia.Windows.Popups;
 using System;
 using System.Data;
 using System.Linq;

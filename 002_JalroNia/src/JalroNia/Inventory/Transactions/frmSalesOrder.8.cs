@@ -7,16 +7,10 @@ using DevExpress.XtraReports.Design;
 using CydaVo.Masters;
 using IxdeNex;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Connectivity;
-using ZenbeVia.Data;
-using ZenbeVia.DataAccessEx;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
-using JalroNia.AccountsReports;
-using JalroNia.ReportDesign;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,14 +1,8 @@
     using System; 
 using System.Linq; 
-using BriterelSecurity; 
 using ZenbeVia; 
 using System.Windows.Forms; 
-using BriterelSecurity.Backup; 
-using ZenbeVia.Print; 
-using ZenbeVia.Button; 
 using InventoryAccounts.Masters; 
-using BriterelPrint.Barcode.Reports; 
-using ZenbeVia.Data;
 
 namespace JalroNia.Inventory.Transactions {
 	public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form {

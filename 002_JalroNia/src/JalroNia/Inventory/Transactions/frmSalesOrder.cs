@@ -1,7 +1,5 @@
 using System;
 using ZenbeVia;
-using BriterelPrint;
-using PPR;
 using System.Data;
 using System.IO;
 using System.Management;

@@ -1,17 +1,9 @@
 #region Using Directives
 
 using IxdeNex;
-using IxdeNex.Common;
-using IxdeNex.Inventory;
-using IxdeNex.Tax;
-using BriterelERPReportClass;
 using ZenbeVia;
-using ZenbeVia.Controls;
-using ZenbeVia.Settings;
-using JalroNia.Common;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.Inventory.Tools;
 
 using System;
 
@@ -21,9 +13,7 @@ using System.Data.SqlClient;
 
 using System.Drawing;
 using System.Windows.Forms;
-using BriterelPrint;
 using Image = System.Drawing.Image;
-using JalroNia.Payroll;
 
 #endregion
 

@@ -7,21 +7,10 @@ using System.Windows.Forms;
 using JalroNia.General;
 using DevExpress.XtraEditors;
 using ZenbeVia;
-using ZenbeVia.Retail;
-using ZenbeVia.Settings;
-using BriterelWinERP.General;
-using CydaVo.Helpers;
 using CydaVo.Masters;
-using CydaVo.Others;
-using CydaVo.Security;
-using BriterelWinERP.Inventory.Reports;
-using BriterelWinERP.Inventory.Reports.GridviewReports;
-using BriterelWinERP.Reports;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports.GridviewReports;
-using JalroNia.Pharmacy.Reports.GridviewReports;
 using JalroNia.Accounts.Masters;
-using JalroNia.Accounts.Masters.ProjectModule;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

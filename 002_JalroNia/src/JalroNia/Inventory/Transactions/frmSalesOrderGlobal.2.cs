@@ -21,7 +21,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPivotGrid.Localization;
 using DevExpress.XtraReports.UI;
-using BriterelWinERP.General;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 namespace JalroNia.Inventory.Transactions

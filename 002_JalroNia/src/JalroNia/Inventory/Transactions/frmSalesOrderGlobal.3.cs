@@ -2,17 +2,8 @@ using System;
 using System.Windows.Forms;
 using Microsoft.AspNetCore.StaticFiles;
 using JalroNia.General;
-using JalroNia.BarcodeHelper;
-using JalroNia.PrinterGeneral;
 
-using JalroNia.KSAE_Invoice;
 
-using JalroNia.POSTransactions;
-using JalroNia.TaxPro_EInvoice_Helper;
-using JalroNia.TaxPro_EWayBill_Helper;
-using JalroNia.GSTHelper;
-using JalroNia.WhatsApp;
-using JalroNia.Bluetooth_Printer_Helper;
 using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using JalroNia.Inventory;

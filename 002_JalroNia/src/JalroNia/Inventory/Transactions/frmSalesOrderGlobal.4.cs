@@ -24,7 +24,6 @@ using static TaxProEInvoice.API.InvoicePayload;
 using Newtonsoft.Json.Linq;
 using System.Security;
 using SpanapiWrapper;
-using ZenbeVia.Acounts;
 
 namespace JalroNia.Inventory.Transactions
 {

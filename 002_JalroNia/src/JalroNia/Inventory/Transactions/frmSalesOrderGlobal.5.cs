@@ -7,11 +7,8 @@ using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using ZenleTo;
 using CydaVo.Masters;
-using IxdeNex.Operations;
-using BriterelReports;
 using DevExpress.XtraReports.UI;
 using ZenbeVia.Windows;
-using BriterelMessages;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,13 +5,10 @@ using CsvHelper;
 using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelERPSaleClass;
-using BriterelMasters;
 using ZenleTo;
 using JalroNia.Inventory.Reports;
 using System.Management;
 using System.Data.SqlClient;
-using BriterelERPSettingsClass;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,10 +6,9 @@ using System.Web.Security;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using DevExpress.Utils;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using CydaVo.Masters;
 
 namespace JalroNia.Inventory.Transactions

@@ -2,13 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using IxdeNex.Users;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using IxdeNex.System;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,18 +3,13 @@
 using System;
 using System.Windows.Forms;
 using IxdeNex;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
-using JalroNia.Masters;
-using JalroNia.UserSecurity;
 
 using IxdeNex.Masters;
-using AltaTor.Core.Helpers;
 using DevExpress.XtraCharts.Printing;
-using BriterelPrint;
-using AltaTor.Models.Print;
 using System.Linq;
 using TNEB;
 

@@ -8,10 +8,7 @@ using System.Windows.Forms;
 
 using System.Drawing.Printing;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
-using BriterelERP.Properties;
-using BriterelERPAccountClass.Master;
 using ZenbeViaShoppee;
 
 using System.Data.SqlTypes;
@@ -20,7 +17,6 @@ using Newtonsoft.Json;
 using TaxProEInvoice.API;
 using TaxProEBillB2B.API.Controllers;
 using TaxProERP;
-using BriterelPrint.Transaction.Inventory;
 
 using JalroNia.Inventory.Masters;
 using ZenleTo;

@@ -4,27 +4,16 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using Briterel.Models.Common;
-using Briterel.Models.Masters;
 
 using CydaVo;
 using CydaVo.Masters;
-using CydaVo.Models;
-using CydaVo.Inventory.Masters;
-using CydaVo.Inventory.Models;
 using CydaVo.Transactions;
 
 using JalroNia.Accounts.GridviewReports;
-using JalroNia.Inventory.Masters.Grid;
 using JalroNia.General;
-using JalroNia.Sales;
 using JalroNia.Inventory.Reports.GridviewReports;
 
-using JalroNia.Report.Events;
-using JalroNia.General.Reports.GridviewReports;
-using JalroNia.WinServices;
 using DevExpress.XtraEditors;
 using Widget;
 
@@ -32,13 +21,10 @@ using DevExpress.XtraReports.UI;
 
 using PrintManager.Printer;
 
-using PPR;
 
 using PaymentGateway.API.PineLabs;
 using PaymentGateway.API.PineLabs.Models;
 using System.Web.UI.WebControls;
-using JalroNia.MiscWindowsForms;
-using JalroNia.Print;
 using System.IO;
 using AlpsPOS.Business.Masters;
 using DevExpress.XtraEditors.Repository;

@@ -1,9 +1,5 @@
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelExceptionHandler;
-using ZenbeVia.ValidationRules;
-using ZenbeVia.Framework;
-using BriterelAccessLayer;
 using System;
 using System.Windows.Forms;
 

@@ -8,23 +8,15 @@ using ZenbeVia;
 using JalroNia;
 using iTextSharp.text;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Administration;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
-using JalroNia.CRM.Masters;
-using JalroNia.Core;
-using JalroNia.PML;
-using JalroNia.Hr;
 using System.Web.Services;
 using Newtonsoft.Json.Linq;
 using System.Drawing.Printing;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 using Newtonsoft.Json;
-using JalroNia.Core.Services;
-using JalroNia.InternalForms.Accounts;
-using JalroNia.Core.RestClient;
 using System.Windows.Forms.VisualStyles;
 
 #endregion Namespaces

@@ -1,19 +1,14 @@
 using System;
 using System.Resources;
 using CydaVo.Masters;
-using CydaVo.Reports;
 using CydaVo.Transactions;
-using BriterelERPDBPerformance.Tax;
 using ValraTo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Report;
+using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Mask;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
-using JalroNia.Accounts.Others;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
 

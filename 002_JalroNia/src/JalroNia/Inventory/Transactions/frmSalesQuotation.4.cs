@@ -3,22 +3,13 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using CydaVo.Account;
 using CydaVo.Masters;
-using CydaVo.Report;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
-using IxdeNex.Reports.MobilePrints;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using ZenbeVia.Thread;
-using ZenbeVia.UtilityClass;
-using ZenbeVia.Windows.ComboBoxExtensions;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelPrint.ModalPrint;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions

@@ -9,20 +9,17 @@ using ZenbeVia;
 using ZenleTo;
 using IxdeNex.Reports;
 using SpanapiWrapper;
-using IxdeNex.BillofMaterial;
 using System.Web.Script.Serialization;
 using DevExpress.XtraReports;
 using WpfSecondDisplay;
 using System.Net.Http;
 using Newtonsoft.Json;
 using CydaVo.Transactions;
-using BriterelERPCommonClass.Masters;
 using DevExpress.XtraPrinting.BarCode;
 using System.Net.NetworkInformation;
 using System.Net.Security;
 using System.Security.Principal;
 using System.Security;
-using IxdeNex.Para;
 
 #endregion
 

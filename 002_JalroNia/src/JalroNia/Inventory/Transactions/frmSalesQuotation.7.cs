@@ -1,4 +1,3 @@
-using BriterelPrint;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -7,9 +6,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
-using PPR;
 using ZenbeVia;
-using ZenbeVia.Components;
 using IxdeNex.Masters;
 using JalroNia.Inventory.Masters;
 using CydaVo.Masters;

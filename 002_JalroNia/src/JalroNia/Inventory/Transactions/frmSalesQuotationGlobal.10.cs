@@ -9,7 +9,6 @@ using System.Drawing;
 using TaxProEInvoice.API;
 using MessageBox = ZenbeVia.Windows.Forms.MessageBox;
 using static ZenbeVia.EDMS.Base;
-using ZenbeVia.EDMS;
 
 namespace JalroNia.Inventory.Transactions
 {

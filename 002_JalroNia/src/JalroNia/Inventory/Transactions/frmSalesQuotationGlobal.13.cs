@@ -10,9 +10,6 @@ using System.Net.NetworkInformation;
 using XMLOperations;
 using CydaVo;
 using CydaVo.Masters;
-using ZenbeVia.Settings;
-using JalroNia.RuleEngines;
-using BriterelERPServices;
 using CardDetection;
 using System.Net.Http;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Xml.XPath;
-using Briterel.Services.Queries;
 using ZenbeVia;
 using System.Data.SqlClient;
 using System.IO;

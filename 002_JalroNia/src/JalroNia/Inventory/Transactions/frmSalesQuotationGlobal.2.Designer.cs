@@ -7,10 +7,8 @@ namespace JalroNia.Inventory.Transactions
     using System.Windows.Forms;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
-    using ZenbeVia.Controls;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.DXErrorProvider;
-    using Briterel.WingtipToys.BLL;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraTreeList.Nodes;

@@ -1,6 +1,5 @@
 using ZenleTo;
 using ZenbeVia;
-using BriterelPrint;
 using IxdeNex.Transaction;
 using System;
 using System.Data;

@@ -1,6 +1,5 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;

@@ -5,26 +5,18 @@ using DevExpress.XtraEditors.Controls;
 using CydaVo;
 using IxdeNex;
 using CydaVo.Masters;
-using CydaVo.SalesModule;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.WinUI;
 using JalroNia.Accounts.Masters;
-using BriterelPrint;
 using IxdeNex.Masters;
 using JalroNia.Accounts.Reports;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory;
 using CydaVo.Transactions;
-using JalroNia.Inventory.Utilities;
-using JalroNia.Inventory.DialogForms;
 using JalroNia.Inventory.Masters;
-using JalroNia.Reports;
-using PPR;
 using CsvHelper;
 using System.Windows.Forms;
 using JalroNia.Accounts;
-using BriterelERPCommon.Database;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,21 +4,9 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
-using ZenbeVia.Data.Tables;
-using ZenbeVia.FastReport;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using JalroNia.LO_Inventory.Common;
-using JalroNia.LO_Inventory.Common.Classes;
-using JalroNia.LO_Inventory.Inventory.Masters;
-using JalroNia.LO_Inventory.Inventory.Reports;
-using JalroNia.LO_Inventory.Reports.BriterelReports;
-using JalroNia.LO_Inventory.Transactions;
-using JalroNia.LO_POS.POS.ProductMasters;
-using JalroNia.POS.Masters;
 using Sales;
 using SpecialDiscounts;
-using JalroNia.LO_POS.POS.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {

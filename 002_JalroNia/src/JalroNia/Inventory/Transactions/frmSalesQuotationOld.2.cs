@@ -7,18 +7,14 @@ using System.Data;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using System.Data.SqlClient;
 using System.Resources;
 using DevExpress.XtraEditors.Repository;
-using BriterelPrintFrameWork;
 using DevExpress.XtraReports.UI;
 using JalroNia.Accounts.Transactions;
 using IxdeNex.Masters;
-using IxdeNex.StandardAddOn.OtherMasters;
-using JalroNia.Inventory.OtherReports;
 
 #endregion
 namespace JalroNia.Inventory.Transactions

@@ -2,30 +2,16 @@
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using BriterelDataFramework;
 using ZenbeVia;
-using ZenbeVia.Windows.Forms.Builder.DataGridUtils;
 using DevExpress.XtraBars.Docking;
-using ZenbeVia.Windows.Forms.Builder.ParamUtils;
 using DevExpress.XtraPrinting;
-using PPR.Windows.Forms;
 using System.Drawing.Printing;
-using ZenbeVia.Windows.Forms.Common.Helper;
-using Briterel_ERP5.Common.ReportHelper;
-using JalroNia.Inventory.Master;
+using JalroNia.Inventory.Masters;
 using System.Drawing;
-using ZenbeVia.Core.Common.Paths;
-using PPR.Windows.Forms.SQLHelper;
-using ZenbeVia.Core.Common.Models;
-using Briterel_ERP5.Inventory.Transactions;
 using TSAPI_EXTENSTIONS;
 using DevExpress.XtraGrid.Columns;
-using ZenbeVia.Windows.Forms.Common;
-using BriterelCommon;
 using static EInvoice.API.EInoviceConstants;
 using SignalRLib;
-using ZenbeVia.Core.Common.Locations;
-using JalroNia.SalesManagement.Reports;
 using SpanapiWrapper;
 using Newtonsoft.Json;
 using System.Windows.Controls;
@@ -35,7 +21,6 @@ using System.Numerics;
 using JalroNia.Accounts.Transactions;
 using Image = System.Drawing.Image;
 using CharacterSetConversion;
-using JalroNia.SalesManagement.Utility;
 
 #endregion
 

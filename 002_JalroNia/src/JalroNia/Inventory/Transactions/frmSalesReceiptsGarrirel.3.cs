@@ -3,12 +3,10 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using Microsoft.VisualBasic;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using ZenleTo;
-using BriterelPrint;
 using CydaVo.Transactions;
 
 namespace JalroNia.Inventory.Transactions

@@ -5,14 +5,10 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Controls;
-using CydaVo.Root;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 
-using BriterelModel.Transaction;
 using System.Web.Services;
-using BriterelInventory.Models.Transaction;
 using JalroNia.Accounts.Transactions;
 using DevExpress.XtraEditors;
 using System.Runtime.InteropServices;

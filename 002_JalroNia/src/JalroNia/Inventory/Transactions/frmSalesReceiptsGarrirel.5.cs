@@ -13,7 +13,6 @@ using ZenbeVia.Windows.Forms;
 
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using CydaVo.Reports;
 
 using Form = ZenbeVia.Windows.Forms.Form;
 using Button = ZenbeVia.Windows.Forms.Button;

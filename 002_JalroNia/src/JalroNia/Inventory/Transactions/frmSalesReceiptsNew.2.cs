@@ -10,7 +10,6 @@ using System.Web.Script.Serialization;
 using System.Web;
 using Dapper;
 using ZenbeVia;
-using BriterelPrintManager;
 using Microsoft.AspNetCore.StaticFiles;
 
 

@@ -1,6 +1,5 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;

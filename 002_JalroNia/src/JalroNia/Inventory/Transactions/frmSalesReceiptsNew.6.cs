@@ -7,26 +7,13 @@ using ZenbeVia.Windows.Forms;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using ZenbeVia.Settings;
 using IxdeNex.Masters;
-using JalroNia.Inventory.Masters.Item_Types;
-using IxdeNex.Masters.ItemTypes;
-using IxdeNex.Masters.ItemCategory;
-using ZenbeVia.UserControls;
-using IxdeNex.Masters.ItemMakes;
-using IxdeNex.Masters.ItemModels;
-using IxdeNex.Masters.Warehouse;
-using IxdeNex.Masters.UOM;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Policy;
 using Newtonsoft.Json.Linq;
 using AdditionalIncomeTax.Models;
-using JalroNia.Inventory.Transactions.EInvoice;
-using JalroNia.Inventory.Transactions.EWayBill;
-using JalroNia.Sys.Utility;
-using IxdeNex.Different;
 using WebSocketSharp;
 
 namespace JalroNia.Inventory.Transactions

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Reports;
 using System.Drawing.Printing;
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,13 +1,7 @@
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.ApplicationDatabase;
-using ZenbeVia.General;
-using ZenbeVia.Settings;
-using ZenbeVia.Utilities;
 using ZenbeVia.Windows.Forms;
-using BriterelPPR.Transactions;
-using BriterelPrint;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Masters;
 using System;
@@ -17,7 +11,6 @@ using CydaVo.Transactions;
 using CydaVo.Masters;
 using JalroNia.General;
 using JalroNia.Inventory.Reports;
-using ZenbeVia.GIT;
 using static ZenbeVia.Windows.Forms.Form;
 using DevExpress.XtraEditors;
 

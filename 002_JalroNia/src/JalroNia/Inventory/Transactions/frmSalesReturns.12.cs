@@ -4,12 +4,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Controller;
-using BriterelBusinessAccessLayer;
 using ZenleTo;
 using DevExpress.UserSkins;
 using DevExpress.LookAndFeel;
-using ZenbeVia.Classes;
 
 namespace JalroNia.Inventory.Transactions
 {

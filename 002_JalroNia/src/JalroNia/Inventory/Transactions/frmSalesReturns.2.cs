@@ -7,7 +7,6 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using System;
 using System.Data.SqlClient;
 using System.Management;

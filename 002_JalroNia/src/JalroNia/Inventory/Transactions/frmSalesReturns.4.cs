@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.EInvoice.KSA;
 
 namespace JalroNia.Inventory.Transactions

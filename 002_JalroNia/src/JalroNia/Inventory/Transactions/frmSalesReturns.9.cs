@@ -6,7 +6,6 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 
 using ZenbeVia;
-using JalroNia.Quotation;
 using System.Data.SqlClient;
 using System.IO;
 using JalroNia.Accounts.Transactions;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

@@ -5,16 +5,12 @@ using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using CydaVo.Masters;
-using BriterelERPCommonClass;
 using ZenbeVia;
-using ZenbeVia.CustomFields;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using ZenbeVia.Controls;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using System.ServiceProcess;
-using IxdeNex.Report;
+using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,18 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using BriterelPrintManager;
 using System.Data.SqlClient;
 using System.Data;
 using ZenleTo;
-using ZenleTo.Windows.Forms;
-using BriterelERPMasters;
-using BriterelERPHR;
-using BriterelERPSettings;
-using BriterelERPSecurity;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using BriterelERPNumbering;
 using System.Windows.Forms;
 using IxdeNex.Reports;
 using System.Collections;
@@ -26,15 +19,10 @@ using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
-using BriterelERPCommon;
 
-using BriterelERPReports;
 using TaxProEWB.API;
 using TaxProEWB;
-using BriterelPrint;
-using BriterelPrint.CSV;
 using DevExpress.XtraReports.Design;
-using IxdeNex.Master_data_classes;
 using DevExpress.XtraEditors.Customization;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,7 +1,4 @@
-using ZenbeVia.Services;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using JalroNia.SystemAdmin.Organisation;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Transaction;
-using IxdeNex.Contracts;
 using System.Web.UI;
 using System.IO.Compression;
 using JalroNia.Accounts.Transactions;

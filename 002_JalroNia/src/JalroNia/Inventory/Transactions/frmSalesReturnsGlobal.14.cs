@@ -1,7 +1,5 @@
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Enumerations;
-using ZenbeVia.Settings;
 using System;
 using System.Linq;
 using System.Data;

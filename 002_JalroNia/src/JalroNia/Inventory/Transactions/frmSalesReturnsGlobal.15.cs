@@ -9,19 +9,14 @@ using DevExpress.XtraGrid.Views;
 using DevExpress.XtraSplashScreen;
 
 using ZenbeVia;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.DataGridViewCustomControls;
 
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.Finance.Masters;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
-using JalroNia.Utilities;
 using DevExpress.XtraReports.Printing;
-using JalroNia.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {

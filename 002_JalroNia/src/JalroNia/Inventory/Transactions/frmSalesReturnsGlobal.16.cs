@@ -1,7 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.WPFExtentions;
 using JalroNia.Accounts.Transactions;
 using System;
 using System.ComponentModel;
@@ -19,8 +17,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraRichEdit.Export.Rtf;
 using CydaVo.Masters;
 using JalroNia.Accounts.GridviewReports;
-using Briterel.PPR;
-using JalroNia.Control;
 using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,12 +1,8 @@
 using ZenleTo;
 using CydaVo.Transactions;
-using IxdeNex.Product;
-using IxdeNex.Tax;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.File;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.Report;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
 using System;

@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using ZenbeVia;
 using JalroNia;
-using JalroNia.Logins;
 using System;
 using System.Security.Cryptography;
 using System.Windows.Forms;

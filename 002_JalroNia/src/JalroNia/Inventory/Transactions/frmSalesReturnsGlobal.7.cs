@@ -9,10 +9,7 @@ using CydaVo;
 using CydaVo.Transactions;
 using IxdeNex;
 using IxdeNex.Transaction;
-using JalroNia.Inventory.Transactions.POS;
 using System.Data.SqlClient;
-using JalroNia.Global.Others;
-using JalroNia.Accounts.CommonUI;
 using JalroNia.Accounts.Transactions;
 namespace JalroNia.Inventory.Transactions
 {

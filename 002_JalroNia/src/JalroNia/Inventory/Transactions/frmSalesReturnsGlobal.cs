@@ -1,15 +1,6 @@
 using DevExpress.XtraEditors.Repository;
-using BriterelBL;
 using ZenbeVia;
-using ZenbeVia.ColumnSelection;
-using ZenbeVia.Controls;
-using ZenbeVia.Controls.DTO;
-using ZenbeVia.DatabaseInterfaceModule;
-using ZenbeVia.FRW_Constant;
-using ZenbeVia.SMS.DTO;
 using ZenbeVia.Windows.Forms;
-using BriterelInfo;
-using BriterelPrint;
 using System;
 using System.IO;
 using System.Windows.Forms;

@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using CydaVo.Utilities;
 using TaxProEInvoice.API;
-using BriterelPaymentGatewayVia20;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions

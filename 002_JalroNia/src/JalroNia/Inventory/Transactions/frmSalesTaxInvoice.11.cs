@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZenbeVia.Controls;
-using ZenbeVia.Printing;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using ZenleTo;
-using ZenbeVia.Other;
 using IxdeNex.Transaction;
 using DevExpress.XtraGrid;
 using ZenbeVia.Windows.Forms;

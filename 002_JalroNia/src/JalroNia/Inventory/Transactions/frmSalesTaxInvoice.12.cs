@@ -5,7 +5,6 @@ using System.Web.Services;
 using System.Net.Mail;
 using System.IO.Compression;
 using System.Security.Cryptography;
-using BriterelSettings.Masters;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
 using Microsoft.Reporting.WinForms;

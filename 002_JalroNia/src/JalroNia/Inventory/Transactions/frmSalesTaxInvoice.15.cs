@@ -3,33 +3,22 @@ using System.Data;
 using System.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using CydaVo.Reports;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using ZenbeVia.Classess;
 using JalroNia.Inventory.Masters;
-using ZenbeVia.Controls;
 using ClosedXML.Excel;
-using CydaVo.AppClasses;
-using BriterelAccountsReports.ReportViewInfo;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
-using Briterel.hblMail;
 using DevExpress.XtraRichEdit.Commands;
 using System.IO.Ports; 
 using static ZenbeVia.General;
-using ZenbeVia.ksCodes;
 using System.ServiceProcess;
 using TaxProEInvoice.API.BAL;
 using ClosedXML;
 using TaxProEWB.API.DAL.Entity;
 using TaxProEInvoice.API.entities;
 using TaxProEInvoice.API.DAL.Entity;
-using CydaVo.Reports.RPT;
-using BriterelAccountsReports.Reports.ProfessionalWindows.RPT;
 using DevExpress.Dashboard.Model;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,8 +5,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Transaction;
-using IxdeNex.Classes;
-using IxdeNex.Logic;
 
 
 namespace JalroNia.Inventory.Transactions

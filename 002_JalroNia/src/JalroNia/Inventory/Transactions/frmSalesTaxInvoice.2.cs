@@ -1,20 +1,14 @@
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using BriterelHUP.Accounts;
-using BriterelHUP.Inventory;
-using BriterelMsg;
 using System;
 using System.Data;
 using System.Resources;
 using System.Web.UI.WebControls.WebParts;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
-using ZenbeVia.Windows.Forms.CustomGridBase;
 using IxdeNex.Reports;
-using BriterelHUP.Inventory.Reports;
 using TaxProvider;
 
 namespace JalroNia.Inventory.Transactions

@@ -2,22 +2,13 @@ using System;
 using System.Data.SqlClient;
 using System.Timers;
 using System.Windows.Forms;
-using BriterelPrint;
-using JalroNia.Inventory.Integration;
-using JalroNia.Master;
 using Timer = System.Timers.Timer;
-using BriterelPrint.PassFormats;
-using JalroNia.Store;
-using JalroNia.Reports.Reports.Receivables;
-using JalroNia.Prepodeploy;
 using DevExpress.XtraReports.UI;
 using TaxProEInvoice.API.Serializers;
 using System.Xml.Serialization;
-using JalroNia.Account;
-using JalroNia.DbExecution;
+using JalroNia.Accounts;
 using System.ServiceProcess;
 using System.Management;
-using JalroNia.AdminSettings;
 using ClosedXML.Excel;
 namespace JalroNia.Inventory.Transactions
 {

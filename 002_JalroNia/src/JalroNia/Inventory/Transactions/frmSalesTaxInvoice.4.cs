@@ -2,15 +2,9 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using JalroNia.Communication;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
 using ZenbeVia;
-using ZenbeVia.Auditing;
-using ZenbeVia.Sys;
-using ZenbeVia.Sys.Classes;
-using ZenbeVia.Barcode;
-using ZenbeVia.ServiceClasses;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using IxdeNex.Reports;

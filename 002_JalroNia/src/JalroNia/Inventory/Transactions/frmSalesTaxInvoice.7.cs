@@ -10,8 +10,6 @@ using IxdeNex;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using BriterelPrint.Common;
-using BriterelPrint.ReportHelper;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;

@@ -3,16 +3,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelCBO;
 using ZenleTo;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using IxdeNex.Masters;
-using BriterelPostingClass.Transaction;
 using JalroNia.Accounts;
-using BriterelProject;
 
 #endregion
 

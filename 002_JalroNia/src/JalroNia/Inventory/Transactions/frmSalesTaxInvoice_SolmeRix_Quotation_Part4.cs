@@ -7,14 +7,8 @@ using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.PowerPacks;
-using BriterelLibrary;
-using BriterelPublic;
-using BriterelReports;
-using BriterelSystems;
-using BriterelSystems.ClassLibs;
 using ZenleTo;
 using DataSelect;
-using JalroNia.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,7 +6,6 @@ using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex;
 using JalroNia.Accounts.Transactions;
-using ZenbeVia.Settings;
 #endregion
 
 namespace JalroNia.Inventory.Transactions

@@ -5,24 +5,13 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views;
 using System.Numerics;
 using System.Linq;
-using BriterelPrint.Controllers;
-using Briterel.ModelConnection;
-using Briterel.SalesPurchaseInvoiceMaster;
 using TaxProEInvoice.Invoice;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
-using Briterel.BuildingSiteMaster;
 using DevExpress.XtraBars;
-using Briterel.GSTExemptionMaster;
 using DevExpress.XtraEditors;
 using ZenleTo;
 using System.CodeDom;
-using Briterel.PaymentModeMaster;
-using Briterel.PaymentMaster;
-using JalroNia.Accounting.Transactions.Vouchers;
-using ZenbeVia.Data;
-using BriterelERPModel;
-using JalroNia.Reports;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesinvoicesGlobal

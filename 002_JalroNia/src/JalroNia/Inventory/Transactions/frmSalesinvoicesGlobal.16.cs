@@ -8,7 +8,6 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors;
 using System.ServiceProcess;
-using BriterelPrint;
 using TaxProEWB.API;
 using TaxProEWB.API.Ewb.Enums;
 using Newtonsoft.Json;

@@ -7,23 +7,18 @@ using System.Media;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
-using ZenbeVia.Utils.ExcelImport;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraReports.UI;
-using BriterelReports.F_Reports;
-using ZenbeVia.Files;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
 using Document = DevExpress.XtraPrinting.Document;
 using ZenbeVia.Windows.Forms;
-using BriterelReports.Helpers;
 using ClosedXML.Excel;
-using BriterelPrint.Helper;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,29 +4,22 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using IxdeNex.Masters;
-using IxdeNex.Productions;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using JalroNia.Inventory.Masters;
 using JalroNia.Dashboard;
 using DevExpress.XtraReports.UI;
 using WpfSecondDisplay;
 using System.Net.NetworkInformation;
 using System.ServiceProcess;
-using IxdeNex.Masters.Services;
 using System.Data;
 using ZenbeVia;
-using JalroNia.Compliance.EInvoice;
 using System.Net.Http.Headers;
 using System.Net.Http;
-using JalroNia.Logistics.DTO;
 using TaxProTransactions;
-using JalroNia.Inventory.WhatsApp;
 using JalroNia.Inventory.Transactions.Class;
 using System.Security.Cryptography;
 using static ZenbeVia.CommonMethods;
-using JalroNia.Windows;
 using DevExpress.Printing.Core.PdfExport.Metafile;
-using JalroNia.Inventory.Transactions.QtySlab;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,15 +7,8 @@ namespace JalroNia.Inventory.Transactions
     using System.Windows.Forms;
     using Customers;
     using ZenbeVia;
-    using ZenbeVia.ControlHelper;
     using ZenbeVia.Windows.Forms;
-    using BriterelPrint;
-    using BriterelPrint.Events;
-    using JalroNia.Accounting;
-    using JalroNia.Additional_Forms;
-    using JalroNia.Common;
     using JalroNia.Inventory.Reports;
-    using JalroNia.Inventory.Reports.Loyality;
     using TaxProEInvoice.API;
     using System.Net.Http;
     using TaxProEWB.API;

@@ -4,12 +4,10 @@ using System.Linq;
 using ZenbeVia;
 using CydaVo.Transactions;
 using System.Data;
-using BriterelERPInventory.ProductTransactions;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using ZenbeVia.Structures;
 using System.Data.SqlClient;
 using Datamodels.TaxPro;
 using System.IO.Compression;
@@ -18,7 +16,6 @@ using System.Management;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors.Repository;
-using BriterelControls;
 
 namespace JalroNia.Inventory.Transactions
 {

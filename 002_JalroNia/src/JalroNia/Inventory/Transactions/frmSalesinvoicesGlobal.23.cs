@@ -5,13 +5,9 @@ using ZenbeVia;
 using ZenleTo;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using ZenbeVia.Interface;
 using Users = CydaVo.Masters.Users;
 using CydaVo.Masters;
-using ZenbeVia.Domain.Common;
 using JalroNia.Inventory.Masters;
-using CydaVo.Common;
-using JalroNia.Accounts.Helpers;
 using System.Threading;
 
 namespace JalroNia.Inventory.Transactions

@@ -9,9 +9,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 using System.ComponentModel.Design;
-using JalroNia.Billing;
-using JalroNia.UserControllerForms;
-using BriterelGoldRate.ServiceRef;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices.ComTypes;
@@ -19,8 +16,6 @@ using System.Diagnostics.Eventing.Reader;
 using DevExpress.XtraEditors.Designer.Utils;
 using JalroNia.Inventory;
 using DevExpress.XtraRichEdit.Model;
-using ZenbeVia.Management;
-using PPR;
 using static ZenbeVia.CommonFunctions.CommonFunctions;
 using static ZenbeVia.CommonFunctions.ConnectionOverload;
 

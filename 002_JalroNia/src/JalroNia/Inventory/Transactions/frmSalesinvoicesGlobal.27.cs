@@ -6,7 +6,6 @@ using Dapper;
 using ZenbeVia;
 using ERP;
 using static ZenbeVia.General;
-using ZenbeVia.Settings;
 using IxdeNex.Masters;
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using JalroNia.General;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

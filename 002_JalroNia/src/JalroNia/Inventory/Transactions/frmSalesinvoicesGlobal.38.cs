@@ -1,7 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.Json;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Inventory.Transactions.Intefaces;
 using JalroNiaPrinting.Inventory.Transactions;
 using Microsoft.AspNet.SignalR.Messaging;
 using System;
@@ -9,18 +7,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.Inventory.Tools;
-using JalroNia.Printing;
 using System.Web.UI.WebControls;
 using JalroNia.General;
 using System.Runtime.CompilerServices;
 using Microsoft.SqlServer.Management.Smo;
 using System.Web.Script.Serialization;
 using System.Security.Cryptography;
-using JalroNia.Utils;
 
-using Briterel.Utilities;
-using JalroNia.Inventory.Printing.PrintFormat;
 using DevExpress.XtraReports.UI;
 
 using System.Linq.Expressions;

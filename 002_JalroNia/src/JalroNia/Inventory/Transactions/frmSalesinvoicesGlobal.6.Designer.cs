@@ -1,5 +1,4 @@
 using ZenleTo;
-using BriterelGeneralMethods;
 using JalroNia.Properties;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;

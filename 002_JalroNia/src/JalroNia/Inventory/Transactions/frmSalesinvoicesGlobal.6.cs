@@ -8,15 +8,11 @@ namespace JalroNia.Inventory.Transactions
     using Newtonsoft.Json.Linq;
     using ZenleTo;
     using CydaVo.Masters;
-    using CydaVo.Transactons;
-    using BriterelERPElementsClasses;
     using IxdeNex;
     using IxdeNex.Masters;
     using IxdeNex.Transaction;
-    using IxdeNex.Transaction.EInvoice;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
-    using BriterelReports;
     using ppr;
     using System;
     using System.Collections.Generic;

@@ -4,7 +4,6 @@ using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,22 +10,16 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using CydaVo.Masters;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using ZenbeVia.Datacollectors;
-using ZenbeVia.EnumDatas;
-using ZenbeVia.Settings;
+using ZenbeVia;
 using ZenbeVia.Windows;
-using ZenbeVia.Windows.Controls;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Cashbook;
 using JalroNia.General;
-using JalroNia.Inventory.Common;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
-using JalroNia.StylusEditor;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form

@@ -1,14 +1,7 @@
 using DevExpress.XtraCharts.Design;
 using DevExpress.XtraPrinting.Design;
 using DevExpress.XtraReports.UserDesigner.PropertyGridDialogs;
-using BriterelBLL.Master.Customer;
-using BriterelBLL.Master.InventoryItems;
 using IxdeNex;
-using IxdeNex.Inventory.TransactionType;
-using IxdeNex.Master.Inventory;
-using IxdeNex.Report.FinanceReport;
-using IxdeNex.Report.InventoryReport;
-using IxdeNex.Setup;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using System;

@@ -10,7 +10,6 @@ using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Transaction;
 using ZenleTo;
-using ZenbeVia.Settings;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 

@@ -6,8 +6,6 @@ using IxdeNex;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.IO;
-using BriterelPrint.BriterelReports;
-using ZenbeVia.Export;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -20,22 +20,18 @@ using System.Web.Script.Serialization;
 using DevExpress.Charts.Model;
 
 using DevExpress.XtraPrinting;
-using BriterelERPForiPhone;
 using DevExpress.XtraCharts.UserDesigner;
 using DevExpress.XtraBars;
-using Briterel_ERP;
 using ZenbeVia.Windows.Forms;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 using DevExpress.Xpo;
 using JalroNia.Production;
-using JalroNia.Manufacturing.Transactions;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Accounts;
 using JalroNia.Accounts.GridviewReports;
 using Label = ZenbeVia.Windows.Forms.Label;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
 using JalroNia.General;
-using JalroNia.Documents;
 using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Transactions

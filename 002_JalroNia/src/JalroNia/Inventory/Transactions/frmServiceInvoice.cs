@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using Button = ZenbeVia.Windows.Forms.Button;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;

@@ -7,16 +7,12 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 
-using ZenbeVia.Utility;
 
 using JalroNia.Inventory.Masters;
 using DevExpress.XtraEditors;
-using BriterelERPVoucherPosting;
-using IxdeNex.Transactions;
-using JalroNia.Common;
+using IxdeNex.Transaction;
 using System.ComponentModel.Design;
 using IxdeNex.Masters;
-using ZenbeVia.Properties;
 #endregion
 
 

@@ -4,9 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Security.Classes;
 using ClosedXML.Excel;
 
 

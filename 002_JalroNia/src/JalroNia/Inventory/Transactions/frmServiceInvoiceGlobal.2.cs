@@ -1,7 +1,6 @@
 using System;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

@@ -10,9 +10,8 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
 
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.DB;
+using ZenbeVia;
 
 using IxdeNex;
 using IxdeNex.Masters;

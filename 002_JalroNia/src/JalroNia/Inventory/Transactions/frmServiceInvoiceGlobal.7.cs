@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using ZenbeVia.Windows.Forms.CustomizedControls;
 using TaxProEInvoice.API;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

@@ -7,16 +7,12 @@ using System.Web.Security;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
-using ZenbeVia.Erp.Master;
-using ZenbeVia.Erp.Transaction;
 using ZenbeVia;
 using JalroNia.General;
 using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using Microsoft.VisualBasic.PowerPacks;
 using System.Security.Cryptography;
 using DevExpress.XtraReports.UI;
-using ZenbeVia.Printer;
-using BriterelERPModules.SalesAndDistribution.SalesAndDistribution;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -1,4 +1,3 @@
-using ZenbeVia.Query;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
 using System;
@@ -7,13 +6,9 @@ using ZenbeVia;
 using System.Windows.Forms;
 using System.Drawing;
 using ZenleTo;
-using BriterelReports;
 using System.Management;
 using DevExpress.XtraEditors;
-using ZenbeVia.Classes.Collections;
-using BriterelPrint;
 using System.IO.Ports;
-using ZenbeVia.Windows.Browser;
 using System.Data.SqlClient;
 using TaxProEInvoice.API.Dto.Invoice;
 using TaxProEInvoice.API.libs.Http;

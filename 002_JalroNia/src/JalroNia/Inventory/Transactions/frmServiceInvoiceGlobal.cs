@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
 using ZenleTo;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

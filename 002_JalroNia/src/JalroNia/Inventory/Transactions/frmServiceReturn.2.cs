@@ -25,19 +25,14 @@ using System.Security.Cryptography;
 using TaxProEInvoice.API.Utility;
 using Newtonsoft.Json;
 using System.Web.Services.Protocols;
-using JalroNia.WhatsApp.Interfaces;
-using BriterelPrint;
-using JalroNia.Printing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using CsvHelper;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows;
 using System.Drawing.Imaging;
-using ZenbeVia.Report;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Transactions.Class;
-using JalroNia.Inventory.Transactions.Form;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,10 +6,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Accounts.Class;
-using ZenbeVia.Accounts;
 using JalroNia.Accounts.Transactions;
 
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Transactions.Class;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;

@@ -3,19 +3,15 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using System.Linq;
 using JalroNia.Inventory.Transactions.Class;
 using CydaVo.Transactions;
-using JalroNia.Accounts.Transactions.Class;
 using CydaVo.Masters;
-using Briterel.Library;
 using JalroNia.Accounts;
-using BriterelADO;
 
 namespace JalroNia.Inventory.Transactions
     {

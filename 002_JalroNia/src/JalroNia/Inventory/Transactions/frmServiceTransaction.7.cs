@@ -2,17 +2,11 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
-using BriterelErpInventoryReport;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Reports;
 using IxdeNex;
-using BriterelERPAccClass.Transaction;
-using JalroNia.Sales.Transactions;
-using JalroNia.Sales.Reports;
 using System.Data.SqlClient;
-using JalroNia.Sales;
 using JalroNia.Inventory.Masters;
-using BriterelERPACCClass.Masters;
 using JalroNia.Accounts.Masters;
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,7 +6,6 @@ using Dapper;
 using DineInModel;
 using Newtonsoft.Json;
 using ZenbeVia;
-using JalroNia.Classes;
 
 
 namespace JalroNia.Inventory.Transactions

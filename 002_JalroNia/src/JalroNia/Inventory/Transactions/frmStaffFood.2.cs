@@ -1,9 +1,7 @@
 using CydaVo.Masters;
-using IxdeNex.Configuration;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Addin;
 using POSPrintDocument.POS;
 using PosTerminalClient;
 using System;

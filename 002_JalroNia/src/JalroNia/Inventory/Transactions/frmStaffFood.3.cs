@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using DevExpress.XtraEditors.Repository;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.Classes;
 using ZenleTo;
 using ValraTo.Masters;
 

@@ -1,15 +1,12 @@
 using ZenbeVia.Windows.Forms;
-using BriterelInventoryMethodClass;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using Form = ZenbeVia.Windows.Forms.Form;
 using CydaVo;
 using ZenbeVia;
-using BriterelERPPayrollClass;
 using ZenleTo;
 using DevExpress.XtraGrid.Columns;
-using ZenbeVia.Settings;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
 

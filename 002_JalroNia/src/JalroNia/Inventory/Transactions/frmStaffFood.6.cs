@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using CydaVo.Masters;
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 using ValraTo.Masters;
 using ZenbeVia;
 using ZenleTo;
@@ -13,7 +13,6 @@ using IxdeNex.Transaction;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraReports.UI;
-using BriterelReports;
 
 namespace JalroNia.Inventory.Transactions
 {

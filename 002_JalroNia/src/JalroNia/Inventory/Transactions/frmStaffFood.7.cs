@@ -4,17 +4,11 @@ using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
-using JalroNia.Shortcuts;
-using JalroNia.Masters.StockMasters;
 using IxdeNex.Masters;
-using BriterelPrint;
 using System.Data.SqlClient;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex.Reports;
-using BriterelPrint.Reports;
 using ClosedXML.Excel;
-using JalroNia.Masters.Party_Master;
-using JalroNia.Masters.Staff_Management;
 
 namespace JalroNia.Inventory.Transactions
 {

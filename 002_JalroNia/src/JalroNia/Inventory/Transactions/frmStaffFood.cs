@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
 using Microsoft.VisualBasic.PowerPacks;
-using BriterelPrint;
-using BriterelPrint.PrintLayout;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
@@ -17,19 +15,12 @@ using DevExpress.Printing.Native;
 using System.Runtime.CompilerServices;
 using DevExpress.XtraGrid.Views.Grid;
 using JalroNia.Inventory.Masters;
-using JalroNia.Assistant;
-using JalroNia.Reports;
 using System.Xml.Serialization;
 using System.Web;
 using DevExpress.XtraEditors.Scrolling;
 using System.Runtime;
 using DevExpress.XtraReports.UI;
-using JalroNia.Finance.POS;
-using JalroNia.LicenceSettings;
-using JalroNia.Powered;
 using System.Security.Cryptography;
-using JalroNia.Inventory.Utilities;
-using JalroNia.ERPWS;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraReports.UI;
 using ZenbeVia;
-using BriterelPrint;
 using JalroNia;
 
 namespace JalroNia.Inventory.Transactions

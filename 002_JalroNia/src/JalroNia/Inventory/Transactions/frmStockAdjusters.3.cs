@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using PositiveThinking;
 using CydaVo.Transactions;
-using IxdeNex.Transactions;
+using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using JalroNia.Accounts.Transactions;
 

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
-using IxdeNex.BulkExport;
 
 namespace JalroNia.Inventory.Transactions
 {

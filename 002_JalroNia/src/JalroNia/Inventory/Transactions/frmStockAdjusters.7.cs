@@ -4,7 +4,6 @@ using System.IO.Compression;
 using Newtonsoft.Json;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelBase.DataAccess;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,20 +10,8 @@ using Newtonsoft.Json;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
-using IxdeNex.Transactions.Space;
-using IxdeNex.Utility;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using ZenbeVia.Utilities;
 using PelneTo;
-using BriterelPrint;
-using BriterelSales.SubWindows;
-using BriterelSCM;
-using BriterelSCM.Config;
-using BriterelSCM.Demand;
-using BriterelSCM.Interfaces;
-using BriterelSCM.ScheduleofRate;
-using BriterelVouchers;
 
 namespace JalroNia.Inventory.Transactions
 {

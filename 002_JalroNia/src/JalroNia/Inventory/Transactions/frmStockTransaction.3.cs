@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using ZenbeVia.Settings;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ClosedXML;

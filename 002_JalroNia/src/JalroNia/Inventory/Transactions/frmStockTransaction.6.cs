@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
 using System.Linq;
@@ -13,7 +12,6 @@ using System.Security.Cryptography;
 using System.ComponentModel;
 using JalroNia.Inventory.Masters;
 using JalroNia.General;
-using JalroNia.Main;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -22,8 +22,6 @@ using DevExpress.XtraPrinting.Preview;
 using DevExpress.XtraPrintingLinks;
 
 using IxdeNex.Masters;
-using BriterelERPSystemClass.Masters;
-using BriterelERPSystemClass.General;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 

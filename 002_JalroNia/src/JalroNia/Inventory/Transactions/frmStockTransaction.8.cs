@@ -5,11 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using IxdeNex.Lookup;
-using IxdeNex.MultiLanguage;
-using IxdeNex.Setup;
 using IxdeNex.Transaction;
-using JalroNia.Inventory.Lookup;
 using static ZenbeVia.General;
 using static ZenbeVia.Sp_FrameWork;
 

@@ -1,4 +1,3 @@
-using BriterelPrint;
 using DevExpress.XtraPrinting;
 
 
@@ -10,10 +9,8 @@ using Newtonsoft.Json;
 using System.Dynamic;
 
 using ZenbeVia;
-using JalroNia.SpinExLib;
 using JalroNia.Properties;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Presenter;
 using Microsoft.Office.Interop.Excel;
 using PR = JalroNia.ClsPrintData;
 using Application = Microsoft.Office.Interop.Excel.Application;

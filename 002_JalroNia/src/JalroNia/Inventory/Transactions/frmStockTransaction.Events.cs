@@ -4,11 +4,8 @@ using System;
 using System.Data;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using IxdeNex.API;
-using IxdeNex.Entries;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.API;
 using System.Drawing.Printing;
 using System.Web.Services.Description;
 using System.Security.Policy;
@@ -16,14 +13,9 @@ using Microsoft.Reporting.WinForms;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
 using Dapper;
-using BriterelConnect;
-using JalroNia.Filings.E_Invoice;
-using BriterelERPCommonLibrary.Settings;
-using ZenbeVia.Settings;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using ZenleTo;
-using Briterel.Utilities.POS;
 
 namespace JalroNia.Inventory.Transactions 
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using ZenbeVia;
 using System.Windows.Forms;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;

@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
 using System.Data;
-using ZenbeVia.Enums;
 using HostApps.MessageQueue;
-using BriterelPrint;
 using DevExpress.XtraPrinting;
-using PPR;
-using ZenbeVia.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {

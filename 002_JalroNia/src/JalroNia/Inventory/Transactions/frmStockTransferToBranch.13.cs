@@ -6,7 +6,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelPrint;
 
 namespace JalroNia.Inventory.Transactions
 {

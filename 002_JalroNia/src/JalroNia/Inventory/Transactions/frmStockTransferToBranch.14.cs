@@ -9,16 +9,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
 using JalroNia;
 using CydaVo.Masters;
-using CydaVo.Reports;
 using CydaVo.Transactions;
-using CydaVo.Masters.Tables;
-using BriterelCommissionCalculator;
 using IxdeNex.Masters;
-using IxdeNex.Masters.Tables;
 using IxdeNex.Reports;
-using IxdeNex.Transactions;
-using IxdeNex.Settings;
-using IxdeNex.General;
+using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 

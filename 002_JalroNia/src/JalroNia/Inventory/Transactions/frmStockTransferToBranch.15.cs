@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using ZenbeVia.Masters;
-using IxdeNex.Parameter;
 using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,4 +1,3 @@
-using PPR;
 using ZenleTo;
 using DevExpress.XtraReports.UI;
 namespace JalroNia.Inventory.Transactions

@@ -3,18 +3,14 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Settings;
-using BriterelERPAccountClass.Class;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenleTo;
 using System.Net;
 using System.Security.Cryptography;
-using BriterelPrint;
 using TaxProEInvoice.API;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using BriterelERPCommonUtil.Class;
 using TaxProEWB.API;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,17 +1,10 @@
-using ZenbeVia.Filters;
 using System.ServiceProcess;
 using ZenbeVia;
 using Dapper;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using ZenbeVia.Class;
-using BriterelPrint;
-using PPR;
-using ZenbeVia.NotificationManager;
 using TaxProEInvoice.API;
-using JalroNia.General.Search;
-using ZenbeVia.General;
 using ZenbeVia.Windows;
 using AccountsPosting.API;
 using DevExpress.XtraGrid.Views.Grid;

@@ -6,19 +6,13 @@ using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using JalroNia.Utilities;
-using JalroNia.SalesTypes;
-using JalroNia.Inventory.Transactions.Printing;
 using System.Data.OleDb;
-using JalroNia.Inventory.Masters.Products;
 using DevExpress.Data.Linq.Helpers;
 using System.Web.UI;
 using System.Net.Http.Headers;
 using JalroNia.Accounts.Transactions;
-using JalroNia.OtherUtility;
 using DevExpress.Utils.Drawing;
 using DevExpress.Utils;
-using JalroNia.PPR;
 
 namespace JalroNia.Inventory.Transactions
 {

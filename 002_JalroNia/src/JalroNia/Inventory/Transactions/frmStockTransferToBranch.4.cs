@@ -6,35 +6,25 @@ using ZenleTo;
 
 using CydaVo.Masters;
 
-using CydaVo.Transaction;
+using CydaVo.Transactions;
 
-using CydaVo.Utility;
 
 using IxdeNex.Masters;
 
 using IxdeNex.Transaction;
 
-using IxdeNex.TransactionReport;
 
-using IxdeNex.Utility;
 
-using BriterelERPPayRollClass.Masters;
 
 using ZenbeVia;
 
-using ZenbeVia.Global.OpenLink;
 
-using ZenbeVia.IRP;
 
-using ZenbeVia.Settings;
 
 using ZenbeVia.Windows.Forms;
 
-using BriterelPrint;
 
-using BriterelXtraReports.Accounts;
 
-using BriterelXtraReports.Inventory.TransactionReport;
 
 using ProLines.API.QR;
 

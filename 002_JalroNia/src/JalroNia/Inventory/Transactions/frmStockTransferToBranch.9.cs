@@ -4,28 +4,14 @@ using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
 using ZenleTo;
-using ZenleTo.Entry;
-using ZenbeVia.Help;
-using ZenbeVia.Print;
-using ZenbeVia.Security;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Forms.Print;
-using BriterelPrint;
-using BriterelReports;
 using IxdeNex;
-using BriterelERP5.VTelEcommercePortalClient;
-using BriterelERP5;
 using EcommercePortal.HeadnLines;
 using AOTclient.HeadnLines;
 using AOTclient.HeadnLines.Models;
 
-using BriterelERP5.DocumentConversion;
-using ZenbeVia.Windows.Forms.Navigation;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using PPRLogin.Windows.Forms;
-using BriterelSpanapiWrapper;
-using ZenbeVia.Windows.Forms.Controls;
 
 using ZenleToBindingSource;
 namespace JalroNia.Inventory.Transactions

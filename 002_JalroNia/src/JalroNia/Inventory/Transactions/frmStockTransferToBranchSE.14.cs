@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors.TextEditController;
 using Newtonsoft.Json;
-using Briterel.ERP.API;
-using Briterel.ERP.API.Helpers;
 using ZenbeVia;
 using JalroNia.Inventory.Masters;
 using System;

@@ -2,13 +2,8 @@ namespace JalroNia.Inventory.Transactions
 {
     using Newtonsoft.Json;
     using IxdeNex.Masters;
-    using IxdeNex.Posting;
     using IxdeNex.Reports;
-    using IxdeNex.Reports.FIFO;
-    using IxdeNex.SearchGrid;
     using IxdeNex.Transaction;
-    using BriterelERPMasterClass.Masters;
-    using BriterelERPPayrollClass.Transaction;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
     using System;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelERPVchrClass;
 using System.Data.SqlClient;
 using IxdeNex;
 using IxdeNex.Transaction;
@@ -11,7 +10,6 @@ using CydaVo.Masters;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Accounts.Transactions;
 using ZenbeVia.Windows.Forms;
-using JalroNia.POS.Transaction;
 using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Transactions

@@ -4,18 +4,14 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using ZenbeVia.Windows.Wizards;
 using DevExpress.XtraReports.UI;
-using PPR;
 using DevExpress.XtraEditors.Controls;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
 using DevExpress.XtraTreeList.Columns;
-using ZenbeVia.Settings;
 using CsvHelper;
-using ZenbeVia.Algorithms;
 using PPL;
 namespace JalroNia.Inventory.Transactions
 {

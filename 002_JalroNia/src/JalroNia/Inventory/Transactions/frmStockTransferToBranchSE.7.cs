@@ -7,17 +7,11 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPR;
-using BriterelPR.ComponentClasses;
-using BriterelClasses;
 using IxdeNex;
 using MiviNex.SKMAINHELPER;
 
-using PPR.POS;
-using PPR.POS.POSAccess;
 using NStockDayEndClass;
 using JalroNia;
-using PPR;
 using System.Linq;
 using TaxPro;
 using TaxProEWB.API;

@@ -6,10 +6,7 @@ using IxdeNex.Transaction;
 using ZenbeVia.Windows.Forms;
 using System.Drawing;
 using ZenbeVia;
-using ZenbeVia.Windows.Forms.UserRights;
 using ZenleTo;
-using ZenbeVia.DataBaseAccess;
-using ZenbeVia.Settings;
 
 using CydaVo.Transactions;
 using IxdeNex.Masters;
@@ -18,11 +15,9 @@ using Newtonsoft.Json;
 using System.Net.Sockets;
 
 using IxdeNex.Reports;
-using BriterelPrint;
 using System.Linq;
 using DevExpress.Pdf;
 using System.Xml.Serialization;
-using IxdeNex.WhareHousePackIns.Report;
 
 namespace JalroNia.Inventory.Transactions
 {

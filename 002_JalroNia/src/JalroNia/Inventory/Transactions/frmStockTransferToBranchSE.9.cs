@@ -5,13 +5,7 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenleTo;
-using BriterelERP5;
 using IxdeNex.Transaction;
-using IxdeNex.MasterSetup;
-using IxdeNex.DefaultSetup;
-using IxdeNex.Variation;
-using BriterelReports;
-using BriterelPrint;
 using System.Data;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,9 +1,6 @@
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Skins;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelPrint.Objects.Core.ParameterObjects;
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
 using System;

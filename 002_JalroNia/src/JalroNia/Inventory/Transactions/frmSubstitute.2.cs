@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Drawing.Imaging;
 using DevExpress.XtraGrid.Columns;
-using IxdeNex.Stock;
-using ZenbeVia.Master;
 using IxdeNex.Transaction;
-using ZenbeVia.Data;
 
 namespace JalroNia.Inventory.Transactions
 {

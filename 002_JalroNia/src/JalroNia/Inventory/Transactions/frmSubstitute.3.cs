@@ -3,13 +3,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.Accounts.Transactions;
 using ZenleTo;
 using CydaVo.Transactions;
-using JalroNia.Reports.Accounts;
-using JalroNia.Printing;
-using JalroNia.Transactions;
 using JalroNia.HR.Transactions;
 #endregion
 

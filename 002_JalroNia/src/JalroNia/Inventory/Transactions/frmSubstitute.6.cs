@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.ZenbeVia;
 using IxdeNex.Masters;
 namespace JalroNia.Inventory.Transactions
 {

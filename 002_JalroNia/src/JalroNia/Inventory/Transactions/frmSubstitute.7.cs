@@ -4,12 +4,9 @@ using ZenbeVia;
 using System.Data;
 using ZenleTo;
 using System.Data.SqlClient;
-using BriterelReports;
 using IxdeNex.Masters;
 using DevExpress.XtraGrid.Views.Grid;
-using IxdeNex.Transactions;
-using IxdeNex.Masters.QuickEntry;
-using IxdeNex.Masters.Receipt;
+using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using BriterelERPPurchasesClass.Masters;
-using BriterelERPPurchasesClass.Transactions;
-using IxdeNex.Transactions;
-using BriterelERPPurchasesClass.Reports;
-using BriterelPrint;
-using BriterelInventoryReports;
+using IxdeNex.Transaction;
 using ZenleTo;
 using Form = ZenbeVia.Windows.Forms.Form;
 

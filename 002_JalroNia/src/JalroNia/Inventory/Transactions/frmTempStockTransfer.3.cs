@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 
 
-using BriterelReports;
 using DevExpress.XtraReports.UI;
 
 using System.Web;

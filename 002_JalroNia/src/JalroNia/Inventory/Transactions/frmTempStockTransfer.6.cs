@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using BriterelERPClass.Masters;
 using System.Reflection.Emit;
 using JalroNia.General;
 using DevExpress.XtraGrid.Columns;
-using BriterelERPStoredProcedures;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,11 +7,8 @@ using System.Windows.Forms;
 using Dapper;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Data;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using TaxProEInvoice.Modal.v2017;
 using static TaxProEInvoice.Modal.v2017.Constants;
 

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 
 namespace JalroNia.Inventory.Transactions

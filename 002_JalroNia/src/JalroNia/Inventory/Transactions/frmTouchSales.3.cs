@@ -3,12 +3,10 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using JalroNia.Inventory.Reports;
-using JalroNia.Account.Master;
 using JalroNia.Accounts.Transactions;
 using ZenleTo;
 using IxdeNex.Masters;
 using GST;
-using PPR;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,15 +1,10 @@
 using System;
 using ZenbeVia;
-using ZenbeVia.Framework;
-using ZenbeVia.Data;
-using ZenbeVia.LocalResource;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Printing;
-using BriterelInventory.Data;
 using Common = BriterelInventory.Data.Common;
 
 namespace JalroNia.Inventory.Transactions

@@ -3,17 +3,9 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using IxdeNex.Lists;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using IxdeNex.Vouchers;
-using BriterelERPAccountClass.Masters;
-using BriterelERPAccountClass.Lists;
-using ZenbeVia.Meta;
 using ZenbeVia.Windows.Forms;
-using BriterelBarCode.Barcode;
-using ZenbeVia.Data;
-using ZenbeVia.DataApi;
 using System.Net.Mail;
 
 namespace JalroNia.Inventory.Transactions

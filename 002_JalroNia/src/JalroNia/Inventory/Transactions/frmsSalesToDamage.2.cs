@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions

@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 

@@ -1,13 +1,11 @@
 using System;
 using System.Data;
-using ZenbeVia.Settings;
 using ZenbeVia;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Printing;
 using JalroNia.Inventory.Masters;
-using BriterelPrint;
 using DevExpress.XtraReports.UI;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;

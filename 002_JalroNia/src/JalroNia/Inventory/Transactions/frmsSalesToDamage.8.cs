@@ -1,6 +1,5 @@
 using IxdeNex.Transaction;
 using ZenbeVia;
-using JalroNia.Tools;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
-using ZenbeVia.General;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 
 using ZenbeVia;
-using ZenbeVia.General;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;

@@ -3,7 +3,6 @@ using ZenbeVia.Windows.Forms;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using PPR;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PPR;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {

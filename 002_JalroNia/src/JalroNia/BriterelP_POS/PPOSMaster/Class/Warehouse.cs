@@ -1,5 +1,4 @@
 using System;
-using JalroNia.c_Common.Class;
 using System.Data;
 using ZenbeVia;
 

@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.IO;
 using UblSharp;
 using UblSharp.UnqualifiedDataTypes;
-using JalroNia.Models;
 using UblSharp.CoreComponentTypes;
 using UblSharp.CommonAggregateComponents;
 

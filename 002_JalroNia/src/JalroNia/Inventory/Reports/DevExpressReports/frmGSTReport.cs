@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraBars;
-using PPR;
 
 
 namespace JalroNia.Inventory.Reports.DevExpressReports

@@ -7,7 +7,6 @@ using System.ComponentModel;
 
 using ZenbeVia;
 using ZenleTo;
-using Briterel.Tables;
 
 using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraPivotGrid;
 using DevExpress.Utils;
-using Briterel.Common;
 using DevExpress.XtraGrid;
 using ZenbeVia.Windows.Forms;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using JalroNia.Inventory.BL;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
@@ -12,7 +11,6 @@ using JalroNia;
 using JalroNia.Inventory;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid;
-using ZenbeVia.BusinessLayer;
 using System.Data.SqlClient;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelGeneral;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
 

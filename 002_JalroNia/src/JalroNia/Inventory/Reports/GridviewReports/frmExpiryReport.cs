@@ -2,18 +2,14 @@ using ZenbeVia.Windows.Forms;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using ZenbeVia.Classes;
 using ZenbeVia;
 using System.Drawing;
 using System.Data.SqlClient;
-using ZenbeVia.Windows.Properties;
 using System.Data.OleDb;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Data;
-using BriterelPrint;
 using DevExpress.XtraPrinting;
-using ZenbeVia.Windows.GeneralForms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

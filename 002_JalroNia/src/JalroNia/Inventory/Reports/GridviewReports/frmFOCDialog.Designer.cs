@@ -1,5 +1,4 @@
 using ZenbeVia;
-using ZenbeVia.Data;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

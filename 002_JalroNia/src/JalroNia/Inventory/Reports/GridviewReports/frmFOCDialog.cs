@@ -1,9 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.Data;
 using System;
-using ZenbeVia.Inventory.ProductHelper;
-using BriterelPrint;
-using BriterelPrint.OCXsPrintValue;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 

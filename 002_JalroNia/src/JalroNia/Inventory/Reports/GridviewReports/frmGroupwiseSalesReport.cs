@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.BriterelGridView;
 using JalroNia.General.Classes;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using JalroNia.Inventory.Reports.DevExpressReports;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Administration;
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
     public partial class frmGroupwiseSalesReportDialog : ZenbeVia.Windows.Forms.Form

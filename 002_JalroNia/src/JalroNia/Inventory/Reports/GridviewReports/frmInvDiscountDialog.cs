@@ -4,15 +4,11 @@ using Dapper;
 using System.Drawing.Printing;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using BriterelGlobals.Components;
-using BriterelReports.Common;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Layout;
 using System.Management;
 using DevExpress.XtraPrinting;
-using Briterel.Reports.Design;
 using PostingVoucher;
-using Briterel;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

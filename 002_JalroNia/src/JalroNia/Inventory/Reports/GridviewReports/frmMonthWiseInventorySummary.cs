@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenleTo.Classes;
 using System.ComponentModel;
 
 #endregion

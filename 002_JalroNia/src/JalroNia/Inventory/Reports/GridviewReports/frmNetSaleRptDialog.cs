@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenleTo;
 using CydaVo;
 using CydaVo.Masters;
-using ZenbeVia.Settings;
 using DevExpress.XtraEditors;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;

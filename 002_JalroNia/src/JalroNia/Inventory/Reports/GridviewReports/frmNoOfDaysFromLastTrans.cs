@@ -9,7 +9,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using JalroNia.Accounts.Masters;
-using JalroNia.Inventory.Operations;
 
 
 namespace JalroNia.Inventory.Reports.GridviewReports

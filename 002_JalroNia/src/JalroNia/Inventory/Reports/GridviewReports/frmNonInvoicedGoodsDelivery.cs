@@ -6,12 +6,10 @@ using System.Windows.Forms;
 
 using DevExpress.XtraReports.UI;
 
-using Briterel;
 using JalroNia;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using IxdeNex.InventoryReports;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

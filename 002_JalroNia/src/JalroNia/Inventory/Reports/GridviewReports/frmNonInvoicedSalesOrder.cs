@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
 using IxdeNex;
-using IxdeNex.InventoryReports;
-using IxdeNex.POS;
-using IxdeNex.StockPosting;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 

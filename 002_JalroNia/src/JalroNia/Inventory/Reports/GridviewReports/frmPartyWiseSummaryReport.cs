@@ -1,10 +1,8 @@
 using System;
 using System.Data;
 using Talnorix.Framework.DataBase.SQLMapping.SQLQueries;
-using ZenbeVia.Windows.Elements;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Icons;
 using System.Data.SqlClient;
 using JalroNia.General.Classes;
 

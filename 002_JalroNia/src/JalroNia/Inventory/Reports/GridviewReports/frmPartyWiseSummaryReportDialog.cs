@@ -1,7 +1,5 @@
 using System;
-using ZenbeVia.Windows.Elements;
 using ZenbeVia;
-using ZenbeVia.Report;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
 using ZenleTo;

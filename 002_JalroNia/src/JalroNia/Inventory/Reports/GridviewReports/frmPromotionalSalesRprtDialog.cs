@@ -6,14 +6,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraReports.UI;
-using BriterelBusiness;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelScreen;
-using BriterelScreen.ReportScreen;
-using BriterelScreen.Report_Print;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -1,10 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using ZenbeVia.Math;
-using ZenbeVia.General;
-using JalroNia.Business.Masters;
-using JalroNia.Inventory.Common;
+using ZenbeVia;
 using IxdeNex.Reports;
 using ZenbeVia.Windows.Forms;
 

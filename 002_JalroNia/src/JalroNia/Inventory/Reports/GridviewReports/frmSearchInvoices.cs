@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using JalroNia.General.Classes;
 using ZenbeVia;
 using PerpetuityDataTransfer;
-using JalroNia.StudentStore.Transactions;
-using JalroNia.General.Masters;
 using JalroNia.General;
-using ZenbeVia.DB.DBQuery;
-using ZenbeVia.R;
 
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -3,9 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.DB;
 using System.Data;
-using ZenbeVia.DB.DBQuery;
 using System.Data.SqlClient;
 #endregion
 

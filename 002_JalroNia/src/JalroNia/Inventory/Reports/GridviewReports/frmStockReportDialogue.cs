@@ -6,7 +6,6 @@ using System.IO;
 using DevExpress.XtraEditors;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Hospital.Reports;
 using JalroNia.Inventory.Reports.DevExpressReports;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using JalroNia.Reports;
 using DevExpress.XtraGrid;
 using System.Globalization;
 using JalroNia;

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelErpCommon.Json;
-using ZenbeVia.Printing;
 using ZenbeVia.Windows;
 
 namespace JalroNia.Inventory.Reports.GridviewReports {

@@ -3,10 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using JalroNia.Inventory.Reports.GUIReports;
 using System.Xml.Serialization;
-using ZenbeVia.Windows.Gridview;
-using BriterelReport.General.DependencyInjection;
 
 namespace JalroNia.Inventory.Reports.GridviewReports {
     public class frmTaxReport : ZenbeVia.Windows.Forms.ReportForm {

@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint;
 using DevExpress.XtraEditors;
-using ZenbeVia.Report;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using DevExpress.XtraPrinting;
-using JalroNia.Inventory.Reports.GridViewReporWinErp5.Configurations;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General.Classes;
 using static JalroNia.Masters.frmTaxCategorySelector;
