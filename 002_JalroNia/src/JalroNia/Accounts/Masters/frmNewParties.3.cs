@@ -323,35 +323,6 @@ namespace JalroNia.Accounts.Masters
             }
         }
 
-        private static async Task<string> GetGSTDetails(string gstin)
-        {
-            string APiRequest = TaxProDirect.API.DirectAPI.GetGSTDetails(gstin);
-            string Responsedata=null;
-            // A new client is created and disposed for each lookup.
-            using (var httpClient = new HttpClient())
-            {
-                var _url = "https://api.taxprodirect.net/public/search?";
-                httpClient.BaseAddress = new Uri(_url);
-                httpClient.DefaultRequestHeaders.Clear();
-                var finalurl = $"{_url}{APiRequest}";
-                var response = await httpClient.GetAsync(finalurl);
-
-                using (HttpContent content = response.Content)
-                {
-                    var contents = await response.Content.ReadAsStringAsync();
-                    // Every backslash is stripped from the raw response before parsing. This lets
-                    // an escaped JSON payload deserialize, but it also removes any backslash
-                    // inside real values.
-                    var P = contents.Replace("\\", "");
-                    var items = Newtonsoft.Json.JsonConvert.DeserializeObject<GSTDataNew.Root1>(P);
-                     // If any level of the response is missing, the result is an empty string
-                     // rather than null, so the address box is cleared instead of failing.
-                     Responsedata = items?.Data?.GenericData?.Gst?.PradrAddr?.Addr ??"";
-                }
-            }
-            return Responsedata;
-        }
-
         /// <summary>
         /// Clean up any resources being used.
         /// </summary>

@@ -8,7 +8,6 @@ namespace JalroNia.Accounts.Transactions
 {
     public partial class FrmAccTransactionBank : ZenbeVia.Windows.Forms.Form
     {
-        private ZenbeVia.Windows.Forms.Label lblLedgerBal;
 
         private void ClearControls()
         {

@@ -10,31 +10,6 @@ namespace JalroNia.Accounts.Transactions
 {
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     {
-        private string VOUCHERTYPE;
-        private bool isEdit;
-        private bool IsRowEdit = false;
-        private long AccTransDetailsID = 0;
-        string ChequeStatus;
-
-        private System.ComponentModel.IContainer components;
-        private ZenbeVia.Windows.Forms.DataGridView dgvAccounts;
-        private ZenbeVia.Windows.Forms.TextBox txtLedgerCode;
-        private AccLedgerCombo cbLedger;
-        private System.Windows.Forms.Button btnAdd;
-        private ZenbeVia.Windows.Forms.TextBox txtChequeNo;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpChequeDate;
-        private ZenbeVia.Windows.Forms.ComboBox cbDebitCredit;
-        private System.Windows.Forms.ToolStripButton btnSave;
-        public ZenbeVia.Windows.Forms.TextBox txtBillWiseDetails;
-        public ZenbeVia.Windows.Forms.NumericTextBox txtAmount;
-        public ZenbeVia.Windows.Forms.NumericTextBox txtDiscount;
-        public ZenbeVia.Windows.Forms.TextBox txtNameOnCheque;
-        public ZenbeVia.Windows.Forms.TextBox txtNarration;
-        private ZenbeVia.Windows.Forms.ComboBox cbBankNames;
-        private ProjectCombo cbProject;
-        private PayModeCombo cbpaymentType;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtBankCharge;
-        private costCenterCombo cbCostCentre;
 
         private void dgvAccounts_CellClick_1(object sender, DataGridViewCellEventArgs e)
         {
