@@ -8,6 +8,7 @@ using JalroNia.BriterelP_POS.PPOSMaster.Class;
 #endregion
 namespace JalroNia.BriterelP_POS
 {
+    using General = ZenbeVia.General;
     public partial class frmVanSales : ZenbeVia.Windows.Forms.Form
     {
         #region   ADMIN

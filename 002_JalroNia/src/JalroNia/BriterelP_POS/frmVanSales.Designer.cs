@@ -1,5 +1,6 @@
 namespace JalroNia.BriterelP_POS
 {
+    using General = ZenbeVia.General;
     using System;
     using System.Drawing.Imaging;
     using System.Windows.Forms;

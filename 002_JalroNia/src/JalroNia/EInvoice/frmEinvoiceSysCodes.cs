@@ -13,6 +13,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.EInvoice
 {
+    using General = ZenbeVia.General;
     public partial class frmEinvoiceSysCodes : ZenbeVia.Windows.Forms.Form
     {
         string Businestype = "";

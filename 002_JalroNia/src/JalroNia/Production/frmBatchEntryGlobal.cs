@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Raw material batch entry window
     /// </summary>

@@ -18,6 +18,7 @@ using System.IO;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     public partial class frmProduction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -11,6 +11,7 @@ using Microsoft.Reporting.WinForms;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     public partial class frmProduction : ZenbeVia.Windows.Forms.Form
     {
         private void btnLoad_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     using ZenleTo;
     using IxdeNex.Masters;
     using ZenbeVia;

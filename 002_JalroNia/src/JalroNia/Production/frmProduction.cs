@@ -12,6 +12,7 @@ using PrintingTools;
 
 namespace JalroNia.Production
 {
+    using General = ZenbeVia.General;
     public partial class frmProduction : ZenbeVia.Windows.Forms.Form
     {
         DataTable dtItemMaster = new DataTable();

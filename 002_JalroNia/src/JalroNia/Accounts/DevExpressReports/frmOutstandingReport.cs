@@ -15,6 +15,7 @@ using DevExpress.Dashboard.Printing;
 
 namespace JalroNia.Accounts.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmOutstandingReport : ReportFormDevExp
     {
         public frmOutstandingReport()

@@ -14,6 +14,7 @@ using DevExpress.XtraPivotGrid;
 
 namespace JalroNia.Accounts.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPaymentReport : ReportFormDevExp
     {
         /// <summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmARAPAgingReportDialoge : ZenbeVia.Windows.Forms.Form
     {
         public int P1 = 0, P2 = 0, P3 = 0, P4 = 0, P5 = 0, P6 = 0, P7 = 0;

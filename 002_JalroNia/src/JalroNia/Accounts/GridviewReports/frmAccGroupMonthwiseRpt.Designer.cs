@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmAccGroupMonthwiseRpt : ZenbeVia.Windows.Forms.ReportForm
     {
         public frmAccGroupMonthwiseRpt()

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmAccGroupViewRpt : ReportForm
     {
          public long AccGroupID=0;

@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmAgingAnalysisReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public int P1, P2, P3, P4, P5, P6, P7 ;

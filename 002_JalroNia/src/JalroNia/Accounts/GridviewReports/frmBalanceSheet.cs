@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Balance sheet report form. It loads the two sides from a stored procedure picked by
     /// ReportOf, lays them out next to each other, and opens a group's detail on double-click.

@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmBillwiseOutStandingDlg : ZenbeVia.Windows.Forms.Form
     {
         public frmBillwiseOutStandingDlg()

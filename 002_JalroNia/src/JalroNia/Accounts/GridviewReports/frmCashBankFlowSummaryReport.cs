@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Report form for one month's flow summary. The grid has two sides that share rows: columns
     /// 0-3 hold the first result table, column 4 is a spacer, and columns 5-8 hold the second

@@ -11,6 +11,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCashBankFlowSummaryReport_DetailsView : ReportForm
     {
         public DateTime AsOnDate, ToDate;

@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCashFlowMonthWiseViewRpt : ReportForm
     {
         private double TotDebit;

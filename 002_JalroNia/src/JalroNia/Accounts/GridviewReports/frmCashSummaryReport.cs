@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCashSummaryReport : ReportForm
     {
         public DateTime dtpFrom;

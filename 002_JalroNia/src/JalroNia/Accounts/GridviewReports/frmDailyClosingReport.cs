@@ -3,6 +3,7 @@ using ZenbeVia;
 using System.Data;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmDailyClosingReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public frmDailyClosingReport()

@@ -1,5 +1,6 @@
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
   #region Using Directives
 
   using System;

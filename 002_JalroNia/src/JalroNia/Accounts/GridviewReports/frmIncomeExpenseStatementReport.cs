@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmIncomeExpenseStatementReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime FromDate;

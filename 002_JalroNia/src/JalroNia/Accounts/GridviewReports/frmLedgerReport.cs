@@ -5,6 +5,7 @@ using ZenleTo;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmLedgerReport : ZenbeVia.Windows.Forms.Form
     {
         public frmLedgerReport()

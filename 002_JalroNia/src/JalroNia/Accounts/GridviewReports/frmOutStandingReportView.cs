@@ -9,6 +9,7 @@ using PrintingLibrary;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmOutStandingReportView : ZenbeVia.Windows.Forms.ReportForm
     {
         public string ReportType;

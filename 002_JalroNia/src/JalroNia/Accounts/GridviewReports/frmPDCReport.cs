@@ -1,5 +1,6 @@
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     using System;
     using System.ComponentModel;
     using System.Data;

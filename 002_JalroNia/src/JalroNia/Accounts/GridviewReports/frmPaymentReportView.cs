@@ -8,6 +8,7 @@ using JalroNia.General.Classes;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmPaymentReportView : ReportForm
     {
         public DateTime FromDate, ToDate;

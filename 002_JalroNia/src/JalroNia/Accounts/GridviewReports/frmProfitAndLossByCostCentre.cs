@@ -5,6 +5,7 @@ using ZenbeVia;
 using System.Data;
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
 	public class frmProfitAndLossByCostCentre : ZenbeVia.Windows.Forms.ReportForm2
 	{
 		private ZenbeVia.Windows.Forms.Panel panel1;

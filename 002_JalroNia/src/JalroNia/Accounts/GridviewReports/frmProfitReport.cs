@@ -11,6 +11,7 @@ using JalroNia.Accounts.GridviewReports;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// MDI report form with three layouts. The grouped layout has per-product subtotals and grand
     /// totals. The fast layout has one row per record plus a summary row. The FIFO layout binds the

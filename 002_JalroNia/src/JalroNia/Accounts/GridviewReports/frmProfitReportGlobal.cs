@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmProfitReportGlobal : ZenbeVia.Windows.Forms.ReportForm
     {
         /// <summary>

@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmReceiptReport : ZenbeVia.Windows.Forms.Form
     {
         #region Vaiables

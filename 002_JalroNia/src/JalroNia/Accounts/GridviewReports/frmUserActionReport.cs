@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmUserActionReport : ReportForm
     {
         /// <summary>

@@ -9,6 +9,7 @@ using ZenbeVia;
 using DevExpress;
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmAccGroups : ZenbeVia.Windows.Forms.Form
     {
         bool isEdit;

@@ -9,6 +9,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmAccgroupsOrderArrangements : ZenbeVia.Windows.Forms.Form
     {
         public frmAccgroupsOrderArrangements()

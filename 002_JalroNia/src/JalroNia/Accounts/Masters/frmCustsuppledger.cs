@@ -9,6 +9,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmCustsuppledger : ZenbeVia.Windows.Forms.Form
     {
         #region Constructor

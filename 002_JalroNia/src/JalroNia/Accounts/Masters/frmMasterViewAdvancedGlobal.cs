@@ -19,6 +19,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmMasterViewAdvancedGlobal : frmMasterViewAdvanced
     {
         private int FormWidth = 600;

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmNewParties : ZenbeVia.Windows.Forms.Form
     {
 

@@ -13,6 +13,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmNewParties : ZenbeVia.Windows.Forms.Form
     {
         private bool isEdit = false;

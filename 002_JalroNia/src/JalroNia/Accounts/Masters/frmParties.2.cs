@@ -14,6 +14,7 @@ using JalroNia;
 
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmParties : ZenbeVia.Windows.Forms.Form
     {
         #region SaveAction

@@ -1,5 +1,6 @@
 namespace JalroNia.Accounts.Masters
 {
+    using General = ZenbeVia.General;
     using ZenleTo;
     using ZenbeVia;
     using System;

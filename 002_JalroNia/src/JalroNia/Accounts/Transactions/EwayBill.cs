@@ -11,6 +11,7 @@ using System.Web.Script.Serialization;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public static class EwayBill
     {
         /// <summary>

@@ -13,6 +13,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionBank : ZenbeVia.Windows.Forms.Form
     {
         void loadAccTransactionDetails(string strDrCr = "")

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionBank : ZenbeVia.Windows.Forms.Form
     {
         private void txtAmount_KeyDown(object sender, KeyEventArgs e)

@@ -15,6 +15,7 @@ using IxdeNex;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionBank : ZenbeVia.Windows.Forms.Form
     {
         public string FORMCODE;

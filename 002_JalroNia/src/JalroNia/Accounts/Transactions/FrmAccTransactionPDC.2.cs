@@ -8,6 +8,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     {
 

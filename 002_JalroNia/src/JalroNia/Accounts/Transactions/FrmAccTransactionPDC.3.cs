@@ -6,6 +6,7 @@ using ZenleTo;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     {
         #region member functions

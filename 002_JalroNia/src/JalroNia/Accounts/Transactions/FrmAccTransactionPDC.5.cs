@@ -9,6 +9,7 @@ using BriterelERPAccounts = CydaVo.Transactions;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

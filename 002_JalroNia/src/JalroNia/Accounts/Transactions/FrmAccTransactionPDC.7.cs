@@ -15,6 +15,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     {
         private void cbJVDebitCredit_Leave(object sender, EventArgs e)

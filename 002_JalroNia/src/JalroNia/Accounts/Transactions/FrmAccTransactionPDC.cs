@@ -14,6 +14,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmAccTransactionPDC : ZenbeVia.Windows.Forms.Form
     {
         #region ClassVariables        

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         /// <summary>

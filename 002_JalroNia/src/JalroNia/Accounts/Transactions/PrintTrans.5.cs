@@ -17,6 +17,7 @@ using DevExpress.XtraPrinting;
 namespace JalroNia.Accounts.Transactions
 
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         /// <summary>

@@ -14,6 +14,7 @@ using WPSecondDisplay;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         private void PrintInvDetails()

@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         private void PrintSubDetails()

@@ -11,6 +11,7 @@ using PrintPro.Settings;
 using static JalroNia.EInvoice.EInvoiceClass;
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         /// <summary>

@@ -10,6 +10,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class PrintTrans
     {
         private StreamReader SR;

@@ -10,6 +10,7 @@ using CydaVo.Transactions;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmAccTransaction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

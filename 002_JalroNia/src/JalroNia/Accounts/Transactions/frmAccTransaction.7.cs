@@ -9,6 +9,7 @@ using System.Data;
 /// </summary>
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
 
     #region Transaction Form
     /// <summary>

@@ -14,6 +14,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmAccTransaction : ZenbeVia.Windows.Forms.Form
 	{
 		/// <summary>

@@ -11,6 +11,7 @@ using ZenbeVia;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmBankReconciliation : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

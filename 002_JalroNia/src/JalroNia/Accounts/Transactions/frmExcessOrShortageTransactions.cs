@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmExcessOrShortageTransactions : ZenbeVia.Windows.Forms.Form
     {
         bool IsEdit = false;

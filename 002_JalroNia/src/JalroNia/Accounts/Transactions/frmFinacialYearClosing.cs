@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmFinacialYearClosing : ZenbeVia.Windows.Forms.Form
     {
         private IContainer components;

@@ -8,6 +8,7 @@ using CydaVo.Transactions;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPDC : ZenbeVia.Windows.Forms.Form
     {
         #region Globals

@@ -9,6 +9,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStdTemplateSave : ZenbeVia.Windows.Forms.Form
     {
         string Category;

@@ -13,6 +13,7 @@ using FrameworkExtensions;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

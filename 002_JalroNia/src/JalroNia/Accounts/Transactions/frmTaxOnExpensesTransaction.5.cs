@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void ShowLedgerDetails(long ledgerid)

@@ -12,6 +12,7 @@ using ZenbeVia.Windows;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void loadAccTransactionDetails(string strDrCr = "")

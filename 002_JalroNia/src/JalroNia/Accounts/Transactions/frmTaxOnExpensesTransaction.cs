@@ -18,6 +18,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTaxOnExpensesTransaction : ZenbeVia.Windows.Forms.Form
 	{
 		private string FORMCODE;

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.EInvoice.KSA
 {
+    using General = ZenbeVia.General;
 	public static class EGSCertifiacate
     {
         /// <summary>

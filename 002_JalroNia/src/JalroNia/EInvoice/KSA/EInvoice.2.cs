@@ -17,6 +17,7 @@ using Dapper;
 
 namespace JalroNia.EInvoice.KSA
 {
+    using General = ZenbeVia.General;
     public partial class EInvoice : InvoiceType
     {
         public async Task<EInvoiceResponseModel> SubmitEInvoice(long InvMasterId, string _CustomerType, string uuid, string CurrentInvHash, string _SingedXmlstr, string _PIH,bool IsSyncAfterFailed)

@@ -29,6 +29,7 @@ using UBLDocumentReference = UblSharp.CacImplementationKsa.DocumentReference;
 
 namespace JalroNia.EInvoice.KSA
 {
+    using General = ZenbeVia.General;
     public partial class EInvoice: UblSharp.InvoiceType
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.FAM.Classes
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Holds one asset department for the current branch; the public fields are filled by the
     /// caller and then sent to the stored procedures by Save, Edit and Delete.

@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.FAM.Classes
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Holds one asset type for the current branch; it follows the same pattern as AssetDepartment
     /// but has no Remarks field.

@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.FAM.Classes
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// A full fixed-asset record; Save and Edit send every field, so fields left unset go out with
     /// their defaults, such as DateTime.MinValue for dates and 0 for numbers.

@@ -1,5 +1,6 @@
 namespace JalroNia.FAM.Masters
 {
+    using General = ZenbeVia.General;
   using System;
   using System.Windows.Forms;
   using ZenbeVia;

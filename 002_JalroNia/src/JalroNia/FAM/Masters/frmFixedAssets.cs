@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.FAM.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Entry screen for one fixed asset. The parameterless constructor opens it empty; the other
     /// fills it from an existing record. Save copies every field back into a new FixedAssets

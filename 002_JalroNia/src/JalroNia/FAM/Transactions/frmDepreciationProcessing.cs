@@ -13,6 +13,7 @@ using JalroNia.FAM.Classes;
 
 namespace JalroNia.FAM.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmDepreciationProcessing : Form
     {
         private bool isEdit;

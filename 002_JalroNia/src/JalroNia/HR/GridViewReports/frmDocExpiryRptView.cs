@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmDocExpiryRptView : ZenbeVia.Windows.Forms.ReportForm
     {
         public string DocumentName = "";

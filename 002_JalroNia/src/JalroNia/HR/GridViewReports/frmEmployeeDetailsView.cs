@@ -9,6 +9,7 @@ using System.IO;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmEmployeeDetailsView : ZenbeVia.Windows.Forms.ReportForm
     {
         #region PUBLIC

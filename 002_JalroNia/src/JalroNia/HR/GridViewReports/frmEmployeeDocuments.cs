@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public class frmEmployeeDocuments : ZenbeVia.Windows.Forms.ReportForm
     {
         private IContainer components;

@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPunchReportDialog : ZenbeVia.Windows.Forms.Form
     {
         #region Form Members

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPunchSummary : ReportForm
     {
         public DateTime FromDate;

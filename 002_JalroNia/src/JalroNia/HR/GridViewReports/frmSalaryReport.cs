@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmSalaryReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime FromDate, ToDate;

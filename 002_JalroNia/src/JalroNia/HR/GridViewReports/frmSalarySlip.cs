@@ -10,6 +10,7 @@ using DevExpress.XtraGrid;
 
 namespace JalroNia.HR.GridViewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmSalarySlip : ZenbeVia.Windows.Forms.ReportForm
     {
         #region Constructor

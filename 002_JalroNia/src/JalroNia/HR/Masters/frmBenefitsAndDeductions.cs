@@ -10,6 +10,7 @@ using CommonFrameWorks = ValraTo.GeneralClass.CommonFrameWorks;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmBenefitsAndDeductions : ZenbeVia.Windows.Forms.Form
     {
 

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmEmpDocuments : ZenbeVia.Windows.Forms.Form
     {
         private ValraTo.Masters.EmpDocuments empDoc;

@@ -15,6 +15,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmEmployee : ZenbeVia.Windows.Forms.Form
     {
         private bool isEdit = false;

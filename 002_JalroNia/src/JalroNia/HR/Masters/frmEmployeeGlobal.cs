@@ -14,6 +14,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmEmployeeGlobal : ZenbeVia.Windows.Forms.Form
     {
         private bool isEdit;

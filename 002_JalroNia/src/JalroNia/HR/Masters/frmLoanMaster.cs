@@ -5,6 +5,7 @@ using System.Data;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Screen for recording employee loans for the current branch. Every read and write goes
     /// through the stored procedures, and the grid is refilled from the database after each save or

@@ -7,6 +7,7 @@ using at = System.Windows.Forms.AnchorStyles;
 
 namespace JalroNia.HR.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmMasterView : MasterView
     {
         /// <summary>

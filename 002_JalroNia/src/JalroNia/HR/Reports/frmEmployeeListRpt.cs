@@ -9,6 +9,7 @@ using DevExpress.XtraPrinting.Preview;
 
 namespace JalroNia.HR.Reports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Form Name:frmEmployeeListRpt
     /// Purpose:Employee List Report

@@ -9,6 +9,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Imports attendance punches from a spreadsheet into a grid, marks incomplete rows, and
     /// inserts them. It can also reload saved punches for a date range and update them.

@@ -9,6 +9,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmJobWorkEntry : ZenbeVia.Windows.Forms.Form
     {
         DataTable dtEmployee = new DataTable();

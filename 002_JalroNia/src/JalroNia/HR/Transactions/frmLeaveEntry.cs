@@ -8,6 +8,7 @@ using ValraTo.Transactions;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmLeaveEntry : ZenbeVia.Windows.Forms.Form
     {
 

@@ -7,6 +7,7 @@ using ValraTo.Masters;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmLoanTransaction : ZenbeVia.Windows.Forms.Form
     {
         private long AccTransMasterID;  // uniqe id generated after insertion into database

@@ -13,6 +13,7 @@ using CydaVo;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalaryProcessing : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

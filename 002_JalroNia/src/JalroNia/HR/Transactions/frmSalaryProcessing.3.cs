@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalaryProcessing : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 using ZenleTo;
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalaryProcessing : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

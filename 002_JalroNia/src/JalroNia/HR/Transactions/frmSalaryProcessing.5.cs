@@ -7,6 +7,7 @@ using ValraTo.Masters;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.HR.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalaryProcessing : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Dialog for creating or editing a brand record, with user actions logged under FormCode.
     /// </summary>

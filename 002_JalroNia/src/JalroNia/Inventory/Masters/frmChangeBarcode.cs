@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Form that replaces one barcode with another for the current branch after the user confirms.
     /// </summary>

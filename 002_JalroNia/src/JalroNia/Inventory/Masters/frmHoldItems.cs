@@ -11,6 +11,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Hold-list screen. The hold grid is pre-filled with blank rows, and the code treats the first
     /// row with an empty Barcode as the end of the list, so every row above it is a held item.

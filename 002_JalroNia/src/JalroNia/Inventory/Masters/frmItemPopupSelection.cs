@@ -14,6 +14,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemPopupSelection : ZenbeVia.Windows.Forms.Form
     {
         public string GridViewCode = "MFInventoryMasterspopups";

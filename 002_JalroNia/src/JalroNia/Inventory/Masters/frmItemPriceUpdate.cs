@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemPriceUpdate : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

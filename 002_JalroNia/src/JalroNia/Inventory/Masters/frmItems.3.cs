@@ -10,6 +10,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -11,6 +11,7 @@ using Dapper;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using ZenbeVia.Windows;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

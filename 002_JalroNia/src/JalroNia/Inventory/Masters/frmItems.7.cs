@@ -10,6 +10,7 @@ using Dapper;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
 	public partial class frmItems : ZenbeVia.Windows.Forms.Form
 	{		
 	    private void GetHoldSatusofSelectedItem()

@@ -12,6 +12,7 @@ using System.Drawing.Imaging;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         #region Form Load Mehtods

@@ -14,6 +14,7 @@ using DevExpress.XtraReports.Design;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region CLASS METHODS

@@ -7,6 +7,7 @@ using System.Threading;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItems : ZenbeVia.Windows.Forms.Form
     {
         private void btnUpdatePrice_Click(object sender, EventArgs e)

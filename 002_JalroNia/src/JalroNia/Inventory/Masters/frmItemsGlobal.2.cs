@@ -10,6 +10,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void LoadMultiUnits()

@@ -25,6 +25,7 @@ using static ZenbeVia.Extensions.StringExtensions;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -32,6 +32,7 @@ using System.Data.OleDb;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

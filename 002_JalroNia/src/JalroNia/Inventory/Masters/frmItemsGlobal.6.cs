@@ -22,6 +22,7 @@ using DevExpress.XtraReports;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

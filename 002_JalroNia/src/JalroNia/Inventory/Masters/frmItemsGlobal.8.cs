@@ -19,6 +19,7 @@ using TaxPro.SpanWrapper;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void txtBarcode2_Validating(object sender, CancelEventArgs e)

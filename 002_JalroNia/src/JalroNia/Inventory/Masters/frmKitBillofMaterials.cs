@@ -9,6 +9,7 @@ using System.Drawing;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmKitBillofMaterials : ZenbeVia.Windows.Forms.Form
     {
         public long ProductID;

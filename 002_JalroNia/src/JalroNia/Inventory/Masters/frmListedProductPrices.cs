@@ -10,6 +10,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Screen that keeps special product prices per supplier and voucher type. SPProductBatchID is
     /// the batch the next Add writes. It is set by a product lookup or by picking a grid row, and

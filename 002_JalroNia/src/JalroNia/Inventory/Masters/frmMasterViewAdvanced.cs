@@ -19,6 +19,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Grid form for the stock masters. FormCode picks which master is loaded into the grid and
     /// which add, edit or delete screen a button opens.

@@ -11,6 +11,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     #region frmMultiRate
 
 	public partial class frmMultiRate : ZenbeVia.Windows.Forms.Form

@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmOfferProducts : Form
     {
         public frmOfferProducts()

@@ -10,6 +10,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Back-office form that writes weighing-scale products to a file per scale brand. Each brand
     /// button picks one of the export routines below; several brands share a routine, so a change

@@ -8,6 +8,7 @@ using System.Data;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmPLUExportsGlobal : Form
     {
         private System.ComponentModel.IContainer components = null;

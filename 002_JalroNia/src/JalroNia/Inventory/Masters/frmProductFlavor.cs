@@ -11,6 +11,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmProductFlavor : ZenbeVia.Windows.Forms.Form
     {
         #region Global Properties

@@ -12,6 +12,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmProductPriceSettings : Form
     {
         DataSet ds;

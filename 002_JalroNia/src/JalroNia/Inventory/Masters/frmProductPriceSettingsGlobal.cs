@@ -10,6 +10,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmProductPriceSettingsGlobal : ZenbeVia.Windows.Forms.Form
     {
         public string DecimalPoints;

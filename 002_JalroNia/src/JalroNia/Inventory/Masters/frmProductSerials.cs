@@ -11,6 +11,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmProductSerials : ZenbeVia.Windows.Forms.Form
     {
         string SerialList = "";

@@ -14,6 +14,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmSalesManProduct : ZenbeVia.Windows.Forms.Form
     {
         long SPProductBatchID = 0;

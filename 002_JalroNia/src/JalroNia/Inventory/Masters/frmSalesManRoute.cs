@@ -8,6 +8,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesManRoute : ZenbeVia.Windows.Forms.Form
     {
         string[] DayIndex;

@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Screen that links products of one product group to a scheme. The left grid lists products
     /// that can be added and the right grid lists products that can be removed. Save writes only

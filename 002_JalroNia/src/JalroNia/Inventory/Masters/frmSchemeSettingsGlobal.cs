@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSchemeSettingsGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public class frmSchemesGlobal : ZenbeVia.Windows.Forms.Form
     {
         IxdeNex.Masters.Schems obj = new IxdeNex.Masters.Schems();

@@ -6,6 +6,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmShelf : ZenbeVia.Windows.Forms.Form
     {
         bool isEdit;

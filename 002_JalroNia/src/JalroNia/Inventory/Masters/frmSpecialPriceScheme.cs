@@ -9,6 +9,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSpecialPriceScheme : ZenbeVia.Windows.Forms.Form
     {
         long SPProductBatchID = 0;

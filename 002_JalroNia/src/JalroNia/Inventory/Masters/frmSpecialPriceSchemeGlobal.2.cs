@@ -12,6 +12,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Other methods

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void txtRemoveSPrice_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -4,6 +4,7 @@ using System.Data;
 using ZenbeVia;
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
 

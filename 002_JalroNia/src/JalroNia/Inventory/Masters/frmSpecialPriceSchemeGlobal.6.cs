@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void btnSlabDelete_Click(object sender, EventArgs e)

@@ -6,6 +6,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void btnGiftAdd_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
     using IxdeNex.Masters;
     using System;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters
 {   
+    using General = ZenbeVia.General;
     /// <summary>
     /// Create/edit form for one unit of measure. The same form serves as a plain master entry, as a
     /// quick-create dialog opened from frmItemsGlobal or frmItems, and as an editor for an existing

@@ -9,6 +9,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Masters
 {
+    using General = ZenbeVia.General;
     public partial class frmWarehouse : ZenbeVia.Windows.Forms.Form
     {
         private Boolean isEdit = false;

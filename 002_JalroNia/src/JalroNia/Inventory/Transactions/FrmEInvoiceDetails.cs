@@ -13,6 +13,7 @@ using TaxProEInvoice.API;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class FrmEInvoiceDetails : ZenbeVia.Windows.Forms.Form
     {
         eInvoiceSession eInvSession = new eInvoiceSession(false, false);

@@ -10,6 +10,7 @@ using static BriterelBusinessLayer.Common.SALESMOBILE.BL_MOB_SALESINV;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
     {
 

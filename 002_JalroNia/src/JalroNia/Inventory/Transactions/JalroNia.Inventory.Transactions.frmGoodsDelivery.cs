@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

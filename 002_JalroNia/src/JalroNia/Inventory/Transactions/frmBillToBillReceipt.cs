@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using CydaVo.Masters;
     using CydaVo.Transactions;
     using ZenbeVia;

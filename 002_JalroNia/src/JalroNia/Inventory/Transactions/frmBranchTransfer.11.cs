@@ -16,6 +16,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         #region Event

@@ -18,6 +18,7 @@ using Encoding = System.Text.Encoding;
 using TaxProEInvoice.API;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         string VOUCHERTYPE;

@@ -14,6 +14,7 @@ using DevExpress.Data.Internal.Native;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         long SaveInvTransDetails(long MasterID)

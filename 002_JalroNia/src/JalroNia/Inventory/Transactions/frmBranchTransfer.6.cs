@@ -18,6 +18,7 @@ using DataColumn = System.Data.DataColumn;
 using static IxdeNex.Administration.EInvoice;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form {
 
         #region Functions

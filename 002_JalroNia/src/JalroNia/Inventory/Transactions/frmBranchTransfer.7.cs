@@ -11,6 +11,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         #region User_Defined_Functions

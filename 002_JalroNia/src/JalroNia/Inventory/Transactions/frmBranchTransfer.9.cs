@@ -14,6 +14,7 @@ using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -22,6 +22,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -12,6 +12,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : ZenbeVia.Windows.Forms.Form
     {
 

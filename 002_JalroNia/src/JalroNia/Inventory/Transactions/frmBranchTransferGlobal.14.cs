@@ -20,6 +20,7 @@ using System.Security.Cryptography;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : ZenbeVia.Windows.Forms.Form
     {
         private bool LoadGoodsRequestTransMaster(string VFormtype = "")

@@ -8,6 +8,7 @@ using System.IO;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void mnuApprove_Click(object sender, EventArgs e)

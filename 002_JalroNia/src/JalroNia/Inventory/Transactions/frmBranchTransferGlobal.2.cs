@@ -14,6 +14,7 @@ using IxdeNex;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void InitializeSummaryColumns()

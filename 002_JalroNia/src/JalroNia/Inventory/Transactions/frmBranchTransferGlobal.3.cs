@@ -8,6 +8,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using ZenleTo;
 
     public partial class frmBranchTransferGlobal : ZenbeVia.Windows.Forms.Form

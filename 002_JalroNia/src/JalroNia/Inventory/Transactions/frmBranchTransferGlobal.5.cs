@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Private function

@@ -9,6 +9,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : Form
     {
         /// <summary>

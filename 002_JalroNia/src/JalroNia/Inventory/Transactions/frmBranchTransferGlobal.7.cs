@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : Form
     {
         private void CalculateTotal()

@@ -20,6 +20,7 @@ using ComboBox = ZenbeVia.Windows.Forms.ComboBox;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchTransferGlobal : Form
     {
         /// <summary>

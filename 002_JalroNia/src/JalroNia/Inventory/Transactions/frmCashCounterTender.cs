@@ -10,6 +10,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmCashCounterTender : ZenbeVia.Windows.Forms.Form
     {
         private string FORMCODE;

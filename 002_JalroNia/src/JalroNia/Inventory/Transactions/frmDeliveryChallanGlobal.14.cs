@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -15,6 +15,7 @@ using System.Threading;
 using System.Collections.Concurrent;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region "Auto Code Generation"

@@ -18,6 +18,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         decimal oldQty;

@@ -10,6 +10,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void lnkAddAmont_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)

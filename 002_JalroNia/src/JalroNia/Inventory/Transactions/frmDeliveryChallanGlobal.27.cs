@@ -19,6 +19,7 @@ using SpanapiWrapper;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form {
 
         private void LoadMultiOrderList() {

@@ -20,6 +20,7 @@ using TextBox = System.Windows.Forms.TextBox;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void LoadMultiGDList()

@@ -11,6 +11,7 @@ using JalroNia.Inventory.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Summary description for frmDeliveryChallanGlobal.
 	/// </summary>

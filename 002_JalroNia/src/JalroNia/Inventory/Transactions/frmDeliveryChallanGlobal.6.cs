@@ -8,6 +8,7 @@ using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region "Main & Common Functions"

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
         private string FORMTYPE;

@@ -23,6 +23,7 @@ using DrarebexTaxPortal.Model;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmDeliveryChallanGlobal
     {
         /// <summary>

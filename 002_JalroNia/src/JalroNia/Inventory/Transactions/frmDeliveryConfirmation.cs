@@ -9,6 +9,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmDeliveryConfirmation : ZenbeVia.Windows.Forms.Form
     {
         public ZenbeVia.Windows.Forms.Button ActiveButton;

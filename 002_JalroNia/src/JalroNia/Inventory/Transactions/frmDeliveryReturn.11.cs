@@ -20,6 +20,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         #region "ComboBox Items"

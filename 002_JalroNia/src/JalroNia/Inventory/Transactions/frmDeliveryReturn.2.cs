@@ -12,6 +12,7 @@ using System.Linq.Dynamic;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {       
         private void InitializeFormSettings()

@@ -7,6 +7,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

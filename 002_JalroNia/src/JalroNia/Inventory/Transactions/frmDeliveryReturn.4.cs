@@ -10,6 +10,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         public void CalculateRowAmount(int Current_Row = -1)

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : ZenbeVia.Windows.Forms.Form
     {
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)

@@ -12,6 +12,7 @@ using Form = ZenbeVia.Windows.Forms.Form;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturn : Form
     {
         /// <summary>

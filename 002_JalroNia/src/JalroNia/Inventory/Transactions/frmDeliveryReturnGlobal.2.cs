@@ -30,6 +30,7 @@ using System.Security.Cryptography;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Functions

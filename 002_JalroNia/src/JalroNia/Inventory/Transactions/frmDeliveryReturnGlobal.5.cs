@@ -23,6 +23,7 @@ using ValraTo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void loadInvTransactionDetails(string strDrCr = "", string LoadVType = "")

@@ -18,6 +18,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

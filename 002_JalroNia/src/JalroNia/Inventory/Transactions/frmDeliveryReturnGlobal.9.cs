@@ -8,6 +8,7 @@ using ZenbeVia.Windows;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmDeliveryReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Events

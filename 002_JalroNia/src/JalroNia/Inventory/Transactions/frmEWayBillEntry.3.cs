@@ -13,6 +13,7 @@ using System.Linq;
 using DevExpress.XtraPrinting;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmEWayBillEntry : ZenbeVia.Windows.Forms.Form
     {
         #region Fields And Methods

@@ -22,6 +22,7 @@ using JalroNia.Inventory.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmEWayBillEntry : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -18,6 +18,7 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Lists pending goods receipts and, on Generate, turns each ticked row's supplier lines into
     /// one stock-transfer voucher with voucher type MRS. Most working values are fields, so the

@@ -10,6 +10,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

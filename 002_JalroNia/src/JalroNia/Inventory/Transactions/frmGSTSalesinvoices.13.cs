@@ -8,6 +8,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         #region Functions

@@ -7,6 +7,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         #region "Event Handlers"

@@ -20,6 +20,7 @@ using System.Threading;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         private void btnSave_Click(object sender, EventArgs e)

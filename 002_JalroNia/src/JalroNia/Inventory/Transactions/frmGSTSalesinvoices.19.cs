@@ -14,6 +14,7 @@ using DevExpress.LookAndFeel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         private void lblPrivilageClose_Click(object sender, EventArgs e)

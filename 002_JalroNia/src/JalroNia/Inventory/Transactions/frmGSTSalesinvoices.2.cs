@@ -13,6 +13,7 @@ using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         public frmGSTSalesinvoices(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)

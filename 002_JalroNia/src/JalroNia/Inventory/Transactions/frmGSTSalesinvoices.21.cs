@@ -26,6 +26,7 @@ using DevExpress.XtraEditors.Repository;
 #endregion
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Defines the <see cref="frmGSTSalesinvoices" />.
     /// </summary>

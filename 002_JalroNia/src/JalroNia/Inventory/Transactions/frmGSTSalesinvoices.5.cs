@@ -22,6 +22,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
 
     public partial class frmGSTSalesinvoices : ZenbeVia.Windows.Forms.Form

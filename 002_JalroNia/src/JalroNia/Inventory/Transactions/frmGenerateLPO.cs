@@ -10,6 +10,7 @@ using JalroNia.Inventory.Reports.GridviewReports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmGenerateLPO : ZenbeVia.Windows.Forms.Form
     {
         private bool UpdateMinAndMaxStockDetails = false;       

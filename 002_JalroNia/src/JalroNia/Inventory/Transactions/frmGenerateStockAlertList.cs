@@ -11,6 +11,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public class frmGenerateStockAlertList : ZenbeVia.Windows.Forms.Form
 	{
         frmStockAlertItemDetails frmObjSt = new frmStockAlertItemDetails();

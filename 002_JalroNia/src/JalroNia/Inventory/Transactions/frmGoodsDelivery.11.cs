@@ -21,6 +21,7 @@ using System.Security.Policy;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmGoodsDelivery
 	{
 		

@@ -12,6 +12,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         #region OtherMethods

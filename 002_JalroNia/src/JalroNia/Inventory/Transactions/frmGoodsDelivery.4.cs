@@ -15,6 +15,7 @@ using SpanApiWrapper;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -11,6 +11,7 @@ using System.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
 

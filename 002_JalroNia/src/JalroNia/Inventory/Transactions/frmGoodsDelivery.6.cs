@@ -14,6 +14,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         #region"/* ------------------Methods-*/"

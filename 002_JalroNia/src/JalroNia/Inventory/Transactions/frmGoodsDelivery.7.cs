@@ -18,6 +18,7 @@ using System.Web.UI;
 namespace JalroNia.Inventory.Transactions
 
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDelivery : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -13,6 +13,7 @@ using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)

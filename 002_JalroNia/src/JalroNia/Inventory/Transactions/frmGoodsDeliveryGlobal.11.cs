@@ -21,6 +21,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Display Details

@@ -16,6 +16,7 @@ using DateTimePicker = ZenbeVia.Windows.Forms.DateTimePicker;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : Form
     {
         void InitializeSummaryColumns()

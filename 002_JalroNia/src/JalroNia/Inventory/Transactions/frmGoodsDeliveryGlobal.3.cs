@@ -128,6 +128,7 @@ using static JalroNia.Common.Functions;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Save

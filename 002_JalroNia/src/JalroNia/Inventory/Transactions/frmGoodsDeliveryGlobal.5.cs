@@ -8,6 +8,7 @@ using CydaVo;
 using JalroNia.Inventory.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form
     {
         private decimal GetDiscountVatAmount()

@@ -15,6 +15,7 @@ using TaxProEWB.API;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form
     {
         private bool LoadInvTransMaster(bool UsingMannualInvNumber = false, bool InvokeUsingVoucherNumber = true, Int64 InvTransactionMasterID = 0, bool LoadQuotation = false, string Vprefix = "", string VrNumber = "",string Formtype="",string Vrtype="",bool Istrue=false)

@@ -12,6 +12,7 @@ using System.Linq.Expressions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void loadPendingGoodsDeliveryProducts(string strDrCr = "")

@@ -12,6 +12,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

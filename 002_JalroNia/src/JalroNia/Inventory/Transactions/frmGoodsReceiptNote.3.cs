@@ -2,6 +2,7 @@
 #pragma warning disable 168
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
 	using System;
 	using System.Data;
 	using System.Windows.Forms;

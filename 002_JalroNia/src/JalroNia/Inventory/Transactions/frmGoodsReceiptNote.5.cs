@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
         private void ShowProductSerialForm()

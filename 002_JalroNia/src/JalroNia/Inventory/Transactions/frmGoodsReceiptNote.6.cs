@@ -10,6 +10,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Summary description for frmGoodsReceiptNote.
 	/// </summary>

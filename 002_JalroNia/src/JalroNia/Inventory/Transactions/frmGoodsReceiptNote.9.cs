@@ -8,6 +8,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
         private String VOUCHERTYPE = "GoodsReceiptNote";
@@ -521,7 +522,7 @@ MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.Defa
                 CreateBatch();
                 Boolean Print = false;
 
-                General.BarCode B = new General.BarCode();
+                JalroNia.General.BarCode B = new JalroNia.General.BarCode();
 
                 string partycode = GetPartyCode();
                 

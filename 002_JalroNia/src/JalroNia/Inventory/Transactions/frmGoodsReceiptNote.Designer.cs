@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmGoodsReceiptNote
     {
         private void btnSizeGenerate_Click(object sender, EventArgs e)

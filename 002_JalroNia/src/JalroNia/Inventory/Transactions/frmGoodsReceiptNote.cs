@@ -14,6 +14,7 @@ using UF = ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : UF.Form
     {
         // Fields and variables

@@ -11,6 +11,7 @@ using System.Net.Http.Headers;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using Dapper;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
     {
 

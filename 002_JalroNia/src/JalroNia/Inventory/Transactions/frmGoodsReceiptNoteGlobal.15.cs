@@ -8,6 +8,7 @@ using System.Linq;
 using System.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Event Handlers

@@ -23,6 +23,7 @@ using ZenbeViaWin.ConnectOnline.Services;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

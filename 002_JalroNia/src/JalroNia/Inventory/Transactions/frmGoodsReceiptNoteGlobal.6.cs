@@ -9,6 +9,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNoteGlobal : Form
     {
         private bool LoadInvTransMaster(string LoadVType = "PI", bool istrue = false, string FormType = "")

@@ -15,6 +15,7 @@ using SpanapiWrapper;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
     {
 

@@ -5,6 +5,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmInvAccTransaction : ZenbeVia.Windows.Forms.Form
     {
         public object frmobj;

@@ -8,6 +8,7 @@ using CydaVo.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmInvTransaction : ZenbeVia.Windows.Forms.Form
     {
         private string FORMCODE;

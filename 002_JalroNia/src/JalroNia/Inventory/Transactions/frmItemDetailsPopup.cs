@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmItemDetailsPopup : ZenbeVia.Windows.Forms.Form
     {
         public string ProductID;

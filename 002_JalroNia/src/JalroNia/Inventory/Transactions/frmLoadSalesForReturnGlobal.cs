@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmLoadSalesForReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region ---Fields---

@@ -6,6 +6,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     #region [Class frmOpeningStock Starts]
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form
     {

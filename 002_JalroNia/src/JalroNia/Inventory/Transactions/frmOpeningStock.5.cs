@@ -13,6 +13,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

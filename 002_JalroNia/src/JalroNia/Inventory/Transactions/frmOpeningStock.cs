@@ -12,6 +12,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStock : ZenbeVia.Windows.Forms.Form
     {
         #region "Private Variables"

@@ -11,6 +11,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmOpeningStockGlobal : ZenbeVia.Windows.Forms.Form
 	{
 		/// <summary>

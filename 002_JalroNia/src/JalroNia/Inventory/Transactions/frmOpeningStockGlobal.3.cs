@@ -18,6 +18,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmOpeningStockGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -24,6 +24,7 @@ using DevExpress.XtraNavBar;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPDTTransactionsGlobal : ZenbeVia.Windows.Forms.ReportFormAdvanced
     {
         #region Constructor

@@ -12,6 +12,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {
         private void CreateBatch()

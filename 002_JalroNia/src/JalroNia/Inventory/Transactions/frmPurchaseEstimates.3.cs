@@ -36,6 +36,7 @@ using DevExpress.XtraPrinting;
 namespace JalroNia.Inventory.Transactions
 
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
 
     {

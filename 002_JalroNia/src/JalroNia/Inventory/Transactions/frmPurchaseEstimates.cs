@@ -8,6 +8,7 @@ using IxdeNex.Masters;
 using WF = System.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {
         #region custom functions

@@ -14,6 +14,7 @@ using DevExpress.Office;
 #endregion
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Forms Events

@@ -21,6 +21,7 @@ using JalroNia.Accounts.GridviewReports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region CommandkeysEvents
@@ -76,7 +77,7 @@ namespace JalroNia.Inventory.Transactions
                                 // swallowed.
                                 if (txtVrNumber.Text != "")
                                 {
-                                    General.frmDocumentProperties frm = new General.frmDocumentProperties(VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text), VOUCHERPREFIX, FORMTYPE);
+                                    JalroNia.General.frmDocumentProperties frm = new JalroNia.General.frmDocumentProperties(VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text), VOUCHERPREFIX, FORMTYPE);
                                     frm.ShowDialog();
                                 }
                             }
@@ -569,7 +570,7 @@ namespace JalroNia.Inventory.Transactions
             if (!isEdit)
             {
                
-                General.frmInvAccTransaction frm = new General.frmInvAccTransaction(dtTemp, false);
+                JalroNia.General.frmInvAccTransaction frm = new JalroNia.General.frmInvAccTransaction(dtTemp, false);
                 frm.frmobj = this;
                 frm.Vtype = "PURCURR";
                 frm.MdiParent = General.objFrmMain;
@@ -577,7 +578,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                General.frmInvAccTransaction frm = new General.frmInvAccTransaction(InvTransMasterID);
+                JalroNia.General.frmInvAccTransaction frm = new JalroNia.General.frmInvAccTransaction(InvTransMasterID);
                 frm.frmobj = this;
                 frm.Vtype = "PURCURE";
                 frm.MdiParent = General.objFrmMain;

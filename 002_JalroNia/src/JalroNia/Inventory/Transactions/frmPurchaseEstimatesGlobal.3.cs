@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
     {
 

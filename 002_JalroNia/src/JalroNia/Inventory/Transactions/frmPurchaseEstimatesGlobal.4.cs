@@ -18,6 +18,7 @@ using ZenleTo;
 #endregion
 namespace JalroNia.Inventory.Transactions
  {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
 	{
         /// <summary>

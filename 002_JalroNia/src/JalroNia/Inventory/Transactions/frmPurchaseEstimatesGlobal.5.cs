@@ -7,6 +7,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Purchase estimate form
     /// </summary>

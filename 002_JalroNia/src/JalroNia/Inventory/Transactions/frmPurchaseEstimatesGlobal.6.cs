@@ -21,6 +21,7 @@ using Material;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region CUstomController
@@ -34,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 Boolean SelectedItemsPrintedFalg = false;
-                General.frmBarcodePrintDevExpress oFrmBarcodePrint = new General.frmBarcodePrintDevExpress(General.Misc.GetAccountName(LedgerTypes.Sundry_Debtors, (long)cbParty.SelectedValue), cbbarcodeLabelDevexpress.Text);
+                JalroNia.General.frmBarcodePrintDevExpress oFrmBarcodePrint = new JalroNia.General.frmBarcodePrintDevExpress(General.Misc.GetAccountName(LedgerTypes.Sundry_Debtors, (long)cbParty.SelectedValue), cbbarcodeLabelDevexpress.Text);
                 string PrinterName = "";
                 string QtyString = "";
                 QtyString = oFrmBarcodePrint.GetBarcodePrinterName(1, ref PrinterName);

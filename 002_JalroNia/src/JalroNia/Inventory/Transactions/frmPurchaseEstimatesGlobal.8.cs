@@ -13,6 +13,7 @@ using WpfSecondDisplay;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void loadInvTransactionDetails(string strDrCr = "")

@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using TaxProEWaybill;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         private void cbCurrency_SelectedIndexChanged(object sender, EventArgs e)

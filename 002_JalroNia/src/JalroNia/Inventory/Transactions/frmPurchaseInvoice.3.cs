@@ -14,6 +14,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
 	{
 		bool Validate()

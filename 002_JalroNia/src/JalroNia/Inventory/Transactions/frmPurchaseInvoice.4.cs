@@ -22,6 +22,7 @@ using DevExpress.XtraRichEdit.API.Native;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Represents the class for Purchase Invoice.
     /// </summary>

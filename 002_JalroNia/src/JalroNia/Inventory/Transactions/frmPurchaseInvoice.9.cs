@@ -12,6 +12,7 @@ using SpanapiWrapper;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void dgvInventory_CellContentClick(object sender, DataGridViewCellEventArgs e)

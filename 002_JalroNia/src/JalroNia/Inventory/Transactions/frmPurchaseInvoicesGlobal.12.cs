@@ -13,6 +13,7 @@ using Form = ZenbeVia.Windows.Forms.Form;
 
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseInvoicesGlobal : Form
 	{
 		#region Page Events

@@ -37,6 +37,7 @@ using Newtonsoft.Json.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

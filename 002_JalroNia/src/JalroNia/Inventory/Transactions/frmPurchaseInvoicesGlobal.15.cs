@@ -29,6 +29,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -13,6 +13,7 @@ using Settings = ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
 

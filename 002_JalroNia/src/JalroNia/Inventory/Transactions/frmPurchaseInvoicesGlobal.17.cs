@@ -17,6 +17,7 @@ using IxdeNex.Reports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -14,6 +14,7 @@ using JalroNia.Accounts.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void btnSave_Click(object sender, EventArgs e)

@@ -17,6 +17,7 @@ using static ZenbeVia.Settings.InventorySettings;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

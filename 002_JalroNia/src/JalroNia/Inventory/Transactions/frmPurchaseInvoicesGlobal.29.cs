@@ -18,6 +18,7 @@ using JalroNia.Inventory.Reports.GridviewReports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void pendingGoodsReceiptToolStripMenuItem_Click(object sender, EventArgs e)

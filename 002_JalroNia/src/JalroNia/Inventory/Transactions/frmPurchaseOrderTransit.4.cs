@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using ZenleTo;
     using CydaVo.Masters;
     using CydaVo.Transactions;

@@ -39,6 +39,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
 	{
 

@@ -10,6 +10,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)

@@ -12,6 +12,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

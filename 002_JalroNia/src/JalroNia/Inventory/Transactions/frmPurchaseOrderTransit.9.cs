@@ -18,6 +18,7 @@ using TaxProEWB.API;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
 

@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     #region Namespace Imports
 
     using DevExpress.Utils.Menu;

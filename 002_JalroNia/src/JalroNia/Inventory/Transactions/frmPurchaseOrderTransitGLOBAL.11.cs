@@ -20,6 +20,7 @@ using System.Drawing.Drawing2D;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransitGLOBAL : ZenbeVia.Windows.Forms.Form
     {
         #region Forms
@@ -146,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
                                 // catch swallows it.
                                 if (txtVrNumber.Text != "")
                                 {
-                                    General.frmDocumentProperties _DocProp = new General.frmDocumentProperties(VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text), VOUCHERPREFIX, FORMTYPE);
+                                    JalroNia.General.frmDocumentProperties _DocProp = new JalroNia.General.frmDocumentProperties(VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text), VOUCHERPREFIX, FORMTYPE);
                                     _DocProp.ShowDialog();
                                 }
                             }

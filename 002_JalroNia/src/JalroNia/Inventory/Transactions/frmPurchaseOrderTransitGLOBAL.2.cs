@@ -19,6 +19,7 @@ using System.Net.Http;
 using Dapper;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransitGLOBAL : ZenbeVia.Windows.Forms.Form
     {
         private void InitializeSummaryColumns()

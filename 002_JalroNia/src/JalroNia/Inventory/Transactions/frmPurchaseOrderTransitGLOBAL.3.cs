@@ -16,6 +16,7 @@ using DevExpress.XtraReports.UI.PivotGrid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransitGLOBAL : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

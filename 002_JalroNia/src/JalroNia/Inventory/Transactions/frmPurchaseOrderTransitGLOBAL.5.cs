@@ -11,6 +11,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransitGLOBAL : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -10,6 +10,7 @@ using CydaVo;
 using CydaVo.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransitGLOBAL : ZenbeVia.Windows.Forms.Form
     {
 

@@ -10,6 +10,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

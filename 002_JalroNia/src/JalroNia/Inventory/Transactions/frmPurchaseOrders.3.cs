@@ -7,6 +7,7 @@ using ZenleTo ;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
         void CreateBatch()

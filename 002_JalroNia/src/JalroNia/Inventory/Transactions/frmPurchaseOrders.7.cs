@@ -10,6 +10,7 @@ using Dapper;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
         #region basic codes

@@ -12,6 +12,7 @@ using System.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrders : ZenbeVia.Windows.Forms.Form
     {
         private string VOUCHERTYPE;

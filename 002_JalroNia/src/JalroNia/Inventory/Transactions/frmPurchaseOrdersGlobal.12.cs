@@ -15,6 +15,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrdersGlobal : ZenbeVia.Windows.Forms.Form
     {
         private bool isEdit;

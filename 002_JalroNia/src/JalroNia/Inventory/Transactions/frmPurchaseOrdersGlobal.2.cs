@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 
     public partial class frmPurchaseOrdersGlobal : ZenbeVia.Windows.Forms.Form
     {

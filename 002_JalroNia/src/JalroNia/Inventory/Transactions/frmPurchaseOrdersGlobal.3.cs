@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrdersGlobal : ZenbeVia.Windows.Forms.Form
     {
         private long SaveInvTransDetails(long MasterID)

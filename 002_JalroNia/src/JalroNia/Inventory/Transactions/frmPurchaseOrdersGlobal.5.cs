@@ -10,6 +10,7 @@ using Font = System.Drawing.Font;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseOrdersGlobal : ZenbeVia.Windows.Forms.Form
     {
 

@@ -14,6 +14,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form 
     {
 

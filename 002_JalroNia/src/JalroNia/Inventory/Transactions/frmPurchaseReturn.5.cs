@@ -16,6 +16,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -38,6 +38,7 @@ using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
     {
         #region Methods

@@ -28,6 +28,7 @@ using ListViewItem = IxdeNex.ListViewItem;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
     {
         private ZenbeVia.Windows.Forms.Panel pnlProductInfo;

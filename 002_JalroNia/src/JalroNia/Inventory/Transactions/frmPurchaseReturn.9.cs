@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
 	{
 		private void PrintBarcode(int Row)

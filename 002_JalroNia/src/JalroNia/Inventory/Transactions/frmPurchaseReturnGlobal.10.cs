@@ -17,6 +17,7 @@ using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Transactions
     {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
         {
         #region "new code"

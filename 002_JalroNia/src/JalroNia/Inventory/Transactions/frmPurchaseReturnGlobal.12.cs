@@ -13,6 +13,7 @@ using Panel = ZenbeVia.Windows.Forms.Panel;
 using Label = ZenbeVia.Windows.Forms.Label;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

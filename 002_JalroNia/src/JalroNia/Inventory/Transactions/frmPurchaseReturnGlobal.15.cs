@@ -31,6 +31,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void GetNextVrNo(bool isPrifix = false)

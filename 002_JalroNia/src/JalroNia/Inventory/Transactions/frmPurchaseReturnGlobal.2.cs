@@ -10,6 +10,7 @@ using TaxProEInvoice.API;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

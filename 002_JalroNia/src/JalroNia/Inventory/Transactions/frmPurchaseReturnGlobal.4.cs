@@ -8,6 +8,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Save Methods

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Calculation

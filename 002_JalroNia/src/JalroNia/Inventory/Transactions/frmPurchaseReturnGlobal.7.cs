@@ -19,6 +19,7 @@ using Newtonsoft.Json.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

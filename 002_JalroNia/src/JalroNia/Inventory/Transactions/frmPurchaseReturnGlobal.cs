@@ -29,6 +29,7 @@ using System.Web.Script.Serialization;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
         public frmPurchaseReturnGlobal(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Dialog that takes width × height × count for one inventory line, or several such sets when
 	/// multi-value mode is on, and writes the totals into the inventory grid.

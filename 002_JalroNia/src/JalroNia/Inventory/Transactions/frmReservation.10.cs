@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         private void tsbPartySummary_Click(object sender, EventArgs e)

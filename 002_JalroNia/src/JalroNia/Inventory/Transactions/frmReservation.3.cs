@@ -26,6 +26,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

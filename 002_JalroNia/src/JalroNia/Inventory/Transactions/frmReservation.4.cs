@@ -19,6 +19,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         #region "Logic"

@@ -15,6 +15,7 @@ using DevExpress.XtraEditors;
 using static ZenbeVia.General;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmReservation : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_KeyDown(object sender, KeyEventArgs e)

@@ -14,6 +14,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {        
         #region Save Inventory Transaction

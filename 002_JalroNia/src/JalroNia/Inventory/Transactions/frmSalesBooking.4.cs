@@ -23,6 +23,7 @@ using IxdeNex.Masters;
 #endregion spanapi
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {
         private void dgvProductBatches_KeyDown(object sender, KeyEventArgs e)

@@ -8,6 +8,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesBooking : ZenbeVia.Windows.Forms.Form
     {
         private string VOUCHERTYPE;

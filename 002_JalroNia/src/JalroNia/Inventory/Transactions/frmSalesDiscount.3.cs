@@ -14,6 +14,7 @@ using Form = ZenbeVia.Windows.Forms.Form;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount : Form
     {
         /// <summary>

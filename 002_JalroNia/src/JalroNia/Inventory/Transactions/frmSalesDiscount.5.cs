@@ -11,6 +11,7 @@ using Panel = ZenbeVia.Windows.Forms.Panel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount : Form
     {
         /// <summary>

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesDiscount : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_TextChanged(object sender, EventArgs e)

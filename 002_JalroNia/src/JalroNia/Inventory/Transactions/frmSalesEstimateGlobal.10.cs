@@ -10,6 +10,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimateGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Coding For Data Grid View

@@ -9,6 +9,7 @@ using System.IO;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimateGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void btnloadAllVchr_Click(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 
     public partial class frmSalesEstimateGlobal : ZenbeVia.Windows.Forms.Form
     {

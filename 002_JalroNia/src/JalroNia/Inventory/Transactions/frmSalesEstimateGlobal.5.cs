@@ -9,6 +9,7 @@ using DevExpress.XtraGrid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimateGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Class Variables

@@ -24,6 +24,7 @@ using static BriterelCommonFunctions.EWayBillHelpers.EWaybillTransactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimateGlobal
     {
 

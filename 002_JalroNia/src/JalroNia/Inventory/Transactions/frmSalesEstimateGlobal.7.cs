@@ -14,6 +14,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimateGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

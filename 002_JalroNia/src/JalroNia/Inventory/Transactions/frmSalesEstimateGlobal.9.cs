@@ -12,6 +12,7 @@ using PrintBarcode;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimateGlobal : ZenbeVia.Windows.Forms.Form
     {
 

@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

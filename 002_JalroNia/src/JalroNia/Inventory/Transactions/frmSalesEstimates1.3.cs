@@ -30,6 +30,7 @@ using System.Security.Policy;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
     {
         #region Methods

@@ -8,6 +8,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmSalesEstimates1 : ZenbeVia.Windows.Forms.Form
 	{
         #region Methods

@@ -23,6 +23,7 @@ using System.Web.Services;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
 

@@ -21,6 +21,7 @@ using ValraTo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

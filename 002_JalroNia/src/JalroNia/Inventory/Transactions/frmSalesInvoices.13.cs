@@ -24,6 +24,7 @@ using SecondScreenLib;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         private void dgvInventory_KeyDown(object sender, KeyEventArgs e)

@@ -34,6 +34,7 @@ using Newtonsoft.Json.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         void LoadGiftOnProductDetailsToGrid()

@@ -22,6 +22,7 @@ using System.Security.AccessControl;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

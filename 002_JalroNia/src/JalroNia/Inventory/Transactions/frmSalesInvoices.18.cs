@@ -29,6 +29,7 @@ using Newtonsoft.Json.Linq;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         #region cbParty Events

@@ -12,6 +12,7 @@ using System.Drawing;
 using DevExpress.Utils;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form {
 
         /// <summary>

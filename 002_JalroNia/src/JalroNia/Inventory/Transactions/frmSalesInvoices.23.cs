@@ -40,6 +40,7 @@ using DevExpress.XtraCharts;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         #region Events

@@ -41,6 +41,7 @@ using WindowsFormsApp2;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmSalesInvoices
 	{
 		//This event occurs at load of a new bill from Multiple Sales Order (Pending Orders)

@@ -38,6 +38,7 @@ using DevExpress.XtraBars;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     ///     UserForm frmSaleinvoices implementation
     ///     Entry form for Saleinvoices

@@ -20,6 +20,7 @@ using JalroNia.Inventory.Transactions.Class;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         public frmSalesInvoices()

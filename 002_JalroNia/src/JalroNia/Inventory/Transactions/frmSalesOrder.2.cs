@@ -23,6 +23,7 @@ using System.Management;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         #region Inventory Operations

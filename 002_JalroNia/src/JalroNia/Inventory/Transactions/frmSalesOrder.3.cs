@@ -25,6 +25,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         private void loadInvTransactionDetails(string strDrCr = "")

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

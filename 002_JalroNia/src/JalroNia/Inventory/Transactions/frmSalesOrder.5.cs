@@ -10,6 +10,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
   public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
   {
     private void LoadSchemeDiscount(long PID)

@@ -14,6 +14,7 @@ using JalroNia.Accounts.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -9,6 +9,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         private bool Validate()

@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form
     {
         private string VOUCHERTYPE;

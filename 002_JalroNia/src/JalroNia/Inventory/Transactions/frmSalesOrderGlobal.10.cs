@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_KeyPress(object sender, KeyPressEventArgs e)

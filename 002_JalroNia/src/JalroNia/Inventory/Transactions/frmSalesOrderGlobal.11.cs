@@ -19,6 +19,7 @@ using Image = System.Drawing.Image;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
 		#region Private Methods

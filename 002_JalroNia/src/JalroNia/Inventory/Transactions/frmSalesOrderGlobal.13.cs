@@ -60,6 +60,7 @@ using iTextSharp.text.pdf;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region MenuStrip_Click

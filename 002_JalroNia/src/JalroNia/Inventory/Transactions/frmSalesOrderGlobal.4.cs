@@ -27,6 +27,7 @@ using SpanapiWrapper;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

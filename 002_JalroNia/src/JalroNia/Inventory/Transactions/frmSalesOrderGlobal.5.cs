@@ -12,6 +12,7 @@ using ZenbeVia.Windows;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Methods

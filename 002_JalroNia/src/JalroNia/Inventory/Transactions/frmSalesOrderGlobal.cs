@@ -30,6 +30,7 @@ using GroupBox = ZenbeVia.Windows.Forms.GroupBox;
 
 namespace JalroNia.Inventory.Transactions
 {    
+    using General = ZenbeVia.General;
 	public partial class frmSalesOrderGlobal : Form
 	{
 		private string VOUCHERTYPE;

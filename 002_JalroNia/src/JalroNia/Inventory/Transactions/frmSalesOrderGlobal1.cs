@@ -15,6 +15,7 @@ using static ZenbeVia.Properties.Resources;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void InitializeFormControls()

@@ -26,6 +26,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -18,6 +18,7 @@ using SpanAPIWrapper;
 using DevExpress.XtraReports.UI;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using WpfSecondDisplay;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotation : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

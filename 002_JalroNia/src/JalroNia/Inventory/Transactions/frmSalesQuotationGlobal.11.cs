@@ -21,6 +21,7 @@ using static BriterelERP.SignalR.Base.Events;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Functions

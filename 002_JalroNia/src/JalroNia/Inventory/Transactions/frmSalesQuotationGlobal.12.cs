@@ -11,6 +11,7 @@ using DevExpress.XtraSplashScreen;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

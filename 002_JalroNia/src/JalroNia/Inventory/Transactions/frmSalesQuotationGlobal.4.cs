@@ -20,6 +20,7 @@ using JalroNia.Accounts;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationGlobal : ZenbeVia.Windows.Forms.Form
     {
         private long SaveBillwiseDetails()

@@ -22,6 +22,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationGlobal : ZenbeVia.Windows.Forms.Form
     {
         private decimal GetDiscountVatAmount()

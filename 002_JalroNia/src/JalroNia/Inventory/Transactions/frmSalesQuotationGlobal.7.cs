@@ -11,6 +11,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void loadInvTransactionDetails(string strDrCr = "")

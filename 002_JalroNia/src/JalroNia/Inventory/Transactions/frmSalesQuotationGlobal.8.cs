@@ -10,6 +10,7 @@ using SpecialDiscounts;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void ProductBatchDetailsToGrid()

@@ -19,6 +19,7 @@ using IxdeNex.Masters;
 #endregion
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

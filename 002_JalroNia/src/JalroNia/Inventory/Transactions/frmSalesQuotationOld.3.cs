@@ -10,6 +10,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
     {
         #region Load Methods ---------------------------------------------------------------

@@ -21,6 +21,7 @@ using System.Security.Cryptography;
 using SpanapiWrapper;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

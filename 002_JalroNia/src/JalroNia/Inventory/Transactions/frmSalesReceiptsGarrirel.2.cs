@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using System;
     using System.Collections.Generic;
     using System.Data;

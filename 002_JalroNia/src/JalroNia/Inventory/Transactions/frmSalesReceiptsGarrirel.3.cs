@@ -11,6 +11,7 @@ using CydaVo.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsGarrirel : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

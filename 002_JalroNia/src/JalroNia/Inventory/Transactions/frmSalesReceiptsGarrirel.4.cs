@@ -16,6 +16,7 @@ using TaxProEWB.API.Model;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsGarrirel : ZenbeVia.Windows.Forms.Form
     {
         private Int64 saveInvTransMaster()

@@ -19,6 +19,7 @@ using Button = ZenbeVia.Windows.Forms.Button;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsGarrirel : Form
     {
         /// <summary>

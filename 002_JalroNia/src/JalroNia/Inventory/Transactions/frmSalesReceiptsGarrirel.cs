@@ -14,6 +14,7 @@ using DevExpress.XtraReports.UI;
 using System.Security.Cryptography.X509Certificates;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsGarrirel : ZenbeVia.Windows.Forms.Form
     {
         public ZenbeVia.Windows.Forms.Button ActiveButton = null;

@@ -7,6 +7,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	#region Public Class frmSalesReceipts : ZenbeVia.Windows.Forms.Form
 
 	public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form

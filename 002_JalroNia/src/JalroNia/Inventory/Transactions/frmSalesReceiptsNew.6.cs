@@ -18,6 +18,7 @@ using WebSocketSharp;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

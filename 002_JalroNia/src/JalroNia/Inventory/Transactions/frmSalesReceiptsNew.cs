@@ -5,6 +5,7 @@ using ZenbeVia;
 using System.Drawing.Printing;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form
     {
         #region VARIABLES

@@ -25,6 +25,7 @@ using System.Security.Cryptography;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
 

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_KeyDown(object sender, KeyEventArgs e)

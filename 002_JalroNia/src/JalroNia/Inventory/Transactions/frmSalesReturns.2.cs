@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
      public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
 	{
 		#region Public Functions

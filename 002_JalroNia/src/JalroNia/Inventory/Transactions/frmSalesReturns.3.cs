@@ -13,6 +13,7 @@ using static JalroNia.General.MasterData;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -5,6 +5,7 @@ using JalroNia.EInvoice.KSA;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

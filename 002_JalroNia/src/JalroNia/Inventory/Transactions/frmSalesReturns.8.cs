@@ -14,6 +14,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         #region LoadSchemedDiscount

@@ -14,6 +14,7 @@ using WpfSecondDisplay;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
         private void btnSave_Click(object sender, EventArgs e)

@@ -27,6 +27,7 @@ using DevExpress.XtraEditors.Customization;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturnsGlobal : ZenbeVia.Windows.Forms.Form
     {
         private bool LoadSalesTransMaster()

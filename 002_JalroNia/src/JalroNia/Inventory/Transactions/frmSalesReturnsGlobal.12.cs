@@ -11,6 +11,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturnsGlobal : ZenbeVia.Windows.Forms.Form
     {        
         /// <summary>

@@ -17,6 +17,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturnsGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

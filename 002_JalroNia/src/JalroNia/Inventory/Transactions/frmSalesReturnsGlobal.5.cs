@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturnsGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void CalculateRowAmount(int Current_Row = -1)

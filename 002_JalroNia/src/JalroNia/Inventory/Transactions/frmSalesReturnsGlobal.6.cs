@@ -11,6 +11,7 @@ using static Briterel.ERP._9.Inventory.Inventory_TransactionsModel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturnsGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void dgvInventory_CellContentClick(object sender, DataGridViewCellEventArgs e)

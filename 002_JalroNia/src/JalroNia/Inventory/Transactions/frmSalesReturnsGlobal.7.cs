@@ -13,6 +13,7 @@ using System.Data.SqlClient;
 using JalroNia.Accounts.Transactions;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesReturnsGlobal : ZenbeVia.Windows.Forms.Form
     {
         private Boolean LoadInvTransMaster(String LoadVType = "SR", Boolean InvokeUsingVoucherNumber = true, Int64 InvTransactionMasterID = 0, String Vprefix="", String Vnumber="",String Formtype="",bool Istrue=false)

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Shows one day's summary for the current branch, from table 0 when Sales is checked and from
 	/// table 1 otherwise.

@@ -8,6 +8,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
 

@@ -13,6 +13,7 @@ using TaxProvider;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         public frmSalesTaxInvoice( string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo, bool InvokeUsingVoucherNumber = true)

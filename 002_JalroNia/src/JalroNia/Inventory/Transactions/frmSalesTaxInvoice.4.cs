@@ -28,6 +28,7 @@ using CSharpArgumentInfoFlags = Microsoft.CSharp.RuntimeBinder.CSharpArgumentInf
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmSalesTaxInvoice: ZenbeVia.Windows.Forms.Form
 		{
 		private Int64 SaveInvTranMaster()

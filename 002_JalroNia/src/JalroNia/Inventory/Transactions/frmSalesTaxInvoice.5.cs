@@ -21,6 +21,7 @@ using System.Xml.XPath;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         #region Private Methods

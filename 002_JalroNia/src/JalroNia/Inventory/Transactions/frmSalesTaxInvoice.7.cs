@@ -17,6 +17,7 @@ using System.Net.Http.Headers;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesTaxInvoice : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -10,6 +10,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public class frmSalesView : ZenbeVia.Windows.Forms.Form
     {
         #region Variable Declarations

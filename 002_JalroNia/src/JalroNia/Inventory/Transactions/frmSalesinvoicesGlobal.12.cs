@@ -25,6 +25,7 @@ using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region Other Procedures

@@ -30,6 +30,7 @@ using static JalroNia.Accounts.Masters.UomGetting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

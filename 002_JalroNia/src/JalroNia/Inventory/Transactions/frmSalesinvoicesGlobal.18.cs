@@ -22,6 +22,7 @@ using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region FORM EVENTS

@@ -6,6 +6,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region SchemeAndPromotionMethods

@@ -12,6 +12,7 @@ using System.Threading;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

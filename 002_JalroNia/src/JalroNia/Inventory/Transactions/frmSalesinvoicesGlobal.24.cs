@@ -20,6 +20,7 @@ using static ZenbeVia.CommonFunctions.CommonFunctions;
 using static ZenbeVia.CommonFunctions.ConnectionOverload;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form {
 
         #region ClickEvents

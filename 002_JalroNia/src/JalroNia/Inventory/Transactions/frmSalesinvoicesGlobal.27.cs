@@ -9,6 +9,7 @@ using static ZenbeVia.General;
 using IxdeNex.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region TextBox key DOWN

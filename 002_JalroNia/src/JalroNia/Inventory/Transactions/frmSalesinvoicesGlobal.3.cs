@@ -27,6 +27,7 @@ using CoreLibraries.OrdersFramework;
 #pragma warning disable CS0219 // Variable is assigned but its value is never used
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region constructors and destructors

@@ -27,6 +27,7 @@ using Newtonsoft.Json.Linq;
 using DevExpress.XtraEditors;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal
     {
         /// <summary>

@@ -74,6 +74,7 @@ using Microsoft.Win32.SafeHandles;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private List<FOCModel> FOCList;

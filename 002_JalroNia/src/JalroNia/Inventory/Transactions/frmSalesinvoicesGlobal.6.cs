@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraReports.UI;

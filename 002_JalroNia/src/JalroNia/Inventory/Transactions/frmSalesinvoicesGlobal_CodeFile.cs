@@ -14,6 +14,7 @@ using static IxdeNex.Report.InventoryReport.Reports.LowStockQuantityOrderListMon
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
 

@@ -15,6 +15,7 @@ using System.Security.Cryptography;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoice : ZenbeVia.Windows.Forms.Form
     {
         #region VoucherSaving

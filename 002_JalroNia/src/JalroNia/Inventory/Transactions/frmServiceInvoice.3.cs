@@ -9,6 +9,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmServiceInvoice : ZenbeVia.Windows.Forms.Form
 	{
         /// <summary>

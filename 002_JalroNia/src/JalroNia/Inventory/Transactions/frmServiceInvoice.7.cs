@@ -9,6 +9,7 @@ using System.IO;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoice : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_KeyPress(object sender, KeyPressEventArgs e)

@@ -20,6 +20,7 @@ using ToolStrip = ZenbeVia.Windows.Forms.ToolStrip;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoice : Form
     {
         private string VOUCHERTYPE;

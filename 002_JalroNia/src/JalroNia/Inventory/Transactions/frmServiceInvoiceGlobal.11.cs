@@ -10,6 +10,7 @@ using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoiceGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region ControlEvents

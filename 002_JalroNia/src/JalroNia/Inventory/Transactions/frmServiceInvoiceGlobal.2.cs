@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoiceGlobal : Form
     {
         /// <summary>

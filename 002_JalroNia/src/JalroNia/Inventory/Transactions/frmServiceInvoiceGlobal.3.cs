@@ -23,6 +23,7 @@ using WpfSecondDisplay;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoiceGlobal : ZenbeVia.Windows.Forms.Form
     {
 

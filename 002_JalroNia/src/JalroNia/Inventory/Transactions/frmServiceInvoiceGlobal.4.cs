@@ -8,6 +8,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoiceGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceInvoiceGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region functions

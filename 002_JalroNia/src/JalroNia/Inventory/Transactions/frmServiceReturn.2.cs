@@ -36,6 +36,7 @@ using JalroNia.Inventory.Transactions.Class;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceReturn : ZenbeVia.Windows.Forms.Form
     {
         #region User Defined Functions

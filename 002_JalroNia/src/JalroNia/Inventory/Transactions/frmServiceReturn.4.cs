@@ -31,6 +31,7 @@ using JalroNia.Inventory.Reports.DevExpressReports;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceReturn : ZenbeVia.Windows.Forms.Form
     {
 

@@ -21,6 +21,7 @@ using DataTable = System.Data.DataTable;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceReturn : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -14,6 +14,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void btnSaveOrder_Click(object sender, EventArgs e)

@@ -13,6 +13,7 @@ using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -15,6 +15,7 @@ using JalroNia.Accounts;
 
 namespace JalroNia.Inventory.Transactions
     {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
         {
         #region ACCOUNTS_TRANSCATION

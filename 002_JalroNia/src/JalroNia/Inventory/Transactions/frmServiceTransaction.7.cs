@@ -10,6 +10,7 @@ using JalroNia.Inventory.Masters;
 using JalroNia.Accounts.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
 

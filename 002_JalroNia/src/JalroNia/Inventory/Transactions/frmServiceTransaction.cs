@@ -31,6 +31,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         #region Declarations

@@ -11,6 +11,7 @@ using CydaVo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStaffFood : ZenbeVia.Windows.Forms.Form
     {
        

@@ -15,6 +15,7 @@ using SpanapiWrapper;
 using DevExpress.XtraGrid.Views.Grid;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStaffFood : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

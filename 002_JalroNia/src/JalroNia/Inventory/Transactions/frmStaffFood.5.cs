@@ -12,6 +12,7 @@ using DevExpress.XtraGrid;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStaffFood : Form
     {
         /// <summary>

@@ -16,6 +16,7 @@ using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStaffFood : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

@@ -12,6 +12,7 @@ using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStaffFood : ZenbeVia.Windows.Forms.Form
     {  
         private void upDownButton1_DownClick(object myObject, string ButtonName)

@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStaffFood : ZenbeVia.Windows.Forms.Form
     {
         private void cbParty_SelectedIndexChanged(object sender, EventArgs e)

@@ -13,6 +13,7 @@ using JalroNia.Accounts.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     partial class frmStockAdjusters
     {
         private void txtData_TextChanged(object sender, EventArgs e)

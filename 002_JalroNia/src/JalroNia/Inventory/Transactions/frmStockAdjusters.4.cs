@@ -9,6 +9,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockAdjusters : ZenbeVia.Windows.Forms.Form
     {
         private long SaveInvTranMaster()

@@ -8,6 +8,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockAdjusters : ZenbeVia.Windows.Forms.Form
     {
         private void btnSetToZero_Click(object sender, EventArgs e)

@@ -15,6 +15,7 @@ using PelneTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
                 /// <summary>

@@ -12,6 +12,7 @@ using System.Data.SqlTypes;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
         void LoadBatchGridToShowMultiProducts(long ProductID, string ProductName)

@@ -11,6 +11,7 @@ using static ZenbeVia.Sp_FrameWork;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
         private void lblApprovalStatus_Click(object sender, EventArgs e)

@@ -10,6 +10,7 @@ using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form
     {
         #region METHODS

@@ -21,6 +21,7 @@ using ValraTo.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form
     {
         #region Controls Events

@@ -9,6 +9,7 @@ using IxdeNex.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form
     {
         private void ShowProductSearchPopupWindow(string SearchCriteria = "Code")

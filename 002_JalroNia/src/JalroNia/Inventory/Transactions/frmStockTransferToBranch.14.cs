@@ -18,6 +18,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

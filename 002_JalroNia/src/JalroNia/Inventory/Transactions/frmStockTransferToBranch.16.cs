@@ -7,6 +7,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form
     {
         private bool LoadPurchaseOrderTransMaster(string VFormtype = "")

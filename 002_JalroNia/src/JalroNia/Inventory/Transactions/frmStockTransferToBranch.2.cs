@@ -15,6 +15,7 @@ using TaxProEWB.API;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form
     {
         public frmStockTransferToBranch(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo, bool Isset = false)

@@ -59,6 +59,7 @@ using System.Web;
 using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form {
 
         private void RefreshCombo() {

@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using DevExpress.XtraEditors;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;

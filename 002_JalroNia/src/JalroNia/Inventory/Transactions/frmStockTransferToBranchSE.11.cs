@@ -4,6 +4,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

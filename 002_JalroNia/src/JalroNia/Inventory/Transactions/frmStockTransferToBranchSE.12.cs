@@ -13,6 +13,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
         string VOUCHERTYPE;

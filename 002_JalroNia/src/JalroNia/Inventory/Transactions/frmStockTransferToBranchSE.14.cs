@@ -11,6 +11,7 @@ using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

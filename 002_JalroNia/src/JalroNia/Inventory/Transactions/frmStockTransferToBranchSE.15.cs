@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     using Newtonsoft.Json;
     using IxdeNex.Masters;
     using IxdeNex.Reports;

@@ -18,6 +18,7 @@ using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
         private bool Validate()

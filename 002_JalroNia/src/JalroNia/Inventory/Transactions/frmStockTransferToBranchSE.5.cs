@@ -14,6 +14,7 @@ using static ZenbeVia.General;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
         #region IntTransDetails

@@ -21,6 +21,7 @@ using System.Xml.Serialization;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
         private void CalculateTotal()

@@ -11,6 +11,7 @@ using JalroNia.HR.Transactions;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
     {
         #region "Private Functions"

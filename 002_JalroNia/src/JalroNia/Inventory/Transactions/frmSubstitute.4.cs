@@ -12,6 +12,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
     {
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using IxdeNex.Masters;
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : JalroNia.ZenbeVia.Windows.Forms.Form
     {
         private void dgvProductBatches_Leave(object sender, EventArgs e)

@@ -6,6 +6,7 @@ using StringProtection;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
 	public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
 	{	                
         private void btnSpeedTest_Click(object sender, EventArgs e)

@@ -8,6 +8,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
     {
         #region Global Variables

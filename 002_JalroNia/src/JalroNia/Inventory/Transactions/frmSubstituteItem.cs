@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Pop-up listing substitutes for one product; Enter copies the chosen row into the current row
     /// of the caller's invoice grid.

@@ -8,6 +8,7 @@ using Form = ZenbeVia.Windows.Forms.Form;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTempStockTransfer : Form
     {
         private void txtData_KeyDown(object sender, KeyEventArgs e)

@@ -18,6 +18,7 @@ using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 namespace JalroNia.Inventory.Transactions
 
 {
+    using General = ZenbeVia.General;
     public partial class frmTempStockTransfer : ZenbeVia.Windows.Forms.Form
     {
 

@@ -9,6 +9,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTempStockTransfer : ZenbeVia.Windows.Forms.Form
     {
         #region events

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTempStockTransfer : ZenbeVia.Windows.Forms.Form
     {
         private void frmStockTransaction_Resize(object sender, EventArgs e)

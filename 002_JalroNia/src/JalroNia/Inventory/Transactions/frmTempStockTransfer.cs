@@ -14,6 +14,7 @@ using static TaxProEInvoice.Modal.v2017.Constants;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTempStockTransfer : ZenbeVia.Windows.Forms.Form
     {
         string VOUCHERTYPE, VOUCHERPREFIX;

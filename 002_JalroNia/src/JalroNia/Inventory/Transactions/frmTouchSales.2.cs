@@ -21,6 +21,7 @@ using EInvoiceAppNameSpace;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
         // Save tables

@@ -10,6 +10,7 @@ using GST;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
         private void btnSave_Click(object sender, System.EventArgs e)

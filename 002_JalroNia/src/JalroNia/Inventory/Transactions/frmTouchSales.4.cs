@@ -17,6 +17,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
         private static string ResolveString(int key)

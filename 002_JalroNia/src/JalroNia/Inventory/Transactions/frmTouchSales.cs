@@ -29,6 +29,7 @@ using Microsoft.ReportViewer.DataVisualization.WebForms;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
         private void LoadSittingTableList()

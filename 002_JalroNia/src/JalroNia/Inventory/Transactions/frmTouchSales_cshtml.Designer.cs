@@ -4,6 +4,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
         private void LoadPendigOrderItemAndMasterDetailsForBilling()

@@ -8,6 +8,7 @@ using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmsSalesToDamage : ZenbeVia.Windows.Forms.Form
     {
         private void txtData_KeyDown(object sender, KeyEventArgs e)

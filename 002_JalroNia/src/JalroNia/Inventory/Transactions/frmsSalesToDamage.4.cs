@@ -18,6 +18,7 @@ using DevExpress.XtraPrinting.Preview;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmsSalesToDamage : ZenbeVia.Windows.Forms.Form
     {
         #region ShowProductSearchPopupWindow

@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmsSalesToDamage : ZenbeVia.Windows.Forms.Form
     {
         //This Function Savees the Stock Transfer Details and Returns the Invoice ID

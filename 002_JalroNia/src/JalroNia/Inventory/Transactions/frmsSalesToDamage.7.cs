@@ -12,6 +12,7 @@ using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmsSalesToDamage : ZenbeVia.Windows.Forms.Form
     {
         private void loadInvTransactionDetails(bool IsPDtTrans = false)

@@ -8,6 +8,7 @@ using DataTable = System.Data.DataTable;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmsSalesToDamage : ZenbeVia.Windows.Forms.Form
     {
         #region Events

@@ -20,6 +20,7 @@ using System.Security.Cryptography.X509Certificates;
 
 namespace JalroNia.Inventory.Transactions
 {
+    using General = ZenbeVia.General;
     public partial class frmsSalesToDamage : ZenbeVia.Windows.Forms.Form
     {
         #region "Variable"

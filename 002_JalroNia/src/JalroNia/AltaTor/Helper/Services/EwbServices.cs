@@ -14,6 +14,7 @@ using TaxProEWB.API;
 
 namespace JalroNia.AltaTor.Helper.Services
 {
+    using General = ZenbeVia.General;
     public class EwbServices
     {
 

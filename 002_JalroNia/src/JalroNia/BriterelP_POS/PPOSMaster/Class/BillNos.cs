@@ -11,6 +11,7 @@ using System.Net.Mail;
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Holds the filters for one bill-number lookup. Only LoadBillNos reads these fields, and it
     /// takes the branch from General rather than from BranchID.

@@ -12,6 +12,7 @@ using Newtonsoft.Json;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Answers pending requests that the mobile apps queue on the central web service. Each request
     /// is handled locally, and the result is posted back with UpdateDBRequest.

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {
+    using General = ZenbeVia.General;
     #region LedgerModel
     /// <summary>
     /// Customer ledger data for van sales. It fills ledger drop-downs from the local accounting

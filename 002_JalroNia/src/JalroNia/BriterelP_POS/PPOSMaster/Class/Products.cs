@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Product master record plus a loader that lists branch products from the web service.
     /// </summary>

@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Delivery route record plus a loader that lists branch routes from the web service.
     /// </summary>

@@ -7,6 +7,7 @@ using JalroNia.com.briterel.ppos3;
 
 namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 {
+    using General = ZenbeVia.General;
 
     /// <summary>
     /// Pushes the branch's master data to the van-sales web service. Each flag selects one data

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmDailySummaryReports : ZenbeVia.Windows.Forms.ReportFormDevExp
     {
         public frmDailySummaryReports()

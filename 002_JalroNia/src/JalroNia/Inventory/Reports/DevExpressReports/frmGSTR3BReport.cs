@@ -7,6 +7,7 @@ using System.Drawing;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Report form that shows one section of the GSTR3B summary in the grid; the caller sets one
     /// section flag and the date range before showing it.

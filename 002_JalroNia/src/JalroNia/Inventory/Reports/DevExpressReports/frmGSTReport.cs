@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// A GST register report form. Callers set the public fields, the voucher type and exactly the
     /// flags they want before showing it.

@@ -17,6 +17,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Pivot report of sales or purchase values per party group, party, area, region and city.
     /// VchrType chooses which.

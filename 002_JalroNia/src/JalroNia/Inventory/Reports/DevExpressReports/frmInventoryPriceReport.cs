@@ -15,6 +15,7 @@ using ClosedXML.Excel;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmInventoryPriceReport : Form
     {
         string Title = "PRICE LIST REPORT";

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public partial class frmInventoryPriceReportPIVOT : Form
     {
         #region Global Variables

@@ -10,6 +10,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Report form listing stock transactions of one type between two dates for the current branch.
     /// Users with edit rights can flag the focused row as invoiced or locked, or open its related

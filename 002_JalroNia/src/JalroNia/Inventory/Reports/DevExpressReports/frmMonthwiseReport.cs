@@ -9,6 +9,7 @@ using DevExpress.XtraPivotGrid;
 using JalroNia;
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     public class frmMonthwiseReport : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;

@@ -16,6 +16,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
 namespace JalroNia.Inventory.Reports.DevExpressReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Pivot report of sales and collections per route over the chosen date range for the current
     /// branch.

@@ -19,6 +19,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// Lists sales invoices from all branches between dtpFrom and dtpTo. A bold subtotal row
 	/// follows each branch, and a bold grand total comes last.

@@ -6,6 +6,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchInventoryPendingOrderRequest : ZenbeVia.Windows.Forms.Form
     {
         public long ProductID, ProductGpID;

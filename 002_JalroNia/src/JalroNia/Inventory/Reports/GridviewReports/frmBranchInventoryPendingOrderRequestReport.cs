@@ -8,6 +8,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmBranchInventoryPendingOrderRequestReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public int ProductGroupID, BrandID, ProductID, ProductCategoryID;

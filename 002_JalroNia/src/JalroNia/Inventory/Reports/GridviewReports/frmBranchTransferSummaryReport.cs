@@ -4,6 +4,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmBranchTransferSummaryReport : ReportForm2
     {
         public string VoucherType;

@@ -3,6 +3,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmBrandWiseItemwiseSummaryReport : ZenbeVia.Windows.Forms.ReportForm2
     {
         public frmBrandWiseItemwiseSummaryReport()

@@ -15,6 +15,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmCollectionDiscountDialog : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;

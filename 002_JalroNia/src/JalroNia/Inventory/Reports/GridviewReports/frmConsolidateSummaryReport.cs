@@ -9,6 +9,7 @@ using JalroNia.Registration.Briterel.com;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmConsolidateSummaryReport :  ZenbeVia.Windows.Forms.ReportForm
     {
         /// <summary>
@@ -436,7 +437,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     // GenerateReportForEmail and the add-on is installed. The grid must already be
                     // bound, because the mail body is built from its rows.
                     if (GenerateEmail)
-                        if (new General.Addons().IsAddonInstalled("EOD_REPORT_EMAIL"))
+                        if (new JalroNia.General.Addons().IsAddonInstalled("EOD_REPORT_EMAIL"))
                             SendEmail(dgvReport);
                 }
             }

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmCounterReportGlobal : ReportForm
     {
         public DateTime AsOnDate;

@@ -13,6 +13,7 @@ using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmExpiryReport: ReportForm
     {
         public long ProductGroupID;

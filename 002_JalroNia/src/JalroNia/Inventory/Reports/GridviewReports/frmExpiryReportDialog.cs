@@ -9,6 +9,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Initial form to select supplier and other filters to run EXPIRY Report
     /// </summary>

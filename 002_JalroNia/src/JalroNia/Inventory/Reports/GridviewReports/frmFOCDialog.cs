@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmFOCDialog : Form
     {
 

@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmFastMovingProducts : ZenbeVia.Windows.Forms.ReportForm
     {
     

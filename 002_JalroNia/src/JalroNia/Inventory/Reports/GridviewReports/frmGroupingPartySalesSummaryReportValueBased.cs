@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Data;
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmGroupingPartySalesSummaryReportValueBased : ZenbeVia.Windows.Forms.GroupReportForm
     {
         public string VoucherType;

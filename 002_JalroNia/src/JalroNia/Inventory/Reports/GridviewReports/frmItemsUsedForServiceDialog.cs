@@ -10,6 +10,7 @@ using ZenleTo;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmItemsUsedForServiceDialog : System.Windows.Forms.Form
     {
         private IContainer components = null;

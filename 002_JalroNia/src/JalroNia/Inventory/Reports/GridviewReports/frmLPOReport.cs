@@ -1,5 +1,6 @@
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     using ZenbeVia;
     using System;
     using System.Data;

@@ -6,6 +6,7 @@ using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmMonthlyVATPurchaseStatement : ZenbeVia.Windows.Forms.ReportForm2
     {
         public frmMonthlyVATPurchaseStatement()

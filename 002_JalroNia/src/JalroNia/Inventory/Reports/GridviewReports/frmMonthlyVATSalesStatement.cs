@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmMonthlyVATSalesStatement : ReportForm2
     {
 

@@ -13,6 +13,7 @@ using JalroNia.Accounts.Masters;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Lists customers by days since their last transaction, with one bold heading row before each
     /// GroupID block.

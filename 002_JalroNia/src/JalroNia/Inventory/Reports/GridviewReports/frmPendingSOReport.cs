@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPendingSOReport : ReportForm
     {
         /// <summary>

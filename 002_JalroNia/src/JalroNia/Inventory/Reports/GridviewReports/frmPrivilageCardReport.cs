@@ -6,6 +6,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmPrivilageCardReport : ZenbeVia.Windows.Forms.ReportForm
     {
         public DateTime dtpFrom;

@@ -12,6 +12,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmPromotionalSalesRprtDialog : ZenbeVia.Windows.Forms.Form
     {
         private frmPromotionalSalesReport RptView;    

@@ -5,6 +5,7 @@ using ZenbeVia;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesManWiseSalesAndCollectionReport : ZenbeVia.Windows.Forms.ReportForm2
     {
         /// <summary>

@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmSalesSalesReturnRpt : ZenbeVia.Windows.Forms.Form
     {
         public DateTime FromDate;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmStockAgingReportDialog : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

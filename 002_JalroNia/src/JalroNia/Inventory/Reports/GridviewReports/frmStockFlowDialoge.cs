@@ -9,6 +9,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
 	/// <summary>
 	/// A dialog that gathers the date range and the optional filters for the stock flow report. It
 	/// runs the branch stock in/out query and opens the report when rows come back.

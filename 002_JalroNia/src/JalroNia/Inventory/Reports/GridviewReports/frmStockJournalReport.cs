@@ -8,6 +8,7 @@ using System.Linq;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public partial class frmStockJournalReport : ZenbeVia.Windows.Forms.ReportForm
     {   public DateTime dtpFrom, dtpTo;
         public Int64 FromWareHouse, ToWarehouse, ProductID, ProductGpID, BrandID;

@@ -10,6 +10,7 @@ using JalroNia.Inventory.Reports.DevExpressReports;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using General = ZenbeVia.General;
     public class frmStockReportDialogue : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>

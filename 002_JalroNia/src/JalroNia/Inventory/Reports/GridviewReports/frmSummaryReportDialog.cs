@@ -7,6 +7,7 @@ using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
 
 namespace JalroNia.Inventory.Reports.GridviewReports {
+    using General = ZenbeVia.General;
     public partial class frmSummaryReportDialog : ZenbeVia.Windows.Forms.Form {
         /// <summary>
         /// Transaction type passed to the report. An empty value means the user must pick a type

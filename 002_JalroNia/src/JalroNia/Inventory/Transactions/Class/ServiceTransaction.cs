@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions.Class
 {
+    using General = ZenbeVia.General;
     /// <summary>
     /// Data access for service job cards. Each method sends one stored procedure call, and most are
     /// scoped to the current branch through General.BRANCHID.
