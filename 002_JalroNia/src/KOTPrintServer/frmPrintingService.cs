@@ -199,7 +199,7 @@ namespace KOTPrintServer
             try
             {
                 string Default_BranchId;
-                Default_BranchID = General.BRANCHID = 1;
+                General.BRANCHID = Default_BranchID = 1;
                 Default_BranchId = "";
                 // Branch 1 is set first, so a missing or unreadable settings file leaves branch 1
                 // in both the form and General.BRANCHID, because the error is swallowed below.
@@ -207,7 +207,7 @@ namespace KOTPrintServer
                 // Only the first line is read, and it must be a plain integer; for example "3"
                 // selects branch 3.
                 Default_BranchId = reader.ReadLine();
-                Default_BranchID = General.BRANCHID = Convert.ToInt32(Default_BranchId);
+                General.BRANCHID = Default_BranchID = Convert.ToInt32(Default_BranchId);
                 cbBranch.SelectedValue = Default_BranchID;
                 reader.Close();
             }

@@ -5,7 +5,6 @@ using System.Linq;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using global::ZenbeVia;
-using CydaVo;
 using global::CydaVo.Masters;
 
 namespace ZenleTo

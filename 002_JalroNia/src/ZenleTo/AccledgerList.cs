@@ -3,8 +3,6 @@ using System.Linq;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
-using ZenbeVia.Masters;
-using CydaVo;
 using CydaVo.Masters;
 
 namespace ZenleTo

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using DevExpress.XtraEditors;
 using System.Runtime.CompilerServices;
 

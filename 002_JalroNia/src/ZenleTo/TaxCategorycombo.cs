@@ -114,8 +114,8 @@ namespace ZenleTo
             DataTable dtTaxCategoryCombo = (DataTable)this.DataSource;
             DataRow dr = dtTaxCategoryCombo.NewRow();
 
-            dr[ZenbeVia.DB.Column.NAME] = "--Select Tax Category--";
-            dr[ZenbeVia.DB.Column.ID] = 0;
+            dr[this.DisplayMember] = "--Select Tax Category--";
+            dr[this.ValueMember] = 0;
             dtTaxCategoryCombo.Rows.InsertAt(dr, 0);
             // Assigning the data source again makes the control show the inserted row.
             this.DataSource = dtTaxCategoryCombo;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Drawing;
-using ZenbeVia.DataBaseConnection.SCM;
 using DevExpress.XtraEditors.Controls;
 
 namespace ZenleTo

@@ -6,6 +6,16 @@ namespace CydaVo.Masters
 {
     public class AccountLedgers
     {
+        /// <summary>
+        /// Account group types that the ledger lookups take, under their accounting names; the
+        /// values are the type names the procedures accept, as AccLedgerCombo sends them.
+        /// </summary>
+        public static class AccGroupType
+        {
+            public const string SUNDRY_CREDITORS = "Supplier";
+            public const string SUNDRY_DEBTORS = "Customer";
+        }
+
         #region PROPERTIES
 
         public string LedgerName;

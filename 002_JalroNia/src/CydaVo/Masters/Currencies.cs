@@ -3,7 +3,6 @@ using System.Data;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
-using ZenbeVia.ExceptionHandling;
 
 namespace CydaVo.Masters
 {

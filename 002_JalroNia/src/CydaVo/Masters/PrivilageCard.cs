@@ -1,7 +1,6 @@
 using System;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using CydaVo.General;
 using System.Data;
 
 namespace CydaVo.Masters

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Briterel.App.BusinessServices.Accounting;
 using System.Data;
 using ZenbeVia;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using CydaVo.Masters;
-using MasterServices;
 namespace CydaVo.Transactions
 {
     /// <summary>

@@ -3,7 +3,7 @@ using System.Data ;
 using ZenbeVia ;
 using IxdeNex.Transaction ;
 using JalroNia.General.Classes;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace CydaVo.Transactions
   {

@@ -1,8 +1,6 @@
 using Newtonsoft.Json;
 using CydaVo.Masters;
 using ZenbeVia;
-using ZenbeVia.Accounts;
-using BriterelInterface;
 using System.Xml.Schema;
 
 

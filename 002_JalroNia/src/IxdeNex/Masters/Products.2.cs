@@ -1,82 +1,8 @@
 namespace IxdeNex.Masters
 {
 
-	public class Products
+	public partial class Products
 	{
-
-		public bool IsActive {get;set;}
-		public long ProductID;
-		public long ProductBatchID {get;set;}
-
-		public long ShelfID { get; set; }
-		public long AutoBarcode { get; set; }
-		public long WarehouseID { get; set; }
-		public System.DateTime MfgDate { get; set; }
-		public System.DateTime ExpiryDate { get; set; }
-		public string MannualBarcode;
-		public string BatchNo;
-		public long BrandID { get; set; }
-		public long SupplierLedgerID;
-		public double StdSalesPrice;
-		public double MRP {get;set;}
-		public double DisplayCost;
-		public double StdPurchasePrice;
-		public string ModelNumber;
-		public string Specification;
-		public string UPCCode;
-		public double Packing;
-		public long PackingUnitID {get;set;}
-		public long DefSalesUnitID {get;set;}
-		public long DefPurchaseUnitID {get;set;}
-		public long DefReportUnitID {get;set;}
-		public double OpeningStock {get;set;}
-		public double OpeningStockNOs {get;set;}
-		public System.DateTime OpeningDate {get;set;}
-		public double StockInNOs;
-		public string WarrantyPeriod { get; set; }
-		public string PartNumber {get;set;}
-		public string RefItemName;
-		public long RefItemID {get;set;}
-		public double MargingPerc;
-		public double LandingCost;
-		public string OnlineStatus;
-		public double MinSalePrice;
-		public long PrevProductBatchID;
-
-		public int Unit2ID;
-		public int Unit3ID;
-		public double Unit2Qty;
-		public double Unit3Qty;
-		public string Unit2Barcode;
-		public string Unit3Barcode;
-		public double Unit2SalesPrice;
-		public double Unit3SalesPrice;
-		public double Unit2MRP;
-		public double Unit3MRP;
-		public double Unit2MinSalesRate;
-		public double Unit3MinSalesRate;
-		public string Location;
-		public string BaseUnitRemarks;
-		public string UnitMBarCode;
-		public bool IsForm6_2;
-		public long FreeItmBatchID;
-		public string VType;
-		public bool PackingSlip;
-		public long SelectedUnit;
-		public long SelectedProductBatchID;
-
-
-		public string Notes1;
-		public string Notes2;
-		public string Notes3;
-		public string Notes4;
-		public string Notes5;
-		public string Notes6;
-		public string Notes7;
-		public string Notes8;
-		public string Notes9;
-		public string Notes10;
-
 
 		/// <summary>
 		/// Saves through S_ProductMaster and reads NewBarcode rather than AutoBarcode from the

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using static ZenbeVia.BriterelFormula;
 using static ZenbeVia.General;
 using ZenbeVia;
 using System.Web.SessionState;
@@ -11,7 +10,6 @@ using DevExpress.XtraEditors;
 using System.Web.UI;
 using Dapper;
 using System.Web.UI.HtmlControls;
-using DevExpress.XtraSplashScreen;
 
 namespace IxdeNex.Masters
 {

@@ -4,15 +4,8 @@ using System.Data;
 using System.Text.RegularExpressions;
 namespace IxdeNex.Masters
 {
-    public class Products
+    public partial class Products
     {
-        public long ProductID;
-        public string ProductCode { get; set; }
-        public bool isRawMaterial { get; set; }
-        public string MannualBarcode;
-        public long ProductBatchID { get; set; }
-        public long WarehouseID { get; set; }
-        public int UnitID;
         /// <summary>
         /// Builds the next product code for the current branch from the last code returned by
         /// Isp__GenerateProductCode, keeping its non-digit prefix and the width of its digits.

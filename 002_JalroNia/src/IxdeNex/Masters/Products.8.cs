@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Excel;
-using ZenbeVia.Reports;
-using BriterelInventoryClass;
 using ZenbeVia.Windows.Forms;
 
 namespace IxdeNex.Masters
@@ -13,17 +10,8 @@ namespace IxdeNex.Masters
     /// of named parameters to a stored procedure. The procedure chooses which query to run from the
     /// parameter names it receives, so the names and their spelling are part of the contract.
     /// </summary>
-    public class Products
+    public partial class Products
     {
-        /// <summary>
-        /// Plain holders for callers. None of the lookups below read these properties. They use
-        /// their own arguments instead.
-        /// </summary>
-        public string ProductName { get; set; }
-        public bool isRawMaterial { get; set; }
-        public long ProductBatchID { get; set; }
-        public long WarehouseID { get; set; }
-
         public DataTable GetProductsForPurchaseTransactions()
         {
             object[,] vobjParams = { { "BranchID", General.BRANCHID } };

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using DevExpress.XtraEditors;
 
 namespace IxdeNex.Masters
@@ -12,14 +11,8 @@ namespace IxdeNex.Masters
     /// Data access for products. Every call is scoped to General.BRANCHID, except the unit-used
     /// check and the minimum-branch query.
     /// </summary>
-    public class Products
+    public partial class Products
     {
-        public long ProductID;
-        public string ProductCode{ set; get; }
-        public long ProductBatchID { set; get; }
-        public string MannualBarcode;
-        public long WarehouseID { set; get; }
-        public int UnitID;
 
         #region "NEW CODE"
 

@@ -6,6 +6,15 @@ namespace IxdeNex.Masters
     public partial class Products
     {
         /// <summary>
+        /// How a sales line's unit stands to the item: Alternative marks a line sold in one of the
+        /// item's other units.
+        /// </summary>
+        public enum SaleTransactionUnitsClassification
+        {
+            Alternative
+        }
+
+        /// <summary>
         /// Set by SaveProducts to the number returned by the save procedure, or to 0 when the batch
         /// save fails.
         /// </summary>

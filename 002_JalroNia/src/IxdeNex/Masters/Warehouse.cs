@@ -2,9 +2,7 @@ using System;
 using System.Data;
 using CydaVo.Masters;
 using TaxProEWB.API;
-using TaxProEWB.API.Models.Response;
 using ZenbeVia;
-using IxdeNex.Utilities;
 using System.Web.UI.WebControls;
 using System.Runtime.Versioning;
 

@@ -18,7 +18,7 @@ namespace IxdeNex.Reports
 			DataSet myDataSet = new DataSet();
 			// Parameter names must match the stored procedure's declared parameters exactly,
 			// because they are passed by name as name/value pairs.
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -40,7 +40,7 @@ namespace IxdeNex.Reports
         public DataSet GetFoodCostingReport(System.DateTime FromDate, System.DateTime ToDate)
         {
             DataSet myDataSet = new DataSet();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -56,7 +56,7 @@ namespace IxdeNex.Reports
 		public DataSet GetCounterWiseCollectionDetails(System.DateTime FromDate, System.DateTime ToDate, bool CreatedTimeWise, System.DateTime FromTime, System.DateTime ToTime)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -77,7 +77,7 @@ namespace IxdeNex.Reports
 		{
 			DataSet myDataSet = new DataSet();
 			DataTable myComboDataTable = new DataTable();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -96,7 +96,7 @@ namespace IxdeNex.Reports
         {
             DataSet myDataSet = new DataSet();
             DataTable myComboDataTable = new DataTable();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -113,7 +113,7 @@ namespace IxdeNex.Reports
         {
             DataSet myDataSet = new DataSet();
             DataTable myComboDataTable = new DataTable();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -130,7 +130,7 @@ namespace IxdeNex.Reports
         {
             DataSet myDataSet = new DataSet();
             DataTable myComboDataTable = new DataTable();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -149,7 +149,7 @@ namespace IxdeNex.Reports
         {
             DataSet myDataSet = new DataSet();
             DataTable myComboDataTable = new DataTable();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -166,7 +166,7 @@ namespace IxdeNex.Reports
 		{
 			DataSet myDataSet = new DataSet();
 			DataTable myComboDataTable = new DataTable();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -190,7 +190,7 @@ namespace IxdeNex.Reports
 		{
 			DataSet myDataSet = new DataSet();
 			DataTable myComboDataTable = new DataTable();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -208,7 +208,7 @@ namespace IxdeNex.Reports
 		public DataSet GetCounterWiseCollectionSummaryHourWise(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -220,7 +220,7 @@ namespace IxdeNex.Reports
 		public DataSet GetCounterWiseCollectionDetailsHourwise(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -233,7 +233,7 @@ namespace IxdeNex.Reports
         public DataSet GetTypeWiseCollectionSummary(System.DateTime FromDate, System.DateTime ToDate)
         {
             DataSet myDataSet = new DataSet();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 {"@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -250,7 +250,7 @@ namespace IxdeNex.Reports
 		public DataSet GeTProductWiseSalesSummary(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -263,7 +263,7 @@ namespace IxdeNex.Reports
 		public DataSet GeTProductWiseSalesSummaryHourwise(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -276,7 +276,7 @@ namespace IxdeNex.Reports
 		public DataSet GetTypeAndProductWiseSalesSummaryHourwise(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -288,7 +288,7 @@ namespace IxdeNex.Reports
 		public DataSet SelectProductwiseOrderSummary(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{ "@BranchID", ZenbeVia.General.BRANCHID},
 				{"@FromDate", FromDate},
@@ -301,7 +301,7 @@ namespace IxdeNex.Reports
         public DataSet SelectDailyCashBalanceReport(System.DateTime FromDate, System.DateTime ToDate)
         {
             DataSet myDataSet = new DataSet();
-            object[,] values = new[,]
+            object[,] values = new object[,]
             {
                 { "@BranchID", ZenbeVia.General.BRANCHID},
                 {"@FromDate", FromDate},
@@ -315,7 +315,7 @@ namespace IxdeNex.Reports
 		public DataSet SelectOrderHistory(System.DateTime FromDate, System.DateTime ToDate)
 		{
 			DataSet myDataSet = new DataSet();
-			object[,] values = new[,]
+			object[,] values = new object[,]
 			{
 				{"@BranchID",ZenbeVia.General.BRANCHID },
 				{"@FromDate", FromDate},

@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics;
 using ZenbeVia;
 using Newtonsoft.Json;
-using BriterelInventoryClass;
-using TaxProEInvoice.API.Models;
 using static ZenbeVia.General;
 using TaxProEInvoice.API;
 using Newtonsoft.Json.Linq;

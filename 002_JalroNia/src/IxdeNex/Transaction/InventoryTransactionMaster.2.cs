@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using IxdeNex.Report;
 namespace IxdeNex.Transaction
 {
     public partial class InventoryTransactionMaster
@@ -376,6 +375,37 @@ namespace IxdeNex.Transaction
             return false;
         }
 
+        /// <summary>
+        /// Column names of the inventory transaction master; SaveMaster and
+        /// CheckIsGatePassRequired send each value as a parameter named "@" plus the column name.
+        /// </summary>
+        public enum TableFields
+        {
+            InvTransactionMasterID, BranchID, FinancialYearID, CounterID, EmployeeID, UserID,
+            InventoryLedgerID, LedgerID, PartyName, ReferalAgentID, TableID, SeatNumber,
+            TokenNumber, KOTMasterID, NoofGuest, DeviceCode, Address1, Address2, Address3,
+            Address4, VoucherPrefix, VoucherNumber, TransactionDate, Remarks, FromWarehouseID,
+            ToWarehouseID, VoucherType, VoucherForm, OrderNumber, OrderDate, QuotationNumber,
+            QuotationDate, DueDate, DeliveryNoteNumber, DeliveryDate, PurchaseInvoiceNumber,
+            PurchaseInvoiceDate, DespatchDocumentNumber, DespatchDate, VehicelID, DriverID,
+            SalesManID, DeliveryManID, TotalGross, TotalDiscount, BillDiscount, GrandTotal,
+            TotalProfit, RoundAmount, CashReceived, CashReturned, SRAmount, SalesManIncentive,
+            AdvanceAmt, ShortageAmount, AdjustmentAmount, StockUpdate, AccountUpdate, GatePassNo,
+            VatAmount, IsLocked, CounterShiftID, PriceCategoryID, RefBranchID,
+            RefInvTransactionMasterID, IsPosted, PrivilageCardId, PrivilageAddAMount,
+            PrivilageRedeem, CardOrderNo, IsInvoiced, MannualInvoiceNumber, InOut, CashAmt,
+            BankAmt, CreditAmt, CurrencyID, ExchangeRate, CostCentreID, CashOrCredit, CouponAmt,
+            ProjectID, CUSTOMER_TYPE, TaxOnDiscount, DraftTransactionMasterID, RandomKey
+        }
 
+        /// <summary>
+        /// Names of the stored procedures that SaveMaster and CheckIsGatePassRequired call.
+        /// </summary>
+        public static class StoreNames
+        {
+            public const string AddInvTransactionMaster = "AddInvTransactionMaster";
+            public const string UpdateInvTransactionMasterTimeStampTracker = "UpdateInvTransactionMasterTimeStampTracker";
+            public const string InventoryTransactionMasterCheckForGatePassRequired = "InventoryTransactionMasterCheckForGatePassRequired";
+        }
     }
 }

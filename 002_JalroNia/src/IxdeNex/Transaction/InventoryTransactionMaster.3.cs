@@ -1,14 +1,9 @@
-using DataAccessLayer;
 using Newtonsoft.Json;
-using Briterel_ERP_Common_Classes;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using BriterelGlobalConnect;
+using static ZenbeVia.Settings;
 using System;
 using System.Collections.Concurrent;
 using System.Data;
-using TaxProEInvoice.API.SandBox.Generate_E_invoice;
-using TaxProEInvoice.Serializable;
 using TaxProEWB.API;
 
 

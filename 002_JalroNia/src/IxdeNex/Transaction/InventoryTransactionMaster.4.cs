@@ -13,26 +13,8 @@ namespace IxdeNex.Transaction
     /// SelectNonInvoiceTransactionForEdit read these fields instead of taking parameters, so set
     /// them before calling either method.
     /// </summary>
-    public class InventoryTransactionMaster
+    public partial class InventoryTransactionMaster
     {
-        public int TableID;
-        public string SeatNumber;
-        public string TokenNumber;
-        public string InOut;
-        public Int64 InvTransactionMasterID;
-        public string PartyName;
-        public Int64 DeliveryManID;
-        public string Address1;
-        public string Address2;
-        public string Address3;
-        public string Address4;
-        public DateTime TransactionDate;
-        /// <summary>
-        /// Sent as PAdjustmentAmount by UpdateTransacationEatType. It stays 0 unless a caller sets
-        /// it.
-        /// </summary>
-        public double AdjustmentAmount = 0;
-
         /// <summary>
         /// Builds a display voucher number by joining VoucherNumber, InOut, the branch,
         /// FinancialYearID and VoucherSeriesTypeID with no separators. For example, "15", "D",

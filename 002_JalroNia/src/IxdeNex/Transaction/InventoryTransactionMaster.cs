@@ -17,7 +17,7 @@ namespace IxdeNex.Transaction
         /// The default seat number is stored Base64-encoded, the same form the encoder gives for
         /// any seat value.
         /// </summary>
-        public string SeatNumber = EncryptDecrypt.Base64Encode("-1");
+        public string SeatNumber = ZenbeVia.General.Base64Encode("-1");
         public bool IsInvoiced = true;
         public int NoofGuest = 1;
         public string DeviceCode = "";
@@ -86,6 +86,10 @@ namespace IxdeNex.Transaction
         public double CashReceived = 0;
         public double CashReturned = 0;
         public double EmployeeIncentive = 0;
+        /// <summary>
+        /// Sent as PAdjustmentAmount by UpdateTransacationEatType. It stays 0 unless a caller sets
+        /// it.
+        /// </summary>
         public double AdjustmentAmount = 0;
         public long DisplayOrderNumber = 0;
         public bool ActiveStatus = true;

@@ -13,6 +13,15 @@ namespace ValraTo.Masters
     /// </summary>
     public class Employees
     {
+        /// <summary>
+        /// Column names of the employee rows that the employee lookups return.
+        /// </summary>
+        public enum TableFields
+        {
+            EmployeeID,
+            EmployeeName
+        }
+
         #region Constructor
 
         /// <summary>

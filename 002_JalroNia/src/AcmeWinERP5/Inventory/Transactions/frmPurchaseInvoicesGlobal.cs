@@ -1,17 +1,17 @@
-using AcmeWinERP5.Inventory.Masters;
+using JalroNia.Inventory.Masters;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
-namespace AcmeWinERP5.Inventory.Transactions
+namespace JalroNia.Inventory.Transactions
 {
-    public partial class frmPurchaseInvoicesGlobal : AcmeFrameWork.Windows.Forms.Form
+    public partial class frmPurchaseInvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private void PrintWinBarcode3()
         {
             bool LabelPrinted = false;
-            AcmeWinERP5.General.WinBarCode BarCodeObject = new AcmeWinERP5.General.WinBarCode(3);
+            JalroNia.General.WinBarCode BarCodeObject = new JalroNia.General.WinBarCode(3);
             string Code = GetPartyCode();
             bool Validated = true;
             int RowBegin = 0;
@@ -41,7 +41,7 @@ namespace AcmeWinERP5.Inventory.Transactions
                 RowEnd = RowBegin + 1;
 
                 // Answering No here leaves the method before anything is printed.
-                if (AcmeFrameWork.General.ShowMessageBox("All rows will be printed. Do you want to print this row only?", "Print All", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
+                if (ZenbeVia.General.ShowMessageBox("All rows will be printed. Do you want to print this row only?", "Print All", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
                     return;
                 }
@@ -60,8 +60,8 @@ namespace AcmeWinERP5.Inventory.Transactions
 
                     // Rows whose product cell reads "New item" are skipped without printing.
                     if (dgvInventory.Rows[i].Cells[ProductID.Index].FormattedValue.ToString() == "New item") continue;
-                    Q = Convert.ToInt32(AcmeFrameWork.General.Val(dgvInventory.Rows[i].Cells[this.Qty.Index].FormattedValue.ToString()));
-                    BarCodeObject.InvQty = Convert.ToInt32(AcmeFrameWork.General.Val(dgvInventory.Rows[i].Cells[this.Qty.Index].FormattedValue.ToString()));
+                    Q = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.Qty.Index].FormattedValue.ToString()));
+                    BarCodeObject.InvQty = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.Qty.Index].FormattedValue.ToString()));
                     if (Q > 0)
                     {
                         BarCodeObject.AutoBarCode = "00" + dgvInventory.Rows[i].Cells[AutoBarCode.Index].FormattedValue.ToString();
@@ -186,8 +186,8 @@ namespace AcmeWinERP5.Inventory.Transactions
                 line1 = line1.Replace("#LEFTMRPTOPFONT#", dgvInventory.Rows[Row].Cells["MRP"].Value.ToString());
                 line1 = line1.Replace("#RIGHTMRPTOPFONT#", dgvInventory.Rows[Row].Cells["MRP"].Value.ToString());
                 // Both #P# and #COST# receive the encoded purchase price, never the plain cost.
-                line1 = line1.Replace("#P#", AcmeFrameWork.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Cost"].Value.ToString()));
-                line1 = line1.Replace("#COST#", AcmeFrameWork.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Cost"].Value.ToString()));
+                line1 = line1.Replace("#P#", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Cost"].Value.ToString()));
+                line1 = line1.Replace("#COST#", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Cost"].Value.ToString()));
                 line1 = line1.Replace("#PARTYCODE#", Code);
                 line1 = line1.Replace("#BATCH#", "");
                 line1 = line1.Replace("#EXPDAYS#", "");
@@ -226,9 +226,9 @@ namespace AcmeWinERP5.Inventory.Transactions
         {
             // A zero grand total is taken as nothing to lose, so the form is cleared without
             // asking.
-            if (AcmeFrameWork.General.Val(lblGrandTotal.Text) != 0)
+            if (ZenbeVia.General.Val(lblGrandTotal.Text) != 0)
             {
-                if (AcmeFrameWork.General.ShowMessageBox("Do you want to save while closing?", "Save this Bill?", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                if (ZenbeVia.General.ShowMessageBox("Do you want to save while closing?", "Save this Bill?", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
                     ClearControls(true);
                     // isInvokingTrans is reset only on this path.
@@ -252,7 +252,7 @@ namespace AcmeWinERP5.Inventory.Transactions
         private void frmPurchaseInvoice_Shown(object sender, EventArgs e)
         {
             dgvInventory.ShowSummaryRow = true;
-            if (AcmeFrameWork.UserRights.HasAddRight(FormCode)) chkSelectDebitAccount.Enabled = true;
+            if (ZenbeVia.UserRights.HasAddRight(FormCode)) chkSelectDebitAccount.Enabled = true;
 
             // A form opened from an existing transaction already has grid rows, so the summary and
             // totals are recalculated at once.
@@ -272,7 +272,7 @@ namespace AcmeWinERP5.Inventory.Transactions
             // reloaded.
             if (chkShowPurchaserOnlyInPurchaser.Checked)
             {
-                cbEmployee.EmpType = AcmeElements.EmployeeCombo.EmployeeType.Purchaser;
+                cbEmployee.EmpType = ZenleTo.EmployeeCombo.EmployeeType.Purchaser;
                 cbEmployee.RefreshEmployees();
             }
         }
@@ -280,12 +280,12 @@ namespace AcmeWinERP5.Inventory.Transactions
         private void ShowProductSearchPopupWindow(string SearchCriteria = "Code")
         {
             // Nothing happens unless the popup option is on and the search box holds text.
-            if (AcmeFrameWork.Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
+            if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
             {
                 int WHid = -1;
                 WHid = Convert.ToInt32(cbWarehouse.SelectedValue);
                 // Multi-warehouse billing passes warehouse 0 in place of the selected warehouse.
-                if (AcmeFrameWork.Settings.InventorySettings.EnableMultiWarehouseBilling) WHid = 0;
+                if (ZenbeVia.Settings.InventorySettings.EnableMultiWarehouseBilling) WHid = 0;
 
                 // The search text goes into the code, description or barcode argument according to
                 // SearchCriteria. An unknown value opens no popup.
@@ -304,7 +304,7 @@ namespace AcmeWinERP5.Inventory.Transactions
 
                 // listItemSelected is shared state filled by the popup. It is read only after
                 // ShowDialog returns.
-                if (AcmeFrameWork.General.listItemSelected.Count > 0)
+                if (ZenbeVia.General.listItemSelected.Count > 0)
                 {
                     SelectedItemsTogrid();
                 }
@@ -320,9 +320,9 @@ namespace AcmeWinERP5.Inventory.Transactions
             try
             {
                 Rowindex = dgvInventory.CurrentRow.Index;
-                for (int i = 0; i < AcmeFrameWork.General.listItemSelected.Count; i++)
+                for (int i = 0; i < ZenbeVia.General.listItemSelected.Count; i++)
                 {
-                    string barCode = AcmeFrameWork.General.listItemSelected[i].AutoBarcode;
+                    string barCode = ZenbeVia.General.listItemSelected[i].AutoBarcode;
                     // Picked items fill consecutive rows starting at the current row.
                     dgvInventory.Rows[Rowindex].Cells[AutoBarCode.Index].Value = barCode;
                     // The current cell is moved to the row being filled before product details are
@@ -332,7 +332,7 @@ namespace AcmeWinERP5.Inventory.Transactions
                     {
                         // The warehouse id is stored in the product cell's Tag before product
                         // details are loaded.
-                        dgvInventory.Rows[Rowindex].Cells[ProductID.Index].Tag = AcmeFrameWork.General.listItemSelected[i].WarehouseID.ToString();
+                        dgvInventory.Rows[Rowindex].Cells[ProductID.Index].Tag = ZenbeVia.General.listItemSelected[i].WarehouseID.ToString();
                     }
                     catch (Exception) { }
 
@@ -341,8 +341,8 @@ namespace AcmeWinERP5.Inventory.Transactions
                     try
                     {
                         // The warehouse name and id are written after product details load.
-                        dgvInventory.Rows[Rowindex].Cells[WarehouseID.Index].Value = AcmeFrameWork.General.listItemSelected[i].WarehouseName;
-                        dgvInventory.Rows[Rowindex].Cells[WarehouseID.Index].Tag = AcmeFrameWork.General.listItemSelected[i].WarehouseID.ToString();
+                        dgvInventory.Rows[Rowindex].Cells[WarehouseID.Index].Value = ZenbeVia.General.listItemSelected[i].WarehouseName;
+                        dgvInventory.Rows[Rowindex].Cells[WarehouseID.Index].Tag = ZenbeVia.General.listItemSelected[i].WarehouseID.ToString();
                     }
                     catch (Exception) { }
                     Rowindex += 1;

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using PrecDocDtl = JalroNia.AltaTor.Helper.Models.PrecDocDtl;
 
 namespace AltaTor.Helper.Models
 {

@@ -1,0 +1,115 @@
+namespace AltaTor.Helper.Services
+{
+    /// <summary>
+    /// Stands in for the e-invoice service's table of numbered string constants, which is not in the
+    /// project. Each constant holds a placeholder made from its number, never the text.
+    /// </summary>
+    public static class BriterelConst
+    {
+        public const string s36 = "s36";
+        public const string s54 = "s54";
+        public const string s60 = "s60";
+        public const string s61 = "s61";
+        public const string s62 = "s62";
+        public const string s63 = "s63";
+        public const string s64 = "s64";
+        public const string s65 = "s65";
+        public const string s66 = "s66";
+        public const string s67 = "s67";
+        public const string s68 = "s68";
+        public const string s69 = "s69";
+        public const string s70 = "s70";
+        public const string s71 = "s71";
+        public const string s72 = "s72";
+        public const string s73 = "s73";
+        public const string s74 = "s74";
+        public const string s75 = "s75";
+        public const string s76 = "s76";
+        public const string s77 = "s77";
+        public const string s78 = "s78";
+        public const string s79 = "s79";
+        public const string s87 = "s87";
+        public const string s88 = "s88";
+        public const string s89 = "s89";
+        public const string s90 = "s90";
+        public const string s91 = "s91";
+        public const string s92 = "s92";
+        public const string s93 = "s93";
+        public const string s94 = "s94";
+        public const string s95 = "s95";
+        public const string s96 = "s96";
+        public const string s97 = "s97";
+        public const string s98 = "s98";
+        public const string s99 = "s99";
+        public const string s100 = "s100";
+        public const string s101 = "s101";
+        public const string s102 = "s102";
+        public const string s103 = "s103";
+        public const string s104 = "s104";
+        public const string s105 = "s105";
+        public const string s106 = "s106";
+        public const string s107 = "s107";
+        public const string s108 = "s108";
+        public const string s109 = "s109";
+        public const string s110 = "s110";
+        public const string s111 = "s111";
+        public const string s112 = "s112";
+        public const string s113 = "s113";
+        public const string s114 = "s114";
+        public const string s115 = "s115";
+        public const string s116 = "s116";
+        public const string s117 = "s117";
+        public const string s118 = "s118";
+        public const string s119 = "s119";
+        public const string s120 = "s120";
+        public const string s121 = "s121";
+        public const string s123 = "s123";
+        public const string s124 = "s124";
+        public const string s125 = "s125";
+        public const string s126 = "s126";
+        public const string s127 = "s127";
+        public const string s128 = "s128";
+        public const string s129 = "s129";
+        public const string s130 = "s130";
+        public const string s131 = "s131";
+        public const string s132 = "s132";
+        public const string s133 = "s133";
+        public const string s134 = "s134";
+        public const string s135 = "s135";
+        public const string s136 = "s136";
+        public const string s138 = "s138";
+        public const string s139 = "s139";
+        public const string s140 = "s140";
+        public const string s141 = "s141";
+        public const string s142 = "s142";
+        public const string s143 = "s143";
+        public const string s144 = "s144";
+        public const string s145 = "s145";
+        public const string s146 = "s146";
+        public const string s147 = "s147";
+        public const string s148 = "s148";
+        public const string s149 = "s149";
+        public const string s150 = "s150";
+        public const string s151 = "s151";
+        public const string s153 = "s153";
+        public const string s154 = "s154";
+        public const string s155 = "s155";
+        public const string s157 = "s157";
+        public const string s158 = "s158";
+        public const string s159 = "s159";
+        public const string s160 = "s160";
+        public const string s161 = "s161";
+        public const string s162 = "s162";
+        public const string s163 = "s163";
+        public const string s165 = "s165";
+        public const string s166 = "s166";
+        public const string s168 = "s168";
+        public const string s169 = "s169";
+        public const string s170 = "s170";
+        public const string s172 = "s172";
+        public const string s173 = "s173";
+        public const string s175 = "s175";
+        public const string s176 = "s176";
+        public const string s177 = "s177";
+    }
+}
