@@ -218,3 +218,16 @@ namespace JOoSTcUQYrhd3hbI7F
         public static void OuLIvVy7c() { }
     }
 }
+
+public static class X
+{
+    public static string S(int id) { return Placeholder.Of(id); }
+}
+
+namespace ZenbeVia
+{
+    public static class LatinToHindi
+    {
+        public static string L2H(string text) { return Placeholder.Of(text); }
+    }
+}

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 using System.IO;
 using System.Data;
 

@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Data;
 using JalroNia.com.briterel.points;
-using BriterelSales;
 using CydaVo.Masters;
-using Settings;
 
 namespace ZenbeVia
 {

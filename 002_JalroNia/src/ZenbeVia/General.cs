@@ -10,13 +10,11 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Windows.Forms;
-using JalroNia.Registration;
-using BriterelPrint;
 using JalroNia;
 using System.IO;
+using System.IO.Compression;
 using JalroNia.General;
 using JalroNia.General.Classes;
-using JalroNia.General.Controls;
 using System.Security.AccessControl;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
@@ -25,7 +23,7 @@ using JalroNia.Inventory;
 
 namespace ZenbeVia
 {
-    public static class General
+    public static partial class General
     {
         #region GlobalVariables
         public const Int32 RELEASE_VERSION_NUMBER = 109;
@@ -62,6 +60,10 @@ namespace ZenbeVia
         public static long LOCALCURRENCYID = 1;
         public static string SYSNAME = "";
         public static string USERTYPECODE = "";
+        public const string USERTYPE_ADMIN = "ADM";
+        public const string USERTYPE_MANAGER = "MGT";
+        // Folder that exported files are written to before they are opened.
+        public static string OutPutFles = Application.StartupPath;
         public static long CHILDCOUNT = 0;
         public static long COUNTERSHIFTID = 0;
         public static DateTime SoftwareDate;
@@ -180,6 +182,23 @@ namespace ZenbeVia
 
         public static Color Title_ForeColour = ColorTranslator.FromHtml("#800080");
         #endregion GlobalVariables
+
+        /// <summary>
+        /// Kinds of document in the DocTypeID column of the cloud sync's max-ID tables. The numbers
+        /// are the server's and are not shown in this code: they follow the order written here.
+        /// </summary>
+        public enum DocTypes
+        {
+            InvTransactionMaster = 1,
+            AccTransactionMaster,
+            NonActiveInvTransactionMaster,
+            NonActiveAccTransactionMaster,
+            ModifiedAccTransactionMasterBillWise,
+            ProductCategory,
+            TaxCategory,
+            UnitOfMeasures,
+            Brands
+        }
         private static DateTime LastPoledisplayTime = DateTime.Now.AddDays(-1);
         private static string LastDisplayedText = "";
 
@@ -1805,7 +1824,7 @@ namespace ZenbeVia
                 if (IsRegistredVersion)
                 {
 
-                    JalroNia.Registration.Briterel.com.RegWebService webService = new JalroNia.Registration.Briterel.com.RegWebService();
+                    global::Registration.Briterel.com.RegWebService webService = new global::Registration.Briterel.com.RegWebService();
                     ServicePointManager.Expect100Continue = false;
 
                     BriterelHelpLineNumbers = webService.GetLiveTexts("BriterelHelpLineNumbers");

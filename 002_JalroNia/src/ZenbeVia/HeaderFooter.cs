@@ -33,6 +33,8 @@ namespace ZenbeVia
         public static string Footer8 = "";
         public static string Footer9 = "";
         public static string Footer10 = "";
+        // Dashed rule that the draft printout cuts to the width of its columns.
+        public static string Line1 = new string('-', 250);
 
 
         /*

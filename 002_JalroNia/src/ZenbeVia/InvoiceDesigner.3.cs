@@ -1,21 +1,10 @@
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraRichEdit.Model;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using BriterelAssembly;
-using BriterelAssembly.AccountingTaxPro;
-using BriterelAssembly.Loyalty;
-using ZenbeVia.FrameWorkDB;
-using BriterelLicense;
-using BriterelReportDesigns;
-using BriterelSDK.SELCODocument;
-using BriterelSDK.SELCODocument.ErrLogger;
 using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using static BriterelAssembly.AccountingTaxPro.PPRCheckbox;
 
 namespace ZenbeVia
 {

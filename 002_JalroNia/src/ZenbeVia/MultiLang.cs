@@ -12,7 +12,7 @@ using WpfSecondDisplay;
 
 namespace ZenbeVia
 {
-    public static class MultiLang
+    public static partial class MultiLang
     {
         #region Variables
         /// <summary>

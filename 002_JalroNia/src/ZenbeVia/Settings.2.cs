@@ -1,4 +1,3 @@
-using ZenbeVia.FrmMessageBox;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,11 +1,445 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 
 namespace ZenbeVia
 {
+    /// <summary>
+    /// Keeps the branch database in step with the sync service (JalroNia.SYNCSERVICE): the
+    /// counters of both sides are read when it is built, Download and Upload then move the rows
+    /// past the other side's counters, table by table.
+    /// </summary>
     public partial class SyncFramework
     {
+        public DataSet dsServerMaxIDs = new DataSet();
+        public DataSet dsMaxIDs = new DataSet();
+        public bool SyncProgresswindowLoaded = false;
+        frmSyncProgress frmSyncPrgrss;
+        JalroNia.SYNCSERVICE.SyncService objSync = new JalroNia.SYNCSERVICE.SyncService();
+        public bool IsServerConnected = false;
+        public bool ShowProgressWindow = false;
+        private string ServiceUrl = "";
+        private bool ReloadProducts = false;
+        private DataSet dsModifiedDate = new DataSet();
+        private DataSet dsProductDbChangeIds = new DataSet();
+        private bool stockUpdated = true;
+        private bool BillwiseUpdated = true;
+
+        public SyncFramework()
+        {
+            Connect();
+            if (IsServerConnected)
+                LoadMaxIDs(General.BRANCHID);
+        }
+
+        /// <summary>
+        /// Only checks the connection; the counters are not read.
+        /// </summary>
+        public SyncFramework(string SyncProgressTest)
+        {
+            Connect();
+        }
+
+        /// <summary>
+        /// Used by the privilege card sync from the POS: only checks the connection.
+        /// </summary>
+        public SyncFramework(bool FromPOS, string FromPos, string FromPos2)
+        {
+            Connect();
+        }
+
+        /// <summary>
+        /// Used by the sync analysis, which passes the ID ranges itself; the counters are read for
+        /// the given branch.
+        /// </summary>
+        public SyncFramework(int AnalysisType, long BranchID)
+        {
+            Connect();
+            if (IsServerConnected)
+                LoadMaxIDs(BranchID);
+        }
+
+        public SyncFramework(bool ShowProgressWindows, bool ReloadProducts = false)
+        {
+            this.ReloadProducts = ReloadProducts;
+            this.ShowProgressWindow = ShowProgressWindows;
+            Connect();
+            if (IsServerConnected)
+                LoadMaxIDs(General.BRANCHID);
+        }
+
+        /// <summary>
+        /// The service counts as connected only when it serves this branch's system code and
+        /// runs in the branch's time zone.
+        /// </summary>
+        private void Connect()
+        {
+            objSync.Url = GetSyncUrl();
+            IsServerConnected = GetConnectedDBName() == General.SYSTEMCODE && IsServerTimeZoneEqual();
+        }
+
+        private void LoadMaxIDs(long BranchID)
+        {
+            dsServerMaxIDs = objSync.Get_MaxIDs(BranchID);
+            dsMaxIDs = Get_MaxIDs();
+        }
+
+        public Boolean IsServerTimeZoneEqual()
+        {
+            bool retValue = false;
+            try
+            {
+                string ServerTimeZone = objSync.GetTimeZone();
+                string BranchTimeZone = General.GetTimeZoneName();
+                if (ServerTimeZone.ToUpper().Substring(0, 10) == BranchTimeZone.ToUpper().Substring(0, 10))
+                    retValue = true;
+            }
+            catch (Exception)
+            {
+            }
+            return retValue;
+        }
+
+        public String GetServerTimeZone()
+        {
+            return objSync.GetTimeZone();
+        }
+
+        public bool CheckServerConnected()
+        {
+            try
+            {
+                return objSync.IsServerConnected();
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public DataSet SelectProductByProductDescription(String description)
+        {
+            try
+            {
+                return objSync.SelectProductByProductDescription(description);
+            }
+            catch (Exception)
+            {
+                return null;
+            }
+        }
+
+        public string GetConnectedDBName()
+        {
+            string str = "";
+            try
+            {
+                str = objSync.GetSyncSystemCode(Convert.ToInt32(General.BRANCHID), General.SYSTEMCODE);
+            }
+            catch (Exception)
+            {
+            }
+            return str;
+        }
+
+        public string Get_ConnectedDB()
+        {
+            string str = "";
+            try
+            {
+                str = objSync.Get_ConnectedDB();
+            }
+            catch (Exception)
+            {
+            }
+            return str;
+        }
+
+        /// <summary>
+        /// The same address and override file as SyncFramework2 uses.
+        /// </summary>
+        private string GetSyncUrl()
+        {
+            string str = General.Base64Decode("aHR0cDovbG9jYWxob3N0OjU1MjIvc3luY3NlcnZpY2Uuc3ZjL0Jhc2ljSHR0cEJpbmRpbmdfU3luY1NlcnZpY2U=");
+            if (File.Exists(General.Base64Decode("c3luY3NlcnZlcnVybC50eHQ=")))
+            {
+                StreamReader reader = new StreamReader(General.Base64Decode("c3luY3NlcnZlcnVybC50eHQ="));
+                str = reader.ReadLine();
+                reader.Close();
+            }
+            return str;
+        }
+
+        public DataSet Get_MaxIDs()
+        {
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { General.Base64Decode("QGxvY2Fs"), false } };
+            return DB.ExecuteQuery_SP(General.Base64Decode("U3BfR2V0U3luY01heE1hc3RlcklE"), objArray);
+        }
+
+        private void SetProgressMessage(string Message)
+        {
+            General.ProgressMessages = Message;
+            if (ShowProgressWindow == true && frmSyncPrgrss != null)
+            {
+                frmSyncPrgrss.Text = Message;
+                frmSyncPrgrss.Refresh();
+            }
+        }
+
+        private void FinishProgresswindow()
+        {
+            General.ProgressMessages = "";
+        }
+
+        private void OpenProgressWindow(string Title)
+        {
+            if (SyncProgresswindowLoaded == false && ShowProgressWindow == true)
+            {
+                General.ProgressMessages = Title;
+                frmSyncPrgrss = new frmSyncProgress();
+                frmSyncPrgrss.Show();
+                frmSyncPrgrss.BringToFront();
+                frmSyncPrgrss.Text = Title;
+                SyncProgresswindowLoaded = true;
+            }
+        }
+
+        private void CloseProgressWindow()
+        {
+            FinishProgresswindow();
+            if (SyncProgresswindowLoaded == true && ShowProgressWindow == true)
+                frmSyncPrgrss.Close();
+            SyncProgresswindowLoaded = false;
+        }
+
+        public bool Upload()
+        {
+            if (!IsServerConnected)
+                return false;
+            try
+            {
+                OpenProgressWindow("Uploading Data...");
+                LoadProductDbChangeIdsForUpload();
+                UploadMasters();
+                BillwiseUpdated = true;
+                UploadNonActiveInvTransactionMaster();
+                UploadNonActiveAccTransactionMaster();
+                UploadPDCStatus();
+                UploadInvTransactionMaster();
+                UploadInvTransactionDetails();
+                UploadInvTransactionSerial();
+                try
+                {
+                    UploadInvTransactionMaster2();
+                    UploadInvTransactionMasterEinvoice();
+                    UploadInvTransactionTaxableDetails();
+                    UploadInvTransactionCouponDetails();
+                    UploadInvTransAccountDetails();
+                    UploadInvTransactionDetails2();
+                    UploadInvTransactionMoreDetails();
+                }
+                catch (Exception)
+                {
+                }
+                UploadTransactionAcceptReject();
+                UploadAccTransactionMaster();
+                UploadAccTransactionDetails();
+                UploadBillwiseMaster();
+                UploadBillwiseDetails();
+                UploadModifiedServiceTransactionMaster();
+                UploadServiceTransactionMaster();
+                UpdateMaxIDsAndVoucherNumber();
+                UploadModifiedPrivilageCards();
+                UploadPrivilageCards();
+                UploadConvertedTransactions();
+                UploadUpdatedTransMasters();
+                UpdateLastVoucherNumberInServer();
+                SetUploadedTime();
+                if (Settings.MainSettings.RefreshServerStockAfterSync)
+                    UpdateServerstock();
+                UpdateServerBillwiseAmount();
+                CloseProgressWindow();
+                return true;
+            }
+            catch (Exception)
+            {
+                CloseProgressWindow();
+                return false;
+            }
+        }
+
+        public bool Download()
+        {
+            if (Settings.MainSettings.SyncMethod == "Upload Only" || Settings.MainSettings.SyncMethod == "None")
+                return true;
+            if (!IsServerConnected)
+                return false;
+            try
+            {
+                OpenProgressWindow("Downloading Data...");
+                BillwiseUpdated = true;
+                LoadLastProductModifiedDates();
+                DownloadNonActiveInvTransactions();
+                DownloadNonActiveAccTransactions();
+                DownloadPDCStatus();
+                LoadProductDbChangeIdsForDownload();
+                DownloadModifiedProducts();
+                DownloadModifiedProductGroups();
+                DownloadModifiedProductBatches();
+                DownloadModifiedParties();
+                DownloadModifiedAccLedgers();
+                DownloadProducts();
+                DownloadProductGroups();
+                DownloadGroupCategory();
+                DownloadSections();
+                DownloadProductBatches();
+                DownloadProductCategory();
+                DownloadTaxCategory();
+                DownloadUnitOfMeasures();
+                DownloadProductUnits();
+                if (!Settings.MainSettings.UseBranchWiseSalesPrice)
+                    DownloadProductPrices();
+                DownloadProductBarcodes();
+                DownloadPriceCategory();
+                DownloadWarehouses();
+                DownloadUsers();
+                DownloadCounter();
+                DownloadFinancialYears();
+                DownloadBranch();
+                DownloadUserRights();
+                try
+                {
+                    if (General.GridDesignSynched == false)
+                    {
+                        DownloadGridDesignDetails();
+                        DownloadGridDesignMaster();
+                        General.GridDesignSynched = true;
+                    }
+                }
+                catch (Exception)
+                {
+                }
+                DownloadAccGroups();
+                DownloadAccLedgers();
+                DownloadCostCentre();
+                DownloadSupplierProducts();
+                DownloadParties();
+                DownloadSalesRoutes();
+                DownloadSalesManRoute();
+                DownloadVehicles();
+                DownloadEmpDesignations();
+                DownloadEmployees();
+                DownloadAccTransactionMaster();
+                DownloadAccTransactionDetails();
+                DownloadBrands();
+                DownloadInvTransactionMaster();
+                DownloadInvTransactionDetails();
+                try
+                {
+                    DownloadInvTransactionMaster2();
+                    DownloadInvTransactionMaster3();
+                    DownloadInvTransactionMasterEInvoice();
+                    DownloadInvTransactionTaxableDetails();
+                    DownloadInvTransactionCouponDetails();
+                    DownloadInvTransAccountDetails();
+                    DownloadInvTransactionDetails2();
+                    DownloadInvTransactionMoreDetails();
+                }
+                catch (Exception)
+                {
+                }
+                DownloadInvTransactionSerial();
+                DownloadServiceTransactionMaster();
+                try
+                {
+                    DownloadConvertedTransactions();
+                }
+                catch (Exception)
+                {
+                }
+                DownloadUpdatedTransMasters();
+                DownloadTransactionAcceptReject();
+                if (Settings.MainSettings.AllowPrivilegeCard)
+                    DownloadOtherBranchPrivilageCards();
+                DownloadBillwiseMaster();
+                DownloadBillwiseDetails();
+                UpdateMaxIDsAndVoucherNumber();
+                SetDownloadedTime();
+                CloseProgressWindow();
+                if (Settings.MainSettings.RefreshStockAfterSync)
+                    Updatestock();
+                UpdateBillwiseAmount();
+                return true;
+            }
+            catch (Exception)
+            {
+                CloseProgressWindow();
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Customers only: parties, their ledgers and groups come down.
+        /// </summary>
+        public bool DownloadCustSync()
+        {
+            if (!IsServerConnected)
+                return false;
+            try
+            {
+                LoadLastProductModifiedDates();
+                DownloadModifiedParties();
+                DownloadModifiedAccLedgers();
+                DownloadAccGroups();
+                DownloadAccLedgers();
+                DownloadParties();
+                FinishProgresswindow();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Customers only: parties, their ledgers and groups go up.
+        /// </summary>
+        public bool UploadCustSync()
+        {
+            if (!IsServerConnected)
+                return false;
+            try
+            {
+                UploadMastersCustSync();
+                FinishProgresswindow();
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        public void DownloadOtherBranchPrivilageCards()
+        {
+            try
+            {
+                DataSet dsBranches = General.SelectAllBranch();
+                int BranchID = 0;
+                for (int i = 0; i < dsBranches.Tables[0].Rows.Count; i++)
+                {
+                    BranchID = Convert.ToInt32(dsBranches.Tables[0].Rows[i]["BranchId"].ToString());
+                    if (BranchID == General.BRANCHID)
+                        continue;
+                    DownloadModifiedPrevilageCardsOfOtherBranch(BranchID);
+                    DownloadPrevilageCardsOfOtherBranch(BranchID);
+                }
+            }
+            catch (Exception) { }
+        }
+
         /// <summary>
         /// Pulls cards changed since the last local modified date, paging by card ID up to the
         /// local max ID. Any failure is swallowed and the method still returns true, so callers

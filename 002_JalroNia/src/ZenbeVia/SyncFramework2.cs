@@ -166,12 +166,12 @@ namespace ZenbeVia
             // A default address is used unless the override file exists, in which case only its
             // first line is read. ReadLine returns null for an empty file, and null then becomes
             // the service Url.
-            string str = Program.Base64Decode("aHR0cDovbG9jYWxob3N0OjU1MjIvc3luY3NlcnZpY2Uuc3ZjL0Jhc2ljSHR0cEJpbmRpbmdfU3luY1NlcnZpY2U=");
-            if (File.Exists(Program.Base64Decode("c3luY3NlcnZlcnVybC50eHQ=")))
+            string str = General.Base64Decode("aHR0cDovbG9jYWxob3N0OjU1MjIvc3luY3NlcnZpY2Uuc3ZjL0Jhc2ljSHR0cEJpbmRpbmdfU3luY1NlcnZpY2U=");
+            if (File.Exists(General.Base64Decode("c3luY3NlcnZlcnVybC50eHQ=")))
             {
                 // The path is relative, so the override file is looked up in the process's current
                 // directory.
-                StreamReader reader = new StreamReader(Program.Base64Decode("c3luY3NlcnZlcnVybC50eHQ="));
+                StreamReader reader = new StreamReader(General.Base64Decode("c3luY3NlcnZlcnVybC50eHQ="));
                 str = reader.ReadLine();
                 reader.Close();
             }
@@ -181,8 +181,8 @@ namespace ZenbeVia
         public System.Data.DataSet Get_MaxIDs()
         {
             // Counters are read for this branch with the second parameter set to false.
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { Program.Base64Decode("QGxvY2Fs"), false } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfR2V0U3luY01heE1hc3RlcklE"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { General.Base64Decode("QGxvY2Fs"), false } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfR2V0U3luY01heE1hc3RlcklE"), objArray);
             return set;
         }
 
@@ -203,10 +203,10 @@ namespace ZenbeVia
                     // step may run before this block.
                     if (!this.SyncProgresswindowLoaded && this.ShowProgressWindow)
                     {
-                        General.ProgressMessages = Program.Base64Decode("VXBsb2FkaW5nIERhdGEuLi4g");
+                        General.ProgressMessages = General.Base64Decode("VXBsb2FkaW5nIERhdGEuLi4g");
                         this.frmSyncPrgrss = new frmSyncProgress();
                         this.frmSyncPrgrss.Show();
-                        this.frmSyncPrgrss.Text = Program.Base64Decode("VXBsb2FkaW5nIERhdGEuLi4gDQ==");
+                        this.frmSyncPrgrss.Text = General.Base64Decode("VXBsb2FkaW5nIERhdGEuLi4gDQ==");
                         this.SyncProgresswindowLoaded = true;
                     }
                     // The upload order matters. Status changes to existing invoices go first,
@@ -283,11 +283,11 @@ namespace ZenbeVia
                     // window above the form that started the sync.
                     if (!this.SyncProgresswindowLoaded && this.ShowProgressWindow)
                     {
-                        General.ProgressMessages = Program.Base64Decode("RG93bmxvYWRpbmcgRGF0YS4uLiAgIA==");
+                        General.ProgressMessages = General.Base64Decode("RG93bmxvYWRpbmcgRGF0YS4uLiAgIA==");
                         this.frmSyncPrgrss = new frmSyncProgress();
                         this.frmSyncPrgrss.Show();
                         this.frmSyncPrgrss.BringToFront();
-                        this.frmSyncPrgrss.Text = Program.Base64Decode("RG93bmxvYWRpbmcgRGF0YS4uLiANCg==");
+                        this.frmSyncPrgrss.Text = General.Base64Decode("RG93bmxvYWRpbmcgRGF0YS4uLiANCg==");
                         this.SyncProgresswindowLoaded = true;
                     }
                     // The modified dates are loaded before the non-active invoice step and loaded
@@ -376,16 +376,16 @@ namespace ZenbeVia
 
         private void DownloadNonActiveInvTransactions()
         {
-            this.SetProgressMessage(Program.Base64Decode("Q2hlY2tpbmcgZm9yIGludm9pY2UgdXBkYXRlcy4uLiAgICAgICAgICA="));
+            this.SetProgressMessage(General.Base64Decode("Q2hlY2tpbmcgZm9yIGludm9pY2UgdXBkYXRlcy4uLiAgICAgICAgICA="));
             System.Data.DataSet dsAccTransactionMasterType = new System.Data.DataSet();
             try
             {
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
+                object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
                 // The last sync time is moved back ten minutes so that changes stamped just before
                 // the previous sync are fetched again; for a stored time of 14:30 the server is
                 // asked for changes since 14:20. Rows that arrive twice must therefore be harmless
                 // to the download procedure.
-                DateTime time = Convert.ToDateTime(DB.ExecuteQuery_SP(Program.Base64Decode("U3BfR2V0TGFzdFN5bmNUaW1l"), objArray).Tables[0].Rows[0][0].ToString()).AddMinutes(-10.0);
+                DateTime time = Convert.ToDateTime(DB.ExecuteQuery_SP(General.Base64Decode("U3BfR2V0TGFzdFN5bmNUaW1l"), objArray).Tables[0].Rows[0][0].ToString()).AddMinutes(-10.0);
                 dsAccTransactionMasterType = this.objSync.Get_NonActiveInvTransactionMaster(General.BRANCHID, time);
                 this.Update_NonActiveInvTransactionMaster(dsAccTransactionMasterType);
             }
@@ -400,8 +400,8 @@ namespace ZenbeVia
             {
                 // Only the first table of the server result is passed to the local procedure as a
                 // table-valued parameter.
-                object[,] objArray = new object[,] { { Program.Base64Decode("QG5BY2NUcmFuTWFzdGVyVHlwZQ=="), dsAccTransactionMasterType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25NYXN0ZXJfRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QG5BY2NUcmFuTWFzdGVyVHlwZQ=="), dsAccTransactionMasterType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25NYXN0ZXJfRG93bmxvYWQ="), objArray).ToString();
             }
             catch (Exception)
             {
@@ -413,10 +413,10 @@ namespace ZenbeVia
         {
             try
             {
-                this.SetProgressMessage(Program.Base64Decode("VXBkYXRpbmcgTGFzdCBWb3VjaGVyIE51bWJlciBpbmZvcm1hdGlvbiBpbiBTZXJ2ZXIuLi4="));
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
-                objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { Program.Base64Decode("QGZpbmFuY2lhbFllYXJJZA=="), General.FINANCIALYEARID } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfVXBkYXRlTWF4SURzQW5kVm91Y2hlck51bWJlcg=="), objArray).ToString();
+                this.SetProgressMessage(General.Base64Decode("VXBkYXRpbmcgTGFzdCBWb3VjaGVyIE51bWJlciBpbmZvcm1hdGlvbiBpbiBTZXJ2ZXIuLi4="));
+                object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
+                objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { General.Base64Decode("QGZpbmFuY2lhbFllYXJJZA=="), General.FINANCIALYEARID } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfVXBkYXRlTWF4SURzQW5kVm91Y2hlck51bWJlcg=="), objArray).ToString();
             }
             catch (Exception)
             {
@@ -425,7 +425,7 @@ namespace ZenbeVia
 
         private void UpdateLastVoucherNumberInServer()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBkYXRpbmcgTGFzdCBWb3VjaGVyIE51bWJlciBpbmZvcm1hdGlvbiBpbiBTZXJ2ZXIuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("VXBkYXRpbmcgTGFzdCBWb3VjaGVyIE51bWJlciBpbmZvcm1hdGlvbiBpbiBTZXJ2ZXIuLi4g"));
             this.objSync.UpdateLastVoucherNumbers(General.BRANCHID, General.FINANCIALYEARID);
         }
 
@@ -433,7 +433,7 @@ namespace ZenbeVia
         {
             try
             {
-                this.SetProgressMessage(Program.Base64Decode("VXBkYXRpbmcgZG93bmxvYWRlZCB0aW1lLi4uDQ=="));
+                this.SetProgressMessage(General.Base64Decode("VXBkYXRpbmcgZG93bmxvYWRlZCB0aW1lLi4uDQ=="));
                 object[,] objArray;
                 DateTime now = DateTime.Now;
                 try
@@ -446,8 +446,8 @@ namespace ZenbeVia
                 catch (Exception)
                 {
                 }
-                objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { Program.Base64Decode("QGxhc3RfZG93bmxvYWRlZA=="), now } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfU2V0TGFzdERvd25sb2FkZWRUaW1l"), objArray).ToString();
+                objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID }, { General.Base64Decode("QGxhc3RfZG93bmxvYWRlZA=="), now } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfU2V0TGFzdERvd25sb2FkZWRUaW1l"), objArray).ToString();
             }
             catch (Exception)
             {
@@ -458,8 +458,8 @@ namespace ZenbeVia
         {
             try
             {
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfU2V0TGFzdFVwbG9hZGVkVGltZQ=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfU2V0TGFzdFVwbG9hZGVkVGltZQ=="), objArray).ToString();
             }
             catch (Exception)
             {
@@ -475,27 +475,27 @@ namespace ZenbeVia
         {
             if (this.ServiceUrl == "")
             {
-                this.ServiceUrl = ConfigurationSettings.AppSettings[Program.Base64Decode("aHR0cDovbG9jYWxob3N0OjU1MjIvc3luY3NlcnZpY2Uuc3ZjL0Jhc2ljSHR0cEJpbmRpbmdfU3luY1NlcnZpY2U=")].ToString();
+                this.ServiceUrl = ConfigurationSettings.AppSettings[General.Base64Decode("aHR0cDovbG9jYWxob3N0OjU1MjIvc3luY3NlcnZpY2Uuc3ZjL0Jhc2ljSHR0cEJpbmRpbmdfU3luY1NlcnZpY2U=")].ToString();
             }
             return this.ServiceUrl;
         }
 
         private bool DownloadProducts()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdC4uLiAgICAgICA="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdC4uLiAgICAgICA="));
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             // RowFilter changes the shared DefaultView of the counter table, which is why every
             // method sets the filter again before reading. ToTable copies only the filtered rows.
             // Rows[0] needs a counter row for that id to exist, or an IndexOutOfRangeException is
             // thrown.
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD03");
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD03");
             // The counter text is appended to a fixed prefix before conversion, so the combined
             // string must parse as a 64-bit integer.
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD03");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD03");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // A product reload starts from key 0, so every product on the server is downloaded
             // again whatever the local counter says.
             if (this.ReloadProducts)
@@ -519,48 +519,48 @@ namespace ZenbeVia
                     // the page, but the page is still stored.
                     for (int i = 0; i < dsModifiedProductsType.Tables[0].Rows.Count; i++)
                     {
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("U3RhdHVz")] = 0;
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("VVBUT1NZTkM=")] = 0;
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("Q0hBTERFU1RvQ0g=")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("U3RhdHVz")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("VVBUT1NZTkM=")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("Q0hBTERFU1RvQ0g=")] = 0;
                     }
                 }
                 catch (Exception)
                 {
                 }
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdF9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdF9Eb3dubG9hZA=="), objArray).ToString();
                 rowCount = dsModifiedProductsType.Tables[0].Rows.Count;
                 // The next start point is the key of the last row in this page. Convert.ToInt32 is
                 // used even though maxID is a long, so keys must stay within the int range. The
                 // row access needs at least one row in the page.
-                maxID = Convert.ToInt32(Program.Base64Decode("MA==") + dsModifiedProductsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                maxID = Convert.ToInt32(General.Base64Decode("MA==") + dsModifiedProductsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                 batchNo++;
                 // The figure shown is batchNo times the size of the current page, so it is
                 // approximate. After the first page of 100 rows it shows 200, because batchNo has
                 // already been raised to 2.
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdC4uLiAgICAgICAgPT09PiA=") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdC4uLiAgICAgICAgPT09PiA=") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         private System.Data.DataSet Get_Products(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdF9VcExvYWQ="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfUHJvZHVjdF9VcExvYWQ="), objArray);
             return set;
         }
 
         private bool UploadProducts()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIFByb2R1Y3QuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIFByb2R1Y3QuLi4g"));
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD03");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD03");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD03");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD03");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (this.ReloadProducts)
             {
                 maxID = 0L;
@@ -580,17 +580,17 @@ namespace ZenbeVia
                 {
                     for (int i = 0; i < dsModifiedProductsType.Tables[0].Rows.Count; i++)
                     {
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
                         // Flags are reset before upload just as on download.
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("U3RhdHVz")] = 0;
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("VVBUT1NZTkM=")] = 0;
-                        dsModifiedProductsType.Tables[0].Rows[i][Program.Base64Decode("Q0hBTERFU1RvQ0g=")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("U3RhdHVz")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("VVBUT1NZTkM=")] = 0;
+                        dsModifiedProductsType.Tables[0].Rows[i][General.Base64Decode("Q0hBTERFU1RvQ0g=")] = 0;
                     }
                 }
                 catch (Exception)
                 {
                 }
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
                 // The local page is sent as a whole DataSet, and the return value says whether the
                 // server accepted it.
                 productsMode = this.objSync.Insert_Products(dsModifiedProductsType);
@@ -599,9 +599,9 @@ namespace ZenbeVia
                     rowCount = dsModifiedProductsType.Tables[0].Rows.Count;
                     // On success the server counter moves to the last key sent. That key must be
                     // in the int range, because the conversion is to Int32.
-                    serverMaxID = Convert.ToInt32(Program.Base64Decode("MA==") + dsModifiedProductsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                    serverMaxID = Convert.ToInt32(General.Base64Decode("MA==") + dsModifiedProductsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIFByb2R1Y3QuLi4gICAgICAgID09ID4g") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIFByb2R1Y3QuLi4gICAgICAgID09ID4g") + (batchNo * rowCount).ToString());
                 }
                 else
                 {
@@ -629,30 +629,30 @@ namespace ZenbeVia
             // The old result is dropped before the query runs, so if the query throws, later
             // readers find null rather than stale dates.
             this.dsModifiedDate = null;
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
-            this.dsModifiedDate = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfR2V0TGFzdE1vZGlmaWVkVGltZQ=="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
+            this.dsModifiedDate = DB.ExecuteQuery_SP(General.Base64Decode("U3BfR2V0TGFzdE1vZGlmaWVkVGltZQ=="), objArray);
         }
 
         private bool DownloadModifiedProducts()
         {
             try
             {
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdFszNV0uLi4gICA="));
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdFszNV0uLi4gICA="));
                 System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD03");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD03");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD03");
-                long localMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
-                DateTime time = Convert.ToDateTime(this.dsModifiedDate.Tables[0].Rows[0][Program.Base64Decode("bGFzdF9wcm9kdWN0X3VwZGF0ZWQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD03");
+                long localMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
+                DateTime time = Convert.ToDateTime(this.dsModifiedDate.Tables[0].Rows[0][General.Base64Decode("bGFzdF9wcm9kdWN0X3VwZGF0ZWQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 // Modified rows are walked through the local key range from 0 up to localMaxID,
                 // and only rows changed after the stored modified time are asked for. After each
                 // page, i moves to the key of the last row returned. An empty page ends the walk
                 // early, so the first page with no changes stops the scan.
-                for (long i = 0L; i < localMaxID; i = Convert.ToInt32(Program.Base64Decode("MA==") + dsModifiedProductsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString()))
+                for (long i = 0L; i < localMaxID; i = Convert.ToInt32(General.Base64Decode("MA==") + dsModifiedProductsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString()))
                 {
                     dsModifiedProductsType = this.objSync.Get_ModifiedProducts(General.BRANCHID, i, localMaxID, time);
                     if (dsModifiedProductsType.Tables[0].Rows.Count == 0)
@@ -663,20 +663,20 @@ namespace ZenbeVia
                     {
                         for (int j = 0; j < dsModifiedProductsType.Tables[0].Rows.Count; j++)
                         {
-                            dsModifiedProductsType.Tables[0].Rows[j][Program.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
-                            dsModifiedProductsType.Tables[0].Rows[j][Program.Base64Decode("U3RhdHVz")] = 0;
-                            dsModifiedProductsType.Tables[0].Rows[j][Program.Base64Decode("VVBUT1NZTkM=")] = 0;
-                            dsModifiedProductsType.Tables[0].Rows[j][Program.Base64Decode("Q0hBTERFU1RvQ0g=")] = 0;
+                            dsModifiedProductsType.Tables[0].Rows[j][General.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
+                            dsModifiedProductsType.Tables[0].Rows[j][General.Base64Decode("U3RhdHVz")] = 0;
+                            dsModifiedProductsType.Tables[0].Rows[j][General.Base64Decode("VVBUT1NZTkM=")] = 0;
+                            dsModifiedProductsType.Tables[0].Rows[j][General.Base64Decode("Q0hBTERFU1RvQ0g=")] = 0;
                         }
                     }
                     catch (Exception)
                     {
                     }
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdF9Eb3dubG9hZA=="), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdF9Eb3dubG9hZA=="), objArray).ToString();
                     rowCount = dsModifiedProductsType.Tables[0].Rows.Count;
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdFszNV0uLi4gICAgPT0+IA==") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdFszNV0uLi4gICAgPT0+IA==") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -689,24 +689,24 @@ namespace ZenbeVia
         {
             try
             {
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdEJhdGNoZXMuLi4gIA=="));
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdEJhdGNoZXMuLi4gIA=="));
                 System.Data.DataSet dsModifiedProductBatchType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0xMg==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0xMg==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0xMg==");
-                long localMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0xMg==");
+                long localMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 // The batch time comes from the second table of dsModifiedDate, while the product
                 // time comes from the first. The stored procedure that
                 // LoadLastProductModifiedDates calls must keep returning the tables in that order.
-                DateTime time = Convert.ToDateTime(this.dsModifiedDate.Tables[1].Rows[0][Program.Base64Decode("bGFzdF9wcm9kdWN0X2JhdGNoX3VwZGF0ZWQ=")].ToString());
+                DateTime time = Convert.ToDateTime(this.dsModifiedDate.Tables[1].Rows[0][General.Base64Decode("bGFzdF9wcm9kdWN0X2JhdGNoX3VwZGF0ZWQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 // The batch walk works the same way as the modified-product walk: it covers local
                 // keys up to localMaxID, asks only for changes after the stored batch time, and
                 // breaks on an empty page.
-                for (long i = 0L; i < localMaxID; i = Convert.ToInt32(Program.Base64Decode("MA==") + dsModifiedProductBatchType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString()))
+                for (long i = 0L; i < localMaxID; i = Convert.ToInt32(General.Base64Decode("MA==") + dsModifiedProductBatchType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString()))
                 {
                     dsModifiedProductBatchType = this.objSync.Get_ModifiedProductBatches(General.BRANCHID, i, localMaxID, time);
                     if (dsModifiedProductBatchType.Tables[0].Rows.Count == 0)
@@ -720,23 +720,23 @@ namespace ZenbeVia
                         // but still stored.
                         for (int j = 0; j < dsModifiedProductBatchType.Tables[0].Rows.Count; j++)
                         {
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("Q29zdFN5bmNlZA==")] = 0;
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("U3RhdHVz")] = 0;
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("VVBUT1NZTkM=")] = 0;
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("RElTQ1RvRElTQw==")] = 0;
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("bXJwVG9Nb2RpZnlieU1SUA==")] = 0;
-                            dsModifiedProductBatchType.Tables[0].Rows[j][Program.Base64Decode("Q0hBTkdFRFRvQ0NIQU5HRUQ=")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("Q29zdFN5bmNlZA==")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("U3RhdHVz")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("VVBUT1NZTkM=")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("RElTQ1RvRElTQw==")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("bXJwVG9Nb2RpZnlieU1SUA==")] = 0;
+                            dsModifiedProductBatchType.Tables[0].Rows[j][General.Base64Decode("Q0hBTkdFRFRvQ0NIQU5HRUQ=")] = 0;
                         }
                     }
                     catch (Exception)
                     {
                     }
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0QmF0Y2hUeXBl"), dsModifiedProductBatchType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdEJhdGNoX0Rvd25sb2Fk"), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0QmF0Y2hUeXBl"), dsModifiedProductBatchType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdEJhdGNoX0Rvd25sb2Fk"), objArray).ToString();
                     rowCount = dsModifiedProductBatchType.Tables[0].Rows.Count;
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdEJhdGNoZXMuLi4gIA==") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgTW9kaWZpZWQgUHJvZHVjdEJhdGNoZXMuLi4gIA==") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -747,14 +747,14 @@ namespace ZenbeVia
 
         private bool DownloadProductBatches()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdEJhdGNoZXMuLi4uLi4="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdEJhdGNoZXMuLi4uLi4="));
             System.Data.DataSet dsModifiedProductBatchType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0xMg==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0xMg==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0xMg==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0xMg==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (this.ReloadProducts)
             {
                 maxID = 0L;
@@ -769,24 +769,24 @@ namespace ZenbeVia
                 {
                     for (i = 0; i < dsModifiedProductBatchType.Tables[0].Rows.Count; i++)
                     {
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("Q29zdFN5bmNlZA==")] = 0;
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("U3RhdHVz")] = 0;
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("VVBUT1NZTkM=")] = 0;
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("RElTQ1RvRElTQw==")] = 0;
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("bXJwVG9Nb2RpZnlieU1SUA==")] = 0;
-                        dsModifiedProductBatchType.Tables[0].Rows[i][Program.Base64Decode("Q0hBTkdFRFRvQ0NIQU5HRUQ=")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("U3RvY2tTeW5jZWQ=")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("Q29zdFN5bmNlZA==")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("U3RhdHVz")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("VVBUT1NZTkM=")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("RElTQ1RvRElTQw==")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("bXJwVG9Nb2RpZnlieU1SUA==")] = 0;
+                        dsModifiedProductBatchType.Tables[0].Rows[i][General.Base64Decode("Q0hBTkdFRFRvQ0NIQU5HRUQ=")] = 0;
                     }
                 }
                 catch (Exception)
                 {
                 }
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0QmF0Y2hUeXBl"), dsModifiedProductBatchType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdEJhdGNoX0Rvd25sb2Fk"), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0QmF0Y2hUeXBl"), dsModifiedProductBatchType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdEJhdGNoX0Rvd25sb2Fk"), objArray).ToString();
                 rowCount = dsModifiedProductBatchType.Tables[0].Rows.Count;
-                maxID = Convert.ToInt32(Program.Base64Decode("MA==") + dsModifiedProductBatchType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                maxID = Convert.ToInt32(General.Base64Decode("MA==") + dsModifiedProductBatchType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdEJhdGNoZXMuLi4uLi4gICAgIA==") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdEJhdGNoZXMuLi4uLi4gICAgIA==") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -795,19 +795,19 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // A single call fetches whatever the server returns after maxID; there is no paging
             // here. Any rows beyond that one response are picked up only by later syncs.
             if (maxID < serverMaxID)
             {
                 dsModifiedProductsType = this.objSync.Get_ProductGroups(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdEdyb3VwX0Rvd25sb2Fk"), objArray).ToString();
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdEdyb3VwLi4uIA=="));
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdEdyb3VwX0Rvd25sb2Fk"), objArray).ToString();
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdEdyb3VwLi4uIA=="));
             }
             return true;
         }
@@ -816,17 +816,17 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsModifiedProductsType = this.objSync.Get_ProductCategory(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdENhdGVnb3J5X0Rvd25sb2Fk"), objArray).ToString();
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdENhdGVnb3J5Li4uIA=="));
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdENhdGVnb3J5X0Rvd25sb2Fk"), objArray).ToString();
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdENhdGVnb3J5Li4uIA=="));
             }
             return true;
         }
@@ -835,55 +835,55 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yOQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yOQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yOQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yOQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsModifiedProductsType = this.objSync.Get_TaxCategory(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfVGF4Q2F0ZWdvcnlfRG93bmxvYWQ="), objArray).ToString();
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgVGF4Q2F0ZWdvcnkuLi4uLg=="));
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfVGF4Q2F0ZWdvcnlfRG93bmxvYWQ="), objArray).ToString();
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgVGF4Q2F0ZWdvcnkuLi4uLg=="));
             }
             return true;
         }
 
         private bool DownloadUnitOfMeasures()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgVW5pdE9mTWVhc3VyZS4uLg=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgVW5pdE9mTWVhc3VyZS4uLg=="));
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsModifiedProductsType = this.objSync.Get_UnitOfMeasures(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfVW5pdE9mTWVhc3VyZV9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfVW5pdE9mTWVhc3VyZV9Eb3dubG9hZA=="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadBrands()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgQnJhbmRzLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgQnJhbmRzLi4uIA=="));
             System.Data.DataSet dsModifiedProductsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNg==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNg==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNg==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNg==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsModifiedProductsType = this.objSync.Get_Brands(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQnJhbmRfRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQnJhbmRfRG93bmxvYWQ="), objArray).ToString();
             }
             return true;
         }
@@ -898,22 +898,22 @@ namespace ZenbeVia
             {
                 System.Data.DataSet dsAccTransactionMasterType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yMw==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yMw==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yMw==");
-                long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yMw==");
+                long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 while (maxID < serverMaxID)
                 {
                     dsAccTransactionMasterType = this.objSync.Get_AccTransactionMaster(General.BRANCHID, maxID);
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQWNjVHJhbnNhY3Rpb25NYXN0ZXJUeXBl"), dsAccTransactionMasterType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25NYXN0ZXJfRG93bmxvYWQ="), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzQWNjVHJhbnNhY3Rpb25NYXN0ZXJUeXBl"), dsAccTransactionMasterType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25NYXN0ZXJfRG93bmxvYWQ="), objArray).ToString();
                     rowCount = dsAccTransactionMasterType.Tables[0].Rows.Count;
-                    maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsAccTransactionMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                    maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsAccTransactionMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgQWNjVHJhbnNhY3Rpb25NYXN0ZXIuLi4gICAgPT0+ICA=") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgQWNjVHJhbnNhY3Rpb25NYXN0ZXIuLi4gICAgPT0+ICA=") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -924,28 +924,28 @@ namespace ZenbeVia
 
         public System.Data.DataSet Get_AccTransactionMaster(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25NYXN0ZXJfVXBMb2Fk"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25NYXN0ZXJfVXBMb2Fk"), objArray);
             return set;
         }
 
         public System.Data.DataSet Get_NonActiveAccTransactionMaster(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfTm9uQWN0aXZlQWNjVHJhbnNhY3Rpb25NYXN0ZXI="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfTm9uQWN0aXZlQWNjVHJhbnNhY3Rpb25NYXN0ZXI="), objArray);
             return set;
         }
 
         private bool UploadAccTransactionMaster()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uTWFzdGVyIC4uLiA="));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uTWFzdGVyIC4uLiA="));
             System.Data.DataSet dsModifyAccTransactionMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD00Mw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD00Mw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD00Mw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD00Mw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             bool flag = false;
@@ -959,7 +959,7 @@ namespace ZenbeVia
                 if (flag)
                 {
                     rowCount = dsModifyAccTransactionMasterType.Tables[0].Rows.Count;
-                    serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyAccTransactionMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                    serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyAccTransactionMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                     batchNo++;
                 }
                 else
@@ -972,18 +972,18 @@ namespace ZenbeVia
                 {
                     return true;
                 }
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uTWFzdGVyIC4uLiAgID0+ICA=") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uTWFzdGVyIC4uLiAgID0+ICA=") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         private bool UploadNonActiveAccTransactionMaster()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIE5vbiBBY3RpdmUgQWNjVHJhbnNhY3Rpb25NYXN0ZXIgLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIE5vbiBBY3RpdmUgQWNjVHJhbnNhY3Rpb25NYXN0ZXIgLi4uIA=="));
             System.Data.DataSet dsModifyAccTransactionMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD00Mw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD00Mw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // Rows marked non-active locally are read from the server counter onward and pushed as
             // one call. Service errors are swallowed.
             dsModifyAccTransactionMasterType = this.Get_NonActiveAccTransactionMaster(General.BRANCHID, serverMaxID);
@@ -999,11 +999,11 @@ namespace ZenbeVia
 
         private bool UploadNonActiveInvTransactionMaster()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIE5vbiBBY3RpdmUgSW52VHJhbnNhY3Rpb25NYXN0ZXIgLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIE5vbiBBY3RpdmUgSW52VHJhbnNhY3Rpb25NYXN0ZXIgLi4uIA=="));
             System.Data.DataSet dsModifyTransactionMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD00MQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD00MQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // The server counter for invoice masters is passed in as the starting point for the
             // non-active query.
             dsModifyTransactionMasterType = this.Get_NonActiveInvTransactionMaster(General.BRANCHID, serverMaxID);
@@ -1023,24 +1023,24 @@ namespace ZenbeVia
             {
                 System.Data.DataSet dsAccTransactionDetailsType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNA==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNA==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNA==");
-                long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNA==");
+                long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 while (maxID < serverMaxID)
                 {
                     dsAccTransactionDetailsType = this.objSync.Get_AccTransactionDetails(General.BRANCHID, maxID);
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQWNjVHJhbnNhY3Rpb25EZXRhaWxzVHlwZQ=="), dsAccTransactionDetailsType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25EZXRhaWxzX0Rvd25sb2Fk"), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzQWNjVHJhbnNhY3Rpb25EZXRhaWxzVHlwZQ=="), dsAccTransactionDetailsType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25EZXRhaWxzX0Rvd25sb2Fk"), objArray).ToString();
                     rowCount = dsAccTransactionDetailsType.Tables[0].Rows.Count;
                     // Detail tables page by a different key column from the one the masters use.
                     // The server must order rows by that column.
-                    maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsAccTransactionDetailsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                    maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsAccTransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgQWNjVHJhbnNhY3Rpb25EZXRhaWxzIC4uLiAgPT0gPiA=") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgQWNjVHJhbnNhY3Rpb25EZXRhaWxzIC4uLiAgPT0gPiA=") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -1051,21 +1051,21 @@ namespace ZenbeVia
 
         public System.Data.DataSet Get_AccTransactionDetails(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25EZXRhaWxzX1VwTG9hZA=="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfQWNjVHJhbnNhY3Rpb25EZXRhaWxzX1VwTG9hZA=="), objArray);
             return set;
         }
 
         private bool UploadAccTransactionDetails()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4="));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4="));
             System.Data.DataSet dsModifyAccTransactionDetailsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             bool flag = false;
             int rowCount = 0;
             int batchNo = 1;
@@ -1079,7 +1079,7 @@ namespace ZenbeVia
                     rowCount = dsModifyAccTransactionDetailsType.Tables[0].Rows.Count;
                     // Server-side progress for details follows the same detail key column used
                     // when reading.
-                    serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyAccTransactionDetailsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                    serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyAccTransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                     batchNo++;
                 }
                 else
@@ -1090,7 +1090,7 @@ namespace ZenbeVia
                 {
                     return true;
                 }
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEFjY1RyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -1099,22 +1099,22 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsTransactionMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID < serverMaxID)
             {
                 dsTransactionMasterType = this.objSync.Get_InvTransactionMasterForDownload(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25NYXN0ZXJUeXBl"), dsTransactionMasterType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uTWFzdGVyRG93bmxvYWRfQ2xpZW50bG9jYWw="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25NYXN0ZXJUeXBl"), dsTransactionMasterType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uTWFzdGVyRG93bmxvYWRfQ2xpZW50bG9jYWw="), objArray).ToString();
                 rowCount = dsTransactionMasterType.Tables[0].Rows.Count;
-                maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsTransactionMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsTransactionMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgSW52VHJhbnNhY3Rpb25NYXN0ZXIgLi4uID0+IA==") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgSW52VHJhbnNhY3Rpb25NYXN0ZXIgLi4uID0+IA==") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -1123,11 +1123,11 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsTransactionDetailsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID < serverMaxID)
@@ -1137,12 +1137,12 @@ namespace ZenbeVia
                 // arrived.
                 this.stockUpdated = false;
                 dsTransactionDetailsType = this.objSync.Get_InvTransactionDetailsForDownload(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25EZXRhaWxzVHlwZQ=="), dsTransactionDetailsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uRGV0YWlsc0Rvd25sb2FkX0NsaWVudGxvY2Fs"), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25EZXRhaWxzVHlwZQ=="), dsTransactionDetailsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uRGV0YWlsc0Rvd25sb2FkX0NsaWVudGxvY2Fs"), objArray).ToString();
                 rowCount = dsTransactionDetailsType.Tables[0].Rows.Count;
-                maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsTransactionDetailsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsTransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgSW52VHJhbnNhY3Rpb25EZXRhaWxzIC4uLiA9PT4g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgSW52VHJhbnNhY3Rpb25EZXRhaWxzIC4uLiA9PT4g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -1157,11 +1157,11 @@ namespace ZenbeVia
             {
                 System.Data.DataSet dsTransactionSerialType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-                long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+                long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 while (maxID < serverMaxID)
@@ -1169,12 +1169,12 @@ namespace ZenbeVia
                     // Serial pages also mark stock as out of date for the refresh after download.
                     this.stockUpdated = false;
                     dsTransactionSerialType = this.objSync.Get_InvTransactionSerialForDownload(General.BRANCHID, maxID);
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25TZXJpYWxUeXBl"), dsTransactionSerialType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uU2VyaWFsRG93bmxvYWQ="), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25TZXJpYWxUeXBl"), dsTransactionSerialType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uU2VyaWFsRG93bmxvYWQ="), objArray).ToString();
                     rowCount = dsTransactionSerialType.Tables[0].Rows.Count;
-                    maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsTransactionSerialType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                    maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsTransactionSerialType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgSW52VHJhbnNhY3Rpb25TZXJpYWwgLi4uID09ID4g") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgSW52VHJhbnNhY3Rpb25TZXJpYWwgLi4uID09ID4g") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -1193,22 +1193,22 @@ namespace ZenbeVia
             {
                 System.Data.DataSet dsTransactionMasterType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMg==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMg==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMg==");
-                long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMg==");
+                long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 while (maxID < serverMaxID)
                 {
                     dsTransactionMasterType = this.objSync.Get_ServiceTransactionMasterForDownload(General.BRANCHID, maxID);
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25NYXN0ZXJUeXBl"), dsTransactionMasterType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfU2VydmljZVRyYW5zYWN0aW9uTWFzdGVyRG93bmxvYWQ="), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzT2JqVHJhbnNhY3Rpb25NYXN0ZXJUeXBl"), dsTransactionMasterType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfU2VydmljZVRyYW5zYWN0aW9uTWFzdGVyRG93bmxvYWQ="), objArray).ToString();
                     rowCount = dsTransactionMasterType.Tables[0].Rows.Count;
-                    maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsTransactionMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                    maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsTransactionMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgU2VydmljZVRyYW5zYWN0aW9uTWFzdGVyIC4uLiA9PSA9IA==") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgU2VydmljZVRyYW5zYWN0aW9uTWFzdGVyIC4uLiA9PSA9IA==") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -1223,8 +1223,8 @@ namespace ZenbeVia
             // reset afterwards, so a second call does nothing until more rows move.
             if (!this.stockUpdated)
             {
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUmVmcmVzaFN0b2Nrcw=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), General.BRANCHID } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUmVmcmVzaFN0b2Nrcw=="), objArray).ToString();
                 // The flag is reset so that a later call in the same instance does not refresh
                 // stock again.
                 this.stockUpdated = true;
@@ -1243,14 +1243,14 @@ namespace ZenbeVia
 
         private bool UploadInvTransactionMaster()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uTWFzdGVyIC4uLiA="));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uTWFzdGVyIC4uLiA="));
             System.Data.DataSet dsModifyTransactionMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             bool flag = false;
@@ -1264,7 +1264,7 @@ namespace ZenbeVia
                 if (flag)
                 {
                     rowCount = dsModifyTransactionMasterType.Tables[0].Rows.Count;
-                    serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyTransactionMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                    serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyTransactionMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                     batchNo++;
                 }
                 else
@@ -1277,21 +1277,21 @@ namespace ZenbeVia
                         return true;
                     }
                 }
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uTWFzdGVyIC4uLiAgID0+ICA=") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uTWFzdGVyIC4uLiAgID0+ICA=") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         private bool UploadServiceTransactionMaster()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIFNlcnZpY2VUcmFuc2FjdGlvbk1hc3RlciAuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIFNlcnZpY2VUcmFuc2FjdGlvbk1hc3RlciAuLi4g"));
             System.Data.DataSet dsModifyTransactionMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMg==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMg==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMg==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMg==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID > serverMaxID)
@@ -1301,23 +1301,23 @@ namespace ZenbeVia
                 // the server accepted the page.
                 this.objSync.Insert_InvServiceTransactionMaster(dsModifyTransactionMasterType);
                 rowCount = dsModifyTransactionMasterType.Tables[0].Rows.Count;
-                serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyTransactionMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyTransactionMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIFNlcnZpY2VUcmFuc2FjdGlvbk1hc3RlciAuLi4gID09ID4g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIFNlcnZpY2VUcmFuc2FjdGlvbk1hc3RlciAuLi4gID09ID4g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         private bool UploadInvTransactionDetails()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4g"));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4g"));
             System.Data.DataSet dsModifyTransactionDetailsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             bool flag = false;
             int rowCount = 0;
             int batchNo = 1;
@@ -1332,7 +1332,7 @@ namespace ZenbeVia
                 if (flag)
                 {
                     rowCount = dsModifyTransactionDetailsType.Tables[0].Rows.Count;
-                    serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyTransactionDetailsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                    serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyTransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                     batchNo++;
                 }
                 else
@@ -1343,7 +1343,7 @@ namespace ZenbeVia
                         return true;
                     }
                 }
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uRGV0YWlsc1sgLi4uIF0gID09Pj4g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -1352,14 +1352,14 @@ namespace ZenbeVia
         {
             try
             {
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uU2VyaWFsIC4uLiA="));
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uU2VyaWFsIC4uLiA="));
                 System.Data.DataSet dsModifyTransactionSerialType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-                long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+                long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 int rowCount = 0;
                 int batchNo = 1;
                 while (maxID > serverMaxID)
@@ -1370,9 +1370,9 @@ namespace ZenbeVia
                     // and exceptions end the loop through the catch.
                     this.objSync.Insert_InvTransactionSerial(dsModifyTransactionSerialType);
                     rowCount = dsModifyTransactionSerialType.Tables[0].Rows.Count;
-                    serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyTransactionSerialType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                    serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyTransactionSerialType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                     batchNo++;
-                    this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uU2VyaWFsIC4uLiBJbnNlcnQgPT09ID4g") + (batchNo * rowCount).ToString());
+                    this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEludlRyYW5zYWN0aW9uU2VyaWFsIC4uLiBJbnNlcnQgPT09ID4g") + (batchNo * rowCount).ToString());
                 }
             }
             catch (Exception)
@@ -1383,14 +1383,14 @@ namespace ZenbeVia
 
         private bool UploadInvTransactionMasterBTI()
         {
-            this.SetProgressMessage(Program.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25NYXN0ZXIgXSAu"));
+            this.SetProgressMessage(General.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25NYXN0ZXIgXSAu"));
             System.Data.DataSet dsInvTransactionMasterBTIType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID > serverMaxID)
@@ -1400,23 +1400,23 @@ namespace ZenbeVia
                 dsInvTransactionMasterBTIType = this.Get_InvTransactionMasterForUpLoad_BTI(General.BRANCHID, serverMaxID);
                 this.objSync.Insert_InvTransactionMaster(dsInvTransactionMasterBTIType);
                 rowCount = dsInvTransactionMasterBTIType.Tables[0].Rows.Count;
-                serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsInvTransactionMasterBTIType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("SURJ")].ToString());
+                serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsInvTransactionMasterBTIType.Tables[0].Rows[rowCount - 1][General.Base64Decode("SURJ")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25NYXN0ZXIgXSAuICA+Pj4+ID4g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25NYXN0ZXIgXSAuICA+Pj4+ID4g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         private bool UploadInvTransactionDetailsbBTI()
         {
-            this.SetProgressMessage(Program.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25EZXRhaWxzIF0gLiA="));
+            this.SetProgressMessage(General.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25EZXRhaWxzIF0gLiA="));
             System.Data.DataSet dsInvTransactionDetailsBTIType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID > serverMaxID)
@@ -1424,24 +1424,24 @@ namespace ZenbeVia
                 dsInvTransactionDetailsBTIType = this.Get_InvTransactionDetailsForUpLoad_BTI(General.BRANCHID, serverMaxID);
                 this.objSync.Insert_InvTransactionDetails(dsInvTransactionDetailsBTIType);
                 rowCount = dsInvTransactionDetailsBTIType.Tables[0].Rows.Count;
-                serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsInvTransactionDetailsBTIType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsInvTransactionDetailsBTIType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25EZXRhaWxzIF0gLiAgPT09PiA=") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("QnVpbGQgVG8gT3JkZXJzWyBJbnZvaWNlVHJhbnNhY3Rpb25EZXRhaWxzIF0gLiAgPT09PiA=") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         private System.Data.DataSet Get_InvTransactionMasterForUpLoad(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfSW52VHJhbnNhY3Rpb25NYXN0ZXJfVXBMb2FkX0NsaWVudGxvY2Fs"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfSW52VHJhbnNhY3Rpb25NYXN0ZXJfVXBMb2FkX0NsaWVudGxvY2Fs"), objArray);
             return set;
         }
 
         private System.Data.DataSet Get_ServiceTransactionMasterForUpLoad(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfU2VydmljZVRyYW5zYWN0aW9uTWFzdGVyVXBMb2Fk"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfU2VydmljZVRyYW5zYWN0aW9uTWFzdGVyVXBMb2Fk"), objArray);
             return set;
         }
 
@@ -1449,71 +1449,71 @@ namespace ZenbeVia
         {
             // This query takes a differently named parameter than the other fetches, filled with
             // the server counter the caller passes in.
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QFF1b3RlTVhJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfTm9uQWN0aXZlSW52VHJhbnNhY3Rpb25NYXN0ZXI="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QFF1b3RlTVhJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfTm9uQWN0aXZlSW52VHJhbnNhY3Rpb25NYXN0ZXI="), objArray);
             return set;
         }
 
         private System.Data.DataSet Get_InvTransactionDetailsForUpLoad(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfSW52VHJhbnNhY3Rpb25EZXRhaWxzX1VwTG9hZF9DbGllbnRsb2NhbA=="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfSW52VHJhbnNhY3Rpb25EZXRhaWxzX1VwTG9hZF9DbGllbnRsb2NhbA=="), objArray);
             return set;
         }
 
         private System.Data.DataSet Get_InvTransactionSerialForUpLoad(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            return DB.ExecuteQuery_SP(Program.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uU2VyaWFsVXBMb2Fk"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            return DB.ExecuteQuery_SP(General.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uU2VyaWFsVXBMb2Fk"), objArray);
         }
 
         private System.Data.DataSet Get_InvTransactionMasterForUpLoad_BTI(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            return DB.ExecuteQuery_SP(Program.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uTWFzdGVyVXBMb2FkX0JUSQ=="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            return DB.ExecuteQuery_SP(General.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uTWFzdGVyVXBMb2FkX0JUSQ=="), objArray);
         }
 
         private System.Data.DataSet Get_InvTransactionDetailsForUpLoad_BTI(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            return DB.ExecuteQuery_SP(Program.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uRGV0YWlsc1VwTG9hZF9CVEk="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            return DB.ExecuteQuery_SP(General.Base64Decode("U3BfSW52b2ljZVRyYW5zYWN0aW9uRGV0YWlsc1VwTG9hZF9CVEk="), objArray);
         }
 
         private bool DownloadEmployees()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgRW1wbG95ZWVzLi4u"));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgRW1wbG95ZWVzLi4u"));
             System.Data.DataSet dsEmployeesType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD00MA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD00MA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD00MA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD00MA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // Employees are fetched in one call after the local counter, with no paging.
             if (maxID < serverMaxID)
             {
                 dsEmployeesType = this.objSync.Get_Employees(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzRW1wbG95ZWVzVHlwZQ=="), dsEmployeesType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfRW1wbG95ZWVfRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzRW1wbG95ZWVzVHlwZQ=="), dsEmployeesType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfRW1wbG95ZWVfRG93bmxvYWQ="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadFinancialYears()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgRmluYW5jaWFsWWVhcnMuLi4="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgRmluYW5jaWFsWWVhcnMuLi4="));
             System.Data.DataSet dsFinancialYearsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsFinancialYearsType = this.objSync.Get_FinancialYears(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzRmluYW5jaWFsWWVhcnNUeXBl"), dsFinancialYearsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfRmluYW5jaWFsWWVhcl9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzRmluYW5jaWFsWWVhcnNUeXBl"), dsFinancialYearsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfRmluYW5jaWFsWWVhcl9Eb3dubG9hZA=="), objArray).ToString();
             }
             return true;
         }
@@ -1522,30 +1522,30 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsBillwiseMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNg==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNg==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNg==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNg==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID < serverMaxID)
             {
                 dsBillwiseMasterType = this.objSync.Get_BillwiseMaster(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQmlsbHdpc2VNYXN0ZXJUeXBl"), dsBillwiseMasterType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQmlsbHdpc2VNYXN0ZXJfRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzQmlsbHdpc2VNYXN0ZXJUeXBl"), dsBillwiseMasterType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQmlsbHdpc2VNYXN0ZXJfRG93bmxvYWQ="), objArray).ToString();
                 rowCount = dsBillwiseMasterType.Tables[0].Rows.Count;
-                maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsBillwiseMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsBillwiseMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgQmlsbHdpc2VNYXN0ZXIgLi4uID0+ICA=") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgQmlsbHdpc2VNYXN0ZXIgLi4uID0+ICA=") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         public System.Data.DataSet Get_BillwiseMaster(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfQmlsbHdpc2VNYXN0ZXJfVXBsb2Fk"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfQmlsbHdpc2VNYXN0ZXJfVXBsb2Fk"), objArray);
             return set;
         }
 
@@ -1553,11 +1553,11 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifyBillwiseMasterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNg==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNg==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNg==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNg==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID > serverMaxID)
@@ -1565,9 +1565,9 @@ namespace ZenbeVia
                 dsModifyBillwiseMasterType = this.Get_BillwiseMaster(General.BRANCHID, maxID);
                 this.objSync.Insert_BillwiseMaster(dsModifyBillwiseMasterType);
                 rowCount = dsModifyBillwiseMasterType.Tables[0].Rows.Count;
-                serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyBillwiseMasterType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyBillwiseMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEJpbGx3aXNlTWFzdGVyIC4uLiAgID0+ICA=") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEJpbGx3aXNlTWFzdGVyIC4uLiAgID0+ICA=") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -1576,30 +1576,30 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsAccounts_TransactionDetailsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID < serverMaxID)
             {
                 dsAccounts_TransactionDetailsType = this.objSync.Get_BillwiseDetails(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQWNjb3VudHNfVHJhbnNhY3Rpb25EZXRhaWxzVHlwZQ=="), dsAccounts_TransactionDetailsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQmlsbHdpc2VEZXRhaWxzX0Rvd25sb2Fk"), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzQWNjb3VudHNfVHJhbnNhY3Rpb25EZXRhaWxzVHlwZQ=="), dsAccounts_TransactionDetailsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQmlsbHdpc2VEZXRhaWxzX0Rvd25sb2Fk"), objArray).ToString();
                 rowCount = dsAccounts_TransactionDetailsType.Tables[0].Rows.Count;
-                maxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsAccounts_TransactionDetailsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                maxID = Convert.ToInt64(General.Base64Decode("MA==") + dsAccounts_TransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgQmlsbHdpc2VEZXRhaWxzIC4uLiAgID0+ID0g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgQmlsbHdpc2VEZXRhaWxzIC4uLiAgID0+ID0g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
 
         public System.Data.DataSet Get_BillwiseDetails(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfQmlsbHdpc2VEZXRhaWxzX1VwTG9hZA=="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfQmlsbHdpc2VEZXRhaWxzX1VwTG9hZA=="), objArray);
             return set;
         }
 
@@ -1607,11 +1607,11 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifyAccounts_TransactionDetailsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             int rowCount = 0;
             int batchNo = 1;
             while (maxID > serverMaxID)
@@ -1619,9 +1619,9 @@ namespace ZenbeVia
                 dsModifyAccounts_TransactionDetailsType = this.Get_BillwiseDetails(General.BRANCHID, maxID);
                 this.objSync.Insert_BillwiseDetails(dsModifyAccounts_TransactionDetailsType);
                 rowCount = dsModifyAccounts_TransactionDetailsType.Tables[0].Rows.Count;
-                serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + dsModifyAccounts_TransactionDetailsType.Tables[0].Rows[rowCount - 1][Program.Base64Decode("U2xObw==")].ToString());
+                serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyAccounts_TransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
-                this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEJpbGx3aXNlRGV0YWlscyAuLi4gID09ID4g") + (batchNo * rowCount).ToString());
+                this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEJpbGx3aXNlRGV0YWlscyAuLi4gID09ID4g") + (batchNo * rowCount).ToString());
             }
             return true;
         }
@@ -1630,18 +1630,18 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedAccGroupsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             try
             {
                 if (maxID < serverMaxID)
                 {
                     dsModifiedAccGroupsType = this.objSync.Get_AccGroups(General.BRANCHID, maxID);
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQWNjR3JvdXBzVHlwZQ=="), dsModifiedAccGroupsType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQWNjR3JvdXBfRG93bmxvYWQ="), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzQWNjR3JvdXBzVHlwZQ=="), dsModifiedAccGroupsType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQWNjR3JvdXBfRG93bmxvYWQ="), objArray).ToString();
                 }
             }
             catch (Exception)
@@ -1652,8 +1652,8 @@ namespace ZenbeVia
 
         public System.Data.DataSet Get_AccGroups(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfQWNjR3JvdXBfVXBMb2Fk"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfQWNjR3JvdXBfVXBMb2Fk"), objArray);
             return set;
         }
 
@@ -1661,11 +1661,11 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedAccGroupsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // The group upload is a single call and sends at most one page.
             if (maxID > serverMaxID)
             {
@@ -1679,37 +1679,37 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedAccLedgersType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsModifiedAccLedgersType = this.objSync.Get_AccLedgers(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQWNjTGVkZ2Vyc1R5cGU="), dsModifiedAccLedgersType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQWNjTGVkZ2VyX0Rvd25sb2Fk"), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzQWNjTGVkZ2Vyc1R5cGU="), dsModifiedAccLedgersType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQWNjTGVkZ2VyX0Rvd25sb2Fk"), objArray).ToString();
             }
             return true;
         }
 
         public System.Data.DataSet Get_AccLedgers(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfQWNjTGVkZ2VyX1VwTG9hZA=="), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfQWNjTGVkZ2VyX1VwTG9hZA=="), objArray);
             return set;
         }
 
         private bool UploadAccLedgers()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIEFjY0xlZGdlcnMuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIEFjY0xlZGdlcnMuLi4g"));
             System.Data.DataSet dsModifiedAccLedgersType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // Ledgers are read from the server counter onward and sent in one call.
             if (maxID > serverMaxID)
             {
@@ -1721,57 +1721,57 @@ namespace ZenbeVia
 
         private bool DownloadProductUnits()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdFVuaXRzLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJvZHVjdFVuaXRzLi4uIA=="));
             System.Data.DataSet dsUnitsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMw==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMw==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMw==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMw==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsUnitsType = this.objSync.Get_ProductUnits(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzVW5pdHNUeXBl"), dsUnitsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJvZHVjdFVuaXRfRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzVW5pdHNUeXBl"), dsUnitsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdFVuaXRfRG93bmxvYWQ="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadPriceCategory()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgUHJpY2VDYXRlZ29yeS4uLiA="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgUHJpY2VDYXRlZ29yeS4uLiA="));
             System.Data.DataSet dsPriceCategoryType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yOQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yOQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yOQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yOQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsPriceCategoryType = this.objSync.Get_PriceCategory(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzUHJpY2VDYXRlZ29yeVR5cGU="), dsPriceCategoryType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUHJpY2VDYXRlZ29yeV9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzUHJpY2VDYXRlZ29yeVR5cGU="), dsPriceCategoryType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJpY2VDYXRlZ29yeV9Eb3dubG9hZA=="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadWarehouses()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgV2FyZWhvdXNlLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgV2FyZWhvdXNlLi4uIA=="));
             System.Data.DataSet dsWarehouseType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsWarehouseType = this.objSync.Get_Warehouses(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzV2FyZWhvdXNlVHlwZQ=="), dsWarehouseType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfV2FyZWhvdXNlX0Rvd25sb2Fk"), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzV2FyZWhvdXNlVHlwZQ=="), dsWarehouseType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfV2FyZWhvdXNlX0Rvd25sb2Fk"), objArray).ToString();
             }
             return true;
         }
@@ -1780,37 +1780,37 @@ namespace ZenbeVia
         {
             System.Data.DataSet dsModifiedPartiesType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsModifiedPartiesType = this.objSync.Get_Parties(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzTW9kaWZpZWRQYXJ0aWVzVHlwZQ=="), dsModifiedPartiesType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfUGFydHlfRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQYXJ0aWVzVHlwZQ=="), dsModifiedPartiesType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUGFydHlfRG93bmxvYWQ="), objArray).ToString();
             }
             return true;
         }
 
         public System.Data.DataSet Get_Parties(long BranchID, long MaxID)
         {
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGJyYW5jaElE"), BranchID }, { Program.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
-            System.Data.DataSet set = DB.ExecuteQuery_SP(Program.Base64Decode("U3BfUGFydHlfVXBMb2Fk"), objArray);
+            object[,] objArray = new object[,] { { General.Base64Decode("QGJyYW5jaElE"), BranchID }, { General.Base64Decode("QGxhc3RTeW5jZWRJRA=="), MaxID } };
+            System.Data.DataSet set = DB.ExecuteQuery_SP(General.Base64Decode("U3BfUGFydHlfVXBMb2Fk"), objArray);
             return set;
         }
 
         private bool UploadParties()
         {
-            this.SetProgressMessage(Program.Base64Decode("VXBsb2FkaW5nIFBhcnR5Li4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("VXBsb2FkaW5nIFBhcnR5Li4uIA=="));
             System.Data.DataSet dsModifiedPartiesType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             // Parties are read from the server counter onward and sent in a single call.
             if (maxID > serverMaxID)
             {
@@ -1824,19 +1824,19 @@ namespace ZenbeVia
         {
             try
             {
-                this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgU2FsZXNSb3V0ZXMuLi4g"));
+                this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgU2FsZXNSb3V0ZXMuLi4g"));
                 System.Data.DataSet dsSalesRouteType = new System.Data.DataSet();
                 System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNg==");
-                long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNg==");
+                long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-                defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNg==");
-                long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+                defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNg==");
+                long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
                 if (maxID < serverMaxID)
                 {
                     dsSalesRouteType = this.objSync.Get_SalesRoutes(General.BRANCHID, maxID);
-                    object[,] objArray = new object[,] { { Program.Base64Decode("QGRzU2FsZXNSb3V0ZVR5cGU="), dsSalesRouteType.Tables[0] } };
-                    string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfU2FsZXNSb3V0ZV9Eb3dubG9hZA=="), objArray).ToString();
+                    object[,] objArray = new object[,] { { General.Base64Decode("QGRzU2FsZXNSb3V0ZVR5cGU="), dsSalesRouteType.Tables[0] } };
+                    string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfU2FsZXNSb3V0ZV9Eb3dubG9hZA=="), objArray).ToString();
                 }
             }
             catch (Exception)
@@ -1847,129 +1847,129 @@ namespace ZenbeVia
 
         private bool DownloadSalesManRoute()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgU2FsZXNNYW5Sb3V0ZXMuLi4gIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgU2FsZXNNYW5Sb3V0ZXMuLi4gIA=="));
             System.Data.DataSet dsSalesManRouteType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zNQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zNQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsSalesManRouteType = this.objSync.Get_SalesManRoute(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzU2FsZXNNYW5Sb3V0ZVR5cGU="), dsSalesManRouteType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfU2FsZXNtYW5Sb3V0ZV9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzU2FsZXNNYW5Sb3V0ZVR5cGU="), dsSalesManRouteType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfU2FsZXNtYW5Sb3V0ZV9Eb3dubG9hZA=="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadVehicles()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgVmVoaWNsZXMuLi4gIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgVmVoaWNsZXMuLi4gIA=="));
             System.Data.DataSet dsVehiclesType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMg==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMg==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zMg==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zMg==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsVehiclesType = this.objSync.Get_Vehicles(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzVmVoaWNsZXNUeXBl"), dsVehiclesType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfVl9WZWhpY2xlX0Rvd25sb2Fk"), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzVmVoaWNsZXNUeXBl"), dsVehiclesType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfVl9WZWhpY2xlX0Rvd25sb2Fk"), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadEmpDesignations()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgRW1wRGVzaWduYXRpb25zLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgRW1wRGVzaWduYXRpb25zLi4uIA=="));
             System.Data.DataSet dsEmpDesignationsType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD01MQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD01MQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD01MQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD01MQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsEmpDesignationsType = this.objSync.Get_EmpDesignations(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzRW1wRGVzaWduYXRpb25zVHlwZQ=="), dsEmpDesignationsType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfRW1wRGVzaWduYXRpb25fRG93bmxvYWQ="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzRW1wRGVzaWduYXRpb25zVHlwZQ=="), dsEmpDesignationsType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfRW1wRGVzaWduYXRpb25fRG93bmxvYWQ="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadUsers()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgVXNlcnMuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgVXNlcnMuLi4g"));
             System.Data.DataSet dsM_UserType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNA==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNA==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0yNA==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0yNA==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsM_UserType = this.objSync.Get_Users(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzX01fVXNlcnNUeXBl"), dsM_UserType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfVXNlcl9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzX01fVXNlcnNUeXBl"), dsM_UserType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfVXNlcl9Eb3dubG9hZA=="), objArray).ToString();
             }
             return true;
         }
 
         private bool DownloadUserRights()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgVXNlciBSaWdodHMuLi4uLi4="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgVXNlciBSaWdodHMuLi4uLi4="));
             System.Data.DataSet dsM_UserRightsType = new System.Data.DataSet();
             // Passing 0 asks for the full set, so this table is replaced in full rather than paged
             // by a counter.
             dsM_UserRightsType = this.objSync.Get_UserRights(General.BRANCHID, 0L);
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGRzX01fVXNlclJpZ2h0c1R5cGU="), dsM_UserRightsType.Tables[0] } };
-            string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfVXNlclJpZ2h0c19Eb3dubG9hZA=="), objArray).ToString();
+            object[,] objArray = new object[,] { { General.Base64Decode("QGRzX01fVXNlclJpZ2h0c1R5cGU="), dsM_UserRightsType.Tables[0] } };
+            string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfVXNlclJpZ2h0c19Eb3dubG9hZA=="), objArray).ToString();
             return true;
         }
 
         private bool DownloadGridDesignDetails()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgR3JpZGRlc2lnbkRldGFpbHMgLi4uIA=="));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgR3JpZGRlc2lnbkRldGFpbHMgLi4uIA=="));
             System.Data.DataSet dsGridDesignDetailsType = new System.Data.DataSet();
             // Passing 0 fetches the whole grid design detail set each time it runs.
             dsGridDesignDetailsType = this.objSync.Get_GridDesignDetails(General.BRANCHID, 0L);
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGRzR3JpZERlc2lnbkRldGFpbHNUeXBl"), dsGridDesignDetailsType.Tables[0] } };
-            string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfR3JpZERlc2lnbkRldGFpbHNfRG93bmxvYWQ="), objArray).ToString();
+            object[,] objArray = new object[,] { { General.Base64Decode("QGRzR3JpZERlc2lnbkRldGFpbHNUeXBl"), dsGridDesignDetailsType.Tables[0] } };
+            string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfR3JpZERlc2lnbkRldGFpbHNfRG93bmxvYWQ="), objArray).ToString();
             return true;
         }
 
         private bool DownloadGridDesignMaster()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgR3JpZGRlc2lnbk1hc3RlciAuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgR3JpZGRlc2lnbk1hc3RlciAuLi4g"));
             System.Data.DataSet dsGridDesignMasterType = new System.Data.DataSet();
             // Passing 0 fetches the whole grid design master set each time it runs.
             dsGridDesignMasterType = this.objSync.Get_GridDesignMaster(General.BRANCHID, 0L);
-            object[,] objArray = new object[,] { { Program.Base64Decode("QGRzR3JpZGRlc2lnbk1hc3RlclR5cGU="), dsGridDesignMasterType.Tables[0] } };
-            string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfR3JpZGRlc2lnbk1hc3Rlcl9Eb3dubG9hZA=="), objArray).ToString();
+            object[,] objArray = new object[,] { { General.Base64Decode("QGRzR3JpZGRlc2lnbk1hc3RlclR5cGU="), dsGridDesignMasterType.Tables[0] } };
+            string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfR3JpZGRlc2lnbk1hc3Rlcl9Eb3dubG9hZA=="), objArray).ToString();
             return true;
         }
 
         private bool DownloadCounter()
         {
-            this.SetProgressMessage(Program.Base64Decode("RG93bmxvYWRpbmcgQ291bnRlciAuLi4g"));
+            this.SetProgressMessage(General.Base64Decode("RG93bmxvYWRpbmcgQ291bnRlciAuLi4g"));
             System.Data.DataSet dsCounterType = new System.Data.DataSet();
             System.Data.DataView defaultView = this.dsServerMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-            long serverMaxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+            long serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             defaultView = this.dsMaxIDs.Tables[0].DefaultView;
-            defaultView.RowFilter = Program.Base64Decode("dGFibGVJRD0zOQ==");
-            long maxID = Convert.ToInt64(Program.Base64Decode("MA==") + defaultView.ToTable().Rows[0][Program.Base64Decode("TWF4SUQ=")].ToString());
+            defaultView.RowFilter = General.Base64Decode("dGFibGVJRD0zOQ==");
+            long maxID = Convert.ToInt64(General.Base64Decode("MA==") + defaultView.ToTable().Rows[0][General.Base64Decode("TWF4SUQ=")].ToString());
             if (maxID < serverMaxID)
             {
                 dsCounterType = this.objSync.Get_Counter(General.BRANCHID, maxID);
-                object[,] objArray = new object[,] { { Program.Base64Decode("QGRzQ291bnRlclR5cGU="), dsCounterType.Tables[0] } };
-                string text = DB.ExecuteNonQuery_SP(Program.Base64Decode("U3BfQ291bnRlcl9Eb3dubG9hZA=="), objArray).ToString();
+                object[,] objArray = new object[,] { { General.Base64Decode("QGRzQ291bnRlclR5cGU="), dsCounterType.Tables[0] } };
+                string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfQ291bnRlcl9Eb3dubG9hZA=="), objArray).ToString();
             }
             return true;
         }

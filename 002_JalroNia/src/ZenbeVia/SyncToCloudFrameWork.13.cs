@@ -1,7 +1,5 @@
 using System;
 using System.Data;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Base;
 
 namespace ZenbeVia
 {

@@ -5,8 +5,6 @@ using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraRichEdit;
-using DevExpress.Skins;
 using JalroNia.CloudSyncService;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;

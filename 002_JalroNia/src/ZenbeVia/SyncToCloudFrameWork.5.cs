@@ -5,16 +5,12 @@ using System.Data;
 
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraTreeList.ViewInfo;
 using System.Security.Policy;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Commands;
 using System.Runtime.Versioning;
 using Newtonsoft.Json.Linq;
 using System.Runtime.Remoting.Channels;
-using JalroNia.SpanapiWrapper;
 using System.Security.Cryptography;
 using System.Linq.Expressions;
 using System.Web.UI;

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using LUC.SQL;
 using JalroNia.CloudSyncService;
-using LUC.Services.Utilities;
 
 namespace ZenbeVia
 {

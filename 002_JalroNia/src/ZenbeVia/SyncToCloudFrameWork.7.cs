@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid;
 
 namespace ZenbeVia
 {

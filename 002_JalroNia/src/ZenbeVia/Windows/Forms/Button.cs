@@ -1,4 +1,3 @@
-using ZenbeVia.Windows.Forms.Layouts;
 using System.Windows.Forms;
 namespace ZenbeVia.Windows.Forms
 {

@@ -194,6 +194,16 @@ namespace ZenbeVia.Windows.Forms
         }
 
         /// <summary>
+        /// Called by derived combos from their constructors; the base combo has no designed
+        /// parts, so it only frames a layout pass.
+        /// </summary>
+        protected void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.ResumeLayout(false);
+        }
+
+        /// <summary>
         /// Finds the item whose SelectedValue matches ID and returns its text; returns an empty
         /// string when none matches or on any exception.
         /// </summary>

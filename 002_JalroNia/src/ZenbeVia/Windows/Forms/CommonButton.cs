@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using ZenbeVia.Windows.Forms.Layouts;
 namespace ZenbeVia.Windows.Forms
 {
    /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Windows.Controls;
 using JalroNia.Properties;
-using ZenbeVia.Windows.Forms.Layouts;
 namespace ZenbeVia.Windows.Forms
 {
     public sealed class EditButton:CommonButton

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Configuration;
 
 
-using DevExpress.XtraPrinting.Drawing;
 
 
 
@@ -107,7 +106,7 @@ namespace ZenbeVia.Windows.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GroupReportForm));
             this.lblReportTitle = new ZenbeVia.Windows.Forms.Label();
             this.dgvReport = new ZenbeVia.Windows.Forms.DataGridViewGrouping();
-            this.tsButtons = new System.Windows.Forms.ToolStrip();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
             this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
             this.btnExportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.btnExportPDF = new System.Windows.Forms.ToolStripMenuItem();

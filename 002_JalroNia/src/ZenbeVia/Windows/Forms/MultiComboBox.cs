@@ -1,5 +1,4 @@
 using System;
-using BriterelAPI.Types;
 using System.Windows.Forms;
 namespace ZenbeVia.Windows.Forms {
     /// <summary>

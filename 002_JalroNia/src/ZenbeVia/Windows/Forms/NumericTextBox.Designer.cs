@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using dynamics.Utilities;
 
 namespace ZenbeVia.Windows.Forms
 {

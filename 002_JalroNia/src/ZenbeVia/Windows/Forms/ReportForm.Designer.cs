@@ -195,7 +195,7 @@ namespace ZenbeVia.Windows.Forms
             this.chkInSearch = new CheckBox();
             this.txtSearchItems = new TextBox();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
-            this.tsButtons = new System.Windows.Forms.ToolStrip();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
             this.toolStripSplitButton1 = new System.Windows.Forms.ToolStripSplitButton();
             this.btnExportExcel = new System.Windows.Forms.ToolStripMenuItem();
             this.btnExportPDF = new System.Windows.Forms.ToolStripMenuItem();

@@ -12,7 +12,6 @@ using JalroNia.Properties;
 using System.Data.SqlClient;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using DevExpress.XtraRichEdit.Commands.Internal;
 using System.Resources;
 
 namespace ZenbeVia.Windows.Forms

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using bt = ZenbeVia.ZenbeVia;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraGrid.Views.Grid;
@@ -46,7 +45,7 @@ namespace ZenbeVia.Windows.Forms
         {
             // Only admins and managers keep the "Group By This Column" item. For everyone else it
             // is removed each time a column header menu opens.
-            if (General.USERTYPECODE != bt.USERTYPE_ADMIN && General.USERTYPECODE != bt.USERTYPE_MANAGER)
+            if (General.USERTYPECODE != General.USERTYPE_ADMIN && General.USERTYPECODE != General.USERTYPE_MANAGER)
             {
                 if (e.MenuType == GridMenuType.Column)
                 {
@@ -354,7 +353,7 @@ namespace ZenbeVia.Windows.Forms
         {
             // Saving a layout is limited to admins and managers, the same roles that may group
             // columns.
-            if (General.USERTYPECODE != bt.USERTYPE_ADMIN && General.USERTYPECODE != bt.USERTYPE_MANAGER)
+            if (General.USERTYPECODE != General.USERTYPE_ADMIN && General.USERTYPECODE != General.USERTYPE_MANAGER)
             {
                 General.ShowMessageBox("Access denied to perform this operation", "Briterel", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;
@@ -365,7 +364,7 @@ namespace ZenbeVia.Windows.Forms
         private void MnuResetLayout_Click(object sender, EventArgs e)
         {
             // Reset is limited to the same roles as save.
-            if (General.USERTYPECODE != bt.USERTYPE_ADMIN && General.USERTYPECODE != bt.USERTYPE_MANAGER)
+            if (General.USERTYPECODE != General.USERTYPE_ADMIN && General.USERTYPECODE != General.USERTYPE_MANAGER)
             {
                 General.ShowMessageBox("Access denied to perform this operation", "Briterel", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;

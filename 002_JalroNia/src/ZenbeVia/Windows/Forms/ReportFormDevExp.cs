@@ -278,7 +278,7 @@ namespace ZenbeVia.Windows.Forms
                             // Decimal and double columns get a fixed-point format whose digit
                             // count comes from the decimalPoints setting, e.g. a setting of 2
                             // gives "F2" and shows 1234.5 as 1234.50.
-                            dGrid.Fields[column.ColumnName].CellFormat.FormatString = String.Format("F{0}", JalroNia.Properties.Settings.MainSettings.decimalPoints);
+                            dGrid.Fields[column.ColumnName].CellFormat.FormatString = String.Format("F{0}", ZenbeVia.Settings.MainSettings.decimalPoints);
                         }
                        
                     }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using JalroNia.Properties;
-using ZenbeVia.Windows.Forms.Layouts;
 namespace ZenbeVia.Windows.Forms
 {
     public  sealed class SaveButton : CommonButton
