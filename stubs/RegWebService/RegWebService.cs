@@ -53,5 +53,7 @@ namespace Registration.Briterel.com
             string VersionNumber, string DBName, int DBBranchID, string DBServerName) { throw Refused("SetLastOnlineSystemStatus_DBName"); }
 
         public bool IsWebserviceOk() { throw Refused("IsWebserviceOk"); }
+
+        public string GetLiveTexts(string TextName) { throw Refused("GetLiveTexts"); }
     }
 }

@@ -93,7 +93,7 @@ namespace DevExpress.DashboardCommon
 
         /// <summary>Reads the title, the named data sources and the items (each element of Items whose name is an item
         /// kind) of a layout.</summary>
-        public void LoadFromXml(Stream stream)
+        internal void LoadFromXml(Stream stream)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(stream);
@@ -120,11 +120,6 @@ namespace DevExpress.DashboardCommon
                 item.DataSource = DataSources.FirstOrDefault(d => d.ComponentName == item.DataSourceName && d.ComponentName != "");
                 Items.Add(item);
             }
-        }
-
-        public void LoadFromXml(string filePath)
-        {
-            using (FileStream fs = File.OpenRead(filePath)) LoadFromXml(fs);
         }
     }
 

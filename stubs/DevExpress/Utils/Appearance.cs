@@ -21,9 +21,7 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -55,7 +53,6 @@ namespace DevExpress.Utils
         public Font Font { get { return font; } set { font = value; options.UseFont = value != null; OnChanged(); } }
         public Color ForeColor { get { return foreColor; } set { foreColor = value; options.UseForeColor = !value.IsEmpty; OnChanged(); } }
         public Color BackColor { get { return backColor; } set { backColor = value; options.UseBackColor = !value.IsEmpty; OnChanged(); } }
-        public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
         public AppearanceOptions Options { get { return options; } }
         public TextOptions TextOptions { get { return textOptions; } }
@@ -95,7 +92,7 @@ namespace DevExpress.Utils
 
         public bool Handled { get; set; }
 
-        public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
+        internal static DXMouseEventArgs GetMouseArgs(MouseEventArgs e)
         {
             return e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
         }

@@ -314,7 +314,6 @@ namespace DevExpress.XtraBars
         private bool visible = true;
         internal ToolStrip Strip;
 
-        public string BarName { get; set; } = "";
         public string Text { get; set; } = "";
         public int DockCol { get; set; }
         public int DockRow { get; set; }

@@ -183,7 +183,7 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
 
         [Browsable(false)]
-        public bool IsPopupOpen { get { return popup != null && popup.Visible; } }
+        internal bool IsPopupOpen { get { return popup != null && popup.Visible; } }
 
         /// <summary>The control shown in the drop-down; null when there is nothing to show.</summary>
         protected virtual Control CreatePopupControl()
@@ -211,7 +211,7 @@ namespace DevExpress.XtraEditors
             content.Focus();
         }
 
-        public void ClosePopup()
+        internal void ClosePopup()
         {
             if (popup != null) popup.Close();
         }

@@ -249,7 +249,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         internal List<object> CheckedValues { get; } = new List<object>();
 
-        public char SeparatorChar { get; set; } = ',';
+        private const char SeparatorChar = ',';
 
         /// <summary>The values of the checked items, separated by SeparatorChar and a space.</summary>
         public object GetCheckedItems()

@@ -137,23 +137,7 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowFocus { get; set; } = true;
-        public bool AllowSize { get; set; } = true;
-        public bool AllowMove { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
-        public bool FixedWidth { get; set; }
-        public bool ShowInCustomizationForm { get; set; } = true;
-    }
-
-    public class OptionsColumnFilter
-    {
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowAutoFilter { get; set; } = true;
-    }
-
-    public class AppearanceObjectEx : AppearanceObject
-    {
     }
 
     /// <summary>A column of a grid view.</summary>
@@ -181,17 +165,12 @@ namespace DevExpress.XtraGrid.Columns
             set { width = value; View?.GridControl?.OnColumnWidthSet(this); }
         }
 
-        public int MinWidth { get; set; } = 20;
         public object Tag { get; set; }
         public string ToolTip { get; set; } = "";
         public ColumnSortOrder SortOrder { get; set; }
         public int GroupIndex { get; set; } = -1;
-        public RepositoryItem ColumnEdit { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
-        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
-        public AppearanceObjectEx AppearanceCell { get; } = new AppearanceObjectEx();
-        public AppearanceObjectEx AppearanceHeader { get; } = new AppearanceObjectEx();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
 
         /// <summary>The first summary item of the column, or null.</summary>
@@ -206,8 +185,6 @@ namespace DevExpress.XtraGrid.Columns
             get { return string.IsNullOrEmpty(caption) ? FieldName : caption; }
             set { caption = value; View?.OnLayoutChanged(); }
         }
-
-        public string CustomizationCaption { get; set; } = "";
 
         public string GetCaption()
         {
@@ -238,9 +215,6 @@ namespace DevExpress.XtraGrid.Columns
                 View?.OnLayoutChanged();
             }
         }
-
-        /// <summary>The absolute position of the column in its view's Columns.</summary>
-        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
 
         public ColumnFilterInfo FilterInfo
         {
@@ -291,14 +265,9 @@ namespace DevExpress.XtraGrid.Columns
             }
         }
 
-        public GridColumn ColumnByFieldName(string fieldName)
+        internal GridColumn ColumnByFieldName(string fieldName)
         {
             return this.FirstOrDefault(c => string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase));
-        }
-
-        public GridColumn ColumnByName(string name)
-        {
-            return this.FirstOrDefault(c => c.Name == name);
         }
 
         public new void Add(GridColumn column)
@@ -306,27 +275,6 @@ namespace DevExpress.XtraGrid.Columns
             column.View = view;
             base.Add(column);
             view?.OnLayoutChanged();
-        }
-
-        public GridColumn AddField(string fieldName)
-        {
-            GridColumn column = new GridColumn { FieldName = fieldName, Name = "col" + fieldName };
-            Add(column);
-            return column;
-        }
-
-        public GridColumn AddVisible(string fieldName)
-        {
-            GridColumn column = AddField(fieldName);
-            column.Visible = true;
-            return column;
-        }
-
-        public GridColumn AddVisible(string fieldName, string caption)
-        {
-            GridColumn column = AddVisible(fieldName);
-            column.Caption = caption;
-            return column;
         }
 
         public void AddRange(GridColumn[] columns)

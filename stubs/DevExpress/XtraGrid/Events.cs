@@ -198,7 +198,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRow { get; internal set; }
         public bool InRowCell { get; internal set; }
         public bool InColumn { get; internal set; }
-        public bool InColumnPanel { get { return InColumn; } }
         public Point HitPoint { get; internal set; }
         public GridHitTest HitTest { get; internal set; }
         public bool IsValid { get { return InRow || InColumn; } }

@@ -41,7 +41,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : UserControl, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
         public const int AutoFilterRowHandle = int.MinValue + 2;
 
         private readonly DataGridView grid = new DataGridView();
@@ -96,8 +95,6 @@ namespace DevExpress.XtraGrid
             grid.ColumnWidthChanged += (s, e) => OnGridColumnWidthChanged(e.Column);
             grid.ColumnDisplayIndexChanged += (s, e) => { LayoutFilterRow(); LayoutFooter(); };
             grid.SelectionChanged += (s, e) => grid.Invalidate();
-            grid.GotFocus += (s, e) => View?.RaiseGotFocus();
-            grid.LostFocus += (s, e) => View?.RaiseLostFocus();
             grid.DataBindingComplete += (s, e) => { ShowFocusedRow(); UpdateFooter(); };
             grid.DataError += (s, e) => e.ThrowException = false;
             grid.CellFormatting += OnGridCellFormatting;
@@ -124,8 +121,6 @@ namespace DevExpress.XtraGrid
         }
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public bool UseEmbeddedNavigator { get; set; }
-        public bool ShowOnlyPredefinedDetails { get; set; }
 
         [AttributeProvider(typeof(IListSource))]
         public object DataSource
@@ -191,12 +186,6 @@ namespace DevExpress.XtraGrid
 
         public void EndUpdate() { EndInit(); }
 
-        /// <summary>Reads the data source again.</summary>
-        public void RefreshDataSource()
-        {
-            BindView();
-        }
-
         private void BindView()
         {
             if (initCount > 0 || mainView == null && dataSource == null) return;
@@ -244,30 +233,24 @@ namespace DevExpress.XtraGrid
                 grid.Columns.Clear();
                 foreach (GridColumn c in shown)
                 {
-                    DataGridViewColumn dc = c.ColumnEdit is RepositoryItemPictureEdit ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom }
-                        : c.ColumnEdit is RepositoryItemCheckEdit ? new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                    DataGridViewColumn dc = IsImageField(view, c.FieldName) ? (DataGridViewColumn)new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom } : new DataGridViewTextBoxColumn();
                     dc.DataPropertyName = c.FieldName;
                     dc.Name = string.IsNullOrEmpty(c.Name) ? c.FieldName : c.Name;
                     dc.HeaderText = c.Caption;
                     dc.Tag = c;
                     dc.Width = Math.Max(c.Width, 5);
-                    dc.SortMode = gv == null || gv.OptionsCustomization.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
-                    ApplyAppearance(dc.DefaultCellStyle, c.AppearanceCell);
-                    ApplyAppearance(dc.HeaderCell.Style, c.AppearanceHeader);
+                    dc.SortMode = DataGridViewColumnSortMode.Automatic;
                     grid.Columns.Add(dc);
                 }
                 if (gv != null)
                 {
                     grid.MultiSelect = gv.OptionsSelection.MultiSelect;
                     grid.AutoSizeColumnsMode = gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
-                    grid.RowHeadersVisible = gv.OptionsView.ShowIndicator;
-                    grid.ColumnHeadersVisible = gv.OptionsView.ShowColumnHeaders;
                     if (gv.RowHeight > 0) grid.RowTemplate.Height = gv.RowHeight;
                     ApplyAppearance(grid.DefaultCellStyle, gv.Appearance.Row);
                     ApplyAppearance(grid.ColumnHeadersDefaultCellStyle, gv.Appearance.HeaderPanel);
                     if (gv.Appearance.SelectedRow.Options.UseBackColor) grid.DefaultCellStyle.SelectionBackColor = gv.Appearance.SelectedRow.BackColor;
                     if (gv.Appearance.SelectedRow.Options.UseForeColor) grid.DefaultCellStyle.SelectionForeColor = gv.Appearance.SelectedRow.ForeColor;
-                    if (gv.Appearance.FocusedRow.Options.UseBackColor) grid.DefaultCellStyle.SelectionBackColor = gv.Appearance.FocusedRow.BackColor;
                     grid.ScrollBars = gv.HorzScrollVisibility == ScrollVisibility.Never ? ScrollBars.Vertical : ScrollBars.Both;
                     filterRow.Visible = gv.OptionsView.ShowAutoFilterRow;
                     footer.Visible = gv.OptionsView.ShowFooter;
@@ -277,6 +260,15 @@ namespace DevExpress.XtraGrid
             }
             finally { syncing = false; }
             OnDataChanged();
+        }
+
+        /// <summary>Pictures (images or their bytes) are shown as images.</summary>
+        private static bool IsImageField(ColumnView view, string fieldName)
+        {
+            DataView dv = view.DataSource as DataView;
+            if (dv == null || !dv.Table.Columns.Contains(fieldName)) return false;
+            Type t = dv.Table.Columns[fieldName].DataType;
+            return t == typeof(byte[]) || typeof(Image).IsAssignableFrom(t);
         }
 
         private static void ApplyAppearance(DataGridViewCellStyle style, AppearanceObject a)
@@ -511,7 +503,7 @@ namespace DevExpress.XtraGrid
             DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo hit = HitTest(pt);
             GridMenuType type = hit.InColumn ? GridMenuType.Column : hit.InRow ? GridMenuType.Row : GridMenuType.User;
             GridViewMenu menu = new GridViewMenu(gv);
-            if (type == GridMenuType.Column && hit.Column != null && gv.OptionsMenu.EnableColumnMenu) AddColumnMenuItems(menu, gv, hit.Column);
+            if (type == GridMenuType.Column && hit.Column != null) AddColumnMenuItems(menu, gv, hit.Column);
             PopupMenuShowingEventArgs args = new PopupMenuShowingEventArgs(type, menu, hit, pt);
             if (!gv.RaisePopupMenuShowing(args) || args.Menu == null || args.Menu.Items.Count == 0) return;
             args.Menu.ShowPopup(this, pt);
@@ -523,8 +515,7 @@ namespace DevExpress.XtraGrid
             menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnSortAscending), (s, e) => { gv.ClearSorting(); column.SortOrder = ColumnSortOrder.Ascending; gv.RefreshData(); }));
             menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnSortDescending), (s, e) => { gv.ClearSorting(); column.SortOrder = ColumnSortOrder.Descending; gv.RefreshData(); }));
             menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnClearSorting), (s, e) => gv.ClearSorting()));
-            if (column.OptionsColumn.AllowGroup)
-                menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnGroup), (s, e) => { column.GroupIndex = 0; gv.ClearSorting(); column.SortOrder = ColumnSortOrder.Ascending; gv.RefreshData(); }) { BeginGroup = true });
+            menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnGroup), (s, e) => { column.GroupIndex = 0; gv.ClearSorting(); column.SortOrder = ColumnSortOrder.Ascending; gv.RefreshData(); }) { BeginGroup = true });
             menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnRemoveColumn), (s, e) => column.Visible = false));
             menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnBestFit), (s, e) => column.BestFit()) { BeginGroup = true });
             menu.Items.Add(new DXMenuItem(l.GetLocalizedString(GridStringId.MenuColumnClearFilter), (s, e) => gv.ClearColumnsFilter()));
@@ -624,7 +615,6 @@ namespace DevExpress.XtraGrid
             }
             Controls.Remove(editor);
             editor.Dispose();
-            View?.RaiseHiddenEditor();
         }
 
         // ---- auto-filter row ----
@@ -639,7 +629,6 @@ namespace DevExpress.XtraGrid
             {
                 GridColumn column = c;
                 TextEdit t = new TextEdit();
-                t.Enabled = column.OptionsFilter.AllowAutoFilter;
                 t.GotFocus += (s, e) =>
                 {
                     ColumnView view = MainView as ColumnView;

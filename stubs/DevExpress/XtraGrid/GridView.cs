@@ -25,10 +25,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get { return columnAutoWidth; } set { columnAutoWidth = value; Changed?.Invoke(); } }
         public bool ShowGroupedColumns { get; set; }
         public bool ShowChildrenInGroupPanel { get; set; }
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumnHeaders { get; set; } = true;
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
         public GroupFooterShowMode GroupFooterShowMode { get; set; }
@@ -41,7 +37,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class GridOptionsSelection
@@ -52,8 +47,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
-        public bool EnableAppearanceFocusedRow { get; set; } = true;
     }
 
     public class GridOptionsPrint
@@ -64,12 +57,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool PrintFilterHeaders { get; set; }
         public bool PrintDataHeaders { get; set; } = true;
         public bool PrintColumnHeaders { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
     }
 
     public class GridOptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
         public bool ShowFooterItem { get; set; }
         public DefaultBoolean ShowAddNewSummaryItem { get; set; }
         public bool ShowGroupSummaryEditorItem { get; set; }
@@ -78,7 +69,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsFilter
     {
         public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public bool AllowFilterEditor { get; set; } = true;
     }
 
     public class GridOptionsFind
@@ -92,15 +82,11 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public DetailMode DetailMode { get; set; }
         public bool ShowDetailTabs { get; set; } = true;
-        public bool EnableMasterViewMode { get; set; } = true;
     }
 
     public class GridOptionsCustomization
     {
         public bool AllowColumnMoving { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowFilter { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
     }
 
     public class GridViewAppearances
@@ -108,11 +94,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
-        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject EvenRow { get; } = new AppearanceObject();
-        public AppearanceObject OddRow { get; } = new AppearanceObject();
     }
 
     /// <summary>A table view: rows under column headers, with an optional auto-filter row and footer.</summary>
@@ -140,8 +122,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event MasterRowGetChildListEventHandler MasterRowGetChildList;
         public event MasterRowEmptyEventHandler MasterRowEmpty;
         public event CustomMasterRowEventHandler MasterRowExpanded;
-        public event CustomMasterRowEventHandler MasterRowCollapsed;
-
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
         public GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
@@ -154,12 +134,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridGroupSummaryItemCollection GroupSummary { get; } = new GridGroupSummaryItemCollection();
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
         public DrawFocusRectStyle FocusRectStyle { get; set; }
-        public string GroupPanelText { get; set; } = "";
         public int RowHeight { get; set; } = -1;
-        public int IndicatorWidth { get; set; } = -1;
-
         /// <summary>The column of the given field, or the first shown one when fieldName is null.</summary>
         public GridHitInfo CalcHitInfo(Point pt)
         {
@@ -174,13 +150,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return new GridViewInfo(this);
         }
 
-        public void ExpandAllGroups() { }
-
-        public void CollapseAllGroups() { }
-
         // ---- master / detail ----
-
-        public bool GetMasterRowExpanded(int rowHandle) { return detailViews.ContainsKey(rowHandle); }
 
         /// <summary>The view that holds the child rows of an expanded master row, or null.</summary>
         public BaseView GetDetailView(int rowHandle, int relationIndex)
@@ -196,7 +166,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!expanded)
             {
                 detailViews.Remove(rowHandle);
-                MasterRowCollapsed?.Invoke(this, new CustomMasterRowEventArgs(rowHandle, 0));
                 return;
             }
             MasterRowGetRelationCountEventArgs count = new MasterRowGetRelationCountEventArgs(rowHandle) { RelationCount = 1 };

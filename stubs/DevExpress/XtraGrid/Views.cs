@@ -29,12 +29,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
-        public event EventHandler GotFocus;
-        public event EventHandler LostFocus;
-
         public GridControl GridControl { get; set; }
         public string Name { get; set; } = "";
-        public string ViewCaption { get; set; } = "";
         public object Tag { get; set; }
 
         public bool IsLoading { get { return initCount > 0; } }
@@ -65,8 +61,6 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
         internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
         internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
-        internal void RaiseGotFocus() { GotFocus?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseLostFocus() { LostFocus?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>The filters of a view's columns.</summary>
@@ -121,12 +115,8 @@ namespace DevExpress.XtraGrid.Views.Base
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedColumnChangedEventHandler FocusedColumnChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event EventHandler ColumnFilterChanged;
         public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
-        public event EventHandler DataSourceChanged;
-
         public GridColumnCollection Columns { get; }
         public ViewFilter ActiveFilter { get; }
 
@@ -167,7 +157,6 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplyFilter();
             focusedRowHandle = rows.Count > 0 ? 0 : GridControl.InvalidRowHandle;
             GridControl?.OnDataChanged();
-            DataSourceChanged?.Invoke(this, EventArgs.Empty);
         }
 
         /// <summary>Makes one shown column for each field of the data source.</summary>
@@ -187,56 +176,20 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
-        public void PopulateColumns(object dataSource)
-        {
-            SetDataSource(dataSource, null);
-            PopulateColumns();
-        }
-
         // ---- rows and cells ----
 
         public int RowCount { get { return rows.Count; } }
 
         public int DataRowCount { get { return rows.Count; } }
 
-        public bool IsValidRowHandle(int rowHandle)
+        internal bool IsValidRowHandle(int rowHandle)
         {
             return rowHandle >= 0 && rowHandle < rows.Count;
         }
 
-        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
-
         public object GetRow(int rowHandle)
         {
             return IsValidRowHandle(rowHandle) ? rows[rowHandle] : null;
-        }
-
-        public DataRow GetDataRow(int rowHandle)
-        {
-            return (GetRow(rowHandle) as DataRowView)?.Row;
-        }
-
-        public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
-
-        public DataRow GetFocusedDataRow() { return GetDataRow(FocusedRowHandle); }
-
-        /// <summary>The position of a row in the data source itself.</summary>
-        public int GetDataSourceRowIndex(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            if (row is DataRowView drv) return drv.Row.Table.Rows.IndexOf(drv.Row);
-            return row == null ? -1 : rowHandle;
-        }
-
-        public int GetRowHandle(int dataSourceIndex)
-        {
-            if (dataView == null) return IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : GridControl.InvalidRowHandle;
-            if (dataSourceIndex < 0 || dataSourceIndex >= dataView.Table.Rows.Count) return GridControl.InvalidRowHandle;
-            DataRow r = dataView.Table.Rows[dataSourceIndex];
-            for (int i = 0; i < dataView.Count; i++) if (dataView[i].Row == r) return i;
-            return GridControl.InvalidRowHandle;
         }
 
         private GridColumn ColumnOf(string fieldName)
@@ -260,22 +213,16 @@ namespace DevExpress.XtraGrid.Views.Base
             return column == null ? null : GetRowCellValue(rowHandle, column.FieldName);
         }
 
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        internal string GetRowCellDisplayText(int rowHandle, GridColumn column)
         {
             return column == null ? "" : column.DisplayFormat.GetDisplayText(GetRowCellValue(rowHandle, column));
         }
 
-        public string GetRowCellDisplayText(int rowHandle, string fieldName)
-        {
-            return GetRowCellDisplayText(rowHandle, ColumnOf(fieldName));
-        }
-
-        public void SetRowCellValue(int rowHandle, string fieldName, object value)
+        internal void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
             object row = GetRow(rowHandle);
             if (row == null) return;
             GridColumn column = ColumnOf(fieldName);
-            if (column != null) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
             if (row is DataRowView drv)
             {
                 DataColumn dc = drv.Row.Table.Columns[fieldName];
@@ -292,38 +239,9 @@ namespace DevExpress.XtraGrid.Views.Base
             if (column != null) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
         }
 
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        internal void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (column != null) SetRowCellValue(rowHandle, column.FieldName, value);
-        }
-
-        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(FocusedRowHandle, fieldName); }
-
-        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(FocusedRowHandle, column); }
-
-        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(FocusedRowHandle, fieldName); }
-
-        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(FocusedRowHandle, column); }
-
-        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(FocusedRowHandle, fieldName, value); }
-
-        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(FocusedRowHandle, column, value); }
-
-        /// <summary>The value of the focused cell.</summary>
-        public object FocusedValue { get { return GetRowCellValue(FocusedRowHandle, FocusedColumn); } }
-
-        public void DeleteRow(int rowHandle)
-        {
-            object row = GetRow(rowHandle);
-            if (row is DataRowView drv) drv.Row.Delete();
-            else if (row != null && !rows.IsReadOnly && !rows.IsFixedSize) rows.RemoveAt(rowHandle);
-            else return;
-            GridControl?.OnDataChanged();
-        }
-
-        public void DeleteSelectedRows()
-        {
-            foreach (int h in GetSelectedRows().OrderByDescending(h => h)) DeleteRow(h);
         }
 
         // ---- focus ----
@@ -366,16 +284,6 @@ namespace DevExpress.XtraGrid.Views.Base
             FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, column));
         }
 
-        public void MoveFirst() { FocusedRowHandle = 0; }
-
-        public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
-
-        public void MoveNext() { if (focusedRowHandle < rows.Count - 1) FocusedRowHandle = focusedRowHandle + 1; }
-
-        public void MovePrev() { if (focusedRowHandle > 0) FocusedRowHandle = focusedRowHandle - 1; }
-
-        public int TopRowIndex { get; set; }
-
         // ---- selection ----
 
         public int[] GetSelectedRows()
@@ -392,10 +300,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectRow(int rowHandle) { GridControl?.SetRowSelected(rowHandle, true); }
 
         public void UnselectRow(int rowHandle) { GridControl?.SetRowSelected(rowHandle, false); }
-
-        public void SelectAll() { for (int i = 0; i < rows.Count; i++) SelectRow(i); }
-
-        public void ClearSelection() { for (int i = 0; i < rows.Count; i++) UnselectRow(i); }
 
         // ---- filter and sort ----
 
@@ -417,8 +321,6 @@ namespace DevExpress.XtraGrid.Views.Base
             set { ActiveFilterString = value == null ? "" : value.ToString(); }
         }
 
-        public bool ActiveFilterEnabled { get; set; } = true;
-
         private string BuildFilter(bool withBase)
         {
             List<string> parts = new List<string>();
@@ -439,7 +341,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void ApplyFilter()
         {
             if (dataView == null) return;
-            string filter = ActiveFilterEnabled ? BuildFilter(true) : baseFilter;
+            string filter = BuildFilter(true);
             try { dataView.RowFilter = filter; }
             catch (Exception)
             {
@@ -459,7 +361,7 @@ namespace DevExpress.XtraGrid.Views.Base
             OnFilterChanged();
         }
 
-        public void ClearSorting()
+        internal void ClearSorting()
         {
             foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None;
             ApplyFilter();
@@ -467,13 +369,11 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Reads the data source again.</summary>
-        public void RefreshData()
+        internal void RefreshData()
         {
             ApplyFilter();
             GridControl?.OnDataChanged();
         }
-
-        public void RefreshRow(int rowHandle) { GridControl?.OnRowChanged(rowHandle); }
 
         public void BeginUpdate() { updateCount++; }
 
@@ -481,14 +381,6 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (updateCount > 0) updateCount--;
             if (updateCount == 0) OnLayoutChanged();
-        }
-
-        public void BeginDataUpdate() { BeginUpdate(); }
-
-        public void EndDataUpdate()
-        {
-            EndUpdate();
-            RefreshData();
         }
 
         internal bool IsUpdating { get { return updateCount > 0 || IsLoading; } }
@@ -513,8 +405,6 @@ namespace DevExpress.XtraGrid.Views.Base
         /// <summary>The editor open in the focused cell (or the auto-filter cell), or null.</summary>
         public DevExpress.XtraEditors.BaseEdit ActiveEditor { get { return GridControl?.ActiveEditor; } }
 
-        public bool IsEditing { get { return ActiveEditor != null; } }
-
         public object EditingValue
         {
             get { return ActiveEditor?.EditValue; }
@@ -523,21 +413,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void ShowEditor() { GridControl?.ShowEditor(); }
 
-        public void HideEditor() { GridControl?.CloseEditor(false); }
-
-        public void CloseEditor() { GridControl?.CloseEditor(true); }
-
-        public bool PostEditor()
-        {
-            GridControl?.CloseEditor(true);
-            return true;
-        }
-
-        public bool UpdateCurrentRow() { return PostEditor(); }
-
         internal void RaiseShownEditor() { ShownEditor?.Invoke(this, EventArgs.Empty); }
-
-        internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
 
         // ---- layout ----
 
@@ -564,13 +440,6 @@ namespace DevExpress.XtraGrid.Views.Base
                 }
                 w.WriteEndElement();
             }
-        }
-
-        public void SaveLayoutToStream(Stream stream) { SaveLayoutToStream(stream, OptionsLayoutBase.FullLayout); }
-
-        public void SaveLayoutToXml(string xmlFile)
-        {
-            using (FileStream fs = File.Create(xmlFile)) SaveLayoutToStream(fs);
         }
 
         /// <summary>Reads a layout written by SaveLayoutToStream; columns of fields that are gone are skipped.</summary>
@@ -602,11 +471,5 @@ namespace DevExpress.XtraGrid.Views.Base
             OnFilterChanged();
         }
 
-        public void RestoreLayoutFromStream(Stream stream) { RestoreLayoutFromStream(stream, OptionsLayoutBase.FullLayout); }
-
-        public void RestoreLayoutFromXml(string xmlFile)
-        {
-            using (FileStream fs = File.OpenRead(xmlFile)) RestoreLayoutFromStream(fs);
-        }
     }
 }
