@@ -1,10 +1,9 @@
 // Stands in for the 7-Zip LZMA SDK coder classes (SevenZip.Sdk.Compression.Lzma) that ZenbeVia.CompressDecompress
-// calls. The LZMA SDK is not served by a registry here, so the coder pair compresses with Deflate instead: the
-// ".cmp" files keep the caller's layout (5 property bytes, 8-byte length, data) and round-trip through this pair,
-// but they are not LZMA streams.
+// calls. The SDK itself is not served by a registry here; the coder pair hands the work on to SharpCompress's LZMA
+// stream, so the ".cmp" files are real LZMA data in the caller's layout (5 property bytes, 8-byte length, data).
 using System;
 using System.IO;
-using System.IO.Compression;
+using SharpCompress.Compressors.LZMA;
 
 namespace SevenZip
 {
@@ -17,14 +16,12 @@ namespace SevenZip
 
 namespace SevenZip.Sdk.Compression.Lzma
 {
-    internal static class CoderFormat
+    internal static class Copier
     {
-        // "DFL" marks this stand-in's format; the last two bytes are a version and a reserved byte.
-        internal static readonly byte[] Properties = { (byte)'D', (byte)'F', (byte)'L', 1, 0 };
-
-        internal static void Copy(Stream input, Stream output, long limit, SevenZip.ICodeProgress progress, ref long done)
+        internal static void Copy(Stream input, Stream output, long limit, SevenZip.ICodeProgress progress)
         {
             byte[] buffer = new byte[81920];
+            long done = 0;
             while (limit < 0 || done < limit)
             {
                 int want = limit < 0 ? buffer.Length : (int)Math.Min(buffer.Length, limit - done);
@@ -39,35 +36,38 @@ namespace SevenZip.Sdk.Compression.Lzma
 
     public class Encoder
     {
+        private readonly LzmaEncoderProperties properties = new LzmaEncoderProperties();
+
         public void WriteCoderProperties(Stream outStream)
         {
-            outStream.Write(CoderFormat.Properties, 0, CoderFormat.Properties.Length);
+            byte[] header = new LzmaStream(properties, false, Stream.Null).Properties;
+            outStream.Write(header, 0, header.Length);
         }
 
         /// <summary>Compresses inSize bytes of inStream (all of it when inSize is negative) into outStream.</summary>
         public void Code(Stream inStream, Stream outStream, long inSize, long outSize, SevenZip.ICodeProgress progress)
         {
-            long done = 0;
-            using (var deflate = new DeflateStream(outStream, CompressionLevel.Optimal, true))
-                CoderFormat.Copy(inStream, deflate, inSize, progress, ref done);
+            using (var lzma = new LzmaStream(properties, false, outStream))
+                Copier.Copy(inStream, lzma, inSize, progress);
         }
     }
 
     public class Decoder
     {
+        private byte[] properties;
+
         public void SetDecoderProperties(byte[] properties)
         {
-            if (properties == null || properties.Length < 5 || properties[0] != CoderFormat.Properties[0]
-                || properties[1] != CoderFormat.Properties[1] || properties[2] != CoderFormat.Properties[2])
-                throw new InvalidDataException("The data was not written by this coder.");
+            if (properties == null || properties.Length < 5)
+                throw new InvalidDataException("LZMA properties need 5 bytes.");
+            this.properties = properties;
         }
 
         /// <summary>Writes outSize decompressed bytes (all of them when outSize is negative) to outStream.</summary>
         public void Code(Stream inStream, Stream outStream, long inSize, long outSize, SevenZip.ICodeProgress progress)
         {
-            long done = 0;
-            using (var inflate = new DeflateStream(inStream, CompressionMode.Decompress, true))
-                CoderFormat.Copy(inflate, outStream, outSize, progress, ref done);
+            using (var lzma = new LzmaStream(properties, inStream, inSize - inStream.Position, outSize))
+                Copier.Copy(lzma, outStream, outSize, progress);
         }
     }
 }
