@@ -8,7 +8,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia
 {
-    public class AboutUs : Form
+    public class AboutUs : ZenbeVia.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components;
         private ZenbeVia.Windows.Forms.Label lblDbVersion;

@@ -70,7 +70,7 @@ namespace JalroNia
             DateTime firstUnpaidPendingService = DateTime.Today;
             try
             {
-                object[,] prm = { { "@BRANCHID", General.BRANCHID } };
+                object[,] prm = { { "@BRANCHID", ZenbeVia.General.BRANCHID } };
                 DataSet dsTemp = new DataSet();
                 dsTemp = DB.ExecuteQuery_SP("SP_GET_ONLINE_CUSTOMER_SERVICE", prm);
                 if (dsTemp.Tables.Count > 0)
@@ -79,7 +79,7 @@ namespace JalroNia
                     {
                         // The count is only updated when rows come back; on an empty result it
                         // keeps its previous value.
-                        General.NoofUnpaidPendingOnlineCustomerService = dsTemp.Tables[0].Rows.Count;
+                        ZenbeVia.General.NoofUnpaidPendingOnlineCustomerService = dsTemp.Tables[0].Rows.Count;
                         for (int i = 0; i < dsTemp.Tables[0].Rows.Count; i++)
                         {
                             // Each row must have a CustomerSubmittedDate that converts to a date;
@@ -104,7 +104,7 @@ namespace JalroNia
                 if (firstUnpaidPendingService < DateTime.Today.Date.AddDays(-7))
                 {
                     retVal = true;
-                    General.UnpaidCustomerCareServiceExists = true;
+                    ZenbeVia.General.UnpaidCustomerCareServiceExists = true;
                     // Returning here skips the reset below, which is the only path that leaves the
                     // flag true.
                     return;
@@ -119,7 +119,7 @@ namespace JalroNia
             }
             // Reached on no overdue request and on any exception, so a failed query reads as
             // nothing overdue.
-            General.UnpaidCustomerCareServiceExists = false;       
+            ZenbeVia.General.UnpaidCustomerCareServiceExists = false;       
          }
 
         /// <summary>
@@ -134,35 +134,35 @@ namespace JalroNia
             {
                 // If the row is missing or ACCESSCODE does not parse, RELEASE_VERSION keeps
                 // whatever value it already had.
-                General.RELEASE_VERSION = Convert.ToDouble(ds.Tables[0].Rows[0]["ACCESSCODE"].ToString());
+                ZenbeVia.General.RELEASE_VERSION = Convert.ToDouble(ds.Tables[0].Rows[0]["ACCESSCODE"].ToString());
             }
             catch (Exception ex)
             { }
-            if (General.RELEASE_VERSION < 9)
+            if (ZenbeVia.General.RELEASE_VERSION < 9)
             {
                 JalroNia.General.frmUpgradeVersion frm = new General.frmUpgradeVersion();
                 frm.ShowDialog();
                 // The upgrade dialog reports success through VersionMigrated; without it the
                 // application shuts down.
-                if (!General.VersionMigrated)
+                if (!ZenbeVia.General.VersionMigrated)
                     Application.Exit();
             }
-            else if (General.RELEASE_VERSION > 9)
+            else if (ZenbeVia.General.RELEASE_VERSION > 9)
             {
-                General.ShowMessageBox("Incompatable Application Version Found", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("Incompatable Application Version Found", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 Application.Exit();
             }
             else
             {
                 // A registered copy at version 9 still needs a row matching its encrypted serial
                 // and package type, otherwise the upgrade dialog is shown.
-                if (General.IsRegistredVersion)
+                if (ZenbeVia.General.IsRegistredVersion)
                 {
                     DataSet ds1 = new DataSet();
                     bool exists = false;
                     // The encrypted values are joined into the SQL text without quotes, so the
                     // query depends on the form EncryptNew returns.
-                    ds1 = DB.ExecuteQuery("SELECT SERIAL_NO FROM OPENINGINFO WHERE BranchID = 1 AND ORDERID = " + General.EncryptNew(General.PRODUCTSERIAL) + " AND PACKAGETYPE = " + General.EncryptNew("ERP Retail + KEY") + "");
+                    ds1 = DB.ExecuteQuery("SELECT SERIAL_NO FROM OPENINGINFO WHERE BranchID = 1 AND ORDERID = " + ZenbeVia.General.EncryptNew(ZenbeVia.General.PRODUCTSERIAL) + " AND PACKAGETYPE = " + ZenbeVia.General.EncryptNew("ERP Retail + KEY") + "");
                     try
                     {
                         // Exceptions here leave exists false, which sends the user to the upgrade
@@ -178,14 +178,14 @@ namespace JalroNia
                     {
                         JalroNia.General.frmUpgradeVersion frm = new General.frmUpgradeVersion();
                         frm.ShowDialog();
-                        if (!General.VersionMigrated)
+                        if (!ZenbeVia.General.VersionMigrated)
                             Application.Exit();
                     }
                     else
-                    { General.VersionMigrated = true; }
+                    { ZenbeVia.General.VersionMigrated = true; }
                 }
                 else
-                { General.VersionMigrated = true; }
+                { ZenbeVia.General.VersionMigrated = true; }
             }
         }
 
@@ -212,7 +212,7 @@ namespace JalroNia
                         // failing on conversion.
                         if (ds.Tables[0].Rows[0][0].ToString() != "")
                         {
-                            General.EXEVERSION = ds.Tables[0].Rows[0]["DBVERSION"].ToString();
+                            ZenbeVia.General.EXEVERSION = ds.Tables[0].Rows[0]["DBVERSION"].ToString();
                             // Round-tripping through double normalises the text, e.g. "9.00" comes
                             // back as "9".
                             double currentRunningDbVersion = Convert.ToDouble(ds.Tables[0].Rows[0][0].ToString());
@@ -286,7 +286,7 @@ namespace JalroNia
                 }
                 if (!flag)
                 {
-                    General.ShowMessageBox(MessageString + " Dll is not latest....?", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    ZenbeVia.General.ShowMessageBox(MessageString + " Dll is not latest....?", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
             catch (Exception ex)
@@ -294,7 +294,7 @@ namespace JalroNia
                 // A missing or unreadable library counts as a failed check, and the full exception
                 // text is shown.
                 flag = false;
-                General.ShowMessageBox(ex.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(ex.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             return flag;
         }
@@ -333,10 +333,10 @@ namespace JalroNia
                 }
                 result = 0;
                 prm = new object[,] {
-                                    {"@BranchID" , General.BRANCHID },
+                                    {"@BranchID" , ZenbeVia.General.BRANCHID },
                                     {"@TransType"   ,type.ToString() },
                                     {"@TransType_PK"   ,pkey },
-                                    {"@UserInfo"   ,IsDelete ? "" : System.Environment.MachineName + " | " + General.LOGGED_USERNAME + " | " + DateTime.Now.ToString() },
+                                    {"@UserInfo"   ,IsDelete ? "" : System.Environment.MachineName + " | " + ZenbeVia.General.LOGGED_USERNAME + " | " + DateTime.Now.ToString() },
                                     {"@Description"   ,description }
                                                                             };
                 result = Convert.ToInt32(DB.ExecuteScalar_SP("SP_EDITHISTORY_UPSERT", prm));
@@ -357,7 +357,7 @@ namespace JalroNia
             {
                 DataSet ds = new DataSet();
                 object[,] prm = {
-                                    {"@BranchID" , General.BRANCHID },
+                                    {"@BranchID" , ZenbeVia.General.BRANCHID },
                                     {"@TransType"   ,type.ToString() },
                                     {"@TransType_PK"   ,pkey }
                                                                             };

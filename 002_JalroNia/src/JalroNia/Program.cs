@@ -26,7 +26,7 @@ namespace JalroNia
             Thread.CurrentThread.CurrentUICulture = ci;
             Application.CurrentCulture = new CultureInfo(ConfigurationSettings.AppSettings["language"].ToString(), true);
             
-            string accesscode = General.EncryptNew("0");
+            string accesscode = ZenbeVia.General.EncryptNew("0");
 
             DevExpress.Utils.UrlAccessSecurityLevelSetting.SecurityLevel = DevExpress.Utils.UrlAccessSecurityLevel.Unrestricted;
             try
@@ -44,7 +44,7 @@ namespace JalroNia
                     else if (args[0] == "OC")//briterel oc app
                     {
                         // The OC app sets this flag before its login form opens.
-                        General.IS_APP_GLOBAL = true;
+                        ZenbeVia.General.IS_APP_GLOBAL = true;
                         Application.Run(new JalroNia.frmLogin("oc.exe"));
                     }
                     else if (args[0] == "KOTPRINTSERVICE")

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General;
 
@@ -266,7 +265,7 @@ namespace JalroNia
                 DateTime PlanExpiryDate = new System.DateTime();
                 if (ZenbeVia.General.IsRegistredVersion)
                 {
-                    JalroNia.Registration.Briterel.com.RegWebService serialService = new JalroNia.Registration.Briterel.com.RegWebService();
+                    Registration.Briterel.com.RegWebService serialService = new Registration.Briterel.com.RegWebService();
                     if (serialService != null)
                     {
                         // Expect100Continue is turned off for the process before the web service
@@ -501,7 +500,7 @@ namespace JalroNia
                     // Users whose type code is not 1 and whose branch has no country get the
                     // settings dialog. Everyone else loads all settings directly, so the dialog
                     // path skips LoadAllSettings here.
-                    if (CheckBranchLevelSettingsDone() == false && ZenbeVia.General.USERTYPECODE != 1)//if country name is blank, then popup settings form
+                    if (CheckBranchLevelSettingsDone() == false && ZenbeVia.General.USERTYPECODE != "1")//if country name is blank, then popup settings form
                     {
                         General.frmAppSettings frmSettings = new General.frmAppSettings(false);
                         frmSettings.ShowDialog();
@@ -533,7 +532,7 @@ namespace JalroNia
                     }
                     // Counter setup is skipped for users whose type code is 9 and when sales
                     // counters are off.
-                    if (Settings.AccountsSettings.AllowSalesCounter && ZenbeVia.General.USERTYPECODE!=9)
+                    if (Settings.AccountsSettings.AllowSalesCounter && ZenbeVia.General.USERTYPECODE!="9")
                     {
                         string strCountr = "";
                         DataSet dsCounter = ZenbeVia.General.GetSystemCounterID();
@@ -546,13 +545,13 @@ namespace JalroNia
                             // A counter id of 0 blocks users whose type code is not 1. A user with
                             // type code 1 is sent to counter setup instead. In both cases login
                             // ends without opening the main window.
-                            if (ZenbeVia.General.COUNTERID == 0 && ZenbeVia.General.USERTYPECODE != 1)
+                            if (ZenbeVia.General.COUNTERID == 0 && ZenbeVia.General.USERTYPECODE != "1")
                             {
                                 ZenbeVia.General.ShowMessageBox("Counter not assigned, Please contact administrator", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 btnLogin.Enabled = true;
                                 return;
                             }
-                            else if (ZenbeVia.General.COUNTERID == 0 && ZenbeVia.General.USERTYPECODE == 1)
+                            else if (ZenbeVia.General.COUNTERID == 0 && ZenbeVia.General.USERTYPECODE == "1")
                             {
                                 frmCounterSetting retriveSettings = new frmCounterSetting();
                                 retriveSettings.Show();
@@ -585,7 +584,7 @@ namespace JalroNia
                         {
                             // With no counter row, only a user with type code 1 is sent to counter
                             // setup. Other users continue without a counter.
-                            if (ZenbeVia.General.COUNTERID == 0 && ZenbeVia.General.USERTYPECODE == 1)
+                            if (ZenbeVia.General.COUNTERID == 0 && ZenbeVia.General.USERTYPECODE == "1")
                             {
                                 frmCounterSetting retriveSettings = new frmCounterSetting();
                                 retriveSettings.Show();

@@ -4,19 +4,11 @@ using System.IO.Compression;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.DataAccess.ConnectionParameters;
-using DevExpress.Pdf.Native;
-using DevExpress.Utils.DPI;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Microsoft.AspNetCore.StaticFiles;
-using Microsoft.ReportingServices.DataExtensions.ReportDataService;
 using ZenbeVia;
-using ZenbeVia.DbEntity;
-using ZenbeVia.StartupPagePsy;
-using ZenbeVia.Utils;
 using ZenbeVia.Windows.Forms;
-using PPR;
 using WpfSecondDisplay;
 using static ZenbeVia.General;
 using Container = System.ComponentModel.Container;
@@ -32,16 +24,8 @@ using JalroNia.HR.GridViewReports;
 using JalroNia.HR.Transactions;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Inventory.Transactions;
-using JalroNia.Masters;
-using TaxProAPI;
 using JalroNia.Inventory;
 using JalroNia.Inventory.Masters;
-using JalroNia.POS;
-using JalroNia.Security;
-using ZenbeVia.Utils.ColorScheme;
-using ZenbeVia.General;
-using ZenbeVia.Settings;
-using ZenbeVia.Models;
 using Action = System.Action;
 using System.Net.WebSockets;
 using DevExpress.XtraGrid.Views.Grid;
@@ -49,12 +33,7 @@ using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Management;
-using BarcodeScanner;
 using System.Web.UI;
-using JalroNia.Masters.Transactions;
-using DevExpress.XtraTreeList;
-using ZenbeVia.DataAccess;
-using DevExpress.Office.History;
 using System.Runtime.Remoting;
 
 
@@ -372,7 +351,7 @@ namespace JalroNia
         }
         private void agingReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmAgingReportDialog frm = new frmAgingReportDialog();
+            frmARAPAgingReportDialoge frm = new frmARAPAgingReportDialoge();
             frm.MdiParent = this;
             frm.Show();
         }

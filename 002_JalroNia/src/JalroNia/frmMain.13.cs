@@ -3,12 +3,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using ZenbeVia;
 using Microsoft;
-using BriterelReport;
 using ZenleTo;
 
-using ValraTo.CommonControls;
 using System.ServiceProcess;
-using JalroNia.Masters;
 using Newtonsoft.Json;
 
 namespace JalroNia

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.CodeDom.Compiler;
 using System.IO;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
 using System.ServiceProcess;
@@ -104,7 +103,7 @@ namespace JalroNia
                 // The min/max stock reminder runs only for database id 3103. Any exception from
                 // reloading it is swallowed, so a failed reload leaves the previous alert in
                 // place.
-                if ((int)ZenbeVia.General.DBID_VALUE == 3103)
+                if ((int)ZenbeVia.General.DBID_VALUE == "3103")
                 {
                     LoadMinAndMaxStockReminder();
                 }
@@ -504,7 +503,7 @@ namespace JalroNia
         {
             // The periodic stock alert uses the same database id check as the purchaser filter
             // above, so no other database ever loads it on the timer.
-            if (ZenbeVia.General.DBID_VALUE == 3103)
+            if (ZenbeVia.General.DBID_VALUE == "3103")
             {
                 LoadMinAndMaxStockReminder();
             }

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using Newtonsoft.Json.Linq;
 using ZenbeVia;
 using System;

@@ -12,7 +12,6 @@ using ZenbeVia;
 using JalroNia.EInvoice.KSA;
 using JalroNia.General;
 using JalroNia.General.BankPOS;
-using JalroNia.General.KOT;
 using JalroNia.Inventory.Reports.DevExpressReports;
 using JalroNia.Inventory.Transactions;
 using ProductRegistrations;

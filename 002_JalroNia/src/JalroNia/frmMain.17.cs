@@ -6,7 +6,6 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using JalroNia.EInvoice;
 using JalroNia.EInvoice.KSA;
-using JalroNia.EInvoice.Classes;
 
 namespace JalroNia
 {
@@ -45,7 +44,7 @@ namespace JalroNia
 						// The stop flag is checked before each invoice, so a stop request takes
 						// effect between invoices and never mid-send. This early return skips the
 						// consumption upload at the end of the method.
-						if (General.STOP_EINVOICE_SYNC)
+						if (ZenbeVia.General.STOP_EINVOICE_SYNC)
 						{
 							if (!isAutoSync)
 							{
@@ -60,7 +59,7 @@ namespace JalroNia
 						{
 							EInvoice.KSA.EInvoice eInvoice = new EInvoice.KSA.EInvoice();
 							eInvoice.InvTransactionMasterID = Convert.ToInt64(dataSet.Tables[0].Rows[num]["InvTransactionMasterID"]);
-							eInvoice.BranchID = General.BRANCHID;
+							eInvoice.BranchID = ZenbeVia.General.BRANCHID;
 							// A fresh upper-case GUID is assigned on every attempt, including
 							// retries of the same voucher.
 							eInvoice.UUID = Guid.NewGuid().ToString().ToUpper();
@@ -80,12 +79,12 @@ namespace JalroNia
 								// The progress text holds a 1-based position, for example "Sending
 								// E-Invoice 3/10" for the third of ten rows. It is stored globally
 								// so it can be read even when the label is not updated.
-								General.ZATCA_EINVOICE_SYNC_PROGRESS_STR = "Sending E-Invoice " + (num + 1) + "/" + dataSet.Tables[0].Rows.Count;
+								ZenbeVia.General.ZATCA_EINVOICE_SYNC_PROGRESS_STR = "Sending E-Invoice " + (num + 1) + "/" + dataSet.Tables[0].Rows.Count;
 								try
 								{
 									if (!isAutoSync)
 									{
-										lblZatcaSyncStatus.Text = General.ZATCA_EINVOICE_SYNC_PROGRESS_STR;
+										lblZatcaSyncStatus.Text = ZenbeVia.General.ZATCA_EINVOICE_SYNC_PROGRESS_STR;
 									}
 								}
 								catch (Exception)
@@ -150,7 +149,7 @@ namespace JalroNia
 					num = Convert.ToInt64(dataSet.Tables[0].Rows[0]["SerialNumber"].ToString());
 					// The decrypted MACADDRESS must equal SerialNumber plus 9512, or be "ALL".
 					// Otherwise nothing is uploaded.
-					if ((num + 9512).ToString() == General.DecryptNew(dataSet.Tables[0].Rows[0]["MACADDRESS"].ToString()) || General.DecryptNew(dataSet.Tables[0].Rows[0]["MACADDRESS"].ToString()) == "ALL")
+					if ((num + 9512).ToString() == ZenbeVia.General.DecryptNew(dataSet.Tables[0].Rows[0]["MACADDRESS"].ToString()) || ZenbeVia.General.DecryptNew(dataSet.Tables[0].Rows[0]["MACADDRESS"].ToString()) == "ALL")
 					{
 						mAC_ADDRESS = dataSet.Tables[0].Rows[0]["MAC_ADDRESS"].ToString();
 						dataSet2 = briterelApiPortal.SelectConsumeCountToPortal(num);
@@ -182,7 +181,7 @@ namespace JalroNia
 		private void mnueInvoiceIntegrationReport_Click(object sender, EventArgs e)
 		{
 			JalroNia.EInvoice.frmKSAEInvoiceReports frmKSAEInvoiceReports = new JalroNia.EInvoice.frmKSAEInvoiceReports(this);
-			frmKSAEInvoiceReports.MdiParent = General.objFrmMain;
+			frmKSAEInvoiceReports.MdiParent = ZenbeVia.General.objFrmMain;
 			frmKSAEInvoiceReports.Show();
 		}
 
@@ -196,7 +195,7 @@ namespace JalroNia
 			}
 			else
 			{
-				General.ShowMessageBox("Vanscale module not enabled. working as normal invoice", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				ZenbeVia.General.ShowMessageBox("Vanscale module not enabled. working as normal invoice", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
 		}
 
@@ -205,40 +204,40 @@ namespace JalroNia
 			// This call blocks until the sync ends, so the "started" message appears only after
 			// sending finishes.
 			SendAllInvoiceTo_zatca(false);
-			General.ShowMessageBox("Started sending all the invoice to ZATCA. The progress status should be seen at the bottom of the screen.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			ZenbeVia.General.ShowMessageBox("Started sending all the invoice to ZATCA. The progress status should be seen at the bottom of the screen.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
 		public void mnuSendToZATCARetryFailed_Click(object sender, EventArgs e)
 		{
 			SendAllInvoiceTo_zatca(IncludeFailed: true);
-			General.ShowMessageBox("Started sending all existing failed invoice(s) in ZATCA. The progress status should be seen at the bottom of the screen.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+			ZenbeVia.General.ShowMessageBox("Started sending all existing failed invoice(s) in ZATCA. The progress status should be seen at the bottom of the screen.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
 
 		public void SendAllInvoiceTo_zatca(bool IncludeFailed)
 		{
-			if (!new EinvSysCodes().IsSystemCodeRegistered(General.SYSTEMCODE))
+			if (!new EinvSysCodes().IsSystemCodeRegistered(ZenbeVia.General.SYSTEMCODE))
 			{
-				General.ShowMessageBox("This feature is only for registered dealer", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+				ZenbeVia.General.ShowMessageBox("This feature is only for registered dealer", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
 			}
 			// With a zero or negative API count, the feature still proceeds when the e-invoice
 			// add-on is installed.
-			if (General.EINVOICE_API_COUNT < 1)
+			if (ZenbeVia.General.EINVOICE_API_COUNT < 1)
 			{
-				if (!General.IS_EINVOICE_ADDON_INSTALLED)
+				if (!ZenbeVia.General.IS_EINVOICE_ADDON_INSTALLED)
 				{
-					General.ShowMessageBox("Error while sending invoices to ZATCA, E-Invoice for KSA/SA not enabled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+					ZenbeVia.General.ShowMessageBox("Error while sending invoices to ZATCA, E-Invoice for KSA/SA not enabled", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					return;
 				}
 			}
 			if (EGSCertifiacate.PrivateKey == null)
 			{
-				EGSCertifiacate.GetConfigData(General.SYSTEMCODE, Verify: true);
+				EGSCertifiacate.GetConfigData(ZenbeVia.General.SYSTEMCODE, Verify: true);
 			}
 
 			// The stop flag is cleared before the in-progress check, so a manual start also
 			// cancels an earlier stop request.
-			General.STOP_EINVOICE_SYNC = false;
+			ZenbeVia.General.STOP_EINVOICE_SYNC = false;
 			// Loading the config may still leave PrivateKey null. In that case nothing is sent and
 			// no message is shown.
 			if (EGSCertifiacate.PrivateKey != null && !IsEinvoiceSyncing)
@@ -261,7 +260,7 @@ namespace JalroNia
 		{
 			if (ZenbeVia.Settings.AccountsSettings.AllowMultiPayments)
 			{
-				JalroNia.Inventory.Reports.GridviewReports.frmUPI_BankCardReport frmUPI_BankCardReport = new JalroNia.Inventory.Reports.GridviewReports.frmUPI_BankCardReport();
+				JalroNia.Inventory.Reports.GridviewReports.frmUPIbankcardReports frmUPI_BankCardReport = new JalroNia.Inventory.Reports.GridviewReports.frmUPIbankcardReports();
 				frmUPI_BankCardReport.MdiParent = this;
 				frmUPI_BankCardReport.Show();
 			}
@@ -283,7 +282,7 @@ namespace JalroNia
 
 		private void refreshConnectionsToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			General.KillSleepingConnections(true);
+			ZenbeVia.General.KillSleepingConnections(true);
 		}
 
 		private void MnuHideLedgers_Click(object sender, EventArgs e)
@@ -297,7 +296,7 @@ namespace JalroNia
 		{
 			// Stop is requested when auto sync was checked before this click. The Checked state is
 			// toggled after the flag is set.
-			General.STOP_EINVOICE_SYNC = mnuStartStopZatcaAutoSync.Checked;
+			ZenbeVia.General.STOP_EINVOICE_SYNC = mnuStartStopZatcaAutoSync.Checked;
 			mnuStartStopZatcaAutoSync.Checked = !mnuStartStopZatcaAutoSync.Checked;
 			if (mnuStartStopZatcaAutoSync.Checked)
 			{

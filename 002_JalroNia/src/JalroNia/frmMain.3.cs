@@ -1,26 +1,12 @@
 using DevExpress.XtraReports.UI;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelPrintDocGenerator;
 using JalroNia.Accounts;
-using JalroNia.Accounts.VoucherPrinting;
-using JalroNia.CustomerServices;
-using JalroNia.Database;
 using JalroNia.General;
 using JalroNia.General.Classes;
-using JalroNia.Hr;
-using JalroNia.Installer;
 using JalroNia.Inventory;
-using JalroNia.Peripherals;
-using JalroNia.POS;
 using JalroNia.Properties;
-using JalroNia.Scheme;
-using JalroNia.Scheme.Classes;
-using JalroNia.Tax;
-using PPR;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -32,37 +18,11 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
-using WpfSecondDisplay.BLL;
 
 namespace JalroNia
 {
 	public partial class frmMain : ZenbeVia.Windows.Forms.Form
 	{
-		private int childFormNumber = 0;
-		private DateTime _AMCExpiryDate;
-		private DateTime _PlanExpiryDate;
-		private string _SubscriptionPlan;
-		private ToolTip amcToolTip;
-		private StatusStrip statusStrip;
-		private ZenbeVia.Windows.Forms.Panel pnlBranch;
-		private ZenbeVia.Windows.Forms.Timer tmrBackup;
-		private ZenbeVia.Windows.Forms.Button btnBranchShow;
-		private ToolStripMenuItem MnuSalesNormal;
-		private System.Windows.Forms.Button btnSync;
-		private ZenbeVia.Windows.Forms.Label lblProductActivationDetails;
-		private ZenbeVia.Windows.Forms.Label lblAutoSyncProgress;
-		private ZenbeVia.Windows.Forms.Timer tmr_AutoSyncProgess;
-		private System.Windows.Forms.Button btnPendingBTO;
-		private ZenbeVia.Windows.Forms.Label lblRemoteConnection;
-		private ZenbeVia.Windows.Forms.Button btnTempStockTransfer;
-		private EmployeeCombo cbPurchaser;
-		private ZenbeVia.Windows.Forms.Panel pnlUserMessages;
-		private ZenbeVia.Windows.Forms.DataGridView dgvUserMessages;
-		private UserCombo cbMsgUsersTo;
-		private ZenbeVia.Windows.Forms.Button btnShowUsrMsg;
-		private ToolStripMenuItem mnuVatSalesInvoice;
-		private ToolStripMenuItem mnuSync;
-		private ToolStripMenuItem multiPaymentReportToolStripMenuItem;
 		private void ShowNewForm(object sender, EventArgs e)
 		{
 			System.Windows.Forms.Form childForm = new System.Windows.Forms.Form();
@@ -472,7 +432,7 @@ namespace JalroNia
 				DateTime PlanExpiryDate = new DateTime();
 				if (ZenbeVia.General.IsRegistredVersion)
 				{
-					JalroNia.Registration.Briterel.com.RegWebService wb = new JalroNia.Registration.Briterel.com.RegWebService();
+					Registration.Briterel.com.RegWebService wb = new Registration.Briterel.com.RegWebService();
 					// Turn off the Expect: 100-continue handshake before calling the web service.
 					ServicePointManager.Expect100Continue = false;
 					System.Data.DataSet drAMC = wb.GetAMCExpiryDate(ZenbeVia.General.PRODUCTSERIAL);

@@ -1,19 +1,6 @@
 using System.Windows.Forms;
-using ZenbeVia.Controls;
-using JalroNia.MasterForms;
-using JalroNia.Employees;
-using JalroNia.Employee;
-using JalroNia.PayrollForms;
 using JalroNia.Production;
-using JalroNia.BranchCode;
-using JalroNia.Tools.Admins;
-using JalroNia.BaseForms;
-using JalroNia.BillOfMaterials;
-using JalroNia.Tools;
-using JalroNia.Tools.Backup;
 using System.Diagnostics;
-using JalroNia.Reports;
-using ZenbeVia.Controls.CustomButton;
 namespace JalroNia
 {
     partial class frmMain : ZenbeVia.Windows.Forms.Form

@@ -6,8 +6,6 @@ using System.Data.SqlClient;
 using System.IO.Compression;
 using ZenbeVia;
 using JalroNia.Accounts.GridviewReports;
-using JalroNia.Addons.SwitchCompany;
-using JalroNia.Addons.SubscriptionMessage;
 using System.Security.Principal;
 using System.Data.Common;
 using System.IO;
@@ -17,7 +15,6 @@ using JalroNia.General.Classes;
 using Microsoft.Win32;
 using ServiceController = System.ServiceProcess.ServiceController;
 using JalroNia.EInvoice.KSA;
-using static JalroNia.HR.Masters.frmEmpId;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia

@@ -3,16 +3,12 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.General;
 using System.Threading;
 using System.Net.Http.Headers;
 using JalroNia.Accounts;
 using TaxProEInvoice.API;
-using DevExpress.Printing.Core;
 using JalroNia.Inventory.Transactions;
-using DevExpress.XtraPivotGrid.Localization;
-using APIIntegration;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Reflection.Emit;
 using ZenbeVia;
 
-using zendaLin.Transaction;
 using JalroNia;
 
 namespace JalroNia

@@ -6,17 +6,14 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using System.Diagnostics;
 using ValraTo.Masters;
 using System.Drawing.Imaging;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
-using JalroNia.Shortcuts;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.General.Classes;
 
-using WSHL;
 
 
 
@@ -44,7 +41,7 @@ namespace JalroNia
 
             // Branch id 0 disables the main menus and the listed financial and register reports
             // until a real branch is chosen.
-            if (General.BRANCHID == 0)
+            if (ZenbeVia.General.BRANCHID == 0)
             {
 
                 b = false;
@@ -107,11 +104,11 @@ namespace JalroNia
         {
             // For these two DBID_VALUE settings, choosing a branch only reloads the user list for
             // it; no branch-wide state is changed here.
-            if(General.DBID_VALUE == "4999")
+            if(ZenbeVia.General.DBID_VALUE == "4999")
             {
                 ShowUserNameAndPasswordForChangeBranch();
             }
-            else if (General.DBID_VALUE == "3073")
+            else if (ZenbeVia.General.DBID_VALUE == "3073")
             {
                 ShowUserNameAndPasswordForChangeBranch();
             }
@@ -119,12 +116,12 @@ namespace JalroNia
             {
                 // Order matters below: BRANCHID must be set before getGeneralValues,
                 // SetupAllBranch and LoadComboUsers, because they all read it.
-                General.BRANCHID = Convert.ToInt64(cbBranch.SelectedValue);
+                ZenbeVia.General.BRANCHID = Convert.ToInt64(cbBranch.SelectedValue);
                 btnBranchSet.Enabled = false;
-                General.getGeneralValues();
+                ZenbeVia.General.getGeneralValues();
 
                 this.Text = ZenbeVia.Ini.GetProductName() + " " + cbBranch.Text;
-                General.BRANCHNAME = cbBranch.Text;
+                ZenbeVia.General.BRANCHNAME = cbBranch.Text;
 
                 // With BRANCHID now set, this enables or disables the main menus for the branch.
                 SetupAllBranch();
@@ -144,19 +141,19 @@ namespace JalroNia
 
         private void SetupCounter()
         {
-            DataSet ds = General.GetSystemCounterID();
+            DataSet ds = ZenbeVia.General.GetSystemCounterID();
 
             // With no row, the counter and shift globals keep their previous values.
             if (ds.Tables[0].Rows.Count > 0)
             {
-                General.COUNTERID = Convert.ToInt64(ds.Tables[0].Rows[0]["COUNTER_ID"].ToString());
-                General.COUNTERNAME = ds.Tables[0].Rows[0]["COUNTER_NAME"].ToString();
+                ZenbeVia.General.COUNTERID = Convert.ToInt64(ds.Tables[0].Rows[0]["COUNTER_ID"].ToString());
+                ZenbeVia.General.COUNTERNAME = ds.Tables[0].Rows[0]["COUNTER_NAME"].ToString();
                 // CS_MAINTAIN_SHIFT must hold text that Convert.ToBoolean accepts
                 // ("True"/"False"); any other value throws here.
-                General.IsMaintainshift = Convert.ToBoolean(ds.Tables[0].Rows[0]["CS_MAINTAIN_SHIFT"].ToString());
+                ZenbeVia.General.IsMaintainshift = Convert.ToBoolean(ds.Tables[0].Rows[0]["CS_MAINTAIN_SHIFT"].ToString());
 
                 // The current shift is looked up only for a positive counter id.
-                if (General.COUNTERID > 0)
+                if (ZenbeVia.General.COUNTERID > 0)
                 {
 
                     DataTable dt = new DataTable();
@@ -167,7 +164,7 @@ namespace JalroNia
                     {
                         // The "-1" prefix means a shift id of 7 is stored as -17, and an empty
                         // column becomes -1 rather than a parse failure.
-                        General.COUNTERSHIFTID = Convert.ToInt64("-1" + dt.Rows[0]["COUNTERSHIFT_ID"].ToString());
+                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("-1" + dt.Rows[0]["COUNTERSHIFT_ID"].ToString());
                     }
                 }
             }
@@ -177,7 +174,7 @@ namespace JalroNia
         {
 
             DataSet tb = new DataSet();
-            object[,] parameters = {{"@BRANCH_ID", General.BRANCHID}, {"@USER_ID", "-1"}};
+            object[,] parameters = {{"@BRANCH_ID", ZenbeVia.General.BRANCHID}, {"@USER_ID", "-1"}};
 
             try
             {
@@ -239,24 +236,24 @@ namespace JalroNia
         /// </summary>
         private void SetSystemOnline()
         {
-            ProductRegistrations.ProductRegistration objProductRegistration = new ProductRegistrations.ProductRegistration(General.PRODUCTCODE);
-            objProductRegistration.ProductSerial = General.PRODUCTSERIAL;
-            objProductRegistration.SystemCode = General.SYSTEMCODE;
+            ProductRegistrations.ProductRegistration objProductRegistration = new ProductRegistrations.ProductRegistration(ZenbeVia.General.PRODUCTCODE);
+            objProductRegistration.ProductSerial = ZenbeVia.General.PRODUCTSERIAL;
+            objProductRegistration.SystemCode = ZenbeVia.General.SYSTEMCODE;
 
-            if (General.IsDemoVersion)
+            if (ZenbeVia.General.IsDemoVersion)
             {
-                objProductRegistration.PRODUCTVERSION = General.DEMOPRODUCTVERSION;
+                objProductRegistration.PRODUCTVERSION = ZenbeVia.General.DEMOPRODUCTVERSION;
             }
             else
             {
-                objProductRegistration.PRODUCTVERSION = General.PRODUCTVERSION;
+                objProductRegistration.PRODUCTVERSION = ZenbeVia.General.PRODUCTVERSION;
             }
 
             objProductRegistration.VERSIONNUMBER = "909";
             objProductRegistration.DBName = DB.Dbname;
             objProductRegistration.DBServerName = DB.Server;
             // The cast keeps only the low 32 bits of the branch id.
-            objProductRegistration.DBBranchID = (int)General.BRANCHID;
+            objProductRegistration.DBBranchID = (int)ZenbeVia.General.BRANCHID;
             objProductRegistration.ReleaseNumber = "109";
 
             objProductRegistration.UpdateLastOnlineSystems();
@@ -268,11 +265,11 @@ namespace JalroNia
         /// </summary>
         private void tmrBackup_Tick(object sender, EventArgs e)
         {
-            if (General.IS_CLOUD_DB)
+            if (ZenbeVia.General.IS_CLOUD_DB)
             {
-                if (General.CloudDBBackup.IsAutoBakcupEnabledInThisSystem())
+                if (ZenbeVia.General.CloudDBBackup.IsAutoBakcupEnabledInThisSystem())
                 {
-                    General.CloudDBBackup.DoAutoBackupDownloadIfTimeElapsed();
+                    ZenbeVia.General.CloudDBBackup.DoAutoBackupDownloadIfTimeElapsed();
                 }
             }
             else
@@ -321,12 +318,12 @@ namespace JalroNia
             {
                 // Reached only when the selected value parsed as zero or more; "-1" is prefixed,
                 // so user 12 is stored as -112 and user 0 as -10.
-                General.USERID = Convert.ToInt64("-1" + cbUsers.SelectedValue);
+                ZenbeVia.General.USERID = Convert.ToInt64("-1" + cbUsers.SelectedValue);
             }
             else
             {
                 // A negative selected value falls back to user id 0.
-                General.USERID = 0;
+                ZenbeVia.General.USERID = 0;
             }
 
             btnSetUser.Enabled = false;
@@ -339,13 +336,13 @@ namespace JalroNia
 
             // A registered serial that is not in this branch but is in another one marks the
             // session as a remote connection.
-            if (General.IsRegistredVersion && General.BRANCHID > 0)
+            if (ZenbeVia.General.IsRegistredVersion && ZenbeVia.General.BRANCHID > 0)
             {
-                if (!bObj.CheckProductSerialRegistredInCurrentBranch(General.PRODUCTSERIAL, (int) General.BRANCHID))
+                if (!bObj.CheckProductSerialRegistredInCurrentBranch(ZenbeVia.General.PRODUCTSERIAL, (int) ZenbeVia.General.BRANCHID))
                 {
-                    if (bObj.CheckProductSerialRegistredInOtherBranches(General.PRODUCTSERIAL, (int)General.BRANCHID))
+                    if (bObj.CheckProductSerialRegistredInOtherBranches(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
                     {
-                        General.IsRDPConnection = true;
+                        ZenbeVia.General.IsRDPConnection = true;
 
                         lblRemoteConnection.Text = "Remote Connection";
                         lblRemoteConnection.Visible = true;
@@ -358,11 +355,11 @@ namespace JalroNia
 
             // The password box only receives focus for DBID 4999 while BranchClickCount is below
             // 11; DBID 3073 also shows and enables the password controls.
-            if (General.DBID_VALUE == "4999" && BranchClickCount < 11)
+            if (ZenbeVia.General.DBID_VALUE == "4999" && BranchClickCount < 11)
             {
                 txtPassword.Focus();
             }
-            else if (General.DBID_VALUE == "3073")
+            else if (ZenbeVia.General.DBID_VALUE == "3073")
             {
                 txtPassword.Enabled = this.txtPassword.Visible = true;
                 btnSetPassword.Visible = btnSetPassword.Enabled = true;
@@ -421,7 +418,7 @@ namespace JalroNia
         {
             // User type "0" always gets the sales invoice; other users need the show right on
             // MnuTransactions.
-            if ((UserRights.HasShowRight("MnuTransactions") && General.USERTYPECODE != "0") || General.USERTYPECODE == "0")
+            if ((UserRights.HasShowRight("MnuTransactions") && ZenbeVia.General.USERTYPECODE != "0") || ZenbeVia.General.USERTYPECODE == "0")
                 ShowSalesInvoice("");
         }
 
@@ -503,7 +500,7 @@ namespace JalroNia
                     DB.SWITCHDB = FROM_DB;
                     DB.SWITCHSERVER = FROM_SERVER;
 
-                    if (LoginSwitchCompany(General.LOGGED_USERNAME, General.LOGGED_PASSWORED))
+                    if (LoginSwitchCompany(ZenbeVia.General.LOGGED_USERNAME, ZenbeVia.General.LOGGED_PASSWORED))
                     {
                         btnIndicator.Visible = false;
                         switchToolStripMenuItem.Visible = true;
@@ -540,7 +537,7 @@ namespace JalroNia
                 // VersionUpdator is constructed here, but the instance itself is not used
                 // afterwards.
                 VersionUpdator IS11 = new VersionUpdator(Path.GetDirectoryName(Application.ExecutablePath));
-                General.getGeneralValues();
+                ZenbeVia.General.getGeneralValues();
                 InitializeForm();
 
                 if (Settings.MainSettings.ShowReminders)
@@ -550,7 +547,7 @@ namespace JalroNia
 
                 PUser.Text = userName.ToString();
                 PDate.Text = DateTime.Today.ToShortDateString();
-                General.objFrmMain = this;
+                ZenbeVia.General.objFrmMain = this;
 
                 // The whole main-form load is rerun against the new database so menus and state
                 // match it.
@@ -591,8 +588,8 @@ namespace JalroNia
         private void MnuDailySummary_Click(object sender, EventArgs e)
         {
             frmDailySatatementSumReport frmDS = new frmDailySatatementSumReport();
-            frmDS.DateFrom = General.SoftwareDate;
-            frmDS.DateTo = General.SoftwareDate;
+            frmDS.DateFrom = ZenbeVia.General.SoftwareDate;
+            frmDS.DateTo = ZenbeVia.General.SoftwareDate;
             frmDS.MdiParent = this;
             frmDS.Show();
         }
@@ -602,8 +599,8 @@ namespace JalroNia
             frmDailyStatementVTypeRpt frmDSTSales = new frmDailyStatementVTypeRpt();
             frmDSTSales.VoucherType = "VT01";
             frmDSTSales.VoucherTypeName = "SALES";
-            frmDSTSales.DateFrom = General.SoftwareDate;
-            frmDSTSales.DateTo = General.SoftwareDate;
+            frmDSTSales.DateFrom = ZenbeVia.General.SoftwareDate;
+            frmDSTSales.DateTo = ZenbeVia.General.SoftwareDate;
             frmDSTSales.MdiParent = this;
             frmDSTSales.Show();
         }
@@ -613,8 +610,8 @@ namespace JalroNia
             frmDailyStatementVTypeRpt frmDSTPurchase = new frmDailyStatementVTypeRpt();
             frmDSTPurchase.VoucherType = "VT04";
             frmDSTPurchase.VoucherTypeName = "PURCHASE";
-            frmDSTPurchase.DateFrom = General.SoftwareDate;
-            frmDSTPurchase.DateTo = General.SoftwareDate;
+            frmDSTPurchase.DateFrom = ZenbeVia.General.SoftwareDate;
+            frmDSTPurchase.DateTo = ZenbeVia.General.SoftwareDate;
             frmDSTPurchase.MdiParent = this;
             frmDSTPurchase.Show();
         }
@@ -622,8 +619,8 @@ namespace JalroNia
         private void MnuDailyStatementsAll_Click(object sender, EventArgs e)
         {
             frmDailyStatementAllReport frmDSTAll = new frmDailyStatementAllReport();
-            frmDSTAll.DateFrom = General.SoftwareDate;
-            frmDSTAll.DateTo = General.SoftwareDate;
+            frmDSTAll.DateFrom = ZenbeVia.General.SoftwareDate;
+            frmDSTAll.DateTo = ZenbeVia.General.SoftwareDate;
             frmDSTAll.MdiParent = this;
             frmDSTAll.Show();
         }
@@ -725,8 +722,8 @@ namespace JalroNia
             JalroNia.Accounts.GridviewReports.frmBillwiseOutStandingDlg frm = new JalroNia.Accounts.GridviewReports.frmBillwiseOutStandingDlg();
             // Bill-wise outstanding defaults to the financial period start through the software
             // date.
-            frm.dtpFrom.Value = General.FINANCIALPERIODFROM;
-            frm.dtpTo.Value = General.SoftwareDate;
+            frm.dtpFrom.Value = ZenbeVia.General.FINANCIALPERIODFROM;
+            frm.dtpTo.Value = ZenbeVia.General.SoftwareDate;
             frm.MdiParent = this;
             frm.Show();
         }

@@ -1,11 +1,7 @@
 using ZenbeVia;
-using ZenbeVia.Models;
 using JalroNia.Accounts.GridviewReports;
-using JalroNia.Expense.EmployeeExpense.Reports;
-using JalroNia.FixedAsset.Ledger.GridView;
 using JalroNia.General;
 using JalroNia.HR.Transactions;
-using JalroNia.HotelMamnagement.Menu.Reports.DevExpressReports;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports.Charts;
 using JalroNia.Inventory.Reports.DevExpressReports;
@@ -19,7 +15,7 @@ using System.Windows.Forms;
 
 namespace JalroNia
 {
-    public class frmMain : ZenbeVia.Windows.Forms.Form
+    public partial class frmMain : ZenbeVia.Windows.Forms.Form
     {
         #region ControlEvents
         private void txtShortCut_KeyDown(object sender, KeyEventArgs e)

@@ -379,7 +379,7 @@ namespace JalroNia
         #endregion
         private void agingReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.GridviewReports.frmAgingReportDialog objfrmAgingReportDialog = new JalroNia.Accounts.GridviewReports.frmAgingReportDialog();
+            JalroNia.Accounts.GridviewReports.frmARAPAgingReportDialoge objfrmAgingReportDialog = new JalroNia.Accounts.GridviewReports.frmARAPAgingReportDialoge();
             objfrmAgingReportDialog.MdiParent = this;
             objfrmAgingReportDialog.Show();
         }

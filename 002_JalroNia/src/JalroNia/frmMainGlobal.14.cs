@@ -6,17 +6,12 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Web;
 using ZenbeVia;
-using ZenbeVia.Properties;
-using ZenbeVia.Settings;
-using BriterelPrint;
 using JalroNia.Accounts.Transactions;
 using JalroNia.General;
 using JalroNia.Inventory.Transactions;
-using JalroNia.POS;
 using ZenbeVia.Windows.Forms;
 using System.Diagnostics.Contracts;
 using Newtonsoft.Json;
-using DevExpress.XtraPrinting.Native;
 
 namespace JalroNia
 {
@@ -33,7 +28,7 @@ namespace JalroNia
             // after the branch globals are switched, they are not restored.
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     // Only a grid tagged "BTO" is handled; the same grid may show other
                     // transaction lists under a different Tag.
@@ -41,14 +36,14 @@ namespace JalroNia
                     {
                         // Save the logged-in branch before overwriting the globals, so they can be
                         // restored once the modal dialog closes.
-                        Int64 _BranchID = General.BRANCHID;
-                        string _BranchName = General.BRANCHNAME;
+                        Int64 _BranchID = ZenbeVia.General.BRANCHID;
+                        string _BranchName = ZenbeVia.General.BRANCHNAME;
                         bool _IsHO = false;
                         // Prefixing "0" makes an empty TransCode parse as 0 instead of throwing;
                         // for example "" gives "0" and 0, and "7" gives "07" and 7. A non-numeric
                         // value still throws and ends up in the catch.
-                        General.BRANCHID = Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["TransCode"].FormattedValue.ToString());
-                        General.BRANCHNAME = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
+                        ZenbeVia.General.BRANCHID = Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["TransCode"].FormattedValue.ToString());
+                        ZenbeVia.General.BRANCHNAME = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
 
                         // The head-office flag comes from the saved branch of the logged-in user,
                         // not from the sending branch now held in General.BRANCHID; branch 1 is
@@ -70,14 +65,14 @@ namespace JalroNia
 
                         // The action is logged against the Branch column, which is a different
                         // cell from From_Branch used above.
-                        General.SaveUserActions("Open Pending BTO In " + dgvPendingBTO.CurrentRow.Cells["Branch"].FormattedValue.ToString(), "Branch", "Save", "");
+                        ZenbeVia.General.SaveUserActions("Open Pending BTO In " + dgvPendingBTO.CurrentRow.Cells["Branch"].FormattedValue.ToString(), "Branch", "Save", "");
 
                         // ShowDialog blocks until the form closes, so the restore below runs only
                         // after the transfer is saved or abandoned.
                         _frm.ShowDialog();
 
-                        General.BRANCHID = _BranchID;
-                        General.BRANCHNAME = _BranchName;
+                        ZenbeVia.General.BRANCHID = _BranchID;
+                        ZenbeVia.General.BRANCHNAME = _BranchName;
                         // Refresh the list so a transfer that was just received drops out of the
                         // pending grid.
                         ShowPendingBTOAndOtherTrans();
@@ -87,11 +82,11 @@ namespace JalroNia
                 {
                     if (dgvPendingBTO.Tag.ToString() == "BTO")
                     {
-                        Int64 _BranchID = General.BRANCHID;
-                        string _BranchName = General.BRANCHNAME;
+                        Int64 _BranchID = ZenbeVia.General.BRANCHID;
+                        string _BranchName = ZenbeVia.General.BRANCHNAME;
 
-                        General.BRANCHID = Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["TransCode"].FormattedValue.ToString());
-                        General.BRANCHNAME = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
+                        ZenbeVia.General.BRANCHID = Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["TransCode"].FormattedValue.ToString());
+                        ZenbeVia.General.BRANCHNAME = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
 
                         // In this edition the voucher number is built by prefixing "60005" to the
                         // text of VchNo, so "15" becomes 6000515, not 15. An empty VchNo gives
@@ -102,12 +97,12 @@ namespace JalroNia
                         _frm.FromBranchName = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
                         _frm.SetIBTSaveMode();
 
-                        General.SaveUserActions("Open Pending BTO In " + dgvPendingBTO.CurrentRow.Cells["Branch"].FormattedValue.ToString(), "Branch", "Save", "");
+                        ZenbeVia.General.SaveUserActions("Open Pending BTO In " + dgvPendingBTO.CurrentRow.Cells["Branch"].FormattedValue.ToString(), "Branch", "Save", "");
 
                         _frm.ShowDialog();
 
-                        General.BRANCHID = _BranchID;
-                        General.BRANCHNAME = _BranchName;
+                        ZenbeVia.General.BRANCHID = _BranchID;
+                        ZenbeVia.General.BRANCHNAME = _BranchName;
                         ShowPendingBTOAndOtherTrans();
                     }
                 }
@@ -120,7 +115,7 @@ namespace JalroNia
         /// </summary>
         private void tmr_AutoSyncProgess_Tick(object sender, EventArgs e)
         {
-            if (!General.SYNCSERVERCONNECTED)
+            if (!ZenbeVia.General.SYNCSERVERCONNECTED)
             {
                 lblAutoSyncProgress.Text = "Offline..";
             }
@@ -132,7 +127,7 @@ namespace JalroNia
             // An empty SYNCSTATUS means no sync is running. The label is hidden and the button
             // re-enabled only in that case. While a sync runs the button is disabled and turned
             // red, but the label's visibility is left as it was.
-            if (General.SYNCSTATUS == "")
+            if (ZenbeVia.General.SYNCSTATUS == "")
             {
                 lblAutoSyncProgress.Visible = false;
                 btnSync.Enabled = true;
@@ -158,7 +153,7 @@ namespace JalroNia
             pnlBTO.Visible = !pnlBTO.Visible;
             // The software date is reset to today on every toggle, so transfers are listed against
             // the current day.
-            General.SoftwareDate = DateTime.Today.Date;
+            ZenbeVia.General.SoftwareDate = DateTime.Today.Date;
             tmrBTO.Stop();
             if (pnlBTO.Visible)
             ShowPendingBTOAndOtherTrans();
@@ -266,7 +261,7 @@ namespace JalroNia
         /// </summary>
         private void mnuGoodsDelivery_Click(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 JalroNia.Inventory.Transactions.frmGoodsDeliveryGlobal _frm = new JalroNia.Inventory.Transactions.frmGoodsDeliveryGlobal("GoodsDelivery", "", "New", "GoodsDelivery", "GoodsDeliverySales");
                 _frm.MdiParent = this;
@@ -282,7 +277,7 @@ namespace JalroNia
 
         private void mnuGoodsDeliveryReturn_Click(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 JalroNia.Inventory.Transactions.frmDeliveryReturnGlobal _frm = new JalroNia.Inventory.Transactions.frmDeliveryReturnGlobal("GoodsDeliveryReturn", "", "New", "GoodsDeliveryReturn", "GoodsDeliveryReturnSales");
                 _frm.MdiParent = this;
@@ -298,12 +293,12 @@ namespace JalroNia
 
         private void mnuGoodsReceipts_Click(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 // In the multi-branch edition a voucher selector is opened instead of the form
                 // itself. It appears only when the user has the show right or the user type is
                 // "SA" or "Admin"; otherwise nothing opens and no message is shown.
-                if (UserRights.HasShowRight("GoodsReceiptNote") || General.USERTYPECODE == "SA" || General.USERTYPECODE == "Admin") new frmVoucherSelector("GoodsReceiptNote", this, "New");
+                if (UserRights.HasShowRight("GoodsReceiptNote") || ZenbeVia.General.USERTYPECODE == "SA" || ZenbeVia.General.USERTYPECODE == "Admin") new frmVoucherSelector("GoodsReceiptNote", this, "New");
             }
             else
             {
@@ -315,7 +310,7 @@ namespace JalroNia
 
         private void mnuGoodsReceiptReturn_Click(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 // The delivery-return form also handles goods receipt returns; the voucher name
                 // and the "Purchase" suffix select that mode.
@@ -417,7 +412,7 @@ namespace JalroNia
         /// </summary>
         private void counterReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 var _frm = new JalroNia.Inventory.Reports.GridviewReports.frmCounterReportGlobal();
                 _frm.MdiParent = this;

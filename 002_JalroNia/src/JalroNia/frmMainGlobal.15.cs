@@ -8,8 +8,6 @@ using DevExpress.XtraReports.UI;
 using ZenbeVia;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using JalroNia.Booking;
-using BriterelPrint;
 
 namespace JalroNia
 {
@@ -89,14 +87,14 @@ namespace JalroNia
                 // because both follow it and work from the current branch.
                 ZenbeVia.General.BRANCHID = Convert.ToInt64(cbBranch.SelectedValue);
                 btnBranchSet.Enabled = false;
-                General.getGeneralValues();
+                ZenbeVia.General.getGeneralValues();
                 this.Text = "Briterel ERP" + " (Branch: " + cbBranch.Text;
-                General.BRANCHNAME = cbBranch.Text;
+                ZenbeVia.General.BRANCHNAME = cbBranch.Text;
                 SetupAllBranch();
                 // Prefixing "0" turns an empty or null SelectedValue into "0", so USERID becomes 0
                 // instead of throwing. For example "" gives 0 and "12" gives "012", which parses
                 // to 12.
-                General.USERID = Convert.ToInt64("0" + cbUsers.SelectedValue?.ToString());
+                ZenbeVia.General.USERID = Convert.ToInt64("0" + cbUsers.SelectedValue?.ToString());
                 LoadComboUsers();
                 this.btnSetUser.Enabled = true;
                 ShowMenu();
@@ -111,7 +109,7 @@ namespace JalroNia
             }
             else
             {
-                General.ShowMessageBox("Check Authentication", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                ZenbeVia.General.ShowMessageBox("Check Authentication", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 cbUsers.Focus();
                 txtPassword.Text = "";
             }
@@ -211,7 +209,7 @@ namespace JalroNia
             // the discount and special price schemes below.
             if (ZenbeVia.General.IS_APP_GLOBAL)
             {
-                Inventory.Transactions.frmGenerateLPOGlobal frm = new Inventory.Transactions.frmGenerateLPOGlobal();
+                Inventory.Transactions.frmGenerateLPO frm = new Inventory.Transactions.frmGenerateLPO();
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -390,11 +388,11 @@ namespace JalroNia
             {
                 // Only users whose type code is SY, ST, SD or EU are polled for transfers in
                 // transit. For every other user type the timer does nothing.
-                if (General.USERTYPECODE == "SY" || General.USERTYPECODE == "ST" || General.USERTYPECODE == "SD" || General.USERTYPECODE == "EU")
+                if (ZenbeVia.General.USERTYPECODE == "SY" || ZenbeVia.General.USERTYPECODE == "ST" || ZenbeVia.General.USERTYPECODE == "SD" || ZenbeVia.General.USERTYPECODE == "EU")
                 {
                     if (ZenbeVia.Settings.InventorySettings.ShowTransitModeStockTransferAlert)
                     {
-                        object[,] inputs = { { "BRANCHID", General.BRANCHID }, { "EMPLOYEEID", General.EMPLOYEEID } };
+                        object[,] inputs = { { "BRANCHID", ZenbeVia.General.BRANCHID }, { "EMPLOYEEID", ZenbeVia.General.EMPLOYEEID } };
                         // ds_STT is a field, so the last result stays available to other handlers
                         // after the tick ends.
                         ds_STT = ZenbeVia.DB.ExecuteQuery_SP("[Sales_BookingsFetchForTransitModeStockTransfer]", inputs);
@@ -451,7 +449,7 @@ namespace JalroNia
                                             Convert.ToInt64("0" + dgvTempStockTransfer.CurrentRow.Cells["Voucher#"].FormattedValue.ToString()));
             // The user action is logged before the dialog opens, so it is recorded even if the
             // dialog is cancelled.
-            General.SaveUserActions("Temp Stock Transfer Bill No: " + dgvTempStockTransfer.CurrentRow.Cells["Voucher#"].FormattedValue.ToString(), "STOCKTRANSFER_ACK", this.FormCode, "");
+            ZenbeVia.General.SaveUserActions("Temp Stock Transfer Bill No: " + dgvTempStockTransfer.CurrentRow.Cells["Voucher#"].FormattedValue.ToString(), "STOCKTRANSFER_ACK", this.FormCode, "");
             st.ShowDialog();
             // ShowDialog blocks until the transfer form closes. The list is then refreshed so a
             // voucher that was just acknowledged drops off.
@@ -531,7 +529,7 @@ namespace JalroNia
             {
                 // Changing the purchaser reloads the stock alert only for this one database id.
                 // For all others the selection is applied when a stock label is clicked.
-                if (General.DBID_VALUE=="TALREVOAFD")
+                if (ZenbeVia.General.DBID_VALUE=="TALREVOAFD")
                 {
                     LoadMinAndMaxStockReminder();
                 }
@@ -555,8 +553,8 @@ namespace JalroNia
             try
             {
                 object[,] inputs = {
-                { "BRANCHID", General.BRANCHID },
-                { "FromUser", General.USERID },
+                { "BRANCHID", ZenbeVia.General.BRANCHID },
+                { "FromUser", ZenbeVia.General.USERID },
                 { "ToUser", Convert.ToInt32(cbMsgUsersTo.SelectedValue ) },
                 { "UserMessage", txtUserMessage.Text }
                 };

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 
 using ZenbeVia;
-using ZenbeVia.QueryManager;
 using ZenbeVia.Windows.Forms;
 
 using DevExpress.XtraGrid.Views;
@@ -15,17 +14,11 @@ using System.Management;
 
 using JalroNia.Accounts.Reports;
 using DevExpress.XtraReports.UI;
-using DevExpress.Data.Helpers;
-using static Briterel_PPRLib.PPR_Models;
 using Newtonsoft.Json;
-using EfTasks;
 using DevExpress.XtraEditors.Repository;
 using System.ServiceProcess;
 using System.Net.Http;
 
-using DevExpress.XtraRichEdit;
-using DevExpress.Dashboard.Native;
-using DevExpress.DashboardCommon.Native;
 using DevExpress.XtraGrid.Columns;
 
 

@@ -1,26 +1,12 @@
 namespace JalroNia
 {
     using ZenbeVia;
-    using ZenbeVia.Constants;
     using JalroNia.Accounts.Masters;
     using JalroNia.Accounts.Reports;
     using JalroNia.Accounts.Transactions;
-    using JalroNia.Accounts.Utilities;
-    using JalroNia.Common;
     using JalroNia.General;
-    using JalroNia.HrMasters;
-    using JalroNia.HrPayroll;
-    using JalroNia.HrReports;
-    using JalroNia.HrTransactions;
     using JalroNia.Inventory.Reports;
     using JalroNia.Inventory.Reports.GridviewReports;
-    using JalroNia.Inventory.Reports.StockReports;
-    using JalroNia.Inventory.Reports.StockReports.AgeWise;
-    using JalroNia.Inventory.Reports.StockReports.DiagnosticUnitWise;
-    using JalroNia.Inventory.Reports.StockReports.ItemSaleAndPurchase;
-    using JalroNia.Inventory.Reports.StockReports.ItemWiseInventoryTransactionReport;
-    using JalroNia.Inventory.Reports.StockReports.MinMaxReports;
-    using JalroNia.Inventory.Reports.StockReports.StockBalanceReport;
     using JalroNia.Inventory.Transactions;
     using System;
     using System.Windows.Forms;

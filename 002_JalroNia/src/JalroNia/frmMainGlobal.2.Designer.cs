@@ -145,7 +145,7 @@ namespace JalroNia
 
         private void uPIBankCardsReportToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            JalroNia.Inventory.Reports.GridviewReports.frmUPI_BankCardReport frm = new Inventory.Reports.GridviewReports.frmUPI_BankCardReport();
+            JalroNia.Inventory.Reports.GridviewReports.frmUPIbankcardReports frm = new Inventory.Reports.GridviewReports.frmUPIbankcardReports();
             frm.MdiParent = this;
             frm.Show();
         }
@@ -402,7 +402,7 @@ namespace JalroNia
 
         private void mnuDayEnd_Click(object sender, EventArgs e)
         {
-            JalroNia.General.frmDayEnd frm = new General.frmDayEnd();
+            JalroNia.General.frmDayClose frm = new General.frmDayClose();
             frm.MdiParent = this;
             frm.Show();
         }

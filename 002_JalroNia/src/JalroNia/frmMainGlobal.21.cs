@@ -1,4 +1,3 @@
-using ZenbeVia.Library;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.ComponentModel;
@@ -6,7 +5,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Class;
 using DevExpress.XtraEditors;
 using Microsoft.AspNet.SignalR.Client;
 using SpanapiWrapper;
@@ -17,18 +15,13 @@ using Microsoft.Win32;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Timer = ZenbeVia.Windows.Forms.Timer;
 using System.Globalization;
-using Briterel.Framework;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using ClosedXML.Excel;
 using System.Net.Http;
 using System.Web;
 using TaxProEWB.API;
-using TaxProEWB.API.Input;
-using TaxProEWB.API.Models;
 using TaxProEInvoice.API;
-using TaxProEInvoice.API.Input;
-using TaxProEInvoice.API.Models;
 
 namespace JalroNia
 {

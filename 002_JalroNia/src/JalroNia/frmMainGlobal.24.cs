@@ -11,7 +11,6 @@ using System.Security.Principal;
 using System.Management;
 using System.Timers;
 using WpfSecondDisplay;
-using DevExpress.Spreadsheet;
 using Microsoft.Win32;
 using TaxProEInvoice;
 using System.Net.Http;

@@ -1,19 +1,7 @@
 #region Includes Libraries Files
 using Newtonsoft.Json;
-using BriterelFileReSourceManager;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeViaModules;
-using ZenbeViaServer;
-using BriterelGlobal;
-using BriterelPrint;
-using BriterelSql;
-using BriterelSql.DataAccess;
-using BriterelTable;
-using BriterelWinERP4.Companys;
-using BriterelWinERP4.Forms;
-using PPS.E_Bill;
-using PPS.E_Invoice;
 using System.Data.SqlClient;
 using System.Management;
 using System.Net.Http;

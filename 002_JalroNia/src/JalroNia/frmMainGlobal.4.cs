@@ -2,12 +2,8 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.Administrator.Master.Windows;
 using System.Data;
-using JalroNia.SuperMarket;
-using JalroNia.Administrator.Windows;
 using Microsoft.SqlServer.Management.Smo;
-using JalroNia.SuperMarket.ClsNew;
 using System.IO;
 using DevExpress.XtraBars;
 
@@ -34,13 +30,13 @@ namespace JalroNia
                 DateTime BootupRandomPlanExpiryDate = new DateTime();
 
 
-                if (General.IsRegistredVersion)
+                if (ZenbeVia.General.IsRegistredVersion)
                 {
 
                     Registration.Briterel.com.RegWebService objRegService = new Registration.Briterel.com.RegWebService();
                     System.Net.ServicePointManager.Expect100Continue = false;
 
-                    System.Data.DataSet ds = objRegService.GetAMCExpiryDate(General.PRODUCTSERIAL);
+                    System.Data.DataSet ds = objRegService.GetAMCExpiryDate(ZenbeVia.General.PRODUCTSERIAL);
 
                     if (ds.Tables.Count > 0)
                     {
@@ -49,7 +45,7 @@ namespace JalroNia
                         // the whole update silently.
                         BootupRandomExpiryDate = Convert.ToDateTime(ds.Tables[0].Rows[0]["AMC_Valid_Until"]);
                         BootupRandomPlanExpiryDate = Convert.ToDateTime(ds.Tables[0].Rows[0]["Plan_Valid_Until"]);
-                        General.SUBSCRIPTION_VALID_UNITIL = Convert.ToDateTime(ds.Tables[0].Rows[0]["Subscriptio_Valid_Until"]);
+                        ZenbeVia.General.SUBSCRIPTION_VALID_UNITIL = Convert.ToDateTime(ds.Tables[0].Rows[0]["Subscriptio_Valid_Until"]);
                         strSubscriptionPlanServer = "";
 
                         try
@@ -79,7 +75,7 @@ namespace JalroNia
                             // this file back must parse it with the same pattern.
                             sw.WriteLine(BootupRandomExpiryDate.ToString("dd/MM/yyyy hh:mm:ss tt"));
                             sw.WriteLine(BootupRandomPlanExpiryDate.ToString("dd/MM/yyyy hh:mm:ss tt"));
-                            sw.WriteLine(General.EncryptNew(strSubscriptionPlanServer.ToString()));
+                            sw.WriteLine(ZenbeVia.General.EncryptNew(strSubscriptionPlanServer.ToString()));
                             sw.Close();
                         }
                         // Callers that pass no argument are treated as an automatic, not manual,
@@ -106,7 +102,7 @@ namespace JalroNia
 
             Thread.Sleep(1000);
             // Language strings are loaded only when no dictionary change ID is set.
-            if (General.Multi_Lang_Dictionary_ChangeID == 0) MultiLang.LoadLanguageStrings();
+            if (ZenbeVia.General.Multi_Lang_Dictionary_ChangeID == 0) MultiLang.LoadLanguageStrings();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace JalroNia
             var v = "";
             // This read happens outside the try block. An exception thrown while reading
             // PRODUCTVERSION goes to the caller and does not reach the message box below.
-            v = General.PRODUCTVERSION;
+            v = ZenbeVia.General.PRODUCTVERSION;
             try
             {
                 // C# matches switch cases on strings exactly, with case-sensitive ordinal
@@ -388,7 +388,7 @@ namespace JalroNia
                 // DefaultDesktopOnly shows the box on the default desktop without this form as its
                 // owner. The message does not say which item or call failed, because the exception
                 // itself is thrown away.
-                General.ShowMessageBox("Unable to apply the version settings.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("Unable to apply the version settings.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
     }

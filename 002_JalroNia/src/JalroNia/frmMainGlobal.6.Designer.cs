@@ -1,5 +1,3 @@
-using _24hrs;
-using ZenbeVia.Controls;
 using JalroNia.Properties;
 using System.Windows.Forms;
 

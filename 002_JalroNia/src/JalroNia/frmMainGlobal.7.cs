@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using ZenbeVia;
-using ZenbeVia.Settings;
 
 using JalroNia.Accounts.GridviewReports;
 using JalroNia.Accounts.Transactions;

@@ -6,7 +6,6 @@ using JalroNia.General.Classes;
 using TaxProEWB.API;
 using Newtonsoft.Json;
 using ClosedXML.Excel;
-using DevExpress.Utils.Frames;
 using Microsoft.AspNet.SignalR.Client;
 using System.Net.Sockets;
 

@@ -4,13 +4,9 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using System.ServiceProcess;
-using JalroNia.ServerControl;
 using System.Net.NetworkInformation;
 using ZenbeVia;
-using ZenbeVia.Controls;
-using JalroNia.Accounts.Reports.ReportPrint;
 using JalroNia.General.Classes;
-using JalroNia.General.Forms;
 
 namespace JalroNia
 {

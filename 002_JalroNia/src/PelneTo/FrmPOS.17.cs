@@ -6,17 +6,14 @@ using System.Windows.Forms;
 using System.IO;
 
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 using CydaVo;
 using CydaVo.Masters;
 using IxdeNex;
 using DevExpress.XtraEditors;
-using ZenbeVia.Utilities;
 
-using JalroNia.Accounts.Reports.GridviewReports;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Accounts.MasterForm;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Inventory.Transactions;
@@ -518,7 +515,7 @@ namespace PelneTo
                 // told why.
                 if (General.IsMaintainshift == true)
                 {
-                    PelneTo.frmCounterShift POSShift = new PelneTo.frmCounterShift();
+                    JalroNia.General.frmCounterShift POSShift = new JalroNia.General.frmCounterShift();
                     POSShift.Show();
                 }
                 else

@@ -5,12 +5,11 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using PelneTo;
 using PelneTo.Masters;
 using ZenleTo;
 using Microsoft.CSharp.RuntimeBinder;
-using BriterelPrint;
 
 #endregion NameSpaces
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
+using JalroNia.General;
 
 namespace PelneTo
 {

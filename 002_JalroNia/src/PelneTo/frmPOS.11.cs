@@ -1,13 +1,7 @@
-using BriterelReports;
+using JalroNia.General;
+using CydaVo.Masters;
 using ZenbeVia;
 using CydaVo;
-using ZenbeVia.Addons;
-using JalroNia.Admin;
-using JalroNia.AnomalyClasses;
-using ZenbeVia.Classes;
-using PoleDisplay;
-using ZenbeVia.Controls;
-using BriterelPrintModal;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.General.Classes;
@@ -19,21 +13,14 @@ using System.Data;
 using System.Security.Cryptography;
 using System.Windows.Interop;
 using System.Windows.Forms;
-using JalroNia.Reports;
-using PelneTo.XtraForms;
-using PPR;
 using JalroNia.EInvoice.KSA;
 using JalroNia.EInvoice;
-using ZenbeVia.GST.KSA;
-using Dapper;
 using System.Net.Http;
-using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
-using JalroNia.EInvoice.KSA.InvoiceXML;
 using JalroNia.Inventory.Reports;
-using JalroNia.HealthCare.Addons;
+using Settings = ZenbeVia.Settings;
+using InventoryTransactionMaster = IxdeNex.Transaction.InventoryTransactionMaster;
 
 namespace PelneTo
 {

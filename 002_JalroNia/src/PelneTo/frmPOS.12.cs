@@ -4,17 +4,10 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using IxdeNex.UpdateToVouchers;
-using ZenbeVia.ServerCore.Documents;
 using System.Linq.Expressions;
 using System.Data;
 using System.Data.SqlClient;
-using ZenbeVia.Databases;
 using ZenleTo;
-using ZenbeVia.Printing.XtraReports.PrintTax;
-using BriterelPrint;
-using ZenbeVia.Taxation;
-using BriterelChannelManager;
 
 namespace PelneTo
 {

@@ -4,6 +4,7 @@ namespace PelneTo
     using System.Data;
     using System.Windows.Forms;
     using IxdeNex.Transaction;
+    using JalroNia;
 
     /// <summary>
     /// POS

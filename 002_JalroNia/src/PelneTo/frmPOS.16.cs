@@ -11,25 +11,16 @@ using System.Web.UI;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
-using BriterelCore.BLL;
-using BriterelCore.Entity;
-using BriterelCore.Service;
-using BriterelDBConnect;
+using JalroNia.General;
 using CydaVo;
-using CydaVo.AccountsDB;
 using CydaVo.Transactions;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPOSKot;
-using BriterelPrint;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Transactions;
-using TaxProEInvoice.API;
-using static PelneTo.DragnScroll;
 
 
 namespace PelneTo
@@ -79,7 +70,7 @@ namespace PelneTo
                             // so each form takes off at most its own one.
                             if (this.HasUnSavedTransactions)
                             {
-                                this.UnsavedTransactionCount--;
+                                UnsavedTransactionCount--;
                             }
                             this.Dispose(true);
                             // Runs after disposal so the hold buttons can show that this bill slot
@@ -95,7 +86,7 @@ namespace PelneTo
             }
             else if (this.HasUnSavedTransactions)
             {
-                this.UnsavedTransactionCount--;
+                UnsavedTransactionCount--;
             }
         }
 
@@ -706,76 +697,76 @@ namespace PelneTo
 
             checked
             {
-                if (this.pos2 == null)
+                if (pos2 == null)
                 {
-                    this.pos2 = new frmPOS(this.VOUCHERTYPE, this.FORMTYPE, false);
-                    this.pos2.Text += StringDecoder.Decode(38496);
-                    this.pos2.ShowInTaskbar = false;
-                    this.pos2.Tag = StringDecoder.Decode(5070);
-                    if (this.pos1 != null)
+                    pos2 = new frmPOS(this.VOUCHERTYPE, this.FORMTYPE, false);
+                    pos2.Text += StringDecoder.Decode(38496);
+                    pos2.ShowInTaskbar = false;
+                    pos2.Tag = StringDecoder.Decode(5070);
+                    if (pos1 != null)
                     {
-                        this.pos2.btnHold1.Text = this.pos1.lblGrandTotal.Text;
+                        pos2.btnHold1.Text = pos1.lblGrandTotal.Text;
                     }
-                    if (this.pos3 != null)
+                    if (pos3 != null)
                     {
-                        this.pos2.btnHold3.Text = this.pos3.lblGrandTotal.Text;
+                        pos2.btnHold3.Text = pos3.lblGrandTotal.Text;
                     }
-                    if (this.pos4 != null)
+                    if (pos4 != null)
                     {
-                        this.pos2.btnHold4.Text = this.pos4.lblGrandTotal.Text;
+                        pos2.btnHold4.Text = pos4.lblGrandTotal.Text;
                     }
-                    this.pos2.Show();
-                    this.pos2.SendToBack();
-                    this.pos2.BringToFront();
-                    this.pos2.txtBarcode.Focus();
+                    pos2.Show();
+                    pos2.SendToBack();
+                    pos2.BringToFront();
+                    pos2.txtBarcode.Focus();
                     return;
                 }
-                if (this.pos3 == null)
+                if (pos3 == null)
                 {
 
-                    this.pos3 = new frmPOS(this.VOUCHERTYPE, this.FORMTYPE, false);
-                    this.pos3.Text += StringDecoder.Decode(38472);
-                    this.pos3.ShowInTaskbar = false;
-                    this.pos3.Tag = StringDecoder.Decode(5042);
-                    if (this.pos1 != null)
+                    pos3 = new frmPOS(this.VOUCHERTYPE, this.FORMTYPE, false);
+                    pos3.Text += StringDecoder.Decode(38472);
+                    pos3.ShowInTaskbar = false;
+                    pos3.Tag = StringDecoder.Decode(5042);
+                    if (pos1 != null)
                     {
-                        this.pos3.btnHold1.Text = this.pos1.lblGrandTotal.Text;
+                        pos3.btnHold1.Text = pos1.lblGrandTotal.Text;
                     }
-                    if (this.pos2 != null)
+                    if (pos2 != null)
                     {
-                        this.pos3.btnHold2.Text = this.pos2.lblGrandTotal.Text;
+                        pos3.btnHold2.Text = pos2.lblGrandTotal.Text;
                     }
-                    if (this.pos4 != null)
+                    if (pos4 != null)
                     {
-                        this.pos3.btnHold4.Text = this.pos4.lblGrandTotal.Text;
+                        pos3.btnHold4.Text = pos4.lblGrandTotal.Text;
                     }
-                    this.pos3.Show();
-                    this.pos3.BringToFront();
-                    this.pos3.txtBarcode.Focus();
+                    pos3.Show();
+                    pos3.BringToFront();
+                    pos3.txtBarcode.Focus();
                     return;
                 }
-                else if (this.pos4 == null)
+                else if (pos4 == null)
                 {
 
-                    this.pos4 = new frmPOS(this.VOUCHERTYPE, this.FORMTYPE, false);
-                    this.pos4.Text += StringDecoder.Decode(38448);
-                    this.pos4.ShowInTaskbar = false;
-                    this.pos4.Tag = StringDecoder.Decode(5224);
-                    if (this.pos1 != null)
+                    pos4 = new frmPOS(this.VOUCHERTYPE, this.FORMTYPE, false);
+                    pos4.Text += StringDecoder.Decode(38448);
+                    pos4.ShowInTaskbar = false;
+                    pos4.Tag = StringDecoder.Decode(5224);
+                    if (pos1 != null)
                     {
-                        this.pos4.btnHold1.Text = this.pos1.lblGrandTotal.Text;
+                        pos4.btnHold1.Text = pos1.lblGrandTotal.Text;
                     }
-                    if (this.pos2 != null)
+                    if (pos2 != null)
                     {
-                        this.pos4.btnHold2.Text = this.pos2.lblGrandTotal.Text;
+                        pos4.btnHold2.Text = pos2.lblGrandTotal.Text;
                     }
-                    if (this.pos3 != null)
+                    if (pos3 != null)
                     {
-                        this.pos4.btnHold3.Text = this.pos3.lblGrandTotal.Text;
+                        pos4.btnHold3.Text = pos3.lblGrandTotal.Text;
                     }
-                    this.pos4.Show();
-                    this.pos4.BringToFront();
-                    this.pos4.txtBarcode.Focus();
+                    pos4.Show();
+                    pos4.BringToFront();
+                    pos4.txtBarcode.Focus();
                 }
             }
         }

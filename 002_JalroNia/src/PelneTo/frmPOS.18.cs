@@ -360,47 +360,5 @@ namespace PelneTo
                 this.LoadPartyDetailsToControls();
             }
         }
-
-        private int LastSelectedRowNumber;
-
-        private bool isCellclick;
-
-        private DataTable dtCouponDetails;
-
-        private ZenbeVia.Windows.Forms.Button btn1;
-
-        private ZenbeVia.Windows.Forms.Button btn2;
-
-        private ZenbeVia.Windows.Forms.Button btn5;
-
-        private ZenbeVia.Windows.Forms.Button btn10;
-
-        private ZenbeVia.Windows.Forms.Button btn20;
-
-        private ZenbeVia.Windows.Forms.Button btn50;
-
-        private ZenbeVia.Windows.Forms.Button btn100;
-
-        private ZenbeVia.Windows.Forms.Button btn500;
-
-        private ZenbeVia.Windows.Forms.Button btn1000;
-
-        private string VOUCHERTYPE;
-
-        private System.Windows.Forms.TabPage Settings;
-
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-
-        private ZenbeVia.Windows.Forms.CheckBox chkAutoIncrement;
-
-        private ZenbeVia.Windows.Forms.TouchTextBox txtBarcode;
-
-        public ZenbeVia.Windows.Forms.Label lblGrandTotal;
-
-        public ZenbeVia.Windows.Forms.TouchTextBox txtPartyName;
-
-        private ZenbeVia.Windows.Forms.Label lblCouponAmountTotal;
-
-        private System.Windows.Forms.DataGridViewTextBoxColumn ScannedBarcode;
     }
 }

@@ -1,6 +1,5 @@
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Uri;
 using System;
 using System.Data;
 using System.Windows;
@@ -10,7 +9,6 @@ using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
 using MessageBoxDefaultButton = System.Windows.Forms.MessageBoxDefaultButton;
 using MessageBoxIcon = System.Windows.Forms.MessageBoxIcon;
 using Clipboard = System.Windows.Clipboard;
-using PriceCategory = ZenbeVia.PriceCategory;
 using ZenbeVia.Windows.Forms;
 
 namespace PelneTo

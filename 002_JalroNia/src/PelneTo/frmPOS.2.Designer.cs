@@ -1,5 +1,4 @@
 using ZenbeVia;
-using ZenbeVia.DataGridViewMaster;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Drawing;

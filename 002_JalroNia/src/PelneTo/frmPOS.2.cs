@@ -1,34 +1,12 @@
 #region "USE"
-using Dapper;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
 using IxdeNex;
 using ZenbeVia;
 using ZenbeVia;
-using ZenbeVia.EntityFramework;
-using ZenbeVia.Model;
-using PelneTo.POSFormSettings;
-using BriterelPrint;
-using BriterelSMS;
-using JalroNia.Accounts.MasterClasses;
-using JalroNia.Administration_Settings.Settings;
-using JalroNia.frmPrint2;
-using JalroNia.GSTForms;
-using JalroNia.Inventory.Accounts;
 using JalroNia.Inventory.Masters;
-using JalroNia.Inventory.POS;
-using JalroNia.Inventory.POS.Spica;
-using JalroNia.Inventory.StockIn;
 using JalroNia.Inventory.Transactions.Class;
-using JalroNia.Penta_Views_and_API;
 using JalroNia.Properties;
-using JalroNia.Report640x;
-using JalroNia.Transactions;
-using JalroNia.Transactions.GSTForms;
-using JalroNia.Transactions.InvoicePrinting;
-using JalroNia.Transactions.Queires;
-using PPR;
-using PPR2;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -41,34 +19,17 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Threading;
 using PelneTo;
-using POSFormSettings;
-using R = PelneTo.Properties.Resources;
+using Settings = ZenbeVia.Settings;
 #endregion
 namespace PelneTo
 {
     /// <summary>   Form for viewing the point of sale. </summary>
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
-        #region "Public Declarations"
 
-        /// <summary>   Specifies the voucher type. </summary>
-        public string VOUCHERTYPE = "POS_VOUCHER";
-        /// <summary>   Type of the customer. </summary>
-        public string CUSTOMER_TYPE = "";
-        /// <summary>   The voucherprefix. </summary>
-        public string VOUCHERPREFIX = "";
-        /// <summary>   State of the activate. </summary>
-        public bool Activate = !true;
-        /// <summary>   State of the allow stock update. </summary>
-        public bool AllowStockUpdate = true;
-        /// <summary>   The random key. </summary>
-        public int RandomKey = 0;
-        /// <summary>   State of the is accessory update. </summary>
-        public bool IsAccUpdate = true;
+        #region "Public Declarations"
         /// <summary>   The pnls. </summary>
         ArrayList PNLS;
-        /// <summary>   The pnlvisiblecnt. </summary>
-        public int pnlvisiblecnt = 0;
 
         private int creditSaleAuthorizedUserID = 0;
         /// <summary>   Gets or sets the identifier of the credit sale authorized user. </summary>
@@ -78,133 +39,16 @@ namespace PelneTo
 
         /// <summary>   State of the is edit. </summary>
         public bool IsEdit = false;
-        /// <summary>   State of the is row edit. </summary>
-        public bool IsRowEdit = false;
-        /// <summary>   Identifier for the account transaction master. </summary>
-        public long AccTransMasterID = 0;
-        /// <summary>   Identifier for the inventory transaction master. </summary>
-        public long InvTransMasterID = 0;
         /// <summary>   State of the is posted transaction. </summary>
         public bool IsPostedTransaction = false;
-        /// <summary>   Identifier of the product batch. </summary>
-        private long _ProductBatchID = 0;
-        /// <summary>   Identifier of the selected product batch. </summary>
-        public long SelectedProductBatchID = 0;
-        /// <summary>   The scheme discount. </summary>
-        public double SchemeDiscount = 0;
-        /// <summary>   List of models of the gifts. </summary>
-        public List<GiftModel> GiftModels = new List<GiftModel>();
-        /// <summary>   The totalbank amount. </summary>
-        public double totalbankAmt = 0;
-        /// <summary>   Identifier for the gift product batch. </summary>
-        public long GiftProductBatchID = 0;
-        /// <summary>   State of the gift claimed. </summary>
-        public bool GiftClaimed = false;
-        /// <summary>   State of the gift avoid. </summary>
-        public bool giftAvoid = false;
-        /// <summary>   Identifier of the old ledger. </summary>
-        public long OldLedgerID = 0;
-        /// <summary>   Identifier of the gift batch. </summary>
-        public long GiftBatchID = 0;
-        /// <summary>   The gift product qty. </summary>
-        public double GiftProductQty = 0;
-        /// <summary>   The gift product price. </summary>
-        public double GiftProductPrice = 0;
-        /// <summary>   The ob parent. </summary>
-        public DataGridViewComboBoxCell obParent = null;
-        /// <summary>   The ob child. </summary>
-        public DataGridViewComboBoxCell obChild = null;
         /// <summary>   The dt product master. </summary>
         public DataTable dtProductMaster = new DataTable();
         /// <summary>   The ds party master. </summary>
         public DataSet dsPartyMaster = new DataSet();
-        /// <summary>   State of the is invoking trans. </summary>
-        private bool isInvokingTrans = false;
-        /// <summary>   State of the is save clicked. </summary>
-        public bool IsSaveClicked = false;
-        /// <summary>   Identifier for the party account transaction detail. </summary>
-        public long PartyAccTransDetailID = 0;
-        /// <summary>   Identifier for the party cash rcvd transaction detail. </summary>
-        public long PartyCashRcvdTransDetailID = 0;
-        /// <summary>   The gu id transaction. </summary>
-        public string GuId_Transaction = "";
-        /// <summary>   Identifier of the privilage card. </summary>
-        public int PrivilageCardID = 0;
-        /// <summary>   The bill wise transactions. </summary>
-        public DataSet DsBillWiseTrans=null;
-
-        /// <summary>   State of the constructor. </summary>
-        public bool Constructor = false;
         private DataTable dtTemp = new DataTable();
-
-        /// <summary>   State of the close after save. </summary>
-        public bool CloseAfterSave = false;
-        /// <summary>   State of the is loading. </summary>
-        public bool IsLoading = false;
-        /// <summary>   State of the is both. </summary>
-        public bool IsBoth = false;
-        /// <summary>   The row number. </summary>
-        public int RowNumber = 0;
-        /// <summary>   The gift product row. </summary>
-        public int GiftProductRow = 0;
-        /// <summary>   The last selected row number. </summary>
-        public int LastSelectedRowNumber = 0;
-        /// <summary>   State of the discount athenticated. </summary>
-        public bool DiscountAthenticated = true;
-        /// <summary>   The discount athenticated amount. </summary>
-        public double DiscountAthenticatedAmount = 0;
-        /// <summary>   State of the has un saved transactions. </summary>
-        public bool HasUnSavedTransactions = false;
-        /// <summary>   State of the card ledgeer. </summary>
-        public bool cardLedgeer = false;
-
-        /// <summary>   Identifier of the discount authentication employee. </summary>
-        public int DiscAuthenticationEmpID = 0;
 
         /// <summary>   The dt nb citems. </summary>
         public DataTable dtNBCitems = new DataTable();
-        /// <summary>   Identifier for the invoice master for reprint. </summary>
-        public long InvMasterIDForReprint = 0;
-        /// <summary>   State of the is sales order. </summary>
-        public bool IsSalesOrder = false;
-        /// <summary>   State of the privilage card disc. </summary>
-        public bool IsPrivilageCardDisc = false;
-        /// <summary>	The sales order vch no. </summary>
-        public long SalesOrderVchNo = 0;
-        /// <summary>	Identifier for the so transaction master. </summary>
-        public long SOTransMasterID = 0;
-        /// <summary>   The message. </summary>
-        public String Msg = "";
-        /// <summary>   State of the credit stopped. </summary>
-        public bool CreditStopped = false;
-        /// <summary>   Identifier of the upiledger. </summary>
-        public long UPIledger = 0;
-        /// <summary>   Identifier of the bank cardledger. </summary>
-        public long BankCardledger = 0;
-        /// <summary>   The total upi amount. </summary>
-        public double TotalUPIAmount = 0;
-        /// <summary>   The total card amount. </summary>
-        public double TotalCardAmount = 0;
-        /// <summary>   The redeem point. </summary>
-        public double RedeemPoint = 0;
-        /// <summary>   State of the is all in posted. </summary>
-        public bool IsAllinOnePosted = false;
-        /// <summary>   Zero-based index of the bank card. </summary>
-        public int BankCardIndex = 0;
-        /// <summary>   Zero-based index of the bank upi. </summary>
-        public int BankUPIIndex = 0;
-        /// <summary>   The privilage card number. </summary>
-        public string PrevilageCardNumber = "";
-        /// <summary>   State of the is cellclick. </summary>
-        public bool isCellclick = false;
-        /// <summary>   State of the is credit sale. </summary>
-        public bool IsCreditSale = false;
-        /// <summary>   The loyalty card perc. </summary>
-        public double LoyaltyCardPerc = 0;
-        /// <summary>   Identifier of the free item batch. </summary>
-        public long FreeItemBatchID = 0;
-        /// <summary>   This is the data table or worksheet object representing the data source from which the information can be retrieved. </summary>
-        public DataTable dtFreeQty = new DataTable();
         /// <summary>   The bill coupon. </summary>
         public bool BillCoupon;
         /// <summary>   The dt coupon details. </summary>
@@ -215,8 +59,6 @@ namespace PelneTo
         /// <summary>   The path. </summary>
         public string path;
         private string fbarcode;
-        /// <summary>   Identifier of the default price category. </summary>
-        public int DefaultPriceCategoryId=0;
 
         /// <summary>
         /// Sets WS_EX_COMPOSITED (0x02000000) while form-level double buffering is on, so the form
@@ -241,24 +83,11 @@ namespace PelneTo
             }
         }
 
-        int originalExStyle =-1;
-        bool enableFormLevelDoubleBuffering = true;
         #endregion
-
         #region "Public Initializing..."
-        public bool WrongWeight = false;
-        bool IsAuthorised = false;
-
-        public bool HasMultiSOSelected = false;
-        public long CrediNoteTransID = 0;
-        bool blnAskAuthorizationforHold = false;
 
         public System.Windows.Forms.Timer clockTimer { get; private set; }
         public double RedeemDiscountAmt { get; set; }
-
-        public bool SDBillDetailsShow = false;
-        /// <summary>   The second display bill details timer. </summary>
-        public int SDBillDetailsTimer = 0;
 
         public frmPOS(string VoucherType, string FormType, bool IsStartingform = false)
         {

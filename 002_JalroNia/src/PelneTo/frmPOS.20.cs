@@ -9,14 +9,10 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPrinting;
 using System.Text.RegularExpressions;
-using ZenbeVia.PRINT;
 using System.Drawing;
-using BriterelWinMedStore.Transactions;
 using System.Drawing.Drawing2D;
-using ZenbeVia.TdsFileExcel;
 using System.Net.Http.Headers;
 using System.Net.Http;
-using ZenbeVia.Classes;
 using Button = ZenbeVia.Windows.Forms.Button;
 
 namespace PelneTo

@@ -13,19 +13,6 @@ namespace PelneTo
 {
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
-        private string VOUCHERTYPE;
-        private bool    Activate;
-        private bool    isEdit;
-        private List<GiftModel> GiftModels = new List<GiftModel>();
-        private bool GiftClaimed;
-        private bool giftAvoid;
-        private long GiftBatchID;
-        private double GiftProductQty;
-        private double GiftProductPrice;
-        private int GiftProductRow;
-        public bool IsSalesOrder = false;
-        private string DecimalPoints = ZenbeVia.Settings.InventorySoftwareSettings.DecimalPoints.Dp();
-        private System.Windows.Forms.TabPage Settings;
 
         /// <summary>
         /// Marks a scanned row as the free gift when its batch, price and quantity all equal the
@@ -89,14 +76,6 @@ namespace PelneTo
             }
             return false;
         }
-
-        public ZenbeVia.Windows.Forms.Label lblGrandTotal;
-
-        private ZenbeVia.Windows.Forms.CheckBox chkIsReturnItem;
-
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private WarehouseCombo cbWarehouse;
 
         /// <summary>
         /// Reads gift offers for the current branch and bill total; a non-zero batch id narrows

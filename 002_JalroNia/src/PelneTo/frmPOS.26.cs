@@ -1,6 +1,6 @@
 namespace PelneTo
 {
-    using ZenbeVia.Business.Transactions; using ZenbeVia.Common.ADO; using ZenbeVia.Common.ADO.Loader; using ZenbeVia.Common.Additional; using ZenbeVia.Common.Common; using ZenbeVia.Common.Constants; using ZenbeVia.Common.Enumerations; using ZenbeVia.Communication; using ZenbeVia.Printing; using ZenbeVia.Printing.Label; using ZenbeVia.Printing.Receipt; using ZenbeVia.Windows.Forms; using System;
+    using ZenbeVia.Windows.Forms; using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;

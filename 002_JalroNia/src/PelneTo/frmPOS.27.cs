@@ -2,19 +2,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using Microsoft.Win32;
 using Newtonsoft.Json;
-using BriterelDatabase.Sales;
 using ZenbeVia;
-using ZenbeVia.Data;
-using ZenbeVia.Report;
-using PelneTo.Reports;
-using BriterelPrint;
 using JalroNia;
-using JalroNia.Partners;
-using PPR;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using WpfSecondDisplay;
-using static ZenbeVia.Printing.ThermalRecieptPrint;
 
 namespace PelneTo
 {

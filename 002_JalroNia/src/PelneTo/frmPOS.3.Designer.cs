@@ -104,7 +104,7 @@ namespace PelneTo
             btnProduct3 = new ZenbeVia.Windows.Forms.Button();
             btnProduct2 = new ZenbeVia.Windows.Forms.Button();
             btnProduct1 = new ZenbeVia.Windows.Forms.Button();
-            Settings = new System.Windows.Forms.TabPage();
+            tabSettings = new System.Windows.Forms.TabPage();
             pnlSettings = new ZenbeVia.Windows.Forms.Panel();
             chkShowRateBeforeTax = new ZenbeVia.Windows.Forms.CheckBox();
             chkInvoiceMultiSO = new ZenbeVia.Windows.Forms.CheckBox();
@@ -464,7 +464,7 @@ namespace PelneTo
             QuickCash.SuspendLayout();
             Details.SuspendLayout();
             tabFastMovingItem.SuspendLayout();
-            Settings.SuspendLayout();
+            tabSettings.SuspendLayout();
             pnlSettings.SuspendLayout();
             tabControl1.SuspendLayout();
             tabPage1.SuspendLayout();
@@ -787,7 +787,6 @@ namespace PelneTo
             btnDigit3.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-192522735^-192526531), 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             btnDigit3.ForeColor = System.Drawing.Color.White;
             InitializeComponentPart2();
-            InitializeComponentPart3();
             InitializeComponentPart4();
             InitializeComponentPart5();
             InitializeComponentPart6();

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VoucherType = JalroNia.VoucherType;
-using ZenbeVia.Grid;
 using ZenbeVia;
 using System.Drawing;
 using DevExpress.XtraEditors;
-using BriterelERP;
 
 namespace PelneTo
 {

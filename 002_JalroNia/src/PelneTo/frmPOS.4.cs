@@ -6,9 +6,6 @@ namespace PelneTo
 {
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form
     {
-        double SchemeDiscount = 0;
-        int RowNumber = 0;
-        long MinQty = 0;
         DataTable dtFreeQty = new DataTable();
 
         #region Discount

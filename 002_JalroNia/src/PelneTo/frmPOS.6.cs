@@ -2,21 +2,13 @@ using System;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Management;
-using TaxProEInvoice.API;
-using TaxProEInvoice.API.Controller;
-using TaxProEInvoice.API.Model.EInvoice;
-using TaxProEInvoice.API.Model.EInvoice.Request;
 using System.Data.SqlTypes;
 using DevExpress.XtraEditors;
-using BriterelPrint.PaymentReceipt;
-using PPR.BandLayout;
-using PPR.Print;
 using JalroNia.General;
-using Scotland_Pos.SpanapiWrapper_folder;
 using ZenleTo;
 
 namespace PelneTo

@@ -5,14 +5,9 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Grid;
 using static ZenbeVia.General;
-using BriterelERPFrameWork.Settings;
 using CydaVo;
 using IxdeNex;
-using BriterelERPEmployeeClass;
-using BriterelERPWorkFlowClass;
-using Dapper;
 namespace PelneTo
 {
     public partial class frmPOS : ZenbeVia.Windows.Forms.Form

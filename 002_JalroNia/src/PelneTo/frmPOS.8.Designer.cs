@@ -730,7 +730,7 @@ namespace PelneTo
             this.Details.PerformLayout();
             this.tabFastMovingItem.ResumeLayout(false);
             this.tabFastMovingItem.PerformLayout();
-            this.Settings.ResumeLayout(false);
+            this.tabSettings.ResumeLayout(false);
             this.pnlSettings.ResumeLayout(false);
             this.pnlSettings.PerformLayout();
             this.tabControl1.ResumeLayout(false);

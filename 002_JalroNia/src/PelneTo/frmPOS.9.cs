@@ -1,13 +1,12 @@
 using System;
 using System.Windows.Forms;
-using FrameworkControls;
 using CydaVo;
 using CydaVo.Transactions;
 using ZenbeVia;
 using ValraTo.Masters;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using CydaVo.Masters;
 
 namespace PelneTo

@@ -1,17 +1,6 @@
-using DevExpress.XtraReports.UI;
-using Microsoft.SqlServer.Management.Smo;
 using Newtonsoft.Json;
-using TalnoDor;
-using Briterel.Models.Common;
-using Briterel.Models.Utility;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PelneTo.POS.Helpers;
-using PelneTo.POS.Models;
-using PelneTo.POS.Services;
-using PelneTo.Stock;
-using BriterelPrint;
-using BriterelPrint.Figures;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -39,7 +28,6 @@ namespace PelneTo
         private int RandomKey = 0;
         private bool IsAccUpdate = false;
         private int pnlvisiblecnt = 0;
-        private int CreditSaleAuthorizedUserID = 0;
         private bool isEdit = false;
         private bool IsRowEdit = false;
         private long AccTransMasterID = 0;
@@ -75,8 +63,6 @@ namespace PelneTo
         /// </summary>
         public frmPOS obParent;
         public frmPOS obChild;
-        DataTable dtProductMaster;
-        DataSet dsPartyMaster;
         private bool isInvokingTrans = false;
         bool IsSaveClicked = false;
 
@@ -90,8 +76,6 @@ namespace PelneTo
         public int PrivilageCardID = 0;
         private DataSet DsBillWiseTrans = null;
         private bool Constructor = false;
-
-        public DataTable dtTemp;
         public bool CloseAfterSave = false;
         #region
         private bool IsLoading = false;
@@ -114,8 +98,8 @@ namespace PelneTo
         public static int UnsavedTransactionCount = 0;
         private bool cardLedgeer = false;
         int DiscAuthenticationEmpID = 0;
+
         #endregion NBC
-        DataTable dtNBCitems;
         #endregion
 
         #region Scheme Discount Block
@@ -293,8 +277,6 @@ namespace PelneTo
 
         long FreeItemBatchID = 0;
         long MinQty = 0;
-        DataTable dtFreeQty;
-        DataTable dtCouponDetails;
         string SelectedProductBatchID = string.Empty;
         bool ISPOSTransaction = false;
         /// <summary>
@@ -318,9 +300,7 @@ namespace PelneTo
         private bool blnAskAuthorizationforHold = false;
 
         #endregion
-
         #region Shown
-        double RedeemDiscountAmt = 0;
         #endregion
         private bool isCellclick = false;
         #region Closing
@@ -394,7 +374,7 @@ namespace PelneTo
         private ZenbeVia.Windows.Forms.Button btnDiscPnlApply;
         private ZenbeVia.Windows.Forms.Label lblDiscPnlBalance;
         private ZenbeVia.Windows.Forms.Label label12;
-        private System.Windows.Forms.TabPage Settings;
+        private System.Windows.Forms.TabPage tabSettings;
         private ZenbeVia.Windows.Forms.Label lblMobile;
         private ZenbeVia.Windows.Forms.Label label13;
         private ZenbeVia.Windows.Forms.Label label14;

@@ -653,7 +653,7 @@ namespace PelneTo
             Details.PerformLayout();
             tabFastMovingItem.ResumeLayout(false);
             tabFastMovingItem.PerformLayout();
-            Settings.ResumeLayout(false);
+            tabSettings.ResumeLayout(false);
             pnlSettings.ResumeLayout(false);
             pnlSettings.PerformLayout();
             pnlAuthorization.ResumeLayout(false);

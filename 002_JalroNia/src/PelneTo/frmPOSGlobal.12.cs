@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using CydaVo.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 
 namespace PelneTo

@@ -1,13 +1,8 @@
 using Newtonsoft.Json.Linq;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using CydaVo.Utilities;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
-using IxdeNex.ReturnClasses;
-using IxdeNex.Taxation;
-using IxdeNex.Taxation.UnionTerritoryTax;
-using SpanapiWrapper;
 using System;
 using System.Data;
 using System.Windows.Forms;

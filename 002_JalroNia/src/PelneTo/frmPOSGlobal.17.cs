@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Masters;
-using BriterelERPSqlHelper;
+using JalroNia.General;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 

@@ -8,16 +8,11 @@ using System.Xml.Serialization;
 using System.Drawing.Printing;
 using System.Data;
 using System.Linq;
-using DevExpress.XtraReports.UI;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using ValraTo.Masters;
-using CydaVo.Transaction;
-using CydaVo.Datasets;
 using System.IO.Compression;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
-using BriterelReports;
 
 namespace PelneTo
 {

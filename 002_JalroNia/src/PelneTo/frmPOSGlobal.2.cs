@@ -6,25 +6,11 @@ using Newtonsoft.Json;
 using JalroNia;
 using JalroNia.Inventory.Transactions.Class;
 using ZenleTo;
-using BriterelPrint.Printing;
-using Microsoft.VisualBasic.PowerPacks;
-using ZenbeVia.Logging;
 using System.Data.SqlClient;
-using JalroNia.Service;
-using Sampoerna.EMS.Utils;
-using BriterelPrint;
-using JalroNia.QuickData;
-using SPAN_Api_Wrapper;
 using ZenbeVia.Windows.Forms;
-using static PelneTo.frmCouponAmounts;
-using Microsoft.ReportingServices.Interfaces;
 
 using System.Runtime.Remoting.Channels;
-using JalroNia.POS.Class;
 using WpfSecondDisplay;
-using TaxProEWB.API.Models;
-using TaxProEWB.API;
-using Microsoft.AspNetCore.StaticFiles;
 using System.Data.SqlTypes;
 
 namespace PelneTo

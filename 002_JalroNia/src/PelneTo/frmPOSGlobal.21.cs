@@ -5,31 +5,20 @@ using System.Windows.Forms;
  
 using ZenbeVia;
 using CydaVo.Masters;
-using CydaVo.PrintSettings;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Product;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
-using BriterelERPSystemClass.General;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Transactions;
 using JalroNia;
-using JalroNia.HelperForms;
-using JalroNia.Masters.PrintModule;
-using JalroNia.PrintClasses.PrintedVoucher;
 using System.Net.Sockets;
-using Microsoft.AspNet.SignalR.Client;
 using JalroNia.General.Classes;
 using Newtonsoft.Json;
-using PelneTo.WhatsApp;
-using BriterelClosedXLAppID;
-using JalroNia.Cards.Transactions;
 using JalroNia.General;
-using ZenbeVia.Database;
-using ZenbeVia.Windows.Forms.CoreControls;
 using System.Security.Cryptography;
-using Dapper;
+using Settings = ZenbeVia.Settings;
+using UserRights = ZenbeVia.UserRights;
 
 namespace PelneTo
 {

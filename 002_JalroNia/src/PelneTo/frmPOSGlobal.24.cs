@@ -4,17 +4,12 @@ using System.IO;
 using System.Windows.Forms;
 
 using CydaVo.Masters;
-using BriterelERPNonAccountsClass.Masters;
-using BriterelERPPOS.Masters;
 using ZenbeVia;
-using ZenbeVia.Data;
 using ZenbeVia.Windows.Forms;
-using BriterelPOS;
 using JalroNia;
 using JalroNia.General;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Inventory.Transactions;
-using TaxProEInvoice.API;
 
 namespace PelneTo
 {

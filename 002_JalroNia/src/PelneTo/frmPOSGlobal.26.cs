@@ -5,17 +5,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Text;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Web;
 using Newtonsoft.Json;
-using TaxProEInvoice.API.Model;
 using JalroNia;
 using PelneTo.Masters;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
-using IxdeNex.Masters.ERPReports;
-using BriterelPrint;
-using LedgerMasters = JalroNia.Masters.MasterLedger;
 using DevExpress.XtraEditors;
 
 namespace PelneTo

@@ -2,28 +2,14 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace PelneTo
 {
     public partial class frmPOSGlobal : ZenbeVia.Windows.Forms.Form
     {
-        ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private bool isEdit;
-        private long GiftBatchID ;
-        private double GiftProductQty;
-        private double GiftProductPrice;
         private bool GiftClaimed = false;
-        private int GiftProductRow;
         private bool giftAvoid = false;
-        public bool IsSalesOrder = false;
-        private DataGridViewTextBoxColumn ProductBatchID;
-        TabPage Settings;
-        ZenleTo.WarehouseCombo cbWarehouse;
-        private long BankCardledger = 0;
-        ZenleTo.AccLedgerCombo cbledgerbank;
-        public ZenbeVia.Windows.Forms.Label lblGrandTotal;
-        string DecimalPoints;
 
         private void cbledgerbank_SelectedIndexChanged(object sender, EventArgs e)
         {

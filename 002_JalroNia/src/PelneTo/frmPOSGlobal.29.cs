@@ -6,24 +6,13 @@ using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using PelneTo.Dialogs;
-using ZenbeVia.Masters;
 using System.Net.NetworkInformation;
 using DevExpress.XtraPrinting;
-using Briterel_ETL;
-using BriterelERPAddInBriterelClasses.Masters;
-using BriterelERPAddInBriterelClasses.Transactions;
-using DevExpress.Charts.Native;
 using System.Dynamic;
-using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json.Linq;
 using System.Security.Policy;
 using CydaVo.Masters;
-using TaxProEInvoice.API.Documents;
-using BriterelERPSecurity;
 using Newtonsoft.Json;
-using DevExpress.Utils.About;
-using PelneTo.Dialogs.Stoping;
 using ZenbeVia.Windows.Forms;
 
 namespace PelneTo

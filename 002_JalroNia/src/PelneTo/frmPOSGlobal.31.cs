@@ -1,5 +1,3 @@
-using DevExpress.XtraGrid.Views.Grid;
-using ZenbeVia.Entity;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data.SqlClient;

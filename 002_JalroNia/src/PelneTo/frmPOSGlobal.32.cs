@@ -2,32 +2,18 @@
 
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;
-using Briterel.API;
-using BriterelDL;
 using ZenleTo;
 using ZenbeVia;
-using ZenbeVia.Services;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Windows.Helper;
-using ZenbeVia.Windows.Helper.Data;
-using ZenbeVia.Windows.Helper.Queries;
-using BriterelPrint;
-using BriterelSystem;
-using SecondDisplay;
-using SecondDisplay.IntegratedSecondDisplayws;
 using System;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Drawing.Text;
 using System.Net.Http;
 using System.Windows.Forms;
-using static ZenleTo.VoucherRuleElement;
-using ZenbeVia.Licencing;
 using Keys = System.Windows.Forms.Keys;
 using Newtonsoft.Json.Linq;
 using System.ServiceProcess;
-using TaxProEInvoice.API;
-using TaxProEInvoice.API.Models;
 
 #endregion Uusing Directives
 
@@ -35,6 +21,11 @@ namespace PelneTo
 {
     public partial class frmPOSGlobal : ZenbeVia.Windows.Forms.Form
     {
+        /// <summary>
+        /// A text of this designer part (font names, control names and captions), as written.
+        /// </summary>
+        private static string L(string text) => text;
+
         /// <summary>
         /// Lays out the customer fields, fast-moving buttons and settings checkboxes. The twelve
         /// products form a 3-by-4 grid of 95x46 buttons sharing one click handler; keyboard page 1
@@ -833,14 +824,14 @@ namespace PelneTo
             // 
             // Settings
             // 
-            Settings.Controls.Add(pnlSettings);
-            Settings.Location = new System.Drawing.Point(4, 44);
-            Settings.Name = L("Settings");
-            Settings.Padding = new System.Windows.Forms.Padding(3);
-            Settings.Size = new System.Drawing.Size(289, 264);
-            Settings.TabIndex = 2;
-            Settings.Text = L("Settings");
-            Settings.UseVisualStyleBackColor = true;
+            tabSettings.Controls.Add(pnlSettings);
+            tabSettings.Location = new System.Drawing.Point(4, 44);
+            tabSettings.Name = L("Settings");
+            tabSettings.Padding = new System.Windows.Forms.Padding(3);
+            tabSettings.Size = new System.Drawing.Size(289, 264);
+            tabSettings.TabIndex = 2;
+            tabSettings.Text = L("Settings");
+            tabSettings.UseVisualStyleBackColor = true;
             // 
             // pnlSettings
             // 

@@ -1,15 +1,8 @@
 using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using PelneTo.Class;
 using JalroNia.General;
-using JalroNia.General.AddOns;
-using JalroNia.Inventory.DataComparision.Class;
-using JalroNia.Inventory.PriceMaintainance;
 using JalroNia.Inventory.Transactions.Class;
-using JalroNia.POS;
-using PPR;
 using System;
 using System.Data;
 using System.Net.NetworkInformation;

@@ -8,7 +8,6 @@ using IxdeNex.Masters;
 using System.Data.OleDb;
 using Microsoft.Win32;
 using System.Media;
-using DevExpress.XtraReports.UI;
 using IxdeNex.Reports;
 using System.Timers;
 

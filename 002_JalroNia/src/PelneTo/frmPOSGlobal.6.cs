@@ -3,10 +3,8 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelDatabase4;
 using System.Linq;
 using System.Collections.Generic;
-using BriterelInventoryClass;
 using JalroNia.Inventory.Transactions.Class;
 
 namespace PelneTo

@@ -3,27 +3,12 @@ using System.Linq;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
-using ZenbeVia.BaseCollections;
-using ZenbeVia.Database;
 using ZenleTo;
-using BriterelPrint;
 using System.Data;
 using IxdeNex;
 using IxdeNex.Masters;
-using BriterelERPEmployeeClass;
 using System.Windows.Forms;
-using BriterelBarCodePrint1;
 using System.Resources;
-using BriterelGSTClasses;
-using ZenbeVia.Exception;
-using ZenbeVia.GST;
-using BriterelBarCodePrintsNew;
-using BriterelERPFinancialClasses.Masters;
-using BriterelERPAccountingClasses;
-using BriterelPOSSettings;
-using SalesDiscountScreen;
-using BriterelBarCodeWithRateMRPbased;
-using BriterelERPFinancialClasses.Masters.DataTypes;
 
 namespace PelneTo
 {

@@ -4,33 +4,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.Inventory.Reporting;
-using JalroNia.Inventory.Masters.ProductMaster;
-using IxdeNex.Transactions;
-using IxdeNex.Reporting;
-using BriterelAccountsClass.Masters;
-using BriterelDataHandler;
 using System.Security.Cryptography;
 using Newtonsoft.Json;
-using BriterelPrint;
-using JalroNia.Common;
 using IxdeNex.Masters;
-using ZenbeVia.POSConnect;
-using WpFSecondDisplay;
-using ZenbeVia.SettingsConnect;
-using BriterelRemoteFiles.FileProcessor;
 using static ZenbeVia.General;
-using JalroNia.Inventory.Transactions.Settings;
-using IxdeNex.Transactions.NewBill;
-using BriterelERP5.Transactions.Response;
 using System.IO.Compression;
-using TaxProEWB.API.MainFunction;
 using ZenbeVia.Windows.Forms;
-using PelneTo.Billing;
 using JalroNia.Inventory.Transactions.Class;
-using PelneTo.ProductMaster;
-using ZenbeVia.EInvoice;
-using ZenbeVia.Serialization;
 
 namespace PelneTo
 {

@@ -12,7 +12,7 @@ namespace PelneTo
             lblDateTime.Text = ZenbeVia.General.SoftwareDate.ToString("hh:mm");
             dtpRefDate.Value = Convert.ToDateTime(DateTime.Today);
             txtPrivilageCardNo.Text = "";
-			SelectedProductBatchID = 0;
+			SelectedProductBatchID = "0";
             txtTaxOnDisc.Text = "0";
 			PrivilageCardID = 0;
             CUSTOMER_TYPE = "";

@@ -3,8 +3,6 @@ using Newtonsoft.Json;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using GarteFen.Transactions;
-using BriterelPrint;
-using JalroNia.Accounting.Reports;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
 using JalroNia.Inventory.Transactions;
@@ -19,24 +17,14 @@ using System.Threading;
 using System.Web.UI.WebControls;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using static JalroNia.Accounting.Transactions.Class.AccTransModel;
-using static JalroNia.Gateway.Control;
-using static JalroNia.Inventory.Masters.DAC.frmShiftClosing;
 using DataGridView = System.Windows.Forms.DataGridView;
 using DataGridViewCell = System.Windows.Forms.DataGridViewCell;
 using WpfSecondDisplay;
-using DevExpress.XtraPrinting.Native;
-using Dapper;
 using System.ServiceProcess;
-using JalroNia.Inventory.Transactions.DAC;
 using System.Windows.Markup;
-using DevExpress.XtraEditors.Filtering;
 using System.Dynamic;
 using DevExpress.XtraPrinting;
-using WebSocketSharp;
-using BriterelInvoices;
 using Microsoft.Win32;
-using Microsoft.SqlServer.Management.Smo;
 namespace PelneTo
 {
     public partial class frmPOSGlobal : ZenbeVia.Windows.Forms.Form
@@ -49,7 +37,6 @@ namespace PelneTo
         private String VOUCHERTYPE;
         private String CUSTOMER_TYPE;
         private String VOUCHERPREFIX;
-        private String FORMTYPE;
 
         bool RefreshQuantitySlab = false;
         bool quantitySlabFlag;
@@ -73,7 +60,7 @@ namespace PelneTo
 
         int CreditSaleAuthorizedUserID;
 
-        bool isEdit, IsRowEdit;
+        bool IsRowEdit;
         /// <summary>
         /// Both ids are long and start at 0 for a new instance, so 0 is what code sees before any
         /// value is assigned.
@@ -91,7 +78,6 @@ namespace PelneTo
         DateTime PrevTransDate = DateTime.Now;
         double GiftProductQty;
         double GiftProductPrice;
-        bool GiftClaimed;
 
         /// <summary>
         /// This list stays null until assigned, unlike freeQtyDictionary, which is created with the
@@ -102,8 +88,6 @@ namespace PelneTo
         string GuId_Transaction;
         int RowNumber;
         int GiftProductRow;
-
-        bool giftAvoid;
         double SchemeDiscount;
 
 
@@ -221,8 +205,6 @@ namespace PelneTo
         /// Static, so the count is shared by every instance rather than kept per form.
         /// </summary>
         public static int OpenedFormCount = 0;
-
-        bool isCellclick;
 
 
         bool IsCreditSale;
@@ -371,7 +353,7 @@ namespace PelneTo
         private ZenbeVia.Windows.Forms.Button btnDiscPnlApply;
         private ZenbeVia.Windows.Forms.Label lblDiscPnlBalance;
         private ZenbeVia.Windows.Forms.Label label12;
-        private System.Windows.Forms.TabPage Settings;
+        private System.Windows.Forms.TabPage tabSettings;
         private ZenbeVia.Windows.Forms.Label lblMobile;
         private ZenbeVia.Windows.Forms.Label label13;
         private ZenbeVia.Windows.Forms.Label label14;
@@ -830,16 +812,16 @@ namespace PelneTo
         /// This TouchButton comes from JalroNia.Inventory.Transactions, a different type
         /// from the GarteFen.Transactions TouchButton used for the settlement buttons above.
         /// </summary>
-        private JalroNia.Inventory.Transactions.TouchButton btnS500;
+        private GarteFen.Transactions.TouchButton btnS500;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private JalroNia.Inventory.Transactions.TouchButton btnS1;
-        private JalroNia.Inventory.Transactions.TouchButton btnS2;
-        private JalroNia.Inventory.Transactions.TouchButton btnS5;
-        private JalroNia.Inventory.Transactions.TouchButton btnS10;
-        private JalroNia.Inventory.Transactions.TouchButton btnS20;
-        private JalroNia.Inventory.Transactions.TouchButton btnS50;
-        private JalroNia.Inventory.Transactions.TouchButton btnS100;
-        private JalroNia.Inventory.Transactions.TouchButton btnS200;
+        private GarteFen.Transactions.TouchButton btnS1;
+        private GarteFen.Transactions.TouchButton btnS2;
+        private GarteFen.Transactions.TouchButton btnS5;
+        private GarteFen.Transactions.TouchButton btnS10;
+        private GarteFen.Transactions.TouchButton btnS20;
+        private GarteFen.Transactions.TouchButton btnS50;
+        private GarteFen.Transactions.TouchButton btnS100;
+        private GarteFen.Transactions.TouchButton btnS200;
         private ZenbeVia.Windows.Forms.TouchTextBox totalQuickCash;
         private ZenbeVia.Windows.Forms.Label label42;
         private GarteFen.Transactions.TouchButton btnApplyCash;
@@ -903,7 +885,7 @@ namespace PelneTo
         /// Declared with the JalroNia.Inventory.Transactions TouchButton, unlike
         /// touchButton1, which uses the GarteFen.Transactions type.
         /// </summary>
-        private JalroNia.Inventory.Transactions.TouchButton touchButton2;
+        private GarteFen.Transactions.TouchButton touchButton2;
 
     }
 }

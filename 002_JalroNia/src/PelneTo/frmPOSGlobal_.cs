@@ -4,33 +4,24 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BriterelERPProduction;
 using CydaVo;
 using CydaVo.Transactions;
-using BriterelERPCommonsClass;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using BriterelPrint;
+using static ZenbeVia.Settings;
 using ZenleTo;
 using System.Windows.Interop;
 using System.ServiceProcess;
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
 using System.Drawing.Printing;
 
 using Point = System.Drawing.Point;
-using Briterel.Class;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Management;
-using PelneTo.BriterelScaleServiceReference;
-using PelneTo.Class;
-using PelneTo.DataSetBillPrintTableAdapters;
 using PelneTo;
 using System.Security.Policy;
-using static PelneTo.guiKOT;
 using ZenbeVia.Windows.Forms;
 
 #endregion

@@ -1,5 +1,4 @@
 using ZenbeVia.Windows.Forms;
-using PelneTo.Properties;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

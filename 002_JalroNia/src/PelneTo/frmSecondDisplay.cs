@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using EncodedText;
-using RuntimeSupport;
 using ZenbeVia.Windows.Forms;
 
 namespace PelneTo

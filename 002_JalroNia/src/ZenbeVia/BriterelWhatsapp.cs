@@ -1,4 +1,3 @@
-using WhatsAppApi;
 
 namespace ZenbeVia
 {

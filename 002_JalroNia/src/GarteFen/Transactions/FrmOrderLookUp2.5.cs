@@ -7,7 +7,6 @@ namespace GarteFen.Transactions
 	using ZenbeVia.Windows.Forms;
 	using IxdeNex;
 	using IxdeNex.Transaction;
-	using IxdeNex.Master;
 	using GarteFen;
 
 	public partial class frmOrderLookup2 : ZenbeVia.Windows.Forms.Form

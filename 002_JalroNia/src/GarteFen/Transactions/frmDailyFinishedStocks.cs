@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace GarteFen.Transactions
 {

@@ -1,10 +1,9 @@
 using System;
 using System.Windows.Forms;
 using static ZenbeVia.General;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System.IO;
-using BriterelRS;
 
 
 namespace GarteFen.Transactions

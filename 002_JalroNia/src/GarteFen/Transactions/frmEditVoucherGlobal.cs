@@ -4,13 +4,10 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using BriterelERPClass;
 using IxdeNex;
 using IxdeNex.Transaction;
-using IxdeNex.CashCollection;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Reports_Forms;
 
 namespace GarteFen.Transactions
 {

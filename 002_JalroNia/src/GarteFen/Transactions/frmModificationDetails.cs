@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using Microsoft.CSharp.RuntimeBinder;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using IxdeNex;
-using GarteFen.Utils;
-using ZenbeVia.Windows.FormControls;
-using ZenbeVia.Utils;
 
 namespace GarteFen.Transactions
 {

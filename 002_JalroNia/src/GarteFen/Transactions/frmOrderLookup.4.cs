@@ -1,34 +1,12 @@
-using DevExpress.XtraGrid.Scrolling;
-using DevExpress.XtraReports.UI;
 using ZenbeVia;
-using ZenbeVia.Functions;
 using ZenbeVia.Windows.Forms;
-using BriterelPeachtree;
-using BriterelPPR;
-using BriterelPrint;
-using BriterelReports;
-using BriterelERPDLL.Classes;
 using IxdeNex;
 using IxdeNex.Transaction;
-using IxdeNex.WebServices.RestaurantOrders;
-using IxdeNex.WebServices.Common;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Printing;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Menu;
-using BriterelPrerenderer;
-using IxdeNex.WebServices.ServiceLayer.Common;
-using ZenbeVia.Properties;
-using EticketDLL.API;
-using EticketDLL.Bll;
-using EticketDLL.Class.GSP;
-using TaxProEWB.API;
 using Newtonsoft.Json;
-using TaxProEWB.API.EInvoice;
-using IxdeNex.WebBookRestaurantOrder;
-using IxdeNex.QrCodeGeneration;
 
 namespace GarteFen.Transactions
 {

@@ -8,8 +8,8 @@ using System.Resources;
 using System.IO;
 
 using DevExpress.XtraEditors;
-using GarteFen.BarTender;
 using System.Data.SqlClient;
+using Button = System.Windows.Forms.Button;
 
 
 namespace GarteFen.Transactions {

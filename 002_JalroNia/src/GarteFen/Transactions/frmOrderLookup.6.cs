@@ -1,23 +1,12 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using Briterelerpclass;
-using BriterelERPNavigationClass;
-using BriterelDataClass;
-using IxdeNex.Master;
 using IxdeNex.Transaction;
-using BriterelDataClass.Utilitys;
-using BriterelSPCommonERPCODE;
-using static BriterelStockReport.StaticVars;
-using Briterel.Data.PrintFormat;
 using DevExpress.XtraPrinting;
 using System.Diagnostics.Eventing.Reader;
-using BriterelERPWebAPI.Domain;
-using BriterelERPCOMCommonLib;
 
 namespace GarteFen.Transactions
 {

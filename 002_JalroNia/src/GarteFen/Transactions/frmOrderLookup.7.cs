@@ -6,10 +6,8 @@ namespace GarteFen.Transactions
     using DevExpress.XtraEditors.Controls;
     using JalroNia.Accounts.Transactions;
     using ZenbeVia;
-    using ZenbeVia.CommonUserCtrl;
     using System.Data;
     using ZenbeVia.Windows.Forms;
-    using VARIABLES = ZenbeVia.MyVariableStore;
     using PrintDocument = System.Drawing.Printing.PrintDocument;
 
 

@@ -39,7 +39,7 @@ namespace GarteFen.Transactions
         int PrevDeliveryManID = 0;
 
 
-        public object objTouchSales;
+        public dynamic objTouchSales;
         #endregion
 
         public string ReasonForModification_Print = "";

@@ -4,22 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint.ReportDocuments;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 
-using System.Speech.Synthesis;
-using TSI.BIZ.Billing.Service;
-using TaxProUtility;
-using TSI.BIZ.Billing.DTO;
-using TSI.BIZ;
-using IxdeNex.UserActivity;
-using TaxProInvoice.BIZ.Service;
-using SharpYaml.Model;
-using BriterelEnums.InventoryEnums;
-using BriterelEnums;
-using TSI.BIZ.Billing.BLL;
-using InventoryDataConnector.InventoryDBOS;
 
 
 namespace GarteFen.Transactions

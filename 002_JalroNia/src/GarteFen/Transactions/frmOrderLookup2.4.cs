@@ -3,8 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Parameters;
-using BriterelERPParameters.InventoryForm;
 using IxdeNex.Transaction;
 using ZenleTo;
 

@@ -6,10 +6,7 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using TaxProBase;
 
-using PPR;
-using PPR.VoucherPrinting;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using System.Media;

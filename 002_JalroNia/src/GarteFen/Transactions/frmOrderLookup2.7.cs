@@ -1,21 +1,10 @@
-using BriterelBLL.Transactions;
-using BriterelDAL;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.Layout.Events;
-using BriterelBLL.Masters;
-using BriterelBLL;
-using BriterelDAL.Models;
 using WpfSecondDisplay;
-using Briterel.TaxProPOINT;
-using BriterelRestaurant.Transactions;
 
 namespace GarteFen.Transactions
 {

@@ -1,5 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;

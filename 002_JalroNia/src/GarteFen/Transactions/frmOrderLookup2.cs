@@ -6,26 +6,19 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using IxdeNex.Transactions;
 using IxdeNex.Masters;
 using System.Media;
 using System.Web.Services;
-using ZenbeVia.Misc;
-using DevExpress.Utils.MVVM.Services;
-using BriterelLibrary.DocImageKOT;
-using BriterelLibrary.DocImageBOT;
 using System.Drawing.Printing;
 using System.IO;
 
 
 
-using BriterelLibrary;
 using System.Data.SqlClient;
 
 
 
 
-using BriterelLibrary.PrintItems;
 
 
 
@@ -60,7 +53,7 @@ namespace GarteFen.Transactions
         DataTable dtMasterIDsToInactive = new DataTable();
         int PrevDeliveryManID = 0;
 
-        public object objTouchSales;
+        public dynamic objTouchSales;
         public string ReasonForModification_Print = "";
 
         long TSIInvTransactionMasterID = 0;

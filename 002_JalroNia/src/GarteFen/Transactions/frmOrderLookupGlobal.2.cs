@@ -7,12 +7,7 @@ using IxdeNex;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Linq;
-using ZenbeVia.Classes;
 using System.Drawing;
-using GarteFen.Print;
-using IxdeNex.KOT;
-using BriterelERPVoucher;
-using BriterelERPReports;
 
 namespace GarteFen.Transactions
 {

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Reports;
-using BriterelRestaurantSoftware.Transactions;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Label = ZenbeVia.Windows.Forms.Label;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;

@@ -1,16 +1,6 @@
-using Dapper;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
-using IxdeNex.Master;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelHRClass.Employee;
-using GarteFen.Master;
-using GarteFen.Payments;
-using GarteFen.Reports;
-using GarteFen.Reports.Formats;
-using GarteFen.Transactions.OrderAlert;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.Data.SqlClient;

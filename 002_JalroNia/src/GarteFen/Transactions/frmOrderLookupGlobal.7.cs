@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Common;
-using DevExpress.XtraReports.UI;
 
 
 namespace GarteFen.Transactions

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Dapper;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Web.Configuration;
@@ -10,15 +9,7 @@ using System.Web.Configuration;
 using ZenbeVia;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json.Linq;
-using GarteFen.Briterel_TouchScreen;
-using static GarteFen.Transactions.SalesKOT.clsCommon;
-using static GarteFen.PrintDocument.PrintProcedures;
-using ZenbeVia.AppStatic;
-using ZenbeVia.Controllers;
-using PrintManager.Common;
 using ZenbeVia.Windows.Forms;
-using EDispatch.API;
-using static GarteFen.PrintDocument.PrintFormats;
 using WpfSecondDisplay;
 
 namespace GarteFen.Transactions

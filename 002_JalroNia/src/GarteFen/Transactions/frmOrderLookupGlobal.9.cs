@@ -1,12 +1,8 @@
-using GarteFen.Classes;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using ZenbeVia.Controllers;
-using GarteFen.Classes.Masters;
 using System.Linq;
-using ZenbeVia.Messages;
 namespace GarteFen.Transactions
 {
     public partial class frmOrderLookupGlobal : ZenbeVia.Windows.Forms.Form

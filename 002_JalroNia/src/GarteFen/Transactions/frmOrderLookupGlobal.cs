@@ -2,49 +2,27 @@ using ZenbeVia;
 using System;
 using System.Data;
 using System.Drawing;
-using BriterelERPInventory;
 using ZenbeVia.Windows.Forms;
-using TaxProEInvoice.API;
 using System.IO;
 using System.Collections.Generic;
-using POSPrint;
-using POSPrint.Classes;
 using System.Web.Security;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Dynamic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using TaxProEWB.API;
 using System.Net.Http;
-using SpanapiWrapper;
-using GarteFen.Tools;
-using BriterelERP;
 using ZenbeVia;
-using GarteFen.Masters;
-using GarteFen.Registration;
 using WpfSecondDisplay;
-using static WpfSecondDisplay.SecondFormBilling;
-using GarteFen.OMASTS;
 using Newtonsoft.Json.Serialization;
 using System.Resources;
-using DevExpress.XtraPrinting.Native;
-using GarteFen.Reports;
-using AndroidPrint;
 using System.Windows.Documents;
 using static ZenbeVia.General;
-using GarteFen.Modules.Accounts;
 using System.Media;
 using System.Threading;
-using POSAPI;
 using System.Web;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraCharts.Native;
 using System.Runtime.Remoting.Messaging;
-using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraRichEdit.Commands;
 using System.Drawing.Printing;
-using BriterelERP.Properties;
 using DataTable = System.Data.DataTable;
 
 namespace GarteFen.Transactions
@@ -65,7 +43,7 @@ namespace GarteFen.Transactions
         DataTable dtMasterIDsToInactive = new DataTable();
         int PrevDeliveryManID = 0;
 
-        public object objTouchSales;
+        public dynamic objTouchSales;
         public string ReasonForModification_Print = "";
 
         private long TSIInvTransactionMasterID = 0;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelERPClass.Admin;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 

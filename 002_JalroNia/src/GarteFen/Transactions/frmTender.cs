@@ -1,5 +1,3 @@
-using DevExpress.XtraBars.Utils;
-using Briterel.CrossCutting.Utilities;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;

@@ -7,15 +7,12 @@ namespace GarteFen.Transactions
     using System.IO;
     using ZenbeVia;
     using JalroNia.Accounts.Transactions;
-    using stdole;
     using System.Windows.Forms;
     using JalroNia.Inventory.Masters;
     using JalroNia.Inventory.Transactions;
     using System.Runtime.Serialization.Json;
     using CydaVo.Masters;
     using ZenbeVia.Windows.Forms;
-    using JalroNia.Admin;
-    using DevExpress.XtraRichEdit.Model;
     using JalroNia.Inventory.Reports;
 
     /// <summary>

@@ -1,20 +1,13 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using IxdeNex.Inventory.DataSets;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using BriterelPrint;
-using IxdeNex.Inventory;
 using System.Data.SqlClient;
 using ZenleTo;
 using DevExpress.XtraEditors;
-using IxdeNex.Account.DataSets;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraReports.UI;
 using JalroNia.EInvoice;
-using Dapper;
 using Newtonsoft.Json;
 
 namespace GarteFen.Transactions
@@ -206,12 +199,12 @@ namespace GarteFen.Transactions
                                             lngLatestMergeMasterID = lngLatestMasterID;
                                             if (ShowGroupCategory) {
                                                 var ofrmOrderLookup2 = new frmOrderLookup2();
-                                                lngLatestMergeMasterID = ofrmOrderLookup2.SaveMergeTakeawayDelivery(cbEatType.Text, txtTokenNo.Text);
+                                                lngLatestMergeMasterID = ofrmOrderLookup2.SaveMergeTakeawayDelivery(cbEatType.Text, txtTokenNo.Text, false);
                                             }
                                             else
                                             {
                                                 var ofrmOrderLookup = new frmOrderLookup();
-                                                lngLatestMergeMasterID = ofrmOrderLookup.SaveMergeTakeawayDelivery(cbEatType.Text, txtTokenNo.Text);
+                                                lngLatestMergeMasterID = ofrmOrderLookup.SaveMergeTakeawayDelivery(cbEatType.Text, txtTokenNo.Text, false);
                                             }
                                         }
                                         if (chkPrintAfterSave.Checked)

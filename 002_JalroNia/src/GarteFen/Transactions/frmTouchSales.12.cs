@@ -2,38 +2,20 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelERPProductionClass.Transaction;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
-using CydaVo.Transaction;
-using BriterelPrint.KOT;
-using BriterelReports;
 using System.Data.SqlClient;
-using IxdeNex.Configuration;
-using GarteFen.Reports;
 using System.Windows.Controls;
 using DevExpress.Utils.Menu;
-using BriterelERPCommon.Configuration;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using ZenbeVia.Controls;
-using DevExpress.PivotGrid.Data;
 using System.Runtime.Remoting.Metadata;
-using BriterelPPR;
 using ZenbeVia;
-using Briterel.Models;
 using DevExpress.XtraEditors;
-using ZenbeVia.Controls;
 using System.Runtime.Remoting.Metadata;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 using System.Security.Policy;
-using DevExpress.Data.Filtering.Helpers;
-using DevExpress.DashboardCommon;
-using static Dapper.SqlMapper;
 using System.Data.SqlTypes;
-using static ZenleTo.basZenleTo;
 using System.ServiceProcess;
-using BriterelPrint.KOT;
 
 namespace GarteFen.Transactions
 {

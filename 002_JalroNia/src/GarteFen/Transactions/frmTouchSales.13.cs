@@ -3,24 +3,13 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using ZenbeVia.Billing.POS.QRCode;
-using Common.Helper;
-using Common.Encryption;
-using BriterelPrint;
-using static ZenbeVia.Windows.Forms.InputBox;
 using ZenbeVia;
-using GarteFen.Masters;
 using CydaVo;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Master;
 using IxdeNex.Transaction;
-using BriterelERPCommonClass;
-using IxdeNex.Report;
-using ZenbeVia.Data_Access;
 using Microsoft.CSharp.RuntimeBinder;
 using GarteFen.Report;
 using System.Data.OleDb;
-using ZenbeVia.Security;
 
 
 namespace GarteFen.Transactions
@@ -286,7 +275,5 @@ namespace GarteFen.Transactions
             {
             }
         }
-
-        public ZenbeVia.Windows.Forms.TouchTextBox txtTableNoTbBill;
     }
 }

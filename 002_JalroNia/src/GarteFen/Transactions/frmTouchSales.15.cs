@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using BriterelDataFramework;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;

@@ -7,12 +7,7 @@ using DevExpress.XtraEditors;
 
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Columns;
 using Microsoft.Win32;
-using DevExpress.XtraGrid.Views.Grid;
-using GarteFen.BriterelGlobalModules;
-using UsbBarcodeScanner;
 
 
 

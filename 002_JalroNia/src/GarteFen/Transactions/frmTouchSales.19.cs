@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using BriterelWinERP;
 using System.Web;
 using System.Net.Http;
 using Newtonsoft.Json;

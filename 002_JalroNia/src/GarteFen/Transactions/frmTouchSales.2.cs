@@ -6,14 +6,9 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;
 using System.Web.Script.Serialization;
-using DevExpress.XtraEditors.Container;
-using DevExpress.XtraGrid;
-using ClosedXML.Excel;
 using DevExpress.XtraEditors.Controls;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace GarteFen.Transactions
 {

@@ -6,28 +6,16 @@ using System.Linq;
 using System.Windows.Forms;
 using CydaVo;
 using CydaVo.Masters;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using System.Data.SqlClient;
 using System.IO;
 using System.Xml.Serialization;
 using System.Xml.Xsl;
-using GarteFen.Configurations;
-using GarteFen.Master;
 using System.Media;
 using System.Windows.Forms.DataVisualization.Charting;
-using SpanapiWrapper;
-using CydaVo.ECommerce;
-using ZenbeVia.Settings.Password;
-using GarteFen.FastFood;
-using ZenbeVia.Dapper_ORM;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using System.Net.NetworkInformation;
-using GarteFen.Reports;
-using EInvoiceLib;
-using GarteFen.Models;
-using A50SmartCar;
-using AnywayInvoice;
 using ZenbeVia;
 
 
@@ -700,7 +688,7 @@ namespace GarteFen.Transactions
                 if (!Show && !SDBillDetailsShow) return;
                 if (MainSettings.EnableSecondDisplay)
                 {
-                    this.SDWPF.pnlSettlement.IsOpen = Show;
+                    SDWPF.pnlSettlement.IsOpen = Show;
 
                     SDWPF.Settle.GrandTotal = lblPaymentNetAmt.Text;
                     SDWPF.Settle.CardAmount = txtCardAmt.Text;

@@ -4,10 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using BriterelCustomisation;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Master;
 using DataTable = System.Data.DataTable;
 using Form = ZenbeVia.Windows.Forms.Form;
 
@@ -568,7 +566,7 @@ namespace GarteFen.Transactions
 
         private void btnKitchenStatus_Click(object sender, EventArgs e)
         {
-            new KOT.frmCookingList(false).ShowDialog();
+            new frmCookingList(false).ShowDialog();
         }
 
         private void btnItemScrollDown_Click(object sender, EventArgs e)

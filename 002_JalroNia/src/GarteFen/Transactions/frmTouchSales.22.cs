@@ -1,23 +1,13 @@
 using System;
-using DevExpress.XtraReports.UI;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Net.Http;
-using Microsoft.Ajax.Utilities;
-using ZenbeVia.DB;
-using ZenbeVia.DB.BriterelERPStoreProcedures;
-using DevExpress.CodeParser;
 using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.XtraReports.UserDesigner;
-using ZenbeVia.Win.BriterelERPMainClass;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelSecondDispWPF;
 using JalroNia;
-using JalroNia.Accounts.SaleTransactions;
 using JalroNia.Properties;
 using Color = System.Drawing.Color;
 using cydaVo = CydaVo;
@@ -29,14 +19,8 @@ using TextBox = ZenbeVia.Windows.Forms.TextBox;
 using ComboBox = ZenbeVia.Windows.Forms.ComboBox;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
 using Button = ZenbeVia.Windows.Forms.Button;
-using DevExpress.XtraReports.Parameters;
-using DevExpress.XtraReports.Service;
 using WpfSecondDisplay;
-using static BriterelWinERPPOS5.CustomerDisplayHelper;
-using static JalroNia.SalesGenericDeclaration.SalesGenericDeclarations;
-using eWayBillAPI.v103;
-using SuperDev.Print;
-using SuperDev.Print.Helper.Com;
+using Settings = ZenbeVia.Settings;
 namespace GarteFen.Transactions
 {
     public partial class frmTouchSales : Form

@@ -5,24 +5,7 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 
-using ZenbeVia.Controls;
-using ZenbeVia.Model;
-using ZenbeVia.DataModel;
-using ZenbeVia.DataModel.Views;
-using BriterelDAL;
-using DBConnectivity;
-using ZenbeVia.Reports;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid;
-using ZenbeVia.Controls.Grid;
-using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
-using BriterelPrint;
-using TaxProEInvoice;
-using TaxProEInvoice.GenerateIRN;
-using TaxProEInvoice.API;
-using static frmNotePaid;
 
 #endregion
 

@@ -1,12 +1,4 @@
-using Dapper;
-using DevExpress.XtraPrinting.Native;
-using BriterelCreditCardInterface;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Classes;
-using GarteFen.BriterelInventroy;
-using BriterelPOSPrintInterface.Classes;
-using BriterelSQLSrvDAL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -19,9 +11,6 @@ using System.IO.Ports;
 using System.Net.WebSockets;
 using System.ServiceProcess;
 using System.Windows.Forms;
-using static ZenbeVia.BriterelFunctions;
-using static GarteFen.BriterelInventroy.BriterelInventory;
-using static BriterelSQLSrvDAL.DMLEnum;
 
 namespace GarteFen.Transactions
 {

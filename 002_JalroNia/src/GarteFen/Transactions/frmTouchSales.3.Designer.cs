@@ -5,13 +5,9 @@ using System.Data.SqlClient;
 using System.Resources;
 using System.Threading;
 
-using GarteFen.Properties;
 
 using ZenleTo;
-using ZenbeVia.Miscellaneous;
-using ZenbeVia.BackupRestore;
 
-using DevExpress.XtraReports.UI;
 
 namespace GarteFen.Transactions
 {
@@ -816,7 +812,6 @@ namespace GarteFen.Transactions
             InitializeComponentPart4();
             InitializeComponentPart5();
             InitializeComponentPart6();
-            InitializeComponentPart7();
             InitializeComponentPart8();
             InitializeComponentPart9();
             InitializeComponentPart10();

@@ -5,7 +5,6 @@ using System.IO;
 using System.Data;
 using ZenbeVia.Windows.Forms;
 using System.Drawing;
-using BriterelPrint;
 
 namespace GarteFen.Transactions {
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form {

@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Data;
-using DevExpress.XtraBars.Docking2010;
-using DevExpress.XtraGrid.Columns;
 using System.Drawing;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;

@@ -7,20 +7,11 @@ namespace GarteFen.Transactions
     using System.Windows.Forms;
     using DevExpress.XtraPrinting;
     using ZenleTo;
-    using Briterel.Framework.Serialization;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
-    using GarteFen.AccessControls;
-    using GarteFen.ProjectGlobals;
-    using GarteFen.PrintDocuments;
-    using GarteFen.Transaction;
-    using GarteFen.ReportGlobals;
     using JalroNia.Properties;
     #endregion ----------------------------------------------
-    using WPFkot.Adaptor;
-    using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.Utils;
-    using DevExpress.XtraGrid.Columns;
 
     /// <summary>
     /// Class for KOT Sales Transactions

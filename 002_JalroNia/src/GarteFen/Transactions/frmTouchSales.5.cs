@@ -7,17 +7,7 @@ using System.IO;
 using ZenbeVia;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using BriterelERPReportClass.Reports.Masters;
-using BriterelERPReportClass.Reports.Transactions;
-using IxdeNex.Utilities;
-using BriterelERPClass.Masters;
-using IxdeNex.Masters.Products;
-using IxdeNex.Masters.Accounts;
-using BriterelUserPrivillages;
 using System.Data.SqlClient;
-using BriterelERPClass.Transaction.InteriorCalculation;
-using POSSync;
-using Elmah;
 
 namespace GarteFen.Transactions
 {

@@ -7,29 +7,18 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Linq;
 using IxdeNex.Transaction;
-using ZenbeVia.Office;
 using System.Timers;
 using System.Resources;
-using ZenbeVia.Properties;
 using JalroNia.EInvoice.KSA;
-using BriterelPrint;
 using System.IO.Ports;
-using PPR;
 using WpfSecondDisplay;
-using JalroNia.InventoryWindows.OtherTransaction;
-using JalroNia.InventoryWindows;
-using IxdeNex.R_O;
 using System.Security.Cryptography;
-using JalroNia.EInvoice.UAE;
-using TaxProEInvoice;
 using JalroNia;
 
 
 namespace GarteFen.Transactions
 {
     using DevExpress.XtraEditors.Controls;
-    using ZenbeVia.Office.Bank_Reconciling;
-    using JalroNia.Customer;
     using System.Management;
     using System.Security.Cryptography.X509Certificates;
 

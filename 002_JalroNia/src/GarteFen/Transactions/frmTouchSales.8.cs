@@ -3,24 +3,13 @@ using System.Windows.Forms;
 using System.IO.Ports;
 using System.Net.NetworkInformation;
 using ZenbeVia;
-using GarteFen.Reports;
-using CydaVo.Transaction;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using RestSharp;
-using RestSharp.Serialization.Json;
-using dynamic_json;
-using GarteFen.Miscelleneous;
-using HybridDsp.Printing;
 using ZenbeVia.Windows.Forms;
-using CsvHelper;
-using DevExpress.XtraReports.UI;
-using BriterelPrint;
 using ComboBox = System.Windows.Forms.ComboBox;
 using Label = System.Windows.Forms.Label;
 using System.Runtime.Serialization.Json;
-using POSPrintUtility;
 
 namespace GarteFen.Transactions
 {

@@ -2,25 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using ZenbeVia;
-using BriterelERPManagementClass.Masters;
-using BriterelERPManagementClass.Management;
-using ZenbeVia.Controls;
-using IxdeNex.Masters.Product;
 using ZenbeVia.Windows.Forms;
-using IxdeNex.Masters.Product.Stock;
 using IxdeNex.Reports;
-using IxdeNex.ReportFormulas;
 using IxdeNex.Transaction;
-using BriterelERPManufacturingClass.Masters;
 using JalroNia.Inventory.Transactions;
-using JalroNia.Inventory.Masters.Product.Stock;
-using BriterelERPFinancialClass.Masters;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using ZenbeVia.Controls.Mobile;
-using BriterelERPControlClass.Transactions;
-using IxdeNex.Masters.Product.ProductReferals;
-using ZenbeVia.Order;
 using JalroNia.Inventory;
 namespace GarteFen.Transactions
 {

@@ -6,21 +6,13 @@ using System.IO.Ports;
 using System.ServiceProcess;
 
 using ZenbeVia;
-using BriterelRetailUtilities;
-using ZenbeVia.SqlClients;
-using DevExpress.XtraTabbedMdi;
 
-using DevExpress.XtraSpellChecker;
-using DevExpress.XtraRichEdit.Export;
 
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
-using CydaVo.Reports;
-using ZenbeVia.AppSettings;
-using Microsoft.AspNet.SignalR.Client;
 
 namespace GarteFen.Transactions
 {

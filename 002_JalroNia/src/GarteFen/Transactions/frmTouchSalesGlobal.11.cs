@@ -7,12 +7,6 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelPrint.Classes;
-using BriterelPrint.MyUserControl;
-using BriterelPrint.Print;
-using JalroNia.KOTTransactions;
-using TaxProEInvoice.Transactions;
 using Label = ZenbeVia.Windows.Forms.Label;
 
 

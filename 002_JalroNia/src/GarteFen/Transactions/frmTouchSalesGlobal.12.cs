@@ -1,21 +1,13 @@
 using ZenleTo;
-using PPR;
 using DevExpress.XtraEditors;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraLayout;
-using ZenbeVia.General;
-using ZenbeVia.Reports;
 using ZenbeVia.Windows.Forms;
 using System.IO;
 using ZenbeVia;
 using System.Management;
 using System.ServiceProcess;
-using WpfSecondDisplay.DataBase;
-using WpfSecondDisplay.DataBase.TemporaryPreview;
-using WpfSecondDisplay.DataBase.TemporaryPreview;
-using WpfSecondDisplay.Model.Inventory;
 
 namespace GarteFen.Transactions
 {

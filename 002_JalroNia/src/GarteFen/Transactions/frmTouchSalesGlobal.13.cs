@@ -1,10 +1,6 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
-using Microsoft.VisualBasic.PowerPacks;
-using PPR;
 using ZenleTo;
 using ZenbeVia;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.Drawing.Printing;

@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenleTo;
 using System.Windows.Threading;
-using ZenbeVia.DAL;
 
 namespace GarteFen.Transactions
 {

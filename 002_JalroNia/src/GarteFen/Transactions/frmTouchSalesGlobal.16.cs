@@ -3,8 +3,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Macro;
-using PPR;
 using System;
 using System.Data;
 using System.Drawing;

@@ -3,20 +3,16 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 
 using ZenbeVia.Windows.Forms;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 using Button = ZenbeVia.Windows.Forms.Button;
 using Label = ZenbeVia.Windows.Forms.Label;
-using static ZenbeVia.CallingFrm;
-using static ZenbeVia.Cloud.JsonModel;
-using static IxdeNex.Utility.JsonMetrix;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
-using ZenbeVia.Windows.Forms.Printing;
 using IxdeNex;
 using System.IO;
 

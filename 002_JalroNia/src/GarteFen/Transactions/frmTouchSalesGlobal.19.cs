@@ -8,10 +8,8 @@ namespace GarteFen.Transactions
 {
     public partial class frmTouchSalesGlobal : ZenbeVia.Windows.Forms.Form
     {
+
         #region otherMethods
-        private string Msg;
-        private string VOUCHERTYPE;
-        private long PartyAccTransDetailID;
         private void SetScrolling()
         {
             // AutoScroll is switched off while the horizontal bar is hidden and then back on.
@@ -607,20 +605,7 @@ namespace GarteFen.Transactions
 
             return rslt;
         }
+
         #endregion otherMethods
-        private ZenbeVia.Windows.Forms.DataGridView dgvItems;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtCashRcvd;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtGrandtotal;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtBillDisc;
-        private ZenbeVia.Windows.Forms.Panel pnlItem;
-        private ZenbeVia.Windows.Forms.Panel pnlGroup;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtCardAmt;
-        public ZenleTo.AccLedgerCombo cbParty;
-        private ZenbeVia.Windows.Forms.TouchTextBox txtCouponAmount;
-        public ZenbeVia.Windows.Forms.TouchTextBox txtAdAmt1TbBill;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Amount;
-        private ZenleTo.TaxInfoLookupEdit txtTaxValue;
-        private ZenbeVia.Windows.Forms.DataGridView dgvSettlement;
-        private System.Windows.Forms.DataGridViewTextBoxColumn LedgerID;
     }
 }

@@ -6,20 +6,12 @@ using System.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ZenbeVia;
-using ZenbeVia.SignalR;
-using BriterelProduction;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using IMControl = DevExpress.XtraEditors.XtraMessageBox;
 using CydaVo.Transactions;
-using BriterelPrint;
-using DevExpress.XtraReports.UI;
 using CydaVo.Masters;
-using Shape = DevExpress.XtraReports.UI.Shape;
-using ZenbeVia.Controls;
-using DevExpress.XtraReports.Parameters;
 using ZenbeVia.Windows.Forms;
 
 namespace GarteFen.Transactions

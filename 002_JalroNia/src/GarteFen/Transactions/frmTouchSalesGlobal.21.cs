@@ -4,15 +4,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using IxdeNex.Core;
 using IxdeNex.Masters;
-using IxdeNex.Transactions;
 using ZenbeVia;
-using ZenbeVia.Classes;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using BriterelLoyalty;
 using static ZenbeVia.Windows.Forms.DataGridView;
 
 namespace GarteFen.Transactions

@@ -4,12 +4,10 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
-using PPR;
 using System.IO.Ports;
-using SpanapiWrapper;
 
 namespace GarteFen.Transactions
 {

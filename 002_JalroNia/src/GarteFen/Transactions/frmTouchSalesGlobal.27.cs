@@ -3,52 +3,25 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ZenbeVia;
-using ZenbeVia.MSSQLServer.Data;
-using ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
-using BriterelPrintDocuments;
-using BriterelPrintDocuments.Composite;
 
-using CydaVo.Accounts;
 
 using System.Data;
 
 
-using Dapper;
 
 
-using BriterelPrintEngine;
-
-using TaxProAPI.Universal.Helper;
 
 
-using PPR;
-using BriterelPrintEngine.PostTransaction;
-using TaxProAPI.EInvoice;
 
-using CydaVo.Payroll;
+
 
 using CydaVo.Masters;
 using System.IO;
-using TaxProAPI.EInvoice.Transactions;
 using System.Web.Script.Serialization;
-using TaxPro.EInvoice.APPLICATION.Validations;
-using OfflineRetailPOS;
-using CydaVo.Payroll.Stores;
-using static BriterelPrintEngine.Settings.PrintEngineSettings;
-using TaxProAPI.EInvoice.Transactions.Doc;
-using TaxProAPI.EInvoice.Transactions.WcfESP;
-using BriterelPrint;
-using CydaVo.Masters.SiteProximity;
-using ZenbeVia.ShaadhLocationSDK;
-using Click2payProxy.Api.Inquiry;
-using Click2payProxy.Api.Inquiry.Direction;
 
-using ZenbeVia.Windows.Forms.LookUpRtv;
-using CydaVo.Sales;
-using BriterelPrint.DataClasses;
-using DevExpress.XtraCharts.Designer.Native;
 
 
 namespace GarteFen.Transactions

@@ -11,10 +11,6 @@ using System.Windows.Forms;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Lib.IO;
-using ZenbeVia.Lib.Mail;
-using ZenbeVia.Drawing;
-using ZenbeVia.Reports;
 
 using ZenleTo;
 

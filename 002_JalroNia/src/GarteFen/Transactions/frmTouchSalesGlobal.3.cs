@@ -1,31 +1,9 @@
-using Dapper;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraGrid.Views.Grid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using IxdeNex.Bill;
-using IxdeNex.Common;
-using IxdeNex.CRM;
-using IxdeNex.Default;
-using IxdeNex.Inventory;
-using IxdeNex.Master;
-using IxdeNex.Product;
-using IxdeNex.Product.SpreadSheet_Import;
-using IxdeNex.report;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Class_API;
-using GarteFen.CRM;
-using GarteFen.Masters;
-using GarteFen.Product;
-using GarteFen.RestaurantPOS.SWIGY;
-using GarteFen.RestaurantPOS.SWIGY.Models;
-using GarteFen.RestaurantPOS.ZOMATOMODELS;
-using GarteFen.Transaction;
-using BriterelPrint;
 using System;
 using System.Data;
 using System.Drawing;
@@ -34,10 +12,6 @@ using System.Drawing.Printing;
 using System.Net.Http;
 using System.Net.NetworkInformation;
 using System.Windows.Forms;
-using TaxProEInvoice.API.Class_API;
-using TaxProRefund.API.Class_API;
-using static GarteFen.Transactions.frmTouchSalesGlobal;
-using static GarteFen.Transactions.frmTouchSalesGlobal.Root;
 
 namespace GarteFen.Transactions
 {
@@ -483,9 +457,9 @@ namespace GarteFen.Transactions
             String TempPrefix = "";
             Int64 TempVrNo = 0;
 
-            // The last voucher number call returns the prefix and number through out parameters.
+            // The last voucher number call returns the prefix and number through ref parameters.
             // The prefix is stored on the form, and the number is shown in txtBillNum.
-            ZenbeVia.General.getLastVoucherNumber(this.FORMTYPE, VType, "", false, out TempPrefix, out TempVrNo);
+            ZenbeVia.General.getLastVoucherNumber(this.FORMTYPE, VType, "", false, ref TempPrefix, ref TempVrNo);
 
             VOUCHERPREFIX = TempPrefix;
             this.txtBillNum.Text = TempVrNo.ToString();
@@ -497,7 +471,7 @@ namespace GarteFen.Transactions
             long TempVrNo = 0;
             // Daily numbering is keyed on the date part of dtpDate.
             System.DateTime TranDate = this.dtpDate.Value.Date;
-            ZenbeVia.General.GetLastDailyVoucherNumber(this.FORMTYPE, VType, TranDate, out TempVrNo);
+            ZenbeVia.General.GetLastDailyVoucherNumber(this.FORMTYPE, VType, TranDate, ref TempVrNo);
             txtDailyVNo.Text = TempVrNo.ToString();
         }
 

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZenleTo.AccLedgerCombo;
+using static ZenleTo.AccLedgerCombo;
 
 namespace GarteFen.Transactions
 {

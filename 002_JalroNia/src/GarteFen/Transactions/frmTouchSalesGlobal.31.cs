@@ -1,39 +1,16 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraExport;
-using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraReports.UI;
-using BriterelCommon;
-using BriterelDAL;
-using ZenbeVia.DataAccessLayer;
 using ZenbeVia.Windows.Forms;
-using BriterelPrint;
-using BriterelReports;
-using BriterelSQLDatabase;
 using JalroNia;
-using JalroNia.Common;
-using JalroNia.DAL;
-using JalroNia.Modules.POS.Reports.SalesReport;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using Briterel.KOTINTERFACE;
-using BriterelReports.DevExpressPopUp;
 using DevExpress.XtraPrinting;
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.Frames;
-using GarteFen.DAL;
-using DevExpress.XtraExport.Xls;
-using Microsoft.AspNet.SignalR.Client.Http;
 using DevExpress.Utils;
-using DevExpress.DataProcessing;
 using GarteFen.Transactions;
-using static BriterelReports.POSThermalbillsWithVATPercentage;
 using System.Drawing.Printing;
-using static GarteFen.Transactions.frmSalesTransactionNewCoreView;
-using DevExpress.DataAccess.Native.Web;
 
 namespace GarteFen.Transactions
 {

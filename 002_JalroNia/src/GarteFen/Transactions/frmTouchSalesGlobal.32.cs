@@ -1,7 +1,4 @@
 using DevExpress.XtraEditors;
-using BriterelFunctions;
-using ZenbeVia.Utilities;
-using BriterelReports.Forms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -9,7 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using TouchControlsPlus;
 
 
 namespace GarteFen.Transactions

@@ -1,13 +1,6 @@
 using DevExpress.XtraEditors;
-using DevExpress.XtraReports.UI;
-using ElteRelSolution.Lib;
-using Microsoft.AspNet.SignalR.Client;
 using Newtonsoft.Json;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Printing;
-using BriterelDAL;
-using BriterelPrint;
-using JalroNia.Admin.Menus;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -17,19 +10,10 @@ using System.IO;
 using System.Net.Http;
 using System.Transactions;
 using System.Windows.Forms;
-using TaxProEINVLib;
-using TaxProEWBLib;
 using WpfSecondDisplay;
-using static JalroNia.Collections.Collections;
-using static JalroNia.Transactions.Abstract.Abstract;
-using static JalroNia.Transactions.Collections.Collections;
-using static JalroNia.Transactions.CounterSales.CounterSale;
-using static JalroNia.Transactions.Sales.Sale;
-using static QRCode.QRCodeSDK;
 using DataTable = System.Data.DataTable;
 using Form = System.Windows.Forms.Form;
 using Path = System.IO.Path;
-using PersonalSettings = ElteRelSolution.Lib.PersonalSettings;
 
 namespace GarteFen.Transactions
 {
@@ -46,8 +30,6 @@ namespace GarteFen.Transactions
             // process is not picked up by this shared window.
             SDWPF = new WindowSecondDisplay(ZenbeVia.General.COUNTERNAME, ZenbeVia.General.LOGGED_USERNAME, new JalroNia.General.Addons().IsAddonInstalled(AddOns.SND.SND), ZenbeVia.Settings.MainSettings.SecondDisplayImagesPath);
         }
-
-        public ZenbeVia.Windows.Forms.Button ActiveButton;
         /// <summary>
         /// Matches a row's LevelNo against the active button's Tag; ActiveButton must be set and
         /// its Tag must convert to an int, or this throws.
@@ -57,8 +39,6 @@ namespace GarteFen.Transactions
         /// Same rule as above, but compares CATEGORYID instead of LevelNo.
         /// </summary>
         private bool IsActiveMenuItem(DataRow x) => x.Field<int>("CATEGORYID") == System.Convert.ToInt32(this.ActiveButton.Tag);
-        private static int OpenedWindowCount;
-        private static WpfSecondDisplay.WindowSecondDisplay SDWPF;
 
         public delegate void BankPOSStatusDelegate(string status);
     }

@@ -1,6 +1,4 @@
-using LCTKAPK3XVYZHJLJDLMLCCLYT9TJUC;
 using ZenbeVia;
-using BriterelPrint;
 
 namespace GarteFen.Transactions
 {

@@ -1,27 +1,11 @@
 using System;
 using System.Collections.Generic;
 using ZenbeVia.Windows;
-using ZenbeVia.Services;
 using System.Windows.Forms;
-using ZenbeVia.Controllers;
-using BriterelPromos.Transactions.PromotionStoredProcedures;
-using BriterelFareWell;
-using DevExpress.XtraReports.UI;
-using Briterel.BridgeServices.JSONers.Cs.PInvokes;
 using DevExpress.XtraEditors;
-using BriterelUtilities;
 using Newtonsoft;
 using Newtonsoft.Json;
-using DevExpress.XtraEditors.Container;
-using BriterelPOS.Global;
-using JalroNia.Login;
-using DevExpress.XtraReports.UserDesigner;
-using Briterel.Services;
-using BriterelPOS;
 using System.ComponentModel;
-using DapperDatabaseOperations;
-using GarteFen.POSCommon;
-using DapperDtos.Global;
 namespace GarteFen.Transactions
 {
     public partial class frmTouchSalesGlobal:ZenbeVia.Windows.Forms.Form

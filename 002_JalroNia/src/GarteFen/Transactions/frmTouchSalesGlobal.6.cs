@@ -5,11 +5,8 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.IO;
 using IxdeNex.Masters;
-using BriterelPrint;
-using BriterelPrint.BillReports;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.Login;
 
 namespace GarteFen.Transactions
 {

@@ -12,27 +12,15 @@ using System.Net.NetworkInformation;
 using ZenbeVia;
 using IxdeNex;
 
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
-using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Columns;
 
-using DevExpress.XtraPrinting.BarCode;
 
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Export.Pdf;
 using IxdeNex.Transaction;
-using IxdeNex.Master;
 using System.Media;
-using PS;
-using JalroNia.Transactions;
-using BriterelERPAccountingClass.Master;
-using BriterelERPAccountingClass.Transaction;
-using BriterelERPAccountingClass;
 using System.Net.Http;
 using Newtonsoft.Json.Linq;
-using PrinterHelper;
 
 #endregion
 

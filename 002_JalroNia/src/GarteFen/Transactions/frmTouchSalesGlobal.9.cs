@@ -1,21 +1,14 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GreenPOS.MenuConfig;
 
-using BriterelForms;
-using BriterelSettings;
 using ZenbeVia;
-using BriterelGeneral;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo;
 using CydaVo.Masters;
-using BriterelInterfaces;
 using ZenleTo;
-using BriterelSecurity;
-using BriterelCornerControls;
 
 namespace GarteFen.Transactions
 {

@@ -1,33 +1,11 @@
-using Dapper;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;
-using META = ZenbeVia.Windows.Forms.Metadata;
-using DevExpress.XtraReports.UI;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
-using GarteFen.Elements.Forms;
-using GarteFenLib;
-using GarteFenLib.POCO;
-using BriterelPrint;
-using JalroNia.Configuration.Display;
-using JalroNia.CRM.FoodZone.Common;
 using JalroNia.EInvoice;
-using JalroNia.EWB;
-using JalroNia.FMCG.Transactions.Billing.EATM;
-using JalroNia.FMCG.Transactions.Billing.NewEriMarkPos.Common;
-using JalroNia.General.Roles;
 using JalroNia.General.Themes;
 using JalroNia.Inventory;
-using JalroNia.Inventory.Master.Forms;
 using JalroNia.Inventory.Transactions;
-using JalroNia.KOTDisplay;
-using JalroNia.Manufacturing;
-using JalroNia.Manufacturing.Tools;
-using JalroNia.Owner;
-using JalroNia.POS;
-using JalroNia.POS.Global.Settings;
-using JalroNia.POS.Transactions.SerivceEntryPopUp;
-using SpanapiWrapper;
 using System;
 using System.Data;
 using System.Drawing;
@@ -36,32 +14,19 @@ using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
 using WpfSecondDisplay;
-using Constants = JalroNia.Inventory.Transactions.Constants;
-using Default = ZenbeVia.Windows.Forms.Metadata.Default;
 using SCM = System.ComponentModel;
 using static System.Windows.Forms.LinkLabel;
-using BriterelERP.Main.GarteFen;
-using BriterelERP.Main.GarteFen.Transactions;
 using System.Data.SqlClient;
 
 namespace GarteFen.Transactions
 {
     public partial class frmTouchSalesGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private ZenbeVia.Windows.Forms.Form frmSplit;
-        private ZenbeVia.Windows.Forms.Form frmMerge;
-        private ZenbeVia.Windows.Forms.Form frmTable;
-        private ZenbeVia.Windows.Forms.Form frmKeyBoard;
-        private ZenbeVia.Windows.Forms.Form frmPendingOrder;
         /// <summary>
         /// Created with the form, so it exists even if no serial port is ever used; SerialPort
         /// holds an OS handle while open, so it needs closing or disposing.
         /// </summary>
         SerialPort serialPort = new SerialPort();
-        public string SelectedProductDescription;
-        private string CUSTOMER_TYPE;
-        private string Party_TaxRegNumber;
-        private string GuId_Transaction;
         private string Msg;
         private ZenbeVia.Windows.Forms.Form frmForm;
         public bool IsAuthorisedtoModify;
@@ -367,9 +332,8 @@ namespace GarteFen.Transactions
         /// Starts at 0, the first slot of buffer.
         /// </summary>
         private int pointer = 0;
-        #endregion
 
-        private System.ComponentModel.IContainer components;
+        #endregion
         private ZenbeVia.Windows.Forms.Panel pnlMain;
         private ZenbeVia.Windows.Forms.Button btnBilling;
         private ZenbeVia.Windows.Forms.Button btnOrder;
@@ -811,16 +775,16 @@ namespace GarteFen.Transactions
         private TouchButton btnApplyCash;
         private ZenbeVia.Windows.Forms.TouchTextBox totalQuickCash;
         private ZenbeVia.Windows.Forms.Label label56;
-        private JalroNia.Inventory.Transactions.TouchButton btnS1;
-        private JalroNia.Inventory.Transactions.TouchButton btnS2;
-        private JalroNia.Inventory.Transactions.TouchButton btnS5;
-        private JalroNia.Inventory.Transactions.TouchButton btnS10;
-        private JalroNia.Inventory.Transactions.TouchButton btnS20;
-        private JalroNia.Inventory.Transactions.TouchButton btnS50;
-        private JalroNia.Inventory.Transactions.TouchButton btnS100;
-        private JalroNia.Inventory.Transactions.TouchButton btnS200;
+        private GarteFen.Transactions.TouchButton btnS1;
+        private GarteFen.Transactions.TouchButton btnS2;
+        private GarteFen.Transactions.TouchButton btnS5;
+        private GarteFen.Transactions.TouchButton btnS10;
+        private GarteFen.Transactions.TouchButton btnS20;
+        private GarteFen.Transactions.TouchButton btnS50;
+        private GarteFen.Transactions.TouchButton btnS100;
+        private GarteFen.Transactions.TouchButton btnS200;
         private DevExpress.XtraEditors.LabelControl labelControl3;
-        private JalroNia.Inventory.Transactions.TouchButton btnS500;
+        private GarteFen.Transactions.TouchButton btnS500;
         private ZenbeVia.Windows.Forms.Panel PnlSetCards;
         private ZenbeVia.Windows.Forms.TouchTextBox txtBankcardDescb;
         private ZenbeVia.Windows.Forms.Label label57;

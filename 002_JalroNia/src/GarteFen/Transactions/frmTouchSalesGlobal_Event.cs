@@ -2,21 +2,14 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using JalroNia;
-using BriterelPrint.Print;
 using CydaVo;
 using CydaVo.Masters;
-using BriterelPrint;
-using ZenbeVia.Settings;
 using System.IO;
-using DevExpress.XtraReports.UI;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
-using TaxProEInvoice;
-using CydaVo.PostingClass;
 using ZenbeVia.Windows.Forms;
-using InvoiceAPI.Entity;
 
 namespace GarteFen.Transactions
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using DB = ZenbeVia.DB;
 using General = ZenbeVia.General;
-using static ZenbeVia.DataModels;
 using ZenbeVia.Windows.Forms;
 
 namespace GarteFen.Transactions

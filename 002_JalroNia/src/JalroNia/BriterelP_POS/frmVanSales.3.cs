@@ -13,9 +13,6 @@ namespace JalroNia.BriterelP_POS
 {
     public partial class frmVanSales : ZenbeVia.Windows.Forms.Form
     {
-        DeviceRoutes objDeviceRoutes = new DeviceRoutes();
-        DevicesEmployees objDeviceEmployees = new DevicesEmployees();
-        DownloadTransactions objDownloadTrans = new DownloadTransactions();
 
         private void btnLoadRoutesFromLocal_Click(object sender, EventArgs e)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using DevExpress.Printing;
 using TaxProEInvoice.API;
 using System.Dynamic;
 using Newtonsoft.Json;

@@ -1,8 +1,4 @@
 namespace JalroNia.CloudSyncService {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9032.0")]
-    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
-    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-    [global::System.Web.Services.WebServiceBindingAttribute(Name="SyncToCloudServiceSoap", Namespace="http://tempuri.org/")]
     public partial class SyncToCloudService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <summary>
@@ -10,11 +6,11 @@ namespace JalroNia.CloudSyncService {
         /// invokeArgs.Error, because async failures are never thrown to the caller.
         /// </summary>
         private void OnUpdate_ConvertedTransactionsOperationCompleted(object arg) {
-            if ((this.Update_ConvertedTransactionsCompleted != null)) {
+            if ((this.bqm != null)) {
                 // The argument is always the InvokeCompletedEventArgs built by InvokeAsync, so
                 // this cast holds for every completion posted through this callback.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Update_ConvertedTransactionsCompleted(this, new Update_ConvertedTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqm(this, new Update_ConvertedTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -53,9 +49,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGet_ConvertedTransactionsOperationCompleted(object arg) {
-            if ((this.Get_ConvertedTransactionsCompleted != null)) {
+            if ((this.bqn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_ConvertedTransactionsCompleted(this, new Get_ConvertedTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqn(this, new Get_ConvertedTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -81,9 +77,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGet_CounterOperationCompleted(object arg) {
-            if ((this.Get_CounterCompleted != null)) {
+            if ((this.bqo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_CounterCompleted(this, new Get_CounterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqo(this, new Get_CounterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -107,9 +103,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnInsert_CounterOperationCompleted(object arg) {
-            if ((this.Insert_CounterCompleted != null)) {
+            if ((this.bqp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Insert_CounterCompleted(this, new Insert_CounterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqp(this, new Insert_CounterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -133,9 +129,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnSelectProductByProductDescriptionOperationCompleted(object arg) {
-            if ((this.SelectProductByProductDescriptionCompleted != null)) {
+            if ((this.bqq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectProductByProductDescriptionCompleted(this, new SelectProductByProductDescriptionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqq(this, new SelectProductByProductDescriptionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -161,9 +157,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnUpdateLastVoucherNumbersOperationCompleted(object arg) {
-            if ((this.UpdateLastVoucherNumbersCompleted != null)) {
+            if ((this.bqr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateLastVoucherNumbersCompleted(this, new UpdateLastVoucherNumbersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqr(this, new UpdateLastVoucherNumbersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -189,9 +185,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnRefreshStocksOperationCompleted(object arg) {
-            if ((this.RefreshStocksCompleted != null)) {
+            if ((this.bqs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RefreshStocksCompleted(this, new RefreshStocksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqs(this, new RefreshStocksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -220,9 +216,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnUpdateBillwiseAmountOperationCompleted(object arg) {
-            if ((this.UpdateBillwiseAmountCompleted != null)) {
+            if ((this.bqt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateBillwiseAmountCompleted(this, new UpdateBillwiseAmountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqt(this, new UpdateBillwiseAmountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -250,9 +246,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGetTableListOperationCompleted(object arg) {
-            if ((this.GetTableListCompleted != null)) {
+            if ((this.bqu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTableListCompleted(this, new GetTableListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqu(this, new GetTableListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -279,9 +275,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGetTimeZoneOperationCompleted(object arg) {
-            if ((this.GetTimeZoneCompleted != null)) {
+            if ((this.bqv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetTimeZoneCompleted(this, new GetTimeZoneCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqv(this, new GetTimeZoneCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -303,9 +299,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnTestOperationCompleted(object arg) {
-            if ((this.TestCompleted != null)) {
+            if ((this.bqw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.TestCompleted(this, new TestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqw(this, new TestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +327,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnIsServerConnectedOperationCompleted(object arg) {
-            if ((this.IsServerConnectedCompleted != null)) {
+            if ((this.bqx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.IsServerConnectedCompleted(this, new IsServerConnectedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqx(this, new IsServerConnectedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -357,9 +353,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnRefreshBranchDataOperationCompleted(object arg) {
-            if ((this.RefreshBranchDataCompleted != null)) {
+            if ((this.bqy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.RefreshBranchDataCompleted(this, new RefreshBranchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqy(this, new RefreshBranchDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -383,9 +379,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGet_MaxIDsOperationCompleted(object arg) {
-            if ((this.Get_MaxIDsCompleted != null)) {
+            if ((this.bqz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_MaxIDsCompleted(this, new Get_MaxIDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bqz(this, new Get_MaxIDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -409,9 +405,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGet_SQLCommandMaxIDsOperationCompleted(object arg) {
-            if ((this.Get_SQLCommandMaxIDsCompleted != null)) {
+            if ((this.bra != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_SQLCommandMaxIDsCompleted(this, new Get_SQLCommandMaxIDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bra(this, new Get_SQLCommandMaxIDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -437,9 +433,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnSelectCommandsToBranchOperationCompleted(object arg) {
-            if ((this.SelectCommandsToBranchCompleted != null)) {
+            if ((this.brb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectCommandsToBranchCompleted(this, new SelectCommandsToBranchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.brb(this, new SelectCommandsToBranchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -463,9 +459,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnInsert_BrandOperationCompleted(object arg) {
-            if ((this.Insert_BrandCompleted != null)) {
+            if ((this.brc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Insert_BrandCompleted(this, new Insert_BrandCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.brc(this, new Insert_BrandCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -491,9 +487,9 @@ namespace JalroNia.CloudSyncService {
         }
         
         private void OnGet_BrandsOperationCompleted(object arg) {
-            if ((this.Get_BrandsCompleted != null)) {
+            if ((this.brd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_BrandsCompleted(this, new Get_BrandsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.brd(this, new Get_BrandsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -300,52 +300,6 @@ namespace JalroNia.CloudSyncService {
         
         private bool useDefaultCredentialsSetExplicitly;
         
-        public event Insert_TransactionAcceptRejectCompletedEventHandler Insert_TransactionAcceptRejectCompleted;
-        
-        public event Get_EmployeesCompletedEventHandler Get_EmployeesCompleted;
-        
-        public event Insert_EmployeesCompletedEventHandler Insert_EmployeesCompleted;
-        
-        public event Get_ProductUnitsCompletedEventHandler Get_ProductUnitsCompleted;
-        
-        public event Get_ProductMultiPricesCompletedEventHandler Get_ProductMultiPricesCompleted;
-        
-        public event Get_ProductBarcodesCompletedEventHandler Get_ProductBarcodesCompleted;
-        
-        public event Insert_ProductUnitsCompletedEventHandler Insert_ProductUnitsCompleted;
-        
-        public event Insert_ProductPricesCompletedEventHandler Insert_ProductPricesCompleted;
-        
-        public event Insert_SupplierProductsCompletedEventHandler Insert_SupplierProductsCompleted;
-        
-        public event Insert_ProductBarcodesCompletedEventHandler Insert_ProductBarcodesCompleted;
-        
-        public event Get_PriceCategoryCompletedEventHandler Get_PriceCategoryCompleted;
-        
-        public event Insert_PriceCategoryCompletedEventHandler Insert_PriceCategoryCompleted;
-        
-        public event Get_WarehousesCompletedEventHandler Get_WarehousesCompleted;
-        
-        public event Insert_WarehousesCompletedEventHandler Insert_WarehousesCompleted;
-        
-        public event Get_FinancialYearsCompletedEventHandler Get_FinancialYearsCompleted;
-        
-        public event Insert_FinancialYearsCompletedEventHandler Insert_FinancialYearsCompleted;
-        
-        public event Insert_BillwiseMasterCompletedEventHandler Insert_BillwiseMasterCompleted;
-        
-        public event Get_BillwiseMasterCompletedEventHandler Get_BillwiseMasterCompleted;
-        
-        public event Get_BillwiseMasterDownloadCompletedEventHandler Get_BillwiseMasterDownloadCompleted;
-        
-        public event Insert_BillwiseDetailsCompletedEventHandler Insert_BillwiseDetailsCompleted;
-        
-        public event Get_BillwiseDetailsCompletedEventHandler Get_BillwiseDetailsCompleted;
-        
-        public event Get_BillwiseDetailsDownloadCompletedEventHandler Get_BillwiseDetailsDownloadCompleted;
-        
-        public event Get_AccGroupsCompletedEventHandler Get_AccGroupsCompleted;
-        
         public event Insert_AccGroupsCompletedEventHandler Insert_AccGroupsCompleted;
         
         public event Get_AccLedgersCompletedEventHandler Get_AccLedgersCompleted;
@@ -393,56 +347,6 @@ namespace JalroNia.CloudSyncService {
         public event Update_UpdatedTransMastersStatusCompletedEventHandler Update_UpdatedTransMastersStatusCompleted;
         
         public event Get_UpdateTransMastersCompletedEventHandler Get_UpdateTransMastersCompleted;
-        
-        public event Update_ConvertedTransactionStatusCompletedEventHandler Update_ConvertedTransactionStatusCompleted;
-        
-        public event Update_ConvertedTransactionsCompletedEventHandler Update_ConvertedTransactionsCompleted;
-        
-        public event Get_ConvertedTransactionsCompletedEventHandler Get_ConvertedTransactionsCompleted;
-        
-        public event Get_CounterCompletedEventHandler Get_CounterCompleted;
-        
-        public event Insert_CounterCompletedEventHandler Insert_CounterCompleted;
-        
-        public event SelectProductByProductDescriptionCompletedEventHandler SelectProductByProductDescriptionCompleted;
-        
-        public event UpdateLastVoucherNumbersCompletedEventHandler UpdateLastVoucherNumbersCompleted;
-        
-        public event RefreshStocksCompletedEventHandler RefreshStocksCompleted;
-        
-        public event UpdateBillwiseAmountCompletedEventHandler UpdateBillwiseAmountCompleted;
-        
-        public event GetTableListCompletedEventHandler GetTableListCompleted;
-        
-        public event GetTimeZoneCompletedEventHandler GetTimeZoneCompleted;
-        
-        public event TestCompletedEventHandler TestCompleted;
-        
-        public event IsServerConnectedCompletedEventHandler IsServerConnectedCompleted;
-        
-        public event RefreshBranchDataCompletedEventHandler RefreshBranchDataCompleted;
-        
-        public event Get_MaxIDsCompletedEventHandler Get_MaxIDsCompleted;
-        
-        public event Get_SQLCommandMaxIDsCompletedEventHandler Get_SQLCommandMaxIDsCompleted;
-        
-        public event SelectCommandsToBranchCompletedEventHandler SelectCommandsToBranchCompleted;
-        
-        public event Insert_BrandCompletedEventHandler Insert_BrandCompleted;
-        
-        public event Get_BrandsCompletedEventHandler Get_BrandsCompleted;
-        
-        public event Get_RegserverCompletedEventHandler Get_RegserverCompleted;
-        
-        public event Get_ModifiedPrivilageCardsCompletedEventHandler Get_ModifiedPrivilageCardsCompleted;
-        
-        public event Insert_ProductsCompletedEventHandler Insert_ProductsCompleted;
-        
-        public event Insert_PrivilegeCardsCompletedEventHandler Insert_PrivilegeCardsCompleted;
-        
-        public event Get_ConnectedDBCompletedEventHandler Get_ConnectedDBCompleted;
-        
-        public event Test1CompletedEventHandler Test1Completed;
         
         public event Get_ServerTimeCompletedEventHandler Get_ServerTimeCompleted;
         
@@ -537,48 +441,6 @@ namespace JalroNia.CloudSyncService {
         public event Insert_InvTransactionMasterEInvoiceCompletedEventHandler Insert_InvTransactionMasterEInvoiceCompleted;
         
         public event Insert_InvTransactionTaxableDetailsCompletedEventHandler Insert_InvTransactionTaxableDetailsCompleted;
-        
-        public event Insert_InvTransactionCouponDetailsCompletedEventHandler Insert_InvTransactionCouponDetailsCompleted;
-        
-        public event Insert_InvTransAccountsCompletedEventHandler Insert_InvTransAccountsCompleted;
-        
-        public event Insert_InvServiceTransactionMasterCompletedEventHandler Insert_InvServiceTransactionMasterCompleted;
-        
-        public event Get_InvTransactionMasterCompletedEventHandler Get_InvTransactionMasterCompleted;
-        
-        public event Get_InvTransactionMasterForDownloadCompletedEventHandler Get_InvTransactionMasterForDownloadCompleted;
-        
-        public event Get_InvTransactionMaster2ForDownloadCompletedEventHandler Get_InvTransactionMaster2ForDownloadCompleted;
-        
-        public event Get_InvTransactionMaster3ForDownloadCompletedEventHandler Get_InvTransactionMaster3ForDownloadCompleted;
-        
-        public event Get_InvTransactionMasterEInvoiceForDownloadCompletedEventHandler Get_InvTransactionMasterEInvoiceForDownloadCompleted;
-        
-        public event Get_InvTransactionTaxableDetailsForDownloadCompletedEventHandler Get_InvTransactionTaxableDetailsForDownloadCompleted;
-        
-        public event Get_InvTransactionCouponDetailsForDownloadCompletedEventHandler Get_InvTransactionCouponDetailsForDownloadCompleted;
-        
-        public event Get_InvTransAccountsForDownloadCompletedEventHandler Get_InvTransAccountsForDownloadCompleted;
-        
-        public event Get_ServiceTransactionMasterForDownloadCompletedEventHandler Get_ServiceTransactionMasterForDownloadCompleted;
-        
-        public event Get_InvTransactionDetailsForDownloadCompletedEventHandler Get_InvTransactionDetailsForDownloadCompleted;
-        
-        public event Get_InvTransactionMoreDetailsForDownloadCompletedEventHandler Get_InvTransactionMoreDetailsForDownloadCompleted;
-        
-        public event Get_InvTransactionDetails2ForDownloadCompletedEventHandler Get_InvTransactionDetails2ForDownloadCompleted;
-        
-        public event Get_InvTransactionSerialForDownloadCompletedEventHandler Get_InvTransactionSerialForDownloadCompleted;
-        
-        public event Insert_InvTransactionSerialCompletedEventHandler Insert_InvTransactionSerialCompleted;
-        
-        public event Insert_InvTransactionDetailsCompletedEventHandler Insert_InvTransactionDetailsCompleted;
-        
-        public event Insert_InvTransactionDetails2CompletedEventHandler Insert_InvTransactionDetails2Completed;
-        
-        public event Insert_InvTransactionMoreDetailsCompletedEventHandler Insert_InvTransactionMoreDetailsCompleted;
-        
-        public event Get_TransactionAcceptRejectCompletedEventHandler Get_TransactionAcceptRejectCompleted;
         
         public event SetUploadTimeCompletedEventHandler SetUploadTimeCompleted;
         

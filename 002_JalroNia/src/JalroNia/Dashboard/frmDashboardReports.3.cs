@@ -9,15 +9,10 @@ using TaxProEInvoice.API;
 using System.ServiceProcess;
 using System.Net.Http;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraCharts;
-using DevExpress.XtraGrid.Views.Layout;
 using ClosedXML.Excel;
 using DevExpress.XtraBars;
 using Microsoft.SqlServer.Management.Sdk.Sfc;
-using JalroNia.Transaction.DistributionManagement;
-using SpanapiWrapper.Common;
 using SpanapiWrapper;
-using WcfServiceLibrary;
 namespace JalroNia.Dashboard
 {
     public partial class frmDashboardReports : ZenbeVia.Windows.Forms.Form

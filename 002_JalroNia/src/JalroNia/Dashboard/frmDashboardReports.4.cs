@@ -1,9 +1,6 @@
 using System;
-using ZenbeVia.DatabaseAccessLayer;
 using DevExpress.XtraReports.UI;
 using Microsoft.VisualBasic;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Nodes.Operations;
 using DevExpress.XtraBars;
 namespace JalroNia.Dashboard
 {
@@ -16,15 +13,10 @@ namespace JalroNia.Dashboard
 	using DevExpress.XtraReports.UI;
 	using DevExpress.XtraTreeList.Nodes;
 	using ZenbeVia.Windows.Forms;
-	using ZenbeVia.DatabaseAccessLayer;
 	using System.Net.NetworkInformation;
 	using DevExpress.XtraPivotGrid;
-	using JalroNia.FrameWorkClasses;
-	using DevExpress.PivotGrid.ServerMode;
 	using System.ServiceProcess;
-	using Briterel_ERP_Machine_Control;
 	using System.Web.Services.Description;
-	using DevExpress.XtraCharts;
 
 	public partial class frmDashboardReports : ZenbeVia.Windows.Forms.Form
 	{

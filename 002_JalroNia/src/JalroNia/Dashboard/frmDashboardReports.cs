@@ -1,7 +1,6 @@
 using AGaugeApp;
 using DevExpress.XtraReports.Parameters;
 using ZenbeVia;
-using ZenbeVia.Controls;
 using ZenbeVia.Windows.Forms;
 using System;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ZenbeVia;
-using ZenbeVia.ComTypes;
-using ZenbeVia.Settings;
 using ZenbeVia.Extensions;
 using System.Data;
 using System.Linq;

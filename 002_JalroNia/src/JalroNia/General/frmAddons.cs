@@ -343,7 +343,7 @@ namespace JalroNia.General
         private void btnFAMTryTrial_Click(object sender, EventArgs e)
         {
             //insert ADDONS
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             // This is a process-wide setting. Clearing it stops the web-service POST from sending
             // an "Expect: 100-continue" header and waiting for the server's interim reply.
             System.Net.ServicePointManager.Expect100Continue = false;
@@ -364,7 +364,7 @@ namespace JalroNia.General
 
         private void btnRegisterFAM_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             if (RegisterAddons("FAM"))
             {
@@ -406,7 +406,7 @@ namespace JalroNia.General
             bool res = false;
             try
             {
-                JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+                Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
                 System.Net.ServicePointManager.Expect100Continue = false;
 
                 DataTable dt = new DataTable();
@@ -461,7 +461,7 @@ namespace JalroNia.General
             bool res = false;
             try
             {
-                JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+                Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
                 System.Net.ServicePointManager.Expect100Continue = false;
                 DataTable dt = new DataTable();
                 dt = RegistrationWebService.SelectAddonUsingProductserial(ZenbeVia.General.PRODUCTSERIAL);
@@ -530,7 +530,7 @@ namespace JalroNia.General
 
         private void btnRegisterPDT_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             if (RegisterAddons("MFR"))
             {
@@ -550,7 +550,7 @@ namespace JalroNia.General
         private void btnSyncTryTrial_Click(object sender, EventArgs e)
         {
             //insert ADDONS
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             string TmpSerial = "";
             string[] SerialArray = lblSyncTempSerial.Text.Split(':', ';');
@@ -568,7 +568,7 @@ namespace JalroNia.General
         private void btnKOTTraial_Click(object sender, EventArgs e)
         {
             //insert ADDONS
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             string TmpSerial = "";
             string[] SerialArray = lblKOTSerial.Text.Split(':', ';');
@@ -586,7 +586,7 @@ namespace JalroNia.General
         private void btnMFRTrial_Click(object sender, EventArgs e)
         {
             //insert ADDONS
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             string TmpSerial = "";
             string[] SerialArray = lblMFRSerial.Text.Split(':', ';');
@@ -603,7 +603,7 @@ namespace JalroNia.General
 
         private void btnRegisterSync_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             if (RegisterAddons("ECSM"))
             {
@@ -617,7 +617,7 @@ namespace JalroNia.General
 
         private void btnKOTRegister_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             if (RegisterAddons("PKOT"))
             {
@@ -631,7 +631,7 @@ namespace JalroNia.General
 
         private void btnProductionRegister_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             if (RegisterAddons("TPa"))
             {
@@ -650,7 +650,7 @@ namespace JalroNia.General
 
         private void btnRegisterCCP_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             // The token file is created only after the registration has been stored locally.
             if (RegisterAddons("CloyltyToken"))
@@ -667,7 +667,7 @@ namespace JalroNia.General
         private void btnTrialCCP_Click(object sender, EventArgs e)
         {
             //insert ADDONS
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             string TmpSerial = "";
             string[] SerialArray = lbltempCCP.Text.Split(':', ';');
@@ -714,7 +714,7 @@ namespace JalroNia.General
         private void btnTrialOtherAddon_Click(object sender, EventArgs e)
         {
             //insert ADDONS
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
             string selectedItem = cbAddons.Text;
             // Combo items take the form "CODE:Name", so the code is the text before the first
@@ -899,7 +899,7 @@ namespace JalroNia.General
         /// </summary>
         private void btnRegisterOtherAddons_Click(object sender, EventArgs e)
         {
-            JalroNia.Registration.Briterel.com.RegWebService RegistrationWebService = new JalroNia.Registration.Briterel.com.RegWebService();
+            Registration.Briterel.com.RegWebService RegistrationWebService = new Registration.Briterel.com.RegWebService();
             System.Net.ServicePointManager.Expect100Continue = false;
 
             string selectedItem = cbAddons.Text;

@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
-using JalroNia.Domain;
 using System.Data;
 using System.ComponentModel;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.HTTPManager;
 using JalroNia.General.Classes;
 using static JalroNia.General.Classes.Registration;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 using System.Net;
 
 namespace JalroNia.General
@@ -99,7 +97,7 @@ namespace JalroNia.General
         {
             // For product version 508 the SLA entry is taken out of the list before the grid
             // loads, so that add-on cannot be chosen on that version.
-            if(General.PRODUCTVERSION == 508)
+            if(General.PRODUCTVERSION == "508")
             {
                 cbAddons.Items.Remove("SLA");
             }

@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using BriterelForeignCurrencyClass;
 using ZenbeVia;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 
 

@@ -1,12 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using JalroNia.SalesCounter;
 using ZenbeVia;
-using JalroNia.Sales;
-using JalroNia.Purchase;
 using ZenleTo;
-using PPR;
 
 namespace JalroNia.General
 {

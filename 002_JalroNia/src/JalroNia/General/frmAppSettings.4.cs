@@ -9,18 +9,11 @@ using ZenbeVia;
 using System.IO;
 using System.Runtime.InteropServices;
 using DevExpress.XtraPrinting;
-using BriterelPrintManager;
 using System.Security.Cryptography;
-using IxdeNex.PCD;
-using IxdeNex.PCD.POS;
-using JalroNia.com.briterel.ppos;
-using JalroNia.com.briterel.ppos1;
 using ZenbeVia.Windows.Forms;
-using ZenbeVia.UI;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 using System.Diagnostics.Eventing.Reader;
 using System.Net.Http.Headers;
-using JalroNia.com.briterel.ppos2;
 
 
 
@@ -33,7 +26,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     // Perform operations when is GLOBAL
                     var globalHiddenControls = new (Control Control, bool EnabledState, bool TextboxVisible)[]
@@ -136,7 +129,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     OnlineTranslator.EnsureInitialized();
                     // The language combo binds to the translator's language map, with the key
@@ -202,7 +195,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
-                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void RemoveBussinestype(bool Isactive)
@@ -229,7 +222,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
-                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         #region ServiceMaintainence
@@ -254,15 +247,15 @@ namespace JalroNia.General
         {
 
 
-            if (General.ShowMessageBox("Are you sure ? Do you want to set design for all branches", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No) return;
+            if (ZenbeVia.General.ShowMessageBox("Are you sure ? Do you want to set design for all branches", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No) return;
 
             // Only branch 1 goes through the loop over all branches. Any other branch makes a
             // single call with its own ID, and no transaction is opened here.
-            if (General.BRANCHID != 1)
+            if (ZenbeVia.General.BRANCHID != 1)
             {
                 IxdeNex.Masters.Products pro = new IxdeNex.Masters.Products();
-                pro.SetAllBranchGridDesignsFromMasterBranch(Convert.ToInt32(General.BRANCHID));
-                General.ShowMessageBox("Master Branch Grid Design Set For all Branches Successfully!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                pro.SetAllBranchGridDesignsFromMasterBranch(Convert.ToInt32(ZenbeVia.General.BRANCHID));
+                ZenbeVia.General.ShowMessageBox("Master Branch Grid Design Set For all Branches Successfully!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             else
             {
@@ -295,12 +288,12 @@ namespace JalroNia.General
 
                         if (blnstatus)
                         {
-                            General.ShowMessageBox("Master Branch Grid Design Set For all Branches Successfully!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox("Master Branch Grid Design Set For all Branches Successfully!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             DB.CommitTrans();
                         }
                         else
                         {
-                            General.ShowMessageBox("Operation Failed!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            ZenbeVia.General.ShowMessageBox("Operation Failed!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             DB.RollbackTrans();
                         }
                     }
@@ -366,13 +359,13 @@ namespace JalroNia.General
                     }
                     catch (Exception ex)
                     {
-                        General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
             }
             catch (Exception ex)
             {
-                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
         }
@@ -439,7 +432,7 @@ namespace JalroNia.General
                     if (txtPPOSProductSerial.Text == ds.Tables[0].Rows[0]["ClientPPOS_ProductSlNo"].ToString() && txtPPOSEmail.Text == ds.Tables[0].Rows[0]["ClientPPOS_Email"].ToString())
                     {
                         this.txtClientPPOSBranchID.Enabled = (this.txtPPOSProductSerial.Enabled = (this.txtPPOSEmail.Enabled = this.btnPPOSVerify.Enabled = false));
-                        General.ShowMessageBox("Same Details Already Exists, Please call Support Team!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox("Same Details Already Exists, Please call Support Team!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         // This calls the save handler directly with null sender and arguments,
                         // which stores the now-locked details.
                         btnSave_Click(null, null);
@@ -451,12 +444,12 @@ namespace JalroNia.General
                     // type them again.
                     txtPPOSProductSerial.Clear();
                     txtPPOSEmail.Clear();
-                    General.ShowMessageBox("SERIAL No. and EMAIL not verified with our records, Please Check and Retry!", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    ZenbeVia.General.ShowMessageBox("SERIAL No. and EMAIL not verified with our records, Please Check and Retry!", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
             catch (Exception ex)
             {
-                General.ShowMessageBox(ex.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(ex.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -470,7 +463,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
-                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
 
@@ -490,16 +483,16 @@ namespace JalroNia.General
             if (OTP == txtOTP.Text)
             {
                 this.txtEmailForOTP.Enabled = (btnSendOTP.Enabled = (this.txtOTP.Enabled = (this.btnEmailVerify.Enabled = false)));
-                General.ShowMessageBox("OTP Verified Successfully, Please Save!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("OTP Verified Successfully, Please Save!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 // The box is disabled first and then its text is replaced with the encrypted form,
                 // so the value saved afterwards is the encrypted one.
-                txtEmailForOTP.Text = General.EncryptNew(txtEmailForOTP.Text);
+                txtEmailForOTP.Text = ZenbeVia.General.EncryptNew(txtEmailForOTP.Text);
             }
             else
             {
                 // On a mismatch the e-mail address is cleared, so a new code has to be requested
                 // for an address typed again.
-                this.txtEmailForOTP.Clear(); General.ShowMessageBox("OTP Not Valid", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                this.txtEmailForOTP.Clear(); ZenbeVia.General.ShowMessageBox("OTP Not Valid", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 

@@ -7,19 +7,12 @@ using System.Net.NetworkInformation;
 using System.ComponentModel;
 
 using CydaVo.Masters;
-using CydaVo.Reports;
-using CydaVo.Inventory;
-using CydaVo.Accounts;
 
 using ZenbeVia;
-using ZenbeVia.Data;
-using ZenbeVia.Settings;
-using BriterelPrint;
 
 using JalroNia.General;
 using JalroNia.General.Classes;
 
-using clsSIGNALR = GlobalSignalRClient.clsSignalRProcess;
 
 namespace JalroNia.General
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using JalroNia.General;
 using ZenbeVia;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 
 namespace JalroNia.General
 {

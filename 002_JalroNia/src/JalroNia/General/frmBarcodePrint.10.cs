@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Util;
-using ZenbeVia.Database;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
@@ -11,15 +9,10 @@ using System.IO;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.UI.Design;
 
 using Microsoft.VisualBasic;
 using IxdeNex.Masters;
-using ZenbeVia.Interface;
-using ZenbeVia.Menu;
 using System.Data.SqlClient;
-using BriterelERPInventory;
-using BriterelERPInventory.Reports;
 using System.Data.OleDb;
 using CsvHelper;
 using ClosedXML.Excel;
@@ -69,7 +62,7 @@ namespace JalroNia.General
 
                         // A quantity of zero or less means no labels, and the row is left unmarked
                         // so a later run still considers it.
-                        iqty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()));
+                        iqty = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()));
 
                         if (iqty > 0)
                         {
@@ -94,7 +87,7 @@ namespace JalroNia.General
 
                             // The expiry from the form replaces the row's own expiry only when the
                             // checkbox is ticked and General.IS_APP_GLOBAL is set.
-                            if (this.chkChangeExpDate.Checked && General.IS_APP_GLOBAL)
+                            if (this.chkChangeExpDate.Checked && ZenbeVia.General.IS_APP_GLOBAL)
                             { b.ExpDate = this.dtpExpDate.Value.Date.ToString(); b.ExpDays = this.txtExpDays.Text ; }
                             else
                             { b.ExpDate = dgvInventory.Rows[i].Cells["ExpDate"].FormattedValue.ToString(); b.ExpDays = dgvInventory.Rows[i].Cells["ExpDays"].FormattedValue.ToString(); }
@@ -136,7 +129,7 @@ namespace JalroNia.General
             catch (Exception Ex)
             {
                 // Any failure is reported in a box. The Windows engine path below shows nothing.
-                General.ShowMessageBox("Print unit Tag", Ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("Print unit Tag", Ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -167,7 +160,7 @@ namespace JalroNia.General
 
                         if (dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString() == "ProductName") continue;
 
-                        iqty = Convert.ToInt32(General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()));
+                        iqty = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()));
 
                         if (iqty > 0)
                         {
@@ -190,7 +183,7 @@ namespace JalroNia.General
                             b.MBarcode = dgvInventory.Rows[i].Cells["MBarcode"].FormattedValue.ToString();
                             b.Batch = dgvInventory.Rows[i].Cells["Batch"].FormattedValue.ToString();
 
-                            if (this.chkChangeExpDate.Checked && General.IS_APP_GLOBAL)
+                            if (this.chkChangeExpDate.Checked && ZenbeVia.General.IS_APP_GLOBAL)
                             { b.ExpDate = this.dtpExpDate.Value.Date.ToString(); b.ExpDays = this.txtExpDays.Text; }
                             else
                             { b.ExpDate = dgvInventory.Rows[i].Cells["ExpDate"].FormattedValue.ToString(); b.ExpDays = dgvInventory.Rows[i].Cells["ExpDays"].FormattedValue.ToString(); }
@@ -243,8 +236,8 @@ namespace JalroNia.General
                         // ProductBatchID is loaded with the product id before the save, and the
                         // value it holds after SaveBatch is written back to the grid below.
                         p.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value);
-                        p.StdPurchasePrice = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue);
-                        p.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["SPrice"].FormattedValue);
+                        p.StdPurchasePrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue);
+                        p.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["SPrice"].FormattedValue);
                         // Shelf, brand and warehouse default to 1. The dates are set wide, ten
                         // years back and fifteen years ahead, so the new batch is neither
                         // future-made nor expired.
@@ -285,7 +278,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     this.GetFormType = VrType.excess;
                     this.cbFormType.RefreshFormTypeAsVouchers("EXR%");
@@ -367,7 +360,7 @@ namespace JalroNia.General
                 Int32 i = 0;
                 // Days are counted from today, so "30" sets the expiry date to today plus 30 days.
                 // Input that cannot be converted leaves the date unchanged.
-                i = Convert.ToInt32(General.Val(txtExpDays.Text));
+                i = Convert.ToInt32(ZenbeVia.General.Val(txtExpDays.Text));
                 this.dtpExpDate.Value = DateTime.Today.AddDays(i);
             }
             catch (Exception Ex)
@@ -377,7 +370,7 @@ namespace JalroNia.General
 
         private void frmBarcodePrint_Load(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {//set default dates
                 // The default expiry is 90 days from today. The purchase handler is called
                 // directly to fill the voucher type list on first show.
@@ -393,7 +386,7 @@ namespace JalroNia.General
 
         private void cbFormType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 // The voucher prefix box is filled through the ref argument.
                 InventoryTransactionMaster.GetVoucherPrefix(GetFormType, cbFormType.Text,ref txtVPrefix);
@@ -404,7 +397,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     this.GetFormType = VrType.purchase;
                     this.cbFormType.RefreshFormTypeAsVouchers("PO");
@@ -418,7 +411,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     // This refreshes the list only. GetFormType keeps its old value until Enter is
                     // pressed in the text box.
@@ -434,7 +427,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     this.GetFormType = VrType.excessamend;
                     this.cbFormType.RefreshFormTypeAsVouchers("EXA");
@@ -450,7 +443,7 @@ namespace JalroNia.General
         {
             try
             {
-                if (General.IS_APP_GLOBAL)
+                if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     if (e.KeyCode == Keys.Return)
                     {
@@ -468,7 +461,7 @@ namespace JalroNia.General
 
         private void rbOS_CheckedChanged(object sender, EventArgs e)
         {
-            if (General.IS_APP_GLOBAL)
+            if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 this.GetFormType = VrType.openingproduct;
                 this.cbFormType.RefreshFormTypeAsVouchers("OP");

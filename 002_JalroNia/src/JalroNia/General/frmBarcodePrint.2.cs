@@ -4,7 +4,6 @@ namespace JalroNia.General
     using ZenleTo;
     using IxdeNex.Masters;
     using ZenbeVia;
-    using ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;
     using JalroNia;
     using JalroNia.Inventory;

@@ -14,61 +14,15 @@ using TaxProEWB.API;
 using Newtonsoft.Json.Linq;
 using System.Data.SqlClient;
 using DevExpress.Utils;
-using DevExpress.XtraPrinting.HtmlExport.Native;
 using System.Security.Cryptography;
 using ZenbeVia;
 using ZenleTo;
-using BriterelPrint;
 #endregion
 namespace JalroNia.General
 {
     #region CLASS_DEFINITION
     public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
     {
-        private double Getprice2 = 0;
-        private double Getprice3 = 0;
-        private double Getprice2Vat = 0;
-        private double Getprice3Vat = 0;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtEndRow;
-        private ZenbeVia.Windows.Forms.TextBox txtExpDesc;
-        private ZenbeVia.Windows.Forms.TextBox txtPackDate;
-        private ZenleTo.BarcodeLabelComboDevExpress cbbarcodeLabelDevexpress;
-        private ZenbeVia.Windows.Forms.CheckBox chkShowPreview;
-        private ZenleTo.PrinterCombo cbPrinter;
-        private ZenbeVia.Windows.Forms.TextBox txtNote1;
-        private ZenbeVia.Windows.Forms.TextBox txtNote4;
-        private ZenbeVia.Windows.Forms.TextBox txtNote2;
-        private ZenbeVia.Windows.Forms.TextBox txtNote3;
-        private DataGridViewTextBoxColumn ProductID;
-        private DataGridViewTextBoxColumn Unit;
-        private DataGridViewTextBoxColumn Cost;
-        private DataGridViewTextBoxColumn SalesPrice;
-        private DataGridViewTextBoxColumn MRP;
-        private DataGridViewTextBoxColumn SalesPrice2;
-        private DataGridViewTextBoxColumn SalesPrice3;
-        private DataGridViewTextBoxColumn MSP;
-        private DataGridViewTextBoxColumn BatchNo;
-        private DataGridViewTextBoxColumn SalesPriceWithVAT;
-        private DataGridViewTextBoxColumn ArabicName;
-        private DataGridViewTextBoxColumn Unit2;
-        private DataGridViewTextBoxColumn Unit3;
-        private DataGridViewTextBoxColumn UnitRemarks;
-        private DataGridViewTextBoxColumn Unit2Remarks;
-        private DataGridViewTextBoxColumn Unit3Remarks;
-        private DataGridViewTextBoxColumn ItemAliasName;
-        private DataGridViewTextBoxColumn SalesPrice2WithVAT;
-        private DataGridViewTextBoxColumn SalesPrice3WithVAT;
-        private DataGridViewTextBoxColumn WarrantyPeriod;
-        private DataGridViewTextBoxColumn PartNumber;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpExpDate;
-        public ZenbeVia.Windows.Forms.CheckBox chkChangeExpDate;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtExpDays;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtNumbercolms;
-        private int MinQty;
-        private float ColumnNo;
-        private ZenbeVia.Windows.Forms.CheckBox chkCalculate;
-        private double TotQty;
 
         #region printbarcode
         /// <summary>

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using CsvHelper;
-using DevExpress.XtraPrinting.Barcode;
 using DevExpress.XtraReports.UserDesigner;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;

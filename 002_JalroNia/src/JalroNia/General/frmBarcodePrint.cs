@@ -19,7 +19,6 @@ namespace JalroNia.General
         float ColumnNo = 2;
         double TotQty = 1;
         string GetFormType = "";
-        private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.ToolStrip tsButtons;
         private System.Windows.Forms.ToolStripButton btnPrint;
         private System.Windows.Forms.ToolStripButton btnClear;

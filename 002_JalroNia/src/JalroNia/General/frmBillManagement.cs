@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Settings;
-using JalroNia.Reports;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.General

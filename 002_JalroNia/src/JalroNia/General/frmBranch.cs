@@ -5,11 +5,9 @@ using System.Windows.Forms;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Data;
-using Briterel.Control.Infra;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using JalroNia.General.Classes;
-using ZenbeVia.Business.Class;
 
 namespace JalroNia.General
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using DevExpress.XtraEditors;
-using PPR;
 using ValraTo.Masters;
 
 namespace JalroNia.General

@@ -1,6 +1,5 @@
 using DevExpress.DashboardCommon;
 using DevExpress.DashboardWin;
-using DevExpress.DataAccess.Excel;
 using System;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;

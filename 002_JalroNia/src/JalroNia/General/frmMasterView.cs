@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.APTrans;
-using JalroNia.ARTrans;
 using JalroNia.General;
 using JalroNia.General.Classes;
 using JalroNia.Inventory.Masters;
@@ -373,7 +371,7 @@ namespace JalroNia.General
                         // here. The list reloads through the Activated handler when this form
                         // regains focus.
                         frmBranch objfrmLocations = new frmBranch();
-                        objfrmLocations.MdiParent = General.GeneralClass.frmMdi;
+                        objfrmLocations.MdiParent = GeneralClass.frmMdi;
                         objfrmLocations.Show();
                     }
                     else if (Action == 1)
@@ -381,7 +379,7 @@ namespace JalroNia.General
                         long locationid = 0;
                         locationid = Convert.ToInt64(dgvMaster.SelectedRows[0].Cells[2].Value.ToString());
                         frmBranch objfrmLocations = new frmBranch(locationid);
-                        objfrmLocations.MdiParent = General.GeneralClass.frmMdi;
+                        objfrmLocations.MdiParent = GeneralClass.frmMdi;
                         objfrmLocations.Show();
                     }
                     else if (Action == 2)
@@ -401,7 +399,7 @@ namespace JalroNia.General
                         // Modal entry forms block until they are closed. RefreshForm then reloads
                         // the list so the new or changed record appears.
                         frmUsers objfrmUsers = new frmUsers();
-                        objfrmUsers.MdiParent = General.GeneralClass.frmMdi;
+                        objfrmUsers.MdiParent = GeneralClass.frmMdi;
                         objfrmUsers.ShowDialog();
                         RefreshForm();
                     }
@@ -417,7 +415,7 @@ namespace JalroNia.General
                         objUsers.Passwd = dgvMaster.SelectedRows[0].Cells[10].Value.ToString();
                         objUsers.PassKey = dgvMaster.SelectedRows[0].Cells[13].Value.ToString();
                         frmUsers objfrmUsers = new frmUsers(objUsers);
-                        objfrmUsers.MdiParent = General.GeneralClass.frmMdi;
+                        objfrmUsers.MdiParent = GeneralClass.frmMdi;
                         objfrmUsers.ShowDialog();
                         RefreshForm();
                     }
@@ -433,7 +431,7 @@ namespace JalroNia.General
                     if (Action == 0)
                     {
                         General.frmCounter objfrmUsers = new General.frmCounter();
-                        objfrmUsers.MdiParent = General.GeneralClass.frmMdi;
+                        objfrmUsers.MdiParent = GeneralClass.frmMdi;
                         objfrmUsers.ShowDialog();
                         RefreshForm();
                     }

@@ -8,7 +8,6 @@ using ZenbeVia;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
-using CydaVo.Business;
 using static ZenbeVia.General;
 using ZenbeVia.Windows.Forms;
 

@@ -1,5 +1,4 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using System;
 using System.Data;
 using System.IO;

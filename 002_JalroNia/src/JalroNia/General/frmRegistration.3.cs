@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using JalroNia.ProductRegistrations;
+using ProductRegistrations;
 
 namespace JalroNia.General
 {
@@ -54,12 +54,12 @@ namespace JalroNia.General
                     // the system-code version.
                     if (txtProductSerial.Text == "<Demo Key>")
                     {
-                        v_Key = JalroNia.ProductRegistrations.General.GetSystemDemoKey(ZenbeVia.General.PRODUCTCODE, txtSysCode.Text);
+                        v_Key = ProductRegistrations.General.GetSystemDemoKey(ZenbeVia.General.PRODUCTCODE, txtSysCode.Text);
 
                     }
                     else
                     {
-                        v_Key = JalroNia.ProductRegistrations.General.GetSystemDemoKey(ZenbeVia.General.PRODUCTCODE);
+                        v_Key = ProductRegistrations.General.GetSystemDemoKey(ZenbeVia.General.PRODUCTCODE);
                     }
 
 
@@ -144,18 +144,18 @@ namespace JalroNia.General
                         // code. Other product types use only the serial.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
                           
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
 
                         }
                         else
                         {
 
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
 
                         }
 
@@ -234,16 +234,16 @@ namespace JalroNia.General
                         // "Ent", "Ent2.0"/"Ent3.0" and "HO" tags, and a match is stored as "Ent".
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();                           
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();                           
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();                        
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();                        
                         }
 
                         // The candidates are recomputed because the previous block overwrote
@@ -301,17 +301,17 @@ namespace JalroNia.General
                         // settings updates.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
 
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
 
                         }
 
@@ -361,18 +361,18 @@ namespace JalroNia.General
                         // stores "Ent". It does not change VAT_FROM or MaintainProducton.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();                         
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();                         
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent2.0").ToString();
 
 
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));
@@ -420,15 +420,15 @@ namespace JalroNia.General
                         // For offline devices, all three use the "Ent" tag.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));
@@ -473,20 +473,20 @@ namespace JalroNia.General
 
 
                         // This value is overwritten on both branches just below.
-                        v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                        v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();
 
                         }
 
@@ -539,15 +539,15 @@ namespace JalroNia.General
                         // returned false.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "VAT").ToString();
+                            v_Key3 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "HO").ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key3 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key3 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));
@@ -592,18 +592,18 @@ namespace JalroNia.General
 
 
                         // This value is overwritten on both branches just below.
-                        v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                        v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "HO").ToString();
                         }
 
                         // Only v_Key1 is recomputed here. v_Key22 still holds the value from the
@@ -652,14 +652,14 @@ namespace JalroNia.General
                         // computed but not compared.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
 
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent3.0").ToString();                          
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent3.0").ToString();                          
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();                                                    
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();                                                    
                         }
 
                         // The demo-code square is added in the same way as above, so the same int
@@ -713,13 +713,13 @@ namespace JalroNia.General
                         // candidate uses the "VAT" tag instead of "Ent".
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();                            
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent3.0").ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();                            
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "Ent3.0").ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();                            
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();                            
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent3.0").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));
@@ -768,13 +768,13 @@ namespace JalroNia.General
                         // been saved by an earlier block unless that block's save failed.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "SUBSCRIPTION").ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "SUBSCRIPTION").ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));
@@ -821,13 +821,13 @@ namespace JalroNia.General
                         // above uses the "VAT"-tagged key.
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "SUBSCRIPTION").ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text, "SUBSCRIPTION").ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Ent").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "VAT").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));
@@ -874,13 +874,13 @@ namespace JalroNia.General
                         // tag, and a match is stored as "DEVICE".
                         if (v_ProductType != "OfflineDevice")
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
+                            v_Key2 = ProductRegistrations.General.GetSystemKey(txtProductSerial.Text).ToString();
                         }
                         else
                         {
-                            v_Key = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Device").ToString();
-                            v_Key2 = JalroNia.ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Device").ToString();
+                            v_Key = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Device").ToString();
+                            v_Key2 = ProductRegistrations.General.GetOfflineDeviceKey(txtProductSerial.Text, txtSysCode.Text, "Device").ToString();
                         }
 
                         v_Key1 = Convert.ToInt64(v_Key) + (Convert.ToInt32(lblDemoCode.Text) * Convert.ToInt32(lblDemoCode.Text));

@@ -10,13 +10,10 @@ using ProductRegistrations;
 using IxdeNex.Masters;
 using JalroNia.General.Classes;
 using System.Management;
-using DevExpress.XtraTreeList.Columns;
-using JalroNia.Inventory.Masters.InventoryMasters;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Linq;
 
-using static JalroNia.General.Classes.FastGenerateGSTRClass;
 
 namespace JalroNia.General
 {

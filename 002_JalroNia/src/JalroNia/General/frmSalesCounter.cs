@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.Classes;
-using ZenbeVia.BusinessObjects;
-using ZenbeVia.Controls;
 using System.IO;
 
 namespace JalroNia.General

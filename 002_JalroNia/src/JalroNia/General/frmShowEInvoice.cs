@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using ZenbeVia;
-using ZenbeVia.ExceptionHandling;
 using ZenbeVia.Windows.Forms;
 using JalroNia.EInvoice;
 using JalroNia.EInvoice.KSA;

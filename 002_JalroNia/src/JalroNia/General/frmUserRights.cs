@@ -1,7 +1,6 @@
 using Dapper;
 using ZenbeVia;
 using ValraTo.Masters;
-using BriterelPrint;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.ComponentModel;

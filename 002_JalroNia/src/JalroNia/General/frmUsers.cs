@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ValraTo;
 using ZenbeVia.Windows.Forms;
-using ValraTo.Inventory;
 using ValraTo.Masters;
 
 namespace JalroNia.General

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 
 using System.Management;
 using ZenbeVia;
-using PrintingTools;
 
 namespace JalroNia.Production
 {

@@ -75,6 +75,14 @@ namespace JalroNia.Properties {
         [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:56109/Sync/SyncToCloudService.asmx")]
         public string Briterel_ERP_9_0_CloudSyncService_SyncToCloudService => (string)this[nameof(Briterel_ERP_9_0_CloudSyncService_SyncToCloudService)];
 
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int BranchShowClickCount {
+            get => (int)this[nameof(BranchShowClickCount)];
+            set => this[nameof(BranchShowClickCount)] = value;
+        }
+
         static Settings() => defaultInstance = (Settings)global::System.Configuration.ApplicationSettingsBase
                                                               .Synchronized(new Settings());
     }

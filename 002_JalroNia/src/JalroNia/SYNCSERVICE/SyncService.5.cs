@@ -8,10 +8,6 @@ namespace JalroNia.SYNCSERVICE {
     using System.ComponentModel;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="SyncServiceSoap", Namespace="http://tempuri.org/")]
     public partial class SyncService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 
         public event Get_BillwiseDetailsDownloadCompletedEventHandler Get_BillwiseDetailsDownloadCompleted {

@@ -5,13 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Model;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using DevExpress.XtraPivotGrid.Customization;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraCharts;
-using DevExpress.Dashboard.Printing;
 
 namespace JalroNia.Accounts.DevExpressReports
 {

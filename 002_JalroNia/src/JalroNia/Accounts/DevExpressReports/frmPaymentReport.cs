@@ -5,10 +5,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Model;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using DevExpress.XtraPivotGrid.Customization;
 using DevExpress.XtraPivotGrid;
 
 

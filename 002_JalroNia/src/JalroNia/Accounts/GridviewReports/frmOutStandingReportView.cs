@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Globalization;
-using PrintingLibrary;
 
 namespace JalroNia.Accounts.GridviewReports
 {

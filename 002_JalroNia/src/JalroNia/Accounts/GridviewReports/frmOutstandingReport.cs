@@ -5,9 +5,7 @@ using ZenleTo;
 using ZenbeVia;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
-using DevExpress.PivotGrid;
 using DevExpress.XtraPivotGrid;
-using DevExpress.Dashboard;
 using static ZenbeVia.Settings;
 namespace JalroNia.Accounts.GridviewReports
 {

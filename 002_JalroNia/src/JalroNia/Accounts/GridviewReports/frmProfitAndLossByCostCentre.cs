@@ -1,5 +1,4 @@
 using System;
-using DevExpress.XtraCharts;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data;

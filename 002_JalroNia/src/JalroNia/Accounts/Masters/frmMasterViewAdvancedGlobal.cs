@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraSplashScreen;
 using CydaVo;
 using CydaVo.Masters;
 using ZenbeVia;

@@ -1,10 +1,8 @@
 using DevExpress.Utils.Menu;
-using DevExpress.XtraBars.Docking2010.Customization;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory;

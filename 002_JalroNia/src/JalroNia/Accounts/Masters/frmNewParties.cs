@@ -8,7 +8,6 @@ using ZenleTo;
 using CydaVo.Masters;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
-using ZenleToDevX;
 using Newtonsoft.Json;
 
 namespace JalroNia.Accounts.Masters

@@ -9,7 +9,6 @@ using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using System.IO;
 using CydaVo.Transactions;
-using ZenbeViaClasses.General;
 using JalroNia;
 
 namespace JalroNia.Accounts.Masters

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CydaVo.Transactions;
 using ZenbeVia;
 using Newtonsoft.Json;
-using TaxProEInvoice.API.Model;
 using TaxProEInvoice.API;
 using ZenleTo;
 using DevExpress.XtraGrid;

@@ -8,7 +8,6 @@ using JalroNia.Accounts.Masters;
 using ZenleTo;
 using DevExpress.XtraEditors;
 using JalroNia.Inventory.Masters;
-using License;
 using IxdeNex.Masters;
 
 namespace JalroNia.Accounts.Transactions

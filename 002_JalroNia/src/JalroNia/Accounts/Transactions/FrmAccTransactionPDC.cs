@@ -1,4 +1,3 @@
-using DevExpress.XtraSplashScreen;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Masters;

@@ -7,7 +7,6 @@ using System.Drawing.Imaging;
 using System.Security;
 using ZenbeVia;
 using DevExpress.XtraPrinting;
-using DevExpress.Dashboard;
 using System.Windows;
 using JalroNia.Accounts.Transactions;
 using System.Web;
@@ -15,17 +14,13 @@ using TaxProEInvoice;
 using Newtonsoft.Json;
 using TaxProEInvoice.API;
 
-using CommandLine;
 using System.Net.Http;
-using DevExpress.XtraSpreadsheet.Model;
 using it = iTextSharp.text;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Web.UI;
 using System.Windows.Media;
 using System.Net.NetworkInformation;
-using SpanModels;
-using SpanApiWrapper;
 using Dapper;
 using WpfSecondDisplay;
 

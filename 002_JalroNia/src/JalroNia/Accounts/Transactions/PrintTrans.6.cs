@@ -10,7 +10,6 @@ using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Web.Script.Serialization;
-using WPSecondDisplay;
 
 namespace JalroNia.Accounts.Transactions
 {

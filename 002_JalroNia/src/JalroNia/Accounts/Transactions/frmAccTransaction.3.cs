@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using hfSQcFW0wiNebRPoDj;
 using ZenleTo;
 
 namespace JalroNia.Accounts.Transactions

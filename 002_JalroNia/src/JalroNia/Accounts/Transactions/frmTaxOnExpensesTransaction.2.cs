@@ -6,7 +6,6 @@ using IxdeNex.Transaction;
 using ZenleTo;
 using IxdeNex.Reports;
 using CydaVo;
-using TaxProInvoice;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Accounts.Transactions

@@ -9,7 +9,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
-using FrameworkExtensions;
 
 namespace JalroNia.Accounts.Transactions
 {

@@ -20,10 +20,6 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Xsl;
 using UblSharp;
-using UblSharp.CacImplementationKsa;
-using UblSharp.CbcImplementationKsa;
-using UblSharp.Components;
-using UblSharp.Extensions;
 using UblSharp.UnqualifiedDataTypes;
 using UBLDocumentReference = UblSharp.CacImplementationKsa.DocumentReference;
 

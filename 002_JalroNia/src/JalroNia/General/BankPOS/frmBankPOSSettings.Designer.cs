@@ -72,7 +72,7 @@ namespace JalroNia.General.BankPOS
                 bankPOSSettings.Close();
                 
                 BankPOS.BankPOSModel model = new BankPOS.BankPOSModel();
-                model = Newtonsoft.Json.JsonConvert.DeserializeObject<BankPOSModel>(settingsData);
+                model = Newtonsoft.Json.JsonConvert.DeserializeObject<BankPOS.BankPOSModel>(settingsData);
                 cbBrand.Text = model.BrandName;
                 cbModel.Text = model.ModelName;
                 cbPort.Text = model.comName;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using BriterelERP5.Accounts.Transaction;
 using DevExpress;
 using setting = JalroNia.Properties.Settings;
 

@@ -1,22 +1,15 @@
 using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraTab;
 using ZenbeVia;
 using JalroNia.General.Classes;
 using System.Data.SqlClient;
 using System.Data;
 using System.IO.Compression;
-using Briterel.Print.Library;
-using Briterel.Print.Library.DBController;
-using BriterelERP4.General.Reports;
-using frm = ZenbeVia.frmBase;
 using setting = JalroNia.Properties.Settings;
 using Font = System.Drawing.Font;
 using Microsoft.Win32;
 using DevExpress.XtraReports.UI;
-using JalroNia.Forms.Inventory.Transaction.Sales;
-using JalroNia.Forms.Inventory.Transaction.Purchase;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 

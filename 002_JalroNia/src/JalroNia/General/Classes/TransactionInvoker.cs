@@ -1,7 +1,5 @@
 using ZenbeVia;
-using ZenbeVia.Settings;
 using JalroNia.Accounts.Transactions;
-using JalroNia.Inventory.Items;
 using JalroNia.Inventory.Transactions;
 
 
@@ -68,7 +66,7 @@ namespace JalroNia.General.Classes
         /// <summary>
         /// Opens at most one MDI child of General.objFrmMain. It picks the screen set by
         /// General.IS_APP_GLOBAL, the screen by VoucherType and sometimes VoucherForm, and guards
-        /// most paths with UserRights.HasShowRight. When a check fails, or the type has no case,
+        /// most paths with ZenbeVia.UserRights.HasShowRight. When a check fails, or the type has no case,
         /// the method returns without a message. Each call builds a new form, so calling twice
         /// opens two windows.
         /// </summary>
@@ -98,7 +96,7 @@ namespace JalroNia.General.Classes
                             {
                                 // The right name is the same text as VoucherForm. Renaming either
                                 // one changes which right is checked.
-                                if (UserRights.HasShowRight("Purchase Invoices"))
+                                if (ZenbeVia.UserRights.HasShowRight("Purchase Invoices"))
                                 {
                                     frmPurchaseInvoicesGlobal frm = new frmPurchaseInvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Purchase Invoices", "Purchase Invoices", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -107,7 +105,7 @@ namespace JalroNia.General.Classes
                             }
                             else if (VoucherForm == "Purchase Tax Invoice")
                             {
-                                if (UserRights.HasShowRight("Purchase Tax Invoice"))
+                                if (ZenbeVia.UserRights.HasShowRight("Purchase Tax Invoice"))
                                 {
                                     frmPurchaseInvoicesGlobal frm = new frmPurchaseInvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Purchase Tax Invoice", "Purchase Tax Invoice", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -116,7 +114,7 @@ namespace JalroNia.General.Classes
                             }
                             else
                             {
-                                if (UserRights.HasShowRight("Purchase Bill of Supply"))
+                                if (ZenbeVia.UserRights.HasShowRight("Purchase Bill of Supply"))
                                 {
                                     frmPurchaseInvoicesGlobal frm = new frmPurchaseInvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Purchase Bill of Supply", "Purchase Bill of Supply", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -129,7 +127,7 @@ namespace JalroNia.General.Classes
                     // across most cases, and the same key is used in the non-global branch.
                     case "PurchaseEstimate":
                         {
-                            if (UserRights.HasShowRight("PurchaseEstimate"))
+                            if (ZenbeVia.UserRights.HasShowRight("PurchaseEstimate"))
                             {
                                 frmPurchaseEstimatesGlobal frm = new frmPurchaseEstimatesGlobal(VoucherType, VoucherPrefix, VoucherForm, "PurchaseEstimateToPurchaseEstimate", "PurchaseEstimate", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -160,7 +158,7 @@ namespace JalroNia.General.Classes
                         {
                             if (VoucherForm == "PurchaseReturnToPurchaseReturn")
                             {
-                                if (UserRights.HasShowRight("PurchaseReturnToPurchaseReturn"))
+                                if (ZenbeVia.UserRights.HasShowRight("PurchaseReturnToPurchaseReturn"))
                                 {
                                     frmPurchaseReturnGlobal frm = new frmPurchaseReturnGlobal(VoucherType, VoucherPrefix, VoucherForm, "PurchaseReturnToPurchaseReturn", "PurchaseReturn", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -169,7 +167,7 @@ namespace JalroNia.General.Classes
                             }
                             else
                             {
-                                if (UserRights.HasShowRight("PurchaseReturn"))
+                                if (ZenbeVia.UserRights.HasShowRight("PurchaseReturn"))
                                 {
                                     frmPurchaseReturnGlobal frm = new frmPurchaseReturnGlobal(VoucherType, VoucherPrefix, VoucherForm, "PurchaseReturn", "PurchaseReturn", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -268,7 +266,7 @@ namespace JalroNia.General.Classes
                     // this order when editing, because the screen reads them by position.
                     case "PaymentBank":
                         {
-                            if (UserRights.HasShowRight("PaymentBank"))
+                            if (ZenbeVia.UserRights.HasShowRight("PaymentBank"))
                             {
                                 // The fourth and fifth arguments are "PaymentBank" and then
                                 // "InterBranchPaymentBankToPaymentBank". Other cases put the
@@ -281,7 +279,7 @@ namespace JalroNia.General.Classes
                         }
                     case "PaymentCash":
                         {
-                            if (UserRights.HasShowRight("PaymentCash"))
+                            if (ZenbeVia.UserRights.HasShowRight("PaymentCash"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "PaymentCashToPaymentCash", "Payment", "Cash", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -294,7 +292,7 @@ namespace JalroNia.General.Classes
                     // an opaque literal, which is passed exactly as written.
                     case "DebitNote":
                         {
-                            if (UserRights.HasShowRight("DebitNote"))
+                            if (ZenbeVia.UserRights.HasShowRight("DebitNote"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "D135De69fbe590B19bF1", "Favourite2", "Cash", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -304,7 +302,7 @@ namespace JalroNia.General.Classes
                         }
                     case "CreditNote":
                         {
-                            if (UserRights.HasShowRight("CreditNote"))
+                            if (ZenbeVia.UserRights.HasShowRight("CreditNote"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "F1e7Bfc99383D7F5Ffdb", "Favourite2", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -314,7 +312,7 @@ namespace JalroNia.General.Classes
                         }
                     case "InterBranchPayment":
                         {
-                            if (UserRights.HasShowRight("InterBranchPayment"))
+                            if (ZenbeVia.UserRights.HasShowRight("InterBranchPayment"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "InterBranchPaymentToInterBranchPayment", "InterBranchPayment", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -324,7 +322,7 @@ namespace JalroNia.General.Classes
                         }
                     case "InterBranchReceipt":
                         {
-                            if (UserRights.HasShowRight("InterBranchReceipt"))
+                            if (ZenbeVia.UserRights.HasShowRight("InterBranchReceipt"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "InterBranchReceiptToInterBranchReceipt", "InterBranchReceipt", "Cash", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -336,7 +334,7 @@ namespace JalroNia.General.Classes
                     // "ReceiptCash" right cannot open this screen.
                     case "ReceiptCash":
                         {
-                            if (UserRights.HasShowRight("Receipts"))
+                            if (ZenbeVia.UserRights.HasShowRight("Receipts"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "Receipts", "ReceiptCashToReceiptCash", "Cash", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -346,7 +344,7 @@ namespace JalroNia.General.Classes
                         }
                     case "ReceiptBank":
                         {
-                            if (UserRights.HasShowRight("ReceiptBank"))
+                            if (ZenbeVia.UserRights.HasShowRight("ReceiptBank"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "ReceiptBank", "Receipts", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -377,7 +375,7 @@ namespace JalroNia.General.Classes
                         }
                     case "Journal":
                         {
-                            if (UserRights.HasShowRight("Journal"))
+                            if (ZenbeVia.UserRights.HasShowRight("Journal"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "Journal", "Favourite2", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -389,7 +387,7 @@ namespace JalroNia.General.Classes
                     // differ only in the right that is checked.
                     case "Bank":
                         {
-                            if (UserRights.HasShowRight("Bank"))
+                            if (ZenbeVia.UserRights.HasShowRight("Bank"))
                             {
                                 FrmAccTransactionBank frm = new FrmAccTransactionBank(VoucherType, VoucherPrefix, VoucherForm, "Journal", "Favourite2", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -399,7 +397,7 @@ namespace JalroNia.General.Classes
                         }
                     case "TaxOnExpenses":
                         {
-                            if (UserRights.HasShowRight("TaxOnExpenses"))
+                            if (ZenbeVia.UserRights.HasShowRight("TaxOnExpenses"))
                             {
                                 Accounts.Transactions.frmTaxOnExpensesTransaction frm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherType, VoucherPrefix, VoucherForm, "TaxOnExpensesToTaxOnExpenses", "TaxOnExpenses", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -409,7 +407,7 @@ namespace JalroNia.General.Classes
                         }
                     case "PurchaseOrder":
                         {
-                            if (UserRights.HasShowRight("PurchaseOrder"))
+                            if (ZenbeVia.UserRights.HasShowRight("PurchaseOrder"))
                             {
                                 frmPurchaseOrdersGlobal frm = new frmPurchaseOrdersGlobal(VoucherType, VoucherPrefix, VoucherForm, "PurchaseOrderToPurchaseOrder", "PurchaseOrder", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -419,7 +417,7 @@ namespace JalroNia.General.Classes
                         }
                     case "StockTransferOut":
                         {
-                            if (UserRights.HasShowRight("StockTransferOut"))
+                            if (ZenbeVia.UserRights.HasShowRight("StockTransferOut"))
                             {
                                 frmStockTransferToBranch frm = new frmStockTransferToBranch(VoucherType, VoucherPrefix, VoucherForm, "StockTransferOutToStockTransferOut", "StockTransferOut", VoucherNumber, false);
                                 frm.MdiParent = General.objFrmMain;
@@ -430,7 +428,7 @@ namespace JalroNia.General.Classes
 
                     case "StockTransferOutSE":
                         {
-                            if (UserRights.HasShowRight("StockTransferOutSE"))
+                            if (ZenbeVia.UserRights.HasShowRight("StockTransferOutSE"))
                             {
                                 frmStockTransferToBranchSE frm = new frmStockTransferToBranchSE(VoucherType, VoucherPrefix, VoucherForm, "StockTransferOutSEToStockTransferOutSE", "StockTransferOutSE", VoucherNumber, false);
                                 frm.MdiParent = General.objFrmMain;
@@ -451,7 +449,7 @@ namespace JalroNia.General.Classes
                     // branch checks "DeliveryChallanPurchase" for the same type.
                     case "DeliveryChallanPurchase":
                         {
-                            if (UserRights.HasShowRight("PurchaseReturnToDeliveryChallanIn"))
+                            if (ZenbeVia.UserRights.HasShowRight("PurchaseReturnToDeliveryChallanIn"))
                             {
                                 frmGoodsDeliveryGlobal frm = new frmGoodsDeliveryGlobal(VoucherType, VoucherPrefix, VoucherForm, "PurchaseReturnToDeliveryChallanIn", "DeliveryChallanPurchase", VoucherNumber, true);
                                 frm.MdiParent = General.objFrmMain;
@@ -468,7 +466,7 @@ namespace JalroNia.General.Classes
                             {
                                 if (VoucherForm == "Sales Invoices")
                                 {
-                                    if (UserRights.HasShowRight("Sales Invoices"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Invoices"))
                                     {
                                         frmSalesinvoicesGlobal frm = new frmSalesinvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Sales Invoices", "Sales Invoices", VoucherNumber, true);
                                         frm.MdiParent = General.objFrmMain;
@@ -477,7 +475,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else if (VoucherForm == "Sales Tax Invoice")
                                 {
-                                    if (UserRights.HasShowRight("Sales Tax Invoice"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Tax Invoice"))
                                     {
                                         frmSalesinvoicesGlobal frm = new frmSalesinvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Sales Tax Invoice", "Sales Tax Invoice", VoucherNumber, true);
                                         frm.MdiParent = General.objFrmMain;
@@ -486,7 +484,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else
                                 {
-                                    if (UserRights.HasShowRight("Sales Bill of Supply"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Bill of Supply"))
                                     {
                                         frmSalesinvoicesGlobal frm = new frmSalesinvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Sales Bill of Supply", "Sales Bill of Supply", VoucherNumber, true);
                                         frm.MdiParent = General.objFrmMain;
@@ -505,7 +503,7 @@ namespace JalroNia.General.Classes
                                 // is always "Sales Tax Invoice".
                                 if (VoucherForm == "Sales Invoices")
                                 {
-                                    if (UserRights.HasShowRight("Sales Invoices"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Invoices"))
                                     {
                                         frmSalesinvoicesGlobal frm;
 
@@ -533,7 +531,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else if (VoucherForm == "Sales Tax Invoice")
                                 {
-                                    if (UserRights.HasShowRight("Sales Tax Invoice"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Tax Invoice"))
                                     {
                                         // In the master-ID path this sub-variant passes "Sales
                                         // Invoices" as the fourth argument and the sub-variant
@@ -546,7 +544,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else
                                 {
-                                    if (UserRights.HasShowRight("Sales Bill of Supply"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Bill of Supply"))
                                     {
                                         frmSalesinvoicesGlobal frm = new frmSalesinvoicesGlobal(VoucherType, VoucherPrefix, VoucherForm, "Sales Invoices", "Sales Invoices", TransactionMasterID, false);
                                         frm.MdiParent = General.objFrmMain;
@@ -579,7 +577,7 @@ namespace JalroNia.General.Classes
                             // other VoucherForm, null included, checks "Sales Returns".
                             if (VoucherForm == "Sale Return")
                             {
-                                if (UserRights.HasShowRight("Sale Return"))
+                                if (ZenbeVia.UserRights.HasShowRight("Sale Return"))
                                 {
                                     frm.MdiParent = General.objFrmMain;
                                     frm.Show();
@@ -587,7 +585,7 @@ namespace JalroNia.General.Classes
                             }
                             else
                             {
-                                if (UserRights.HasShowRight("Sales Returns"))
+                                if (ZenbeVia.UserRights.HasShowRight("Sales Returns"))
                                 {
                                     frm.MdiParent = General.objFrmMain;
                                     frm.Show();
@@ -598,7 +596,7 @@ namespace JalroNia.General.Classes
 
                     case "SalesOrder":
                         {
-                            if (UserRights.HasShowRight("SalesOrder"))
+                            if (ZenbeVia.UserRights.HasShowRight("SalesOrder"))
                             {
                                 frmSalesOrderGlobal frm = new frmSalesOrderGlobal(VoucherType, VoucherPrefix, VoucherForm, "SalesOrderToSalesOrder", "SalesOrder", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -608,7 +606,7 @@ namespace JalroNia.General.Classes
                         }
                     case "DeliveryChallan":
                         {
-                            if (UserRights.HasShowRight("DeliveryChallan"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryChallan"))
                             {
                                 frmSalesOrderGlobal frm = new frmSalesOrderGlobal(VoucherType, VoucherPrefix, VoucherForm, "SalesOrderToDeliveryChallan", "DeliveryChallan", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -619,7 +617,7 @@ namespace JalroNia.General.Classes
 
                     case "ServiceInvoice":
                         {
-                            if (UserRights.HasShowRight("ServiceInvoice"))
+                            if (ZenbeVia.UserRights.HasShowRight("ServiceInvoice"))
                             {
                                 frmServiceInvoiceGlobal frm = new frmServiceInvoiceGlobal(VoucherType, VoucherPrefix, VoucherForm, "ServiceInvoiceToServiceInvoice", "ServiceInvoice", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -629,7 +627,7 @@ namespace JalroNia.General.Classes
                         }
                     case "Substitute":
                         {
-                            if (UserRights.HasShowRight("Substitute"))
+                            if (ZenbeVia.UserRights.HasShowRight("Substitute"))
                             {
                                 // An empty string is passed as VoucherForm instead of the field's
                                 // value. FYStockTransfer and the DeliveryReturn FY/GE cases do the
@@ -642,7 +640,7 @@ namespace JalroNia.General.Classes
                         }
                     case "FYStockTransfer":
                         {
-                            if (UserRights.HasShowRight("FYStockTransfer"))
+                            if (ZenbeVia.UserRights.HasShowRight("FYStockTransfer"))
                             {
                                 frmGoodsReceiptNoteGlobal frm = new frmGoodsReceiptNoteGlobal(VoucherType, VoucherPrefix, "", "FYStockTransferToFYStockTransfer", "FYStockTransfer", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -652,7 +650,7 @@ namespace JalroNia.General.Classes
                         }
                     case "DeliveryReturnFY":
                         {
-                            if (UserRights.HasShowRight("DeliveryReturnFY"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryReturnFY"))
                             {
                                 frmDeliveryReturnGlobal frm = new frmDeliveryReturnGlobal(VoucherType, VoucherPrefix, "", "DeliveryReturnFYToDeliveryReturnFY", "DeliveryReturnFY", VoucherNumber, true);
                                 frm.MdiParent = General.objFrmMain;
@@ -662,7 +660,7 @@ namespace JalroNia.General.Classes
                         }
                     case "DeliveryReturnGE":
                         {
-                            if (UserRights.HasShowRight("DeliveryReturnGE"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryReturnGE"))
                             {
                                 frmDeliveryReturnGlobal frm = new frmDeliveryReturnGlobal(VoucherType, VoucherPrefix, "", "DeliveryReturnGEToDeliveryReturnGE", "DeliveryReturnGE", VoucherNumber, true);
                                 frm.MdiParent = General.objFrmMain;
@@ -672,7 +670,7 @@ namespace JalroNia.General.Classes
                         }
                     case "BranchTransfer":
                         {
-                            if (UserRights.HasShowRight("BranchTransfer"))
+                            if (ZenbeVia.UserRights.HasShowRight("BranchTransfer"))
                             {
                                 frmBranchTransfer frm = new frmBranchTransfer(VoucherType, VoucherPrefix, VoucherForm, "BranchTransferToBranchTransfer", "BranchTransfer", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -682,7 +680,7 @@ namespace JalroNia.General.Classes
                         }
                     case "BranchTransferFY":
                         {
-                            if (UserRights.HasShowRight("BranchTransferFY"))
+                            if (ZenbeVia.UserRights.HasShowRight("BranchTransferFY"))
                             {
                                 frmBranchTransfer frm = new frmBranchTransfer(VoucherType, VoucherPrefix, VoucherForm, "BranchTransferFYToBranchTransferFY", "BranchTransferFY", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -745,7 +743,7 @@ namespace JalroNia.General.Classes
                         {
                             if (VoucherForm == "Purchase Invoices")
                             {
-                                if (UserRights.HasShowRight("Purchase Invoices"))
+                                if (ZenbeVia.UserRights.HasShowRight("Purchase Invoices"))
                                 {
                                     frmPurchaseInvoice frm = new frmPurchaseInvoice(VoucherType, VoucherPrefix, VoucherForm, "Purchase Invoices", "Purchase Invoices", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -754,7 +752,7 @@ namespace JalroNia.General.Classes
                             }
                             else if (VoucherForm == "Purchase Tax Invoice")
                             {
-                                if (UserRights.HasShowRight("Purchase Tax Invoice"))
+                                if (ZenbeVia.UserRights.HasShowRight("Purchase Tax Invoice"))
                                 {
                                     frmPurchaseInvoice frm = new frmPurchaseInvoice(VoucherType, VoucherPrefix, VoucherForm, "Purchase Tax Invoice", "Purchase Tax Invoice", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -763,7 +761,7 @@ namespace JalroNia.General.Classes
                             }
                             else
                             {
-                                if (UserRights.HasShowRight("Purchase Bill of Supply"))
+                                if (ZenbeVia.UserRights.HasShowRight("Purchase Bill of Supply"))
                                 {
                                     frmPurchaseInvoice frm = new frmPurchaseInvoice(VoucherType, VoucherPrefix, VoucherForm, "Purchase Bill of Supply", "Purchase Bill of Supply", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -774,7 +772,7 @@ namespace JalroNia.General.Classes
                         }
                     case "PurchaseEstimate":
                         {
-                            if (UserRights.HasShowRight("PurchaseEstimate"))
+                            if (ZenbeVia.UserRights.HasShowRight("PurchaseEstimate"))
                             {
                                 frmPurchaseEstimates frm = new frmPurchaseEstimates(VoucherType, VoucherPrefix, VoucherForm, "PurchaseEstimateToPurchaseEstimate", "PurchaseEstimate", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -784,7 +782,7 @@ namespace JalroNia.General.Classes
                         }
                     case "PurchaseOrder":
                         {
-                            if (UserRights.HasShowRight("PurchaseOrder"))
+                            if (ZenbeVia.UserRights.HasShowRight("PurchaseOrder"))
                             {
                                 frmPurchaseOrders frm = new frmPurchaseOrders(VoucherType, VoucherPrefix, VoucherForm, "PurchaseOrderToPurchaseOrder", "PurchaseOrder", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -797,7 +795,7 @@ namespace JalroNia.General.Classes
                         {
                             if (VoucherForm == "PurchaseReturnToPurchaseReturn")
                             {
-                                if (UserRights.HasShowRight("PurchaseReturnToPurchaseReturn"))
+                                if (ZenbeVia.UserRights.HasShowRight("PurchaseReturnToPurchaseReturn"))
                                 {
                                     frmPurchaseReturn frm = new frmPurchaseReturn(VoucherType, VoucherPrefix, VoucherForm, "PurchaseReturnToPurchaseReturn", "PurchaseReturn", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -806,7 +804,7 @@ namespace JalroNia.General.Classes
                             }
                             else
                             {
-                                if (UserRights.HasShowRight("PurchaseReturn"))
+                                if (ZenbeVia.UserRights.HasShowRight("PurchaseReturn"))
                                 {
                                     frmPurchaseReturn frm = new frmPurchaseReturn(VoucherType, VoucherPrefix, VoucherForm, "PurchaseReturn", "PurchaseReturn", VoucherNumber);
                                     frm.MdiParent = General.objFrmMain;
@@ -820,7 +818,7 @@ namespace JalroNia.General.Classes
                     // "DeliveryChallanPurchase". The form key passed is the same in both.
                     case "DeliveryChallanPurchase":
                         {
-                            if (UserRights.HasShowRight("DeliveryChallanPurchase"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryChallanPurchase"))
                             {
                                 frmGoodsDelivery frm = new frmGoodsDelivery(VoucherType, VoucherPrefix, VoucherForm, "PurchaseReturnToDeliveryChallanIn", "DeliveryChallanPurchase", VoucherNumber, true);
                                 frm.MdiParent = General.objFrmMain;
@@ -844,7 +842,7 @@ namespace JalroNia.General.Classes
 
                                 if (VoucherForm == "Sales Invoices")
                                 {
-                                    if (UserRights.HasShowRight("Sales Invoices"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Invoices"))
                                     {
                                         frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix, VoucherForm, "Sales Invoices", "Sales Invoices", VoucherNumber, true);
                                         frm.MdiParent = General.objFrmMain;
@@ -853,7 +851,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else if (VoucherForm == "Sales Tax Invoice")
                                 {
-                                    if (UserRights.HasShowRight("Sales Tax Invoice"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Tax Invoice"))
                                     {
                                         frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix, VoucherForm, "Sales Tax Invoice", "Sales Tax Invoice", VoucherNumber, true);
                                         frm.MdiParent = General.objFrmMain;
@@ -865,7 +863,7 @@ namespace JalroNia.General.Classes
                                     // The Bill of Supply fallback checks "SalesInvoices" with no
                                     // space here. The global branch and the master-ID path check
                                     // "Sales Bill of Supply".
-                                    if (UserRights.HasShowRight("SalesInvoices"))
+                                    if (ZenbeVia.UserRights.HasShowRight("SalesInvoices"))
                                     {
                                         frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix, VoucherForm, "Sales Bill of Supply", "Sales Bill of Supply", VoucherNumber, true);
                                         frm.MdiParent = General.objFrmMain;
@@ -878,7 +876,7 @@ namespace JalroNia.General.Classes
 
                                 if (VoucherForm == "Sales Invoices")
                                 {
-                                    if (UserRights.HasShowRight("Sales Invoices"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Invoices"))
                                     {
                                         // This mirrors the global master-ID logic at 409. Keep the
                                         // two in step when the cash-prefix rules change.
@@ -906,7 +904,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else if (VoucherForm == "Sales Tax Invoice")
                                 {
-                                    if (UserRights.HasShowRight("Sales Tax Invoice"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Tax Invoice"))
                                     {
                                         frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix, VoucherForm, "Sales Invoices", "Sales Tax Invoice", TransactionMasterID, false);
                                         frm.MdiParent = General.objFrmMain;
@@ -915,7 +913,7 @@ namespace JalroNia.General.Classes
                                 }
                                 else
                                 {
-                                    if (UserRights.HasShowRight("Sales Bill of Supply"))
+                                    if (ZenbeVia.UserRights.HasShowRight("Sales Bill of Supply"))
                                     {
                                         frmSalesInvoices frm = new frmSalesInvoices(VoucherType, VoucherPrefix, VoucherForm, "Sales Invoices", "Sales Invoices", TransactionMasterID, false);
                                         frm.MdiParent = General.objFrmMain;
@@ -941,7 +939,7 @@ namespace JalroNia.General.Classes
                             }
                             if (VoucherForm == "Sale Return")
                             {
-                                if (UserRights.HasShowRight("Sale Return"))
+                                if (ZenbeVia.UserRights.HasShowRight("Sale Return"))
                                 {
                                     frm.MdiParent = General.objFrmMain;
                                     frm.Show();
@@ -949,7 +947,7 @@ namespace JalroNia.General.Classes
                             }
                             else
                             {
-                                if (UserRights.HasShowRight("Sales Returns"))
+                                if (ZenbeVia.UserRights.HasShowRight("Sales Returns"))
                                 {
                                     frm.MdiParent = General.objFrmMain;
                                     frm.Show();
@@ -960,7 +958,7 @@ namespace JalroNia.General.Classes
 
                     case "SalesOrder":
                         {
-                            if (UserRights.HasShowRight("SalesOrder"))
+                            if (ZenbeVia.UserRights.HasShowRight("SalesOrder"))
                             {
                                 frmSalesOrder frm = new frmSalesOrder(VoucherType, VoucherPrefix, VoucherForm, "SalesOrderToSalesOrder", "SalesOrder", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -970,7 +968,7 @@ namespace JalroNia.General.Classes
                         }
                     case "DeliveryChallan":
                         {
-                            if (UserRights.HasShowRight("DeliveryChallan"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryChallan"))
                             {
                                 frmSalesOrder frm = new frmSalesOrder(VoucherType, VoucherPrefix, VoucherForm, "SalesOrderToDeliveryChallan", "DeliveryChallan", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -981,7 +979,7 @@ namespace JalroNia.General.Classes
 
                     case "ServiceInvoice":
                         {
-                            if (UserRights.HasShowRight("ServiceInvoice"))
+                            if (ZenbeVia.UserRights.HasShowRight("ServiceInvoice"))
                             {
                                 frmServiceInvoice frm = new frmServiceInvoice(VoucherType, VoucherPrefix, VoucherForm, "ServiceInvoiceToServiceInvoice", "ServiceInvoice", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -991,7 +989,7 @@ namespace JalroNia.General.Classes
                         }
                     case "Substitute":
                         {
-                            if (UserRights.HasShowRight("Substitute"))
+                            if (ZenbeVia.UserRights.HasShowRight("Substitute"))
                             {
                                 frmSubstitute frm = new frmSubstitute(VoucherType, VoucherPrefix, "", "SubstituteToSubstitute", "Substitute", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1001,7 +999,7 @@ namespace JalroNia.General.Classes
                         }
                     case "FYStockTransfer":
                         {
-                            if (UserRights.HasShowRight("FYStockTransfer"))
+                            if (ZenbeVia.UserRights.HasShowRight("FYStockTransfer"))
                             {
                                 frmGoodsReceiptNote frm = new frmGoodsReceiptNote(VoucherType, VoucherPrefix, "", "FYStockTransferToFYStockTransfer", "FYStockTransfer", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1011,7 +1009,7 @@ namespace JalroNia.General.Classes
                         }
                     case "DeliveryReturnFY":
                         {
-                            if (UserRights.HasShowRight("DeliveryReturnFY"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryReturnFY"))
                             {
                                 frmDeliveryReturn frm = new frmDeliveryReturn(VoucherType, VoucherPrefix, "", "DeliveryReturnFYToDeliveryReturnFY", "DeliveryReturnFY", VoucherNumber, true);
                                 frm.MdiParent = General.objFrmMain;
@@ -1021,7 +1019,7 @@ namespace JalroNia.General.Classes
                         }
                     case "DeliveryReturnGE":
                         {
-                            if (UserRights.HasShowRight("DeliveryReturnGE"))
+                            if (ZenbeVia.UserRights.HasShowRight("DeliveryReturnGE"))
                             {
                                 frmDeliveryReturn frm = new frmDeliveryReturn(VoucherType, VoucherPrefix, "", "DeliveryReturnGEToDeliveryReturnGE", "DeliveryReturnGE", VoucherNumber, true);
                                 frm.MdiParent = General.objFrmMain;
@@ -1038,7 +1036,7 @@ namespace JalroNia.General.Classes
                         }
                     case "BranchTransfer":
                         {
-                            if (UserRights.HasShowRight("BranchTransfer"))
+                            if (ZenbeVia.UserRights.HasShowRight("BranchTransfer"))
                             {
                                 frmBranchTransfer frm = new frmBranchTransfer(VoucherType, VoucherPrefix, VoucherForm, "BranchTransferToBranchTransfer", "BranchTransfer", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1048,7 +1046,7 @@ namespace JalroNia.General.Classes
                         }
                     case "BranchTransferFY":
                         {
-                            if (UserRights.HasShowRight("BranchTransferFY"))
+                            if (ZenbeVia.UserRights.HasShowRight("BranchTransferFY"))
                             {
                                 frmBranchTransfer frm = new frmBranchTransfer(VoucherType, VoucherPrefix, VoucherForm, "BranchTransferFYToBranchTransferFY", "BranchTransferFY", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1107,7 +1105,7 @@ namespace JalroNia.General.Classes
                     // same in both editions.
                     case "PaymentBank":
                         {
-                            if (UserRights.HasShowRight("PaymentBank"))
+                            if (ZenbeVia.UserRights.HasShowRight("PaymentBank"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "PaymentBank", "InterBranchPaymentBankToPaymentBank", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1117,7 +1115,7 @@ namespace JalroNia.General.Classes
                         }
                     case "Bank":
                         {
-                            if (UserRights.HasShowRight("Bank"))
+                            if (ZenbeVia.UserRights.HasShowRight("Bank"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "Journal", "Favourite2", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1128,7 +1126,7 @@ namespace JalroNia.General.Classes
 
                     case "PaymentCash":
                         {
-                            if (UserRights.HasShowRight("PaymentCash"))
+                            if (ZenbeVia.UserRights.HasShowRight("PaymentCash"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "PaymentCashToPaymentCash", "Payment", "Cash", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1138,7 +1136,7 @@ namespace JalroNia.General.Classes
                         }
                     case "ReceiptBank":
                         {
-                            if (UserRights.HasShowRight("ReceiptBank"))
+                            if (ZenbeVia.UserRights.HasShowRight("ReceiptBank"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "ReceiptBank", "Receipts", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1150,7 +1148,7 @@ namespace JalroNia.General.Classes
                         {
                             // As in the global branch, the right checked is "Receipts", not
                             // "ReceiptCash".
-                            if (UserRights.HasShowRight("Receipts"))
+                            if (ZenbeVia.UserRights.HasShowRight("Receipts"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "Receipts", "ReceiptCashToReceiptCash", "Cash", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1181,7 +1179,7 @@ namespace JalroNia.General.Classes
                         }
                     case "Journal":
                         {
-                            if (UserRights.HasShowRight("Journal"))
+                            if (ZenbeVia.UserRights.HasShowRight("Journal"))
                             {
                                 frmAccTransaction frm = new frmAccTransaction(VoucherType, VoucherPrefix, VoucherForm, "Journal", "Favourite2", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;
@@ -1191,7 +1189,7 @@ namespace JalroNia.General.Classes
                         }
                     case "TaxOnExpenses":
                         {
-                            if (UserRights.HasShowRight("TaxOnExpenses"))
+                            if (ZenbeVia.UserRights.HasShowRight("TaxOnExpenses"))
                             {
                                 Accounts.Transactions.frmTaxOnExpensesTransaction frm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherType, VoucherPrefix, VoucherForm, "TaxOnExpensesToTaxOnExpenses", "TaxOnExpenses", "Bank", VoucherNumber);
                                 frm.MdiParent = General.objFrmMain;

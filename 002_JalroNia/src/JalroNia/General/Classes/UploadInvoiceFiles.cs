@@ -1,6 +1,6 @@
 using System.Net;
 using System.Windows.Forms;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 
 namespace JalroNia.General.Classes
 {

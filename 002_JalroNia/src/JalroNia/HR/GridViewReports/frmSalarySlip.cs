@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.Data.Browsing;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;

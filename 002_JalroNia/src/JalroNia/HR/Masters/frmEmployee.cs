@@ -7,7 +7,6 @@ using Dapper;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using static GeneralClass;
 using ValraTo.Masters;
 using IxdeNex.Masters;
 using CydaVo.Masters;

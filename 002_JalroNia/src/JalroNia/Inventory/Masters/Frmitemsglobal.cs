@@ -822,5 +822,27 @@ namespace JalroNia.Inventory.Masters
             }
             return result;
         }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            ZenbeVia.General.SaveUserActions("BUTTON PRESSED", "Cancel", this.FormCode, "");
+            this.Close();
+        }
+
+        /// <summary>
+        /// Keeps a bad cell value in the multi-unit grid from raising the grid's default error dialog.
+        /// </summary>
+        private void dgvMultiUnits_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            e.ThrowException = false;
+        }
+
+        /// <summary>
+        /// Product fields that the save and edit paths leave to the form: the re-order level box.
+        /// </summary>
+        private void SetProductsValues()
+        {
+            obj.ReOrderLevel = ZenbeVia.General.Val(txtReOrderLevel.Text);
+        }
     }
 }

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxdeNex.Masters;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Masters

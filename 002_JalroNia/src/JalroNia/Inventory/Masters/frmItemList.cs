@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using System.Drawing;
-using BusinessAppClasses.Common;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Reports.GridviewReports;
-using BusinessAppClasses.Common;
 namespace JalroNia.Inventory.Masters
 {
     /// <summary>

@@ -1,4 +1,5 @@
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -5,15 +5,13 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
-using ApiLibrary;
-using ApiLibrary.Response;
 using ClosedXML.Excel;
 using DevExpress.XtraEditors;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using DataSetExtensions = ZenbeVia.Data.DataSetExtensions;
 
 namespace JalroNia.Inventory.Masters
 {

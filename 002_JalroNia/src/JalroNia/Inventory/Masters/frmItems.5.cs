@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows;
 
 

@@ -188,7 +188,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 // Without the edit right, nothing happens and no message appears.
-                if (ZenbeVia.UserRights.HasEditRight(545689625 ^ 545879112))
+                if (ZenbeVia.UserRights.HasEditRight(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(545689625 ^ 545879112)))
                 {
                     // An existing edit-history entry blocks editing and is shown instead. Only
                     // when there is none is this user's entry written, and then the fields unlock.
@@ -367,7 +367,7 @@ namespace JalroNia.Inventory.Masters
                 dgvStock.Rows[dgvStock.Rows.Count - 1].DefaultCellStyle.Font = new Font(this.Font.Name, this.Font.Size, FontStyle.Bold);
                 dgvStock.Rows[dgvStock.Rows.Count - 1].DefaultCellStyle.ForeColor = Color.Red;
             }
-            if (ZenbeVia.General.DBID_VALUE == 5530865)
+            if (ZenbeVia.General.DBID_VALUE == "5530865")
             {
                 txtSalesPrice.Enabled = false;
             }

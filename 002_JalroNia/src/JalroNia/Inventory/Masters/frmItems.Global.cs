@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using JalroNia.Inventory.Reports;
 using System.IO;
 using IxdeNex.Masters;
-using ERP_1.Inventory.Masters;
-using DevExpress.XtraReports.Design;
 
 namespace JalroNia.Inventory.Masters
 {

@@ -8,10 +8,7 @@ using ZenbeVia.Windows;
 using ZenbeVia;
 using System.Collections.Generic;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode.Native;
 using CsvHelper;
-using AltaTors;
-using DevExpress.Office.Utils;
 using System.Runtime.Remoting.Messaging;
 using System.Web.UI.WebControls;
 
@@ -505,6 +502,98 @@ namespace JalroNia.Inventory.Masters
             // combos is not validated either.
             InitializeMutiUnitCombo();
             StartUnitComboValidate = true;
+        }
+
+        private void frmItems_Load(object sender, EventArgs e)
+        {
+            // The weighing-scale option is shown for business types G, A and D. PLU export is
+            // shown only when a PLU path is set.
+            if ((Settings.MainSettings.BusinessType == "G") || (Settings.MainSettings.BusinessType == "A") || (Settings.MainSettings.BusinessType == "D"))
+            {
+                ckbIsWeighingScale.Visible = true;
+                if (Settings.MainSettings.PLUPath != "")
+                {
+                    btnPLUExport.Visible = true;
+                }
+            }
+            else
+            {
+                ckbIsWeighingScale.Visible = false;
+            }
+
+            if (!Settings.MainSettings.MaintainMultilanguage)
+            {
+                lblSecondName.Visible = false;
+                txtSecondName.Visible = false;
+            }
+            dgvBatches.LoadGridViewDesignSettings();
+            dgvMRates.LoadGridViewDesignSettings();
+            ReadProductDuplicationMsg();
+            ShowProductDetailsAfterSave();
+            ShowBlockConvertToUpperCase();
+            ShowCalculateMarkupValue();
+            ShowDisplayCostOption();
+            cbLocation.SelectedIndex = -1;
+        }
+
+        private void chkManual_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chkManual.Checked)
+            {
+                txtCode.Enabled = true;
+                txtCode.Focus();
+            }
+            else
+            {
+                txtCode.Enabled = false;
+                cbItemName.Focus();
+                // A new product gets a fresh code when manual entry is switched off; an edited
+                // product keeps its code.
+                if (!isEdit)
+                {
+                    txtCode.Text = obj.generateproductcode();
+                }
+            }
+        }
+
+        private void chkDetails_CheckedChanged(object sender, EventArgs e)
+        {
+            pnlBatch.Visible = chkDetails.Checked;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            ZenbeVia.General.SaveUserActions("BUTTON PRESSED", "Cancel", this.FormCode, "");
+            this.Close();
+        }
+
+        private void InitializeMutiUnitCombo()
+        {
+            cbUnit2.RefreshUnits();
+            cbUnit2.SelectedIndex = -1;
+            // The second-unit quantity defaults to 1.
+            txtUnit2.Text = "1";
+            txtBarcode2.Text = "";
+            cbDefPurchaseUnit.SelectedIndex = cbDefReportUnit.SelectedIndex = cbDefSalesUnit.SelectedIndex = -1;
+        }
+
+        /// <summary>
+        /// True when one unit is chosen in more than one of the unit slots (base unit and units 2 to 10).
+        /// Slots with no selection are skipped.
+        /// </summary>
+        private bool CheckUnitDuplicated()
+        {
+            System.Windows.Forms.ComboBox[] slots = { cbUnit, cbUnit2, cbUnit3, cbUnit4, cbUnit5, cbUnit6, cbUnit7, cbUnit8, cbUnit9, cbUnit10 };
+            List<long> chosen = new List<long>();
+            foreach (System.Windows.Forms.ComboBox slot in slots)
+            {
+                if (slot.SelectedIndex < 0 || slot.SelectedValue == null) continue;
+                long unitID = Convert.ToInt64(slot.SelectedValue);
+                if (unitID <= 0) continue;
+                if (chosen.Contains(unitID)) return true;
+                chosen.Add(unitID);
+            }
+            return false;
         }
     }
 }

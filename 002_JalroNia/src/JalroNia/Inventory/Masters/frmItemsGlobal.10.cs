@@ -1,11 +1,9 @@
 using ZenleTo;
-using ReportService;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using WPPR = WpfSecondDisplay.Logic.PPR;
 
 namespace JalroNia.Inventory.Masters
 {

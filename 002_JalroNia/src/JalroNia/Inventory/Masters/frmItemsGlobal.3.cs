@@ -1,4 +1,3 @@
-using DevExpress.XtraTreeList.Columns;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +7,6 @@ using System.Transactions;
 using ZenbeVia.Extensions;
 using DataSet = System.Data.DataSet;
 using ZenbeVia;
-using ArabicTextBox = ZenbeVia.ArabicTextBox;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
 using ComboBox = ZenbeVia.Windows.Forms.ComboBox;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
@@ -18,7 +16,6 @@ using Form = ZenbeVia.Windows.Forms.Form;
 using GroupBox = ZenbeVia.Windows.Forms.GroupBox;
 using Hashtable = System.Collections.Hashtable;
 using Label = ZenbeVia.Windows.Forms.Label;
-using PanelEx = ZenbeVia.Windows.Forms.PanelEx;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 using static ZenbeVia.Extensions.StringExtensions;
 

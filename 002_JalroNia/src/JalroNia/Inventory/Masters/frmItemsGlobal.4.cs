@@ -11,7 +11,6 @@ using System.Net.Security;
 using System.Threading;
 using System.Web.UI.HtmlControls;
 using System.Windows.Forms;
-using DevExpress.XtraTreeList.Nodes;
 
 using IxdeNex;
 using IxdeNex.Masters;

@@ -14,7 +14,6 @@ using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using Dapper;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-using TaxPro.SpanWrapper;
 
 
 namespace JalroNia.Inventory.Masters

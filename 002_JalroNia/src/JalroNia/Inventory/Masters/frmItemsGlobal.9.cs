@@ -9,7 +9,6 @@ using System.Text.RegularExpressions;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 
-using static JalroNia.Inventory.BusinessLogic.Sales.ClsFnSales;
 using System.Web.UI;
 namespace JalroNia.Inventory.Masters
 {

@@ -12,8 +12,6 @@ using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraWaitForm;
 using IxdeNex.Masters;
 using ZenbeVia;
-using ExInventory = BriterelSmartInventory.GeneralClass.ExInventory;
-using BriterelERPAccount = ZenbeVia.GeneralClass.BriterelERPAccount;
 using ZenbeVia.Extensions;
 using System.Windows.Forms;
 

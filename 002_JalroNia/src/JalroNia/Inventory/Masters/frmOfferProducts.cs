@@ -8,7 +8,7 @@ using IxdeNex.Masters;
 namespace JalroNia.Inventory.Masters
 {
     using General = ZenbeVia.General;
-    public partial class frmOfferProducts : Form
+    public partial class frmOfferProducts : ZenbeVia.Windows.Forms.Form
     {
         public frmOfferProducts()
         {

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Masters;
 using System.Data;

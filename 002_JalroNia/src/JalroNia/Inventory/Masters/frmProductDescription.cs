@@ -1,6 +1,5 @@
 namespace JalroNia.Inventory.Masters
 {
-    using DevExpress.XtraPrinting.Drawing;
     using ZenleTo;
     using ZenbeVia;
     using ZenbeVia.Windows;

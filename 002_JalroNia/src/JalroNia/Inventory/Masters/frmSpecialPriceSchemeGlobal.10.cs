@@ -6,7 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Drawing;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using V = BriterelFunctions.ClsBtnPermissions;
 using ZenbeVia;
 
 namespace JalroNia.Inventory.Masters

@@ -383,34 +383,6 @@ namespace JalroNia.Inventory.Masters
         }
 
         /// <summary>
-        /// The grid row is removed only after the database delete reports success, so a failed
-        /// delete leaves the row visible.
-        /// </summary>
-        private void dgvPriceScheme_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.ColumnIndex > -1)
-            {
-                if (dgvPriceScheme.Columns[e.ColumnIndex].Name == "Delete")
-                {
-                    if (General.ShowMessageBox("Delete this Item?","", MessageBoxButtons.YesNo,
-                    MessageBoxIcon.Question,MessageBoxDefaultButton.Button1,
-                    MessageBoxOptions.DefaultDesktopOnly,false) == DialogResult.No)
-                    {
-                        return;
-                    }
-                    // The ID cell's displayed text must parse as an integer, or the conversion
-                    // throws; this handler does not catch it.
-                    int id = Convert.ToInt32(dgvPriceScheme.Rows[e.RowIndex].Cells["ID"].FormattedValue.ToString());
-
-                    if (DeleteSpecialPrice(id))
-                    {
-                        dgvPriceScheme.Rows.RemoveAt(e.RowIndex);
-                    }
-                }
-            }
-        }
-
-        /// <summary>
         /// Returns false when the call throws as well as when it reports failure, so callers cannot
         /// tell the two apart.
         /// </summary>
@@ -468,44 +440,7 @@ namespace JalroNia.Inventory.Masters
             }
             return success;
         }
-        private void dgvBuyOneGet_CellContentClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.ColumnIndex > -1)
-            {
-                if (dgvBuyOneGet.Columns[e.ColumnIndex].Name == "Delete")
-                {
-                    if (General.ShowMessageBox("Delete this Scheme?", "", MessageBoxButtons.YesNo,
-                    MessageBoxIcon.Question, MessageBoxDefaultButton.Button1,
-                    MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
-                    {
-                        return;
-                    }
-                    // Scheme rows carry their key in the BID column, not ID.
-                    int id = Convert.ToInt32(dgvBuyOneGet.Rows[e.RowIndex].Cells["BID"].FormattedValue.ToString());
 
-                    if (DeleteBuyOneGet(id))
-                    {
-                        dgvBuyOneGet.Rows.RemoveAt(e.RowIndex);
-                    }
-                }
-            }
-        }
-
-        private void btnLoadQtyScheme_Click(object sender, EventArgs e)
-        {
-            // Loading is allowed with either a selected entry or typed text, so a typed name that
-            // matches no item still reaches the load.
-            if (cbQtyScheme.SelectedIndex != -1 || cbQtyScheme.Text !="")
-            {
-                LoadBuyOnetGetItemsBySchemeID();
-            }
-            else
-            {
-                General.ShowMessageBox("Please Select a Scheme -- Or Enter Scheme Name....");
-                cbQtyScheme.Focus();
-            }
-        }
-        
         /// <summary>
         /// Group price fields are editable only while the group option is ticked.
         /// </summary>

@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using ZenbeVia;
 using System;
@@ -101,59 +100,6 @@ namespace JalroNia.Inventory.Masters
 
         }
 
-        private void txtsearchNameOrCode_TextChanged(object sender, EventArgs e)
-        {
-            System.Data.DataTable DT = new System.Data.DataTable();
-            try
-            {
-                // Every keystroke discards any batch already picked, so a price can never be added
-                // against a batch chosen for an earlier search text.
-                txtBarcode.Text = ""; txtSpecialPrice.Text = ""; lblItemName.Text = "";
-                SPProductBatchID = 0; UnitID = 0;
-                txtUnit.Text = "";
-                lblStdPurchasePrice.Text = ""; lblStdSalesPrice.Text = "";
-
-
-                // Fewer than three characters hides both popups and skips the lookup, which keeps
-                // the search from running on very short, broad text.
-                if (txtsearchNameOrCode.Text.Length < 3)
-                {
-                    pnlProduct.Visible = false;
-                    pnlProductBatch.Visible = false;
-                    return;
-                }
-                if (chkCode.Checked == false)
-                {
-                    DT = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, false);
-                    // The distinct copy keeps one row per product, barcode and name, since the
-                    // query result can repeat a product across several rows.
-                    dgvProduct.DataSource = DT.DefaultView.ToTable(true, "ProductID", "Barcode", "Product");
-                    
-                }
-                else
-                {
-                    DT = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(txtsearchNameOrCode.Text, true);
-                    dgvProduct.DataSource = DT.DefaultView.ToTable(true, new string[] { "ProductID", "Barcode", "Product" });
-                }
-
-                pnlProduct.Top = txtsearchNameOrCode.Bottom;
-                pnlProduct.Left = txtsearchNameOrCode.Left;
-                pnlProduct.Visible = dgvProduct.Visible = true;
-                dgvProductBatch.Visible = false;
-                pnlProductBatch.Visible = false;
-                pnlProduct.BringToFront();
-                // Column setup must follow the data binding, because the columns exist only after
-                // DataSource is assigned; a missing column name throws and the popup is left half
-                // set up.
-                dgvProduct.Columns["ProductID"].Visible = false;
-                dgvProduct.Columns["Product"].Width = 230;
-                dgvProduct.Columns["Barcode"].Width = 90;
-            }
-            catch (Exception Ex)
-            {
-            }
-
-        }
         private void dgvProduct_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             try
@@ -271,33 +217,6 @@ namespace JalroNia.Inventory.Masters
             {
             }
 
-        }
-        private void dgvProductBatch_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
-        {
-            try
-            {
-                if (e.KeyCode == System.Windows.Forms.Keys.Return)
-                {
-                    // The batch ID, unit ID and prices all come from the selected batch row; a
-                    // blank ID cell makes the conversion throw and nothing after it is set.
-                    SPProductBatchID = System.Convert.ToInt64(dgvProductBatch.CurrentRow.Cells["ItemBatchID"].Value.ToString());
-                    ItemBarcode = dgvProductBatch.CurrentRow.Cells["Barcode"].Value.ToString();
-                    txtBarcode.Text = ItemBarcode;
-                    UnitID = System.Convert.ToInt64(dgvProductBatch.CurrentRow.Cells["UnitID"].Value.ToString());
-                    txtUnit.Text = dgvProductBatch.CurrentRow.Cells["Unit"].Value.ToString();
-                    // The special price starts as the standard sales price, so the user edits from
-                    // the current price rather than from zero.
-                    txtSpecialPrice.Text = dgvProductBatch.CurrentRow.Cells["StdSalesPrice"].Value.ToString();
-                    lblStdSalesPrice.Text = dgvProductBatch.CurrentRow.Cells["StdSalesPrice"].Value.ToString();
-                    lblStdPurchasePrice.Text = dgvProductBatch.CurrentRow.Cells["PurchasePrice"].Value.ToString();
-                    pnlProductBatch.Visible = false;
-                    btnAdd.Focus();
-                }
-            }
-            catch (Exception Ex)
-            {
-
-            }
         }
         private void txtFOCItemSearch_TextChanged(object sender, System.EventArgs e)
         {
@@ -471,34 +390,6 @@ namespace JalroNia.Inventory.Masters
         {
 
         }
-        private void btnLoadPriceScheme_Click(object sender, EventArgs e)
-        {
-            // Typed text that is not in the list also passes, so the loader has to cope with a
-            // scheme name that matches no entry.
-            if (cbScheme.SelectedIndex != -1 || cbScheme.Text != "")
-            {
-                LoadItemsBySchemeID();
-            }
-            else
-            {
-                ZenbeVia.General.ShowMessageBox("Please Enter Scheme Name", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
-                cbScheme.Focus();
-            }
-        }
-        private void btnClear_Click(object sender, EventArgs e)
-        {
-                cbProductGroup.SelectedIndex = -1;
-                cbScheme.SelectedIndex = -1;
-                txtBarcode.Text = ""; txtUnit.Text = "";
-                txtSpecialPrice.Text = ""; lblStdPurchasePrice.Text="";
-                lblStdSalesPrice.Text = ""; txtGroupPrice.Text = "";
-                UnitID = 0;
-                // Only the price scheme side is reset; the buy-one-get fields and grid keep their
-                // values.
-                dgvPriceScheme.ClearGridView();
-                pnlProduct.Visible = false;
-                pnlProductBatch.Visible = false;
-        }
         private void txtGiftBarcode_KeyDown(object sender, KeyEventArgs e)
         {
             try
@@ -538,27 +429,5 @@ namespace JalroNia.Inventory.Masters
             }
         }
 
-        private void cbItemName_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                // These parameters are built but not used by the query below.
-                var Params = new object[,] { { "@" + gFrameWork.SavedScheme.BRANCHID, ZenbeVia.General.BRANCHID }
-                    , { "@" + gFrameWork.SavedScheme.ProductID, System.Convert.ToInt64(cbItemName.SelectedValue) } };
-                DataSet DS = new DataSet();
-                // Top 1 with no ordering picks any one batch of the product in this branch, so
-                // with several batches the chosen barcode is not fixed.
-                DS =DB.ExecuteQuery("select top 1 ItemBatchID,Barcode from tbpItemBatch where ProductID=" + System.Convert.ToInt64(cbItemName.SelectedValue).ToString() + " and Branchid=" + ZenbeVia.General.BRANCHID.ToString());
-                if (DS.Tables[0].Rows.Count > 0)
-                {
-                    GiftProductBatchID= System.Convert.ToInt64(DS.Tables[0].Rows[0]["ItemBatchID"].ToString());
-                   txtGiftBarcode.Text = DS.Tables[0].Rows[0]["Barcode"].ToString();
-                }
-            }
-            catch (Exception ex)
-            {
-
-            }
-        }
     }
 }

@@ -10,80 +10,6 @@ namespace JalroNia.Inventory.Masters
 
         #region events
 
-        private void btnGiftSave_Click(object sender, EventArgs e)
-        {
-            try
-            {
-               
-                // GiftRownumber, not dgvGift.Rows.Count, bounds the loop. It must stay equal to
-                // the number of filled rows, so every add and remove has to keep it in step.
-                if (GiftRownumber > 0)
-                {
-                    for (int i = 0; i < GiftRownumber; i++)
-                    {
-                        // Rows with an empty drop quantity are skipped. Convert.ToInt64 below
-                        // throws on any non-numeric text, and the catch then stops the rest of the
-                        // save.
-                        if (dgvGift.Rows[i].Cells["Dropqty"].Value.ToString() != "")
-                        {
-                            // The parameter names do not match the cells bound to them:
-                            // @LAST_MODIFIED_BY carries the FreeItem cell and @LAST_MODIFIED_DATE
-                            // carries PQty, both through General.Val. Keep this pairing unless the
-                            // stored procedure's inputs are reworked as well.
-                            object[,] prms = { { "@BRANCH_ID", General.BRANCHID }, { "@PRODH_ID", General.Val(dgvGift.Rows[i].Cells["Prodid"].Value.ToString()) }, { "@UNIT_ID", General.Val(dgvGift.Rows[i].Cells["UnitId"].Value.ToString()) }, { "@BUYONEGET1QTY", Convert.ToInt64(dgvGift.Rows[i].Cells["Dropqty"].Value.ToString()) }, { "@BUYONEGET1UNIT_ID", General.Val(dgvGift.Rows[i].Cells["FocUnitId"].Value.ToString()) }, { "@USERID", General.USERID }, { "@LAST_MODIFIED_BY", General.Val(dgvGift.Rows[i].Cells["FreeItem"].Value.ToString()) }, { "@LAST_MODIFIED_DATE", General.Val(dgvGift.Rows[i].Cells["PQty"].Value.ToString()) } };
-                            long iResult = 0;
-                            // A scalar of 0 marks a failed line. The loop reports it and carries
-                            // on, so some lines can be saved while others are not.
-                            iResult = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("SaveSpecialPriceDrop", prms));
-                            if (iResult == 0)
-                            {
-                                General.ShowMessageBox("Unable to save - Line" + (i + 1).ToString(), "UPDATION FAILED", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            }
-                        }
-                    }
-                    // The grid is cleared after the loop even when some lines failed. Unchecking
-                    // Load All afterwards also runs LoadDatatogrid through the CheckedChanged
-                    // handler.
-                    ClearGiftControl(true, false);
-                    ckbGLoadAll.Checked = false;
-                }
-                else
-                {
-                    General.ShowMessageBox("No Grid Found to Save", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                }
-                
-            }
-            catch (Exception ex)
-            {
-                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            }
-        }
-        private void dgvGift_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if (e.ColumnIndex > -1 && e.RowIndex > -1)
-                {
-                    if (dgvGift.Columns[e.ColumnIndex].Name == "Column16")
-                    {
-                        // The row count is decremented after RemoveAt so it still matches the
-                        // grid. Only rows from the removed index onward are renumbered, since
-                        // earlier serial numbers are unchanged. For example, removing row 2 of 5
-                        // leaves 4 rows, and the rows at indexes 2 and 3 get serials 3 and 4.
-                        dgvGift.Rows.RemoveAt(e.RowIndex);
-                        GiftRownumber--;
-                        for (int i = e.RowIndex; i < GiftRownumber; i++)
-                        {
-                            dgvGift.Rows[i].Cells["Column24"].Value = (i + 1).ToString();
-                        }
-                    }
-                }
-            }
-            catch (Exception)
-            {
-
-            }
-        }
         private void btnDeletedgv_Click(object sender, EventArgs e)
         {
             try
@@ -126,10 +52,6 @@ namespace JalroNia.Inventory.Masters
             {
                 General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-        }
-        private void ckbGLoadAll_CheckedChanged(object sender, EventArgs e)
-        {
-            LoadDatatogrid();
         }
         private void LoadDatatogrid()
         {
@@ -215,32 +137,7 @@ namespace JalroNia.Inventory.Masters
                 General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
-        private void btnGiftClear_Click(object sender, EventArgs e)
-        {
-            ClearGiftControl(true, false);
-        }
-        private void rbSection_CheckedChanged(object sender, EventArgs e)
-        {
-            // Each option button enables only its own selector. Unchecking one option disables its
-            // control, because the radio group raises CheckedChanged for both buttons.
-            cbQtyDept.Enabled = (rbSection.Checked ? true : false);
-        }
 
-        private void rbCategory_CheckedChanged(object sender, EventArgs e)
-        {
-            cbCategory.Enabled = (rbCategory.Checked ? true : false);
-           
-        }
-
-        private void rbGroup_CheckedChanged(object sender, EventArgs e)
-        {
-            cbItemGroup.Enabled = (rbGroup.Checked ? true : false);
-        }
-
-        private void rbBarcode_CheckedChanged(object sender, EventArgs e)
-        {
-            txtQtyLmtBarcode.Enabled = (rbBarcode.Checked ? true : false);
-        }
         private void btnclr_Click(object sender, EventArgs e)
         {
             cbQtyScheme.SelectedIndex = -1;
@@ -330,34 +227,6 @@ namespace JalroNia.Inventory.Masters
             Rownumber = 0;
             txtQtyLmtBarcode.Text = "";
             chkdeleteQtyLimit.Enabled = chkdeleteQtyLimit.Checked = false;
-        }
-        private void dgvProductQtyLimit_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if (e.ColumnIndex > -1 && e.RowIndex > -1)
-                {
-                    if (dgvProductQtyLimit.Columns[e.ColumnIndex].Name == "Column14")
-                    {
-                        dgvProductQtyLimit.Rows.RemoveAt(e.RowIndex);
-                        // Rownumber drops with each removal and the following rows are renumbered,
-                        // as in the gift grid.
-                        Rownumber--;
-                        for (int i = e.RowIndex; i < Rownumber; i++)
-                        {
-                            dgvProductQtyLimit.Rows[i].Cells["Column9"].Value = (i + 1).ToString();
-                        }
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            }
-        }
-        private void btnClearQtyLimit_Click(object sender, EventArgs e)
-        {
-            ClearQtyLimitControlls();
         }
         #endregion
     }

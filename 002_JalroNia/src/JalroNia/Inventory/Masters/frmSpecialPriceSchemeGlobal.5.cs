@@ -7,65 +7,6 @@ namespace JalroNia.Inventory.Masters
     using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
-        /// <summary>
-        /// Saves per-item limits row by row. Rows are written as the loop goes, so a later message
-        /// and return leaves the earlier rows already stored.
-        /// </summary>
-        private void btnSaveQtyLimit_Click(object sender, EventArgs e)
-        {
-            if (dgvProductQtyLimit.Rows.Count > 0)
-            {
-                try
-                {
-                    double Qty = 0;
-                    // Stops at the first row with no ItemId or no "chk" value, so rows after it
-                    // are never sent.
-                    for (int J = 0; J < dgvProductQtyLimit.Rows.Count; J++)
-                    {
-                        if (dgvProductQtyLimit.Rows[J].Cells["ItemId"].Value == null || dgvProductQtyLimit.Rows[J].Cells["chk"].Value == null)
-                        {
-                            break;
-                        }
-
-                        // A nonzero limit in txtQtylmt takes this branch and sends that one
-                        // textbox value for each row to P_DELETE_SADQL. The per-row UpToQty is
-                        // only tested for being non-empty here.
-                        if (dgvProductQtyLimit.Rows[J].Cells["UpToQty"].Value.ToString() != "" && General.Val(txtQtylmt.Text) > 0)
-                        {
-                            object[,] param = new object[4, 2] { { "@BranchId", General.BRANCHID }, { "@AccountId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["AccountId"].Value.ToString()) },{ "@ItemId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["ItemId"].Value.ToString()) }, { "@Qty", Convert.ToDouble(txtQtylmt.Text) } };
-                            long QtyIndex = 0;
-                            QtyIndex = Convert.ToInt64(DB.ExecuteScalar_SP("P_DELETE_SADQL", param));
-                        }
-                        else if (dgvProductQtyLimit.Rows[J].Cells["chk"].Value.ToString() != "" && General.Val(dgvProductQtyLimit.Rows[J].Cells["UpToQty"].Value.ToString()) >= 0 && General.Val(txtQtylmt.Text) == 0)
-                        {
-                            Qty = General.Val(dgvProductQtyLimit.Rows[J].Cells["UpToQty"].Value.ToString());
-                            object[,] param = new object[4, 2] { { "@BranchId", General.BRANCHID }, { "@AccountId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["AccountId"].Value.ToString()) }, { "@ItemId", Convert.ToInt64(dgvProductQtyLimit.Rows[J].Cells["ItemId"].Value.ToString()) }, { "@Qty", Qty } };
-                            long QtyIndex = 0;
-                            QtyIndex = Convert.ToInt64(DB.ExecuteScalar_SP("P_INSERT_SADQL", param));
-
-                        }
-                        else
-                        {
-                            // Returning here skips ClearQtyLimitControlls, so the grid keeps what
-                            // the user entered.
-                            ZenbeVia.General.ShowMessageBox("Enter Up to qty", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            return;
-                        }
-                    }
-                    // Reached only when every row up to the first null row was handled without a
-                    // message.
-                    ClearQtyLimitControlls();
-                }
-                catch (Exception ex)
-                {
-                    ZenbeVia.General.ShowMessageBox("Error", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
-            else
-            {
-                ZenbeVia.General.ShowMessageBox("No Row in the Grid", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
 
         /// <summary>
         /// Enter copies the txtQtylmt text into UpToQty on every row. btnSaveQtyLimit then reads
@@ -197,81 +138,6 @@ namespace JalroNia.Inventory.Masters
             }
         }
 
-        private void dgvQtySlabOffer_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-                if (e.ColumnIndex > -1 && e.RowIndex > -1)
-                {
-                    if (dgvQtySlabOffer.Columns[e.ColumnIndex].Name == "SlabDelete")
-                    {
-                        // Removing a row lowers the counter, and then only the rows from the
-                        // removed index onward are renumbered. Example: rows 1–4, deleting the
-                        // second (index 1) leaves the counter at 3, and indexes 1 and 2 become "2"
-                        // and "3".
-                        dgvQtySlabOffer.Rows.RemoveAt(e.RowIndex);
-                        QtySlabRownumber--;
-                        for (int i = e.RowIndex; i < QtySlabRownumber; i++)
-                        {
-                            dgvQtySlabOffer.Rows[i].Cells["Numbers"].Value = (i + 1).ToString();
-                        }
-                    }
-                }
-
-            }
-            catch (Exception ex)
-            {
-                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-        }
-
-        private void btnSlabClear_Click(object sender, EventArgs e)
-        {
-            ClearQtySlabControls(true);
-        }
-
-        /// <summary>
-        /// Loops to QtySlabRownumber rather than Rows.Count, relying on the same counter invariant.
-        /// </summary>
-        private void btnSlabSave_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (dgvQtySlabOffer.Rows.Count > 0)
-                {
-                    for (int i = 0; i < QtySlabRownumber; i++)
-                    {
-                        if (dgvQtySlabOffer.Rows[i].Cells["SlabItem"].Value.ToString() != "")
-                        {
-                            object[,] param = new object[6, 2] { { "@BranchId", General.BRANCHID }, { "@sadlIndex", Convert.ToInt64(dgvQtySlabOffer.Rows[i].Cells["SlabItem"].Value.ToString()) }, { "@slabCol1", dgvQtySlabOffer.Rows[i].Cells["SlabCol1"].Value.ToString() }, { "@slabCol2", General.Val(dgvQtySlabOffer.Rows[i].Cells["SlabCol2"].Value.ToString()) }, { "@QtyFrom", General.Val(dgvQtySlabOffer.Rows[i].Cells["QtyFrom"].Value.ToString()) }, { "@QtyTo", General.Val(dgvQtySlabOffer.Rows[i].Cells["QtyTo"].Value.ToString()) } };
-                            long sadlIndex = 0;
-                            // A result of 0 is reported with the 1-based grid number, and the loop
-                            // goes on with the next rows.
-                            sadlIndex = Convert.ToInt64(DB.ExecuteScalar_SP("P_INSERT_POUD_SADL0", param));
-
-                            if (sadlIndex == 0)
-                            {
-                                ZenbeVia.General.ShowMessageBox("Invalid Item Qty Slab Code: " + (i + 1), General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                            }
-                        }
-                    }
-
-                    // The grid is cleared after the loop whether or not any row returned 0, so
-                    // those rows must be entered again.
-                    ClearQtySlabControls(true);
-                }
-            }
-            catch (Exception ex)
-            {
-                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-        }
-
-        private void chkLoadAllQtySlab_CheckedChanged(object sender, EventArgs e)
-        {
-            LoadAllQtySlabOffers();
-        }
-
         /// <summary>
         /// Replaces the grid with every offer returned by P_SELECT_POUD_SADL1 for the branch,
         /// numbering the rows from 1.
@@ -329,36 +195,5 @@ namespace JalroNia.Inventory.Masters
             }
         }
 
-        private void chkSlabQtyToDetele_CheckedChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                DataGridViewCheckBoxCell chk = new DataGridViewCheckBoxCell();
-                // Sets or clears the delete mark on every row to match the checkbox. Nothing
-                // happens when the grid is empty.
-                if (dgvQtySlabOffer.Rows.Count > 0 && chkSlabQtyToDetele.Checked == true)
-                {
-                    foreach (DataGridViewRow row in dgvQtySlabOffer.Rows)
-                    {
-                        row.Cells["chkSlabQtyTo"].Value = true;
-                    }
-                }
-                else
-                {
-                    if (dgvQtySlabOffer.Rows.Count > 0 && chkSlabQtyToDetele.Checked != true)
-                    {
-                        foreach (DataGridViewRow row in dgvQtySlabOffer.Rows)
-                        {
-                            row.Cells["chkSlabQtyTo"].Value = false;
-                        }
-                    }
-                }
-            }
-
-            catch (Exception ex)
-            {
-                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
-        }
     }
 }

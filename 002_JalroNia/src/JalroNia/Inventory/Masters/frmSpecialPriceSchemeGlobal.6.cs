@@ -10,55 +10,6 @@ namespace JalroNia.Inventory.Masters
     using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private void btnSlabDelete_Click(object sender, EventArgs e)
-        {
-            try
-            {
-
-                if (ZenbeVia.General.ShowMessageBox("Do you want to proceed?", "Confirm Delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly) == DialogResult.Yes)
-                {
-                    DataSet dt = new DataSet();
-                    // Each checked row is deleted in its own procedure call. Unchecked rows are
-                    // skipped.
-                    if (dgvQtySlabOffer.Rows.Count > 0)
-                    {
-                        foreach (DataGridViewRow row in dgvQtySlabOffer.Rows)
-                        {
-                            if (Convert.ToBoolean(row.Cells["dgvcolQtySlabCheck"].Value))
-                            {
-                                object[,] deptParams = {
-                                      {"@Branch_ID", General.BRANCHID},
-                                      {"@Special_Price_ID", Convert.ToInt32(row.Cells["dgvcolQtySlabBranchSpecialPriceId"].Value)},
-                                      {"@Special_Price_Detail_ID", Convert.ToInt32(row.Cells["dgvcolQtySlaboferID"].Value)}
-                                };
-                                dt = DB.ExecuteQuery_SP("SP_SAVE_SPECIAL_PRICE_SCHEME_HEADER_DETAILS_NEW_VERSION_DELETE", deptParams);
-                                // Any result table means the delete returned data. The "load all"
-                                // box is then ticked so the reload below shows every slab offer.
-                                if (dt.Tables.Count > 0)
-                                {
-                                    chkLoadAllQtySlab.Checked = true;
-                                }
-                            }
-                        }
-
-                        // The grid is reloaded once, after all checked rows are processed, because
-                        // deleting inside the loop would change the rows being walked.
-                        LoadAllQtySlabOffers();
-                    }
-                    else
-                    {
-                        // This shows when the slab grid has no rows at all, not when rows exist
-                        // but none are checked.
-                        ZenbeVia.General.ShowMessageBox("Record Not Found!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-                    }
-
-                }
-            }
-            catch (Exception ex)
-            {
-                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-            }
-        }
 
         private void txtFreeBarcode_KeyDown(object sender, KeyEventArgs e)
         {
@@ -262,46 +213,6 @@ namespace JalroNia.Inventory.Masters
             }
         }
 
-        private void btnAddMfoc_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // A line is added only after a free batch has been chosen. The barcode text alone
-                // is not enough, because the batch id is what gets saved.
-                if (txtbarcodeFMFOC.Text != "" && MultiFocfREEProductBatchID > 0)
-                {
-                    dgvMultiFOCDetails.Rows.Add(1);
-                    // The counter always equals the index of the row just appended by Rows.Add(1),
-                    // as long as every add and delete goes through these handlers. Example: with 2
-                    // rows the counter is 2 and the new row is Rows[2], shown as number 3.
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Height = 45;
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCID"].Value = (dgvMultiFOCRownumber + 1).ToString();
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCBarcode"].Value = txtbarcodeFMFOC.Text;
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCItem"].Value = cbProductFMFOC.Text;
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCQty"].Value = General.Val(txtQtyFMFOC.Text);
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCUnit"].Value = cbFreeMultiUnits.SelectedValue;
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCForUnit"].Value = cbMultiUnits.SelectedValue;
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolFOCBatchID"].Value = MultiFocfREEProductBatchID;
-                    dgvMultiFOCDetails.Rows[dgvMultiFOCRownumber].Cells["dgvcolMutiFOCType"].Value = "Free";
-                    // The counter is advanced only after the row is filled, so it counts finished
-                    // rows. Saving and renumbering loop up to this value rather than Rows.Count.
-                    dgvMultiFOCRownumber++;
-                    // Passing false clears the free-item inputs for the next line. Passing true,
-                    // as on save and clear, resets the whole offer.
-                    ClearMultiFOCControlls(false);
-                    txtbarcodeFMFOC.Focus();
-                }
-                else
-                {
-                    General.ShowMessageBox("Select Free Item", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-                }
-            }
-            catch (Exception ex)
-            {
-                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
-            }
-        }
-
         private void btnSaveMfoc_Click(object sender, EventArgs e)
         {
             try
@@ -368,39 +279,6 @@ namespace JalroNia.Inventory.Masters
             }
         }
 
-
-        private void btnclearMfoc_Click(object sender, EventArgs e)
-        {
-            ClearMultiFOCControlls(true);
-        }
-
-        private void dgvMultiFOCDetails_CellClick(object sender, DataGridViewCellEventArgs e)
-        {
-            try
-            {
-
-                // Header clicks report index -1 and are ignored here.
-                if (e.ColumnIndex > -1 && e.RowIndex > -1)
-                {
-                    if (dgvMultiFOCDetails.Columns[e.ColumnIndex].Name == "dgvcolassDelete")
-                    {
-                        // The row is removed before the counter is decremented so the loop bound
-                        // below is the new row count. Example: deleting row 1 of 4 leaves the
-                        // counter at 3, and rows 1 and 2 are renumbered to 2 and 3.
-                        dgvMultiFOCDetails.Rows.RemoveAt(e.RowIndex);
-                        dgvMultiFOCRownumber--;
-                        for (int i = e.RowIndex; i < dgvMultiFOCRownumber; i++)
-                        {
-                            dgvMultiFOCDetails.Rows[i].Cells["dgvcolFOCID"].Value = (i + 1).ToString();
-                        }
-                    }
-                }
-            }
-            catch (Exception)
-            {
-
-            }
-        }
 
 
     }

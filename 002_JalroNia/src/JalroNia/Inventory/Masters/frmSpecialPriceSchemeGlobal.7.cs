@@ -279,25 +279,6 @@ namespace JalroNia.Inventory.Masters
 
         }
 
-        private void chkdeleteQtyLimit_CheckedChanged(object sender, System.EventArgs e)
-        {
-
-            try
-            {
-                if (chkdeleteQtyLimit.Checked)
-                {
-                    // The checkbox state also decides which delete path btndele_Click takes.
-                    dgvProductQtyLimit.SelectAll();
-
-                }
-                else
-                {
-                    dgvProductQtyLimit.ClearSelection();
-                }
-            }
-            catch (Exception ex) { }
-        }
-
         /// <summary>
         /// With isAll set, the product side, the grid and the row counter are reset as well. The
         /// free-item fields are always reset.

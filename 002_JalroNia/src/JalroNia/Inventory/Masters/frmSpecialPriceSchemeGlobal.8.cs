@@ -9,57 +9,6 @@ namespace JalroNia.Inventory.Masters
     using General = ZenbeVia.General;
     public partial class frmSpecialPriceSchemeGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private void btnGiftAdd_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                // Both range boxes must be filled and the range must not run backwards; a range
-                // where From equals To, such as 100 to 100, is accepted.
-                if ((txtRangeFrom.Text.Trim() != "" && txtRangeTo.Text.Trim() != "") && (General.Val(txtRangeFrom.Text) <= General.Val(txtRangeTo.Text)))
-                {
-                    // A gift row needs both a barcode and a batch resolved from it; a typed
-                    // barcode with GiftProductBatchID still zero is rejected.
-                    if (txtGiftBarcode.Text != "" && GiftProductBatchID > 0)
-                    {
-                        // GiftRownumber must equal the index of the row just added; it only grows
-                        // by one per add here and is reset to zero only by ClearGiftControl with
-                        // IsClearAll set, so rows removed any other way would leave it pointing at
-                        // the wrong row.
-                        this.dgvGift.Rows.Add(1);
-                        this.dgvGift.Rows[GiftRownumber].Height = 45;
-                        this.dgvGift.Rows[GiftRownumber].Cells["SNo"].Value = ((Int32)(GiftRownumber + 1)).ToString();
-                        this.dgvGift.Rows[GiftRownumber].Cells["RangeFrom"].Value = General.Val(txtRangeFrom.Text);
-                        this.dgvGift.Rows[GiftRownumber].Cells["RangeTo"].Value = General.Val(txtRangeTo.Text);
-                        this.dgvGift.Rows[GiftRownumber].Cells["Barcode"].Value = txtGiftBarcode.Text;
-                        this.dgvGift.Rows[GiftRownumber].Cells["ItemName"].Value = cbItemName.Text;
-                        this.dgvGift.Rows[GiftRownumber].Cells["ProductBatchID"].Value = GiftProductBatchID;
-                        this.dgvGift.Rows[GiftRownumber].Cells["GiftQty"].Value = txtGiftQty.Text;
-                        this.dgvGift.Rows[GiftRownumber].Cells["Price"].Value = txtprice.Text;
-                        this.dgvGift.Rows[GiftRownumber].Cells["rowTagID"].Value = "0";
-                        this.dgvGift.Rows[GiftRownumber].Cells["rowID"].Value = "0";
-
-                        // Advanced only after every cell of the new row is filled, so the next add
-                        // writes to the following row.
-                        GiftRownumber += 1;
-
-                        // The grid is kept and only the entry fields are reset, so several ranges
-                        // can be entered one after another.
-                        ClearGiftControl(false, false);
-                        txtRangeFrom.Focus();
-                    }
-                    else
-                    {
-                        General.ShowMessageBox("@IDS_30722", "@IDS_34834", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    }
-                }
-                else
-                {
-                    General.ShowMessageBox("@IDS_30740", "@IDS_34834", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    return;
-                }
-            }
-            catch (Exception eX) { General.ShowMessageBox(eX.Message); }
-        }
         private void ClearGiftControl(bool IsClearAll, bool isChecked)
         {
             try
@@ -82,68 +31,6 @@ namespace JalroNia.Inventory.Masters
                 txtprice.Text = "0";
             }
             catch (Exception eX) { General.ShowMessageBox(eX.Message); }
-        }
-        private bool ValidateSpecialPrice()
-        {
-            try
-            {
-                if (cbScheme.SelectedIndex == -1)
-                {
-                    General.ShowMessageBox("@IDS_30758");
-                    return false;
-                }
-
-                DataSet ds = new DataSet();
-                object[,] Params = {
-                                   { "@SchemeID", Convert.ToInt64(cbScheme.SelectedValue) },
-                                   { "@ProductBatchID", SPProductBatchID },
-                                   { "@BranchID", General.BRANCHID },
-                                   { "@UnitID", UnitID}
-                                   };
-
-                ds = DB.ExecuteQuery_SP("CheckExistsSpecialPrice", Params);
-                // The stored procedure signals that no special price exists yet by returning the
-                // literal text "10-Add New" in the Balance column of the first row; any other
-                // value means the item already has a price under this scheme, branch and unit, and
-                // validation fails.
-                if (ds.Tables[0].Rows[0]["Balance"].ToString() != "10-Add New")
-                {
-                    General.ShowMessageBox("@IDS_30775");
-                    return false;
-                }
-            }
-            catch (Exception eX) { }
-            // Any exception raised during the check is swallowed and falls through to here, so a
-            // failed query counts as a pass and returns true.
-            return true;
-        }
-        private void btnBuyOneGetFree_Click(object sender, System.EventArgs e)
-        {
-            try
-            {
-                // Validate() runs before the scheme and item checks; when either check fails,
-                // nothing is saved and the fields stay as they are.
-                if (!Validate()) return;
-
-                if ((QtyItemBatchID > 0) && (Convert.ToInt32(cbQtyScheme.SelectedValue) > 0))
-                {
-                    SaveBuyOneGet();
-                    // The fields are cleared only after SaveBuyOneGet returns, because
-                    // SetItemToBuyOneGetGrid reads these same controls to fill the grid row.
-                    QtyItemBatchID = 0;
-                    FreeItemBatchId = 0;
-                    lblQtyItem.Text = "";
-                    lblFreeItem.Text = "";
-                    txtQtyBarcode.Text = "";
-                    txtFreeBarcode.Text = "";
-                    QUnitID = 0;
-                    txtQUnit.Text = "";
-                    lblQstdSalesPrice.Text = "";
-                    lblQStdPurchasePrice.Text = "";
-                    txtQtyBarcode.Focus();
-                }
-            }
-            catch (Exception eX) { }
         }
         private void ClearFOCControls()
         {

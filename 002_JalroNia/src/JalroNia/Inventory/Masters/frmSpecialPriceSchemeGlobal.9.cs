@@ -167,10 +167,10 @@ namespace JalroNia.Inventory.Masters
             this.FOCDRemove = new System.Windows.Forms.DataGridViewLinkColumn();
             this.tabgiftonbilling = new System.Windows.Forms.TabPage();
             this.chktodeleall = new ZenbeVia.Windows.Forms.CheckBox();
-            this.btnDeletedgv = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnGiftSave = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnGiftClear = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnGiftAdd = new JalroNia.Inventory.Transactions.TouchButton();
+            this.btnDeletedgv = new GarteFen.Transactions.TouchButton();
+            this.btnGiftSave = new GarteFen.Transactions.TouchButton();
+            this.btnGiftClear = new GarteFen.Transactions.TouchButton();
+            this.btnGiftAdd = new GarteFen.Transactions.TouchButton();
             this.ckbGLoadAll = new ZenbeVia.Windows.Forms.CheckBox();
             this.label25 = new ZenbeVia.Windows.Forms.Label();
             this.label24 = new ZenbeVia.Windows.Forms.Label();

@@ -8,11 +8,8 @@ using System.Linq;
 using System.Windows.Forms;
 using IxdeNex;
 using ZenbeVia.Windows.Forms;
-using static ZenbeVia.ReportClass;
-using DevExpress.Data.Extensions;
 using DevExpress.XtraBars;
 using System.Diagnostics;
-using SpecialPriceFromOrder;
 
 namespace JalroNia.Inventory.Masters
 {
@@ -123,9 +120,9 @@ namespace JalroNia.Inventory.Masters
         private ZenbeVia.Windows.Forms.NumericTextBox txtprice;
         private ZenbeVia.Windows.Forms.CheckBox ckbGLoadAll;
         private ZenbeVia.Windows.Forms.Button btnLoadPriceScheme;
-        private JalroNia.Inventory.Transactions.TouchButton btnGiftAdd;
-        private JalroNia.Inventory.Transactions.TouchButton btnGiftSave;
-        private JalroNia.Inventory.Transactions.TouchButton btnGiftClear;
+        private GarteFen.Transactions.TouchButton btnGiftAdd;
+        private GarteFen.Transactions.TouchButton btnGiftSave;
+        private GarteFen.Transactions.TouchButton btnGiftClear;
         private ZenbeVia.Windows.Forms.Label label26;
         private ZenbeVia.Windows.Forms.Label label27;
         private ZenbeVia.Windows.Forms.Button btnClear;
@@ -157,7 +154,7 @@ namespace JalroNia.Inventory.Masters
         private System.Windows.Forms.DataGridViewTextBoxColumn GCashCouponValue;
         private System.Windows.Forms.DataGridViewTextBoxColumn GSpecialPrice;
         private System.Windows.Forms.DataGridViewLinkColumn GRemoveRow;
-        private JalroNia.Inventory.Transactions.TouchButton btnDeletedgv;
+        private GarteFen.Transactions.TouchButton btnDeletedgv;
         private ZenbeVia.Windows.Forms.CheckBox chktodeleall;
         private System.Windows.Forms.DataGridViewTextBoxColumn GiftBillingID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Sl;

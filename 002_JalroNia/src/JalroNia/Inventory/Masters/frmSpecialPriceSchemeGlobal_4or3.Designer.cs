@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using GlobalPOSNew.NewGlobalPOS.BriterelPOS;
 using System.Drawing;
 
 namespace JalroNia.Inventory.Masters

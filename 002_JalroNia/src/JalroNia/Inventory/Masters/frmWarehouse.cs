@@ -1,5 +1,6 @@
 using System;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using System.Data.SqlClient;

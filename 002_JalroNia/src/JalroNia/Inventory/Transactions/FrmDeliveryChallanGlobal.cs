@@ -14,137 +14,36 @@ namespace JalroNia.Inventory.Transactions
         #region "Predefined Variables"
         string VOUCHERTYPE;
         string VOUCHERPREFIX;
-        double SchemeDiscount;
-        string CUSTOMER_TYPE;
-        int RandomKey;
         string FORMTYPE;
-        bool AllowStockUpdate;
-        bool IsAccUpdate;
-        string GuId_Transaction;
         /// <summary>
         /// The explicit zero matches the default int value. The same holds for the false
         /// initialisers on the bool fields below.
         /// </summary>
         int pnlvisiblecnt = 0;
-        bool isEdit;
-        bool IsRowEdit;
-        /// <summary>
-        /// Both master IDs start at 0 until assigned, so 0 is the only built-in "not yet saved"
-        /// value these fields can carry.
-        /// </summary>
-        long AccTransMasterID;
-        long InvTransMasterID;
-        bool isPostedTransaction;
-        long _ProductBatchID;
         /// <summary>
         /// DateTime is a value type, so this holds DateTime.MinValue rather than null until it is
         /// assigned. Checks for "no previous date" must compare against MinValue.
         /// </summary>
         DateTime PrevTransDate;
-        public string DecimalPoints;
         bool CreditStopped = false;
-        /// <summary>
-        /// This and obChild are public and typed as this same form, so other code can link one
-        /// challan window to another. Nothing in the declaration keeps the two links consistent
-        /// with each other.
-        /// </summary>
-        public frmDeliveryChallanGlobal obParent;
-        public frmDeliveryChallanGlobal obChild;
-        bool IsConsumableBilling;
         /// <summary>
         /// This is static, so every open instance of this form shares one table. Assigning it from
         /// one window replaces it for all the others, and it stays alive until the process ends.
         /// </summary>
         static DataTable dtProductMaster ;
-        DataSet dsPartyMaster;
-        bool isInvokingTrans;
-        private bool IsSaveClicked;
-        /// <summary>
-        /// The party detail IDs also default to 0; a zero here cannot be told apart from an ID that
-        /// was never loaded.
-        /// </summary>
-        private long PartyAccTransDetailID;
-        private long PartyCashRcvdTransDetailID;
-        private long PartyBankRcvdTransDetailID;
-        private long SalesDraftTransactionMasterID;
-        public long SalesOrderVchNo;
-        long OldLedgerID;
         int PrivilageCardID;
-        DataSet DsBillWiseTrans;
         bool Constructor = false;
-        /// <summary>
-        /// dtTemp is public and mutable, so any caller holding the form can replace the table.
-        /// </summary>
-        public DataTable dtTemp;
-        public bool CloseAfterSave; 
-        bool IsLoading;
         bool IsBoth = false;
-        public string Address2;
-        public string Address3;
-        bool ShowPrintConfirmation;
-        double RedeemAmt;
-        /// <summary>
-        /// The double amount fields default to 0.0, so an unset amount and a genuine zero total
-        /// look the same.
-        /// </summary>
-        private double PreviouseGrandTotal;
-        double sbCashReceived; 
-        double sbBillDiscount;
-        private bool isSalesBookingLoaded;
-        public bool IsAuthorised;
-        private bool blnDetailsNotCleared;
         bool ItemSearch = false;
-        double OldQuoteVatPercentage;
-        bool IsWindowLoaded;
-        double nla_Stdsalesprice;
-        double ADVANCE_AMT_FROM_SO;
-        string Current_Loaded_Prefix;
-        string Current_Loaded_Vno;
-
-        string InitialVrType;
-        string InitialFormType;
-        string InitialVrPrefix;
-        string InitialTitle;
-        bool IsCSI;
-
-        // eInvoicing
-        private TaxProEInvoice.API.eInvoiceSession eInvSession;
-
-        // Ewaybill
-        public TaxProEWB.API.EWBSession EWBSession;
-
-        /// <summary>
-        /// This is null until assigned, so reading it before it is filled throws
-        /// NullReferenceException.
-        /// </summary>
-        DataTable dtCouponDetails;
         #endregion
-
-        string Msg;
         public bool cashcredit = false;
         bool CalculateThreadIsWorking = false;
         public bool loginStatus = false;
-        bool TransactionLoadFinished;
-        /// <summary>
-        /// These pending-order strings are public and default to null, not empty. Code that splits
-        /// or concatenates them must handle null.
-        /// </summary>
-        public string StrPendingOrdListMasterIDs;
-        public string StrPendingOrdListBranchIDs;
-        public string StrPendingOrdListVoucherNumbers;
-        public string StrPendingRefNo;
-        /// <summary>
-        /// This is a plain DateTime value, not a picker control, despite the prefix. Until it is
-        /// set it is DateTime.MinValue, so a caller that never sets it passes that value on.
-        /// </summary>
-        public DateTime dtpPendingRefDate;
 
         #endregion      
   
         bool ReverseDiscountClicked = false;
-
         #region Controls
-        private System.ComponentModel.IContainer components;
         private ZenbeVia.Windows.Forms.Panel pnlMasters;
         private ZenbeVia.Windows.Forms.TextBox txtMannualInvoiceNumber;
         private ZenbeVia.Windows.Forms.Label lblSalesman;

@@ -10,6 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using TaxProEInvoice.API;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
@@ -39,10 +40,10 @@ namespace JalroNia.Inventory.Transactions
 
             // This points the helper service's static DBContext at the same server and database as
             // DB. Being static, it applies to every user of that helper in the process.
-            AltaTor.Helper.Services.DBContext.server = DB.Server;
-            AltaTor.Helper.Services.DBContext.database = DB.Dbname;
-            AltaTor.Helper.Services.DBContext.userName = DB.uname;
-            AltaTor.Helper.Services.DBContext.Password = DB.pwd;
+            global::AltaTor.Helper.Services.DBContext.server = DB.Server;
+            global::AltaTor.Helper.Services.DBContext.database = DB.Dbname;
+            global::AltaTor.Helper.Services.DBContext.userName = DB.uname;
+            global::AltaTor.Helper.Services.DBContext.Password = DB.pwd;
 
 
             // This sets the TLS version for every later HTTP request in the process, not just for

@@ -1,4 +1,3 @@
-using PCSAPIClient.Helpers;
 using ZenleTo;
 using ZenbeVia;
 using System;

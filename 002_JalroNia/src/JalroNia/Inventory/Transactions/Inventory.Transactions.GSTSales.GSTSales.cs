@@ -6,7 +6,6 @@ using DevExpress.XtraPrinting;
 using ZenbeVia.Windows.Forms;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
-using GSTOnlineDLL;
 using System.Net.Http;
 using System.Web;
 using System.Web.Script.Serialization;

@@ -6,7 +6,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Windows.Forms;
 using Dapper;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -15,7 +14,6 @@ using Newtonsoft.Json.Linq;
 using JalroNia;
 using JalroNia.Properties;
 using TaxProEInvoice;
-using TaxProEInvoiceAPI;
 using TaxProEWB;
 
 namespace JalroNia.Inventory.Transactions {

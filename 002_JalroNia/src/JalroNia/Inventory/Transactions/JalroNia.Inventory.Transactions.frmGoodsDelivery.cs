@@ -2,7 +2,6 @@ using System;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
-using BusObj.PublicProperties;
 using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using System.Runtime.Remoting.Messaging;
-using DevExpress.XtraReports.Serialization;
-using DevExpress.DataAccess.Native.Data;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
 using Newtonsoft.Json.Linq;

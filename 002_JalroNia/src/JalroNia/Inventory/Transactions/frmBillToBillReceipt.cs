@@ -4,6 +4,7 @@ namespace JalroNia.Inventory.Transactions
     using CydaVo.Masters;
     using CydaVo.Transactions;
     using ZenbeVia;
+    using static ZenbeVia.Settings;
     using ZenbeVia.Windows.Forms;
     using System;
     using System.ComponentModel;

@@ -1,11 +1,6 @@
-using DevExpress.LookAndFeel;
-using DevExpress.Utils.Serializing;
-using DevExpress.Utils.Serializing.Helpers;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraTab;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Reports;

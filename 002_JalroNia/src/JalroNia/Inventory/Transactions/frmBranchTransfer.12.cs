@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Data.SqlClient;
-using ProtectionScheme;
 
 namespace JalroNia.Inventory.Transactions
 {

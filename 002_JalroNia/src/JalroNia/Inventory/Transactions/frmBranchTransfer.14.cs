@@ -10,9 +10,7 @@ using IxdeNex.Transaction;
 using static ZenbeVia.General;
 using static System.Windows.Forms.Control;
 
-using EXT = BriterelExtensions;
 using System.Web.UI.WebControls;
-using DevExpress.XtraBars.Alerter;
 using System.Web.SessionState;
 using JalroNia.Inventory.Masters;
 using DevExpress.XtraReports.UI;

@@ -16,6 +16,7 @@ using DevExpress.XtraEditors;
 using System.Net.Mail;
 using Encoding = System.Text.Encoding;
 using TaxProEInvoice.API;
+using static ZenbeVia.Settings;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;

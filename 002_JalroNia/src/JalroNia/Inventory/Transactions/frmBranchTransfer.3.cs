@@ -8,28 +8,15 @@ using IxdeNex.Masters;
 using CydaVo.Masters;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
     public partial class frmBranchTransfer : ZenbeVia.Windows.Forms.Form
     {
-        string VOUCHERTYPE;
-        int RandomKey = 0;
-        bool AllowStockUpdate = true;
-        long PDTInvTransMasterID = 0;
         string FORMTYPE = "";
         string StockUpdate = "Select";
-        bool isEdit = false;
-        long InvTransMasterID = 0;
-        long RefBranchID = 0;
-        long AccMasterID = 0;
-        public bool IsIBTTransfer = false;
-        public long RefInvTransactionMasterID = 0;
-        public long BTOTransMasterID = 0;
-        public int BTIBranchID = 0;
-        private bool iSBTOModify = false;
-        string Msg = "";
 
         long Save()
         {

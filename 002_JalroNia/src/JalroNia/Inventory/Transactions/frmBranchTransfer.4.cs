@@ -5,12 +5,8 @@ using CydaVo.Masters;
 using CydaVo.Transactions;
 using System.Data;
 using IxdeNex.Transaction;
-using DevExpress.XtraBars.Navigation;
 using System.Linq;
-using DevExpress.Utils.MVVM.Services;
 using System.Runtime.CompilerServices;
-using DevExpress.Spreadsheet;
-using DevExpress.Data.Internal.Native;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,14 +8,12 @@ using ZenleTo;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using AccElements = CydaVo.MasterClasses;
 using CydaVo.Transactions;
 using DevExpress.XtraReports.UI;
 using DevExpress.DataAccess.Sql;
 using static IxdeNex.Transaction.InventoryTransactionMaster;
 using DevExpress.XtraReports.Parameters;
 using DataColumn = System.Data.DataColumn;
-using static IxdeNex.Administration.EInvoice;
 
 namespace JalroNia.Inventory.Transactions {
     using General = ZenbeVia.General;

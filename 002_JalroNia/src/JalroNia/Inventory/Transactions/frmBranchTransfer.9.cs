@@ -11,6 +11,7 @@ using System.Web;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 using static ZenbeVia.General;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,11 +12,9 @@ using DevExpress.Utils;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using ClosedXML.Excel;
-using DevExpress.XtraRichEdit;
 using Newtonsoft.Json;
 using Microsoft.AspNetCore.StaticFiles;
 using WpfSecondDisplay;
-using Microsoft.ReportingServices.Diagnostics.Internal;
 using Newtonsoft.Json.Serialization;
 using ZenbeVia.Windows.Forms;
 
@@ -37,10 +35,6 @@ namespace JalroNia.Inventory.Transactions
         bool AllowStockUpdate = true;
 
         long PDTInvTransMasterID = 0;
-        /// <summary>
-        /// These are also left null by the parameterless and bool constructors.
-        /// </summary>
-        string FORMTYPE, StockUpdate;
 
         bool IsAccUpdate = false;
         /// <summary>

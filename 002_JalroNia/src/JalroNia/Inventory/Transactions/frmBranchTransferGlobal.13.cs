@@ -8,6 +8,7 @@ using IxdeNex.Transaction;
 using System.Media;
 using IxdeNex;
 using JalroNia.Inventory.Reports.GridviewReports;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

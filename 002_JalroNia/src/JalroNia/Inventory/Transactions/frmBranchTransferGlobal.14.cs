@@ -14,7 +14,6 @@ using System.Drawing.Printing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
-using TaxProEInvoice.Classes.Request;
 using System.Security.Cryptography;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Engine;
 using ZenleTo;
 using IxdeNex.Masters;
 using ZenbeVia;
@@ -10,7 +9,6 @@ using TaxProEWB.API;
 using AutoCompleteStringCollection = System.Windows.Forms.AutoCompleteStringCollection;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Label = ZenbeVia.Windows.Forms.Label;
-using MessageBox = ZenbeVia.Windows.Forms.MessageBox;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 
 

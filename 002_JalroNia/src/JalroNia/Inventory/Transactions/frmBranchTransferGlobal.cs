@@ -1,7 +1,6 @@
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PolosysPrint;
 using System;
 using System.Data;
 using System.Data.OleDb;

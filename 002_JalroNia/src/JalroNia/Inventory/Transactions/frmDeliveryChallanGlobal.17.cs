@@ -1,4 +1,5 @@
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;

@@ -24,14 +24,21 @@ namespace JalroNia.Inventory.Transactions
         decimal oldQty;
         bool isEdit = false;
         bool IsRowEdit = false;
+        /// <summary>
+        /// Both master IDs start at 0 until assigned, so 0 is the only built-in "not yet saved"
+        /// value these fields can carry.
+        /// </summary>
         public long AccTransMasterID = 0;
         public long InvTransMasterID = 0;
         
         public bool isPostedTransaction = false;
         long _ProductBatchID = 0;
         string DecimalPoints = General.GetNumericFormat();
-         
-        bool CreditStopped = false;
+        /// <summary>
+        /// This and obChild are public and typed as this same form, so other code can link one
+        /// challan window to another. Nothing in the declaration keeps the two links consistent
+        /// with each other.
+        /// </summary>
         frmDeliveryChallanGlobal obParent = null;
         public frmDeliveryChallanGlobal obChild = null;
         bool IsConsumableBilling = false;
@@ -41,6 +48,10 @@ namespace JalroNia.Inventory.Transactions
         bool isInvokingTrans = false;
         bool IsSaveClicked = false;
 
+        /// <summary>
+        /// The party detail IDs also default to 0; a zero here cannot be told apart from an ID that
+        /// was never loaded.
+        /// </summary>
         public long PartyAccTransDetailID = 0;
         public long PartyCashRcvdTransDetailID = 0;
         public long PartyBankRcvdTransDetailID = 0;
@@ -48,15 +59,14 @@ namespace JalroNia.Inventory.Transactions
         public  long SalesDraftTransactionMasterID;
         long SalesOrderVchNo = 0;
         private long OldLedgerID = 0;
-        
-        private int PrivilageCardID;
         public DataSet DsBillWiseTrans = null;
-        bool Constructor = false;
+        /// <summary>
+        /// dtTemp is public and mutable, so any caller holding the form can replace the table.
+        /// </summary>
         DataTable dtTemp = new DataTable();
         private bool CloseAfterSave = false;
 
         bool IsLoading = false;
-        bool IsBoth = false;
 
         private string Address2 = "";
         private string Address3 = "";
@@ -68,6 +78,10 @@ namespace JalroNia.Inventory.Transactions
 
         private bool ShowPrintConfirmation = true;
         bool pickstocks;
+        /// <summary>
+        /// The double amount fields default to 0.0, so an unset amount and a genuine zero total
+        /// look the same.
+        /// </summary>
         double PreviouseGrandTotal = 0;
         
         public double SchemeDiscount;
@@ -81,10 +95,6 @@ namespace JalroNia.Inventory.Transactions
         bool IsAuthorised = false;
 
         bool blnDetailsNotCleared = false;
-
-        int pnlvisiblecnt = 0;
-
-        bool ItemSearch = false;
         int RandomKey = 0;
         System.Threading.Thread ProductCostPriceThread;
         private bool AllowStockUpdate = true;
@@ -113,20 +123,26 @@ namespace JalroNia.Inventory.Transactions
         string signedInvoice;
         string signedqrcode;
 
+        /// <summary>
+        /// This is null until assigned, so reading it before it is filled throws
+        /// NullReferenceException.
+        /// </summary>
         DataTable dtCouponDetails = new DataTable();
         string Msg = "";
-
-        bool cashcredit = false;
-
-        bool CalculateThreadIsWorking = false;
-        bool loginStatus = false;
         bool TransactionLoadFinished = false;
+        /// <summary>
+        /// These pending-order strings are public and default to null, not empty. Code that splits
+        /// or concatenates them must handle null.
+        /// </summary>
         string StrPendingOrdListMasterIDs = "";
         string StrPendingOrdListBranchIDs = "";
         string StrPendingOrdListVoucherNumbers = "";
         string StrPendingRefNo = "";
+        /// <summary>
+        /// This is a plain DateTime value, not a picker control, despite the prefix. Until it is
+        /// set it is DateTime.MinValue, so a caller that never sets it passes that value on.
+        /// </summary>
         DateTime dtpPendingRefDate = DateTime.Today.Date;
-        bool ReverseDiscountClicked = false;
 
         public frmDeliveryChallanGlobal()
         {

@@ -8,7 +8,6 @@ using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Masters;
 using JalroNia.General;
-using FRAMEWORK;
 
 namespace JalroNia.Inventory.Transactions
 {

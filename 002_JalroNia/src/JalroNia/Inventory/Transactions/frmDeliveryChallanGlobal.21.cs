@@ -10,7 +10,6 @@ using System.Windows.Input;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Drawing;
-using TaxPro.EInvoice.Library;
 using System.Windows.Forms.DataVisualization.Charting;
 using JalroNia.Inventory.Masters;
 using System.Security.AccessControl;
@@ -26,19 +25,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
-        string VOUCHERTYPE;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
-        private ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
-        private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
-        private System.Windows.Forms.TextBox txtData;
-        private ZenbeVia.Windows.Forms.Label lblproductName;
-        private ZenleTo.WarehouseCombo cbWarehouse;
-        private ZenbeVia.Windows.Forms.CheckBox chkInSearch;
-        private ZenbeVia.Windows.Forms.Panel pnlProductInfo;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
-        private System.Windows.Forms.DataGridViewTextBoxColumn WarehouseID;
         private void dgvInventory_CellEnter_1(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
             // Read-only columns get no inline editor; the hidden text box keeps typing from

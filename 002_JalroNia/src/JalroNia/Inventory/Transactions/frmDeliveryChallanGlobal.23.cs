@@ -11,7 +11,6 @@ using IxdeNex.Masters;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
-using PrintHelper;
 using JalroNia.General;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraReports.UI;

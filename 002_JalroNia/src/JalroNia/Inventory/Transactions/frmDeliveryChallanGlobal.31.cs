@@ -4,25 +4,11 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 using System.Data.SqlClient;
-using TaxPro.API.EInvoice;
-using ppr;
 
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpTransDate;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
-        private System.Windows.Forms.DataGridViewTextBoxColumn BarCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
-        private ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn Qty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
-        private System.Windows.Forms.DataGridViewTextBoxColumn VatPerc;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductDescription;
-        private System.Windows.Forms.DataGridViewTextBoxColumn MRP;
 
         /// <summary>
         /// Prints labels on the printer driven by WinBarCode, one PrintLabel call per qualifying

@@ -11,11 +11,10 @@ using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using static ZenbeVia.DB;
+using static ZenbeVia.Settings;
 using ZenbeVia.Extensions;
-using DevExpress.XtraLayout;
 using System.Transactions;
 using DevExpress.XtraReports;
-using DevExpress.Docs.Model;
 using Newtonsoft.Json;
 using ZenleTo;
 

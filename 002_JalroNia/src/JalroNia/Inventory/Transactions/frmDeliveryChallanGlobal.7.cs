@@ -3,35 +3,15 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using System.Linq;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
-    public class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
+    public partial class frmDeliveryChallanGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private string FORMTYPE;
-
-        private long PartyAccTransDetailID;
-        public DataTable dtTemp;
-
-        private string Msg;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenleTo.AccLedgerCombo cbParty;
-        private ZenleTo.EmployeeCombo cbSalesMan;
-        private ZenbeVia.Windows.Forms.Label lblGrandTotal;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtBillDiscount;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtRoundAmt;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtSRAmount;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtCashRcvd;
-        public ZenbeVia.Windows.Forms.NumericTextBox txtAdditionalAmount;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtCardAmt;
-        private ZenleTo.WarehouseCombo cbWarehouse;
-        private ZenleTo.AccLedgerCombo cbBankAccount;
-        private ZenbeVia.Windows.Forms.Label lblCouponAmt;
-        private ZenleTo.AccLedgerCombo cbCreditAccount;
-        private ZenleTo.TaxInfoLookupEdit lblTotTax;
 
         /// <summary>
         /// Posts the whole bill as single-entry ledger lines, one save per line, and returns the id

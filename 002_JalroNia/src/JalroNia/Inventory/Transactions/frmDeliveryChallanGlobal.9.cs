@@ -15,9 +15,6 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using SpanapiWrapper;
 using DataTable = System.Data.DataTable;
-using TaxProEInvoice.API.Model;
-using IRN;
-using DevExpress.XtraSplashScreen;
 
 namespace JalroNia.Inventory.Transactions
 {

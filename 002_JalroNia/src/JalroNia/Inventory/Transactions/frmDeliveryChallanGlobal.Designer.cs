@@ -11,13 +11,11 @@ using Newtonsoft.Json;
 using SpanapiWrapper;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Accounts.Transactions;
-using TaxProGSP;
 using AltaTor.Helper;
 using TaxProEInvoice.API;
 using TaxProEWB.API;
 using AltaTor.Helper.Services;
 using System.Linq;
-using DrarebexTaxPortal.Model;
 
 
 
@@ -30,15 +28,6 @@ namespace JalroNia.Inventory.Transactions
         /// Erforderliche Designervariable.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        public TaxProEWB.API.EWBSession EWBSession;
-        long InvTransMasterID;
-        eInvoiceSession eInvSession = new eInvoiceSession();
-        private ToolStripButton btnSave;
-        private ToolStripButton btnEdit;
-        private ToolStripButton btnDelete;
-        private ZenbeVia.Windows.Forms.Button btnewaybill;
-        private ZenbeVia.Windows.Forms.Button btnCancelEinvoice;
-        private TitleLabel lblewbill;
 
         private void updateTaxPro()
         {

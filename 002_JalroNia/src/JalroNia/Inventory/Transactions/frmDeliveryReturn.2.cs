@@ -3,12 +3,8 @@ using System.Windows.Forms;
 using ZenbeVia;
 using DevExpress.XtraGrid.Columns;
 using ZenbeVia.Windows.Forms;
-using DevExpress.Printing.Localization;
 using Newtonsoft.Json;
-using SpanAddinFunction;
-using TaxProEInvoice.API.Controllers;
 using System.IO.Compression;
-using System.Linq.Dynamic;
 
 namespace JalroNia.Inventory.Transactions
 {

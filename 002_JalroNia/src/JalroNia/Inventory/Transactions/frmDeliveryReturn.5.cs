@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.Utils.Win;
 using System.Data.OleDb;
 using Core = BriterelERPMainClass.Miscellaneous.Core;
 using DevExpress.XtraReports.UI;
@@ -10,10 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using System.Net.Http;
 using Newtonsoft.Json;
 
-using TaxProEInvoice.API.Manager;
-using TaxProEInvoice.API.Model;
-using TaxProEInvoice.API.Model.Request;
-using TaxProEInvoice.API.Model.Response;
 
 using EWayBillManager = TaxProEWB.API.Manager.EWayBillManager;
 using EWayBillModel = TaxProEWB.API.Model.EWayBillModel;

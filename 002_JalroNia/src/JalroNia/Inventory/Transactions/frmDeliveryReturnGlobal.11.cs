@@ -15,7 +15,6 @@ using AccountsClass = CydaVo.Masters;
 using SettingsClass = ZenbeVia.Settings;
 using SecurityClass = BriterelERPSuperClass.Masters;
 using System.Web.UI;
-using HtmlTableHelper;
 using DevExpress.XtraGrid;
 using System.Management;
 using JalroNia.Inventory.Reports.GridviewReports;

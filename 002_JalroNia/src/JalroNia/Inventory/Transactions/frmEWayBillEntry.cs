@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using SpanCompassApiWrapper;
 using JalroNia.Accounts.Transactions;
 using System.Net;
 using System.Management;
@@ -267,10 +266,10 @@ namespace JalroNia.Inventory.Transactions
             // These static fields are shared by everything that uses DBContext. Each time this
             // constructor runs, it overwrites them with the current ZenbeVia.DB
             // connection values.
-            AltaTor.Helper.Services.DBContext.server = ZenbeVia.DB.Server;
-            AltaTor.Helper.Services.DBContext.database = ZenbeVia.DB.Dbname;
-            AltaTor.Helper.Services.DBContext.userName = ZenbeVia.DB.uname;
-            AltaTor.Helper.Services.DBContext.Password = ZenbeVia.DB.pwd;
+            global::AltaTor.Helper.Services.DBContext.server = ZenbeVia.DB.Server;
+            global::AltaTor.Helper.Services.DBContext.database = ZenbeVia.DB.Dbname;
+            global::AltaTor.Helper.Services.DBContext.userName = ZenbeVia.DB.uname;
+            global::AltaTor.Helper.Services.DBContext.Password = ZenbeVia.DB.pwd;
 
             // This assignment is process-wide and replaces the whole protocol set with TLS 1.2
             // alone. It affects every later ServicePointManager connection in the application, not

@@ -15,6 +15,7 @@ using IxdeNex;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

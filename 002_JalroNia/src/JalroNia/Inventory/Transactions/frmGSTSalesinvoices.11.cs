@@ -5,7 +5,6 @@ using Microsoft.VisualBasic;
 using CydaVo;
 using CydaVo.Masters;
 using ZenleTo;
-using WEAccounts.Masters;
 using ZenbeVia;
 using System.Data.SqlClient;
 using JalroNia.General;

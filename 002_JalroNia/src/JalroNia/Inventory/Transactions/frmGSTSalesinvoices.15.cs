@@ -11,7 +11,6 @@ using System.IO;
 using System.Linq.Expressions;
 using JalroNia.Inventory.Masters;
 using Newtonsoft.Json.Linq;
-using TaxProEWB.API.Classes;
 using Newtonsoft.Json;
 using WpfSecondDisplay;
 using System.Threading;

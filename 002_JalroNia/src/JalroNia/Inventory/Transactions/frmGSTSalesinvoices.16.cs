@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Filtering.Templates;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;

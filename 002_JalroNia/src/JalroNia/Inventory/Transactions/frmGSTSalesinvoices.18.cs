@@ -13,7 +13,6 @@ using CydaVo.Masters;
 using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using DevExpress.PivotGrid.Data;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using System.Drawing.Printing;
@@ -22,9 +21,7 @@ using ClosedXML.Excel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 
-using DevExpress.XtraCharts;
 
-using TaxProEInvoice.API.Constants;
 using JalroNia.Inventory.Transactions;
 
 namespace JalroNia.Inventory.Transactions

@@ -10,7 +10,6 @@ using IxdeNex.Masters;
 using ZenbeVia.Windows.Forms;
 using System.Drawing.Imaging;
 using CydaVo.Masters;
-using DevExpress.LookAndFeel;
 
 namespace JalroNia.Inventory.Transactions
 {

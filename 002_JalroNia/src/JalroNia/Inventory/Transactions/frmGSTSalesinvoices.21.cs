@@ -16,7 +16,6 @@ using ClosedXML;
 using IxdeNex.Transaction;
 using ValraTo.Masters;
 using ValraTo.Transactions;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Utils;
 using System.Data.Common;
 using System.Net.NetworkInformation;

@@ -11,10 +11,8 @@ using CydaVo.Transactions;
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Masters;
 
-using TaxPro.GST.API;
 
 using Microsoft.SqlServer.Server;
-using App_SystemLibrary;
 using JalroNia.General;
 using System.Web.Configuration;
 using Newtonsoft.Json;

@@ -13,8 +13,6 @@ using IExcel = ClosedXML.Excel;
 using System.Drawing.Imaging;
 using DevExpress.XtraGrid.Columns;
 
-using SpanAPI;
-using SpanAPI.examples;
 using ZenbeVia.Windows;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;

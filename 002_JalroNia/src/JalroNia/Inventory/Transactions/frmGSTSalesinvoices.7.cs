@@ -6,7 +6,6 @@ using Newtonsoft.Json.Linq;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using Spanapi;
 using System;
 using System.ComponentModel;
 using System.Data;

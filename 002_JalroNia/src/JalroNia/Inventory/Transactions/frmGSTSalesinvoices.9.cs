@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CydaVo.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using JalroNia.Inventory.Reports.GridviewReports;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {
@@ -1061,7 +1062,7 @@ namespace JalroNia.Inventory.Transactions
         private ZenleTo.ProductCodeCombo cbProductCode;
         public ZenbeVia.Windows.Forms.CheckBox chkProductCode;
         private ZenbeVia.Windows.Forms.Button btnGenerateLPQ;
-        private TouchProductButton BtnProductInfo;
+        private GarteFen.Transactions.TouchProductButton BtnProductInfo;
         private ZenbeVia.Windows.Forms.Panel pnlProductInfo;
         private ZenbeVia.Windows.Forms.CheckBox chkShowSelectedPartyDetailsOnly;
         private ZenbeVia.Windows.Forms.Button btnCLosePnlProductInfo;
@@ -1069,7 +1070,7 @@ namespace JalroNia.Inventory.Transactions
         private ZenbeVia.Windows.Forms.Label label46;
         private ZenbeVia.Windows.Forms.DataGridView dgvSalesDetails;
         private ZenbeVia.Windows.Forms.DataGridView dgvPurchaseDetails;
-        private TouchProductButton BtnProductSummary;
+        private GarteFen.Transactions.TouchProductButton BtnProductSummary;
         private System.Windows.Forms.DataGridViewTextBoxColumn PCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
         private System.Windows.Forms.DataGridViewTextBoxColumn BarCode;
@@ -1142,8 +1143,8 @@ namespace JalroNia.Inventory.Transactions
             this.label46 = new ZenbeVia.Windows.Forms.Label();
             this.dgvSalesDetails = new ZenbeVia.Windows.Forms.DataGridView();
             this.dgvPurchaseDetails = new ZenbeVia.Windows.Forms.DataGridView();
-            this.BtnProductSummary = new TouchProductButton();
-            this.BtnProductInfo = new TouchProductButton();
+            this.BtnProductSummary = new GarteFen.Transactions.TouchProductButton();
+            this.BtnProductInfo = new GarteFen.Transactions.TouchProductButton();
             this.btnGenerateLPQ = new ZenbeVia.Windows.Forms.Button();
             this.chkProductCode = new ZenbeVia.Windows.Forms.CheckBox();
             this.cbProductCode = new ZenleTo.ProductCodeCombo();

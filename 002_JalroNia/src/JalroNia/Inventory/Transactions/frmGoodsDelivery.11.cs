@@ -10,13 +10,13 @@ using TaxProEInvoice.API;
 using System.Windows.Forms.VisualStyles;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
+using static ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using Newtonsoft.Json;
 using Dapper;
 using System.Data.Common;
 using DevExpress.XtraReports.UI;
-using DevExpress.ClipboardSource.SpreadsheetML;
 using System.Security.Policy;
 
 namespace JalroNia.Inventory.Transactions

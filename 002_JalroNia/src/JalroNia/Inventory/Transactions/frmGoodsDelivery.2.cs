@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.Controls;
 using System.Security.Cryptography;
-using SignalRDatabaseListener;
-using MessageHandlers;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions

@@ -11,7 +11,6 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SpanApiWrapper;
 
 namespace JalroNia.Inventory.Transactions
 {

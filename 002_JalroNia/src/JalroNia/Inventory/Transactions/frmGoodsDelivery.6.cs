@@ -9,7 +9,6 @@ using IxdeNex.Transaction;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using TaxProEInvoice.API;
-using GSTDllWrapper;
 using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions

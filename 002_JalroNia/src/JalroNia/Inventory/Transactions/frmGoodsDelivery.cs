@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using JalroNia.General;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting.Control;
 using ZenleTo;
 using DevExpress.XtraEditors;
 using System.Drawing.Design;

@@ -9,7 +9,6 @@ using System.IO;
 using System.ServiceProcess;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
-using StudioERP.Windows.Forms;
 using System.Net.NetworkInformation;
 using System.Linq;
 using System.Web;

@@ -1,5 +1,4 @@
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using System;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions

@@ -19,7 +19,6 @@ using JalroNia.Inventory.Transactions;
 using JalroNia;
 
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
 using static ZenbeVia.FinUtils;
 using System.Runtime.CompilerServices;
 using System.Drawing.Printing;
@@ -29,16 +28,12 @@ using System.ServiceProcess;
 using System.Security.Policy;
 
 using System.Management;
-using DevExpress.UserSkins;
-using TaxProEInvoice.API.Models;
 
 using static JalroNia.PreloginReports;
 using static JalroNia.Utilities.EInvoice_Functions;
 using static JalroNia.Common.Global_Statics;
 using static JalroNia.Masters.frmParty;
 using DevExpress.Utils;
-using DevExpress.Pdf.Native;
-using DevExpress.XtraBars.Commands;
 using System.Windows.Documents.Serialization;
 using static BriterelERPCommon.Transactions.TransactionDetails;
 
@@ -46,13 +41,10 @@ using System.Windows.Forms.VisualStyles;
 using static BriterelPrint.PosPrint;
 using System.Windows.Media;
 using Color = System.Drawing.Color;
-using DevExpress.Data.Utils.ServiceModel;
-using DevExpress.DataAccess.Native.Excel;
 using static JalroNia.TSS.FrmDespatchEditing_TP;
 using System.Media;
 
 using static JalroNia.Common.Global_Statics;
-using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraPrinting;
 
 using DevExpress.XtraReports.UI;
@@ -68,39 +60,25 @@ using static JalroNia.Common.V_POS;
 using System.Windows.Media.Animation;
 
 using Control = System.Windows.Forms.Control;
-using DevExpress.Pdf.Xmp;
 using Font = System.Drawing.Font;
-using DevExpress.PivotGrid.Criteria;
 using System.Net.NetworkInformation;
-using DevExpress.XtraBars.Ribbon.Design;
-using Ionic.Zip;
 
 
 using DevExpress.XtraPivotGrid;
 
 
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Navigation;
-using DevExpress.XtraBars.Ribbon.Internal;
 using static JalroNia.Masters.frmProduct;
-using HtmlAgilityPack;
 using CsvHelper;
 
 
 using static JalroNia.API_Calls;
-using DevExpress.XtraExport.Implementation;
 
-using DevExpress.Charts.Native;
-using DevExpress.XtraExport.Helpers;
-using DevExpress.XtraSplashScreen;
-using DevExpress.XtraExport;
 using static System.Collections.Specialized.BitVector32;
 using CountdownTimer = System.Windows.Forms.Timer;
 using System.Web.UI.WebControls;
 using System.Collections.Concurrent;
 
-using TTS_AI.Interactive_Pages;
-using TTS_AI.Interactive_Dispatch;
 using static JalroNia.AMC;
 using DevExpress.XtraGrid.Columns;
 using JalroNia.Inventory.Masters;

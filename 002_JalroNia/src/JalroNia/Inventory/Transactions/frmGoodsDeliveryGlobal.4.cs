@@ -7,6 +7,7 @@ using System.Media;
 using DevExpress.XtraEditors;
 using JalroNia.General;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using CydaVo.Transactions;
 using CydaVo.Masters;
 using JalroNia.Accounts.Masters;

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using CydaVo;
 using JalroNia.Inventory.Masters;
 namespace JalroNia.Inventory.Transactions

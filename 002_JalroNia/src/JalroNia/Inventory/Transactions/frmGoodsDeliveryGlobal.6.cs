@@ -10,7 +10,6 @@ using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using TaxProEInvoice.API.Models;
 using TaxProEWB.API;
 
 namespace JalroNia.Inventory.Transactions

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Linq;
 using ZenbeVia;
 using IxdeNex;
-using PrintingClass;
 using JalroNia.Inventory.Masters;
 
 

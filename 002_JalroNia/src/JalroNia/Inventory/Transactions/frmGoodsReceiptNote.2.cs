@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Transaction;
-using IxdeNex.SystemManager; using IxdeNex.License;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;

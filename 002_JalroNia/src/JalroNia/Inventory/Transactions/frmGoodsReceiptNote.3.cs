@@ -1,3 +1,4 @@
+using static ZenbeVia.Settings;
 #pragma warning disable 612, 618
 #pragma warning disable 168
 

@@ -12,6 +12,7 @@ using System.Data;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

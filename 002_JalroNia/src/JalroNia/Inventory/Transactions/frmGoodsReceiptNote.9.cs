@@ -12,17 +12,7 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmGoodsReceiptNote : ZenbeVia.Windows.Forms.Form
     {
         private String VOUCHERTYPE = "GoodsReceiptNote";
-        int RandomKey = 0;
         String FORMTYPE = "I";
-        Boolean isEdit = false;
-        long InvTransMasterID = 0;
-        DataSet dsPartyMaster;
-        Boolean isInvokingTrans = false;
-        Boolean IsInvoiced = false;
-        String Msg = "";
-        //==== For The sales Ordr converted invoice
-        string GuId_Transaction="";
-        public string StrPendingOrdListMasterIDs = "";
 
 
         #region ***** Controls *****
@@ -31,30 +21,14 @@ namespace JalroNia.Inventory.Transactions
         private ZenbeVia.Windows.Forms.CheckBox chkPrintAfterSave;
         private ZenbeVia.Windows.Forms.TextBox txtAddress;
         private ZenbeVia.Windows.Forms.TextBox txtPartyName;
-        private ZenleTo.AccLedgerCombo cbParty;
         private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
         private ZenbeVia.Windows.Forms.TextBox txtVrPrefix;
-        private System.Windows.Forms.ToolStripButton btnSave;
-        private System.Windows.Forms.ToolStripButton btnEdit;
-        private System.Windows.Forms.ToolStripButton btnPrint;
-        private System.Windows.Forms.ToolStripButton btnDelete;
         private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
         private ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
         private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
         private ZenbeVia.Windows.Forms.TextBox txtAddress2;
-        private ZenleTo.LedgerCodeCombo cbPartyCode;
-        private ZenleTo.PriceCategoryCombo cbPriceCategory;
         private ZenbeVia.Windows.Forms.Label lblproductName;
-        private System.Windows.Forms.DataGridViewTextBoxColumn MRP;
-        private System.Windows.Forms.DataGridViewTextBoxColumn BarCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
         private ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn Qty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
-        private System.Windows.Forms.DataGridViewTextBoxColumn MfdDate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ExpDate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ExpDays;
         #endregion *** Controls ***
 
         #region LoadBatchGridToShowMultiProducts

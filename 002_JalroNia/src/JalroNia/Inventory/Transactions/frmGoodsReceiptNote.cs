@@ -1,4 +1,3 @@
-using DevExpress.XtraReports.Design;
 using CydaVo;
 using CydaVo.Masters;
 using IxdeNex;
@@ -9,7 +8,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using UC = ZenbeVia.Controls;
 using UF = ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
@@ -17,11 +15,8 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmGoodsReceiptNote : UF.Form
     {
-        // Fields and variables
-        private string VOUCHERTYPE;
         private string VOUCHERPREFIX;
         private int RandomKey = 0;
-        private string FORMTYPE;
         private string StockUpdate;
         private bool IsAccUpdate;
         private bool isEdit = false;
@@ -71,14 +66,9 @@ namespace JalroNia.Inventory.Transactions
         private UF.TextBox txtRefNo;
         private UF.Label lblSalesman;
         private UF.Label label8;
-        private UF.DateTimePicker dtpTransDate;
         private UF.Label label3;
-        private UF.DataGridView dgvInventory;
-        private UF.CheckBox chkPrintAfterSave;
         private UF.Label label2;
-        private UF.TextBox txtAddress;
         private UF.Label label6;
-        private UF.TextBox txtPartyName;
         private UF.Label label5;
         private UF.DateTimePicker dtpRefDate;
         private UF.Label label4;
@@ -94,8 +84,6 @@ namespace JalroNia.Inventory.Transactions
         private UF.Label label18;
         private UF.TextBox txtNetAmount;
         private UF.UpDownButton upDownButton1;
-        private UF.IntegerTextBox txtVrNumber;
-        private UF.TextBox txtVrPrefix;
         private ZenleTo.UnitCombo cbUnit;
         private UF.ToolStrip tsButtons;
         private ToolStripButton btnSave;
@@ -106,9 +94,6 @@ namespace JalroNia.Inventory.Transactions
         private ToolStripButton btnDelete;
         private ToolStripButton btnBarcode;
         private ToolStripButton btnClear;
-        private UF.Panel pnlProductBatches;
-        private UF.DataGridView dgvProductBatches;
-        private UF.DataGridView dgvProduct;
         private System.Windows.Forms.TextBox txtData;
         private UF.Label label1;
         private UF.Label lblTotTax;
@@ -144,7 +129,6 @@ namespace JalroNia.Inventory.Transactions
         private DataGridViewTextBoxColumn SizeMargin;
         private UF.CheckBox chkHoldSameProductCode;
         private UF.Label lblCode;
-        private UF.TextBox txtAddress2;
         private ZenleTo.LedgerCodeCombo cbPartyCode;
         private ZenleTo.WarehouseCombo cbWarehouse;
         private UF.Label lblWarehouse;
@@ -152,7 +136,6 @@ namespace JalroNia.Inventory.Transactions
         private UF.Label label11;
         private ZenleTo.PriceCategoryCombo cbPriceCategory;
         private ZenleTo.ProductUnitCombo cbProductUnits;
-        private UF.Label lblproductName;
         private UF.Button btnMore;
         private UF.Panel pnlMore;
         private UF.NumericTextBox txtDueDays;
@@ -256,7 +239,6 @@ namespace JalroNia.Inventory.Transactions
         private DataGridViewTextBoxColumn ProductID;
         private DataGridViewTextBoxColumn Brand;
         private DataGridViewTextBoxColumn BrandID;
-        private UF.DataGridViewNumericTextBoxColumn Qty;
         private DataGridViewTextBoxColumn Free;
         private DataGridViewTextBoxColumn Unit;
         private DataGridViewTextBoxColumn UnitID;

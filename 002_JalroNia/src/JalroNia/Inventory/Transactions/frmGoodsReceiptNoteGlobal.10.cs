@@ -9,6 +9,7 @@ using ZenbeVia;
 #endregion
 
 namespace JalroNia.Inventory.Transactions;
+using General = ZenbeVia.General;
 
 public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
 {

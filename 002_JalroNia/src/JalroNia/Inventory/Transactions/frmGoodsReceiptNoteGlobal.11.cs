@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using System.Data.SqlClient;
 using IxdeNex.Transaction;
-using DevExpress.XtraEditors.ViewInfo;
 using IxdeNex;
 using DataTable = System.Data.DataTable;
 using ZenbeVia.Windows.Forms;

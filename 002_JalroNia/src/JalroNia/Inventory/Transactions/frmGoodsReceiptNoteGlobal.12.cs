@@ -4,7 +4,6 @@ using System.Linq;
 using System.Management;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
-using TaxProEInvoiceApi;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 

@@ -4,15 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
-using DevExpress.XtraEditors.DXErrorProvider;
 using ZenleTo;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using ShareXWrapper;
 using DevExpress.XtraGrid.Views.Grid;
-using static ZenbeVia.TaxProEInvoice.ErrorDescriptionManager;
-using ShareXWrapper.Lib;
 using Dapper;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Transactions;
-using static ZenbeVia.Windows.Forms.CommonForm;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,7 +12,6 @@ using IxdeNex.Transaction;
 using CydaVo.Transactions;
 using CydaVo.Masters;
 
-using BriterelTextEdit = ZenbeVia.Windows.Forms.TextEdit;
 using BriterelGroupBox = ZenbeVia.Windows.Forms.GroupBox;
 using BriterelLabel = ZenbeVia.Windows.Forms.Label;
 using BriterelForm = ZenbeVia.Windows.Forms.Form;
@@ -20,8 +19,8 @@ using BriterelDateTimePicker = ZenbeVia.Windows.Forms.DateTimePicker;
 using BriterelCheckBox = ZenbeVia.Windows.Forms.CheckBox;
 using BriterelButton = ZenbeVia.Windows.Forms.Button;
 using BriterelDataGridView = ZenbeVia.Windows.Forms.DataGridView;
-using BriterelDataGrid = ZenbeVia.Windows.Forms.DataGrid;
 using BriterelComboBox = ZenbeVia.Windows.Forms.ComboBox;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,23 +3,13 @@ using System.Windows.Forms;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using ZenbeViaHelper;
-using ZenbeViaWin;
-using ZenbeViaWin.Classes;
-using ZenbeViaWin.Invokes;
-using ZenbeViaWin.Invokes.Events;
-using ZenbeViaWin.Print;
 using IxdeNex;
 using IxdeNex.Masters;
 using System.Data.SqlClient;
 using CsvHelper;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
-using ZenbeViaWin.ConnectOnline;
 using ZenleTo;
-using ZenbeViaWin.Utility;
-using ZenbeViaWin.ConnectOnline.Invokes;
-using ZenbeViaWin.ConnectOnline.Services;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,6 +8,7 @@ using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
 using Form = ZenbeVia.Windows.Forms.Form;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
     {

@@ -6,6 +6,7 @@ using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;
 using ZenleTo;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,14 +10,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenleTo.AccLedgerCombo cbParty;
-        private ToolStripButton btnSave;
-        private ToolStripButton btnEdit;
-        private ToolStripButton btnDelete;
-        private TextBox txtData;
-        private ZenleTo.WarehouseCombo cbWarehouse;
-        private ZenleTo.PriceCategoryCombo cbPriceCategory;
 
         /// <summary>
         /// Fills the current grid row from the product lookup. Filters are tried in a fixed order

@@ -5,6 +5,7 @@ using ZenbeVia;
 using ZenleTo;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

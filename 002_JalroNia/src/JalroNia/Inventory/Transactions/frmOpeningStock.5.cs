@@ -8,7 +8,6 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 
 using IxdeNex;
-using BRITEREL_ERPINVENTORY;
 using IxdeNex.Transaction;
 
 namespace JalroNia.Inventory.Transactions

@@ -8,6 +8,7 @@ using JalroNia.Accounts.Transactions;
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
 using Application = Microsoft.Office.Interop.Excel.Application;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -9,6 +9,7 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

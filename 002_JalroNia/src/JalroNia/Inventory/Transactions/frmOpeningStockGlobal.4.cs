@@ -3,6 +3,7 @@ using ZenbeVia;
 using IxdeNex.Reports;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using JalroNia.Accounts.Transactions;
 using JalroNia.General;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -11,8 +11,6 @@ using System.Text.RegularExpressions;
 using DevExpress.XtraReports.Parameters;
 using System.IO;
 using Newtonsoft.Json;
-using Master = Briterel.Models.Masters.Master;
-using log4net;
 using Microsoft.Office.Interop.Excel;
 using Excel = Microsoft.Office.Interop.Excel;
 

@@ -9,15 +9,10 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraReports.UserDesigner;
 using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraPrinting.Control;
-using DevExpress.XtraRichEdit.Commands;
 
 namespace JalroNia.Inventory.Transactions
 {

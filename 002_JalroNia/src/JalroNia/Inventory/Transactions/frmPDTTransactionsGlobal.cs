@@ -11,14 +11,11 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Printing;
 
-using DevExpress.XtraRichEdit;
 using IxdeNex;
 using IxdeNex.Transaction;
 using DevExpress.Utils;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraNavBar;
 
 
 

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using JalroNia.General;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

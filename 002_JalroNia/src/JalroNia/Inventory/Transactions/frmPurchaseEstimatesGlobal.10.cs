@@ -9,7 +9,7 @@ using IxdeNex.Transaction;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
-using DevExpress.Office;
+using static ZenbeVia.Settings;
 
 #endregion
 namespace JalroNia.Inventory.Transactions

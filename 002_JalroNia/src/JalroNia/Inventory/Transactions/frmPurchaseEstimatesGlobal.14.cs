@@ -9,12 +9,10 @@ using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using ZenleTo;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Controls;
 using ZenbeVia.Windows.Forms;
 using Dapper;
 using DevExpress.XtraPrinting;
-using HWIDNS;
 using Microsoft.AspNet.SignalR.Client.Hubs;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -1,9 +1,7 @@
 #pragma warning disable DE0002
 
 using DevExpress.XtraBars;
-using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
@@ -18,7 +16,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Web;
 using System.Windows.Forms;
-using static ZenbeVia.UIUtilities;
 
 namespace JalroNia.Inventory.Transactions
 {

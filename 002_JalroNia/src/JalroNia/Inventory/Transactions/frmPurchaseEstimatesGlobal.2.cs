@@ -1,6 +1,6 @@
+using static ZenbeVia.Settings;
 namespace JalroNia.Inventory.Transactions
 {
-    using Com.IndusAlliance.API.EInvoice.Model.Result.DataModel.AadharModel;
     using Newtonsoft.Json;
     using ZenleTo;
     using ZenbeVia;
@@ -17,7 +17,6 @@ namespace JalroNia.Inventory.Transactions
     using WpfSecondDisplay;
     using DataTable = System.Data.DataTable;
     using TextBox = System.Windows.Forms.TextBox;
-    using View = IxdeNex.Transaction.View;
 
     public partial class frmPurchaseEstimatesGlobal : ZenbeVia.Windows.Forms.Form
     {

@@ -8,11 +8,11 @@ using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using JalroNia.Accounts.Transactions;
 using CydaVo.Transactions;
-using static JalroNia.Inventory.Transactions.frmPurchase;
 using IxdeNex.Transaction;
 using System.Resources;
 using DevExpress.XtraEditors;
 using ZenleTo;
+using static ZenbeVia.Settings;
 
  
 #endregion

@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using DevExpress.XtraBarcode;
 using DevExpress.XtraReports.UI;
 using CydaVo;
 using CydaVo.Transactions;
@@ -16,7 +15,6 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.General;
 using JalroNia.Inventory.Masters;
-using Material;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -5,6 +5,7 @@ using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

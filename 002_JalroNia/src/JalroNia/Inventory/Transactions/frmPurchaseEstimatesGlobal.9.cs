@@ -14,19 +14,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseEstimatesGlobal : Form
     {
-        private string VOUCHERTYPE;
-        private string FORMTYPE;
-        private DataGridView dgvInventory;
-        private System.Windows.Forms.ToolStripButton btnSave;
-        private System.Windows.Forms.ToolStripButton btnEdit;
-        private System.Windows.Forms.ToolStripButton btnDelete;
-        private Panel pnlProductBatches;
-        private DataGridView dgvProductBatches;
-        private DataGridView dgvProduct;
-        private ZenleTo.PriceCategoryCombo cbPriceCategory;
-        private Label lblproductName;
-        private CheckBox chkshowTaxInclusive;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
         private void txtVrNumber_TextChanged(object sender, EventArgs e)
         {
 

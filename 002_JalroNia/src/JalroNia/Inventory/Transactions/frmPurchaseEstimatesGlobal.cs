@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using ClosedXML.Excel;
 using System.Data.OleDb;
-using TaxProEInvoice.COnnector.Models;
 using Newtonsoft.Json;
-using static JalroNia.ProductDesign.frmProductMaster;
 
 
 

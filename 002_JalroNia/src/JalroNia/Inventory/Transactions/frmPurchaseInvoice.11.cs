@@ -6,6 +6,7 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,6 +3,7 @@ using System.Data;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

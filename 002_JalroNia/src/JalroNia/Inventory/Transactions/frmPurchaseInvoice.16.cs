@@ -1,4 +1,3 @@
-using static ZenbeVia.ExceptionHandler;
 using static ZenbeVia.General;
 using JalroNia.General;
 using ZenbeVia;

@@ -19,8 +19,6 @@ using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Reports;
 using JalroNia.General;
 using JalroNia.Inventory.Transactions;
-using Sdk;
-using SERVICE;
 using System;
 using System.Diagnostics;
 using System.Drawing;

@@ -7,20 +7,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseInvoice : ZenbeVia.Windows.Forms.Form
     {
-        ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        ZenbeVia.Windows.Forms.Panel pnlProductBatches;
-        ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
-        ZenbeVia.Windows.Forms.DataGridView dgvProduct;
-        System.Windows.Forms.TextBox txtData;
-        ZenbeVia.Windows.Forms.CheckBox chkHoldSameProductCode;
-        ZenbeVia.Windows.Forms.Label lblproductName;
-        DummyProductCodeCombo cbDummyCode;
-        ZenbeVia.Windows.Forms.CheckBox chkDummyCombo;
-        ColourCombo cbColour;
-        WarrantyInfoCombo cbWarranty;
-        BrandCombo cbBrand;
-        ZenbeVia.Windows.Forms.Panel pnlProductInfo;
-        DataGridViewTextBoxColumn Size;
         /// <summary>
         /// Fires on entering an inventory cell: hides every overlay editor, then lays the editor
         /// that matches the column over the cell and loads the cell's value into it. Columns that

@@ -13,14 +13,12 @@ using JalroNia.Accounts.Transactions;
 using System.Drawing.Imaging;
 using JalroNia.General;
 using Newtonsoft.Json;
-using static JalroNia.General.frmDownloadPossible;
 using TaxProEInvoice.API;
 using System.Collections.Concurrent;
 using System.Dynamic;
 using System.Net.Http;
-using static JalroNia.General.frmShowWindowOpeningLoadingStatus;
 using JalroNia.Inventory.Transactions;
-using static BriterelConstants.InventoryConstants;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ClosedXML.Excel;
 using CsvHelper;
 using Newtonsoft.Json;
-using static PPR.Main;
 using JalroNia.Inventory.Masters;
 using ZenleTo;
 using System.Net.Http;

@@ -8,11 +8,10 @@ using CydaVo.Transactions;
 using CydaVo.Masters;
 using IxdeNex.Transaction;
 using ZenleTo;
-using ZenbeViaERPExamples;
 using IxdeNex.Masters;
 using System.IO;
 using JalroNia.Accounts.Transactions;
-using TaxProEWaybill;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

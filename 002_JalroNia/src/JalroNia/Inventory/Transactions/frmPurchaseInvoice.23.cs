@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using DevExpress.XtraGrid.Columns;
 using IxdeNex.Masters;
 using DevExpress.XtraEditors;
-using DevExpress.XtraCharts;
 using Newtonsoft.Json;
 using System.Web.Script.Serialization;
 using System.Net.Http;

@@ -16,7 +16,6 @@ using System.IO;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using Dapper;
-using DevExpress.Utils.Extensions;
 
 #endregion
 

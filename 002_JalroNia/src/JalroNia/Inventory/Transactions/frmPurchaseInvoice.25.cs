@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using StringProtection;
 #pragma warning disable IDE1006
 #pragma warning disable CA1303
 

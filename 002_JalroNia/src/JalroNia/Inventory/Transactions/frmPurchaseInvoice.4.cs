@@ -11,11 +11,8 @@ using CydaVo.Masters;
 using DevExpress.XtraPrinting;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
-using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.XamlExport.Services;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit.API.Native;
 
 #endregion
 

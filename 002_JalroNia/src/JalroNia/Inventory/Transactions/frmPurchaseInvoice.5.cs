@@ -2,6 +2,7 @@ using ZenbeVia;
 using System;
 using System.Data;
 using System.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
     {

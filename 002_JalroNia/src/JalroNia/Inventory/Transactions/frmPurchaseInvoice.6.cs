@@ -2,26 +2,21 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using static BriterelCreateWeb.General;
 using static ZenbeVia.Settings;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using ClosedXML.Excel;
 using System.Net.Http.Headers;
 using System.Net.Http;
-using System.Net.Http.Formatting;
 using Microsoft.IdentityModel.Tokens;
-using static BriterelCreateWeb.ePayLBA;
 using ClosedXML;
 using IxdeNex.Masters;
 using Microsoft.AspNet.SignalR.Client.Transports;
 using DevExpress.XtraEditors;
-using DevExpress.CodeParser;
 using System.Drawing.Drawing2D;
 using System.Diagnostics.Eventing.Reader;
 using static ZenleTo.LedgerCodeCombo;
 using TaxProEInvoice.API;
-using TaxProEInvoice.API.APIService.EWB.Models;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -11,7 +11,7 @@ using System;
 using System.Data;
 using System.Web.UI;
 using System.Windows.Forms;
-using TaxProEInvoice.API.Json;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,16 +6,10 @@ using System.Data;
 using ZenleTo;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using Newtonsoft.Json.Linq;
-using NeoLoadConfig;
 using System.Net.Http;
 using System.Xml.Serialization;
-using DevExpress.XtraReports.Design;
 using System.Data.Common;
-using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraRichEdit.Import.Html;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,6 +5,7 @@ using System.Data;
 using System.Globalization;
 using System.Windows.Forms;
 using IxdeNex.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,10 +6,10 @@ using ZenbeVia.Windows.Forms;
 using IxdeNex;
 using IxdeNex.Transaction;
 using CydaVo.Transactions;
-using Control = ZenbeVia.Windows.Forms.Control;
 using TextBox = ZenbeVia.Windows.Forms.TextBox;
 using ZenleTo;
 using Form = ZenbeVia.Windows.Forms.Form;
+using static ZenbeVia.Settings;
 
 
 namespace JalroNia.Inventory.Transactions {

@@ -7,15 +7,11 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using AccountsClass = CydaVo.GeneralAccounts.AccountsClass;
-using TaxProEWB.API.Reference;
 using TaxProEInvoice.API;
-using TaxProEInvoice.API.Reference;
 using TaxProEWB.API;
 using System.Data.SqlClient;
 using System.Web.Services;
 using System.Web;
-using KSMAIClasses;
 using IxdeNex;
 using ZenbeVia;
 using System.Web.UI.WebControls;
@@ -30,10 +26,10 @@ using Newtonsoft.Json.Linq;
 using CydaVo;
 using Microsoft.VisualBasic;
 using System.Web;
-using TaxProEGST.API;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json.Linq;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,6 +10,7 @@ using ZenbeVia;
 using System.Collections;
 using ZenbeVia.Windows.Forms;
 using Settings = ZenbeVia.Settings;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,13 +5,10 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using CydaVo.Masters;
 using IxdeNex.Masters;
-using DevExpress.XtraRichEdit;
-using static JalroNia.Inventory.Reports.rptInventoryProductWarehouseStockDetails;
 using DevExpress.XtraPrinting;
 using System.Linq;
 using static ZenbeVia.Windows.Forms.Form;
 using Newtonsoft.Json;
-using TaxProEInvoice.API.Models;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Button;
 using IxdeNex.Reports;
 

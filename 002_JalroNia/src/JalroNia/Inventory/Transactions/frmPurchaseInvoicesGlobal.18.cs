@@ -14,13 +14,13 @@ using System.Linq;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Microsoft.AspNetCore.StaticFiles;
-using DevExpress.XtraSplashScreen;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 using CydaVo;
 using ClosedXML.Excel;
 using CsvHelper;
 using CsvHelper.Configuration;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,22 +5,17 @@ using CsvHelper;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General;
-using XceedPrint;
 using DevExpress.XtraGrid.Columns;
 using System.Data.SqlClient;
-using briterelUsercontrols;
 using ClosedXML.Excel;
 using DevExpress.XtraReports.UI;
 
- using ReportLibrary;
 using System.Drawing.Printing;
 using DevExpress.XtraGrid;
-using DevExpress.XtraCharts.Native;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Reports;
 using System.Data.SqlTypes;
 using System.Linq.Expressions;
-using DevExpress.PivotGrid.Criteria;
 using System.Data.SqlTypes;
 
 namespace JalroNia.Inventory.Transactions

@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Drawing;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -15,25 +15,17 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using DevExpress.DataAccess.Native;
 using System.Linq.Expressions;
 using ClosedXML.Excel;
 using DevExpress.XtraPrinting;
 using Dapper;
 using System.Dynamic;
-using DevExpress.XtraRichEdit.Import.Html;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
-using DevExpress.XtraPrinting.Export.Pdf;
-using DevExpress.PivotGrid.PrintAdv;
-using DevExpress.ClipboardSource.SpreadsheetML;
-using DevExpress.XtraRichEdit.Fields;
 using DevExpress.Utils;
-using DevExpress.DataProcessing;
 using DevExpress.XtraEditors;
 
 namespace JalroNia.Inventory.Transactions

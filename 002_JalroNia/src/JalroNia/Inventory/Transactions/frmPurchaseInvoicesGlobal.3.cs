@@ -12,16 +12,11 @@ using System.ServiceProcess;
 using Application = System.Windows.Forms.Application;
 using ZenbeVia;
 using Org.BouncyCastle.Asn1.Crmf;
-using StockManagement;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Transactions;
-using BarcodeLib;
 using System.Data.Common;
 using static Org.BouncyCastle.Bcpg.Attr.ImageAttrib;
-using DevExpress.XtraEditors.Popup;
 using Newtonsoft.Json;
-using TaxProEInvoice.API.Helpers;
-using static ERPUpdation.ExportSupport;
 using System.Net.NetworkInformation;
 
 namespace JalroNia.Inventory.Transactions

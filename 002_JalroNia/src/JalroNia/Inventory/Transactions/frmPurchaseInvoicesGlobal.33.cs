@@ -5,16 +5,7 @@ using System.Data.SqlClient;
 using System.Data.Common;
 using System.Web;
 using JalroNia;
-using Db;
-using DBO;
 using ZenbeVia;
-using ChartCommands;
-using Database;
-using static Db.Db;
-using T19_Service_Access_Library;
-using GSTNImplementation;
-using static JalroNia.Code.BriterelEnums;
-using container = JalroNia.Code.container;
 
 namespace JalroNia.Inventory.Transactions
 {

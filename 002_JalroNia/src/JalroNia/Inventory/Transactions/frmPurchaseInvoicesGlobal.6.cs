@@ -8,18 +8,14 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using JalroNia.Inventory.Masters;
 using ZenbeVia.Windows.Forms;
-using DevExpress.Utils.Extensions;
 using Button = System.Windows.Forms.Button;
 using DataGridView = System.Windows.Forms.DataGridView;
 using Form = ZenbeVia.Windows.Forms.Form;
-using MessageBox = ZenbeVia.MessageBox;
 using JalroNia.Accounts.Masters;
 using System.Net.Http;
 using CydaVo.Masters;
 using System.Runtime.InteropServices;
-using DevExpress.XtraRichEdit;
 using ZenleTo;
-using DevExpress.XtraPrinting.Native;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -9,7 +9,6 @@ using ZenbeVia;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 
-using Microsoft.ReportingServices.Diagnostics.Internal;
 using System.Security.Cryptography;
 using System.Web.UI.WebControls;
 using System.Web;

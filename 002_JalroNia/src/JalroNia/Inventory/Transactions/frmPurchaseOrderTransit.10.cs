@@ -14,19 +14,14 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System.Linq;
 using DevExpress.XtraBars;
-using DevExpress.XtraCharts;
 using System.Windows.Controls;
-using DevExpress.XtraRichEdit.Commands;
 using System.Diagnostics.Eventing.Reader;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using static SevenZip.CompressionMethod;
 using frm = ZenbeVia.Windows.Forms.Form;
-using ERPSource.Transactions;
 using static ZenbeVia.DB.BarcodeGeneration;
-using ERPSource.Masters;
-using DevExpress.XtraPivotGrid.Server;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

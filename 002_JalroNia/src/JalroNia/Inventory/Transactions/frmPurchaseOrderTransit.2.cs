@@ -1,4 +1,3 @@
-using SymbolConvert = DevExpress.Charts.Native.SymbolConvert;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using TaxProEWB.API.Models.ValidateEwayBill;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form

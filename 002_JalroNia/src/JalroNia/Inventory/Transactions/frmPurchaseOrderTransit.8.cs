@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 using IxdeNex.Masters;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 
 

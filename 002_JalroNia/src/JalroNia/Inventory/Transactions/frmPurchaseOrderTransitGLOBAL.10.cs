@@ -1,3 +1,4 @@
+using static ZenbeVia.Settings;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
@@ -5,7 +6,6 @@ namespace JalroNia.Inventory.Transactions
 
     using DevExpress.Utils.Menu;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using ZenleTo;
     using ValraTo.Masters;

@@ -16,19 +16,14 @@ using System.Net.Http;
 using System.Windows;
 using System.Windows.Forms.DataVisualization.Charting;
 using Microsoft.VisualBasic.PowerPacks;
-using DevExpress.XtraCharts.Native;
 using System.Web.Hosting;
-using DevExpress.XtraReports.Native;
 using System.Xml.Linq;
 using System.Security;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using System.Web.Services.Description;
 using System.Web;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraExport;
 using Microsoft.AspNetCore.StaticFiles;
-using static ZenleTo.LedgerCombo;
-using SpanApiWrapper;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,7 +7,6 @@ using IxdeNex.Transaction;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Reports;
-using TaxProE;
 using TaxProEInvoice.API;
 using TaxProEInvoice;
 using System.Linq;

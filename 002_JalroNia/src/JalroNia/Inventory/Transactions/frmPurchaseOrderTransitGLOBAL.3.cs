@@ -1,4 +1,3 @@
-using NetworkCommon;
 using JalroNia.General;
 using JalroNia.Inventory;
 using CydaVo.Masters;
@@ -12,7 +11,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Point = System.Drawing.Point;
-using DevExpress.XtraReports.UI.PivotGrid;
 
 namespace JalroNia.Inventory.Transactions
 {

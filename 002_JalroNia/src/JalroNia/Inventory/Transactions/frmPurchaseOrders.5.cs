@@ -4,6 +4,7 @@ using ZenbeVia.Windows.Forms;
 using StringProtection;
 using System;
 using System.Data;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

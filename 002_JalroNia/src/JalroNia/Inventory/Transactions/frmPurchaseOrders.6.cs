@@ -8,9 +8,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Serialization;
-using DevExpress.LookAndFeel;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraPivotGrid;
 
 namespace JalroNia.Inventory.Transactions

@@ -7,7 +7,6 @@ using ZenbeVia.Windows.Forms;
 using JalroNia.General;
 using JalroNia.Inventory;
 using ZenleTo;
-using DevExpress.XtraPrinting.Native.ContinuousPaging;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions

@@ -18,7 +18,6 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmPurchaseOrdersGlobal : ZenbeVia.Windows.Forms.Form
     {
-        private bool isEdit;
 
         private void LoadMultiPOrderList()
         {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Masters;
 using System.Drawing;
-using static ZenleTo.LogDetailsUserControl;
 using Font = System.Drawing.Font;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,11 +6,10 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using Newtonsoft.Json;
 using System.IO;
-using DevExpress.XtraRichEdit.Layout;
-using ReactElixir.NumberSpellChecker;
 using CydaVo.Masters;
 using System.Linq;
 using JalroNia.General;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

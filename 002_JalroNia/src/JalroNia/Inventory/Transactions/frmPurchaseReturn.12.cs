@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PP;
-using PP.PrintReports;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,7 +5,6 @@ using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Transaction;
 using JalroNia.Inventory;
-using DevExpress.XtraReports.Scripting;
 using ZenleTo;
 using DevExpress.XtraEditors;
 using SpanapiWrapper;
@@ -15,6 +14,7 @@ using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using System.Security.Cryptography;
 using DevExpress.XtraEditors.Repository;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,10 +7,9 @@ using IxdeNex.Masters;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using TaxProEInvoice.API.Model.Ksa;
-using TaxProEInvoice.API.Model.Ksa.Pos;
 using IxdeNex.Transaction;
 using SpanapiWrapper;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

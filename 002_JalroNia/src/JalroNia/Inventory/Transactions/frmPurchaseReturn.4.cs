@@ -3,14 +3,13 @@ using System.Windows.Forms;
 using ZenbeVia;
 using Newtonsoft.Json;
 using static ZenbeVia.Windows.Forms.DataGridView;
-using static JalroNia.Inventory.UserControls.CustConsigneeControl;
 using Microsoft.Reporting.WinForms;
 using TaxProEInvoice.API;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using ProjLib.Constants;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

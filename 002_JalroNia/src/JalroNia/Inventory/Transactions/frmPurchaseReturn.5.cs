@@ -9,10 +9,8 @@ using CydaVo.Transactions;
 using ZenleTo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
-using static IxdeNex.Transaction.OldGstIndiaClass;
 using Newtonsoft.Json;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

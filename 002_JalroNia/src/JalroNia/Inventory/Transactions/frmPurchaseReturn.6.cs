@@ -4,12 +4,10 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using POSWay.Inventory.Masters;
 using System.Data.SqlClient;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
-using PersonnelPayrollReporter;
 using CydaVo.Transactions;
 using ZenleTo;
 using CydaVo;
@@ -22,18 +20,13 @@ using DevExpress.XtraEditors;
 using System.Net.NetworkInformation;
 using System.Timers;
 using TaxProEInvoice.API;
-using TaxProEInvoice.API.Class;
 using TaxProEWB.API;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 
 using System.Data.OleDb;
 using System.IO.Compression;
-using DevExpress.XtraLayout;
-using DPS.InventoryDAO.Objects;
 using System.Security.Cryptography;
-using POSConnect.InventoryConnect;
-using DPS;
 using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions

@@ -24,7 +24,7 @@ using DevExpress.XtraEditors;
 using IxdeNex.Masters;
 
 using Screen = System.Windows.Forms.Screen;
-using ListViewItem = IxdeNex.ListViewItem;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

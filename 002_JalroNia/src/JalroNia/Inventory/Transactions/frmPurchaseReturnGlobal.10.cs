@@ -8,7 +8,6 @@ using System.Web;
 using System.Linq;
 using System.Drawing.Printing;
 using DevExpress.XtraGrid;
-using DevExpress.XtraPrinting.Drawing;
 using ZenbeVia.Windows.Forms;
 using System.Web.UI;
 using System.CodeDom;

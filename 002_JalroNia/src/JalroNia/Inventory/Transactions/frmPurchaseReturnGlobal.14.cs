@@ -13,6 +13,7 @@ using System.Web;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using JalroNia.Inventory.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,6 +7,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
 using System.Security.Cryptography;
 using ZenbeVia.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,6 +5,7 @@ using ZenbeVia;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using JalroNia.Accounts.Transactions;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,6 +6,7 @@ using ZenleTo;
 using ZenbeVia;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -5,8 +5,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Windows.Forms;
 using System.Data;
-using DevExpress.XtraBars.Docking;
-using DevExpress.DataAccess.Excel;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports.UserDesigner;
 using System.Collections.Generic;

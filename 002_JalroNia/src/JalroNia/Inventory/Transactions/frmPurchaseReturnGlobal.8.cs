@@ -8,7 +8,6 @@ using System.Windows.Forms.Design;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Data.Filtering;

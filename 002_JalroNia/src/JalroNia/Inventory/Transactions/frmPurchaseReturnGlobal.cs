@@ -21,7 +21,6 @@ using System.Web;
 using Microsoft.AspNetCore.StaticFiles;
 using System.IO.Compression;
 
-using TestPOS.BrandProvider;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using static ZenleTo.AccLedgerCombo;
@@ -32,6 +31,37 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmPurchaseReturnGlobal : ZenbeVia.Windows.Forms.Form
     {
+        private string Address2 = "";
+        private string Address3 = "";
+        private bool AllowStockUpdate = true;
+        private string CUSTOMER_TYPE = "";
+        public string DecimalPoints = ZenbeVia.General.GetNumericFormat();
+        private System.Data.DataSet DsBillWiseTrans = null;
+        public TaxProEWB.API.EWBSession EWBSession;
+        private string FORMTYPE = "";
+        private string GuId_Transaction = "";
+        private long InvTransMasterID = 0;
+        private bool IsCreatedFromNewVoucher;
+        private bool IsRowEdit = false;
+        public long LastfreerowVchNo = 0;
+        private string Msg = "";
+        private long OldLedgerID = 0;
+        private long PDTInvTransMasterID = 0;
+        private long PartyAccTransDetailID = 0;
+        private long PartyCashRcvdTransDetailID = 0;
+        private System.DateTime PrevTransDate;
+        private int RandomKey = 0;
+        private string VOUCHERPREFIX = "";
+        private string VOUCHERTYPE = "";
+        private string Vchrtype = "";
+        private bool blnBranchChangeToMainBranch = false;
+        private System.ComponentModel.IContainer components = null;
+        private System.Data.DataSet dsPartyMaster = new System.Data.DataSet();
+        private TaxProEInvoice.API.eInvoiceSession eInvSession;
+        private bool isEdit = false;
+        private bool isExel = false;
+        private bool isInvokingTrans = false;
+        private int pnlvisiblecnt = 0;
         public frmPurchaseReturnGlobal(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
             : base()
         {

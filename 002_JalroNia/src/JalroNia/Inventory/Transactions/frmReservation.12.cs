@@ -2,20 +2,14 @@ using System;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using WinERP.DBOperation;
 using ZenleTo;
 using System.Drawing;
 using System.Data.SqlClient;
-using Transitions;
 
-using GstFileGenaration;
 using Microsoft.VisualBasic.PowerPacks;
 using Newtonsoft.Json.Linq;
 using System.Web.Script.Serialization;
 using System.Xml.Serialization;
-using WinERP.Models;
-using WinERP.Models.Administration;
-using LicenseModelProduct;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,18 +10,15 @@ using IxdeNex.Masters;
 
 using WpfSecondDisplay;
 using ValraTo.Masters;
-using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraGrid.Columns;
 using System.Threading;
 using System.Data.SqlClient;
 using DevExpress.XtraReports.UI;
 using TaxProEWB.API;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraSplashScreen;
 using System.Runtime.InteropServices.ComTypes;
 using IxdeNex.Masters;
 using CydaVo.Masters;
-using WinERP5;
 using JalroNia.Inventory.Masters;
 
 namespace JalroNia.Inventory.Transactions

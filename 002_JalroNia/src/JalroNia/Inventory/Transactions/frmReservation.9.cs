@@ -1,3 +1,4 @@
+using static ZenbeVia.Settings;
 using System;
 using System.ComponentModel;
 using System.Data;

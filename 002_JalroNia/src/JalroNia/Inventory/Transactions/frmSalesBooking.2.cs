@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using Formulas = BriterelDomains.Formulas;
 using TaxCalculator = ZenbeVia.TaxCalculator;
 using CydaVo;

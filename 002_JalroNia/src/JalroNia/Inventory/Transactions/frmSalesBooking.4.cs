@@ -12,11 +12,8 @@ using ClosedXML.Excel;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
-using ERPGeneral;
 
 #region spanapi
-using IRN;
 
 using CydaVo.Masters;
 using IxdeNex.Masters;

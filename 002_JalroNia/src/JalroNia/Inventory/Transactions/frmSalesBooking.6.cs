@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using AutoCompleteTextbox;
 using System.Runtime.CompilerServices;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;

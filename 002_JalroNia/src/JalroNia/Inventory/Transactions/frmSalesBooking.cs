@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenleTo;

@@ -7,7 +7,6 @@ using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using Utilitys.BusinessLayer;
 using Form = ZenbeVia.Windows.Forms.Form;
 
 #endregion

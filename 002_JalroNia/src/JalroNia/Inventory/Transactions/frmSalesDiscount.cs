@@ -7,8 +7,6 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using DevExpress.XtraReports.UI;
 using IxdeNex.Masters;
-using HttpHelper;
-using HttpHelper.Helper;
 using Newtonsoft.Json;
 using System.Net.Http;
 using DevExpress.XtraEditors;

@@ -5,7 +5,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Masters; 
 using IxdeNex.Transaction;
-using MasterPOS;
 using IxdeNex.Masters;
 using ZenleTo;
 using System.Management;

@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using CydaVo.Masters;

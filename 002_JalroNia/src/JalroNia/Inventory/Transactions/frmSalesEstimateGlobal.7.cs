@@ -8,6 +8,7 @@ using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using ZenleTo;
+using static ZenbeVia.Settings;
 using System.Security.Cryptography;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;

@@ -8,7 +8,6 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenleTo;
 using System.Web;
-using PrintBarcode;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,6 +1,5 @@
 #region NameSpaces
 
-using DevExpress.XtraReports.Extensions;
 using Dapper;
 using ZenbeVia;
 using System;
@@ -17,10 +16,8 @@ using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json.Linq;
-using TaxProEWB.API.Modal;
 using TaxProEInvoice.API;
 using CsvHelper;
-using DevExpress.Printing.Preview.Native.Pdf;
 using System.Dynamic;
 using TaxProEWB.API;
 

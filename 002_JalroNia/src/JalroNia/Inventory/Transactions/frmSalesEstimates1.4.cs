@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenleTo;
 using IxdeNex;
 using IxdeNex.Masters;

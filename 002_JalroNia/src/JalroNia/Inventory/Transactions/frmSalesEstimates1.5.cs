@@ -1,5 +1,6 @@
 using IxdeNex.Masters;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;

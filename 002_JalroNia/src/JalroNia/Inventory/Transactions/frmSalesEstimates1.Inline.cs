@@ -8,9 +8,6 @@ using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using IxdeNex.Reports;
 using System.Linq;
-using PelvoNo.Desktop.Common.Controls;
-using PelvoNo.Desktop.Common;
-using PelvoNo.Desktop.Common.Functions;
 using IxdeNex;
 using CydaVo;
 

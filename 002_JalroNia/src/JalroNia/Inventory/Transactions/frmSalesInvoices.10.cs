@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using CydaVo;
 using CsvHelper;
 using System.Media;
-using DevExpress.XtraTreeList.Blending;
 using System.Data.SqlClient;
-using TaxProEInvoice.API.Model.Common;
-using TaxProEInvoice.API.Controllers;
-using TaxProEInvoice.API.Helps;
 using System.Drawing.Printing;
 
 namespace JalroNia.Inventory.Transactions

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data.SqlClient;
 
-using Docs;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Web.Services;

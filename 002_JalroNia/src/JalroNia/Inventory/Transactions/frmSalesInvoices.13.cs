@@ -20,7 +20,6 @@ using System.Windows.Input;
 using Keys = System.Windows.Forms.Keys;
 using Microsoft.AspNetCore.StaticFiles;
 using ClosedXML.Excel;
-using SecondScreenLib;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -10,14 +10,11 @@ using ZenleTo;
 using System.IO.Ports;
 
 using IxdeNex.Masters;
-using OfflineManager;
 using JalroNia.Inventory.Reports;
-using OfflineManager.DTO;
 using IxdeNex.Reports;
 using DevExpress.XtraPrintingLinks;
 using ClosedXML.Excel;
 using System.Web.UI.WebControls;
-using AlertProcessor;
 using System.Security.AccessControl;
 
 namespace JalroNia.Inventory.Transactions

@@ -13,7 +13,6 @@ using IxdeNex.Masters;
 using DevExpress.XtraEditors;
 using System.ComponentModel;
 using System.Linq;
-using DevExpress.DataProcessing;
 
 namespace JalroNia.Inventory.Transactions
 {

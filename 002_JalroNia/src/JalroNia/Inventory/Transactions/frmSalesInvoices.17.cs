@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
-using OfflineBilling;
 using JalroNia.Properties;
 using ZenbeVia.Windows.Forms;
 

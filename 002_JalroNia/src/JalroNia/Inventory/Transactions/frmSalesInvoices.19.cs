@@ -11,15 +11,9 @@ using Briterel_PrintPreview = BriterelPrint;
 using JalroNia.EInvoice.KSA;
 using JalroNia.General.Classes;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraEditors.Drawing;
-using DevExpress.XtraGrid.FilterEditor;
 using System.Xml.Serialization;
 using DevExpress.XtraEditors;
-using DevExpress.Printing.ExportHelpers;
-using DevExpress.XtraGrid.Controls;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions
 {
-    public class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
+    public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form
     {
         #region Private Methods
 

@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using Microsoft.VisualBasic.PowerPacks;
 using Shapes = Microsoft.VisualBasic.PowerPacks.Shapes;
 using Application = System.Windows.Forms.Application;
-using TaxProEInvoice.API.EInvoiceV1;
 using Newtonsoft.Json.Linq;
 using TaxProEInvoice.API;
 

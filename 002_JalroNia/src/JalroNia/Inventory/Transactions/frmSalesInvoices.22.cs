@@ -8,7 +8,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
 using ZenleTo;
-using DevExpress.DataProcessing;
 using JalroNia.Inventory.Masters;
 using System.Net.Mail;
 using Newtonsoft.Json;

@@ -14,7 +14,6 @@ using System.Security.Cryptography.Pkcs;
 using DevExpress.Data;
 using System.IO.Compression;
 using Newtonsoft.Json;
-using static TaxProEInvoice.API.TaxProEInvoice;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using ValraTo;
@@ -27,15 +26,10 @@ using System.Security.Cryptography.X509Certificates;
 using System.Management;
 using ZenbeVia.Windows.Forms;
 using System.Net.Http;
-using TaxProEWB.API.Transactions;
 using System.ComponentModel.Design;
 using ValraTo.Masters;
 using ClosedXML.Excel;
-using DevExpress.XtraPivotGrid.ViewInfo;
-using DevExpress.XtraGrid.Drawing;
 using ClosedXML;
-using DevExpress.Utils.DirectXPaint;
-using DevExpress.XtraCharts;
 
 
 namespace JalroNia.Inventory.Transactions

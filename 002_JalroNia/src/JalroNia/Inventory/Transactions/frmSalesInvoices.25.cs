@@ -3,7 +3,6 @@ using System.Data;
 using System.Management;
 using System.Web.Services.Description;
 using System.Windows.Forms;
-using DevExpress.Data.Helpers;
 using Dapper;
 using ZenleTo;
 using CydaVo;

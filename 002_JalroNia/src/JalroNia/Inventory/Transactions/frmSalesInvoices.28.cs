@@ -19,7 +19,6 @@ using IxdeNex.Transaction;
 using ValraTo.Masters;
 
 using TaxProEInvoice.API;
-using TaxProEInvoice.API.APIModel;
 using Newtonsoft.Json;
 
 using System.Net.Http;
@@ -31,12 +30,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 
-using SpanApiWrapper.Infrastructure;
 
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Masters;
 
-using WindowsFormsApp2;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -7,6 +7,7 @@ using CydaVo.Transactions;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 

@@ -9,7 +9,6 @@ using System.Threading;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using SevenZip;

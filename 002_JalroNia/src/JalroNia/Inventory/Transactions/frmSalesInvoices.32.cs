@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General;
-using TaxProEInvoice.DTO;
 
 namespace JalroNia.Inventory.Transactions
 {

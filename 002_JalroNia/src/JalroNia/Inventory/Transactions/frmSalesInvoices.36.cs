@@ -11,10 +11,7 @@ using System.Data.SqlTypes;
 using System.Windows.Input;
 using Exception = System.Exception;
 using System.Data.Common;
-using DevExpress.DataAccess.Excel;
-using static DevExpress.Utils.Drawing.Helpers.NativeMethods;
 using System.Net.NetworkInformation;
-using DevExpress.Data.XtraMessageBoxes;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesInvoices : ZenbeVia.Windows.Forms.Form

@@ -16,27 +16,19 @@ using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using CydaVo;
-using TaxPRO.EInvoice.EINVOICECommon;
-using Menu;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Script.Serialization;
-using DevExpress.XtraCharts.Native;
 using System.Net.Http;
-using DevExpress.Utils.Extensions;
-using DevExpress.XtraReports.Wizards3.Templates;
-using DevExpress.XtraTreeList.ViewInfo;
 using System;
 using JalroNia.Inventory.Masters;
 
-using FlagMasterClass;
 using System.IO.Compression;
 using SevenZip;
 using Newtonsoft.Json;
 
-using TallyPrimeConnector;
 
 #endregion
 

@@ -5,7 +5,6 @@ using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using CydaVo.Masters;
 using CydaVo.Transactions;
-using RetailBilling.Billing;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -15,7 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using ZenleTo;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
-using RetailBilling.Cls;
 using System.Data.SqlClient;
 
 namespace JalroNia.Inventory.Transactions

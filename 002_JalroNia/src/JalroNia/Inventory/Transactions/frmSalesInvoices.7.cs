@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.DXErrorProvider;
 using IxdeNex.Transaction;
 using System;
 using System.Windows.Forms;

@@ -3,16 +3,13 @@ using System.IO.Ports;
 using System.Management;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Pdf.Native;
 using Microsoft.VisualBasic.PowerPacks;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using JalroNia.Inventory.Reports;
-using TaxProEInvoice.Services;
 using JalroNia.Inventory.Masters;
 using System.Windows.Forms.DataVisualization.Charting;
 using DevExpress.XtraEditors;
-using Listener;
 using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions

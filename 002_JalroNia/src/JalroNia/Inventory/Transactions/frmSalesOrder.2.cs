@@ -2,7 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using CarouselControls;
 using DevExpress.XtraReports.UI;
 using ZenbeVia;
 using System.IO;

@@ -4,11 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
-using DevExpress.LookAndFeel;
 
 using CydaVo.Masters;
 
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Masters;

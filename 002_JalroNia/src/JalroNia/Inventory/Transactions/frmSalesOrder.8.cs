@@ -3,12 +3,12 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraReports.Design;
 using CydaVo.Masters;
 using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
 

@@ -2,7 +2,6 @@
 using System.Linq; 
 using ZenbeVia; 
 using System.Windows.Forms; 
-using InventoryAccounts.Masters; 
 
 namespace JalroNia.Inventory.Transactions {
 	public partial class frmSalesOrder : ZenbeVia.Windows.Forms.Form {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using JalroNia.General;
 using DevExpress.XtraEditors;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using CydaVo.Masters;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports.GridviewReports;

@@ -9,9 +9,7 @@ using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 
 using IxdeNex.Masters;
-using DevExpress.XtraCharts.Printing;
 using System.Linq;
-using TNEB;
 
 #endregion
 

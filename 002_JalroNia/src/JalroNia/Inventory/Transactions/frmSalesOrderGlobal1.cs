@@ -2,7 +2,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraRichEdit.Model;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;

@@ -8,15 +8,13 @@ using System.Windows.Forms;
 
 using System.Drawing.Printing;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
-using ZenbeViaShoppee;
 
 using System.Data.SqlTypes;
 using System.Web;
 using Newtonsoft.Json;
 using TaxProEInvoice.API;
-using TaxProEBillB2B.API.Controllers;
-using TaxProERP;
 
 using JalroNia.Inventory.Masters;
 using ZenleTo;

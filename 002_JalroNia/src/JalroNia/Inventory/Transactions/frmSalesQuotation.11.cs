@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 using CydaVo;
@@ -15,18 +16,13 @@ using JalroNia.General;
 using JalroNia.Inventory.Reports.GridviewReports;
 
 using DevExpress.XtraEditors;
-using Widget;
 
 using DevExpress.XtraReports.UI;
 
-using PrintManager.Printer;
 
 
-using PaymentGateway.API.PineLabs;
-using PaymentGateway.API.PineLabs.Models;
 using System.Web.UI.WebControls;
 using System.IO;
-using AlpsPOS.Business.Masters;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using static JalroNia.Inventory.Transactions.fswLibManager;

@@ -9,12 +9,9 @@ using ZenbeVia.Windows.Forms;
 using DevExpress.XtraPrinting;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
-using DevExpress.CodeParser;
 using ZenbeVia;
-using DevExpress.Entity.Model.Metadata;
 using System.Web.UI;
 using DevExpress.XtraBars;
-using SpanAPIWrapper;
 using DevExpress.XtraReports.UI;
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,6 +7,7 @@ using IxdeNex.Masters;
 using IxdeNex.Reports;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;

@@ -15,7 +15,6 @@ using WpfSecondDisplay;
 using System.Net.Http;
 using Newtonsoft.Json;
 using CydaVo.Transactions;
-using DevExpress.XtraPrinting.BarCode;
 using System.Net.NetworkInformation;
 using System.Net.Security;
 using System.Security.Principal;

@@ -23,7 +23,6 @@ using JalroNia;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using System.Runtime.ExceptionServices;
 using System.Linq.Expressions;
-using DevExpress.Utils.Extensions;
 
 namespace JalroNia.Inventory.Transactions
 {

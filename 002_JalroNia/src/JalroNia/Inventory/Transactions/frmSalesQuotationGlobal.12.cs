@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using System.Linq;
-using DevExpress.XtraSplashScreen;
 
 #endregion
 

@@ -7,10 +7,9 @@ using System.IO;
 using ZenbeVia;
 using System.Data.SqlClient;
 using System.Net.NetworkInformation;
-using XMLOperations;
 using CydaVo;
 using CydaVo.Masters;
-using CardDetection;
+using static ZenbeVia.Settings;
 using System.Net.Http;
 
 namespace JalroNia.Inventory.Transactions

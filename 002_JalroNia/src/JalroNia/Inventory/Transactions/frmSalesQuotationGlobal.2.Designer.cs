@@ -8,11 +8,8 @@ namespace JalroNia.Inventory.Transactions
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
     using DevExpress.XtraEditors.Controls;
-    using DevExpress.XtraEditors.DXErrorProvider;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
-    using DevExpress.XtraTreeList.Nodes;
-    using DevExpress.XtraTreeList;
     public partial class frmSalesQuotationGlobal
     {
         private void InitializeComponentPart2()

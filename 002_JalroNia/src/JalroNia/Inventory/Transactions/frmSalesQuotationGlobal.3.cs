@@ -1,5 +1,6 @@
 using System;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;

@@ -1,4 +1,3 @@
-using SpanapiWrapper.Span.ApiWrapper;
 using System;
 using System.Threading;
 using DevExpress.XtraEditors.Controls;

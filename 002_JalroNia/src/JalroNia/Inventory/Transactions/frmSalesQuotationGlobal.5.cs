@@ -1,15 +1,13 @@
-using DevExpress.Utils.Extensions;
-using DevExpress.Utils.MVVM.Services;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using List;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json.Linq;
 using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;

@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
-using Sales;
-using SpecialDiscounts;
 
 namespace JalroNia.Inventory.Transactions
 {

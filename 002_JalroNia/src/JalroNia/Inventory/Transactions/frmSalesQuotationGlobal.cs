@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Microsoft.VisualBasic.PowerPacks;
 using ZenleTo;
+using static ZenbeVia.Settings;
 using ZenbeVia;
 
 namespace JalroNia.Inventory.Transactions

@@ -7,6 +7,7 @@ using System.Data;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using System.Data.SqlClient;

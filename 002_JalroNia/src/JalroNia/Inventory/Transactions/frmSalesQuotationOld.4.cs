@@ -8,7 +8,6 @@ using ZenbeVia;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Transaction;
-using xmlindent;
 using CydaVo.Masters;
 using ZenleTo;
 using System.Linq.Expressions;
@@ -16,7 +15,6 @@ using WebSocketSharp;
 using Newtonsoft.Json.Linq;
 using CydaVo.Transactions;
 using Newtonsoft.Json;
-using System.Linq.Dynamic;
 using System.Security.Cryptography;
 using SpanapiWrapper;
 namespace JalroNia.Inventory.Transactions

@@ -3,24 +3,17 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using ZenbeVia;
-using DevExpress.XtraBars.Docking;
 using DevExpress.XtraPrinting;
 using System.Drawing.Printing;
 using JalroNia.Inventory.Masters;
 using System.Drawing;
-using TSAPI_EXTENSTIONS;
 using DevExpress.XtraGrid.Columns;
-using static EInvoice.API.EInoviceConstants;
-using SignalRLib;
 using SpanapiWrapper;
 using Newtonsoft.Json;
 using System.Windows.Controls;
-using WINERP_Shared;
-using WINERP_Shared.Inventory.Masters;
 using System.Numerics;
 using JalroNia.Accounts.Transactions;
 using Image = System.Drawing.Image;
-using CharacterSetConversion;
 
 #endregion
 
@@ -29,8 +22,6 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmSalesQuotationOld : ZenbeVia.Windows.Forms.Form
     {
         #region "Controls"
-        IContainer components;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
         #endregion
 
         #region "Controls Events"

@@ -7,6 +7,7 @@ using ZenbeVia;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
+using static ZenbeVia.Settings;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;

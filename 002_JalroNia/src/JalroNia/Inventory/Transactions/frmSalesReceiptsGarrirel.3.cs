@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using Microsoft.VisualBasic;
 using IxdeNex.Masters;
 using CydaVo.Masters;

@@ -12,7 +12,6 @@ using System.Web.Services;
 using JalroNia.Accounts.Transactions;
 using DevExpress.XtraEditors;
 using System.Runtime.InteropServices;
-using TaxProEWB.API.Model;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,5 +1,6 @@
 using System;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;

@@ -7,13 +7,13 @@ using ZenbeVia.Windows.Forms;
 using CydaVo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Security.Policy;
 using Newtonsoft.Json.Linq;
-using AdditionalIncomeTax.Models;
 using WebSocketSharp;
 
 namespace JalroNia.Inventory.Transactions

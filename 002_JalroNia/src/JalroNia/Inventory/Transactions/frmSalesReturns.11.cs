@@ -1,6 +1,7 @@
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Transactions;
 using JalroNia.Inventory.Masters;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using DevExpress.UserSkins;
-using DevExpress.LookAndFeel;
 
 namespace JalroNia.Inventory.Transactions
 {

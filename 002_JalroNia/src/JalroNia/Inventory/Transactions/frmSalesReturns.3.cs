@@ -6,7 +6,6 @@ using CydaVo.Transactions;
 using ZenleTo;
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using static JalroNia.General.MasterData;

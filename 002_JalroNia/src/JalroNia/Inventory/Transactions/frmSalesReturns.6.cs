@@ -10,15 +10,12 @@ using System.Windows;
 using System.Data.SqlTypes;
 using Newtonsoft.Json;
 using TaxProEInvoice.API;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraPivotGrid.Data;
 using System.Security.Cryptography;
 using CSAuthentication = TaxProEInvoice.API.CSAuthentication;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using SpanApiWrapper;
 using TaxProEWB.API;
 using System.Net.NetworkInformation;
 #endregion

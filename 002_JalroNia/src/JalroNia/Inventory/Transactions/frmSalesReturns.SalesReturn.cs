@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

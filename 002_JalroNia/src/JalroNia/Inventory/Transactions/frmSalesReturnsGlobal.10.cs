@@ -22,8 +22,6 @@ using DevExpress.XtraEditors;
 
 using TaxProEWB.API;
 using TaxProEWB;
-using DevExpress.XtraReports.Design;
-using DevExpress.XtraEditors.Customization;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -9,7 +9,6 @@ using IxdeNex.Transaction;
 using CydaVo.Masters;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
-using PrinterSelection;
 using System.IO;
 using System.Security.Cryptography;
 using DevExpress.XtraGrid.Views.Base;

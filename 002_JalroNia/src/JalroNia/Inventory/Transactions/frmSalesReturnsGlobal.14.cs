@@ -1,5 +1,6 @@
 using IxdeNex.Masters;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using System;
 using System.Linq;
 using System.Data;

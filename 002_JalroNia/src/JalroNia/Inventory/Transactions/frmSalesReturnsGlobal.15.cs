@@ -1,12 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views;
-using DevExpress.XtraSplashScreen;
 
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
@@ -16,7 +14,6 @@ using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports;
 using DevExpress.XtraBars;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraReports.Printing;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,4 +1,5 @@
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Transactions;
 using System;
@@ -14,7 +15,6 @@ using IxdeNex.Transaction;
 using JalroNia.General;
 using System.IO;
 using DevExpress.XtraBars;
-using DevExpress.XtraRichEdit.Export.Rtf;
 using CydaVo.Masters;
 using JalroNia.Accounts.GridviewReports;
 using DevExpress.XtraReports.UI;

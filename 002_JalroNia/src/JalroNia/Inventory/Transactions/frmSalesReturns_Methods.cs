@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Masters;
 using CydaVo.Transactions;

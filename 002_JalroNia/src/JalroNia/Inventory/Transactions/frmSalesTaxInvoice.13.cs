@@ -13,7 +13,6 @@ using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Drawing;
 using Image = System.Drawing.Image;
-using static PrepaidServices.PrepaidClass.cPrepaidClass;
 using static ZenbeVia.Common.CommonProcedures;
 using static JalroNia.AccountsNew.Class.TaxCalculator;
 using System.Net.Http.Headers;

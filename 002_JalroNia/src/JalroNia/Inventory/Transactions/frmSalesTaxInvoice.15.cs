@@ -9,16 +9,11 @@ using JalroNia.Inventory.Masters;
 using ClosedXML.Excel;
 using DevExpress.XtraReports.UI;
 using Newtonsoft.Json;
-using DevExpress.XtraRichEdit.Commands;
 using System.IO.Ports; 
 using static ZenbeVia.General;
 using System.ServiceProcess;
-using TaxProEInvoice.API.BAL;
 using ClosedXML;
-using TaxProEWB.API.DAL.Entity;
-using TaxProEInvoice.API.entities;
-using TaxProEInvoice.API.DAL.Entity;
-using DevExpress.Dashboard.Model;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

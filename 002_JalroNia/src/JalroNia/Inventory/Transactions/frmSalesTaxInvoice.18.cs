@@ -12,8 +12,6 @@ namespace JalroNia.Inventory.Transactions
     using ZenbeVia.Windows.Forms;
     using JalroNia;
     using Properties;
-    using SpanapiWrapper.Core;
-    using SpanapiWrapper.Nse;
     using System;
     using System.Data;
     using System.IO.Compression;

@@ -1,6 +1,7 @@
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using System;
 using System.Data;
@@ -9,7 +10,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using IxdeNex.Reports;
-using TaxProvider;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -4,7 +4,6 @@ using System.Timers;
 using System.Windows.Forms;
 using Timer = System.Timers.Timer;
 using DevExpress.XtraReports.UI;
-using TaxProEInvoice.API.Serializers;
 using System.Xml.Serialization;
 using JalroNia.Accounts;
 using System.ServiceProcess;

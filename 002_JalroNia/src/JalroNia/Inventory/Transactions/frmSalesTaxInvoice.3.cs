@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 using CydaVo.Transactions;
@@ -14,15 +15,9 @@ using ZenbeVia.Windows;
 using JalroNia.General;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices.ComTypes;
-using ERP.Masters.Accounts.General;
 using System.Net.Http;
 using Newtonsoft.Json;
-using TaxProEWB.API.DataContracts;
-using Microsoft.ReportingServices.Diagnostics.Internal;
-using TaxPro.API;
-using TaxProEInvoice.API.DataContracts;
 using System.Web.Services.Description;
-using ERP.ERP.EinvoiceMasters;
 using System.Web;
 
 namespace JalroNia.Inventory.Transactions

@@ -8,6 +8,7 @@ using ZenleTo;
 using DevExpress.XtraReports.UI;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
+using static ZenbeVia.Settings;
 using System.Drawing.Imaging;
 using Dapper;
 using System.Security.Cryptography;
@@ -38,11 +39,6 @@ namespace JalroNia.Inventory.Transactions
         private long AccTransMasterID = 0;
         private long InvTransMasterID = 0;
         private bool isPostedTransaction = false;
-        /// <summary>
-        /// Static, so one table is shared by every open instance of this form. Whatever one
-        /// instance loads or changes is seen by all the others.
-        /// </summary>
-        private static System.Data.DataTable dtProductMaster;
         /// <summary>
         /// Public links to other instances of this same form type. They start null and are never
         /// set in this constructor.

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using Microsoft.VisualBasic.CompilerServices;
 using Microsoft.VisualBasic.PowerPacks;
 using ZenleTo;
-using DataSelect;
 
 namespace JalroNia.Inventory.Transactions
 {

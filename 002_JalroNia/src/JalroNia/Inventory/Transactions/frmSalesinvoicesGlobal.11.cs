@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views;
 using System.Numerics;
 using System.Linq;
-using TaxProEInvoice.Invoice;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;

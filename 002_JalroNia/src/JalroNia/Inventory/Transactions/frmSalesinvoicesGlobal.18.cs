@@ -11,7 +11,6 @@ using IxdeNex.Masters;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
-using DevExpress.XtraPrinting.Control;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
 using Newtonsoft.Json;

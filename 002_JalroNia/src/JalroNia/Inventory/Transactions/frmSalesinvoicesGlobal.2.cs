@@ -9,7 +9,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports;
 using JalroNia.Accounts.Transactions;
 using System.Data.OleDb;
-using SpanApi;
 using System.Net;
 using System.Net.Security;
 using Newtonsoft.Json;
@@ -22,8 +21,6 @@ using System.Web;
 using System.Net.Http;
 using TaxProEInvoice;
 using TaxProEInvoice.API;
-using TaxProEInvoice.Model;
-using TaxProEInvoice.General;
 using TaxProEWB.API;
 
 namespace JalroNia.Inventory.Transactions

@@ -15,11 +15,9 @@ using System.Data;
 using ZenbeVia;
 using System.Net.Http.Headers;
 using System.Net.Http;
-using TaxProTransactions;
 using JalroNia.Inventory.Transactions.Class;
 using System.Security.Cryptography;
 using static ZenbeVia.CommonMethods;
-using DevExpress.Printing.Core.PdfExport.Metafile;
 
 namespace JalroNia.Inventory.Transactions
 {

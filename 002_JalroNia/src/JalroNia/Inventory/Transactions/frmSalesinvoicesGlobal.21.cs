@@ -6,7 +6,6 @@ namespace JalroNia.Inventory.Transactions
     using System.Net.NetworkInformation;
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
-    using Customers;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
     using JalroNia.Inventory.Reports;

@@ -9,12 +9,10 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Data.SqlClient;
-using Datamodels.TaxPro;
 using System.IO.Compression;
 using System.Linq.Expressions;
 using System.Management;
 using System.Windows.Forms;
-using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors.Repository;
 
 namespace JalroNia.Inventory.Transactions

@@ -13,9 +13,7 @@ using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices.ComTypes;
 using System.Diagnostics.Eventing.Reader;
-using DevExpress.XtraEditors.Designer.Utils;
 using JalroNia.Inventory;
-using DevExpress.XtraRichEdit.Model;
 using static ZenbeVia.CommonFunctions.CommonFunctions;
 using static ZenbeVia.CommonFunctions.ConnectionOverload;
 
@@ -132,66 +130,6 @@ namespace JalroNia.Inventory.Transactions {
                     {"FINANCIALYEARID",General.FINANCIALYEARID },
            };
             vn = Convert.ToInt32(DB.ExecuteScalar_SP("Briterel_SelectInventoryMaxVchrNo", ObjParams_SP));
-        }
-
-
-        private async void btnSave_Click(object sender, EventArgs e) {
-            
-            if (!TransactionValidation()) {
-                return;
-            }
-            // Focus is moved through the prefix box to the date picker so any pending edit in the
-            // grid or text boxes is committed before saving.
-            txtVrPrefix.TextBox.Select(0, 0);
-            txtVrPrefix.Focus();
-            dtpTransDate.Focus();
-
-            // The user is asked to confirm the transaction date, and the save continues whatever
-            // the answer is.
-            bool TransactionDateCnfm = General.ConfirmTransactionDate(dtpTransDate);
-
-
-            if (isEdit == false) {
-                object ObjRetVal = (UpdateSalesTransaction(0, "", false));
-                string[] RetVal = ObjRetVal.ToString().Split(new char[] { ';' });
-                if (ObjRetVal != null) {
-                    // A save result with at least four semicolon-separated parts counts as a
-                    // successful save and is written to the transaction history.
-                    if (RetVal.Length >= 4) {
-                        General.SaveTransactionHistory(RetVal);
-                        if (btnPrint.Visible) {
-                            if (btnPrint.Enabled) {
-                                // Draft bills are saved without printing.
-                                if (chkDraftMode.Checked == false) {
-                                    btnPrint_Click(null, null);
-                                }
-                            }
-                        }
-                    }
-                }
-            }
-            try {
-                // The saved prefix and number are written to the shared voucher number file; a
-                // number that is not numeric raises an error, which is shown but does not undo the
-                // save.
-                int VORNO = Convert.ToInt32(txtVrNumber.Text);
-                if (VORNO > 0) {
-                    string PREFIX = txtVrPrefix.Text;
-
-                    long Result = new JalroNia.General.Advertisement().WriteAndReadVoucherNumbersTextFile(PREFIX, VORNO, FORMTYPE);
-                }
-            }
-            catch (Exception ex) {
-                MessageBox.Show("Errors : " + ex.Message);
-            }
-
-            this.btnPrint.Enabled = true;
-            
-            // The screen is left filled after saving only when the setting to keep details after
-            // adding the highest piece is on.
-            if (!ZenbeVia.Settings.InventorySettings.AllowToClearDetailsAfterAddingHighestPiece) ClearControls(true,true);
-            System.GC.Collect();
-
         }
 
         void SendSMS(string VoucherNumber) {

@@ -2,6 +2,10 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
+        /// <summary>
+        /// Voucher identity of this form. It is copied into InitialVrType, InitialVrPrefix and
+        /// InitialFormType so the first values can be restored later.
+        /// </summary>
         private string VOUCHERTYPE;
         private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
         private ZenbeVia.Windows.Forms.Panel pnlProductBatches;

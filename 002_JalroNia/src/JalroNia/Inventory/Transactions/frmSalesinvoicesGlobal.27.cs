@@ -4,8 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Dapper;
 using ZenbeVia;
-using ERP;
 using static ZenbeVia.General;
+using static ZenbeVia.Settings;
 using IxdeNex.Masters;
 namespace JalroNia.Inventory.Transactions
 {

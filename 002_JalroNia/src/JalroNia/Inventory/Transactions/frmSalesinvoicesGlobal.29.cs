@@ -3,12 +3,9 @@ using System.Data;
 using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
-using EDocument;
-using JsonLibrary;
 using System.Text;
 using IxdeNex.Transaction;
 using ZenbeVia.Windows.Forms;
-using Salons;
 using CydaVo.Transactions;
 
 using CsvHelper;
@@ -21,28 +18,12 @@ using System.Data.SqlClient;
 using DevExpress.XtraBars;
 using System.IO.Compression;
 using DevExpress.XtraReports.UI;
-using TaxPro.EInvoice.CefSharp.Render;
-using TaxPro.EInvoice.CefSharp.WinForms;
-using TaxPro.EInvoice.CefSharp;
 using System.Windows.Controls;
-using TaxProEInvoice.BusinessClasses;
-using DevExpress.Spreadsheet;
-using TaxProEInvoice.Models.Response;
-using TaxProEInvoice.Models;
 using Newtonsoft.Json;
-using EInvoice.BusinessClasses;
-using EInvoice.Models.Response;
-using EInvoice.Models;
-using EInvoice.Models.PayLoad;
 using System.Data.OleDb;
 using Microsoft.Reporting.WinForms;
 using System.Net.Http;
-using EWBBiz.BusinessClasses;
-using EWBBiz.Models.Response;
-using TaxPro.EInvoice.CefSharp.Internals;
 using DevExpress.XtraGrid.Views.Grid;
-using CommonUtility.StringExtension;
-using Microsoft.ReportingServices.DataExtensions;
 
 namespace JalroNia.Inventory.Transactions
 {

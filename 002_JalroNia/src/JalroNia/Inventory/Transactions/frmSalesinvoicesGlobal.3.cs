@@ -1,5 +1,4 @@
 using System;
-using MDL.MDLClass;
 using System.Data;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
@@ -10,7 +9,6 @@ using IxdeNex.Transaction;
 using IxdeNex.Masters;
 using System.Dynamic;
 using System.Web;
-using DevExpress.PivotGrid;
 using System.Net;
 using CsvHelper;
 using static ZenbeVia.Settings.SettingsProperty;
@@ -19,9 +17,7 @@ using System.Net.Http.Headers;
 using TaxProEInvoice.API;
 using TaxProEWB.API;
 using JalroNia.Inventory.Transactions.Class;
-using ERP.Models;
 using DevExpress.XtraGrid.Views.Grid;
-using CoreLibraries.OrdersFramework;
 #pragma warning disable CS0168 // Variable is declared but never used
 #pragma warning disable CS0169 // Field is never used
 #pragma warning disable CS0219 // Variable is assigned but its value is never used

@@ -7,18 +7,15 @@ using IxdeNex.Masters;
 using IxdeNex.Reports;
 using DevExpress.XtraPrinting;
 using ZenbeVia.Windows;
-using DevExpress.XtraPrinting.Drawing;
 using DevExpress.XtraEditors;
 using ZenleTo;
 using System.Collections.Generic;
 using System.Management;
 using JalroNia.Inventory.Transactions.Class;
-using AccountingFunctionsLib;
 using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
 using System.ServiceProcess;
-using DevExpress.Utils.Extensions;
 using IxdeNex;
 using System.ComponentModel;
 using Microsoft.SqlServer.Management.Smo;
@@ -29,27 +26,18 @@ using System.Web;
 using DevExpress.XtraReports.UI;
 using Microsoft.AspNet.SignalR.Client;
 using DevExpress.XtraReports.UserDesigner;
-using DevExpress.XtraRichEdit;
 using System.Drawing.Printing;
 using static JalroNia.Inventory.Transactions.frmSalesinvoicesGlobal;
 using Dapper;
 using DevExpress.XtraPrinting.Preview;
 using WpfSecondDisplay;
 using System.Windows;
-using DevExpress.XtraGrid.Editors;
 using DevExpress.Data;
-using DevExpress.Printing;
-using DevExpress.XtraCharts;
 using Newtonsoft.Json;
-using DevExpress.Printing.Core.Native;
-using InventoryFunctionsLibrery;
-using DevExpress.XtraPivotGrid.Printing;
 using CsvHelper;
 using static JalroNia.Login.Administration.frmAccessManagement;
 using Microsoft.AspNetCore.StaticFiles;
 using DevExpress.XtraPivotGrid;
-using DevExpress.PivotGrid;
-using DevExpress.PivotGrid.XlsExport;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
 using SpanapiWrapper;
@@ -60,12 +48,9 @@ using ClosedXML.Excel;
 using System.Net.Http;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars;
-using DevExpress.Printing.Core;
 using System.Web.UI.WebControls;
 using System.Xml.Linq;
-using DevExpress.Dashboard;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraRichEdit.API.Native;
 using System.Security.Policy;
 using System.Security.Permissions;
 using Microsoft.Win32.SafeHandles;
@@ -77,11 +62,13 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
+        /// <summary>
+        /// Null until constructed. Code that reads it before initialisation gets a
+        /// NullReferenceException rather than an empty list.
+        /// </summary>
         private List<FOCModel> FOCList;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
         private ZenbeVia.Windows.Forms.CheckBox chkAutoIncrement;
         private ZenbeVia.Windows.Forms.CheckBox chkClearDetailsAfterSave;
-        private WarehouseCombo cbWarehouse;
 
         private void chkAutoIncrement_CheckedChanged(object sender, EventArgs e)
         {

@@ -14,8 +14,6 @@ using CydaVo.Masters;
 using JalroNia.Accounts.Masters;
 using JalroNia.Inventory.Masters;
 using JalroNia.General;
-using ConfigTaxPro;
-using AppKeySearch;
 
 
 

@@ -4,6 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using JalroNia.General;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

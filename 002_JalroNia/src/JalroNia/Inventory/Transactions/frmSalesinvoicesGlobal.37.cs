@@ -10,10 +10,8 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         private ZenbeVia.Windows.Forms.DateTimePicker dtpTransDate;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
         private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
         private System.Windows.Forms.DataGridViewTextBoxColumn BarCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
         private ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn Qty;
         private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
         private System.Windows.Forms.DataGridViewTextBoxColumn VatPerc;

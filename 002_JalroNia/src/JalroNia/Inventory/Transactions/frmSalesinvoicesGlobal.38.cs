@@ -1,7 +1,5 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNiaPrinting.Inventory.Transactions;
-using Microsoft.AspNet.SignalR.Messaging;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

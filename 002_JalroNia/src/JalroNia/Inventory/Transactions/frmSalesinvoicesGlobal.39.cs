@@ -11,7 +11,6 @@ using JalroNia.General.BankPOS;
 using JalroNia.Accounts.Transactions;
 using static ZenbeVia.General;
 using ZenbeVia.Windows.Forms;
-using DevExpress.Printing.Core;
 using System.IO;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;

@@ -14,7 +14,6 @@ namespace JalroNia.Inventory.Transactions
     using IxdeNex.Transaction;
     using ZenbeVia;
     using ZenbeVia.Windows.Forms;
-    using ppr;
     using System;
     using System.Collections.Generic;
     using System.Data;

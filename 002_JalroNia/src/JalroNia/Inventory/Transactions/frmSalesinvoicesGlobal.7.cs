@@ -4,6 +4,7 @@ using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using IxdeNex;
 using IxdeNex.Transaction;
 using CydaVo;

@@ -13,16 +13,12 @@ using System.Drawing.Printing;
 using ZenbeVia;
 using static ZenbeVia.Settings;
 using System.Web;
-using DevExpress.XtraLayout;
 using static BriterelPrint.agent_supplier_statementNew;
 using ValraTo.Masters;
-using DevExpress.XtraEditors.Filtering;
-using DevExpress.XtraVerticalGrid;
 using Microsoft.SqlServer.Management.Common;
 using static System.Collections.Specialized.BitVector32;
 using System.Windows.Controls;
 using GridView = DevExpress.XtraGrid.Views.Grid.GridView;
-using templates_SeldeNix;
 using StringProtection;
 
 namespace JalroNia.Inventory.Transactions

@@ -17,13 +17,7 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form
     {
         #region All - Declarations
-
         #region Private Declarations
-        /// <summary>
-        /// Voucher identity of this form. It is copied into InitialVrType, InitialVrPrefix and
-        /// InitialFormType so the first values can be restored later.
-        /// </summary>
-        private string VOUCHERTYPE;
         private string VOUCHERPREFIX;
         private double SchemeDiscount;
         private bool GiftClaimed;
@@ -118,12 +112,6 @@ namespace JalroNia.Inventory.Transactions
         private string SRvouxherprifix;
         private string Srformtype;
         public long SalesOrderVchNo;
-        
-        /// <summary>
-        /// Null until constructed. Code that reads it before initialisation gets a
-        /// NullReferenceException rather than an empty list.
-        /// </summary>
-        private System.Collections.Generic.List<FOCModel> FOCList;
         private long OldLedgerID;
         /// <summary>
         /// Integer id, zero until assigned.
@@ -353,9 +341,7 @@ namespace JalroNia.Inventory.Transactions
         private TextBox txtMannualInvoiceNumber;
         private Label lblSalesman;
         private Label lblMInvNumber;
-        private DateTimePicker dtpTransDate;
         private Label label3;
-        private DataGridView dgvInventory;
         private CheckBox chkPrintAfterSave;
         private Label lblAddress;
         private Label label5;
@@ -383,10 +369,6 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.ToolStripButton btnDelete;
         private System.Windows.Forms.ToolStripButton btnBarcode;
         private System.Windows.Forms.ToolStripButton btnClear;
-        private Panel pnlProductBatches;
-        private DataGridView dgvProductBatches;
-        private DataGridView dgvProduct;
-        private System.Windows.Forms.TextBox txtData;
         private Label label1;
         private System.Windows.Forms.ToolStripButton btnSettings;
         private Panel pnlSettings;
@@ -408,7 +390,6 @@ namespace JalroNia.Inventory.Transactions
         private Label label10;
         private PriceCategoryCombo cbPriceCategory;
         private ProductUnitCombo cbProductUnits;
-        private Label lblproductName;
         private CheckBox chkResizeGrid;
         private Panel pnlMore;
         private TextBox txtDespatchNo;
@@ -494,18 +475,14 @@ namespace JalroNia.Inventory.Transactions
         private Button btnTender;
         private Label label43;
         private NumericTextBox txtCardAmt;
-        private IntegerTextBox txtVrNumber;
         private UpDownButton upDownButton1;
-        private WarehouseCombo cbWarehouse;
         private Label lblWarehouse;
         private Label lblLedgerBal;
-        private CheckBox chkInSearch;
         private Button btnMannaulInvNumber;
         private UpDownButton updnGridScroll;
         private AccLedgerCombo cbBankAccount;
         private System.Windows.Forms.Button button1;
         private CheckBox chkAutoCalculation;
-        private CheckBox chkAutoIncrement;
         private Label lblBillBalance;
         private Panel pnlLoadVoucher;
         private System.Windows.Forms.ToolStripDropDownButton btnLoad;
@@ -538,7 +515,6 @@ namespace JalroNia.Inventory.Transactions
         private Label lblFindBarcode;
         private CheckBox chkAskConfirmationForRemoveitem;
         private System.Windows.Forms.ToolStripMenuItem pendingGoodsDeliveryListToolStripMenuItem;
-        private CheckBox chkClearDetailsAfterSave;
         private System.Windows.Forms.ToolStripButton tsbSearch;
         private Panel pnlSearch;
         private CheckBox chkEnableVrPrefix;
@@ -602,14 +578,10 @@ namespace JalroNia.Inventory.Transactions
         /// names, so renaming or removing one breaks every lookup that uses it.
         /// </summary>
         private System.Windows.Forms.DataGridViewTextBoxColumn PCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn BarCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Product;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Brand;
         private System.Windows.Forms.DataGridViewTextBoxColumn BrandID;
-        private DataGridViewNumericTextBoxColumn Qty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
         private System.Windows.Forms.DataGridViewTextBoxColumn UnitID;
         private System.Windows.Forms.DataGridViewTextBoxColumn RatePlusTax;
         private System.Windows.Forms.DataGridViewTextBoxColumn UnitPrice;
@@ -621,14 +593,11 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn StockDetails;
         private System.Windows.Forms.DataGridViewTextBoxColumn MBarcode;
         private System.Windows.Forms.DataGridViewTextBoxColumn Margin;
-        private System.Windows.Forms.DataGridViewTextBoxColumn VatPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn VatAmount;
         private System.Windows.Forms.DataGridViewTextBoxColumn CSTPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn CST;
         private System.Windows.Forms.DataGridViewTextBoxColumn SalesPrice;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
         private System.Windows.Forms.DataGridViewTextBoxColumn StickerQty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
         private System.Windows.Forms.DataGridViewTextBoxColumn BatchCreated;
         private System.Windows.Forms.DataGridViewTextBoxColumn BarcodePrinted;
         private System.Windows.Forms.DataGridViewTextBoxColumn SMCode;
@@ -641,7 +610,6 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewLinkColumn RemoveCol;
         private System.Windows.Forms.DataGridViewTextBoxColumn MinSalePrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn Free;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductDescription;
         /// <summary>
         /// Button column. Clicks arrive through CellContentClick, not through cell editing.
         /// </summary>
@@ -652,7 +620,6 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn GDTransDetailsID;
         private System.Windows.Forms.DataGridViewButtonColumn btnFlavor;
         private System.Windows.Forms.DataGridViewTextBoxColumn Flavors;
-        private System.Windows.Forms.DataGridViewTextBoxColumn WarehouseID;
         private System.Windows.Forms.DataGridViewTextBoxColumn Profit;
         private System.Windows.Forms.DataGridViewTextBoxColumn SchemeQtyLimit;
         private System.Windows.Forms.DataGridViewTextBoxColumn SchemeFreeQty;
@@ -688,7 +655,6 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn Cess;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessAmt;
-        private System.Windows.Forms.DataGridViewTextBoxColumn MRP;
         private System.Windows.Forms.DataGridViewTextBoxColumn HSNCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn PurchaseCost;
         private System.Windows.Forms.DataGridViewTextBoxColumn TaxCategoryID;

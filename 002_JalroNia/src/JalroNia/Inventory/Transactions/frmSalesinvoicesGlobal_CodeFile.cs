@@ -1,6 +1,3 @@
-using DevExpress.XtraCharts.Design;
-using DevExpress.XtraPrinting.Design;
-using DevExpress.XtraReports.UserDesigner.PropertyGridDialogs;
 using IxdeNex;
 using IxdeNex.Transaction;
 using ZenbeVia;

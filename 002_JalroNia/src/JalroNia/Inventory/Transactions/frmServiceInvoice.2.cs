@@ -10,6 +10,7 @@ using ZenbeVia.Windows.Forms;
 
 using IxdeNex.Transaction;
 using ZenleTo;
+using static ZenbeVia.Settings;
 using System.Data.SqlClient;
 using System.Security.Cryptography;
 

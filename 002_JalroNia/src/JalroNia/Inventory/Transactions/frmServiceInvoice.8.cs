@@ -6,7 +6,6 @@ using ZenbeVia;
 using ZenleTo;
 using Dapper;
 using System.IO;
-using Powerpacks_Briterel;
 using DevExpress.XtraEditors.Repository;
 using System.Drawing.Printing;
 using DevExpress.XtraReports.UI;
@@ -17,14 +16,11 @@ using Newtonsoft.Json.Linq;
 using System.Management;
 
 using System.Web.Script.Serialization;
-using DevExpress.Charts.Model;
 
 using DevExpress.XtraPrinting;
-using DevExpress.XtraCharts.UserDesigner;
 using DevExpress.XtraBars;
 using ZenbeVia.Windows.Forms;
 using DataGridView = ZenbeVia.Windows.Forms.DataGridView;
-using DevExpress.Xpo;
 using JalroNia.Production;
 using JalroNia.Inventory.Reports.GridviewReports;
 using JalroNia.Accounts;

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using ZenleTo;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using Button = ZenbeVia.Windows.Forms.Button;
 using CheckBox = ZenbeVia.Windows.Forms.CheckBox;

@@ -1,6 +1,7 @@
 using System;
 using IxdeNex.Transaction;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Transactions

@@ -6,6 +6,7 @@ using ZenleTo;
 using CydaVo.Masters;
 using CydaVo.Transactions;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia;
 using JalroNia.Accounts.Transactions;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms.DataVisualization.Charting;
-using TaxProEInvoice.API.Model;
 using TaxProEInvoice.API;
 using System.Net.Http;
 using System.Net.Http.Headers;

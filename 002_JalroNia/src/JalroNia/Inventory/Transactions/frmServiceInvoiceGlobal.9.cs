@@ -9,7 +9,6 @@ using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;
 using ZenbeVia;
 using JalroNia.General;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using Microsoft.VisualBasic.PowerPacks;
 using System.Security.Cryptography;
 using DevExpress.XtraReports.UI;

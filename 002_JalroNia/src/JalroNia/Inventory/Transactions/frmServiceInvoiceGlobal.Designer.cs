@@ -10,13 +10,8 @@ using System.Management;
 using DevExpress.XtraEditors;
 using System.IO.Ports;
 using System.Data.SqlClient;
-using TaxProEInvoice.API.Dto.Invoice;
-using TaxProEInvoice.API.libs.Http;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
-using TalliveApiDtos;
-using TaxProEInvoice.API.Dto.EInvoice;
-using EWB.API.libs.Http;
 
 
 // Note: This file contains Partial Classes.  

@@ -20,12 +20,9 @@ using JalroNia.Inventory.Masters;
 using JalroNia.Inventory.Reports.GridviewReports;
 using System.Transactions;
 using ClosedXML.Excel;
-using ClosedXMLExtensions;
 using JalroNia.Accounts.Masters;
 using System.Security.Cryptography;
 using System.Security.Policy;
-using SpanapiWrapper.Authentication;
-using SpanapiWrapper.Configuration;
 using System.IO.Compression;
 using JalroNia.Inventory.Reports.DevExpressReports;
 

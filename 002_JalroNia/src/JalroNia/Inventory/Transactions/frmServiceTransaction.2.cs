@@ -6,6 +6,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ZenleTo;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Accounts.Transactions;
 

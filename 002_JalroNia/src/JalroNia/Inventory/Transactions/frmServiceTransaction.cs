@@ -5,7 +5,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
 using JalroNia.Inventory.Transactions.Class;
-using DevExpress.PivotGrid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraReports.UI;
@@ -15,8 +14,6 @@ using IxdeNex.Transaction;
 using System.Management;
 using ClosedXML.Excel;
 using System.IO.Compression;
-using TaxProEInvoice.API.IRN.Details;
-using TaxProEWB.API.Models;
 using Newtonsoft.Json;
 using System.Windows.Forms;
 using WpfSecondDisplay;
@@ -35,96 +32,8 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmServiceTransaction : ZenbeVia.Windows.Forms.Form
     {
         #region Declarations
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNo;
         private System.ComponentModel.IContainer components = null;
-        private ZenbeVia.Windows.Forms.Panel panel1;
-        private ZenbeVia.Windows.Forms.TabControl tabControl1;
-        private System.Windows.Forms.TabPage Order;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtAdvAmt;
-        private ZenbeVia.Windows.Forms.TextBox txtComplaints;
-        private ZenbeVia.Windows.Forms.TextBox txtRecievedItems;
-        private ZenbeVia.Windows.Forms.TextBox txtSerialNo;
-        private ZenbeVia.Windows.Forms.TextBox txtProductRemarks;
-        private ZenbeVia.Windows.Forms.TextBox txtMobile;
-        private ZenbeVia.Windows.Forms.TextBox txtPhone;
-        private ZenbeVia.Windows.Forms.TextBox txtAddress2;
-        private ZenbeVia.Windows.Forms.TextBox txtAddress1;
-        private ZenleTo.AccLedgerCombo cbCustomers;
-        private ZenbeVia.Windows.Forms.CloseButton btnClose;
-        private ZenbeVia.Windows.Forms.ClearButton btnClear;
-        private ZenbeVia.Windows.Forms.SaveButton btnSaveOrder;
-        private ZenbeVia.Windows.Forms.UpDownButton upDownButton1;
-        private ZenbeVia.Windows.Forms.Label label14;
-        private ZenbeVia.Windows.Forms.Label label13;
-        private ZenbeVia.Windows.Forms.Label label12;
-        private ZenbeVia.Windows.Forms.Label label11;
-        private ZenbeVia.Windows.Forms.Label label10;
-        private ZenbeVia.Windows.Forms.ComboBox cbService;
-        private ZenbeVia.Windows.Forms.Label label9;
-        private ZenbeVia.Windows.Forms.Label label8;
-        private ZenbeVia.Windows.Forms.Label label7;
-        private ZenbeVia.Windows.Forms.Label label6;
-        private ZenbeVia.Windows.Forms.Label label5;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpExpectedDeliveryDate;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpOrderDate;
-        private ZenbeVia.Windows.Forms.Label label3;
-        private ZenbeVia.Windows.Forms.Label label2;
-        private ZenbeVia.Windows.Forms.Label label1;
-        private System.Windows.Forms.TabPage Service;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNoService;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtServiceCharge;
-        private ZenbeVia.Windows.Forms.TextBox txtComplaintsServices;
-        private ZenbeVia.Windows.Forms.TextBox txtRecievedItemsServices;
-        private ZenbeVia.Windows.Forms.TextBox txtSerialNoServices;
-        private ZenbeVia.Windows.Forms.TextBox txtRemarksServices;
-        private ZenbeVia.Windows.Forms.CloseButton closeButton2;
-        private ZenbeVia.Windows.Forms.ClearButton btnClearService;
-        private ZenbeVia.Windows.Forms.SaveButton btnSaveService;
-        private ZenbeVia.Windows.Forms.ComboBox cbStatusServices;
-        private ZenbeVia.Windows.Forms.Label label23;
-        private ZenbeVia.Windows.Forms.Label label22;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpExpDeliveryDate;
-        private ZenbeVia.Windows.Forms.Label label21;
-        private ZenbeVia.Windows.Forms.Label label16;
-        private ZenbeVia.Windows.Forms.Label dfgsdfgb;
-        private ZenbeVia.Windows.Forms.Label txtSerialNoServices12;
-        private ZenbeVia.Windows.Forms.Label label19;
-        private ZenbeVia.Windows.Forms.ComboBox cbServiceServices;
-        private ZenbeVia.Windows.Forms.Label label20;
-        private ZenbeVia.Windows.Forms.Label label15;
-        private System.Windows.Forms.TabPage Agent;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNoAgent;
-        private ZenbeVia.Windows.Forms.ComboBox cbStatusAgent;
-        private ZenbeVia.Windows.Forms.Label label26;
-        private ZenbeVia.Windows.Forms.CloseButton closeButton3;
-        private ZenbeVia.Windows.Forms.ClearButton ClearAgent;
-        private ZenbeVia.Windows.Forms.SaveButton btnSaveAgentTransfer;
-        private ZenbeVia.Windows.Forms.Label label29;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtAgentCharge;
-        private ZenbeVia.Windows.Forms.Label label28;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpDespatchedRtnDate;
-        private ZenbeVia.Windows.Forms.Label label27;
-        private ZenleTo.AccLedgerCombo cbAgents;
-        private ZenbeVia.Windows.Forms.Label label25;
-        private ZenbeVia.Windows.Forms.Label label24;
-        private System.Windows.Forms.TabPage Invoice;
-        private System.Windows.Forms.TabPage Report;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtUnitRate;
-        private ZenbeVia.Windows.Forms.Label label30;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtUnitRateServices;
-        private ZenbeVia.Windows.Forms.Label label18;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpServiceDoneDate;
-        private ZenbeVia.Windows.Forms.Label label17;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtCosumedQtyAmt;
-        private ZenbeVia.Windows.Forms.Label label31;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpAgentExpDeliveryDate;
-        private ZenbeVia.Windows.Forms.Label label33;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtUnitRateAgent;
-        private ZenbeVia.Windows.Forms.Label label32;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtAgentCosumedAmt;
-        private ZenbeVia.Windows.Forms.Label label34;
         private System.Windows.Forms.DataGridViewRow Roww = new System.Windows.Forms.DataGridViewRow();
-        private ZenbeVia.Windows.Forms.Panel pnlOrder;
         /// <summary>
         /// Job-number source for this form; ClearControlls asks it for the next number.
         /// </summary>
@@ -141,134 +50,19 @@ namespace JalroNia.Inventory.Transactions
         /// PrevTransDate must also be outside the closed period.
         /// </summary>
         private bool isEdit = false;
-        private ZenbeVia.Windows.Forms.CheckBox ckbIsEdit;
-        private ZenbeVia.Windows.Forms.Label lblServiceTransID;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtJobNoinvoice;
-        private ZenbeVia.Windows.Forms.Label label36;
-        private ZenbeVia.Windows.Forms.Label label35;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceBalance;
-        private ZenbeVia.Windows.Forms.Label label38;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceCashRecieved;
-        private ZenbeVia.Windows.Forms.Label label37;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceUnitRate;
-        private ZenbeVia.Windows.Forms.CloseButton closeButton1;
-        private ZenbeVia.Windows.Forms.ClearButton btnClearInvoice;
-        private ZenbeVia.Windows.Forms.SaveButton btnSaveInvoice;
-        private ZenbeVia.Windows.Forms.ComboBox cbClosingRemarks;
-        private ZenbeVia.Windows.Forms.Label label39;
-        private ZenbeVia.Windows.Forms.ShowButton btnShow;
-        private ZenbeVia.Windows.Forms.Label label42;
-        private ZenbeVia.Windows.Forms.Label label41;
-        private ZenbeVia.Windows.Forms.ComboBox cbStatusRpt;
-        private ZenbeVia.Windows.Forms.Label label40;
-        private ZenbeVia.Windows.Forms.DataGridView dgvReport;
-        private ZenbeVia.Windows.Forms.TextBox txtSearchString;
-        private ZenbeVia.Windows.Forms.ComboBox cbSearchIn;
-        private ZenbeVia.Windows.Forms.Label label43;
-        private ZenbeVia.Windows.Forms.DataGridView dgvSearchResults;
-        private ZenbeVia.Windows.Forms.DataGridView dgvAgentSearchResult;
-        private ZenbeVia.Windows.Forms.TextBox txtAgentSearchString;
-        private ZenbeVia.Windows.Forms.ComboBox cbAgentSearchIn;
-        private ZenbeVia.Windows.Forms.Label label44;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInvoiceSearchResults;
-        private ZenbeVia.Windows.Forms.TextBox txtInvoiceSearchString;
-        private ZenbeVia.Windows.Forms.ComboBox cbInvoiceSearchIn;
-        private ZenbeVia.Windows.Forms.Label label45;
-        private ZenbeVia.Windows.Forms.Label label46;
-        private ZenbeVia.Windows.Forms.TextBox txtInvoiceComplaints;
-        private ZenbeVia.Windows.Forms.TextBox txtInvAddress1;
-        private ZenbeVia.Windows.Forms.Label label47;
-        private ZenbeVia.Windows.Forms.ComboBox cbInvoiceService;
-        private ZenbeVia.Windows.Forms.Label label48;
-        private ZenbeVia.Windows.Forms.Label label49;
-        private ZenbeVia.Windows.Forms.Label label50;
-        private ZenbeVia.Windows.Forms.TextBox txtInvoiceMobile;
-        private ZenbeVia.Windows.Forms.CheckBox chkPrint;
-        private ZenbeVia.Windows.Forms.Button btnExcel;
-        private ZenleTo.AccLedgerCombo cbAccount;
-        private ZenbeVia.Windows.Forms.Label label51;
-        private ZenleTo.AccLedgerCombo cbInvoiceCustomers;
-        private ZenbeVia.Windows.Forms.Label lblServiceTransMasterID;
         /// <summary>
         /// Key used for every add, edit and print right lookup in SetUserRights.
         /// </summary>
         private string FormCode = USFormCodes.CUSTOMERJOB;
         private string VOUCHERTYPE=IxdeNex.BaseClass.VoucherTypes.CustomerJob;
         private string FORMTYPE = "";
-        private ZenbeVia.Windows.Forms.PrintButton printButton1;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpFromDate;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpToDate;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpDespatchedDate;
-        private ZenbeVia.Windows.Forms.CheckBox chkOrderPrint;
-
         #endregion
         #region Properties
-
-        private ZenbeVia.Windows.Forms.TextBox txtCustomerName;
         /// <summary>
         /// Date the job held before editing, compared with the closing date only when isEdit is
         /// set.
         /// </summary>
         private DateTime PrevTransDate;
-        private ZenbeVia.Windows.Forms.Label label52;
-        private ZenbeVia.Windows.Forms.Button btnShowHistory;
-        private ZenbeVia.Windows.Forms.Label label56;
-        private ZenbeVia.Windows.Forms.Label label55;
-        private ZenbeVia.Windows.Forms.Label label54;
-        private ZenbeVia.Windows.Forms.Label label53;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private System.Windows.Forms.TextBox txtData;
-        private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
-        private ZenbeVia.Windows.Forms.Label lblproductName;
-        private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
-        private ZenbeVia.Windows.Forms.DataGridView dgvProductBatches;
-        private ZenleTo.WarehouseCombo cbWarehouse;
-        private ZenbeVia.Windows.Forms.Label label57;
-        private ZenleTo.PriceCategoryCombo cbPriceCategory;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PCode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Barcode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Product;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Qty;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PPrice;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Total;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn MBarcode;
-        private System.Windows.Forms.DataGridViewTextBoxColumn ProductBatchID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Unit;
-        private System.Windows.Forms.DataGridViewTextBoxColumn UnitID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
-        private System.Windows.Forms.DataGridViewTextBoxColumn MinSalePrice;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Stock;
-        private System.Windows.Forms.DataGridViewTextBoxColumn UnitPrice;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
-        private System.Windows.Forms.DataGridViewLinkColumn X;
-        private ZenbeVia.Windows.Forms.Panel pnlHistory;
-        private ZenbeVia.Windows.Forms.DataGridView dgvHistory;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtCashRecieved;
-        private ZenbeVia.Windows.Forms.Label label58;
-        private ZenbeVia.Windows.Forms.TextBox txtInvoiceCustomerName;
-        private ZenbeVia.Windows.Forms.Label label59;
-        private ZenbeVia.Windows.Forms.Button btnAddLedgers;
-        private System.Windows.Forms.ToolTip toolTip1;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtInvoiceConsumedQtyAmount;
-        private ZenbeVia.Windows.Forms.Label label60;
-        private ZenbeVia.Windows.Forms.DeleteButton btnOrderDelete;
-        private ZenbeVia.Windows.Forms.Button btnHideHistory;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtNetTotal;
-        private ZenbeVia.Windows.Forms.Label label61;
-        private ZenbeVia.Windows.Forms.DeleteButton btnDeleteInvoice;
-        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantyService;
-        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantyServicesTab;
-        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantyInvoice;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpInvoiceDate;
-        private ZenbeVia.Windows.Forms.Label label62;
-        private ZenbeVia.Windows.Forms.CheckBox chkIsWarrantAgentTransfer;
-        private ZenbeVia.Windows.Forms.PrintButton btnPrintServiceOrder;
-        private ZenbeVia.Windows.Forms.CheckBox chkAccount;
-        private ZenbeVia.Windows.Forms.Label label4;
-        private ZenbeVia.Windows.Forms.TextBox txtInvoiceRemarks;
-        private ZenbeVia.Windows.Forms.Label label63;
-        private ZenbeVia.Windows.Forms.TextBox txtInvoiceRemarks2;
         /// <summary>
         /// Zero after ClearControlls.
         /// </summary>

@@ -4,8 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using ExcelImporter;
-using Tulpep.NotificationWindow;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 

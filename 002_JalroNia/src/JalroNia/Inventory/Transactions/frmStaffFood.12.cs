@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CydaVo.Masters;
 using IxdeNex;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraEditors;
 using JalroNia.General;

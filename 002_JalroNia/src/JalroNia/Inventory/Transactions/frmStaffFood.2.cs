@@ -2,8 +2,6 @@ using CydaVo.Masters;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using ZenbeVia;
-using POSPrintDocument.POS;
-using PosTerminalClient;
 using System;
 using System.ComponentModel;
 using System.Data;

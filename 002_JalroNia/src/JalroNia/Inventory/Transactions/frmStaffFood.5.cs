@@ -7,6 +7,7 @@ using CydaVo;
 using ZenbeVia;
 using ZenleTo;
 using DevExpress.XtraGrid.Columns;
+using static ZenbeVia.Settings;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid;
 

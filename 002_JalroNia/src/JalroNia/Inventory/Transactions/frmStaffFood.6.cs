@@ -10,8 +10,6 @@ using ZenbeVia;
 using ZenleTo;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList;
 using DevExpress.XtraReports.UI;
 
 namespace JalroNia.Inventory.Transactions

@@ -1,11 +1,9 @@
 using System;
 using System.IO;
 using System.Data;
-using PO = Briterel.Win4;
 using System.Linq;
 using System.Windows.Forms;
 using ZenbeVia;
-using PositiveThinking;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using IxdeNex.Masters;

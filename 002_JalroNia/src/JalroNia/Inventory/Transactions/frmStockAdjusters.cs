@@ -9,8 +9,6 @@ using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using POSKernel.Models.DTO.request;
-using POSKernel.Util;
 using Environment = System.Environment;
 using File = System.IO.File;
 

@@ -35,27 +35,27 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void SetOptionByUserType()
         {
-            if (ZenbeVia.General.USERTYPECODE == 2)
+            if (ZenbeVia.General.USERTYPECODE == "2")
             {
                 this.btnAddToAlertList.Enabled = true;
                 this.btnAddToSTT.Enabled = true;
                 this.btnVerified.Enabled = true;
             }
-            if(ZenbeVia.General.USERTYPECODE ==3 || 
-                ZenbeVia.General.USERTYPECODE == 4)
+            if(ZenbeVia.General.USERTYPECODE =="3" || 
+                ZenbeVia.General.USERTYPECODE == "4")
             {
                 this.btnAddToAlertList.Enabled = true;
                 this.btnAddToSTT.Enabled = false;
                 this.btnVerified.Enabled = false;
             }
-            if(ZenbeVia.General.USERTYPECODE ==5)
+            if(ZenbeVia.General.USERTYPECODE =="5")
             {
                 this.btnAddToAlertList.Enabled = false;
                 this.btnAddToSTT.Enabled = false;
                 this.btnVerified.Enabled = true;
             }
-            if(ZenbeVia.General.USERTYPECODE == 6 ||
-                ZenbeVia.General.USERTYPECODE == 7)
+            if(ZenbeVia.General.USERTYPECODE == "6" ||
+                ZenbeVia.General.USERTYPECODE == "7")
             {
                if(v_IsPurchaserAlert==false)
                 {
@@ -72,7 +72,7 @@ namespace JalroNia.Inventory.Transactions
                     this.btnVerifyPurchaseAlert.Enabled = false;
                 }
             }
-            if(ZenbeVia.General.USERTYPECODE == 13)
+            if(ZenbeVia.General.USERTYPECODE == "13")
             {
                 this.btnAddToAlertList.Enabled = false;
                 this.btnAddToSTT.Enabled = false;
@@ -92,21 +92,21 @@ namespace JalroNia.Inventory.Transactions
             this.dgvAlertItems.AutoGenerateColumns = false;
             this.Text = "Stock Alert  For - " + Location;
 
-            if (ZenbeVia.General.USERTYPECODE==4)
+            if (ZenbeVia.General.USERTYPECODE=="4")
             {
                 LoadProductList_showroom(Location, WarehouseID);               
                 this.btnAddToAlertList.Text = "Add To Alert List";
             }
-            if (ZenbeVia.General.USERTYPECODE == 3)
+            if (ZenbeVia.General.USERTYPECODE == "3")
             {
                 LoadProductList(Location, WarehouseID);                
                 this.btnAddToAlertList.Text = "Add To Alert List";
             }
-            if(ZenbeVia.General.USERTYPECODE ==5)
+            if(ZenbeVia.General.USERTYPECODE =="5")
             {
                 LoadProductListToVerify(Location, WarehouseID);
             }
-            if(ZenbeVia.General.USERTYPECODE ==6 || ZenbeVia.General.USERTYPECODE == 7)
+            if(ZenbeVia.General.USERTYPECODE =="6" || ZenbeVia.General.USERTYPECODE == "7")
             {
                 LoadProductListToGenerateSTT(Location, WarehouseID);
             }
@@ -128,11 +128,11 @@ namespace JalroNia.Inventory.Transactions
             // the Remove column visible for them.
             this.v_IsPurchaserAlert = true;
 
-            if (ZenbeVia.General.USERTYPECODE == 6 || ZenbeVia.General.USERTYPECODE == 7)
+            if (ZenbeVia.General.USERTYPECODE == "6" || ZenbeVia.General.USERTYPECODE == "7")
             {
                 LoadPurchaserAlertProductList(Location, WarehouseID);                
             }
-            if(ZenbeVia.General.USERTYPECODE==13)
+            if(ZenbeVia.General.USERTYPECODE=="13")
             {
                 LoadPurchaserAlertProductListToVerify(Location, WarehouseID);
             }
@@ -159,7 +159,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvAlertItems.Height = this.Height - 150;
                 this.dgvAlertItems.Columns["ProductName"].Width = 500;
                 this.dgvAlertItems.Columns["Remove"].Width = 30;
-                if(ZenbeVia.General.USERTYPECODE==6 ||ZenbeVia.General.USERTYPECODE==7)
+                if(ZenbeVia.General.USERTYPECODE=="6" ||ZenbeVia.General.USERTYPECODE=="7")
                 {
                     if (this.v_IsPurchaserAlert == false)
                         this.dgvAlertItems.Columns["Remove"].Visible = false;
@@ -369,7 +369,7 @@ namespace JalroNia.Inventory.Transactions
                     // For type 5 the alert detail is deleted in the database by its DetailsID
                     // before the row leaves the grid. For every other type the row is dropped from
                     // the grid only, so it is simply left out of the next save.
-                    if (ZenbeVia.General.USERTYPECODE == 5)
+                    if (ZenbeVia.General.USERTYPECODE == "5")
                     {
                         object[,] Params =
                         {                                            
@@ -413,7 +413,7 @@ namespace JalroNia.Inventory.Transactions
                         // uses the showroom variant for type 4 because those groups are loaded
                         // from a different procedure.
                         this.Close();
-                  if(ZenbeVia.General.USERTYPECODE==4)
+                  if(ZenbeVia.General.USERTYPECODE=="4")
                     v_fobj.LoadMinStockGroups_Showroom();
                   else
                         v_fobj.LoadMinStockGroups();
@@ -513,7 +513,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void btnVerified_Click(object sender, EventArgs e)
         {
-            if (ZenbeVia.General.USERTYPECODE == 5)
+            if (ZenbeVia.General.USERTYPECODE == "5")
             {
                 if(this.dgvAlertItems.Rows.Count > 0 && this.dgvAlertItems.Rows[0].Cells["ProductName"].Value.ToString()!="")
                 {
@@ -551,7 +551,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void btnAddToSTT_Click(object sender, EventArgs e)
         {
-            if(ZenbeVia.General.USERTYPECODE == 6 || ZenbeVia.General.USERTYPECODE == 7)
+            if(ZenbeVia.General.USERTYPECODE == "6" || ZenbeVia.General.USERTYPECODE == "7")
             {
                 long pbatchid = 0;
                 double qty = 0;
@@ -899,7 +899,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void btnVerifyPurchaseAlert_Click(object sender, EventArgs e)
         {
-            if (ZenbeVia.General.USERTYPECODE == 13)
+            if (ZenbeVia.General.USERTYPECODE == "13")
             {
                 if (this.dgvAlertItems.Rows.Count > 0 && this.dgvAlertItems.Rows[0].Cells["ProductName"].Value.ToString() != "")
                 {

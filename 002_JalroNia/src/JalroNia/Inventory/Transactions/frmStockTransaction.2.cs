@@ -12,6 +12,7 @@ using IxdeNex.Masters;
 using IxdeNex.Reports;
 using ZenbeVia;
 using PelneTo;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

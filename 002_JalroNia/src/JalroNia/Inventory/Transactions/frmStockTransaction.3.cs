@@ -9,6 +9,7 @@ using ClosedXML.Excel;
 using IxdeNex.Masters;
 using System.Linq;
 using System.Data.SqlTypes;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,18 +7,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmStockTransaction : ZenbeVia.Windows.Forms.Form
     {
-        string VOUCHERTYPE;
-
-        bool isEdit = false;
-        Int64 InvTransMasterID = 0;
-        Int64 RejectedInvTransMasterID = 0;
-        Int64 PDTInvTransMasterID = 0;
-        Int64 ILRInvTransMasterID = 0;
-
-        string Msg = "";
-        bool AllowStockUpdate = false;
-        string GatePassNo = "-1";
-        int RandomKey;
 
         #region Methods
 
@@ -528,19 +516,5 @@ namespace JalroNia.Inventory.Transactions
 
             return ID;
         }
-
-        private ZenleTo.WarehouseCombo cbToGoDown;
-        private ZenbeVia.Windows.Forms.DateTimePicker dtpTransDate;
-        private ZenleTo.WarehouseCombo cbFromGoDown;
-        private ZenbeVia.Windows.Forms.TextBox txtRemarks;
-        private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
-        private ZenbeVia.Windows.Forms.TextBox txtVrPrefix;
-        private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
-        private ZenbeVia.Windows.Forms.CheckBox chkPrintAfterSave;
-        private ZenbeVia.Windows.Forms.CheckBox chkPrintPreview;
-        private ZenbeVia.Windows.Forms.TextBox txtMannualInvoiceNumber;
-        private ZenbeVia.Windows.Forms.Label lblGrandTotal;
-        private ZenbeVia.Windows.Forms.TextBox txtILRRefNo;
-        private ZenbeVia.Windows.Forms.CheckBox chkEwayBill;
     }
 }

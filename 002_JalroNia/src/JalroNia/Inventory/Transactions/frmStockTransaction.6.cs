@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.ComponentModel;
 using JalroNia.Inventory.Masters;
 using JalroNia.General;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
 using static ZenbeVia.General;
-using static ZenbeVia.Sp_FrameWork;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,7 +12,6 @@ using ZenbeVia;
 using JalroNia.Properties;
 using ZenbeVia.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
-using PR = JalroNia.ClsPrintData;
 using Application = Microsoft.Office.Interop.Excel.Application;
 
 namespace JalroNia.Inventory.Transactions {

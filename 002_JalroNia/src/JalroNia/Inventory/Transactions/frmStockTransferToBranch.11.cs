@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia.Windows;
 using System.Data;
-using HostApps.MessageQueue;
 using DevExpress.XtraPrinting;
 
 namespace JalroNia.Inventory.Transactions

@@ -14,7 +14,6 @@ using SpanapiWrapper;
 using Microsoft.Win32;
 using DevExpress.XtraGrid.Columns;
 using System.Management;
-using DevExpress.XtraGrid.Views.Layout;
 using TaxProEInvoice.API;
 using Newtonsoft.Json;
 using ValraTo.Masters;

@@ -12,6 +12,7 @@ using TaxProEInvoice.API;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 using TaxProEWB.API;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,7 +7,6 @@ using IxdeNex;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 using System.Data.OleDb;
-using DevExpress.Data.Linq.Helpers;
 using System.Web.UI;
 using System.Net.Http.Headers;
 using JalroNia.Accounts.Transactions;

@@ -26,13 +26,9 @@ using ZenbeVia.Windows.Forms;
 
 
 
-using ProLines.API.QR;
 
-using ProTaxLib;
 
-using ProTaxLib.BusinessClasses;
 
-using ProTaxLibGSTOnlineV2112223.TAXONLINE.SYNC.ProTaxBilling.SupportClasses;
 
 using System;
 
@@ -57,6 +53,7 @@ using System.Security.Cryptography;
 using System.Web;
 
 using System.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions {
     using General = ZenbeVia.General;

@@ -8,12 +8,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using TaxProEWB.API;
-using TaxProEWB.API.Auth.Models;
-using TaxProEWB.API.Auth.Models.Request;
-using TaxProEWB.API.EWBApi.Generate.Models;
-using TaxProEWB.API.EWBApi.Generate.Models.Request;
-using TaxProEWB.API.EWBApi.Generate.Models.Response;
-using TaxProEWaybillLib.Api.Base;
 
 namespace JalroNia.Inventory.Transactions
 {

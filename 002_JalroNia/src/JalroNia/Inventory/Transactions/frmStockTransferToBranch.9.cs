@@ -6,14 +6,10 @@ using ZenleTo;
 using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using EcommercePortal.HeadnLines;
-using AOTclient.HeadnLines;
-using AOTclient.HeadnLines.Models;
 
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
 
-using ZenleToBindingSource;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmStockTransferToBranch : ZenbeVia.Windows.Forms.Form

@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Drawing;
-using SpanApiWrapperCs;
 using TaxProEInvoice.API;
 using TaxProEWB.API;
 

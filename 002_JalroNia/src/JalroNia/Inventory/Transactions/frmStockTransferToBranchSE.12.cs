@@ -8,7 +8,6 @@ using IxdeNex;
 using ClosedXML.Excel;
 using Dapper;
 using TaxProEInvoice.API;
-using TaxProEInvoice.API.Common;
 using Newtonsoft.Json;
 
 namespace JalroNia.Inventory.Transactions
@@ -16,7 +15,6 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {
-        string VOUCHERTYPE;
        
         #region Code Combobox Events
         private void txtData_TextChanged(object sender, EventArgs e)

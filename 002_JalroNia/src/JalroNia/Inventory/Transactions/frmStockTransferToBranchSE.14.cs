@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.TextEditController;
 using Newtonsoft.Json;
 using ZenbeVia;
 using JalroNia.Inventory.Masters;

@@ -14,7 +14,6 @@ namespace JalroNia.Inventory.Transactions
     using System.Runtime.CompilerServices;
     using System.Security.Cryptography;
     using System.Windows.Forms;
-    using WeighBridge;
 
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form
     {

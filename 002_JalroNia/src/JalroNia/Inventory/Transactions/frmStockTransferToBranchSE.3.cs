@@ -10,7 +10,6 @@ using TextBox = System.Windows.Forms.TextBox;
 using IxdeNex.Transaction;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using ZenleTo;

@@ -7,6 +7,7 @@ using IxdeNex.Masters;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using CydaVo.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

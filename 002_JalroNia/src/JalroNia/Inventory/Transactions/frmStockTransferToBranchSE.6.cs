@@ -10,9 +10,7 @@ using ZenleTo;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
 using IxdeNex.Transaction;
-using DevExpress.XtraTreeList.Columns;
 using CsvHelper;
-using PPL;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmStockTransferToBranchSE : ZenbeVia.Windows.Forms.Form

@@ -8,12 +8,9 @@ using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using IxdeNex;
-using MiviNex.SKMAINHELPER;
 
-using NStockDayEndClass;
 using JalroNia;
 using System.Linq;
-using TaxPro;
 using TaxProEWB.API;
 using DevExpress.XtraGrid.Columns;
 #endregion

@@ -16,8 +16,8 @@ using System.Net.Sockets;
 
 using IxdeNex.Reports;
 using System.Linq;
-using DevExpress.Pdf;
 using System.Xml.Serialization;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -7,6 +7,7 @@ using JalroNia.Accounts.Transactions;
 using ZenleTo;
 using CydaVo.Transactions;
 using JalroNia.HR.Transactions;
+using static ZenbeVia.Settings;
 #endregion
 
 namespace JalroNia.Inventory.Transactions

@@ -9,8 +9,7 @@ using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
-using TaxProEInvoice.Modal.v2017;
-using static TaxProEInvoice.Modal.v2017.Constants;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Diagnostics;
 using System.IO;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 
 
 namespace JalroNia.Inventory.Transactions

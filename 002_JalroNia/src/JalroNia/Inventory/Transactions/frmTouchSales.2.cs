@@ -7,6 +7,7 @@ using CydaVo.Masters;
 using CydaVo.Transactions;
 using IxdeNex.Masters;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
@@ -14,10 +15,8 @@ using JalroNia.Accounts.Masters;
 using JalroNia.Accounts.Transactions;
 using IxdeNex.Reports;
 using JalroNia.Inventory.Masters;
-using XmlDataCompare;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using EInvoiceAppNameSpace;
 
 namespace JalroNia.Inventory.Transactions
 {

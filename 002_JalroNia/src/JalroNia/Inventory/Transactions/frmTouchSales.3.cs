@@ -6,7 +6,6 @@ using JalroNia.Inventory.Reports;
 using JalroNia.Accounts.Transactions;
 using ZenleTo;
 using IxdeNex.Masters;
-using GST;
 
 namespace JalroNia.Inventory.Transactions
 {

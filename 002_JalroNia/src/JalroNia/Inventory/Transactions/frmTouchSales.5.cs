@@ -8,22 +8,6 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmTouchSales : ZenbeVia.Windows.Forms.Form
     {
-        ZenbeVia.Windows.Forms.Form frmSplit;
-        ZenbeVia.Windows.Forms.Form frmMerge;
-        ZenbeVia.Windows.Forms.Form frmTable;
-        ZenbeVia.Windows.Forms.Form frmPendingOrder;
-        String[] SEATS ;
-        string FORMTYPE;
-        Int64 InvTransMasterID;
-        int SplitingTableID;
-        string SplitingTableNumber;
-        int MergeTableID;
-        int activeItemGridRow;
-        int pendingOrderTableID;
-        string pendingOrderToken;
-        string pendingOrderTableNumber;
-        Boolean isTableLoaded;
-        System.Data.DataTable dtMasterIDsToInactive;
 
 
         ZenbeVia.Windows.Forms.Button btnClose;

@@ -17,7 +17,6 @@ using System.Windows;
 using Microsoft.SqlServer.Management.Smo.Agent;
 using System.Drawing.Text;
 using TaxProEInvoice.API;
-using Microsoft.ReportingServices.Client.Preview.Library;
 using ZenbeVia.Windows.Forms;
 using System.ServiceProcess;
 using JalroNia.Inventory.Masters;
@@ -25,7 +24,6 @@ using TaxProEWB.API;
 using Form = ZenbeVia.Windows.Forms.Form;
 using TextBox = System.Windows.Forms.TextBox;
 using Button = ZenbeVia.Windows.Forms.Button;
-using Microsoft.ReportViewer.DataVisualization.WebForms;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,7 +12,7 @@ namespace JalroNia.Inventory.Transactions {
         private ZenbeVia.Windows.Forms.Label label10;
         private ZenbeVia.Windows.Forms.DateTimePicker dtpTransactionDate;
         private ZenbeVia.Windows.Forms.Label label2;
-        private TouchTextBox txtInvoiceNumber;
+        private ZenbeVia.Windows.Forms.TouchTextBox txtInvoiceNumber;
         private ZenbeVia.Windows.Forms.TextBox txtAuthorizationCode;
         private ZenbeVia.Windows.Forms.DataGridView dgvNonDelivered;
         private ZenbeVia.Windows.Forms.DataGridView dgvDelivered;
@@ -275,7 +275,7 @@ namespace JalroNia.Inventory.Transactions {
             this.label1 = new ZenbeVia.Windows.Forms.Label();
             this.label2 = new ZenbeVia.Windows.Forms.Label();
             this.txtAuthorizationCode = new ZenbeVia.Windows.Forms.TextBox();
-            this.txtInvoiceNumber = new TouchTextBox();
+            this.txtInvoiceNumber = new ZenbeVia.Windows.Forms.TouchTextBox();
             this.timer1 = new ZenbeVia.Windows.Forms.Timer();
             this.chkDatewise = new ZenbeVia.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.dgvDelivered)).BeginInit();

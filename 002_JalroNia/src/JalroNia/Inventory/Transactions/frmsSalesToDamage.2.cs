@@ -5,6 +5,7 @@ using ZenleTo;
 using IxdeNex.Masters;
 using ZenbeVia;
 using JalroNia.Inventory.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,9 +12,9 @@ using IxdeNex.Masters;
 using DevExpress.XtraGrid.Columns;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors;
-using DevExpress.Data.Async.Helpers;
 using System.Security.Policy;
 using DevExpress.XtraPrinting.Preview;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

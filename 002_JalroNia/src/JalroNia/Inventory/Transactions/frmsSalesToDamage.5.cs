@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ZenbeVia;
 using IxdeNex;
 using IxdeNex.Masters;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

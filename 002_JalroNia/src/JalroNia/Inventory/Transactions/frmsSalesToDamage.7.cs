@@ -9,6 +9,7 @@ using JalroNia.Inventory.Masters;
 using DevExpress.XtraReports.UI;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,7 +12,6 @@ using System.Net.Http.Headers;
 using System.Net.Http;
 using JalroNia.Inventory.Transactions.Class;
 using Newtonsoft.Json.Linq;
-using TaxPro.EInvoice.API;
 using CsvHelper.Configuration;
 using CsvHelper;
 using System.Security.Cryptography.X509Certificates;

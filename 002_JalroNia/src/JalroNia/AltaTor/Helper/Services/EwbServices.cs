@@ -11,6 +11,9 @@ using System.Net;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TaxProEWB.API;
+using SellerDtls = AltaTor.Helper.Models.SellerDtls;
+using BuyerDtls = AltaTor.Helper.Models.BuyerDtls;
+using ShipDtls = AltaTor.Helper.Models.ShipDtls;
 
 namespace JalroNia.AltaTor.Helper.Services
 {

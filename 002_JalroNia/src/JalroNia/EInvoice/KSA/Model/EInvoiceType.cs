@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.IO;
 using UblSharp;
 using UblSharp.UnqualifiedDataTypes;
-using UblSharp.CoreComponentTypes;
 using UblSharp.CommonAggregateComponents;
 
 namespace JalroNia.EInvoice.KSA.Model

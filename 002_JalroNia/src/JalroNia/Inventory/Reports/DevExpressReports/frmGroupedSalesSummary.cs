@@ -8,7 +8,6 @@ using System.ComponentModel;
 using ZenbeVia;
 using ZenleTo;
 
-using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports

@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using System;
 using System.ComponentModel;
 using System.Data;

@@ -1,7 +1,6 @@
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Export.Pdf;
 using DevExpress.XtraPrintingLinks;
 using ZenbeVia;
 using System;

@@ -1,4 +1,3 @@
-using DevExpress.XtraCharts;
 using DevExpress.XtraPivotGrid;
 using System;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using JalroNia.Registration.Briterel.com;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

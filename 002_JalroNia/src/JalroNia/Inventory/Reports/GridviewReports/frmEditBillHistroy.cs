@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
-    public class frmEditBillHistroy : Form
+    public class frmEditBillHistroy : ZenbeVia.Windows.Forms.Form
     {
         private IContainer components = null;
         private ZenbeVia.Windows.Forms.DataGridView dgvReport;

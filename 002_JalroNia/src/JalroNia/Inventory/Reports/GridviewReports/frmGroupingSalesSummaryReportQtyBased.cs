@@ -6,6 +6,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using MenuItem = System.Windows.Forms.MenuItem;
     using General = ZenbeVia.General;
     public partial class frmGroupingSalesSummaryReportQtyBased : GroupReportForm
     {

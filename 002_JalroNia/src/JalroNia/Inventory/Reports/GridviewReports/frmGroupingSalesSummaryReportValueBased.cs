@@ -9,6 +9,7 @@ using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
+    using MenuItem = System.Windows.Forms.MenuItem;
     public class frmGroupingSalesSummaryReportValueBased : ZenbeVia.Windows.Forms.GroupReportForm
     {
         private bool ColumnHeaderClicked;

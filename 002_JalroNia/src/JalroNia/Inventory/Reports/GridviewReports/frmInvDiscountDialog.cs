@@ -4,15 +4,12 @@ using Dapper;
 using System.Drawing.Printing;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Layout;
 using System.Management;
 using DevExpress.XtraPrinting;
-using PostingVoucher;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
-    public partial class frmInvDiscountDialog : Form
+    public partial class frmInvDiscountDialog : ZenbeVia.Windows.Forms.Form
     {
         #region Public Variables
         public string VoucherType;

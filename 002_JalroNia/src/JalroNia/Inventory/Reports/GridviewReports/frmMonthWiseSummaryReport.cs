@@ -1,4 +1,3 @@
-using DevExpress.XtraEditors.Filtering;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.Inventory.Reports.GridviewReports;

@@ -7,6 +7,7 @@ using CydaVo;
 using CydaVo.Masters;
 using DevExpress.XtraEditors;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia.Inventory.Reports.GridviewReports

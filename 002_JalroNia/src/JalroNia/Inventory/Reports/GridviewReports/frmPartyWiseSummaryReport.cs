@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Talnorix.Framework.DataBase.SQLMapping.SQLQueries;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using System.Data.SqlClient;

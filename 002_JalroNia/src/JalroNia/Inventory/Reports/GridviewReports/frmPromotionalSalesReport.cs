@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
              * DON'T EDIT ***********************
              * Reports- Promotional Sales Report = 2248 
              */
-            dgvReport.GridViewCode = 2248;///DON'T EDIT ***********************
+            dgvReport.GridViewCode = "2248";///DON'T EDIT ***********************
         }
 
         private void dgvReport_KeyDown(object sender, KeyEventArgs e)

@@ -1070,7 +1070,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private ShowButton btnShow;
         public ZenbeVia.Windows.Forms.DateTimePicker dtpFrom;
         public ZenbeVia.Windows.Forms.DateTimePicker dtpTo;
-        public ToolStrip tsButtons;
+        public System.Windows.Forms.ToolStrip tsButtons;
         public ToolStripSplitButton toolStripSplitButton1;
         public ToolStripMenuItem btnExportExcel;
         public ToolStripMenuItem btnExportPDF;

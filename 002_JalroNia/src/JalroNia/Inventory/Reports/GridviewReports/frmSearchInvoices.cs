@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using JalroNia.General.Classes;
 using ZenbeVia;
-using PerpetuityDataTransfer;
 using JalroNia.General;
 
 

@@ -241,7 +241,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // The ledger always starts from the beginning of the financial period, whatever
                 // date this report covers.
                 frmReport.FromDate = General.FINANCIALPERIODFROM;
-                frmReport.MdiParent = Form.ActiveForm;
+                frmReport.MdiParent = System.Windows.Forms.Form.ActiveForm;
                 frmReport.Show();
             }
             catch (Exception)

@@ -83,7 +83,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 f.ProductName1 = dgvReport.Rows[e.RowIndex].Cells["ProductCode"].Value.ToString();
                 f.FromDate = dtpFrom;
                 f.ToDate = dtpTo;
-                f.MdiParent = Form.ActiveForm;
+                f.MdiParent = System.Windows.Forms.Form.ActiveForm;
                 f.Show();
             }
             catch (Exception) { }

@@ -203,7 +203,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             // One client database, identified by this DBID value, uses its own stored procedure,
             // which also takes voucher number, employee and vehicle filters.
-            if (General.DBID_VALUE == 2858)
+            if (General.DBID_VALUE == "2858")
             {
                 getReportGarrirel();
                 // Formatting runs only when rows came back. An empty result leaves the grid

@@ -7,7 +7,6 @@ using System.IO;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using PurchaseClass;
 using ProductRegistrations;
 using IxdeNex.Masters;
 using JalroNia.General;

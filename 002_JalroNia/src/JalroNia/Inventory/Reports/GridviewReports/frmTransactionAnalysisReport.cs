@@ -115,7 +115,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void SetBranchWiseMonthView()
         {
             DataSet dsBranchList = new DataSet();
-            Branch objBranch = new Branch();
+            JalroNia.General.Classes.Branch objBranch = new JalroNia.General.Classes.Branch();
             dsBranchList = objBranch.LoadBranchForReports();
 
             // The window ends at the software date and reaches back exactly twelve months. The row

@@ -6,8 +6,6 @@ using ZenbeVia;
 using DevExpress.XtraPrinting;
 using ZenbeVia.Windows.Forms;
 using JalroNia.General.Classes;
-using static JalroNia.Masters.frmTaxCategorySelector;
-using DevExpress.LookAndFeel;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

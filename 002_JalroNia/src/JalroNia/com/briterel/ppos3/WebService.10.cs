@@ -52,11 +52,11 @@ namespace JalroNia.com.briterel.ppos3 {
         /// of the call, including any failure, is silently dropped.
         /// </summary>
         private void OnDeleteVanStocksByDeviceIDOperationCompleted(object arg) {
-            if ((this.DeleteVanStocksByDeviceIDCompleted != null)) {
+            if ((this.bmy != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // This operation returns nothing, so the plain AsyncCompletedEventArgs is used and
                 // no Results array is passed.
-                this.DeleteVanStocksByDeviceIDCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -97,9 +97,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// nothing subscribes to the event, it is lost.
         /// </summary>
         private void OnUpdateMismatchInvTransDetailsOperationCompleted(object arg) {
-            if ((this.UpdateMismatchInvTransDetailsCompleted != null)) {
+            if ((this.bmz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateMismatchInvTransDetailsCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmz(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -139,11 +139,11 @@ namespace JalroNia.com.briterel.ppos3 {
         /// reading the result from the event args throws instead of returning a value.
         /// </summary>
         private void OnSave_DevicesRoutesOperationCompleted(object arg) {
-            if ((this.Save_DevicesRoutesCompleted != null)) {
+            if ((this.bna != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // The boolean result stays inside invokeArgs.Results until the handler reads it
                 // from the event args.
-                this.Save_DevicesRoutesCompleted(this, new Save_DevicesRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bna(this, new Save_DevicesRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -180,9 +180,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// When no handler is attached, the result and any error are discarded.
         /// </summary>
         private void OnSave_DevicesOperationCompleted(object arg) {
-            if ((this.Save_DevicesCompleted != null)) {
+            if ((this.bnb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_DevicesCompleted(this, new Save_DevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnb(this, new Save_DevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -219,9 +219,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// Errors travel in the event args; nothing is thrown on this path.
         /// </summary>
         private void OnSave_DevicesEmployeesOperationCompleted(object arg) {
-            if ((this.Save_DevicesEmployeesCompleted != null)) {
+            if ((this.bnc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_DevicesEmployeesCompleted(this, new Save_DevicesEmployeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnc(this, new Save_DevicesEmployeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -257,9 +257,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// The handler runs on the captured synchronization context.
         /// </summary>
         private void OnUpdateDownloadedStatusOperationCompleted(object arg) {
-            if ((this.UpdateDownloadedStatusCompleted != null)) {
+            if ((this.bnd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateDownloadedStatusCompleted(this, new UpdateDownloadedStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnd(this, new UpdateDownloadedStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -298,9 +298,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// The double result is reachable only through the event args and only when Error is null.
         /// </summary>
         private void OnSelectInvTransactionTotalOperationCompleted(object arg) {
-            if ((this.SelectInvTransactionTotalCompleted != null)) {
+            if ((this.bne != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectInvTransactionTotalCompleted(this, new SelectInvTransactionTotalCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bne(this, new SelectInvTransactionTotalCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -338,9 +338,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// Failures surface only through Error in the event args.
         /// </summary>
         private void OnUpddateInvTransAllDetailsUpdated_falseOperationCompleted(object arg) {
-            if ((this.UpddateInvTransAllDetailsUpdated_falseCompleted != null)) {
+            if ((this.bnf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpddateInvTransAllDetailsUpdated_falseCompleted(this, new UpddateInvTransAllDetailsUpdated_falseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnf(this, new UpddateInvTransAllDetailsUpdated_falseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -377,9 +377,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// With no subscriber, the outcome is dropped.
         /// </summary>
         private void OnUpdateDownloadedStatusAccTransactionOperationCompleted(object arg) {
-            if ((this.UpdateDownloadedStatusAccTransactionCompleted != null)) {
+            if ((this.bng != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateDownloadedStatusAccTransactionCompleted(this, new UpdateDownloadedStatusAccTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bng(this, new UpdateDownloadedStatusAccTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -416,9 +416,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// Errors are reported through the event args rather than thrown.
         /// </summary>
         private void OnUpdateDownloadedStatusInvTransactionOperationCompleted(object arg) {
-            if ((this.UpdateDownloadedStatusInvTransactionCompleted != null)) {
+            if ((this.bnh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateDownloadedStatusInvTransactionCompleted(this, new UpdateDownloadedStatusInvTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnh(this, new UpdateDownloadedStatusInvTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -455,9 +455,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// The handler runs on the context captured when the call started.
         /// </summary>
         private void OnSave_ProductGroupOperationCompleted(object arg) {
-            if ((this.Save_ProductGroupCompleted != null)) {
+            if ((this.bni != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_ProductGroupCompleted(this, new Save_ProductGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bni(this, new Save_ProductGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -494,9 +494,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// Results are dropped if nothing is subscribed.
         /// </summary>
         private void OnSave_ProductOperationCompleted(object arg) {
-            if ((this.Save_ProductCompleted != null)) {
+            if ((this.bnj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_ProductCompleted(this, new Save_ProductCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnj(this, new Save_ProductCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -534,9 +534,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// Error and Cancelled are passed through unchanged.
         /// </summary>
         private void OnSave_LastTransactionsOperationCompleted(object arg) {
-            if ((this.Save_LastTransactionsCompleted != null)) {
+            if ((this.bnk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_LastTransactionsCompleted(this, new Save_LastTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnk(this, new Save_LastTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -607,9 +607,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// The long result is read from the event args and only when Error is null.
         /// </summary>
         private void OnSaveAccTransactionsOperationCompleted(object arg) {
-            if ((this.SaveAccTransactionsCompleted != null)) {
+            if ((this.bnl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SaveAccTransactionsCompleted(this, new SaveAccTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bnl(this, new SaveAccTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

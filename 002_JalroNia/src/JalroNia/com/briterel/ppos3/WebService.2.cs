@@ -7,14 +7,10 @@ namespace JalroNia.com.briterel.ppos3 {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://briterel.com/")]
     public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public WebService() {
-            this.Url = global::JalroNia.Properties.Settings.Default.Briterel_ERP_8_0_com_briterel_ppos3_WebService;
+            this.Url = System.Configuration.ConfigurationManager.AppSettings["Ppos3WebServiceUrl"];
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

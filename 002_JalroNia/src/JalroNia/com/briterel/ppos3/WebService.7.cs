@@ -6,10 +6,6 @@ namespace JalroNia.com.briterel.ppos3 {
 	using System.Xml.Serialization;
 	
 	
-	[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-	[System.Diagnostics.DebuggerStepThroughAttribute()]
-	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://briterel.com/")]
 	public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
 		
 		public event GetVisitAreaCompletedEventHandler GetVisitAreaCompleted {

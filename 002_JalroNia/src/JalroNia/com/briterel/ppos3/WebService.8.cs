@@ -6,10 +6,6 @@ namespace JalroNia.com.briterel.ppos3 {
     using System.Xml.Serialization;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://briterel.com/")]
     public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public void UpdateClientInfo_New2Async(int MasterDBID, string ClientName, string Address1, string Address2, string Phone, string Mobile, string TIN, string Footer, bool PrintSI, bool PrintSR, bool PrintSO, bool PrintCollection, bool AutoSync, bool SendSMS, bool SendEmail, string Email, string EmailPswd, bool BlockPriceEdit, bool BlockItemDiscountEdit, bool BlockBillDiscEdit, bool BlockFreeEdit, bool BlockBelowMinSalesPrice, bool BlockAboveMaxPrice, bool RoundBillAmount, bool HideNonStockItems, bool BlockOnCreditLimit, double MaxPricePercentage, string TaxType, string CustomerSelectionMethod, bool MaintainKSAEnvoice, bool BlockDiscountOnCollections, bool BlockPartyCreation, bool TaxExclusive) {
@@ -57,9 +53,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnUpdateClientInfo_New2OperationCompleted(object arg) {
-            if ((this.UpdateClientInfo_New2Completed != null)) {
+            if ((this.bjh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateClientInfo_New2Completed(this, new UpdateClientInfo_New2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjh(this, new UpdateClientInfo_New2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -85,9 +81,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnResetServerDatabaseOperationCompleted(object arg) {
-            if ((this.ResetServerDatabaseCompleted != null)) {
+            if ((this.bji != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ResetServerDatabaseCompleted(this, new ResetServerDatabaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bji(this, new ResetServerDatabaseCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -115,9 +111,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnResetServerDatabaseByEmailOperationCompleted(object arg) {
-            if ((this.ResetServerDatabaseByEmailCompleted != null)) {
+            if ((this.bjj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ResetServerDatabaseByEmailCompleted(this, new ResetServerDatabaseByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjj(this, new ResetServerDatabaseByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -147,9 +143,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnResetServerSelectedTablesByEmailOperationCompleted(object arg) {
-            if ((this.ResetServerSelectedTablesByEmailCompleted != null)) {
+            if ((this.bjk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ResetServerSelectedTablesByEmailCompleted(this, new ResetServerSelectedTablesByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjk(this, new ResetServerSelectedTablesByEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -185,9 +181,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSaveClientDevicesOperationCompleted(object arg) {
-            if ((this.SaveClientDevicesCompleted != null)) {
+            if ((this.bjl != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SaveClientDevicesCompleted(this, new SaveClientDevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjl(this, new SaveClientDevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -229,9 +225,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSaveClientDevicesNewOperationCompleted(object arg) {
-            if ((this.SaveClientDevicesNewCompleted != null)) {
+            if ((this.bjm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SaveClientDevicesNewCompleted(this, new SaveClientDevicesNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjm(this, new SaveClientDevicesNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -257,9 +253,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnDeleteDevicesRoutesOperationCompleted(object arg) {
-            if ((this.DeleteDevicesRoutesCompleted != null)) {
+            if ((this.bjn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteDevicesRoutesCompleted(this, new DeleteDevicesRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjn(this, new DeleteDevicesRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -285,9 +281,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnDeleteDevicesEmployeesOperationCompleted(object arg) {
-            if ((this.DeleteDevicesEmployeesCompleted != null)) {
+            if ((this.bjo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteDevicesEmployeesCompleted(this, new DeleteDevicesEmployeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjo(this, new DeleteDevicesEmployeesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -315,9 +311,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnDeleteClientDeviceOperationCompleted(object arg) {
-            if ((this.DeleteClientDeviceCompleted != null)) {
+            if ((this.bjp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteClientDeviceCompleted(this, new DeleteClientDeviceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjp(this, new DeleteClientDeviceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -345,9 +341,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnCheckDevicesStatusOperationCompleted(object arg) {
-            if ((this.CheckDevicesStatusCompleted != null)) {
+            if ((this.bjq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.CheckDevicesStatusCompleted(this, new CheckDevicesStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjq(this, new CheckDevicesStatusCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -375,9 +371,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnUpdateTransactionsNotDownloadedOperationCompleted(object arg) {
-            if ((this.UpdateTransactionsNotDownloadedCompleted != null)) {
+            if ((this.bjr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateTransactionsNotDownloadedCompleted(this, new UpdateTransactionsNotDownloadedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjr(this, new UpdateTransactionsNotDownloadedCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -403,9 +399,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetAllProductsOperationCompleted(object arg) {
-            if ((this.GetAllProductsCompleted != null)) {
+            if ((this.bjs != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllProductsCompleted(this, new GetAllProductsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjs(this, new GetAllProductsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -431,9 +427,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetAllLedgersOperationCompleted(object arg) {
-            if ((this.GetAllLedgersCompleted != null)) {
+            if ((this.bjt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllLedgersCompleted(this, new GetAllLedgersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bjt(this, new GetAllLedgersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -459,9 +455,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetAllBrandsOperationCompleted(object arg) {
-            if ((this.GetAllBrandsCompleted != null)) {
+            if ((this.bju != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetAllBrandsCompleted(this, new GetAllBrandsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bju(this, new GetAllBrandsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -15,12 +15,12 @@ namespace JalroNia.com.briterel.ppos3 {
         /// subscriber the finished call's result and any error are dropped.
         /// </summary>
         private void OnSelectInvTransMaster_XMLOperationCompleted(object arg) {
-            if ((this.SelectInvTransMaster_XMLCompleted != null)) {
+            if ((this.bmh != null)) {
                 // InvokeAsync always hands this callback an InvokeCompletedEventArgs, so the cast
                 // holds. Results, Error, Cancelled and UserState are passed on unchanged for the
                 // caller to inspect.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectInvTransMaster_XMLCompleted(this, new SelectInvTransMaster_XMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmh(this, new SelectInvTransMaster_XMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -69,9 +69,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectInvTransDetails_XMLOperationCompleted(object arg) {
-            if ((this.SelectInvTransDetails_XMLCompleted != null)) {
+            if ((this.bmi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectInvTransDetails_XMLCompleted(this, new SelectInvTransDetails_XMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmi(this, new SelectInvTransDetails_XMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -113,9 +113,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// the bool result, the error and the cancellation flag.
         /// </summary>
         private void OnSave_AccLedgerOperationCompleted(object arg) {
-            if ((this.Save_AccLedgerCompleted != null)) {
+            if ((this.bmj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_AccLedgerCompleted(this, new Save_AccLedgerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmj(this, new Save_AccLedgerCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -145,9 +145,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_AccLedger_NewOperationCompleted(object arg) {
-            if ((this.Save_AccLedger_NewCompleted != null)) {
+            if ((this.bmk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_AccLedger_NewCompleted(this, new Save_AccLedger_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmk(this, new Save_AccLedger_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -177,9 +177,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_BrandOperationCompleted(object arg) {
-            if ((this.Save_BrandCompleted != null)) {
+            if ((this.bml != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_BrandCompleted(this, new Save_BrandCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bml(this, new Save_BrandCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -225,9 +225,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_ConnectedDBsOperationCompleted(object arg) {
-            if ((this.Save_ConnectedDBsCompleted != null)) {
+            if ((this.bmm != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_ConnectedDBsCompleted(this, new Save_ConnectedDBsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmm(this, new Save_ConnectedDBsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -258,9 +258,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGet_ConnectedDBsOperationCompleted(object arg) {
-            if ((this.Get_ConnectedDBsCompleted != null)) {
+            if ((this.bmn != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Get_ConnectedDBsCompleted(this, new Get_ConnectedDBsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmn(this, new Get_ConnectedDBsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -289,9 +289,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_SalesRoutesOperationCompleted(object arg) {
-            if ((this.Save_SalesRoutesCompleted != null)) {
+            if ((this.bmo != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_SalesRoutesCompleted(this, new Save_SalesRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmo(this, new Save_SalesRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -321,9 +321,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnResetDownloadStatusOfTransactionOperationCompleted(object arg) {
-            if ((this.ResetDownloadStatusOfTransactionCompleted != null)) {
+            if ((this.bmp != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ResetDownloadStatusOfTransactionCompleted(this, new ResetDownloadStatusOfTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmp(this, new ResetDownloadStatusOfTransactionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -352,9 +352,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_EmployeeOperationCompleted(object arg) {
-            if ((this.Save_EmployeeCompleted != null)) {
+            if ((this.bmq != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_EmployeeCompleted(this, new Save_EmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmq(this, new Save_EmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -396,9 +396,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnUpdateBillNosOperationCompleted(object arg) {
-            if ((this.UpdateBillNosCompleted != null)) {
+            if ((this.bmr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateBillNosCompleted(this, new UpdateBillNosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmr(this, new UpdateBillNosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -440,9 +440,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnUpdateBillNosNewOperationCompleted(object arg) {
-            if ((this.UpdateBillNosNewCompleted != null)) {
+            if ((this.bms != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.UpdateBillNosNewCompleted(this, new UpdateBillNosNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bms(this, new UpdateBillNosNewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -471,9 +471,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_UsersOperationCompleted(object arg) {
-            if ((this.Save_UsersCompleted != null)) {
+            if ((this.bmt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_UsersCompleted(this, new Save_UsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmt(this, new Save_UsersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -502,9 +502,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_UnitsOperationCompleted(object arg) {
-            if ((this.Save_UnitsCompleted != null)) {
+            if ((this.bmu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_UnitsCompleted(this, new Save_UnitsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmu(this, new Save_UnitsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -538,9 +538,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// The typed args for this operation carry a string result rather than a bool.
         /// </summary>
         private void OnSave_PricesOperationCompleted(object arg) {
-            if ((this.Save_PricesCompleted != null)) {
+            if ((this.bmv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_PricesCompleted(this, new Save_PricesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmv(this, new Save_PricesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -569,9 +569,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSave_VanStocksOperationCompleted(object arg) {
-            if ((this.Save_VanStocksCompleted != null)) {
+            if ((this.bmw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.Save_VanStocksCompleted(this, new Save_VanStocksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmw(this, new Save_VanStocksCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -607,9 +607,9 @@ namespace JalroNia.com.briterel.ppos3 {
         /// can only inspect Error, Cancelled and UserState.
         /// </summary>
         private void OnDeleteVanStocksOperationCompleted(object arg) {
-            if ((this.DeleteVanStocksCompleted != null)) {
+            if ((this.bmx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.DeleteVanStocksCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmx(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

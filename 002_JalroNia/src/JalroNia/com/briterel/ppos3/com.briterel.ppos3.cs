@@ -7,16 +7,12 @@ namespace JalroNia.com.briterel.ppos3 {
     using System.Data;
     
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.9037.0")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="WebServiceSoap", Namespace="http://briterel.com/")]
     public partial class WebService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         private void OnGetUnitsModified_NewOperationCompleted(object arg) {
-            if ((this.GetUnitsModified_NewCompleted != null)) {
+            if ((this.blr != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetUnitsModified_NewCompleted(this, new GetUnitsModified_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blr(this, new GetUnitsModified_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -44,9 +40,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetUnitsModifiedDSOperationCompleted(object arg) {
-            if ((this.GetUnitsModifiedDSCompleted != null)) {
+            if ((this.bls != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetUnitsModifiedDSCompleted(this, new GetUnitsModifiedDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bls(this, new GetUnitsModifiedDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -74,9 +70,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetUnitsModifiedDS_NewOperationCompleted(object arg) {
-            if ((this.GetUnitsModifiedDS_NewCompleted != null)) {
+            if ((this.blt != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetUnitsModifiedDS_NewCompleted(this, new GetUnitsModifiedDS_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blt(this, new GetUnitsModifiedDS_NewCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -102,9 +98,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetLastTransactionofAllRouteOperationCompleted(object arg) {
-            if ((this.GetLastTransactionofAllRouteCompleted != null)) {
+            if ((this.blu != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetLastTransactionofAllRouteCompleted(this, new GetLastTransactionofAllRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blu(this, new GetLastTransactionofAllRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -132,9 +128,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetLastTransactionofByRouteOperationCompleted(object arg) {
-            if ((this.GetLastTransactionofByRouteCompleted != null)) {
+            if ((this.blv != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetLastTransactionofByRouteCompleted(this, new GetLastTransactionofByRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blv(this, new GetLastTransactionofByRouteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -158,9 +154,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetSettingsOperationCompleted(object arg) {
-            if ((this.GetSettingsCompleted != null)) {
+            if ((this.blw != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSettingsCompleted(this, new GetSettingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blw(this, new GetSettingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -186,9 +182,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetSettingsBySerialandEmailOperationCompleted(object arg) {
-            if ((this.GetSettingsBySerialandEmailCompleted != null)) {
+            if ((this.blx != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSettingsBySerialandEmailCompleted(this, new GetSettingsBySerialandEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blx(this, new GetSettingsBySerialandEmailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -212,9 +208,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnGetSettings2OperationCompleted(object arg) {
-            if ((this.GetSettings2Completed != null)) {
+            if ((this.bly != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetSettings2Completed(this, new GetSettings2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bly(this, new GetSettings2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,9 +236,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectAccTransactionsOperationCompleted(object arg) {
-            if ((this.SelectAccTransactionsCompleted != null)) {
+            if ((this.blz != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectAccTransactionsCompleted(this, new SelectAccTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.blz(this, new SelectAccTransactionsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -268,9 +264,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectAccTransactions_XMLOperationCompleted(object arg) {
-            if ((this.SelectAccTransactions_XMLCompleted != null)) {
+            if ((this.bma != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectAccTransactions_XMLCompleted(this, new SelectAccTransactions_XMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bma(this, new SelectAccTransactions_XMLCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -298,9 +294,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectSalesmanRoutesOperationCompleted(object arg) {
-            if ((this.SelectSalesmanRoutesCompleted != null)) {
+            if ((this.bmb != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectSalesmanRoutesCompleted(this, new SelectSalesmanRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmb(this, new SelectSalesmanRoutesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -326,9 +322,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectInvTransDetailsOperationCompleted(object arg) {
-            if ((this.SelectInvTransDetailsCompleted != null)) {
+            if ((this.bmc != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectInvTransDetailsCompleted(this, new SelectInvTransDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmc(this, new SelectInvTransDetailsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -354,9 +350,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectInvTransDetailsbyInvTransMasterIDOperationCompleted(object arg) {
-            if ((this.SelectInvTransDetailsbyInvTransMasterIDCompleted != null)) {
+            if ((this.bmd != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectInvTransDetailsbyInvTransMasterIDCompleted(this, new SelectInvTransDetailsbyInvTransMasterIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmd(this, new SelectInvTransDetailsbyInvTransMasterIDCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -382,9 +378,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectClientDevicesOperationCompleted(object arg) {
-            if ((this.SelectClientDevicesCompleted != null)) {
+            if ((this.bme != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectClientDevicesCompleted(this, new SelectClientDevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bme(this, new SelectClientDevicesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -410,9 +406,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectInvTransMasterOperationCompleted(object arg) {
-            if ((this.SelectInvTransMasterCompleted != null)) {
+            if ((this.bmf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectInvTransMasterCompleted(this, new SelectInvTransMasterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmf(this, new SelectInvTransMasterCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -438,9 +434,9 @@ namespace JalroNia.com.briterel.ppos3 {
         }
         
         private void OnSelectBillNosOperationCompleted(object arg) {
-            if ((this.SelectBillNosCompleted != null)) {
+            if ((this.bmg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.SelectBillNosCompleted(this, new SelectBillNosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.bmg(this, new SelectBillNosCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -1,0 +1,74 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+using ZenbeVia;
+
+namespace GarteFen
+{
+    using General = ZenbeVia.General;
+
+    /// <summary>
+    /// Sign-in of the GarteFen app, as the main login does it: checks the user, loads the settings and
+    /// opens the touch sales screen (GarteFen.Transactions.frmTouchSalesGlobal in the global edition, frmTouchSales otherwise). It runs as the application's first form or as a window over the ERP; when it
+    /// was the first form, closing the next window ends the application.
+    /// </summary>
+    public partial class frmLogin : ZenbeVia.Windows.Forms.Form
+    {
+        private readonly bool isStartForm;
+
+        public frmLogin()
+        {
+            InitializeComponent();
+            isStartForm = Application.OpenForms.Count == 0;
+            dtpDate.Value = DateTime.Today;
+            txtUsername.Text = General.LOGGED_USERNAME;
+        }
+
+        private void btnLogin_Click(object sender, EventArgs e)
+        {
+            btnLogin.Enabled = false;
+            General.SoftwareDate = dtpDate.Value.Date;
+            ValraTo.Masters.Users users = new ValraTo.Masters.Users();
+            users.UserName = txtUsername.Text;
+            users.Passwd = txtPaswd.Text;
+            string lastUsername = "";
+            try
+            {
+                string lastUserFile = General.LOCALSYSTEMFOLDER + "\\LastUser.cfg";
+                if (File.Exists(lastUserFile))
+                    lastUsername = ("" + File.ReadAllLines(lastUserFile)[0]).Trim();
+            }
+            catch (Exception) { }
+            if (!users.loginUser(lastUsername))
+            {
+                General.ShowMessageBox("Invalid user name or password", "", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, false);
+                btnLogin.Enabled = true;
+                txtPaswd.Focus();
+                return;
+            }
+            General.LOGGED_USERNAME = txtUsername.Text;
+            General.LOGGED_PASSWORED = txtPaswd.Text;
+            General.GetPresetWarehouseID();
+            General.GetPresetCostCentreID();
+            Settings.LoadAllSettings();
+            General.getGeneralValues();
+            UserRights.LoadUserRightsByUserType();
+            System.Windows.Forms.Form next;
+            if (General.IS_APP_GLOBAL)
+                next = new Transactions.frmTouchSalesGlobal();
+            else
+                next = new Transactions.frmTouchSales();
+            if (isStartForm)
+                next.FormClosed += (s, args) => this.Close();
+            next.Show();
+            this.Hide();
+            btnLogin.Enabled = true;
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,104 @@
+namespace JalroNia.Dashboard
+{
+    partial class frmDashBoardReportDialog
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblFrom = new ZenbeVia.Windows.Forms.Label();
+            this.dtpFromDate = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.lblTo = new ZenbeVia.Windows.Forms.Label();
+            this.dtpToDate = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.btnShow = new ZenbeVia.Windows.Forms.ShowButton();
+            this.btnClose = new ZenbeVia.Windows.Forms.CloseButton();
+            this.SuspendLayout();
+            // 
+            // lblFrom
+            // 
+            this.lblFrom.AutoSize = true;
+            this.lblFrom.Location = new System.Drawing.Point(15, 18);
+            this.lblFrom.Name = "lblFrom";
+            this.lblFrom.Text = "From Date";
+            // 
+            // dtpFromDate
+            // 
+            this.dtpFromDate.CustomFormat = "dd/MM/yyyy";
+            this.dtpFromDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpFromDate.Location = new System.Drawing.Point(160, 15);
+            this.dtpFromDate.Name = "dtpFromDate";
+            this.dtpFromDate.Size = new System.Drawing.Size(240, 24);
+            // 
+            // lblTo
+            // 
+            this.lblTo.AutoSize = true;
+            this.lblTo.Location = new System.Drawing.Point(15, 50);
+            this.lblTo.Name = "lblTo";
+            this.lblTo.Text = "To Date";
+            // 
+            // dtpToDate
+            // 
+            this.dtpToDate.CustomFormat = "dd/MM/yyyy";
+            this.dtpToDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpToDate.Location = new System.Drawing.Point(160, 47);
+            this.dtpToDate.Name = "dtpToDate";
+            this.dtpToDate.Size = new System.Drawing.Size(240, 24);
+            // 
+            // btnShow
+            // 
+            this.btnShow.Location = new System.Drawing.Point(160, 87);
+            this.btnShow.Name = "btnShow";
+            this.btnShow.Size = new System.Drawing.Size(100, 32);
+            this.btnShow.Text = "&Show";
+            this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(270, 87);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(100, 32);
+            this.btnClose.Text = "&Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // frmDashBoardReportDialog
+            // 
+            this.AcceptButton = this.btnShow;
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(440, 132);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnShow);
+            this.Controls.Add(this.dtpToDate);
+            this.Controls.Add(this.lblTo);
+            this.Controls.Add(this.dtpFromDate);
+            this.Controls.Add(this.lblFrom);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmDashBoardReportDialog";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Dashboard";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private ZenbeVia.Windows.Forms.Label lblFrom;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpFromDate;
+        private ZenbeVia.Windows.Forms.Label lblTo;
+        private ZenbeVia.Windows.Forms.DateTimePicker dtpToDate;
+        private ZenbeVia.Windows.Forms.ShowButton btnShow;
+        private ZenbeVia.Windows.Forms.CloseButton btnClose;
+    }
+}
