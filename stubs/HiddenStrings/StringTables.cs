@@ -231,3 +231,39 @@ namespace ZenbeVia
         public static string L2H(string text) { return Placeholder.Of(text); }
     }
 }
+
+public static class StringDecoder
+{
+    public static string Decode(int id) { return Placeholder.Of(id); }
+}
+
+public static class XtraMsgBox
+{
+    public static string ObfuscateString(string text) { return Placeholder.Of(text); }
+}
+
+public static class JMvVQg
+{
+    public static string giusmRWwAFN(int id) { return Placeholder.Of(id); }
+}
+
+public static class trwbGcdhW4WPnuWKJT
+{
+    public static string pPjxpSQ8KUV(int id) { return Placeholder.Of(id); }
+}
+
+namespace ZenbeVia
+{
+    public static class lc
+    {
+        public static string vmn(string text) { return Placeholder.Of(text); }
+    }
+}
+
+namespace BriterelERPFrameWork.FormStyles
+{
+    public static class FormStyles
+    {
+        public static string tbCPxGYqgGx(int id) { return Placeholder.Of(id); }
+    }
+}

@@ -28,6 +28,12 @@ namespace PelneTo
         private void btnLogin_Click(object sender, EventArgs e)
         {
             btnLogin.Enabled = false;
+            // The main login's registration check runs first, for the same product and folder: a
+            // failed check ends the attempt before any user lookup.
+            General.PRODUCTCODE = "ERPOFS9";
+            General.LOCALSYSTEMFOLDER = Path.GetDirectoryName(Application.ExecutablePath) + "\\Setup\\" + Environment.MachineName;
+            JalroNia.General.Classes.Registration reg = new JalroNia.General.Classes.Registration();
+            if (!reg.CheckRegistration()) { btnLogin.Enabled = true; return; }
             General.SoftwareDate = dtpDate.Value.Date;
             ValraTo.Masters.Users users = new ValraTo.Masters.Users();
             users.UserName = txtUsername.Text;
