@@ -249,7 +249,9 @@ public static class JMvVQg
 
 public static class trwbGcdhW4WPnuWKJT
 {
-    public static string pPjxpSQ8KUV(int id) { return Placeholder.Of(id); }
+    // A hidden number, not a text: the callers feed it to the string table. The stand-in hands back the number it
+    // is given.
+    public static int pPjxpSQ8KUV(int id) { return id; }
 }
 
 namespace ZenbeVia
