@@ -269,3 +269,20 @@ namespace BriterelERPFrameWork.FormStyles
         public static string tbCPxGYqgGx(int id) { return Placeholder.Of(id); }
     }
 }
+
+public static class BOs
+{
+    public static string KEY(string key) { return Placeholder.Of(key); }
+}
+
+public static class ContentDecrypter
+{
+    public static string DecryptMySQLString(string text) { return Placeholder.Of(text); }
+}
+
+public static class RuntimeGuard
+{
+    // The protection runtime's start-up call, like JOoSTcUQYrhd3hbI7F's: the callers read nothing back, and with no
+    // hidden table to load there is nothing to do.
+    public static void Initialize() { }
+}

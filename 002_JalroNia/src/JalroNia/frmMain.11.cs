@@ -35,6 +35,7 @@ using System.Net.Http;
 using System.Management;
 using System.Web.UI;
 using System.Runtime.Remoting;
+using static ZenbeVia.Settings;
 
 
 namespace JalroNia

@@ -15,6 +15,7 @@ using static ZenbeVia.General;
 using System.Security;
 using System.Security.Cryptography;
 using System.Net.Http.Headers;
+using static ZenbeVia.Settings;
 
 
 namespace JalroNia

@@ -18,6 +18,7 @@ using System.Net.NetworkInformation;
 using System.Threading;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia
 {

@@ -293,7 +293,7 @@ namespace JalroNia
             enableFormLevelDoubleBuffering = false;
         }
 
-        private void ProcessSignalRReceivedMessage(MessageDto message)
+        private void ProcessSignalRReceivedMessage(frmTest.MessageDto message)
         {
             // Type values are matched case-sensitively. Unknown types are ignored without error.
             switch (message.Type)

@@ -10,6 +10,7 @@ using JalroNia.Accounts;
 using TaxProEInvoice.API;
 using JalroNia.Inventory.Transactions;
 using ZenbeVia.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia 
 {

@@ -12,6 +12,7 @@ using JalroNia.Inventory.Transactions;
 using ZenbeVia.Windows.Forms;
 using System.Diagnostics.Contracts;
 using Newtonsoft.Json;
+using static ZenbeVia.Settings;
 
 namespace JalroNia
 {

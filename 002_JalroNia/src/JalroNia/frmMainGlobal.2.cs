@@ -8,6 +8,7 @@ using Dapper;
 using DevExpress.XtraEditors;
 using JalroNia.General;
 using Newtonsoft.Json;
+using static ZenbeVia.Settings;
 
 namespace JalroNia
 {

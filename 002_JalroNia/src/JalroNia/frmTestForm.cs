@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using JalroNia.Master;
 using JalroNia.Accounts;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;

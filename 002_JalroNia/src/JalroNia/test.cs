@@ -10,7 +10,7 @@ using ZenbeVia.Windows;
 using ZenbeVia.Windows.Forms;
 
 namespace JalroNia {
-	public partial class test : Form {
+	public partial class test : ZenbeVia.Windows.Forms.Form {
 		public class MyDetail {
 			public string FirstName { get; set; }
 			public string LastName { get; set; }

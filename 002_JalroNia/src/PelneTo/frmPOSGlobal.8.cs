@@ -16,6 +16,9 @@ namespace PelneTo
 {
     public partial class frmPOSGlobal : ZenbeVia.Windows.Forms.Form
     {
+        // Values of the IsSchemeProcessed and SchemeType cells, as the sales invoice's scheme code writes them
+        // ("N"/"Y") and as the scheme combo names a multi-FOC scheme.
+        const string isSchemeProcessedNO = "N", isSchemeProcessedYES = "Y", schemeTypeBuy1onGetM = "MultiFOC";
         /// <summary>
         /// When the total quantity goes over QtyLimit, this splits the current line in two. The
         /// current row keeps the quantity that still fits the scheme, and the extra goes onto a new
@@ -41,11 +44,11 @@ namespace PelneTo
                         // lines that carry the scheme.
                         for (int i = 0; i < LastRowIndex; i++)
                         {
-                            if (dgvInventory.Rows[i].Cells[dgvProductColMinQty.Index].Value != null)
+                            if (dgvInventory.Rows[i].Cells[this.SchemeQtyLimit.Index].Value != null)
                             {
-                                if (General.Val(dgvInventory.Rows[i].Cells[dgvProductColMinQty.Index].Value) > 0 && i != CurrentIndex)
+                                if (General.Val(dgvInventory.Rows[i].Cells[this.SchemeQtyLimit.Index].Value) > 0 && i != CurrentIndex)
                                 {
-                                    TempQty += General.Val(dgvInventory.Rows[i].Cells[dgvProductColQty.Index].FormattedValue.ToString());
+                                    TempQty += General.Val(dgvInventory.Rows[i].Cells[this.Qty.Index].FormattedValue.ToString());
                                 }
                             }
                         }
@@ -55,20 +58,20 @@ namespace PelneTo
                         // row becomes 6.
                         double FreeQty = Math.Abs(TempQty - QtyLimit);
 
-                        dgvInventory.CurrentRow.Cells[dgvProductColQty.Index].Value = FreeQty;
+                        dgvInventory.CurrentRow.Cells[this.Qty.Index].Value = FreeQty;
 
 
-                        ProductBatchID = dgvInventory.CurrentRow.Cells[dgvProductColID.Index].FormattedValue.ToString();
+                        ProductBatchID = dgvInventory.CurrentRow.Cells[this.BarCode.Index].FormattedValue.ToString();
                         int NewRowNumber = dgvInventory.FirstFreeRow;
-                        dgvInventory.Rows[NewRowNumber].Cells[dgvProductColID.Index].Value = ProductBatchID;
+                        dgvInventory.Rows[NewRowNumber].Cells[this.BarCode.Index].Value = ProductBatchID;
 
-                        DataGridViewCell dg2 = dgvInventory.Rows[NewRowNumber].Cells[dgvInventory.Columns[dgvProductColID.Index].Index];
+                        DataGridViewCell dg2 = dgvInventory.Rows[NewRowNumber].Cells[dgvInventory.Columns[this.BarCode.Index].Index];
                         dgvInventory.CurrentCell = dg2;
 
                         // The quantity above the limit goes onto the new line. With TotQty 13 and
                         // QtyLimit 10, the new row gets 3. It is set after the ID cell so that the
                         // barcode load below sees both values.
-                        dgvInventory.Rows[NewRowNumber].Cells[dgvProductColQty.Index].Value = Math.Abs(TotQty - QtyLimit);
+                        dgvInventory.Rows[NewRowNumber].Cells[this.Qty.Index].Value = Math.Abs(TotQty - QtyLimit);
                         // The duplicate-line message is switched off while the split line is
                         // loaded, and switched back on afterwards. Otherwise, adding the same
                         // batch again would trigger the duplicate prompt.
@@ -77,7 +80,7 @@ namespace PelneTo
 
                         // The split line is marked as not processed, so scheme handling treats it
                         // as a fresh line.
-                        dgvInventory.Rows[NewRowNumber].Cells[dgvProductColSchemeProcessed.Index].Value = isSchemeProcessedNO;
+                        dgvInventory.Rows[NewRowNumber].Cells[this.IsSchemeProcessed.Index].Value = isSchemeProcessedNO;
 
                         dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstDisplayedScrollingColumnIndex, dgvInventory.FirstFreeRow];
                         chkDuplicationMessage.Checked = true;
@@ -180,24 +183,24 @@ namespace PelneTo
             {
                 DataTable DT = new DataTable();
 
-                DT = LoadMulitFoc(Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[dgvProductColUnitID.Index].Value));
+                DT = LoadMulitFoc(Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[this.UnitID.Index].Value));
 
                 if (DT.Rows.Count > 0)
                 {
-                    dgvInventory.Rows[RowNumber].Cells[dgvProductColMinQty.Index].Value = DT.Rows[0]["MinQty"].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[dgvProductColFreeQty.Index].Value = DT.Rows[0]["FreeNos"].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[dgvProductColSchemeType.Index].Value = schemeTypeBuy1onGetM;
-                    dgvInventory.Rows[RowNumber].Cells[dgvProductColSchemeProcessed.Index].Value = isSchemeProcessedNO;
-                    MultiFOCCheckingList(0, Convert.ToInt64(DT.Rows[0]["MinQty"].ToString()), Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value), Convert.ToInt64(DT.Rows[0]["FreeNos"].ToString()));
+                    dgvInventory.Rows[RowNumber].Cells[this.SchemeQtyLimit.Index].Value = DT.Rows[0]["MinQty"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.SchemeFreeQty.Index].Value = DT.Rows[0]["FreeNos"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.SchemeType.Index].Value = schemeTypeBuy1onGetM;
+                    dgvInventory.Rows[RowNumber].Cells[this.IsSchemeProcessed.Index].Value = isSchemeProcessedNO;
+                    MultiFOCCheckingList(0, Convert.ToInt64(DT.Rows[0]["MinQty"].ToString()), Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value), Convert.ToInt64(DT.Rows[0]["FreeNos"].ToString()));
                 }
                 else
                 {
                     // When the database returns no scheme, free-item entries already cached for
                     // this batch are still checked, so the current bill keeps its free lines.
-                    var TempLIst = FOCList.Where(p => p.BatchID == Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value));
+                    var TempLIst = FOCList.Where(p => p.BatchID == Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value));
                     if (TempLIst.ToList().Count > 0)
                     {
-                        CheckIsMultiFOCProductByList(Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value), RowNumber, false);
+                        CheckIsMultiFOCProductByList(Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value), RowNumber, false);
                     }
                 }
 
@@ -217,7 +220,7 @@ namespace PelneTo
             DataGridViewCell currentCell = null;
             try
             {
-                bool Isoffer = new Products().CheckProductQtySlabOffer(Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[dgvProductColProdcutBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[dgvProductColUnitID.Index].Value)) > 0 ? true : false;
+                bool Isoffer = new Products().CheckProductQtySlabOffer(Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[this.ProductBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[this.UnitID.Index].Value)) > 0 ? true : false;
                 if (Isoffer == true)
                 {
                     currentCell = dgvInventory.CurrentCell;
@@ -225,24 +228,24 @@ namespace PelneTo
                     // The slab is chosen from the total quantity of this batch and unit across all
                     // lines, not from one line alone. Two lines of 3 pick the slab for 6.
                     double TotalQty = (from DataGridViewRow r in dgvInventory.Rows
-                                       where r.Cells[dgvProductColProdcutBatchID.Index].Value != null &&
-                                              r.Cells[dgvProductColUnitID.Index].Value != null &&
-                                              Convert.ToInt64(r.Cells[dgvProductColProdcutBatchID.Index].Value) == Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[dgvProductColProdcutBatchID.Index].Value) &&
-                                              Convert.ToInt32(r.Cells[dgvProductColUnitID.Index].Value) == Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[dgvProductColUnitID.Index].Value)
-                                       select r.Cells[dgvProductColQty.Index].Value == null ? 0 : Convert.ToDouble(r.Cells[dgvProductColQty.Index].Value)).Sum();
+                                       where r.Cells[this.ProductBatchID.Index].Value != null &&
+                                              r.Cells[this.UnitID.Index].Value != null &&
+                                              Convert.ToInt64(r.Cells[this.ProductBatchID.Index].Value) == Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[this.ProductBatchID.Index].Value) &&
+                                              Convert.ToInt32(r.Cells[this.UnitID.Index].Value) == Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[this.UnitID.Index].Value)
+                                       select r.Cells[this.Qty.Index].Value == null ? 0 : Convert.ToDouble(r.Cells[this.Qty.Index].Value)).Sum();
 
                     double DiscountPercentage = 0;
 
-                    DiscountPercentage = new Products().SelectProductQtySlabOffer(Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[dgvProductColProdcutBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[dgvProductColUnitID.Index].Value), TotalQty);
+                    DiscountPercentage = new Products().SelectProductQtySlabOffer(Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[this.ProductBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[this.UnitID.Index].Value), TotalQty);
 
                     // These are the lines of the same batch and unit whose offer value no longer
                     // matches the slab for the new total. RemoveRowIndex is left out, so a row
                     // that is being deleted is not updated.
                     List<DataGridViewRow> ExtraRow = new List<DataGridViewRow>((from DataGridViewRow r in dgvInventory.Rows
-                                                                                where r.Cells[dgvProductColProdcutBatchID.Index].Value != null &&
-                                                                              r.Cells[dgvProductColUnitID.Index].Value != null &&
-                                                   Convert.ToInt64(r.Cells[dgvProductColProdcutBatchID.Index].Value) == Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[dgvProductColProdcutBatchID.Index].Value) &&
-                                                   Convert.ToInt32(r.Cells[dgvProductColUnitID.Index].Value) == Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[dgvProductColUnitID.Index].Value) &&
+                                                                                where r.Cells[this.ProductBatchID.Index].Value != null &&
+                                                                              r.Cells[this.UnitID.Index].Value != null &&
+                                                   Convert.ToInt64(r.Cells[this.ProductBatchID.Index].Value) == Convert.ToInt64(dgvInventory.Rows[RowNumbers].Cells[this.ProductBatchID.Index].Value) &&
+                                                   Convert.ToInt32(r.Cells[this.UnitID.Index].Value) == Convert.ToInt32(dgvInventory.Rows[RowNumbers].Cells[this.UnitID.Index].Value) &&
                                                    r.Cells[dgvProductColOfferDiscountPercentage.Index].Value != null && Convert.ToInt64(r.Cells[dgvProductColOfferDiscountPercentage.Index].Value) != DiscountPercentage &&
                                                                           r.Index != RemoveRowIndex
                                                                           select r));
@@ -259,7 +262,7 @@ namespace PelneTo
                                 // The row, scheme, extra and bill discount percentages are added
                                 // into one combined figure. The leading "0" makes an empty cell
                                 // read as zero.
-                                DiscountP = Val("0" + dgvInventory.Rows[item.Index].Cells[dgvProductColDiscPercentage.Index].Value.ToString());
+                                DiscountP = Val("0" + dgvInventory.Rows[item.Index].Cells[this.DiscPerc.Index].Value.ToString());
                                 DiscountP += Val("0" + dgvInventory.Rows[item.Index].Cells[dgvProductColSchemeValueP.Index].Value.ToString());
                                 DiscountP += Val("0" + dgvInventory.Rows[item.Index].Cells[dgvProductColSchemeValueN.Index].Value.ToString());
                                 DiscountP += Val("0" + dgvInventory.Rows[item.Index].Cells[dgvProductColBillDiscPercentage.Index].Value.ToString());
@@ -274,7 +277,7 @@ namespace PelneTo
                                     // other discounts on the row. With an offer value of 90 and 10
                                     // percent of combined discount, it is 90 / 1.1 = 81.82.
                                     dgvInventory.Rows[item.Index].Cells[dgvProductColMrpNet.Index].Value = ZenbeVia.General.GetFormattedValue(DiscountPercentage / (1 + (DiscountP) / 100));
-                                    dgvInventory.Rows[item.Index].Cells[dgvProductColSchemeProcessed.Index].Value = General.isSchemeProcessedYES;
+                                    dgvInventory.Rows[item.Index].Cells[this.IsSchemeProcessed.Index].Value = isSchemeProcessedYES;
 
                                     CalculateRowAmount(item.Index);
                                 }
@@ -287,7 +290,7 @@ namespace PelneTo
                                 // slab.
                                 if (isQtyChange == true)
                                 {
-                                    if (new Products().CheckIsQtyLessthanLeastSlab(Convert.ToInt64(dgvInventory.CurrentRow.Cells[dgvProductColProdcutBatchID.Index].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells[dgvProductColUnitID.Index].Value), TotalQty) == 0)
+                                    if (new Products().CheckIsQtyLessthanLeastSlab(Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductBatchID.Index].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells[this.UnitID.Index].Value), TotalQty) == 0)
                                     {
                                         try
                                         {
@@ -297,8 +300,8 @@ namespace PelneTo
                                             // that QtySlabOffer does not start this check again
                                             // from inside it.
                                             RowNumber = item.Index;
-                                            txtBarcode.Text = dgvInventory.Rows[item.Index].Cells[dgvProductColID.Index].FormattedValue.ToString().Trim();
-                                            txtQty.Text = dgvInventory.Rows[item.Index].Cells[dgvProductColQty.Index].FormattedValue.ToString();
+                                            txtBarcode.Text = dgvInventory.Rows[item.Index].Cells[this.BarCode.Index].FormattedValue.ToString().Trim();
+                                            txtQty.Text = dgvInventory.Rows[item.Index].Cells[this.Qty.Index].FormattedValue.ToString();
                                             RefreshQuantitySlab = true;
                                             LoadProductDetailsByAutoBarcode(false, true);
                                             RefreshQuantitySlab = false;
@@ -375,7 +378,7 @@ namespace PelneTo
             {
                 if (ZenbeVia.Settings.InventorySettings.EnableQtySlabOffer == true)
                 {
-                    bool Isoffer = new Products().CheckProductQtySlabOffer(Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[dgvProductColUnitID.Index].Value)) > 0 ? true : false;
+                    bool Isoffer = new Products().CheckProductQtySlabOffer(Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value), Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[this.UnitID.Index].Value)) > 0 ? true : false;
                     // Skipped while RefreshQuantitySlab is set, because a slab refresh is already
                     // reloading lines.
                     if (Isoffer == true && RefreshQuantitySlab == false)
@@ -432,21 +435,21 @@ namespace PelneTo
                 double TotQty = 0;
                 long ProductBatchID = 0;
                 int UnitID = 0;
-                ProductBatchID = Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value);
-                UnitID = Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[dgvProductColUnitID.Index].Value);
+                ProductBatchID = Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value);
+                UnitID = Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[this.UnitID.Index].Value);
                 DataGridViewRow CurrentRow = dgvInventory.Rows[RowNumber];
-                string IsSchemeProcessed = CurrentRow.Cells[dgvProductColSchemeProcessed.Index].FormattedValue.ToString();
-                long RefProductBatchID = Convert.ToInt64(CurrentRow.Cells[dgvProductColProdcutBatchID.Index].Value);
-                long RefUnitID = Convert.ToInt64(CurrentRow.Cells[dgvProductColUnitID.Index].Value);
+                string IsSchemeProcessed = CurrentRow.Cells[this.IsSchemeProcessed.Index].FormattedValue.ToString();
+                long RefProductBatchID = Convert.ToInt64(CurrentRow.Cells[this.ProductBatchID.Index].Value);
+                long RefUnitID = Convert.ToInt64(CurrentRow.Cells[this.UnitID.Index].Value);
 
 
                 // Only lines with the same batch, the same unit and the same processed state as
                 // this row are summed. Lines that are already priced are kept out of the total.
                 TotQty = (from DataGridViewRow r in dgvInventory.Rows
-                          where r.Cells[dgvProductColProdcutBatchID.Index].Value != null && Convert.ToInt64(r.Cells[dgvProductColProdcutBatchID.Index].Value) == RefProductBatchID &&
-                          r.Cells[dgvProductColUnitID.Index].Value != null && Convert.ToInt64(r.Cells[dgvProductColUnitID.Index].Value) == RefUnitID &&
-                          r.Cells[dgvProductColSchemeProcessed.Index].FormattedValue.ToString() == IsSchemeProcessed
-                          select r.Cells[dgvProductColQty.Index].Value == null ? 0 : Convert.ToDouble(r.Cells[dgvProductColQty.Index].Value)).Sum();
+                          where r.Cells[this.ProductBatchID.Index].Value != null && Convert.ToInt64(r.Cells[this.ProductBatchID.Index].Value) == RefProductBatchID &&
+                          r.Cells[this.UnitID.Index].Value != null && Convert.ToInt64(r.Cells[this.UnitID.Index].Value) == RefUnitID &&
+                          r.Cells[this.IsSchemeProcessed.Index].FormattedValue.ToString() == IsSchemeProcessed
+                          select r.Cells[this.Qty.Index].Value == null ? 0 : Convert.ToDouble(r.Cells[this.Qty.Index].Value)).Sum();
 
 
                 // The limit counts as reached when the total equals it or goes over it.
@@ -459,13 +462,13 @@ namespace PelneTo
                         // marked processed, so it is not priced twice.
                         for (int i = 0; i <= RowNumber; i++)
                         {
-                            if (Convert.ToInt64(dgvInventory.Rows[i].Cells[dgvProductColProdcutBatchID.Index].Value) ==
-                                ProductBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells[dgvProductColUnitID.Index].Value) ==
-                                UnitID && dgvInventory.Rows[i].Cells[dgvProductColSchemeProcessed.Index].Value.ToString().Equals(isSchemeProcessedNO) &&
-                                dgvInventory.Rows[i].Cells[dgvProductColSchemeType.Index].Value.ToString().Equals(schemeTypeSQP))
+                            if (Convert.ToInt64(dgvInventory.Rows[i].Cells[this.ProductBatchID.Index].Value) ==
+                                ProductBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells[this.UnitID.Index].Value) ==
+                                UnitID && dgvInventory.Rows[i].Cells[this.IsSchemeProcessed.Index].Value.ToString().Equals(isSchemeProcessedNO) &&
+                                dgvInventory.Rows[i].Cells[this.SchemeType.Index].Value.ToString().Equals(schemeTypeSQP))
                             {
                                 dgvInventory.Rows[i].Cells[dgvProductColSpecialSchemePrice.Index].Value = SchemeDiscount;
-                                dgvInventory.Rows[i].Cells[dgvProductColSchemeProcessed.Index].Value = isSchemeProcessedYES;
+                                dgvInventory.Rows[i].Cells[this.IsSchemeProcessed.Index].Value = isSchemeProcessedYES;
                                 CalculateRowAmount(i);
                             }
                         }
@@ -513,18 +516,18 @@ namespace PelneTo
                 double TotQty = 0;
                 long ProductBatchID = 0;
                 int UnitID = 0;
-                ProductBatchID = Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[dgvProductColProdcutBatchID.Index].Value);
-                UnitID = Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[dgvProductColUnitID.Index].Value);
+                ProductBatchID = Convert.ToInt64(dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Index].Value);
+                UnitID = Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells[this.UnitID.Index].Value);
 
 
                 // Only rows up to and including RowNumber are counted, so lines further down do
                 // not affect this check.
                 for (int i = 0; i <= RowNumber; i++)
                 {
-                    if (Convert.ToInt64(dgvInventory.Rows[i].Cells[dgvProductColProdcutBatchID.Index].Value) ==
-                        ProductBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells[dgvProductColUnitID.Index].Value) == UnitID)
+                    if (Convert.ToInt64(dgvInventory.Rows[i].Cells[this.ProductBatchID.Index].Value) ==
+                        ProductBatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells[this.UnitID.Index].Value) == UnitID)
                     {
-                        TotQty += Val(dgvInventory.Rows[i].Cells[dgvProductColQty.Index].Value);
+                        TotQty += Val(dgvInventory.Rows[i].Cells[this.Qty.Index].Value);
                     }
                 }
 

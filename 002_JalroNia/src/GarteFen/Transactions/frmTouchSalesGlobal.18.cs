@@ -41,7 +41,7 @@ namespace GarteFen.Transactions
                 InventoryTransactionMaster invTransMaster = new InventoryTransactionMaster();
                 invTransMaster.TokenNumber = pendingOrderToken.ToString();
                 invTransMaster.VoucherPrefix = VOUCHERPREFIX;
-                invTransMaster.VoucherType = Resources.VoucherType_SI;
+                invTransMaster.VoucherType = "SI";
                 invTransMaster.VoucherForm = FORMTYPE;
 
                 dsHoldInvMaster = invTransMaster.LoadInvTransactionMasterByTokenNumber();
@@ -60,13 +60,13 @@ namespace GarteFen.Transactions
                         // the row index, for example row 0 shows "1".
                         int rowInvEntry = dgvPendingOrderItems.FirstFreeRow;
 
-                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[dgcOrdrSlNo.Name].Value = (rowInvEntry + 1).ToString();
+                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[PSI.Name].Value = (rowInvEntry + 1).ToString();
 
-                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[dgcOrdrProduct.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Item Name"].ToString();
+                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[PItem.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Item Name"].ToString();
 
-                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[dgcOrdrPrice.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Price"].ToString();
-                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[dgcOrdrQty.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Quantity"].ToString();
-                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[dgcOrdrNet.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Gross"].ToString();
+                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[PRate.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Price"].ToString();
+                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[PQty.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Quantity"].ToString();
+                        dgvPendingOrderItems.Rows[rowInvEntry].Cells[PAmount.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Gross"].ToString();
 
                         dgvPendingOrderItems.Rows[rowInvEntry].Cells[dgcOrdrItemNote.Name].Value = dsOrderdItems.Tables[0].Rows[iDataRow]["Item Note"].ToString();
 
@@ -99,7 +99,7 @@ namespace GarteFen.Transactions
                 {
                     // The pending order grid is read until the first row without a serial number;
                     // rows after a blank one are not billed.
-                    if (dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrdrSlNo.Name].Value == null)
+                    if (dgvPendingOrderItems.Rows[iDataRow].Cells[PSI.Name].Value == null)
                         break;
 
                     // Items are appended at the first free row of the billing grid, so items
@@ -107,12 +107,12 @@ namespace GarteFen.Transactions
                     int rowInvEntry = dgvItems.FirstFreeRow;
                     activeItemGridRow = rowInvEntry;
 
-                    dgvItems.Rows[rowInvEntry].Cells[dgcSlNo.Name].Value = (rowInvEntry + 1).ToString();
-                    dgvItems.Rows[rowInvEntry].Cells[dgcProduct.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrdrProduct.Name].Value.ToString();
-                    dgvItems.Rows[rowInvEntry].Cells[dgcPrice.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrdrPrice.Name].Value.ToString();
-                    dgvItems.Rows[rowInvEntry].Cells[dgcQty.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrdrQty.Name].Value.ToString();
+                    dgvItems.Rows[rowInvEntry].Cells[SI.Name].Value = (rowInvEntry + 1).ToString();
+                    dgvItems.Rows[rowInvEntry].Cells[Item.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[PItem.Name].Value.ToString();
+                    dgvItems.Rows[rowInvEntry].Cells[Rate.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[PRate.Name].Value.ToString();
+                    dgvItems.Rows[rowInvEntry].Cells[Qty.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[PQty.Name].Value.ToString();
 
-                    dgvItems.Rows[rowInvEntry].Cells[dgcNet.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrdrNet.Name].Value.ToString();
+                    dgvItems.Rows[rowInvEntry].Cells[Amount.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[PAmount.Name].Value.ToString();
                     dgvItems.Rows[rowInvEntry].Cells[dgcItemNote.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrdrItemNote.Name].Value.ToString();
                     dgvItems.Rows[rowInvEntry].Cells[dgcInventoryDetailAlID.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrderInvId.Name].Value.ToString();
                     dgvItems.Rows[rowInvEntry].Cells[dgcRefInventoryDetailAlID.Name].Value = dgvPendingOrderItems.Rows[iDataRow].Cells[dgcOrderRefId.Name].Value.ToString();
@@ -146,7 +146,7 @@ namespace GarteFen.Transactions
                 {
                     // The split grid is read until the first row with an empty product, so a blank
                     // row ends the list.
-                    if (dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingProduct.Name].FormattedValue.ToString() == "")
+                    if (dgvItemToSplit.Rows[iDataRow].Cells[ItemName.Name].FormattedValue.ToString() == "")
                         break;
 
                     if (rbtnInvoiceFromSeat.Checked)
@@ -157,17 +157,17 @@ namespace GarteFen.Transactions
                         // For the source seat the bill keeps what stays behind: ordered quantity
                         // minus split quantity; for example, ordered 5 and split 2 bills 3, and
                         // with a gross of 40 per unit the net is 120.
-                        double preQty = Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderQty.Name].FormattedValue.ToString()) - Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingQty.Name].FormattedValue.ToString());
-                        double net = preQty * Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString());
+                        double preQty = General.Val(dgvItemToSplit.Rows[iDataRow].Cells[Quty.Name].FormattedValue.ToString()) - General.Val(dgvItemToSplit.Rows[iDataRow].Cells[SpltQty.Name].FormattedValue.ToString());
+                        double net = preQty * General.Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString());
 
-                        dgvItems.Rows[rowInvEntry].Cells[dgcSlNo.Name].Value = (rowInvEntry + 1).ToString();
-                        dgvItems.Rows[rowInvEntry].Cells[dgcProduct.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingProduct.Name].Value.ToString();
-                        dgvItems.Rows[rowInvEntry].Cells[dgcQty.Name].Value = preQty.ToString();
+                        dgvItems.Rows[rowInvEntry].Cells[SI.Name].Value = (rowInvEntry + 1).ToString();
+                        dgvItems.Rows[rowInvEntry].Cells[Item.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[ItemName.Name].Value.ToString();
+                        dgvItems.Rows[rowInvEntry].Cells[Qty.Name].Value = preQty.ToString();
 
-                        dgvItems.Rows[rowInvEntry].Cells[dgcGross.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString();
-                        dgvItems.Rows[rowInvEntry].Cells[dgcNet.Name].Value = net;
+                        dgvItems.Rows[rowInvEntry].Cells[Gross.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString();
+                        dgvItems.Rows[rowInvEntry].Cells[Amount.Name].Value = net;
 
-                        dgvItems.Rows[rowInvEntry].Cells[dgcPrice.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderPrice.Name].Value.ToString();
+                        dgvItems.Rows[rowInvEntry].Cells[Rate.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[SpltRate.Name].Value.ToString();
                         dgvItems.Rows[rowInvEntry].Cells[dgcItemNote.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingItemNote.Name].Value.ToString();
                         dgvItems.Rows[rowInvEntry].Cells[dgcInventoryDetailAlID.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderInvId.Name].Value.ToString();
 
@@ -175,23 +175,23 @@ namespace GarteFen.Transactions
                     }
                     else
                     {
-                        if (dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingQty.Name].Value != "")
+                        if (dgvItemToSplit.Rows[iDataRow].Cells[SpltQty.Name].Value != "")
                         {
                             int rowInvEntry = dgvItems.FirstFreeRow;
                             activeItemGridRow = rowInvEntry;
 
                             // For the target seat only rows with a split quantity are billed, at
                             // the split quantity times the gross per unit.
-                            double qty = Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingQty.Name].FormattedValue.ToString());
-                            double net = qty * Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString());
+                            double qty = General.Val(dgvItemToSplit.Rows[iDataRow].Cells[SpltQty.Name].FormattedValue.ToString());
+                            double net = qty * General.Val(dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString());
 
-                            dgvItems.Rows[rowInvEntry].Cells[dgcSlNo.Name].Value = (rowInvEntry + 1).ToString();
-                            dgvItems.Rows[rowInvEntry].Cells[dgcProduct.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingProduct.Name].Value.ToString();
-                            dgvItems.Rows[rowInvEntry].Cells[dgcQty.Name].Value = qty.ToString();
-                            dgvItems.Rows[rowInvEntry].Cells[dgcGross.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString();
+                            dgvItems.Rows[rowInvEntry].Cells[SI.Name].Value = (rowInvEntry + 1).ToString();
+                            dgvItems.Rows[rowInvEntry].Cells[Item.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[ItemName.Name].Value.ToString();
+                            dgvItems.Rows[rowInvEntry].Cells[Qty.Name].Value = qty.ToString();
+                            dgvItems.Rows[rowInvEntry].Cells[Gross.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderGrossPerQty.Name].Value.ToString();
 
-                            dgvItems.Rows[rowInvEntry].Cells[dgcNet.Name].Value = net;
-                            dgvItems.Rows[rowInvEntry].Cells[dgcPrice.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderPrice.Name].Value.ToString();
+                            dgvItems.Rows[rowInvEntry].Cells[Amount.Name].Value = net;
+                            dgvItems.Rows[rowInvEntry].Cells[Rate.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[SpltRate.Name].Value.ToString();
 
                             dgvItems.Rows[rowInvEntry].Cells[dgcItemNote.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingItemNote.Name].Value.ToString();
                             dgvItems.Rows[rowInvEntry].Cells[dgcInventoryDetailAlID.Name].Value = dgvItemToSplit.Rows[iDataRow].Cells[dgcSplitingOrderInvId.Name].Value.ToString();
@@ -257,7 +257,7 @@ namespace GarteFen.Transactions
                 // token cannot be selected.
                 cbPendingOrdrTableSeats.SelectedIndex = -1;
                 cbPendingOrdrTableSeats.Items.Clear();
-                pendingOrderToken = dgvPendingOrderTokens.CurrentRow.Cells[dgcPendingOrderTokenTokenNumbetr.Name].Value.ToString();
+                pendingOrderToken = dgvPendingOrderTokens.CurrentRow.Cells[TokenNumber.Name].Value.ToString();
                 LoadPendingOrderItemsByTokenNumber();
             }
             catch (Exception exp)
@@ -286,7 +286,7 @@ namespace GarteFen.Transactions
             // on every keystroke.
             if (e.KeyCode == Keys.Return)
             {
-                double total = Val(dgvItems.GetSummaryValue(dgcNet.Name));
+                double total = General.Val(dgvItems.GetSummaryValue(Amount.Name));
                 // A zero net total would divide by zero, so the percentage is left as it is.
                 if (total == 0)
                     return;
@@ -294,7 +294,7 @@ namespace GarteFen.Transactions
                 // Derives the tax percentage from the entered tax amount and the net total of the
                 // item grid, rounded to two decimals; for example, a tax of 18 on a net of 200
                 // gives "9.00".
-                txtTaxPercentage.Text = (Val(txtTaxValue.Text) / total * 100).ToString("N2");
+                txtTaxPercentage.Text = (General.Val(txtTaxValue.Text) / total * 100).ToString("N2");
             }
         }
         #endregion

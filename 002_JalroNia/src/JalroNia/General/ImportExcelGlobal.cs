@@ -15,6 +15,7 @@ using IxdeNex;
 using IxdeNex.Masters;
 using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
+using static ZenbeVia.Settings;
 
 
 namespace JalroNia.General

@@ -3,6 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.General
 {

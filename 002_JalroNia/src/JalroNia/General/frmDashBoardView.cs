@@ -12,7 +12,7 @@ using System.Data.SqlClient;
 
 namespace JalroNia.General
 {
-    public partial class frmDashBoardView : Form
+    public partial class frmDashBoardView : ZenbeVia.Windows.Forms.Form
     {
         string DashboardDesignFileName="";
         System.Data.DataSet dsDashBoard = new DataSet();

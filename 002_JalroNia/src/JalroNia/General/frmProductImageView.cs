@@ -3,6 +3,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using static ZenbeVia.Settings;
 
 namespace JalroNia.General {
     public class frmProductImageView : ZenbeVia.Windows.Forms.Form {

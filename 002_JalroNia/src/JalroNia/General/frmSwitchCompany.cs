@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.General
 {
-    public partial class frmSwitchCompany : Form
+    public partial class frmSwitchCompany : ZenbeVia.Windows.Forms.Form
     {
         private System.Windows.Forms.Form objFrmMain;
 

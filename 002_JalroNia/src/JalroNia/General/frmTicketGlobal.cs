@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace JalroNia.General
 {
-    public partial class frmTicketGlobal : Form
+    public partial class frmTicketGlobal : ZenbeVia.Windows.Forms.Form
     {
         // ApiResponses for product and sub category
         public class ApiResponseP<T>

@@ -338,11 +338,11 @@ namespace JalroNia.General
                 {
                     strUserRights += "X";
                 }
-				else if (ChildNodes.Text == ZenbeVia.Languages.Load_Language(667))
+				else if (ChildNodes.Text == ZenbeVia.MultiLang.GetLangText(667))
                 {
                     strUserRights += "B";
                 }
-				else if (ChildNodes.Text == ZenbeVia.Languages.Load_Language(657))
+				else if (ChildNodes.Text == ZenbeVia.MultiLang.GetLangText(657))
                 {
                     strUserRights += "M";
                 }
@@ -432,11 +432,11 @@ namespace JalroNia.General
                     treeNode.Checked = isShowRight(treeNode.Parent.Tag.ToString());
                 else if (treeNode.Text == Languages.Load_Language(413))
                     treeNode.Checked = isShowRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text.ToString() == ZenbeVia.Languages.Load_Language(667))
+                else if (treeNode.Text.ToString() == ZenbeVia.MultiLang.GetLangText(667))
                     treeNode.Checked = isBlockDiscountRights(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text.ToString() == ZenbeVia.Languages.Load_Language(657))
+                else if (treeNode.Text.ToString() == ZenbeVia.MultiLang.GetLangText(657))
                     treeNode.Checked = isBlockDiscountRights(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text.ToString().ToUpper().Contains(ZenbeVia.Languages.Load_Language(666)))
+                else if (treeNode.Text.ToString().ToUpper().Contains(ZenbeVia.MultiLang.GetLangText(666)))
                     treeNode.Checked = isBlockDiscountRights(treeNode.Parent.Tag.ToString());
                 else if (treeNode.Tag != null && treeNode.Tag.ToString() != "")
                     treeNode.Checked = isShowRight(treeNode.Tag.ToString());

@@ -30,16 +30,16 @@ namespace JalroNia.Accounts.Masters
         {
             this.lblTitle = new DevExpress.XtraEditors.LabelControl();
             this.panel2 = new ZenbeVia.Windows.Forms.Panel();
-            this.btnclearall = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnTransMismatch = new JalroNia.Inventory.Transactions.TouchButton();
+            this.btnclearall = new GarteFen.Transactions.TouchButton();
+            this.btnTransMismatch = new GarteFen.Transactions.TouchButton();
             this.CheckAsReport = new ZenbeVia.Windows.Forms.CheckBox();
-            this.btnActiveStatus = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnTotalMismatch = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnGetAllMisMatch = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnDebit_Credit = new JalroNia.Inventory.Transactions.TouchButton();
+            this.btnActiveStatus = new GarteFen.Transactions.TouchButton();
+            this.btnTotalMismatch = new GarteFen.Transactions.TouchButton();
+            this.btnGetAllMisMatch = new GarteFen.Transactions.TouchButton();
+            this.btnDebit_Credit = new GarteFen.Transactions.TouchButton();
             this.panel1 = new ZenbeVia.Windows.Forms.Panel();
-            this.btnUploadFrombranch = new JalroNia.Inventory.Transactions.TouchButton();
-            this.btnSync = new JalroNia.Inventory.Transactions.TouchButton();
+            this.btnUploadFrombranch = new GarteFen.Transactions.TouchButton();
+            this.btnSync = new GarteFen.Transactions.TouchButton();
             this.checkBox1 = new ZenbeVia.Windows.Forms.CheckBox();
             this.txtbraanchID = new ZenbeVia.Windows.Forms.NumericTextBox();
             this.panel2.SuspendLayout();

@@ -26,7 +26,7 @@ using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using TaxProEInvoice.API;
-using static JalroNia.Inventory.Transactions.Class.clsEWayBill;
+using static JalroNia.Inventory.Transactions.Class.GstValidate;
 
 
 

@@ -7,7 +7,6 @@ using ZenbeVia;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrintingLinks;
-using static JalroNia.EInvoice.EInvoiceClass;
 namespace JalroNia.Accounts.Transactions
 {
     using General = ZenbeVia.General;

@@ -1,6 +1,7 @@
 using ZenbeVia;
 using JalroNia.Accounts.Transactions;
 using JalroNia.Inventory.Transactions;
+using static ZenbeVia.Settings;
 
 
 namespace JalroNia.General.Classes

@@ -20,7 +20,6 @@ using CydaVo.Masters;
 using ZenbeVia.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using frm = ZenbeVia.Windows.Forms.Form;
-using static ZenbeVia.DB.BarcodeGeneration;
 using static ZenbeVia.Settings;
 
 namespace JalroNia.Inventory.Transactions

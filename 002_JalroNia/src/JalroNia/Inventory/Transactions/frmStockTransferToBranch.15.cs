@@ -310,7 +310,7 @@ namespace JalroNia.Inventory.Transactions
 
             if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.CurrentCell.ColumnIndex].FormattedValue.ToString()) == 0)
             {
-                dgvInventory.CustomeErrorText = ZenbeVia.Language.GetStatement(853) + " " + dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].HeaderText + " " + ZenbeVia.Language.GetStatement(328);
+                dgvInventory.CustomeErrorText = ZenbeVia.MultiLang.GetLangText(853) + " " + dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].HeaderText + " " + ZenbeVia.MultiLang.GetLangText(328);
             }
         }
 

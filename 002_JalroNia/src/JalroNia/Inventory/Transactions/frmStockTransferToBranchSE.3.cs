@@ -29,7 +29,7 @@ namespace JalroNia.Inventory.Transactions
             // here.
             if (General.ValiddateTransactionDate(dtpTransDate.Value) == 0)
             {
-                General.ShowMessageBox(ZenbeVia.Language.GetString(79), ZenbeVia.Language.GetString(90));
+                General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(79), ZenbeVia.MultiLang.GetLangText(90));
                 return false;
             }
 
@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Transactions
 
             if (General.Val(lblGrandTotal.Text) < 0)
             {
-                General.ShowMessageBox(ZenbeVia.Language.GetString(753), "");
+                General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(753), "");
                 return false;
             }
             // A linked PDT transaction must still be active; a result of 0 rejects the transfer.
@@ -49,14 +49,14 @@ namespace JalroNia.Inventory.Transactions
                 int Disabled2 = new IxdeNex.Transaction.InventoryTransactionMaster().GetIsInvTransactionIsActiveOrInvoiced(PDTInvTransMasterID);
                 if (Disabled2 == 0)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(7108906), "");
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7108906), "");
                     return false;
                 }
             }
             if (IsQTYtallyed() == false)
             {
                 // Either answer ends validation with false. The dialog only informs the user.
-                if (General.ShowMessageBox(ZenbeVia.Language.GetString(7108341), ZenbeVia.Language.GetString(7108229), MessageBoxButtons.OK, MessageBoxIcon.Question) == DialogResult.OK)
+                if (General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7108341), ZenbeVia.MultiLang.GetLangText(7108229), MessageBoxButtons.OK, MessageBoxIcon.Question) == DialogResult.OK)
                     return false;
                 else
                 return false;
@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                 // The "" prefix turns a null SelectedValue into an empty string before conversion.
                 if (Convert.ToInt32("" + cbBranch.SelectedValue) <= 1)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(7108885), ZenbeVia.Language.GetString(7108889), MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7108885), ZenbeVia.MultiLang.GetLangText(7108889), MessageBoxButtons.OK);
                     return false;
                 }
             }
@@ -77,7 +77,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (Convert.ToInt32("" + cbBranch.SelectedValue) <= 0 && !chkSkipNonMandatoryFields.Checked)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(1902), ZenbeVia.Language.GetString(1903), MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1902), ZenbeVia.MultiLang.GetLangText(1903), MessageBoxButtons.OK);
                     cbBranch.Focus();
                     return false;
                 }
@@ -89,25 +89,25 @@ namespace JalroNia.Inventory.Transactions
             }            
             if (General.BRANCHID == Convert.ToInt32("" + cbBranch.SelectedValue))
             {
-                General.ShowMessageBox(ZenbeVia.Language.GetString(7108885), ZenbeVia.Language.GetString(7108231), MessageBoxButtons.OK);
+                General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7108885), ZenbeVia.MultiLang.GetLangText(7108231), MessageBoxButtons.OK);
                 cbBranch.Focus();
                 return false;
             }
             if (Convert.ToInt32("" + cbWarehouse.SelectedValue) < 1)
             {
-                General.ShowMessageBox(ZenbeVia.Language.GetString(200), ZenbeVia.Language.GetString(1902), MessageBoxButtons.OK);               
+                General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(200), ZenbeVia.MultiLang.GetLangText(1902), MessageBoxButtons.OK);               
                 return false;
                 
             }
             // The receiving warehouse is required only on the sync server database.
             if (Convert.ToInt32("" + cbToBrWarehouse.SelectedValue) < 1 && General.IsSyncServerDB)
             {
-                General.ShowMessageBox(ZenbeVia.Language.GetString(7109002), ZenbeVia.Language.GetString(7108890), MessageBoxButtons.OK);
+                General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7109002), ZenbeVia.MultiLang.GetLangText(7108890), MessageBoxButtons.OK);
                 return false;
             }
             if (cbBranch.SelectedIndex == -1)
             {
-                General.ShowMessageBox(ZenbeVia.Language.GetString(136), ZenbeVia.Language.GetString(118), MessageBoxButtons.OK);
+                General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(136), ZenbeVia.MultiLang.GetLangText(118), MessageBoxButtons.OK);
                 cbBranch.Focus();
                 return false;
             }
@@ -124,7 +124,7 @@ namespace JalroNia.Inventory.Transactions
                 // unit. Row numbers in the messages are 1-based.
                 if (General.Val(dgvInventory.Rows[i].Cells["ITEMNOColumn"].FormattedValue.ToString() ) == 0)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(144) + (i + 1).ToString(), "", MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(144) + (i + 1).ToString(), "", MessageBoxButtons.OK);
                     return false;
                 }
 
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(7108219) + (i + 1).ToString(), "", MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7108219) + (i + 1).ToString(), "", MessageBoxButtons.OK);
                     return false;
                 }
                 // A zero quantity is allowed when the user confirms. No (the default button) moves
@@ -143,7 +143,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     try
                     {
-                        if (General.ShowMessageBox(ZenbeVia.Language.GetString(145) + (i + 1).ToString() + ZenbeVia.Language.GetString(146), ZenbeVia.Language.GetString(138), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                        if (General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(145) + (i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(146), ZenbeVia.MultiLang.GetLangText(138), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                         {
                             dgvInventory.CurrentCell = dgvInventory["QtyColumn", i];
                             return false;
@@ -181,7 +181,7 @@ namespace JalroNia.Inventory.Transactions
                     QTY *= ProductUnitQty;
                     if (QTY > CurrentStockLevelBASEUnit)
                     {
-                        General.ShowMessageBox(ZenbeVia.Language.GetString(1739) + (i + 1).ToString() + ZenbeVia.Language.GetString(6548597), "", MessageBoxButtons.OK);
+                        General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1739) + (i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(6548597), "", MessageBoxButtons.OK);
                         return false;
                     }
                 }
@@ -193,7 +193,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (dgvInventory.Rows[i].Cells["SRNOColumn"].FormattedValue.ToString() != "")
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(1903) + (NoofRows + 1).ToString(), "", MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1903) + (NoofRows + 1).ToString(), "", MessageBoxButtons.OK);
                     return false;
                 }
             }
@@ -220,7 +220,7 @@ namespace JalroNia.Inventory.Transactions
 
                                     if (IMEICount <= 0)
                                     {
-                                        General.ShowMessageBox((i + 1).ToString() + ZenbeVia.Language.GetString(7108908) + IMEI1 + ZenbeVia.Language.GetString(7108909), ZenbeVia.Language.GetString(7108911), MessageBoxButtons.OK);
+                                        General.ShowMessageBox((i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(7108908) + IMEI1 + ZenbeVia.MultiLang.GetLangText(7108909), ZenbeVia.MultiLang.GetLangText(7108911), MessageBoxButtons.OK);
                                         return false;
                                     }
 
@@ -231,7 +231,7 @@ namespace JalroNia.Inventory.Transactions
                                 {
                                     // A serial already used on another voucher of this type is
                                     // only a warning. The user can confirm and go on.
-                                    if (General.ShowMessageBox((i + 1).ToString() + ZenbeVia.Language.GetString(7108910) + duplicateVoucher + ZenbeVia.Language.GetString(7108449), ZenbeVia.Language.GetString(7108911), MessageBoxButtons.YesNo) == DialogResult.No)
+                                    if (General.ShowMessageBox((i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(7108910) + duplicateVoucher + ZenbeVia.MultiLang.GetLangText(7108449), ZenbeVia.MultiLang.GetLangText(7108911), MessageBoxButtons.YesNo) == DialogResult.No)
                                     {
                                         return false;
                                     }
@@ -263,7 +263,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (CheckBranchIsCommonInventory(Convert.ToInt32("" + cbBranch.SelectedValue)) == false)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(1735), "", MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1735), "", MessageBoxButtons.OK);
                     return false;
                 }
             }
@@ -271,12 +271,12 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (CheckBranchIsCommonInventory(Convert.ToInt32("" + cbBranch.SelectedValue)) == false)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(1736), "", MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1736), "", MessageBoxButtons.OK);
                     return false;
                 }
                 if (CheckBranchIsCommonInventory(Convert.ToInt32("" + General.BRANCHID)) == false)
                 {
-                    General.ShowMessageBox(ZenbeVia.Language.GetString(1734), "", MessageBoxButtons.OK);
+                    General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1734), "", MessageBoxButtons.OK);
                     return false;
                 }
             }
@@ -356,7 +356,7 @@ namespace JalroNia.Inventory.Transactions
             // instead. Either way this call returns -1, because the master id is still 0.
             if (isEdit && RefInvTransactionMasterID == 0)
             {
-                if (General.ShowMessageBox(ZenbeVia.Language.GetString(1734) + txtVrNumber.Text + ZenbeVia.Language.GetString(79), ZenbeVia.Language.GetString(30), MessageBoxButtons.YesNo) == DialogResult.Yes)
+                if (General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1734) + txtVrNumber.Text + ZenbeVia.MultiLang.GetLangText(79), ZenbeVia.MultiLang.GetLangText(30), MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     GetNextVrNo();
                 }

@@ -24,7 +24,7 @@ namespace JalroNia.Inventory.Transactions
             // per branch.
             if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 0)
             {
-                ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(1), ZenbeVia.LanguageSettings.getMessageCaption(0), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(1), ZenbeVia.MultiLang.GetLangText(0), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return false;
             }
             else if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 2)
@@ -59,14 +59,14 @@ namespace JalroNia.Inventory.Transactions
                 if (PartyCreditLimit > 0)
                     if ((SRCreditLimit + ZenbeVia.General.Val(lblGrandTotal.Text)) > PartyCreditLimit)
                     {
-                        if (ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(291), ZenbeVia.LanguageSettings.getMessageCaption(41), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                        if (ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(291), ZenbeVia.MultiLang.GetLangText(41), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                             return false;
                     }
 
             }
             if (cbParty.SelectedIndex == -1)
             {
-                ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(7), ZenbeVia.LanguageSettings.getMessageCaption(0), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(7), ZenbeVia.MultiLang.GetLangText(0), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 cbParty.Focus();
                 return false;
             }
@@ -80,14 +80,14 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["QUANTITY"].FormattedValue.ToString()) == 0)
                 {
-                    ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(8) + " " + (i + 1).ToString() + ZenbeVia.LanguageSettings.getMessageText(9), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(8) + " " + (i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(9), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return false;
                 }
                 // Every line must carry a non-zero discount percentage. Both a blank cell and a
                 // value that parses to 0 are rejected.
                 if (dgvInventory.Rows[i].Cells["DiscountPer"].FormattedValue.ToString() == "" || ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscountPer"].FormattedValue.ToString()) == 0)
                 {
-                    ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(16) + (i + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information); return false;
+                    ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(16) + (i + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information); return false;
                 }
             }
 
@@ -103,7 +103,7 @@ namespace JalroNia.Inventory.Transactions
                     // row.
                     if (quantity > balance)
                     {
-                        ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(17) + (i + 1).ToString() + ZenbeVia.LanguageSettings.getMessageText(18), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(17) + (i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(18), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
                     }
                 }
@@ -117,7 +117,7 @@ namespace JalroNia.Inventory.Transactions
                     // A line is refused when its entered rate is above the row's ActualRate.
                     if (rate > Actualrate)
                     {
-                        ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(2128) + (i + 1).ToString() + ZenbeVia.LanguageSettings.getMessageText(2129), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(2128) + (i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(2129), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return false;
                     }
                 }
@@ -129,7 +129,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // A zero amount is allowed only if the user confirms. No is the default, and
                     // choosing it moves the cursor to that row's quantity cell.
-                    if (ZenbeVia.General.ShowMessageBox(ZenbeVia.LanguageSettings.getMessageText(11) + (i + 1).ToString() + ZenbeVia.LanguageSettings.getMessageText(12), ZenbeVia.LanguageSettings.getMessageCaption(40), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
+                    if (ZenbeVia.General.ShowMessageBox(ZenbeVia.MultiLang.GetLangText(11) + (i + 1).ToString() + ZenbeVia.MultiLang.GetLangText(12), ZenbeVia.MultiLang.GetLangText(40), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                     { dgvInventory.CurrentCell = dgvInventory["QUANTITY", i]; return false; }
                 }
             }
@@ -218,7 +218,7 @@ namespace JalroNia.Inventory.Transactions
                 // later assignment must stay after this line.
                 InvTMaster.Address2 = InvTMaster.Address3 = InvTMaster.Address4 = "";
                 InvTMaster.AdjustmentAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
-                InvTMaster.AdjustMentType = ZenbeVia.LanguageSettings.getMessageCaption(13);
+                InvTMaster.AdjustMentType = ZenbeVia.MultiLang.GetLangText(13);
                 InvTMaster.Amount = 0;
                 InvTMaster.BillDiscount = ZenbeVia.General.Val(txtBillDiscount.Text);
                 InvTMaster.CashReceived = ZenbeVia.General.Val(txtCashRcvd.Text);
@@ -421,7 +421,7 @@ namespace JalroNia.Inventory.Transactions
                     case "Credit Note":
                     case "Purchase":
                     case "Purchase Return": {
-                            AccTM.DrCr = ZenbeVia.LanguageSettings.getMessageCaption(13);
+                            AccTM.DrCr = ZenbeVia.MultiLang.GetLangText(13);
                             AccTM.TotalDebit = ZenbeVia.General.Val(lblGrandTotal.Text);
                             AccTM.TotalCredit = 0;
                             break;
@@ -429,7 +429,7 @@ namespace JalroNia.Inventory.Transactions
                     case "Debit Note":
                     case "Sales":
                     case "Sales Return": {
-                            AccTM.DrCr = ZenbeVia.LanguageSettings.getMessageCaption(29);
+                            AccTM.DrCr = ZenbeVia.MultiLang.GetLangText(29);
                             AccTM.TotalCredit = ZenbeVia.General.Val(lblGrandTotal.Text);
                             AccTM.TotalDebit = 0;
                             break;
@@ -470,7 +470,7 @@ namespace JalroNia.Inventory.Transactions
             AccTD.AccTransactionMasterID = MasterID;
             AccTD.AdjAmount = 0;
             AccTD.BankDate = Convert.ToDateTime(ZenbeVia.General.DATABINDINGDATE);
-            AccTD.CheckStatus = ZenbeVia.LanguageSettings.getMessageText(30);
+            AccTD.CheckStatus = ZenbeVia.MultiLang.GetLangText(30);
             AccTD.ChequeNumber = "";
             AccTD.CurrencyID = 1;
             AccTD.Discount = 0;
@@ -536,7 +536,7 @@ namespace JalroNia.Inventory.Transactions
             long RetOutRow = 0;
             TD.RelatedLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.salesTaxAccount);
             TD.LedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
-            TD.Narration = ZenbeVia.LanguageSettings.getMessageCaption(32);
+            TD.Narration = ZenbeVia.MultiLang.GetLangText(32);
             TD.Amount = ZenbeVia.General.Val(lblTotTax.Text);
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
             RetOutRow = TD.Save();

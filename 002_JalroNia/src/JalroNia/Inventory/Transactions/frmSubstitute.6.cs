@@ -6,7 +6,7 @@ using IxdeNex.Masters;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
-    public partial class frmSubstitute : JalroNia.ZenbeVia.Windows.Forms.Form
+    public partial class frmSubstitute : ZenbeVia.Windows.Forms.Form
     {
         private void dgvProductBatches_Leave(object sender, EventArgs e)
         {

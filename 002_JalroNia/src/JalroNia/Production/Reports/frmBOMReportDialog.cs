@@ -9,7 +9,7 @@ using CheckBox = ZenbeVia.Windows.Forms.CheckBox;
 
 namespace JalroNia.Production.Reports
 {
-    public partial class frmBOMReportDialog : Form
+    public partial class frmBOMReportDialog : ZenbeVia.Windows.Forms.Form
     {
         public frmBOMReportDialog()
         {

@@ -7,6 +7,7 @@ using System.Data;
 using System.Drawing;
 
 namespace JalroNia.Inventory.Reports.DevExpressReports;
+using General = ZenbeVia.General;
 /// <summary>
 /// Report form that loads the current branch's deliveries for the picked date range into the master
 /// grid.

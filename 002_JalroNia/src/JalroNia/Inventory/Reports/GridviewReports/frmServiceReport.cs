@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         }
         private void btnOptions_Click(object sender, EventArgs e)
         {
-            frmServiceReportDialoge frmServiceReportDialoge = new frmServiceReportDialoge();
+            GridviewReports.frmServiceReportDialoge frmServiceReportDialoge = new GridviewReports.frmServiceReportDialoge();
             frmServiceReportDialoge.dtpFromDate.Value = FromDate;
             frmServiceReportDialoge.dtpToDate.Value = ToDate;
 

@@ -1,0 +1,130 @@
+namespace JalroNia.Accounts.Masters
+{
+    partial class frmPartyCategory
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblPartyCategoryName = new ZenbeVia.Windows.Forms.Label();
+            this.txtPartyCategoryName = new ZenbeVia.Windows.Forms.TextBox();
+            this.lblPartyColor = new ZenbeVia.Windows.Forms.Label();
+            this.txtPartyColor = new ZenbeVia.Windows.Forms.TextBox();
+            this.lblRemarks = new ZenbeVia.Windows.Forms.Label();
+            this.txtRemarks = new ZenbeVia.Windows.Forms.TextBox();
+            this.btnSave = new ZenbeVia.Windows.Forms.SaveButton();
+            this.btnDelete = new ZenbeVia.Windows.Forms.DeleteButton();
+            this.btnClose = new ZenbeVia.Windows.Forms.CloseButton();
+            this.SuspendLayout();
+            // 
+            // lblPartyCategoryName
+            // 
+            this.lblPartyCategoryName.AutoSize = true;
+            this.lblPartyCategoryName.Location = new System.Drawing.Point(15, 18);
+            this.lblPartyCategoryName.Name = "lblPartyCategoryName";
+            this.lblPartyCategoryName.Text = "Category Name";
+            // 
+            // txtPartyCategoryName
+            // 
+            this.txtPartyCategoryName.Location = new System.Drawing.Point(160, 15);
+            this.txtPartyCategoryName.Name = "txtPartyCategoryName";
+            this.txtPartyCategoryName.Size = new System.Drawing.Size(240, 24);
+            // 
+            // lblPartyColor
+            // 
+            this.lblPartyColor.AutoSize = true;
+            this.lblPartyColor.Location = new System.Drawing.Point(15, 50);
+            this.lblPartyColor.Name = "lblPartyColor";
+            this.lblPartyColor.Text = "Colour (#RRGGBB)";
+            // 
+            // txtPartyColor
+            // 
+            this.txtPartyColor.Location = new System.Drawing.Point(160, 47);
+            this.txtPartyColor.Name = "txtPartyColor";
+            this.txtPartyColor.Size = new System.Drawing.Size(240, 24);
+            // 
+            // lblRemarks
+            // 
+            this.lblRemarks.AutoSize = true;
+            this.lblRemarks.Location = new System.Drawing.Point(15, 82);
+            this.lblRemarks.Name = "lblRemarks";
+            this.lblRemarks.Text = "Remarks";
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Location = new System.Drawing.Point(160, 79);
+            this.txtRemarks.Name = "txtRemarks";
+            this.txtRemarks.Size = new System.Drawing.Size(240, 24);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(60, 119);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(95, 32);
+            this.btnSave.Text = "&Save";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Location = new System.Drawing.Point(160, 119);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(95, 32);
+            this.btnDelete.Text = "&Delete";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(260, 119);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(95, 32);
+            this.btnClose.Text = "&Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // frmPartyCategory
+            // 
+            this.CancelButton = this.btnClose;
+            this.ClientSize = new System.Drawing.Size(440, 164);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.btnDelete);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.txtRemarks);
+            this.Controls.Add(this.lblRemarks);
+            this.Controls.Add(this.txtPartyColor);
+            this.Controls.Add(this.lblPartyColor);
+            this.Controls.Add(this.txtPartyCategoryName);
+            this.Controls.Add(this.lblPartyCategoryName);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmPartyCategory";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Party Category";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmPartyCategory_FormClosed);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private ZenbeVia.Windows.Forms.Label lblPartyCategoryName;
+        private ZenbeVia.Windows.Forms.TextBox txtPartyCategoryName;
+        private ZenbeVia.Windows.Forms.Label lblPartyColor;
+        private ZenbeVia.Windows.Forms.TextBox txtPartyColor;
+        private ZenbeVia.Windows.Forms.Label lblRemarks;
+        private ZenbeVia.Windows.Forms.TextBox txtRemarks;
+        private ZenbeVia.Windows.Forms.SaveButton btnSave;
+        private ZenbeVia.Windows.Forms.DeleteButton btnDelete;
+        private ZenbeVia.Windows.Forms.CloseButton btnClose;
+    }
+}
