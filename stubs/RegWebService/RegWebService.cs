@@ -1,5 +1,5 @@
 // Stand-in for the registration web service client (Registration.Briterel.com.RegWebService) that
-// ProductRegistrations calls. The licence server is not rebuilt: this client refuses every request, as a
+// ProductRegistrations and the program call (registration, AMC plan, add-ons, attachments, OTP mail). The licence server is not rebuilt: this client refuses every request, as a
 // server that grants nothing would. Its address comes from the appSettings key "RegWebServiceUrl" (this
 // machine by default); it sends nothing there.
 using System;
@@ -55,5 +55,25 @@ namespace Registration.Briterel.com
         public bool IsWebserviceOk() { throw Refused("IsWebserviceOk"); }
 
         public string GetLiveTexts(string TextName) { throw Refused("GetLiveTexts"); }
+
+        public DataSet GetAMCExpiryDate(string ProductSerial) { throw Refused("GetAMCExpiryDate"); }
+
+        public DataTable InsertAdddonDemo(string ProductSerial, string TempSerial, string AddonCode, string BillingName) { throw Refused("InsertAdddonDemo"); }
+
+        public DataTable SelectAddonUsingProductserial(string ProductSerial) { throw Refused("SelectAddonUsingProductserial"); }
+
+        public void SendEmailForOTP(string Email, string OTP, string Subject) { throw Refused("SendEmailForOTP"); }
+
+        public bool IsCloudConfiguredForStaticFileStore(string DBID) { throw Refused("IsCloudConfiguredForStaticFileStore"); }
+
+        public void CreateStaticFile(byte[] FileContents, string DBID, string FileName) { throw Refused("CreateStaticFile"); }
+
+        public void DeleteAllStaticFiles(string DBID, string[] FileNames) { throw Refused("DeleteAllStaticFiles"); }
+
+        public byte[] GetFileContents(string DBID, string FileName) { throw Refused("GetFileContents"); }
+
+        public string GetRandomFileName(int Length) { throw Refused("GetRandomFileName"); }
+
+        public void CreateFileAsync(byte[] FileContents, string FileName) { throw Refused("CreateFileAsync"); }
     }
 }

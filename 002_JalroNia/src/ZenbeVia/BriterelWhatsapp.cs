@@ -1,3 +1,4 @@
+using WhatsAppApi;
 
 namespace ZenbeVia
 {

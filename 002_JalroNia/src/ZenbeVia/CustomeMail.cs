@@ -223,7 +223,7 @@ namespace ZenbeVia
                     StringReader sr = new StringReader(sb.ToString());
                     // The bottom margin is 0 while the other three sides are 10 points.
                     Document pdfDoc = new Document(PageSize.A4, 10f, 10f, 10f, 0f);
-                    HTMLWorker htmlparser = new HTMLWorker(pdfDoc);
+                    HtmlWorker htmlparser = new HtmlWorker(pdfDoc);
                     using (MemoryStream memoryStream = new MemoryStream())
                     {
                         PdfWriter writer = PdfWriter.GetInstance(pdfDoc, memoryStream);

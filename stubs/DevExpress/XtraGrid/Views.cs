@@ -418,7 +418,7 @@ namespace DevExpress.XtraGrid.Views.Base
         // ---- layout ----
 
         /// <summary>Writes the columns (field, caption, shown position, width, sort, filter) as XML.</summary>
-        public void SaveLayoutToStream(Stream stream, OptionsLayoutBase options)
+        public void SaveLayoutToStream(Stream stream, OptionsLayoutBase options = null)
         {
             XmlWriterSettings settings = new XmlWriterSettings { Indent = true, CloseOutput = false };
             using (XmlWriter w = XmlWriter.Create(stream, settings))
@@ -443,7 +443,7 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         /// <summary>Reads a layout written by SaveLayoutToStream; columns of fields that are gone are skipped.</summary>
-        public void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options)
+        public void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options = null)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(stream);

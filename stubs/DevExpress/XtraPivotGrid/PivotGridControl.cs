@@ -121,7 +121,7 @@ namespace DevExpress.XtraPivotGrid
         }
 
         /// <summary>Writes the fields (name, area, order, format) as XML.</summary>
-        public void SaveLayoutToStream(Stream stream, OptionsLayoutBase options)
+        public void SaveLayoutToStream(Stream stream, OptionsLayoutBase options = null)
         {
             XmlWriterSettings settings = new XmlWriterSettings { Encoding = Encoding.ASCII, Indent = true, CloseOutput = false };
             using (XmlWriter w = XmlWriter.Create(stream, settings))
@@ -145,7 +145,7 @@ namespace DevExpress.XtraPivotGrid
         }
 
         /// <summary>Reads a layout written by SaveLayoutToStream: known fields take the saved settings, others are added.</summary>
-        public void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options)
+        public void RestoreLayoutFromStream(Stream stream, OptionsLayoutBase options = null)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(stream);

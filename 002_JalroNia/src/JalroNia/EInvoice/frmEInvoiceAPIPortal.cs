@@ -1,7 +1,7 @@
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using JalroNia.EInvoice.KSA;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 using System;
 using System.ComponentModel;
 using System.Linq;

@@ -8,7 +8,7 @@ using System.Text;
 using JalroNia.EInvoice.KSA;
 using System.Drawing;
 using System.Web.UI;
-using JalroNia.Registration.Briterel.com;
+using Registration.Briterel.com;
 using Newtonsoft.Json;
 
 namespace JalroNia.EInvoice
