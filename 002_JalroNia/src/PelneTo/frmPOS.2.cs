@@ -168,18 +168,18 @@ namespace PelneTo
              chkPrintAfterSave.Checked= Settings.InventorySettings.printAfterSave;
             cbCreditCardBankAccount.SelectedValue = Settings.AccountsSettings.DefaultCreditCardAccID;
 
-            if (VOUCHERTYPE == VoucherTypes.POS)
+            if (VOUCHERTYPE == "POS")
             {
                 this.Text = this.Text + " " + FORMTYPE;
             }
-            else if (VOUCHERTYPE == VoucherTypes.POSReturn)
+            else if (VOUCHERTYPE == "RETURN")
             {
                 this.Text = this.Text + " " + FORMTYPE;
                 // Return vouchers get a different alternating row colour, so they are easy to tell
                 // apart from sales.
                 dgvInventory.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(190, 247, 230);
             }
-            else if (VOUCHERTYPE == VoucherTypes.SalesOrder)
+            else if (VOUCHERTYPE == "SO")
             {
                 this.Text = this.Text + " " + FORMTYPE;
                 // Sales orders are marked here. Only the title changes for POS and return
@@ -229,7 +229,7 @@ namespace PelneTo
             // Credit note, order and card buttons apply only to POS vouchers and are hidden for
             // every other voucher type. The loyalty card button stays visible on those forms only
             // when privilege cards are allowed.
-            if (VOUCHERTYPE != VoucherTypes.POS)
+            if (VOUCHERTYPE != "POS")
             {
                 btnCreditNote.Visible = false;
                 if (!Settings.MainSettings.AllowPrivilegeCard)
@@ -326,22 +326,22 @@ namespace PelneTo
         {
             // Summary columns get footer totals. User-entry columns are the ones the grid treats
             // as typed by the user.
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns[R.ProductCode].Index;  // To avoide Adding one extra Row when move to Next Cell
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns[this.PCode.Name].Index;  // To avoide Adding one extra Row when move to Next Cell
             dgvInventory.ShowAutoSummary = true;
-            dgvInventory.AddSummaryColumns(R.Qty);
-            dgvInventory.AddSummaryColumns(R.rate);
-            dgvInventory.AddSummaryColumns(R.GrossAmount);
-            dgvInventory.AddSummaryColumns(R.Discount_Amount);
-            dgvInventory.AddSummaryColumns(R.Tax_Amount);
-            dgvInventory.AddSummaryColumns(R.Net_Amount);
+            dgvInventory.AddSummaryColumns(this.Qty.Name);
+            dgvInventory.AddSummaryColumns(this.UnitPrice.Name);
+            dgvInventory.AddSummaryColumns(this.Gross.Name);
+            dgvInventory.AddSummaryColumns(this.Discount.Name);
+            dgvInventory.AddSummaryColumns(this.VatAmount.Name);
+            dgvInventory.AddSummaryColumns(this.NetValue.Name);
             dgvInventory.AddSummaryColumns(R.Itamt);
             dgvInventory.AddSummaryColumns(R.Taxx);
-            dgvInventory.AddUserEntryColumns(R.Qty);
-            dgvInventory.AddUserEntryColumns(R.rate);
-            dgvInventory.AddUserEntryColumns(R.IGST);
+            dgvInventory.AddUserEntryColumns(this.Qty.Name);
+            dgvInventory.AddUserEntryColumns(this.UnitPrice.Name);
+            dgvInventory.AddUserEntryColumns(this.VatPerc.Name);
             dgvInventory.AddUserEntryColumns(R.ItCharges);
             dgvInventory.AddUserEntryColumns(R.ICess);
-            dgvInventory.AddUserEntryColumns(R.slmMRP);
+            dgvInventory.AddUserEntryColumns(this.MRP.Name);
 
             // Sorting is disabled on every column so rows stay in entry order, which row indexes
             // such as RowNumber rely on.
@@ -372,32 +372,32 @@ namespace PelneTo
                 // row.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    dgvInventory.Rows[RowNumber].Cells[R.ProductID].Value = dt.Rows[i][ERPTable.Product.COLUMN_PRODUCT_ID].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.ProductCode].Value = dt.Rows[i][ERPTable.ProductBatch.COLUMN_PRODUCT_CODE].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.BatchCode].Value = dt.Rows[i][ERPTable.InventoryTransactionDetails.COLUMN_BATCH_CODE].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.Description].Value = dt.Rows[i][ERPTable.Product.COLUMN_PRODUCT_NAME].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.P_BATCH_ID].Value = dt.Rows[i]["ProductBatchID"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.ProductID.Name].Value = dt.Rows[i]["ProductID"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.PCode.Name].Value = dt.Rows[i][ERPTable.ProductBatch.COLUMN_PRODUCT_CODE].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[R.BatchCode].Value = dt.Rows[i]["BatchNo"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.Product.Name].Value = dt.Rows[i]["ProductName"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.ProductBatchID.Name].Value = dt.Rows[i]["ProductBatchID"].ToString();
                     dgvInventory.Rows[RowNumber].Cells[R.P_BATCH].Value = dt.Rows[i]["Batch"].ToString();
                     dgvInventory.Rows[RowNumber].Cells[R.itempkgs].Value = dt.Rows[i][ERPTable.Product.COLUMN_PACK_QTY].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.Unit].Value = dt.Rows[i]["UnitName"].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.unitID].Value = dt.Rows[i]["ID"].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.Rate].Value = dt.Rows[i]["Rate"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.Unit.Name].Value = dt.Rows[i]["UnitName"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.UnitID.Name].Value = dt.Rows[i]["ID"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.UnitPrice.Name].Value = dt.Rows[i]["Rate"].ToString();
                     dgvInventory.Rows[RowNumber].Cells[R.SCLmDefaultPCId].Value = dt.Rows[i]["CategoryID"].ToString();
                     // This replaces the raw rate written above with the parsed value formatted to
                     // the application's numeric format, so the copy below to AcutalRate gets the
                     // formatted figure.
-                    dgvInventory.Rows[RowNumber].Cells[R.Rate].Value = ZenbeVia.General.Val(dt.Rows[i]["Rate"].ToString()).ToString(General.GetNumericFormat());
-                    dgvInventory.Rows[RowNumber].Cells[R.slmMRP].Value = dt.Rows[i]["MRP"].ToString();
-                    dgvInventory.Rows[RowNumber].Cells[R.AcutalRate].Value = dgvInventory.Rows[RowNumber].Cells[R.Rate].Value;
+                    dgvInventory.Rows[RowNumber].Cells[this.UnitPrice.Name].Value = ZenbeVia.General.Val(dt.Rows[i]["Rate"].ToString()).ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[RowNumber].Cells[this.MRP.Name].Value = dt.Rows[i]["MRP"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells[this.ActualPrice.Name].Value = dgvInventory.Rows[RowNumber].Cells[this.UnitPrice.Name].Value;
                     double rateBeforeTax = 0;
                     double taxPerc = 0;
-                    taxPerc = ZenbeVia.General.Val(dgvInventory.Rows[RowNumber].Cells[R.IGST].Value.ToString());
+                    taxPerc = ZenbeVia.General.Val(dgvInventory.Rows[RowNumber].Cells[this.VatPerc.Name].Value.ToString());
                     // The tax-exclusive rate is shown in the MRP column only when the row has a
                     // positive IGST percentage and the rate-before-tax option is checked. Example:
                     // rate 118 at 18% gives 118 / 1.18 = 100.
                     if (taxPerc > 0 && chkShowRateBeforeTax.Checked)
                     {
-                        rateBeforeTax = ZenbeVia.General.Val(dgvInventory.Rows[RowNumber].Cells[R.Rate].Value.ToString()) / (1 + (taxPerc / 100));
+                        rateBeforeTax = ZenbeVia.General.Val(dgvInventory.Rows[RowNumber].Cells[this.UnitPrice.Name].Value.ToString()) / (1 + (taxPerc / 100));
                         dgvInventory.Rows[RowNumber].Cells[R.MRP].Value = rateBeforeTax.ToString(General.GetNumericFormat());
                     }
                     dgvInventory.CurrentCell = dgvInventory.Rows[RowNumber].Cells[dgvInventory.FirstVisibleWritableColumnIndex];

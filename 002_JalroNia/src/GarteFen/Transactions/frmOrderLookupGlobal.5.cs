@@ -54,12 +54,12 @@ namespace GarteFen.Transactions
 
                 for (itemCount = 0; itemCount < dsTrans.Tables[0].Rows.Count; itemCount++)
                 {
-                    dgvItems.Rows[itemCount].Cells[dgvcSerialNo.Index].Value = (itemCount + 1).ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcItemCode.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Code"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcItemName.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Name"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcSalesRate.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Sales_Rate"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcUnit.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Unit_ID"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcQty.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Quantity"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.SI.Index].Value = (itemCount + 1).ToString();
+                    dgvItems.Rows[itemCount].Cells[this.ProductCode.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Code"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Item.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Name"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Rate.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Sales_Rate"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Unit.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Unit_ID"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Qty.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Quantity"].ToString();
                     
                     qty += System.Convert.ToDouble(dsTrans.Tables[0].Rows[itemCount]["Quantity"].ToString());
                     TotalBillAmount = TotalBillAmount + System.Convert.ToDouble(dsTrans.Tables[0].Rows[itemCount]["Product_Total"].ToString());
@@ -82,7 +82,7 @@ namespace GarteFen.Transactions
                         dgvItems.Rows[itemCount].Cells[dgvcUnitDecimalPlaces.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Unit_Decimal_Places"].ToString();
                         dgvItems.Rows[itemCount].Cells[dgvcspare.Index + 1].Value = dsTrans.Tables[0].Rows[itemCount]["Ready_Time"].ToString();
                         dgvItems.Rows[itemCount].Cells[dgvcStatus.Index + 1].Value = dsTrans.Tables[0].Rows[itemCount]["System_Prefix"].ToString();
-                        dgvItems.Rows[itemCount].Cells[dgvcQty.Index + 2].Value = dsTrans.Tables[0].Rows[itemCount]["Line_No"].ToString();
+                        dgvItems.Rows[itemCount].Cells[this.Qty.Index + 2].Value = dsTrans.Tables[0].Rows[itemCount]["Line_No"].ToString();
                         dgvItems.Rows[itemCount].Cells[dgvcMenuName.Index + 1].Value = dsTrans.Tables[0].Rows[itemCount]["Voucher_No"].ToString();
                     }
                     // Runs after all the cells in the row are set, so the row amount sees the
@@ -151,12 +151,12 @@ namespace GarteFen.Transactions
 
                 for (itemCount = 0; itemCount < dsTrans.Tables[0].Rows.Count; itemCount++)
                 {
-                    dgvItems.Rows[itemCount].Cells[dgvcSerialNo.Index].Value = (itemCount + 1).ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcItemCode.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Code"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcItemName.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Name"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcSalesRate.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Sales_Rate"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcUnit.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Unit_ID"].ToString();
-                    dgvItems.Rows[itemCount].Cells[dgvcQty.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Quantity"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.SI.Index].Value = (itemCount + 1).ToString();
+                    dgvItems.Rows[itemCount].Cells[this.ProductCode.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Code"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Item.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Product_Name"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Rate.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Sales_Rate"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Unit.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Unit_ID"].ToString();
+                    dgvItems.Rows[itemCount].Cells[this.Qty.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Quantity"].ToString();
 
                     qty += System.Convert.ToDouble(dsTrans.Tables[0].Rows[itemCount]["Quantity"].ToString());
                     TotalBillAmount = TotalBillAmount + System.Convert.ToDouble(dsTrans.Tables[0].Rows[itemCount]["Product_Total"].ToString());
@@ -174,7 +174,7 @@ namespace GarteFen.Transactions
                         dgvItems.Rows[itemCount].Cells[dgvcUnitDecimalPlaces.Index].Value = dsTrans.Tables[0].Rows[itemCount]["Unit_Decimal_Places"].ToString();
                         dgvItems.Rows[itemCount].Cells[dgvcspare.Index + 1].Value = dsTrans.Tables[0].Rows[itemCount]["Ready_Time"].ToString();
                         dgvItems.Rows[itemCount].Cells[dgvcStatus.Index + 1].Value = dsTrans.Tables[0].Rows[itemCount]["System_Prefix"].ToString();
-                        dgvItems.Rows[itemCount].Cells[dgvcQty.Index + 2].Value = dsTrans.Tables[0].Rows[itemCount]["Line_No"].ToString();
+                        dgvItems.Rows[itemCount].Cells[this.Qty.Index + 2].Value = dsTrans.Tables[0].Rows[itemCount]["Line_No"].ToString();
                         dgvItems.Rows[itemCount].Cells[dgvcMenuName.Index + 1].Value = dsTrans.Tables[0].Rows[itemCount]["Voucher_No"].ToString();
                     }
 

@@ -54,7 +54,7 @@ namespace GarteFen.Transactions
                     ":  Address" +
                     Address1 +
                     ": token :" +
-                    lblToken.Text, AppStatic.ModuleCode, FormCode
+                    lblToken.Text, "", FormCode
                     );
 
                 // Any exception while copying is swallowed, so the screen still closes with only
@@ -92,7 +92,7 @@ namespace GarteFen.Transactions
                     ":  table no:" +
                     lblTableNo.Text +
                     ":  seat" +
-                    lblSeatNo.Text, AppStatic.ModuleCode, FormCode
+                    lblSeatNo.Text, "", FormCode
                     );
                 try
                 {

@@ -42,12 +42,12 @@ namespace GarteFen.Transactions
             ds = new PrivilageCard().LoadPrivilegeCardByID(PrivlageCardID);
             // Reads only the first row; the lookup by ID is expected to return at least one row,
             // otherwise this throws.
-            txtPrevCardNumber.Text = ds.Tables[0].Rows[0][DBFields.CARDNO].ToString();
-            txtPrevCardHolderName.Text = ds.Tables[0].Rows[0][DBFields.HOLDERNAME].ToString();
+            txtPrevCardNumber.Text = ds.Tables[0].Rows[0]["PrivilegeCardNo"].ToString();
+            txtPrevCardHolderName.Text = ds.Tables[0].Rows[0]["HolderName"].ToString();
             // The stored balance already reflects this bill's added and redeemed points, so they
             // are backed out to recover the balance before the bill. Example: stored 120, added
             // 20, redeemed 50 gives old points 150.
-            txtOldPrevPoints.Text = (General.Val(ds.Tables[0].Rows[0][DBFields.BALANCEPOINTS].ToString()) - General.Val(txtAddPrevPoints.Text) + General.Val(txtRedeemPoints.Text)).ToString(General.GetNumericFormat());
+            txtOldPrevPoints.Text = (General.Val(ds.Tables[0].Rows[0]["Points"].ToString()) - General.Val(txtAddPrevPoints.Text) + General.Val(txtRedeemPoints.Text)).ToString(General.GetNumericFormat());
             // Net points are old plus earned minus redeemed; with the figures above, 150 + 20 - 50
             // = 120, matching the stored balance.
             txtNetPrevPoints.Text = (General.Val(txtOldPrevPoints.Text) + General.Val(txtAddPrevPoints.Text) - General.Val(txtRedeemPoints.Text)).ToString(General.GetNumericFormat());
@@ -59,8 +59,8 @@ namespace GarteFen.Transactions
             // is passed as a card ID.
             if (CouponID == 0) return;
             ds = new PrivilageCard().LoadPrivilegeCardByID(CouponID);
-            txtCouponNumber.Text = ds.Tables[0].Rows[0][DBFields.CARDNO].ToString();
-            txtCouponHolderName.Text = ds.Tables[0].Rows[0][DBFields.HOLDERNAME].ToString();
+            txtCouponNumber.Text = ds.Tables[0].Rows[0]["CouponCardNo"].ToString();
+            txtCouponHolderName.Text = ds.Tables[0].Rows[0]["HolderName"].ToString();
             // Coupons carry a money balance, not points, so BALANCEAMOUNT is shown in place of the
             // points column.
             txtCouponBalance.Text = General.Val(ds.Tables[0].Rows[0]["BALANCEAMOUNT"].ToString()).ToString(General.GetNumericFormat());
@@ -83,9 +83,9 @@ namespace GarteFen.Transactions
                     // The ID is built by joining the TAB_ID prefix with the row ID as text before
                     // parsing; if the result is not an integer the exception is swallowed and the
                     // card stays unset.
-                    PrivlageCardID = Convert.ToInt32(DBFields.TAB_ID + matchingRowsTable.Rows[0][DBFields.ID]);
-                    txtPrevCardHolderName.Text = matchingRowsTable.Rows[0][DBFields.HOLDERNAME].ToString();
-                    txtOldPrevPoints.Text = matchingRowsTable.Rows[0][DBFields.BALANCEPOINTS].ToString();
+                    PrivlageCardID = Convert.ToInt32("0" + matchingRowsTable.Rows[0]["ID"]);
+                    txtPrevCardHolderName.Text = matchingRowsTable.Rows[0]["HolderName"].ToString();
+                    txtOldPrevPoints.Text = matchingRowsTable.Rows[0]["Points"].ToString();
                     // Points earned are the configured percentage of the net bill. Example: net
                     // 250.00 at 2 percent earns 5.00 points.
                     txtAddPrevPoints.Text = (Convert.ToDouble(lblPaymentNet.Text) * MainSettings.PrivilegeCardPercentage / 100).ToString(General.GetNumericFormat());
@@ -125,12 +125,12 @@ namespace GarteFen.Transactions
                     {
                         // The message names the bill and date of the earlier use so staff can
                         // trace it.
-                        General.ShowMessageBox(dsCoupon.Tables[0].Rows[0][DBFields.BILLNO].ToString() + " has already been usedon " + dsCoupon.Tables[0].Rows[0][DBFields.DATE].ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        General.ShowMessageBox(dsCoupon.Tables[0].Rows[0]["InvoiceNo"].ToString() + " has already been usedon " + dsCoupon.Tables[0].Rows[0]["InvoiceDate"].ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         CouponID = 0;
                         return;
                     }
-                    CouponID = Convert.ToInt32(DBFields.TAB_ID + matchingRowsTable.Rows[0][DBFields.ID]);
-                    txtCouponHolderName.Text = matchingRowsTable.Rows[0][DBFields.HOLDERNAME].ToString();
+                    CouponID = Convert.ToInt32("0" + matchingRowsTable.Rows[0]["ID"]);
+                    txtCouponHolderName.Text = matchingRowsTable.Rows[0]["HolderName"].ToString();
                     txtCouponBalance.Text = General.Val(matchingRowsTable.Rows[0]["BALANCEAMOUNT"].ToString()).ToString(General.GetNumericFormat());
 
                 }
@@ -496,11 +496,11 @@ namespace GarteFen.Transactions
                 {
                     // Single quotes are removed so the text cannot break the RowFilter string
                     // literal. In-search matches anywhere; otherwise the match is on the start.
-                    dvproduct.RowFilter = DBFields.DESCRIPTION + " like '%" + txtProduct.Text.Replace("'", "") + "%'";
+                    dvproduct.RowFilter = "PRODUCT_CM_DESC" + " like '%" + txtProduct.Text.Replace("'", "") + "%'";
                 }
                 else
                 {
-                    dvproduct.RowFilter = DBFields.DESCRIPTION + " like '" + txtProduct.Text.Replace("'", "") + "%'";
+                    dvproduct.RowFilter = "PRODUCT_CM_DESC" + " like '" + txtProduct.Text.Replace("'", "") + "%'";
                 }
                 filtrdt = dvproduct.ToTable();
                 // The distinct ID, DESCRIPTION and CODE rows stop duplicate products from showing

@@ -518,7 +518,7 @@ namespace GarteFen.Transactions
                     if (result > 0)
                     {
                         ZenbeVia.DB.CommitTrans();
-                        ZenbeVia.General.SaveUserActions(GENERAL.SavedRecord + VOUCHERTYPE + GENERAL.IN + FORMTYPE + GENERAL.BILLNO + txtBillNum.Text, GENERAL.SAVERECORD, FormCode, "");
+                        ZenbeVia.General.SaveUserActions("Merge Table From=" + VOUCHERTYPE + "FOR=" + FORMTYPE + "-No=" + txtBillNum.Text, "Transaction value changed", FormCode, "");
                         ClearControls(true, true);
                         btnMerge_Click(null, null);
                         isEdit = false;

@@ -32,7 +32,7 @@ namespace GarteFen.Transactions
             oInvTrans.TableNumber = TableNumber;
             oInvTrans.SeatNumber = SeatNumber;
             oInvTrans.VoucherPrefix = this.VOUCHERPREFIX;
-            oInvTrans.VoucherType = VoucherTypes.Sales;
+            oInvTrans.VoucherType = IxdeNex.SalesGlobals.STR_SALESPOS;
             oInvTrans.VoucherForm = this.FORMTYPE;
             oInvTrans.TransactionDate = General.SoftwareDate;
 

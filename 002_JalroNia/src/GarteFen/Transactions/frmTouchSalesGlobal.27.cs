@@ -275,7 +275,7 @@ namespace GarteFen.Transactions
                 txtcashdescrption.Text = "";
                 // The description and quick-cash figure are cleared, so every note button starts
                 // again from zero.
-                totalQuickCash.Text = ZERO;
+                totalQuickCash.Text = "0.0";
             }
             catch (Exception ex)
             {
@@ -381,7 +381,7 @@ namespace GarteFen.Transactions
             pnlPayment.Visible = false;
             pnlItem.Enabled = pnlGroup.Enabled = true;
 
-            txtPaymentCardAmt.Text = txtPaymentCashRcvd.Text = ZERO;
+            txtPaymentCardAmt.Text = txtPaymentCashRcvd.Text = "0.0";
             IsReturnFromPaymentPanel = false;
 
             pnlPrevilageCard.Visible = false;
@@ -391,12 +391,12 @@ namespace GarteFen.Transactions
             dgvSettlementRowIndex = 0;
             dgvSettlement.Rows.Clear();
             dgvSettlement.ClearGridView();
-            lblTotalSettlement.Text = ZERO;
+            lblTotalSettlement.Text = "0.0";
 
-            txtAmtCard.Text = txtUPIAmt.Text = ZERO;
+            txtAmtCard.Text = txtUPIAmt.Text = "0.0";
             TotcashAmt = TotcardAmt = cardOnly = UPIOnly = 0;
             txtcashdescrption.Text = txtBankcardDescb.Text = "";
-            txtCashRcvd.Text = txtCardAmt.Text = ZERO;
+            txtCashRcvd.Text = txtCardAmt.Text = "0.0";
             CalculateTotal();
 
             if (chkLargeView.Checked) pnlNumbers.Visible = false;
@@ -407,8 +407,8 @@ namespace GarteFen.Transactions
             try
             {
                 // Empty amount boxes are set to zero so later numeric reads see a value.
-                if (txtPaymentCardAmt.Text == "") txtPaymentCardAmt.Text = ZERO;
-                if (txtPaymentCashRcvd.Text == "") txtPaymentCashRcvd.Text = ZERO;
+                if (txtPaymentCardAmt.Text == "") txtPaymentCardAmt.Text = "0.0";
+                if (txtPaymentCashRcvd.Text == "") txtPaymentCashRcvd.Text = "0.0";
 
                 #region Supervisor Permission
                 // Supervisor sign-in is asked for only when a supervisor password is configured
@@ -581,7 +581,7 @@ namespace GarteFen.Transactions
             {
                 // With pay-later ticked, no final cash is proposed. Unticking it restores the
                 // outstanding balance.
-                txtfnlCashAmt.Text = chkPayLater.Checked ? ZERO : lblPaymentBalance.Text;
+                txtfnlCashAmt.Text = chkPayLater.Checked ? "0.0" : lblPaymentBalance.Text;
             }
             catch (Exception)
             {

@@ -134,7 +134,7 @@ namespace GarteFen.Transactions
 
             // Bill numbers are always reloaded here because LoadNextVrNo is passed as true.
             ClearControls(true, blnClearGridview);
-            if (VoucherType == VoucherTypes.KOTOrder)
+            if (VoucherType == IxdeNex.SalesGlobals.STR_SALESORDER)
             {
                 txtOrderNo.Enabled = true;
                 btnLoadOrder.Enabled = true;
@@ -166,13 +166,13 @@ namespace GarteFen.Transactions
 
         private void SetWindowText(string VType)
         {
-            if (VType == VoucherTypes.KOTOrder)
+            if (VType == IxdeNex.SalesGlobals.STR_SALESORDER)
                 this.Text = "KOT Order";
-            else if (VType == VoucherTypes.ParkedBill)
+            else if (VType == IxdeNex.SalesGlobals.STR_SALESINVOICE)
                 this.Text = "Billing";
-            else if (VType == VoucherTypes.Quotation)
+            else if (VType == IxdeNex.SalesGlobals.STR_SALESQUOTATION)
                 this.Text = "Estimate";
-            else if (VType == VoucherTypes.Sales)
+            else if (VType == IxdeNex.SalesGlobals.STR_SALESPOS)
                 this.Text = "Sales";
         }
 
@@ -381,7 +381,7 @@ namespace GarteFen.Transactions
                 cbPriceCategory.SelectedValue = DefaultPriceCategoryId;
             // Unless only direct billing is allowed, every clear outside Sales and KOT Return
             // switches the screen back to order mode.
-            if (OnlyDirectBilling == false && VOUCHERTYPE != VoucherTypes.Sales && VOUCHERTYPE != VoucherTypes.KOTReturn)
+            if (OnlyDirectBilling == false && VOUCHERTYPE != IxdeNex.SalesGlobals.STR_SALESPOS && VOUCHERTYPE != VoucherTypes.KOTReturn)
             {
                 btnOrder_Click(null, null);
             }
@@ -418,7 +418,7 @@ namespace GarteFen.Transactions
 
             // The button for the current voucher type is highlighted. Types other than KOT Order
             // and Parked Bill leave all buttons in the normal colour.
-            if (VOUCHERTYPE == VoucherTypes.KOTOrder)
+            if (VOUCHERTYPE == IxdeNex.SalesGlobals.STR_SALESORDER)
             {
                 btnOrder.BackColor = System.Drawing.Color.FromArgb(161, 27, 60);
                 if (RPOStheme != null)
@@ -427,7 +427,7 @@ namespace GarteFen.Transactions
                     btnOrder.ForeColor = ZenbeVia.General.ConvertHexToColor(RPOStheme.topButtonsTheme.selectedFontColor, btnOrder.ForeColor);
                 }
             }
-            else if (VOUCHERTYPE == VoucherTypes.ParkedBill)
+            else if (VOUCHERTYPE == IxdeNex.SalesGlobals.STR_SALESINVOICE)
             {
                 btnBilling.BackColor = System.Drawing.Color.FromArgb(161, 27, 60);
                 if (RPOStheme != null)

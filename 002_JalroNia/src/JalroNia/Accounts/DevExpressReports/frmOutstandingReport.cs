@@ -86,7 +86,7 @@ namespace JalroNia.Accounts.DevExpressReports
 
             // Amounts follow the installation's decimal setting: "0.0##" shows at least one and at
             // most three decimals, so 12.5 shows as 12.5, while "0.00" always shows two.
-            if (MainSettings.decimalPoints == 3)
+            if (ZenbeVia.Settings.MainSettings.decimalPoints == 3)
             {
                 dGrid.Fields["Amount"].CellFormat.FormatString = "0.0##";
             }

@@ -11,12 +11,11 @@ namespace JalroNia.Accounts.GridviewReports
     {
          public long AccGroupID=0;
          public long ExceptAccGroupID = 0;
-         public DateTime AsOndate =General.GetDateTime();
+         public DateTime AsOndate =General.SoftwareDate;
          /// <summary>
-         /// This is 1 April of the year before the first '-' in the account period string for
-         /// today's date.
+         /// The start (1 April) of the current financial period.
          /// </summary>
-         public DateTime FromDate = Convert.ToDateTime(General.GetEnglishDate("01/04/" + General.ExtractAccountPeriod(General.GetEnglishDate(General.GetDateTime())).Split('-')[0]));
+         public DateTime FromDate = General.FINANCIALPERIODFROM;
          public string AccGroupName;
          public bool isDateFrorm = false;
          public bool ShowOpeningBal = false;

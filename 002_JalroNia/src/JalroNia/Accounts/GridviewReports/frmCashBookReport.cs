@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using JalroNia.General.Classes;
+using JalroNia.Accounts.Reports;
 
 namespace JalroNia.Accounts.GridviewReports
 {

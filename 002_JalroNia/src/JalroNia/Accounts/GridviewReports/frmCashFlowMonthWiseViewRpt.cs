@@ -21,7 +21,7 @@ namespace JalroNia.Accounts.GridviewReports
         {
             InitializeComponent();
 
-            if (General.PRODUCTSERIAL == Convert.ToInt32("8I68Y8L") || General.DBID_VALUE == Convert.ToInt32("8I48R4H"))
+            if (General.PRODUCTSERIAL == "8I68Y8L" || General.DBID_VALUE == "8I48R4H")
             {
                 chkShowDetails.Checked = false;
             }
@@ -123,7 +123,7 @@ namespace JalroNia.Accounts.GridviewReports
                     obj.strMonth_Year = dgvReport.Rows[e.RowIndex].Cells[3].Value?.ToString() + "-" + dgvReport.Rows[e.RowIndex].Cells[2].Value?.ToString();
                     obj._year = Convert.ToInt32("0" + dgvReport.Rows[e.RowIndex].Cells[2].Value?.ToString());
                     obj._month = Convert.ToInt32("0" + dgvReport.Rows[e.RowIndex].Cells[4].Value?.ToString());
-                    if(General.PRODUCTSERIAL == Convert.ToInt32("9R8P8R7R"))
+                    if(General.PRODUCTSERIAL == "9R8P8R7R")
                     {
                         obj.ShowLedgers = false;
                     }

@@ -9,7 +9,7 @@ namespace JalroNia.Accounts.GridviewReports
         public frmDailyClosingReport()
         {
             InitializeComponent();
-            dgvReport.GridViewCode = (int)Enums.GridViewCode.DailyClosingReport;
+            dgvReport.GridViewCode = "DailyClosingReport";
             // The grid stays editable.
             dgvReport.ReadOnly = false;
             InitializeGrid();

@@ -23,12 +23,12 @@ namespace JalroNia.Accounts.GridviewReports
             this.dgvReport.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvReport_CellDoubleClick);
 
             //the code is set by the given report ID
-            ReportCode = Convert.ToInt64("53363");
+            ReportCode = "53363";
             //set the control code
             //this is required to make the grid layout available with reference to this form
-            dgvReport.ControlCode = Convert.ToInt64("21673620");
+            dgvReport.ControlCode = "21673620";
             //this is the code for this form, it is used to store the options selected in the dialog box.
-            dgvReport.GridViewCode = Convert.ToInt64("25618");
+            dgvReport.GridViewCode = "25618";
 
         }
         /// <summary>

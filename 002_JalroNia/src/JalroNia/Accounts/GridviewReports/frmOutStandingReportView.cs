@@ -170,11 +170,11 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Rows[i].Cells["PartyName"].Value = "Total --->";                
                 dgvReport.DefaultCellStyle.FormatProvider = CultureInfo.GetCultureInfo("en-GB");
                 dgvReport.Columns["LedgerID"].DefaultCellStyle.Format = General.Currency_Format;
-                // Sums are rounded to MainSettings.decimalPoints and include every row above the
+                // Sums are rounded to ZenbeVia.Settings.MainSettings.decimalPoints and include every row above the
                 // totals row.
-                dgvReport.Rows[i].Cells["Currency"].Value = dgvReport.CalculateColumnSum("Currency", MainSettings.decimalPoints);
-                dgvReport.Rows[i].Cells["BaseAmount"].Value = dgvReport.CalculateColumnSum("BaseAmount", MainSettings.decimalPoints);
-                dgvReport.Rows[i].Cells["ExchangeRate"].Value = dgvReport.CalculateColumnSum("ExchangeRate", MainSettings.decimalPoints);
+                dgvReport.Rows[i].Cells["Currency"].Value = dgvReport.CalculateColumnSum("Currency", ZenbeVia.Settings.MainSettings.decimalPoints);
+                dgvReport.Rows[i].Cells["BaseAmount"].Value = dgvReport.CalculateColumnSum("BaseAmount", ZenbeVia.Settings.MainSettings.decimalPoints);
+                dgvReport.Rows[i].Cells["ExchangeRate"].Value = dgvReport.CalculateColumnSum("ExchangeRate", ZenbeVia.Settings.MainSettings.decimalPoints);
                 dgvReport.LoadGridViewDesignSettings();
             }
             catch (Exception ex) 

@@ -250,7 +250,7 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Columns["Area"].Width = 120;
                 dgvReport.Columns["VoucherNo"].Width = 150;
                 dgvReport.Columns["FinancialYearID"].Visible = false;
-                if (Settings.MainSettings.ShowSalesRouteArea) dgvReport.Columns["Area"].Width = 150; else dgvReport.Columns["Area"].Visible = false;
+                if (ZenbeVia.Settings.MainSettings.ShowSalesRouteArea) dgvReport.Columns["Area"].Width = 150; else dgvReport.Columns["Area"].Visible = false;
                 // Count - 5 is the first padding row added in GetPaymentReport, so the total lands
                 // just below the data. The sums are taken before this row is filled, so the total
                 // does not count itself.

@@ -201,7 +201,7 @@ namespace JalroNia.Accounts.GridviewReports
 														{"@T_PRODUCT.SECTION_ID",SectionID}};
                 // A DBID_VALUE of 1 selects a separate procedure with the same parameter list, so
                 // both procedures must accept every name passed here.
-                if (General.DBID_VALUE == 1)
+                if (General.DBID_VALUE == "1")
                 {
                     ds = DB.ExecuteQuery_SP("Proc_ProfitReport_MOFI", objParams);
                 }

@@ -24,7 +24,7 @@ namespace JalroNia.Accounts.GridviewReports
             cbEmployee.RefreshEmployees();
             // Mode "F" defaults to the grid view; any other value, including null, defaults to the
             // standard format.
-            if (MainSettings.ReportMode == "F")
+            if (ZenbeVia.Settings.MainSettings.ReportMode == "F")
             {
                 chkStdFormat.Checked = false;
             }
@@ -38,7 +38,7 @@ namespace JalroNia.Accounts.GridviewReports
         {
            InitializeComponent();
             cbEmployee.RefreshEmployees();
-            if (MainSettings.ReportMode == "F")
+            if (ZenbeVia.Settings.MainSettings.ReportMode == "F")
             {
                 chkStdFormat.Checked = false;
             }
@@ -77,7 +77,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             // The route controls are hidden in the designer and are shown only when this setting
             // is on. When hidden, the box stays unchecked and SalesRouteID stays -1.
-            if (MainSettings.ShowSalesRouteArea)
+            if (ZenbeVia.Settings.MainSettings.ShowSalesRouteArea)
             {
                 chkSalesRoute.Visible = true;
                 cbSalesRoute.Visible = true;

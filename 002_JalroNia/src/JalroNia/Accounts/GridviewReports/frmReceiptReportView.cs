@@ -266,7 +266,7 @@ namespace JalroNia.Accounts.GridviewReports
                 // The hidden financial year column still supplies the year ID read when a voucher
                 // is opened.
                 dgvReport.Columns["chintFinancialYearID"].Visible = false;
-                if (Settings.MainSettings.ShowSalesRouteArea)
+                if (ZenbeVia.Settings.MainSettings.ShowSalesRouteArea)
                     dgvReport.Columns["chrSalesRouteArea"].Width = 150;
                 else
                     dgvReport.Columns["chrSalesRouteArea"].Visible = false;

@@ -654,7 +654,7 @@ namespace JalroNia.Accounts.GridviewReports
         /// </summary>
         private void lblReArrange_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            Form objFrmAccGrpReArr = new Masters.frmAccgroupsOrderArrangements();
+            System.Windows.Forms.Form objFrmAccGrpReArr = new Masters.frmAccgroupsOrderArrangements();
             objFrmAccGrpReArr.Show();
         }
 

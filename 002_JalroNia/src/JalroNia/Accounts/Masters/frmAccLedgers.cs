@@ -562,7 +562,7 @@ namespace JalroNia.Accounts.Masters
                 if (cbDr.Text == "Dr")
                 {
                     objtrans.LedgerID = LedgerID;
-                    objtrans.RelatedLedgerID = AccountsSettings.DefaultSuspenseLedgerID;
+                    objtrans.RelatedLedgerID = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
                     // ParticularsLedgerID always mirrors RelatedLedgerID, so on a Dr entry it is
                     // the suspense ledger and on a Cr entry it is this ledger.
                     objtrans.ParticularsLedgerID = objtrans.RelatedLedgerID;
@@ -570,7 +570,7 @@ namespace JalroNia.Accounts.Masters
                 else
                 {
                    objtrans.RelatedLedgerID =LedgerID;
-                    objtrans.LedgerID = AccountsSettings.DefaultSuspenseLedgerID;
+                    objtrans.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
                     objtrans.ParticularsLedgerID = objtrans.RelatedLedgerID;
                 }
 

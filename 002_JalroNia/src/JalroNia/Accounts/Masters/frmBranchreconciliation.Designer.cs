@@ -273,18 +273,18 @@ namespace JalroNia.Accounts.Masters
 
         #endregion
 
-        private Inventory.Transactions.TouchButton btnSync;
+        private GarteFen.Transactions.TouchButton btnSync;
         private DevExpress.XtraEditors.LabelControl lblTitle;
-        private Inventory.Transactions.TouchButton btnUploadFrombranch;
-        private Inventory.Transactions.TouchButton btnActiveStatus;
-        private Inventory.Transactions.TouchButton btnTransMismatch;
-        private Inventory.Transactions.TouchButton btnTotalMismatch;
-        private Inventory.Transactions.TouchButton btnDebit_Credit;
-        private Inventory.Transactions.TouchButton btnGetAllMisMatch;
+        private GarteFen.Transactions.TouchButton btnUploadFrombranch;
+        private GarteFen.Transactions.TouchButton btnActiveStatus;
+        private GarteFen.Transactions.TouchButton btnTransMismatch;
+        private GarteFen.Transactions.TouchButton btnTotalMismatch;
+        private GarteFen.Transactions.TouchButton btnDebit_Credit;
+        private GarteFen.Transactions.TouchButton btnGetAllMisMatch;
         private ZenbeVia.Windows.Forms.Panel panel1;
         private ZenbeVia.Windows.Forms.CheckBox CheckAsReport;
         private ZenbeVia.Windows.Forms.Panel panel2;
-        private Inventory.Transactions.TouchButton btnclearall;
+        private GarteFen.Transactions.TouchButton btnclearall;
         private ZenbeVia.Windows.Forms.CheckBox checkBox1;
         private ZenbeVia.Windows.Forms.NumericTextBox txtbraanchID;
     }

@@ -43,12 +43,6 @@ namespace JalroNia.Accounts.Masters
             m.CostCentreName = txtCostCentreName.Text.Trim();
             m.ShortName = txtShortName.Text.Trim();
             m.remarks = txtRemarks.Text.Trim();
-            if (m.CheckCostCenterExistsOrNot("", m.CostCentreID > 0, m.CostCentreName))
-            {
-                General.ShowMessageBox("Cost centre already exists", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtCostCentreName.Focus();
-                return;
-            }
             bool isNew = m.CostCentreID <= 0;
             int result = isNew ? m.Save() : m.Edit();
             if (result > 0)

@@ -171,7 +171,7 @@ namespace JalroNia.Accounts.Masters
                             // the form is torn down.
                             GeneralClass.UpsertEditHistory(GeneralClass.TransTypes.Currencies, obj.CurrecyID, "", true);
                             Dispose();
-                            ZenbeVia.General.SaveUserActions(GeneralClass.GetUserName() + " has Modified Currencies " + PreviousName + " to " + txtCurrName.Text, ZenbeVia.ActionTypes.Update.ToString(), FormCode, "");
+                            ZenbeVia.General.SaveUserActions(ZenbeVia.General.LOGGED_USERNAME + " has Modified Currencies " + PreviousName + " to " + txtCurrName.Text, "Update", FormCode, "");
                             if (ZenbeVia.General.IS_APP_GLOBAL)
                             {
                                 ZenbeVia.General.ShowMessageBox("Save Successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -179,7 +179,7 @@ namespace JalroNia.Accounts.Masters
                         }
                         else
                         {
-                            ZenbeVia.General.SaveUserActions(GeneralClass.GetUserName() + " has Created Currencies " + txtCurrName.Text, ZenbeVia.ActionTypes.Insert.ToString(), FormCode, "");
+                            ZenbeVia.General.SaveUserActions(ZenbeVia.General.LOGGED_USERNAME + " has Created Currencies " + txtCurrName.Text, "Insert", FormCode, "");
                             if (ZenbeVia.General.IS_APP_GLOBAL)
                             {
                                 ZenbeVia.General.ShowMessageBox("Save Successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -190,7 +190,7 @@ namespace JalroNia.Accounts.Masters
                     }
                     else
                     {
-                        ZenbeVia.General.SaveUserActions(GeneralClass.GetUserName() + " has Tried to Save Currencies but failed " + txtCurrName.Text, ZenbeVia.ActionTypes.UnSuccessful.ToString(), FormCode, "");
+                        ZenbeVia.General.SaveUserActions(ZenbeVia.General.LOGGED_USERNAME + " has Tried to Save Currencies but failed " + txtCurrName.Text, "UnSuccessful", FormCode, "");
                         ZenbeVia.General.ShowErrorMessage(ZenbeVia.MultiLang.GetLangText(275), ZenbeVia.MultiLang.GetLangText(1004), ZenbeVia.MultiLang.GetLangText(1002), "");
                     }
                 }
@@ -230,7 +230,7 @@ namespace JalroNia.Accounts.Masters
         private void btnClose_Click(object sender, EventArgs e)
         {
             // The close is logged before the form goes away.
-            ZenbeVia.General.SaveUserActions(GeneralClass.GetUserName() + " has Closed Form Currencies", ZenbeVia.ActionTypes.Close.ToString(), FormCode, "");
+            ZenbeVia.General.SaveUserActions(ZenbeVia.General.LOGGED_USERNAME + " has Closed Form Currencies", "Close", FormCode, "");
             Close();
         }
 

@@ -229,10 +229,10 @@ namespace JalroNia.Accounts.Masters
         private void InitializeSettings()
         {
 
-            btnAdd.Enabled = UserRights.HasAddRight(FormCode);
+            btnAdd.Enabled = ZenbeVia.UserRights.HasAddRight(FormCode);
 
-            btnDelete.Enabled = UserRights.HasDeleteRight(FormCode);
-            btnEdit.Enabled = UserRights.HasEditRight(FormCode);
+            btnDelete.Enabled = ZenbeVia.UserRights.HasDeleteRight(FormCode);
+            btnEdit.Enabled = ZenbeVia.UserRights.HasEditRight(FormCode);
         }
 
     
@@ -260,7 +260,7 @@ namespace JalroNia.Accounts.Masters
                     
                     
                 case "FRM_BRANCH":
-                     dataSet = new Branch().LoadBranchForReports();
+                     dataSet = new JalroNia.General.Classes.Branch().LoadBranchForReports();
                     gdMaster.DataSource = dataSet.Tables[0];
                     Title = "Branches";
                     RestoreLayout();
@@ -327,8 +327,8 @@ namespace JalroNia.Accounts.Masters
                      dataSet = new Parties().LoadPartiesByPartyType(partyType);
                     gdMaster.DataSource = dataSet.Tables[0];
 
-                    // Any party type other than PARTIES is titled "Suppliers".
-                    if (partyType == ZenbeVia.PartyType.PARTIES) { Title = "Parties"; } else { Title = "Suppliers"; }
+                    // Any party type other than "CUSTOMERS" (as frmMasterViewAdvancedGlobal compares it) is titled "Suppliers".
+                    if (partyType == "CUSTOMERS") { Title = "Parties"; } else { Title = "Suppliers"; }
 
                     RestoreLayout();
 

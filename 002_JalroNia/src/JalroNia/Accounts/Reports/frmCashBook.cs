@@ -2,6 +2,7 @@ using System;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
+using JalroNia.Accounts.GridviewReports;
 
 namespace JalroNia.Accounts.Reports
 {

@@ -65,6 +65,25 @@ namespace JalroNia.Accounts.Transactions
         long CommonKitchenProductGroupID = 0;
         string KitchenName = "";
 
+        /// <summary>
+        /// A printer for cheques only (PrintCheque): the print document and its dialogs, with no
+        /// voucher loaded.
+        /// </summary>
+        public PrintTrans()
+        {
+            Ln = "";
+            PrinterName = "";
+            KitchenPrinterName = "";
+            BackGroundImgPath = "";
+            VOUCHERTYPE = "";
+            FldHideCodes = "";
+            NoofCopies = 1;
+            PrintinCopy = 1;
+
+            PD = new PrintDocument();
+            printPreviewDialog1 = new PrintPreviewDialog();
+            printDialog1 = new PrintDialog();
+        }
         public PrintTrans(long TransMasterID, string VoucherType, string FormType, bool IsInvTrans = false, bool IsSalesView = false, string transDate = "2014-1-1", bool ShowPreview = false,
             int PrintCopies = 1, bool Isreprint = false, string PrintDesignType = "", bool IsPOSPrinting = false, bool IsFromSalesReceipt = false, bool IsPackingSliptPrint = false, int WarehouseID = 0, bool IsReprint = false, bool isPdf = false,
             string filepath = "")

@@ -91,12 +91,12 @@ namespace JalroNia.Accounts.Transactions
                     case clsVoucherType.Contra:
                         if (dgvAccounts.Rows[i].Cells["Particulars"].FormattedValue.ToString() == "Less: Cash (-)")
                         {
-                            objAccTransactionDetails.RelatedLedgerID = AccountsSettings.DefaultSuspenseLedgerID;
+                            objAccTransactionDetails.RelatedLedgerID = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
                             objAccTransactionDetails.LedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["LedgerID"].Value);
                         }
                         else
                         {
-                            objAccTransactionDetails.LedgerID = AccountsSettings.DefaultSuspenseLedgerID;
+                            objAccTransactionDetails.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
                             objAccTransactionDetails.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["LedgerID"].Value);
                         }
                         break;
@@ -136,7 +136,7 @@ namespace JalroNia.Accounts.Transactions
                 if (General.Val(dgvAccounts.Rows[i].Cells["Discount"].Value) > 0 &&
                     (VOUCHERTYPE == clsVoucherType.Receipt || VOUCHERTYPE == clsVoucherType.CreditNote))
                 {
-                    objAccTransactionDetails.LedgerID = InventorySettings.defaultBillDiscGivenAccount;
+                    objAccTransactionDetails.LedgerID = ZenbeVia.Settings.InventorySettings.defaultBillDiscGivenAccount;
                     objAccTransactionDetails.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["LedgerID"].Value);
                     objAccTransactionDetails.Amount = General.Val(dgvAccounts.Rows[i].Cells["Discount"].Value);
                     objAccTransactionDetails.Discount = General.Val(dgvAccounts.Rows[i].Cells["Discount"].Value);
@@ -148,7 +148,7 @@ namespace JalroNia.Accounts.Transactions
                 else if (General.Val(dgvAccounts.Rows[i].Cells["Discount"].Value) > 0 && VOUCHERTYPE == clsVoucherType.Payment)
                 {
                     objAccTransactionDetails.LedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["LedgerID"].Value);
-                    objAccTransactionDetails.RelatedLedgerID = InventorySettings.defaultBillDiscReveivedAccount;
+                    objAccTransactionDetails.RelatedLedgerID = ZenbeVia.Settings.InventorySettings.defaultBillDiscReveivedAccount;
                     objAccTransactionDetails.Amount = General.Val(dgvAccounts.Rows[i].Cells["Discount"].Value);
                     objAccTransactionDetails.Discount = General.Val(dgvAccounts.Rows[i].Cells["Discount"].Value);
                     objAccTransactionDetails.ParticularsLedgerID = objAccTransactionDetails.RelatedLedgerID;

@@ -158,7 +158,7 @@ namespace JalroNia.Accounts.Transactions
 
 					if (VOUCHERTYPE == Briterel.CMBLRQERAKDHAKDF.AQBYPELCMGNXZR.OVACFUIYXUPNJCQY("ΤҢୈὬό", "ヰ\u3000ㄴㄵ", new byte[] { 0xCE, 0xA4, 0xD2, 0xA2, 0xE0, 0xAD, 0x88, 0xE1, 0xBD, 0xAC, 0xCF, 0x8C }))
 					{
-						// Both column sums are rounded to MainSettings.decimalPoints before they
+						// Both column sums are rounded to ZenbeVia.Settings.MainSettings.decimalPoints before they
 						// are compared. Without rounding, floating-point sums that differ only in
 						// their last digits would fail the check.
 						double dFirstSum = 0, dSecondSum = 0;
@@ -287,22 +287,22 @@ namespace JalroNia.Accounts.Transactions
 			if (VOUCHERTYPE == Briterel.CMBLRQERAKDHAKDF.AQBYPELCMGNXZR.OVACFUIYXUPNJCQY("Д\u07bb߂ॡ⫝ोᤄᤄȍ\u1cf44ᇶ΂ঀᆜ᱘ৌ", "\u2800⠁⠂⠃⠄", new byte[] { 0xD0, 0x94, 0xDE, 0xBB, 0xDF, 0x82, 0xE0, 0xA5, 0xA1, 0xE2, 0xAB, 0x9D, 0xE0, 0xA5, 0x8B, 0xE1, 0xA4, 0x84, 0xE1, 0xA4, 0x84, 0xC8, 0x8D, 0xE1, 0xB3, 0xB4, 0x34, 0xE1, 0x87, 0xB6, 0xCE, 0x82, 0xE0, 0xA6, 0x80, 0xE1, 0x86, 0x9C, 0xE1, 0xB1, 0x98, 0xE0, 0xA7, 0x8C }) || VOUCHERTYPE == Briterel.CMBLRQERAKDHAKDF.AQBYPELCMGNXZR.OVACFUIYXUPNJCQY("د⢶\u0c4fໆᜆ᜾ᢪ", "ヰ\u3000ㄴㄵ", new byte[] { 0xD8, 0xAF, 0xE2, 0xA2, 0xB6, 0xE0, 0xB1, 0x8F, 0xE0, 0xBB, 0x86, 0xE1, 0x9C, 0x86, 0xE1, 0x9C, 0xBE, 0xE1, 0xA2, 0xAA }))
 			{
 				// A credit card account, if configured, is used before the default bank account.
-				if (AccountsSettings.DefaultCreditCardAccID > 0)
-					cbMasterAccount.SelectedValue = AccountsSettings.DefaultCreditCardAccID;
+				if (ZenbeVia.Settings.AccountsSettings.DefaultCreditCardAccID > 0)
+					cbMasterAccount.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCreditCardAccID;
 				else
-					cbMasterAccount.SelectedValue = AccountsSettings.DefaultBankAccID;
+					cbMasterAccount.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultBankAccID;
 			}
 			else if (VOUCHERTYPE == Briterel.CMBLRQERAKDHAKDF.AQBYPELCMGNXZR.OVACFUIYXUPNJCQY("\u0c94ጶĂѰ̀", "1\r4࠴.", new byte[] { 0xE0, 0xB2, 0x94, 0xE1, 0x8C, 0xB6, 0xC4, 0x82, 0xD1, 0xB0, 0xCC, 0x80 }))
 			{
 				// The counter's own cash ledger is used only when sales counters are allowed.
 				// Otherwise the default cash ledger is used.
-				if (General.COUNTERWISECASHLEDGERID > 0 && AccountsSettings.AllowSalesCounter)
+				if (General.COUNTERWISECASHLEDGERID > 0 && ZenbeVia.Settings.AccountsSettings.AllowSalesCounter)
 				{
 					cbMasterAccount.SelectedValue = General.COUNTERWISECASHLEDGERID;
 				}
 				else
 				{
-					cbMasterAccount.SelectedValue = AccountsSettings.DefaultCashLedgerID;
+					cbMasterAccount.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
 				}
 
 			}

@@ -46,7 +46,7 @@ namespace JalroNia.Accounts.Transactions
                     case "ORDER":
                         cbMasterAccount.AccLedgerType = AccLedgerCombo.LedgerType.CashInHand;
                         lblMasterAccount.Text = "Cash Account";
-                        if (MainSettings.ShowSalesRouteArea)
+                        if (ZenbeVia.Settings.MainSettings.ShowSalesRouteArea)
                             lblPaymentDays.Visible = true;
                         lblEmployee.Text = "Saleman";
                         lblEmployee.Left = lblJVDebitCredit.Left;
@@ -59,7 +59,7 @@ namespace JalroNia.Accounts.Transactions
                     case "SALES ORDER":
                         cbMasterAccount.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Suppliers_Customers;
                         lblMasterAccount.Text = "Account";
-                        if (MainSettings.ShowSalesRouteArea)
+                        if (ZenbeVia.Settings.MainSettings.ShowSalesRouteArea)
                             lblPaymentDays.Visible = true;
                         lblEmployee.Text = "Saleman";
                         lblEmployee.Left = lblJVDebitCredit.Left;
@@ -187,7 +187,7 @@ namespace JalroNia.Accounts.Transactions
         /// </summary>
         private void ClearControls(bool LoadNextVrNo = true)
         {
-            cbCostCentre.SelectedValue = AccountsSettings.DefaultCostCenterID;
+            cbCostCentre.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCostCenterID;
             // A preset cost centre overrides the default and is locked, so the user cannot change
             // it.
             if (General.PRESET_COSTCENTER_ID > 0)
@@ -426,7 +426,7 @@ namespace JalroNia.Accounts.Transactions
                 CostCenterVisible = new AccountLedgers().CheckIsCostCentreApplicable(ledgerId);
                 // With cost centres maintained globally, the field shows for every ledger,
                 // whatever the ledger's own setting says.
-                if (AccountsSettings.MaintainCostCenter)
+                if (ZenbeVia.Settings.AccountsSettings.MaintainCostCenter)
                     CostCenterVisible = true;
                 lblCostCentre.Visible = CostCenterVisible;
                 cbCostCentre.Visible = CostCenterVisible;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using static BriterelBusinessLayer.Common.SALESMOBILE.BL_MOB_SALESINV;
 
 namespace JalroNia.Inventory.Transactions
 {

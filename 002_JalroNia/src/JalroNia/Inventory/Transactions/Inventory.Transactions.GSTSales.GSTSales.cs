@@ -10,8 +10,6 @@ using System.Net.Http;
 using System.Web;
 using System.Web.Script.Serialization;
 using SpanapiWrapper;
-using static ZenbeVia.Classes.WarehouseStock;
-using static JalroNia.Classes.StockAdjustment;
 using Microsoft.VisualBasic.PowerPacks;
 using System.IO.Compression;
 

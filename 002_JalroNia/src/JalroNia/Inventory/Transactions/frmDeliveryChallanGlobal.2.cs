@@ -43,7 +43,7 @@ namespace JalroNia.Inventory.Transactions
         public frmDeliveryChallanGlobal obChild = null;
         bool IsConsumableBilling = false;
         DataSet dsPartyMaster = new DataSet();
-        frmPartyMasterInventory objParty;
+        JalroNia.Accounts.Masters.frmAccLedgers objParty;
 
         bool isInvokingTrans = false;
         bool IsSaveClicked = false;

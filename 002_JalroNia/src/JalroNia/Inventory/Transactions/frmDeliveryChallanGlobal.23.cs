@@ -17,7 +17,6 @@ using DevExpress.XtraReports.UI;
 using TaxProEInvoice.API;
 using TaxProEWB.API;
 using Newtonsoft.Json;
-using static ZenbeVia.ApiClasses;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -12,8 +12,6 @@ using ValraTo.Masters;
 using ClosedXML.Excel;
 using Newtonsoft.Json;
 
-using static BriterelClassLibrary.POSPollingService.PollingService;
-using static ZenbeVia.Scan;
 using Dapper;
 using SpanapiWrapper;
 using ZenbeVia.Windows.Forms;

@@ -11,8 +11,6 @@ using System.IO;
 using System.Media;
 using System.Windows.Forms;
 using ToolTip = System.Windows.Forms.ToolTip;
-using DataGridViewComboBoxColumn = ZenbeVia.Windows.Forms.DataGridViewComboBoxColumn;
-using DataGridViewTextBoxColumn = ZenbeVia.Windows.Forms.DataGridViewTextBoxColumn;
 using Form = ZenbeVia.Windows.Forms.Form;
 using Panel = ZenbeVia.Windows.Forms.Panel;
 using Settings = JalroNia.Properties.Settings;

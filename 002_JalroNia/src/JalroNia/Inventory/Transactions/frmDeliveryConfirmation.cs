@@ -10,6 +10,7 @@ using ZenbeVia;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
+    using TouchTextBox = ZenbeVia.Windows.Forms.TouchTextBox;
     public class frmDeliveryConfirmation : ZenbeVia.Windows.Forms.Form
     {
         public ZenbeVia.Windows.Forms.Button ActiveButton;

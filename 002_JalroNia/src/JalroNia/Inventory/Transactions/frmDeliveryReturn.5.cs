@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using Core = BriterelERPMainClass.Miscellaneous.Core;
 using DevExpress.XtraReports.UI;
 using System.IO.Compression;
 using DevExpress.XtraEditors.Controls;
@@ -10,9 +9,6 @@ using System.Net.Http;
 using Newtonsoft.Json;
 
 
-using EWayBillManager = TaxProEWB.API.Manager.EWayBillManager;
-using EWayBillModel = TaxProEWB.API.Model.EWayBillModel;
-using RequestCode = TaxProEWB.API.Model.RequestCode;
 
 namespace JalroNia.Inventory.Transactions
 {

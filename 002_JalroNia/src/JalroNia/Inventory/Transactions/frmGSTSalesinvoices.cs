@@ -518,5 +518,6 @@ namespace JalroNia.Inventory.Transactions
         }
 
         #endregion
+        private System.Windows.Forms.DataGridViewTextBoxColumn CessAmt;
     }
 }

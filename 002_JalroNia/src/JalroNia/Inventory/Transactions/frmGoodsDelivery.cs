@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZenleTo;
 using DevExpress.XtraEditors;
 using System.Drawing.Design;
-using M = BriterelBusinessLayer.MShapes;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -6,8 +6,6 @@ using ZenleTo;
 using TaxProEInvoice.API;
 using BriterelInventoryClass = IxdeNex;
 using BriterelAccountsClass = CydaVo;
-using BriterelPayrollClass = BriterelERPPayrollClass;
-using BriterelMastersClass = BriterelERPMastersClass;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 

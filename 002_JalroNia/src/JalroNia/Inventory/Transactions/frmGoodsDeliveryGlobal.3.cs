@@ -19,7 +19,6 @@ using JalroNia.Inventory.Transactions;
 using JalroNia;
 
 using DevExpress.XtraEditors;
-using static ZenbeVia.FinUtils;
 using System.Runtime.CompilerServices;
 using System.Drawing.Printing;
 using System.Web;
@@ -29,22 +28,14 @@ using System.Security.Policy;
 
 using System.Management;
 
-using static JalroNia.PreloginReports;
-using static JalroNia.Utilities.EInvoice_Functions;
-using static JalroNia.Common.Global_Statics;
-using static JalroNia.Masters.frmParty;
 using DevExpress.Utils;
 using System.Windows.Documents.Serialization;
-using static BriterelERPCommon.Transactions.TransactionDetails;
 
 using System.Windows.Forms.VisualStyles;
-using static BriterelPrint.PosPrint;
 using System.Windows.Media;
 using Color = System.Drawing.Color;
-using static JalroNia.TSS.FrmDespatchEditing_TP;
 using System.Media;
 
-using static JalroNia.Common.Global_Statics;
 using DevExpress.XtraPrinting;
 
 using DevExpress.XtraReports.UI;
@@ -54,9 +45,7 @@ using System.Drawing.Drawing2D;
 using Image = System.Drawing.Image;
 using Bitmap = System.Drawing.Bitmap;
 using SolidBrush = System.Drawing.SolidBrush;
-using static JalroNia.Financials.Transactions.AccTransactionAmountChecking;
 
-using static JalroNia.Common.V_POS;
 using System.Windows.Media.Animation;
 
 using Control = System.Windows.Forms.Control;
@@ -68,41 +57,28 @@ using DevExpress.XtraPivotGrid;
 
 
 using DevExpress.XtraBars;
-using static JalroNia.Masters.frmProduct;
 using CsvHelper;
 
 
-using static JalroNia.API_Calls;
 
 using static System.Collections.Specialized.BitVector32;
 using CountdownTimer = System.Windows.Forms.Timer;
 using System.Web.UI.WebControls;
 using System.Collections.Concurrent;
 
-using static JalroNia.AMC;
 using DevExpress.XtraGrid.Columns;
 using JalroNia.Inventory.Masters;
 
 using static JalroNia.Inventory.Masters.frmWarehouse;
 
-using static JalroNia.Inventory.Masters.frmSalesMan;
 
-using static JalroNia.Inventory.Masters.frmSalesInvoice_Global;
 
-using static JalroNia.Communication.CommunicationFunctions;
 
-using static JalroNia.Communication.CommunicationRegistration;
-using static JalroNia.Inventory.Transactions.frmProformaInvoice_Global;
-using static JalroNia.TSS.FrmTransporterAssign;
-using static JalroNia.BillCounter.FrmDispatchInvoice;
 using JalroNia.Inventory.Masters;
-using static JalroNia.Inventory.Masters.frmEmployee;
+using static JalroNia.HR.Masters.frmEmployee;
 
-using static JalroNia.Inventory.Transactions.frmSalesOrder_Global;
-using static JalroNia.Inventory.Transactions.frmSalesInvoice_Global;
 
-using static JalroNia.Masters.frmPriceCategory;
-using static JalroNia.Common.Functions;
+using static JalroNia.Inventory.Masters.frmPriceCategory;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.Inventory.Transactions
 {

@@ -8,7 +8,7 @@ using ZenbeVia;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
-    public partial class frmPendingOrderList : Form
+    public partial class frmPendingOrderList : System.Windows.Forms.Form
     {
         #region Fields
 

@@ -11,6 +11,77 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmPurchaseEstimates : ZenbeVia.Windows.Forms.Form
     {
+        private System.Data.DataSet DsBillWiseTrans = null;
+        private string FORMTYPE = "";
+        private long InvTransMasterID = 0;
+        private bool IsRowEdit = false;
+        private long OldLedgerID = 0;
+        private long PartyAccTransDetailID = 0;
+        private long PartyCashRcvdTransDetailID = 0;
+        private string VOUCHERPREFIX = "";
+        private string VOUCHERTYPE = "";
+        private System.ComponentModel.IContainer components = null;
+        private System.Data.DataSet dsPartyMaster = new System.Data.DataSet();
+        private bool isEdit = false;
+        private bool isInvokingTrans = false;
+        private bool isPostedTransaction = false;
+        private int pnlvisiblecnt = 0;
+
+        public frmPurchaseEstimates(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+        {
+            InitializeComponent();
+
+            if (FormType.Trim() == "")
+            {
+                this.Text = Title;
+            }
+            else
+            {
+                this.Text = Title + " [" + FormType + "]";
+            }
+
+            this.FormCode = FormCode;
+            this.VOUCHERPREFIX = VouchePrefix;
+            txtVrPrefix.Text = VouchePrefix;
+            this.VOUCHERTYPE = VoucherType;
+            this.FORMTYPE = FormType;
+
+            btnRefresh_Click(null, null);
+            dsPartyMaster = new CydaVo.Masters.Parties().LoadActiveParties();
+            cbParty.refreshAccountLedgers();
+            dgvInventory.GridViewCode = VoucherType + FormType;
+
+            SetUserRights();
+        }
+
+        /// <summary>
+        /// Opens the given voucher number.
+        /// </summary>
+        public frmPurchaseEstimates(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo)
+            : this(VoucherType, VouchePrefix, FormType, FormCode, Title)
+        {
+            txtVrNumber.Text = VoucherNo.ToString();
+            isInvokingTrans = true;
+            dgvInventory.Rows.Add(200);
+            LoadInvTransMaster();
+        }
+
+        private void EnableControls()
+        {
+            pnlMasters.Enabled = true;
+            dgvInventory.Enabled = true;
+            pnlAmountSummary.Enabled = true;
+        }
+
+        private void DisableControls()
+        {
+            pnlMasters.Enabled = false;
+            dgvInventory.Enabled = false;
+            txtData.Visible = false;
+            pnlProductBatches.Visible = false;
+            pnlAmountSummary.Enabled = false;
+        }
+
         #region custom functions
 
         /// <summary>

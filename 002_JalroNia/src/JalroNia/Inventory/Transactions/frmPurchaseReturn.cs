@@ -8,6 +8,91 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmPurchaseReturn : ZenbeVia.Windows.Forms.Form
     {
+        private string Address2 = "";
+        private string Address3 = "";
+        private bool AllowStockUpdate = true;
+        private string CUSTOMER_TYPE = "";
+        private System.Data.DataSet DsBillWiseTrans = null;
+        private string FORMTYPE = "";
+        private long GRRInvTransMasterID = 0;
+        private string GuId_Transaction = "";
+        private long InvTransMasterID = 0;
+        private bool IsRowEdit = false;
+        private string Msg = "";
+        private long OldLedgerID = 0;
+        private long PDTInvTransMasterID = 0;
+        private long PartyAccTransDetailID = 0;
+        private long PartyCashRcvdTransDetailID = 0;
+        private System.DateTime PrevTransDate;
+        private int RandomKey = 0;
+        private string VOUCHERPREFIX = "";
+        private string VOUCHERTYPE = "";
+        private System.ComponentModel.IContainer components = null;
+        private System.Data.DataSet dsPartyMaster = new System.Data.DataSet();
+        private bool isEdit = false;
+        private bool isInvokingTrans = false;
+        private int pnlvisiblecnt = 0;
+
+        public frmPurchaseReturn(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+            : base()
+        {
+            InitializeComponent();
+            this.Text = Title;
+            this.FormCode = FormCode;
+            VOUCHERPREFIX = VouchePrefix;
+            txtVrPrefix.Text = VouchePrefix;
+            VOUCHERTYPE = VoucherType;
+            FORMTYPE = FormType;
+            btnRefresh_Click(null, null);
+            dgvInventory.GridViewCode = VoucherType + FormType;
+            InitializeSummaryColumns();
+            SetUserRights();
+        }
+
+        /// <summary>
+        /// Used only to move a voucher to the main branch (ChangeToMainBranch).
+        /// </summary>
+        public frmPurchaseReturn(bool BranchChangeToMainBranch)
+            : base()
+        {
+            InitializeComponent();
+            btnRefresh_Click(null, null);
+            InitializeSummaryColumns();
+        }
+
+        /// <summary>
+        /// Opens the given voucher number.
+        /// </summary>
+        public frmPurchaseReturn(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo)
+            : this(VoucherType, VouchePrefix, FormType, FormCode, Title)
+        {
+            txtVrNumber.Text = VoucherNo.ToString();
+            dgvInventory.Rows.Add(1000);
+            LoadInvTransMaster();
+            isInvokingTrans = true;
+        }
+
+        /// <summary>
+        /// Loads a PDT transaction as a new, unsaved return.
+        /// </summary>
+        public void ShowPDTTransactions(long MasterID)
+        {
+            PDTInvTransMasterID = MasterID;
+            LoadInvTransMaster("PR", null, 0);
+
+            InvTransMasterID = 0;
+            isInvokingTrans = true;
+            GetNextVrNo();
+            isEdit = false;
+            btnEdit.Enabled = false;
+            btnDelete.Enabled = false;
+            btnPrint.Enabled = false;
+            if (UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
+            EnableControls();
+            this.txtData.Visible = false;
+            this.pnlProductBatches.Visible = false;
+        }
+
         private void InitializeSummaryColumns()
         {
             // The product name column is used as the grid's required column.

@@ -798,6 +798,8 @@ namespace JalroNia.Inventory.Transactions
 		private DataGridViewTextBoxColumn DiscPerc;
 		private DataGridViewTextBoxColumn Discount;
 		private DataGridViewTextBoxColumn Gross;
+		private DataGridViewTextBoxColumn Margin;
+		private DataGridViewTextBoxColumn Size;
 		private DataGridViewTextBoxColumn HSNCode;
 		private DataGridViewTextBoxColumn IGST;
 		private DataGridViewTextBoxColumn IGSTPerc;

@@ -6,7 +6,6 @@ using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using ValraTo.Masters;
 using IxdeNex.Transaction;
-using static ZenbeVia.DataHandle;
 
 namespace JalroNia.Inventory.Transactions
 {

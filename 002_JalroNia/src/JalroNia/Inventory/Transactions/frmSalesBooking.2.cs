@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia;
 using static ZenbeVia.Settings;
-using Formulas = BriterelDomains.Formulas;
-using TaxCalculator = ZenbeVia.TaxCalculator;
 using CydaVo;
 using CydaVo.Transactions;
 using CydaVo.Masters;

@@ -13,15 +13,6 @@ using System.Data.SqlClient;
 using CydaVo.Transactions;
 using System.Net.Http;
 using IxdeNex.Reports;
-using static BriterelComFunctions.Common_Functions;
-using static BriterelCommonFunctions.InvoiceValidationFunctions;
-using static BriterelCommonFunctions.EInvoiceHelpers;
-using static BriterelCommonFunctions.EInvoiceHelpers.EInvoice_GetIRNDetailsByDocumentDetails;
-using static BriterelCommonFunctions.EInvoiceHelpers.EInvoice_GetIRNDetailsByIRN;
-using static BriterelCommonFunctions.EInvoiceHelpers.EInvoice_GenerateIRN;
-using static BriterelCommonFunctions.EWayBillHelpers;
-using static BriterelCommonFunctions.EWayBillHelpers.EWB_Print;
-using static BriterelCommonFunctions.EWayBillHelpers.EWaybillTransactions;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -16,7 +16,6 @@ using JalroNia.Inventory.Masters;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using Newtonsoft.Json;
-using System.Windows.Input;
 using Keys = System.Windows.Forms.Keys;
 using Microsoft.AspNetCore.StaticFiles;
 using ClosedXML.Excel;

@@ -12,8 +12,6 @@ using Newtonsoft.Json;
 using DevExpress.XtraReports.UI;
 using JalroNia.EInvoice.KSA;
 using static ZenbeVia.General;
-using SalesInvoice = BriterelTax.API.Models.SalesInvoice;
-using static BriterelReport.HelperClass.DevExpressReports;
 using System.Drawing.Printing;
 using keypress = System.Windows.Input.Key;
 using SendKeys = System.Windows.Forms.SendKeys;

@@ -15,7 +15,6 @@ using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraGrid.Views.Grid;
 using JalroNia.Accounts;
 using System.IO;
-using static BriterelERPCloud.StatutoryConfig;
 using Newtonsoft.Json.Linq;
 
 namespace JalroNia.Inventory.Transactions

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraReports;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
-using Briterel_PrintPreview = BriterelPrint;
 using JalroNia.EInvoice.KSA;
 using JalroNia.General.Classes;
 using DevExpress.XtraGrid.Views.Grid;

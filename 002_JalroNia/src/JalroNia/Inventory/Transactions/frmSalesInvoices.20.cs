@@ -11,7 +11,6 @@ using System.Threading;
 using System.Security.Cryptography.X509Certificates;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic.PowerPacks;
-using Shapes = Microsoft.VisualBasic.PowerPacks.Shapes;
 using Application = System.Windows.Forms.Application;
 using Newtonsoft.Json.Linq;
 using TaxProEInvoice.API;

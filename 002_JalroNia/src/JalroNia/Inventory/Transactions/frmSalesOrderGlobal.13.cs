@@ -15,7 +15,6 @@ using System.Web.Script.Serialization;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Consignor = EDocument.Consignor;
 using JalroNia.Accounts.Transactions;
 using Dapper;
 using System.Security.Cryptography;
@@ -28,7 +27,6 @@ using Microsoft.AspNetCore.StaticFiles;
 using System.Web;
 using TaxProEInvoice.API;
 using System.Security.AccessControl;
-using PosToPrint = BriterelERP.POSUserControls.PosToPrint;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 using System.Windows.Interop;
 using System.Net.Http.Headers;
@@ -202,7 +200,7 @@ namespace JalroNia.Inventory.Transactions
             }
         }
 
-        private DataTable GetVisibleDataTable(DataGridView dgv)
+        private DataTable GetVisibleDataTable(System.Windows.Forms.DataGridView dgv)
         {
             // Define columns to exclude
             HashSet<string> columnsToRemove = new HashSet<string>

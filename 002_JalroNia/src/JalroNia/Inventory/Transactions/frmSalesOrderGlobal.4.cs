@@ -17,7 +17,6 @@ using System.IO;
 using Newtonsoft.Json;
 using System.ServiceProcess;
 using System.Net.NetworkInformation;
-using static ZenbeVia.TaxProApiHelper;
 using TaxProEInvoice.API;
 using Newtonsoft.Json.Linq;
 using System.Security;

@@ -16,6 +16,8 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmSalesOrderGlobal : ZenbeVia.Windows.Forms.Form
     {
+        // Names of the item grid columns and of the product query fields; used only through ToString().
+        enum enumSalesOrderGlobalDetails { ItemName, Price, UnitID, ItemID, IGSTPer, CostPrice, SalesRate, ItemCode, ProductID, VatPer, UnitName, UnitMultiplier, SGSTPer, OriginalRate, CGSTPer, OtherTaxPer, MRP, CESSPer, Qty, ProductName, ItemDescription, Discount, DefaultCounter, ActualQty, WarehouseName, VatType, PurchasePrice, PurchaseAcID, ProductDescription, ProductCode, MaxDiscount, BatchNo, BatchName, ClosingStock, AutoBarCode }
 
         /// <summary>
         /// Resolves the current grid row's typed or scanned text to one product and fills the row

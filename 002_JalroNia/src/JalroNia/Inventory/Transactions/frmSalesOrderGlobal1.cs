@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Web;
 using System.Windows.Forms;
-using static ZenbeVia.Properties.Resources;
+using static JalroNia.Properties.Resources;
 
 namespace JalroNia.Inventory.Transactions
 {

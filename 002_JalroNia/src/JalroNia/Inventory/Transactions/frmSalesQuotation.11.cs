@@ -25,7 +25,6 @@ using System.Web.UI.WebControls;
 using System.IO;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using static JalroNia.Inventory.Transactions.fswLibManager;
 using System.Linq;
 using Microsoft.SqlServer.Server;
 

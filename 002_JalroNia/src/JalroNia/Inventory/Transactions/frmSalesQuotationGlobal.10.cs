@@ -7,8 +7,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using TaxProEInvoice.API;
-using MessageBox = ZenbeVia.Windows.Forms.MessageBox;
-using static ZenbeVia.EDMS.Base;
 
 namespace JalroNia.Inventory.Transactions
 {

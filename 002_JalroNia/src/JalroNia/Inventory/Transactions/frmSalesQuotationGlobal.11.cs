@@ -13,9 +13,6 @@ using DevExpress.Utils.Drawing;
 using System.Security.AccessControl;
 using static ZenbeVia.General;
 using System.IO;
-using static ZenbeVia.Constants;
-using static BriterelERP.Transactions.GlobalControls;
-using static BriterelERP.SignalR.Base.Events;
 
 namespace JalroNia.Inventory.Transactions
 {

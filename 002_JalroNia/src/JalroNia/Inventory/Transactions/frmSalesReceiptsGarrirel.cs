@@ -15,6 +15,7 @@ using System.Security.Cryptography.X509Certificates;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
+    using TouchTextBox = ZenbeVia.Windows.Forms.TouchTextBox;
     public partial class frmSalesReceiptsGarrirel : ZenbeVia.Windows.Forms.Form
     {
         public ZenbeVia.Windows.Forms.Button ActiveButton = null;

@@ -1,3 +1,4 @@
+using TouchTextBox = ZenbeVia.Windows.Forms.TouchTextBox;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form

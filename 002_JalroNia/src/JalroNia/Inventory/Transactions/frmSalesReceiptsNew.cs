@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
+    using TouchTextBox = ZenbeVia.Windows.Forms.TouchTextBox;
     public partial class frmSalesReceiptsNew : ZenbeVia.Windows.Forms.Form
     {
         #region VARIABLES

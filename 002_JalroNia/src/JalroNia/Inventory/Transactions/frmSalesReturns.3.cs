@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
-using static JalroNia.General.MasterData;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -13,7 +13,6 @@ using TaxProEInvoice.API;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraGrid.Columns;
 using System.Security.Cryptography;
-using CSAuthentication = TaxProEInvoice.API.CSAuthentication;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
 using TaxProEWB.API;

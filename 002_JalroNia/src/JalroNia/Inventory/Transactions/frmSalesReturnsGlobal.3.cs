@@ -9,8 +9,6 @@ using IxdeNex.Transaction;
 using ZenbeVia;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Data.SqlClient;
-using static BriterelERPWinClass.BriterelERPWinSMSHelper;
-using static BriterelERPWinClass.BriterelERPWinTransSMShelper;
 
 
 namespace JalroNia.Inventory.Transactions

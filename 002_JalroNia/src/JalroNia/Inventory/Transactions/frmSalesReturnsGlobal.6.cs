@@ -5,7 +5,6 @@ using JalroNia;
 using System;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using static Briterel.ERP._9.Inventory.Inventory_TransactionsModel;
 
 
 namespace JalroNia.Inventory.Transactions

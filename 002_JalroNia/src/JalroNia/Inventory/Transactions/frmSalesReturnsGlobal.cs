@@ -377,5 +377,35 @@ namespace JalroNia.Inventory.Transactions
                 else btnPrint.Enabled = true;
             }
         }
+        string FORMTYPE = "";
+        string VOUCHERTYPE = "";
+        private string Msg = "";
+        bool isEdit = false;
+        System.Data.DataSet DsBillWiseTrans = null;
+        private string CUSTOMER_TYPE = "";
+        bool isInvokingTrans = false;
+        long OldLedgerID = 0;
+        private double SchemeDiscount;
+        private string Address2 = "";
+        private string Address3 = "";
+        int pnlvisiblecnt = 0;
+        long PartyAccTransDetailID = 0;
+        string VOUCHERPREFIX = "";
+        private bool AllowStockUpdate = true;
+        public long LastfreerowVchNo = 0;
+        private string Vchrtype = "";
+        System.Data.DataSet dsPartyMaster;
+        private DateTime PrevTransDate;
+        bool IsSaveClicked = false;
+        string GuId_Transaction = "";
+        private bool ItemSearch;
+        private bool isExel = false;
+        bool Constructor = false;
+        private int COUNTERID;
+        int RandomKey = 0;
+        bool IsRowEdit = false;
+        public string DecimalPoints;
+        public string COUNTERNAME;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TaxCategoryID;
     }
 }

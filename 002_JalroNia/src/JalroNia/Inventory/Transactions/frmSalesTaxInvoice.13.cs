@@ -7,14 +7,11 @@ using System.Windows.Input;
 using DataTable = System.Data.DataTable;
 using SqlCommand = System.Data.SqlClient.SqlCommand;
 using System.Net.Http;
-using AccountsInvoice = JalroNia.AccountsNew.SalesAccounts.InvoiceEntry.AccountsInvoice;
 using Dapper;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 using System.Drawing;
 using Image = System.Drawing.Image;
-using static ZenbeVia.Common.CommonProcedures;
-using static JalroNia.AccountsNew.Class.TaxCalculator;
 using System.Net.Http.Headers;
 
 namespace JalroNia.Inventory.Transactions

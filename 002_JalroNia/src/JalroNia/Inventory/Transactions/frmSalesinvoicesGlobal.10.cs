@@ -11,8 +11,6 @@ using JalroNia.Accounts.Transactions;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.ServiceProcess;
-using static JalroNia.Accounts.Transactions.ClassFRMCheckQueue;
-using static JalroNia.Accounts.Transactions.ClassFRMMatchTransactions;
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesinvoicesGlobal : ZenbeVia.Windows.Forms.Form

@@ -23,7 +23,6 @@ using System.Dynamic;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using static JalroNia.Accounts.Masters.UomGetting;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -17,7 +17,6 @@ using System.Net.Http.Headers;
 using System.Net.Http;
 using JalroNia.Inventory.Transactions.Class;
 using System.Security.Cryptography;
-using static ZenbeVia.CommonMethods;
 
 namespace JalroNia.Inventory.Transactions
 {

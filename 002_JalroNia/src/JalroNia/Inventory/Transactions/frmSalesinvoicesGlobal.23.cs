@@ -5,7 +5,6 @@ using ZenbeVia;
 using ZenleTo;
 using IxdeNex.Masters;
 using IxdeNex.Transaction;
-using Users = CydaVo.Masters.Users;
 using CydaVo.Masters;
 using JalroNia.Inventory.Masters;
 using System.Threading;

@@ -14,8 +14,6 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices.ComTypes;
 using System.Diagnostics.Eventing.Reader;
 using JalroNia.Inventory;
-using static ZenbeVia.CommonFunctions.CommonFunctions;
-using static ZenbeVia.CommonFunctions.ConnectionOverload;
 
 namespace JalroNia.Inventory.Transactions {
     using General = ZenbeVia.General;

@@ -11,7 +11,6 @@ using System.Dynamic;
 using System.Web;
 using System.Net;
 using CsvHelper;
-using static ZenbeVia.Settings.SettingsProperty;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using TaxProEInvoice.API;

@@ -35,7 +35,6 @@ using System.Windows;
 using DevExpress.Data;
 using Newtonsoft.Json;
 using CsvHelper;
-using static JalroNia.Login.Administration.frmAccessManagement;
 using Microsoft.AspNetCore.StaticFiles;
 using DevExpress.XtraPivotGrid;
 using System.Drawing.Design;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using JalroNia.General;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
-using static ZenbeVia.Windows.Forms.ERPGrid;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -13,7 +13,6 @@ using System.Drawing.Printing;
 using ZenbeVia;
 using static ZenbeVia.Settings;
 using System.Web;
-using static BriterelPrint.agent_supplier_statementNew;
 using ValraTo.Masters;
 using Microsoft.SqlServer.Management.Common;
 using static System.Collections.Specialized.BitVector32;

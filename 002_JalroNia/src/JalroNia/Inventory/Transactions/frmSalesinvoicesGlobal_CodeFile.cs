@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using JalroNia;
 using System.CodeDom;
 using System.Security.Cryptography;
-using static IxdeNex.Report.InventoryReport.Reports.LowStockQuantityOrderListMonthWise_Report;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -18,14 +18,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraEditors;
-using Service = Aspose.Pdf.Facades.Service;
-using static BriterelERPFinancialClass.Events.Launchers.clsFinancialEventLaunchers;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraEditors.Repository;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
 using System.Net.Http.Headers;
-using ReceiptVoucher = IxdeNex.Reports.ReceiptVoucher;
 
 namespace JalroNia.Inventory.Transactions
 {

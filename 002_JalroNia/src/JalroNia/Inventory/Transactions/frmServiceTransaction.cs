@@ -21,7 +21,6 @@ using SevenZip;
 using JalroNia.Inventory.Reports;
 using System.Xml.Linq;
 using System.Web.UI;
-using static IxdeNex.ERPClasses.Message;
 using System.ComponentModel;
 using System.Data.SqlClient;
 

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using FRE = BriterelReports.frmReportViewer;
 using GLB = ZenbeVia.General;
 using WRQ = ZenbeVia.Windows.Forms;
 

@@ -8,10 +8,6 @@ using System.Data.SqlClient;
 using System.Drawing.Drawing2D;
 using System.Web.UI;
 using ZenbeVia.Windows.Forms;
-using static ZenbeVia.Windows.Forms.frmSMSubscriberUpdation;
-using static ZenbeVia.Windows.Forms.BankAccountManager;
-using static ZenbeVia.Windows.Forms.Common;
-using static ZenbeVia.Windows.Forms.TransactionTypes;
 
 namespace JalroNia.Inventory.Transactions
 {

@@ -2,6 +2,7 @@ using System;
 using ZenbeVia;
 using System.Data;
 using IxdeNex.Transaction;
+using TouchTextBox = ZenbeVia.Windows.Forms.TouchTextBox;
 
 
 namespace JalroNia.Inventory.Transactions

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using ZenbeVia.Windows.Forms;
-using Common = BriterelInventory.Data.Common;
 
 namespace JalroNia.Inventory.Transactions
 {
