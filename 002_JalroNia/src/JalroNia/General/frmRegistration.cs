@@ -22,6 +22,7 @@ namespace JalroNia.General
         string RegisteredProductSerial = "";
         private string v_ProductType = "";
         private bool IsLogged = true;
+        private string v_ValidYears = "";
         TrialSerial trialSerial = new TrialSerial();
 
         private System.ComponentModel.IContainer components = null;
