@@ -42,11 +42,11 @@ namespace PelneTo
                 dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    dgvInventory.Rows[i].Cells[ColIndex].Value = (i + 1).ToString();
-                    dgvInventory.Rows[i].Cells[ColStockID].Value = ds.Tables[0].Rows[i]["StockID"].ToString();
-                    dgvInventory.Rows[i].Cells[ColProduct].Value = ds.Tables[0].Rows[i]["StockItemName"].ToString();
-                    dgvInventory.Rows[i].Cells[ColProductCode].Value = ds.Tables[0].Rows[i]["StockItemCode"].ToString();
-                    dgvInventory.Rows[i].Cells[ColUnit].Value = ds.Tables[0].Rows[i]["StockUnitName"].ToString();
+                    dgvInventory.Rows[i].Cells[SINO.Index].Value = (i + 1).ToString();
+                    dgvInventory.Rows[i].Cells[ProductID.Index].Value = ds.Tables[0].Rows[i]["StockID"].ToString();
+                    dgvInventory.Rows[i].Cells[Product.Index].Value = ds.Tables[0].Rows[i]["StockItemName"].ToString();
+                    dgvInventory.Rows[i].Cells[PCode.Index].Value = ds.Tables[0].Rows[i]["StockItemCode"].ToString();
+                    dgvInventory.Rows[i].Cells[Unit.Index].Value = ds.Tables[0].Rows[i]["StockUnitName"].ToString();
                     // ColDescription is already set from StockItemName2 here, so the language and
                     // business-type checks below assign the same value again.
                     dgvInventory.Rows[i].Cells["ColDescription"].Value = ds.Tables[0].Rows[i]["StockItemName2"].ToString();
@@ -66,15 +66,15 @@ namespace PelneTo
                     dgvInventory.Rows[i].Cells[ColBatch].Value = ds.Tables[0].Rows[i]["Batch"].ToString();
                     // Quantities are rounded to 4 places for display. The free quantity's
                     // unrounded text is kept in the Tag.
-                    dgvInventory.Rows[i].Cells[ColQty].Value = ZenbeVia.General.Round(System.Convert.ToDouble(ds.Tables[0].Rows[i]["Quantity"].ToString()), 4).ToString();
-                    dgvInventory.Rows[i].Cells[ColFreeQty].Value = ZenbeVia.General.Round(System.Convert.ToDouble(ds.Tables[0].Rows[i]["FreeQuantity"].ToString()), 4).ToString();
-                    dgvInventory.Rows[i].Cells[ColFreeQty].Tag = ds.Tables[0].Rows[i]["FreeQuantity"].ToString();
-                    dgvInventory.Rows[i].Cells[ColUnitPrice].Value = ds.Tables[0].Rows[i]["UnitPrice"].ToString();
+                    dgvInventory.Rows[i].Cells[Qty.Index].Value = ZenbeVia.General.Round(System.Convert.ToDouble(ds.Tables[0].Rows[i]["Quantity"].ToString()), 4).ToString();
+                    dgvInventory.Rows[i].Cells[Free.Index].Value = ZenbeVia.General.Round(System.Convert.ToDouble(ds.Tables[0].Rows[i]["FreeQuantity"].ToString()), 4).ToString();
+                    dgvInventory.Rows[i].Cells[Free.Index].Tag = ds.Tables[0].Rows[i]["FreeQuantity"].ToString();
+                    dgvInventory.Rows[i].Cells[UnitPrice.Index].Value = ds.Tables[0].Rows[i]["UnitPrice"].ToString();
                     dgvInventory.Rows[i].Cells["ColUnitRate"].Value = ds.Tables[0].Rows[i]["UnitRate"].ToString();
                     dgvInventory.Rows[i].Cells[ColTaxType].Value = ds.Tables[0].Rows[i]["TaxType"].ToString();
-                    dgvInventory.Rows[i].Cells[ColTaxAmount].Value = ds.Tables[0].Rows[i]["ActualTaxAmount"].ToString();
-                    dgvInventory.Rows[i].Cells[ColTaxRate].Value = ds.Tables[0].Rows[i]["TaxRate"].ToString();
-                    dgvInventory.Rows[i].Cells[ColAmount].Value = ds.Tables[0].Rows[i]["GrossAmount"].ToString();
+                    dgvInventory.Rows[i].Cells[VatAmount.Index].Value = ds.Tables[0].Rows[i]["ActualTaxAmount"].ToString();
+                    dgvInventory.Rows[i].Cells[VatPerc.Index].Value = ds.Tables[0].Rows[i]["TaxRate"].ToString();
+                    dgvInventory.Rows[i].Cells[Gross.Index].Value = ds.Tables[0].Rows[i]["GrossAmount"].ToString();
                     dgvInventory.Rows[i].Cells["ColActualUnitPrice"].Value = ds.Tables[0].Rows[i]["ActualUnitPrice"].ToString();
                     dgvInventory.Rows[i].Cells["colActualQty"].Value = ds.Tables[0].Rows[i]["ActualQty"].ToString();
                     dgvInventory.Rows[i].Cells["colActualVATAmount"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(ds.Tables[0].Rows[i]["ActualVATAmount"].ToString()));

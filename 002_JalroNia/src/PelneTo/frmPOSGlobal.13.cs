@@ -74,7 +74,7 @@ namespace PelneTo
                     }
                     Det.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Price"].FormattedValue.ToString());
                     Det.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString());
-                    Det.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Column23.Name].FormattedValue.ToString());
+                    Det.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Name].FormattedValue.ToString());
                     // With no rate including tax, the unit price is used, so RateWithTax is never
                     // stored as 0 unless the price is 0 too.
                     if (Det.RateWithTax == 0)
@@ -84,7 +84,7 @@ namespace PelneTo
                     Det.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscountAmount"].FormattedValue.ToString());
 
                     Det.UnitID = System.Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID_Inv"].Value.ToString());
-                    Det.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Column22.Name].FormattedValue.ToString());
+                    Det.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatPerc.Name].FormattedValue.ToString());
                     
                     Det.CSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TaxPercentage"].FormattedValue.ToString());
                     Det.CSTAmt = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TaxAmount"].FormattedValue.ToString());

@@ -164,7 +164,7 @@ namespace PelneTo
                                 // With prices shown tax-inclusive, ColRate is grossed up from the
                                 // sale price. Example: 100.00 at 18% gives 118.00.
                                 double Rate2 = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["ColSalePrice"].Value.ToString()) * (1 + (TaxRate / 100));
-                                dgvInventory.Rows[i].Cells[ColRate.Name].Value = Rate2.ToString("F2");
+                                dgvInventory.Rows[i].Cells[UnitPrice.Name].Value = Rate2.ToString("F2");
                                 CalculateRowAmount(i);
                             }
                             else
@@ -211,7 +211,7 @@ namespace PelneTo
                 if (Qty > QtyLimit)
                 {
                     dgvInventory.Rows[RowNumber].Cells["ColQty"].Value = "0";
-                    dgvInventory.Rows[RowNumber].Cells[ColFreeQty.Name].Value = Freeqty.ToString();
+                    dgvInventory.Rows[RowNumber].Cells[Free.Name].Value = Freeqty.ToString();
                     for (int i = 0; i <= RowNumber; i++)
                     {
                         if (Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value) == PID
@@ -269,9 +269,9 @@ namespace PelneTo
                     for (int q = 0; q < i; q++)
                     {
                         if (dgvInventory.Rows[q].Cells[ProductBatchID.Name].Value.ToString() == dtProduct.Rows[0]["ProductBatchID"].ToString()
-                                        && General.Val(dgvInventory.Rows[q].Cells[ColRate.Name].FormattedValue.ToString()) == 0)
+                                        && General.Val(dgvInventory.Rows[q].Cells[UnitPrice.Name].FormattedValue.ToString()) == 0)
                         {
-                            dgvInventory.Rows[q].Cells[ColFreeQty.Name].Value = Totalqty;
+                            dgvInventory.Rows[q].Cells[Free.Name].Value = Totalqty;
                             isFreeProduct = true;
 
                             // This removal cannot happen here, because DisplayFreeQty is positive
@@ -299,7 +299,7 @@ namespace PelneTo
                         dgvInventory.Rows[RowNumber].Cells["ISTax"].Value = dtProduct.Rows[0]["ISTax"].ToString();
                         dgvInventory.Rows[RowNumber].Cells["HSNCode"].Value = dtProduct.Rows[0]["HSNCode"].ToString();
                         dgvInventory.Rows[RowNumber].Cells["ColQty"].Value = "0";
-                        dgvInventory.Rows[RowNumber].Cells[ColFreeQty.Name].Value = Totalqty;
+                        dgvInventory.Rows[RowNumber].Cells[Free.Name].Value = Totalqty;
                         // The header number comes from the grid's current row, not RowNumber, so
                         // it can differ from ColSlNo.
                         dgvInventory.Rows[RowNumber].HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
@@ -315,7 +315,7 @@ namespace PelneTo
                         dgvInventory.Rows[RowNumber].Cells["ColDiscAmount"].Value = 0;
                         dgvInventory.Rows[RowNumber].Cells["colsaleprice"].Value = 0d;
                         dgvInventory.Rows[RowNumber].Cells["ColloyaltyPoint"].Value = 0;
-                        dgvInventory.Rows[RowNumber].Cells[ColRate.Name].Value = dgvInventory.Rows[RowNumber].Cells["colsaleprice"].Value;
+                        dgvInventory.Rows[RowNumber].Cells[UnitPrice.Name].Value = dgvInventory.Rows[RowNumber].Cells["colsaleprice"].Value;
                         dgvInventory.Rows[RowNumber].Cells["colUnitConv"].Value = "0";
                         dgvInventory.Rows[RowNumber].Cells[ColSchemeName.Name].Value = "Offer";
                     }

@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
 			this.pnlSearch.Controls.Add(this.txtFindBarcode);
 			this.pnlSearch.Controls.Add(this.lblFindBarcode);
 			this.pnlSearch.Location = new System.Drawing.Point(231, 29);
-			this.pnlSearch.Name = "this.pnlSearch";
+			this.pnlSearch.Name = "pnlSearch";
 			this.pnlSearch.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.pnlSearch.Size = new System.Drawing.Size(209, 40);
 			this.pnlSearch.TabIndex = 145;
@@ -151,14 +151,14 @@ namespace JalroNia.Inventory.Transactions
 			this.txtFindBarcode.HideSelection = false;
 			this.txtFindBarcode.IsValueChanged = false;
 			this.txtFindBarcode.Location = new System.Drawing.Point(31, 9);
-			this.txtFindBarcode.Name = "this.txtFindBarcode";
+			this.txtFindBarcode.Name = "txtFindBarcode";
 			this.txtFindBarcode.Size = new System.Drawing.Size(168, 20);
 			this.txtFindBarcode.TabIndex = 1182;
 			this.txtFindBarcode.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFindBarcode_KeyDown);
 			this.lblFindBarcode.AutoSize = true;
 			this.lblFindBarcode.ControlCode = null;
 			this.lblFindBarcode.Location = new System.Drawing.Point(3, 12);
-			this.lblFindBarcode.Name = "this.lblFindBarcode";
+			this.lblFindBarcode.Name = "lblFindBarcode";
 			this.lblFindBarcode.Size = new System.Drawing.Size(27, 13);
 			this.lblFindBarcode.TabIndex = 1181;
 			this.lblFindBarcode.Text = "Find";
@@ -194,7 +194,7 @@ namespace JalroNia.Inventory.Transactions
 			this.pnlProductBatches.Controls.Add(this.dgvProduct);
 			this.pnlProductBatches.Controls.Add(this.dgvProductBatches);
 			this.pnlProductBatches.Location = new System.Drawing.Point(140, 323);
-			this.pnlProductBatches.Name = "this.pnlProductBatches";
+			this.pnlProductBatches.Name = "pnlProductBatches";
 			this.pnlProductBatches.RightToLeft = System.Windows.Forms.RightToLeft.No;
 			this.pnlProductBatches.Size = new System.Drawing.Size(769, 157);
 			this.pnlProductBatches.TabIndex = 122;
@@ -219,7 +219,7 @@ namespace JalroNia.Inventory.Transactions
 			this.dgvProduct.LastKey = System.Windows.Forms.Keys.None;
 			this.dgvProduct.Location = new System.Drawing.Point(0, 0);
 			this.dgvProduct.MoveToNextOnEnterKey = true;
-			this.dgvProduct.Name = "this.dgvProduct";
+			this.dgvProduct.Name = "dgvProduct";
 			this.dgvProduct.ReadOnly = true;
 			this.dgvProduct.RequiredColumnIndex = 0;
 			this.dgvProduct.RowHeadersVisible = false;
@@ -251,7 +251,7 @@ namespace JalroNia.Inventory.Transactions
 			this.dgvProductBatches.LastKey = System.Windows.Forms.Keys.None;
 			this.dgvProductBatches.Location = new System.Drawing.Point(270, 0);
 			this.dgvProductBatches.MoveToNextOnEnterKey = true;
-			this.dgvProductBatches.Name = "this.dgvProductBatches";
+			this.dgvProductBatches.Name = "dgvProductBatches";
 			this.dgvProductBatches.ReadOnly = true;
 			this.dgvProductBatches.RequiredColumnIndex = 0;
 			this.dgvProductBatches.RowHeadersVisible = false;
@@ -266,7 +266,7 @@ namespace JalroNia.Inventory.Transactions
 			this.updnGridScroll.Location = new System.Drawing.Point(1063, 73);
 			this.updnGridScroll.Maximum = 999999999;
 			this.updnGridScroll.Minimum = -999999999;
-			this.updnGridScroll.Name = "this.updnGridScroll";
+			this.updnGridScroll.Name = "updnGridScroll";
 			this.updnGridScroll.Size = new System.Drawing.Size(32, 50);
 			this.updnGridScroll.TabIndex = 134;
 			this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
@@ -606,7 +606,7 @@ namespace JalroNia.Inventory.Transactions
 			this.txtBillDiscount.HideSelection = false;
 			this.txtBillDiscount.IsValueChanged = false;
 			this.txtBillDiscount.Location = new System.Drawing.Point(848, 27);
-			this.txtBillDiscount.Name = "this.txtBillDiscount";
+			this.txtBillDiscount.Name = "txtBillDiscount";
 			this.txtBillDiscount.Size = new System.Drawing.Size(124, 23);
 			this.txtBillDiscount.TabIndex = 88;
 			this.txtBillDiscount.Text = "0.0000";
@@ -615,10 +615,10 @@ namespace JalroNia.Inventory.Transactions
 			this.label18.ControlCode = null;
 			this.label18.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label18.Location = new System.Drawing.Point(729, 6);
-			this.label18.Name = "this.label18";
+			this.label18.Name = "label18";
 			this.label18.Size = new System.Drawing.Size(70, 15);
 			this.label18.TabIndex = 87;
-			this.label18.Text = "Bill this.Discount";
+			this.label18.Text = "Bill Discount";
 			this.txtNetAmount.AllowEmptyString = true;
 			this.txtNetAmount.AutoFocusToPreviousControl = true;
 			this.txtNetAmount.AutoFoucsToNextControl = true;
@@ -632,7 +632,7 @@ namespace JalroNia.Inventory.Transactions
 			this.txtNetAmount.HideSelection = false;
 			this.txtNetAmount.IsValueChanged = false;
 			this.txtNetAmount.Location = new System.Drawing.Point(816, 3);
-			this.txtNetAmount.Name = "this.txtNetAmount";
+			this.txtNetAmount.Name = "txtNetAmount";
 			this.txtNetAmount.ReadOnly = true;
 			this.txtNetAmount.Size = new System.Drawing.Size(156, 21);
 			this.txtNetAmount.TabIndex = 86;
@@ -645,7 +645,7 @@ namespace JalroNia.Inventory.Transactions
 			this.chkPrintAfterSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.chkPrintAfterSave.IsValueChanged = false;
 			this.chkPrintAfterSave.Location = new System.Drawing.Point(4, 50);
-			this.chkPrintAfterSave.Name = "this.chkPrintAfterSave";
+			this.chkPrintAfterSave.Name = "chkPrintAfterSave";
 			this.chkPrintAfterSave.Size = new System.Drawing.Size(107, 19);
 			this.chkPrintAfterSave.TabIndex = 61;
 			this.chkPrintAfterSave.Text = "Print After Save";
@@ -660,7 +660,7 @@ namespace JalroNia.Inventory.Transactions
 			this.pnlMasters.Controls.Add(this.dtpTransDate);
 			this.pnlMasters.Controls.Add(this.label3);
 			this.pnlMasters.Location = new System.Drawing.Point(0, 38);
-			this.pnlMasters.Name = "this.pnlMasters";
+			this.pnlMasters.Name = "pnlMasters";
 			this.pnlMasters.RightToLeft = RightToLeft.No;
 			this.pnlMasters.Size = new System.Drawing.Size(1110, 123);
 			this.pnlMasters.TabIndex = 57;
@@ -673,7 +673,7 @@ namespace JalroNia.Inventory.Transactions
 			this.chkInSearch.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.chkInSearch.IsValueChanged = false;
 			this.chkInSearch.Location = new System.Drawing.Point(8, 55);
-			this.chkInSearch.Name = "this.chkInSearch";
+			this.chkInSearch.Name = "chkInSearch";
 			this.chkInSearch.Size = new System.Drawing.Size(78, 19);
 			this.chkInSearch.TabIndex = 134;
 			this.chkInSearch.Text = "In Search";
@@ -682,7 +682,7 @@ namespace JalroNia.Inventory.Transactions
 			this.label4.ControlCode = null;
 			this.label4.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label4.Location = new System.Drawing.Point(862, 44);
-			this.label4.Name = "this.label4";
+			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(52, 15);
 			this.label4.TabIndex = 70;
 			this.label4.Text = "Ref. No.";
@@ -698,7 +698,7 @@ namespace JalroNia.Inventory.Transactions
 			this.cbEmployee.HasControlKeyPressed = false;
 			this.cbEmployee.IsValueChanged = false;
 			this.cbEmployee.Location = new System.Drawing.Point(302, 4);
-			this.cbEmployee.Name = "this.cbEmployee";
+			this.cbEmployee.Name = "cbEmployee";
 			this.cbEmployee.RefreshOnFocus = false;
 			this.cbEmployee.Size = new System.Drawing.Size(145, 21);
 			this.cbEmployee.TabIndex = 0;
@@ -706,7 +706,7 @@ namespace JalroNia.Inventory.Transactions
 			this.label2.ControlCode = null;
 			this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label2.Location = new System.Drawing.Point(2, 3);
-			this.label2.Name = "this.label2";
+			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(112, 15);
 			this.label2.TabIndex = 64;
 			this.label2.Text = "Purchase Invoice";
@@ -714,7 +714,7 @@ namespace JalroNia.Inventory.Transactions
 			this.lblSalesman.ControlCode = null;
 			this.lblSalesman.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.lblSalesman.Location = new System.Drawing.Point(234, 7);
-			this.lblSalesman.Name = "this.lblSalesman";
+			this.lblSalesman.Name = "lblSalesman";
 			this.lblSalesman.Size = new System.Drawing.Size(64, 15);
 			this.lblSalesman.TabIndex = 52;
 			this.lblSalesman.Text = "Salesman";
@@ -724,14 +724,14 @@ namespace JalroNia.Inventory.Transactions
 			this.dtpTransDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.dtpTransDate.Format = DateTimePickerFormat.Custom;
 			this.dtpTransDate.Location = new System.Drawing.Point(142, 23);
-			this.dtpTransDate.Name = "this.dtpTransDate";
+			this.dtpTransDate.Name = "dtpTransDate";
 			this.dtpTransDate.Size = new System.Drawing.Size(100, 21);
 			this.dtpTransDate.TabIndex = 34;
 			this.label3.AutoSize = true;
 			this.label3.ControlCode = null;
 			this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label3.Location = new System.Drawing.Point(146, 3);
-			this.label3.Name = "this.label3";
+			this.label3.Name = "label3";
 			this.label3.Size = new System.Drawing.Size(33, 15);
 			this.label3.TabIndex = 38;
 			this.label3.Text = "Date";
