@@ -110,7 +110,7 @@ namespace CydaVo.Transactions
 
                       // Checking Local Schema's Closing Date
                       InvAccTransactions TmpInvAccTransactions = new InvAccTransactions();
-                      if (TmpInvAccTransactions.GetClosedDate(General.DATABASENAME).Date >= TransactionDate && VoucherType != "Sales Order")
+                      if (TmpInvAccTransactions.GetClosedDate(DB.GetDBName()).Date >= TransactionDate && VoucherType != "Sales Order")
                       {
                           return 0;
                       }
@@ -187,7 +187,7 @@ namespace CydaVo.Transactions
 
                  // Checking Local Schema's Closing Date
                  InvAccTransactions TmpInvAccTransactions = new InvAccTransactions();
-                 if (TmpInvAccTransactions.GetClosedDate(General.DATABASENAME).Date >= TransactionDate && VoucherType != "Sales Order")
+                 if (TmpInvAccTransactions.GetClosedDate(DB.GetDBName()).Date >= TransactionDate && VoucherType != "Sales Order")
                  {
                      return 0;
                  }
@@ -265,7 +265,7 @@ namespace CydaVo.Transactions
 
                  // Checking Local Schema's Closing Date
                  InvAccTransactions TmpInvAccTransactions = new InvAccTransactions();
-                 if (TmpInvAccTransactions.GetClosedDate(General.DATABASENAME).Date >= TransactionDate && VoucherType != "Sales Order")
+                 if (TmpInvAccTransactions.GetClosedDate(DB.GetDBName()).Date >= TransactionDate && VoucherType != "Sales Order")
                  {
 
                      return 0;
@@ -343,7 +343,7 @@ namespace CydaVo.Transactions
 
                               // Checking Local Schema's Closing Date
                               InvAccTransactions TmpInvAccTransactions = new InvAccTransactions();
-                              if (TmpInvAccTransactions.GetClosedDate(General.DATABASENAME).Date >= TransactionDate && VoucherType != "Sales Order")
+                              if (TmpInvAccTransactions.GetClosedDate(DB.GetDBName()).Date >= TransactionDate && VoucherType != "Sales Order")
                               {
                                   return 0;
                               }

@@ -230,9 +230,9 @@ namespace IxdeNex.Masters
                     // only the matching rows into a new table, so the returned table is separate
                     // from DS.
                     dv = DS.Tables[0].DefaultView;
-                    // The filter expression comes from Constants.ERP.NonStockItem and must use
-                    // column names that this procedure returns.
-                    dv.RowFilter = Constants.ERP.NonStockItem;
+                    // The filter keeps the stock items (TypeID Stock or Both), as the purchase order
+                    // transit form filters the same product rows.
+                    dv.RowFilter = "TypeID in ('Stock','Both')";
                     dt = dv.ToTable();
                 }
             }
@@ -261,7 +261,7 @@ namespace IxdeNex.Masters
                 {
                     DataView dv = new DataView();
                     dv = DS.Tables[0].DefaultView;
-                    dv.RowFilter = Constants.ERP.NonStockItem;
+                    dv.RowFilter = "TypeID in ('Stock','Both')";
                     dt = dv.ToTable();
                 }
             }
@@ -327,7 +327,7 @@ namespace IxdeNex.Masters
                     {
                         DataView dv = new DataView();
                         dv = DS.Tables[0].DefaultView;
-                        dv.RowFilter = Constants.ERP.NonStockItem;
+                        dv.RowFilter = "TypeID in ('Stock','Both')";
                         dt = dv.ToTable();
                     }
                 }

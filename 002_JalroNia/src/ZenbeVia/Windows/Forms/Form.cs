@@ -34,6 +34,16 @@ namespace ZenbeVia.Windows.Forms
             set { this.closeFormIfOpened = value; }
         }
 
+        /// <summary>
+        /// Whether the form takes the application's custom design; the designers set it.
+        /// </summary>
+        private bool useCustomeFormDesign = true;
+        public bool UseCustomeFormDesign
+        {
+            get { return this.useCustomeFormDesign; }
+            set { this.useCustomeFormDesign = value; }
+        }
+
         public Form()
         {
             this.closeOnEscape = true;
