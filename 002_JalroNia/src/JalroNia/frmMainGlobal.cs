@@ -111,7 +111,7 @@ namespace JalroNia
             {
                 // WStockalert.txt works as an on/off switch: the warehouse alert form opens only
                 // when the file exists.
-                if (System.IO.File.Exists(ZenbeVia.General.APP_PATH + "\\System\\WStockalert.txt"))
+                if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\System\\WStockalert.txt"))
                 {
                     JalroNia.Inventory.Reports.GridviewReports.frmWarehouseStockAlert objForm = new JalroNia.Inventory.Reports.GridviewReports.frmWarehouseStockAlert();
                     // If the alert form is already open, only its product list is reloaded;
@@ -139,7 +139,7 @@ namespace JalroNia
             {
                 // Minmax.txt turns the min/max alert on, and only admin, TADM, management and
                 // purchaser users see it.
-                if (System.IO.File.Exists(ZenbeVia.General.APP_PATH + "\\System\\Minmax.txt"))
+                if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\System\\Minmax.txt"))
                 {
                     DataSet _Minmax = new DataSet();
                     lblMinStock.Text = "0";
@@ -176,7 +176,7 @@ namespace JalroNia
                             try
                             {
                                 string str = "";
-                                StreamReader objreader = new StreamReader(ZenbeVia.General.APP_PATH + "\\System\\MinStockAlert.txt");                 
+                                StreamReader objreader = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\System\\MinStockAlert.txt");                 
                               
                                 str = objreader.ReadLine();
                                
@@ -301,7 +301,7 @@ namespace JalroNia
 
             long defaultPurchaseAccount = ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount;
                        
-            FileInfo ftpExists = new FileInfo(ZenbeVia.General.APP_PATH + "\\ftp\\Address.xml");
+            FileInfo ftpExists = new FileInfo(System.Windows.Forms.Application.StartupPath + "\\ftp\\Address.xml");
             if(!ftpExists.Exists)
                 switchToolStripMenuItem.Visible = false;       
         }

@@ -163,17 +163,17 @@ namespace PelneTo
                     {
                         Det.VatPercentage = 0;
                         Det.TotalVatAmount = 0;
-                        Det.CGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cCGSTPercentage.Name].FormattedValue.ToString());
-                        Det.CGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cCGSTAmount.Name].FormattedValue.ToString());
+                        Det.CGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.CGSTPerc.Name].FormattedValue.ToString());
+                        Det.CGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.CGST.Name].FormattedValue.ToString());
 
-                        Det.SGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cSGSTPercentage.Name].FormattedValue.ToString());
-                        Det.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cSGSTAmount.Name].FormattedValue.ToString());
+                        Det.SGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.SGSTPerc.Name].FormattedValue.ToString());
+                        Det.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.SGST.Name].FormattedValue.ToString());
 
-                        Det.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cAddlCESSPercentage.Name].FormattedValue.ToString());
-                        Det.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cAddlCESSAmount.Name].FormattedValue.ToString());
+                        Det.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.AddnlCessPerc.Name].FormattedValue.ToString());
+                        Det.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.AddnlCessAmt.Name].FormattedValue.ToString());
                         
-                        Det.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cCESSPercentage.Name].FormattedValue.ToString());
-                        Det.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.cCESSAmount.Name].FormattedValue.ToString());
+                        Det.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.CessPerc.Name].FormattedValue.ToString());
+                        Det.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.Cess.Name].FormattedValue.ToString());
                     }
                     #endregion
                     ID = Det.SaveDetails();

@@ -534,6 +534,15 @@ namespace ZenbeVia
         }
 
         /// <summary>
+        /// The first table of ExecuteQuery's result, or null when the query gave none.
+        /// </summary>
+        public static DataTable GetDataTable(string QueryString)
+        {
+            DataSet ds = ExecuteQuery(QueryString);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : null;
+        }
+
+        /// <summary>
         /// Returns an empty string on success and the full exception text on failure.
         /// </summary>
         public static string ExecuteNonQuery_Vers(string QueryString)

@@ -32,6 +32,7 @@ namespace ZenbeVia
         public static long DepartmentID = 0;
         public static bool IsPrintFinished = true;
         public static long USERID = 1;
+        public static long TempUserID = 0;
         public static string COUNTERNAME = "";
         public static long COUNTERID = 0;
         public static long FINANCIALYEARID = 0;
@@ -181,6 +182,84 @@ namespace ZenbeVia
         public static CloudDBBackup CloudDBBackup = new CloudDBBackup();
 
         public static Color Title_ForeColour = ColorTranslator.FromHtml("#800080");
+
+        // Application name the code builds log method names from.
+        public const string _Namespace = "JalroNia";
+
+        // Font of the touch screens' grids (frmTouchSales sets the same "Verdana").
+        public const string FontFamily = "Verdana";
+
+        // Voucher form titles read "Title* -  FormType " (as frmPurchaseInvoicesGlobal writes them).
+        public const string separator = "* -  ";
+        public const string suffix = " ";
+
+        // Values of Settings.MainSettings.FileAttachmentMethod (the ones Attachments.cs acts on).
+        public const string AttachmentDirectory = "UseLocalServer";
+        public const string AttachmentCloud = "UseWebServer";
+
+        /// <summary>
+        /// Values of a validation setting such as InventorySettings.MRPLessThanSalesPrice: "1"
+        /// refuses, "2" asks before going on (as the purchase invoice reads them).
+        /// </summary>
+        public static class ValidationStatus
+        {
+            public const string Mandatory = "1";
+            public const string Warning = "2";
+        }
+
+        /// <summary>
+        /// ActionName values passed to SaveUserActions.
+        /// </summary>
+        public static class UserAction
+        {
+            public const string Add = "Add";
+            public const string New = "New";
+            public const string Edit = "Edit";
+            public const string Save = "Save";
+            public const string Delete = "Delete";
+            public const string Open = "Open";
+            public const string FormOpened = "Open";
+            public const string Close = "Close";
+            public const string CloseForm = "Form Closed";
+            public const string Print = "Print";
+            public const string Printing = "Print";
+        }
+
+        /// <summary>
+        /// Files of the touch screen's options, as frmTouchSales reads them (IsKOTPrintingPC and
+        /// IsBillingPC are added to the executable's folder; ThemesPath is that folder).
+        /// </summary>
+        public static class BriterelFilePathsSS
+        {
+            public const string HideBillingOption = "PSHideBilling.dll";
+            public const string IsKOTPrintingPC = "\\PSKOTPrintPC.dll";
+            public const string IsBillingPC = "\\PSBillingPC.dll";
+            public const string EnableCodeSearchFiltering = "PSEnableCodeSearch.dll";
+            public const string EnableComboModelProductSearch = "PSComboModelProductSearch.dll";
+            public const string EnablePrintKotKitchenwiseBilling = "PSPrintKitchenWiseOnBilling.dll";
+            public const string EnableDoNotPopupPaymentWindow = "KOTPDonotshowPaymentPopupInBilling.dll";
+            public const string EnablePrintKotKitchenwiseOrder = "PSPrintKitchenWiseOnOrder.dll";
+            public const string EnablePrintkotbilling = "PSPrintKOTOnBilling.dll";
+            public const string EnablePrintKotOrder = "PSPrintKOTOnOrder.dll";
+            public const string EnableDirectBilling = "PSOnlyDirectBilling.dll";
+            public static readonly string ThemesPath = Application.StartupPath + "\\";
+        }
+
+        /// <summary>
+        /// Path of one of the option files named in BriterelFilePathsSS.
+        /// </summary>
+        public static string FilePath(string FileName)
+        {
+            return FileName;
+        }
+
+        /// <summary>
+        /// The value, or DBNull.Value when it is null (for SQL parameters).
+        /// </summary>
+        public static object ValueOrDBNull(this object Value)
+        {
+            return Value ?? DBNull.Value;
+        }
         #endregion GlobalVariables
 
         /// <summary>

@@ -314,7 +314,7 @@ namespace GarteFen.Transactions
 			long num = -1L;
 			// The master row is saved first because the detail rows need its new ID. A failure in
 			// either step returns -1.
-			long num2 = SaveInvTranMaster(isCancelledTrans: true);
+			long num2 = SaveInvTranMaster(IsCancelledTrans: true);
 			if (num2 > 0)
 			{
 				if (SaveCancelledInvTransDetails(num2) > 0)

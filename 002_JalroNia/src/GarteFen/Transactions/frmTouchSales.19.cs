@@ -21,7 +21,7 @@ namespace GarteFen.Transactions
                 sRet = "";
                 // The file is read from the application root; any failure, including a missing
                 // file, yields an empty string.
-                StreamReader fs = new StreamReader(ZenbeVia.General.APP_ROOT_DIR + "\\" + FileName);
+                StreamReader fs = new StreamReader(System.Windows.Forms.Application.StartupPath + "\\" + FileName);
                 sRet = fs.ReadToEnd(); fs.Close(); return sRet;
             }
             catch (Exception ex)
@@ -776,7 +776,7 @@ namespace GarteFen.Transactions
             {
                 // Only the checked state is saved, as the first line of the settings file; the
                 // file is overwritten each time.
-                System.IO.StreamWriter sw1 = new System.IO.StreamWriter(General.APP_ROOT_DIR + "\\Settings.txt");
+                System.IO.StreamWriter sw1 = new System.IO.StreamWriter(System.Windows.Forms.Application.StartupPath + "\\Settings.txt");
                 sw1.WriteLine(chkInsearch.Checked.ToString());
                 sw1.Close();
             }
@@ -787,7 +787,7 @@ namespace GarteFen.Transactions
             try
             {
                 string str = "";
-                System.IO.StreamReader sr1 = new System.IO.StreamReader(General.APP_ROOT_DIR + "\\Settings.txt");
+                System.IO.StreamReader sr1 = new System.IO.StreamReader(System.Windows.Forms.Application.StartupPath + "\\Settings.txt");
                 str = sr1.ReadLine();
                 sr1.Close();
                 // A missing file or a line that is not a boolean leaves the checkbox as it was.

@@ -50,21 +50,20 @@ namespace GarteFen.Transactions
 
             ///These are done  for showing subTotal,Total ,Qty,Amt,TaxAmt,Disc,Rate in a row that called Summary.
             dgvItems.RequiredColumnIndex = 1; // Column Index-UnitIdCol
-            // Each named column gets a total in the grid's summary row. AMOUNT_COLUMN and
-            // QTY_COLUMN are the form's own column names.
+            // Each named column gets a total in the grid's summary row.
             dgvItems.AddSummaryColumns("Cess");
             dgvItems.AddSummaryColumns("SGST");
             dgvItems.AddSummaryColumns("CGST");
             dgvItems.AddSummaryColumns("IGST");
-            dgvItems.AddSummaryColumns(AMOUNT_COLUMN);
-            dgvItems.AddSummaryColumns(QTY_COLUMN);
+            dgvItems.AddSummaryColumns(Amount.Name);
+            dgvItems.AddSummaryColumns(Qty.Name);
             dgvItems.AddSummaryColumns("TaxAmount");
             dgvItems.AddSummaryColumns("MRP");
             dgvItems.AddSummaryColumns("Rate");
 
             dgvItemToMerge.RequiredColumnIndex = 1; // Column Index-UnitIdCol
-            dgvItemToMerge.AddSummaryColumns(AMOUNT_COLUMN);
-            dgvItemToMerge.AddSummaryColumns(QTY_COLUMN);
+            dgvItemToMerge.AddSummaryColumns(MAmount.Name);
+            dgvItemToMerge.AddSummaryColumns(MQty.Name);
 
             pnlGroup.Controls.Clear();
             pnlItem.Controls.Clear();

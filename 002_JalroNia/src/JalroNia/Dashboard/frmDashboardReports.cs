@@ -183,6 +183,31 @@ namespace JalroNia.Dashboard
         }
 
         /// <summary>
+        /// Loads the report again for the same voucher type and period.
+        /// </summary>
+        private void btnRefresh_Click(object sender, System.EventArgs e)
+        {
+            frmDashboardReports_Load(sender, e);
+        }
+
+        /// <summary>
+        /// Reopens the period dialog for this voucher type; the dialog opens a new report.
+        /// </summary>
+        private void btnOptions_Click(object sender, System.EventArgs e)
+        {
+            frmDashBoardReportDialog frm = new frmDashBoardReportDialog();
+            frm.VoucherType = VoucherType;
+            frm.MdiParent = this.MdiParent;
+            frm.Show();
+            this.Close();
+        }
+
+        private void tsbClose_Click(object sender, System.EventArgs e)
+        {
+            this.Close();
+        }
+
+        /// <summary>
         /// Picks the title, heading and loaders from VoucherType. Every branch except DMR shows
         /// lblCommonTitle with an "[ In QTY ]" suffix. Each branch loads its data before it builds
         /// the gauges; keep that order when adding a type.

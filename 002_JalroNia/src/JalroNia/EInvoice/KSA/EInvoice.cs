@@ -202,7 +202,7 @@ namespace JalroNia.EInvoice.KSA
 
             // .Result blocks until the call finishes. An exception from the request is thrown
             // here, wrapped in an AggregateException.
-            responseModel = eNew.ComplianceCheck(CannText, ZenbeVia.General.AuthUsername, ZenbeVia.General.AuthPassword).Result;
+            responseModel = eNew.ComplianceCheck(CannText, "", "").Result;
             string Msg = "";
             try
             {
@@ -261,7 +261,7 @@ namespace JalroNia.EInvoice.KSA
                     IQR = eNew.GetQRCode();
                 }
 
-                responseModel = ReportSingleInvoice(json, ZenbeVia.General.AuthUsername, ZenbeVia.General.AuthPassword).Result;
+                responseModel = ReportSingleInvoice(json, "", "").Result;
                 
                 if (digest == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1626043718 ^ -1625625884 ^ 959830049))
                 {
@@ -327,7 +327,7 @@ namespace JalroNia.EInvoice.KSA
                 
             }
 
-            responseModel = ReportSingleInvoice(json, ZenbeVia.General.AuthUsername, ZenbeVia.General.AuthPassword).Result;
+            responseModel = ReportSingleInvoice(json, "", "").Result;
             string Msg = "";
             try
             {
@@ -377,7 +377,7 @@ namespace JalroNia.EInvoice.KSA
                     IQR = eNew.GetQRCode();
                 }
 
-                responseModel = SingleInvclearance(json, ZenbeVia.General.AuthUsername, ZenbeVia.General.AuthPassword).Result;
+                responseModel = SingleInvclearance(json, "", "").Result;
 
                
                 
@@ -432,7 +432,7 @@ namespace JalroNia.EInvoice.KSA
                 });
             }
 
-            responseModel = SingleInvclearance(json, ZenbeVia.General.AuthUsername, ZenbeVia.General.AuthPassword).Result;
+            responseModel = SingleInvclearance(json, "", "").Result;
 
 
                 // The cleared invoice returned by the authority is merged into the stored XML. It

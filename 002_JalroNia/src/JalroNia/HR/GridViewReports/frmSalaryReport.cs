@@ -130,18 +130,18 @@ namespace JalroNia.HR.GridViewReports
             {
                 int i = 0;
                 i = dgvReport.Rows.Count - 1;
-                dgvReport.Rows[i].Cells["COUNT"].Value = dgvReport.CalculateColumnSum("COUNT").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["BasicPay"].Value = dgvReport.CalculateColumnSum("BasicPay").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["REIMBURSE"].Value = dgvReport.CalculateColumnSum("REIMBURSE").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["OvertimeHrs"].Value = dgvReport.CalculateColumnSum("OvertimeHrs").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["OvertimeActHrs"].Value = dgvReport.CalculateColumnSum("OvertimeActHrs").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["OvertimeAmt"].Value = dgvReport.CalculateColumnSum("OvertimeAmt").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["Week_OffDays"].Value = dgvReport.CalculateColumnSum("Week_OffDays").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["TotalEarnings"].Value = dgvReport.CalculateColumnSum("TotalEarnings").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["Week_OffAmt"].Value = dgvReport.CalculateColumnSum("Week_OffAmt").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["NightAbsentDays"].Value = dgvReport.CalculateColumnSum("NightAbsentDays").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["NightAbsentAmt"].Value = dgvReport.CalculateColumnSum("NightAbsentAmt").ToString(General.LongFormat());
-                dgvReport.Rows[i].Cells["Extra1"].Value = dgvReport.CalculateColumnSum("Extra1").ToString(General.LongFormat());
+                dgvReport.Rows[i].Cells["COUNT"].Value = dgvReport.CalculateColumnSum("COUNT").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["BasicPay"].Value = dgvReport.CalculateColumnSum("BasicPay").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["REIMBURSE"].Value = dgvReport.CalculateColumnSum("REIMBURSE").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["OvertimeHrs"].Value = dgvReport.CalculateColumnSum("OvertimeHrs").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["OvertimeActHrs"].Value = dgvReport.CalculateColumnSum("OvertimeActHrs").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["OvertimeAmt"].Value = dgvReport.CalculateColumnSum("OvertimeAmt").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["Week_OffDays"].Value = dgvReport.CalculateColumnSum("Week_OffDays").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["TotalEarnings"].Value = dgvReport.CalculateColumnSum("TotalEarnings").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["Week_OffAmt"].Value = dgvReport.CalculateColumnSum("Week_OffAmt").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["NightAbsentDays"].Value = dgvReport.CalculateColumnSum("NightAbsentDays").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["NightAbsentAmt"].Value = dgvReport.CalculateColumnSum("NightAbsentAmt").ToString(General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["Extra1"].Value = dgvReport.CalculateColumnSum("Extra1").ToString(General.GetNumericFormat());
 
                 dgvReport.SetRowBold(i);
             }

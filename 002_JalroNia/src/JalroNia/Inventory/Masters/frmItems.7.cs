@@ -72,9 +72,9 @@ namespace JalroNia.Inventory.Masters
 					// The last grid row is used as the totals row; its opening, purchased and
 					// balance cells are overwritten with the column sums in quantity format.
 					int last = dgvStock.Rows.Count-1 ;
-					dgvStock.Rows[last].Cells[LangCnf.Inventory.OpeningColumn].Value =dgvStock.CalculateColumnSum(LangCnf.Inventory.OpeningColumn).ToString(General.GetQtyFormat());
-					dgvStock.Rows[last].Cells[LangCnf.Inventory.PurchasedColumn].Value =dgvStock.CalculateColumnSum(LangCnf.Inventory.PurchasedColumn).ToString(General.GetQtyFormat());					
-					dgvStock.Rows[last].Cells[LangCnf.Inventory.BalanceColumn].Value =dgvStock.CalculateColumnSum(LangCnf.Inventory.BalanceColumn).ToString(General.GetQtyFormat());					
+					dgvStock.Rows[last].Cells[LangCnf.Inventory.OpeningColumn].Value =dgvStock.CalculateColumnSum(LangCnf.Inventory.OpeningColumn).ToString(General.GetNumericFormat());
+					dgvStock.Rows[last].Cells[LangCnf.Inventory.PurchasedColumn].Value =dgvStock.CalculateColumnSum(LangCnf.Inventory.PurchasedColumn).ToString(General.GetNumericFormat());					
+					dgvStock.Rows[last].Cells[LangCnf.Inventory.BalanceColumn].Value =dgvStock.CalculateColumnSum(LangCnf.Inventory.BalanceColumn).ToString(General.GetNumericFormat());					
 					dgvStock.SetRowBold(dgvStock.Rows.Count - 1);
 				}
 			}
@@ -110,7 +110,7 @@ namespace JalroNia.Inventory.Masters
 						dgvSales.DataSource = objds.Tables [0];
 						int last = dgvSales.Rows.Count-1 ;
 						dgvSales.Rows[last].Cells[LangCnf.Inventory.AccName].Value = "Total";
-						dgvSales.Rows[last].Cells[LangCnf.Inventory.QtyColumn].Value =dgvSales.CalculateColumnSum(LangCnf.Inventory.QtyColumn).ToString(General.GetQtyFormat());
+						dgvSales.Rows[last].Cells[LangCnf.Inventory.QtyColumn].Value =dgvSales.CalculateColumnSum(LangCnf.Inventory.QtyColumn).ToString(General.GetNumericFormat());
 						dgvSales.Rows[last].Cells[LangCnf.Inventory.NetAmount].Value =dgvSales.CalculateColumnSum(LangCnf.Inventory.NetAmount).ToString(General.GetCurrencyFormat());					
 						dgvSales.Rows[last].DefaultCellStyle.Font = new System.Drawing.Font(this.Font.Name, this.Font.Size, System.Drawing.FontStyle.Bold);
 						dgvSales.Rows[last].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Masters
 						dgvPurchase.DataSource = objds.Tables [0];
 						int last = dgvPurchase.Rows.Count-1 ;
 						dgvPurchase.Rows[last].Cells[LangCnf.Inventory.AccName].Value = "Total";
-						dgvPurchase.Rows[last].Cells[LangCnf.Inventory.QtyColumn].Value =dgvPurchase.CalculateColumnSum(LangCnf.Inventory.QtyColumn).ToString(General.GetQtyFormat());
+						dgvPurchase.Rows[last].Cells[LangCnf.Inventory.QtyColumn].Value =dgvPurchase.CalculateColumnSum(LangCnf.Inventory.QtyColumn).ToString(General.GetNumericFormat());
 						dgvPurchase.Rows[last].Cells[LangCnf.Inventory.NetAmount].Value =dgvPurchase.CalculateColumnSum(LangCnf.Inventory.NetAmount).ToString(General.GetCurrencyFormat());					
 						dgvPurchase.SetRowBold(dgvPurchase.Rows.Count - 1);
 					}
@@ -492,5 +492,61 @@ namespace JalroNia.Inventory.Masters
 		}
 
         
+    }
+
+    /// <summary>
+    /// Names frmItems passes to the item procedures and reads from their grids: the same
+    /// parameters, procedure and columns frmItemsGlobal uses, and frmItems' own batch and
+    /// multi-rate columns.
+    /// </summary>
+    internal static class LangCnf
+    {
+        public const string Items = "Item Master";
+        internal static class Inventory
+        {
+            public const string ProductID = "@ProductID";
+            public const string BRANCHID = "@BranchID";
+            public const string BranchId = "@BranchiD";
+            public const string VType = "@VType";
+            public const string FinancialYearID = "@FinancialYearID";
+            public const string ProductTransactionSummary = "SPG_ItemsSummary";
+            public const string Sales = "SALES";
+            public const string QtyColumn = "Qty";
+            public const string NetAmount = "Net";
+            public const string ProductBatchID = "Batch ID";
+            public const string MRate_Purchase = "PurchaseRate";
+            public const string MRate_Sales = "SalesRate";
+            public const string ProductAll = "No";
+            public const string ProductDummy = "Yes";
+            public const string ProductId = "ProductID";
+            public const string ProductCode = "ProductCode";
+            public const string ProductName = "ProductName";
+            public const string ProductGroup_Id = "ProductGroupID";
+            public const string ProductCategory_Id = "ProductCategoryID";
+            public const string BasicUnit_Id = "BasicUnitID";
+            public const string StockMin = "StockMin";
+            public const string StockMax = "StockMax";
+            public const string IsActive = "IsActive";
+            public const string ReOrderLevel = "ReOrderLevel";
+            public const string ReOrderQty = "ReOrderQty";
+            public const string CanSale = "CanSale";
+            public const string CanPurchase = "CanPurchase";
+            public const string CanManufacture = "CanManufacture";
+            public const string ItemAlias = "ItemAlias";
+            public const string CommodityCode = "CommodityCode";
+            public const string TaxCategory_ID = "TaxCategoryID";
+            public const string ItemType = "ItemType";
+            public const string BatchCriteria = "BatchCriteria";
+            public const string HSNCode = "HSNCode";
+            public const string ItemNameinSecondLanguage = "SecondName";
+            public const string IsRawMaterial = "isRawMaterial";
+            public const string IsFinishedGood = "IsFinishedGood";
+            public const string IsWeighingScale = "IsWeighingScale";
+            public const string UnitQty = "UnitQty";
+        }
+        internal static class SpanLang
+        {
+            public const string Spanish = "es-ES";
+        }
     }
 }

@@ -449,7 +449,7 @@ namespace JalroNia.Inventory.Masters
                     {
                         // Products cannot be deleted from this screen. The message replaces the
                         // delete action.
-                        General.ShowMessageBox("Not Applicable for this Screen.", General.ERP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        General.ShowMessageBox("Not Applicable for this Screen.", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
                     break;
                 case ScreenNames.SCHEMES:
@@ -583,7 +583,7 @@ namespace JalroNia.Inventory.Masters
                                         btnRefresh_Click(null, null);
                                 }
                                 else
-                                    General.ShowMessageBox("Non editable Record", General.ERP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                    General.ShowMessageBox("Non editable Record", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                             else
                             {
@@ -611,7 +611,7 @@ namespace JalroNia.Inventory.Masters
                                 }
                             }
                             else
-                                General.ShowMessageBox("Non deletable Record", General.ERP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                General.ShowMessageBox("Non deletable Record", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         }
                     }
                     break;
@@ -1799,5 +1799,30 @@ namespace JalroNia.Inventory.Masters
         }
 
         #endregion
+    }
+
+    /// <summary>
+    /// The master codes the inventory master views switch on (frmMasterView names the same
+    /// masters with these codes).
+    /// </summary>
+    internal static class ScreenNames
+    {
+        public const string PRODUCT = "MASTER025";
+        public const string PRODUCT_GROUP = "MASTER149";
+        public const string SCHEMES = "MASTER118";
+        public const string BRANDS = "MASTER112";
+        public const string PRICE_CATEGORY = "MASTER053";
+        public const string PRODUCT_CATEGORY = "MASTER151";
+        public const string GROUP_CATEGORY = "MASTER149B";
+        public const string SECTIONS = "MASTER153D";
+        public const string SALESMAN_ROUTE = "MASTER161";
+        public const string SALES_ROUTE = "MASTER106";
+        public const string SHELF = "MASTER156U";
+        public const string UNIT_OF_MEASURE = "MASTER154D";
+        public const string VEHICLE = "MASTER163U";
+        public const string WAREHOUSE = "MASTER181";
+        public const string TAX_CATEGORY = "MASTER130";
+        public const string KITCHEN = "FORM116";
+        public const string SITTING_TABLES = "FORM121";
     }
 }

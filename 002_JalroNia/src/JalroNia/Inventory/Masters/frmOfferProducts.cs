@@ -159,13 +159,13 @@ namespace JalroNia.Inventory.Masters
                 }
                 else
                 {
-                    ZenbeVia.General.ShowMessageBox("Pleae Enter Qty. for Offer.", ZenbeVia.General.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    ZenbeVia.General.ShowMessageBox("Pleae Enter Qty. for Offer.", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
 
             }
             else
             {
-                ZenbeVia.General.ShowMessageBox("Please Select Offer.", ZenbeVia.General.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("Please Select Offer.", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void dgvProductBatches_KeyDown(object sender, KeyEventArgs e)
@@ -292,7 +292,7 @@ namespace JalroNia.Inventory.Masters
                             }
                             else
                             {
-                                ZenbeVia.General.ShowMessageBox("Something Missing.", ZenbeVia.General.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                                ZenbeVia.General.ShowMessageBox("Something Missing.", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 DB.RollbackTrans();
                             }
                         }
@@ -329,7 +329,7 @@ namespace JalroNia.Inventory.Masters
                             }
                             else
                             {
-                                ZenbeVia.General.ShowMessageBox("Something Missing.", ZenbeVia.General.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                                ZenbeVia.General.ShowMessageBox("Something Missing.", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 DB.RollbackTrans();
                             }
                         }
@@ -341,14 +341,14 @@ namespace JalroNia.Inventory.Masters
                 }
                 else
                 {
-                    ZenbeVia.General.ShowMessageBox("Extra Qty. is Null, Please Add", ZenbeVia.General.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    ZenbeVia.General.ShowMessageBox("Extra Qty. is Null, Please Add", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     txtQty.Focus();
                 }
 
             }
             else
             {
-                ZenbeVia.General.ShowMessageBox("PLease Select Product For Extra QTY.", ZenbeVia.General.ProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("PLease Select Product For Extra QTY.", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 cbProductBatch.Focus();
             }
         }

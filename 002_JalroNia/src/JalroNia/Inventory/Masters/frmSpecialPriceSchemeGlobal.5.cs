@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Masters
             {
                 if (cbSlabAmtOrPer.SelectedIndex < 0)
                 {
-                    ZenbeVia.General.ShowMessageBox("Please Select 'Amount' or '%'", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ZenbeVia.General.ShowMessageBox("Please Select 'Amount' or '%'", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     cbSlabAmtOrPer.Focus();
                     return;
                 }
@@ -98,12 +98,12 @@ namespace JalroNia.Inventory.Masters
                     }
                     else
                     {
-                        ZenbeVia.General.ShowMessageBox("Select a valid item", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        ZenbeVia.General.ShowMessageBox("Select a valid item", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
                 {
-                    ZenbeVia.General.ShowMessageBox("From Qty should be less than To Qty", General.MSGBOXCAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    ZenbeVia.General.ShowMessageBox("From Qty should be less than To Qty", ZenbeVia.General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception ex)

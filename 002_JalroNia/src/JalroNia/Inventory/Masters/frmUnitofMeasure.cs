@@ -378,4 +378,36 @@ namespace JalroNia.Inventory.Masters
             Close();
         }
     }
+
+    /// <summary>
+    /// The texts and language ids frmUnitofMeasure shows and logs: the same ones
+    /// frmUnitofMeasureGlobal writes out.
+    /// </summary>
+    internal static class Constants
+    {
+        public const string zero = "0";
+        public const string InValidMessages = "Please check contents";
+        public const string Modified = "Edited Unit of Measure - ";
+        public const string To = " to ";
+        public const string SavedSuccess1 = "Saved Unit of Measure - ";
+        public const string PrimaryUnit = "Primary";
+        internal static class Errors
+        {
+            public const string CouldNotUpdate = "Edit failed";
+            public const string EditError = "Failed to Edit Unit of Measure - ";
+            public const string CouldNotSave = "Failed to Save";
+            public const string SaveError = "Failed to save unit -";
+        }
+        internal static class MultiLang
+        {
+            public const long Inventory = 1033;
+            public const long mResources = 1029;
+            public const long mOk = 1000;
+        }
+        internal static class Forms
+        {
+            public const string FormOpened = "Form Open";
+            public const string FormClosed = "Form Close";
+        }
+    }
 }

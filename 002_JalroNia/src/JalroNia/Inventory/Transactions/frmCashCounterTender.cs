@@ -481,7 +481,7 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.ShowCloseFormMessage() == DialogResult.Yes)
                 this.Dispose();
             
-            ZenbeVia.General.SaveUserActions("Form Closed : " + VOUCHERTYPE + FORMTYPE, Settings.UserLog.ActionType_CLOSED, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+            ZenbeVia.General.SaveUserActions("Form Closed : " + VOUCHERTYPE + FORMTYPE, ZenbeVia.General.UserAction.Close, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
         }
           
 
@@ -500,7 +500,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         VerifyTransaction(true);
                         ZenbeVia.DB.CommitTrans();
-                        General.SaveUserActions("Voucher Saved : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, Settings.UserLog.ActionType_SAVED, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+                        General.SaveUserActions("Voucher Saved : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Save, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
 
                         if (rbtnPrintRecipt.Checked)
                         {
@@ -550,7 +550,7 @@ namespace JalroNia.Inventory.Transactions
                 // The print log records the current receipt number as the reference, not the
                 // invoice number.
                 PrintTrans Pr = new PrintTrans(Convert.ToInt64(InvTransMasterID), General.VT_SALES_INVOICE, FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, printCopy: isReprint);
-                General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, Settings.UserLog.ActionType_PRINT, General.VT_SALES_INVOICE, txtVrPrefix.Text + txtVrNumber.Text);
+                General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Print, General.VT_SALES_INVOICE, txtVrPrefix.Text + txtVrNumber.Text);
 
                 PrintTrans PTRANS = new PrintTrans();
                 PTRANS.InsertInvPrintDetails(InvTransMasterID, 0, DateTime.Today, General.VT_SALES_INVOICE, FORMTYPE);
@@ -565,7 +565,7 @@ namespace JalroNia.Inventory.Transactions
         private void PrintAccVoucher(long AccTransMasterID, bool IsReprint=false)
         {
             PrintTrans Pr = new PrintTrans(Convert.ToInt64(AccTransMasterID), VOUCHERTYPE, FORMTYPE, false, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, IsReprint);
-            General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, Settings.UserLog.ActionType_PRINT, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+            General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Print, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
 
             PrintTrans PTRANS = new PrintTrans();
             // The receipt print is recorded with a zero invoice id and the account master id.
@@ -904,7 +904,7 @@ namespace JalroNia.Inventory.Transactions
 
                             PrintTrans PTrans = new PrintTrans(Convert.ToInt64(invTransMasterID), General.VT_SALES_INVOICE, FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, printCopy: false);
 
-                            General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, Settings.UserLog.ActionType_PRINT, General.VT_SALES_INVOICE, txtVrPrefix.Text + txtVrNumber.Text);
+                            General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Print, General.VT_SALES_INVOICE, txtVrPrefix.Text + txtVrNumber.Text);
 
                             PrintTrans PTRANS = new PrintTrans();
                             PTRANS.InsertInvPrintDetails(invTransMasterID, 0, DateTime.Today, General.VT_SALES_INVOICE, FORMTYPE);

@@ -51,13 +51,13 @@ namespace JalroNia.Inventory.Transactions
                             else if (ds.Tables[0].Rows[i]["VoucherType"].ToString() == Constants.SalesReturn) TotReturn += Convert.ToDouble(ds.Tables[0].Rows[i]["GrandTotal"].ToString());
                             
                         }
-                        txtNetTotal.Text = TotTrans.ToString("F" + General.decPlaceSales);
+                        txtNetTotal.Text = TotTrans.ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                         // The bill discount is read from the first row only.
-                        txtBillDisc.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["BillDiscount"].ToString()).ToString("F" + General.decPlaceSales);
+                        txtBillDisc.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["BillDiscount"].ToString()).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                         // The percentage is shown unformatted. Its text change sets txtBillDisc
                         // again from the net total.
                         txtBillDiscPerc.Text = ((Convert.ToDouble(txtBillDisc.Text) / Convert.ToDouble(txtNetTotal.Text)) * 100).ToString();
-                        txtReturnAmount.Text = TotReturn.ToString("F" + General.decPlaceSales);
+                        txtReturnAmount.Text = TotReturn.ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                     }
                 }
             }
@@ -145,7 +145,7 @@ namespace JalroNia.Inventory.Transactions
                 // sets the discount to zero.
                 if (Convert.ToDouble(txtBillDiscPerc.Text) > 100) txtBillDiscPerc.Text = "100";
                 else if (Convert.ToDouble(txtBillDiscPerc.Text) == 0) txtBillDisc.Text = "0.00";
-                else txtBillDisc.Text = (Convert.ToDouble(txtNetTotal.Text) * (Convert.ToDouble(txtBillDiscPerc.Text) / 100)).ToString("F" + General.decPlaceSales);
+                else txtBillDisc.Text = (Convert.ToDouble(txtNetTotal.Text) * (Convert.ToDouble(txtBillDiscPerc.Text) / 100)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
             }
         }
         private void txtBillDiscPerc_Enter(object sender, EventArgs e)
@@ -220,8 +220,8 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                if (txtBillDisc.Text != "")  txtTotal.Text = (Convert.ToDouble(txtNetTotal.Text) - Convert.ToDouble(txtBillDisc.Text)).ToString("F" + General.decPlaceSales);
-                else  txtTotal.Text = Convert.ToDouble(txtNetTotal.Text).ToString("F"+ General.decPlaceSales);
+                if (txtBillDisc.Text != "")  txtTotal.Text = (Convert.ToDouble(txtNetTotal.Text) - Convert.ToDouble(txtBillDisc.Text)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
+                else  txtTotal.Text = Convert.ToDouble(txtNetTotal.Text).ToString("F"+ ZenbeVia.Settings.MainSettings.decimalPoints);
  
                 // Round-off is the whole-number total minus the exact total, kept to two decimals.
                 // For example, 123.45 gives -0.45 and 123.60 gives 0.40. Math.Round uses banker's
@@ -230,12 +230,12 @@ namespace JalroNia.Inventory.Transactions
                 
                 // Grand total is the total plus round-off minus returns. An empty return box
                 // counts as no return.
-                if (txtReturnAmount.Text != "") txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) + Convert.ToDouble(txtRoundAmount.Text) - Convert.ToDouble(txtReturnAmount.Text)).ToString("F" + General.decPlaceSales);
-                else txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) + Convert.ToDouble(txtRoundAmount.Text)).ToString("F" + General.decPlaceSales);
+                if (txtReturnAmount.Text != "") txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) + Convert.ToDouble(txtRoundAmount.Text) - Convert.ToDouble(txtReturnAmount.Text)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
+                else txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) + Convert.ToDouble(txtRoundAmount.Text)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
 
                 // Balance is cash received minus grand total. A negative value means the customer
                 // has paid less than the grand total; Add Disc reads this value.
-                if (txtCashRcvd.Text != "") txtBalanceToPay.Text = (Convert.ToDouble(txtCashRcvd.Text) - Convert.ToDouble(txtGrandTotal.Text)).ToString("F" + General.decPlaceSales);
+                if (txtCashRcvd.Text != "") txtBalanceToPay.Text = (Convert.ToDouble(txtCashRcvd.Text) - Convert.ToDouble(txtGrandTotal.Text)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                 else txtBalanceToPay.Text = "0.00";
             }
             catch (Exception) { }
@@ -286,8 +286,8 @@ namespace JalroNia.Inventory.Transactions
                     // Adds the remainder of the grand total divided by the chosen mode to the
                     // discount. With grand total 123 and mode 5 the remainder is 3, so the grand
                     // total becomes 120. Setting txtBillDisc re-runs calculateTotal.
-                    if (txtBillDisc.Text == "") txtBillDisc.Text = (Convert.ToDouble(txtGrandTotal.Text) % DiscountMode).ToString("F" + General.decPlaceSales);
-                    else txtBillDisc.Text = (Convert.ToDouble(txtBillDisc.Text) + (Convert.ToDouble(txtGrandTotal.Text) % DiscountMode)).ToString("F" + General.decPlaceSales);
+                    if (txtBillDisc.Text == "") txtBillDisc.Text = (Convert.ToDouble(txtGrandTotal.Text) % DiscountMode).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
+                    else txtBillDisc.Text = (Convert.ToDouble(txtBillDisc.Text) + (Convert.ToDouble(txtGrandTotal.Text) % DiscountMode)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                 }
             }
             catch (Exception) { }                      
@@ -304,10 +304,10 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (txtBillDisc.Text != "")
                     {
-                        if (Convert.ToDouble(txtBillDisc.Text) > 0) txtBillDisc.Text = (Convert.ToDouble(txtBillDisc.Text) + Math.Abs(Convert.ToDouble(txtBalanceToPay.Text))).ToString("F" + General.decPlaceSales);
-                        else txtBillDisc.Text = Math.Abs(Convert.ToDouble(txtBalanceToPay.Text)).ToString("F" + General.decPlaceSales);
+                        if (Convert.ToDouble(txtBillDisc.Text) > 0) txtBillDisc.Text = (Convert.ToDouble(txtBillDisc.Text) + Math.Abs(Convert.ToDouble(txtBalanceToPay.Text))).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
+                        else txtBillDisc.Text = Math.Abs(Convert.ToDouble(txtBalanceToPay.Text)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                     }
-                    else txtBillDisc.Text = Math.Abs(Convert.ToDouble(txtBalanceToPay.Text)).ToString("F" + General.decPlaceSales);
+                    else txtBillDisc.Text = Math.Abs(Convert.ToDouble(txtBalanceToPay.Text)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                 }
             }
         }

@@ -168,7 +168,7 @@ namespace JalroNia.Inventory.Transactions
                 invTransMaster.VoucherPrefix = this.txtVrPrefix.Text;
                 invTransMaster.VoucherType = "PO";
                 invTransMaster.VoucherForm = "";
-                General.SaveUserActions("Load " + this.VOUCHERTYPE + " Form " + this.FORMTYPE + " VoucherNo " + this.txtVrPrefix.Text + this.txtVrNumber.Text, General.UserActions.Open, this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
+                General.SaveUserActions("Load " + this.VOUCHERTYPE + " Form " + this.FORMTYPE + " VoucherNo " + this.txtVrPrefix.Text + this.txtVrNumber.Text, ZenbeVia.General.UserAction.Open, this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
 
                 data = invTransMaster.LoadInvTransactionMasterByVouchNo(false, 0);
             }
@@ -178,7 +178,7 @@ namespace JalroNia.Inventory.Transactions
                 invTransMaster.VoucherPrefix = this.txtVrPrefix.Text;
                 invTransMaster.VoucherType = this.VOUCHERTYPE;
                 invTransMaster.VoucherForm = this.FORMTYPE;
-                General.SaveUserActions("Load " + VOUCHERTYPE + " Form " + FORMTYPE + " VoucherNo " + this.txtVrPrefix.Text + this.txtVrNumber.Text, General.UserActions.Open, this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
+                General.SaveUserActions("Load " + VOUCHERTYPE + " Form " + FORMTYPE + " VoucherNo " + this.txtVrPrefix.Text + this.txtVrNumber.Text, ZenbeVia.General.UserAction.Open, this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
                 data = invTransMaster.LoadInvTransactionMasterByVouchNo(false, 0);
             }
             else if (LoadVType == "PI")

@@ -59,12 +59,12 @@ namespace JalroNia.Inventory.Transactions
                 objInvTransMaster.VoucherPrefix = Vprefix;
                 objInvTransMaster.VoucherType = LoadVType;
                 objInvTransMaster.VoucherForm = Formtype;
-                if (LoadVType == FrmMenu.MstVoucherTypeCode.VoucherPI.ToString() || LoadVType == FrmMenu.MstVoucherTypeCode.VoucherSO.ToString())
+                if (LoadVType == "VoucherPI" || LoadVType == "VoucherSO")
                 {
                     PIFromINT = true;
                 }
             }
-            else if (LoadVType == FrmMenu.MstVoucherTypeCode.VoucherSO.ToString() && istrue)
+            else if (LoadVType == "VoucherSO" && istrue)
             {
                 objInvTransMaster.VoucherNumber = Vnumber;
                 objInvTransMaster.VoucherPrefix = Vprefix;
@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
                             chkIsLocked.Enabled = false;
                         }
                     }
-                    if (LoadVType == FrmMenu.MstVoucherTypeCode.VoucherPI.ToString() || LoadVType == FrmMenu.MstVoucherTypeCode.VoucherSO.ToString())
+                    if (LoadVType == "VoucherPI" || LoadVType == "VoucherSO")
                     {
                         // A missing or non-numeric free-row number falls back to 0 instead of
                         // failing the load.
@@ -189,11 +189,11 @@ namespace JalroNia.Inventory.Transactions
                     cbDriver.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["EmployeeID"].ToString());
                     // SO and EI loads keep the order number already on screen, which for istrue
                     // calls is the value restored at the start.
-                    if (LoadVType != FrmMenu.MstVoucherTypeCode.VoucherSO.ToString() && LoadVType != FrmMenu.MstVoucherTypeCode.VoucherEI.ToString())
+                    if (LoadVType != "VoucherSO" && LoadVType != "VoucherEI")
                     {
                         txtOrderNo.Text = ds.Tables[0].Rows[0]["InvTransOrderNo"].ToString();
                     }
-                    if (LoadVType == FrmMenu.MstVoucherTypeCode.VoucherDO.ToString())
+                    if (LoadVType == "VoucherDO")
                     {
                         // Only DO vouchers carry a GRNMasterID; Int64.Parse throws on an empty
                         // value, and the outer catch then returns false.

@@ -62,100 +62,100 @@ namespace JalroNia.Inventory.Transactions
             for (int i = 0; i < dts.Tables[0].Rows.Count; i++)
             {
                 dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ProductCode)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.ProductCode)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ProductName)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.ProductName)]].ToString();
+                dgvInventory.Rows[i].Cells["ProductCode"].Value = dts.Tables[0].Rows[i]["ProductCode"].ToString();
+                dgvInventory.Rows[i].Cells["ProductName"].Value = dts.Tables[0].Rows[i]["ProductName"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Description)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.ProductName)]].ToString();
+                dgvInventory.Rows[i].Cells["Description"].Value = dts.Tables[0].Rows[i]["ProductName"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Tax)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Tax)]].ToString();
+                dgvInventory.Rows[i].Cells["Tax"].Value = dts.Tables[0].Rows[i]["Tax"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Total)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Total)]].ToString();
+                dgvInventory.Rows[i].Cells["Total"].Value = dts.Tables[0].Rows[i]["Total"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.NetAmount)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Amount)]].ToString();
+                dgvInventory.Rows[i].Cells["NetAmount"].Value = dts.Tables[0].Rows[i]["Amount"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Barcode)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Barcode)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Free)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Free)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Packing)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Packing)]].ToString();
+                dgvInventory.Rows[i].Cells["Barcode"].Value = dts.Tables[0].Rows[i]["Barcode"].ToString();
+                dgvInventory.Rows[i].Cells["Free"].Value = dts.Tables[0].Rows[i]["Free"].ToString();
+                dgvInventory.Rows[i].Cells["Packing"].Value = dts.Tables[0].Rows[i]["Packing"].ToString();
 
                 // Rate and the first Discount value are rounded to the rate decimal places.
                 // Quantity uses the general numeric format instead.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Rate)]].Value = General.Round(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Rate)]].ToString()), getrateDecimalPlaces()).ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Discount)]].Value = General.Round(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Discount)]].ToString()), getrateDecimalPlaces()).ToString();
+                dgvInventory.Rows[i].Cells["Rate"].Value = General.Round(Convert.ToDouble(dts.Tables[0].Rows[i]["Rate"].ToString()), getrateDecimalPlaces()).ToString();
+                dgvInventory.Rows[i].Cells["Discount"].Value = General.Round(Convert.ToDouble(dts.Tables[0].Rows[i]["Discount"].ToString()), getrateDecimalPlaces()).ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Quantity)]].Value = Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Quantity)]].ToString()).ToString(FORMATSTRING);
+                dgvInventory.Rows[i].Cells["Quantity"].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Quantity"].ToString()).ToString(FORMATSTRING);
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.GrossAmount)]].Value = General.Val(dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Quantity)]].Value.ToString()) * General.Val(dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Rate)]].Value.ToString());
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.GrossAmount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Amount)]].ToString()));
+                dgvInventory.Rows[i].Cells["GrossAmount"].Value = General.Val(dgvInventory.Rows[i].Cells["Quantity"].Value.ToString()) * General.Val(dgvInventory.Rows[i].Cells["Rate"].Value.ToString());
+                dgvInventory.Rows[i].Cells["GrossAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["Amount"].ToString()));
 
                 // TaxPer is stored in the cell Tag only for Purchase vouchers. The cell Value is
                 // set for every row further down.
                 if (Vtype == (Convert.ToInt32(Log.TransMaster_VchType.Purchase)).ToString())
                 {
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.TaxPer)]].Tag = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["TaxPer"].ToString()));
+                    dgvInventory.Rows[i].Cells["TaxPer"].Tag = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["TaxPer"].ToString()));
                 }
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Tax)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Tax)]].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Total)]].Value = (General.Val(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Total)]].ToString()) - General.Val(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Tax)]].ToString())).ToString();
+                dgvInventory.Rows[i].Cells["Tax"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["Tax"].ToString()));
+                dgvInventory.Rows[i].Cells["Total"].Value = (General.Val(dts.Tables[0].Rows[i]["Total"].ToString()) - General.Val(dts.Tables[0].Rows[i]["Tax"].ToString())).ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Barcode)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Barcode)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Warehouse)]].Value = dts.Tables[0].Rows[i]["Warehouse"].ToString();
+                dgvInventory.Rows[i].Cells["Barcode"].Value = dts.Tables[0].Rows[i]["Barcode"].ToString();
+                dgvInventory.Rows[i].Cells["Warehouse"].Value = dts.Tables[0].Rows[i]["Warehouse"].ToString();
 
                 // When the line has no ProductID, the product code is put in the ProductID cell,
                 // so the row still carries an identifier.
                 if (dts.Tables[0].Rows[i]["ProductID"].ToString() == "")
                 {
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ProductID)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.ProductCode)]].ToString();
+                    dgvInventory.Rows[i].Cells["ProductID"].Value = dts.Tables[0].Rows[i]["ProductCode"].ToString();
                 }
                 // This is the last write to Total in the loop, so the value kept is the stored
                 // Total less Free. For example, Total 110 with Free 10 leaves 100.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Total)]].Value = Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Total)]].ToString()) - Convert.ToDouble(dts.Tables[0].Rows[i]["Free"].ToString());
+                dgvInventory.Rows[i].Cells["Total"].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Total"].ToString()) - Convert.ToDouble(dts.Tables[0].Rows[i]["Free"].ToString());
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Unit)]].Value = dts.Tables[0].Rows[i]["Unit"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Packing)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Packing)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ProductGroup)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.ProductGroup)]].ToString();
+                dgvInventory.Rows[i].Cells["Unit"].Value = dts.Tables[0].Rows[i]["Unit"].ToString();
+                dgvInventory.Rows[i].Cells["Packing"].Value = dts.Tables[0].Rows[i]["Packing"].ToString();
+                dgvInventory.Rows[i].Cells["ProductGroup"].Value = dts.Tables[0].Rows[i]["ProductGroup"].ToString();
 
 
 
                 // This is the last write to GrossAmount before CalculateRowAmount, so the stored
                 // GrossAmount column is the value that call reads.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.GrossAmount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.GrossAmount)]].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Discount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Discount)]].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.NetAmount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.Amount)]].ToString()));
+                dgvInventory.Rows[i].Cells["GrossAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["GrossAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["Discount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["Discount"].ToString()));
+                dgvInventory.Rows[i].Cells["NetAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["Amount"].ToString()));
                 // Cost is filled only on lines with no free quantity. Lines with Free other than 0
                 // keep whatever the Cost cell already held, which is empty on a freshly added row.
-                if (General.Val(dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Free)]].Value) == 0)
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Cost)]].Value = dts.Tables[0].Rows[i]["ProductCostPrice"].ToString();
+                if (General.Val(dgvInventory.Rows[i].Cells["Free"].Value) == 0)
+                    dgvInventory.Rows[i].Cells["Cost"].Value = dts.Tables[0].Rows[i]["ProductCostPrice"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.IsBundle)]].Value = dts.Tables[0].Rows[i]["IsBundle"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BundleID)]].Value = dts.Tables[0].Rows[i]["BundleID"].ToString();
+                dgvInventory.Rows[i].Cells["IsBundle"].Value = dts.Tables[0].Rows[i]["IsBundle"].ToString();
+                dgvInventory.Rows[i].Cells["BundleID"].Value = dts.Tables[0].Rows[i]["BundleID"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.MRP)]].Value = dts.Tables[0].Rows[i]["MRP"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.SGSTTaxamt)]].Value = dts.Tables[0].Rows[i]["SGSTTaxamt"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.CGSTTaxamt)]].Value = dts.Tables[0].Rows[i]["CGSTTaxamt"].ToString();
+                dgvInventory.Rows[i].Cells["MRP"].Value = dts.Tables[0].Rows[i]["MRP"].ToString();
+                dgvInventory.Rows[i].Cells["SGSTTaxamt"].Value = dts.Tables[0].Rows[i]["SGSTTaxamt"].ToString();
+                dgvInventory.Rows[i].Cells["CGSTTaxamt"].Value = dts.Tables[0].Rows[i]["CGSTTaxamt"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.SGSTTaxamt)]].Value = dts.Tables[0].Rows[i]["SGSTTaxamt"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.CGSTTaxamt)]].Value = dts.Tables[0].Rows[i]["CGSTTaxamt"].ToString();
+                dgvInventory.Rows[i].Cells["SGSTTaxamt"].Value = dts.Tables[0].Rows[i]["SGSTTaxamt"].ToString();
+                dgvInventory.Rows[i].Cells["CGSTTaxamt"].Value = dts.Tables[0].Rows[i]["CGSTTaxamt"].ToString();
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.TaxExempted)]].Value = dts.Tables[0].Rows[i]["TaxExempted"].ToString();
+                dgvInventory.Rows[i].Cells["TaxExempted"].Value = dts.Tables[0].Rows[i]["TaxExempted"].ToString();
 
                 // Convert.ToDateTime throws on an empty or unparsable StockDate, ProductionDate,
                 // BillDate or Date. That ends the whole load through the outer catch, not just
                 // this row.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.StockDate)]].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["StockDate"].ToString()).ToShortDateString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ProductionDate)]].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["ProductionDate"].ToString()).ToShortDateString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.PromotionPercentage)]].Value = dts.Tables[0].Rows[i]["PromotionPercentage"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.PromotionAmount)]].Value = dts.Tables[0].Rows[i]["PromotionRate"].ToString();
+                dgvInventory.Rows[i].Cells["StockDate"].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["StockDate"].ToString()).ToShortDateString();
+                dgvInventory.Rows[i].Cells["ProductionDate"].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["ProductionDate"].ToString()).ToShortDateString();
+                dgvInventory.Rows[i].Cells["PromotionPercentage"].Value = dts.Tables[0].Rows[i]["PromotionPercentage"].ToString();
+                dgvInventory.Rows[i].Cells["PromotionAmount"].Value = dts.Tables[0].Rows[i]["PromotionRate"].ToString();
                 // This later assignment is the one left in PromotionAmount, so the cell carries
                 // the formatted TaxableAmount rather than PromotionRate.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.PromotionAmount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["TaxableAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["PromotionAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["TaxableAmount"].ToString()));
 
 
 
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.TaxableAmount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductTaxableAmount"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.SGSTTax)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductSGSTTaxAmount"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.CGSTTax)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductCGSTTaxAmount"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.IGSTTax)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductIGSTTaxAmount"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Value)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductGrossValue"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.DiscPer)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductDiscountPercent"].ToString()));
+                dgvInventory.Rows[i].Cells["TaxableAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductTaxableAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["SGSTTax"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductSGSTTaxAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["CGSTTax"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductCGSTTaxAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["IGSTTax"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductIGSTTaxAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["Value"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductGrossValue"].ToString()));
+                dgvInventory.Rows[i].Cells["DiscPer"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ProductDiscountPercent"].ToString()));
                 if (FORMTYPE != "")
                 {
                     // The && binds tighter than ||, so the VOUCHERTYPE test applies only to
@@ -177,8 +177,8 @@ namespace JalroNia.Inventory.Transactions
                             double Totamt = 0;
                             double ThTotamt = 0;
                             double ThGSTAMT = 0;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Batch)]].Value = dts.Tables[0].Rows[i]["Batch"].ToString();
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Warehouse)]].Value = dts.Tables[0].Rows[i]["Warehouse"].ToString();
+                            dgvInventory.Rows[i].Cells["Batch"].Value = dts.Tables[0].Rows[i]["Batch"].ToString();
+                            dgvInventory.Rows[i].Cells["Warehouse"].Value = dts.Tables[0].Rows[i]["Warehouse"].ToString();
                             CGSTRateVal = Convert.ToDouble(dts.Tables[0].Rows[i]["CGSTTaxamt"]);
                             SGSTRateVal = Convert.ToDouble(dts.Tables[0].Rows[i]["SGSTTaxamt"]);
                             CGSTRate = Convert.ToDouble(dts.Tables[0].Rows[i]["CGSTTaxPercent"]);
@@ -190,21 +190,21 @@ namespace JalroNia.Inventory.Transactions
                             // IGST 0 gives 90, and rates 9 + 9 + 0 give 18.
                             Totamt = CGSTRateVal + IGSTRateVal + SGSTRateVal;
                             Nonexemptedamt = CGSTRate + IGSTRate + SGSTRate;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[(int)RowColfields.TaxTotal]].Value = Totamt;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.TaxAmount)]].Value = Nonexemptedamt;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[(int)RowColfields.NonExempted]].Value = dts.Tables[0].Rows[i]["NonExempted"].ToString();
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[(int)RowColfields.Remarks]].Value = dts.Tables[0].Rows[i]["Remarks"].ToString();
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[(int)RowColfields.TaxPer]].Value = dts.Tables[0].Rows[i]["TaxPer"].ToString();
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[(int)RowColfields.PromotionQty]].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Promotionqty"].ToString()).ToString(FORMATSTRING);
+                            dgvInventory.Rows[i].Cells["TaxTotal"].Value = Totamt;
+                            dgvInventory.Rows[i].Cells["TaxAmount"].Value = Nonexemptedamt;
+                            dgvInventory.Rows[i].Cells["NonExempted"].Value = dts.Tables[0].Rows[i]["NonExempted"].ToString();
+                            dgvInventory.Rows[i].Cells["Remarks"].Value = dts.Tables[0].Rows[i]["Remarks"].ToString();
+                            dgvInventory.Rows[i].Cells["TaxPer"].Value = dts.Tables[0].Rows[i]["TaxPer"].ToString();
+                            dgvInventory.Rows[i].Cells["PromotionQty"].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Promotionqty"].ToString()).ToString(FORMATSTRING);
                             // For these form types, the foreign-currency amount, quantity, expiry,
                             // barcode and the r-amount cells are set to zero here, before the row
                             // is recalculated.
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Fcamount)]].Value = 0;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Quantity)]].Value = 0d;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ExpDate)]].Value = 0;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.rTaxableAmount)]].Value = 0d;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.CBarcode)]].Value = 0;
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.rGrossAmount)]].Value = 0d;
+                            dgvInventory.Rows[i].Cells["Fcamount"].Value = 0;
+                            dgvInventory.Rows[i].Cells["Quantity"].Value = 0d;
+                            dgvInventory.Rows[i].Cells["ExpDate"].Value = 0;
+                            dgvInventory.Rows[i].Cells["rTaxableAmount"].Value = 0d;
+                            dgvInventory.Rows[i].Cells["CBarcode"].Value = 0;
+                            dgvInventory.Rows[i].Cells["rGrossAmount"].Value = 0d;
                         }
                         catch (Exception ex)
                         {
@@ -215,8 +215,8 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // For other non-empty form types, warehouse and batch are cleared instead
                         // of loaded.
-                        dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Warehouse)]].Value = "";
-                        dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Batch)]].Value = "";
+                        dgvInventory.Rows[i].Cells["Warehouse"].Value = "";
+                        dgvInventory.Rows[i].Cells["Batch"].Value = "";
                     }
                 }
                 else if (FORMTYPE.ToLower() == "")
@@ -224,13 +224,13 @@ namespace JalroNia.Inventory.Transactions
                     // Only when FORMTYPE is empty does the foreign-currency amount get its
                     // formatted value here. It is written again from the raw column further down
                     // for every row.
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Fcamount)]].Value = dts.Tables[0].Rows[i]["Fcamount"].ToString();
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Fcamount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["Fcamount"].ToString()));
+                    dgvInventory.Rows[i].Cells["Fcamount"].Value = dts.Tables[0].Rows[i]["Fcamount"].ToString();
+                    dgvInventory.Rows[i].Cells["Fcamount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["Fcamount"].ToString()));
                 }
                 else
                 {
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Warehouse)]].Value = "0";
-                    dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Batch)]].Value = "0";
+                    dgvInventory.Rows[i].Cells["Warehouse"].Value = "0";
+                    dgvInventory.Rows[i].Cells["Batch"].Value = "0";
                 }
                 // Normalises the phone cell. A value of 10 or more characters that starts with
                 // 00971 loses those five characters, and one that starts with +971 loses only the
@@ -246,12 +246,12 @@ namespace JalroNia.Inventory.Transactions
 
                     if (CountryCode.ToString() == "AE")
                     {
-                        ph = dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value.ToString();
-                        if (dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value.ToString().Length >= 10)
+                        ph = dgvInventory.Rows[i].Cells["Phone"].Value.ToString();
+                        if (dgvInventory.Rows[i].Cells["Phone"].Value.ToString().Length >= 10)
                         {
-                            if (dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value.ToString().Substring(0, 5) == "00971")
+                            if (dgvInventory.Rows[i].Cells["Phone"].Value.ToString().Substring(0, 5) == "00971")
                             {
-                                Lenforuae = dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value.ToString().Substring(5);
+                                Lenforuae = dgvInventory.Rows[i].Cells["Phone"].Value.ToString().Substring(5);
                             }
                             else
                             {
@@ -264,11 +264,11 @@ namespace JalroNia.Inventory.Transactions
                                     Lenforuae = ph;
                                 }
                             }
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value = Lenforuae;
+                            dgvInventory.Rows[i].Cells["Phone"].Value = Lenforuae;
                         }
                         else
                         {
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value = ph;
+                            dgvInventory.Rows[i].Cells["Phone"].Value = ph;
                         }
 
                     }
@@ -277,8 +277,8 @@ namespace JalroNia.Inventory.Transactions
                         // A null phone cell throws on ToString, and a value under 5 characters
                         // cannot reach Substring because of the length test. Any exception here is
                         // swallowed and the row continues.
-                        ph = dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value.ToString();
-                        if (dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value.ToString().Length >= 10)
+                        ph = dgvInventory.Rows[i].Cells["Phone"].Value.ToString();
+                        if (dgvInventory.Rows[i].Cells["Phone"].Value.ToString().Length >= 10)
                         {
                             if (ph.Substring(0, 5) == "00971")
                             {
@@ -295,11 +295,11 @@ namespace JalroNia.Inventory.Transactions
                                     Len = ph;
                                 }
                             }
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value = Len;
+                            dgvInventory.Rows[i].Cells["Phone"].Value = Len;
                         }
                         else
                         {
-                            dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Phone)]].Value = ph;
+                            dgvInventory.Rows[i].Cells["Phone"].Value = ph;
                         }
                     }
                 }
@@ -324,51 +324,51 @@ namespace JalroNia.Inventory.Transactions
 
                             if (ZenbeVia.Settings.InventorySettings.EnableMultiWarehouseBilling)
                             {
-                                if (Convert.ToInt64(string.Concat("Select WarehouseID From Warehouses Where Description= ", this.dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Warehouse)]].Tag?.ToString())) > 0)
+                                if (Convert.ToInt64(string.Concat("Select WarehouseID From Warehouses Where Description= ", this.dgvInventory.CurrentRow.Cells["Warehouse"].Tag?.ToString())) > 0)
                                 {
-                                    WarehouseID = Convert.ToInt64(string.Concat("Select WarehouseID From Warehouses Where Description= ", this.dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Warehouse)]].Tag?.ToString()));
+                                    WarehouseID = Convert.ToInt64(string.Concat("Select WarehouseID From Warehouses Where Description= ", this.dgvInventory.CurrentRow.Cells["Warehouse"].Tag?.ToString()));
                                 }
                             }
                             DataView dtProduct = new DataView();
                             IxdeNex.Masters.Products objProducts = new Products();
                             // The product is looked up by the name and code shown in the current
                             // row, within the chosen warehouse.
-                            dtProduct = objProducts.GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.ProductName]].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.ProductCode]].FormattedValue.ToString(), WarehouseID.ToString()).DefaultView;
+                            dtProduct = objProducts.GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells["ProductName"].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), WarehouseID.ToString()).DefaultView;
                             DataTable dt = dtProduct.ToTable();
 
                             // Row 0 of the lookup is used as the product. An empty result throws,
                             // and the catch below leaves the current row as loaded.
-                            dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.Cost]].Value = dt.Rows[0]["ProductCostPrice"].ToString();
+                            dgvInventory.CurrentRow.Cells["Cost"].Value = dt.Rows[0]["ProductCostPrice"].ToString();
                             // Voucher type "4" takes the else branch. There, sales, sales discount
                             // and discount are zeroed, and the purchase price becomes the product
                             // cost price instead of MRP.
                             if (VOUCHERTYPE != "4")
                             {
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.PurchasePrice]].Value = dt.Rows[0]["MRP"].ToString();
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.PurchasePrice]].Value = dt.Rows[0]["MRP"].ToString();
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Type)]].Value = 0;
+                                dgvInventory.CurrentRow.Cells["PurchasePrice"].Value = dt.Rows[0]["MRP"].ToString();
+                                dgvInventory.CurrentRow.Cells["PurchasePrice"].Value = dt.Rows[0]["MRP"].ToString();
+                                dgvInventory.CurrentRow.Cells["Type"].Value = 0;
                                 // The form type is compared case-insensitively by lowering both
                                 // sides.
                                 if (FORMTYPE.ToLower() == "GSTFORMKSA".ToLower() || FORMTYPE.ToLower() == "GSTFORMXILAI".ToLower() || FORMTYPE.ToLower() == "KWTLOCALINV".ToLower())
                                 {
-                                    dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Exempted)]].Value = 0;
-                                    dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Discount)]].Value = 0;
-                                    dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.Barcode]].Value = dt.Rows[0]["Barcode"].ToString();
+                                    dgvInventory.CurrentRow.Cells["Exempted"].Value = 0;
+                                    dgvInventory.CurrentRow.Cells["Discount"].Value = 0;
+                                    dgvInventory.CurrentRow.Cells["Barcode"].Value = dt.Rows[0]["Barcode"].ToString();
                                 }
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.Tax]].Value = dt.Rows[0]["TaxCategory"].ToString();
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.TaxCategoryID]].Value = dt.Rows[0]["TaxCategoryID"].ToString();
+                                dgvInventory.CurrentRow.Cells["Tax"].Value = dt.Rows[0]["TaxCategory"].ToString();
+                                dgvInventory.CurrentRow.Cells["TaxCategoryID"].Value = dt.Rows[0]["TaxCategoryID"].ToString();
                             }
                             else
                             {
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Sales)]].Value = 0;
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.SalesDiscount)]].Value = 0;
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Cost)]].Value = 0;
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.PurchasePrice)]].Value = 0;
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Discount)]].Value = 0;
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.Barcode]].Value = dt.Rows[0]["Barcode"].ToString();
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.PurchasePrice]].Value = dt.Rows[0]["ProductCostPrice"].ToString();
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.Tax]].Value = dt.Rows[0]["TaxCategory"].ToString();
-                                dgvInventory.CurrentRow.Cells[MasterFields().ColPropertyArray[(int)RowColfields.TaxCategoryID]].Value = dt.Rows[0]["TaxCategoryID"].ToString();
+                                dgvInventory.CurrentRow.Cells["Sales"].Value = 0;
+                                dgvInventory.CurrentRow.Cells["SalesDiscount"].Value = 0;
+                                dgvInventory.CurrentRow.Cells["Cost"].Value = 0;
+                                dgvInventory.CurrentRow.Cells["PurchasePrice"].Value = 0;
+                                dgvInventory.CurrentRow.Cells["Discount"].Value = 0;
+                                dgvInventory.CurrentRow.Cells["Barcode"].Value = dt.Rows[0]["Barcode"].ToString();
+                                dgvInventory.CurrentRow.Cells["PurchasePrice"].Value = dt.Rows[0]["ProductCostPrice"].ToString();
+                                dgvInventory.CurrentRow.Cells["Tax"].Value = dt.Rows[0]["TaxCategory"].ToString();
+                                dgvInventory.CurrentRow.Cells["TaxCategoryID"].Value = dt.Rows[0]["TaxCategoryID"].ToString();
                             }
 
 
@@ -381,49 +381,49 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 // TaxPer is set for every row here, whatever the form type.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.TaxPer)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["TaxPer"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.VoucherNo)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.VoucherNo)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.VoucherTypeID)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.VoucherTypeID)]].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.AuditTrial)]].Value = dts.Tables[0].Rows[i]["AuditTrial"].ToString();
+                dgvInventory.Rows[i].Cells["TaxPer"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["TaxPer"].ToString()));
+                dgvInventory.Rows[i].Cells["VoucherNo"].Value = dts.Tables[0].Rows[i]["VoucherNo"].ToString();
+                dgvInventory.Rows[i].Cells["VoucherTypeID"].Value = dts.Tables[0].Rows[i]["VoucherTypeID"].ToString();
+                dgvInventory.Rows[i].Cells["AuditTrial"].Value = dts.Tables[0].Rows[i]["AuditTrial"].ToString();
                 // Bill dates are shown in the short date form of the current culture.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BillDate)]].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["BillDate"].ToString()).ToShortDateString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BillDate)]].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["BillDate"].ToString()).ToShortDateString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BillNo)]].Value = dts.Tables[0].Rows[i]["BillNo"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BillTime)]].Value = dts.Tables[0].Rows[i]["BillTime"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Amount)]].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Amount"].ToString()).ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Exempted)]].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Exempted"].ToString()).ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BDiscount)]].Value = dts.Tables[0].Rows[i]["BDiscount"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.BilledUnit)]].Value = dts.Tables[0].Rows[i]["BilledUnit"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.FCDiscAmt)]].Value = dts.Tables[0].Rows[i]["FCDiscAmt"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Fcamount)]].Value = dts.Tables[0].Rows[i]["Fcamount"].ToString();
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.FCRate)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["FCRate"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.FCTax)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["FCTax"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ExAmount)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.ExAmount)]].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ExDis)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExDis"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ExTax)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExTax"].ToString()));
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ExTotal)]].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExTotal"].ToString()));
+                dgvInventory.Rows[i].Cells["BillDate"].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["BillDate"].ToString()).ToShortDateString();
+                dgvInventory.Rows[i].Cells["BillDate"].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["BillDate"].ToString()).ToShortDateString();
+                dgvInventory.Rows[i].Cells["BillNo"].Value = dts.Tables[0].Rows[i]["BillNo"].ToString();
+                dgvInventory.Rows[i].Cells["BillTime"].Value = dts.Tables[0].Rows[i]["BillTime"].ToString();
+                dgvInventory.Rows[i].Cells["Amount"].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Amount"].ToString()).ToString();
+                dgvInventory.Rows[i].Cells["Exempted"].Value = Convert.ToDouble(dts.Tables[0].Rows[i]["Exempted"].ToString()).ToString();
+                dgvInventory.Rows[i].Cells["BDiscount"].Value = dts.Tables[0].Rows[i]["BDiscount"].ToString();
+                dgvInventory.Rows[i].Cells["BilledUnit"].Value = dts.Tables[0].Rows[i]["BilledUnit"].ToString();
+                dgvInventory.Rows[i].Cells["FCDiscAmt"].Value = dts.Tables[0].Rows[i]["FCDiscAmt"].ToString();
+                dgvInventory.Rows[i].Cells["Fcamount"].Value = dts.Tables[0].Rows[i]["Fcamount"].ToString();
+                dgvInventory.Rows[i].Cells["FCRate"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["FCRate"].ToString()));
+                dgvInventory.Rows[i].Cells["FCTax"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["FCTax"].ToString()));
+                dgvInventory.Rows[i].Cells["ExAmount"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExAmount"].ToString()));
+                dgvInventory.Rows[i].Cells["ExDis"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExDis"].ToString()));
+                dgvInventory.Rows[i].Cells["ExTax"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExTax"].ToString()));
+                dgvInventory.Rows[i].Cells["ExTotal"].Value = General.GetFormattedValue(Convert.ToDouble(dts.Tables[0].Rows[i]["ExTotal"].ToString()));
 
                 // DiscPer is saved here and put back after CalculateRowAmount, so the stored
                 // discount percent is what the row shows after recalculation. A saved value of 5
                 // stays 5 even if the recalculation writes a derived percent into the cell.
                 string DiscPe = "";
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.DiscPer)]].Value = dts.Tables[0].Rows[i][Fields().FieldArray[Convert.ToInt32(Fields.DiscPer)]].ToString();
-                DiscPe = dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.DiscPer)]].Value.ToString();
+                dgvInventory.Rows[i].Cells["DiscPer"].Value = dts.Tables[0].Rows[i]["DiscPer"].ToString();
+                DiscPe = dgvInventory.Rows[i].Cells["DiscPer"].Value.ToString();
                 // Sub-group, tax category and warranty are reset to their default values on every
                 // loaded line before recalculation.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Productsubgroup)]].Value = "";
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.TaxCategoryID)]].Value = 0;
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.ExistingWarranty)]].Value = "No";
+                dgvInventory.Rows[i].Cells["Productsubgroup"].Value = "";
+                dgvInventory.Rows[i].Cells["TaxCategoryID"].Value = 0;
+                dgvInventory.Rows[i].Cells["ExistingWarranty"].Value = "No";
                 // The "yyy" pattern prints the year with at least three digits, so four-digit
                 // years come out in full.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.Date)]].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["Date"].ToString()).ToString("yyy-MM-dd");
+                dgvInventory.Rows[i].Cells["Date"].Value = Convert.ToDateTime(dts.Tables[0].Rows[i]["Date"].ToString()).ToString("yyy-MM-dd");
                 // The row is recalculated only after every cell above is filled, so it works from
                 // the loaded values and not from partly filled ones.
                 CalculateRowAmount(i);
 
                 // This restores the saved discount percent. It must stay after CalculateRowAmount,
                 // or the restored value would be overwritten.
-                dgvInventory.Rows[i].Cells[MasterFields().ColPropertyArray[Convert.ToInt32(RowColfields.DiscPer)]].Value = DiscPe;
+                dgvInventory.Rows[i].Cells["DiscPer"].Value = DiscPe;
             }
             // Summaries are re-enabled and computed once, and then the invoice totals are built
             // from the recalculated rows. CalculateTotal must come after the per-row

@@ -445,8 +445,8 @@ namespace JalroNia.Inventory.Transactions
                         dgvProductBatches.Left = 0;
                         // The ID columns are hidden after binding because the grid creates its
                         // columns from the table, so they exist only once DataSource is set.
-                        dgvProductBatches.Columns[GridEnums.ProductBatch.BarcodeID.ToString()].Visible = false;
-                        dgvProductBatches.Columns[GridEnums.ProductBatch.ProductID.ToString()].Visible = false;
+                        dgvProductBatches.Columns["BarcodeID"].Visible = false;
+                        dgvProductBatches.Columns["ProductID"].Visible = false;
                         return true;
                     }
                     else
@@ -463,12 +463,12 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 if (Settings.InventorySettings.SetDefaultQty)
-                    dgvInventory.CurrentRow.Cells[GridEnums.Invtran.Qty.ToString()].Value = "1.0";
+                    dgvInventory.CurrentRow.Cells["Qty"].Value = "1.0";
 
                 // FormattedValue copies the batch grid's displayed text for expiry and batch
                 // number, not the raw cell value.
-                dgvInventory.CurrentRow.Cells[GridEnums.Invtran.ExpiryDate.ToString()].Value = dgvProductBatches.CurrentRow.Cells[GridEnums.ProductBatch.ExpiryDate.ToString()].FormattedValue.ToString();
-                dgvInventory.CurrentRow.Cells[GridEnums.Invtran.BatchNo.ToString()].Value = dgvProductBatches.CurrentRow.Cells[GridEnums.ProductBatch.BatchNo.ToString()].FormattedValue.ToString();
+                dgvInventory.CurrentRow.Cells["ExpiryDate"].Value = dgvProductBatches.CurrentRow.Cells["ExpiryDate"].FormattedValue.ToString();
+                dgvInventory.CurrentRow.Cells["BatchNo"].Value = dgvProductBatches.CurrentRow.Cells["BatchNo"].FormattedValue.ToString();
                 // Expiry and batch number are written before the product details load, so that
                 // load runs against the chosen batch on this row.
                 LoadProductDetailsByAutoBarcode(false);

@@ -590,7 +590,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                PrintVoucher(InvTransMasterID, true, PROPERTYINV);
+                PrintVoucher(InvTransMasterID, true, "Preview");
             }
             catch (Exception ex) { }
         }

@@ -29,7 +29,6 @@ namespace JalroNia.Inventory.Transactions
 
 
             long TempInvTransMasterID = PDTInvTransMasterID;
-            PDTInvTransMasterID = TempInvTransMasterID;
 
             InvTransMasterID = 0;
 
@@ -64,8 +63,10 @@ namespace JalroNia.Inventory.Transactions
             string lblPartyID = this.cbParty.SelectedValue.ToString();
 
             // Clearing happens after the search keys are copied into ITM, so the cleared text
-            // boxes no longer matter for the lookup.
+            // boxes no longer matter for the lookup. ClearControls zeroes PDTInvTransMasterID,
+            // which the "PR" lookup and the save read, so it is restored after the clear.
             this.ClearControls(false);
+            PDTInvTransMasterID = TempInvTransMasterID;
 
             General.SaveUserActions("Load InvTransMaster : VoucherType=" + VOUCHERTYPE + ", FormatType=" + FORMTYPE + ", User_VNo=" + txtVrPrefix.Text + txtVrNumber.Text, "Inventory.Transaction", "frmPurchaseReturn", txtVrPrefix.Text + txtVrNumber.Text);
 

@@ -414,7 +414,7 @@ namespace JalroNia.Inventory.Transactions
                 // warehouse value as text before parsing, so a purchase default account of 12 and
                 // warehouse 3 give 123. With no warehouse selected, only the default account is
                 // parsed.
-                dsProductBatches = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64(LedgerConstants.PurchaseDefaultAccount + cbWarehouse.SelectedValue?.ToString()));
+                dsProductBatches = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString()));
 
                 // Returns true only when at least one batch row was found; with no rows the batch
                 // panel is hidden, and with no tables or an error it is left as it was.

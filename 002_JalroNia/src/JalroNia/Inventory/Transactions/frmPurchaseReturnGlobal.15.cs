@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
 
             try
             {
-                PrintVoucher(InvTransMasterID, true, EnumVariables.TEMPLATE2.Value);
+                PrintVoucher(InvTransMasterID, true, "PurchaseReturnVPVch2");
             }
             catch (Exception ex)
             {

@@ -31,9 +31,11 @@ namespace JalroNia.Inventory.Transactions
             // The grid and controls are cleared first, so a failed load leaves an empty form
             // rather than a mix of old and new values.
             dgvInventory.ClearGridView();
+            long TempPDTInvTransMasterID = PDTInvTransMasterID;
             ClearControls(false);
 
-            PDTInvTransMasterID = PDTInvTransMasterID;
+            // ClearControls zeroes it; the PDT load below and the save read it.
+            PDTInvTransMasterID = TempPDTInvTransMasterID;
             // Reset so that a load which finds no row is not mistaken for the previously opened
             // record.
             this.InvTransMasterID = 0;

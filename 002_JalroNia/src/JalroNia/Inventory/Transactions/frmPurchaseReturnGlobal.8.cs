@@ -298,5 +298,262 @@ namespace JalroNia.Inventory.Transactions
 
         }
 
+        /// <summary>
+        /// The purchase-price layout of frmPurchaseInvoicesGlobal, on the columns this grid has:
+        /// standard, tax invoice and import forms hide MRP and sales price; a "pur" voucher also
+        /// hides the batch number.
+        /// </summary>
+        private void SetFormType()
+        {
+            if ((FORMTYPE.ToLower() == "standard") || (FORMTYPE.ToLower() == "tax invoice") || (FORMTYPE.ToLower() == "import"))
+            {
+                dgvInventory.Columns["MRP"].Visible = false;
+                dgvInventory.Columns["SalesPrice"].Visible = false;
+            }
+            if (VOUCHERTYPE.ToLower() == "pur")
+            {
+                dgvInventory.Columns["MRP"].Visible = false;
+                dgvInventory.Columns["SalesPrice"].Visible = false;
+                dgvInventory.Columns["BatchNo"].Visible = false;
+            }
+        }
+
+        private void cbParty_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+        {
+            try
+            {
+                // Selection changes fired while the combo reloads its list are ignored.
+                if (cbParty.RefreshingList)
+                    return;
+
+                if (ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice)
+                {
+                    lblCustomerType.Text = CUSTOMER_TYPE = "B2B";
+                }
+                else
+                {
+                    lblCustomerType.Text = CUSTOMER_TYPE = "";
+                }
+                var dv = new System.Data.DataView();
+                var dt = new System.Data.DataTable();
+                dv = dsPartyMaster.Tables[0].DefaultView;
+                dv.RowFilter = "AMOUNT_LEDGERID = " + cbParty.SelectedValue;
+                dt = dv.ToTable();
+                if (dt.Rows.Count > 0)
+                {
+                    txtPartyName.Text = dt.Rows[0]["AMOUNT_LEDGERNAME"].ToString();
+                    txtAddress.Text = dt.Rows[0]["ADDRESS1"].ToString();
+                    Address2 = dt.Rows[0]["ADDRESS2"].ToString();
+                    Address3 = dt.Rows[0]["ADDRESS3"].ToString();
+                    txtMobileNo.Text = dt.Rows[0]["MOBILENUMBER"].ToString();
+                    if (cbPriceCategory.Visible)
+                        cbPriceCategory.SelectedValue = dt.Rows[0]["PRICECATEGORYID"].ToString();
+                    string PartyGSTIN = dt.Rows[0]["GSTIN"].ToString();
+
+                    lblCustomerType.Text = CUSTOMER_TYPE = "";
+                    if (ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice)
+                    {
+                        if (PartyGSTIN.Length > 0)
+                        {
+                            lblCustomerType.Text = CUSTOMER_TYPE = "B2B";
+                        }
+                        else
+                        {
+                            lblCustomerType.Text = CUSTOMER_TYPE = "B2C";
+                        }
+                    }
+                    else
+                    {
+                        lblCustomerType.Text = "";
+                    }
+
+                    if (ZenbeVia.Settings.MainSettings.MaintainTaxes)
+                    {
+                        if (PartyGSTIN.Length > 0)
+                        {
+                            if (ZenbeVia.Settings.MainSettings.CountryID == (int)ZenbeVia.Country_ID.India)
+                            {
+                                // An Indian GSTIN has 15 characters, starts with the state code
+                                // and ends with "Z"; a failing one stops here with a message.
+                                if (PartyGSTIN.Length != 15 || !PartyGSTIN.StartsWith(ZenbeVia.Settings.MainSettings.StateCode) | !PartyGSTIN.EndsWith("Z"))
+                                {
+                                    ZenbeVia.General.ShowMessageBox("Check GSTIN of Selected Party " + txtPartyName.Text + " and Check State Settings", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                                    return;
+                                }
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    txtPartyName.Text = "";
+                    txtAddress.Text = "";
+                    txtMobileNo.Text = Address3 = Address2 = "";
+                }
+
+                if (cbProject.Visible)
+                {
+                    cbProject.Text = "";
+                    int LedgerID = 0;
+                    LedgerID = Convert.ToInt32(cbParty.SelectedValue);
+                    if (LedgerID > 0)
+                        cbProject.LoadProjectsByLedgerID(LedgerID);
+                }
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private string GetPartyCode()
+        {
+            try
+            {
+                var dv = new System.Data.DataView();
+                var dt = new System.Data.DataTable();
+                dv = dsPartyMaster.Tables[0].DefaultView;
+                dv.RowFilter = "AMOUNT_LEDGERID = " + cbParty.SelectedValue;
+                dt = dv.ToTable();
+                // No matching party throws, and the catch returns "".
+                return dt.Rows[0]["ACCOUNTCODE"].ToString();
+            }
+            catch (Exception ex)
+            {
+                return "";
+            }
+        }
+
+        private void btnClose_Click(System.Object sender, System.EventArgs e)
+        {
+            if (ZenbeVia.General.ShowCloseFormMessage() == DialogResult.Yes)
+                Dispose();
+            ZenbeVia.General.SaveUserActions("Inventory," + VOUCHERTYPE + "," + FORMTYPE, "Select", "", txtVrPrefix.Text + txtVrNumber.Text);
+        }
+
+        private void btnLoad_Click(System.Object sender, System.EventArgs e)
+        {
+        }
+
+        private void btnPrint_Click(System.Object sender, System.EventArgs e)
+        {
+            try
+            {
+                PrintVoucher(InvTransMasterID);
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+
+        private void PrintVoucher_Std(long _InvTransMasterID)
+        {
+            var objVoucher = new JalroNia.General.frmInvoicePrintDevExpress();
+            objVoucher.PrintVoucher_Std(_InvTransMasterID, VOUCHERTYPE, FORMTYPE, CUSTOMER_TYPE, txtVrPrefix.Text, txtVrNumber.Text, chkPrintPreview.Checked);
+            ZenbeVia.General.SaveUserActions("Inventory," + VOUCHERTYPE + "," + FORMTYPE + "," + txtVrPrefix.Text + txtVrNumber.Text, "Print", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+        }
+
+        private void btnDelete_Click(System.Object sender, System.EventArgs e)
+        {
+            var invAccTransBL = new IxdeNex.Transaction.InvAccTransactions();
+            // A voucher dated on or before the closed date can never be deleted.
+            if (invAccTransBL.GetClosedDate().Date >= dtpTransDate.Value.Date)
+            {
+                ZenbeVia.General.ShowMessageBox("Date Already Closed, Can''t Delete ! Plz Contact Your Finance Department.", "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                return;
+            }
+            if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value) == 0)
+                return;
+            var tM = new IxdeNex.Transaction.InventoryTransactionMaster();
+            tM.TType = ZenbeVia.Settings.BLLsTransactionType.PurchaseRetun;
+            tM.InvTransactionMasterID = InvTransMasterID;
+            string EditMode_Err = "";
+            EditMode_Err = tM.SelectTransactionEditMode();
+            // An empty result means no other user holds the voucher open.
+            if (EditMode_Err == "")
+            {
+                if (InvTransMasterID > 0L)
+                {
+                    if (ZenbeVia.General.ShowDeleteMessage() == DialogResult.Yes)
+                    {
+                        if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value) == 0)
+                        {
+                            ZenbeVia.General.ShowMessageBox("You Don''t Have Rights To Access or Current Financial Year is Locked.", "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                            return;
+                        }
+                        if (ZenbeVia.DB.BeginTrans() == false)
+                        {
+                            ZenbeVia.General.ShowMessageBox("Read/Write Error, File Busy, Server Error, Please Try Again.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                            return;
+                        }
+                        if (DeleteInvTransaction())
+                        {
+                            // The converted-transaction links and the log go in the same
+                            // transaction as the delete.
+                            tM.DeleteConvertedTransactions(InvTransMasterID);
+                            ZenbeVia.General.SaveUserActions("Inventory," + VOUCHERTYPE + "," + FORMTYPE + "," + txtVrPrefix.Text + txtVrNumber.Text, "Delete", "Inv TransactionMaster", txtVrPrefix.Text + txtVrNumber.Text);
+                            ZenbeVia.DB.CommitTrans();
+                            ClearControls(true);
+                        }
+                        else
+                        {
+                            ZenbeVia.DB.RollbackTrans();
+                        }
+                    }
+                }
+            }
+            else
+            {
+                string[] EditedUsers = EditMode_Err.Split(';');
+                ZenbeVia.General.ShowMessageBox("Another User is Edit the Document" + EditedUsers[1] + " the Document" + EditedUsers[0] + " Edited By " + EditedUsers[2], "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+            }
+        }
+
+        private void SaveConvertedTransactions(long InvTransMasterID)
+        {
+            // The branch ID is used as the batch number here.
+            int BatchNo = (int)ZenbeVia.General.BRANCHID;
+            var tM = new IxdeNex.Transaction.InventoryTransactionMaster();
+            if (GRRInvTransMasterID > 0L)
+            {
+                tM.InsertConvertedSOGDTransactions(ZenbeVia.General.BRANCHID, InvTransMasterID, GRRInvTransMasterID, BatchNo);
+            }
+        }
+
+        /// <summary>
+        /// Updates the stored voucher counter after a save, as frmPurchaseInvoicesGlobal does.
+        /// </summary>
+        private void UpdateVoucherNumberAfterSave(long InvMasterId = 0)
+        {
+            object[,] MiscData = {{"@BranchID", ZenbeVia.General.BRANCHID}, {"@InvMasterID", InvMasterId}, {"@VoucherType", VOUCHERTYPE}, {"@FormType", FORMTYPE}, {"@VoucherPrefix", VOUCHERPREFIX}, {"@FinancialYearId", ZenbeVia.General.FINANCIALYEARID}};
+            ZenbeVia.DB.ExecuteScalar_SP("InvUpdateUserVoucherForSO", MiscData);
+        }
+
+        private void btnEdit_Click(System.Object sender, System.EventArgs e)
+        {
+            if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value) == 0)
+                return;
+            var tM = new IxdeNex.Transaction.InventoryTransactionMaster();
+            tM.TType = ZenbeVia.Settings.BLLsTransactionType.PurchaseRetun;
+            tM.InvTransactionMasterID = InvTransMasterID;
+            string EditMode_Err = "";
+            EditMode_Err = tM.SelectTransactionEditMode();
+            if (EditMode_Err == "")
+            {
+                isEdit = true;
+                EnableControls();
+                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                    btnSave.Enabled = true;
+                btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
+                // The lock text (machine:user,time) marks the voucher as being edited.
+                tM.EditRemarks = Environment.MachineName + ":" + ZenbeVia.General.LOGGED_USERNAME + "," + DateTime.Now.ToString();
+                tM.UpdateTransactionEditMode();
+            }
+            else
+            {
+                string[] EditedUsers = EditMode_Err.Split(';');
+                ZenbeVia.General.ShowMessageBox("Another User is Edit the Document" + EditedUsers[1] + " the Document" + EditedUsers[0] + " Edited By " + EditedUsers[2], "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+            }
+        }
+
     }
 }

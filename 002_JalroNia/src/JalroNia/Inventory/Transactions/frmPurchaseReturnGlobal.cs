@@ -39,9 +39,11 @@ namespace JalroNia.Inventory.Transactions
         private System.Data.DataSet DsBillWiseTrans = null;
         public TaxProEWB.API.EWBSession EWBSession;
         private string FORMTYPE = "";
+        private long GRRInvTransMasterID = 0;
         private string GuId_Transaction = "";
         private long InvTransMasterID = 0;
         private bool IsCreatedFromNewVoucher;
+        private bool IsRetrunEstimate = false;
         private bool IsRowEdit = false;
         public long LastfreerowVchNo = 0;
         private string Msg = "";

@@ -554,7 +554,7 @@ namespace JalroNia.Inventory.Transactions
                 // Tax is charged on the amount after discount. For example, 180 at 18% gives 32.4.
                 etotal = finalTotal * taxPerc / 100;
 
-                dgvInventory.CurrentRow.Cells[DBFeildNames.InventoryTransactionDetails.TaxAmt].Value = etotal.ToString("N" + General.DecimalPoints);
+                dgvInventory.CurrentRow.Cells[DBFeildNames.InventoryTransactionDetails.TaxAmt].Value = etotal.ToString("N" + ZenbeVia.Settings.MainSettings.decimalPoints);
 
                 AfterExpenseAmt = finalTotal + etotal;
 

@@ -22,7 +22,7 @@ namespace JalroNia.Inventory.Transactions
             // The close action is logged even when the user answers No and the form stays open.
             if (General.ShowCloseFormMessage() == System.Windows.Forms.DialogResult.Yes)
                 Dispose();
-            General.SaveUserActions(TextRes.CloseForm + VOUCHERTYPE + TextRes.FormType + FORMTYPE, General.ActionType.CloseForm, this.FormCode, "");
+            General.SaveUserActions(TextRes.CloseForm + VOUCHERTYPE + TextRes.FormType + FORMTYPE, ZenbeVia.General.UserAction.CloseForm, this.FormCode, "");
         }
 
 
@@ -48,7 +48,7 @@ namespace JalroNia.Inventory.Transactions
                 DB.BeginTrans("");
                 if (DeleteInvTransaction())
                 {
-                    General.SaveUserActions(TextRes.DeleteInventory + VOUCHERTYPE + TextRes.FormType + FORMTYPE + TextRes.VoucherNumber + txtVrPrefix.Text + txtVrNumber.Text, General.ActionType.Delete, this.FormCode, "");
+                    General.SaveUserActions(TextRes.DeleteInventory + VOUCHERTYPE + TextRes.FormType + FORMTYPE + TextRes.VoucherNumber + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Delete, this.FormCode, "");
                     
                     DB.CommitTrans();
                     ClearControls(true);
@@ -150,7 +150,7 @@ namespace JalroNia.Inventory.Transactions
                             // number is updated. Those later calls therefore run outside the
                             // transaction and cannot roll back the saved voucher.
                             DB.CommitTrans();
-                            General.SaveUserActions(TextRes.CreateInventory + VOUCHERTYPE + TextRes.FormType + FORMTYPE + TextRes.VoucherNumber + txtVrPrefix.Text + txtVrNumber.Text, General.ActionType.Save, this.FormCode, "");
+                            General.SaveUserActions(TextRes.CreateInventory + VOUCHERTYPE + TextRes.FormType + FORMTYPE + TextRes.VoucherNumber + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Save, this.FormCode, "");
                            
                             UpdateVoucherNumberAfterSave(ID);
                             if (chkPrintAfterSave.Checked)
@@ -168,7 +168,7 @@ namespace JalroNia.Inventory.Transactions
                         if (ID > 0)
                         {
                             DB.CommitTrans();
-                            General.SaveUserActions(TextRes.EditInventory + VOUCHERTYPE + TextRes.FormType + FORMTYPE + TextRes.VoucherNumber + txtVrPrefix.Text + txtVrNumber.Text, General.ActionType.Edit, this.FormCode, "");                            
+                            General.SaveUserActions(TextRes.EditInventory + VOUCHERTYPE + TextRes.FormType + FORMTYPE + TextRes.VoucherNumber + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Edit, this.FormCode, "");                            
                             UpdateVoucherNumberAfterSave(ID);
                             if (chkPrintAfterSave.Checked)
                                 PrintVoucher(ID);

@@ -85,7 +85,7 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentRow.Cells[Cols.Qty].Value = "1";
                     }
                 }
-                dgvInventory.CurrentRow.Cells[Cols.Rate].Value = General.Val(dtProduct.Rows[0]["MRP"].ToString()).ToString(General.FormatStringQty);
+                dgvInventory.CurrentRow.Cells[Cols.Rate].Value = General.Val(dtProduct.Rows[0]["MRP"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                 double priceval = 0;
                 priceval = new Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[Cols.ProductID].Value),
                     Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[Cols.UnitID].Value));
@@ -397,7 +397,7 @@ namespace JalroNia.Inventory.Transactions
                 srate = rate + (rate * marginper) / 100;
             }
             srate = Math.Round(srate);
-            dgvInventory.CurrentRow.Cells["SalesRate"].Value = srate.ToString(General.FormatStringQty);
+            dgvInventory.CurrentRow.Cells["SalesRate"].Value = srate.ToString(ZenbeVia.General.GetNumericFormat());
         }
 
         private void btnBarcode_Click(object sender, EventArgs e)

@@ -278,7 +278,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (ZenbeVia.General.DBID_VALUE.Trim() == "7022")
                                 {
 
-                                    if (File.Exists(ZenbeVia.General.StartupPath + "\\Reports\\Invoice_Bill.repx"))
+                                    if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\Reports\\Invoice_Bill.repx"))
                                     {
                                         var objpt = new JalroNia.Accounts.Transactions.PrintTrans();
                                         objpt.InsertInvPrintDetails(MID, AccTransMasterID, DateTime.Today, "Bill", this.FORMTYPE);
@@ -415,7 +415,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (ZenbeVia.General.DBID_VALUE.Trim() == "6920")
                                 {
                                     this.SaveJobTrackPrintDetails(MID);
-                                    if (File.Exists(ZenbeVia.General.StartupPath + "\\Reports\\Invoice_Bill.repx"))
+                                    if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\Reports\\Invoice_Bill.repx"))
                                     {
                                         if (chkPrintAfterSave.Checked)
                                         {

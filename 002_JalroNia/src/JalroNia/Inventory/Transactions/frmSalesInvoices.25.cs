@@ -585,7 +585,7 @@ namespace JalroNia.Inventory.Transactions
                 // 100, formatted to the configured number of decimal places. The tax on the
                 // discount is reset first so that CalculateTaxOnDiscount starts from zero.
                 double calc = (double)NetAmount * (double)Percentage / 100;
-                txtBillDiscount.Text = calc.ToString("N" + General.DecimalPoints);
+                txtBillDiscount.Text = calc.ToString("N" + ZenbeVia.Settings.MainSettings.decimalPoints);
                 CalculateTaxOnDiscount();
                 CalculateTotal();
             }

@@ -243,24 +243,24 @@ namespace JalroNia.Inventory.Transactions
                 // cell. For example, 100 - 10 = 90.
                 netAmount = (totAmount) - taxAmount;
 
-                dgvInventory.CurrentRow.Cells["Amount"].Value = netAmount.ToString("f" + General.DecimalPoints.ToString()); ;
-                dgvInventory.CurrentRow.Cells["Tax_Per"].Value = taxPer.ToString("f" + General.DecimalPoints.ToString());
-                 dgvInventory.CurrentRow.Cells["Tax_Amt"].Value = taxAmount.ToString("f" + General.DecimalPoints.ToString());
+                dgvInventory.CurrentRow.Cells["Amount"].Value = netAmount.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString()); ;
+                dgvInventory.CurrentRow.Cells["Tax_Per"].Value = taxPer.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
+                 dgvInventory.CurrentRow.Cells["Tax_Amt"].Value = taxAmount.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
 
                 // The col_Tax percent is applied to the net line amount. For example, 90 at 5%
                 // gives 4.50, so Total_Amount is 94.50.
                 advDisc = netAmount * Discount / 100;
-                dgvInventory.CurrentRow.Cells["Adv_Discount"].Value = advDisc.ToString("f" + General.DecimalPoints.ToString());
+                dgvInventory.CurrentRow.Cells["Adv_Discount"].Value = advDisc.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
 
                 adjSalePrice = (netAmount) + advDisc;
 
-                dgvInventory.CurrentRow.Cells["Unit_Rate"].Value = totAmount.ToString("f" + General.DecimalPoints.ToString());
-                dgvInventory.CurrentRow.Cells["Total_Amount"].Value = adjSalePrice.ToString("f" + General.DecimalPoints.ToString());
+                dgvInventory.CurrentRow.Cells["Unit_Rate"].Value = totAmount.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
+                dgvInventory.CurrentRow.Cells["Total_Amount"].Value = adjSalePrice.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
 
                 // A zero qty would divide by zero, so the per-unit adjusted price falls back to
                 // 0.00.
                 if (qty != 0)
-                    dgvInventory.CurrentRow.Cells["Adj_Price"].Value = (adjSalePrice / qty).ToString("f" + General.DecimalPoints.ToString());
+                    dgvInventory.CurrentRow.Cells["Adj_Price"].Value = (adjSalePrice / qty).ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
                 else
                     dgvInventory.CurrentRow.Cells["Adj_Price"].Value = "0.00";
 
@@ -286,8 +286,8 @@ namespace JalroNia.Inventory.Transactions
             saleReturn = General.Val(txtSRAmount.Text);
             advDiscount = General.Val(txtBillDiscount.Text);
             additionalAmt = General.Val(txtAdditionalAmount.Text);
-            lblTotTax.Text = TotalTaxAmount.ToString("f" + General.DecimalPoints.ToString());
-            txtNetAmount.Text = TotalAmount.ToString("f" + General.DecimalPoints.ToString());
+            lblTotTax.Text = TotalTaxAmount.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
+            txtNetAmount.Text = TotalAmount.ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
             // The bill amount is the grid total plus additional charges, less bill discount and
             // sales return.
             Amount = TotalAmount + additionalAmt - advDiscount - saleReturn;
@@ -296,7 +296,7 @@ namespace JalroNia.Inventory.Transactions
             txtRoundAmt.Text = Math.Round(Math.Round(Amount, 0) - Amount,2).ToString();
             try
             {
-                lblGrandTotal.Text = Math.Round(Amount, 0).ToString("f" + General.DecimalPoints.ToString());
+                lblGrandTotal.Text = Math.Round(Amount, 0).ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints.ToString());
             }
             catch (Exception ex)
             {

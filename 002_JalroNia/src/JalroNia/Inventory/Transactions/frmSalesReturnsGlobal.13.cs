@@ -100,7 +100,7 @@ namespace JalroNia.Inventory.Transactions
                         // the same voucher again before the form is cleared.
                         btnSave.Enabled = false;
                         var vchNo = new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(InvMasterID);
-                        General.SaveUserActions(FormName + " Created - " + vchNo, General.Actions.Save.ToString(), FormCode, "");
+                        General.SaveUserActions(FormName + " Created - " + vchNo, ZenbeVia.General.UserAction.Save.ToString(), FormCode, "");
                         UpdateVoucherNumberAfterSave(InvMasterID);
                         // With print-after-save ticked, the voucher prints without asking.
                         // Otherwise the user is prompted.
@@ -207,7 +207,7 @@ namespace JalroNia.Inventory.Transactions
                         btnSave.Enabled = false;
                         // The log text for updates is built from the on-screen prefix and number,
                         // which are still filled because ClearControls runs later.
-                        General.SaveUserActions(FormName + " Updated - " + VOUCHERTYPE + " : " + FORMTYPE + " : " + txtVrPrefix.Text + txtVrNumber.Text, General.Actions.Save.ToString(), FormCode, txtVrPrefix.Text + txtVrNumber.Text);
+                        General.SaveUserActions(FormName + " Updated - " + VOUCHERTYPE + " : " + FORMTYPE + " : " + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Save.ToString(), FormCode, txtVrPrefix.Text + txtVrNumber.Text);
                         UpdateVoucherNumberAfterSave(InvMasterID);
                         if (chkPrintAfterSave.Checked)
                             PrintVoucher(InvMasterID, false, "");

@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
                                             // is present, otherwise "POS2".
                                             if (ZenbeVia.General.DBID_VALUE.Trim() == "YA")
                                             {
-                                                if (System.IO.File.Exists(ZenbeVia.General.StartUpPath + "\\Addons\\YA_POSPrint.exe"))
+                                                if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\Addons\\YA_POSPrint.exe"))
                                                 {
                                                     JalroNia.Accounts.Transactions.PrintTrans printTrans = new JalroNia.Accounts.Transactions.PrintTrans();
                                                     printTrans.InsertInvPrintDetails(InID, AccTransMasterID, DateTime.Today, "PW", FORMTYPE, "");
@@ -374,7 +374,7 @@ namespace JalroNia.Inventory.Transactions
                                             if (ZenbeVia.General.DBID_VALUE.Trim() == "VD")
                                             {
                                                 SaveJobTrackPrintDetails(InID);
-                                                if (System.IO.File.Exists(ZenbeVia.General.StartUpPath + "\\Addons\\VD_POSPrint.exe"))
+                                                if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "\\Addons\\VD_POSPrint.exe"))
                                                 {
                                                     if (chkPrintAfterSave.Checked)
                                                     {

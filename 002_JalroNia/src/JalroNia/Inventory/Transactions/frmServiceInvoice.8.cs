@@ -511,7 +511,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 StreamWriter sw;
                 // This has the same one-line Boolean format that SetInsearchOption reads back.
-                sw = new StreamWriter(ZenbeVia.General.Application_StartUp_Path + @"\Settings\InSearchHeader.txt");
+                sw = new StreamWriter(System.Windows.Forms.Application.StartupPath + @"\Settings\InSearchHeader.txt");
                 sw.WriteLine(Convert.ToBoolean(chkInSearch.Checked).ToString());
                 sw.Close();
             }
@@ -528,7 +528,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 string text = "";
-                StreamReader sr = new StreamReader(ZenbeVia.General.Application_StartUp_Path + @"\Settings\InSearchHeader.txt");
+                StreamReader sr = new StreamReader(System.Windows.Forms.Application.StartupPath + @"\Settings\InSearchHeader.txt");
                 text = sr.ReadLine();
                 sr.Close();
                 chkInSearch.Checked = Convert.ToBoolean(text);

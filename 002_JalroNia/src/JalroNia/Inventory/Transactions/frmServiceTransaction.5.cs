@@ -256,7 +256,7 @@ namespace JalroNia.Inventory.Transactions
                 // Non-numeric text throws instead, and the empty catch below swallows it silently.
                 if (Convert.ToInt64("0" + txtJobNoinvoice.Text) > 0)
                 {
-                    General.SaveUserActions("Printing " + VOUCHERTYPE + " " + FORMTYPE + " saveserviceOrOpcReceiptSlip " + txtJobNoinvoice.Text, General.UserActions.Printing, FormCode, "");
+                    General.SaveUserActions("Printing " + VOUCHERTYPE + " " + FORMTYPE + " saveserviceOrOpcReceiptSlip " + txtJobNoinvoice.Text, ZenbeVia.General.UserAction.Printing, FormCode, "");
                     Accounts.Transactions.PrintTrans print = new Accounts.Transactions.PrintTrans();
 
                     // Printing uses the master ID from the hidden label, not the job number typed

@@ -28,7 +28,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
 
@@ -68,7 +68,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
 
@@ -149,7 +149,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             catch (Exception ex)
                             {
-                                ZenbeVia.General.ShowErrors(ex.ToString());
+                                ZenbeVia.General.ShowMessageBox(ex.ToString());
                             }
                         }
 
@@ -160,7 +160,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
 
         }
@@ -191,7 +191,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
 
@@ -420,7 +420,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
 
@@ -501,7 +501,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
 
@@ -558,7 +558,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
 
@@ -581,7 +581,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-                ZenbeVia.General.ShowErrors(ex.ToString());
+                ZenbeVia.General.ShowMessageBox(ex.ToString());
                 return false;
             }
         }

@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions
                         if (sceletonMasterID > 0)
                         {
                             DB.CommitTrans();
-                            ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.lstrMode.Add, FormCode, "");
+                            ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.UserAction.Add, FormCode, "");
 
                             // Printing happens after the commit, so a print failure cannot undo
                             // the saved bill. Any exception thrown here is swallowed by the empty
@@ -101,7 +101,7 @@ namespace JalroNia.Inventory.Transactions
 
             // When printing follows a save, the log has already been written in btnSave_Click, so
             // the same action is recorded twice.
-            ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, General.lstrMode.Add, FormCode, "");
+            ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.UserAction.Add, FormCode, "");
            
         }
 
@@ -128,7 +128,7 @@ namespace JalroNia.Inventory.Transactions
                     if (sceletonMasterID > 0)
                     {
                         DB.CommitTrans();
-                        ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.lstrMode.Add, FormCode, "");
+                        ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.UserAction.Add, FormCode, "");
 
                         // The controls are cleared before the billing and split views are
                         // reloaded, so those views start from an empty form. The split window is
@@ -263,7 +263,7 @@ namespace JalroNia.Inventory.Transactions
                     if (sceletonMasterID > 0)
                     {
                         DB.CommitTrans();
-                        ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.lstrMode.Add, FormCode, "");
+                        ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.UserAction.Add, FormCode, "");
 
                         ClearControls(true);
                         btnMerge_Click(null, null);
@@ -354,7 +354,7 @@ namespace JalroNia.Inventory.Transactions
             ObjInvTransMaster.VoucherForm = FORMTYPE;
             // The log entry uses txtBillNum.Text after ClearControls(false) has run, and it passes
             // FORMTYPE where other calls pass FormCode.
-            ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, General.lstrMode.Add, FORMTYPE, "");
+            ZenbeVia.General.SaveUserActions(VOUCHERTYPE + "-" + FORMTYPE + "-" + txtBillNum.Text, ZenbeVia.General.UserAction.Add, FORMTYPE, "");
             ds = ObjInvTransMaster.LoadInvTransactionMasterByVouchNo(false, 0);
             try
             {
@@ -412,7 +412,7 @@ namespace JalroNia.Inventory.Transactions
             ObjInvTransMaster.VoucherPrefix = "";
             ObjInvTransMaster.VoucherType = VType;
             ObjInvTransMaster.VoucherForm = FORMTYPE;
-            ZenbeVia.General.SaveUserActions(VType + "-" + FORMTYPE + "-" + TokenNumber, General.lstrMode.Add, FORMTYPE, "");
+            ZenbeVia.General.SaveUserActions(VType + "-" + FORMTYPE + "-" + TokenNumber, ZenbeVia.General.UserAction.Add, FORMTYPE, "");
             ds = ObjInvTransMaster.LoadInvTransactionMasterByTokenNumber();
             // Tables[0] is read before the Tables.Count check below, so a result with no tables
             // throws here, outside the try.

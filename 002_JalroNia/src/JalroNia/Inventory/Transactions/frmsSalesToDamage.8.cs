@@ -90,13 +90,13 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.Rows[i].Cells[Col.FreeQty].Value = "";
                                 dgvInventory.Rows[i].Cells[Col.MarginPer].Value = "";
                                 dgvInventory.Rows[i].Cells[Col.ProductKnownAs].Value = ds.Tables[0].Rows[i]["ProductBatchNo"].ToString();
-                                dgvInventory.Rows[i].Cells[Col.AltQty].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(General.GetQtyDecPart());
-                                dgvInventory.Rows[i].Cells[Col.Qty].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(General.GetQtyDecPart());
-                                dgvInventory.Rows[i].Cells[Col.ActualQty].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(General.GetQtyDecPart());
+                                dgvInventory.Rows[i].Cells[Col.AltQty].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(General.GetNumericFormat());
+                                dgvInventory.Rows[i].Cells[Col.Qty].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(General.GetNumericFormat());
+                                dgvInventory.Rows[i].Cells[Col.ActualQty].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(General.GetNumericFormat());
                                 // The request's packet count goes into the MFGDate column; the
                                 // column keeps that name but carries NoOfPkts here.
-                                dgvInventory.Rows[i].Cells[Col.MFGDate].Value = General.Val(ds.Tables[0].Rows[i]["NoOfPkts"].ToString()).ToString(General.GetQtyDecPart());
-                                dgvInventory.Rows[i].Cells[Col.Weight].Value = General.Val(ds.Tables[0].Rows[i]["ItemWeight"].ToString()).ToString(General.GetQtyDecPart());
+                                dgvInventory.Rows[i].Cells[Col.MFGDate].Value = General.Val(ds.Tables[0].Rows[i]["NoOfPkts"].ToString()).ToString(General.GetNumericFormat());
+                                dgvInventory.Rows[i].Cells[Col.Weight].Value = General.Val(ds.Tables[0].Rows[i]["ItemWeight"].ToString()).ToString(General.GetNumericFormat());
                                 dgvInventory.Rows[i].Cells[Col.Bonus].Value = 0;
                                 dgvInventory.Rows[i].Cells[Col.BonusAvlQty].Value = ds.Tables[0].Rows[i]["Bonus"].ToString();
 

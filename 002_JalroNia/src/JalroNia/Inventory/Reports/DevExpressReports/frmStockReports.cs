@@ -1207,4 +1207,18 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
 
         #endregion
     }
+
+    /// <summary>
+    /// The stock levels frmStockReportDialogue hands this report in StockLevel.
+    /// </summary>
+    internal static class StockLevels
+    {
+        public const string AllStock = "All";
+        public const string NegativeStockOnly = "Negative";
+        public const string PositiveStockOnly = "Positive";
+        public const string OnlyZeroStock = "Zero";
+        public const string StockAboveMaximum = "AboveMax";
+        public const string StockBelowMinimum = "BelowMin";
+        public const string StockBelowReoderlevel = "BelowReorderlevel";
+    }
 }

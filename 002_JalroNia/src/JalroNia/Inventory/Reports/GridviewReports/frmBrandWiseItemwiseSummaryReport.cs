@@ -101,12 +101,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // and is stored as formatted text using the same quantity or currency formats as
                 // the data columns.
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["ItemShortDescription"].Value = "Total";
-                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["OpenQty"].Value = dgvReport.CalculateColumnSum("OpenQty").ToString(General.DecimalQuantityFormat);
+                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["OpenQty"].Value = dgvReport.CalculateColumnSum("OpenQty").ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["OpenAmount"].Value = dgvReport.CalculateColumnSum("OpenAmount").ToString(General.Currency_Format);
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Inward"].Value = dgvReport.CalculateColumnSum("Inward").ToString(General.Currency_Format);
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Outward"].Value = dgvReport.CalculateColumnSum("Outward").ToString(General.Currency_Format);
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Adjust"].Value = dgvReport.CalculateColumnSum("Adjust").ToString(General.Currency_Format);
-                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["CloseQty"].Value = dgvReport.CalculateColumnSum("CloseQty").ToString(General.DecimalQuantityFormat);
+                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["CloseQty"].Value = dgvReport.CalculateColumnSum("CloseQty").ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["CloseValue"].Value = dgvReport.CalculateColumnSum("CloseValue").ToString(General.Currency_Format);
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["CloseAmount"].Value = dgvReport.CalculateColumnSum("CloseAmount").ToString(General.Currency_Format);
 

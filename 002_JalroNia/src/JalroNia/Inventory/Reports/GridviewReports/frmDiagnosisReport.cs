@@ -476,4 +476,31 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             base.Dispose(disposing);
         }
     }
+
+    /// <summary>
+    /// Parameter names of RPT_GET_DIAGNOSISREPORT: each is "@" and the name after PARA_, as the
+    /// literal names beside them in getSummaryReport are written.
+    /// </summary>
+    internal static class params1
+    {
+        public const string PARA_BRANCH_ID = "@BRANCH_ID";
+        public const string PARA_FINANCIAL_YEAR_ID = "@FINANCIAL_YEAR_ID";
+        public const string PARA_ZEROPRODUCTLIST = "@ZEROPRODUCTLIST";
+        public const string PARA_ZERPURPRODUCTLIST = "@ZERPURPRODUCTLIST";
+        public const string PARA_POSTEDTRANSACTION = "@POSTEDTRANSACTION";
+        public const string PARA_REPORTSALESPRICVALUELESSMRP = "@REPORTSALESPRICVALUELESSMRP";
+        public const string PARA_REPORTBARCODERPT = "@REPORTBARCODERPT";
+        public const string PARA_REPORTINVANDLEDGERWITHRELATED = "@REPORTINVANDLEDGERWITHRELATED";
+        public const string PARA_REPORTINVANDLEDGERWITH = "@REPORTINVANDLEDGERWITH";
+        public const string PARA_REPORTSALESPRICELOWERTHANCOST = "@REPORTSALESPRICELOWERTHANCOST";
+        public const string PARA_REPORTBARCODERPTINMULTIUNITS = "@REPORTBARCODERPTINMULTIUNITS";
+        public const string PARA_BARCODERPTZEROMRPPRODUCTLIST = "@BARCODERPTZEROMRPPRODUCTLIST";
+        public const string PARA_SPRICEEQL_PURPRICE = "@SPRICEEQL_PURPRICE";
+        public const string PARA_SPRICEBELOWMSP = "@SPRICEBELOWMSP";
+        public const string PARA_INACTIVE_PRODUCTS = "@INACTIVE_PRODUCTS";
+        public const string PARA_INVALID_PRODUCTS = "@INVALID_PRODUCTS";
+        public const string PARA_PRODUCTWITHALLCATEGORY = "@PRODUCTWITHALLCATEGORY";
+        public const string PARA_PRICE_CATE_LTMRP = "@PRICE_CATE_LTMRP";
+        public const string PARA_REPORTPROUCTWITHMULTIBATCH = "@REPORTPROUCTWITHMULTIBATCH";
+    }
 }

@@ -105,10 +105,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvReport.Rows[i].Cells["SONo"].Value = "TOTAL";
                 // Example: rows of 100 and 250 put "TOTAL" with 350, in the value format, in this
                 // column.
-                dgvReport.Rows[i].Cells["ThisSOInClosingStockINR"].Value = dgvReport.CalculateColumnSum("ThisSOInClosingStockINR").ToString(General.InventoryValueCurrencyFormat);
-                dgvReport.Rows[i].Cells["ThisSOInClosingStockWT"].Value = dgvReport.CalculateColumnSum("ThisSOInClosingStockWT").ToString(General.InventoryQtyFormat);
-                dgvReport.Rows[i].Cells["ThisSOInOrderWT"].Value = dgvReport.CalculateColumnSum("ThisSOInOrderWT").ToString(General.InventoryQtyFormat);
-                dgvReport.Rows[i].Cells["ThisSOInOrderINR"].Value = dgvReport.CalculateColumnSum("ThisSOInOrderINR").ToString(General.InventoryValueCurrencyFormat);
+                dgvReport.Rows[i].Cells["ThisSOInClosingStockINR"].Value = dgvReport.CalculateColumnSum("ThisSOInClosingStockINR").ToString(ZenbeVia.General.GetCurrencyFormat());
+                dgvReport.Rows[i].Cells["ThisSOInClosingStockWT"].Value = dgvReport.CalculateColumnSum("ThisSOInClosingStockWT").ToString(ZenbeVia.General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["ThisSOInOrderWT"].Value = dgvReport.CalculateColumnSum("ThisSOInOrderWT").ToString(ZenbeVia.General.GetNumericFormat());
+                dgvReport.Rows[i].Cells["ThisSOInOrderINR"].Value = dgvReport.CalculateColumnSum("ThisSOInOrderINR").ToString(ZenbeVia.General.GetCurrencyFormat());
                 dgvReport.SetRowBold(i);
             }
         }

@@ -1,0 +1,2514 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace JalroNia.Inventory.Transactions
+{
+    partial class frmSalesEstimateGlobal
+    {
+        /// <summary>
+        /// Builds the window's controls from the fields the form declares, laid out as on its twin.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.lblSRAmount = new ZenbeVia.Windows.Forms.TitleLabel();
+            this.pnlMasters = new ZenbeVia.Windows.Forms.Panel();
+            this.txtRefNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.lblSalesman = new ZenbeVia.Windows.Forms.Label();
+            this.label8 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpTransDate = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label3 = new ZenbeVia.Windows.Forms.Label();
+            this.dgvInventory = new ZenbeVia.Windows.Forms.DataGridView();
+            this.chkPrintAfterSave = new ZenbeVia.Windows.Forms.CheckBox();
+            this.label2 = new ZenbeVia.Windows.Forms.Label();
+            this.txtAddress = new ZenbeVia.Windows.Forms.TextBox();
+            this.label6 = new ZenbeVia.Windows.Forms.Label();
+            this.txtPartyName = new ZenbeVia.Windows.Forms.TextBox();
+            this.label5 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpRefDate = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label4 = new ZenbeVia.Windows.Forms.Label();
+            this.cbParty = new ZenleTo.AccLedgerCombo();
+            this.lblParty = new ZenbeVia.Windows.Forms.Label();
+            this.cbEmployee = new ZenleTo.EmployeeCombo();
+            this.cbProduct = new ZenleTo.ProductCombo();
+            this.pnlAmountSummary = new ZenbeVia.Windows.Forms.Panel();
+            this.lblGrandTotal = new ZenbeVia.Windows.Forms.Label();
+            this.label20 = new ZenbeVia.Windows.Forms.Label();
+            this.label19 = new ZenbeVia.Windows.Forms.Label();
+            this.txtBillDiscount = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.label18 = new ZenbeVia.Windows.Forms.Label();
+            this.txtNetAmount = new ZenbeVia.Windows.Forms.TextBox();
+            this.upDownButton1 = new ZenbeVia.Windows.Forms.UpDownButton();
+            this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
+            this.txtVrPrefix = new ZenbeVia.Windows.Forms.TextBox();
+            this.cbUnit = new ZenleTo.UnitCombo();
+            this.tsButtons = new ZenbeVia.Windows.Forms.ToolStrip();
+            this.btnSave = new System.Windows.Forms.ToolStripButton();
+            this.btnEdit = new System.Windows.Forms.ToolStripButton();
+            this.btnPrint = new System.Windows.Forms.ToolStripButton();
+            this.btnRemoveLine = new System.Windows.Forms.ToolStripButton();
+            this.btnClose = new System.Windows.Forms.ToolStripButton();
+            this.btnDelete = new System.Windows.Forms.ToolStripButton();
+            this.btnBarcode = new System.Windows.Forms.ToolStripButton();
+            this.btnClear = new System.Windows.Forms.ToolStripButton();
+            this.pnlProductBatches = new ZenbeVia.Windows.Forms.Panel();
+            this.dgvProductBatches = new ZenbeVia.Windows.Forms.DataGridView();
+            this.dgvProduct = new ZenbeVia.Windows.Forms.DataGridView();
+            this.txtData = new System.Windows.Forms.TextBox();
+            this.label1 = new ZenbeVia.Windows.Forms.Label();
+            this.btnSettings = new System.Windows.Forms.ToolStripButton();
+            this.pnlSettings = new ZenbeVia.Windows.Forms.Panel();
+            this.btnClosePnlSettings = new ZenbeVia.Windows.Forms.CloseButton();
+            this.lblRemarks = new ZenbeVia.Windows.Forms.Label();
+            this.txtRemarks = new ZenbeVia.Windows.Forms.TextBox();
+            this.lblAdditionalAmount = new ZenbeVia.Windows.Forms.Label();
+            this.txtAdditionalAmount = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.chkUseBarcode = new ZenbeVia.Windows.Forms.CheckBox();
+            this.txtRoundAmt = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.chkRoundOff = new ZenbeVia.Windows.Forms.CheckBox();
+            this.btnRefresh = new System.Windows.Forms.ToolStripButton();
+            this.label7 = new ZenbeVia.Windows.Forms.Label();
+            this.txtSRAmount = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.btnPartySearch = new ZenbeVia.Windows.Forms.Button();
+            this.label10 = new ZenbeVia.Windows.Forms.Label();
+            this.cbPriceCategory = new ZenleTo.PriceCategoryCombo();
+            this.lblproductName = new ZenbeVia.Windows.Forms.Label();
+            this.chkResizeGrid = new ZenbeVia.Windows.Forms.CheckBox();
+            this.btnMore = new ZenbeVia.Windows.Forms.Button();
+            this.pnlMore = new ZenbeVia.Windows.Forms.Panel();
+            this.txtDueDays = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.lblpnlClose = new ZenbeVia.Windows.Forms.Label();
+            this.txtSalesmanInc = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.label37 = new ZenbeVia.Windows.Forms.Label();
+            this.cbVehicle = new ZenleTo.VehicleCombo();
+            this.label36 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpDueDate = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label35 = new ZenbeVia.Windows.Forms.Label();
+            this.lblDueDate = new ZenbeVia.Windows.Forms.Label();
+            this.txtGatePassNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.label34 = new ZenbeVia.Windows.Forms.Label();
+            this.label33 = new ZenbeVia.Windows.Forms.Label();
+            this.cbDriver = new ZenleTo.EmployeeCombo();
+            this.label32 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpPurchase = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label31 = new ZenbeVia.Windows.Forms.Label();
+            this.txtPINo = new ZenbeVia.Windows.Forms.IntegerTextBox();
+            this.label30 = new ZenbeVia.Windows.Forms.Label();
+            this.label29 = new ZenbeVia.Windows.Forms.Label();
+            this.cbDeliveryman = new ZenleTo.EmployeeCombo();
+            this.label27 = new ZenbeVia.Windows.Forms.Label();
+            this.txtDeliveryNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.label24 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpDelivery = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label25 = new ZenbeVia.Windows.Forms.Label();
+            this.label26 = new ZenbeVia.Windows.Forms.Label();
+            this.txtQuotationNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.label22 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpQuotation = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label23 = new ZenbeVia.Windows.Forms.Label();
+            this.label21 = new ZenbeVia.Windows.Forms.Label();
+            this.txtOrderNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.label16 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpOrder = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label17 = new ZenbeVia.Windows.Forms.Label();
+            this.label15 = new ZenbeVia.Windows.Forms.Label();
+            this.txtDespatchNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.label14 = new ZenbeVia.Windows.Forms.Label();
+            this.dtpDespatch = new ZenbeVia.Windows.Forms.DateTimePicker();
+            this.label13 = new ZenbeVia.Windows.Forms.Label();
+            this.label12 = new ZenbeVia.Windows.Forms.Label();
+            this.shapeContainer1 = new Microsoft.VisualBasic.PowerPacks.ShapeContainer();
+            this.cbWarehouse = new ZenleTo.WarehouseCombo();
+            this.chkPrintPreview = new ZenbeVia.Windows.Forms.CheckBox();
+            this.updnGridScroll = new ZenbeVia.Windows.Forms.UpDownButton();
+            this.lblTotTax = new ZenleTo.TaxInfoLookupEdit();
+            this.chkRound = new ZenbeVia.Windows.Forms.CheckBox();
+            this.btnLoad = new System.Windows.Forms.ToolStripDropDownButton();
+            this.loadToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.voucherPrefixToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chkEnableVrPrefix = new ZenbeVia.Windows.Forms.CheckBox();
+            this.pnlLoadVoucher = new ZenbeVia.Windows.Forms.Panel();
+            this.createInvoiceFromOtherVoucherToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.chkshowTaxInclusive = new ZenbeVia.Windows.Forms.CheckBox();
+            this.btnExcel = new ZenbeVia.Windows.Forms.Button();
+            this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
+            this.progressBar1 = new ZenbeVia.Windows.Forms.ProgressBar();
+            this.lblWarehouse = new ZenbeVia.Windows.Forms.Label();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.btnpnlclear = new ZenbeVia.Windows.Forms.Button();
+            this.btnPnlClose = new ZenbeVia.Windows.Forms.Button();
+            this.label44 = new ZenbeVia.Windows.Forms.Label();
+            this.btnloadAllVchr = new ZenbeVia.Windows.Forms.Button();
+            this.cbprefix = new ZenbeVia.Windows.Forms.ComboBox();
+            this.cbvouchertype = new ZenbeVia.Windows.Forms.ComboBox();
+            this.cbFormType = new ZenleTo.FormTypeCombo();
+            this.txtPIVno = new ZenbeVia.Windows.Forms.TextBox();
+            this.label9 = new ZenbeVia.Windows.Forms.Label();
+            this.label11 = new ZenbeVia.Windows.Forms.Label();
+            this.label28 = new ZenbeVia.Windows.Forms.Label();
+            this.chkCashRcvd = new ZenbeVia.Windows.Forms.CheckBox();
+            this.txtCashRcvd = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.label43 = new ZenbeVia.Windows.Forms.Label();
+            this.txtCardAmt = new ZenbeVia.Windows.Forms.NumericTextBox();
+            this.dgvBankcard = new ZenbeVia.Windows.Forms.DataGridView();
+            this.bankLedger = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BankDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CardTypeID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.bankAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CardType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.remove2 = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.dgvUPI = new ZenbeVia.Windows.Forms.DataGridView();
+            this.Ledger = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UPIDescription = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UPITypeID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Amount2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UPItype = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.txtTaxOnDisc = new ZenbeVia.Windows.Forms.TextBox();
+            this.cbBankAccount = new ZenleTo.AccLedgerCombo();
+            this.lblBillBalance = new ZenbeVia.Windows.Forms.Label();
+            this.chkTender = new ZenbeVia.Windows.Forms.CheckBox();
+            this.chkDummyBill = new ZenbeVia.Windows.Forms.CheckBox();
+            this.BarCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PCode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductBatchID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Product = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProductID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Brand = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BrandID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Qty = new ZenbeVia.Windows.Forms.DataGridViewNumericTextBoxColumn();
+            this.Unit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RatePlusTax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.UnitPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Gross = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.DiscPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Discount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.NetValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
+            this.PurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MRP = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SGSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SGST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CGSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CGST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.IGSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.IGST = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CessPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddnlCessPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddnlCessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.btnPdf = new ZenbeVia.Windows.Forms.Button();
+            this.lblCounterName = new ZenbeVia.Windows.Forms.Label();
+            this.toolstripSync = new System.Windows.Forms.ToolStripButton();
+            this.chkInSearch = new ZenbeVia.Windows.Forms.CheckBox();
+            this.pnlPrivilage = new ZenbeVia.Windows.Forms.Panel();
+            this.pnlMasters.SuspendLayout();
+            this.pnlAmountSummary.SuspendLayout();
+            this.tsButtons.SuspendLayout();
+            this.pnlProductBatches.SuspendLayout();
+            this.pnlSettings.SuspendLayout();
+            this.pnlMore.SuspendLayout();
+            this.pnlLoadVoucher.SuspendLayout();
+            this.pnlPrivilage.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // lblSRAmount
+            // 
+            this.lblSRAmount.Anchor = ((AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.lblSRAmount.AutoSize = true;
+            this.lblSRAmount.BackColor = System.Drawing.Color.Transparent;
+            this.lblSRAmount.ControlCode = null;
+            this.lblSRAmount.Font = new System.Drawing.Font("Tahoma", 9.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSRAmount.ForeColor = System.Drawing.Color.Red;
+            this.lblSRAmount.Location = new System.Drawing.Point(359, 33);
+            this.lblSRAmount.Name = "lblSRAmount";
+            this.lblSRAmount.Size = new System.Drawing.Size(0, 16);
+            this.lblSRAmount.TabIndex = 171;
+            this.lblSRAmount.Visible = false;
+            // 
+            // pnlMasters
+            // 
+            this.pnlMasters.Name = "pnlMasters";
+            this.pnlMasters.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.pnlMasters.ControlCode = null;
+            this.pnlMasters.Controls.Add(this.progressBar1);
+            this.pnlMasters.Controls.Add(this.label44);
+            this.pnlMasters.Controls.Add(this.cbBankAccount);
+            this.pnlMasters.Controls.Add(this.chkInSearch);
+            this.pnlMasters.Controls.Add(this.cbWarehouse);
+            this.pnlMasters.Controls.Add(this.lblWarehouse);
+            this.pnlMasters.Controls.Add(this.btnPartySearch);
+            this.pnlMasters.Controls.Add(this.txtAddress);
+            this.pnlMasters.Controls.Add(this.label6);
+            this.pnlMasters.Controls.Add(this.txtPartyName);
+            this.pnlMasters.Controls.Add(this.label5);
+            this.pnlMasters.Controls.Add(this.dtpRefDate);
+            this.pnlMasters.Controls.Add(this.label4);
+            this.pnlMasters.Controls.Add(this.cbParty);
+            this.pnlMasters.Controls.Add(this.lblParty);
+            this.pnlMasters.Controls.Add(this.lblSalesman);
+            this.pnlMasters.Controls.Add(this.label8);
+            this.pnlMasters.Controls.Add(this.dtpTransDate);
+            this.pnlMasters.Controls.Add(this.label3);
+            this.pnlMasters.Location = new System.Drawing.Point(5, 42);
+            this.pnlMasters.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlMasters.Size = new System.Drawing.Size(1048, 174);
+            this.pnlMasters.TabIndex = 57;
+            // 
+            // txtRefNo
+            // 
+            this.txtRefNo.Name = "txtRefNo";
+            // 
+            // lblSalesman
+            // 
+            this.lblSalesman.Name = "lblSalesman";
+            this.lblSalesman.AutoSize = true;
+            this.lblSalesman.ControlCode = null;
+            this.lblSalesman.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-97206266 << 6 ^ -1926226940), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblSalesman.Location = new System.Drawing.Point(178, 77);
+            this.lblSalesman.Size = new System.Drawing.Size(24, 15);
+            this.lblSalesman.TabIndex = 52;
+            this.lblSalesman.Text = StringDecryptor.Decrypt(-2116240102 ^ -2116257518);
+            this.lblSalesman.Click += new System.EventHandler(this.lblSalesman_Click);
+            // 
+            // label8
+            // 
+            this.label8.Name = "label8";
+            this.label8.AutoSize = true;
+            this.label8.ControlCode = null;
+            this.label8.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-2116240102 ^ -2116247394), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label8.Location = new System.Drawing.Point(150, 54);
+            this.label8.Size = new System.Drawing.Size(74, 15);
+            this.label8.TabIndex = 50;
+            this.label8.Text = StringDecryptor.Decrypt(-1784514076 >> 4 ^ -112064666);
+            // 
+            // dtpTransDate
+            // 
+            this.dtpTransDate.Name = "dtpTransDate";
+            this.dtpTransDate.AutoFoucsToNextControl = true;
+            this.dtpTransDate.ControlCode = null;
+            this.dtpTransDate.CustomFormat = StringDecryptor.Decrypt(-192522735 ^ -192540491);
+            this.dtpTransDate.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-354613127 >> 4 ^ -22191091), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpTransDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpTransDate.Location = new System.Drawing.Point(230, 6);
+            this.dtpTransDate.Size = new System.Drawing.Size(141, 21);
+            this.dtpTransDate.TabIndex = 34;
+            // 
+            // label3
+            // 
+            this.label3.Name = "label3";
+            this.label3.AutoSize = true;
+            this.label3.ControlCode = null;
+            this.label3.Font = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(-1844429539 + -1283821419) ^ 1166716982), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label3.Location = new System.Drawing.Point(191, 8);
+            this.label3.Size = new System.Drawing.Size(33, 15);
+            this.label3.TabIndex = 38;
+            this.label3.Text = StringDecryptor.Decrypt(-1000773528 ^ -1000756222);
+            // 
+            // dgvInventory
+            // 
+            this.dgvInventory.Name = "dgvInventory";
+            this.dgvInventory.AllowUserToOrderColumns = true;
+            this.dgvInventory.BackgroundColor = System.Drawing.SystemColors.ActiveCaption;
+            this.dgvInventory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.PCode,
+            this.BarCode,
+            this.ProductBatchID,
+            this.Product,
+            this.ProductID,
+            this.Brand,
+            this.BrandID,
+            this.Qty,
+            this.Unit,
+            this.UnitID,
+            this.RatePlusTax,
+            this.UnitPrice,
+            this.Gross,
+            this.DiscPerc,
+            this.Discount,
+            this.NetValue,
+            this.Total,
+            this.Margin,
+            this.VatPerc,
+            this.VatAmount,
+            this.SalesPrice,
+            this.Size,
+            this.StickerQty,
+            this.Cost,
+            this.BatchCreated,
+            this.BarcodePrinted,
+            this.PurchasePrice,
+            this.Stock,
+            this.RemoveCol,
+            this.SGSTPerc,
+            this.CGSTPerc,
+            this.IGSTPerc,
+            this.CessPerc,
+            this.CessAmt,
+            this.AddnlCessPerc,
+            this.AddnlCessAmt,
+            this.MRP});
+            this.dgvInventory.ControlCode = null;
+            this.dgvInventory.CustomeErrorText = "";
+            this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
+            this.dgvInventory.GridViewCode = null;
+            this.dgvInventory.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvInventory.Location = new System.Drawing.Point(2, 219);
+            this.dgvInventory.MoveToNextOnEnterKey = true;
+            this.dgvInventory.RequiredColumnIndex = 0;
+            this.dgvInventory.RowHeadersWidth = 55;
+            this.dgvInventory.RowTemplate.Height = 30;
+            this.dgvInventory.ShowAutoSummary = false;
+            this.dgvInventory.ShowCellErrors = false;
+            this.dgvInventory.ShowInserRowButton = false;
+            this.dgvInventory.ShowSummaryRow = true;
+            this.dgvInventory.Size = new System.Drawing.Size(1051, 233);
+            this.dgvInventory.TabIndex = 42;
+            this.dgvInventory.UserNavigation = true;
+            this.dgvInventory.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellClick);
+            this.dgvInventory.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellContentClick);
+            this.dgvInventory.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellEnter_1);
+            this.dgvInventory.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellLeave);
+            this.dgvInventory.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellValidated_1);
+            this.dgvInventory.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellValueChanged);
+            this.dgvInventory.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(dgvInventory_EditingControlShowing);
+            this.dgvInventory.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_RowLeave);
+            this.dgvInventory.Scroll += new System.Windows.Forms.ScrollEventHandler(dgvInventory_Scroll);
+            this.dgvInventory.SelectionChanged += new System.EventHandler(dgvInventory_SelectionChanged);
+            this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(dgvInventory_KeyDown);
+            // 
+            // chkPrintAfterSave
+            // 
+            this.chkPrintAfterSave.Name = "chkPrintAfterSave";
+            this.chkPrintAfterSave.AutoFoucsToNextControl = true;
+            this.chkPrintAfterSave.AutoSize = true;
+            this.chkPrintAfterSave.ControlCode = null;
+            this.chkPrintAfterSave.ControlValue = null;
+            this.chkPrintAfterSave.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1609997132)) ^ -1609992808), 10F);
+            this.chkPrintAfterSave.IsValueChanged = false;
+            this.chkPrintAfterSave.Location = new System.Drawing.Point(4, 22);
+            this.chkPrintAfterSave.Size = new System.Drawing.Size(126, 21);
+            this.chkPrintAfterSave.TabIndex = 61;
+            this.chkPrintAfterSave.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1360328099)) ^ -1360283349);
+            this.chkPrintAfterSave.UseVisualStyleBackColor = true;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.ControlCode = null;
+            this.label2.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label2.Location = new System.Drawing.Point(5, 107);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(32, 15);
+            this.label2.TabIndex = 52;
+            this.label2.Text = "Expense";
+            this.label2.Click += new System.EventHandler(this.lblSalesman_Click);
+            // 
+            // txtAddress
+            // 
+            this.txtAddress.Name = "txtAddress";
+            this.txtAddress.AllowEmptyString = true;
+            this.txtAddress.AutoFocusToPreviousControl = false;
+            this.txtAddress.AutoFoucsToNextControl = false;
+            this.txtAddress.ControlCode = null;
+            this.txtAddress.ControlValue = null;
+            this.txtAddress.EnableSpecialChar = true;
+            this.txtAddress.Font = new System.Drawing.Font(StringDecryptor.Decrypt(1366586573 ^ 1366605895), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAddress.HideSelection = false;
+            this.txtAddress.IsValueChanged = false;
+            this.txtAddress.Location = new System.Drawing.Point(454, 50);
+            this.txtAddress.Size = new System.Drawing.Size(310, 21);
+            this.txtAddress.TabIndex = 40;
+            this.txtAddress.TextChanged += new System.EventHandler(this.txtAddress_TextChanged);
+            this.txtAddress.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtAddress_KeyUp);
+            // 
+            // label6
+            // 
+            this.label6.Name = "label6";
+            this.label6.AutoSize = true;
+            this.label6.ControlCode = null;
+            this.label6.Font = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(-(-1667425760)) ^ 1667430500), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label6.Location = new System.Drawing.Point(397, 54);
+            this.label6.Size = new System.Drawing.Size(53, 15);
+            this.label6.TabIndex = 73;
+            this.label6.Text = StringDecryptor.Decrypt(unchecked(2052627076 + 1401580388) ^ -840739224);
+            // 
+            // txtPartyName
+            // 
+            this.txtPartyName.Name = "txtPartyName";
+            this.txtPartyName.AllowEmptyString = true;
+            this.txtPartyName.AutoFocusToPreviousControl = true;
+            this.txtPartyName.AutoFoucsToNextControl = true;
+            this.txtPartyName.ControlCode = null;
+            this.txtPartyName.ControlValue = null;
+            this.txtPartyName.EnableSpecialChar = true;
+            this.txtPartyName.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-1193181301 ^ -1193161983), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPartyName.HideSelection = false;
+            this.txtPartyName.IsValueChanged = false;
+            this.txtPartyName.Location = new System.Drawing.Point(453, 26);
+            this.txtPartyName.Size = new System.Drawing.Size(311, 21);
+            this.txtPartyName.TabIndex = 39;
+            // 
+            // label5
+            // 
+            this.label5.Name = "label5";
+            this.label5.AutoSize = true;
+            this.label5.ControlCode = null;
+            this.label5.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-335091477 >> 5 ^ -10474813), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label5.Location = new System.Drawing.Point(408, 30);
+            this.label5.Size = new System.Drawing.Size(41, 15);
+            this.label5.TabIndex = 71;
+            this.label5.Text = StringDecryptor.Decrypt(576487734 ^ 576495800);
+            // 
+            // dtpRefDate
+            // 
+            this.dtpRefDate.Name = "dtpRefDate";
+            this.dtpRefDate.AutoFoucsToNextControl = true;
+            this.dtpRefDate.ControlCode = null;
+            this.dtpRefDate.CustomFormat = StringDecryptor.Decrypt(383550158 ^ 383566954);
+            this.dtpRefDate.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-521263519 << 4 ^ 249746074), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.dtpRefDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.dtpRefDate.Location = new System.Drawing.Point(638, 98);
+            this.dtpRefDate.Size = new System.Drawing.Size(104, 21);
+            this.dtpRefDate.TabIndex = 1;
+            // 
+            // label4
+            // 
+            this.label4.Name = "label4";
+            this.label4.AutoSize = true;
+            this.label4.ControlCode = null;
+            this.label4.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-887520324 << 3 ^ 1489764452), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label4.Location = new System.Drawing.Point(587, 101);
+            this.label4.Size = new System.Drawing.Size(52, 15);
+            this.label4.TabIndex = 70;
+            this.label4.Text = StringDecryptor.Decrypt(854637977 ^ 854620305);
+            // 
+            // cbParty
+            // 
+            this.cbParty.Name = "cbParty";
+            this.cbParty.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.Cash_Bank_Customers;
+            this.cbParty.AllowDrop = true;
+            this.cbParty.AllowEmptyString = true;
+            this.cbParty.AllowNonListItem = false;
+            this.cbParty.AutoFocusToPreviousControl = true;
+            this.cbParty.AutoFoucsToNextControl = true;
+            this.cbParty.ControlCode = null;
+            this.cbParty.ControlValue = null;
+            this.cbParty.DisplayMember = StringDecryptor.Decrypt(-1242324669 ^ -1242340233);
+            this.cbParty.FormattingEnabled = true;
+            this.cbParty.HasControlKeyPressed = false;
+            this.cbParty.IsValueChanged = false;
+            this.cbParty.Location = new System.Drawing.Point(453, 2);
+            this.cbParty.MaxDropDownItems = 15;
+            this.cbParty.RefreshOnFocus = true;
+            this.cbParty.Size = new System.Drawing.Size(311, 21);
+            this.cbParty.TabIndex = 38;
+            this.cbParty.ValueMember = StringDecryptor.Decrypt(122046380 >> 4 ^ 7616300);
+            this.cbParty.SelectedIndexChanged += new System.EventHandler(this.cbParty_SelectedIndexChanged);
+            // 
+            // lblParty
+            // 
+            this.lblParty.Name = "lblParty";
+            this.lblParty.AutoSize = true;
+            this.lblParty.ControlCode = null;
+            this.lblParty.Font = new System.Drawing.Font(StringDecryptor.Decrypt(243122935 ^ 243130227), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblParty.Location = new System.Drawing.Point(388, 4);
+            this.lblParty.Size = new System.Drawing.Size(62, 15);
+            this.lblParty.TabIndex = 67;
+            this.lblParty.Text = StringDecryptor.Decrypt(-1705191135 >> 3 ^ -213166064);
+            this.lblParty.Click += new System.EventHandler(this.lblParty_Click);
+            // 
+            // cbEmployee
+            // 
+            this.cbEmployee.Name = "cbEmployee";
+            // 
+            // cbProduct
+            // 
+            this.cbProduct.Name = "cbProduct";
+            // 
+            // pnlAmountSummary
+            // 
+            this.pnlAmountSummary.Name = "pnlAmountSummary";
+            this.pnlAmountSummary.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlAmountSummary.ControlCode = null;
+            this.pnlAmountSummary.Controls.Add(this.chkRound);
+            this.pnlAmountSummary.Controls.Add(this.txtRoundAmt);
+            this.pnlAmountSummary.Controls.Add(this.lblTotTax);
+            this.pnlAmountSummary.Controls.Add(this.txtTaxOnDisc);
+            this.pnlAmountSummary.Controls.Add(this.lblBillBalance);
+            this.pnlAmountSummary.Controls.Add(this.label43);
+            this.pnlAmountSummary.Controls.Add(this.txtCardAmt);
+            this.pnlAmountSummary.Controls.Add(this.lblGrandTotal);
+            this.pnlAmountSummary.Controls.Add(this.chkCashRcvd);
+            this.pnlAmountSummary.Controls.Add(this.label10);
+            this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
+            this.pnlAmountSummary.Controls.Add(this.txtCashRcvd);
+            this.pnlAmountSummary.Controls.Add(this.label7);
+            this.pnlAmountSummary.Controls.Add(this.txtSRAmount);
+            this.pnlAmountSummary.Controls.Add(this.txtAdditionalAmount);
+            this.pnlAmountSummary.Controls.Add(this.lblRemarks);
+            this.pnlAmountSummary.Controls.Add(this.txtRemarks);
+            this.pnlAmountSummary.Controls.Add(this.label1);
+            this.pnlAmountSummary.Controls.Add(this.label20);
+            this.pnlAmountSummary.Controls.Add(this.label19);
+            this.pnlAmountSummary.Controls.Add(this.txtBillDiscount);
+            this.pnlAmountSummary.Controls.Add(this.label18);
+            this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
+            this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
+            this.pnlAmountSummary.Location = new System.Drawing.Point(0, 471);
+            this.pnlAmountSummary.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlAmountSummary.Size = new System.Drawing.Size(1053, 140);
+            this.pnlAmountSummary.TabIndex = 86;
+            // 
+            // lblGrandTotal
+            // 
+            this.lblGrandTotal.Name = "lblGrandTotal";
+            this.lblGrandTotal.BackColor = System.Drawing.SystemColors.Control;
+            this.lblGrandTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblGrandTotal.ControlCode = null;
+            this.lblGrandTotal.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(563149697 ^ 563143899), 15.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblGrandTotal.ForeColor = System.Drawing.Color.Red;
+            this.lblGrandTotal.Location = new System.Drawing.Point(882, 87);
+            this.lblGrandTotal.Size = new System.Drawing.Size(148, 33);
+            this.lblGrandTotal.TabIndex = 92;
+            this.lblGrandTotal.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1784514076 >> 4 ^ -111529298);
+            this.lblGrandTotal.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // label20
+            // 
+            this.label20.Name = "label20";
+            this.label20.AutoSize = true;
+            this.label20.ControlCode = null;
+            this.label20.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1242324669 ^ -1242317625), 15F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label20.ForeColor = System.Drawing.Color.Red;
+            this.label20.Location = new System.Drawing.Point(757, 95);
+            this.label20.Size = new System.Drawing.Size(113, 23);
+            this.label20.TabIndex = 91;
+            this.label20.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1360328099)) ^ -1360322605);
+            // 
+            // label19
+            // 
+            this.label19.Name = "label19";
+            this.label19.AutoSize = true;
+            this.label19.ControlCode = null;
+            this.label19.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2118416147 ^ 2118412951), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label19.Location = new System.Drawing.Point(767, 35);
+            this.label19.Size = new System.Drawing.Size(94, 18);
+            this.label19.TabIndex = 89;
+            this.label19.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1609426823)) ^ -1609379067);
+            // 
+            // txtBillDiscount
+            // 
+            this.txtBillDiscount.Name = "txtBillDiscount";
+            this.txtBillDiscount.AllowEmptyString = true;
+            this.txtBillDiscount.AutoFocusToPreviousControl = true;
+            this.txtBillDiscount.AutoFoucsToNextControl = true;
+            this.txtBillDiscount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtBillDiscount.ControlCode = null;
+            this.txtBillDiscount.ControlValue = null;
+            this.txtBillDiscount.EnableSpecialChar = true;
+            this.txtBillDiscount.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-617325163 ^ -617289441), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtBillDiscount.HideSelection = false;
+            this.txtBillDiscount.IsValueChanged = false;
+            this.txtBillDiscount.Location = new System.Drawing.Point(882, 31);
+            this.txtBillDiscount.Size = new System.Drawing.Size(148, 21);
+            this.txtBillDiscount.TabIndex = 88;
+            this.txtBillDiscount.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2034860183 ^ -766179166 ^ -1424188155);
+            this.txtBillDiscount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtBillDiscount.TextChanged += new System.EventHandler(this.txtBillDiscount_TextChanged);
+            // 
+            // label18
+            // 
+            this.label18.Name = "label18";
+            this.label18.AutoSize = true;
+            this.label18.ControlCode = null;
+            this.label18.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-126446096 ^ -126449548), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label18.Location = new System.Drawing.Point(767, 10);
+            this.label18.Size = new System.Drawing.Size(88, 18);
+            this.label18.TabIndex = 87;
+            this.label18.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1880535598 ^ 1880521112);
+            // 
+            // txtNetAmount
+            // 
+            this.txtNetAmount.Name = "txtNetAmount";
+            this.txtNetAmount.AllowEmptyString = true;
+            this.txtNetAmount.AutoFocusToPreviousControl = true;
+            this.txtNetAmount.AutoFoucsToNextControl = true;
+            this.txtNetAmount.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.txtNetAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtNetAmount.ControlCode = null;
+            this.txtNetAmount.ControlValue = null;
+            this.txtNetAmount.EnableSpecialChar = true;
+            this.txtNetAmount.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1254842356 ^ -1254878074), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtNetAmount.ForeColor = System.Drawing.Color.Red;
+            this.txtNetAmount.HideSelection = false;
+            this.txtNetAmount.IsValueChanged = false;
+            this.txtNetAmount.Location = new System.Drawing.Point(882, 6);
+            this.txtNetAmount.ReadOnly = true;
+            this.txtNetAmount.Size = new System.Drawing.Size(148, 21);
+            this.txtNetAmount.TabIndex = 86;
+            this.txtNetAmount.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1756183266 ^ -1756180434);
+            this.txtNetAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // upDownButton1
+            // 
+            this.upDownButton1.Location = new System.Drawing.Point(138, 68);
+            this.upDownButton1.Maximum = 999999999;
+            this.upDownButton1.Minimum = -999999999;
+            this.upDownButton1.Name = "upDownButton1";
+            this.upDownButton1.Size = new System.Drawing.Size(16, 26);
+            this.upDownButton1.TabIndex = 109;
+            this.upDownButton1.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_UpClick);
+            this.upDownButton1.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.upDownButton1_DownClick);
+            this.upDownButton1.Scroll += new System.Windows.Forms.ScrollEventHandler(this.upDownButton1_Scroll);
+            // 
+            // txtVrNumber
+            // 
+            this.txtVrNumber.AllowEmptyString = true;
+            this.txtVrNumber.AutoFocusToPreviousControl = true;
+            this.txtVrNumber.AutoFoucsToNextControl = false;
+            this.txtVrNumber.ControlCode = null;
+            this.txtVrNumber.ControlValue = null;
+            this.txtVrNumber.Enabled = false;
+            this.txtVrNumber.EnableSpecialChar = true;
+            this.txtVrNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtVrNumber.HideSelection = false;
+            this.txtVrNumber.IsValueChanged = false;
+            this.txtVrNumber.Location = new System.Drawing.Point(51, 67);
+            this.txtVrNumber.Name = "txtVrNumber";
+            this.txtVrNumber.Size = new System.Drawing.Size(81, 26);
+            this.txtVrNumber.TabIndex = 108;
+            this.txtVrNumber.Text = "0";
+            this.txtVrNumber.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtVrNumber.TextChanged += new System.EventHandler(this.txtVrNumber_TextChanged);
+            this.txtVrNumber.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtVrNumber_KeyUp);
+            // 
+            // txtVrPrefix
+            // 
+            this.txtVrPrefix.Name = "txtVrPrefix";
+            this.txtVrPrefix.AllowEmptyString = true;
+            this.txtVrPrefix.AutoFocusToPreviousControl = true;
+            this.txtVrPrefix.AutoFoucsToNextControl = true;
+            this.txtVrPrefix.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtVrPrefix.ControlCode = null;
+            this.txtVrPrefix.ControlValue = null;
+            this.txtVrPrefix.Enabled = false;
+            this.txtVrPrefix.EnableSpecialChar = true;
+            this.txtVrPrefix.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1650514389 ^ -1650486623), 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtVrPrefix.HideSelection = false;
+            this.txtVrPrefix.IsValueChanged = false;
+            this.txtVrPrefix.Location = new System.Drawing.Point(8, 67);
+            this.txtVrPrefix.MaxLength = 20;
+            this.txtVrPrefix.ReadOnly = true;
+            this.txtVrPrefix.Size = new System.Drawing.Size(39, 26);
+            this.txtVrPrefix.TabIndex = 107;
+            // 
+            // cbUnit
+            // 
+            this.cbUnit.Name = "cbUnit";
+            // 
+            // tsButtons
+            // 
+            this.tsButtons.AutoSize = false;
+            this.tsButtons.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.tsButtons.ControlCode = null;
+            this.tsButtons.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsButtons.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnSave,
+            this.btnEdit,
+            this.btnDelete,
+            this.btnClear,
+            this.btnPrint,
+            this.btnRefresh,
+            this.btnLoad,
+            this.btnBarcode,
+            this.btnSettings,
+            this.btnRemoveLine,
+            this.btnClose});
+            this.tsButtons.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
+            this.tsButtons.Location = new System.Drawing.Point(0, 0);
+            this.tsButtons.Margin = new System.Windows.Forms.Padding(100, 0, 0, 0);
+            this.tsButtons.MinimumSize = new System.Drawing.Size(60, 20);
+            this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Padding = new System.Windows.Forms.Padding(0, 10, 1, 0);
+            this.tsButtons.Size = new System.Drawing.Size(1053, 43);
+            this.tsButtons.TabIndex = 113;
+            this.tsButtons.Text = "toolStripPos";
+            // 
+            // btnSave
+            // 
+            this.btnSave.AutoSize = false;
+            this.btnSave.Enabled = false;
+            this.btnSave.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnSave.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(53, 20);
+            this.btnSave.Tag = "Alt+S";
+            this.btnSave.Text = "           ";
+            this.btnSave.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnSave.TextDirection = System.Windows.Forms.ToolStripTextDirection.Horizontal;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnEdit
+            // 
+            this.btnEdit.Enabled = false;
+            this.btnEdit.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnEdit.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnEdit.Name = "btnEdit";
+            this.btnEdit.Size = new System.Drawing.Size(50, 20);
+            this.btnEdit.Tag = "Alt+E";
+            this.btnEdit.Text = "              ";
+            this.btnEdit.Click += new System.EventHandler(this.btnEdit_Click);
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnPrint.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(54, 20);
+            this.btnPrint.Tag = "Alt+P";
+            this.btnPrint.Text = "              ";
+            this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+            // 
+            // btnRemoveLine
+            // 
+            this.btnRemoveLine.Name = "btnRemoveLine";
+            this.btnRemoveLine.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1812836950 ^ -1268641849 ^ 663773161), 9.5F);
+            this.btnRemoveLine.Image = global::JalroNia.Properties.Resources.Leave;
+            this.btnRemoveLine.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnRemoveLine.Size = new System.Drawing.Size(101, 20);
+            this.btnRemoveLine.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-192522735 ^ -192840317);
+            this.btnRemoveLine.Click += new System.EventHandler(this.btnRemoveLine_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1426562324 << 4 ^ -1350159548), 9.5F);
+            this.btnClose.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.btnClose.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnClose.Size = new System.Drawing.Size(60, 20);
+            this.btnClose.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1672068166)) ^ -1672084178);
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // btnDelete
+            // 
+            this.btnDelete.Enabled = false;
+            this.btnDelete.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new System.Drawing.Size(64, 20);
+            this.btnDelete.Tag = "Alt+X";
+            this.btnDelete.Text = "             ";
+            this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
+            // 
+            // btnBarcode
+            // 
+            this.btnBarcode.Name = "btnBarcode";
+            this.btnBarcode.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(563149697 ^ 563144197), 9.5F);
+            this.btnBarcode.Image = global::JalroNia.Properties.Resources.StockAdjuster;
+            this.btnBarcode.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnBarcode.Size = new System.Drawing.Size(75, 20);
+            this.btnBarcode.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-466986250 >> 3 ^ -58461204);
+            this.btnBarcode.Visible = false;
+            this.btnBarcode.Click += new System.EventHandler(this.btnBarcode_Click);
+            // 
+            // btnClear
+            // 
+            this.btnClear.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnClear.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnClear.Name = "btnClear";
+            this.btnClear.Size = new System.Drawing.Size(57, 20);
+            this.btnClear.Text = "             ";
+            this.btnClear.Click += new System.EventHandler(this.btnNew_Click);
+            // 
+            // pnlProductBatches
+            // 
+            this.pnlProductBatches.ControlCode = null;
+            this.pnlProductBatches.Controls.Add(this.lblproductName);
+            this.pnlProductBatches.Controls.Add(this.dgvProduct);
+            this.pnlProductBatches.Controls.Add(this.dgvProductBatches);
+            this.pnlProductBatches.Location = new System.Drawing.Point(21, 207);
+            this.pnlProductBatches.Name = "pnlProductBatches";
+            this.pnlProductBatches.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlProductBatches.Size = new System.Drawing.Size(639, 157);
+            this.pnlProductBatches.TabIndex = 122;
+            this.pnlProductBatches.Visible = false;
+            // 
+            // dgvProductBatches
+            // 
+            this.dgvProductBatches.AllowUserToAddRows = false;
+            this.dgvProductBatches.AllowUserToDeleteRows = false;
+            this.dgvProductBatches.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvProductBatches.ControlCode = null;
+            this.dgvProductBatches.CustomeErrorText = "";
+            this.dgvProductBatches.FirstVisibleWritableColumnIndex = 0;
+            this.dgvProductBatches.GridViewCode = "SALESQUOTATIONBATCHES/";
+            this.dgvProductBatches.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvProductBatches.Location = new System.Drawing.Point(270, 3);
+            this.dgvProductBatches.MoveToNextOnEnterKey = true;
+            this.dgvProductBatches.Name = "dgvProductBatches";
+            this.dgvProductBatches.ReadOnly = true;
+            this.dgvProductBatches.RequiredColumnIndex = 0;
+            this.dgvProductBatches.RowHeadersVisible = false;
+            this.dgvProductBatches.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvProductBatches.ShowAutoSummary = false;
+            this.dgvProductBatches.ShowInserRowButton = false;
+            this.dgvProductBatches.ShowSummaryRow = false;
+            this.dgvProductBatches.Size = new System.Drawing.Size(98, 133);
+            this.dgvProductBatches.TabIndex = 111;
+            this.dgvProductBatches.UserNavigation = false;
+            this.dgvProductBatches.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellContentClick_1);
+            this.dgvProductBatches.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProductBatches_KeyDown);
+            // 
+            // dgvProduct
+            // 
+            this.dgvProduct.AllowUserToAddRows = false;
+            this.dgvProduct.AllowUserToDeleteRows = false;
+            this.dgvProduct.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvProduct.ControlCode = null;
+            this.dgvProduct.CustomeErrorText = "";
+            this.dgvProduct.FirstVisibleWritableColumnIndex = 0;
+            this.dgvProduct.GridViewCode = "SALESQUOTATION/";
+            this.dgvProduct.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvProduct.Location = new System.Drawing.Point(0, 3);
+            this.dgvProduct.MoveToNextOnEnterKey = true;
+            this.dgvProduct.Name = "dgvProduct";
+            this.dgvProduct.ReadOnly = true;
+            this.dgvProduct.RequiredColumnIndex = 0;
+            this.dgvProduct.RowHeadersVisible = false;
+            this.dgvProduct.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvProduct.ShowAutoSummary = false;
+            this.dgvProduct.ShowInserRowButton = false;
+            this.dgvProduct.ShowSummaryRow = false;
+            this.dgvProduct.Size = new System.Drawing.Size(242, 134);
+            this.dgvProduct.TabIndex = 112;
+            this.dgvProduct.UserNavigation = false;
+            this.dgvProduct.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProduct_CellContentClick);
+            this.dgvProduct.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProduct_KeyDown);
+            // 
+            // txtData
+            // 
+            this.txtData.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
+            this.txtData.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtData.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtData.HideSelection = false;
+            this.txtData.Location = new System.Drawing.Point(5, 274);
+            this.txtData.Name = "txtData";
+            this.txtData.Size = new System.Drawing.Size(100, 19);
+            this.txtData.TabIndex = 7;
+            this.txtData.Visible = false;
+            this.txtData.TextChanged += new System.EventHandler(this.txtData_TextChanged);
+            this.txtData.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtData_KeyDown);
+            this.txtData.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtData_KeyPress);
+            // 
+            // label1
+            // 
+            this.label1.Name = "label1";
+            this.label1.AutoSize = true;
+            this.label1.ControlCode = null;
+            this.label1.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~783117117 ^ -783120058), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label1.Location = new System.Drawing.Point(456, 85);
+            this.label1.Size = new System.Drawing.Size(51, 16);
+            this.label1.TabIndex = 94;
+            this.label1.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(202634353 ^ 202592253);
+            // 
+            // btnSettings
+            // 
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1600541238 ^ -1600540594), 9.5F);
+            this.btnSettings.Image = global::JalroNia.Properties.Resources.settings;
+            this.btnSettings.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnSettings.Size = new System.Drawing.Size(75, 20);
+            this.btnSettings.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1780845287 ^ 1780829465);
+            this.btnSettings.Click += new System.EventHandler(this.btnSettings_Click);
+            // 
+            // pnlSettings
+            // 
+            this.pnlSettings.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlSettings.ControlCode = null;
+            this.pnlSettings.Controls.Add(this.chkEnableVrPrefix);
+            this.pnlSettings.Controls.Add(this.chkPrintPreview);
+            this.pnlSettings.Controls.Add(this.chkResizeGrid);
+            this.pnlSettings.Controls.Add(this.chkRoundOff);
+            this.pnlSettings.Controls.Add(this.chkUseBarcode);
+            this.pnlSettings.Controls.Add(this.btnClosePnlSettings);
+            this.pnlSettings.Location = new System.Drawing.Point(424, 83);
+            this.pnlSettings.Name = "pnlSettings";
+            this.pnlSettings.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlSettings.Size = new System.Drawing.Size(399, 208);
+            this.pnlSettings.TabIndex = 125;
+            this.pnlSettings.Visible = false;
+            // 
+            // btnClosePnlSettings
+            // 
+            this.btnClosePnlSettings.ButtonValue = null;
+            this.btnClosePnlSettings.ControlCode = null;
+            this.btnClosePnlSettings.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnClosePnlSettings.Location = new System.Drawing.Point(311, 175);
+            this.btnClosePnlSettings.Name = "btnClosePnlSettings";
+            this.btnClosePnlSettings.Size = new System.Drawing.Size(80, 28);
+            this.btnClosePnlSettings.TabIndex = 0;
+            this.btnClosePnlSettings.Tag = "Alt+C";
+            this.btnClosePnlSettings.Text = "    Close";
+            this.btnClosePnlSettings.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.btnClosePnlSettings.UseVisualStyleBackColor = true;
+            this.btnClosePnlSettings.Click += new System.EventHandler(this.btnClosePnlSettings_Click);
+            // 
+            // lblRemarks
+            // 
+            this.lblRemarks.Name = "lblRemarks";
+            this.lblRemarks.AutoSize = true;
+            this.lblRemarks.ControlCode = null;
+            this.lblRemarks.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1479037932 ^ 1479033536), 10F);
+            this.lblRemarks.Location = new System.Drawing.Point(8, 59);
+            this.lblRemarks.Size = new System.Drawing.Size(64, 17);
+            this.lblRemarks.TabIndex = 97;
+            this.lblRemarks.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(243122935 ^ 243134425);
+            // 
+            // txtRemarks
+            // 
+            this.txtRemarks.Name = "txtRemarks";
+            this.txtRemarks.AllowEmptyString = true;
+            this.txtRemarks.AutoFocusToPreviousControl = true;
+            this.txtRemarks.AutoFoucsToNextControl = true;
+            this.txtRemarks.ControlCode = null;
+            this.txtRemarks.ControlValue = null;
+            this.txtRemarks.EnableSpecialChar = true;
+            this.txtRemarks.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1366586573 ^ 1366605895), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRemarks.HideSelection = false;
+            this.txtRemarks.IsValueChanged = false;
+            this.txtRemarks.Location = new System.Drawing.Point(106, 58);
+            this.txtRemarks.MaxLength = 100;
+            this.txtRemarks.Size = new System.Drawing.Size(173, 21);
+            this.txtRemarks.TabIndex = 96;
+            // 
+            // lblAdditionalAmount
+            // 
+            this.lblAdditionalAmount.Name = "lblAdditionalAmount";
+            // 
+            // txtAdditionalAmount
+            // 
+            this.txtAdditionalAmount.Name = "txtAdditionalAmount";
+            this.txtAdditionalAmount.AllowEmptyString = true;
+            this.txtAdditionalAmount.AutoFocusToPreviousControl = true;
+            this.txtAdditionalAmount.AutoFoucsToNextControl = true;
+            this.txtAdditionalAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtAdditionalAmount.ControlCode = null;
+            this.txtAdditionalAmount.ControlValue = null;
+            this.txtAdditionalAmount.EnableSpecialChar = true;
+            this.txtAdditionalAmount.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1393870432 ^ 1393849066), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtAdditionalAmount.HideSelection = false;
+            this.txtAdditionalAmount.IsValueChanged = false;
+            this.txtAdditionalAmount.Location = new System.Drawing.Point(551, 35);
+            this.txtAdditionalAmount.Size = new System.Drawing.Size(108, 21);
+            this.txtAdditionalAmount.TabIndex = 89;
+            this.txtAdditionalAmount.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1479037932 ^ 1479034588);
+            this.txtAdditionalAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtAdditionalAmount.Visible = false;
+            this.txtAdditionalAmount.TextChanged += new System.EventHandler(this.txtAdditionalAmount_TextChanged);
+            // 
+            // chkUseBarcode
+            // 
+            this.chkUseBarcode.AutoFoucsToNextControl = true;
+            this.chkUseBarcode.AutoSize = true;
+            this.chkUseBarcode.ControlCode = null;
+            this.chkUseBarcode.ControlValue = null;
+            this.chkUseBarcode.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.chkUseBarcode.IsValueChanged = false;
+            this.chkUseBarcode.Location = new System.Drawing.Point(4, 3);
+            this.chkUseBarcode.Name = "chkUseBarcode";
+            this.chkUseBarcode.Size = new System.Drawing.Size(98, 19);
+            this.chkUseBarcode.TabIndex = 1;
+            this.chkUseBarcode.Text = "Use Barcode";
+            this.chkUseBarcode.UseVisualStyleBackColor = true;
+            this.chkUseBarcode.CheckedChanged += new System.EventHandler(this.chkUseBarcode_CheckedChanged);
+            // 
+            // txtRoundAmt
+            // 
+            this.txtRoundAmt.Name = "txtRoundAmt";
+            this.txtRoundAmt.AllowEmptyString = true;
+            this.txtRoundAmt.AutoFocusToPreviousControl = true;
+            this.txtRoundAmt.AutoFoucsToNextControl = true;
+            this.txtRoundAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtRoundAmt.ControlCode = null;
+            this.txtRoundAmt.ControlValue = null;
+            this.txtRoundAmt.EnableSpecialChar = true;
+            this.txtRoundAmt.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2037100583 ^ 726059880 ^ 1378734021), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtRoundAmt.HideSelection = false;
+            this.txtRoundAmt.IsValueChanged = false;
+            this.txtRoundAmt.Location = new System.Drawing.Point(551, 59);
+            this.txtRoundAmt.ReadOnly = true;
+            this.txtRoundAmt.Size = new System.Drawing.Size(108, 21);
+            this.txtRoundAmt.TabIndex = 155;
+            this.txtRoundAmt.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~2146179255 ^ -2146176392);
+            this.txtRoundAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // chkRoundOff
+            // 
+            this.chkRoundOff.AutoFoucsToNextControl = true;
+            this.chkRoundOff.AutoSize = true;
+            this.chkRoundOff.Checked = true;
+            this.chkRoundOff.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkRoundOff.ControlCode = null;
+            this.chkRoundOff.ControlValue = null;
+            this.chkRoundOff.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.chkRoundOff.IsValueChanged = false;
+            this.chkRoundOff.Location = new System.Drawing.Point(4, 22);
+            this.chkRoundOff.Name = "chkRoundOff";
+            this.chkRoundOff.Size = new System.Drawing.Size(81, 19);
+            this.chkRoundOff.TabIndex = 2;
+            this.chkRoundOff.Text = "Round Off";
+            this.chkRoundOff.UseVisualStyleBackColor = true;
+            // 
+            // btnRefresh
+            // 
+            this.btnRefresh.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227219286);
+            this.btnRefresh.Click += new System.EventHandler(btnRefresh_Click);
+            this.btnRefresh.Font = new System.Drawing.Font("Tahoma", 9.5F);
+            this.btnRefresh.Image = ((System.Drawing.Image)(JalroNia.Properties.Resources.refresh));
+            this.btnRefresh.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnRefresh.Name = "btnRefresh";
+            this.btnRefresh.Size = new System.Drawing.Size(71, 20);
+            // 
+            // label7
+            // 
+            this.label7.Name = "label7";
+            this.label7.AutoSize = true;
+            this.label7.ControlCode = null;
+            this.label7.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1807952099 >> 6 ^ -28253584), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label7.Location = new System.Drawing.Point(243, 32);
+            this.label7.Size = new System.Drawing.Size(79, 17);
+            this.label7.TabIndex = 103;
+            this.label7.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1193181301 ^ -1192865351);
+            this.label7.Visible = false;
+            // 
+            // txtSRAmount
+            // 
+            this.txtSRAmount.Name = "txtSRAmount";
+            this.txtSRAmount.AllowEmptyString = true;
+            this.txtSRAmount.AutoFocusToPreviousControl = true;
+            this.txtSRAmount.AutoFoucsToNextControl = true;
+            this.txtSRAmount.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtSRAmount.ControlCode = null;
+            this.txtSRAmount.ControlValue = null;
+            this.txtSRAmount.EnableSpecialChar = true;
+            this.txtSRAmount.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1058078017 ^ -1058032075), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtSRAmount.HideSelection = false;
+            this.txtSRAmount.IsValueChanged = false;
+            this.txtSRAmount.Location = new System.Drawing.Point(333, 30);
+            this.txtSRAmount.Size = new System.Drawing.Size(97, 21);
+            this.txtSRAmount.TabIndex = 102;
+            this.txtSRAmount.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(278896136 ^ 278891320);
+            this.txtSRAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtSRAmount.Visible = false;
+            this.txtSRAmount.TextChanged += new System.EventHandler(this.txtSRAmount_TextChanged);
+            // 
+            // btnPartySearch
+            // 
+            this.btnPartySearch.Name = "btnPartySearch";
+            this.btnPartySearch.ButtonValue = null;
+            this.btnPartySearch.ControlCode = null;
+            this.btnPartySearch.Location = new System.Drawing.Point(767, 3);
+            this.btnPartySearch.Size = new System.Drawing.Size(44, 23);
+            this.btnPartySearch.TabIndex = 74;
+            this.btnPartySearch.Text = StringDecryptor.Decrypt(~-1007458912 ^ 1007442101);
+            this.btnPartySearch.UseVisualStyleBackColor = true;
+            this.btnPartySearch.Click += new System.EventHandler(this.btnPartySearch_Click);
+            // 
+            // label10
+            // 
+            this.label10.Name = "label10";
+            this.label10.AutoSize = true;
+            this.label10.ControlCode = null;
+            this.label10.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-8560699 ^ -8565015), 10F);
+            this.label10.Location = new System.Drawing.Point(3, 89);
+            this.label10.Size = new System.Drawing.Size(101, 17);
+            this.label10.TabIndex = 127;
+            this.label10.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1807952099 >> 6 ^ -28310870);
+            // 
+            // cbPriceCategory
+            // 
+            this.cbPriceCategory.Name = "cbPriceCategory";
+            this.cbPriceCategory.AllowDrop = true;
+            this.cbPriceCategory.AllowEmptyString = true;
+            this.cbPriceCategory.AllowNonListItem = false;
+            this.cbPriceCategory.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbPriceCategory.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbPriceCategory.AutoFocusToPreviousControl = true;
+            this.cbPriceCategory.AutoFoucsToNextControl = true;
+            this.cbPriceCategory.ControlCode = null;
+            this.cbPriceCategory.ControlValue = null;
+            this.cbPriceCategory.FormattingEnabled = true;
+            this.cbPriceCategory.HasControlKeyPressed = false;
+            this.cbPriceCategory.IsValueChanged = false;
+            this.cbPriceCategory.Location = new System.Drawing.Point(106, 88);
+            this.cbPriceCategory.RefreshOnFocus = false;
+            this.cbPriceCategory.Size = new System.Drawing.Size(108, 21);
+            this.cbPriceCategory.TabIndex = 126;
+            // 
+            // lblproductName
+            // 
+            this.lblproductName.AutoSize = true;
+            this.lblproductName.ControlCode = null;
+            this.lblproductName.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblproductName.Location = new System.Drawing.Point(3, 140);
+            this.lblproductName.Name = "lblproductName";
+            this.lblproductName.Size = new System.Drawing.Size(30, 16);
+            this.lblproductName.TabIndex = 113;
+            this.lblproductName.Text = "N/A";
+            // 
+            // chkResizeGrid
+            // 
+            this.chkResizeGrid.AutoFoucsToNextControl = true;
+            this.chkResizeGrid.AutoSize = true;
+            this.chkResizeGrid.Checked = true;
+            this.chkResizeGrid.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkResizeGrid.ControlCode = null;
+            this.chkResizeGrid.ControlValue = null;
+            this.chkResizeGrid.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkResizeGrid.IsValueChanged = false;
+            this.chkResizeGrid.Location = new System.Drawing.Point(133, 3);
+            this.chkResizeGrid.Name = "chkResizeGrid";
+            this.chkResizeGrid.Size = new System.Drawing.Size(90, 19);
+            this.chkResizeGrid.TabIndex = 4;
+            this.chkResizeGrid.Text = "Resize Grid";
+            this.chkResizeGrid.UseVisualStyleBackColor = true;
+            // 
+            // btnMore
+            // 
+            this.btnMore.BackgroundImage = global::JalroNia.Properties.Resources.More2;
+            this.btnMore.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnMore.ButtonValue = null;
+            this.btnMore.ControlCode = null;
+            this.btnMore.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnMore.Location = new System.Drawing.Point(921, 54);
+            this.btnMore.Name = "btnMore";
+            this.btnMore.Size = new System.Drawing.Size(32, 44);
+            this.btnMore.TabIndex = 75;
+            this.btnMore.UseVisualStyleBackColor = true;
+            this.btnMore.Click += new System.EventHandler(this.btnMore_Click);
+            // 
+            // pnlMore
+            // 
+            this.pnlMore.Name = "pnlMore";
+            this.pnlMore.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.pnlMore.ControlCode = null;
+            this.pnlMore.Controls.Add(this.txtDueDays);
+            this.pnlMore.Controls.Add(this.lblpnlClose);
+            this.pnlMore.Controls.Add(this.txtSalesmanInc);
+            this.pnlMore.Controls.Add(this.label37);
+            this.pnlMore.Controls.Add(this.cbVehicle);
+            this.pnlMore.Controls.Add(this.label36);
+            this.pnlMore.Controls.Add(this.dtpDueDate);
+            this.pnlMore.Controls.Add(this.label35);
+            this.pnlMore.Controls.Add(this.lblDueDate);
+            this.pnlMore.Controls.Add(this.txtGatePassNo);
+            this.pnlMore.Controls.Add(this.label34);
+            this.pnlMore.Controls.Add(this.label33);
+            this.pnlMore.Controls.Add(this.cbDriver);
+            this.pnlMore.Controls.Add(this.label32);
+            this.pnlMore.Controls.Add(this.dtpPurchase);
+            this.pnlMore.Controls.Add(this.label31);
+            this.pnlMore.Controls.Add(this.txtPINo);
+            this.pnlMore.Controls.Add(this.label30);
+            this.pnlMore.Controls.Add(this.label29);
+            this.pnlMore.Controls.Add(this.cbDeliveryman);
+            this.pnlMore.Controls.Add(this.label27);
+            this.pnlMore.Controls.Add(this.txtDeliveryNo);
+            this.pnlMore.Controls.Add(this.label24);
+            this.pnlMore.Controls.Add(this.dtpDelivery);
+            this.pnlMore.Controls.Add(this.label25);
+            this.pnlMore.Controls.Add(this.label26);
+            this.pnlMore.Controls.Add(this.txtQuotationNo);
+            // 
+            // txtDueDays
+            // 
+            this.txtDueDays.Name = "txtDueDays";
+            // 
+            // lblpnlClose
+            // 
+            this.lblpnlClose.Name = "lblpnlClose";
+            // 
+            // txtSalesmanInc
+            // 
+            this.txtSalesmanInc.Name = "txtSalesmanInc";
+            // 
+            // label37
+            // 
+            this.label37.Name = "label37";
+            // 
+            // cbVehicle
+            // 
+            this.cbVehicle.Name = "cbVehicle";
+            // 
+            // label36
+            // 
+            this.label36.Name = "label36";
+            // 
+            // dtpDueDate
+            // 
+            this.dtpDueDate.Name = "dtpDueDate";
+            // 
+            // label35
+            // 
+            this.label35.Name = "label35";
+            // 
+            // lblDueDate
+            // 
+            this.lblDueDate.Name = "lblDueDate";
+            // 
+            // txtGatePassNo
+            // 
+            this.txtGatePassNo.Name = "txtGatePassNo";
+            // 
+            // label34
+            // 
+            this.label34.Name = "label34";
+            // 
+            // label33
+            // 
+            this.label33.Name = "label33";
+            // 
+            // cbDriver
+            // 
+            this.cbDriver.Name = "cbDriver";
+            // 
+            // label32
+            // 
+            this.label32.Name = "label32";
+            // 
+            // dtpPurchase
+            // 
+            this.dtpPurchase.Name = "dtpPurchase";
+            // 
+            // label31
+            // 
+            this.label31.Name = "label31";
+            // 
+            // txtPINo
+            // 
+            this.txtPINo.Name = "txtPINo";
+            // 
+            // label30
+            // 
+            this.label30.Name = "label30";
+            // 
+            // label29
+            // 
+            this.label29.Name = "label29";
+            // 
+            // cbDeliveryman
+            // 
+            this.cbDeliveryman.Name = "cbDeliveryman";
+            // 
+            // label27
+            // 
+            this.label27.Name = "label27";
+            // 
+            // txtDeliveryNo
+            // 
+            this.txtDeliveryNo.Name = "txtDeliveryNo";
+            // 
+            // label24
+            // 
+            this.label24.Name = "label24";
+            // 
+            // dtpDelivery
+            // 
+            this.dtpDelivery.Name = "dtpDelivery";
+            // 
+            // label25
+            // 
+            this.label25.Name = "label25";
+            // 
+            // label26
+            // 
+            this.label26.Name = "label26";
+            // 
+            // txtQuotationNo
+            // 
+            this.txtQuotationNo.Name = "txtQuotationNo";
+            // 
+            // label22
+            // 
+			this.label22.AutoSize = true;
+			this.label22.ControlCode = null;
+			this.label22.Location = new Point(10, 217);
+			this.label22.Name = "label22";
+			this.label22.Size = new Size(79, 13);
+			this.label22.TabIndex = 13;
+			this.label22.Text = "Quotation No: ";
+            // 
+            // dtpQuotation
+            // 
+			this.dtpQuotation.AutoFoucsToNextControl = true;
+			this.dtpQuotation.ControlCode = null;
+			this.dtpQuotation.CustomFormat = "dd-MMM-yyyy";
+			this.dtpQuotation.Format = DateTimePickerFormat.Custom;
+			this.dtpQuotation.Location = new Point(115, 235);
+			this.dtpQuotation.Name = "dtpQuotation";
+			this.dtpQuotation.Size = new Size(120, 20);
+			this.dtpQuotation.TabIndex = 207;
+            // 
+            // label23
+            // 
+			this.label23.AutoSize = true;
+			this.label23.ControlCode = null;
+			this.label23.Location = new Point(10, 239);
+			this.label23.Name = "label23";
+			this.label23.Size = new Size(88, 13);
+			this.label23.TabIndex = 11;
+			this.label23.Text = "Quotation Date:";
+            // 
+            // label21
+            // 
+			this.label21.AutoSize = true;
+			this.label21.ControlCode = null;
+			this.label21.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
+			this.label21.Location = new Point(10, 189);
+			this.label21.Name = "label21";
+			this.label21.Size = new Size(86, 15);
+			this.label21.TabIndex = 10;
+			this.label21.Text = "Quotation Info";
+            // 
+            // txtOrderNo
+            // 
+			this.txtOrderNo.AllowEmptyString = true;
+			this.txtOrderNo.AutoFocusToPreviousControl = true;
+			this.txtOrderNo.AutoFoucsToNextControl = true;
+			this.txtOrderNo.ControlCode = null;
+			this.txtOrderNo.ControlValue = null;
+			this.txtOrderNo.EnableSpecialChar = true;
+			this.txtOrderNo.HideSelection = false;
+			this.txtOrderNo.IsValueChanged = false;
+			this.txtOrderNo.Location = new Point(115, 138);
+			this.txtOrderNo.Name = "txtOrderNo";
+			this.txtOrderNo.Size = new Size(120, 20);
+			this.txtOrderNo.TabIndex = 204;
+            // 
+            // label16
+            // 
+			this.label16.AutoSize = true;
+			this.label16.ControlCode = null;
+			this.label16.Location = new Point(10, 141);
+			this.label16.Name = "label16";
+			this.label16.Size = new Size(59, 13);
+			this.label16.TabIndex = 8;
+			this.label16.Text = "Order No: ";
+            // 
+            // dtpOrder
+            // 
+			this.dtpOrder.AutoFoucsToNextControl = true;
+			this.dtpOrder.ControlCode = null;
+			this.dtpOrder.CustomFormat = "dd-MMM-yyyy";
+			this.dtpOrder.Format = DateTimePickerFormat.Custom;
+			this.dtpOrder.Location = new Point(115, 160);
+			this.dtpOrder.Name = "dtpOrder";
+			this.dtpOrder.Size = new Size(120, 20);
+			this.dtpOrder.TabIndex = 205;
+            // 
+            // label17
+            // 
+			this.label17.AutoSize = true;
+			this.label17.ControlCode = null;
+			this.label17.Location = new Point(10, 163);
+			this.label17.Name = "label17";
+			this.label17.Size = new Size(68, 13);
+			this.label17.TabIndex = 6;
+			this.label17.Text = "Order Date: ";
+            // 
+            // label15
+            // 
+			this.label15.AutoSize = true;
+			this.label15.ControlCode = null;
+			this.label15.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
+			this.label15.Location = new Point(10, 120);
+			this.label15.Name = "label15";
+			this.label15.Size = new Size(64, 15);
+			this.label15.TabIndex = 5;
+			this.label15.Text = "Order Info";
+            // 
+            // txtDespatchNo
+            // 
+			this.txtDespatchNo.AllowEmptyString = true;
+			this.txtDespatchNo.AutoFocusToPreviousControl = true;
+			this.txtDespatchNo.AutoFoucsToNextControl = true;
+			this.txtDespatchNo.ControlCode = null;
+			this.txtDespatchNo.ControlValue = null;
+			this.txtDespatchNo.EnableSpecialChar = true;
+			this.txtDespatchNo.HideSelection = false;
+			this.txtDespatchNo.IsValueChanged = false;
+			this.txtDespatchNo.Location = new Point(115, 53);
+			this.txtDespatchNo.Name = "txtDespatchNo";
+			this.txtDespatchNo.Size = new Size(119, 20);
+			this.txtDespatchNo.TabIndex = 200;
+            // 
+            // label14
+            // 
+			this.label14.AutoSize = true;
+			this.label14.ControlCode = null;
+			this.label14.Location = new Point(10, 56);
+			this.label14.Name = "label14";
+			this.label14.Size = new Size(102, 13);
+			this.label14.TabIndex = 3;
+			this.label14.Text = "Despatch Doc No: ";
+            // 
+            // dtpDespatch
+            // 
+			this.dtpDespatch.AutoFoucsToNextControl = true;
+			this.dtpDespatch.ControlCode = null;
+			this.dtpDespatch.CustomFormat = "dd-MMM-yyyy";
+			this.dtpDespatch.Format = DateTimePickerFormat.Custom;
+			this.dtpDespatch.Location = new Point(115, 77);
+			this.dtpDespatch.Name = "dtpDespatch";
+			this.dtpDespatch.Size = new Size(120, 20);
+			this.dtpDespatch.TabIndex = 201;
+            // 
+            // label13
+            // 
+			this.label13.AutoSize = true;
+			this.label13.ControlCode = null;
+			this.label13.Location = new Point(10, 79);
+			this.label13.Name = "label13";
+			this.label13.Size = new Size(88, 13);
+			this.label13.TabIndex = 1;
+			this.label13.Text = "Despatch Date: ";
+            // 
+            // label12
+            // 
+			this.label12.AutoSize = true;
+			this.label12.ControlCode = null;
+			this.label12.Font = new Font("Microsoft Sans Serif", 9f, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
+			this.label12.Location = new Point(10, 24);
+			this.label12.Name = "label12";
+			this.label12.Size = new Size(85, 15);
+			this.label12.TabIndex = 0;
+			this.label12.Text = "Despatch Info";
+            // 
+            // shapeContainer1
+            // 
+			this.shapeContainer1.Location = new Point(0, 0);
+			this.shapeContainer1.Margin = new Padding(0);
+			this.shapeContainer1.Name = "shapeContainer1";
+			this.shapeContainer1.Size = new Size(583, 466);
+			this.shapeContainer1.TabIndex = 219;
+			this.shapeContainer1.TabStop = false;
+            // 
+            // cbWarehouse
+            // 
+            this.cbWarehouse.Name = "cbWarehouse";
+            this.cbWarehouse.AllowDrop = true;
+            this.cbWarehouse.AllowEmptyString = true;
+            this.cbWarehouse.AllowNonListItem = false;
+            this.cbWarehouse.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbWarehouse.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbWarehouse.AutoFocusToPreviousControl = true;
+            this.cbWarehouse.AutoFoucsToNextControl = true;
+            this.cbWarehouse.ControlCode = null;
+            this.cbWarehouse.ControlValue = null;
+            this.cbWarehouse.FormattingEnabled = true;
+            this.cbWarehouse.HasControlKeyPressed = false;
+            this.cbWarehouse.IsValueChanged = false;
+            this.cbWarehouse.Location = new System.Drawing.Point(230, 30);
+            this.cbWarehouse.RefreshOnFocus = false;
+            this.cbWarehouse.Size = new System.Drawing.Size(141, 21);
+            this.cbWarehouse.StockWarehouse = ZenleTo.WarehouseCombo.StockType.Stock_WareHouse;
+            this.cbWarehouse.TabIndex = 35;
+            this.cbWarehouse.Visible = false;
+            // 
+            // chkPrintPreview
+            // 
+            this.chkPrintPreview.AutoFoucsToNextControl = true;
+            this.chkPrintPreview.AutoSize = true;
+            this.chkPrintPreview.ControlCode = null;
+            this.chkPrintPreview.ControlValue = null;
+            this.chkPrintPreview.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.chkPrintPreview.IsValueChanged = false;
+            this.chkPrintPreview.Location = new System.Drawing.Point(4, 60);
+            this.chkPrintPreview.Name = "chkPrintPreview";
+            this.chkPrintPreview.Size = new System.Drawing.Size(97, 19);
+            this.chkPrintPreview.TabIndex = 6;
+            this.chkPrintPreview.Text = "Print Preview";
+            this.chkPrintPreview.UseVisualStyleBackColor = true;
+            // 
+            // updnGridScroll
+            // 
+            this.updnGridScroll.Name = "updnGridScroll";
+            this.updnGridScroll.Location = new System.Drawing.Point(1018, 120);
+            this.updnGridScroll.Maximum = 999999999;
+            this.updnGridScroll.Minimum = -999999999;
+            this.updnGridScroll.Size = new System.Drawing.Size(28, 50);
+            this.updnGridScroll.TabIndex = 133;
+            this.updnGridScroll.UpClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_UpClick);
+            this.updnGridScroll.DownClick += new ZenbeVia.Windows.Forms.UpDownButton.UpClickHandler(this.updnGridScroll_DownClick);
+            // 
+            // lblTotTax
+            // 
+            this.lblTotTax.Name = "lblTotTax";
+            this.lblTotTax.EditValue = 0D;
+            this.lblTotTax.Location = new System.Drawing.Point(551, 82);
+            this.lblTotTax.Properties.AcceptEditorTextAsNewValue = DevExpress.Utils.DefaultBoolean.True;
+            this.lblTotTax.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
+            this.lblTotTax.Properties.NullText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2037100583 ^ 726059880 ^ 1378709119);
+            this.lblTotTax.Properties.ReadOnly = true;
+            this.lblTotTax.Properties.ShowFooter = false;
+            this.lblTotTax.Properties.ShowHeader = false;
+            this.lblTotTax.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            this.lblTotTax.Size = new System.Drawing.Size(108, 20);
+            this.lblTotTax.TabIndex = 154;
+            // 
+            // chkRound
+            // 
+            this.chkRound.Name = "chkRound";
+            this.chkRound.AutoFoucsToNextControl = true;
+            this.chkRound.AutoSize = true;
+            this.chkRound.Checked = true;
+            this.chkRound.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkRound.ControlCode = null;
+            this.chkRound.ControlValue = null;
+            this.chkRound.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-271879303 ^ -271880451), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkRound.IsValueChanged = false;
+            this.chkRound.Location = new System.Drawing.Point(456, 59);
+            this.chkRound.Size = new System.Drawing.Size(88, 20);
+            this.chkRound.TabIndex = 156;
+            this.chkRound.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1625176894 ^ -1625181874);
+            this.chkRound.UseVisualStyleBackColor = true;
+            this.chkRound.CheckedChanged += new System.EventHandler(this.chkRound_CheckedChanged);
+            // 
+            // btnLoad
+            // 
+            this.btnLoad.Name = "btnLoad";
+            this.btnLoad.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.loadToolStripMenuItem,
+            this.voucherPrefixToolStripMenuItem,
+            this.createInvoiceFromOtherVoucherToolStripMenuItem});
+            this.btnLoad.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-455190427 - 377902438) ^ -833085573), 9.5F);
+            this.btnLoad.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnLoad.Size = new System.Drawing.Size(110, 20);
+            this.btnLoad.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-232493870 - 168314871) ^ -400880051);
+            this.btnLoad.Click += new System.EventHandler(this.btnLoad_Click);
+            // 
+            // loadToolStripMenuItem
+            // 
+            this.loadToolStripMenuItem.Name = "loadToolStripMenuItem";
+            this.loadToolStripMenuItem.Size = new System.Drawing.Size(276, 22);
+            this.loadToolStripMenuItem.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(350793345 - -527576921) ^ 878320852);
+            this.loadToolStripMenuItem.Click += new System.EventHandler(this.loadToolStripMenuItem_Click);
+            // 
+            // voucherPrefixToolStripMenuItem
+            // 
+            this.voucherPrefixToolStripMenuItem.Name = "voucherPrefixToolStripMenuItem";
+            this.voucherPrefixToolStripMenuItem.Size = new System.Drawing.Size(276, 22);
+            this.voucherPrefixToolStripMenuItem.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~910394460 ^ -910450969);
+            this.voucherPrefixToolStripMenuItem.Click += new System.EventHandler(this.voucherPrefixToolStripMenuItem_Click);
+            // 
+            // chkEnableVrPrefix
+            // 
+            this.chkEnableVrPrefix.AutoFoucsToNextControl = true;
+            this.chkEnableVrPrefix.AutoSize = true;
+            this.chkEnableVrPrefix.ControlCode = null;
+            this.chkEnableVrPrefix.ControlValue = null;
+            this.chkEnableVrPrefix.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkEnableVrPrefix.IsValueChanged = false;
+            this.chkEnableVrPrefix.Location = new System.Drawing.Point(4, 155);
+            this.chkEnableVrPrefix.Name = "chkEnableVrPrefix";
+            this.chkEnableVrPrefix.Size = new System.Drawing.Size(145, 19);
+            this.chkEnableVrPrefix.TabIndex = 168;
+            this.chkEnableVrPrefix.Text = "Enable VR Prefix";
+            this.chkEnableVrPrefix.UseVisualStyleBackColor = true;
+            // 
+            // pnlLoadVoucher
+            // 
+            this.pnlLoadVoucher.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlLoadVoucher.ControlCode = null;
+            this.pnlLoadVoucher.Controls.Add(this.labelControl1);
+            this.pnlLoadVoucher.Controls.Add(this.btnpnlclear);
+            this.pnlLoadVoucher.Controls.Add(this.btnPnlClose);
+            this.pnlLoadVoucher.Controls.Add(this.cbprefix);
+            this.pnlLoadVoucher.Controls.Add(this.cbvouchertype);
+            this.pnlLoadVoucher.Controls.Add(this.cbFormType);
+            this.pnlLoadVoucher.Controls.Add(this.txtPIVno);
+            this.pnlLoadVoucher.Location = new System.Drawing.Point(269, 182);
+            this.pnlLoadVoucher.Name = "pnlLoadVoucher";
+            this.pnlLoadVoucher.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlLoadVoucher.Size = new System.Drawing.Size(582, 191);
+            this.pnlLoadVoucher.TabIndex = 242;
+            this.pnlLoadVoucher.Visible = false;
+            // 
+            // createInvoiceFromOtherVoucherToolStripMenuItem
+            // 
+            this.createInvoiceFromOtherVoucherToolStripMenuItem.Name = "createInvoiceFromOtherVoucherToolStripMenuItem";
+            this.createInvoiceFromOtherVoucherToolStripMenuItem.Size = new System.Drawing.Size(276, 22);
+            this.createInvoiceFromOtherVoucherToolStripMenuItem.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1756183266 ^ -1755988578);
+            this.createInvoiceFromOtherVoucherToolStripMenuItem.Click += new System.EventHandler(this.createInvoiceFromOtherVoucherToolStripMenuItem_Click);
+            // 
+            // chkshowTaxInclusive
+            // 
+            this.chkshowTaxInclusive.Name = "chkshowTaxInclusive";
+            // 
+            // btnExcel
+            // 
+            this.btnExcel.Name = "btnExcel";
+            this.btnExcel.ButtonValue = null;
+            this.btnExcel.ControlCode = null;
+            this.btnExcel.Image = global::JalroNia.Properties.Resources.export_excel;
+            this.btnExcel.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnExcel.Location = new System.Drawing.Point(453, 173);
+            this.btnExcel.Size = new System.Drawing.Size(75, 23);
+            this.btnExcel.TabIndex = 223;
+            this.btnExcel.Text = StringDecryptor.Decrypt(2108609659 >> 1 ^ 1053854937);
+            this.btnExcel.UseVisualStyleBackColor = true;
+            this.btnExcel.Click += new System.EventHandler(this.btnExcel_Click);
+            // 
+            // backgroundWorker1
+            // 
+            this.backgroundWorker1.WorkerReportsProgress = true;
+            this.backgroundWorker1.WorkerSupportsCancellation = true;
+            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
+            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
+            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            // 
+            // progressBar1
+            // 
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Location = new System.Drawing.Point(609, 133);
+            this.progressBar1.Size = new System.Drawing.Size(128, 16);
+            this.progressBar1.TabIndex = 224;
+            this.progressBar1.Visible = false;
+            // 
+            // lblWarehouse
+            // 
+            this.lblWarehouse.Name = "lblWarehouse";
+            this.lblWarehouse.AutoSize = true;
+            this.lblWarehouse.ControlCode = null;
+            this.lblWarehouse.Font = new System.Drawing.Font(StringDecryptor.Decrypt(unchecked(-(1672068166)) ^ -1672061378), 9F);
+            this.lblWarehouse.Location = new System.Drawing.Point(153, 33);
+            this.lblWarehouse.Size = new System.Drawing.Size(71, 15);
+            this.lblWarehouse.TabIndex = 109;
+            this.lblWarehouse.Text = StringDecryptor.Decrypt(-873678444 ^ -1642917072 ^ 1442840148);
+            this.lblWarehouse.Visible = false;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Appearance.Font = new System.Drawing.Font("Tahoma", 17F, System.Drawing.FontStyle.Bold);
+            this.labelControl1.Appearance.ForeColor = System.Drawing.SystemColors.InactiveCaptionText;
+            this.labelControl1.Appearance.Options.UseFont = true;
+            this.labelControl1.Appearance.Options.UseForeColor = true;
+            this.labelControl1.Appearance.Options.UseTextOptions = true;
+            this.labelControl1.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.labelControl1.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.labelControl1.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.labelControl1.Location = new System.Drawing.Point(0, 0);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(580, 48);
+            this.labelControl1.TabIndex = 188;
+            this.labelControl1.Text = "Load Quotation";
+            // 
+            // btnpnlclear
+            // 
+            this.btnpnlclear.ButtonValue = null;
+            this.btnpnlclear.ControlCode = null;
+            this.btnpnlclear.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnpnlclear.Location = new System.Drawing.Point(397, 130);
+            this.btnpnlclear.Name = "btnpnlclear";
+            this.btnpnlclear.Size = new System.Drawing.Size(80, 32);
+            this.btnpnlclear.TabIndex = 187;
+            this.btnpnlclear.Text = "Clear";
+            this.btnpnlclear.UseVisualStyleBackColor = true;
+            this.btnpnlclear.Click += new System.EventHandler(this.btnpnlclear_Click);
+            // 
+            // btnPnlClose
+            // 
+            this.btnPnlClose.ButtonValue = null;
+            this.btnPnlClose.ControlCode = null;
+            this.btnPnlClose.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnPnlClose.Location = new System.Drawing.Point(488, 130);
+            this.btnPnlClose.Name = "btnPnlClose";
+            this.btnPnlClose.Size = new System.Drawing.Size(80, 32);
+            this.btnPnlClose.TabIndex = 186;
+            this.btnPnlClose.Text = "Cancel";
+            this.btnPnlClose.UseVisualStyleBackColor = true;
+            this.btnPnlClose.Click += new System.EventHandler(this.btnPnlClose_Click);
+            // 
+            // label44
+            // 
+            this.label44.Name = "label44";
+            this.label44.AutoSize = true;
+            this.label44.ControlCode = null;
+            this.label44.Font = new System.Drawing.Font(StringDecryptor.Decrypt(-824420023 >> 3 ^ -103049555), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label44.Location = new System.Drawing.Point(407, 100);
+            this.label44.Size = new System.Drawing.Size(45, 15);
+            this.label44.TabIndex = 215;
+            this.label44.Text = StringDecryptor.Decrypt(2108609659 >> 1 ^ 1053873803);
+            // 
+            // btnloadAllVchr
+            // 
+            this.btnloadAllVchr.Name = "btnloadAllVchr";
+            this.btnloadAllVchr.ButtonValue = null;
+            this.btnloadAllVchr.ControlCode = null;
+            this.btnloadAllVchr.Font = new Font(StringStore.Reader.Get(286761954 ^ 286765774), 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            this.btnloadAllVchr.Location = new System.Drawing.Point(299, 132);
+            this.btnloadAllVchr.Size = new Size(80, 32);
+            this.btnloadAllVchr.TabIndex = 157;
+            this.btnloadAllVchr.Text = StringStore.Reader.Get(-1784514076 >> 4 ^ -111483248);
+            this.btnloadAllVchr.UseVisualStyleBackColor = true;
+            this.btnloadAllVchr.Click += new EventHandler(this.btnloadAllVchr_Click);
+            // 
+            // cbprefix
+            // 
+            this.cbprefix.AllowDrop = true;
+            this.cbprefix.AllowEmptyString = true;
+            this.cbprefix.AllowNonListItem = false;
+            this.cbprefix.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbprefix.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbprefix.AutoFocusToPreviousControl = true;
+            this.cbprefix.AutoFoucsToNextControl = true;
+            this.cbprefix.ControlCode = null;
+            this.cbprefix.ControlValue = null;
+            this.cbprefix.FormattingEnabled = true;
+            this.cbprefix.HasControlKeyPressed = false;
+            this.cbprefix.IsValueChanged = false;
+            this.cbprefix.Location = new System.Drawing.Point(316, 92);
+            this.cbprefix.Name = "cbprefix";
+            this.cbprefix.Size = new System.Drawing.Size(121, 21);
+            this.cbprefix.TabIndex = 183;
+            // 
+            // cbvouchertype
+            // 
+            this.cbvouchertype.AllowDrop = true;
+            this.cbvouchertype.AllowEmptyString = true;
+            this.cbvouchertype.AllowNonListItem = false;
+            this.cbvouchertype.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbvouchertype.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbvouchertype.AutoFocusToPreviousControl = true;
+            this.cbvouchertype.AutoFoucsToNextControl = true;
+            this.cbvouchertype.ControlCode = null;
+            this.cbvouchertype.ControlValue = null;
+            this.cbvouchertype.FormattingEnabled = true;
+            this.cbvouchertype.HasControlKeyPressed = false;
+            this.cbvouchertype.IsValueChanged = false;
+            this.cbvouchertype.Location = new System.Drawing.Point(14, 92);
+            this.cbvouchertype.Name = "cbvouchertype";
+            this.cbvouchertype.Size = new System.Drawing.Size(159, 21);
+            this.cbvouchertype.TabIndex = 182;
+            this.cbvouchertype.SelectedIndexChanged += new System.EventHandler(this.cbvouchertype_SelectedIndexChanged);
+            // 
+            // cbFormType
+            // 
+            this.cbFormType.AllowDrop = true;
+            this.cbFormType.AllowEmptyString = true;
+            this.cbFormType.AllowNonListItem = false;
+            this.cbFormType.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.SuggestAppend;
+            this.cbFormType.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.ListItems;
+            this.cbFormType.AutoFocusToPreviousControl = true;
+            this.cbFormType.AutoFoucsToNextControl = true;
+            this.cbFormType.ControlCode = null;
+            this.cbFormType.ControlValue = null;
+            this.cbFormType.FormattingEnabled = true;
+            this.cbFormType.HasControlKeyPressed = false;
+            this.cbFormType.IsValueChanged = false;
+            this.cbFormType.Location = new System.Drawing.Point(184, 92);
+            this.cbFormType.Name = "cbFormType";
+            this.cbFormType.RefreshOnFocus = false;
+            this.cbFormType.Size = new System.Drawing.Size(121, 21);
+            this.cbFormType.TabIndex = 181;
+            this.cbFormType.SelectedIndexChanged += new System.EventHandler(this.cbFormType_SelectedIndexChanged);
+            // 
+            // txtPIVno
+            // 
+            this.txtPIVno.AllowEmptyString = true;
+            this.txtPIVno.AutoFocusToPreviousControl = true;
+            this.txtPIVno.AutoFoucsToNextControl = true;
+            this.txtPIVno.ControlCode = null;
+            this.txtPIVno.ControlValue = null;
+            this.txtPIVno.EnableSpecialChar = true;
+            this.txtPIVno.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtPIVno.HideSelection = false;
+            this.txtPIVno.IsValueChanged = false;
+            this.txtPIVno.Location = new System.Drawing.Point(448, 92);
+            this.txtPIVno.Name = "txtPIVno";
+            this.txtPIVno.Size = new System.Drawing.Size(121, 21);
+            this.txtPIVno.TabIndex = 180;
+            this.txtPIVno.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtPIVno.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtPIVno_KeyDown);
+            // 
+            // label9
+            // 
+            this.label9.Name = "label9";
+            // 
+            // label11
+            // 
+            this.label11.Name = "label11";
+            this.label11.AutoSize = true;
+            this.label11.ControlCode = null;
+            this.label11.Font = new System.Drawing.Font(StringDecryptor.Strings.Get(1600361560 ^ 1600357748), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label11.Location = new System.Drawing.Point(9, 68);
+            this.label11.Size = new System.Drawing.Size(97, 15);
+            this.label11.TabIndex = 3;
+            this.label11.Text = StringDecryptor.Strings.Get(-1450003793 << 5 ^ 844177890);
+            // 
+            // label28
+            // 
+            this.label28.Name = "label28";
+            this.label28.AutoSize = true;
+            this.label28.ControlCode = null;
+            this.label28.Font = new System.Drawing.Font(StringDecryptor.Strings.Get(1227169828 ^ 1227174152), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label28.Location = new System.Drawing.Point(9, 91);
+            this.label28.Size = new System.Drawing.Size(54, 15);
+            this.label28.TabIndex = 5;
+            this.label28.Text = StringDecryptor.Strings.Get(-1911658935 ^ -1912007293);
+            // 
+            // chkCashRcvd
+            // 
+            this.chkCashRcvd.Name = "chkCashRcvd";
+            this.chkCashRcvd.AutoFoucsToNextControl = true;
+            this.chkCashRcvd.AutoSize = true;
+            this.chkCashRcvd.ControlCode = null;
+            this.chkCashRcvd.ControlValue = null;
+            this.chkCashRcvd.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1710744623 ^ 1710750123), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkCashRcvd.IsValueChanged = false;
+            this.chkCashRcvd.Location = new System.Drawing.Point(456, 14);
+            this.chkCashRcvd.Size = new System.Drawing.Size(95, 20);
+            this.chkCashRcvd.TabIndex = 129;
+            this.chkCashRcvd.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1766477426 - -238587437) ^ 2005052403);
+            this.chkCashRcvd.UseVisualStyleBackColor = true;
+            this.chkCashRcvd.Visible = false;
+            this.chkCashRcvd.CheckedChanged += new System.EventHandler(this.chkCashRcvd_CheckedChanged);
+            // 
+            // txtCashRcvd
+            // 
+            this.txtCashRcvd.Name = "txtCashRcvd";
+            this.txtCashRcvd.AllowEmptyString = true;
+            this.txtCashRcvd.AutoFocusToPreviousControl = true;
+            this.txtCashRcvd.AutoFoucsToNextControl = true;
+            this.txtCashRcvd.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCashRcvd.ControlCode = null;
+            this.txtCashRcvd.ControlValue = null;
+            this.txtCashRcvd.EnableSpecialChar = true;
+            this.txtCashRcvd.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2037100583 ^ 726059880 ^ 1378734021), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCashRcvd.HideSelection = false;
+            this.txtCashRcvd.IsValueChanged = false;
+            this.txtCashRcvd.Location = new System.Drawing.Point(551, 13);
+            this.txtCashRcvd.Size = new System.Drawing.Size(108, 21);
+            this.txtCashRcvd.TabIndex = 105;
+            this.txtCashRcvd.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1792884296 + -1810018764) ^ 692067036);
+            this.txtCashRcvd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCashRcvd.Visible = false;
+            this.txtCashRcvd.TextChanged += new System.EventHandler(this.txtCashRcvd_TextChanged);
+            // 
+            // label43
+            // 
+            this.label43.Name = "label43";
+            this.label43.AutoSize = true;
+            this.label43.ControlCode = null;
+            this.label43.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-397537090 ^ -397540974), 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label43.Location = new System.Drawing.Point(198, 5);
+            this.label43.Size = new System.Drawing.Size(131, 17);
+            this.label43.TabIndex = 136;
+            this.label43.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1951249684 - -1740156704) ^ -603856712);
+            this.label43.Visible = false;
+            // 
+            // txtCardAmt
+            // 
+            this.txtCardAmt.Name = "txtCardAmt";
+            this.txtCardAmt.AllowEmptyString = true;
+            this.txtCardAmt.AutoFocusToPreviousControl = true;
+            this.txtCardAmt.AutoFoucsToNextControl = true;
+            this.txtCardAmt.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtCardAmt.ControlCode = null;
+            this.txtCardAmt.ControlValue = null;
+            this.txtCardAmt.EnableSpecialChar = true;
+            this.txtCardAmt.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(59820040 ^ 59800706), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtCardAmt.HideSelection = false;
+            this.txtCardAmt.IsValueChanged = false;
+            this.txtCardAmt.Location = new System.Drawing.Point(333, 2);
+            this.txtCardAmt.Size = new System.Drawing.Size(97, 21);
+            this.txtCardAmt.TabIndex = 135;
+            this.txtCardAmt.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227175188);
+            this.txtCardAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtCardAmt.Visible = false;
+            // 
+            // dgvBankcard
+            // 
+            this.dgvBankcard.AllowUserToAddRows = false;
+            this.dgvBankcard.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvBankcard.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.bankLedger,
+            this.BankDescription,
+            this.CardTypeID,
+            this.bankAmount,
+            this.CardType,
+            this.remove2});
+            this.dgvBankcard.ControlCode = null;
+            this.dgvBankcard.CustomeErrorText = "";
+            this.dgvBankcard.FirstVisibleWritableColumnIndex = 0;
+            this.dgvBankcard.GridViewCode = null;
+            this.dgvBankcard.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvBankcard.Location = new System.Drawing.Point(1121, -180);
+            this.dgvBankcard.MoveToNextOnEnterKey = true;
+            this.dgvBankcard.Name = "dgvBankcard";
+            this.dgvBankcard.RequiredColumnIndex = 0;
+            this.dgvBankcard.RowHeadersVisible = false;
+            this.dgvBankcard.ShowAutoSummary = false;
+            this.dgvBankcard.ShowInserRowButton = false;
+            this.dgvBankcard.ShowSummaryRow = false;
+            this.dgvBankcard.Size = new System.Drawing.Size(149, 111);
+            this.dgvBankcard.TabIndex = 295;
+            this.dgvBankcard.UserNavigation = false;
+            // 
+            // bankLedger
+            // 
+            this.bankLedger.HeaderText = "Bank";
+            this.bankLedger.Name = "bankLedger";
+            // 
+            // BankDescription
+            // 
+            this.BankDescription.HeaderText = "Card Number";
+            this.BankDescription.Name = "BankDescription";
+            // 
+            // CardTypeID
+            // 
+            this.CardTypeID.HeaderText = "Account";
+            this.CardTypeID.Name = "CardTypeID";
+            this.CardTypeID.Visible = false;
+            // 
+            // bankAmount
+            // 
+            this.bankAmount.HeaderText = "Amount";
+            this.bankAmount.Name = "bankAmount";
+            // 
+            // CardType
+            // 
+            this.CardType.HeaderText = "Card Type";
+            this.CardType.Name = "CardType";
+            // 
+            // remove2
+            // 
+            this.remove2.HeaderText = "";
+            this.remove2.Name = "remove2";
+            this.remove2.Resizable = DataGridViewTriState.True;
+            this.remove2.SortMode = DataGridViewColumnSortMode.Automatic;
+            // 
+            // dgvUPI
+            // 
+            this.dgvUPI.AllowUserToAddRows = false;
+            this.dgvUPI.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvUPI.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.Ledger,
+            this.UPIDescription,
+            this.UPITypeID,
+            this.Amount2,
+            this.UPItype});
+            this.dgvUPI.ControlCode = null;
+            this.dgvUPI.CustomeErrorText = "";
+            this.dgvUPI.FirstVisibleWritableColumnIndex = 0;
+            this.dgvUPI.GridViewCode = null;
+            this.dgvUPI.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvUPI.Location = new System.Drawing.Point(1132, -82);
+            this.dgvUPI.MoveToNextOnEnterKey = true;
+            this.dgvUPI.Name = "dgvUPI";
+            this.dgvUPI.RequiredColumnIndex = 0;
+            this.dgvUPI.RowHeadersVisible = false;
+            this.dgvUPI.ShowAutoSummary = false;
+            this.dgvUPI.ShowInserRowButton = false;
+            this.dgvUPI.ShowSummaryRow = false;
+            this.dgvUPI.Size = new System.Drawing.Size(126, 96);
+            this.dgvUPI.TabIndex = 294;
+            this.dgvUPI.UserNavigation = false;
+            this.dgvUPI.Visible = false;
+            // 
+            // Ledger
+            // 
+            this.Ledger.HeaderText = "UPI/AppID Ledger";
+            this.Ledger.Name = "Ledger";
+            // 
+            // UPIDescription
+            // 
+            this.UPIDescription.HeaderText = "UPI/AppID";
+            this.UPIDescription.Name = "UPIDescription";
+            // 
+            // UPITypeID
+            // 
+            this.UPITypeID.HeaderText = "UPI";
+            this.UPITypeID.Name = "UPITypeID";
+            this.UPITypeID.Visible = false;
+            // 
+            // Amount2
+            // 
+            this.Amount2.HeaderText = "Amount";
+            this.Amount2.Name = "Amount2";
+            // 
+            // UPItype
+            // 
+            this.UPItype.HeaderText = "UPI Type";
+            this.UPItype.Name = "UPItype";
+            // 
+            // txtTaxOnDisc
+            // 
+            this.txtTaxOnDisc.Name = "txtTaxOnDisc";
+            this.txtTaxOnDisc.AllowEmptyString = true;
+            this.txtTaxOnDisc.AutoFocusToPreviousControl = true;
+            this.txtTaxOnDisc.AutoFoucsToNextControl = true;
+            this.txtTaxOnDisc.BackColor = System.Drawing.SystemColors.ButtonFace;
+            this.txtTaxOnDisc.CharacterCasing = System.Windows.Forms.CharacterCasing.Upper;
+            this.txtTaxOnDisc.ControlCode = null;
+            this.txtTaxOnDisc.ControlValue = null;
+            this.txtTaxOnDisc.EnableSpecialChar = true;
+            this.txtTaxOnDisc.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1393870432 ^ 1393875940), 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtTaxOnDisc.ForeColor = System.Drawing.Color.Red;
+            this.txtTaxOnDisc.HideSelection = false;
+            this.txtTaxOnDisc.IsValueChanged = false;
+            this.txtTaxOnDisc.Location = new System.Drawing.Point(917, 58);
+            this.txtTaxOnDisc.ReadOnly = true;
+            this.txtTaxOnDisc.Size = new System.Drawing.Size(113, 21);
+            this.txtTaxOnDisc.TabIndex = 148;
+            this.txtTaxOnDisc.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-8560699 ^ -8566027);
+            this.txtTaxOnDisc.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // cbBankAccount
+            // 
+            this.cbBankAccount.Name = "cbBankAccount";
+            this.cbBankAccount.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.BankAccount;
+            this.cbBankAccount.AllowDrop = true;
+            this.cbBankAccount.AllowEmptyString = true;
+            this.cbBankAccount.AllowNonListItem = false;
+            this.cbBankAccount.AutoFocusToPreviousControl = true;
+            this.cbBankAccount.AutoFoucsToNextControl = true;
+            this.cbBankAccount.ControlCode = null;
+            this.cbBankAccount.ControlValue = null;
+            this.cbBankAccount.Enabled = false;
+            this.cbBankAccount.Font = new System.Drawing.Font(StringDecryptor.Decrypt(~783117117 ^ -783120914), 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cbBankAccount.FormattingEnabled = true;
+            this.cbBankAccount.HasControlKeyPressed = false;
+            this.cbBankAccount.IsValueChanged = false;
+            this.cbBankAccount.Location = new System.Drawing.Point(815, 36);
+            this.cbBankAccount.MaxDropDownItems = 15;
+            this.cbBankAccount.RefreshOnFocus = false;
+            this.cbBankAccount.Size = new System.Drawing.Size(197, 32);
+            this.cbBankAccount.TabIndex = 152;
+            this.cbBankAccount.Visible = false;
+            // 
+            // lblBillBalance
+            // 
+            this.lblBillBalance.Name = "lblBillBalance";
+            this.lblBillBalance.AutoSize = true;
+            this.lblBillBalance.ControlCode = null;
+            this.lblBillBalance.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1058078017 ^ -1058070725), 10F, ((System.Drawing.FontStyle)((System.Drawing.FontStyle.Bold | System.Drawing.FontStyle.Italic))), System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblBillBalance.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+            this.lblBillBalance.Location = new System.Drawing.Point(665, 15);
+            this.lblBillBalance.Size = new System.Drawing.Size(66, 16);
+            this.lblBillBalance.TabIndex = 138;
+            this.lblBillBalance.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-755190306 ^ -2003241532 ^ 1516486668);
+            this.lblBillBalance.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblBillBalance.Visible = false;
+            // 
+            // chkTender
+            // 
+            this.chkTender.Name = "chkTender";
+            // 
+            // chkDummyBill
+            // 
+            this.chkDummyBill.AutoFoucsToNextControl = true;
+            this.chkDummyBill.AutoSize = true;
+            this.chkDummyBill.ControlCode = null;
+            this.chkDummyBill.ControlValue = null;
+            this.chkDummyBill.Font = new System.Drawing.Font("Tahoma", 9.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkDummyBill.IsValueChanged = false;
+            this.chkDummyBill.Location = new System.Drawing.Point(267, 254);
+            this.chkDummyBill.Name = "chkDummyBill";
+            this.chkDummyBill.Size = new System.Drawing.Size(93, 20);
+            this.chkDummyBill.TabIndex = 302;
+            this.chkDummyBill.Text = "Dummy Bill";
+            this.chkDummyBill.UseVisualStyleBackColor = true;
+            this.chkDummyBill.Visible = false;
+            // 
+            // BarCode
+            // 
+            this.BarCode.Name = "BarCode";
+            this.BarCode.HeaderText = StringDecryptor.Decrypt(unchecked(-96740235 + 902581806) ^ 805869191);
+            // 
+            // PCode
+            // 
+            this.PCode.Name = "PCode";
+            this.PCode.HeaderText = StringDecryptor.Decrypt(-873678444 ^ -1642917072 ^ 1442780860);
+            this.PCode.Visible = false;
+            this.PCode.Width = 50;
+            // 
+            // ProductBatchID
+            // 
+            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.HeaderText = StringDecryptor.Decrypt(838227773 ^ 838265605);
+            this.ProductBatchID.Visible = false;
+            // 
+            // Product
+            // 
+            this.Product.Name = "Product";
+            this.Product.HeaderText = StringDecryptor.Decrypt(-387304420 ^ -387307810);
+            this.Product.Resizable = System.Windows.Forms.DataGridViewTriState.True;
+            this.Product.Width = 250;
+            // 
+            // ProductID
+            // 
+            this.ProductID.Name = "ProductID";
+            this.ProductID.HeaderText = StringDecryptor.Decrypt(-31178817 ^ -1937841127 ^ 1918552330);
+            this.ProductID.Visible = false;
+            // 
+            // Brand
+            // 
+            this.Brand.Name = "Brand";
+            this.Brand.HeaderText = StringDecryptor.Decrypt(-1600541238 ^ -1600581224);
+            this.Brand.Visible = false;
+            this.Brand.Width = 40;
+            // 
+            // BrandID
+            // 
+            this.BrandID.Name = "BrandID";
+            this.BrandID.HeaderText = StringDecryptor.Decrypt(-1911658935 ^ -1911629271);
+            this.BrandID.Visible = false;
+            // 
+            // Qty
+            // 
+            this.Qty.Name = "Qty";
+            this.Qty.HeaderText = StringDecryptor.Decrypt(unchecked(912116824 + 961402393) ^ 1873522899);
+            this.Qty.Width = 50;
+            // 
+            // Unit
+            // 
+            this.Unit.Name = "Unit";
+            this.Unit.HeaderText = StringDecryptor.Decrypt(unchecked(358047161 - -1257956819) ^ 1615993432);
+            this.Unit.ReadOnly = true;
+            this.Unit.Width = 50;
+            // 
+            // UnitID
+            // 
+            this.UnitID.Name = "UnitID";
+            this.UnitID.HeaderText = StringDecryptor.Decrypt(1433399309 ^ -1008411330 ^ -1769259199);
+            this.UnitID.Visible = false;
+            // 
+            // RatePlusTax
+            // 
+            this.RatePlusTax.Name = "RatePlusTax";
+            this.RatePlusTax.HeaderText = StringDecryptor.Decrypt(-873678444 ^ -1642917072 ^ 1442780886);
+            this.RatePlusTax.Visible = false;
+            // 
+            // UnitPrice
+            // 
+            this.UnitPrice.Name = "UnitPrice";
+            this.UnitPrice.HeaderText = StringDecryptor.Decrypt(unchecked(1326206921 + -619857602) ^ 706558357);
+            // 
+            // Gross
+            // 
+            this.Gross.Name = "Gross";
+            this.Gross.HeaderText = StringDecryptor.Decrypt(1780845287 ^ 1780863707);
+            this.Gross.ReadOnly = true;
+            this.Gross.Width = 75;
+            // 
+            // DiscPerc
+            // 
+            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.HeaderText = StringDecryptor.Decrypt(1885528846 ^ -859391450 ^ -1130084618);
+            this.DiscPerc.Width = 40;
+            // 
+            // Discount
+            // 
+            this.Discount.Name = "Discount";
+            this.Discount.HeaderText = StringDecryptor.Decrypt(~-1956491969 ^ 1956489100);
+            this.Discount.Width = 55;
+            // 
+            // NetValue
+            // 
+            this.NetValue.Name = "NetValue";
+            this.NetValue.HeaderText = StringDecryptor.Decrypt(-192522735 ^ -192541093);
+            this.NetValue.ReadOnly = true;
+            this.NetValue.Visible = false;
+            this.NetValue.Width = 75;
+            // 
+            // VatPerc
+            // 
+            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.HeaderText = StringDecryptor.Decrypt(286761954 ^ 286728026);
+            this.VatPerc.ReadOnly = true;
+            this.VatPerc.Visible = false;
+            this.VatPerc.Width = 35;
+            // 
+            // VatAmount
+            // 
+            this.VatAmount.Name = "VatAmount";
+            this.VatAmount.HeaderText = StringDecryptor.Decrypt(~1833125638 ^ -1833113395);
+            this.VatAmount.ReadOnly = true;
+            this.VatAmount.Visible = false;
+            this.VatAmount.Width = 55;
+            // 
+            // Total
+            // 
+            this.Total.Name = "Total";
+            this.Total.HeaderText = StringDecryptor.Decrypt(unchecked(-6258476 + 1426700704) ^ 1420438172);
+            this.Total.ReadOnly = true;
+            this.Total.Width = 80;
+            // 
+            // Margin
+            // 
+            this.Margin.Name = "Margin";
+            this.Margin.HeaderText = StringDecryptor.Decrypt(366508486 ^ 927279345 ^ 580717011);
+            this.Margin.Visible = false;
+            this.Margin.Width = 50;
+            // 
+            // SalesPrice
+            // 
+            this.SalesPrice.Name = "SalesPrice";
+            this.SalesPrice.HeaderText = StringDecryptor.Decrypt(1800436463 ^ 1800413723);
+            this.SalesPrice.Visible = false;
+            this.SalesPrice.Width = 60;
+            // 
+            // Size
+            // 
+            this.Size.Name = "Size";
+            this.Size.HeaderText = StringDecryptor.Decrypt(-1426562324 << 4 ^ -1350142054);
+            this.Size.ReadOnly = true;
+            this.Size.Visible = false;
+            this.Size.Width = 30;
+            // 
+            // StickerQty
+            // 
+            this.StickerQty.Name = "StickerQty";
+            this.StickerQty.HeaderText = StringDecryptor.Decrypt(-1254842356 ^ -1254875946);
+            this.StickerQty.Visible = false;
+            this.StickerQty.Width = 20;
+            // 
+            // Cost
+            // 
+            this.Cost.Name = "Cost";
+            this.Cost.HeaderText = StringDecryptor.Decrypt(-367282090 ^ -882059229 ^ 561449569);
+            this.Cost.ReadOnly = true;
+            this.Cost.Visible = false;
+            this.Cost.Width = 60;
+            // 
+            // BatchCreated
+            // 
+            this.BatchCreated.Name = "BatchCreated";
+            this.BatchCreated.HeaderText = StringDecryptor.Decrypt(-1000773528 ^ -1000736612);
+            this.BatchCreated.Visible = false;
+            // 
+            // BarcodePrinted
+            // 
+            this.BarcodePrinted.Name = "BarcodePrinted";
+            this.BarcodePrinted.HeaderText = StringDecryptor.Decrypt(-521263519 << 4 ^ 249755332);
+            this.BarcodePrinted.Visible = false;
+            // 
+            // RemoveCol
+            // 
+            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.HeaderText = StringDecryptor.Decrypt(366508486 ^ 927279345 ^ 580731417);
+            this.RemoveCol.ReadOnly = true;
+            this.RemoveCol.Text = StringDecryptor.Decrypt(unchecked(-1844429539 + -1283821419) ^ 1166720668);
+            this.RemoveCol.ToolTipText = StringDecryptor.Decrypt(~2146179255 ^ -2146215310);
+            this.RemoveCol.UseColumnTextForLinkValue = true;
+            this.RemoveCol.Width = 20;
+            // 
+            // PurchasePrice
+            // 
+            this.PurchasePrice.Name = "PurchasePrice";
+            this.PurchasePrice.HeaderText = StringDecryptor.Decrypt(unchecked(-232493870 - 168314871) ^ -400786081);
+            this.PurchasePrice.Visible = false;
+            // 
+            // MRP
+            // 
+            this.MRP.Name = "MRP";
+            this.MRP.HeaderText = StringDecryptor.Decrypt(unchecked(-(-1347619565)) ^ 1347637475);
+            // 
+            // SGSTPerc
+            // 
+            this.SGSTPerc.Name = "SGSTPerc";
+            this.SGSTPerc.HeaderText = StringDecryptor.Decrypt(1885528846 ^ -859391450 ^ -1130044344);
+            // 
+            // SGST
+            // 
+            this.SGST.Name = "SGST";
+            this.SGST.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(170055332 - -1946696551) ^ 2116766363);
+            // 
+            // CGSTPerc
+            // 
+            this.CGSTPerc.Name = "CGSTPerc";
+            this.CGSTPerc.HeaderText = StringDecryptor.Decrypt(~-1007458912 ^ 1007429389);
+            // 
+            // CGST
+            // 
+            this.CGST.Name = "CGST";
+            this.CGST.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1561635062 ^ 1561653362);
+            // 
+            // IGSTPerc
+            // 
+            this.IGSTPerc.Name = "IGSTPerc";
+            this.IGSTPerc.HeaderText = StringDecryptor.Decrypt(262680825 ^ 262739175);
+            // 
+            // IGST
+            // 
+            this.IGST.Name = "IGST";
+            this.IGST.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(838227773 ^ 838294471);
+            // 
+            // CessPerc
+            // 
+            this.CessPerc.Name = "CessPerc";
+            this.CessPerc.HeaderText = StringDecryptor.Decrypt(-97206266 << 6 ^ -1926185746);
+            // 
+            // CessAmt
+            // 
+            this.CessAmt.Name = "CessAmt";
+            this.CessAmt.HeaderText = StringDecryptor.Decrypt(-56279581 >> 5 ^ -1740457);
+            // 
+            // AddnlCessPerc
+            // 
+            this.AddnlCessPerc.Name = "AddnlCessPerc";
+            this.AddnlCessPerc.HeaderText = StringDecryptor.Decrypt(2034860183 ^ -766179166 ^ -1424118675);
+            // 
+            // AddnlCessAmt
+            // 
+            this.AddnlCessAmt.Name = "AddnlCessAmt";
+            this.AddnlCessAmt.HeaderText = StringDecryptor.Decrypt(838227773 ^ 837887705);
+            // 
+            // Stock
+            // 
+            this.Stock.Name = "Stock";
+            this.Stock.HeaderText = StringDecryptor.Decrypt(unchecked(2052627076 + 1401580388) ^ -840737746);
+            this.Stock.Visible = false;
+            // 
+            // btnPdf
+            // 
+            this.btnPdf.ButtonValue = null;
+            this.btnPdf.ControlCode = null;
+            this.btnPdf.Image = global::JalroNia.Properties.Resources.exporttopdf;
+            this.btnPdf.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.btnPdf.Location = new System.Drawing.Point(528, 173);
+            this.btnPdf.Name = "btnPdf";
+            this.btnPdf.Size = new System.Drawing.Size(75, 23);
+            this.btnPdf.TabIndex = 243;
+            this.btnPdf.Text = "PDF";
+            this.btnPdf.UseVisualStyleBackColor = true;
+            // 
+            // lblCounterName
+            // 
+            this.lblCounterName.AutoSize = true;
+            this.lblCounterName.BackColor = System.Drawing.SystemColors.Control;
+            this.lblCounterName.ControlCode = null;
+            this.lblCounterName.Font = new System.Drawing.Font("Tahoma", 9.5F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.lblCounterName.ForeColor = System.Drawing.Color.Red;
+            this.lblCounterName.Location = new System.Drawing.Point(87, 154);
+            this.lblCounterName.Name = "lblCounterName";
+            this.lblCounterName.Size = new System.Drawing.Size(110, 17);
+            this.lblCounterName.TabIndex = 172;
+            this.lblCounterName.Text = "Counter Name";
+            this.lblCounterName.Visible = false;
+            // 
+            // toolstripSync
+            // 
+            this.toolstripSync.Font = new System.Drawing.Font("Comic Sans MS", 9.5F);
+            this.toolstripSync.Image = global::JalroNia.Properties.Resources.refresh;
+            this.toolstripSync.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolstripSync.Name = "toolstripSync";
+            this.toolstripSync.Size = new System.Drawing.Size(57, 20);
+            this.toolstripSync.Text = "Sync";
+            this.toolstripSync.Click += new System.EventHandler(this.toolstripSync_Click);
+            // 
+            // chkInSearch
+            // 
+            this.chkInSearch.Name = "chkInSearch";
+            this.chkInSearch.AutoFoucsToNextControl = true;
+            this.chkInSearch.AutoSize = true;
+            this.chkInSearch.Checked = true;
+            this.chkInSearch.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chkInSearch.ControlCode = null;
+            this.chkInSearch.ControlValue = null;
+            this.chkInSearch.Font = new System.Drawing.Font(StringDecryptor.Decrypt(854637977 ^ 854630429), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.chkInSearch.IsValueChanged = false;
+            this.chkInSearch.Location = new System.Drawing.Point(769, 101);
+            this.chkInSearch.Size = new System.Drawing.Size(78, 19);
+            this.chkInSearch.TabIndex = 111;
+            this.chkInSearch.Text = StringDecryptor.Decrypt(~558567217 ^ -558411276);
+            this.chkInSearch.UseVisualStyleBackColor = true;
+            // 
+            // pnlPrivilage
+            // 
+            this.pnlPrivilage.Name = "pnlPrivilage";
+            // 
+            // frmSalesEstimateGlobal
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1053, 615);
+            this.KeyPreview = true;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Sales Quotation [Global]";
+            this.Controls.Add(this.pnlMasters);
+            this.Controls.Add(this.txtRefNo);
+            this.Controls.Add(this.dgvInventory);
+            this.Controls.Add(this.cbEmployee);
+            this.Controls.Add(this.cbProduct);
+            this.Controls.Add(this.pnlAmountSummary);
+            this.Controls.Add(this.upDownButton1);
+            this.Controls.Add(this.txtVrNumber);
+            this.Controls.Add(this.txtVrPrefix);
+            this.Controls.Add(this.cbUnit);
+            this.Controls.Add(this.tsButtons);
+            this.Controls.Add(this.pnlProductBatches);
+            this.Controls.Add(this.txtData);
+            this.Controls.Add(this.pnlSettings);
+            this.Controls.Add(this.lblAdditionalAmount);
+            this.Controls.Add(this.pnlMore);
+            this.Controls.Add(this.updnGridScroll);
+            this.Controls.Add(this.pnlLoadVoucher);
+            this.Controls.Add(this.chkshowTaxInclusive);
+            this.Controls.Add(this.btnExcel);
+            this.Controls.Add(this.btnloadAllVchr);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.chkTender);
+            this.Controls.Add(this.btnPdf);
+            this.Controls.Add(this.lblCounterName);
+            this.Controls.Add(this.pnlPrivilage);
+            this.Name = "frmSalesEstimateGlobal";
+            this.chkResizeGrid.Resize += new System.EventHandler(this.chkResizeGrid_Resize);
+            this.lblpnlClose.Click += new System.EventHandler(this.lblpnlClose_Click);
+            this.txtSalesmanInc.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSalesmanInc_KeyDown);
+            this.pnlSettings.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlSettings_Paint);
+            this.chkInSearch.CheckedChanged += new System.EventHandler(this.chkInSearch_CheckedChanged);
+            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
+            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.cbProduct.SelectedIndexChanged += new System.EventHandler(this.cbProduct_SelectedIndexChanged);
+            this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
+            this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.pnlPrivilage.ResumeLayout(false);
+            this.pnlPrivilage.PerformLayout();
+            this.pnlLoadVoucher.ResumeLayout(false);
+            this.pnlLoadVoucher.PerformLayout();
+            this.pnlMore.ResumeLayout(false);
+            this.pnlMore.PerformLayout();
+            this.pnlSettings.ResumeLayout(false);
+            this.pnlSettings.PerformLayout();
+            this.pnlProductBatches.ResumeLayout(false);
+            this.pnlProductBatches.PerformLayout();
+            this.tsButtons.ResumeLayout(false);
+            this.tsButtons.PerformLayout();
+            this.pnlAmountSummary.ResumeLayout(false);
+            this.pnlAmountSummary.PerformLayout();
+            this.pnlMasters.ResumeLayout(false);
+            this.pnlMasters.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private ZenbeVia.Windows.Forms.Panel pnlPrivilage;
+    }
+}
