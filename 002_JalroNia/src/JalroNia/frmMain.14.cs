@@ -340,13 +340,13 @@ namespace JalroNia
             // Access is granted by the menu right, by the ROLE_ADMIN code, or by the literal
             // "ADMINISTRATOR" type code. Without any of these, the click does nothing and gives no
             // message.
-            if ((ZenbeVia.UserRights.HasShowRight(ZenbeVia.General.SALES_INVOICE_FROM_MENU) || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.ROLE_ADMIN) || ZenbeVia.General.USERTYPECODE == "ADMINISTRATOR")
+            if ((ZenbeVia.UserRights.HasShowRight(ZenbeVia.General.SALES_INVOICE_FROM_MENU) || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_ADMIN) || ZenbeVia.General.USERTYPECODE == "ADMINISTRATOR")
                 ShowSalesInvoice(Invoices.UAE_VATCREDIT_SALES_INVOICE);
         }
 
         private void mnuVatPurchaseInvoice_Click(object sender, EventArgs e)
         {
-            if ((ZenbeVia.UserRights.HasShowRight(ZenbeVia.General.PURCHASE_INVOICE_FROM_MENU) || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.ROLE_ADMIN) || ZenbeVia.General.USERTYPECODE == "ADMINISTRATOR")
+            if ((ZenbeVia.UserRights.HasShowRight(ZenbeVia.General.PURCHASE_INVOICE_FROM_MENU) || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_ADMIN) || ZenbeVia.General.USERTYPECODE == "ADMINISTRATOR")
                 ShowPurchaseInvoice(Invoices.UAE_VAT_CREDIT_PURCHASE_INVOICE);
         }
 
@@ -450,7 +450,7 @@ namespace JalroNia
 
         private void mnuSalesReturnVAT_Click(object sender, EventArgs e)
         {
-            if ((ZenbeVia.UserRights.HasShowRight(ZenbeVia.General.SALES_RETURN_INVOICE_FROM_MENU) || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.ROLE_ADMIN) || ZenbeVia.General.USERTYPECODE == "ADMINISTRATOR")
+            if ((ZenbeVia.UserRights.HasShowRight(ZenbeVia.General.SALES_RETURN_INVOICE_FROM_MENU) || ZenbeVia.General.USERTYPECODE == ZenbeVia.General.USERTYPE_ADMIN) || ZenbeVia.General.USERTYPECODE == "ADMINISTRATOR")
                 ShowSalesReturnTaxInvoice(Invoices.SALES_RETURN_VAT);
         }
 

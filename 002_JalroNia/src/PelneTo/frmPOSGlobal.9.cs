@@ -290,10 +290,10 @@ namespace PelneTo
                         // exist in the grid or the indexer throws and only the message box shows.
                         RowNumber++;
                         dgvInventory.Rows[RowNumber].Cells["ColSlNo"].Value = (RowNumber + 1).ToString();
-                        dgvInventory.Rows[RowNumber].Cells[ColProductName.Name].Value = dtProduct.Rows[0]["Product"].ToString();
+                        dgvInventory.Rows[RowNumber].Cells[Product.Name].Value = dtProduct.Rows[0]["Product"].ToString();
                         dgvInventory.Rows[RowNumber].Cells["colbatch"].Value = dtProduct.Rows[0]["Batch"].ToString();
                         dgvInventory.Rows[RowNumber].Cells["Barcode"].Value = dtProduct.Rows[0]["Barcode"].ToString();
-                        dgvInventory.Rows[RowNumber].Cells[ColVat.Name].Value = dtProduct.Rows[0]["Tax"].ToString();
+                        dgvInventory.Rows[RowNumber].Cells[VatPerc.Name].Value = dtProduct.Rows[0]["Tax"].ToString();
                         dgvInventory.Rows[RowNumber].Cells[ProductBatchID.Name].Value = dtProduct.Rows[0]["ProductBatchID"].ToString();
                         dgvInventory.Rows[RowNumber].Cells["txtbulkunitconv"].Value = dtProduct.Rows[0]["UnitConversion"].ToString();
                         dgvInventory.Rows[RowNumber].Cells["ISTax"].Value = dtProduct.Rows[0]["ISTax"].ToString();

@@ -40,14 +40,14 @@ namespace JalroNia.Accounts.Transactions
                         // Only JV and purchase bill reach this branch. Any strDrCr other than
                         // CREDIT, including the empty default, selects the debit side and sets the
                         // dropdown to match.
-                        if (strDrCr == DebitCreditDropDown.CREDIT)
+                        if (strDrCr == "Credit")
                         {
-                            cbJVDebitCredit.Text = DebitCreditDropDown.CREDIT;
+                            cbJVDebitCredit.Text = "Credit";
                             cbMasterAccount.SelectedValue = Convert.ToInt64(dsAccTransactionDetails.Tables[0].Rows[0]["CREDITACCOUNTID"].ToString());
                         }
                         else
                         {
-                            cbJVDebitCredit.Text = DebitCreditDropDown.DEBIT;
+                            cbJVDebitCredit.Text = "Debit";
                             cbMasterAccount.SelectedValue = Convert.ToInt64(dsAccTransactionDetails.Tables[0].Rows[0]["DEBITACCOUNTID"].ToString());
                         }
                     }
@@ -111,7 +111,7 @@ namespace JalroNia.Accounts.Transactions
                         // For receipts the ledger columns follow the chosen side in reverse:
                         // CREDIT shows the debit account and anything else shows the credit
                         // account.
-                        if (strDrCr == DebitCreditDropDown.CREDIT)
+                        if (strDrCr == "Credit")
                         {
                             dgvAccounts.Rows[i].Cells["dgcLedgerID"].Value = dsAccTransactionDetails.Tables[0].Rows[i]["DEBITACCOUNTID"].ToString();
                             dgvAccounts.Rows[i].Cells["dgcLedgerCode"].Value = dsAccTransactionDetails.Tables[0].Rows[i]["DEBITACCOUNTCODE"].ToString();
@@ -298,7 +298,7 @@ namespace JalroNia.Accounts.Transactions
         /// </summary>
         private void cbJVDebitCredit_Leave(object sender, EventArgs e)
         {
-            if (cbJVDebitCredit.Text == DebitCreditDropDown.DEBIT)
+            if (cbJVDebitCredit.Text == "Debit")
                 DRCR = "DEBIT";
             else
                 DRCR = "CREDIT";

@@ -1006,8 +1006,8 @@ namespace JalroNia.Accounts.Transactions
             this.cbJVDebitCredit.HasControlKeyPressed = false;
             this.cbJVDebitCredit.IsValueChanged = false;
             this.cbJVDebitCredit.Items.AddRange(new object[] {
-            "Dr",
-            "Cr"});
+            "Debit",
+            "Credit"});
             this.cbJVDebitCredit.Location = new System.Drawing.Point(838, 29);
             this.cbJVDebitCredit.Name = "cbJVDebitCredit";
             this.cbJVDebitCredit.Size = new System.Drawing.Size(53, 24);

@@ -42,14 +42,14 @@ namespace JalroNia.Accounts.Transactions
                         // The combo shows the opposite side of the side passed in: loading with
                         // Debit selects Credit and takes the master account from BILLTOLEDGERID,
                         // otherwise Debit and LEDGERID.
-                        if (strDrCr == Request.Debit)
+                        if (strDrCr == "Debit")
                         {
-                            cbJVDebitCredit.Text = Request.Credit;
+                            cbJVDebitCredit.Text = "Credit";
                             cbMasterAccount.SelectedValue = Convert.ToInt64(ds.Tables[0].Rows[0]["BILLTOLEDGERID"].ToString());
                         }
                         else
                         {
-                            cbJVDebitCredit.Text = Request.Debit;
+                            cbJVDebitCredit.Text = "Debit";
                             cbMasterAccount.SelectedValue = Convert.ToInt64(ds.Tables[0].Rows[0]["LEDGERID"].ToString());
                         }
                         cbJVDebitCredit.Visible = true;
@@ -125,7 +125,7 @@ namespace JalroNia.Accounts.Transactions
                     }
                     else if (VOUCHERTYPE == Request.JournalVoucher)
                     {
-                        if (strDrCr == Request.Debit)
+                        if (strDrCr == "Debit")
                         {
                             dgvAccounts.Rows[i].Cells["dgvTaxableValue"].Value = ds.Tables[0].Rows[i]["INPUTAMOUNT"].ToString();
                             dgvAccounts.Rows[i].Cells["dgvTaxAmt"].Value = ds.Tables[0].Rows[i]["TOTALTAX"].ToString();
@@ -145,11 +145,11 @@ namespace JalroNia.Accounts.Transactions
                     {
                         if (General.Val(ds.Tables[0].Rows[i]["DEBIT"].ToString()) > 0)
                         {
-                            dgvAccounts.Rows[i].Cells["dgvInputAmount"].Value = Request.Debit;
+                            dgvAccounts.Rows[i].Cells["dgvInputAmount"].Value = "Debit";
                         }
                         else
                         {
-                            dgvAccounts.Rows[i].Cells["dgvInputAmount"].Value = Request.Credit;
+                            dgvAccounts.Rows[i].Cells["dgvInputAmount"].Value = "Credit";
                             // For a fixed-asset sale, only credit rows add one to the TAXID value
                             // before the bill-wise lookup.
                             taxAmount++;
@@ -307,10 +307,10 @@ namespace JalroNia.Accounts.Transactions
         {
             // The stored side is the opposite of what the combo shows, matching the inversion made
             // when a journal voucher is loaded.
-            if (cbJVDebitCredit.Text == Request.Credit)
-                DRCR = Request.Debit;
+            if (cbJVDebitCredit.Text == "Credit")
+                DRCR = "Debit";
             else
-                DRCR = Request.Credit;            
+                DRCR = "Credit";            
         }
 
         private void cbJVDebitCredit_MarginChanged(object sender, EventArgs e)

@@ -55,29 +55,29 @@ namespace JalroNia.General.Classes
                 // Financial year dates are sent only on insert; Edit leaves them unchanged.
                 object[,] Parameters = new object[,]
                 {
-                    {DbParameters.CompanyID,CompanyID},
+                    {"@CompanyID",CompanyID},
                     {DbParameters.FinancialYearFrom,FinancialYearFrom},
                     {DbParameters.FinancialYearTo,FinancialYearTo},
-                    {DbParameters.BranchCode,BranchCode},
-                    {DbParameters.BranchName,BranchName},
-                    {DbParameters.Address1,Address1},
-                    {DbParameters.Address2,Address2},
-                    {DbParameters.City,City},
-                    {DbParameters.District,District}, 
-                    {DbParameters.State,State}, 
-                    {DbParameters.Country,Country},
-                    {DbParameters.PINCode,PINCode}, 
-                    {DbParameters.Phone,Phone},
-                    {DbParameters.Mobile,Mobile},
-                    {DbParameters.Fax,Fax},
-                    {DbParameters.Email,Email},
-                    {DbParameters.TIN,TIN},
-                    {DbParameters.RegistrationNumber,RegistrationNumber},
-                    {DbParameters.BranchManager,BranchManager},
-                    {DbParameters.Remarks,Remarks},
-                    {DbParameters.UserID,General.USERID},
-                    {DbParameters.UserName,UserName},
-                    {DbParameters.Password,General.Encrypt(Password)},
+                    {"@BranchCode",BranchCode},
+                    {"@BranchName",BranchName},
+                    {"@Address1",Address1},
+                    {"@Address2",Address2},
+                    {"@City",City},
+                    {"@District",District}, 
+                    {"@State",State}, 
+                    {"@Country",Country},
+                    {"@PINCode",PINCode}, 
+                    {"@Phone",Phone},
+                    {"@Mobile",Mobile},
+                    {"@Fax",Fax},
+                    {"@Email",Email},
+                    {"@TIN",TIN},
+                    {"@RegistrationNumber",RegistrationNumber},
+                    {"@BranchManager",BranchManager},
+                    {"@Remarks",Remarks},
+                    {"@UserID",General.USERID},
+                    {"@UserName",UserName},
+                    {"@Password",General.Encrypt(Password)},
                     {DbParameters.UseMainBranchInventory, UseMainBranchInventory}
                 };
                 // Any exception yields 0, so 0 means failure rather than a valid new ID.
@@ -103,26 +103,26 @@ namespace JalroNia.General.Classes
                 // LoadBranchByID, before calling.
                 object[,] Parameters = new object[,]
                 {
-                    {DbParameters.BranchID,BranchID},
-                    {DbParameters.CompanyID,CompanyID},
-                    {DbParameters.BranchCode,BranchCode},
-                    {DbParameters.BranchName,BranchName},
-                    {DbParameters.Address1,Address1},
-                    {DbParameters.Address2,Address2},
-                    {DbParameters.City,City},
-                    {DbParameters.District,District}, 
-                    {DbParameters.State,State}, 
-                    {DbParameters.Country,Country},
-                    {DbParameters.PINCode,PINCode}, 
-                    {DbParameters.Phone,Phone},
-                    {DbParameters.Mobile,Mobile},
-                    {DbParameters.Fax,Fax},
-                    {DbParameters.Email,Email},
-                    {DbParameters.TIN,TIN},
-                    {DbParameters.RegistrationNumber,RegistrationNumber},
-                    {DbParameters.BranchManager,BranchManager},
-                    {DbParameters.Remarks,Remarks},
-                    {DbParameters.UserID,General.USERID},                    
+                    {"@BranchID",BranchID},
+                    {"@CompanyID",CompanyID},
+                    {"@BranchCode",BranchCode},
+                    {"@BranchName",BranchName},
+                    {"@Address1",Address1},
+                    {"@Address2",Address2},
+                    {"@City",City},
+                    {"@District",District}, 
+                    {"@State",State}, 
+                    {"@Country",Country},
+                    {"@PINCode",PINCode}, 
+                    {"@Phone",Phone},
+                    {"@Mobile",Mobile},
+                    {"@Fax",Fax},
+                    {"@Email",Email},
+                    {"@TIN",TIN},
+                    {"@RegistrationNumber",RegistrationNumber},
+                    {"@BranchManager",BranchManager},
+                    {"@Remarks",Remarks},
+                    {"@UserID",General.USERID},                    
                     {DbParameters.UseMainBranchInventory, UseMainBranchInventory}
                 };
                 return Convert.ToInt32(
@@ -145,10 +145,10 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,]
                 {
-                    {DbParameters.BranchID,BranchID}
+                    {"@BranchID",BranchID}
                 };
                 return Convert.ToInt32(
-                    DB.ExecuteScalar_SP(ProceduresWinERP.Sp_Branch_Delete, Parameters));
+                    DB.ExecuteScalar_SP("spBranch_Delete", Parameters));
             }
             catch (Exception Ex)
             {
@@ -168,12 +168,12 @@ namespace JalroNia.General.Classes
 
             object[,] Parameters = new object[,]
             {
-                {DbParameters.CompanyID,General.COMPANYID}
+                {"@CompanyID",General.COMPANYID}
             };
 
             // This call sits outside the try, so database errors reach the caller, while errors
             // binding the grid are ignored.
-            ResultDataSet = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Branch_SelectAllByCompany, Parameters);
+            ResultDataSet = DB.ExecuteQuery_SP("spBranch_SelectAll", Parameters);
 
             try
             {
@@ -192,7 +192,7 @@ namespace JalroNia.General.Classes
             DataSet ResultDataSet = new DataSet();
 
             // Unlike SelectAllBranch, database errors here are not caught.
-            ResultDataSet = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Branch_SelectAll);
+            ResultDataSet = DB.ExecuteQuery_SP("spBranch_SelectAll");
 
             return ResultDataSet;
         }
@@ -204,10 +204,10 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,]
                 {
-                    {DbParameters.BranchID,BranchID},                
+                    {"@BranchID",BranchID},                
                 };
 
-                ResultDataSet = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Branch_SelectByID, Parameters);
+                ResultDataSet = DB.ExecuteQuery_SP("spBranch_SelectByBranchName", Parameters);
                 if (ResultDataSet.Tables.Count > 0)
                 {
                     return ResultDataSet;
@@ -233,12 +233,12 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,]
                 {
-                    {DbParameters.CompanyID,CompanyID},
+                    {"@CompanyID",CompanyID},
                     
                 };
                 // Any exception, including a null result on a company with no branches, gives 0,
                 // so callers cannot tell that from a real code.
-                return long.Parse(DB.ExecuteScalar_SP(ProceduresWinERP.Sp_Branch_SelectMaxBranchCode,Parameters).ToString());
+                return long.Parse(DB.ExecuteScalar_SP("spBranch_GetNextBranchCode",Parameters).ToString());
             }
             catch (Exception ex)
             {
@@ -257,7 +257,7 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,] 
                 { 
-                   {DbParameters.BranchID,General.BRANCHID}
+                   {"@BranchID",General.BRANCHID}
                 };
 
                 //Update Values
@@ -278,7 +278,7 @@ namespace JalroNia.General.Classes
             DataSet result = new DataSet();
             try
             {
-                result = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Branch_SelectAll);
+                result = DB.ExecuteQuery_SP("spBranch_SelectAll");
             }
             catch (Exception ex)
             {
@@ -293,8 +293,8 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,]
                 {
-                    {DbParameters.BranchID,General.BRANCHID},
-                    {DbParameters.TransDate,TransDate.Date}
+                    {"@BranchID",General.BRANCHID},
+                    {"@TransDate",TransDate.Date}
                 };
                 // Only the date part is sent, so any time of day on TransDate gives the same
                 // result.

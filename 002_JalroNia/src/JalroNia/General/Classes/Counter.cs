@@ -119,12 +119,12 @@ namespace JalroNia.General.Classes
                 // always receive the default in those cases and never 0 unless the default itself
                 // is 0.
                 if (CashLedgerID == 0)
-                    CashLedgerID = Settings.AccountsSettings.DefaultCashLedgerID;
+                    CashLedgerID = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
                 return CashLedgerID;
             }
             catch (Exception Ex)
             {
-                return Settings.AccountsSettings.DefaultCashLedgerID;
+                return ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
             }
 
         }

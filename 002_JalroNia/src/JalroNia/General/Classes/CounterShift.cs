@@ -50,17 +50,17 @@ namespace JalroNia.General.Classes
                 // BranchID and UserID come from the logged-in session, not from this object.
                 object[,] Parameters = new object[,] 
                 { 
-                    {DbParameters.CounterShiftID,CounterShiftID},
-                    {DbParameters.BranchID,General.BRANCHID},
-                    {DbParameters.UserID,General.USERID},
-                    {DbParameters.CounterID,CounterID},
+                    {"@CounterShiftID",CounterShiftID},
+                    {"@BranchID",General.BRANCHID},
+                    {"@UserID",General.USERID},
+                    {"@CounterID",CounterID},
                     {DbParameters.isOpenCounter,isOpenCounter},
                     {DbParameters.OpeningCash,OpeningCash},
                     {DbParameters.OpeningCashBySystem,OpeningCashBySystem},
                     {DbParameters.ClosingCash,ClosingCash},
                     {DbParameters.ClosingCashBySystem,ClosingCashBySystem},
-                    {DbParameters.EmployeeID,EmployeeID},
-                    {DbParameters.Remarks,Remarks},
+                    {"@EmployeeID",EmployeeID},
+                    {"@Remarks",Remarks},
                     {DbParameters.IsAccSettled,IsAccSettled},
                     {DbParameters.IsOpenOnPreviousDate,IsOpenOnPreviousDate}
                 };
@@ -87,8 +87,8 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,] 
                 { 
-                    {DbParameters.BranchID,General.BRANCHID},
-                    {DbParameters.CounterID,General.COUNTERID}
+                    {"@BranchID",General.BRANCHID},
+                    {"@CounterID",General.COUNTERID}
                 };
                 // Uses the session's counter, not the CounterID field; use the overload below to
                 // query another counter.
@@ -107,8 +107,8 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,] 
                 { 
-                   {DbParameters.BranchID,General.BRANCHID},      
-                   {DbParameters.CounterID,CounterID}
+                   {"@BranchID",General.BRANCHID},      
+                   {"@CounterID",CounterID}
                 };
                 resultTable = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Counters_SelectAll, Parameters).Tables[0];
             }
@@ -129,7 +129,7 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,] 
                 {
-                   {DbParameters.BranchID,General.BRANCHID}
+                   {"@BranchID",General.BRANCHID}
                 };
                 resultTable = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Counters_SelectOpenedShifts, Parameters).Tables[0];
             }
@@ -150,8 +150,8 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,] 
                 { 
-                   {DbParameters.BranchID,General.BRANCHID},
-                   {DbParameters.CounterID,General.COUNTERID}
+                   {"@BranchID",General.BRANCHID},
+                   {"@CounterID",General.COUNTERID}
                 };
                 resultTable = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Counters_LoadLastClosedShift, Parameters).Tables[0];
             }
@@ -176,10 +176,10 @@ namespace JalroNia.General.Classes
                 // both must name the same counter for the balance to make sense.
                 object[,] Parameters = new object[,] 
                 { 
-                    {DbParameters.BranchID,General.BRANCHID},
-                    {DbParameters.ReferenceType,ReferenceType},
-                    {DbParameters.CounterID,CounterID},
-                    {DbParameters.CounterShiftID,CounterShiftID},
+                    {"@BranchID",General.BRANCHID},
+                    {"@ReferenceType",ReferenceType},
+                    {"@CounterID",CounterID},
+                    {"@CounterShiftID",CounterShiftID},
                     {DbParameters.UpToDate,General.SoftwareDate}
                 };
 
@@ -202,7 +202,7 @@ namespace JalroNia.General.Classes
             {
                 object[,] Parameters = new object[,] 
                 { 
-                    {DbParameters.BranchID,General.BRANCHID},
+                    {"@BranchID",General.BRANCHID},
                     {DbParameters.UpToDate, date}
                 };
                 resultTable = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Counters_SelectAll_ForCombo, Parameters).Tables[0];

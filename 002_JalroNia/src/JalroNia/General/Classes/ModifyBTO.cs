@@ -18,9 +18,9 @@ namespace JalroNia.General.Classes
             // time part included.
             object[,] Parameters = new object[,]
             {
-                {DbParameters.BranchID,General.BRANCHID},
-                {DbParameters.FromDate, FromDate },
-                {DbParameters.ToDate, ToDate}
+                {"@BranchID",General.BRANCHID},
+                {"@FromDate", FromDate },
+                {"@ToDate", ToDate}
             };
 
             resultDataSet = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Billwise_LoadBTOForModify, Parameters);

@@ -17,9 +17,9 @@ namespace JalroNia.General.Classes
             // branches' invoices.
             object[,] Parameters = new object[,]
             {
-                {DbParameters.BranchID,General.BRANCHID},
-                {DbParameters.FromDate, FromDate},
-                {DbParameters.ToDate, ToDate}
+                {"@BranchID",General.BRANCHID},
+                {"@FromDate", FromDate},
+                {"@ToDate", ToDate}
             };
             ResultDataSet = DB.ExecuteQuery_SP(ProceduresWinERP.Sp_Purchase_SelectOthBranchPurchase, Parameters);
             if (ResultDataSet.Tables.Count > 0)

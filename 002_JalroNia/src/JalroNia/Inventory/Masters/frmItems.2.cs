@@ -259,7 +259,7 @@ namespace JalroNia.Inventory.Masters
                 txtUnitQty.Text = obj.UnitQty.ToString();
                 chkDetails.Checked = true;
                 // The kit raw-materials button only shows for items of type Kit.
-                if (obj.ItemType == productitemtypes.Kit)
+                if (obj.ItemType == "KIT")
                 {
                     btnKitRawmaterials.Visible = true;
                 }
@@ -271,7 +271,7 @@ namespace JalroNia.Inventory.Masters
                 // txtBarcodeForEdit.
                 LoadProductBatches();
                 // Hold status is only fetched for one customer database.
-                if (ZenbeVia.General.DBID_VALUE == ValueConstants.CUSTOMER_102)
+                if (ZenbeVia.General.DBID_VALUE == "K87")
                 {
                     GetHoldSatusofSelectedItem();
                 }

@@ -258,7 +258,7 @@ namespace JalroNia.Inventory.Masters
             if (dgvBatches.Rows.Count > 0)
             {
                 LoadBatchDetailsToCOntrols();
-                if (ZenbeVia.General.DBID_VALUE == DBIDs.DBID_SyraTro)
+                if (ZenbeVia.General.DBID_VALUE == "883")
                 {
                     GetHoldSatusofSelectedItem();
                 }

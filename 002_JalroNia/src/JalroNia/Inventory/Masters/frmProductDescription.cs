@@ -57,7 +57,7 @@ namespace JalroNia.Inventory.Masters
                     object[,] objValues;
                     DataSet dsDesc = new DataSet();
 
-                    objValues = new object[,] { { "@ProductGroupID", this.cbProductGroup.SelectedValue }, { Variables.BRANCHID, ZenbeVia.General.BRANCHID } };
+                    objValues = new object[,] { { "@ProductGroupID", this.cbProductGroup.SelectedValue }, { "@BranchID", ZenbeVia.General.BRANCHID } };
                     dsDesc = ZenbeVia.DB.ExecuteQuery_SP("spGetProductDescriptions", objValues);
 
                     if (dsDesc.Tables[0].Rows.Count > 0)
@@ -90,7 +90,7 @@ namespace JalroNia.Inventory.Masters
             object[,] objValues, objRValues;
             int output = 0;
             bool success = false;
-            objRValues = new object[,] { { "@ProductGroupID", this.cbProductGroup.SelectedValue }, { Variables.BRANCHID, ZenbeVia.General.BRANCHID } };
+            objRValues = new object[,] { { "@ProductGroupID", this.cbProductGroup.SelectedValue }, { "@BranchID", ZenbeVia.General.BRANCHID } };
             success = ZenbeVia.DB.ExecuteNonQuery_SP("spDeleteProductDescriptions", objRValues);
             // Rows are inserted only when the delete reports success.
             if (success)
@@ -102,7 +102,7 @@ namespace JalroNia.Inventory.Masters
                     if (this.dgvProductDescriptions.Rows[i].Cells[Description.Name].FormattedValue.ToString().Trim() != "")
                     {
                         objValues = new object[,] {
-                            {Variables.BRANCHID, ZenbeVia.General.BRANCHID},
+                            {"@BranchID", ZenbeVia.General.BRANCHID},
                             { "@ProductGroupID", this.cbProductGroup.SelectedValue },
                             { "@DescriptionID", dgvProductDescriptions.Rows[i].Cells[Description.Name].Value },
                             { "@GroupDescriptionID", dgvProductDescriptions.Rows[i].Cells[DescriptionHead.Name].Value }

@@ -451,7 +451,7 @@ namespace JalroNia.Inventory.Masters
                             // stays in the cell but focus stays on the box.
                             if (ZenbeVia.General.Val(dgvPriceSettings.CurrentRow.Cells["SalesRate"].Value) > ZenbeVia.General.Val(dgvPriceSettings.CurrentRow.Cells["MRP"].Value))
                             {
-                                if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.Settings.GeneralSettings.SHOWINMSGBOX)
+                                if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Warning)
                                 {
                                     if (ZenbeVia.General.ShowMessageBox("Sales Rate is greater than MRP\nDo you want to continue?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No)
                                     {
@@ -460,7 +460,7 @@ namespace JalroNia.Inventory.Masters
                                         return;
                                     }
                                 }
-                                else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.Settings.GeneralSettings.RESTRICTTOSAVE)
+                                else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Mandatory)
                                 {
                                     ZenbeVia.General.ShowMessageBox("Sales Rate is greater than MRP\nYou cant continue", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                     txtData.Select();
@@ -529,7 +529,7 @@ namespace JalroNia.Inventory.Masters
                 double SalesPrice = General.Val(dgvPriceSettings.Rows[i].Cells["SalesRate"].Value);
                 if(SalesPrice > SalesDiscPerc)
                 {
-                    if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.Settings.GeneralSettings.SHOWINMSGBOX)
+                    if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Warning)
                     {
                         if (MessageBox.Show("Sales Rate is greater than Unit Price\nDo you want to continue?", General.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                         {
@@ -541,7 +541,7 @@ namespace JalroNia.Inventory.Masters
                             return false;
                         }
                     }
-                    else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.Settings.GeneralSettings.RESTRICTTOSAVE)
+                    else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Mandatory)
                     {
                         ZenbeVia.General.ShowMessageBox("Sales Rate is greater than Unit Price\nYou cant continue", General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         dgvPriceSettings.CurrentCell.Value = 0;
@@ -1075,7 +1075,7 @@ namespace JalroNia.Inventory.Masters
                     double B = General.Val(dgvPriceSettings.CurrentRow.Cells["SalesRate"].Value);
                     if (B > A)
                     {
-                        if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.Settings.GeneralSettings.SHOWINMSGBOX)
+                        if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Warning)
                         {
                             // Answering No resets the rate to 0. The default button is No.
                             if (MessageBox.Show("Sales Rate is greater than Unit Price\nDo you want to continue?", General.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -1085,7 +1085,7 @@ namespace JalroNia.Inventory.Masters
                                 dgvPriceSettings.RefreshEdit();
                             }
                         }
-                        else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.Settings.GeneralSettings.RESTRICTTOSAVE)
+                        else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Mandatory)
                         {
                             ZenbeVia.General.ShowMessageBox("Sales Rate is greater than Product Cost\nYou cant continue", General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             dgvPriceSettings.CurrentCell.Value = 0;

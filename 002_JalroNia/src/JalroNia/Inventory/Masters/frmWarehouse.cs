@@ -166,7 +166,7 @@ namespace JalroNia.Inventory.Masters
                         Dispose();
                         Close();
 
-                        General.SaveUserActions("Edit Warehouse (" + PreviousName + "->" + txtName.Text, Security.GetMachineName(),
+                        General.SaveUserActions("Edit Warehouse (" + PreviousName + "->" + txtName.Text, Environment.MachineName,
                 FormCode, "");
                     }
                     else
@@ -174,7 +174,7 @@ namespace JalroNia.Inventory.Masters
                         General.ShowErrorMessage("Error", MultiLang.GetLangText(1034), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000));
                         txtName.Focus();
 
-                        General.SaveUserActions("Error While Editing Warehouse (" + PreviousName + "->" + txtName.Text, Security.GetMachineName(),
+                        General.SaveUserActions("Error While Editing Warehouse (" + PreviousName + "->" + txtName.Text, Environment.MachineName,
                                 FormCode, "");
                     }
                 }
@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Masters
                     // (0) also resets WarehouseID to 0.
                     if ((WarehouseID = Save()) != 0)
                     {
-                        General.SaveUserActions("Create Warehouse (" + txtName.Text, Security.GetMachineName(),
+                        General.SaveUserActions("Create Warehouse (" + txtName.Text, Environment.MachineName,
                          FormCode, "");
 
                         if (isSingleCreation)
@@ -211,7 +211,7 @@ namespace JalroNia.Inventory.Masters
                     {
                         General.ShowErrorMessage("Error", MultiLang.GetLangText(1034), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000));
 
-                        General.SaveUserActions("Error While Creating Warehouse (" + txtName.Text, Security.GetMachineName(),
+                        General.SaveUserActions("Error While Creating Warehouse (" + txtName.Text, Environment.MachineName,
                          FormCode, "");
                     }
                 }
@@ -304,13 +304,13 @@ namespace JalroNia.Inventory.Masters
 
         private void frmWarehouse_Load(object sender, EventArgs e)
         {
-            General.SaveUserActions("Acess", Security.GetMachineName(),
+            General.SaveUserActions("Acess", Environment.MachineName,
                 FormCode, "");
         }
 
         private void btnClose_Click(object sender, EventArgs e)
         {
-            General.SaveUserActions("Close", Security.GetMachineName(),
+            General.SaveUserActions("Close", Environment.MachineName,
                  FormCode, "");
             Close();
         }

@@ -275,7 +275,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 DataSet ds = new DataSet();
-                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("INPW" + this.cbWarehouse.SelectedValue));
+                ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("0" + this.cbWarehouse.SelectedValue));
                 // Returns true only when the first table has rows. An empty table hides the batch
                 // panel; no table or an error returns false and leaves the panel as it was.
                 if (ds.Tables.Count > 0)
@@ -370,7 +370,7 @@ namespace JalroNia.Inventory.Transactions
                     if (chkShowSelectedPartyDetailsOnly.Checked)
                     {
                      
-                        SelectedPartyID = Convert.ToInt32("INPW" + this.cbParty.SelectedValue);
+                        SelectedPartyID = Convert.ToInt32("0" + this.cbParty.SelectedValue);
                     }
                     // PartyID stays 0 when the checkbox is clear.
                     object[,] Parameter = { { "BranchID", General.BRANCHID },

@@ -170,7 +170,7 @@ namespace JalroNia.Inventory.Transactions {
 					// GARVOTOR_GLOBAL database.
 					if (chkIsLocked.Checked)
 					{
-						if (General.USERTYPECODE == General.ADMIN_USER_TYPE_CODE)
+						if (General.USERTYPECODE == ZenbeVia.General.USERTYPE_ADMIN)
 						{
 							chkIsLocked.Enabled = true;
 							if (General.DBID_VALUE == DatabaseIDSettings.GARVOTOR_GLOBAL)

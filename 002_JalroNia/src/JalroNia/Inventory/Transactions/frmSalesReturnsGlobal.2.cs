@@ -111,7 +111,7 @@ namespace JalroNia.Inventory.Transactions
                                 frm.ShowDialog();
                                 return false;
                             }
-                            else if (ZenbeVia.General.USERTYPECODE != ZenbeVia.General.ADMINISTRATORS && ZenbeVia.General.USERTYPECODE != ZenbeVia.General.BILLINGADMINISTRATORS)
+                            else if (ZenbeVia.General.USERTYPECODE != ZenbeVia.General.USERTYPE_ADMIN && ZenbeVia.General.USERTYPECODE != ZenbeVia.General.BILLINGADMINISTRATORS)
                             {
                                 // UserID is read as text and converted, so a non-numeric or empty
                                 // value throws and is handled by the catch below.
@@ -147,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
                             // the software date within 24 hours of the log start day).
                             if (date.Date == ZenbeVia.General.SoftwareDate.Date || date >= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= dt24Hours)
                             {
-                                if (ZenbeVia.General.USERTYPECODE != ZenbeVia.General.ADMINISTRATORS && ZenbeVia.General.USERTYPECODE != ZenbeVia.General.BILLINGADMINISTRATORS)
+                                if (ZenbeVia.General.USERTYPECODE != ZenbeVia.General.USERTYPE_ADMIN && ZenbeVia.General.USERTYPECODE != ZenbeVia.General.BILLINGADMINISTRATORS)
                                 {
                                     if (!(ZenbeVia.General.USERID == Convert.ToInt64(ds.Tables[0].Rows[0]["UserID"].ToString())))
                                     {

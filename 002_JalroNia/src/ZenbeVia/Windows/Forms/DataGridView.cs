@@ -532,6 +532,43 @@ namespace ZenbeVia.Windows.Forms
             return rtval;
         }
 
+        /// <summary>
+        /// Index of the column of that name.
+        /// </summary>
+        public int GetColumnIndex(string ColumnName)
+        {
+            return Columns[ColumnName].Index;
+        }
+
+        /// <summary>
+        /// Shows the rows of the table.
+        /// </summary>
+        public void FillGrid(DataTable Table)
+        {
+            DataSource = Table;
+        }
+
+        /// <summary>
+        /// Shows the rows that the query returns.
+        /// </summary>
+        public void FillGrid(string Query)
+        {
+            FillGrid(DB.GetDataTable(Query));
+        }
+
+        /// <summary>
+        /// Adds a row whose cells take the values given by column name; returns its index.
+        /// </summary>
+        public int AddGridRow(System.Collections.Generic.IDictionary<string, object> Values)
+        {
+            int Row = Rows.Add();
+            foreach (var Cell in Values)
+            {
+                Rows[Row].Cells[Cell.Key].Value = Cell.Value;
+            }
+            return Row;
+        }
+
         public object RowColValues(int Row, int Col)
         {
             Object Val = "";

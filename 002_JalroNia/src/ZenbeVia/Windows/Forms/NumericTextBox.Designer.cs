@@ -67,6 +67,14 @@ namespace ZenbeVia.Windows.Forms
                 e.Handled = true;
             }
         }
+        /// <summary>
+        /// The number in the box (0 when it holds none).
+        /// </summary>
+        public double Value
+        {
+            get { return General.Val(Text); }
+            set { Text = value.ToString(); }
+        }
         private void TextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
 

@@ -816,4 +816,14 @@ namespace JalroNia.Inventory.Reports.Charts
         }
     }
 
+    /// <summary>
+    /// The voucher type codes frmChartView's selector sets in VoucherType.
+    /// </summary>
+    internal static class SalVoucherType
+    {
+        public const string SalesInvoice = "SLI";
+        public const string PurInvoice = "PUR";
+        public const string SalReturn = "SLR";
+        public const string PurReturn = "PUT";
+    }
 }

@@ -1,0 +1,13 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace JalroNia.Inventory.Transactions
+{
+    partial class frmSalesInvoices
+    {
+        private void InitializeComponentPart4()
+        {
+        }
+    }
+}
