@@ -461,6 +461,14 @@ namespace ZenbeVia
             return strReturn;
         }
 
+        /// <summary>
+        /// Format of the dates the reports and grids show ("dd-MMM-yyyy", as most of them write it).
+        /// </summary>
+        public static string GetDateFormat()
+        {
+            return "dd-MMM-yyyy";
+        }
+
         public static string GetTaxFormat()
         {
             long Tax_Decimal_Places = Settings.MainSettings.Tax_DecimalPoint;

@@ -168,10 +168,10 @@ namespace JalroNia.General
                     }
                 }
                 ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(122046380 >> 4 ^ 8032622), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly);
-                Settings.LoadAllSettings();
+                ZenbeVia.Settings.LoadAllSettings();
                 if (!btnClose.Enabled)
                 {
-                    new Branch().UpdateSettingsDoneStatus();
+                    new Classes.Branch().UpdateSettingsDoneStatus();
                 }
             }
             catch (Exception)

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Net;
 using System.IO;
 using System.IO.Compression;
+using JalroNia.CloudBackupService;
 
 namespace JalroNia.General
 {

@@ -199,7 +199,7 @@ namespace JalroNia.General
         {
             try
             {
-                Registration sql = new Registration();
+                Classes.Registration sql = new Classes.Registration();
                 DataSet ds = sql.SelectRegDetails(txtSysCode.Text);
                 if (ds.Tables.Count > 0)
                 {
@@ -327,15 +327,15 @@ namespace JalroNia.General
                     #region region REGISTRATION CODE
                     if (ZenbeVia.General.IsRegistredVersion && ZenbeVia.General.BRANCHID > 0)
                     {
-                        if (!new Registration().CheckProductSerialRegistredInCurrentBranch(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID)) //if product serial is registered in current system branch, not needed to query to servier 
+                        if (!new Classes.Registration().CheckProductSerialRegistredInCurrentBranch(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID)) //if product serial is registered in current system branch, not needed to query to servier 
                         {
 
                             DataTable data = ProductReg.SelectProductSerialLinkedBranches(txtProductSerial.Text);
                             UpdateLinkedSerialBranches(data);
 
-                            if (!new Registration().CheckProductSerialRegistredInCurrentBranch(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
+                            if (!new Classes.Registration().CheckProductSerialRegistredInCurrentBranch(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
                             {
-                                if (new Registration().CheckProductSerialRegistredInOtherBranches(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
+                                if (new Classes.Registration().CheckProductSerialRegistredInOtherBranches(ZenbeVia.General.PRODUCTSERIAL, (int)ZenbeVia.General.BRANCHID))
                                 {
                                     ZenbeVia.General.ShowMessageBox("Already Registered \r\n Please Contact Customer Care \r\n 97222", "Registration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                     return;
@@ -409,7 +409,7 @@ namespace JalroNia.General
 
         private void UpdateLinkedSerialBranches(DataTable dt)
         {
-            Registration objRegistration = new Registration();
+            Classes.Registration objRegistration = new Classes.Registration();
             objRegistration.SaveLinkedBranches(dt);
         }
 

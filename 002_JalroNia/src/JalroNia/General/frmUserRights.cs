@@ -317,20 +317,20 @@ namespace JalroNia.General
                 // Leaves are matched by their display text, which for most rights comes from the
                 // language table. The letters written here must be the same ones the is...Right
                 // lookups search for when the tree is reloaded.
-                if (ChildNodes.Text == Languages.Load_Language(11))
+                if (ChildNodes.Text == ZenbeVia.MultiLang.GetLangText(11))
                 {
                     strUserRights += "E";
                 }
-                else if (ChildNodes.Text == Languages.Load_Language(3))
+                else if (ChildNodes.Text == ZenbeVia.MultiLang.GetLangText(3))
                 {
                     strUserRights += "A";
                 }
 
-                else if (ChildNodes.Text == Languages.Load_Language(64))
+                else if (ChildNodes.Text == ZenbeVia.MultiLang.GetLangText(64))
                 {
                     strUserRights += "D";
                 }
-                else if (ChildNodes.Text == Languages.Load_Language(406))
+                else if (ChildNodes.Text == ZenbeVia.MultiLang.GetLangText(406))
                 {
                     strUserRights += "P";
                 }
@@ -416,21 +416,21 @@ namespace JalroNia.General
                 // Permission leaves look up their parent's form tag. A node matching none of these
                 // texts but carrying a tag is a form node, and it takes the show right of its own
                 // tag.
-                if (treeNode.Text == Languages.Load_Language(11))
+                if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(11))
                     treeNode.Checked = isAddRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text == Languages.Load_Language(3))
+                else if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(3))
                     treeNode.Checked = isEditRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text == Languages.Load_Language(64))
+                else if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(64))
                     treeNode.Checked = isDeleteRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text == Languages.Load_Language(406))
+                else if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(406))
                     treeNode.Checked = isPrintRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text == Languages.Load_Language(591))
+                else if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(591))
                     treeNode.Checked = isSettingsRight(treeNode.Parent.Tag.ToString());
                 else if (treeNode.Text == "Exports")
                     treeNode.Checked = isExportRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text == Languages.Load_Language(618))
+                else if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(618))
                     treeNode.Checked = isShowRight(treeNode.Parent.Tag.ToString());
-                else if (treeNode.Text == Languages.Load_Language(413))
+                else if (treeNode.Text == ZenbeVia.MultiLang.GetLangText(413))
                     treeNode.Checked = isShowRight(treeNode.Parent.Tag.ToString());
                 else if (treeNode.Text.ToString() == ZenbeVia.MultiLang.GetLangText(667))
                     treeNode.Checked = isBlockDiscountRights(treeNode.Parent.Tag.ToString());

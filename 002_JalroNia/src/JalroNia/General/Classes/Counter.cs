@@ -33,14 +33,14 @@ namespace JalroNia.General.Classes
         {
             try
             {
-                object[,] objSelParam = {   {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID},
+                object[,] objSelParam = {   {"@BranchID", ZenbeVia.General.BRANCHID},
                                             {Admin.pObjID.CounterName, CounterName}, 
-                                            {Admin.pObjID.Description, Description},
-                                            {Admin.pObjID.UserID, ZenbeVia.General.USERID},
-                                            {Admin.pObjID.CashLedgerID, CashLedgerID},
-                                            {Admin.pObjID.WarehouseID, WarehouseID},
+                                            {"@Description", Description},
+                                            {"@UserID", ZenbeVia.General.USERID},
+                                            {"@CashLedgerID", CashLedgerID},
+                                            {"@WarehouseID", WarehouseID},
                                             {Admin.pObjID.MaintainShift, MaintainShift},
-                                            {Admin.pObjID.VrPrefix, VrPrefix}
+                                            {"@VrPrefix", VrPrefix}
                                         };
                 // Convert.ToInt32 turns a DBNull result into an exception, which the catch below
                 // turns into 0.
@@ -61,15 +61,15 @@ namespace JalroNia.General.Classes
         {
             try
             {
-                object[,] objSelParam = {   {Admin.pObjID.CounterID, CounterID},                                           
-                                            {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID},
+                object[,] objSelParam = {   {"@CounterID", CounterID},                                           
+                                            {"@BranchID", ZenbeVia.General.BRANCHID},
                                             {Admin.pObjID.CounterName, CounterName}, 
-                                            {Admin.pObjID.Description, Description},
-                                            {Admin.pObjID.UserID, ZenbeVia.General.USERID},
-                                            {Admin.pObjID.CashLedgerID, CashLedgerID},
-                                            {Admin.pObjID.WarehouseID, WarehouseID},
+                                            {"@Description", Description},
+                                            {"@UserID", ZenbeVia.General.USERID},
+                                            {"@CashLedgerID", CashLedgerID},
+                                            {"@WarehouseID", WarehouseID},
                                             {Admin.pObjID.MaintainShift, MaintainShift},
-                                            {Admin.pObjID.VrPrefix, VrPrefix}
+                                            {"@VrPrefix", VrPrefix}
                                         };
                 return Convert.ToInt32(DB.ExecuteScalar_SP(Admin.pProcName.sprc_CounterUpdate, objSelParam));
 
@@ -90,10 +90,10 @@ namespace JalroNia.General.Classes
         {
             try
             {
-                object[,] objSelParam = {   {Admin.pObjID.CounterID, CounterID},                                           
-                                            {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID}
+                object[,] objSelParam = {   {"CounterID", CounterID},                                           
+                                            {"BRANCHID", ZenbeVia.General.BRANCHID}
                                         };
-                return Convert.ToInt32(DB.ExecuteScalar_SP(Admin.pProcName.sprc_CounterDelete, objSelParam));
+                return Convert.ToInt32(DB.ExecuteScalar_SP("spCashCounterDeleteNEW", objSelParam));
             }
             catch (Exception Ex)
             {
@@ -111,10 +111,10 @@ namespace JalroNia.General.Classes
             long CashLedgerID = 0;
             try
             {
-                object[,] objSelParam ={ {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID},                                           
-                                         {Admin.pObjID.CounterID, CounterID},
+                object[,] objSelParam ={ {"BRANCHID", ZenbeVia.General.BRANCHID},                                           
+                                         {"COUNTERID", CounterID},
                                         };
-                CashLedgerID = Convert.ToInt64( DB.ExecuteScalar_SP(Admin.pProcName.sprc_GetCashLedgerIDByCounterCounterIDBranchID, objSelParam));
+                CashLedgerID = Convert.ToInt64( DB.ExecuteScalar_SP("SP_GETCASHLEDGERBYCOUNTERID", objSelParam));
                 // A zero result and any exception are both treated as "no ledger set", so callers
                 // always receive the default in those cases and never 0 unless the default itself
                 // is 0.
@@ -138,10 +138,10 @@ namespace JalroNia.General.Classes
             long WarehouseID = 0;
             try
             {
-                object[,] objSelParam ={ {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID},                                           
-                                         {Admin.pObjID.CounterID, CounterID},
+                object[,] objSelParam ={ {"BRANCHID", ZenbeVia.General.BRANCHID},                                           
+                                         {"COUNTERID", CounterID},
                                         };
-                WarehouseID = Convert.ToInt64(DB.ExecuteScalar_SP(Admin.pProcName.sprc_GetWarehouseIDCounterIDBranchID, objSelParam));
+                WarehouseID = Convert.ToInt64(DB.ExecuteScalar_SP("SP_GETWAREHOUSEIDBYCOUNTERID", objSelParam));
                 return WarehouseID;
             }
             catch (Exception Ex)
@@ -157,9 +157,9 @@ namespace JalroNia.General.Classes
         public void LoadCounter(ref ZenbeVia.Windows.Forms.DataGridView dgv)
         {
             DataSet ds = new DataSet();
-            object[,] objSelParam = { {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID}
+            object[,] objSelParam = { {"BRANCHID", ZenbeVia.General.BRANCHID}
         };
-            ds = DB.ExecuteQuery_SP(Admin.pProcName.sprc_CounterLoadGrid, objSelParam);
+            ds = DB.ExecuteQuery_SP("spCashCounterGetAllNEW", objSelParam);
             if (ds.Tables.Count > 0)
             {
                 dgv.DataSource = ds.Tables[0];
@@ -193,8 +193,8 @@ namespace JalroNia.General.Classes
             try
             {
                 DataSet ds = new DataSet();
-                object[,] ObjParam = { { Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID } };
-                ds = DB.ExecuteQuery_SP(Admin.pProcName.sprc_CounterLoadGrid, ObjParam);
+                object[,] ObjParam = { { "BRANCHID", ZenbeVia.General.BRANCHID } };
+                ds = DB.ExecuteQuery_SP("spCashCounterGetAllNEW", ObjParam);
                 return ds;
             }
             catch
@@ -211,7 +211,7 @@ namespace JalroNia.General.Classes
             DataSet ds = new DataSet();
             try
             {
-                object[,] objSelParam = { { Admin.pObjID.CounterID, CounterID}
+                object[,] objSelParam = { { "@CounterID", CounterID}
                                       };
                 ds = DB.ExecuteQuery_SP(Admin.pProcName.sprc_CounterLoadGridByID, objSelParam);
                 if (ds.Tables.Count > 0)
@@ -233,10 +233,10 @@ namespace JalroNia.General.Classes
         public void LoadCounterToDropdown(ref ZenbeVia.Windows.Forms.ComboBox cbParentAccountGroup)
         {
             DataSet ds = new DataSet();
-            object[,] objSelParam = { { Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID } };
+            object[,] objSelParam = { { "BRANCHID", ZenbeVia.General.BRANCHID } };
             try
             {
-                ds = DB.ExecuteQuery_SP(Admin.pProcName.sprc_CounterLoadToDropdown, objSelParam);
+                ds = DB.ExecuteQuery_SP("spCashCounterGetAllNEW", objSelParam);
                 if (ds.Tables.Count > 0)
                 {
                     cbParentAccountGroup.DataSource = ds.Tables[0];
@@ -256,10 +256,10 @@ namespace JalroNia.General.Classes
         public DataSet LoadCounterToDropdown()
         {
             DataSet ds = new DataSet();
-            object[,] objSelParam = { { Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID } };
+            object[,] objSelParam = { { "BRANCHID", ZenbeVia.General.BRANCHID } };
             try
             {
-                ds = DB.ExecuteQuery_SP(Admin.pProcName.sprc_CounterLoadToDropdown, objSelParam);
+                ds = DB.ExecuteQuery_SP("spCashCounterGetAllNEW", objSelParam);
                 return ds;
             }
             catch (Exception Ex)

@@ -167,7 +167,7 @@ namespace JalroNia.General.Classes
             // Stays -1 only if the ledger lookup returns it; that lookup runs outside the try, so
             // its exceptions reach the caller.
             int ReferenceType = -1;
-            Counter counter = new Counter();
+            ZenbeVia.Counter counter = new ZenbeVia.Counter();
             ReferenceType = counter.GetCounterWiseCashLedger(Convert.ToInt32(General.COUNTERID));
 
             try

@@ -37,25 +37,25 @@ namespace JalroNia.General.Classes
         {
             try
             {
-                object[,] objSelParam = {   {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID},                                           
-                                            {Admin.pObjID.GridCode, GridCode},
-                                            {Admin.pObjID.Title, Title}, 
-                                            {Admin.pObjID.BackColor, BackColour},
-                                            {Admin.pObjID.BackColorHead, BackColourHead},
-                                            {Admin.pObjID.ForeColor, ForeColour},
-                                            {Admin.pObjID.ForeColorHead, ForeColourHead},
-                                            {Admin.pObjID.GridColor, GridColour},
-                                            {Admin.pObjID.GridColorHead, GridColourHead},
-                                            {Admin.pObjID.AlternativeColour, AlternativeColour},
-                                            {Admin.pObjID.FontName, FontName},
-                                            {Admin.pObjID.FontSize, FontSize}, 
-                                            {Admin.pObjID.FontBold, FontBold},
-                                            {Admin.pObjID.WordWrap, WordWrap},
-                                            {Admin.pObjID.UserID, ZenbeVia.General.USERID}
+                object[,] objSelParam = {   {"@BranchID", ZenbeVia.General.BRANCHID},                                           
+                                            {"@GridCode", GridCode},
+                                            {"@Title", Title}, 
+                                            {"@BackColour", BackColour},
+                                            {"@BackColourHead", BackColourHead},
+                                            {"@ForeColour", ForeColour},
+                                            {"@ForeColourHead", ForeColourHead},
+                                            {"@GridColour", GridColour},
+                                            {"@GridColourHead", GridColourHead},
+                                            {"@AlternativeColour", AlternativeColour},
+                                            {"@FontName", FontName},
+                                            {"@FontSize", FontSize}, 
+                                            {"@FontBold", FontBold},
+                                            {"@WordWrap", WordWrap},
+                                            {"@USERID", ZenbeVia.General.USERID}
                                         };
                 // The returned value is presumably the master ID that SaveDetails takes as
                 // GridDesignMasterID; 0 means the save failed and no details should be attached.
-                return Convert.ToInt32(DB.ExecuteScalar_SP(Admin.pProcName.sprc_GridDesignMasterSave, objSelParam));
+                return Convert.ToInt32(DB.ExecuteScalar_SP("spSAVEGRIDDESIGNMASTER", objSelParam));
 
             }
             catch (Exception Ex)
@@ -74,19 +74,19 @@ namespace JalroNia.General.Classes
         {
             try
             {
-                object[,] objSelParam = {   {Admin.pObjID.GridDesignMasterID, GridDesignMasterID},                                           
-                                            {Admin.pObjID.ColumnIndex, ColumnIndex},
-                                            {Admin.pObjID.ColumnName, ColumnName},
-                                            {Admin.pObjID.ColumnText, ColumnText}, 
-                                            {Admin.pObjID.ColumnWidth, ColumnWidth},
-                                            {Admin.pObjID.DisplayOrder, DisplayOrder},
-                                            {Admin.pObjID.Alignment, Alignment},
-                                            {Admin.pObjID.FontBold, FontBold},
-                                            {Admin.pObjID.FontColor, FontColour},
-                                            {Admin.pObjID.FontSize, FontSize}, 
-                                            {Admin.pObjID.BranchID, ZenbeVia.General.BRANCHID}
+                object[,] objSelParam = {   {"GridDesignMasterID", GridDesignMasterID},                                           
+                                            {"@ColumnIndex", ColumnIndex},
+                                            {"@ColumnName", ColumnName},
+                                            {"@ColumnText", ColumnText}, 
+                                            {"@ColumnWidth", ColumnWidth},
+                                            {"@DisplayIndex", DisplayOrder},
+                                            {"@Alignment", Alignment},
+                                            {"@FontBold", FontBold},
+                                            {"@FontColour", FontColour},
+                                            {"@FontSize", FontSize}, 
+                                            {"@BranchID", ZenbeVia.General.BRANCHID}
                                         };
-                return Convert.ToInt32(DB.ExecuteScalar_SP(Admin.pProcName.sprc_GridDesignDetailsSave, objSelParam));
+                return Convert.ToInt32(DB.ExecuteScalar_SP("spSAVEGRIDDESIGNDETAILS", objSelParam));
 
             }
             catch (Exception Ex)

@@ -9,7 +9,7 @@ using System.IO;
 
 namespace ZenbeVia.Windows.Forms
 {
-    public partial class frmMasterViewAdvanced : System.Windows.Forms.Form
+    public partial class frmMasterViewAdvanced : Form
     {
         public string GridViewCode = "";
         public string DesignName = "Master";
