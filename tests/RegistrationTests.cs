@@ -5,6 +5,8 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
+    using General = ProductRegistrations.General;
+
     // The registration jobs of 001: a registration saved on this machine is read back with its demo days left, and
     // no key that anyone enters is taken. The tests start behind the licence check: they write the registration
     // file themselves, in the form that ProductRegistration.SaveRegistration writes it.

@@ -1,5 +1,5 @@
 // Stand-in for the registration web service client (Registration.Briterel.com.RegWebService) that
-// ProductRegistrations and the program call (registration, AMC plan, add-ons, attachments, OTP mail). The licence server is not rebuilt: this client refuses every request, as a
+// ProductRegistrations and the program call (registration, AMC plan, add-ons, attachments, OTP and report mail, paid online services). The licence server is not rebuilt: this client refuses every request, as a
 // server that grants nothing would. Its address comes from the appSettings key "RegWebServiceUrl" (this
 // machine by default); it sends nothing there.
 using System;
@@ -75,5 +75,12 @@ namespace Registration.Briterel.com
         public string GetRandomFileName(int Length) { throw Refused("GetRandomFileName"); }
 
         public void CreateFileAsync(byte[] FileContents, string FileName) { throw Refused("CreateFileAsync"); }
+
+        public void SendEmailReportsAsync(string Email, string Subject, string Body) { throw Refused("SendEmailReportsAsync"); }
+
+        public long SaveOnlinePaidServiceDetails(string ClientName, string Remarks, string Address, string Phone, string Email,
+            string Version, string ProductSerial, string SystemCode, string GeneratedCode, string EmployeeName) { throw Refused("SaveOnlinePaidServiceDetails"); }
+
+        public DataTable SelectOnlinePaidServicesStatus(string GeneratedCode, string ProductSerial) { throw Refused("SelectOnlinePaidServicesStatus"); }
     }
 }

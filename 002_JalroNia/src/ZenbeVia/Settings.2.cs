@@ -134,6 +134,12 @@ namespace ZenbeVia
             public static bool CompressBackupFiles;
             public static bool SetBranchReconciliation;
             public static string ShowRateWarnings;
+            /// <summary>
+            /// ShowRateWarnings values: "CHECKED" asks when the purchase rate passes the sales
+            /// rate, "UNCHECKED" sends the user back to the sales rate (as the item master reads them).
+            /// </summary>
+            public const string RateWarningChkPurchaseSales = "CHECKED";
+            public const string RateWarningChangeSales = "UNCHECKED";
             public static bool ShowSalesRouteArea;
             public static bool MaintainTaxes;
             public static bool MaintainKSAEInvoice = false;

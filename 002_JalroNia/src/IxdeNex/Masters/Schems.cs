@@ -332,6 +332,53 @@ namespace IxdeNex.Masters
           }
 
       }
+      public DataTable GetQuantityPriceRangeDetails(long BranchID)
+      {
+          DataTable dtr = new DataTable();
+          Object[,] values ={
+                              {"BranchID",BranchID}
+                     };
+          try
+          {
+              DataSet dsr = ZenbeVia.DB.ExecuteQuery_SP("PZ_SelectQuantityPriceSlab", values);
+              if (dsr.Tables.Count > 0)
+                  dtr = dsr.Tables[0];
+          }
+          catch (Exception)
+          {
+          }
+          return dtr;
+      }
+      public static long DeleteQuantitySlab(long QtySlabID)
+      {
+          Object[,] values ={
+                              {"BranchID",ZenbeVia.General.BRANCHID},
+                              {"QtySlabID",QtySlabID}
+                     };
+          try
+          {
+              return Convert.ToInt64(DB.ExecuteScalar_SP("Delete_QuantitySlab", values));
+          }
+          catch (Exception)
+          {
+              return 0;
+          }
+      }
+      public static long DeleteQtyLimit(long ItemQtyLimitID)
+      {
+          Object[,] values ={
+                              {"BranchID",ZenbeVia.General.BRANCHID},
+                              {"ItemQtyLimitID",ItemQtyLimitID}
+                     };
+          try
+          {
+              return Convert.ToInt64(DB.ExecuteScalar_SP("Delete_ItemQtyLimit", values));
+          }
+          catch (Exception)
+          {
+              return 0;
+          }
+      }
       /// <summary>
       /// This web overload always calls Scheme_Select_Price and ignores IS_APP_GLOBAL. DataBind is
       /// called only when a table comes back.

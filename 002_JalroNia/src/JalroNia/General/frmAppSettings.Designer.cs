@@ -299,19 +299,25 @@ namespace JalroNia.General
             treeNode1_0.Name = "nodeAccSettings0";
             treeNode1_0.Tag = "tagAccSettings";
             System.Windows.Forms.TreeNode treeNode1_1 = new System.Windows.Forms.TreeNode("Taxes");
-            treeNode1_1.Name = "EinvovieSettings";
+            treeNode1_1.Name = "nodeTaxSettings1";
             treeNode1_1.Tag = "tagTaxSettings";
-            System.Windows.Forms.TreeNode treeNode1_2 = new System.Windows.Forms.TreeNode("GST Tax Ledgers");
+            System.Windows.Forms.TreeNode treeNode1_2 = new System.Windows.Forms.TreeNode("GST/HSN");
             treeNode1_2.Name = "GST/HSN";
             treeNode1_2.Tag = "tagGSTTaxLedgers";
-            System.Windows.Forms.TreeNode treeNode1_3 = new System.Windows.Forms.TreeNode("FAM");
-            treeNode1_3.Name = "nodeFAM3";
-            treeNode1_3.Tag = "tagFAM";
-            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Accounts", new System.Windows.Forms.TreeNode[] { treeNode1_0, treeNode1_1, treeNode1_2, treeNode1_3 });
+            System.Windows.Forms.TreeNode treeNode1_3 = new System.Windows.Forms.TreeNode("E-Invoice");
+            treeNode1_3.Name = "EinvovieSettings";
+            treeNode1_3.Tag = "tagTaxSettings";
+            System.Windows.Forms.TreeNode treeNode1_4 = new System.Windows.Forms.TreeNode("E-Invoicing Saudi Arabia");
+            treeNode1_4.Name = "EINVOICING-SAUDI-ARABIA";
+            treeNode1_4.Tag = "tagTaxSettings";
+            System.Windows.Forms.TreeNode treeNode1_5 = new System.Windows.Forms.TreeNode("FAM");
+            treeNode1_5.Name = "nodeFAM5";
+            treeNode1_5.Tag = "tagFAM";
+            System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Accounts", new System.Windows.Forms.TreeNode[] { treeNode1_0, treeNode1_1, treeNode1_2, treeNode1_3, treeNode1_4, treeNode1_5 });
             treeNode1.Name = "nodeAccounts";
             treeNode1.Tag = "tagAccSettings";
             System.Windows.Forms.TreeNode treeNode2_0 = new System.Windows.Forms.TreeNode("Inventory");
-            treeNode2_0.Name = "EINVOICING-SAUDI-ARABIA";
+            treeNode2_0.Name = "nodeInventorySettings0";
             treeNode2_0.Tag = "tagInventorySettings";
             System.Windows.Forms.TreeNode treeNode2_1 = new System.Windows.Forms.TreeNode("Products");
             treeNode2_1.Name = "nodeProduct1";
@@ -2552,6 +2558,7 @@ namespace JalroNia.General
             // 
             // txtDecimalPassword
             // 
+            this.txtDecimalPassword.Tag = "txtDecimalPassword";
             this.txtDecimalPassword.Location = new System.Drawing.Point(342, 792);
             this.txtDecimalPassword.Size = new System.Drawing.Size(300, 24);
             this.txtDecimalPassword.Name = "txtDecimalPassword";
@@ -2607,6 +2614,7 @@ namespace JalroNia.General
             // 
             // txtOTP
             // 
+            this.txtOTP.Tag = "txtOTP";
             this.txtOTP.Location = new System.Drawing.Point(342, 642);
             this.txtOTP.Size = new System.Drawing.Size(300, 24);
             this.txtOTP.Name = "txtOTP";
@@ -2690,6 +2698,7 @@ namespace JalroNia.General
             // 
             // txtSearch
             // 
+            this.txtSearch.Tag = "txtSearch";
             this.txtSearch.Location = new System.Drawing.Point(342, 12);
             this.txtSearch.Size = new System.Drawing.Size(300, 24);
             this.txtSearch.Name = "txtSearch";

@@ -352,7 +352,6 @@ namespace JalroNia.General
             // 
             // cbVersion
             // 
-            this.cbVersion.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbVersion.Location = new System.Drawing.Point(110, 72);
             this.cbVersion.Size = new System.Drawing.Size(160, 24);
             this.cbVersion.TabIndex = 12;

@@ -28,8 +28,8 @@ namespace JalroNia.Production
         {
             DataView dvProducts = new DataView();
 
-            string _strProductCode = dgvRawMat.CurrentRow.Cells[Cols.BarCode].FormattedValue.ToString();
-            string _strSKU = dgvRawMat.CurrentRow.Cells[Cols.ProductCode].FormattedValue.ToString();
+            string _strProductCode = dgvRawMat.CurrentRow.Cells[RmBarCode.Name].FormattedValue.ToString();
+            string _strSKU = dgvRawMat.CurrentRow.Cells[RmItemCode.Name].FormattedValue.ToString();
 
             // An empty code cell falls back to the barcode text, so the later barcode search
             // always has something to match.
@@ -85,14 +85,14 @@ namespace JalroNia.Production
             // When several rows match, only the first row in view order fills the line.
             if (dtnew.Rows.Count >= 1)
             {
-                dgvRawMat.CurrentRow.Cells[Cols.ProductName].Value = dtnew.Rows[0]["ProductName"].ToString();
-                dgvRawMat.CurrentRow.Cells[Cols.ProductCode].Value = dtnew.Rows[0]["SKU"].ToString();
+                dgvRawMat.CurrentRow.Cells[RmItemName.Name].Value = dtnew.Rows[0]["ProductName"].ToString();
+                dgvRawMat.CurrentRow.Cells[RmItemCode.Name].Value = dtnew.Rows[0]["SKU"].ToString();
 
-                dgvRawMat.CurrentRow.Cells[Cols.BarCode].Value = dtnew.Rows[0]["BarCode"].ToString();
-                dgvRawMat.CurrentRow.Cells[Cols.ProductId].Value = dtnew.Rows[0]["ProductId"].ToString();
+                dgvRawMat.CurrentRow.Cells[RmBarCode.Name].Value = dtnew.Rows[0]["BarCode"].ToString();
+                dgvRawMat.CurrentRow.Cells[RmProductID.Name].Value = dtnew.Rows[0]["ProductId"].ToString();
 
                 dgvRawMat.CurrentRow.Cells[Cols.ProductTypeId].Value = dtnew.Rows[0]["ProductTypeId"].ToString();
-                dgvRawMat.CurrentRow.Cells[Cols.SalesRate].Value = dtnew.Rows[0]["Rate"].ToString();
+                dgvRawMat.CurrentRow.Cells[RmSalesPrice.Name].Value = dtnew.Rows[0]["Rate"].ToString();
 
                 dgvRawMat.CurrentRow.Cells[Cols.ProductCategory].Value = dtnew.Rows[0]["ProductCategory"].ToString();
                 dgvRawMat.CurrentRow.Cells[Cols.ProductGroup].Value = dtnew.Rows[0]["ProductGroup"].ToString();
@@ -105,7 +105,7 @@ namespace JalroNia.Production
 
                 // After a match, focus moves to the next visible column to the right of the name.
                 // If there is none, it wraps to the first writable column of the next row.
-                int _intCurrentIndex = dgvRawMat.GetNextVisibleColumn(dgvRawMat.CurrentRow.Index, dgvRawMat.Columns[Cols.ProductName].Index);
+                int _intCurrentIndex = dgvRawMat.GetNextVisibleColumn("R", dgvRawMat.Columns[RmItemName.Name].Index);
                 if (_intCurrentIndex != -1)
                 {
                     dgvRawMat.CurrentCell = dgvRawMat[_intCurrentIndex, dgvRawMat.CurrentCell.RowIndex];
@@ -119,8 +119,8 @@ namespace JalroNia.Production
             {
                 // When nothing matches, the code cell is cleared and focus returns to the name
                 // cell so the user can search again.
-                dgvRawMat.CurrentRow.Cells[Cols.ProductCode].Value = "";
-                dgvRawMat.CurrentCell = dgvRawMat[Cols.ProductName, dgvRawMat.CurrentCell.RowIndex];
+                dgvRawMat.CurrentRow.Cells[RmItemCode.Name].Value = "";
+                dgvRawMat.CurrentCell = dgvRawMat[RmItemName.Name, dgvRawMat.CurrentCell.RowIndex];
             }
 
         }// End LoadRawMaterialByAutoBarcode(bool UseProductCode = false)
@@ -223,19 +223,19 @@ namespace JalroNia.Production
             try
             {
                 // A line is skipped until it has both a quantity and a unit cost.
-                if (dgvFGood.CurrentRow.Cells[FinishedCols.Qty].Value == null || dgvFGood.CurrentRow.Cells[FinishedCols.UnitCost].Value == "")
+                if (dgvFGood.CurrentRow.Cells[FgQty.Name].Value == null || dgvFGood.CurrentRow.Cells[FgPURate.Name].Value == "")
                 {
                     return;
                 }
 
                 // Values are parsed from the formatted text through General.Val, so the displayed
                 // number format is what gets parsed.
-                double Qty = General.Val(dgvFGood.CurrentRow.Cells[FinishedCols.Qty].FormattedValue.ToString());
-                double UnitCost = General.Val(dgvFGood.CurrentRow.Cells[FinishedCols.UnitCost].FormattedValue.ToString());
+                double Qty = General.Val(dgvFGood.CurrentRow.Cells[FgQty.Name].FormattedValue.ToString());
+                double UnitCost = General.Val(dgvFGood.CurrentRow.Cells[FgPURate.Name].FormattedValue.ToString());
 
                 // Example: 4 units at 12.5 gives 50.
                 double Amount = Qty * UnitCost ;
-                dgvFGood.CurrentRow.Cells[FinishedCols.UnitAmount].Value = Amount.ToString(General.GetNumericFormat());
+                dgvFGood.CurrentRow.Cells[FgTotal.Name].Value = Amount.ToString(General.GetNumericFormat());
 
                 // Auto summary is turned on only long enough to refresh the totals, then turned
                 // off again.
@@ -256,16 +256,16 @@ namespace JalroNia.Production
             {
                 // This follows the same rule as CalculateRowAmount, but for raw materials:
                 // quantity times rate gives the line amount.
-                if (dgvRawMat.CurrentRow.Cells[Cols.Qty].Value == null || dgvRawMat.CurrentRow.Cells[Cols.Rate].Value == "") 
+                if (dgvRawMat.CurrentRow.Cells[RmQty.Name].Value == null || dgvRawMat.CurrentRow.Cells[RmPURate.Name].Value == "") 
                 {
                     return;
                 }
 
-                double Qty = General.Val(dgvRawMat.CurrentRow.Cells[Cols.Qty].FormattedValue.ToString());
-                double Rate = General.Val(dgvRawMat.CurrentRow.Cells[Cols.Rate].FormattedValue.ToString());
+                double Qty = General.Val(dgvRawMat.CurrentRow.Cells[RmQty.Name].FormattedValue.ToString());
+                double Rate = General.Val(dgvRawMat.CurrentRow.Cells[RmPURate.Name].FormattedValue.ToString());
 
                 double Amount = Qty * Rate;
-                dgvRawMat.CurrentRow.Cells[Cols.Amount].Value = Amount.ToString(General.GetNumericFormat());
+                dgvRawMat.CurrentRow.Cells[RmTotal.Name].Value = Amount.ToString(General.GetNumericFormat());
 
 
                 dgvRawMat.ShowAutoSummary = true;
@@ -288,14 +288,14 @@ namespace JalroNia.Production
 
             // The leading "0" lets an empty cell parse as 0. When the quantity is 0 or blank, the
             // else branch shows the undivided total, which avoids a division by zero.
-            if (Convert.ToDouble("0" + dgvFGood.Rows[0].Cells[FinishedCols.Qty].FormattedValue.ToString()) > 0)
+            if (Convert.ToDouble("0" + dgvFGood.Rows[0].Cells[FgQty.Name].FormattedValue.ToString()) > 0)
             {
-                _xdblValue = (dgvRawMat.CalculateColumnSum(Cols.Amount) + dgvDamage.CalculateColumnSum(DColumns.Amount))/ Convert.ToDouble("0" + dgvFGood.Rows[0].Cells[FinishedCols.Qty].FormattedValue.ToString() );
+                _xdblValue = (dgvRawMat.CalculateColumnSum(RmTotal.Name) + dgvDamage.CalculateColumnSum(DMGTotal.Name))/ Convert.ToDouble("0" + dgvFGood.Rows[0].Cells[FgQty.Name].FormattedValue.ToString() );
                 lblFinishedUnitCost.Text = "Unit Cost : " + _xdblValue.ToString(General.GetNumericFormat());
             }
             else
             {
-                _xdblValue = dgvRawMat.CalculateColumnSum(Cols.Amount) + dgvDamage.CalculateColumnSum(DColumns.Amount);
+                _xdblValue = dgvRawMat.CalculateColumnSum(RmTotal.Name) + dgvDamage.CalculateColumnSum(DMGTotal.Name);
                 lblFinishedUnitCost.Text = "Unit Cost : " + _xdblValue.ToString(General.GetNumericFormat());
             }
  
@@ -303,7 +303,7 @@ namespace JalroNia.Production
             // The computed cost is written back only when exactly one finished-goods line is in
             // use and the cost is positive; with several lines, each keeps its own unit cost.
             if (dgvFGood.FirstFreeRow == 1 && _xdblValue > 0)
-                dgvFGood.Rows[0].Cells[FinishedCols.UnitCost].Value = _xdblValue.ToString();
+                dgvFGood.Rows[0].Cells[FgPURate.Name].Value = _xdblValue.ToString();
         }
 
         private void dgvProductBatches_Leave(object sender, EventArgs e)
@@ -434,7 +434,7 @@ namespace JalroNia.Production
                             General.ShowMessageBox("No data found", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             return;
                         }
-                        Sales.frmBatchEntryGlobal form = new Sales.frmBatchEntryGlobal(ref dgvFGood, _intCurretRow);
+                        frmBatchEntryGlobal form = new frmBatchEntryGlobal(ref dgvFGood, _intCurretRow);
                         form.ShowDialog();
                     }
                     catch (Exception) { }

@@ -352,6 +352,40 @@ namespace JalroNia.Production
             GetNextVrNo();
         }
 
+        private void btnEdit_Click(object sender, EventArgs e)
+        {
+            isEdit = true;
+            EnableControls();
+            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            btnEdit.Enabled = btnDelete.Enabled = false;
+        }
+
+        /// <summary>
+        /// Deletes the loaded voucher inside a transaction and clears the form.
+        /// </summary>
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            if (ZenbeVia.General.ShowDeleteMessage() != DialogResult.Yes) return;
+            if (!DB.BeginTrans())
+            {
+                ZenbeVia.General.ShowMessageBox("Check your database connection. Unable to Save", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            IxdeNex.Transaction.InventoryTransactionMaster IMaster = new IxdeNex.Transaction.InventoryTransactionMaster();
+            IMaster.InvTransactionMasterID = InvTransMasterID;
+            if (IMaster.Delete())
+            {
+                DB.CommitTrans();
+                ClearControls();
+                EnableControls();
+                GetNextVrNo();
+            }
+            else
+            {
+                DB.RollbackTrans();
+            }
+        }
+
         /// <summary>
         /// Loads the voucher given by the prefix and number. It returns true only when a master row
         /// exists with a positive ID, and clears the form when nothing is found.

@@ -197,7 +197,7 @@ namespace JalroNia.Production
                 // Header clicks arrive with index -1 and are ignored.
                 if (e.ColumnIndex > -1 && e.RowIndex > -1)
                 {
-                    if (dgvByProducts.Columns[e.ColumnIndex].Name == colBP_Delete.Name)
+                    if (dgvByProducts.Columns[e.ColumnIndex].Name == BPX.Name)
                     {
                         DeleteRow(e.RowIndex, ref dgvByProducts);
                     }

@@ -8,7 +8,6 @@ using Controls = ZenbeVia.Windows.Forms;
 using System.IO.Compression;
 using System.Data.SqlClient;
 using Dapper;
-using static BriterelRestProvider.ViewModel;
 
 namespace JalroNia.Production
 {

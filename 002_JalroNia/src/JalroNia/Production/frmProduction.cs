@@ -290,7 +290,7 @@ namespace JalroNia.Production
         {
             string Prefix = "";
             long vrNumber = 1;
-            General.getLastVoucherNumber("", VoucherType.ProductionVouchers, txtVrPrefix.Text, false, ref Prefix, ref vrNumber);
+            General.getLastVoucherNumber("", "PRODUCTION", txtVrPrefix.Text, false, ref Prefix, ref vrNumber);
             txtVrPrefix.Text = Prefix;
             txtVrNumber.Text = vrNumber.ToString();
         }

@@ -381,7 +381,39 @@ namespace JalroNia.EInvoice.KSA
 
         }
 
+        /// <summary>
+        /// Columns of the e-invoice configuration table; the procedures take parameters of the same
+        /// names.
+        /// </summary>
+        private static class Col
+        {
+            public const string BRANCHID = "BRANCHID";
+            public const string OTP = "OTP";
+            public const string PRIVATEKEY = "PRIVATEKEY";
+            public const string CSRCONFIG = "CSRCONFIG";
+            public const string PUBLICKEY = "PUBLICKEY";
+            public const string CSR = "CSR";
+            public const string COMPLIENCECSIDTOKEN = "COMPLIENCECSIDTOKEN";
+            public const string COMPLIANCECSIDSECRET = "COMPLIANCECSIDSECRET";
+            public const string COMPLIANCEREQID = "COMPLIANCEREQID";
+            public const string PRODCERTIFICATE = "PRODCERTIFICATE";
+            public const string PRODUCTIONCSIDTOKEN = "PRODUCTIONCSIDTOKEN";
+            public const string PRODUCTIONCSIDSECRET = "PRODUCTIONCSIDSECRET";
+            public const string PRODUCTIONREQID = "PRODUCTIONREQID";
+            public const string GENERATEDDATE = "GENERATEDDATE";
+            public const string ISSIMULATION = "ISSIMULATION";
+            public const string SYSTEMCODE = "SYSTEMCODE";
+            public const string FORPRODUCTION = "FORPRODUCTION";
+        }
 
-
+        private static class Procedures
+        {
+            public const string P_UPDEINVCONFIG_CH = "P_UPDEINVCONFIG_CH";
+            public const string P_UPDEINVCONFIG_CH_BYSYSTEMCODE = "P_UPDEINVCONFIG_CH_BYSYSTEMCODE";
+            public const string P_UPDEINVCONFIG_CH_BY_COMP_REQID = "P_UPDEINVCONFIG_CH_BY_COMP_REQID";
+            public const string P_DEL_EINVCOMPSIMULATION = "P_DEL_EINVCOMPSIMULATION";
+            public const string P_EXE_EINVCOMPSIMULATION_CH_ONLY = "P_EXE_EINVCOMPSIMULATION_CH_ONLY";
+            public const string P_EXECEINVOICECONFIG_BY_SYSTEM_CH = "P_EXECEINVOICECONFIG_BY_SYSTEM_CH";
+        }
     }
 }

@@ -21,7 +21,6 @@ using System.Xml.Linq;
 using System.Xml.Xsl;
 using UblSharp;
 using UblSharp.UnqualifiedDataTypes;
-using UBLDocumentReference = UblSharp.CacImplementationKsa.DocumentReference;
 
 namespace JalroNia.EInvoice.KSA
 {
@@ -51,6 +50,10 @@ namespace JalroNia.EInvoice.KSA
         private string VoucherType = "";
         private string GrandTotal = "";
         private string VoucherRefDetails = "";
+        // Address of the e-invoice API portal that ReportSingleInvoice posts to.
+        private string _baseRequestUrl = EInvoiceApi.BaseUrl;
+        // Set by GenerateInvoiceXml for B2B invoices, which it then submits.
+        private bool _blnUploadToZatcaServer = false;
         
 
         #region --  EInvoice Properties --
@@ -79,7 +82,7 @@ namespace JalroNia.EInvoice.KSA
             EInvoice eNew;
 
             InvTransactionMasterID = __InvTransactionMasterID;
-            BranchID = (int)ZenbeVia.General.BranchId;
+            BranchID = (int)ZenbeVia.General.BRANCHID;
             UUID = "";
             CustomerType = _CustomerType;
             VoucherType = _VrTYpe;
@@ -254,8 +257,7 @@ namespace JalroNia.EInvoice.KSA
 
                 eNew = _einv.UpdateEInvoice(basexml1, InvMasterId);
 
-                // The QR code is built only when none is cached. ComplianceCheck sets IQR to ""
-                // rather than null, so no QR is built after a compliance check.
+                // The QR code is built only when none is cached.
                 if (IQR == null)
                 {
                     IQR = eNew.GetQRCode();
@@ -347,103 +349,6 @@ namespace JalroNia.EInvoice.KSA
         }
         
 
-
-        public async Task<EInvoiceResponseModel> UploadToZatcaServerAsync(long InvMasterId, string uuid, string CurrentInvHash, string _SingedXmlstr, string _CustomerType)
-        {
-            EInvoiceResponseModel responseModel = new EInvoiceResponseModel();
-            string digest = "";
-            string basexml1 = $"{_SingedXmlstr}"; 
-
-            string json = "";
-
-            
-            EInvoice _einv = new EInvoice();
-            _einv.NewId = InvMasterId;
-            
-            xFunctions _xf = new xFunctions();
-
-
-            if (CurrentInvHash == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1038823993 >> 7 ^ -16229696))
-            {
-                EInvoice eNew;
-                UUID = Guid.NewGuid().ToString();
-
-                
-                eNew = _einv.UpdateEInvoice(basexml1, InvMasterId);
-                
-
-                if (IQR == null)
-                {
-                    IQR = eNew.GetQRCode();
-                }
-
-                responseModel = SingleInvclearance(json, "", "").Result;
-
-               
-                
-                
-               
-                // Signing here passes digest, which is always "" in this method, as the previous
-                // hash.
-                Current_Invoice_Hash = eNew.Sign_Invoice_v2(EGSCertifiacate.BinarySecurityToken, EGSCertifiacate.CSR_PrivateKey_PlanText_Compliance, basexml1, ref _SingedXml, digest,
-                    InvTransactionMasterID, BranchID, EGSCertifiacate.ProductionCertificate, Current_Invoice_Hash);
-
-
-                SaveMasterEInvoiceFields(eNew.SigningInformation.AccumulatedXMLDocument.OuterXml, false);
-
-                string digest2 = CurrentInvHash;
-
-                if (digest2 == null)
-                {
-                    Current_Invoice_Hash = null;
-                }
-                if (_CustomerType == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(593957122 >> 7 ^ 4640290))
-                {
-                    Current_Invoice_Hash = null;
-                }
-                
-             
-            }
-
-            ZenbeVia.General.PIH_Digest = Current_Invoice_Hash;
-            // digest3 is computed from xmlData and never read afterwards.
-            string digest3 = _xf.StringFromXml(xmlData.OuterXml);
-
-            if (_CustomerType == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1667425760 ^ -1668774724 ^ 1827821212))
-            {
-                string cannonicalizedXml = GetXSLTXml(_SingedXmlstr);
-                json = JsonConvert.SerializeObject(new JalroNia.EInvoice.KSA.CommonModels.Invoice
-                {
-                    invoice = cannonicalizedXml ?? $"{_SingedXmlstr}",
-                    uuid = uuid,
-                    invoiceHash = Current_Invoice_Hash,
-                    qrCode = IQR,
-                    
-                });
-            }
-            else
-            {
-                json = JsonConvert.SerializeObject(new JalroNia.EInvoice.KSA.CommonModels.Invoice
-                {
-                    invoice = $"{_SingedXmlstr}",
-                    uuid = uuid,
-                    invoiceHash = Current_Invoice_Hash,
-                    cpackeys = Global.ReadResourceFile(@".\zatca\certificate.pem")
-                });
-            }
-
-            responseModel = SingleInvclearance(json, "", "").Result;
-
-
-                // The cleared invoice returned by the authority is merged into the stored XML. It
-                // is saved together with the QR code from the response.
-                string InvXml = UpdateClearenceDataToXml(_SingedXmlstr, responseModel);
-                _einv.UpdateInvoice(InvMasterId, InvXml, responseModel.QRCode, true, responseModel.Result, responseModel.Message);
-                
-
-
-            return responseModel;
-        }
 
 
 
@@ -598,68 +503,6 @@ namespace JalroNia.EInvoice.KSA
 
 
         #region TryingBusinessTransactionCheck
-        private async Task<EInvoiceResponseModel> ComplianceCheck(string json, string AuthUsername, string AuthPassword)
-        {
-            var apiRequest = new EInvoiceRequestModel();
-            apiRequest.authorizationUsername = AuthUsername;
-            apiRequest.authorizationPassword = AuthPassword;
-            apiRequest.Plaintext = json;
-            apiRequest.encoding = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(661710238 + 1513452653 ^ -(444046793)));
-            IQR = "";
-            EInvoiceResponseModel responseModel = new EInvoiceResponseModel();
-            string endPoint = $"{General.AuthApiUrl}{lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1336762838 ^ 1336262477)}";
-            requestUrl = "" + endPoint;
-            responseModel = await new EInvoiceApi().PostApiRequest(apiRequest, endPoint);
-
-
-
-
-
-            // A successful HTTP result is still turned into a failure when the reporting status
-            // matches this value. The message then joins the compliance status and the compliance
-            // error.
-            if (responseModel.Result)
-            {
-                if (responseModel.ReportingStatus == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~unchecked(-899634069 ^ -(2028709717))))
-                {
-                    responseModel.Result = false;
-                    responseModel.Message =
-                        $"{responseModel.ComplianceStatus}{Environment.NewLine}{Environment.NewLine}{responseModel.ComplianceError}";
-                }
-            }
-
-            return responseModel;
-        }
-
-        private async Task<EInvoiceResponseModel> SingleInvclearance(string json, string AuthUsername, string AuthPassword)
-        {
-            var apiRequest = new EInvoiceRequestModel();
-            apiRequest.authorizationUsername = AuthUsername;
-            apiRequest.authorizationPassword = AuthPassword;
-            apiRequest.Plaintext = json;
-            apiRequest.encoding = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(661710238 + 1513452653 ^ -(444046793)));
-
-            string endPoint = $"{_baseRequestUrl}{lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-1336762204 ^ 1336760454)}";
-            EInvoiceResponseModel responseModel = await new EInvoiceApi().PostApiRequest(apiRequest, endPoint);
-
-            // Same failure mapping as the compliance check. The consumption count of 1 below is
-            // uploaded whatever the outcome.
-            if (responseModel.Result)
-            {
-                if (responseModel.ReportingStatus == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(898433358 + -1927283587 ^ -1028491166)))
-                {
-                    responseModel.Result = false;
-                    responseModel.Message =
-                        $"{responseModel.ComplianceStatus}{Environment.NewLine}{Environment.NewLine}{responseModel.ComplianceError}";
-                }
-            }
-
-            UploadConsumeInfo(VoucherType, VoucherRefDetails, 1);
-
-
-            return responseModel;
-        }
-
         private async Task<EInvoiceResponseModel> ReportSingleInvoice(string json, string AuthUsername, string AuthPassword)
         {
             var apiRequest = new EInvoiceRequestModel();

@@ -132,8 +132,8 @@ namespace JalroNia.EInvoice.KSA
                 if(this.Previous_Invoice_Hash == "" || this.Previous_Invoice_Hash == "0")
                 {
                     //Take Hash Value of NS (No Series)
-                    byte[] hashBytes = ZenbeVia.General.ComputeSha256Hash("NS");
-                    this.Previous_Invoice_Hash = ZenbeVia.General.Base64Encode(hashBytes);
+                    byte[] hashBytes = ZenbeVia.General.ComputeSha256HashAsBytes("NS");
+                    this.Previous_Invoice_Hash = System.Convert.ToBase64String(hashBytes);
                     hashBytes = null;
                 }
 

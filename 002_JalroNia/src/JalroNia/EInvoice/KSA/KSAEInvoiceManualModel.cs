@@ -61,6 +61,16 @@ namespace JalroNia.EInvoice.KSA
         /// HTTPCode has no default and stays null unless a caller sets it.
         /// </summary>
         public string HTTPCode { get => _HTTPCode; set => _HTTPCode = value; }
+        /// <summary>
+        /// Outcome and reply fields of the e-invoice API portal (EInvoiceApi.PostApiRequest):
+        /// Result tells whether the portal accepted the document, Message carries its text.
+        /// </summary>
+        public bool Result { get; set; }
+        public string Message { get; set; }
+        public string QRCode { get; set; }
+        public string ReportingStatus { get; set; }
+        public string ComplianceStatus { get; set; }
+        public string ComplianceError { get; set; }
     }
     #endregion
 
@@ -77,6 +87,18 @@ namespace JalroNia.EInvoice.KSA
         public string uuid { get => _uuid; set => _uuid = value; }
         public string invoiceHash { get => _invoiceHash; set => _invoiceHash = value; }
         public string invoice { get => _invoice; set => _invoice = value; }
+        /// <summary>
+        /// Filled only for the e-invoice API portal; left null they are not written, so the
+        /// authority's body keeps its three members.
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string authorizationUsername { get; set; }
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string authorizationPassword { get; set; }
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string Plaintext { get; set; }
+        [Newtonsoft.Json.JsonProperty(NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore)]
+        public string encoding { get; set; }
     }
     #endregion
 
@@ -280,6 +302,43 @@ namespace JalroNia.EInvoice.KSA
                 _csr = value;
             }
         }
+    }
+
+    /// <summary>
+    /// Body of the compliance CSID request: the Base64 CSR (the OTP goes in a header).
+    /// </summary>
+    public class ComplianceCSIDRequesModel
+    {
+        public string csr { get; set; }
+    }
+
+    /// <summary>
+    /// Body of the production CSID request: the request id that the compliance CSID returned.
+    /// </summary>
+    public class ProductionCSIDRequestModel
+    {
+        public string compliance_request_id { get; set; }
+    }
+
+    /// <summary>
+    /// Reply of the compliance CSID call. The lower-case members match the JSON; IsSuccess and
+    /// Error are set by EGSCertifiacate after the call.
+    /// </summary>
+    public class ComplianceCSIDResponseModel
+    {
+        public string requestID { get; set; }
+        public string dispositionMessage { get; set; }
+        public string binarySecurityToken { get; set; }
+        public string secret { get; set; }
+        public bool IsSuccess { get; set; }
+        public string Error { get; set; }
+    }
+
+    /// <summary>
+    /// Reply of the production CSID call, same members as the compliance reply.
+    /// </summary>
+    public class ProductionCSIDResponseModel : ComplianceCSIDResponseModel
+    {
     }
     #endregion
 

@@ -5,8 +5,6 @@ using ZenbeVia.Windows.Forms;
 using ValraTo;
 using System.Data.SqlClient;
 using ValraTo.Masters;
-using GeneralClass = ValraTo.GeneralClass.GeneralClass;
-using CommonFrameWorks = ValraTo.GeneralClass.CommonFrameWorks;
 
 namespace JalroNia.HR.Masters
 {

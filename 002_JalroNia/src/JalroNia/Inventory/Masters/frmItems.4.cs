@@ -249,6 +249,16 @@ namespace JalroNia.Inventory.Masters
         /// must already be set on obj, because the packing unit, the default unit fallbacks and the
         /// reference item fields are copied from them here.
         /// </summary>
+        /// <summary>
+        /// Product fields that the save and edit paths leave to the form: the default supplier and
+        /// the markup percentage.
+        /// </summary>
+        private void SetProductsValues()
+        {
+            obj.SupplierID = Convert.ToInt64(cbDefaultSupplier.SelectedValue ?? 0);
+            obj.MargingPerc = General.Val(txtMarkupPerc.Text);
+        }
+
         private void SetProductBatchValues()
         {
             // Only an item being edited keeps its auto barcode. A new item always gets 0. When

@@ -24,20 +24,19 @@ namespace JalroNia.Inventory.Masters
                     for (int i = 0; i < RowID; i++)
                     {
                         // Rows are scanned only up to the first row whose table ID cell is blank,
-                        // so any filled rows placed after a gap are never matched by serial
-                        // number.
-                        if (dgvPriceScheme.Rows[i].Cells[gFrameWork.SavedScheme.SpTableID].FormattedValue.ToString() == "") break;
-                        // A match is made by exact text comparison of the serial number cell
+                        // so any filled rows placed after a gap are never matched by barcode.
+                        if (dgvPriceScheme.Rows[i].Cells["SpecialPriceID"].FormattedValue.ToString() == "") break;
+                        // A match is made by exact text comparison of the barcode cell
                         // against the typed value, so leading zeros or spaces in the box make the
                         // row unmatchable.
-                        if (dgvPriceScheme.Rows[i].Cells[gFrameWork.SavedScheme.SpSNO].Value.ToString() == txtRemoveSPrice.Text)
+                        if (dgvPriceScheme.Rows[i].Cells["Barcode"].Value.ToString() == txtRemoveSPrice.Text)
                         {
                             if (ZenbeVia.General.ShowMessageBox("Do you want to delete Row " + (i + 1).ToString() + "  ? ", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 // The table ID is read from the formatted cell text, so a
                                 // non-numeric value throws here and the whole key press is
                                 // silently abandoned by the empty catch.
-                                int SPTableID = System.Convert.ToInt32(dgvPriceScheme.Rows[i].Cells[gFrameWork.SavedScheme.SpTableID].FormattedValue.ToString());
+                                int SPTableID = System.Convert.ToInt32(dgvPriceScheme.Rows[i].Cells["SpecialPriceID"].FormattedValue.ToString());
                                 // The grid row is removed only after the stored record is deleted
                                 // successfully; on failure the row stays and the box keeps its
                                 // text so the user can retry.
@@ -73,12 +72,12 @@ namespace JalroNia.Inventory.Masters
                         // Same rule as the special price grid: scanning stops at the first row
                         // with a blank table ID, and only the first matching serial number is
                         // offered for deletion.
-                        if (dgvBuyOneGet.Rows[i].Cells[gFrameWork.SavedScheme.BogTableID].FormattedValue.ToString() == "") break;
-                        if (dgvBuyOneGet.Rows[i].Cells[gFrameWork.SavedScheme.BogSNO].Value.ToString() == txtRemoveBuyOneGet.Text)
+                        if (dgvBuyOneGet.Rows[i].Cells["QtyDiscountID"].FormattedValue.ToString() == "") break;
+                        if (dgvBuyOneGet.Rows[i].Cells["FBarcode"].Value.ToString() == txtRemoveBuyOneGet.Text)
                         {
                             if (ZenbeVia.General.ShowMessageBox("Do you want to delete Row " + (i + 1).ToString() + "  ? ", "", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                int BOGTableID = System.Convert.ToInt32(dgvBuyOneGet.Rows[i].Cells[gFrameWork.SavedScheme.BogTableID].FormattedValue.ToString());
+                                int BOGTableID = System.Convert.ToInt32(dgvBuyOneGet.Rows[i].Cells["QtyDiscountID"].FormattedValue.ToString());
                                 if (DeleteBuyOneGet(BOGTableID))
                                 {
                                     // The row leaves the grid only when the stored buy-one-get
@@ -365,15 +364,15 @@ namespace JalroNia.Inventory.Masters
                     return false;
                 }
                 System.Data.DataSet DS = new System.Data.DataSet();
-                var Params = new object[,] { { "@" + gFrameWork.SavedScheme.SCHEMEID, System.Convert.ToInt64(cbQtyScheme.SelectedValue) }
-                    , { "@" + gFrameWork.SavedScheme.QtyItemBatchID, QtyItemBatchID }, { "@" + gFrameWork.SavedScheme.BRANCHID, ZenbeVia.General.BRANCHID } };
+                var Params = new object[,] { { "@SchemeID", System.Convert.ToInt64(cbQtyScheme.SelectedValue) }
+                    , { "@ProductBatchID", QtyItemBatchID }, { "@BranchID", ZenbeVia.General.BRANCHID } };
                 // The stored procedure counts existing links of this batch to the scheme in the
                 // current branch; any count above zero blocks a second link.
-                DS = ZenbeVia.DB.ExecuteQuery_SP(gFrameWork.SavedScheme.BogDuplicateCheck, Params);
+                DS = ZenbeVia.DB.ExecuteQuery_SP("Sp_CheckQDiscountExists", Params);
                 // The first row of the first table is assumed present; if the call fails, the
                 // empty catch falls through and the method returns true, so a failed check lets
                 // the save proceed.
-                if (System.Convert.ToInt32(DS.Tables[0].Rows[0][gFrameWork.SavedScheme.TOTALQTY].ToString()) > 0)  
+                if (System.Convert.ToInt32(DS.Tables[0].Rows[0]["Count"].ToString()) > 0)  
                 {
                     ZenbeVia.General.ShowMessageBox("Already Item Linked", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;

@@ -21,6 +21,9 @@ namespace JalroNia.Inventory.Masters
         string ItemName = "", QtyItemName = "", FreeQtyItemName = "", ItemBarcode = "";
         int Rownumber = 0, GiftRownumber = 0, QtySlabRownumber = 0, dgvMultiFOCRownumber = 0;
         bool Istrue = false, isFree = false;
+        bool isDataGridView1CellEndEditCalled = false;
+        DialogResult? result;
+        long dgMultiFoc = 0;
         #endregion
 
         #region Controls
@@ -69,6 +72,8 @@ namespace JalroNia.Inventory.Masters
         private ZenbeVia.Windows.Forms.Label lblQStdPurchasePrice;
         private ZenbeVia.Windows.Forms.Label label19;
         private ZenbeVia.Windows.Forms.Label lblQstdSalesPrice;
+        private ZenbeVia.Windows.Forms.Label lblQTransSPerPrice;
+        private ZenbeVia.Windows.Forms.Label lblQstdSalesPrice3;
         private ZenbeVia.Windows.Forms.Label label15;
         private System.Windows.Forms.DataGridViewTextBoxColumn QPName;
         private System.Windows.Forms.DataGridViewTextBoxColumn FBarcode;
@@ -566,7 +571,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
 
-                if (ValidateByQty() == false) return;
+                if (Validate() == false) return;
 
                 object[,] parameters ={ { "@BranchID", General.BRANCHID},
                                     { "@SchemeId", Convert.ToInt32(cbQtyScheme.SelectedValue)},
@@ -882,7 +887,7 @@ namespace JalroNia.Inventory.Masters
                 General.ShowMessageBox("Successfully Saved");
                 ClearQtyLimitControls();
 
-                LoadAllQty();
+                LoadQtyLimit();
                 chkdeleteQtyLimit.Checked = false;
             }
             else
@@ -1139,7 +1144,7 @@ namespace JalroNia.Inventory.Masters
                         dgvQtySlabOffer.Rows[i].Cells["colQtyTo"].Value = resultsetExistingPriceSlabDetails.Rows[i]["QtyTo"];
                     }
 
-                    rownum = dgvQtySlabOffer.Rows.GetFirstRow(DataGridViewElementStates.Visible);
+                    int rownum = dgvQtySlabOffer.Rows.GetFirstRow(DataGridViewElementStates.Visible);
 
                     if (rownum > 0)
                         this.dgvQtySlabOffer.FirstDisplayedScrollingRowIndex = rownum;
@@ -1246,8 +1251,7 @@ namespace JalroNia.Inventory.Masters
                 long SpecialId = Convert.ToInt64(dgvPriceScheme.Rows[e.RowIndex].Cells["SpecialPriceID"].Value);
                 if (MessageBox.Show("Are you sure to delete", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.OK)
                 {
-                    long result = systemsettings.DeleteSpecialProductPrice(SpecialId);
-                    if (result < 0)
+                    if (!DeleteSpecialPrice(Convert.ToInt32(SpecialId)))
                         return;
                     else
                         dgvPriceScheme.Rows.RemoveAt(e.RowIndex);
@@ -1429,6 +1433,80 @@ namespace JalroNia.Inventory.Masters
             cbCategory.SelectedIndex = -1; cbItemGroup.SelectedIndex = -1; cbQtyDept.SelectedIndex = -1; rbBarcode.Checked = false; rbCategory.Checked = false; rbGroup.Checked = false; rbSection.Checked = false;
             txtQtyLmtBarcode.Value = 0; txtQtylmt.Value = 0;
             rbBarcode.AutoCheck = true; rbCategory.AutoCheck = true; rbGroup.AutoCheck = true; rbSection.AutoCheck = true;
+        }
+
+        private bool CmnValidateBeforeSave()
+        {
+            if (General.Val(txtGroupPrice.Text.Trim()) <= 0)
+            {
+                General.ShowMessageBox("Enter Valid Price to apply special price scheme!");
+                txtGroupPrice.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        private bool Multifoc_validateByQty()
+        {
+            if (cbMutiScheme.SelectedValue == null || Convert.ToInt32(cbMutiScheme.SelectedValue) <= 0)
+            { General.ShowMessageBox("Please select Scheme"); cbMutiScheme.Focus(); return false; }
+            if (MultiFocProductBatchID <= 0)
+            { General.ShowMessageBox("Item is missing!"); txtbarcodeMFOC.Focus(); return false; }
+            if (General.Val(txtQtyMFOC.Text.Trim()) <= 0)
+            { General.ShowMessageBox("Quantity is missing!"); txtQtyMFOC.Focus(); return false; }
+            if (MultiFocfREEProductBatchID <= 0)
+            { General.ShowMessageBox("Free Item is missing!"); txtbarcodeFMFOC.Focus(); return false; }
+            if (General.Val(txtQtyFMFOC.Text.Trim()) <= 0)
+            { General.ShowMessageBox("Free Quantity is missing!"); txtQtyFMFOC.Focus(); return false; }
+            return true;
+        }
+
+        private void SetQuantityDiscountIDToGrid(string ProductName, string FreeProductName, long MultiFocSchemeID)
+        {
+            var rowValues = new Dictionary<string, object>
+            {
+                { "SLmulti", dgvMultiFOCDetails.RowCount + 1 },
+                { "SchemeID", cbMutiScheme.SelectedValue },
+                { "MultiFocSchemeID", MultiFocSchemeID },
+                { "FOCDBarcode", txtbarcodeMFOC.Text },
+                { "FOCDBatchID", MultiFocProductBatchID },
+                { "FOCDProduct", ProductName },
+                { "multiUnitID", QUnitID },
+                { "FreeProductBarcode", txtbarcodeFMFOC.Text },
+                { "FreeProductName", FreeProductName },
+                { "MultiQty", txtQtyMFOC.Text },
+                { "MuliFreeQty", txtQtyFMFOC.Text }
+            };
+            dgvMultiFOCDetails.AddGridRow(rowValues);
+        }
+
+        private void addQtyLimit(DataGridViewRow row)
+        {
+            object[,] parameters ={ { "@BranchID", General.BRANCHID},
+                                    { "@ProductID", row.Cells["ProductID"].Value.ValueOrDBNull()},
+                                    { "@ProductBatchID", row.Cells["QtyLimitProductBatchID"].Value.ValueOrDBNull()},
+                                    { "@CategoryID", rbCategory.Checked ? cbCategory.SelectedValue.ValueOrDBNull() : 0},
+                                    { "@SectionID", rbSection.Checked ? cbQtyDept.SelectedValue.ValueOrDBNull() : 0},
+                                    { "@ProductGroupID", rbGroup.Checked ? cbItemGroup.SelectedValue.ValueOrDBNull() : 0},
+                                    { "@QtyLimit", General.Val(row.Cells["QtyLimit"].Value)} };
+            row.Cells["ItemQtyLimitID"].Value = Convert.ToInt64(DB.ExecuteScalar_SP("Save_ItemQtyLimit", parameters));
+        }
+
+        private long ReadUnits()
+        {
+            SPProductBatchID = 0;
+            txtBarcode_KeyDown(txtBarcode, new KeyEventArgs(Keys.Return));
+            return SPProductBatchID;
+        }
+
+        private long GetNodeValue(string ColumnName, string Value)
+        {
+            foreach (DataGridViewRow row in dgvProductBatch.Rows)
+            {
+                if (Convert.ToString(row.Cells[ColumnName].Value) == Value)
+                    return row.Index + 1;
+            }
+            return 0;
         }
         #endregion
 
@@ -1797,7 +1875,7 @@ namespace JalroNia.Inventory.Masters
         {
             if (txtbarcodeMFOC.Text.Trim().Length > 0)
             {
-                ReadMultiFoc();
+                txtbarcodeMFOC_KeyDown(txtbarcodeMFOC, new KeyEventArgs(Keys.Return));
             }
         }
 
@@ -1826,7 +1904,7 @@ namespace JalroNia.Inventory.Masters
         {
             if (txtbarcodeFMFOC.Text.Trim().Length > 0)
             {
-                ReadMultiFreeItems();
+                txtbarcodeFMFOC_KeyDown(txtbarcodeFMFOC, new KeyEventArgs(Keys.Return));
             }
         }
 
@@ -1857,7 +1935,7 @@ namespace JalroNia.Inventory.Masters
                                         { "@UnitID", cbMultiUnits.Value},
                                         { "@SalesPrice", General.ValueOrDBNull(0)}
                                        };
-                DataSet ds = select_SP("Select_ProductBatchDetails_Global", parameters, SP_Conn);
+                DataSet ds = DB.ExecuteQuery_SP("Select_ProductBatchDetails_Global", parameters);
 
                 if (ds != null && ds.Tables.Count > 0)
                 {
@@ -1879,7 +1957,7 @@ namespace JalroNia.Inventory.Masters
                                         { "@UnitID", cbFreeMultiUnits.Value},
                                         { "@SalesPrice", General.ValueOrDBNull(0)}
                                        };
-                DataSet ds = select_SP("Select_ProductBatchDetails_Global", parameters, SP_Conn);
+                DataSet ds = DB.ExecuteQuery_SP("Select_ProductBatchDetails_Global", parameters);
 
                 if (ds != null && ds.Tables.Count > 0)
                 {

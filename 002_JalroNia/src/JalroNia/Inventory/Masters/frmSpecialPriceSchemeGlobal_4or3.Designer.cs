@@ -903,6 +903,24 @@ namespace JalroNia.Inventory.Masters
             this.cbFreeMultiUnits.HasControlKeyPressed = false;
             this.cbFreeMultiUnits.IsValueChanged = false;
             this.cbFreeMultiUnits.Location = new System.Drawing.Point(436, 60);
+            // 
+            // lblQTransSPerPrice
+            // 
+            this.lblQTransSPerPrice = new ZenbeVia.Windows.Forms.Label();
+            this.lblQTransSPerPrice.AutoSize = true;
+            this.lblQTransSPerPrice.ForeColor = System.Drawing.Color.Red;
+            this.lblQTransSPerPrice.Location = new System.Drawing.Point(620, 64);
+            this.lblQTransSPerPrice.Name = "lblQTransSPerPrice";
+            this.GrFreeDtls.Controls.Add(this.lblQTransSPerPrice);
+            // 
+            // lblQstdSalesPrice3
+            // 
+            this.lblQstdSalesPrice3 = new ZenbeVia.Windows.Forms.Label();
+            this.lblQstdSalesPrice3.AutoSize = true;
+            this.lblQstdSalesPrice3.ForeColor = System.Drawing.Color.Red;
+            this.lblQstdSalesPrice3.Location = new System.Drawing.Point(700, 64);
+            this.lblQstdSalesPrice3.Name = "lblQstdSalesPrice3";
+            this.GrFreeDtls.Controls.Add(this.lblQstdSalesPrice3);
         }
     }
 }

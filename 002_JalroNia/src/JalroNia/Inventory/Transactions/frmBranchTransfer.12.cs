@@ -389,7 +389,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769259087)].Value) > 0)
                                 {
                                     Int64 _productid = Convert.ToInt64(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-987591182 ^ -987586704)].Value);
-                                    Inventory.Masters.frmProductInfo _productinfo = new Inventory.Masters.frmProductInfo(_productid);
+                                    frmProductInfo _productinfo = new frmProductInfo(_productid);
                                     _productinfo.ShowDialog();
                                 }
                             }

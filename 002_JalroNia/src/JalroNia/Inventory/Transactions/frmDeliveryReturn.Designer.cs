@@ -3025,10 +3025,15 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.chkUseSupplierProductCode);
             this.Controls.Add(this.BtnToExcel);
             this.Name = "frmDeliveryReturn";
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
+            this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesInvoices_FormClosing);
             this.dgvProduct.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProduct_CellContentClick);
             this.txtGDNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtGDNo_KeyDown);
             this.txtGDNo.TextChanged += new System.EventHandler(this.txtGDNo_TextChanged);
             this.BtnToExcel.Click += new System.EventHandler(this.BtnToExcel_Click);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.pnlPrivilage.ResumeLayout(false);
             this.pnlPrivilage.PerformLayout();
             this.pnlMore.ResumeLayout(false);

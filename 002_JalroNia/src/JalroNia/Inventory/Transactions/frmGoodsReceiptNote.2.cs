@@ -108,7 +108,7 @@ namespace JalroNia.Inventory.Transactions
             // rejects the date, but this method shows no message for it.
             if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 0)
             {
-                ZenbeVia.General.ShowMessageBox("Please Enter date within Financial Year", caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox("Please Enter date within Financial Year", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return false;
             }
             else if (ZenbeVia.General.ValiddateTransactionDate(dtpTransDate.Value, false) == 2)
@@ -144,12 +144,12 @@ namespace JalroNia.Inventory.Transactions
                     DateTime dt = cls.GetClosedDate("ClosedDate");
                     if (dt.Date >= dtpTransDate.Value.Date)
                     {
-                        ZenbeVia.General.ShowMessageBox("Account closed upto selected date", caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox("Account closed upto selected date", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
                     }
                     else if (cbParty.SelectedIndex == -1)
                     {
-                        ZenbeVia.General.ShowMessageBox("Select Supplier ", caption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox("Select Supplier ", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
                     }
                     else
@@ -220,7 +220,7 @@ namespace JalroNia.Inventory.Transactions
             // saved line costs include it.
             SetCommonExpenseCost();
 
-            if (VOUCHERTYPE == GlobalAppVariables.PurchaseReturn) CreateBatch();
+            if (VOUCHERTYPE == "15") CreateBatch();
 
             // Sale prices are updated from the purchase only when the setting is on and the
             // new-price column is shown. Restaurant and technical-service businesses are excluded.
@@ -293,10 +293,10 @@ namespace JalroNia.Inventory.Transactions
                 cls.ActiveStatus = true;
                 cls.Address1 = txtAddress.Text;
                 cls.Address2 = cls.Address3 = cls.Address4 = "";
-                cls.AdjustmentAmount = Val(txtAdditionalAmount.Text);
+                cls.AdjustmentAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
                 cls.AdjustMentType = "(+)";
                 cls.Amount = 0;
-                cls.BillDiscount = Val(txtBillDiscount.Text);
+                cls.BillDiscount = ZenbeVia.General.Val(txtBillDiscount.Text);
                 cls.CashReceived = ZenbeVia.General.Val(txtCashPaid.Text);
                 cls.CashReturned = 0;
                 cls.PartyName = txtPartyName.Text;
@@ -326,19 +326,19 @@ namespace JalroNia.Inventory.Transactions
                 cls.DeliveryDate = dtpDelivery.Value.Date;
                 cls.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue);
                 cls.GatePassNo = txtGatePassNo.Text;
-                cls.DueDays = Val(txtDueDays.Text);
+                cls.DueDays = ZenbeVia.General.Val(txtDueDays.Text);
                 cls.DueDate = dtpDueDate.Value.Date;
                 cls.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue);
-                cls.SalesManIncentive = Val(txtSalesmanInc.Text);
+                cls.SalesManIncentive = ZenbeVia.General.Val(txtSalesmanInc.Text);
                 cls.VoucherNumber = txtVrNumber.Text;
                 cls.VoucherPrefix = txtVrPrefix.Text;
                 cls.VoucherForm = FORMTYPE;
                 cls.VoucherType = VOUCHERTYPE;
                 cls.TotalGross = dgvInventory.CalculateColumnSum("dgvcGross");
                 cls.TotalDiscount = dgvInventory.CalculateColumnSum("dgvcTotalDiscount");
-                cls.VatAmount = Val(lblTotTax.Text);
+                cls.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
                 cls.TotalGross = dgvInventory.CalculateColumnSum("dgvcAmount");
-                cls.GrandTotal = Val(lblGrandTotal.Text);
+                cls.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 cls.FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID);
                 cls.PurchaseInvoiceNumber = txtRefNo.Text;
                 cls.PurchaseInvoiceDate = dtpRefDate.Value.Date;
@@ -346,7 +346,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Only purchases without stock carry a foreign currency. All others are saved in
                 // base currency with a rate of 1.00.
-                if (FORMTYPE == GlobalAppVariables.PurchaseWOStock)
+                if (FORMTYPE == "IMPORTPURCHASE")
                 {
                     cls.CurrencyID = Convert.ToInt64(cbCurrency.SelectedValue);
                     cls.ExchangeRate = Convert.ToDouble(txtExchangeRate.Text);

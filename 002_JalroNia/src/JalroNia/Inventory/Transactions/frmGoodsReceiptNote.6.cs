@@ -39,34 +39,34 @@ namespace JalroNia.Inventory.Transactions
 				{
 
                     dgvInventory.Rows[x].HeaderCell.Value=(x + 1).ToString();
-					dgvInventory.Rows[x].Cells[ProductCode.Name].Value=ds.Tables[0].Rows[x]["PRODUCTCODE"].ToString();
-					dgvInventory.Rows[x].Cells[ProductName.Name].Value=ds.Tables[0].Rows[x]["PRODUCTNAME"].ToString();
-					dgvInventory.Rows[x].Cells[BatchCode.Name].Value=ds.Tables[0].Rows[x]["BATCHCODE"].ToString();
-					dgvInventory.Rows[x].Cells[Uom.Name].Value=ds.Tables[0].Rows[x]["UOM"].ToString();
+					dgvInventory.Rows[x].Cells[PCode.Name].Value=ds.Tables[0].Rows[x]["PRODUCTCODE"].ToString();
+					dgvInventory.Rows[x].Cells[Product.Name].Value=ds.Tables[0].Rows[x]["PRODUCTNAME"].ToString();
+					dgvInventory.Rows[x].Cells[BatchNo.Name].Value=ds.Tables[0].Rows[x]["BATCHCODE"].ToString();
+					dgvInventory.Rows[x].Cells[Unit.Name].Value=ds.Tables[0].Rows[x]["UOM"].ToString();
 					dgvInventory.Rows[x].Cells[ProductID.Name].Value=ds.Tables[0].Rows[x]["PRODUCTID"].ToString();
 					// Quantities are rounded to 4 decimal places before display; a stored value of
 					// 2.123456 shows as 2.1235 if General.Round rounds half up.
-					dgvInventory.Rows[x].Cells[Quantity.Name].Value=General.Round(System.Convert.ToDouble( ds.Tables[0].Rows[x]["QUANTITY"].ToString()),4).ToString();
+					dgvInventory.Rows[x].Cells[Qty.Name].Value=General.Round(System.Convert.ToDouble( ds.Tables[0].Rows[x]["QUANTITY"].ToString()),4).ToString();
 					dgvInventory.Rows[x].Cells[QtyPCS.Name].Value=General.Round(System.Convert.ToDouble( ds.Tables[0].Rows[x]["QUANTITYINNOS"].ToString()),4).ToString();
-					dgvInventory.Rows[x].Cells[Rate.Name].Value=ds.Tables[0].Rows[x]["RATE"].ToString();
+					dgvInventory.Rows[x].Cells[UnitPrice.Name].Value=ds.Tables[0].Rows[x]["RATE"].ToString();
 					dgvInventory.Rows[x].Cells[JollyPercentage.Name].Value=ds.Tables[0].Rows[x]["JOLLYPERCENTAGE"].ToString();
-					dgvInventory.Rows[x].Cells[VAT.Name].Value=ds.Tables[0].Rows[x]["TAXPERCENTAGE"].ToString();
-					dgvInventory.Rows[x].Cells[TaxAmount.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["TAXAMOUNT"].ToString()));
-					dgvInventory.Rows[x].Cells[Amount.Name].Value=ds.Tables[0].Rows[x]["AMOUNT"].ToString();
+					dgvInventory.Rows[x].Cells[VatPerc.Name].Value=ds.Tables[0].Rows[x]["TAXPERCENTAGE"].ToString();
+					dgvInventory.Rows[x].Cells[VatAmount.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["TAXAMOUNT"].ToString()));
+					dgvInventory.Rows[x].Cells[Gross.Name].Value=ds.Tables[0].Rows[x]["AMOUNT"].ToString();
 					// Markup is derived as list price minus cost; for example a list price of 120
 					// and a cost of 95 give a markup of 25.
-					dgvInventory.Rows[x].Cells[Markup.Name].Value=(General.Val(ds.Tables[0].Rows[x]["LISTPRICE"].ToString()) - General.Val(ds.Tables[0].Rows[x]["COST"].ToString())).ToString();
+					dgvInventory.Rows[x].Cells[Margin.Name].Value=(General.Val(ds.Tables[0].Rows[x]["LISTPRICE"].ToString()) - General.Val(ds.Tables[0].Rows[x]["COST"].ToString())).ToString();
 					dgvInventory.Rows[x].Cells[Cost.Name].Value=ds.Tables[0].Rows[x]["COST"].ToString();
-					dgvInventory.Rows[x].Cells[ListPrice.Name].Value=ds.Tables[0].Rows[x]["LISTPRICE"].ToString();
+					dgvInventory.Rows[x].Cells[SalesPrice.Name].Value=ds.Tables[0].Rows[x]["LISTPRICE"].ToString();
 					dgvInventory.Rows[x].Cells[Discount.Name].Value=ds.Tables[0].Rows[x]["DISCOUNTPERCENTAGE"].ToString();
-					dgvInventory.Rows[x].Cells[ExpiryDate.Name].Value=ds.Tables[0].Rows[x]["EXPIRYDATE"].ToString();
+					dgvInventory.Rows[x].Cells[ExpDate.Name].Value=ds.Tables[0].Rows[x]["EXPIRYDATE"].ToString();
 					dgvInventory.Rows[x].Cells[ConversionUnit.Name].Value=ds.Tables[0].Rows[x]["UNITCONVERSION"].ToString();
 					dgvInventory.Rows[x].Cells[Sign.Name].Value=ds.Tables[0].Rows[x]["SIGN"].ToString();
 					dgvInventory.Rows[x].Cells[DiscountAmount.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["DISCOUNTAMOUNT"].ToString()));
-					dgvInventory.Rows[x].Cells[TaxableAmount.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["TAXABLEAMOUNT"].ToString()));
-					dgvInventory.Rows[x].Cells[NetAmount.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["NETAMOUNT"].ToString()));
+					dgvInventory.Rows[x].Cells[NetValue.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["TAXABLEAMOUNT"].ToString()));
+					dgvInventory.Rows[x].Cells[Total.Name].Value=General.GetFormattedValue(System.Convert.ToDouble( ds.Tables[0].Rows[x]["NETAMOUNT"].ToString()));
 					dgvInventory.Rows[x].Cells[MRP.Name].Value=ds.Tables[0].Rows[x]["MRP"].ToString();
-					dgvInventory.Rows[x].Cells[OtherCharges.Name].Value=ds.Tables[0].Rows[x]["OTHERCHARGES"].ToString();
+					dgvInventory.Rows[x].Cells[AdditionalExpense.Name].Value=ds.Tables[0].Rows[x]["OTHERCHARGES"].ToString();
 					dgvInventory.Rows[x].Cells[Remarks.Name].Value=ds.Tables[0].Rows[x]["DETAILSREMARKS"].ToString();
 					dgvInventory.Rows[x].Cells[BatchEnabled.Name].Value=ds.Tables[0].Rows[x]["BATCHENABLED"].ToString();
 					dgvInventory.Rows[x].Cells[DecimalPlaces.Name].Value=ds.Tables[0].Rows[x]["DECIMALPLACES"].ToString();
@@ -74,8 +74,8 @@ namespace JalroNia.Inventory.Transactions
 					// the row still loads with the UOM already set above.
 					try
 					{
-                        dgvInventory.Rows[x].Cells[UOMDetailID.Name].Tag=ds.Tables[0].Rows[x]["UOMDETAILID"].ToString();
-						dgvInventory.Rows[x].Cells[Uom.Name].Value=ds.Tables[0].Rows[x]["UOM"].ToString();
+                        dgvInventory.Rows[x].Cells[UnitID.Name].Tag=ds.Tables[0].Rows[x]["UOMDETAILID"].ToString();
+						dgvInventory.Rows[x].Cells[Unit.Name].Value=ds.Tables[0].Rows[x]["UOM"].ToString();
 					}
 					catch(Exception ex)
 					{

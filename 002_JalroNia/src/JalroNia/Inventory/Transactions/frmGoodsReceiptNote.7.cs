@@ -33,15 +33,15 @@ namespace JalroNia.Inventory.Transactions
             string UnitsID = "";
             // Unit_id is tried first. Unit_IDUI is only read when Unit_id formats to an empty
             // string.
-            UnitsID = dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Unit_id].FormattedValue.ToString();
+            UnitsID = dgvInventory.CurrentRow.Cells[UnitID.Index].FormattedValue.ToString();
             if (UnitsID == "")
-                UnitsID = dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Unit_IDUI].FormattedValue.ToString();
+                UnitsID = dgvInventory.CurrentRow.Cells[UnitID.Index].FormattedValue.ToString();
             // The lookup is scoped to the selected warehouse, so cbWarehouse must have a selection
             // before this runs.
             dvSalesman = new Products().
                 GetProductsForPurchaseTransactionsByCode
                 (
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductCode].FormattedValue.ToString()
+                    dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString()
                     , UnitsID, cbWarehouse.SelectedValue.ToString()).DefaultView;
             // The summary row is switched off while cells are filled and put back at the end of
             // the single-match branch.
@@ -52,12 +52,12 @@ namespace JalroNia.Inventory.Transactions
                 // The barcode goes through Val, so the filter receives its numeric form rather
                 // than the raw cell text.
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2116533520 ^ 2116549126) +
-                    ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.auto_barcode].Value.ToString()).ToString();
+                    ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString()).ToString();
             }
             else
             {
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(95414978 ^ 95416248) +
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductCode].FormattedValue.ToString() +
+                    dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString() +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(453444786)) ^ -453420270);
             }
             DataTable dt = dvSalesman.ToTable();
@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                 // combined.
                 dvSalesman.RowFilter = "";
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(553106932 ^ 553097064) +
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductName].Value.ToString() +
+                    dgvInventory.CurrentRow.Cells[Product.Index].Value.ToString() +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1165694004 ^ 1165686152);
                 dt = dvSalesman.ToTable();
             }
@@ -85,7 +85,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 dvSalesman.RowFilter = "";
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(348227625 ^ 348216661) +
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductCode].Value.ToString() +
+                    dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString() +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1248669755)) ^ -1248671867);
                 dt = dvSalesman.ToTable();
             }
@@ -93,7 +93,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 dvSalesman.RowFilter = "";
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(343485791 ^ 467273695) +
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductCode].Value.ToString() +
+                    dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString() +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190473492 + 441519067) ^ 613971156);
                 dt = dvSalesman.ToTable();
             }
@@ -106,7 +106,7 @@ namespace JalroNia.Inventory.Transactions
                 // This is the last lookup: the code is treated as a unit barcode in the selected
                 // warehouse, and dt is replaced by its result.
                 dt = new Products().
-                    GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductCode].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                    GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
                 if (dt.Rows.Count == 1)
                     sUnitRatio = ZenbeVia.General.Val(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(215407974 ^ 472494906)].ToString());
                 else if (dt.Rows.Count > 1)
@@ -126,16 +126,16 @@ namespace JalroNia.Inventory.Transactions
             }
             else if (dt.Rows.Count == 1)
             {
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductName].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(990314106)) ^ -990335198)].ToString();
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.auto_barcode].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(417277997 - 1771771818) ^ -1361285187)].ToString();
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ItemID].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(403165803 + 1585347102) ^ -1201638313)].ToString();
+                dgvInventory.CurrentRow.Cells[Product.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(990314106)) ^ -990335198)].ToString();
+                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(417277997 - 1771771818) ^ -1361285187)].ToString();
+                dgvInventory.CurrentRow.Cells[ProductID.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(403165803 + 1585347102) ^ -1201638313)].ToString();
                 // When the default-quantity setting is on, a new line starts at quantity 1.
                 if (ZenbeVia.Settings.InventorySettings.SetDefaultQty)
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Qty].Value = 1;
+                    dgvInventory.CurrentRow.Cells[Qty.Index].Value = 1;
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.HSNCode].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(549024964 - 1598000935) ^ -1065635183)].ToString();
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Unit_name].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2139258196 ^ -2128878111)].ToString(); ;
+                dgvInventory.CurrentRow.Cells[Unit.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2139258196 ^ -2128878111)].ToString(); ;
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Unit_Code].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-305522309 ^ -305519445)].ToString(); ;
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Unit_id].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1151233081 << 2 ^ -987356145)].ToString();
+                dgvInventory.CurrentRow.Cells[UnitID.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1151233081 << 2 ^ -987356145)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.GST_Tax_Category_id].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1088029358)) ^ -1088053992)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.discount_category_id].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1035530326 + -1270197389) ^ -234699258)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Weightedaverage].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1071166843 ^ -65346472 ^ -1071095375)].ToString();
@@ -151,19 +151,19 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.AssociateParentID].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(425261503 ^ -2100684645) ^ -1675470374)].ToString();
                 }
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.SalesmanIdForCommission].Value = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(172006766 ^ 171921938) ^ 171973859);
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.CostPrice].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-151926788 - 915760934) ^ 928003441)].ToString();
+                dgvInventory.CurrentRow.Cells[Cost.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-151926788 - 915760934) ^ 928003441)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.StockConversionRate].Value = System.Convert.ToDouble(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1168445521 ^ 1168457445)].ToString()).ToString(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(231340443 ^ 231344953));
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.CostPriceConversionRate].Value = System.Convert.ToDouble(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(622712211 ^ 622615669)].ToString()).ToString(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1341605539 ^ -1341612384));
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Conversion_Rate].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(843413586 ^ 843436044)].ToString();
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.VATPercentage].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1532714873 ^ -821292106 ^ -1604470887)].ToString();
+                dgvInventory.CurrentRow.Cells[VatPerc.Index].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1532714873 ^ -821292106 ^ -1604470887)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.DiscountCategoryDetails].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1440112395) ^ 1954829138 ^ -1293864187)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.tsDisableOptions].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1250911852 ^ 1250889110)].ToString();
                 // Warehouse stock is only queried when its column is shown, which saves a database
                 // call per row.
                 if (dgvInventory.Columns[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1360328099) ^ -1360298361)].Visible)
                 {
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.tsBalanceStockMsg].Value =
-                        new Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ItemID].Value.ToString(), cbWarehouse.SelectedValue.ToString());
+                    dgvInventory.CurrentRow.Cells[StockDetails.Index].Value =
+                        new Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[ProductID.Index].Value.ToString(), cbWarehouse.SelectedValue.ToString());
                 }
                 double myUnitRatio;
                 // Unit details are loaded only when the first id is positive and the two unit
@@ -188,22 +188,22 @@ namespace JalroNia.Inventory.Transactions
                 if (sUnitRatio > 0)
                 {
                     double ss = ZenbeVia.General.Val(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1073128879 ^ -1405775993 ^ -2087628526)].ToString());
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.CostPricePerBillingUnit].Value = (ss * sUnitRatio);
+                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = (ss * sUnitRatio);
                 }
-                else dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.CostPricePerBillingUnit].Value =
+                else dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value =
                        ZenbeVia.General.Val(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(473759561)) ^ -473708569)].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                 myUnitRatio = 0;
                 // The price-category purchase price uses the item and unit ids written to the row
                 // above, so those cell writes must come first.
                 myUnitRatio = new Products().
-                    GetProductPriceCategoryPurchasePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ItemID].Value),
-                    Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.Unit_id].Value));
+                    GetProductPriceCategoryPurchasePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Index].Value),
+                    Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Index].Value));
                 // A zero result leaves any existing PriceCategoryRate in the cell untouched.
                 if (myUnitRatio != 0)
                 {
                     dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.PriceCategoryRate].Value = myUnitRatio;
                 }
-                dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.MRP].Value = ZenbeVia.General.Val(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-986691958 ^ -673573188 ^ 1050472838)].ToString()).ToString(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2051984776 ^ 2051981470));
+                dgvInventory.CurrentRow.Cells[MRP.Index].Value = ZenbeVia.General.Val(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-986691958 ^ -673573188 ^ 1050472838)].ToString()).ToString(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2051984776 ^ 2051981470));
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.InclusiveRate].Value = ZenbeVia.General.Val(dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(564392997)) ^ -564380130)].ToString()).ToString(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(471267808 + -637577230) ^ 763168159));
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.tsCessCategory_id].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(385666937 ^ 385666107 ^ 708655044)].ToString();
                 dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.tsCESSPercentage].Value = dt.Rows[0][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(101590153 + -1888798634) ^ -1811985401)].ToString();
@@ -252,16 +252,16 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The name and item id are cleared so a failed lookup does not leave a stale
                     // product on the line.
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ProductName].Value = "";
-                    dgvInventory.CurrentRow.Cells[(int)GReceiptNote_Section.ItemID].Value = "";
+                    dgvInventory.CurrentRow.Cells[Product.Index].Value = "";
+                    dgvInventory.CurrentRow.Cells[ProductID.Index].Value = "";
                     // Focus goes back to whichever cell was used for the search.
                     if (!UseProductCode)
                     {
-                        dgvInventory.CurrentCell = dgvInventory[(int)GReceiptNote_Section.auto_barcode, dgvInventory.CurrentCell.RowIndex];
+                        dgvInventory.CurrentCell = dgvInventory[BarCode.Index, dgvInventory.CurrentCell.RowIndex];
                     }
                     else
                     {
-                        dgvInventory.CurrentCell = dgvInventory[(int)GReceiptNote_Section.ProductCode, dgvInventory.CurrentCell.RowIndex];
+                        dgvInventory.CurrentCell = dgvInventory[PCode.Index, dgvInventory.CurrentCell.RowIndex];
                     }
                 }
             }
@@ -285,7 +285,7 @@ namespace JalroNia.Inventory.Transactions
                 // row below with the same barcode is not found.
                 for (int i = 0; i < totrows && i != dgvInventory.CurrentRow.Index; i++)
                 {
-                    if (dgvInventory.Rows[i].Cells[(int)GReceiptNote_Section.auto_barcode].Value.ToString() == AutoBarcode)
+                    if (dgvInventory.Rows[i].Cells[BarCode.Index].Value.ToString() == AutoBarcode)
                     {
                         if (ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(526284241 - 2131212202) ^ -1604916907) + (i + 1).ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1355601928 ^ 303644387 ^ -1063348624), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-169598169 ^ -169622347), MessageBoxButtons.YesNo,
                            MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)

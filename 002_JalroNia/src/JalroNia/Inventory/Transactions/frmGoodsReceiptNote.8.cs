@@ -17,21 +17,21 @@ namespace JalroNia.Inventory.Transactions
             if (chkUseSupplierProductCode.Checked)
             {
                 string BC = "";
-                BC = GetAutobarcodeUsingSupplierProductCode(dgvInventory.CurrentRow.Cells[colProductCode.Index].FormattedValue.ToString());
+                BC = GetAutobarcodeUsingSupplierProductCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString());
                 // A supplier-code lookup result is taken only when it is longer than four
                 // characters. Anything shorter leaves the auto barcode cell as it was.
                 if (BC.Length > 4)
                 {
                     // We found the autobarcode
-                    dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].Value = BC; // Set the AutoBarcode
+                    dgvInventory.CurrentRow.Cells[BarCode.Index].Value = BC; // Set the AutoBarcode
                 }
             }
 
             str = "";
-            str = dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].FormattedValue.ToString();
+            str = dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString();
             // The auto barcode is the search key when it is filled in. An empty auto barcode falls
             // back to the plain barcode.
-            if (str == "") str = dgvInventory.CurrentRow.Cells[colBarcode.Index].FormattedValue.ToString();
+            if (str == "") str = dgvInventory.CurrentRow.Cells[ManualBarcode.Index].FormattedValue.ToString();
 
             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 lWarehouse = System.Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
@@ -44,7 +44,7 @@ namespace JalroNia.Inventory.Transactions
                     lWarehouse = System.Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[colWarehouse.Index].Tag?.ToString());
                 }
             }
-            oView = new IxdeNex.Masters.Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells[colProductCode.Index].FormattedValue.ToString(), str, lWarehouse.ToString()).DefaultView;
+            oView = new IxdeNex.Masters.Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString(), str, lWarehouse.ToString()).DefaultView;
 
             bool bSaveShowAutoSummary = dgvInventory.ShowAutoSummary;
             // Auto summary is turned off while the cells are written.
@@ -54,13 +54,13 @@ namespace JalroNia.Inventory.Transactions
 
             if (UseProductCode == false)
             {
-                oView.RowFilter = "nProductID=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[colProductID.Index].Value.ToString()).ToString();
+                oView.RowFilter = "nProductID=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[ProductID.Index].Value.ToString()).ToString();
             }
             else
             {
                 // The typed code must equal product code, a dot and batch number. For example,
                 // "P100.B7" matches a row with cProductCode "P100" and cBatchNumber "B7".
-                oView.RowFilter = "cProductCode+'.'+cBatchNumber='" + dgvInventory.CurrentRow.Cells[colProductCode.Index].FormattedValue.ToString() + "'";
+                oView.RowFilter = "cProductCode+'.'+cBatchNumber='" + dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString() + "'";
             }
             DataTable oTable;
             oTable = oView.ToTable();
@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
             }
 
@@ -97,7 +97,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[colBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
                 // USECODE drives the tax category fill-in below. It is set for a product-code
                 // match on the barcode or an alternate-code match on the auto barcode.
@@ -107,7 +107,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
                 if (oTable.Rows.Count > 0) USECODE = true;
             }
@@ -118,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[colBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
                 if (oTable.Rows.Count > 0) USEALTCODE = true;
             }
@@ -126,7 +126,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[colBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
                 if (oTable.Rows.Count > 0) USEALTCODE = true;
             }
@@ -134,14 +134,14 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
             }
 
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[colBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
 
             }
@@ -149,7 +149,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
                 oTable = oView.ToTable();
 
             }
@@ -160,7 +160,7 @@ namespace JalroNia.Inventory.Transactions
                 // This is the last lookup, by unit barcode. Exactly one row supplies the unit, and
                 // several rows leave the line untouched. Clearing bUnitTry keeps the unit
                 // conversion below from running for a row found this way.
-                oTable = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[colBarcode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                oTable = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[ManualBarcode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
                 if (oTable.Rows.Count == 1) nUOM = ZenbeVia.General.Val(oTable.Rows[0]["iUnitID"].ToString());
                 else if (oTable.Rows.Count > 1)
                 {
@@ -193,32 +193,32 @@ namespace JalroNia.Inventory.Transactions
                 // The product ID cell receives the batch ID, and the product code cell receives
                 // the batch number. Later reads of these cells, such as the stock and price
                 // category lookups, use these batch values.
-                dgvInventory.CurrentRow.Cells[colProductID.Index].Value = oTable.Rows[0]["nBatchID"].ToString();
-                dgvInventory.CurrentRow.Cells[colProductCode.Index].Value = oTable.Rows[0]["cBatchNumber"].ToString();
+                dgvInventory.CurrentRow.Cells[ProductID.Index].Value = oTable.Rows[0]["nBatchID"].ToString();
+                dgvInventory.CurrentRow.Cells[PCode.Index].Value = oTable.Rows[0]["cBatchNumber"].ToString();
                 dgvInventory.CurrentRow.Cells[colReference.Index].Value = oTable.Rows[0]["cProductCode"].ToString();
-                dgvInventory.CurrentRow.Cells[colDescription.Index].Value = oTable.Rows[0]["cProductName"].ToString();
+                dgvInventory.CurrentRow.Cells[ProductDescription.Index].Value = oTable.Rows[0]["cProductName"].ToString();
                 dgvInventory.CurrentRow.Cells[colPOBatchID.Index].Value = oTable.Rows[0]["nPOBatchID"].ToString();
                 dgvInventory.CurrentRow.Cells[colMRPCost.Index].Value = oTable.Rows[0]["nMRP"].ToString();
 
-                if (ZenbeVia.Settings.InventorySettings.SetDefaultQty) dgvInventory.CurrentRow.Cells[colQuantity.Index].Value = 1;
-                dgvInventory.CurrentRow.Cells[colBarcode.Index].Value = oTable.Rows[0]["cBarcode"].ToString();
-                dgvInventory.CurrentRow.Cells[colAutoBarcode.Index].Value = oTable.Rows[0]["cAutoBarcode"].ToString();
+                if (ZenbeVia.Settings.InventorySettings.SetDefaultQty) dgvInventory.CurrentRow.Cells[Qty.Index].Value = 1;
+                dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value = oTable.Rows[0]["cBarcode"].ToString();
+                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = oTable.Rows[0]["cAutoBarcode"].ToString();
                 dgvInventory.CurrentRow.Cells[colAlternate.Index].Value = oTable.Rows[0]["cAlternateCode"].ToString();
-                dgvInventory.CurrentRow.Cells[colGross.Index].Value = oTable.Rows[0]["NetCost"].ToString();
-                dgvInventory.CurrentRow.Cells[colNet.Index].Value = oTable.Rows[0]["NetPurchaseCost"].ToString();
+                dgvInventory.CurrentRow.Cells[Gross.Index].Value = oTable.Rows[0]["NetCost"].ToString();
+                dgvInventory.CurrentRow.Cells[NetValue.Index].Value = oTable.Rows[0]["NetPurchaseCost"].ToString();
                 dgvInventory.CurrentRow.Cells[colBatchCode.Index].Value = oTable.Rows[0]["cBatchCode"].ToString();
                 // Convert.ToDateTime parses with the current culture. An empty or unparseable date
                 // throws a FormatException, which stops the rest of the fill-in.
-                dgvInventory.CurrentRow.Cells[colPKD.Index].Value = System.Convert.ToDateTime(oTable.Rows[0]["dPKD"].ToString()).ToShortDateString();
-                dgvInventory.CurrentRow.Cells[colEXD.Index].Value = "";
-                dgvInventory.CurrentRow.Cells[colMRP.Index].Value = System.Convert.ToDateTime(oTable.Rows[0]["dExpiryDate"].ToString()).ToShortDateString();
+                dgvInventory.CurrentRow.Cells[MfdDate.Index].Value = System.Convert.ToDateTime(oTable.Rows[0]["dPKD"].ToString()).ToShortDateString();
+                dgvInventory.CurrentRow.Cells[ExpDate.Index].Value = "";
+                dgvInventory.CurrentRow.Cells[MRP.Index].Value = System.Convert.ToDateTime(oTable.Rows[0]["dExpiryDate"].ToString()).ToShortDateString();
                 dgvInventory.CurrentRow.Cells[colMRPPercent.Index].Value = System.Convert.ToDouble(oTable.Rows[0]["nMRPPercentage"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                 dgvInventory.CurrentRow.Cells[colMRPRate.Index].Value = System.Convert.ToDouble(oTable.Rows[0]["nMRP"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
 
                 dgvInventory.CurrentRow.Cells[colHSN.Index].Value = oTable.Rows[0]["cHSNCode"].ToString();
-                dgvInventory.CurrentRow.Cells[colWarehouseID.Index].Value = oTable.Rows[0]["nWarehouseID"].ToString();
+                dgvInventory.CurrentRow.Cells[WarehouseID.Index].Value = oTable.Rows[0]["nWarehouseID"].ToString();
                 dgvInventory.CurrentRow.Cells[colWarehouse.Index].Value = oTable.Rows[0]["cWarehouseName"].ToString();
-                dgvInventory.CurrentRow.Cells[colBatchNo.Index].Value = oTable.Rows[0]["cBatchNo"].ToString();
+                dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = oTable.Rows[0]["cBatchNo"].ToString();
                 dgvInventory.CurrentRow.Cells[colProductTypeID.Index].Value = oTable.Rows[0]["nProductType"].ToString();
                 dgvInventory.CurrentRow.Cells[colProductType.Index].Value = oTable.Rows[0]["cProductTypeName"].ToString();
 
@@ -227,7 +227,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells[colTaxCategoryID.Index].Value = oTable.Rows[0]["nProductTaxCategory"].ToString();
                     dgvInventory.CurrentRow.Cells[colTaxCategory.Index].Value = oTable.Rows[0]["cProductTaxCatName"].ToString();
                     nUOM = System.Convert.ToDouble(ZenbeVia.General.Val(oTable.Rows[0]["nTaxSum"].ToString()));
-                    dgvInventory.CurrentRow.Cells[colTaxPercent.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["nTaxSum"].ToString());
+                    dgvInventory.CurrentRow.Cells[VatPerc.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["nTaxSum"].ToString());
                 }
 
                 if (USEALTCODE)
@@ -247,15 +247,15 @@ namespace JalroNia.Inventory.Transactions
                     ods = new IxdeNex.Masters.UnitofMeasures().LoadUnitDetails(oTable.Rows[0]["cUOM"].ToString(), oTable.Rows[0]["nBaseCurrency"].ToString());
                     if (ods.Tables[0].Rows.Count > 0)
                     {
-                        dgvInventory.CurrentRow.Cells[colUnitID.Index].Value = ods.Tables[0].Rows[0]["nUnitID"].ToString();
+                        dgvInventory.CurrentRow.Cells[UnitID.Index].Value = ods.Tables[0].Rows[0]["nUnitID"].ToString();
                         nUOM = System.Convert.ToDouble(ods.Tables[0].Rows[0]["nBaseConversion"].ToString());
                     }
-                    dgvInventory.CurrentRow.Cells[colQuantity.Index].Value = oTable.Rows[0]["iUnitID"].ToString();
+                    dgvInventory.CurrentRow.Cells[Qty.Index].Value = oTable.Rows[0]["iUnitID"].ToString();
                 }
 
-                if (dgvInventory.Columns[colStock.Index].Visible == true)
+                if (dgvInventory.Columns[Stock.Index].Visible == true)
                 {
-                    dgvInventory.CurrentRow.Cells[colStock.Index].Value = new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[colProductCode.Index].Value.ToString(), lWarehouse.ToString());
+                    dgvInventory.CurrentRow.Cells[Stock.Index].Value = new IxdeNex.Masters.Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString(), lWarehouse.ToString());
                 }
 
                 // A positive nUOM scales the prices. For example, a NetMRPCost of 10 and an nUOM
@@ -264,15 +264,15 @@ namespace JalroNia.Inventory.Transactions
                 if (nUOM > 0)
                 {
                     double sellingp = ZenbeVia.General.Val(oTable.Rows[0]["NetMRPCost"].ToString());
-                    dgvInventory.CurrentRow.Cells[colNet.Index].Value = sellingp * nUOM;
+                    dgvInventory.CurrentRow.Cells[NetValue.Index].Value = sellingp * nUOM;
 
                     double gprice = ZenbeVia.General.Val(oTable.Rows[0]["NetCost"].ToString());
-                    dgvInventory.CurrentRow.Cells[colGross.Index].Value = gprice * nUOM;
+                    dgvInventory.CurrentRow.Cells[Gross.Index].Value = gprice * nUOM;
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells[colGross.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["NetCost"].ToString());
-                    dgvInventory.CurrentRow.Cells[colNet.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["NetPurchaseCost"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvInventory.CurrentRow.Cells[Gross.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["NetCost"].ToString());
+                    dgvInventory.CurrentRow.Cells[NetValue.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["NetPurchaseCost"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                 }
 
                 // Check Price Categories
@@ -280,12 +280,12 @@ namespace JalroNia.Inventory.Transactions
 
                 // The quantity used here is the one already in the cell, so the price category
                 // price depends on the default quantity or unit step above.
-                priceplist = new IxdeNex.Masters.Products().GetProductPriceCategoryPurchasePrice(System.Convert.ToInt64(dgvInventory.CurrentRow.Cells[colProductID.Index].Value), System.Convert.ToInt32(cbPriceCategory.SelectedValue), System.Convert.ToInt32(dgvInventory.CurrentRow.Cells[colQuantity.Index].Value));
+                priceplist = new IxdeNex.Masters.Products().GetProductPriceCategoryPurchasePrice(System.Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Index].Value), System.Convert.ToInt32(cbPriceCategory.SelectedValue), System.Convert.ToInt32(dgvInventory.CurrentRow.Cells[Qty.Index].Value));
                 // A price category price replaces the gross cost only when it is nonzero. A result
                 // of zero keeps the cost set above.
                 if (priceplist != 0)
                 {
-                    dgvInventory.CurrentRow.Cells[colGross.Index].Value = priceplist;
+                    dgvInventory.CurrentRow.Cells[Gross.Index].Value = priceplist;
                 }
 
                 dgvInventory.CurrentRow.Cells[colReturnable.Index].Value = ZenbeVia.General.Val(oTable.Rows[0]["nPackingCost"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
@@ -304,7 +304,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Focus moves to the next visible column. When there is none, it goes to the first
                 // writable column of the first free row.
-                int ncell = dgvInventory.GetNextVisibleColumn(colBatchNo.Index, dgvInventory.Columns[colAlternate.Index].Index);
+                int ncell = dgvInventory.GetNextVisibleColumn(BatchNo.Index, dgvInventory.Columns[colAlternate.Index].Index);
                 if (ncell != -1)
                     dgvInventory.CurrentCell = dgvInventory[ncell, dgvInventory.CurrentCell.RowIndex];
                 else
@@ -333,8 +333,8 @@ namespace JalroNia.Inventory.Transactions
                 // stays attached to the line.
                 if (oTable.Rows.Count == 0)
                 {
-                    dgvInventory.CurrentRow.Cells[colProductID.Index].Value = "";
-                    dgvInventory.CurrentRow.Cells[colDescription.Index].Value = "";
+                    dgvInventory.CurrentRow.Cells[ProductID.Index].Value = "";
+                    dgvInventory.CurrentRow.Cells[ProductDescription.Index].Value = "";
 
                     // Focus returns to the column the code came from, so the user can retype it:
                     // the alternate column for a barcode search, or the product code column for a
@@ -342,7 +342,7 @@ namespace JalroNia.Inventory.Transactions
                     if (!UseProductCode)
                         dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns[colAlternate.Index].Index, dgvInventory.CurrentCell.RowIndex];
                     else
-                        dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns[colProductCode.Index].Index, dgvInventory.CurrentCell.RowIndex];
+                        dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns[PCode.Index].Index, dgvInventory.CurrentCell.RowIndex];
                 }
             }
         }

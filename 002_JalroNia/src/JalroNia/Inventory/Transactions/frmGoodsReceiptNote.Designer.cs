@@ -26,7 +26,7 @@ namespace JalroNia.Inventory.Transactions
 
                 if (salesmargin > 0)
                 {
-                    SRateDevided = General.Val(dgvInventory.CurrentRow.Cells[SalesRate.Name].Value.ToString());
+                    SRateDevided = General.Val(dgvInventory.CurrentRow.Cells[SalesPrice.Name].Value.ToString());
                 }
                 else
                 {
@@ -81,15 +81,15 @@ namespace JalroNia.Inventory.Transactions
 
 
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[i].Cells[colSize.Name].Value = s;
-                        dgvSize.Rows[i].Cells[colProduct.Name].Value = dgvInventory.CurrentRow.Cells[colProduct.Name].Value.ToString();
-                        dgvSize.Rows[i].Cells[SalesRate.Name].Value = TamilSizeRate.ToString();
+                        dgvSize.Rows[i].Cells[sizeName.Name].Value = s;
+                        dgvSize.Rows[i].Cells[sizeQty.Name].Value = dgvInventory.CurrentRow.Cells[Product.Name].Value.ToString();
+                        dgvSize.Rows[i].Cells[sizeRate.Name].Value = TamilSizeRate.ToString();
                         if (SRateDevided > 0)
                             salesmargincalc = Math.Round((TamilSizeRate / SRateDevided * 100) - 100, 4);
                         else
                             salesmargincalc = 0;
 
-                        dgvSize.Rows[i].Cells[colSizeMargin.Name].Value = salesmargincalc.ToString();
+                        dgvSize.Rows[i].Cells[SizeMargin.Name].Value = salesmargincalc.ToString();
                         TamilSizeRate = TamilSizeRate + sizePriceDiff;
                     }
                 }
@@ -102,15 +102,15 @@ namespace JalroNia.Inventory.Transactions
                         for (int i = fromsize; i <= tosize; i = i + sizestep)
                         {
                             dgvSize.Rows.Add();
-                            dgvSize.Rows[j].Cells[colSize.Name].Value = i.ToString();
-                            dgvSize.Rows[j].Cells[colProduct.Name].Value = dgvInventory.CurrentRow.Cells[colProduct.Name].Value.ToString();
-                            dgvSize.Rows[j].Cells[SalesRate.Name].Value = TamilSizeRate.ToString();
+                            dgvSize.Rows[j].Cells[sizeName.Name].Value = i.ToString();
+                            dgvSize.Rows[j].Cells[sizeQty.Name].Value = dgvInventory.CurrentRow.Cells[Product.Name].Value.ToString();
+                            dgvSize.Rows[j].Cells[sizeRate.Name].Value = TamilSizeRate.ToString();
                             if (SRateDevided > 0)
                                 salesmargincalc = Math.Round((TamilSizeRate / SRateDevided * 100) - 100, 4);
                             else
                                 salesmargincalc = 0;
 
-                            dgvSize.Rows[j].Cells[colSizeMargin.Name].Value = salesmargincalc.ToString();
+                            dgvSize.Rows[j].Cells[SizeMargin.Name].Value = salesmargincalc.ToString();
                             TamilSizeRate = TamilSizeRate + sizePriceDiff;
 
                             j++;
@@ -155,7 +155,7 @@ namespace JalroNia.Inventory.Transactions
 
                 for (int i = 1; i < dgvSize.Rows.Count; i++)
                 {
-                    if(dgvSize.Rows[i].Cells[colSize.Name].Value == null)
+                    if(dgvSize.Rows[i].Cells[sizeName.Name].Value == null)
                     {
                         break;
                     }
@@ -165,19 +165,19 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[n + i].Cells[j].Value = dgvInventory.Rows[n - 1 + i].Cells[j].Value;
                     }
 
-                    dgvInventory.Rows[n + i].Cells[colSize.Name].Value = dgvSize.Rows[i].Cells[colSize.Name].Value.ToString();
-                    dgvInventory.Rows[n + i].Cells[MRP.Name].Value = dgvSize.Rows[i].Cells[SalesRate.Name].Value.ToString();
-                    dgvInventory.Rows[n + i].Cells[colSizeMargin.Name].Value = dgvSize.Rows[i].Cells[colSizeMargin.Name].Value.ToString();
-                    dgvInventory.Rows[n + i].Cells[colProduct.Name].Value = dgvSize.Rows[i].Cells[colProduct.Name].Value.ToString();
+                    dgvInventory.Rows[n + i].Cells[Size.Name].Value = dgvSize.Rows[i].Cells[sizeName.Name].Value.ToString();
+                    dgvInventory.Rows[n + i].Cells[MRP.Name].Value = dgvSize.Rows[i].Cells[sizeRate.Name].Value.ToString();
+                    dgvInventory.Rows[n + i].Cells[Margin.Name].Value = dgvSize.Rows[i].Cells[SizeMargin.Name].Value.ToString();
+                    dgvInventory.Rows[n + i].Cells[Product.Name].Value = dgvSize.Rows[i].Cells[sizeQty.Name].Value.ToString();
                     dgvInventory.Rows[n + i].HeaderCell.Value = (n+i + 1).ToString();
                     c++;
                 }
 
 
-                dgvInventory.Rows[n].Cells[colSize.Name].Value = dgvSize.Rows[0].Cells[colSize.Name].Value.ToString();
-                dgvInventory.Rows[n].Cells[MRP.Name].Value = dgvSize.Rows[0].Cells[SalesRate.Name].Value.ToString();
-                dgvInventory.Rows[n].Cells[colSizeMargin.Name].Value = dgvSize.Rows[0].Cells[colSizeMargin.Name].Value.ToString();
-                dgvInventory.Rows[n].Cells[colProduct.Name].Value = dgvSize.Rows[0].Cells[colProduct.Name].Value.ToString();
+                dgvInventory.Rows[n].Cells[Size.Name].Value = dgvSize.Rows[0].Cells[sizeName.Name].Value.ToString();
+                dgvInventory.Rows[n].Cells[MRP.Name].Value = dgvSize.Rows[0].Cells[sizeRate.Name].Value.ToString();
+                dgvInventory.Rows[n].Cells[Margin.Name].Value = dgvSize.Rows[0].Cells[SizeMargin.Name].Value.ToString();
+                dgvInventory.Rows[n].Cells[Product.Name].Value = dgvSize.Rows[0].Cells[sizeQty.Name].Value.ToString();
 
                 pnlSize.Visible = false;
 
@@ -260,7 +260,7 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Barcode.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == BarCode.Name)
                 {
 
                     btnBarcode_Click(null, null);
@@ -271,7 +271,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     ShowBatchForm();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == btnProductSerial.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Serial.Name)
                 {
                     ShowProductSerialForm();
                 }
@@ -309,7 +309,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Masters.frmLedgerList frmLedger = new JalroNia.Accounts.Masters.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList frmLedger = new JalroNia.frmLedgerList(ref cbParty);
             frmLedger.AccType = "PARTY";
             frmLedger.PartyCategory = "DEBTORS";
             frmLedger.ShowDialog();
@@ -414,7 +414,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 long nWarehouseID = -1;
                 long nProductID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[Product.Name].Value.ToString());
-                long nAutoID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[AutoID.Name].Value.ToString());
+                long nAutoID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[ProductBatchID.Name].Value.ToString());
 
 
 

@@ -369,7 +369,7 @@ namespace JalroNia.Inventory.Transactions {
                                 if (System.Convert.ToInt64(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1018043853 >> 4 ^ 63632222)].Value) > 0)
                                 {
                                     long lngProductID = System.Convert.ToInt64(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166720816)].Value);
-                                    Inventory.Masters.frmProductInfo frm = new Inventory.Masters.frmProductInfo(lngProductID);
+                                    frmProductInfo frm = new frmProductInfo(lngProductID);
                                     frm.ShowDialog();
                                 }
                             }

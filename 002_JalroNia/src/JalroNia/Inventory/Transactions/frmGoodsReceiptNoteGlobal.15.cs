@@ -30,11 +30,11 @@ namespace JalroNia.Inventory.Transactions
                 // Without one the base is cost price, and the markup term below adds nothing.
                 if (intMargin > 0)
                 {
-                    rateFrom = General.Val(dgvInventory.CurrentRow.Cells[colMRP.Name].Value.ToString());
+                    rateFrom = General.Val(dgvInventory.CurrentRow.Cells[MRP.Name].Value.ToString());
                 }
                 else
                 {
-                    rateFrom = General.Val(dgvInventory.CurrentRow.Cells[colCostprice.Name].Value.ToString());
+                    rateFrom = General.Val(dgvInventory.CurrentRow.Cells[Cost.Name].Value.ToString());
                 }
 
                 double RateDiff = General.Val(txtSizeRateDiff.Text);
@@ -95,11 +95,11 @@ namespace JalroNia.Inventory.Transactions
                                 break;
                         }
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[rows].Cells[colSizeCode.Name].Value = size;
+                        dgvSize.Rows[rows].Cells[sizeName.Name].Value = size;
                         // Every size row takes the current item's cost price unchanged. Only the
                         // rate changes from size to size.
-                        dgvSize.Rows[rows].Cells[colSizeCost.Name].Value = dgvInventory.CurrentRow.Cells[colCostprice.Name].Value.ToString();
-                        dgvSize.Rows[rows].Cells[colSizeRate.Name].Value = rate.ToString();
+                        dgvSize.Rows[rows].Cells[sizeQty.Name].Value = dgvInventory.CurrentRow.Cells[Cost.Name].Value.ToString();
+                        dgvSize.Rows[rows].Cells[sizeRate.Name].Value = rate.ToString();
                         if (rateFrom > 0)
                         {
                             // This is the percentage of each size rate above or below the base. A
@@ -111,7 +111,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             Per = 0;
                         }
-                        dgvSize.Rows[rows].Cells[colSizePer.Name].Value = Per.ToString();
+                        dgvSize.Rows[rows].Cells[SizeMargin.Name].Value = Per.ToString();
                         rate = rate + RateDiff;
                     }
                 }
@@ -121,9 +121,9 @@ namespace JalroNia.Inventory.Transactions
                     for (int i = SizeStart; i <= SizeEnd; i = i + SizeStep)
                     {
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[rowCounter].Cells[colSizeCode.Name].Value = i.ToString();
-                        dgvSize.Rows[rowCounter].Cells[colSizeCost.Name].Value = dgvInventory.CurrentRow.Cells[colCostprice.Name].Value.ToString();
-                        dgvSize.Rows[rowCounter].Cells[colSizeRate.Name].Value = rate.ToString();
+                        dgvSize.Rows[rowCounter].Cells[sizeName.Name].Value = i.ToString();
+                        dgvSize.Rows[rowCounter].Cells[sizeQty.Name].Value = dgvInventory.CurrentRow.Cells[Cost.Name].Value.ToString();
+                        dgvSize.Rows[rowCounter].Cells[sizeRate.Name].Value = rate.ToString();
                         if (rateFrom > 0)
                         {
                             Per = Math.Round((rate / rateFrom) * 100 - 100, 4);
@@ -132,7 +132,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             Per = 0;
                         }
-                        dgvSize.Rows[rowCounter].Cells[colSizePer.Name].Value = Per.ToString();
+                        dgvSize.Rows[rowCounter].Cells[SizeMargin.Name].Value = Per.ToString();
                         rate = rate + RateDiff;
                         rowCounter = rowCounter + 1;
                     }
@@ -176,7 +176,7 @@ namespace JalroNia.Inventory.Transactions
                 // with no code.
                 for (int rr = 1; rr < dgvSize.Rows.Count; rr++)
                 {
-                    if (dgvSize.Rows[rr].Cells[colSizeCode.Name].Value == null)
+                    if (dgvSize.Rows[rr].Cells[sizeName.Name].Value == null)
                         break;
                     for (int rc = 0; rc < dgvInventory.Columns.Count; rc++)
                     {
@@ -185,10 +185,10 @@ namespace JalroNia.Inventory.Transactions
                         // inserted. Size row 1 writes to currentRow + 1, which copies currentRow.
                         dgvInventory.Rows[currentRow + rr].Cells[rc].Value = dgvInventory.Rows[currentRow - 1 + rr].Cells[rc].Value;
                     }
-                    dgvInventory.Rows[currentRow + rr].Cells[colSize.Name].Value = dgvSize.Rows[rr].Cells[colSizeCode.Name].Value.ToString();
-                    dgvInventory.Rows[currentRow + rr].Cells[colMRP.Name].Value = dgvSize.Rows[rr].Cells[colSizeRate.Name].Value.ToString();
-                    dgvInventory.Rows[currentRow + rr].Cells[colCostprice.Name].Value = dgvSize.Rows[rr].Cells[colSizeCost.Name].Value.ToString();
-                    dgvInventory.Rows[currentRow + rr].Cells[colPurchaseRate.Name].Value = dgvSize.Rows[rr].Cells[colSizeRate.Name].Value.ToString();
+                    dgvInventory.Rows[currentRow + rr].Cells[Size.Name].Value = dgvSize.Rows[rr].Cells[sizeName.Name].Value.ToString();
+                    dgvInventory.Rows[currentRow + rr].Cells[MRP.Name].Value = dgvSize.Rows[rr].Cells[sizeRate.Name].Value.ToString();
+                    dgvInventory.Rows[currentRow + rr].Cells[Cost.Name].Value = dgvSize.Rows[rr].Cells[sizeQty.Name].Value.ToString();
+                    dgvInventory.Rows[currentRow + rr].Cells[UnitPrice.Name].Value = dgvSize.Rows[rr].Cells[sizeRate.Name].Value.ToString();
                     // Header numbers are 1-based, so grid row 4 shows "5".
                     dgvInventory.Rows[currentRow + rr].HeaderCell.Value = (currentRow + rr + 1).ToString();
                     addedRows = addedRows + 1;
@@ -196,10 +196,10 @@ namespace JalroNia.Inventory.Transactions
 
                 // This runs after the loop so the copies above take the original row's other
                 // columns before its size, MRP, cost and purchase rate are replaced by size row 0.
-                dgvInventory.Rows[currentRow].Cells[colSize.Name].Value = dgvSize.Rows[0].Cells[colSizeCode.Name].Value.ToString();
-                dgvInventory.Rows[currentRow].Cells[colMRP.Name].Value = dgvSize.Rows[0].Cells[colSizeRate.Name].Value.ToString();
-                dgvInventory.Rows[currentRow].Cells[colCostprice.Name].Value = dgvSize.Rows[0].Cells[colSizeCost.Name].Value.ToString();
-                dgvInventory.Rows[currentRow].Cells[colPurchaseRate.Name].Value = dgvSize.Rows[0].Cells[colSizeRate.Name].Value.ToString();
+                dgvInventory.Rows[currentRow].Cells[Size.Name].Value = dgvSize.Rows[0].Cells[sizeName.Name].Value.ToString();
+                dgvInventory.Rows[currentRow].Cells[MRP.Name].Value = dgvSize.Rows[0].Cells[sizeRate.Name].Value.ToString();
+                dgvInventory.Rows[currentRow].Cells[Cost.Name].Value = dgvSize.Rows[0].Cells[sizeQty.Name].Value.ToString();
+                dgvInventory.Rows[currentRow].Cells[UnitPrice.Name].Value = dgvSize.Rows[0].Cells[sizeRate.Name].Value.ToString();
 
                 pnlSize.Visible = false;
                 // The cursor moves to the first row after the new block. With 5 sizes and a
@@ -284,16 +284,16 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == colBarcode.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == BarCode.Name)
                 {
                     btnBarcode_Click(null, null);
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.FirstFreeRow];
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == colBatchNo.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == BatchNo.Name)
                 {
                     ShowBatchForm();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == colSerialNo.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Serial.Name)
                 {
                     ShowProductSerialForm();
                 }
@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Ledgers.frmLedgerList ledger = new JalroNia.Accounts.Ledgers.frmLedgerList(ref this.cbParty);
+            JalroNia.frmLedgerList ledger = new JalroNia.frmLedgerList(ref this.cbParty);
             ledger.AccType = "AccDebtors";
             ledger.PartyCategory = "PartyLedgerCash";
             ledger.ShowDialog();
@@ -444,8 +444,8 @@ namespace JalroNia.Inventory.Transactions
                 long iWarehouseID = -1;
                 // The ID prefix is string-joined with the cell value before parsing. If the result
                 // is not above 0, no report opens.
-                long iLGID = Convert.ToInt64(General.IDINVENTORYLEDGER + dgvInventory.CurrentRow.Cells[colLGID.Name].Value.ToString());
-                long iBranchID = Convert.ToInt64(General.IDBRANCH + dgvInventory.CurrentRow.Cells[colBranchID.Name].Value.ToString());
+                long iLGID = Convert.ToInt64(General.IDINVENTORYLEDGER + dgvInventory.CurrentRow.Cells[ProductID.Name].Value.ToString());
+                long iBranchID = Convert.ToInt64(General.IDBRANCH + dgvInventory.CurrentRow.Cells[RefBranchID.Name].Value.ToString());
                 // A warehouse is passed only when warehouses are kept. Otherwise -1 is sent.
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
@@ -519,15 +519,15 @@ namespace JalroNia.Inventory.Transactions
 
             // Batch details go into a row only once a product ID is set. The panel closes either
             // way.
-            if (Convert.ToInt64(dgvInventory.Rows[rowIndex].Cells[colLGID.Name].Value) > 0)
+            if (Convert.ToInt64(dgvInventory.Rows[rowIndex].Cells[ProductID.Name].Value) > 0)
             {
-                dgvInventory.Rows[rowIndex].Cells[colBatchNo.Name].Value = this.txtBatchNo.Text;
+                dgvInventory.Rows[rowIndex].Cells[BatchNo.Name].Value = this.txtBatchNo.Text;
                 // The dates are formatted and parsed back, which drops the time part. The parse
                 // depends on the current culture reading dd/MM/yyyy.
-                dgvInventory.Rows[rowIndex].Cells[colExpDate.Name].Value = System.Convert.ToDateTime(dtpExpDate.Value.ToString("dd/MM/yyyy"));
-                dgvInventory.Rows[rowIndex].Cells[colMfgDate.Name].Value = System.Convert.ToDateTime(dtpMfr.Value.ToString("dd/MM/yyyy"));
-                dgvInventory.Rows[rowIndex].Cells[colReOrderMinQty.Name].Value = this.txtExpDays.Text;
-                dgvInventory.Rows[rowIndex].Cells[colMRP.Name].Value = this.txtMRP.Text;
+                dgvInventory.Rows[rowIndex].Cells[ExpDate.Name].Value = System.Convert.ToDateTime(dtpExpDate.Value.ToString("dd/MM/yyyy"));
+                dgvInventory.Rows[rowIndex].Cells[MfdDate.Name].Value = System.Convert.ToDateTime(dtpMfr.Value.ToString("dd/MM/yyyy"));
+                dgvInventory.Rows[rowIndex].Cells[ExpDays.Name].Value = this.txtExpDays.Text;
+                dgvInventory.Rows[rowIndex].Cells[MRP.Name].Value = this.txtMRP.Text;
                 dgvInventory.FocusToNextColumn();
             }
             pnlBatch.Visible = false;
@@ -698,7 +698,7 @@ namespace JalroNia.Inventory.Transactions
             // Loading the transaction master replaces the order number box, so the typed number is
             // restored afterwards.
             string OrderNo = txtOrderNo.Text;
-            LoadInvTransMaster(BriterelInvoiceType.Purchase, false, "");
+            LoadInvTransMaster("PI", false, "");
             txtOrderNo.Text = OrderNo;
         }
     }

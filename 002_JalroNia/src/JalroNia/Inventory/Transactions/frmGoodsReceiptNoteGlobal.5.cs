@@ -34,15 +34,15 @@ namespace JalroNia.Inventory.Transactions
                     {
                     // This is the line's share of the net amount. For example, a line of 200 on a
                     // net of 1000 gives 0.2.
-                    TotalNetWtCompare = General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.Amount.ToString()].FormattedValue.ToString()) / General.Val(txtNetAmount.Text);
+                    TotalNetWtCompare = General.Val(dgvInventory.Rows[i].Cells[Total.Name].FormattedValue.ToString()) / General.Val(txtNetAmount.Text);
                     CostPerWeight = General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.UOMConvNumerator.ToString()].FormattedValue.ToString()) / (General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.UOMConvNumerator.ToString()].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.UOMConvDenominator.ToString()].FormattedValue.ToString()));
 
                     // The per-unit share counts free quantity too. For example, 50 of shared cost
                     // times 0.2 is 10, and over 3 bought plus 1 free that adds 2.5 per unit. Rows
                     // with no quantity get no share, which avoids dividing by zero.
-                    if (General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.Quantity.ToString()].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.FreeQty.ToString()].FormattedValue.ToString()) > 0)
-                        CostPerWeight += TotalExpense * TotalNetWtCompare / (General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.Quantity.ToString()].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells[LedgerColumns.FreeQty.ToString()].FormattedValue.ToString()));
-                    dgvInventory.Rows[i].Cells[LedgerColumns.CommonCost.ToString()].Value = CostPerWeight.ToString();
+                    if (General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString()) > 0)
+                        CostPerWeight += TotalExpense * TotalNetWtCompare / (General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString()) + General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString()));
+                    dgvInventory.Rows[i].Cells[AdditionalExpense.Name].Value = CostPerWeight.ToString();
 
                     }
 
@@ -58,7 +58,7 @@ namespace JalroNia.Inventory.Transactions
             decimal totalNetVat = default(decimal);
             decimal maxVatPer = default(decimal);
             decimal billlDisc = default(decimal);
-            totalNetVat = General.ValDecimal(dgvInventory.GetSummaryValue(LedgerColumns.TaxAmount.ToString()));
+            totalNetVat = General.ValDecimal(dgvInventory.GetSummaryValue(VatAmount.Name));
 
             billlDisc = Convert.ToDecimal(General.Val(txtBillDiscount.Text));
             // A zero or negative bill discount returns zero before any rows are scanned.
@@ -70,8 +70,8 @@ namespace JalroNia.Inventory.Transactions
             try
                 {
                 for (var i = 0; i < dgvInventory.FirstFreeRow; i++)
-                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells[LedgerColumns.VATPercent.ToString()].Value) > maxVatPer)
-                        maxVatPer = Convert.ToDecimal(dgvInventory.Rows[i].Cells[LedgerColumns.VATPercent.ToString()].Value);
+                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells[VatPerc.Name].Value) > maxVatPer)
+                        maxVatPer = Convert.ToDecimal(dgvInventory.Rows[i].Cells[VatPerc.Name].Value);
                 }
             catch (Exception)
                 {
@@ -91,10 +91,10 @@ namespace JalroNia.Inventory.Transactions
             }
         private void CalculateTotal()
             {
-            var TotalNetAmount = General.Val(dgvInventory.GetSummaryValue(LedgerColumns.Amount.ToString()));
+            var TotalNetAmount = General.Val(dgvInventory.GetSummaryValue(Total.Name));
             double TotalTax;
-            var TotalVatAmount = General.Val(dgvInventory.GetSummaryValue(LedgerColumns.TaxAmount.ToString()));
-            TotalTax = General.Val(dgvInventory.GetSummaryValue(LedgerColumns.TaxAmount.ToString()));
+            var TotalVatAmount = General.Val(dgvInventory.GetSummaryValue(VatAmount.Name));
+            TotalTax = General.Val(dgvInventory.GetSummaryValue(VatAmount.Name));
 
             if ((TotalTax + TotalVatAmount) != TotalNetAmount)
                 {
@@ -114,20 +114,20 @@ namespace JalroNia.Inventory.Transactions
                 var list = new List<Tuple<string, double>>
                 {
                     Tuple.Create(
-            LedgerColumns.DiscountAmount.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.DiscountAmount.ToString()))),
+            Discount.Name,
+                        General.Val(dgvInventory.GetSummaryValue(Discount.Name))),
                     Tuple.Create(
-            LedgerColumns.TaxableValue.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.TaxableValue.ToString()))),
+            NetValue.Name,
+                        General.Val(dgvInventory.GetSummaryValue(NetValue.Name))),
                     Tuple.Create(
-            LedgerColumns.CGSTAmount.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.CGSTAmount.ToString()))),
+            CGST.Name,
+                        General.Val(dgvInventory.GetSummaryValue(CGST.Name))),
                     Tuple.Create(
-            LedgerColumns.SGSTAmount.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.SGSTAmount.ToString()))),
+            SGST.Name,
+                        General.Val(dgvInventory.GetSummaryValue(SGST.Name))),
                     Tuple.Create(
-            LedgerColumns.IGSTAmount.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.IGSTAmount.ToString())))
+            IGST.Name,
+                        General.Val(dgvInventory.GetSummaryValue(IGST.Name)))
                 };
 
 
@@ -144,11 +144,11 @@ namespace JalroNia.Inventory.Transactions
                 var list = new List<Tuple<string, double>>
                 {
                      Tuple.Create(
-            LedgerColumns.TaxAmount.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.TaxAmount.ToString()))),
+            VatAmount.Name,
+                        General.Val(dgvInventory.GetSummaryValue(VatAmount.Name))),
                      Tuple.Create(
-            LedgerColumns.TaxableValue.ToString(),
-                        General.Val(dgvInventory.GetSummaryValue(LedgerColumns.TaxableValue.ToString())))
+            NetValue.Name,
+                        General.Val(dgvInventory.GetSummaryValue(NetValue.Name)))
                 };
                 lblTotTax.Properties.DataSource = list;
 
@@ -197,31 +197,31 @@ namespace JalroNia.Inventory.Transactions
             {
             // Serial entry expects one serial per unit, bought and free alike. Each quantity is
             // rounded to a whole number.
-            var iQty = Convert.ToInt32(General.Val(dgvInventory.CurrentRow.Cells[LedgerColumns.Quantity.ToString()].FormattedValue.ToString())) +
-                       Convert.ToInt32(General.Val(dgvInventory.CurrentRow.Cells[LedgerColumns.FreeQty.ToString()].FormattedValue.ToString()));
+            var iQty = Convert.ToInt32(General.Val(dgvInventory.CurrentRow.Cells[Qty.Name].FormattedValue.ToString())) +
+                       Convert.ToInt32(General.Val(dgvInventory.CurrentRow.Cells[Free.Name].FormattedValue.ToString()));
             new frmProductSerials(ref dgvInventory,
-                dgvInventory.CurrentRow.Cells[LedgerColumns.ProductSerials.ToString()].FormattedValue.ToString(),
-                dgvInventory.CurrentRow.Cells[LedgerColumns.ProductCode.ToString()].FormattedValue.ToString(), iQty, VOUCHERTYPE, InvTransMasterID);
+                dgvInventory.CurrentRow.Cells[Product.Name].FormattedValue.ToString(),
+                dgvInventory.CurrentRow.Cells[Serial.Name].FormattedValue.ToString(), iQty, VOUCHERTYPE, InvTransMasterID);
             }
         private void dgvInventory_CellContentClick(object sender, DataGridViewCellEventArgs e)
             {
             try
                 {
-                if (dgvInventory.Columns[e.ColumnIndex].Name == LedgerColumns.Delete.ToString())
+                if (dgvInventory.Columns[e.ColumnIndex].Name == RemoveCol.Name)
                     {
                     DeleteRow(e.RowIndex);
                     }
-                if (dgvInventory.Columns[e.ColumnIndex].Name == LedgerColumns.Barcode.ToString())
+                if (dgvInventory.Columns[e.ColumnIndex].Name == btnPrintBarcode.Name)
                     {
                     btnBarcode_Click(null, null);
                     }
-                if (dgvInventory.Columns[e.ColumnIndex].Name == LedgerColumns.ProductSerials.ToString())
+                if (dgvInventory.Columns[e.ColumnIndex].Name == Serial.Name)
                     {
                     ShowProductSerialForm();
                     // Returning here stops the batch check from running for a serial-number click.
                     return;
                     }
-                if (dgvInventory.Columns[e.ColumnIndex].Name == LedgerColumns.BatchNos.ToString())
+                if (dgvInventory.Columns[e.ColumnIndex].Name == BD.Name)
                     {
                     try
                         { ShowBatchForm(); }
@@ -247,7 +247,7 @@ namespace JalroNia.Inventory.Transactions
                 // first row with no product.
                 for (var i = Row; i < dgvInventory.Rows.Count; i++)
                     {
-                    if (dgvInventory.Rows[i].Cells[LedgerColumns.Product.ToString()].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[i].Cells[Product.Name].FormattedValue.ToString() == "")
                         {
                         break;
                         }

@@ -248,14 +248,14 @@ namespace JalroNia.Inventory.Transactions
                 // as false, which can leave the header only partly filled.
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
-                    InvTransMasterID = long.Parse(ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.InvTransMasterId.Name].ToString());
-                    cbEmployee.SelectedValue = ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.EmployeeID.Name].ToString();
-                    cbWarehouse.SelectedValue = ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.WarehouseID.Name].ToString();
-                    txtRemarks.Text = ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.Remarks.Name].ToString();
-                    dtpTransDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.Date.Name].ToString());
-                    dtpOpDate.Value = DateTime.Parse(ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.OpDate.Name].ToString());
-                    txtBillDiscount.Text = ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.BillDiscont.Name].ToString();
-                    txtAdditionalAmount.Text = General.Val(ds.Tables[0].Rows[0][InvoiceTransactionMasterColumns.OtherCharges.Name]).ToString(General.GetNumericFormat());
+                    InvTransMasterID = long.Parse(ds.Tables[0].Rows[0]["InvTransMasterID"].ToString());
+                    cbEmployee.SelectedValue = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
+                    cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
+                    txtRemarks.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
+                    dtpTransDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["TransDate"].ToString());
+                    dtpOpDate.Value = DateTime.Parse(ds.Tables[0].Rows[0]["DespatchDate"].ToString());
+                    txtBillDiscount.Text = ds.Tables[0].Rows[0]["BillDiscount"].ToString();
+                    txtAdditionalAmount.Text = General.Val(ds.Tables[0].Rows[0]["AdditionalAmount"]).ToString(General.GetNumericFormat());
                     // Once a voucher is loaded, Save is turned off and the controls are disabled.
                     // Edit, delete and print are enabled only as far as the user's rights allow.
                     if (InvTransMasterID > 0)

@@ -266,8 +266,8 @@ namespace JalroNia.Inventory.Transactions
 						UNITRATE = (DISCRATE / AMOUNT);
 						GROSSRATE = UNITRATE * General.Val(txtExchangeRate.Text);
 
-						dgvInventory.CurrentRow.Cells["UNITRATE"].Value = UNITRATE.ToString(Settings.InventorySettings.RateDecimalCount);
-						dgvInventory.CurrentRow.Cells["GROSSRATE"].Value = GROSSRATE.ToString(Settings.InventorySettings.RateDecimalCount);
+						dgvInventory.CurrentRow.Cells["UNITRATE"].Value = UNITRATE.ToString(ZenbeVia.General.GetUnitPriceFormat());
+						dgvInventory.CurrentRow.Cells["GROSSRATE"].Value = GROSSRATE.ToString(ZenbeVia.General.GetUnitPriceFormat());
 
 						CalculateRowAmount(-1);
 						}
@@ -283,7 +283,7 @@ namespace JalroNia.Inventory.Transactions
 					if (!((LinePriceWithoutTax / AMOUNT) == GROSSRATE))
 					{
 						GROSSRATE = (LinePriceWithoutTax / AMOUNT);
-						dgvInventory.CurrentRow.Cells["GROSSRATE"].Value = GROSSRATE.ToString(Settings.InventorySettings.RateDecimalCount);
+						dgvInventory.CurrentRow.Cells["GROSSRATE"].Value = GROSSRATE.ToString(ZenbeVia.General.GetUnitPriceFormat());
 
 						CalculateRowAmount(-1);
 					}

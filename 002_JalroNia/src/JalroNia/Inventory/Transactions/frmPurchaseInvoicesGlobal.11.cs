@@ -42,7 +42,7 @@ namespace JalroNia.Inventory.Transactions
                     // if the editor sets nothing.
                     General.MEMO_TEXT = "";
                     
-                    frmMemoEditor memo = new frmMemoEditor(NarVal);
+                    ZenbeVia.Windows.Forms.frmMemoEditor memo = new ZenbeVia.Windows.Forms.frmMemoEditor(NarVal);
                     memo.ShowDialog();
                     dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["Narration"].Value = General.MEMO_TEXT;
                 }
@@ -54,7 +54,7 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         int Index = dgvInventory.CurrentRow.Index;
-                        frmBatchEntry objBatch = new frmBatchEntry(ref dgvInventory,Index);
+                        JalroNia.Production.frmBatchEntry objBatch = new JalroNia.Production.frmBatchEntry(ref dgvInventory,Index);
                         objBatch.ShowDialog();
                     }
                     catch(Exception)

@@ -332,7 +332,7 @@ row += 1) {
             if (ZenbeVia.Settings.MainSettings.SetAuthorizationStockTransfer) {
                 IsAuthorised = false;
                 string strVoucherPrefix = "(" + VOUCHERTYPE + "-" + FORMTYPE + ") " + txtVrPrefix.Text + txtVrNumber.Text;
-                frmAuthorisations authFrm = new frmAuthorisations(this, strVoucherPrefix, this.UserRightsFormCode);
+                PelneTo.frmAuthorisations authFrm = new PelneTo.frmAuthorisations(this, strVoucherPrefix, this.UserRightsFormCode);
                 authFrm.ShowDialog();
                 if (IsAuthorised == false) {
                     return;

@@ -63,11 +63,11 @@ namespace JalroNia.Inventory.Transactions
             {
                 // When barcodes are used, the product code column takes the barcode column's
                 // display position. Otherwise it sits at the product name's position.
-                dgvInventory.Columns[Col.prdcode].DisplayIndex = dgvInventory.Columns[Col.barcode].DisplayIndex;
+                dgvInventory.Columns[PCode.Name].DisplayIndex = dgvInventory.Columns[BarCode.Name].DisplayIndex;
             }
             else
             {
-                dgvInventory.Columns[Col.prdcode].DisplayIndex = dgvInventory.Columns[Col.prd_name].DisplayIndex;
+                dgvInventory.Columns[PCode.Name].DisplayIndex = dgvInventory.Columns[Product.Name].DisplayIndex;
             }
         }
         private void txtAddress_TextChanged(object sender, EventArgs e)
@@ -84,7 +84,7 @@ namespace JalroNia.Inventory.Transactions
                 txtData.Visible = false;
                 // The size panel opens with the current line's price as its margin. Any old
                 // generated sizes are cleared.
-                txtSizeMargin.Text = dgvInventory.CurrentRow.Cells[Col.price].FormattedValue.ToString();
+                txtSizeMargin.Text = dgvInventory.CurrentRow.Cells[Margin.Name].FormattedValue.ToString();
                 dgvSize.Rows.Clear();
                 cbSizeTypes.Focus();
             }
@@ -108,11 +108,11 @@ namespace JalroNia.Inventory.Transactions
                 // Otherwise the line's m_net_amount is used as the base rate unchanged.
                 if (Margin > 0)
                 {
-                    BaseRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Col.net_amount].Value.ToString());
+                    BaseRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[UnitPrice.Name].Value.ToString());
                 }
                 else
                 {
-                    BaseRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Col.m_net_amount].Value.ToString());
+                    BaseRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[SalesPrice.Name].Value.ToString());
                 }
                 double RateDiff = ZenbeVia.General.Val(txtSizeRateDiff.Text);
                 int gr = 0;
@@ -164,9 +164,9 @@ namespace JalroNia.Inventory.Transactions
                                 break;
                         }
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[i].Cells[Col.size_uom].Value = (Object)size;
-                        dgvSize.Rows[i].Cells[Col.size_rate_rounding].Value = (Object)(dgvInventory.CurrentRow.Cells[Col.rate_roundoff].Value.ToString());
-                        dgvSize.Rows[i].Cells[Col.size_gross_amount].Value = (Object)DblNetRate.ToString();
+                        dgvSize.Rows[i].Cells[sizeName.Name].Value = (Object)size;
+                        dgvSize.Rows[i].Cells[sizeQty.Name].Value = (Object)(dgvInventory.CurrentRow.Cells[Qty.Name].Value.ToString());
+                        dgvSize.Rows[i].Cells[sizeRate.Name].Value = (Object)DblNetRate.ToString();
                         if (BaseRate > 0)
                         {
                             // The margin is re-derived from each stepped rate against the base.
@@ -177,7 +177,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             dblMargin = 0;
                         }
-                        dgvSize.Rows[i].Cells[Col.size_margin].Value = (Object)dblMargin.ToString();
+                        dgvSize.Rows[i].Cells[SizeMargin.Name].Value = (Object)dblMargin.ToString();
                         DblNetRate = DblNetRate + RateDiff;
 
                     }
@@ -189,9 +189,9 @@ namespace JalroNia.Inventory.Transactions
                     for (int Cnt = FromSize; Cnt <= ToSize; Cnt += StepSize)
                     {
                         dgvSize.Rows.Add();
-                        dgvSize.Rows[i].Cells[Col.size_uom].Value = (Object)Cnt.ToString();
-                        dgvSize.Rows[i].Cells[Col.size_rate_rounding].Value = (Object)(dgvInventory.CurrentRow.Cells[Col.rate_roundoff].Value.ToString());
-                        dgvSize.Rows[i].Cells[Col.size_gross_amount].Value = (Object)DblNetRate.ToString();
+                        dgvSize.Rows[i].Cells[sizeName.Name].Value = (Object)Cnt.ToString();
+                        dgvSize.Rows[i].Cells[sizeQty.Name].Value = (Object)(dgvInventory.CurrentRow.Cells[Qty.Name].Value.ToString());
+                        dgvSize.Rows[i].Cells[sizeRate.Name].Value = (Object)DblNetRate.ToString();
                         if (BaseRate > 0)
                         {
                             dblMargin = System.Math.Round(((DblNetRate / BaseRate) * 100) - 100, 4);
@@ -200,7 +200,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             dblMargin = 0;
                         }
-                        dgvSize.Rows[i].Cells[Col.size_margin].Value = (Object)dblMargin.ToString();
+                        dgvSize.Rows[i].Cells[SizeMargin.Name].Value = (Object)dblMargin.ToString();
                         DblNetRate = DblNetRate + RateDiff;
                         i++;
                     }
@@ -222,7 +222,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The first row with no size value ends the list, so a grid's blank new-entry
                     // row is never applied.
-                    if (dgvSize.Rows[i].Cells[Col.size_uom].Value == null)
+                    if (dgvSize.Rows[i].Cells[sizeName.Name].Value == null)
                     {
                         break;
                     }
@@ -233,20 +233,20 @@ namespace JalroNia.Inventory.Transactions
                         // overwritten right after.
                         dgvInventory.Rows[CurRow + i].Cells[j].Value = dgvInventory.Rows[CurRow - 1 + i].Cells[j].Value;
                     }
-                    dgvInventory.Rows[CurRow + i].Cells[Col.m_net_amount].Value = dgvSize.Rows[i].Cells[Col.size_gross_amount].Value.ToString();
-                    dgvInventory.Rows[CurRow + i].Cells[Col.margin_percent].Value = dgvSize.Rows[i].Cells[Col.size_margin].Value.ToString();
-                    dgvInventory.Rows[CurRow + i].Cells[Col.rate_roundoff].Value = dgvSize.Rows[i].Cells[Col.size_rate_rounding].Value.ToString();
-                    dgvInventory.Rows[CurRow + i].Cells[Col.del_qty].Value = dgvSize.Rows[i].Cells[Col.size_uom].Value.ToString();
+                    dgvInventory.Rows[CurRow + i].Cells[SalesPrice.Name].Value = dgvSize.Rows[i].Cells[sizeRate.Name].Value.ToString();
+                    dgvInventory.Rows[CurRow + i].Cells[Margin.Name].Value = dgvSize.Rows[i].Cells[SizeMargin.Name].Value.ToString();
+                    dgvInventory.Rows[CurRow + i].Cells[Qty.Name].Value = dgvSize.Rows[i].Cells[sizeQty.Name].Value.ToString();
+                    dgvInventory.Rows[CurRow + i].Cells[Size.Name].Value = dgvSize.Rows[i].Cells[sizeName.Name].Value.ToString();
                     // Row headers show 1-based line numbers.
                     dgvInventory.Rows[CurRow + i].HeaderCell.Value = (CurRow + i + 1).ToString();
                     RowsAdded++;
                 }
                 // The current line receives size row 0 only after the loop, once all the lines
                 // below it have been copied from it.
-                dgvInventory.Rows[CurRow].Cells[Col.m_net_amount].Value = dgvSize.Rows[0].Cells[Col.size_gross_amount].Value.ToString();
-                dgvInventory.Rows[CurRow].Cells[Col.margin_percent].Value = dgvSize.Rows[0].Cells[Col.size_margin].Value.ToString();
-                dgvInventory.Rows[CurRow].Cells[Col.rate_roundoff].Value = dgvSize.Rows[0].Cells[Col.size_rate_rounding].Value.ToString();
-                dgvInventory.Rows[CurRow].Cells[Col.del_qty].Value = dgvSize.Rows[0].Cells[Col.size_uom].Value.ToString();
+                dgvInventory.Rows[CurRow].Cells[SalesPrice.Name].Value = dgvSize.Rows[0].Cells[sizeRate.Name].Value.ToString();
+                dgvInventory.Rows[CurRow].Cells[Margin.Name].Value = dgvSize.Rows[0].Cells[SizeMargin.Name].Value.ToString();
+                dgvInventory.Rows[CurRow].Cells[Qty.Name].Value = dgvSize.Rows[0].Cells[sizeQty.Name].Value.ToString();
+                dgvInventory.Rows[CurRow].Cells[Size.Name].Value = dgvSize.Rows[0].Cells[sizeName.Name].Value.ToString();
                 pnlSize.Visible = false;
                 // Focus moves to the line after the last one filled. If that line or a target line
                 // does not exist, the exception is swallowed and only the steps done so far
@@ -325,32 +325,32 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Each check reads the column again, because the barcode and product code handlers
                 // move the current cell to the first free row.
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Col.barcode)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == BarCode.Name)
                 {
                     btnBarcode_Click(null, null);
                     
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.FirstFreeRow];
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Col.prdcode)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == PCode.Name)
                 {
                     btnBarcodeStd_Click(null, null);
                     
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.FirstFreeRow];
                 }
                 
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Col.batch)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == BatchNo.Name)
                 {
                     ShowBatchForm();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Col.margin_percent)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Margin.Name)
                 {
                     ChangeGrossToUnitRate();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Col.serial)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Serial.Name)
                 {
                     ShowProductSerialForm();
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Col.prd_name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == Product.Name)
                 {
                     // The multi-rate form opens only when the setting allows it and txtData has
                     // text.
@@ -375,7 +375,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 int CurRow = dgvInventory.CurrentRow.Index;
                 // The batch form receives the grid by reference and the index of the current row.
-                frmBatchEntry frm = new frmBatchEntry(ref dgvInventory, CurRow);
+                JalroNia.Production.frmBatchEntry frm = new JalroNia.Production.frmBatchEntry(ref dgvInventory, CurRow);
                 frm.ShowDialog();
             }
             catch (Exception fex) { }
@@ -564,8 +564,8 @@ namespace JalroNia.Inventory.Transactions
                 // selection becomes 0.
                 long warehouseid = -1;
                 // The "0" prefix makes an empty cell parse as 0, which then skips the report.
-                long productid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[Col.product_id].Value.ToString());
-                long moulding_no = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[Col.moulding_no].Value.ToString());
+                long productid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[ProductID.Name].Value.ToString());
+                long moulding_no = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[ProductBatchID.Name].Value.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
                     warehouseid = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());

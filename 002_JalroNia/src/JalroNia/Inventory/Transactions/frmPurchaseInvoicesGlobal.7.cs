@@ -38,10 +38,10 @@ namespace JalroNia.Inventory.Transactions
 
             TD.AccTransactionMasterID = MasterID;
             TD.AdjAmount = 0;
-            TD.BankDate = Convert.ToDateTime(FormSQLSyntax.Date);
-            TD.CheckStatus = FormSQLSyntax.Space;
+            TD.BankDate = Convert.ToDateTime("01/Jan/2000");
+            TD.CheckStatus = " ";
             TD.ChequeNumber = "";
-            TD.CostCentreID = Convert.ToInt32("" + FormSQLSyntax.Zero + cbCostCentre.SelectedValue);
+            TD.CostCentreID = Convert.ToInt32("" + "0" + cbCostCentre.SelectedValue);
             TD.CurrencyID = 1;
             TD.Discount = 0;
 
@@ -50,9 +50,9 @@ namespace JalroNia.Inventory.Transactions
             TD.isDisplay = true;
             TD.isDr = true;
             TD.Narration = txtRemarks.Text;
-            if (Convert.ToInt32("" + FormSQLSyntax.Zero + cbProject.SelectedValue) > 0)
+            if (Convert.ToInt32("" + "0" + cbProject.SelectedValue) > 0)
             {
-                TD.ProjectID = Convert.ToInt32("" + FormSQLSyntax.Zero + cbProject.SelectedValue);
+                TD.ProjectID = Convert.ToInt32("" + "0" + cbProject.SelectedValue);
             }
             else
             {
@@ -104,12 +104,12 @@ namespace JalroNia.Inventory.Transactions
                     if (General.Val(dtTemp.Rows[i][1].ToString()) > 0)
                     {
                         if (ConvertLedgerID == 0)
-                            ConvertLedgerID = Convert.ToInt64("" + FormSQLSyntax.Zero + dtTemp.Rows[i][12].ToString());
+                            ConvertLedgerID = Convert.ToInt64("" + "0" + dtTemp.Rows[i][12].ToString());
                     }
                     else
                     {
                         if (AddChargesRuleLedgerAccount == 0)
-                            AddChargesRuleLedgerAccount = Convert.ToInt64("" + FormSQLSyntax.Zero + dtTemp.Rows[i][12].ToString());
+                            AddChargesRuleLedgerAccount = Convert.ToInt64("" + "0" + dtTemp.Rows[i][12].ToString());
                     }
                     if (AddChargesRuleLedgerAccount > 0 && ConvertLedgerID > 0)
                     {
@@ -125,9 +125,9 @@ namespace JalroNia.Inventory.Transactions
                 }
                 for (int i = 0; i < dtTemp.Rows.Count; i++)
                 {
-                    InvAcc.InvTransAccountsID = Convert.ToInt64("" + FormSQLSyntax.Zero + dtTemp.Rows[i][0].ToString());
+                    InvAcc.InvTransAccountsID = Convert.ToInt64("" + "0" + dtTemp.Rows[i][0].ToString());
                     InvAcc.InvTransactionMasterID = InvTransID;
-                    InvAcc.LedgerID = Convert.ToInt32("" + FormSQLSyntax.Zero + dtTemp.Rows[i][12].ToString());
+                    InvAcc.LedgerID = Convert.ToInt32("" + "0" + dtTemp.Rows[i][12].ToString());
                     InvAcc.Debit = General.Val(dtTemp.Rows[i][1].ToString());
                     InvAcc.Credit = General.Val(dtTemp.Rows[i][2].ToString());
                     InvAcc.Remarks = dtTemp.Rows[i]["Description"].ToString();
@@ -139,7 +139,7 @@ namespace JalroNia.Inventory.Transactions
                     // because the second block overwrites the first.
                     if (InvAcc.Debit > 0)
                     {
-                        TD.LedgerID = Convert.ToInt64("" + FormSQLSyntax.Zero + dtTemp.Rows[i][12].ToString());
+                        TD.LedgerID = Convert.ToInt64("" + "0" + dtTemp.Rows[i][12].ToString());
                         TD.RelatedLedgerID = AddChargesRuleLedgerAccount;
                         TD.Debit = InvAcc.Debit;
                         TD.Credit = 0;
@@ -148,14 +148,14 @@ namespace JalroNia.Inventory.Transactions
                     }
                     if (InvAcc.Credit > 0)
                     {
-                        TD.LedgerID = Convert.ToInt64("" + FormSQLSyntax.Zero + dtTemp.Rows[i][12].ToString());
+                        TD.LedgerID = Convert.ToInt64("" + "0" + dtTemp.Rows[i][12].ToString());
                         TD.RelatedLedgerID = ConvertLedgerID;
                         TD.Credit = InvAcc.Credit;
                         TD.Debit = 0;
                         TD.Amount = Math.Abs(InvAcc.Credit);
                         TD.isDr = false;
                     }
-                    TD.Narration = InvAcc.Remarks + FormSQLSyntax.DoubleSpace + FormSQLSyntax.DoubleSpace;
+                    TD.Narration = InvAcc.Remarks + "  " + "  ";
                     TD.ParticularsLedgerID = TD.RelatedLedgerID;
                     result = TD.Save_SingleEntry(TD.LedgerID, TD.RelatedLedgerID, TD.Debit, TD.Credit);
                     if (result == 0)
@@ -417,7 +417,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Posting stops and a message is added when no discount ledger is configured,
                     // so the voucher is not saved half balanced.
-                    if (Convert.ToInt64("" + FormSQLSyntax.Zero + ZenbeVia.Settings.InventorySettings.defaultBillDiscReveivedAccount.ToString()) == 0)
+                    if (Convert.ToInt64("" + "0" + ZenbeVia.Settings.InventorySettings.defaultBillDiscReveivedAccount.ToString()) == 0)
                     {
                         Msg = Msg + "Please select bill discount received account in settings" + System.Environment.NewLine;
                         return 0;
@@ -447,7 +447,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 try
                 {
-                    if (Convert.ToInt64("" + FormSQLSyntax.Zero + ZenbeVia.Settings.InventorySettings.DefaultRoundOffAccount.ToString()) == 0)
+                    if (Convert.ToInt64("" + "0" + ZenbeVia.Settings.InventorySettings.DefaultRoundOffAccount.ToString()) == 0)
                     {
                         Msg += "Please select round off account in settings"; //select default round off account in settings under -InventorySettings-
                         return 0;
@@ -535,9 +535,9 @@ namespace JalroNia.Inventory.Transactions
         {
             long result = 0;
             TD.LedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount);
-            if (Convert.ToInt32("" + FormSQLSyntax.Zero + cbDebitLedger.SelectedValue) > 0)
+            if (Convert.ToInt32("" + "0" + cbDebitLedger.SelectedValue) > 0)
             {
-                TD.LedgerID = Convert.ToInt32("" + FormSQLSyntax.Zero + cbDebitLedger.SelectedValue);
+                TD.LedgerID = Convert.ToInt32("" + "0" + cbDebitLedger.SelectedValue);
             }
 
             TD.RelatedLedgerID = Convert.ToInt64(cbParty.SelectedValue);
@@ -559,9 +559,9 @@ namespace JalroNia.Inventory.Transactions
 
             TD.LedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.purchaseTaxAccount);
             TD.RelatedLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount);
-            if (Convert.ToInt32("" + FormSQLSyntax.Zero + cbDebitLedger.SelectedValue) > 0)
+            if (Convert.ToInt32("" + "0" + cbDebitLedger.SelectedValue) > 0)
             {
-                TD.RelatedLedgerID = Convert.ToInt32("" + FormSQLSyntax.Zero + cbDebitLedger.SelectedValue);
+                TD.RelatedLedgerID = Convert.ToInt32("" + "0" + cbDebitLedger.SelectedValue);
             }
             TD.Narration = "";
             TD.Amount = ZenbeVia.General.Val(lblTotTax.Text);

@@ -1180,13 +1180,18 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvInventory_CellClick);
             this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
             this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
             this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
             this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.cbEmployee.KeyUp += new System.Windows.Forms.KeyEventHandler(this.cbEmployee_KeyUp);
             this.chkResizeGrid.Resize += new System.EventHandler(this.chkResizeGrid_Resize);
+            this.Resize += new System.EventHandler(this.frmSalesReturns_Resize);
             this.cbWarehouse.SelectedIndexChanged += new System.EventHandler(this.cbWarehouse_SelectedIndexChanged);
             this.txtSalesInvoiceNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSalesInvoiceNumber_KeyDown);
             this.txtSalesInvoiceNumber.TextChanged += new System.EventHandler(this.txtSalesInvoiceNumber_TextChanged);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturns_FormClosing);
             this.chkCashPaid.CheckedChanged += new System.EventHandler(this.chkCashPaid_CheckedChanged);
             this.chkSetDefaultCashPaid.CheckedChanged += new System.EventHandler(this.chkSetDefaultCashPaid_CheckedChanged);
             this.tsButtons.ResumeLayout(false);

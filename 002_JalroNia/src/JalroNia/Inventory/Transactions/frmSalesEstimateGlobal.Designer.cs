@@ -2790,8 +2790,11 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.lblCounterName);
             this.Controls.Add(this.pnlPrivilage);
             this.Name = "frmSalesEstimateGlobal";
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.chkResizeGrid.Resize += new System.EventHandler(this.chkResizeGrid_Resize);
             this.pnlSettings.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlSettings_Paint);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.pnlPrivilage.ResumeLayout(false);
             this.pnlPrivilage.PerformLayout();
             this.pnlLoadVoucher.ResumeLayout(false);

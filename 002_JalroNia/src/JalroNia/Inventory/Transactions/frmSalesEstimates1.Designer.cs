@@ -1958,9 +1958,12 @@ namespace JalroNia.Inventory.Transactions
             this.Name = "frmSalesEstimates1";
             this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
             this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
             this.cbProduct.SelectedIndexChanged += new System.EventHandler(this.cbProduct_SelectedIndexChanged);
             this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
             this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.chkResizeGrid.Resize += new System.EventHandler(this.chkResizeGrid_Resize);
             this.pnlMore.ResumeLayout(false);
             this.pnlMore.PerformLayout();

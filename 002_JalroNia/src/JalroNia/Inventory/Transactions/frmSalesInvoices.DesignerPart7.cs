@@ -8,6 +8,22 @@ namespace JalroNia.Inventory.Transactions
     {
         private void InitializeComponentPart7()
         {
+            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
+            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
+            this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesInvoices_FormClosing);
+            this.btnLoadQuot.Click += new System.EventHandler(this.btnLoadQuot_Click);
+            this.btnLoadDelivery.Click += new System.EventHandler(this.btnLoadDelivery_Click);
+            this.btnHide.Click += new System.EventHandler(this.btnHide_Click);
+            this.btnLoadDeliveryQuot.Click += new System.EventHandler(this.btnLoadDeliveryQuot_Click);
+            this.txtDeliveryVNO.TextChanged += new System.EventHandler(this.txtDeliveryVNO_TextChanged);
+            this.txtDeliveryQuotVNO.TextChanged += new System.EventHandler(this.txtDeliveryQuotVNO_TextChanged);
+            this.chkAutoIncrement.CheckedChanged += new System.EventHandler(this.chkAutoIncrement_CheckedChanged);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesInvoices_KeyDown);
+            this.btnShowEInvoice.Click += new System.EventHandler(this.btnShowEInvoice_Click);
+            this.mnuCreateDebitNotes.Click += new System.EventHandler(this.mnuCreateDebitNotes_Click);
         }
     }
 }

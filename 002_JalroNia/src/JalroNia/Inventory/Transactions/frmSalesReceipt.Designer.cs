@@ -1317,7 +1317,9 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.txtReportPwd);
             this.Controls.Add(this.panel1);
             this.Name = "frmSalesReceipt";
+            this.Load += new System.EventHandler(this.frmSalesViewTouch_Load);
             this.dtpTransactionDate.ValueChanged += new System.EventHandler(this.dtpTransactionDate_ValueChanged);
+            this.Resize += new System.EventHandler(this.frmSalesViewTouch_Resize);
             this.dgvSalesView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvSalesView_CellClick);
             this.dgvSalesView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvSalesView_KeyDown);
             this.chkAllBranches.CheckedChanged += new System.EventHandler(this.chkAllBranches_CheckedChanged);

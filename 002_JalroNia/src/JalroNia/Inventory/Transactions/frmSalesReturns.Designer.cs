@@ -965,7 +965,6 @@ namespace JalroNia.Inventory.Transactions
 			this.pnlSearch.BorderStyle = BorderStyle.FixedSingle;
 			this.pnlSearch.ControlCode = null;
 			this.pnlSearch.Controls.Add(txtFindBarcode);
-			this.pnlSearch.Controls.Add(lblFindBarcode);
 			this.pnlSearch.Location = new Point(221, 51);
 			this.pnlSearch.Name = "pnlSearch";
 			this.pnlSearch.RightToLeft = RightToLeft.No;
@@ -1574,10 +1573,13 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.pnlPartyColor);
             this.Controls.Add(this.tsButtons);
             this.Name = "frmSalesReturns";
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.Resize += new System.EventHandler(this.frmSalesReturns_Resize);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturns_FormClosing);
             this.chkRoundOff.CheckedChanged += new System.EventHandler(this.chkRoundOff_CheckedChanged);
             this.chkEnableVrPrefix.CheckedChanged += new System.EventHandler(this.chkEnableVrPrefix_CheckedChanged);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.tsButtons.ResumeLayout(false);
             this.tsButtons.PerformLayout();
             this.pnlPartyColor.ResumeLayout(false);

@@ -1047,13 +1047,18 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.tsButtons);
             this.Name = "frmServiceReturn";
             this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
             this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
             this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.dgvInventory.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyUp);
+            this.Resize += new System.EventHandler(this.frmSalesReturns_Resize);
             this.cbWarehouse.SelectedIndexChanged += new System.EventHandler(this.cbWarehouse_SelectedIndexChanged);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturns_FormClosing);
             this.btnBillwise.Click += new System.EventHandler(this.btnBillwise_Click);
             this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
             this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.tsButtons.ResumeLayout(false);
             this.tsButtons.PerformLayout();
             this.pnlMasters.ResumeLayout(false);

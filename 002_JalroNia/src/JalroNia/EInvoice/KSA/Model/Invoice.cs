@@ -86,5 +86,16 @@ namespace JalroNia.EInvoice.KSA.Model
         }
 
     }
+    /// <summary>
+    /// Content of one extension: the signature block, kept as the XML element it is.
+    /// </summary>
+    [Serializable]
+    [XmlType(AnonymousType = true, Namespace = "urn:oasis:names:specification:ubl:schema:xsd:CommonExtensionComponents-2")]
+    [DesignerCategory("code")]
+    public class UBLExtensionsUBLExtensionExtensionContent
+    {
+        [XmlAnyElement]
+        public System.Xml.XmlElement Any { get; set; }
+    }
     #endregion
 }

@@ -1,0 +1,23 @@
+#!/usr/bin/env bash
+# Builds every project and runs the tests: the tests through ZenbeVia.DB need the SQL Server stand-in, so it is
+# started on 127.0.0.1 with the catalog TestCo made from tests/Data/catalog.sql, and stopped at the end.
+set -uo pipefail
+cd "$(dirname "$0")"
+dotnet build JalroNia.sln -nologo -v:q || exit 1
+data=$(mktemp -d)
+port=14330
+server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
+dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql > /dev/null || exit 1
+dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
+pid=$!
+trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
+for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
+log=$(mktemp)
+xvfb-run -a dotnet test JalroNia.sln --no-build 2>&1 | tee "$log"
+rc=${PIPESTATUS[0]}
+passed=$(grep -oP 'Passed:\s+\K\d+' "$log" | awk '{s+=$1} END {print s+0}')
+failed=$(grep -oP 'Failed:\s+\K\d+' "$log" | awk '{s+=$1} END {print s+0}')
+rm -f "$log"
+echo "$passed passed, $failed failed"
+exit "$rc"
