@@ -149,7 +149,7 @@ namespace PelneTo
                             // during Save. The label is updated from it for the SMS, the approval
                             // log remarks and the next-voucher navigation.
                             string VoucherNumber = new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(InvMasterID, ref voucherNo);
-                            ZenbeVia.General.SaveUserActions("Saved Invoice  : " + VoucherNumber, ZenbeVia.General.UserName, this.FormCode);
+                            ZenbeVia.General.SaveUserActions("Saved Invoice  : " + VoucherNumber, ZenbeVia.General.LOGGED_USERNAME, this.FormCode);
                             lblVoucherNum.Text = voucherNo;
                             // The privilege-point message goes out only when points were added or
                             // redeemed. The invoice upload path runs only inside the SMS setting.
@@ -290,7 +290,7 @@ namespace PelneTo
                     {
                         if (DB.CommitTrans())
                         {
-                            ZenbeVia.General.SaveUserActions("Edited Invoice  : " + VOUCHERTYPE + " - " + FORMTYPE + " " + lblVchrPrefix.Text + lblVoucherNum.Text, ZenbeVia.General.UserName, this.FormCode);
+                            ZenbeVia.General.SaveUserActions("Edited Invoice  : " + VOUCHERTYPE + " - " + FORMTYPE + " " + lblVchrPrefix.Text + lblVoucherNum.Text, ZenbeVia.General.LOGGED_USERNAME, this.FormCode);
                             if (chkPrintAfterSave.Checked) PrintVoucher(InvMasterID, false);
                             Activate();
                             this.BringToFront();

@@ -318,7 +318,7 @@ namespace PelneTo
                 dgvInventory.CurrentRow.Cells["UnitId"].Value = dt.Rows[0]["UnitId"].ToString();
                 dgvInventory.CurrentRow.Cells["UnitConversion"].Value = dt.Rows[0]["UnitConversion"].ToString();
                 dgvInventory.CurrentRow.Cells["UnitRate"].Value = dt.Rows[0]["UnitRate"].ToString();
-                dgvInventory.CurrentRow.Cells["Rate"].Value = General.Val(dt.Rows[0]["SRate"].ToString()).ToString(General.DecimalPointQty);
+                dgvInventory.CurrentRow.Cells["Rate"].Value = General.Val(dt.Rows[0]["SRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                 dgvInventory.CurrentRow.Cells["FreeQty"].Value = 0;
                 dgvInventory.CurrentRow.Cells["Free"].Value = 0;
                 dgvInventory.CurrentRow.Cells["Remarks"].Value = 0;

@@ -309,7 +309,7 @@ namespace PelneTo
                         dgvInventory.Rows[RowNumber].Cells["txtbulkrate"].Value = dtProduct.Rows[0]["Rate"].ToString();
                         // This formatted case rate is overwritten by 0 a few lines below, so free
                         // lines always carry a zero sale price and rate.
-                        dgvInventory.Rows[RowNumber].Cells["colsaleprice"].Value = General.Val(dtProduct.Rows[0]["CaseRate"].ToString()).ToString("F"+General.DECIMALPOINT);
+                        dgvInventory.Rows[RowNumber].Cells["colsaleprice"].Value = General.Val(dtProduct.Rows[0]["CaseRate"].ToString()).ToString("F"+ZenbeVia.Settings.MainSettings.decimalPoints);
 
                         dgvInventory.Rows[RowNumber].Cells["colamount"].Value = 0;
                         dgvInventory.Rows[RowNumber].Cells["ColDiscAmount"].Value = 0;

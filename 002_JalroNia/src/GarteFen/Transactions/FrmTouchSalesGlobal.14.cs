@@ -131,7 +131,7 @@ namespace GarteFen.Transactions
 					txtCouponAmount.Text = "";
 					txtBillDisc.Text= txtPaymentDisc.Text = ZenbeVia.General.Val(dsTrans.Tables[0].Rows[0]["Disc"]).ToString(ZenbeVia.General.GetNumericFormat());
 					txtAdAmt1TbBill.Text = ZenbeVia.General.Val(dsTrans.Tables[0].Rows[0]["AdCharges"]).ToString(ZenbeVia.General.GetNumericFormat());
-					txtTaxValue.Text = ZenbeVia.General.Val(dsTrans.Tables[0].Rows[0]["TaxValue"]).ToString(ZenbeVia.Settings.Sales.TaxValueFormat);
+					txtTaxValue.Text = ZenbeVia.General.Val(dsTrans.Tables[0].Rows[0]["TaxValue"]).ToString(ZenbeVia.General.GetTaxFormat());
 					txtGrossTotal.Text = ZenbeVia.General.Val(dsTrans.Tables[0].Rows[0]["GrossTotal"]).ToString(ZenbeVia.General.GetNumericFormat());
 					try
 					{

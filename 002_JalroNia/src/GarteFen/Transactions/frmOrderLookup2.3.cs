@@ -33,7 +33,7 @@ namespace GarteFen.Transactions
             objInventoryTransactionMaster.VoucherType = VoucherType;
             objInventoryTransactionMaster.VoucherForm = "";
             objInventoryTransactionMaster.TransactionDate = ZenbeVia.General.SoftwareDate;
-            General.SaveUserActions("Search Table Seat " + TableNumber + "/" + SeatNumber, ZenbeVia.General.ComputerName, this.Name);
+            General.SaveUserActions("Search Table Seat " + TableNumber + "/" + SeatNumber, System.Environment.MachineName, this.Name);
             ds = objInventoryTransactionMaster.LoadInvTransactionMasterByTableAndSeat();
             // Tables 0 and 1 are read before the try block, so a result with fewer than two tables
             // throws out of this method instead of returning false.

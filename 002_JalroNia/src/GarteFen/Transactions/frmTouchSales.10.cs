@@ -96,7 +96,7 @@ namespace GarteFen.Transactions
                 
                 // The user action is logged, and a print record is stored for today's date, after
                 // every voucher type prints.
-                ZenbeVia.General.SaveUserActions("Printed " + VOUCHERTYPE + " Design - " + FORMTYPE + " - Bill No : " + txtBillNum.Text, ZenbeVia.General.UserID, FormCode, "");
+                ZenbeVia.General.SaveUserActions("Printed " + VOUCHERTYPE + " Design - " + FORMTYPE + " - Bill No : " + txtBillNum.Text, ZenbeVia.General.USERID.ToString(), FormCode, "");
                 JalroNia.Accounts.Transactions.PrintTrans pt = new JalroNia.Accounts.Transactions.PrintTrans();
 
                 pt.InsertInvPrintDetails(InvTransMasterID, 0, System.DateTime.Today);

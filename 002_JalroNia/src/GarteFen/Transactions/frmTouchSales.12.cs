@@ -172,7 +172,7 @@ namespace GarteFen.Transactions
                     // Reassigns the same CostcentreID value set earlier in this method, this time
                     // formatted with the numeric format, so the formatted text is what stays.
                     txtAdAmt1TbBill.Text = General.Val(ds.Tables[0].Rows[0]["CostcentreID"]).ToString(General.GetNumericFormat());
-                    txtTaxValue.Text = General.Val(ds.Tables[0].Rows[0]["ServiceTaxAmount"]).ToString(General.GetBillingFormat());
+                    txtTaxValue.Text = General.Val(ds.Tables[0].Rows[0]["ServiceTaxAmount"]).ToString(ZenbeVia.General.GetCurrencyFormat());
                     txtGrossTotal.Text = General.Val(ds.Tables[0].Rows[0]["CardAmount"]).ToString(General.GetNumericFormat());
                     txtTaxOnDisc.Text = General.Val(ds.Tables[0].Rows[0]["TaxOnBillDisc"]).ToString(General.GetNumericFormat());
                     // The note fields are optional, so a failure here leaves the notes unset

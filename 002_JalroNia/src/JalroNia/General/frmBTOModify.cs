@@ -229,7 +229,7 @@ namespace JalroNia.General
             dgvPromotion.Rows[dgvPromotion.Rows.Count - 1].Cells["clmNewTotalDifference"].Value = GrandTotalDifference;
             // Rounded to the configured number of amount decimals. This is the value
             // btnProcess_Click checks and the debit note posts.
-            txtTotalPromotion.Text = (TotalDifference * PriceDifference).ToString("f" + ZenbeVia.General.AmountRoundOff);
+            txtTotalPromotion.Text = (TotalDifference * PriceDifference).ToString("f" + ZenbeVia.Settings.MainSettings.decimalPoints);
         }
 
 

@@ -179,7 +179,7 @@ namespace JalroNia.General {
                     // to let the close go on.
                     IsAuthorised = false;
                     String counterShiftAuthKey = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-417510666 ^ -417504670);
-                    frmAuthorisations authFrm = new frmAuthorisations(this, counterShiftAuthKey, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166706002));
+                    PelneTo.frmAuthorisations authFrm = new PelneTo.frmAuthorisations(this, counterShiftAuthKey, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166706002));
                     authFrm.ShowDialog();
                     if (IsAuthorised == false) return;
                 }

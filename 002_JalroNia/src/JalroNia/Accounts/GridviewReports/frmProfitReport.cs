@@ -786,7 +786,7 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Columns[2].DefaultCellStyle.Format = General.Currency_Format;
                 dgvReport.Columns[12].DefaultCellStyle.Format = General.Currency_Format;
                 dgvReport.Columns[11].DefaultCellStyle.Format = General.Currency_Format;
-                dgvReport.Columns[2].DefaultCellStyle.Format = General.GetLengthFormatDotQtyDecimals();
+                dgvReport.Columns[2].DefaultCellStyle.Format = ZenbeVia.General.GetNumericFormat();
 
                 dgvReport.Rows[rowCount].Cells[1].Value = "   Total:   ";
                 dgvReport.Rows[rowCount].Cells[8].Value = dgvReport.CalculateColumnSum(8);

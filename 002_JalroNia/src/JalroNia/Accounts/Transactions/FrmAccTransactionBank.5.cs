@@ -182,7 +182,7 @@ namespace JalroNia.Accounts.Transactions
                     }
                     // A missing or unparsable cheque date throws here and stops loading for this
                     // and all later rows.
-                    dgvAccounts.Rows[i].Cells["dgcChequeDate"].Value = Convert.ToDateTime(dsAccTransactionDetails.Tables[0].Rows[i]["CHEQUEDATE"].ToString()).ToString(Settings.DateFormat);
+                    dgvAccounts.Rows[i].Cells["dgcChequeDate"].Value = Convert.ToDateTime(dsAccTransactionDetails.Tables[0].Rows[i]["CHEQUEDATE"].ToString()).ToString(ZenbeVia.General.GetDateFormat());
                     dgvAccounts.Rows[i].Cells["dgcChequeClearDate"].Value = dsAccTransactionDetails.Tables[0].Rows[i]["CHEQUECLEARDATE"].ToString();
                     dgvAccounts.Rows[i].Cells["dgcLedgerWorkCentre"].Value = dsAccTransactionDetails.Tables[0].Rows[i]["LEDGERPRODUCTIONCENTRE"].ToString();
                     dgvAccounts.Rows[i].Cells["dgcLedgerCostCentre"].Value = dsAccTransactionDetails.Tables[0].Rows[i]["LEDGERCOSTCENTRE"].ToString();

@@ -153,7 +153,7 @@ namespace JalroNia.EInvoice.KSA
             if (previousInvoiceHash == "") { previousInvoiceHash = Convert.ToBase64String(eNew.GetSHA256FromString("0")); }
             // Sign_Invoice_v2 returns the hash of this invoice. It is kept as Current_Invoice_Hash
             // and becomes the previous hash of the next invoice in the chain.
-            Current_Invoice_Hash = eNew.Sign_Invoice_v2(EGSCertifiacate.BinarySecurityToken, EGSCertifiacate.Privatekey, _VisualXml,
+            Current_Invoice_Hash = eNew.Sign_Invoice_v2(EGSCertifiacate.BinarySecurityToken, EGSCertifiacate.PrivateKey, _VisualXml,
                                     ref _SingedXml, previousInvoiceHash, InvTransactionMasterID, BranchID);
 
 
@@ -271,7 +271,7 @@ namespace JalroNia.EInvoice.KSA
                 }
 
                 Current_Invoice_Hash = eNew.Sign_Invoice_v2(EGSCertifiacate.BinarySecurityToken, EGSCertifiacate.CSR_PrivateKey_PlanText_Compliance, basexml1, ref _SingedXml, previousInvoiceHash,
-                    InvTransactionMasterID, BranchID, EGSCertifiacate.ProductionCertificate, Current_Invoice_Hash);
+                    InvTransactionMasterID, BranchID, EGSCertifiacate.ProdCertificate, Current_Invoice_Hash);
 
                 SaveMasterEInvoiceFields(eNew.SigningInformation.AccumulatedXMLDocument.OuterXml, false);
 

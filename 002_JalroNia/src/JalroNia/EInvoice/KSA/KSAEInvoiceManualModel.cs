@@ -458,3 +458,19 @@ namespace JalroNia.EInvoice.KSA
     #endregion
     #endregion
 }
+namespace JalroNia.EInvoice.KSA.CommonModels
+{
+    /// <summary>
+    /// JSON body that SendToZatcaServer posts: the invoice text with its uuid, hash and, for some
+    /// customer types, the QR code; PIH and the certificate go with it.
+    /// </summary>
+    public class Invoice
+    {
+        public string invoice { get; set; }
+        public string uuid { get; set; }
+        public string invoiceHash { get; set; }
+        public string qrCode { get; set; }
+        public string PIH { get; set; }
+        public string Certificate { get; set; }
+    }
+}

@@ -17,7 +17,7 @@ namespace JalroNia.HR.GridViewReports
             // This runs before MdiParent is set, so the new instance is not yet among the MDI
             // children when the earlier one is closed by name.
             if (CloseFormIfOpened)
-                CloseOpenedForm(this.Name, false);
+                CloseOpenedForm(this.Name);
 
             this.MdiParent = General.objFrmMain;            
            
@@ -26,10 +26,10 @@ namespace JalroNia.HR.GridViewReports
             this.dgvReport.Paint += new PaintEventHandler(dgvReport_Paint);
             // The report and form codes are kept in encoded form and decoded here. The grid
             // receives the same two values as the form.
-            this.ReportCode = Base64Decode(FormControls.ControlText.cEmployeeDocuments);
-            this.FormCode = Base64Decode(FormControls.ControlText.cHRRegisters);
-            this.dgvReport.ControlCode = Base64Decode(FormControls.ControlText.cEmployeeDocuments);
-            this.dgvReport.GridViewCode = Base64Decode(FormControls.ControlText.cHRRegisters);
+            this.ReportCode = ZenbeVia.General.Base64Decode(FormControls.ControlText.cEmployeeDocuments);
+            this.FormCode = ZenbeVia.General.Base64Decode(FormControls.ControlText.cHRRegisters);
+            this.dgvReport.ControlCode = ZenbeVia.General.Base64Decode(FormControls.ControlText.cEmployeeDocuments);
+            this.dgvReport.GridViewCode = ZenbeVia.General.Base64Decode(FormControls.ControlText.cHRRegisters);
         }
 
         /// <summary>

@@ -38,7 +38,7 @@ namespace JalroNia.HR.GridViewReports
             InitializeComponent();
             // ValueChanged is hooked inside InitializeComponent, so this must come after it for a
             // changed value to fill dtpFrom and dtpTo.
-            dtpMonthYear.Value = SoftwareDate.Date;
+            dtpMonthYear.Value = ZenbeVia.General.SoftwareDate.Date;
             cbEmployee.RefreshEmployees();
         }
         #endregion

@@ -334,7 +334,7 @@ namespace JalroNia.HR.Transactions
             // The master ID is built by joining the branch ID text and the number text, so branch
             // 2 and number 15 give 215.
             object[,] parameter ={
-                                       {"@vEmpLeaveEntryMasterID",Convert.ToInt64(ZenbeVia.SystemProperty.BranchID + btnUpDown.Value.ToString())},
+                                       {"@vEmpLeaveEntryMasterID",Convert.ToInt64(ZenbeVia.General.BRANCHID + btnUpDown.Value.ToString())},
                                        {"@vBranchID",ZenbeVia.General.BRANCHID}
                                        }; // get master at the time of voucher no change
             DataSet dsLeaveMaster = new DataSet();
@@ -345,7 +345,7 @@ namespace JalroNia.HR.Transactions
                 {
                     // The same branch-prefix joining as the lookup parameter, so the stored ID
                     // matches what the details query receives.
-                    EmpLeaveEntryMasterID = Convert.ToInt64(ZenbeVia.SystemProperty.BranchID + dsLeaveMaster.Tables[0].Rows[0]["EmpLeaveEntryMasterID"].ToString());
+                    EmpLeaveEntryMasterID = Convert.ToInt64(ZenbeVia.General.BRANCHID + dsLeaveMaster.Tables[0].Rows[0]["EmpLeaveEntryMasterID"].ToString());
                     dtpDate.Text = dsLeaveMaster.Tables[0].Rows[0]["Date1"].ToString();
                     dtpFrom.Text = dsLeaveMaster.Tables[0].Rows[0]["LeaveFrom"].ToString();
                     dtpTo.Text = dsLeaveMaster.Tables[0].Rows[0]["LeaveTo"].ToString();
@@ -561,11 +561,11 @@ namespace JalroNia.HR.Transactions
                         if (dsLeaveEntryRpt.Tables[0].Rows[i]["Morning"].ToString() == "True")
                             dgvRptMaster.Rows[i].Cells["RptMorning"].Value = Constants.ARTICLE;
                         else
-                            dgvRptMaster.Rows[i].Cells["RptMorning"].Value = Constants.STRING_EMPTY;
+                            dgvRptMaster.Rows[i].Cells["RptMorning"].Value = string.Empty;
                         if (dsLeaveEntryRpt.Tables[0].Rows[i]["Noon"].ToString() == "True")
                             dgvRptMaster.Rows[i].Cells["RptEvening"].Value = Constants.ARTICLE;
                         else
-                            dgvRptMaster.Rows[i].Cells["RptEvening"].Value = Constants.STRING_EMPTY;
+                            dgvRptMaster.Rows[i].Cells["RptEvening"].Value = string.Empty;
                         dgvRptMaster.Rows[i].Cells["Days"].Value = dsLeaveEntryRpt.Tables[0].Rows[i]["NoDays"].ToString();
                         dgvRptMaster.Rows[i].Cells["Description"].Value = dsLeaveEntryRpt.Tables[0].Rows[i]["Description"].ToString();
                     }

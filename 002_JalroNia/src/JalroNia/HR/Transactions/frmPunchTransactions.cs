@@ -208,7 +208,7 @@ namespace JalroNia.HR.Transactions
         {
             // The title shows both dates in the shared date format, for example "Attendance for
             // the period from <from> to <to>", and adds " - <name>" for a single employee.
-            this.lblReportTitle.Text = this.lblReportTitle.Text = "Attendance for the period from " + this.FromDate.ToString(ZenbeVia.General.DateFormat()) + " to " + this.ToDate.ToString(ZenbeVia.General.DateFormat());
+            this.lblReportTitle.Text = this.lblReportTitle.Text = "Attendance for the period from " + this.FromDate.ToString(ZenbeVia.General.GetDateFormat()) + " to " + this.ToDate.ToString(ZenbeVia.General.GetDateFormat());
             if (this.EmployeeID > 0)
             {
                 this.lblReportTitle.Text += " - " + EmployeeName;

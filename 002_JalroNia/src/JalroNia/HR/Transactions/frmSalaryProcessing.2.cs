@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ValraTo.Transactions;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ValraTo.Masters;
 using CydaVo.Masters;

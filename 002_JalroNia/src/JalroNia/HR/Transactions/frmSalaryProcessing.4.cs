@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ValraTo.Transactions;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ZenbeVia.Windows.Forms;
 using ZenleTo;
 namespace JalroNia.HR.Transactions

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data;
 using ZenbeVia;
+using static ZenbeVia.Settings;
 using ValraTo.Masters;
 using ZenbeVia.Windows.Forms;
 namespace JalroNia.HR.Transactions

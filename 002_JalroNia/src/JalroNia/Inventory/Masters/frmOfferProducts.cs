@@ -260,7 +260,7 @@ namespace JalroNia.Inventory.Masters
                         {
                             // The master and all its detail rows are written in one transaction,
                             // so a partly saved offer is never committed.
-                            DB.BeginTrans(General.DatabaseName);
+                            DB.BeginTrans(DB.GetDBName());
                             Object[,] Parms = { { "@plngBranchID", General.BRANCHID }, { "@plngProductBatchID", cbProductBatch.SelectedValue }, { "@pintQty", txtQty.Text }, { "@pFromDate", dtpFromDate.Value }, { "@pToDate", dtpToDate.Value }, { "@plngUserID", General.USERID } };
                             // The new master ID is held in this local, and every detail row below
                             // is written against it, so all rows land under the master this call
@@ -305,7 +305,7 @@ namespace JalroNia.Inventory.Masters
                     {
                         try
                         {
-                            DB.BeginTrans(General.DatabaseName);
+                            DB.BeginTrans(DB.GetDBName());
                             Object[,] Parms = { { "@plngOfferProductMasterID", OfferProductMasterID }, { "@plngBranchID", General.BRANCHID }, { "@plngProductBatchID", cbProductBatch.SelectedValue }, { "@pintQty", txtQty.Text }, { "@pFromDate", dtpFromDate.Value }, { "@pToDate", dtpToDate.Value }, { "@plngUserID", General.USERID } };
                             long SavedMasterID = Convert.ToInt64(DB.ExecuteScalar_SP("PosOfferProductAddEdit_Master", Parms));
                             if (SavedMasterID > 0)

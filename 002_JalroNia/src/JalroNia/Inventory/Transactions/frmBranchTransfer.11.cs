@@ -118,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
 
                         // ToTable(true, ...) keeps only these columns and drops duplicate rows
                         // that match on all of them.
-                        dgvProduct.DataSource = dtProducts.DefaultView.ToTable(true, Prod.ProductID, Prod.ProductName, Prod.Barcode, Prod.MRP, Prod.SalesRate, Prod.TaxPercentage);
+                        dgvProduct.DataSource = dtProducts.DefaultView.ToTable(true, "ProductID", "ProductName", "Barcode", "MRP", "SalesRate", "TaxPercentage");
 
                         // The panel is placed just below the current cell; Top adds the grid's
                         // offset while Left uses the cell's left edge alone.
@@ -132,12 +132,12 @@ namespace JalroNia.Inventory.Transactions
 
                         // Name and barcode take 70% and 28% of the list width; the product id
                         // column is hidden below.
-                        dgvProduct.Columns[Prod.ProductName].Width = Convert.ToInt32(dgvProduct.Width * 0.70);
-                        dgvProduct.Columns[Prod.Barcode].Width = Convert.ToInt32(dgvProduct.Width * 0.28);
+                        dgvProduct.Columns["ProductName"].Width = Convert.ToInt32(dgvProduct.Width * 0.70);
+                        dgvProduct.Columns["Barcode"].Width = Convert.ToInt32(dgvProduct.Width * 0.28);
 
                         SetProductPanelSize();
 
-                        dgvProduct.Columns[Prod.ProductID].Visible = false;
+                        dgvProduct.Columns["ProductID"].Visible = false;
                         dgvProduct.LoadGridViewDesignSettings();
                     }
                     else
@@ -166,7 +166,7 @@ namespace JalroNia.Inventory.Transactions
                         // text as a barcode.
                         dtProducts = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsView(barcode, true, VOUCHERTYPE, false);
 
-                        dgvProduct.DataSource = dtProducts.DefaultView.ToTable(true, Prod.ProductID, Prod.ProductName, Prod.Barcode, Prod.MRP, Prod.SalesRate, Prod.TaxPercentage);
+                        dgvProduct.DataSource = dtProducts.DefaultView.ToTable(true, "ProductID", "ProductName", "Barcode", "MRP", "SalesRate", "TaxPercentage");
 
                         pnlProductBatches.Top = dgvInventory.Top + (dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true)).Bottom;
                         pnlProductBatches.Left = dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Left;
@@ -176,12 +176,12 @@ namespace JalroNia.Inventory.Transactions
                         dgvProductBatches.Visible = false;
                         lblproductName.Visible = false;
 
-                        dgvProduct.Columns[Prod.ProductName].Width = Convert.ToInt32(dgvProduct.Width * 0.70);
-                        dgvProduct.Columns[Prod.Barcode].Width = Convert.ToInt32(dgvProduct.Width * 0.28);
+                        dgvProduct.Columns["ProductName"].Width = Convert.ToInt32(dgvProduct.Width * 0.70);
+                        dgvProduct.Columns["Barcode"].Width = Convert.ToInt32(dgvProduct.Width * 0.28);
 
                         SetProductPanelSize();
 
-                        dgvProduct.Columns[Prod.ProductID].Visible = false;
+                        dgvProduct.Columns["ProductID"].Visible = false;
                         dgvProduct.LoadGridViewDesignSettings();
                     }
                     else
@@ -319,7 +319,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     long _ProductID = 0;
 
-                    _ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[Prod.ProductID].Value);
+                    _ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ProductID"].Value);
 
                     LoadProductBatchGrid(_ProductID);
 

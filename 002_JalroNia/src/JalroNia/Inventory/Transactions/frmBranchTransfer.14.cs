@@ -183,7 +183,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void ShowProductSerialForm()
         {
-            var PriceRateWithDecimal = Convert.ToInt32(dgvInventory.CurrentRow.Cells["PriceRateWithDecimal"].FormattedValue.ToString().Val());
+            var PriceRateWithDecimal = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["PriceRateWithDecimal"].FormattedValue.ToString()));
             new frmProductSerials(ref dgvInventory, dgvInventory.CurrentRow.Cells[0].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells["ProductName"].FormattedValue.ToString(), PriceRateWithDecimal, VOUCHERTYPE, InvTransMasterID);
         }
 
@@ -466,7 +466,7 @@ namespace JalroNia.Inventory.Transactions
                 if (!(Val < 0))
                 {
                     var objITM = new InventoryTransactionMaster();
-                    objITM.AcceptOrRejectTransactions(InvTransMasterID, VoucherStatus.Approved, "");
+                    objITM.AcceptOrRejectTransactions(InvTransMasterID, "Accept", "");
 
                     SaveUserActions(@"APPROVE Voucher :" + VOUCHERTYPE + @" voucherPrefix : " + FORMTYPE + @" voucherPrefix : " + txtVrPrefix.Text + txtVrNumber.Text, Vouchertype.SalesInvoice, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
 
@@ -566,7 +566,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             // An approved voucher shows who approved it and when. Any other status
                             // shows the status, the date and the rejection comment instead.
-                            if(ds.Tables[0].Rows[0]["StatusText"].ToString() == VoucherStatus.Approved)
+                            if(ds.Tables[0].Rows[0]["StatusText"].ToString() == "Accept")
                             {
                                 strApproveReject = ds.Tables[0].Rows[0]["UserName"].ToString() + " on " + ds.Tables[0].Rows[0]["ApproveRejectDate"].ToString();
                             }

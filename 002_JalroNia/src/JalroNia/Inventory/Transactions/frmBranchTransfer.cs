@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using ZenbeVia;
 using ZenleTo;
 using DevExpress.XtraEditors;
-using Microsoft.SqlServer.Management.Smo;
 using DevExpress.Utils;
 using System.Net.Http;
 using System.Net.Http.Headers;

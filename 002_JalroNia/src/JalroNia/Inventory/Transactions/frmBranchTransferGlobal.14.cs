@@ -74,7 +74,7 @@ namespace JalroNia.Inventory.Transactions
                         btnDelete.Enabled = true;
                         btnPrint.Enabled = true;
                         SetUserRights();
-                        loadInvTransactionDetails(strSelectQuery: "", ParTransMasterID: dtTranMasterID, IBranchID: Convert.ToInt32(cbBranch.SelectedValue), IsGridView: false);
+                        loadInvTransactionDetails(strDrCr: "", PITransMasterID: dtTranMasterID, _BranchId: Convert.ToInt32(cbBranch.SelectedValue), ISPE: false);
                         PIVoucherType = "";
                         // The lookup inputs are cleared only after loadInvTransactionDetails has
                         // run, so a successful load leaves the search fields empty for the next
@@ -194,7 +194,7 @@ namespace JalroNia.Inventory.Transactions
                         btnDelete.Enabled = true;
                         btnPrint.Enabled = true;
                         SetUserRights();
-                        loadInvTransactionDetails(strSelectQuery: "", ParTransMasterID: dtTranMasterID, IBranchID: 0, IsGridView: false);
+                        loadInvTransactionDetails(strDrCr: "", PITransMasterID: dtTranMasterID, _BranchId: 0, ISPE: false);
                         cbvouchertype.Text = cbFormType.Text = cbprefix.Text = txtPIVno.Text = "";
                         PIVoucherType = "";
                         return true;
@@ -237,7 +237,7 @@ namespace JalroNia.Inventory.Transactions
                         btnDelete.Enabled = true;
                         btnPrint.Enabled = true;
                         SetUserRights();
-                        loadInvTransactionDetails(strSelectQuery: "", ParTransMasterID: dtTranMasterID, IBranchID: 0, IsGridView: false);
+                        loadInvTransactionDetails(strDrCr: "", PITransMasterID: dtTranMasterID, _BranchId: 0, ISPE: false);
                         cbvouchertype.Text = cbFormType.Text = cbprefix.Text = txtPIVno.Text = "";
                         return true;
                     }
@@ -280,7 +280,7 @@ namespace JalroNia.Inventory.Transactions
                         btnDelete.Enabled = true;
                         btnPrint.Enabled = true;
                         SetUserRights();
-                        loadInvTransactionDetails(strSelectQuery: "", ParTransMasterID: dtTranMasterID, IBranchID: 0, IsGridView: false);
+                        loadInvTransactionDetails(strDrCr: "", PITransMasterID: dtTranMasterID, _BranchId: 0, ISPE: false);
                         return true;
                     }
                 }
@@ -320,7 +320,7 @@ namespace JalroNia.Inventory.Transactions
                         btnDelete.Enabled = true;
                         btnPrint.Enabled = true;
                         SetUserRights();
-                        loadInvTransactionDetails(strSelectQuery: "", ParTransMasterID: dtTranMasterID, IBranchID: 0, IsGridView: false);
+                        loadInvTransactionDetails(strDrCr: "", PITransMasterID: dtTranMasterID, _BranchId: 0, ISPE: false);
                         cbvouchertype.Text = cbFormType.Text = cbprefix.Text = txtPIVno.Text = "";
                         return true;
                     }

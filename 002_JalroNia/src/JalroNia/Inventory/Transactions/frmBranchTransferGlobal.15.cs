@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Transactions
                                     + "Voucher Form : " + txtVrPrefix.Text + txtVrNumber.Text,
                                     General.INSERT, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
 
-                ZenbeVia.General.ShowMessageBox("Transaction is approved! " + General.CRLF + "This is the last approval for this transaction", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ZenbeVia.General.ShowMessageBox("Transaction is approved! " + Environment.NewLine + "This is the last approval for this transaction", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 // Hiding the approve controls before closing keeps a second approval from being
                 // sent for the same transaction.
@@ -102,7 +102,7 @@ namespace JalroNia.Inventory.Transactions
 
             // The gate pass number belongs to the rejected document and is cleared so it is not
             // carried onto the new one.
-            txtGatePassNo.Text = General.EMPTY;
+            txtGatePassNo.Text = string.Empty;
 
             AllowStockUpdate = true;
 

@@ -21,26 +21,26 @@ namespace JalroNia.Inventory.Transactions
         {
             // The product column marks a row as filled, which the grid uses to tell real rows from
             // the empty entry row.
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns[InvInventory.PRODUCTID].Index;
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns[ProductID.Name].Index;
             dgvInventory.ShowAutoSummary = true;
             dgvInventory.AddSummaryColumns(InvInventory.BOX);
             dgvInventory.AddSummaryColumns(InvInventory.PIECES);
-            dgvInventory.AddSummaryColumns(InvInventory.QUANTITY);
-            dgvInventory.AddSummaryColumns(InvInventory.FREEQUANTITY);
-            dgvInventory.AddSummaryColumns(InvInventory.FREE);
-            dgvInventory.AddSummaryColumns(InvInventory.NETAMOUNT);
-            dgvInventory.AddSummaryColumns(InvInventory.GROSSAMOUNT);
-            dgvInventory.AddSummaryColumns(InvInventory.DISCPERCENTAGE);
-            dgvInventory.AddSummaryColumns(InvInventory.DISCOUNT);
-            dgvInventory.AddSummaryColumns(InvInventory.TAXAMOUNT);
-            dgvInventory.AddSummaryColumns(InvInventory.CESSAMOUNT);
-            dgvInventory.AddSummaryColumns(InvInventory.AMOUNT);
+            dgvInventory.AddSummaryColumns(Qty.Name);
+            dgvInventory.AddSummaryColumns(Free.Name);
+            dgvInventory.AddSummaryColumns(Free.Name);
+            dgvInventory.AddSummaryColumns(NetValue.Name);
+            dgvInventory.AddSummaryColumns(Gross.Name);
+            dgvInventory.AddSummaryColumns(DiscPerc.Name);
+            dgvInventory.AddSummaryColumns(Discount.Name);
+            dgvInventory.AddSummaryColumns(VatAmount.Name);
+            dgvInventory.AddSummaryColumns(CessAmt.Name);
+            dgvInventory.AddSummaryColumns(Total.Name);
 
             dgvInventory.AddUserEntryColumns(InvInventory.BOX);
             dgvInventory.AddUserEntryColumns(InvInventory.BQTY);
-            dgvInventory.AddUserEntryColumns(InvInventory.QUANTITY);
-            dgvInventory.AddUserEntryColumns(InvInventory.FREEQUANTITY);
-            dgvInventory.AddUserEntryColumns(InvInventory.FREE);
+            dgvInventory.AddUserEntryColumns(Qty.Name);
+            dgvInventory.AddUserEntryColumns(Free.Name);
+            dgvInventory.AddUserEntryColumns(Free.Name);
 
             lblApprovalStatus.Text = "";
             // Sorting is turned off so the row order stays the order in which lines were entered.

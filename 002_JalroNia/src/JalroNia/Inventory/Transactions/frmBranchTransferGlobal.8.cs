@@ -45,19 +45,19 @@ namespace JalroNia.Inventory.Transactions
                 for (int rval = 0; rval < ds.Tables[0].Rows.Count; rval++)
                 {
                     this.dgvInventory.Rows[rval].HeaderCell.Value = (rval + 1).ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmCode.Name].Value = ds.Tables[0].Rows[rval]["Code"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmLedgerName.Name].Value = ds.Tables[0].Rows[rval]["ProductName"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmUnit.Name].Value = ds.Tables[0].Rows[rval]["UnitName"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmRate.Name].Value = ds.Tables[0].Rows[rval]["Rate"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.PODetailsID.Name].Value = ds.Tables[0].Rows[rval]["PODetailsID"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmQTY.Name].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[rval]["QTY"].ToString()), 4).ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmFreeQty.Name].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[rval]["FreeQty"].ToString()), 4).ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmProductID.Name].Tag = ds.Tables[0].Rows[rval]["ProductID"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmUnitID.Name].Value = ds.Tables[0].Rows[rval]["UnitID"].ToString();
+                    dgvInventory.Rows[rval].Cells[PCode.Name].Value = ds.Tables[0].Rows[rval]["Code"].ToString();
+                    dgvInventory.Rows[rval].Cells[Product.Name].Value = ds.Tables[0].Rows[rval]["ProductName"].ToString();
+                    dgvInventory.Rows[rval].Cells[Unit.Name].Value = ds.Tables[0].Rows[rval]["UnitName"].ToString();
+                    dgvInventory.Rows[rval].Cells[UnitPrice.Name].Value = ds.Tables[0].Rows[rval]["Rate"].ToString();
+                    dgvInventory.Rows[rval].Cells[GDTransDetailsID.Name].Value = ds.Tables[0].Rows[rval]["PODetailsID"].ToString();
+                    dgvInventory.Rows[rval].Cells[Qty.Name].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[rval]["QTY"].ToString()), 4).ToString();
+                    dgvInventory.Rows[rval].Cells[Free.Name].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[rval]["FreeQty"].ToString()), 4).ToString();
+                    dgvInventory.Rows[rval].Cells[ProductID.Name].Tag = ds.Tables[0].Rows[rval]["ProductID"].ToString();
+                    dgvInventory.Rows[rval].Cells[UnitID.Name].Value = ds.Tables[0].Rows[rval]["UnitID"].ToString();
                     dgvInventory.Rows[rval].Cells[Columns.clmPreviousRate.Name].Value = ds.Tables[0].Rows[rval]["PreviousRate"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmGrossAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["GrossAmount"].ToString()) + Convert.ToDouble(ds.Tables[0].Rows[rval]["GrossAmount"].ToString()));
-                    dgvInventory.Rows[rval].Cells[Columns.clmTotalAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Total"].ToString()));
-                    dgvInventory.Rows[rval].Cells[Columns.clmBarcode.Name].Value = ds.Tables[0].Rows[rval]["Barcode"].ToString();
+                    dgvInventory.Rows[rval].Cells[Gross.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["GrossAmount"].ToString()) + Convert.ToDouble(ds.Tables[0].Rows[rval]["GrossAmount"].ToString()));
+                    dgvInventory.Rows[rval].Cells[Total.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Total"].ToString()));
+                    dgvInventory.Rows[rval].Cells[BarCode.Name].Value = ds.Tables[0].Rows[rval]["Barcode"].ToString();
 
                     // For branch orders with the MSP option checked, a positive MSPValue replaces
                     // the MRP and gives Amount = MSPValue × QTY, for example 25.50 × 4 = 102.00. A
@@ -66,13 +66,13 @@ namespace JalroNia.Inventory.Transactions
                     {
                         if (chkBTOUsingMSP.Checked && Convert.ToDouble(ds.Tables[0].Rows[rval]["MSPValue"].ToString()) > 0)
                         {
-                            dgvInventory.Rows[rval].Cells[Columns.clmMRP.Name].Value = Convert.ToDouble(ds.Tables[0].Rows[rval]["MSPValue"].ToString());
+                            dgvInventory.Rows[rval].Cells[MRP.Name].Value = Convert.ToDouble(ds.Tables[0].Rows[rval]["MSPValue"].ToString());
                             dgvInventory.Rows[rval].Cells[Columns.clmAmount.Name].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[rval]["MSPValue"].ToString()) * General.Val(ds.Tables[0].Rows[rval]["QTY"].ToString()));
                         }
                     }
-                    dgvInventory.Rows[rval].Cells[Columns.CessRate.Name].Value = ds.Tables[0].Rows[rval]["CessRate"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.CessAmount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["CessAmount"].ToString()));
-                    dgvInventory.Rows[rval].Cells[Columns.StateCessAmount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["StateCessAmount"].ToString()));
+                    dgvInventory.Rows[rval].Cells[CessPerc.Name].Value = ds.Tables[0].Rows[rval]["CessRate"].ToString();
+                    dgvInventory.Rows[rval].Cells[CessAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["CessAmount"].ToString()));
+                    dgvInventory.Rows[rval].Cells[AddnlCessAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["StateCessAmount"].ToString()));
                     dgvInventory.Rows[rval].Cells[Columns.NetAmount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["NetTotal"].ToString()));
 
                     // Global ledger, department and cost links are loaded only in the global app
@@ -93,14 +93,14 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else
                     {
-                        dgvInventory.Rows[rval].Cells[Columns.clmDiscPer.Name].Value = ds.Tables[0].Rows[rval]["DiscountPer"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmDiscAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["DiscountAmount"].ToString()));
+                        dgvInventory.Rows[rval].Cells[DiscPerc.Name].Value = ds.Tables[0].Rows[rval]["DiscountPer"].ToString();
+                        dgvInventory.Rows[rval].Cells[Discount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["DiscountAmount"].ToString()));
                     }
 
                     dgvInventory.Rows[rval].Cells[Columns.clmNetRate.Name].Value = ds.Tables[0].Rows[rval]["NetRate"].ToString();
                     dgvInventory.Rows[rval].Cells[Columns.FromBinID.Name].Value = ds.Tables[0].Rows[rval]["FromBinID"].ToString();
                     dgvInventory.Rows[rval].Cells[Columns.FromBinName.Name].Value = ds.Tables[0].Rows[rval]["BinName"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmTaxableAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["TaxableAmount"].ToString()));
+                    dgvInventory.Rows[rval].Cells[NetValue.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["TaxableAmount"].ToString()));
                     dgvInventory.Rows[rval].Cells[Columns.clmLineTotal.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["LineTotal"].ToString()));
 
                     // This second branch-order pass runs after the taxable and line totals are
@@ -112,18 +112,18 @@ namespace JalroNia.Inventory.Transactions
                     {
                         if (chkBTOUsingMSP.Checked)
                         {
-                            dgvInventory.Rows[rval].Cells[Columns.CessAmount.Name].Value = "0.00";
-                            dgvInventory.Rows[rval].Cells[Columns.clmTaxPer.Name].Value = "0.00";
-                            dgvInventory.Rows[rval].Cells[Columns.clmDiscPer.Name].Value = "0.00";
-                            dgvInventory.Rows[rval].Cells[Columns.clmDiscAmt.Name].Value = "0.00";
+                            dgvInventory.Rows[rval].Cells[CessAmt.Name].Value = "0.00";
+                            dgvInventory.Rows[rval].Cells[VatPerc.Name].Value = "0.00";
+                            dgvInventory.Rows[rval].Cells[DiscPerc.Name].Value = "0.00";
+                            dgvInventory.Rows[rval].Cells[Discount.Name].Value = "0.00";
                             dgvInventory.Rows[rval].Cells[Columns.clmNetRate.Name].Value = ds.Tables[0].Rows[rval]["GrossAmount"].ToString();
-                            dgvInventory.Rows[rval].Cells[Columns.clmTaxableAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Amount"].ToString()));
+                            dgvInventory.Rows[rval].Cells[NetValue.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Amount"].ToString()));
                             dgvInventory.Rows[rval].Cells[Columns.clmLineTotal.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Amount"].ToString()));
                         }
                     }
 
-                    dgvInventory.Rows[rval].Cells[Columns.clmBatchID.Name].Value = "0";
-                    dgvInventory.Rows[rval].Cells[Columns.clmSerialID.Name].Value = "0";
+                    dgvInventory.Rows[rval].Cells[ProductBatchID.Name].Value = "0";
+                    dgvInventory.Rows[rval].Cells[Serial.Name].Value = "0";
                     // Moving the current cell to this row lets CalculateRowAmount below work on
                     // the row just filled.
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstDisplayedScrollingColumnIndex, rval];
@@ -133,10 +133,10 @@ namespace JalroNia.Inventory.Transactions
                     if (iSBTOModify)
                     {
                         double difvalue = 0;
-                        difvalue = Math.Abs(Convert.ToDouble(dgvInventory.Rows[rval].Cells[Columns.clmRate.Name].Value) - General.Val(ds.Tables[0].Rows[rval]["Rate"].ToString()));
+                        difvalue = Math.Abs(Convert.ToDouble(dgvInventory.Rows[rval].Cells[UnitPrice.Name].Value) - General.Val(ds.Tables[0].Rows[rval]["Rate"].ToString()));
                         if (Convert.ToDouble(ds.Tables[0].Rows[rval]["Rate"].ToString()) > 0 && difvalue > 0.05)
                         {
-                            dgvInventory.Rows[rval].Cells[Columns.clmRate.Name].Value = Convert.ToDouble(ds.Tables[0].Rows[rval]["Rate"].ToString());
+                            dgvInventory.Rows[rval].Cells[UnitPrice.Name].Value = Convert.ToDouble(ds.Tables[0].Rows[rval]["Rate"].ToString());
                         }
                     }
                     CalculateRowAmount();
@@ -198,7 +198,7 @@ namespace JalroNia.Inventory.Transactions
             // Return in the barcode column opens the product serial form for that line.
             if (e.KeyCode == Keys.Return)
             {
-                if ((dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name) == Columns.clmBarcode.Name)
+                if ((dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name) == BarCode.Name)
                 {
                     ShowProductSerialForm();
                 }

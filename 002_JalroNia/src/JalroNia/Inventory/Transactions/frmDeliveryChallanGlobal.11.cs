@@ -250,7 +250,7 @@ namespace JalroNia.Inventory.Transactions
                     // an empty memo rather than a previous one.
                     string memo = dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(2073105008 + -520479411) ^ 1552543127)].FormattedValue.ToString();
                     General.MEMO_TEXT = "";
-                    frmMemoEditor f1 = new frmMemoEditor(memo);
+                    ZenbeVia.Windows.Forms.frmMemoEditor f1 = new ZenbeVia.Windows.Forms.frmMemoEditor(memo);
                     f1.ShowDialog();
                     dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1609997132)) ^ -1609849186)].Value = General.MEMO_TEXT;
                 }

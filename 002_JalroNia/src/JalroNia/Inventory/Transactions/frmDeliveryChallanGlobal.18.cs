@@ -326,7 +326,7 @@ namespace JalroNia.Inventory.Transactions
                 // editing go ahead.
                 IsAuthorised = false;
                 string strTransaction = "INVTRANS_EDIT_" + VOUCHERTYPE + "_" + FORMTYPE + "_" + txtVrPrefix.Text + txtVrNumber.Text;
-                frmAuthorisations frmauth = new frmAuthorisations(this, strTransaction, FormCode);
+                PelneTo.frmAuthorisations frmauth = new PelneTo.frmAuthorisations(this, strTransaction, FormCode);
                 frmauth.ShowDialog();
                 if (!IsAuthorised) { return; }
             }

@@ -255,7 +255,7 @@ namespace JalroNia.Inventory.Transactions
             this.UndoEditMode();
             // Only asks when the grand total is above zero; choosing No cancels the close, and Yes
             // disposes the form.
-            if (ZenbeVia.General.Val(this.lblGrandTotal.Text) > 0.0) if (System.Windows.Forms.MessageBox.Show("Do you want to save and Exit ?", ZenbeVia.General.ExitCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (ZenbeVia.General.Val(this.lblGrandTotal.Text) > 0.0) if (System.Windows.Forms.MessageBox.Show("Do you want to save and Exit ?", ZenbeVia.General.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     base.Dispose(true);
                 }

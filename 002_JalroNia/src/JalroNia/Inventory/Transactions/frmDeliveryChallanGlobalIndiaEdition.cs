@@ -265,7 +265,7 @@ namespace JalroNia.Inventory.Transactions
                     // given in this dialog lets the save continue.
                     IsAuthorised = false;
                     string strReason = "Bill Discount : " + txtBillDiscount.Text + " on Voucher : " + VOUCHERTYPE + " " + FORMTYPE + " #" + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations fl = new frmAuthorisations(this, strReason, "FORM-LEVEL");
+                    PelneTo.frmAuthorisations fl = new PelneTo.frmAuthorisations(this, strReason, "FORM-LEVEL");
                     fl.ShowDialog();
                     if (!IsAuthorised)
                     {
@@ -648,7 +648,7 @@ namespace JalroNia.Inventory.Transactions
                     // approval from carrying over.
                     IsAuthorised = false;
                     string strReason = "Value greater than allowed Dicount :" + dblGreatestLvl.ToString() + " on Voucher : " + VOUCHERTYPE + " " + FORMTYPE + " #" + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations fl = new frmAuthorisations(this, strReason, "EXCEEDING-DISCOUNT-LIMIT");
+                    PelneTo.frmAuthorisations fl = new PelneTo.frmAuthorisations(this, strReason, "EXCEEDING-DISCOUNT-LIMIT");
                     fl.ShowDialog();
                     if (!IsAuthorised)
                         return false;

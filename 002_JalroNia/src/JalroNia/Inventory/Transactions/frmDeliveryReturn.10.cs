@@ -449,7 +449,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-514144322 ^ -514140868)].Value) > 0)
                                 {
                                     Int64 _ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1600541238 ^ -1600536760)].Value);
-                                    JalroNia.Inventory.Masters.frmProductInfo frm = new JalroNia.Inventory.Masters.frmProductInfo(_ProductID);
+                                    frmProductInfo frm = new frmProductInfo(_ProductID);
                                     frm.ShowDialog();
                                 }
                             }

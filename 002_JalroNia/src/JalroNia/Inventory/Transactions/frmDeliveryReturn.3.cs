@@ -318,7 +318,7 @@ namespace JalroNia.Inventory.Transactions
                 true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0, false, false,"");
                 // The user action is logged only after the print object is built without throwing.
                 // Any print error is ignored, so a failed print never stops the save flow.
-                General.SaveUserActions("Form Printed [" + VOUCHERTYPE + "," + FORMTYPE + "," + txtVrPrefix.Text + txtVrNumber.Text, General.DateToString(System.DateTime.Today), VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+                General.SaveUserActions("Form Printed [" + VOUCHERTYPE + "," + FORMTYPE + "," + txtVrPrefix.Text + txtVrNumber.Text, System.DateTime.Today.ToShortDateString(), VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
             }
             catch (Exception)
             {

@@ -166,7 +166,7 @@ namespace JalroNia.Inventory.Transactions
                     // without authorising stops the edit.
                     IsAuthorised = false;
                     string vrNumber = "Voucher Modified:" + this.VOUCHERTYPE + "/" + this.FORMTYPE + "/" + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations frm = new frmAuthorisations(this, vrNumber, "EDIT");
+                    PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations(this, vrNumber, "EDIT");
                     frm.ShowDialog();
                     if (!IsAuthorised)
                     {

@@ -94,7 +94,7 @@ namespace JalroNia.Inventory.Transactions
                     // form can set it back to true for this save.
                     IsAuthorised = false;
                     string strMessage = "Discount Authorisation Flag for Rs." + txtBillDiscount.Text + " for Voucher Type= " + VOUCHERTYPE + " and Form Type= " + FORMTYPE + " and Voucher No= " + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations frmAuth = new frmAuthorisations(this, strMessage, "Bill Discount");
+                    PelneTo.frmAuthorisations frmAuth = new PelneTo.frmAuthorisations(this, strMessage, "Bill Discount");
                     frmAuth.ShowDialog();
                     if (IsAuthorised == false)
                     {
@@ -406,7 +406,7 @@ namespace JalroNia.Inventory.Transactions
                     IsAuthorised = false;
                     string strMessage;
                     strMessage = "Discount Authorisation Flag for " + MaxDiscPer.ToString() + " for Voucher Type= " + VOUCHERTYPE + " and Form Type= " + FORMTYPE + " and Voucher No= " + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations frmAuth = new frmAuthorisations(this, strMessage, "Discount Entry");
+                    PelneTo.frmAuthorisations frmAuth = new PelneTo.frmAuthorisations(this, strMessage, "Discount Entry");
                     frmAuth.ShowDialog();
                     if (IsAuthorised == false)
                         return false;

@@ -195,7 +195,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[GCF21(27623)].Value) > 0)
                                 {
                                     long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[GCF21(27623)].Value);
-                                    frmProductInfo frm = new JalroNia.Inventory.frmProductInfo(ProductID);
+                                    frmProductInfo frm = new frmProductInfo(ProductID);
                                     frm.ShowDialog();
                                 }
                             }

@@ -279,7 +279,7 @@ namespace JalroNia.Inventory.Transactions
                 // MEMO_TEXT is cleared before the editor opens. Whatever the editor leaves there
                 // is written back, so an empty value clears the memo.
                 General.MEMO_TEXT = "";
-                frmMemoEditor frm = new frmMemoEditor(memoText);
+                ZenbeVia.Windows.Forms.frmMemoEditor frm = new ZenbeVia.Windows.Forms.frmMemoEditor(memoText);
                 frm.ShowDialog();
                 dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["memo_text"].Value = General.MEMO_TEXT;
             }

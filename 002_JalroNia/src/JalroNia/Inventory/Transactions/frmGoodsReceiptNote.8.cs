@@ -304,7 +304,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Focus moves to the next visible column. When there is none, it goes to the first
                 // writable column of the first free row.
-                int ncell = dgvInventory.GetNextVisibleColumn(BatchNo.Index, dgvInventory.Columns[colAlternate.Index].Index);
+                int ncell = dgvInventory.GetNextVisibleColumn(BatchNo.Name, dgvInventory.Columns[colAlternate.Index].Index);
                 if (ncell != -1)
                     dgvInventory.CurrentCell = dgvInventory[ncell, dgvInventory.CurrentCell.RowIndex];
                 else

@@ -104,7 +104,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             // Load failures while stepping are swallowed so that holding the arrow
                             // key keeps moving through numbers even when one does not load.
-                            LoadInvTransMaster(General.Val(txtVrNumber.Text), false, "");
+                            LoadInvTransMaster(VOUCHERTYPE, false, "");
                         }
                         catch (Exception) { }
                     }
@@ -115,7 +115,7 @@ namespace JalroNia.Inventory.Transactions
 
                     try
                     {
-                        LoadInvTransMaster(General.Val(txtVrNumber.Text), false, "");
+                        LoadInvTransMaster(VOUCHERTYPE, false, "");
                     }
                     catch (Exception) { }
                     break;
@@ -124,7 +124,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // Enter loads without a try block, so an exception here reaches the caller,
                     // unlike the Up and Down branches.
-                    LoadInvTransMaster(General.Val(txtVrNumber.Text), false, "");
+                    LoadInvTransMaster(VOUCHERTYPE, false, "");
 
 
                     break;

@@ -22,7 +22,7 @@ if(SelectedPartiesDefaultPriceCategoryID > 0 && SelectedPartiesDefaultPriceCateg
 			// dialog is expected to set it on this form.
 			IsAuthorised = false;
 			string sAccessID = "UiNUB8KJQA";
-			frmAuthorisations objAuth = new frmAuthorisations(this, sAccessID, "Price Category");
+			PelneTo.frmAuthorisations objAuth = new PelneTo.frmAuthorisations(this, sAccessID, "Price Category");
 			objAuth.ShowDialog();
 			if(IsAuthorised == false)
 			{

@@ -370,7 +370,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // lblTitle
             // 
-            this.lblTitle.Appearance.Font = new System.Drawing.Font(General.DefaultFont.Name, 17F, System.Drawing.FontStyle.Bold);
+            this.lblTitle.Appearance.Font = new System.Drawing.Font(System.Windows.Forms.Control.DefaultFont.Name, 17F, System.Drawing.FontStyle.Bold);
             this.lblTitle.Appearance.ForeColor = System.Drawing.SystemColors.Highlight;
             this.lblTitle.Appearance.Options.UseFont = true;
             this.lblTitle.Appearance.Options.UseForeColor = true;

@@ -289,7 +289,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[i].Cells["fldReference"].Value = "";
                             dgvInventory.Rows[i].Cells["fldBarcode"].Value = "";
                             dgvInventory.Rows[i].Cells["fldLocationID"].Value = dsProducts.Tables[0].Rows[i][DBTables.WareHouseMasterTable.fldWareHouseID].ToString();
-                            dgvInventory.Rows[i].Cells["fldRate"].Value = ZenbeVia.General.Val(dsProducts.Tables[0].Rows[i][DBTables.ProductsTable.fldSalesRate].ToString()).ToString(ZenbeVia.General.DollarFormat());
+                            dgvInventory.Rows[i].Cells["fldRate"].Value = ZenbeVia.General.Val(dsProducts.Tables[0].Rows[i][DBTables.ProductsTable.fldSalesRate].ToString()).ToString(ZenbeVia.General.GetCurrencyFormat());
                             dgvInventory.Rows[i].Cells["fldCurrentStock"].Value = ZenbeVia.General.Val(dsProducts.Tables[0].Rows[i][DBTables.ProductBatchMasterTable.fldClosingStock].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                             dgvInventory.Rows[i].Cells["fldDisAmt"].Value = 0;
                             // Qty and Rate are read back from each cell's FormattedValue, not from

@@ -195,7 +195,7 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 var PrintTrans = new PrintTrans(InvTransMasterID, VOUCHERTYPE, FORMTYPE, true, false, DateTime.Today.ToShortDateString());
-                ZenbeVia.General.SaveUserActions("Document : " + VOUCHERTYPE + " Type : " + FORMTYPE + " No: " + txtVrPrefix.Text + txtVrNumber.Text, "Printed", ZenbeVia.General.DateToDBValue(DateTime.Now.ToShortDateString()), txtVrPrefix.Text + txtVrNumber.Text);
+                ZenbeVia.General.SaveUserActions("Document : " + VOUCHERTYPE + " Type : " + FORMTYPE + " No: " + txtVrPrefix.Text + txtVrNumber.Text, "Printed", DateTime.Now.ToShortDateString(), txtVrPrefix.Text + txtVrNumber.Text);
             }
             catch (Exception ex)
             {
@@ -295,7 +295,7 @@ namespace JalroNia.Inventory.Transactions
             // is logged on every load.
             if (isLoadedPage == false) Initialize();
 
-            ZenbeVia.General.SaveUserActions("Document : " + VOUCHERTYPE, "Loaded", ZenbeVia.General.DateToDBValue(DateTime.Now.ToShortDateString()), txtVrPrefix.Text + txtVrNumber.Text);
+            ZenbeVia.General.SaveUserActions("Document : " + VOUCHERTYPE, "Loaded", DateTime.Now.ToShortDateString(), txtVrPrefix.Text + txtVrNumber.Text);
         }
 
         private void btnPrint_Click(object sender, EventArgs e)

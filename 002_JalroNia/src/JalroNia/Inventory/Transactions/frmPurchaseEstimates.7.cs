@@ -357,7 +357,7 @@ namespace JalroNia.Inventory.Transactions
                 int currentRow = dgvInventory.CurrentRow.Index;
                 // The grid is passed by reference so the batch dialog can write into the current
                 // row directly.
-                Purchase.frmBatchEntry frmbatch = new Purchase.frmBatchEntry(ref dgvInventory, currentRow);
+                JalroNia.Production.frmBatchEntry frmbatch = new JalroNia.Production.frmBatchEntry(ref dgvInventory, currentRow);
                 frmbatch.ShowDialog();
             }
             catch (Exception) { }

@@ -162,7 +162,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 IsAuthorised = false;
                 var authReference = VOUCHERTYPE + ":Edit-" + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text;
-                var frm = new frmAuthorisations(this, authReference);
+                var frm = new PelneTo.frmAuthorisations(this, authReference);
                 frm.ShowDialog();
 
                 if (!IsAuthorised)

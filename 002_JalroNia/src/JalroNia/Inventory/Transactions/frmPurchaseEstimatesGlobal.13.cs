@@ -498,7 +498,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 int rowId = dgvInventory.CurrentRow.Index;
-                frmBatchEntry frm = new frmBatchEntry(ref dgvInventory, rowId);
+                JalroNia.Production.frmBatchEntry frm = new JalroNia.Production.frmBatchEntry(ref dgvInventory, rowId);
                 frm.ShowDialog();
             }
             catch (Exception ex)

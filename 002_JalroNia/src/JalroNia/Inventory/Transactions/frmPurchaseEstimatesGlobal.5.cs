@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
                         int rowDgv = dgvInventory.CurrentRow.Index;
                         // The batch dialog gets the grid by reference and the current row index so
                         // it can write the batch details back into that row.
-                        frmBatchEntry batchEntryForm = new frmBatchEntry(ref dgvInventory, rowDgv);
+                        JalroNia.Production.frmBatchEntry batchEntryForm = new JalroNia.Production.frmBatchEntry(ref dgvInventory, rowDgv);
                         batchEntryForm.ShowDialog();
                     }
                     catch (Exception ex)

@@ -286,7 +286,7 @@ namespace JalroNia.Inventory.Transactions
                 int nCurrentRowId = dgvInventory.CurrentRow.Index;
                 // The batch form receives the grid by reference together with the row index, so it
                 // works on the invoice rows directly.
-                frmBatchEntry objfrmBatchEntry = new frmBatchEntry(ref dgvInventory, nCurrentRowId);
+                JalroNia.Production.frmBatchEntry objfrmBatchEntry = new JalroNia.Production.frmBatchEntry(ref dgvInventory, nCurrentRowId);
 
                 objfrmBatchEntry.ShowDialog();
             }

@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                 PrintTrans print = new PrintTrans(this.InvTransMasterID, VoucherTypeID.PURCHASE_INVOICE, "", true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked);
                 // The action is logged only after the print call returns without throwing. The
                 // voucher number is logged as prefix plus number, e.g. "PI" + "105" gives "PI105".
-                General.SaveUserActions("Save GRn : Voucher Type-" + VOUCHERTYPE + " Form Type-" + FORMTYPE + " VrNumber-" + txtVrPrefix.Text + txtVrNumber.Text, General.UserId, Environment.MachineName, txtVrPrefix.Text + txtVrNumber.Text);
+                General.SaveUserActions("Save GRn : Voucher Type-" + VOUCHERTYPE + " Form Type-" + FORMTYPE + " VrNumber-" + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.USERID.ToString(), Environment.MachineName, txtVrPrefix.Text + txtVrNumber.Text);
             }
             catch (Exception )
             {

@@ -363,7 +363,7 @@ namespace JalroNia.Inventory.Transactions
                     // The shared memo text is cleared first so a closed editor does not carry over
                     // an earlier row's memo.
                     ZenbeVia.General.MEMO_TEXT = "";
-                    frmMemoEditor frm = new frmMemoEditor(MemoText);
+                    ZenbeVia.Windows.Forms.frmMemoEditor frm = new ZenbeVia.Windows.Forms.frmMemoEditor(MemoText);
                     frm.ShowDialog();
                     dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["Memo"].Value = ZenbeVia.General.MEMO_TEXT;
                 }
@@ -376,7 +376,7 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         int Current_Row = dgvInventory.CurrentRow.Index;
-                        frmBatchEntry frm = new frmBatchEntry(ref dgvInventory, Current_Row);
+                        JalroNia.Production.frmBatchEntry frm = new JalroNia.Production.frmBatchEntry(ref dgvInventory, Current_Row);
                         frm.ShowDialog();
                     }
                     catch (System.Exception ex)

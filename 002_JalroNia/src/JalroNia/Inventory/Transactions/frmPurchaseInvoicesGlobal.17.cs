@@ -47,19 +47,19 @@ namespace JalroNia.Inventory.Transactions
             if (chkUseSupplierProductCode.Checked)
             {
                 string vautobarcode = "";
-                vautobarcode = GetAutobarcodeUsingSupplierProductCode(dgvInventory.CurrentRow.Cells[cProductCode.Index].FormattedValue.ToString());
+                vautobarcode = GetAutobarcodeUsingSupplierProductCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString());
                 if (vautobarcode.Length > 4)
                 {
-                    dgvInventory.CurrentRow.Cells[cProductCode.Index].Value = vautobarcode;
+                    dgvInventory.CurrentRow.Cells[PCode.Index].Value = vautobarcode;
                 }
             }
 
             // The barcode cell takes priority, and the product code cell is used only when the
             // barcode cell is empty.
             Productcode = "";
-            Productcode = dgvInventory.CurrentRow.Cells[cBarCode.Index].FormattedValue.ToString();
+            Productcode = dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString();
             if (Productcode == "")
-                Productcode = dgvInventory.CurrentRow.Cells[cProductCode.Index].FormattedValue.ToString();
+                Productcode = dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString();
 
             // Warehouse 1 applies unless warehouses are maintained. The "0" prefix makes an empty
             // or null selection convert to 0 instead of throwing.
@@ -72,9 +72,9 @@ namespace JalroNia.Inventory.Transactions
             // overrides the form-level warehouse, but only when it is positive.
             if (ZenbeVia.Settings.InventorySettings.EnableMultiWarehouseBilling)
             {
-                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[cWarehouse.Index].Tag?.ToString()) > 0)
+                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[WarehouseID.Index].Tag?.ToString()) > 0)
                 {
-                    warehouseid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[cWarehouse.Index].Tag?.ToString());
+                    warehouseid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[WarehouseID.Index].Tag?.ToString());
                 }
             }
 
@@ -84,7 +84,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dvGrid = new Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells[cProductCode.Index].FormattedValue.ToString(), Productcode, warehouseid.ToString()).DefaultView;
+                dvGrid = new Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString(), Productcode, warehouseid.ToString()).DefaultView;
             }
 
             // The auto summary is switched off while many cells are written. It is restored only
@@ -99,11 +99,11 @@ namespace JalroNia.Inventory.Transactions
                 // The value is converted with General.Val, which makes this a numeric comparison
                 // with no quotes. The later filters quote the typed text and double any single
                 // quote, so a quote in the code cannot break the filter expression.
-                dvGrid.RowFilter = "ProductAutoBarcode = " + General.Val(dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString());
+                dvGrid.RowFilter = "ProductAutoBarcode = " + General.Val(dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString());
             }
             else
             {
-                dvGrid.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[cBarCode.Index].FormattedValue.ToString().Replace("'", "''") + "'";
+                dvGrid.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[BarCode.Index].FormattedValue.ToString().Replace("'", "''") + "'";
             }
 
             Ta = dvGrid.ToTable();
@@ -140,7 +140,7 @@ namespace JalroNia.Inventory.Transactions
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "'";
+                dvGrid.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "'";
                 Ta = dvGrid.ToTable();
             }
             // found marks a match by name and vFromBarcode marks a match by short code or barcode.
@@ -149,14 +149,14 @@ namespace JalroNia.Inventory.Transactions
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "UPPER(ProductName) LIKE '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "%'";
+                dvGrid.RowFilter = "UPPER(ProductName) LIKE '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "%'";
                 Ta = dvGrid.ToTable();
                 if (Ta.Rows.Count > 0) found = true;
             }
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "PNAME LIKE '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "%'";
+                dvGrid.RowFilter = "PNAME LIKE '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "%'";
                 Ta = dvGrid.ToTable();
                 if (Ta.Rows.Count > 0) found = true;
             }
@@ -165,7 +165,7 @@ namespace JalroNia.Inventory.Transactions
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "ProductShortCode = '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "'";
+                dvGrid.RowFilter = "ProductShortCode = '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "'";
                 Ta = dvGrid.ToTable();
                 if (Ta.Rows.Count > 0) vFromBarcode = true;
             }
@@ -173,7 +173,7 @@ namespace JalroNia.Inventory.Transactions
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "ProductBarcode = '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "'";
+                dvGrid.RowFilter = "ProductBarcode = '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "'";
                 Ta = dvGrid.ToTable();
                 if (Ta.Rows.Count > 0) vFromBarcode = true;
             }
@@ -181,14 +181,14 @@ namespace JalroNia.Inventory.Transactions
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "ProductAutoBarcode = '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "'";
+                dvGrid.RowFilter = "ProductAutoBarcode = '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "'";
                 Ta = dvGrid.ToTable();
             }
 
             if (Ta.Rows.Count == 0)
             {
                 dvGrid.RowFilter = "";
-                dvGrid.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString().Replace("'", "''") + "'";
+                dvGrid.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") + "'";
                 Ta = dvGrid.ToTable();
             }
 
@@ -201,7 +201,7 @@ namespace JalroNia.Inventory.Transactions
             // entered together.
             if (Ta.Rows.Count == 0)
             {
-                Ta = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[cProductCode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                Ta = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
                 if (Ta.Rows.Count == 1)
                 {
                     flashqty = General.Val(Ta.Rows[0]["nqty"].ToString());
@@ -239,49 +239,49 @@ namespace JalroNia.Inventory.Transactions
                 // the grid stops here, before any cell is overwritten.
                 if (chkDuplicationMessage.Checked) if (CheckDuplicateItem(Ta.Rows[0]["productbarcode"].ToString(), Ta.Rows[0]["batchname"].ToString())) return;
 
-                dgvInventory.CurrentRow.Cells[cBarCode.Index].Value = Ta.Rows[0]["productbarcode"].ToString();
-                dgvInventory.CurrentRow.Cells[cHSN.Index].Value = Ta.Rows[0]["producthsncode"].ToString();
+                dgvInventory.CurrentRow.Cells[BarCode.Index].Value = Ta.Rows[0]["productbarcode"].ToString();
+                dgvInventory.CurrentRow.Cells[HSNCode.Index].Value = Ta.Rows[0]["producthsncode"].ToString();
 
-                dgvInventory.CurrentRow.Cells[cproductmasterid.Index].Value = Ta.Rows[0]["productmasterid"].ToString();
-                dgvInventory.CurrentRow.Cells[cProductCode.Index].Value = Ta.Rows[0]["ProductCode"].ToString();
-                dgvInventory.CurrentRow.Cells[cProductName.Index].Value = Ta.Rows[0]["productname"].ToString();
+                dgvInventory.CurrentRow.Cells[ProductID.Index].Value = Ta.Rows[0]["productmasterid"].ToString();
+                dgvInventory.CurrentRow.Cells[PCode.Index].Value = Ta.Rows[0]["ProductCode"].ToString();
+                dgvInventory.CurrentRow.Cells[Product.Index].Value = Ta.Rows[0]["productname"].ToString();
                 if (ZenbeVia.Settings.InventorySettings.SetDefaultQty)
-                    dgvInventory.CurrentRow.Cells[cQty.Index].Value = 1;
+                    dgvInventory.CurrentRow.Cells[Qty.Index].Value = 1;
 
-                dgvInventory.CurrentRow.Cells[cTax.Index].Value = Ta.Rows[0]["Tax"].ToString();
-                dgvInventory.CurrentRow.Cells[ctax1.Index].Value = Ta.Rows[0]["tax1"].ToString();
-                dgvInventory.CurrentRow.Cells[ctax2.Index].Value = Ta.Rows[0]["tax2"].ToString();
+                dgvInventory.CurrentRow.Cells[VatPerc.Index].Value = Ta.Rows[0]["Tax"].ToString();
+                dgvInventory.CurrentRow.Cells[CGSTPerc.Index].Value = Ta.Rows[0]["tax1"].ToString();
+                dgvInventory.CurrentRow.Cells[SGSTPerc.Index].Value = Ta.Rows[0]["tax2"].ToString();
                 dgvInventory.CurrentRow.Cells[cPTR.Index].Value = Ta.Rows[0]["PTR"].ToString();
-                dgvInventory.CurrentRow.Cells[cMRP.Index].Value = Ta.Rows[0]["MRP"].ToString();
-                dgvInventory.CurrentRow.Cells[cUnitOfMeasure.Index].Value = Ta.Rows[0]["UnitJoined"].ToString();
+                dgvInventory.CurrentRow.Cells[MRP.Index].Value = Ta.Rows[0]["MRP"].ToString();
+                dgvInventory.CurrentRow.Cells[Units.Index].Value = Ta.Rows[0]["UnitJoined"].ToString();
                 // MfgDate and ExpDate must convert to dates. A null or non-date value throws here.
-                dgvInventory.CurrentRow.Cells[cMFG.Index].Value = Convert.ToDateTime(Ta.Rows[0]["MfgDate"].ToString()).ToShortDateString();
-                dgvInventory.CurrentRow.Cells[cExpiry.Index].Value = "30/06/9999";
+                dgvInventory.CurrentRow.Cells[MfdDate.Index].Value = Convert.ToDateTime(Ta.Rows[0]["MfgDate"].ToString()).ToShortDateString();
+                dgvInventory.CurrentRow.Cells[ExpDate.Index].Value = "30/06/9999";
 
                 dgvInventory.CurrentRow.Cells[cNetCost.Index].Value = Convert.ToDateTime(Ta.Rows[0]["ExpDate"].ToString()).ToShortDateString();
-                dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = Convert.ToDouble(Ta.Rows[0]["WSRate"].ToString()).ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = Convert.ToDouble(Ta.Rows[0]["WSRate"].ToString()).ToString(General.GetNumericFormat());
                 dgvInventory.CurrentRow.Cells[cPTR.Index].Value = Convert.ToDouble(Ta.Rows[0]["PTR"].ToString()).ToString(General.GetNumericFormat());
                 dgvInventory.CurrentRow.Cells[cAmount.Index].Value = Ta.Rows[0]["WSRate"].ToString();
-                dgvInventory.CurrentRow.Cells[cHSN.Index].Value = Ta.Rows[0]["producthsncode"].ToString();
+                dgvInventory.CurrentRow.Cells[HSNCode.Index].Value = Ta.Rows[0]["producthsncode"].ToString();
                 dgvInventory.CurrentRow.Cells[cGroup.Index].Value = Ta.Rows[0]["ProductGroup"].ToString();
-                dgvInventory.CurrentRow.Cells[cMRP.Index].Value = Ta.Rows[0]["MRP"].ToString();
+                dgvInventory.CurrentRow.Cells[MRP.Index].Value = Ta.Rows[0]["MRP"].ToString();
 
                 dgvInventory.CurrentRow.Cells[cToQty.Index].Value = Ta.Rows[0]["Userqty"].ToString();
                 dgvInventory.CurrentRow.Cells[cLastPurchaseDate.Index].Value = Ta.Rows[0]["LastPurchaseDate"].ToString();
 
                 if (found)
                 {
-                    dgvInventory.CurrentRow.Cells[cBatchMasterID.Index].Value = Ta.Rows[0]["Batchname"].ToString();
-                    dgvInventory.CurrentRow.Cells[cBatchMasterIDForBatchSearch.Index].Value = Ta.Rows[0]["Batchname"].ToString();
+                    dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value = Ta.Rows[0]["Batchname"].ToString();
+                    dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = Ta.Rows[0]["Batchname"].ToString();
                     flashqty = Convert.ToDouble(General.Val(Ta.Rows[0]["packqty"].ToString()));
-                    dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = General.Val(Ta.Rows[0]["WSRate"].ToString());
+                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = General.Val(Ta.Rows[0]["WSRate"].ToString());
                 }
 
                 if (vFromBarcode)
                 {
-                    dgvInventory.CurrentRow.Cells[cBatchMasterID.Index].Value = Ta.Rows[0]["BatchName"].ToString();
+                    dgvInventory.CurrentRow.Cells[ProductBatchID.Index].Value = Ta.Rows[0]["BatchName"].ToString();
                     flashqty = Convert.ToDouble(General.Val(Ta.Rows[0]["packqty"].ToString()));
-                    dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = General.Val(Ta.Rows[0]["WSRate"].ToString());
+                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = General.Val(Ta.Rows[0]["WSRate"].ToString());
                 }
 
                 dgvInventory.CurrentRow.Cells[cEntUnitMasterID.Index].Value = Ta.Rows[0]["erpunits"].ToString();
@@ -289,12 +289,12 @@ namespace JalroNia.Inventory.Transactions
                 // below when flashqty is positive.
                 dgvInventory.CurrentRow.Cells[cEntQty.Index].Value = Ta.Rows[0]["packqty"].ToString();
 
-                if (dgvInventory.Columns[cStockInfo.Index].Visible)
+                if (dgvInventory.Columns[StockDetails.Index].Visible)
                 {
-                    dgvInventory.CurrentRow.Cells[cStockInfo.Index].Value = new Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[cProductCode.Index].Value.ToString(), warehouseid.ToString());
+                    dgvInventory.CurrentRow.Cells[StockDetails.Index].Value = new Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString(), warehouseid.ToString());
                 }
 
-                dgvInventory.CurrentRow.Cells[cFreeQty.Index].Value = General.Val(Ta.Rows[0]["FreeQty"].ToString()).ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells[Free.Index].Value = General.Val(Ta.Rows[0]["FreeQty"].ToString()).ToString(General.GetNumericFormat());
 
 
                 // When a pack quantity is known, the per-unit rates are scaled to the pack. For
@@ -302,7 +302,7 @@ namespace JalroNia.Inventory.Transactions
                 if (flashqty > 0)
                 {
                     double qty1 = General.Val(Ta.Rows[0]["WSRate"].ToString());
-                    dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = qty1 * flashqty;
+                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = qty1 * flashqty;
 
                     double qty2 = General.Val(Ta.Rows[0]["MRP"].ToString());
                     dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value = qty2 * flashqty;
@@ -312,7 +312,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = General.Val(Ta.Rows[0]["WSRate"].ToString());
+                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = General.Val(Ta.Rows[0]["WSRate"].ToString());
                     dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value = General.Val(Ta.Rows[0]["PTR"].ToString()).ToString(General.GetNumericFormat());
                     dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = Ta.Rows[0]["MRP"].ToString();
                 }
@@ -320,10 +320,10 @@ namespace JalroNia.Inventory.Transactions
                 // The factor and purchase unit are loaded only when the unit column is visible.
                 // Otherwise cUnit keeps whatever it held, and the price-category lookup below
                 // reads that value.
-                if (dgvInventory.Columns[cUnitOfMeasure.Index].Visible)
+                if (dgvInventory.Columns[Units.Index].Visible)
                 {
-                    dgvInventory.CurrentRow.Cells[cUnit.Index].Value = dgvInventory.CurrentRow.Cells[cUnitOfMeasure.Index].Value;
-                    DataTable dt = unit.getUnitPrices(Convert.ToInt64(dgvInventory.CurrentRow.Cells[cproductmasterid.Index].Value.ToString()), int.Parse(dgvInventory.CurrentRow.Cells[cUnit.Index].Value.ToString()), 1);
+                    dgvInventory.CurrentRow.Cells[UnitID.Index].Value = dgvInventory.CurrentRow.Cells[Units.Index].Value;
+                    DataTable dt = unit.getUnitPrices(Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Index].Value.ToString()), int.Parse(dgvInventory.CurrentRow.Cells[UnitID.Index].Value.ToString()), 1);
                     if (dt.Rows.Count > 0)
                     {
                         dgvInventory.CurrentRow.Cells[cfactor.Index].Value = dt.Rows[0]["factor"].ToString();
@@ -333,11 +333,11 @@ namespace JalroNia.Inventory.Transactions
 
                 double vTempPPP;
                 vTempPPP = 0;
-                vTempPPP = new Products().GetProductPriceCategoryPurchasePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[cproductmasterid.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[cUnit.Index].Value));
+                vTempPPP = new Products().GetProductPriceCategoryPurchasePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[ProductID.Index].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[UnitID.Index].Value));
                 // A non-zero price-category purchase price overrides the rate derived above.
                 if (vTempPPP != 0)
                 {
-                    dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = vTempPPP;
+                    dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = vTempPPP;
                 }
 
                 // A party's listed price overrides the rate last, but not for the suspense ledger,
@@ -349,14 +349,14 @@ namespace JalroNia.Inventory.Transactions
                     {
                         double bte;
                         double bta;
-                        bte = new Products().GetListedProductPrice(dgvInventory.CurrentRow.Cells[cBarCode.Index].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[cEntUnitMasterID.Index].Value.ToString());
-                        bta = Convert.ToDouble(dgvInventory.CurrentRow.Cells[cWSRate.Index].Value);
+                        bte = new Products().GetListedProductPrice(dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[cEntUnitMasterID.Index].Value.ToString());
+                        bta = Convert.ToDouble(dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value);
 
                         if (bte > 0)
                         {
                             if (General.Val(bte) != General.Val(bta))
                             {
-                                dgvInventory.CurrentRow.Cells[cWSRate.Index].Value = bte.ToString(General.GetNumericFormat());
+                                dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = bte.ToString(General.GetNumericFormat());
                             }
                         }
                     }
@@ -364,43 +364,43 @@ namespace JalroNia.Inventory.Transactions
 
                 if (FORMTYPE.ToLower() == "purreturn".ToLower())
                 {
-                    dgvInventory.CurrentRow.Cells[cBatchMasterIDForBatchSearch.Index].Value = Convert.ToDouble(Ta.Rows[0]["WSRate"]).ToString("0");
+                    dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = Convert.ToDouble(Ta.Rows[0]["WSRate"]).ToString("0");
                 }
                 else
                 {
 
-                    dgvInventory.CurrentRow.Cells[cBatchMasterIDForBatchSearch.Index].Value = "";
+                    dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = "";
                 }
 
 
                 if (General.IS_APP_GLOBAL && FORMTYPE != "")
                 {
-                    dgvInventory.CurrentRow.Cells[cProductBarcode.Index].Value = Ta.Rows[0]["productbarcode"].ToString();
+                    dgvInventory.CurrentRow.Cells[BarCode.Index].Value = Ta.Rows[0]["productbarcode"].ToString();
 
                     if (VOUCHERTYPE != "Stock Journal")
                     {
                         dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = Ta.Rows[0]["WSRate"].ToString();
                         dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value = Ta.Rows[0]["producterpcode"].ToString();
-                        dgvInventory.CurrentRow.Cells[ctax1.Index].Value = 0;
+                        dgvInventory.CurrentRow.Cells[CGSTPerc.Index].Value = 0;
                         if (FORMTYPE.ToLower() == "sales".ToLower() || FORMTYPE.ToLower() == "asale".ToLower() || FORMTYPE.ToLower() == "aSaleProvisional".ToLower())
                         {
                             dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = 0;
                             dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value = 0;
-                            dgvInventory.CurrentRow.Cells[ctax1.Index].Value = Ta.Rows[0]["receiptqty"].ToString();
+                            dgvInventory.CurrentRow.Cells[CGSTPerc.Index].Value = Ta.Rows[0]["receiptqty"].ToString();
                         }
 
                         dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = Ta.Rows[0]["Discount"].ToString();
-                        dgvInventory.CurrentRow.Cells[cBatchMasterIDForBatchSearch.Index].Value = Ta.Rows[0]["Batchname"].ToString();
+                        dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = Ta.Rows[0]["Batchname"].ToString();
                     }
                     else
                     {
                         dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value = 0;
                         dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = 0;
-                        dgvInventory.CurrentRow.Cells[ctax1.Index].Value = 0;
+                        dgvInventory.CurrentRow.Cells[CGSTPerc.Index].Value = 0;
                         dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = 0;
                         dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value = 0;
                         dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value = 0;
-                        dgvInventory.CurrentRow.Cells[cBatchMasterIDForBatchSearch.Index].Value = 0;
+                        dgvInventory.CurrentRow.Cells[BatchNo.Index].Value = 0;
                     }
                 }
 
@@ -413,28 +413,28 @@ namespace JalroNia.Inventory.Transactions
                 // = 100.
                 if (General.IS_APP_GLOBAL && FORMTYPE != "")
                 {
-                    multifreequantity = General.Val(dgvInventory.CurrentRow.Cells[cFreeQty.Index].Value.ToString());
-                    multifreequantity = multifreequantity + General.Val(dgvInventory.CurrentRow.Cells[ctax1.Index].Value.ToString());
+                    multifreequantity = General.Val(dgvInventory.CurrentRow.Cells[Free.Index].Value.ToString());
+                    multifreequantity = multifreequantity + General.Val(dgvInventory.CurrentRow.Cells[CGSTPerc.Index].Value.ToString());
                     multifreequantity = multifreequantity + General.Val(dgvInventory.CurrentRow.Cells[cMRPAmt.Index].Value.ToString());
                     multifreequantity = multifreequantity + General.Val(dgvInventory.CurrentRow.Cells[cPTRAmt.Index].Value.ToString());
-                    multifreequantity = multifreequantity + General.Val(dgvInventory.CurrentRow.Cells[cBatchMasterIDForBatchSearch.Index].Value.ToString());
+                    multifreequantity = multifreequantity + General.Val(dgvInventory.CurrentRow.Cells[BatchNo.Index].Value.ToString());
                 }
 
                 if (multifreequantity > 0 && chkShowRateBeforeTax.Checked)
                 {
                     // The "0" prefix makes an empty rate parse as 0. A negative value would become
                     // an unparsable string.
-                    multiqty = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[cWSRate.Index].Value.ToString()) / (1 + (multifreequantity / 100));
-                    dgvInventory.CurrentRow.Cells[cMRP.Index].Value = General.GetFormattedValue(multiqty);
+                    multiqty = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value.ToString()) / (1 + (multifreequantity / 100));
+                    dgvInventory.CurrentRow.Cells[MRP.Index].Value = General.GetFormattedValue(multiqty);
                 }
 
                 // "NA" and "N.A." in any case and with surrounding spaces are normalised to "NA".
                 if (Ta.Rows[0]["producthsncode"].ToString().ToUpper().Trim() == "NA" || Ta.Rows[0]["producthsncode"].ToString().ToUpper().Trim() == "N.A.")
-                    dgvInventory.CurrentRow.Cells[cHSN.Index].Value = "NA";
+                    dgvInventory.CurrentRow.Cells[HSNCode.Index].Value = "NA";
 
                 if (FORMTYPE == "")
                 {
-                    dgvInventory.CurrentRow.Cells[cMRP.Index].Value = 0;
+                    dgvInventory.CurrentRow.Cells[MRP.Index].Value = 0;
                 }
 
                 // The row header shows a 1-based row number.
@@ -447,7 +447,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // The final rate is kept in the Tag, so a later manual edit can be compared with
                 // the loaded rate.
-                dgvInventory.CurrentRow.Cells[cWSRate.Index].Tag = dgvInventory.CurrentRow.Cells[cWSRate.Index].Value;
+                dgvInventory.CurrentRow.Cells[UnitPrice.Index].Tag = dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value;
 
                 int vCurrentColumnIndex;
                 // Focus moves to the next visible column after the amount mode column. If there is
@@ -480,15 +480,15 @@ namespace JalroNia.Inventory.Transactions
                 // the code was typed into, so it can be entered again.
                 if (Ta.Rows.Count == 0)
                 {
-                    dgvInventory.CurrentRow.Cells[cProductCode.Index].Value = "";
-                    dgvInventory.CurrentRow.Cells[cBarCode.Index].Value = "";
+                    dgvInventory.CurrentRow.Cells[PCode.Index].Value = "";
+                    dgvInventory.CurrentRow.Cells[BarCode.Index].Value = "";
                     if (!UseProductCode)
                     {
-                        dgvInventory.CurrentCell = dgvInventory[cBarCode.Index, dgvInventory.CurrentCell.RowIndex];
+                        dgvInventory.CurrentCell = dgvInventory[BarCode.Index, dgvInventory.CurrentCell.RowIndex];
                     }
                     else
                     {
-                        dgvInventory.CurrentCell = dgvInventory[cProductCode.Index, dgvInventory.CurrentCell.RowIndex];
+                        dgvInventory.CurrentCell = dgvInventory[PCode.Index, dgvInventory.CurrentCell.RowIndex];
                     }
                 }
             }

@@ -49,13 +49,13 @@ namespace JalroNia.Inventory.Transactions
                 AutoBarCodeCheck = GetAutobarcodeUsingSupplierProductCode(Barcode.ToString());
                 if (AutoBarCodeCheck.Length > 4)
                 {
-                    dgvInventory.CurrentRow.Cells[dgvinvAutobarcode].Value = AutoBarCodeCheck;
+                    dgvInventory.CurrentRow.Cells[this.BarCode.Name].Value = AutoBarCodeCheck;
                 }
             }
             string wbarcode = "";
             // The barcode already in the current row takes precedence as the second lookup key.
             // The Barcode argument is used only when that cell is empty.
-            wbarcode = dgvInventory.CurrentRow.Cells[dgvinvBarCode].FormattedValue.ToString();
+            wbarcode = dgvInventory.CurrentRow.Cells[this.ManualBarcode.Name].FormattedValue.ToString();
             if (wbarcode == "") wbarcode = Barcode.ToString();
             // Warehouse 1 is the default when warehouses are not maintained. The "0" prefix makes
             // a null or empty selection parse as 0 rather than throw.
@@ -65,9 +65,9 @@ namespace JalroNia.Inventory.Transactions
             // cell's Tag overrides the combo selection for this row only.
             if (InventorySettings.EnableMultiWarehouseBilling)
             {
-                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[dgvinvRow_Pos].Tag?.ToString()) > 0)
+                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[this.WarehouseID.Name].Tag?.ToString()) > 0)
                 {
-                    WarehouseID_Warehouse = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[dgvinvRow_Pos].Tag?.ToString());
+                    WarehouseID_Warehouse = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[this.WarehouseID.Name].Tag?.ToString());
                 }
             }
             if (UseProductCode)
@@ -231,73 +231,73 @@ namespace JalroNia.Inventory.Transactions
                 if (source.Rows.Count == 1)
                 {
                     if (chkDuplicationMessage.Checked) if (CheckDuplicateItem(source.Rows[0]["Description"].ToString(), source.Rows[0]["ProductID"].ToString())) return;
-                    dgvInventory.Rows[i].Cells[dgvinvAutobarcode].Value = source.Rows[0]["Autobarcode"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvBarCode].Value = source.Rows[0]["Barcode"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinv_Product_Code].Value = source.Rows[0]["Product_Code"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvDescription].Value = source.Rows[0]["Description"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinv_Description].Value = source.Rows[0]["Description"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvProductID].Value = source.Rows[0]["ProductID"].ToString();
+                    dgvInventory.Rows[i].Cells[this.BarCode.Name].Value = source.Rows[0]["Autobarcode"].ToString();
+                    dgvInventory.Rows[i].Cells[this.ManualBarcode.Name].Value = source.Rows[0]["Barcode"].ToString();
+                    dgvInventory.Rows[i].Cells[this.PCode.Name].Value = source.Rows[0]["Product_Code"].ToString();
+                    dgvInventory.Rows[i].Cells[this.ProductDescription.Name].Value = source.Rows[0]["Description"].ToString();
+                    dgvInventory.Rows[i].Cells[this.ProductDescription.Name].Value = source.Rows[0]["Description"].ToString();
+                    dgvInventory.Rows[i].Cells[this.ProductID.Name].Value = source.Rows[0]["ProductID"].ToString();
                     if (InventorySettings.SetDefaultQty)
                     {
-                        dgvInventory.Rows[i].Cells[dgvinvQuantity].Value = Qty;
+                        dgvInventory.Rows[i].Cells[this.Qty.Name].Value = Qty;
                     }
                     else
                     {
-                        dgvInventory.Rows[i].Cells[dgvinvQty].Value = Qty;
+                        dgvInventory.Rows[i].Cells[this.Qty.Name].Value = Qty;
                     }
-                    dgvInventory.Rows[i].Cells[dgvinvDiscAmt].Value = DiscAmt.ToString();
-                    dgvInventory.Rows[i].Cells[dginvDisc_Per].Value = Disc_per.ToString();
+                    dgvInventory.Rows[i].Cells[this.Discount.Name].Value = DiscAmt.ToString();
+                    dgvInventory.Rows[i].Cells[this.DiscPerc.Name].Value = Disc_per.ToString();
                     dgvInventory.Rows[i].Cells[dgvinvH1Column].Value = source.Rows[0]["PropertyValue1"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvStockonHand].Value = source.Rows[0]["ProductStock"].ToString();
+                    dgvInventory.Rows[i].Cells[this.Stock.Name].Value = source.Rows[0]["ProductStock"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvMRPEdit].Value = source.Rows[0]["MRP"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvStockValue].Value = source.Rows[0]["ProductStockValue"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvDiscGrp_Per].Value = source.Rows[0]["SalesDiscount"].ToString();
                     // ExpireDate and ManufacturingDate must parse as dates. An empty or DBNull
                     // value throws here.
-                    dgvInventory.Rows[i].Cells[dgvinvExpiryDateString].Value = Convert.ToDateTime(source.Rows[0]["ExpireDate"].ToString()).ToShortDateString();
-                    dgvInventory.Rows[i].Cells[dgvinvProductName].Value = source.Rows[0]["Description"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvManufacturingDateString].Value = Convert.ToDateTime(source.Rows[0]["ManufacturingDate"].ToString()).ToShortDateString();
-                    dgvInventory.Rows[i].Cells[dgvinvMRP].Value = Convert.ToDouble(source.Rows[0]["MRP"].ToString()).ToString(General.GetNumericFormat());
-                    dgvInventory.Rows[i].Cells[dgvinvStdCost].Value = Convert.ToDouble(source.Rows[0]["PurchasePrice"].ToString()).ToString(General.GetNumericFormat());
-                    dgvInventory.Rows[i].Cells[dgvinvSL_No].Value = source.Rows[0]["SLNO"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvProductCode].Value = source.Rows[0]["ProductPropertyValue"].ToString();
+                    dgvInventory.Rows[i].Cells[this.ExpDate.Name].Value = Convert.ToDateTime(source.Rows[0]["ExpireDate"].ToString()).ToShortDateString();
+                    dgvInventory.Rows[i].Cells[this.Product.Name].Value = source.Rows[0]["Description"].ToString();
+                    dgvInventory.Rows[i].Cells[this.MfdDate.Name].Value = Convert.ToDateTime(source.Rows[0]["ManufacturingDate"].ToString()).ToShortDateString();
+                    dgvInventory.Rows[i].Cells[this.MRP.Name].Value = Convert.ToDouble(source.Rows[0]["MRP"].ToString()).ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[i].Cells[this.Cost.Name].Value = Convert.ToDouble(source.Rows[0]["PurchasePrice"].ToString()).ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[i].Cells[this.RowNumber.Name].Value = source.Rows[0]["SLNO"].ToString();
+                    dgvInventory.Rows[i].Cells[this.PCode.Name].Value = source.Rows[0]["ProductPropertyValue"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvAccount].Value = source.Rows[0]["AccountName"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvLandedCost].Value = source.Rows[0]["LandedCost"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvCostPrice].Value = source.Rows[0]["CostPrice"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvCostPriceWithTax].Value = source.Rows[0]["CostPriceWithTax"].ToString();
+                    dgvInventory.Rows[i].Cells[this.Cost.Name].Value = source.Rows[0]["CostPrice"].ToString();
+                    dgvInventory.Rows[i].Cells[this.RatePlusTax.Name].Value = source.Rows[0]["CostPriceWithTax"].ToString();
                     // Supplier-code and product-code matches take their batch and
                     // quantity-in-units from their own columns. The rate set in this block is
                     // overwritten a few lines below.
                     if (IsSupplierProductCodeSearched)
                     {
-                        dgvInventory.Rows[i].Cells[dgvsupplierProductCode].Value = source.Rows[0]["SupplierProductCode"].ToString();
-                        dgvInventory.Rows[i].Cells[dgvinvBatchID].Value = source.Rows[0]["SupplierBatchID"].ToString();
+                        dgvInventory.Rows[i].Cells[this.SupplierReferenceProductCode.Name].Value = source.Rows[0]["SupplierProductCode"].ToString();
+                        dgvInventory.Rows[i].Cells[this.ProductBatchID.Name].Value = source.Rows[0]["SupplierBatchID"].ToString();
                         dCurrentProductInventory = Convert.ToDouble(General.Val(source.Rows[0]["SupplierQtyInUnits"].ToString()));
-                        dgvInventory.Rows[i].Cells[dgvinvRate].Value = General.Val(source.Rows[0]["UnitPrice"].ToString());
+                        dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value = General.Val(source.Rows[0]["UnitPrice"].ToString());
                     }
                     if (IsProductCodeSearched)
                     {
-                        dgvInventory.Rows[i].Cells[dgvsupplierProductCode].Value = source.Rows[0]["ProductCode"].ToString();
-                        dgvInventory.Rows[i].Cells[dgvinvBatchID].Value = source.Rows[0]["ProductCodeBatchID"].ToString();
+                        dgvInventory.Rows[i].Cells[this.SupplierReferenceProductCode.Name].Value = source.Rows[0]["ProductCode"].ToString();
+                        dgvInventory.Rows[i].Cells[this.ProductBatchID.Name].Value = source.Rows[0]["ProductCodeBatchID"].ToString();
                         dCurrentProductInventory = Convert.ToDouble(General.Val(source.Rows[0]["ProductCodeQtyInUnits"].ToString()));
-                        dgvInventory.Rows[i].Cells[dgvinvRate].Value = General.Val(source.Rows[0]["UnitPrice"].ToString());
+                        dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value = General.Val(source.Rows[0]["UnitPrice"].ToString());
                     }
                     dgvInventory.Rows[i].Cells[dgvinvGTax].Value = source.Rows[0]["TaxName"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvACTaxID].Value = source.Rows[0]["SGSTTAXID"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvHSNCode].Value = source.Rows[0]["HSNCode"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvBrand].Value = source.Rows[0]["BrandName"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvNetAmt].Value = source.Rows[0]["NetAmount"].ToString();
+                    dgvInventory.Rows[i].Cells[this.HSNCode.Name].Value = source.Rows[0]["HSNCode"].ToString();
+                    dgvInventory.Rows[i].Cells[this.Brand.Name].Value = source.Rows[0]["BrandName"].ToString();
+                    dgvInventory.Rows[i].Cells[this.Total.Name].Value = source.Rows[0]["NetAmount"].ToString();
                     // This rate is set again after the batch and unit steps, so later steps read
                     // PurchasePrice here.
-                    dgvInventory.Rows[i].Cells[dgvinvRate].Value = source.Rows[0]["PurchasePrice"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvActualRate].Value = source.Rows[0]["UnitPrice"].ToString();
+                    dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value = source.Rows[0]["PurchasePrice"].ToString();
+                    dgvInventory.Rows[i].Cells[this.ActualSalesPrice.Name].Value = source.Rows[0]["UnitPrice"].ToString();
                     dgvInventory.Rows[i].Cells[dgvinvWholesaleRate].Value = source.Rows[0]["WholesalePrice"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvProductUnitID].Value = source.Rows[0]["UOMID_Base"].ToString();
-                    dgvInventory.Rows[i].Cells[dgvinvSerialNo].Value = source.Rows[0]["SerialNo"].ToString();
+                    dgvInventory.Rows[i].Cells[this.UnitID.Name].Value = source.Rows[0]["UOMID_Base"].ToString();
+                    dgvInventory.Rows[i].Cells[this.Serial.Name].Value = source.Rows[0]["SerialNo"].ToString();
                     if (chkUseSupplierProductCode.Checked)
                     {
                         string strSupplierCode = GetSupplierCodeUsingProductBatchID(source.Rows[0]["ProductBatchID"].ToString());
-                        dgvInventory.Rows[i].Cells[dgvinvProductCode].Value = strSupplierCode;
+                        dgvInventory.Rows[i].Cells[this.PCode.Name].Value = strSupplierCode;
                     }
                     // The base unit is switched to the batch's unit only when the product has
                     // several MRPs, is not a serial item, its product_code differs from Item#, and
@@ -308,27 +308,27 @@ namespace JalroNia.Inventory.Transactions
                         dsUnitDetails = new UnitofMeasures().LoadUnitDetails(source.Rows[0]["ProductBatchID"].ToString(), source.Rows[0]["ProductID"].ToString());
                         if (dsUnitDetails.Tables[0].Rows.Count > 0)
                         {
-                            dgvInventory.Rows[i].Cells[dgvinvUnits].Value = dsUnitDetails.Tables[0].Rows[0]["UnitName"].ToString();
+                            dgvInventory.Rows[i].Cells[this.Units.Name].Value = dsUnitDetails.Tables[0].Rows[0]["UnitName"].ToString();
                             // The unit's quantity in parent units replaces any earlier multiplier,
                             // and is used to scale the prices below.
                             dCurrentProductInventory = Convert.ToDouble(dsUnitDetails.Tables[0].Rows[0]["QtyInParentUnits"].ToString());
                         }
-                        dgvInventory.Rows[i].Cells[dgvinvBatchID].Value = source.Rows[0]["ProductBatchID"].ToString();
+                        dgvInventory.Rows[i].Cells[this.ProductBatchID.Name].Value = source.Rows[0]["ProductBatchID"].ToString();
                     }
-                    if (dgvInventory.Columns[dgvinvWarehouseStock].Visible)
+                    if (dgvInventory.Columns[this.StockDetails.Name].Visible)
                     {
                         // Warehouse stock is looked up using the current row's product id, not row
                         // i's.
-                        dgvInventory.Rows[i].Cells[dgvinvWarehouseStock].Value = new Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[dgvinvProductID].Value.ToString(), WarehouseID_Warehouse.ToString());
+                        dgvInventory.Rows[i].Cells[this.StockDetails.Name].Value = new Products().GetProductWarehouseStockdetails(dgvInventory.CurrentRow.Cells[this.ProductID.Name].Value.ToString(), WarehouseID_Warehouse.ToString());
                     }
 
-                    dgvInventory.Rows[i].Cells[dgvinvRate].Value = General.Val(source.Rows[0]["PurchasePrice"].ToString()).ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value = General.Val(source.Rows[0]["PurchasePrice"].ToString()).ToString(General.GetNumericFormat());
                     // With a multiplier, prices are per-unit price times multiplier. For example,
                     // a UnitPrice of 10 with 12 units per pack gives 120.
                     if (dCurrentProductInventory > 0)
                     {
                         double chekSotck = General.Val(source.Rows[0]["UnitPrice"].ToString());
-                        dgvInventory.Rows[i].Cells[dgvinvActualRate].Value = (chekSotck * dCurrentProductInventory);
+                        dgvInventory.Rows[i].Cells[this.ActualSalesPrice.Name].Value = (chekSotck * dCurrentProductInventory);
                         double chkMRP = General.Val(source.Rows[0]["MRP"].ToString());
                         dgvInventory.Rows[i].Cells[dgvinvMRPEdit].Value = (chkMRP * dCurrentProductInventory);
                         double checkWSale = General.Val(source.Rows[0]["WSale_Rate"].ToString());
@@ -337,30 +337,30 @@ namespace JalroNia.Inventory.Transactions
                     else
                     {
                         dgvInventory.Rows[i].Cells[dgvinvMRPEdit].Value = General.Val(source.Rows[0]["MRP"].ToString());
-                        dgvInventory.Rows[i].Cells[dgvinvMRP].Value = General.Val(source.Rows[0]["MRP"].ToString()).ToString(General.GetNumericFormat());
-                        dgvInventory.Rows[i].Cells[dgvinvProductCode].Value = source.Rows[0]["ProductPropertyValue"].ToString();
+                        dgvInventory.Rows[i].Cells[this.MRP.Name].Value = General.Val(source.Rows[0]["MRP"].ToString()).ToString(General.GetNumericFormat());
+                        dgvInventory.Rows[i].Cells[this.PCode.Name].Value = source.Rows[0]["ProductPropertyValue"].ToString();
 
                     }
                     // A visible MRP column copies MRP into MRPEdit and takes the actual rate and
                     // discount from the batch unit's prices. BatchID and UnitID must hold numbers
                     // here, or parsing throws.
-                    if (dgvInventory.Columns[dgvinvMRP].Visible)
+                    if (dgvInventory.Columns[this.MRP.Name].Visible)
                     {
-                        dgvInventory.Rows[i].Cells[dgvinvMRPEdit].Value = dgvInventory.Rows[i].Cells[dgvinvMRP].Value;
-                        DataTable dtUnitPrice = this.unit.getUnitPrices(Convert.ToInt64(dgvInventory.Rows[i].Cells[dgvinvBatchID].Value.ToString()), int.Parse(dgvInventory.Rows[i].Cells[dgvinvUnitID].Value.ToString()), 1);
+                        dgvInventory.Rows[i].Cells[dgvinvMRPEdit].Value = dgvInventory.Rows[i].Cells[this.MRP.Name].Value;
+                        DataTable dtUnitPrice = this.unit.getUnitPrices(Convert.ToInt64(dgvInventory.Rows[i].Cells[this.ProductBatchID.Name].Value.ToString()), int.Parse(dgvInventory.Rows[i].Cells[this.UnitID.Name].Value.ToString()), 1);
                         if (dtUnitPrice.Rows.Count > 0)
                         {
-                            dgvInventory.Rows[i].Cells[dgvinvActualRate].Value = dtUnitPrice.Rows[0]["PurchasePrice"].ToString();
+                            dgvInventory.Rows[i].Cells[this.ActualSalesPrice.Name].Value = dtUnitPrice.Rows[0]["PurchasePrice"].ToString();
                             dgvInventory.Rows[i].Cells[dgvinvDiscGrp_Per].Value = dtUnitPrice.Rows[0]["SalesDiscount"].ToString();
 
                         }
                     }
                     // A non-zero price-category price replaces the purchase rate for the selected
                     // category and unit.
-                    double checkRate = new Products().GetProductPriceCategoryPurchasePrice(Convert.ToInt64(dgvInventory.Rows[i].Cells[dgvinvProductID].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[i].Cells[dgvinvUnitID].Value));
+                    double checkRate = new Products().GetProductPriceCategoryPurchasePrice(Convert.ToInt64(dgvInventory.Rows[i].Cells[this.ProductID.Name].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[i].Cells[this.UnitID.Name].Value));
                     if (checkRate != 0)
                     {
-                        dgvInventory.Rows[i].Cells[dgvinvRate].Value = checkRate;
+                        dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value = checkRate;
                     }
                     // Listed prices apply only to real parties, not the suspense, cash or bank
                     // ledgers. A positive listed price that differs from the current rate
@@ -373,13 +373,13 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 double chkRatel = 0;
                                 double chkCurrentRate = 0;
-                                chkRatel = new Products().GetListedProductPrice(dgvInventory.Rows[i].Cells[dgvinvProductCode].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.Rows[i].Cells[dgvinvUnits].Value.ToString());
-                                chkCurrentRate = Convert.ToDouble(dgvInventory.Rows[i].Cells[dgvinvRate].Value);
+                                chkRatel = new Products().GetListedProductPrice(dgvInventory.Rows[i].Cells[this.PCode.Name].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.Rows[i].Cells[this.Units.Name].Value.ToString());
+                                chkCurrentRate = Convert.ToDouble(dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value);
                                 if (chkRatel > 0)
                                 {
                                     if (General.Val(chkRatel) != General.Val(chkCurrentRate))
                                     {
-                                        dgvInventory.Rows[i].Cells[dgvinvRate].Value = chkRatel.ToString(General.GetNumericFormat());
+                                        dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value = chkRatel.ToString(General.GetNumericFormat());
                                     }
                                 }
 
@@ -393,7 +393,7 @@ namespace JalroNia.Inventory.Transactions
                     else dgvInventory.Rows[i].Cells[dgvinv_Pcode].Value = "0";
                     if (General.IS_APP_GLOBAL && FORMTYPE != "")
                     {
-                        dgvInventory.Rows[i].Cells[dgvinvStockonHand].Value = source.Rows[0]["STKONHand"].ToString();
+                        dgvInventory.Rows[i].Cells[this.Stock.Name].Value = source.Rows[0]["STKONHand"].ToString();
                         // On a debit note, manual price, discount, associated cost and tax 3 and 4
                         // amounts are zeroed instead of copied from the product.
                         if (VOUCHERTYPE != "Debit Note")
@@ -405,10 +405,10 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 dgvInventory.Rows[i].Cells[dgvinvPriceEdit].Value = 0;
                                 dgvInventory.Rows[i].Cells[dgvinvDiscAmtMAN].Value = 0;
-                                dgvInventory.Rows[i].Cells[dgvinvPrice].Value = source.Rows[0]["Price"].ToString();
+                                dgvInventory.Rows[i].Cells[this.SalesPrice.Name].Value = source.Rows[0]["Price"].ToString();
                             }
-                            dgvInventory.Rows[i].Cells[dgvinvManufacturingDate].Value = source.Rows[0]["ManufacturingDate"].ToString();
-                            dgvInventory.Rows[i].Cells[dgvinvExpiryDate].Value = source.Rows[0]["ExpireDate"].ToString();
+                            dgvInventory.Rows[i].Cells[this.MfdDate.Name].Value = source.Rows[0]["ManufacturingDate"].ToString();
+                            dgvInventory.Rows[i].Cells[this.ExpDate.Name].Value = source.Rows[0]["ExpireDate"].ToString();
 
 
                         }
@@ -439,7 +439,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // A rate that includes tax is turned back into the rate before tax. For
                         // example, a rate of 118 with 18% tax gives 118 / 1.18 = 100.
-                        cpRateBeforeTax = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[dgvinvRate].Value.ToString()) / (1 + (ngValue / 100));
+                        cpRateBeforeTax = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[this.UnitPrice.Name].Value.ToString()) / (1 + (ngValue / 100));
                         dgvInventory.Rows[i].Cells[dgvinvRateBeforeTax].Value = General.GetFormattedValue(cpRateBeforeTax);
                     }
                     // These three GST formulas mark the row with tax type N.
@@ -449,9 +449,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                     // The spreadsheet's values have the final say over standard cost, MRP and
                     // actual rate, whatever was loaded above.
-                    dgvInventory.Rows[i].Cells[dgvinvStdCost].Value = StdPurcahse.ToString(General.GetNumericFormat());
-                    dgvInventory.Rows[i].Cells[dgvinvMRP].Value = MRP.ToString(General.GetNumericFormat());
-                    dgvInventory.Rows[i].Cells[dgvinvActualRate].Value = SalesPrice.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[i].Cells[this.Cost.Name].Value = StdPurcahse.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[i].Cells[this.MRP.Name].Value = MRP.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[i].Cells[this.ActualSalesPrice.Name].Value = SalesPrice.ToString(General.GetNumericFormat());
                     if (FORMTYPE == "") dgvInventory.Rows[i].Cells[dgvinv_Pcode].Value = 0;
                     // The row header shows the current row's 1-based number.
                     dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
@@ -464,7 +464,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells[dgvinv_Unit].Tag = dgvInventory.Rows[i].Cells[dgvinv_Units].Value;
                     // Focus moves to the next visible column after Description. If there is none,
                     // it moves to the first writable cell of the first free row.
-                    int colIndex = dgvInventory.GetNextVisibleColumn(dgvinvPrice, dgvInventory.Columns[dgvinvDescription].Index);
+                    int colIndex = dgvInventory.GetNextVisibleColumn(this.SalesPrice.Name, dgvInventory.Columns[this.ProductDescription.Name].Index);
                     if (colIndex != -1)
                     {
                         dgvInventory.CurrentCell = dgvInventory[colIndex, dgvInventory.CurrentCell.RowIndex];
@@ -492,17 +492,17 @@ namespace JalroNia.Inventory.Transactions
                     if (source.Rows.Count == 0)
                     {
                         LogMessage = "";
-                        dgvInventory.Rows[i].Cells[dgvinvBarCode].Value = "";
-                        dgvInventory.Rows[i].Cells[dgvinvDescription].Value = "";
+                        dgvInventory.Rows[i].Cells[this.ManualBarcode.Name].Value = "";
+                        dgvInventory.Rows[i].Cells[this.ProductDescription.Name].Value = "";
                         IsbarcodeExists = false;
                         LogMessage = "Barcode Does not Exists at row no:" + (i + 1);
                         if (!UseProductCode)
                         {
-                            dgvInventory.CurrentCell = dgvInventory[dgvinvPrice, dgvInventory.CurrentCell.RowIndex];
+                            dgvInventory.CurrentCell = dgvInventory[this.SalesPrice.Name, dgvInventory.CurrentCell.RowIndex];
                         }
                         else
                         {
-                            dgvInventory.CurrentCell = dgvInventory[dgvinvAutobarcode, dgvInventory.CurrentCell.RowIndex];
+                            dgvInventory.CurrentCell = dgvInventory[this.BarCode.Name, dgvInventory.CurrentCell.RowIndex];
                         }
                     }
                 }

@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
                             // dgvColExpiry is written several times in this loop. Only the last
                             // write, DisplayQuantity further down, is what remains.
                             dgvInventory.Rows[rw].Cells[dgvColExpiry.Index].Value = "0";
-                            dgvInventory.Rows[rw].Cells[dgvColQuantity.Index].Value = Convert.ToDouble(dsol.Tables[0].Rows[k]["Quantity"].ToString()).ToString(ZenbeVia.General.DOUBLE_FORMAT_QTY);
+                            dgvInventory.Rows[rw].Cells[dgvColQuantity.Index].Value = Convert.ToDouble(dsol.Tables[0].Rows[k]["Quantity"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                             // This product of rate and quantity is replaced at once by the stored
                             // DiscountAmount on the next line.
                             dgvInventory.Rows[rw].Cells[dgvcDiscountAmount.Index].Value = ZenbeVia.General.Val(dgvInventory.Rows[rw].Cells[dgvColRate.Index].Value.ToString()) * ZenbeVia.General.Val(dgvInventory.Rows[rw].Cells[dgvColQuantity.Index].Value.ToString());

@@ -50,21 +50,21 @@ namespace JalroNia.Inventory.Transactions
 
                         invdetailns.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value.ToString());
                         invdetailns.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Name].Value.ToString());
-                        invdetailns.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Quantity.Name].FormattedValue.ToString());
+                        invdetailns.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString());
                         // Prefixing "0" turns an empty cell into 0 and does not change a number
                         // that is present. For example, "" gives "0" and "12" gives "012", which
                         // is 12. Non-numeric text still throws and goes to the outer catch.
-                        invdetailns.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[QtyInNumbers.Name].FormattedValue.ToString());
+                        invdetailns.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[NosQty.Name].FormattedValue.ToString());
                         invdetailns.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString());
                         invdetailns.MRP = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[MRP.Name].FormattedValue.ToString());
                         invdetailns.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[UnitPrice.Name].FormattedValue.ToString());
                         invdetailns.TransDate = dtpTransDate.Value.Date;
                         invdetailns.UnitID = 1;
 
-                        invdetailns.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscountPer1.Name].FormattedValue.ToString());
-                        invdetailns.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscountAmt1.Name].FormattedValue.ToString());
+                        invdetailns.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscPerc.Name].FormattedValue.ToString());
+                        invdetailns.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Discount.Name].FormattedValue.ToString());
                         invdetailns.CSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CSTPerc.Name].FormattedValue.ToString());
-                        invdetailns.CSTAmt = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CSTAmt.Name].FormattedValue.ToString());
+                        invdetailns.CSTAmt = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CST.Name].FormattedValue.ToString());
 
                         invdetailns.SupplierLedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
                         invdetailns.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Name].Value.ToString());
@@ -75,29 +75,29 @@ namespace JalroNia.Inventory.Transactions
                         if (!ZenbeVia.General.IS_APP_GLOBAL)
                         {
                             invdetailns.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatPerc.Name].FormattedValue.ToString());
-                            invdetailns.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VAT.Name].FormattedValue.ToString());
+                            invdetailns.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatAmount.Name].FormattedValue.ToString());
                         }
-                        invdetailns.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[GrossValue.Name].FormattedValue.ToString());
+                        invdetailns.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Gross.Name].FormattedValue.ToString());
                         invdetailns.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetValue.Name].FormattedValue.ToString());
-                        invdetailns.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetAmount.Name].FormattedValue.ToString());
+                        invdetailns.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Total.Name].FormattedValue.ToString());
 
                         invdetailns.ProductDescription = "";
                         invdetailns.InvStatus = "";
 
-                        invdetailns.MarginPer = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[MarginPer.Name].FormattedValue.ToString());
-                        invdetailns.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[StdSalesPrice.Name].FormattedValue.ToString());
+                        invdetailns.MarginPer = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Margin.Name].FormattedValue.ToString());
+                        invdetailns.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ActualSalesPrice.Name].FormattedValue.ToString());
 
                         invdetailns.Specification = dgvInventory.Rows[i].Cells[ProductDescription.Name].FormattedValue.ToString();
 
 
-                        invdetailns.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CostPerItem.Name].FormattedValue.ToString());
-                        invdetailns.TotalProfit = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[TotalProfit.Name].FormattedValue.ToString());
-                        invdetailns.BarcodeQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[BarcodeQty.Name].FormattedValue.ToString());
+                        invdetailns.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cost.Name].FormattedValue.ToString());
+                        invdetailns.TotalProfit = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Profit.Name].FormattedValue.ToString());
+                        invdetailns.BarcodeQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[StickerQty.Name].FormattedValue.ToString());
 
 
 
-                        invdetailns.ProductDescription = dgvInventory.Rows[i].Cells[ProductName.Name].FormattedValue.ToString();
-                        invdetailns.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RateWithTax.Name].FormattedValue.ToString());
+                        invdetailns.ProductDescription = dgvInventory.Rows[i].Cells[Product.Name].FormattedValue.ToString();
+                        invdetailns.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Name].FormattedValue.ToString());
                         invdetailns.ModelNo = dgvInventory.Rows[i].Cells[ModelNo.Name].FormattedValue.ToString();
                         // When the grid rate with tax is 0 or blank, the unit price is stored in
                         // its place.
@@ -164,15 +164,15 @@ namespace JalroNia.Inventory.Transactions
                         }
 
                         invdetailns.StockUpdate = AllowStockUpdate;
-                        invdetailns.SupplierProductReferenceCode = dgvInventory.Rows[i].Cells[SupplierProductReferenceCode.Name].FormattedValue.ToString(); ;
-                        invdetailns.GRTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[GRTransDetailID.Name].FormattedValue.ToString());
+                        invdetailns.SupplierProductReferenceCode = dgvInventory.Rows[i].Cells[SupplierReferenceProductCode.Name].FormattedValue.ToString(); ;
+                        invdetailns.GRTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[GRTransDetailsID.Name].FormattedValue.ToString());
 
                         // With carry-forward on, the row links to a single PO detail. With it off,
                         // the PO and PI detail IDs are stored as text, and their quantities come
                         // from the cell Tag.
                         if (ZenbeVia.Settings.InventorySettings.CarryForwardPurchaseOrderQtyToPurchase)
                         {
-                            invdetailns.POTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[POTransDetailID.Name].FormattedValue.ToString());
+                            invdetailns.POTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[POTransDetailsID.Name].FormattedValue.ToString());
                         }
                         else
                         {
@@ -207,10 +207,10 @@ namespace JalroNia.Inventory.Transactions
                             invdetailns.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SGST.Name].FormattedValue.ToString());
                             invdetailns.IGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[IGSTPerc.Name].FormattedValue.ToString());
                             invdetailns.IGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[IGST.Name].FormattedValue.ToString());
-                            invdetailns.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AdditionalCessPerc.Name].FormattedValue.ToString());
-                            invdetailns.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AdditionalCess.Name].FormattedValue.ToString());
+                            invdetailns.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AddnlCessPerc.Name].FormattedValue.ToString());
+                            invdetailns.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AddnlCessAmt.Name].FormattedValue.ToString());
                             invdetailns.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CessPerc.Name].FormattedValue.ToString());
-                            invdetailns.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cess.Name].FormattedValue.ToString());
+                            invdetailns.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CessAmt.Name].FormattedValue.ToString());
                         }
                         ID = invdetailns.SaveDetails();
 
@@ -237,8 +237,8 @@ namespace JalroNia.Inventory.Transactions
 
                             // The cost price is taken from the rate-with-tax column, and the
                             // tax-inclusive cost comes from the per-item-with-tax column.
-                            CostPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RateWithTax.Name].FormattedValue.ToString());
-                            CostPriceInclusiveTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CostPricePerItemWithTax.Name].FormattedValue.ToString()); ;
+                            CostPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Name].FormattedValue.ToString());
+                            CostPriceInclusiveTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Name].FormattedValue.ToString()); ;
                             ProductBatchID_Update = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value.ToString());
                             Unit_Update = Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Name].Value.ToString());
                             SalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.SalesPrice.Name].FormattedValue.ToString());
@@ -258,7 +258,7 @@ namespace JalroNia.Inventory.Transactions
                             // and a ProductID cell value.
                             if (invdetailns.ProductDescription != "" && (dgvInventory.Rows[i].Cells[ProductID.Name].Value != null && dgvInventory.Rows[i].Cells[ProductID.Name].Value?.ToString() != ""))
                             {
-                                double dRateWithTax = Convert.ToDouble(Convert.ToString(dgvInventory.Rows[i].Cells[CostPricePerItemWithTax.Name].Value));
+                                double dRateWithTax = Convert.ToDouble(Convert.ToString(dgvInventory.Rows[i].Cells[RatePlusTax.Name].Value));
                                 SaveMultiRates(invdetailns.ProductDescription, invdetailns.ProductBatchID, dRateWithTax, invdetailns.UnitID, invdetailns.ProductID, Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[ProductID.Name].Value?.ToString()));
                             }
                         }

@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["Product"].Value) > 0)
                                 {
                                     Int64 _ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["Product"].Value);
-                                    Inventory.frmProductInfo ProdInfo = new Inventory.frmProductInfo(_ProductID);
+                                    frmProductInfo ProdInfo = new frmProductInfo(_ProductID);
                                     ProdInfo.ShowDialog();
                                 }
                             }

@@ -168,7 +168,7 @@ namespace JalroNia.Inventory.Transactions
             if (General.ShowCloseFormMessage() == System.Windows.Forms.DialogResult.Yes)
                 this.Close();
             // The close is logged even when the user answers No and the form stays open.
-            General.SaveUserActions("CLOSE " + VOUCHERTYPE + "-" + FORMTYPE, General.GetSystemDateTime(), FormCode, "");
+            General.SaveUserActions("CLOSE " + VOUCHERTYPE + "-" + FORMTYPE, System.DateTime.Now.ToString(), FormCode, "");
         }
         private void btnLoad_Click(object sender, EventArgs e)
         {
@@ -217,7 +217,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 // The delete is logged inside the open transaction, before the
                                 // commit, while the voucher number is still on screen.
-                                General.SaveUserActions("DELETE " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, General.GetSystemDateTime(), FormCode, "");
+                                General.SaveUserActions("DELETE " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, System.DateTime.Now.ToString(), FormCode, "");
                                 DB.CommitTrans();
                                 ClearControls(true, true);
                             }
@@ -308,7 +308,7 @@ namespace JalroNia.Inventory.Transactions
                         if (DB.CommitTrans())
                         {
                             btnSave.Enabled = false;
-                            General.SaveUserActions("SAVE " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, General.GetSystemDateTime(), FormCode, "");
+                            General.SaveUserActions("SAVE " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, System.DateTime.Now.ToString(), FormCode, "");
                             // With print-after-save checked the voucher prints at once, otherwise
                             // the user is asked, and a refusal is logged as a cancelled print.
                             if (chkPrintAfterSave.Checked)
@@ -321,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
                                 }
                                 else
                                 {
-                                    General.SaveUserActions("CANCEL PRINT " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, General.GetSystemDateTime(), FormCode, "");
+                                    General.SaveUserActions("CANCEL PRINT " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, System.DateTime.Now.ToString(), FormCode, "");
                                 }
                             }
                             // Clearing happens before the optional close, so a form closed after
@@ -355,7 +355,7 @@ namespace JalroNia.Inventory.Transactions
                         if (DB.CommitTrans())
                         {
                             btnSave.Enabled = false;
-                            General.SaveUserActions("EDIT " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, General.GetSystemDateTime(), FormCode, "");
+                            General.SaveUserActions("EDIT " + VOUCHERTYPE + "-" + FORMTYPE + "-No:" + txtVrPrefix.Text + txtVrNumber.Text, System.DateTime.Now.ToString(), FormCode, "");
                             if (chkPrintAfterSave.Checked)
                                 PrintVoucher(InvMasterID);
                             ClearControls(true, true);

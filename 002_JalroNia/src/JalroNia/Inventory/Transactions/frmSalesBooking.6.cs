@@ -88,7 +88,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[dgvInventory.Columns["ProductID"].Index].Value) > 0)
                                 {
                                     long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[dgvInventory.Columns["ProductID"].Index].Value);
-                                    JalroNia.Inventory.Masters.frmProductInfo frm = new Masters.frmProductInfo(ProductID);
+                                    frmProductInfo frm = new frmProductInfo(ProductID);
                                     frm.ShowDialog();
                                 }
                             }

@@ -50,9 +50,9 @@ namespace JalroNia.Inventory.Transactions
 
             // The audit entry is written before the fetch, so it is logged even when no voucher is
             // found.
-            General.SaveUserActions("User - " + General.CurrentUser + " " + invTransMaster.VoucherType +
+            General.SaveUserActions("User - " + ZenbeVia.General.LOGGED_USERNAME + " " + invTransMaster.VoucherType +
                                     " Voucher - " + FORMTYPE + " LoadEdit - " + txtVrPrefix.Text + txtVrNumber.Text,
-                General.CurrentUser, invTransMaster.VoucherType, txtVrPrefix.Text + txtVrNumber.Text);
+                ZenbeVia.General.LOGGED_USERNAME, invTransMaster.VoucherType, txtVrPrefix.Text + txtVrNumber.Text);
             ds = invTransMaster.LoadInvTransactionMasterByVouchNo();
             if (InvokeUsingVoucherNumber)
             {

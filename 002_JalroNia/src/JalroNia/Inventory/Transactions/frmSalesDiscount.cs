@@ -23,6 +23,29 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmSalesDiscount : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>
+        /// Opens the form for a new voucher, as the sales return forms do: FormCode + FormType is
+        /// the rights code and VoucherType + FormType the grid code.
+        /// </summary>
+        public frmSalesDiscount(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+        {
+            InitializeComponent();
+            this.Text = Title + " (" + FormType + ")";
+            this.FormCode = FormCode + FormType;
+            txtVrPrefix.Text = VouchePrefix;
+            VOUCHERTYPE = VoucherType;
+            FORMTYPE = FormType;
+            SetAccLedgerType();
+            btnRefresh_Click(null, null);
+            dgvInventory.GridViewCode = VoucherType + FormType;
+            if (!ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry)
+            {
+                btnSave.Enabled = false;
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+            }
+        }
+
+        /// <summary>
         /// Checks run in a fixed order and stop at the first failure. Some steps ask a Yes/No
         /// question, and choosing No cancels the save. Totals are worked out again only after every
         /// check passes.

@@ -536,7 +536,7 @@ namespace JalroNia.Inventory.Transactions
                             if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["BarcodeProductID"].Value) > 0)
                             {
                                 long ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["BarcodeProductID"].Value);
-                                JalroNia.Inventory.Masters.frmProductInfo p = new Inventory.Masters.frmProductInfo(ProductID);
+                                frmProductInfo p = new frmProductInfo(ProductID);
                                 p.ShowDialog();
                             }
                         }

@@ -279,7 +279,7 @@ namespace JalroNia.Inventory.Transactions
                     // is not carried into this row. Whatever MEMO_TEXT holds after the dialog
                     // closes is written to the cell.
                     ZenbeVia.General.MEMO_TEXT = "";
-                    frmMemoEditor frmMemo = new frmMemoEditor(MemoText);
+                    ZenbeVia.Windows.Forms.frmMemoEditor frmMemo = new ZenbeVia.Windows.Forms.frmMemoEditor(MemoText);
                     frmMemo.ShowDialog();
                     this.dgvInventory.Rows[this.dgvInventory.CurrentRow.Index].Cells["clmMemoText"].Value = ZenbeVia.General.MEMO_TEXT;
                 }

@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Transactions
                 // separator. For example, prefix "A" and number "12" give "..._A12".
                 // SaveUserActions uses the same key format.
                 string PageKey = VOUCHERTYPE + "_" + FORMTYPE + "_" + txtVrPrefix.Text + txtVrNumber.Text;
-                frmAuthorisations frm = new frmAuthorisations(this, PageKey, "EDIT");
+                PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations(this, PageKey, "EDIT");
                 frm.ShowDialog();
                 if (IsAuthorised == false) { return; }
             }

@@ -234,7 +234,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     IsAuthorised = false;
                     var reasonForAuthorization = " Bill Discount of " + txtBillDiscount.Text + " for Transaction Type " + VOUCHERTYPE + ".\t Form Type " + FORMTYPE + "\t Voucher No. : " + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations objfrmAuthorisations = new frmAuthorisations(this, reasonForAuthorization, "BILL DISCOUNT");
+                    PelneTo.frmAuthorisations objfrmAuthorisations = new PelneTo.frmAuthorisations(this, reasonForAuthorization, "BILL DISCOUNT");
                     objfrmAuthorisations.ShowDialog();
                     if (!IsAuthorised)
                     {
@@ -662,7 +662,7 @@ namespace JalroNia.Inventory.Transactions
                                 
                                 var reasonForAuthorization = "Sale rate is less than the cost price.\t Transaction Type " +
                                                              VOUCHERTYPE + "\t Form Type " + FORMTYPE + "\t Voucher No. : " + txtVrPrefix.Text + txtVrNumber.Text;
-                                frmAuthorisations objfrmAuthorisations = new frmAuthorisations(this, reasonForAuthorization, "SALES RATE");
+                                PelneTo.frmAuthorisations objfrmAuthorisations = new PelneTo.frmAuthorisations(this, reasonForAuthorization, "SALES RATE");
                                 objfrmAuthorisations.ShowDialog();
                                 if (!IsAuthorised)
                                 {
@@ -710,7 +710,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     IsAuthorised = false;
                     var reasonForAuthorization = " Discount Percentage in one or more line of  " + maxDiscount + " for Transaction Type " + VOUCHERTYPE + "\t Form Type " + FORMTYPE + "\t Voucher No. : " + txtVrPrefix.Text + txtVrNumber.Text;
-                    frmAuthorisations objfrmAuthorisations = new frmAuthorisations(this, reasonForAuthorization, "DISCOUNT PERCENTAGE");
+                    PelneTo.frmAuthorisations objfrmAuthorisations = new PelneTo.frmAuthorisations(this, reasonForAuthorization, "DISCOUNT PERCENTAGE");
                     objfrmAuthorisations.ShowDialog();
                     if (!IsAuthorised)
                         return false;

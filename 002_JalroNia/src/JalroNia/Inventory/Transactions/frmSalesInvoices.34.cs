@@ -20,7 +20,7 @@ namespace JalroNia.Inventory.Transactions
                     IsAuthorised = false;
                     string _msg = "Price Category Changed !!";
 
-                    var _with3 = new frmAuthorisations(this, _msg, "Price Category Changed!");
+                    var _with3 = new PelneTo.frmAuthorisations(this, _msg, "Price Category Changed!");
                     _with3.ShowDialog();
                     if (IsAuthorised == false)
                     {

@@ -309,7 +309,7 @@ namespace JalroNia.Inventory.Transactions
             // already set up.
             Initialize();
             // Logs the open action under the voucher prefix joined with the voucher number.
-            General.SaveUserActions("Open", General.GetServerDate(), FormCode, txtVrPrefix.Text + txtVrNumber.Text);
+            General.SaveUserActions("Open", System.DateTime.Today.ToShortDateString(), FormCode, txtVrPrefix.Text + txtVrNumber.Text);
             if (Settings.InventorySettings.BatchCriteria != "MASTER")
                 chkInSearch.Checked = false;
             // A setting of "0" or "false" disables the bill discount. The user-right check below

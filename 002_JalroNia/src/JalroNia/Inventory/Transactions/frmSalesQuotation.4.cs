@@ -459,7 +459,7 @@ namespace JalroNia.Inventory.Transactions
                     ZenbeVia.General.MEMO_TEXT = "";
 
                     //Show memo editor form
-                    frmMemoEditor frmMemo = new frmMemoEditor(MemoText);
+                    ZenbeVia.Windows.Forms.frmMemoEditor frmMemo = new ZenbeVia.Windows.Forms.frmMemoEditor(MemoText);
                     frmMemo.ShowDialog();
 
                     dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells[dgvInvColMemoDescription.Name].Value = ZenbeVia.General.MEMO_TEXT;

@@ -336,7 +336,7 @@ namespace JalroNia.Inventory.Transactions
                     // written back. Cancelling the editor therefore writes an empty description,
                     // unless the editor itself sets MEMO_TEXT.
                     General.MEMO_TEXT = "";
-                    JalroNia.frmMemoEditor frmMemoEditor = new JalroNia.frmMemoEditor(currentText);
+                    ZenbeVia.Windows.Forms.frmMemoEditor frmMemoEditor = new ZenbeVia.Windows.Forms.frmMemoEditor(currentText);
                     frmMemoEditor.ShowDialog();
                     this.dgvInventory.Rows[this.dgvInventory.CurrentRow.Index].Cells["description"].Value = General.MEMO_TEXT;
                 }

@@ -414,7 +414,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 IsAuthorised = false;
                 string code = "Form=" + VOUCHERTYPE + ";# Voucher " + FORMTYPE + ";# Numbers=" + txtVrPrefix.Text + txtVrNumber.Text;
-                frmAuthorisations dlg = new frmAuthorisations(this, code, "S-RETURN");
+                PelneTo.frmAuthorisations dlg = new PelneTo.frmAuthorisations(this, code, "S-RETURN");
                 dlg.ShowDialog();
                 if (!IsAuthorised)
                  return;

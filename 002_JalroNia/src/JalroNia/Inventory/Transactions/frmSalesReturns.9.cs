@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions
                 // The voucher type, form type, prefix and number together form the key this
                 // approval is recorded against.
                 string tablename = "SalesReturnsVoucher" + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text;
-                frmAuthorisations frmAuth = new frmAuthorisations(this, tablename, FormCode);
+                PelneTo.frmAuthorisations frmAuth = new PelneTo.frmAuthorisations(this, tablename, FormCode);
                 frmAuth.ShowDialog();
                 if (IsAuthorised == false)
                 {

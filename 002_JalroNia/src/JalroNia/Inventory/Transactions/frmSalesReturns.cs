@@ -16,6 +16,46 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmSalesReturns : ZenbeVia.Windows.Forms.Form
     {
+        /// <summary>
+        /// Opens the form for a new return, as the Global form does: FormCode + FormType is the
+        /// rights code and VoucherType + FormType the grid code. The next voucher number is taken
+        /// in the Load handler.
+        /// </summary>
+        public frmSalesReturns(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+        {
+            InitializeComponent();
+            CUSTOMER_TYPE = lblCustomerType.Text = "";
+            this.Text = Title + " (" + FormType + ")";
+            this.FormCode = FormCode + FormType;
+            txtVrPrefix.Text = VouchePrefix;
+            VOUCHERTYPE = VoucherType;
+            FORMTYPE = FormType;
+            SetAccLedgerType();
+            btnRefresh_Click(null, null);
+            dgvInventory.GridViewCode = VoucherType + FormType;
+            SetUserRights();
+            if (!ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry)
+            {
+                btnSave.Enabled = false;
+                btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// Opens an existing return by its voucher number, or by its master ID when
+        /// InvokeUsingVoucherNumber is false.
+        /// </summary>
+        public frmSalesReturns(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo, bool InvokeUsingVoucherNumber = true)
+            : this(VoucherType, VouchePrefix, FormType, FormCode, Title)
+        {
+            Constructor = true;
+            txtVrNumber.Text = VoucherNo + "";
+            dgvInventory.Rows.Add(1000);
+            LoadInvTransMaster("SR", InvokeUsingVoucherNumber, VoucherNo);
+            isInvokingTrans = true;
+        }
+
         #region User Rights
         void SetUserRights()
         {

@@ -457,7 +457,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 IsAuthorised = false;
                 string voucherno = "Editing " + VOUCHERTYPE + " From " + FORMTYPE + " Voucher No : " + txtVrPrefix.Text + txtVrNumber.Text;
-                frmAuthorisations frm = new frmAuthorisations(this, voucherno);
+                PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations(this, voucherno);
                 frm.ShowDialog();
 
                 if (!IsAuthorised)

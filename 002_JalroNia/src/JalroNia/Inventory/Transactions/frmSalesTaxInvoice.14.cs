@@ -449,7 +449,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             if (cbQtyDecimalPoint.Text == "UP_TO_2")
                             {
-                                dgvInventory.CurrentCell.Value = General.Val(txtData.Text).ToString(ZenbeVia.General.CURRENCY_FORMAT);
+                                dgvInventory.CurrentCell.Value = General.Val(txtData.Text).ToString(ZenbeVia.General.Currency_Format);
                             }
                             if (cbQtyDecimalPoint.Text == "UP_TO_3")
                             {

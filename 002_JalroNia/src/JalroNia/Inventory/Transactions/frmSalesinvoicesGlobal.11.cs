@@ -263,7 +263,7 @@ namespace JalroNia.Inventory.Transactions
                     // receives only what the editor sets. A cancelled editor leaves the memo
                     // empty.
                     ZenbeVia.General.MEMO_TEXT = "";
-                    frmMemoEditor f = new frmMemoEditor( Memo);
+                    ZenbeVia.Windows.Forms.frmMemoEditor f = new ZenbeVia.Windows.Forms.frmMemoEditor( Memo);
                     f.ShowDialog();
                     dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["Memo"].Value = ZenbeVia.General.MEMO_TEXT;
                 }

@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions {
                     // again, so closing the dialog without approving stops the edit.
                     IsAuthorised = false;
                     string whereCondition = " VOUCHERTYPE='" + VOUCHERTYPE + "' AND FORMTYPE='" + FORMTYPE + "' AND VOUCHERPREFIX='" + txtVrPrefix.Text.Replace("'", "''") + txtVrNumber.Text.Replace("'", "''");
-                    frmAuthorisations frm = new frmAuthorisations(this, whereCondition, "SALES");
+                    PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations(this, whereCondition, "SALES");
                     frm.ShowDialog();
                     if (!IsAuthorised) {
                         return;

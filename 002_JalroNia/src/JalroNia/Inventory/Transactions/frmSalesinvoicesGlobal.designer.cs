@@ -224,7 +224,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     IsAuthorised = false;
                     string project = "Bill Discount:" + txtBillDiscount.Text + "\nTransaction:" + VOUCHERTYPE + "\nType:" + FORMTYPE + "\nVchNo:" + txtVrPrefix.Text + txtVrNumber.Text;
-                    new frmAuthorisations(this, project, "Bill Discount").ShowDialog();
+                    new PelneTo.frmAuthorisations(this, project, "Bill Discount").ShowDialog();
                     if (!IsAuthorised)
                     {
                         return false;
@@ -429,7 +429,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         IsAuthorised = false;
                         string project2 = "Discount Percentage:" + maxDisc.ToString() + "\nTransaction:" + VOUCHERTYPE + "\nType:" + FORMTYPE + "\nVchNo:" + txtVrPrefix.Text + txtVrNumber.Text;
-                        new frmAuthorisations(this, project2, "Discount Percentage").ShowDialog();
+                        new PelneTo.frmAuthorisations(this, project2, "Discount Percentage").ShowDialog();
                         if (!IsAuthorised)
                         {
                             return false;

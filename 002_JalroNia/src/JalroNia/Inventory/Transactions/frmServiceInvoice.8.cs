@@ -148,7 +148,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value) > 0)
                                 {
                                     Int64 PRID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value);
-                                    ZenbeVia.Windows.Forms.Form frm = new frmProductInfo(PRID);
+                                    frmProductInfo frm = new frmProductInfo(PRID);
                                     frm.ShowDialog();
                                 }
                             }

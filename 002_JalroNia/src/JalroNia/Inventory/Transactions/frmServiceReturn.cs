@@ -25,6 +25,33 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmServiceReturn : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>
+        /// Opens the form for a new return, as the service invoice does. A blank FormType shows
+        /// the title alone.
+        /// </summary>
+        public frmServiceReturn(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title)
+        {
+            InitializeComponent();
+            if (FormType.Trim() == "")
+                this.Text = Title;
+            else
+                this.Text = Title + " - " + FormType;
+            this.FormCode = FormCode;
+            this.txtVrPrefix.Text = VouchePrefix;
+            this.VOUCHERTYPE = VoucherType;
+            this.FORMTYPE = FormType;
+            SetAccLedgerType();
+            btnRefresh_Click(null, null);
+            cbParty.refreshAccountLedgers();
+            dgvInventory.GridViewCode = VoucherType + FormType;
+            if (ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry == false)
+            {
+                this.btnSave.Enabled = false;
+                this.btnEdit.Enabled = false;
+                btnDelete.Enabled = false;
+            }
+        }
+
+        /// <summary>
         /// Saves the return and returns the record ID, or 0 (or -1 if nothing got saved) on
         /// failure. With chkNonInventoryService checked, only the ledger entry is posted and its ID
         /// is returned. Otherwise the inventory master is saved, then stock lines, then accounts,

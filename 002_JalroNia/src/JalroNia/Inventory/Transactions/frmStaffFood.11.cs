@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Transactions
                                 if (Convert.ToInt64(dgvInventory.CurrentRow.Cells[ZenbeVia.Settings.DGVColumns.DGVProductID].Value) > 0)
                                 {
                                     Int64 ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[ZenbeVia.Settings.DGVColumns.DGVProductID].Value);
-                                    JalroNia.Inventory.Masters.Products.frmProductInfo frm = new JalroNia.Inventory.Masters.Products.frmProductInfo(ProductID);
+                                    frmProductInfo frm = new frmProductInfo(ProductID);
                                     frm.ShowDialog();                                   
                                 }
                             }

@@ -285,7 +285,7 @@ namespace JalroNia.Inventory.Transactions
                         string Details = "Authorization Required for Bill discount of " + txtDisc.Text + "";
                         // The authorisation form gets this form and is expected to set
                         // IsAuthorised. If it is not set, Apply stops and the dialog stays open.
-                        frmAuthorisations frm = new frmAuthorisations(this, Details, "frmSalesInvoice");
+                        PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations(this, Details, "frmSalesInvoice");
                         frm.ShowDialog();
                         if (!IsAuthorised) return;
                     }

@@ -12,7 +12,7 @@ namespace JalroNia.Production.Reports
     public partial class frmBOMReport : ReportForm
     {
         public long ProductGroupID, ProductID, BrandID, ProductCategoryID, WarehouseID, SupplierID, Barcode, SectionID;
-        public DateTime AsonDate = SoftwareDate.Date;
+        public DateTime AsonDate = ZenbeVia.General.SoftwareDate.Date;
         private string Red = "", Blue = "";
         public bool IsKit = false;
 
@@ -21,7 +21,7 @@ namespace JalroNia.Production.Reports
             InitializeComponent();
             SectionID = ProductCategoryID = BrandID = ProductID = ProductGroupID = -1;
             if (CloseFormIfOpened) CloseOpenedForm(this.Name);
-            this.MdiParent = SoftwareFunctions.objFrmMain;
+            this.MdiParent = ZenbeVia.General.objFrmMain;
             btnRefresh.Click += btnRefresh_Click;
             btnOptions.Click += btnOptions_Click;
             dgvReport.CellDoubleClick += dgvReport_CellDoubleClick;
@@ -80,7 +80,7 @@ namespace JalroNia.Production.Reports
 
             object[,] sParms =
             {
-                { "BranchID", SoftwareFunctions.BRANCHID },
+                { "BranchID", ZenbeVia.General.BRANCHID },
                 { "IsKit", IsKit },
                 { "ProductID", ProductID } 
              
@@ -118,7 +118,7 @@ namespace JalroNia.Production.Reports
 
                 // Rows must arrive grouped by ProductID; a product that reappears later gets a
                 // second header. ModelID starts at 0, so the first row always opens a header.
-                if (ModelID != SoftwareFunctions.Val(dt.Rows[i]["ProductID"].ToString()))
+                if (ModelID != ZenbeVia.General.Val(dt.Rows[i]["ProductID"].ToString()))
                 {
                     nwdr = dtreport.NewRow();
                     dtreport.Rows.Add(nwdr);

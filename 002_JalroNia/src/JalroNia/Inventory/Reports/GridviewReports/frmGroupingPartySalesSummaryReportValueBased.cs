@@ -255,7 +255,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 SetDataTable(dt);
                 dgvReport.Columns["Qty1"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                 // Qty uses the quantity format; every other total uses the general numeric format.
-                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Qty"].Value = dgvReport.CalculateColumnSum("Qty").ToString(General.FloatToQtyFormat());
+                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Qty"].Value = dgvReport.CalculateColumnSum("Qty").ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Qty1"].Value = dgvReport.CalculateColumnSum("Qty1").ToString(General.GetNumericFormat());
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Tax"].Value = dgvReport.CalculateColumnSum("Tax").ToString(General.GetNumericFormat());
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["Gross"].Value = dgvReport.CalculateColumnSum("Gross").ToString(General.GetNumericFormat());

@@ -788,7 +788,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 this.Text = this.Text + lblReportTitle.Text;//change name in tabpage
             }
 
-            lblReportTitle.Text += "\nAs on - " + AsonDate.ToString(ZenbeVia.General.GetDateTimeFormats());
+            lblReportTitle.Text += "\nAs on - " + AsonDate.ToString(ZenbeVia.General.GetDateFormat());
             lblReportTitle.Text += "\nValuation: " + ValuationMethodName;
 
             // Server stock is offered only when sync is on and this client is not itself the sync

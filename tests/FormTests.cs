@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Forms of the program opened as their menus open them, under Xvfb: each runs on its own STA thread.
+    public class FormTests
+    {
+        private static void OnUiThread(Action action)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                try { action(); }
+                catch (Exception e) { failure = e; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the form did not finish in time");
+            if (failure != null) throw new Exception("on the form's thread", failure);
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        [Fact]
+        public void TheProductSearchPopupListsTheCachedItemsInItsGrid()
+        {
+            OnUiThread(() =>
+            {
+                var items = new DataTable();
+                foreach (var column in new[] { "ID", "ProductBatchID", "ProductName", "ArabicName", "UnitName", "Cost", "HSN_Code",
+                             "ManufacturerID", "PrefixUnitwithQty", "Sales_LedgerID", "UnitConversion", "WarehouseID", "WarehouseName", "systemID" })
+                    items.Columns.Add(column);
+                items.Rows.Add("1", "11", "Tea", "", "Nos", "10", "0901", "0", "", "0", "1", "1", "Main", "1");
+                items.Rows.Add("2", "12", "Coffee", "", "Nos", "20", "0902", "0", "", "0", "1", "1", "Main", "1");
+                ZenbeVia.General.DT_Active_Items = items;
+                ZenbeVia.General.DT_Active_Items_Sales = items;
+                ZenbeVia.General.LastSelectedWarehouseIDOfItemPopupsSearch = 0;
+
+                using (var popup = new JalroNia.Inventory.Masters.frmItemPopupSelection())
+                {
+                    popup.Show();
+                    Pump();
+                    Assert.Equal(2, popup.dgvMaster.RowCount);
+                    Assert.Equal("Coffee", popup.dgvMaster.GetRowCellValue(1, "ProductName"));
+                    popup.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void AMasterFormOpensOnTheBaseForm()
+        {
+            OnUiThread(() =>
+            {
+                using (var currencies = new JalroNia.Accounts.Masters.frmCurrencies())
+                {
+                    currencies.Show();
+                    Pump();
+                    Assert.True(currencies.Visible);
+                    Assert.IsAssignableFrom<ZenbeVia.Windows.Forms.Form>(currencies);
+                    Assert.Equal("Currencies", currencies.Text);
+                    currencies.Close();
+                }
+            });
+        }
+    }
+}
