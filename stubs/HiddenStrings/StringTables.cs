@@ -286,3 +286,17 @@ public static class RuntimeGuard
     // hidden table to load there is nothing to do.
     public static void Initialize() { }
 }
+
+// Two more names of the protection runtime's start-up call (frmSecondDisplay, frmStopScanning): nothing to load.
+public static class ModuleInitializer
+{
+    public static void Initialize() { }
+}
+
+namespace RuntimeInitializer
+{
+    public static class Initializer
+    {
+        public static void Initialize() { }
+    }
+}

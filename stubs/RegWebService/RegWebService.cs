@@ -76,6 +76,12 @@ namespace Registration.Briterel.com
 
         public void CreateFileAsync(byte[] FileContents, string FileName) { throw Refused("CreateFileAsync"); }
 
+        public string GetZatcaEinvoiceCSR(bool Simulation, string CsrConfig) { throw Refused("GetZatcaEinvoiceCSR"); }
+
+        public bool SaveEinvoiceCertificateInfoForCSR(string Uuid, string RegisteredName, string SystemCode, string CsrConfig, bool Simulation) { throw Refused("SaveEinvoiceCertificateInfoForCSR"); }
+
+        public DataSet SelectinvoiceCertificateInfo(string Uuid) { throw Refused("SelectinvoiceCertificateInfo"); }
+
         public void SendEmailReportsAsync(string Email, string Subject, string Body) { throw Refused("SendEmailReportsAsync"); }
 
         public long SaveOnlinePaidServiceDetails(string ClientName, string Remarks, string Address, string Phone, string Email,

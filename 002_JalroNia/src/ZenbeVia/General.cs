@@ -193,6 +193,10 @@ namespace ZenbeVia
         public const string separator = "* -  ";
         public const string suffix = " ";
 
+        // DrCr of an accounts transaction master ("Cr" / "Dr", as the vouchers set it).
+        public const string DRCR_CR = "Cr";
+        public const string DRCR_DR = "Dr";
+
         // Values of Settings.MainSettings.FileAttachmentMethod (the ones Attachments.cs acts on).
         public const string AttachmentDirectory = "UseLocalServer";
         public const string AttachmentCloud = "UseWebServer";

@@ -21,6 +21,7 @@ namespace GarteFen.Transactions
 
         public const string SpGetPrintDetails = "RPT_KOT_GENERIC_DATA_BILL";
         public const string ParamMasterId = "InvTransactionMasterID";
+        public const string SpGetPrintCount = "CheckPrintCountinOrder";
 
         public const string OrderAlreadyInvoicedMessage = "Order has been cancelled or deleted";
 

@@ -174,7 +174,7 @@ namespace GarteFen.Transactions
                 string inpsection = "";
                 // If ReadLine or the conversion throws after the file opens, Close is skipped and
                 // the file handle stays open until the reader is finalised.
-                StreamReader reader = new StreamReader(System.IO.Path.Combine(General.DataBasePath, ZenbeVia.XML.Labels.PrintKitchenWiseOnOrderSetting));
+                StreamReader reader = new StreamReader(ZenbeVia.General.FilePath(ZenbeVia.General.BriterelFilePathsSS.EnablePrintKotKitchenwiseOrder));
                 inpsection = reader.ReadLine();
                 reader.Close();
 
@@ -195,7 +195,7 @@ namespace GarteFen.Transactions
             try
             {
                 string inpsection = "";
-                StreamReader reader = new StreamReader(System.IO.Path.Combine(General.DataBasePath, ZenbeVia.XML.Labels.PrintKOTOnBillingSetting));
+                StreamReader reader = new StreamReader(ZenbeVia.General.FilePath(ZenbeVia.General.BriterelFilePathsSS.EnablePrintkotbilling));
                 inpsection = reader.ReadLine();
                 reader.Close();
 
@@ -216,7 +216,7 @@ namespace GarteFen.Transactions
             try
             {
                 string inpsection = "";
-                StreamReader reader = new StreamReader(System.IO.Path.Combine(General.DataBasePath, ZenbeVia.XML.Labels.PrintKOTOnOrderSetting));
+                StreamReader reader = new StreamReader(ZenbeVia.General.FilePath(ZenbeVia.General.BriterelFilePathsSS.EnablePrintKotOrder));
                 inpsection = reader.ReadLine();
                 reader.Close();
 

@@ -222,7 +222,7 @@ namespace GarteFen.Transactions
                     IxdeNex.Transaction.InventoryTransactionMaster objInactiveStatus = new IxdeNex.Transaction.InventoryTransactionMaster();
                     for (int i = 0; i < dtMasterIDsToInactive.Rows.Count; i++)
                     {
-                        booleanValue = objInactiveStatus.UpdateKOTInvoiced(Convert.ToInt64(dtMasterIDsToInactive.Rows[i]["InvTransactionMasterID"]), ActiveStatus.Inactive);
+                        booleanValue = objInactiveStatus.UpdateKOTInvoiced(Convert.ToInt64(dtMasterIDsToInactive.Rows[i]["InvTransactionMasterID"]), 1);
                     }
                 }
             }

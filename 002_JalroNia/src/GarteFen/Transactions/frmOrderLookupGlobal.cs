@@ -400,7 +400,7 @@ namespace GarteFen.Transactions
             try
             {
                 string RetValue = "";
-                StreamReader sr = new StreamReader(General.ConfigPath + General.CongfigSettingPrintKitchenWiseFromOrder);
+                StreamReader sr = new StreamReader(ZenbeVia.General.FilePath(ZenbeVia.General.BriterelFilePathsSS.EnablePrintKotKitchenwiseOrder));
                 RetValue = sr.ReadLine();
                 sr.Close();
                 PrintKitchenWiseFromOrder = Convert.ToBoolean(RetValue);
@@ -417,7 +417,7 @@ namespace GarteFen.Transactions
             try
             {
                 string RetValue = "";
-                StreamReader sr = new StreamReader(General.ConfigPath + General.CongfigSettingPrintKOTOnBilling);
+                StreamReader sr = new StreamReader(ZenbeVia.General.FilePath(ZenbeVia.General.BriterelFilePathsSS.EnablePrintkotbilling));
                 RetValue = sr.ReadLine();
                 sr.Close();
                 PrintKOTFromBilling = Convert.ToBoolean(RetValue);
@@ -434,7 +434,7 @@ namespace GarteFen.Transactions
             try
             {
                 string RetValue = "";
-                StreamReader sr = new StreamReader(General.ConfigPath + General.CongfigSettingPrintKOTOnOrder);
+                StreamReader sr = new StreamReader(ZenbeVia.General.FilePath(ZenbeVia.General.BriterelFilePathsSS.EnablePrintKotOrder));
                 RetValue = sr.ReadLine();
                 sr.Close();
                 PrintKOTFromOrder = Convert.ToBoolean(RetValue);

@@ -41,7 +41,7 @@ namespace JalroNia.General
                     ZenbeVia.General.IsMaintainshift = Convert.ToBoolean(dsCounter.Tables[0].Rows[0]["ISMaintainshift"].ToString());
                     ZenbeVia.General.COUNTER_VR_PREFIX = dsCounter.Tables[0].Rows[0]["Counter_VrPrefix"].ToString();
 
-                    Counter cntr = new Counter();
+                    ZenbeVia.Counter cntr = new ZenbeVia.Counter();
                     cntr.SetCounterWiseCashLedger();
 
                     // The shift is loaded only for a positive counter ID.

@@ -439,4 +439,10 @@ namespace JalroNia.General
             this.PerformLayout();
         }
     }
+
+    /// <summary>Caption words of the counter setting form (the counter's label reads "Counter ID :").</summary>
+    internal static class LanguageCls
+    {
+        public const string Counter = "Counter";
+    }
 }

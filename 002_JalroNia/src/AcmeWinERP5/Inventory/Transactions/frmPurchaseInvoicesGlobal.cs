@@ -64,11 +64,11 @@ namespace JalroNia.Inventory.Transactions
                     BarCodeObject.InvQty = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[this.Qty.Index].FormattedValue.ToString()));
                     if (Q > 0)
                     {
-                        BarCodeObject.AutoBarCode = "00" + dgvInventory.Rows[i].Cells[AutoBarCode.Index].FormattedValue.ToString();
-                        BarCodeObject.Unit2Barcode = dgvInventory.Rows[i].Cells[AutoBarCodeUnit2.Index].FormattedValue.ToString();
-                        BarCodeObject.PackingQty2 = dgvInventory.Rows[i].Cells[PackingQty2.Index].FormattedValue.ToString();
-                        BarCodeObject.ProductCode = dgvInventory.Rows[i].Cells[ProductCode.Index].FormattedValue.ToString();
-                        BarCodeObject.ProductName = dgvInventory.Rows[i].Cells[ProductName.Index].FormattedValue.ToString();
+                        BarCodeObject.AutoBarCode = "00" + dgvInventory.Rows[i].Cells[BarCode.Index].FormattedValue.ToString();
+                        BarCodeObject.Unit2Barcode = dgvInventory.Rows[i].Cells[Unit2MBarcode.Index].FormattedValue.ToString();
+                        BarCodeObject.PackingQty2 = dgvInventory.Rows[i].Cells[Unit2Qty.Index].FormattedValue.ToString();
+                        BarCodeObject.ProductCode = dgvInventory.Rows[i].Cells[PCode.Index].FormattedValue.ToString();
+                        BarCodeObject.ProductName = dgvInventory.Rows[i].Cells[Product.Index].FormattedValue.ToString();
                         // Prefixing "00" makes an empty cell parse as 0 instead of throwing, and
                         // leaves a number unchanged, so "0045" gives 45. The same prefix is used
                         // on the price cells below.
@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
                         BarCodeObject.SINo = (i + 1).ToString();
                         BarCodeObject.Qty = Q;
                         BarCodeObject.PartyCode = Code;
-                        BarCodeObject.Unit = dgvInventory.Rows[i].Cells[UnitName.Index].FormattedValue.ToString();
+                        BarCodeObject.Unit = dgvInventory.Rows[i].Cells[Units.Index].FormattedValue.ToString();
                         BarCodeObject.Batch = dgvInventory.Rows[i].Cells["Batch"].FormattedValue.ToString();
                         BarCodeObject.ExpDate = dgvInventory.Rows[i].Cells["ExpDate"].FormattedValue.ToString();
                         BarCodeObject.ExpDays = dgvInventory.Rows[i].Cells["ExpDays"].FormattedValue.ToString();
@@ -324,7 +324,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     string barCode = ZenbeVia.General.listItemSelected[i].AutoBarcode;
                     // Picked items fill consecutive rows starting at the current row.
-                    dgvInventory.Rows[Rowindex].Cells[AutoBarCode.Index].Value = barCode;
+                    dgvInventory.Rows[Rowindex].Cells[BarCode.Index].Value = barCode;
                     // The current cell is moved to the row being filled before product details are
                     // loaded for it.
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, Rowindex];

@@ -119,7 +119,7 @@ namespace JalroNia.HR.Transactions
             isInitialize = false;
             InitializeSummaryColumns();
             dtpMonthYear.Select();
-            dgvEmp.GridViewCode = 122046380 >> 4 ^ 8367518;
+            dgvEmp.GridViewCode = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(122046380 >> 4 ^ 8367518);
             this.FormCode = this.FormCode;
             txtVrPrefix.Text = VouchePrefix;
         }
@@ -134,7 +134,7 @@ namespace JalroNia.HR.Transactions
         {
             InitializeComponent();
             InitializeForm();
-            dgvEmp.GridViewCode = ~1833125638 ^ -1833471715;
+            dgvEmp.GridViewCode = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~1833125638 ^ -1833471715);
             isInitialize = false;
             InitializeSummaryColumns();
             dtpMonthYear.Select();
@@ -256,7 +256,7 @@ namespace JalroNia.HR.Transactions
                 // Same concatenation as for the cost centre: the voucher number text is appended
                 // to the digits of the expression before parsing.
                 AccTransMaster.VoucherNumber = Convert.ToInt64((unchecked(-(1609426823)) ^ -1609429655) + txtVrNumber.Text);
-                AccTransMaster.ReferenceNumber = -335091477 >> 5 ^ -10476969;
+                AccTransMaster.ReferenceNumber = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-335091477 >> 5 ^ -10476969);
                 AccTransMaster.ReferenceDate = dtpDate.Value.Date;
                 AccTransMaster.DueDate = dtpDate.Value.Date;
                 AccTransMaster.Particulars = "";
@@ -268,10 +268,10 @@ namespace JalroNia.HR.Transactions
                 AccTransMaster.EmpIncentive = 0;
                 AccTransMaster.CommonNarration = "Salary Processing For : " + dtpMonthYear.Text;
                 AccTransMaster.Remarks = "Salary Processing For : " + dtpMonthYear.Text;
-                AccTransMaster.VoucherType = -1911658935 ^ -1912057023;
+                AccTransMaster.VoucherType = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1911658935 ^ -1912057023);
                 AccTransMaster.FormType = "";
-                AccTransMaster.CheckStatus = unchecked(-27657778 + -558395309) ^ -586047359;
-                AccTransMaster.DrCr = -97206266 << 6 ^ -1926204708;
+                AccTransMaster.CheckStatus = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-27657778 + -558395309) ^ -586047359);
+                AccTransMaster.DrCr = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-97206266 << 6 ^ -1926204708);
                 AccTransMaster.CheckBouncedDate = dtpDate.Value.Date;
                 AccTransMaster.InvTransactionID = 0;
                 AccTransMaster.CreditNoteTransID = 0;
@@ -396,11 +396,11 @@ namespace JalroNia.HR.Transactions
                         // return the ledger for the current row.
                         AccTransaction.RelatedLedgerID = Emp.getEmployLedgerIDByID();
                         AccTransaction.AdjAmount = 0;
-                        AccTransaction.voucherType = unchecked(-1792884296 + -1810018764) ^ 692468452;
+                        AccTransaction.voucherType = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1792884296 + -1810018764) ^ 692468452);
                         AccTransaction.Amount = SalaryCut;
                         AccTransaction.BankDate = Convert.ToDateTime(916993058 ^ 916997958);
                         AccTransaction.CheckBouncedDate = Convert.ToDateTime(1510450214 ^ 1510463298);
-                        AccTransaction.CheckStatus = -1058078017 ^ -1058068267;
+                        AccTransaction.CheckStatus = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1058078017 ^ -1058068267);
                         AccTransaction.ChequeNumber = "";
                         AccTransaction.Discount = 0;
                         AccTransaction.ExchangeRate = 0;
@@ -455,11 +455,11 @@ namespace JalroNia.HR.Transactions
                         AccTransaction.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultIncentiveAcc1;
                         AccTransaction.RelatedLedgerID = Emp.getEmployLedgerIDByID();
                         AccTransaction.AdjAmount = 0;
-                        AccTransaction.voucherType = unchecked(-(1360328099)) ^ -1360183467;
+                        AccTransaction.voucherType = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1360328099)) ^ -1360183467);
                         AccTransaction.Amount = ZenbeVia.General.Val(dgvEmp.Rows[i].Cells[-358080708 ^ -358370870].Value);
                         AccTransaction.BankDate = Convert.ToDateTime(-97206266 << 6 ^ -1926204700);
                         AccTransaction.CheckBouncedDate = Convert.ToDateTime(2118416147 ^ 2118386807);
-                        AccTransaction.CheckStatus = -1784514076 >> 4 ^ -111538700;
+                        AccTransaction.CheckStatus = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1784514076 >> 4 ^ -111538700);
                         AccTransaction.ChequeNumber = "";
                         AccTransaction.Discount = 0;
                         AccTransaction.ExchangeRate = 0;
@@ -512,11 +512,11 @@ namespace JalroNia.HR.Transactions
                         AccTransaction.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultIncentiveAcc2;
                         AccTransaction.RelatedLedgerID = Emp.getEmployLedgerIDByID();
                         AccTransaction.AdjAmount = 0;
-                        AccTransaction.voucherType = ~1949540789 ^ -1949668542;
+                        AccTransaction.voucherType = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~1949540789 ^ -1949668542);
                         AccTransaction.Amount = ZenbeVia.General.Val(dgvEmp.Rows[i].Cells[unchecked(-1844429539 + -1283821419) ^ 1166082750].Value);
                         AccTransaction.BankDate = Convert.ToDateTime(418748919 ^ 418769555);
                         AccTransaction.CheckBouncedDate = Convert.ToDateTime(2034860183 ^ -766179166 ^ -1424164015);
-                        AccTransaction.CheckStatus = -1784514076 >> 4 ^ -111538700;
+                        AccTransaction.CheckStatus = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1784514076 >> 4 ^ -111538700);
                         AccTransaction.ChequeNumber = "";
                         AccTransaction.Discount = 0;
                         AccTransaction.ExchangeRate = 0;

@@ -247,7 +247,7 @@ namespace JalroNia.Inventory.Transactions
                         // The batch dialog receives the grid by reference together with the row
                         // index, and edits that row in place.
                         int CurrentRow = dgvInventory.CurrentRow.Index;
-                        JalroNia.Production.frmBatchEntry JalroNia.Production.frmBatchEntry = new JalroNia.Production.frmBatchEntry(ref dgvInventory, CurrentRow);
+                        JalroNia.Production.frmBatchEntry frmBatchEntry = new JalroNia.Production.frmBatchEntry(ref dgvInventory, CurrentRow);
                         frmBatchEntry.ShowDialog();
                     }
                     catch (Exception)
