@@ -25,7 +25,7 @@ namespace TaxProEInvoice.API
         public string AppKey { get; set; }
         public string AuthToken { get; set; }
         public string Sek { get; set; }
-        public DateTime E_InvoiceTokenExp { get; set; }
+        public DateTime? E_InvoiceTokenExp { get; set; }
     }
 
     public class eInvoiceSession

@@ -296,6 +296,9 @@ namespace JalroNia
         }
 
         #region cross thread form control
+        // The same delegate as frmMainGlobal's, for the Invoke below.
+        private delegate void ChangeMyTextDelegate(System.Windows.Forms.Control ctrl, string text);
+
         /// <summary>
         /// The text is set on the control's own UI thread. Invoke blocks the calling worker thread
         /// until the update is done.

@@ -24,7 +24,7 @@ namespace JalroNia
 				// The result depends on the certificate's generated date and on IncludeFailed. The
 				// flag below is set before the row check, so an empty result still passes through
 				// the reset at the end.
-				dataSet = new InventoryTransactionMaster().LoadInvTransactionVoucherForZatcaEinvoiceSync(VchType.Sales, EGSCertifiacate.GeneratedDate, IncludeFailed);
+				dataSet = new IxdeNex.Transaction.InventoryTransactionMaster().LoadInvTransactionVoucherForZatcaEinvoiceSync(VchType.Sales, EGSCertifiacate.GeneratedDate, IncludeFailed);
 				IsEinvoiceSyncing = true;
 				if (dataSet.Tables[0].Rows.Count > 0)
 				{
@@ -232,7 +232,7 @@ namespace JalroNia
 			}
 			if (EGSCertifiacate.PrivateKey == null)
 			{
-				EGSCertifiacate.GetConfigData(ZenbeVia.General.SYSTEMCODE, Verify: true);
+				EGSCertifiacate.GetConfigData(ZenbeVia.General.SYSTEMCODE, true);
 			}
 
 			// The stop flag is cleared before the in-progress check, so a manual start also

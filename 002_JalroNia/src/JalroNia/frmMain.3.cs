@@ -133,7 +133,7 @@ namespace JalroNia
                 DataSet dsBranch = new DataSet();
                 // This assumes the branch row exists. An empty result throws, and the catch skips
                 // the rest of the load.
-                dsBranch = new Branch().LoadBranchByID(ZenbeVia.General.BRANCHID);
+                dsBranch = new ZenbeVia.Branch().LoadBranchByID(ZenbeVia.General.BRANCHID);
                 FormText += dsBranch.Tables[0].Rows[0]["BranchName"].ToString();
                 this.Text = "Briterel ERP" + FormText;
                 this.WindowState = FormWindowState.Maximized;
@@ -149,7 +149,7 @@ namespace JalroNia
 
                 EnableFirwallPorts();
 
-                new Counter().SetCounterWiseCashLedger();
+                new ZenbeVia.Counter().SetCounterWiseCashLedger();
 
                 //For options Advanced Stock outward and Advanced Stock inward select progress of jobs
                 ZenbeVia.General.IsSyncServerDatabase();

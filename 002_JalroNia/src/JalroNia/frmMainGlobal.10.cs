@@ -75,7 +75,7 @@ namespace JalroNia
             SetupVersions();
 
 
-            Registration regObject = new Registration();
+            General.Classes.Registration regObject = new General.Classes.Registration();
             // The connection is flagged remote only when all of these hold: the version is
             // registered, a branch is chosen, the serial is not registered in this branch, and it
             // is registered in another branch.
@@ -159,7 +159,7 @@ namespace JalroNia
         {
             // User types "A" and "S" open the sales voucher selector even without the show right
             // for MnuSalesInvoice.
-            if (UserRights.HasShowRight("MnuSalesInvoice") || ZenbeVia.General.USERTYPECODE == "A" || ZenbeVia.General.USERTYPECODE == "S")
+            if (ZenbeVia.UserRights.HasShowRight("MnuSalesInvoice") || ZenbeVia.General.USERTYPECODE == "A" || ZenbeVia.General.USERTYPECODE == "S")
                 new General.frmVoucherSelector("SI", this, "(DT)");
 
         }
@@ -260,13 +260,13 @@ namespace JalroNia
             if (objUsers.loginUser(""))
             {               
 
-                Settings.LoadAllSettings();
+                ZenbeVia.Settings.LoadAllSettings();
                 VersionUpdator vup = new VersionUpdator(Path.GetDirectoryName(Application.ExecutablePath));
 
                 ZenbeVia.General.getGeneralValues();              
              
                 InitializeForm();
-                if (Settings.MainSettings.ShowReminders)
+                if (ZenbeVia.Settings.MainSettings.ShowReminders)
                 {
                         ShowReminders();
 

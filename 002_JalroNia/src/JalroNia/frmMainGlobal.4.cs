@@ -70,7 +70,7 @@ namespace JalroNia
                             _AMCExpiryDate = BootupRandomExpiryDate;
 
                             System.IO.StreamWriter sw;
-                            sw = new System.IO.StreamWriter(Globals.ApplicationFolderPath + "\\Dataset.xsd");
+                            sw = new System.IO.StreamWriter(Application.StartupPath + "\\Dataset.xsd");
                             // Written with a fixed day-first, 12-hour pattern, so whatever reads
                             // this file back must parse it with the same pattern.
                             sw.WriteLine(BootupRandomExpiryDate.ToString("dd/MM/yyyy hh:mm:ss tt"));

@@ -133,7 +133,8 @@ namespace JalroNia
         }
         private void InitializeThread()
         {
-            bool isServerInSyncMode = ZenbeVia.General.IsSyncServerDatabase();
+            ZenbeVia.General.IsSyncServerDatabase();
+            bool isServerInSyncMode = ZenbeVia.General.IsSyncServerDB;
         }
         private void LoadFirstItem()
         {

@@ -141,7 +141,7 @@ namespace PelneTo
                                 if (DB.CommitTrans())
                                 {
                                     General.SaveUserActions("BILL Voucher Num: " + lblVchrPrefix.Text + lblVoucherNum.Text,
-                                        UserActionsType.FrmPosEntry, this.FormCode);
+                                        "Transaction Done", this.FormCode);
                                     PrintVoucher(InvMasterIDReturn);
                                     ClearControls(true);
                                     isInvokingTrans = false;

@@ -533,7 +533,7 @@ namespace GarteFen.Transactions
                 TM.FromWarehouseID = 0;
                 TM.DespatchDate = General.SoftwareDate.Date;
                 TM.DespatchDocumentNumber = "";
-                TM.DriverID = Convert.ToInt64("0" + (int)TransactionDriver.None);
+                TM.DriverID = Convert.ToInt64("0");
                 TM.OrderNumber = 0;
                 TM.OrderDate = General.SoftwareDate.Date;
                 TM.QuotationNumber = Convert.ToInt64("0");
@@ -545,7 +545,7 @@ namespace GarteFen.Transactions
                 TM.GatePassNo = "";
                 TM.DueDays = General.Val(0);
                 TM.DueDate = General.SoftwareDate.Date;
-                TM.VehicelID = Convert.ToInt64("0" + (int)TransactionVehicle.None);
+                TM.VehicelID = Convert.ToInt64("0");
                 TM.SalesManIncentive = General.Val(0);
                 TM.VoucherNumber = "0";
                 TM.VoucherPrefix = "";
@@ -557,7 +557,7 @@ namespace GarteFen.Transactions
                 {
                     TM.VoucherForm = "";
                 }
-                TM.VoucherType = VTypeConstants.SalesInvoice;
+                TM.VoucherType = "SI";
                 TM.SRAmount = General.Val(0);
                 TM.TotalGross = Convert.ToDouble("0" + DS.Tables[0].Rows[0]["TotalGross"].ToString());
                 TM.TotalDiscount = 0;
@@ -603,7 +603,7 @@ namespace GarteFen.Transactions
             InventoryTransactionsDetails ID = new InventoryTransactionsDetails();
             DataSet DS = new InventoryTransactionMaster().LoadInvTransactionDetailsInvTransactionMasterID(TSIMasterID);
             ID.InvTransactionMasterID = MasterID;
-            ID.VoucherType = VTypeConstants.SalesInvoice;
+            ID.VoucherType = "SI";
 
             for (int i = 0; i < DS.Tables[0].Rows.Count; i++)
             {
@@ -693,7 +693,7 @@ namespace GarteFen.Transactions
                 AM.VoucherNumber = 0;
                 AM.VoucherPrefix = "";
                 AM.VoucherType = "SI";
-                if (AM.VoucherType == VTypeConstants.SalesInvoice && ZenbeVia.Settings.MainSettings.MaintainTaxes)
+                if (AM.VoucherType == "SI" && ZenbeVia.Settings.MainSettings.MaintainTaxes)
                 {
                     AM.FormType = "FORM 10E";
                 }

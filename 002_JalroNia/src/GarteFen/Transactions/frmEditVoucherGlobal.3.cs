@@ -262,7 +262,7 @@ namespace GarteFen.Transactions
 			DB.BeginTrans();
 			if (DeleteInvTransaction())
 			{
-				General.SaveUserActions("KOT Bill Deleted of Table no " + txtTableNoTbBill.Text + txtSeatNo.Text + " of Voucher Type " + VOUCHERTYPE + " and Voucher No. " + _VoucherNumber + " and In which In/Out Type is " + SELECTEDINOUT);
+				General.SaveUserActions("KOT Bill Deleted of Table no " + txtTableNoTbBill.Text + txtSeatNo.Text + " of Voucher Type " + VOUCHERTYPE + " and Voucher No. " + _VoucherNumber + " and In which In/Out Type is " + SELECTEDINOUT, "KOT", "EDIT");
 				DB.CommitTrans();
 				// Runs after the commit, so the kitchen reprint refers to a deletion that is
 				// already saved.

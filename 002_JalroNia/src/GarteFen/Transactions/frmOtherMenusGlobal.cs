@@ -45,7 +45,7 @@ namespace GarteFen.Transactions
 
 
             // Kitchen production is shown only when DBID_VALUE is 10.
-            if (ZenbeVia.General.DBID_VALUE == 10)
+            if (ZenbeVia.General.DBID_VALUE == "10")
                 this.btnKitchenProduction.Visible = true;
         }
 
@@ -86,7 +86,7 @@ namespace GarteFen.Transactions
         private void btnSettings_Click(object sender, System.EventArgs e)
         {
             // Only user type 1 can open settings. Other users get no response and no message.
-            if (ZenbeVia.General.USERTYPECODE == 1)
+            if (ZenbeVia.General.USERTYPECODE == "1")
             {  
                 new frmOtherSettings().ShowDialog();
             }

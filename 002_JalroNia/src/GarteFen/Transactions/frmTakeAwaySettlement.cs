@@ -367,7 +367,7 @@ namespace GarteFen.Transactions
                 if (MasterID > 0)
                 {
                     ZenbeVia.DB.CommitTrans();
-                    General.SaveUserActions("Settle Bill with ID# " + MasterID.ToString(), Values.Actions.Add, "", "");
+                    General.SaveUserActions("Settle Bill with ID# " + MasterID.ToString(), General.UserAction.Add, "", "");
                 }
                 else { ZenbeVia.DB.RollbackTrans(); }
             }

@@ -11,7 +11,6 @@ namespace JalroNia.Dashboard
 	using DevExpress.XtraBars;
 	using DevExpress.XtraEditors;
 	using DevExpress.XtraReports.UI;
-	using DevExpress.XtraTreeList.Nodes;
 	using ZenbeVia.Windows.Forms;
 	using System.Net.NetworkInformation;
 	using DevExpress.XtraPivotGrid;

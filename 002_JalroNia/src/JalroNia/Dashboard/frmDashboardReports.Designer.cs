@@ -251,7 +251,6 @@ namespace JalroNia.Dashboard
             ckbIsCommon.Text = "Common Scale";
             ckbIsCommon.UseVisualStyleBackColor = true;
             ckbIsCommon.Visible = false;
-            ckbIsCommon.CheckedChanged += ckbIsCommon_CheckedChanged;
             // 
             // tsButtons
             // 

@@ -208,6 +208,27 @@ namespace JalroNia.Dashboard
         }
 
         /// <summary>
+        /// The loaders set each needle to zero and hold the dial's figure in ValAgg1..ValAgg32;
+        /// each tick moves every needle a tenth of the way to its figure, and the tenth tick
+        /// stops the timer (loadGauge and LoadDRGauge start it again).
+        /// </summary>
+        private void timer1_Tick_1(object sender, System.EventArgs e)
+        {
+            TimerTime++;
+            AGauge[] gauges = { agg1, agg2, agg3, agg4, agg5, agg6, agg7, agg8, agg9, agg10, agg11, agg12, agg13, agg14, agg15, agg16,
+                                agg17, agg18, agg19, agg20, agg21, agg22, agg23, agg24, agg25, agg26, agg27, agg28, agg29, agg30, agg31, agg32 };
+            float[] values = { ValAgg1, ValAgg2, ValAgg3, ValAgg4, ValAgg5, ValAgg6, ValAgg7, ValAgg8, ValAgg9, ValAgg10, ValAgg11, ValAgg12, ValAgg13, ValAgg14, ValAgg15, ValAgg16,
+                               ValAgg17, ValAgg18, ValAgg19, ValAgg20, ValAgg21, ValAgg22, ValAgg23, ValAgg24, ValAgg25, ValAgg26, ValAgg27, ValAgg28, ValAgg29, ValAgg30, ValAgg31, ValAgg32 };
+            for (int i = 0; i < gauges.Length; i++)
+                gauges[i].Value = values[i] * TimerTime / 10;
+            if (TimerTime >= 10)
+            {
+                timer1.Enabled = false;
+                TimerTime = 0;
+            }
+        }
+
+        /// <summary>
         /// Picks the title, heading and loaders from VoucherType. Every branch except DMR shows
         /// lblCommonTitle with an "[ In QTY ]" suffix. Each branch loads its data before it builds
         /// the gauges; keep that order when adding a type.

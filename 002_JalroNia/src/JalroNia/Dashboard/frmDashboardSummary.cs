@@ -242,19 +242,19 @@ namespace JalroNia.Dashboard
         {
             switch (VoucherType)
             {
-                case ZenbeVia.General.VoucherType.SalesINVOICE:
+                case "SI":
                     lblTitle.Text = "Dashboard - Sales Invoice";
                     this.Text = "Dashboard SI";
                     break;
-                case ZenbeVia.General.VoucherType.SalesREturn:
+                case "SR":
                     lblTitle.Text = "Dashboard - Sales Return";
                     this.Text = "Dashboard SR";
                     break;
-                case ZenbeVia.General.VoucherType.SalesQuote:
+                case "SQ":
                     lblTitle.Text = "Dashboard - Sales Quote";
                     this.Text = "Dashboard SQ";
                     break;
-                case ZenbeVia.General.VoucherType.RepairIn:
+                case "RI":
                     lblTitle.Text = "Dashboard - Repair In";
                     this.Text = "Dashboard RI";
                     break;

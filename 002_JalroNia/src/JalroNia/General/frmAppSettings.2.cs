@@ -213,7 +213,7 @@ namespace JalroNia.General
             if (chkMaintainTaxes.Checked)
             {
                 pnlTaxes.Enabled = true;
-                if (Convert.ToInt32(cbCountry.SelectedValue) == (int)ZenbeVia.General.CountryList.KSA)
+                if (Convert.ToInt32(cbCountry.SelectedValue) == 1)
                 {
                     chkMaintainKsaEinvoice.Visible = true;
                     chkEnableTaxOnBilldiscount.Visible = true;

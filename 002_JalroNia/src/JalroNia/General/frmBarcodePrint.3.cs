@@ -321,7 +321,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		int unitId = Convert.ToInt32(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(59820040 ^ 59824762)].Value);
 		// Multi-rate loading runs after the prices are settled, using the item and unit ids now
 		// held in the row.
-		GetMultiRate(isPopOpenButtonClicked: false, itemId, unitId);
+		GetMultiRate(false, itemId, unitId);
 		// Row headers are numbered from 1.
 		dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
 		int nextVisibleColumn = dgvInventory.GetNextVisibleColumn(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1609997132)) ^ -1610002750), dgvInventory.Columns[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227174630)].Index);

@@ -515,7 +515,7 @@ using DevExpress.XtraEditors;
             }
             // A single "Settings Changed" entry is logged only after all four panels have been
             // written.
-            ZenbeVia.General.SaveUserActions("Settings Changed", Classes.AppInfo.LogDescription, FormCode, "");
+            ZenbeVia.General.SaveUserActions("Settings Changed", ZenbeVia.General.LogDescription, FormCode, "");
         }
 
         /// <summary>

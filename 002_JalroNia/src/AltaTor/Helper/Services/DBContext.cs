@@ -8,6 +8,9 @@ namespace AltaTor.Helper.Services
     /// </summary>
     public static class DBContext
     {
+        // The connection the callers point the helper at: they copy it from ZenbeVia.DB, through which the queries run.
+        public static string server, database, userName, Password;
+
         /// <summary>
         /// Runs the query and returns its first table, or an empty table when nothing comes back.
         /// </summary>

@@ -263,13 +263,13 @@ namespace JalroNia.Accounts.GridviewReports
             // LoadGridViewDesignSettings later uses.
             if (!ShowSummary)
             {
-                ReportCode = nameof(ZenbeVia.ReportConstants.StatementOfIncome);
+                ReportCode = "StatementOfIncome";
                 dgvReport.ControlCode = "25";
                 dgvReport.GridViewCode = "1466";
             }
             else
             {
-                ReportCode = nameof(ZenbeVia.ReportConstants.StatementOfIncomeSummary);
+                ReportCode = "StatementOfIncomeSummary";
                 dgvReport.ControlCode = "14";
                 dgvReport.GridViewCode = "1750";
             }

@@ -568,7 +568,7 @@ namespace JalroNia.Accounts.Masters
                 // A new voucher number is drawn only for a new master. An existing
                 // AccTransMasterID reuses the current vprifix and vNum.
                 if (AccTransMasterID == 0)
-                    new Vouchers().getLastVoucherNumber("", Vouchers.VoucherType.JV.ToString(), "", false, ref vprifix, ref vNum);
+                    new Vouchers().getLastVoucherNumber("", "JV", "", false, ref vprifix, ref vNum);
                 AccTransactionMaster objATM = new AccTransactionMaster();
                 objATM.AccTransactionMasterID = AccTransMasterID;
                 objATM.DepartmentID = 1;
@@ -578,7 +578,7 @@ namespace JalroNia.Accounts.Masters
                 objATM.BankDate = System.DateTime.Now;
                 objATM.VoucherPrefix = vprifix;
                 objATM.VoucherNumber = vNum;
-                objATM.ReferenceNumber = vNum;
+                objATM.ReferenceNumber = vNum.ToString();
                 objATM.ReferenceDate = System.DateTime.Now;
                 objATM.DueDate = System.DateTime.Now;
                 objATM.Particulars = "";
@@ -588,11 +588,11 @@ namespace JalroNia.Accounts.Masters
                 objATM.EmpIncentive = 0;
                 objATM.CommonNarration = "";
                 objATM.Remarks = "";
-                objATM.VoucherType = Vouchers.VoucherType.JV.ToString();
+                objATM.VoucherType = "JV";
                 objATM.FormType = "";
                 objATM.CurrencyID = General.LOCALCURRENCYID;
                 objATM.CurrencyRate = 0;
-                objATM.CheckStatus = AccTransactionMaster.CheckStatusTypes.New;
+                objATM.CheckStatus = "New";
                 objATM.CheckBouncedDate = System.DateTime.Now;
                 objATM.InvTransactionID = 0;
                 objATM.CreditNoteTransID = 0;

@@ -210,7 +210,7 @@ namespace JalroNia.Accounts.Masters
         {
             if (cbPartyCategory.Text == "")
             {
-                General.ShowErrorMessage(Messages.msgSelectPartyCategory, MultiLang.GetLangText(1041), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000));
+                General.ShowErrorMessage(MultiLang.LangTextRepository.GetText(1048395396 ^ 1047395640), MultiLang.GetLangText(1041), MultiLang.GetLangText(1029), MultiLang.GetLangText(1000));
                 return false;
             }
 
@@ -224,7 +224,7 @@ namespace JalroNia.Accounts.Masters
                 // is not 15, it does not start with "T", and it does not end with "Z".
                 if (txtTAX.Text != "" && txtTAX.Text.Length != 15 && txtTAX.Text.Substring(0, 1) != "T" && txtTAX.Text.Substring(txtTAX.Text.Length - 1, 1) != "Z")
                 {
-                    General.ShowMessageBox(Messages.msgTaxNumberShoul, "Briterel ERP 9.0", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+                    General.ShowMessageBox(MultiLang.LangTextRepository.GetText(286761954 ^ 285696042), "Briterel ERP 9.0", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
                 }
             }
@@ -476,7 +476,7 @@ namespace JalroNia.Accounts.Masters
                     if (checkLedgeCodeExist())
                     {
                         obj.LedgerCode = obj.GetNextLedgerCode().ToString();
-                        General.ShowMessageBox(Messages.msgLedgCodeexistSavewithNewCode, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+                        General.ShowMessageBox("Ledger Code already exist,Close this party Dialog and again try", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                         ZenbeVia.DB.RollbackTrans();
                         return 0;
                     }
@@ -624,7 +624,7 @@ namespace JalroNia.Accounts.Masters
                 // exists.
                 if (party.Save() == 0)
                 {
-                    General.ShowMessageBox(Messages.msgPartyAlreadyExist, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+                    General.ShowMessageBox(MultiLang.GetLangText(121), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                     return 0;
                 }
                 // Save returns 1 on success and 0 on any failure. Exceptions are caught and also

@@ -29,7 +29,7 @@ namespace JalroNia.Accounts.Transactions
                     return false;
                 }
             InvAccTransactions infTrans = new InvAccTransactions();
-            DateTime thisdate = infTrans.GetClosedDate();
+            DateTime thisdate = infTrans.GetClosedDate("AccTransactions");
             // The comparison uses >=, so a transaction dated on the closing date itself is
             // rejected, not just earlier dates.
             if (thisdate.Date >= dtpTransDate.Value.Date)

@@ -571,10 +571,46 @@ namespace JalroNia.Inventory.Transactions
             // cbProduct
             // 
             this.cbProduct.Name = "cbProduct";
+            this.cbProduct.SelectedIndexChanged += new System.EventHandler(this.cbProduct_SelectedIndexChanged);
             // 
             // pnlAmountSummary
             // 
             this.pnlAmountSummary.Name = "pnlAmountSummary";
+            this.pnlAmountSummary.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlAmountSummary.ControlCode = null;
+            this.pnlAmountSummary.Controls.Add(this.label1);
+            this.pnlAmountSummary.Controls.Add(this.lblBillBalance);
+            this.pnlAmountSummary.Controls.Add(this.chkAutoCalculation);
+            this.pnlAmountSummary.Controls.Add(this.label43);
+            this.pnlAmountSummary.Controls.Add(this.txtCardAmt);
+            this.pnlAmountSummary.Controls.Add(this.btnTender);
+            this.pnlAmountSummary.Controls.Add(this.lblGrandTotal);
+            this.pnlAmountSummary.Controls.Add(this.btnPending);
+            this.pnlAmountSummary.Controls.Add(this.lnkAddAmont);
+            this.pnlAmountSummary.Controls.Add(this.btnPrivilageCard);
+            this.pnlAmountSummary.Controls.Add(this.chkCashRcvd);
+            this.pnlAmountSummary.Controls.Add(this.cbProductUnits);
+            this.pnlAmountSummary.Controls.Add(this.label10);
+            this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
+            this.pnlAmountSummary.Controls.Add(this.txtCashRcvd);
+            this.pnlAmountSummary.Controls.Add(this.chkIsLocked);
+            this.pnlAmountSummary.Controls.Add(this.label7);
+            this.pnlAmountSummary.Controls.Add(this.txtSRAmount);
+            this.pnlAmountSummary.Controls.Add(this.lblRound);
+            this.pnlAmountSummary.Controls.Add(this.txtRoundAmt);
+            this.pnlAmountSummary.Controls.Add(this.txtAdditionalAmount);
+            this.pnlAmountSummary.Controls.Add(this.lblRemarks);
+            this.pnlAmountSummary.Controls.Add(this.txtRemarks);
+            this.pnlAmountSummary.Controls.Add(this.label20);
+            this.pnlAmountSummary.Controls.Add(this.label19);
+            this.pnlAmountSummary.Controls.Add(this.txtBillDiscount);
+            this.pnlAmountSummary.Controls.Add(this.label18);
+            this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
+            this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
+            this.pnlAmountSummary.Location = new System.Drawing.Point(0, 461);
+            this.pnlAmountSummary.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlAmountSummary.Size = new System.Drawing.Size(1008, 141);
+            this.pnlAmountSummary.TabIndex = 86;
             // 
             // lblGrandTotal
             // 
@@ -685,6 +721,8 @@ namespace JalroNia.Inventory.Transactions
             this.txtVrPrefix.ReadOnly = true;
             this.txtVrPrefix.Size = new System.Drawing.Size(39, 26);
             this.txtVrPrefix.TabIndex = 107;
+            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
+            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
             // 
             // cbUnit
             // 
@@ -845,6 +883,8 @@ namespace JalroNia.Inventory.Transactions
             this.dgvProductBatches.UserNavigation = false;
             this.dgvProductBatches.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellContentClick_1);
             this.dgvProductBatches.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProductBatches_KeyDown);
+            this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
+            this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
             // 
             // dgvProduct
             // 
@@ -916,6 +956,24 @@ namespace JalroNia.Inventory.Transactions
             // pnlSettings
             // 
             this.pnlSettings.Name = "pnlSettings";
+            this.pnlSettings.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.pnlSettings.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlSettings.ControlCode = null;
+            this.pnlSettings.Controls.Add(this.chkAutoIncrement);
+            this.pnlSettings.Controls.Add(this.chkQtyAfterBarcode);
+            this.pnlSettings.Controls.Add(this.chkHoldSalesman);
+            this.pnlSettings.Controls.Add(this.chkPrintPreview);
+            this.pnlSettings.Controls.Add(this.chkDuplicationMessage);
+            this.pnlSettings.Controls.Add(this.chkResizeGrid);
+            this.pnlSettings.Controls.Add(this.chkDiscAmtReadOnly);
+            this.pnlSettings.Controls.Add(this.chkRoundOff);
+            this.pnlSettings.Controls.Add(this.chkUseBarcode);
+            this.pnlSettings.Controls.Add(this.btnClosePnlSettings);
+            this.pnlSettings.Location = new System.Drawing.Point(322, 165);
+            this.pnlSettings.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlSettings.Size = new System.Drawing.Size(369, 191);
+            this.pnlSettings.TabIndex = 125;
+            this.pnlSettings.Visible = false;
             // 
             // btnClosePnlSettings
             // 
@@ -1861,6 +1919,31 @@ namespace JalroNia.Inventory.Transactions
             // pnlPrivilage
             // 
             this.pnlPrivilage.Name = "pnlPrivilage";
+            this.pnlPrivilage.BackColor = System.Drawing.SystemColors.ActiveCaption;
+            this.pnlPrivilage.ControlCode = null;
+            this.pnlPrivilage.Controls.Add(this.txtPBalance);
+            this.pnlPrivilage.Controls.Add(this.label42);
+            this.pnlPrivilage.Controls.Add(this.lblPrivilageClose);
+            this.pnlPrivilage.Controls.Add(this.txtRedeem);
+            this.pnlPrivilage.Controls.Add(this.label41);
+            this.pnlPrivilage.Controls.Add(this.txtAddPrvAmount);
+            this.pnlPrivilage.Controls.Add(this.label40);
+            this.pnlPrivilage.Controls.Add(this.txtPrevOldBalance);
+            this.pnlPrivilage.Controls.Add(this.label39);
+            this.pnlPrivilage.Controls.Add(this.txtPCardMobileNo);
+            this.pnlPrivilage.Controls.Add(this.label38);
+            this.pnlPrivilage.Controls.Add(this.txtPCardAddress);
+            this.pnlPrivilage.Controls.Add(this.label28);
+            this.pnlPrivilage.Controls.Add(this.txtPCardCustomer);
+            this.pnlPrivilage.Controls.Add(this.label11);
+            this.pnlPrivilage.Controls.Add(this.txtCardNo);
+            this.pnlPrivilage.Controls.Add(this.lbl);
+            this.pnlPrivilage.Controls.Add(this.label9);
+            this.pnlPrivilage.Location = new System.Drawing.Point(51, 323);
+            this.pnlPrivilage.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlPrivilage.Size = new System.Drawing.Size(450, 124);
+            this.pnlPrivilage.TabIndex = 130;
+            this.pnlPrivilage.Visible = false;
             // 
             // txtRedeem
             // 
@@ -2930,18 +3013,10 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.txtData);
             this.Controls.Add(this.lblTotTax);
             this.Controls.Add(this.pnlSettings);
-            this.Controls.Add(this.btnClosePnlSettings);
-            this.Controls.Add(this.chkUseBarcode);
-            this.Controls.Add(this.chkRoundOff);
-            this.Controls.Add(this.chkDiscAmtReadOnly);
-            this.Controls.Add(this.chkResizeGrid);
             this.Controls.Add(this.pnlMore);
-            this.Controls.Add(this.chkDuplicationMessage);
+            this.Controls.Add(this.btnMore);
             this.Controls.Add(this.lblPosted);
-            this.Controls.Add(this.chkPrintPreview);
             this.Controls.Add(this.pnlPrivilage);
-            this.Controls.Add(this.chkHoldSalesman);
-            this.Controls.Add(this.chkQtyAfterBarcode);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.txtVrNumber);
             this.Controls.Add(this.upDownButton1);
@@ -2957,12 +3032,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtGDNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtGDNo_KeyDown);
             this.txtGDNo.TextChanged += new System.EventHandler(this.txtGDNo_TextChanged);
             this.BtnToExcel.Click += new System.EventHandler(this.BtnToExcel_Click);
-            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
-            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
             this.Load += new System.EventHandler(this.frmInvTransaction_Load);
-            this.cbProduct.SelectedIndexChanged += new System.EventHandler(this.cbProduct_SelectedIndexChanged);
-            this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
-            this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
             this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.pnlPrivilage.ResumeLayout(false);
             this.pnlPrivilage.PerformLayout();

@@ -1771,7 +1771,6 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.backgroundWorker1.WorkerReportsProgress = true;
             this.backgroundWorker1.WorkerSupportsCancellation = true;
-            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
             this.InitializeComponentPart3();
             this.InitializeComponentPart4();
             // 

@@ -16,6 +16,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtData = new System.Windows.Forms.TextBox();
             this.dgvProduct = new ZenbeVia.Windows.Forms.DataGridView();
             this.cbParty = new ZenleTo.AccLedgerCombo();
+            this.cbDiscountPayable = new ZenleTo.AccLedgerCombo();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.pnlProductBatches = new ZenbeVia.Windows.Forms.Panel();
             this.dgvProductBatches = new ZenbeVia.Windows.Forms.DataGridView();
@@ -187,6 +188,10 @@ namespace JalroNia.Inventory.Transactions
             this.cbParty.TabIndex = 38;
             this.cbParty.ValueMember = "-1";
             this.cbParty.SelectedIndexChanged += new System.EventHandler(this.cbParty_SelectedIndexChanged);
+            // 
+            // cbDiscountPayable
+            // 
+            this.cbDiscountPayable.Name = "cbDiscountPayable";
             // 
             // txtVrNumber
             // 
@@ -1159,6 +1164,7 @@ namespace JalroNia.Inventory.Transactions
             this.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(493489197 - 1843547559) ^ -1350045216);
             this.Controls.Add(this.dgvInventory);
             this.Controls.Add(this.txtData);
+            this.Controls.Add(this.cbDiscountPayable);
             this.Controls.Add(this.txtVrNumber);
             this.Controls.Add(this.pnlProductBatches);
             this.Controls.Add(this.txtVrPrefix);

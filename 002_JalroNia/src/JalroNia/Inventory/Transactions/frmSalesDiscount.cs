@@ -37,11 +37,37 @@ namespace JalroNia.Inventory.Transactions
             SetAccLedgerType();
             btnRefresh_Click(null, null);
             dgvInventory.GridViewCode = VoucherType + FormType;
+            SetUserRights();
             if (!ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry)
             {
                 btnSave.Enabled = false;
                 btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// As on the service forms: a closed financial year disables save, edit and delete;
+        /// otherwise each button follows the user's rights on this form code.
+        /// </summary>
+        private void SetUserRights()
+        {
+            if (ZenbeVia.General.FINACIALYEARSTATUS == "Closed")
+            {
+                this.btnEdit.Enabled = false;
+                this.btnDelete.Enabled = false;
+                this.btnSave.Enabled = false;
+            }
+            else
+            {
+                if (!ZenbeVia.UserRights.HasAddRight(this.FormCode))
+                    this.btnSave.Enabled = false;
+                if (!ZenbeVia.UserRights.HasEditRight(this.FormCode))
+                    this.btnEdit.Enabled = false;
+                if (!ZenbeVia.UserRights.HasDeleteRight(this.FormCode))
+                    this.btnDelete.Enabled = false;
+                if (!ZenbeVia.UserRights.HasPrintRight(this.FormCode))
+                    this.btnPrint.Enabled = false;
             }
         }
 
@@ -494,6 +520,7 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.TextBox txtData;
         private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
         private ZenleTo.AccLedgerCombo cbParty;
+        private ZenleTo.AccLedgerCombo cbDiscountPayable;
         private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
         private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
         private string VOUCHERTYPE;

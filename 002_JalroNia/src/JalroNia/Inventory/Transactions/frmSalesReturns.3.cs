@@ -657,5 +657,68 @@ namespace JalroNia.Inventory.Transactions
                 cbParty.AccLedgerType = AccLedgerCombo.LedgerType.Cash_Bank_Suppliers_Customers_Employees;
             }
         }
+
+        /// <summary>
+        /// Takes the next sales invoice prefix into the invoice prefix box, as the Global form does.
+        /// </summary>
+        private void SetPrefixForSales()
+        {
+            string Prefix = "";
+            long VoucherNo = 1;
+            string taxPrefix = "";
+            if (ZenbeVia.Settings.MainSettings.MaintainTaxes)
+            {
+                taxPrefix = ZenbeVia.XMLStoreStrings.TaxPreFix;
+            }
+            string table = ZenbeVia.XMLStoreStrings.GeneralPrefix;
+            ZenbeVia.General.getLastVoucherNumber(taxPrefix, table, txtSIPrefix.Text, false, ref Prefix, ref VoucherNo);
+            txtSIPrefix.Text = Prefix;
+        }
+
+        /// <summary>
+        /// Reloads the ledger, warehouse, employee, vehicle and cost centre lists, as the Global
+        /// form does. A preset cost centre locks the box.
+        /// </summary>
+        private void RefreshCombo()
+        {
+            cbParty.refreshAccountLedgers();
+            cbDebitLedger.refreshAccountLedgers();
+            cbWarehouse.RefreshWarehouse(true);
+            setwarehouse();
+            cbDriver.RefreshEmployees();
+            cbDeliveryman.RefreshEmployees();
+            cbVehicle.RefreshVehicles();
+            cbCostCentre.RefreshCostCentres();
+            cbCostCentre.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCostCenterID;
+            if (ZenbeVia.General.PRESET_COSTCENTER_ID > 0)
+            {
+                cbCostCentre.SelectedValue = ZenbeVia.General.PRESET_COSTCENTER_ID;
+                cbCostCentre.Enabled = false;
+            }
+            if (ZenbeVia.Settings.AccountsSettings.MaintainCostCenter)
+            {
+                cbCostCentre.Visible = true;
+            }
+            cbReturnPayable.refreshAccountLedgers();
+        }
+
+        /// <summary>
+        /// Reads the saved "show rate before tax" choice from the application file "ST"; a
+        /// missing or unreadable file leaves the box as it is.
+        /// </summary>
+        private void ShowRateBeforeTax()
+        {
+            try
+            {
+                string retString = "";
+                System.IO.StreamReader reader = new System.IO.StreamReader(ZenbeVia.General.GetApplicationFileString("ST"));
+                retString = reader.ReadLine();
+                reader.Close();
+                chkShowRateBeforeTax.Checked = Convert.ToBoolean(retString);
+            }
+            catch (System.Exception)
+            {
+            }
+        }
     }
 }

@@ -145,6 +145,7 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Scroll += new System.Windows.Forms.ScrollEventHandler(dgvInventory_Scroll);
             this.dgvInventory.SelectionChanged += new System.EventHandler(dgvInventory_SelectionChanged);
             this.dgvInventory.KeyUp += new System.Windows.Forms.KeyEventHandler(dgvInventory_KeyUp);
+            this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown);
             // 
             // txtData
             // 
@@ -208,6 +209,7 @@ namespace JalroNia.Inventory.Transactions
             this.dgvProduct.TabIndex = 112;
             this.dgvProduct.UserNavigation = false;
             this.dgvProduct.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProduct_CellContentClick);
+            this.dgvProduct.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProduct_KeyDown);
             // 
             // txtVrNumber
             // 
@@ -261,6 +263,8 @@ namespace JalroNia.Inventory.Transactions
             this.txtVrPrefix.Name = "txtVrPrefix";
             this.txtVrPrefix.Size = new System.Drawing.Size(39, 26);
             this.txtVrPrefix.TabIndex = 107;
+            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
+            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
             // 
             // lblGrandTotal
             // 
@@ -386,11 +390,44 @@ namespace JalroNia.Inventory.Transactions
             // 
             // dgvProductBatches
             // 
+            this.dgvProductBatches.AllowUserToAddRows = false;
+            this.dgvProductBatches.AllowUserToDeleteRows = false;
+            this.dgvProductBatches.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvProductBatches.ControlCode = null;
+            this.dgvProductBatches.CustomeErrorText = "";
+            this.dgvProductBatches.FirstVisibleWritableColumnIndex = 0;
+            this.dgvProductBatches.GridViewCode = "ProductGrid";
+            this.dgvProductBatches.LastKey = System.Windows.Forms.Keys.None;
+            this.dgvProductBatches.Location = new System.Drawing.Point(270, 3);
+            this.dgvProductBatches.MoveToNextOnEnterKey = true;
             this.dgvProductBatches.Name = "dgvProductBatches";
+            this.dgvProductBatches.ReadOnly = true;
+            this.dgvProductBatches.RequiredColumnIndex = 0;
+            this.dgvProductBatches.RowHeadersVisible = false;
+            this.dgvProductBatches.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvProductBatches.ShowAutoSummary = false;
+            this.dgvProductBatches.ShowInserRowButton = false;
+            this.dgvProductBatches.ShowSummaryRow = false;
+            this.dgvProductBatches.Size = new System.Drawing.Size(222, 150);
+            this.dgvProductBatches.TabIndex = 111;
+            this.dgvProductBatches.UserNavigation = false;
+            this.dgvProductBatches.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellContentClick_1);
+            this.dgvProductBatches.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProductBatches_KeyDown);
+            this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
+            this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
             // 
             // pnlProductInfo
             // 
             this.pnlProductInfo.Name = "pnlProductInfo";
+            this.pnlProductInfo.ControlCode = null;
+            this.pnlProductInfo.Controls.Add(this.chkShowSelectedPartyDetailsOnly);
+            this.pnlProductInfo.Controls.Add(this.dgvSalesDetails);
+            this.pnlProductInfo.Controls.Add(this.dgvPurchaseDetails);
+            this.pnlProductInfo.Location = new System.Drawing.Point(4, 362);
+            this.pnlProductInfo.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlProductInfo.Size = new System.Drawing.Size(208, 57);
+            this.pnlProductInfo.TabIndex = 145;
+            this.pnlProductInfo.Visible = false;
             // 
             // txtCashPaid
             // 
@@ -570,6 +607,7 @@ namespace JalroNia.Inventory.Transactions
             // chkCashPaid
             // 
             this.chkCashPaid.Name = "chkCashPaid";
+            this.chkCashPaid.CheckedChanged += new System.EventHandler(this.chkCashPaid_CheckedChanged);
             // 
             // lblproductName
             // 
@@ -628,7 +666,28 @@ namespace JalroNia.Inventory.Transactions
             // 
             // pnlAmountSummary
             // 
+            this.pnlAmountSummary.Anchor = ((AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.pnlAmountSummary.BorderStyle = BorderStyle.FixedSingle;
+            this.pnlAmountSummary.ControlCode = null;
+            this.pnlAmountSummary.Controls.Add(this.lblTotTax);
+            this.pnlAmountSummary.Controls.Add(this.btnBilldiscountDownTaxRate);
+            this.pnlAmountSummary.Controls.Add(this.cbCostCentre);
+            this.pnlAmountSummary.Controls.Add(this.lblGrandTotal);
+            this.pnlAmountSummary.Controls.Add(this.cbProductUnits);
+            this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
+            this.pnlAmountSummary.Controls.Add(this.txtRoundAmt);
+            this.pnlAmountSummary.Controls.Add(this.txtAdditionalAmount);
+            this.pnlAmountSummary.Controls.Add(this.txtRemarks);
+            this.pnlAmountSummary.Controls.Add(this.txtBillDiscount);
+            this.pnlAmountSummary.Controls.Add(this.lblTaxOnDiscount);
+            this.pnlAmountSummary.Controls.Add(this.txtTaxOnDisc);
+            this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
+            this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
+            this.pnlAmountSummary.Location = new System.Drawing.Point(1, 440);
             this.pnlAmountSummary.Name = "pnlAmountSummary";
+            this.pnlAmountSummary.RightToLeft = System.Windows.Forms.RightToLeft.No;
+            this.pnlAmountSummary.Size = new System.Drawing.Size(1104, 207);
+            this.pnlAmountSummary.TabIndex = 86;
             // 
             // txtPartyName
             // 
@@ -785,6 +844,7 @@ namespace JalroNia.Inventory.Transactions
             this.pnlSettings.Size = new System.Drawing.Size(449, 179);
             this.pnlSettings.TabIndex = 125;
             this.pnlSettings.Visible = false;
+            this.pnlSettings.Controls.Add(this.chkRoundOff);
             // 
             // chkSetDefaultCashPaid
             // 
@@ -870,7 +930,18 @@ namespace JalroNia.Inventory.Transactions
             // 
             // txtDespatchNo
             // 
-            this.txtDespatchNo.Name = "txtDespatchNo";
+			this.txtDespatchNo.AllowEmptyString = true;
+			this.txtDespatchNo.AutoFocusToPreviousControl = true;
+			this.txtDespatchNo.AutoFoucsToNextControl = true;
+			this.txtDespatchNo.ControlCode = null;
+			this.txtDespatchNo.ControlValue = null;
+			this.txtDespatchNo.EnableSpecialChar = true;
+			this.txtDespatchNo.HideSelection = false;
+			this.txtDespatchNo.IsValueChanged = false;
+			this.txtDespatchNo.Location = new Point(115, 53);
+			this.txtDespatchNo.Name = "txtDespatchNo";
+			this.txtDespatchNo.Size = new Size(119, 20);
+			this.txtDespatchNo.TabIndex = 200;
             // 
             // txtDeliveryNo
             // 
@@ -890,7 +961,16 @@ namespace JalroNia.Inventory.Transactions
             // 
             // pnlSearch
             // 
-            this.pnlSearch.Name = "pnlSearch";
+			this.pnlSearch.BackColor = SystemColors.ControlLight;
+			this.pnlSearch.BorderStyle = BorderStyle.FixedSingle;
+			this.pnlSearch.ControlCode = null;
+			this.pnlSearch.Controls.Add(txtFindBarcode);
+			this.pnlSearch.Location = new Point(221, 51);
+			this.pnlSearch.Name = "pnlSearch";
+			this.pnlSearch.RightToLeft = RightToLeft.No;
+			this.pnlSearch.Size = new Size(209, 40);
+			this.pnlSearch.TabIndex = 125;
+			this.pnlSearch.Visible = false;
             // 
             // cbReturnPayable
             // 
@@ -986,7 +1066,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             // dtpDespatch
             // 
-            this.dtpDespatch.Name = "dtpDespatch";
+			this.dtpDespatch.AutoFoucsToNextControl = true;
+			this.dtpDespatch.ControlCode = null;
+			this.dtpDespatch.CustomFormat = "dd-MMM-yyyy";
+			this.dtpDespatch.Format = DateTimePickerFormat.Custom;
+			this.dtpDespatch.Location = new Point(115, 77);
+			this.dtpDespatch.Name = "dtpDespatch";
+			this.dtpDespatch.Size = new Size(120, 20);
+			this.dtpDespatch.TabIndex = 201;
             // 
             // cbDriver
             // 
@@ -1009,7 +1096,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             // dtpOrder
             // 
-            this.dtpOrder.Name = "dtpOrder";
+			this.dtpOrder.AutoFoucsToNextControl = true;
+			this.dtpOrder.ControlCode = null;
+			this.dtpOrder.CustomFormat = "dd-MMM-yyyy";
+			this.dtpOrder.Format = DateTimePickerFormat.Custom;
+			this.dtpOrder.Location = new Point(115, 160);
+			this.dtpOrder.Name = "dtpOrder";
+			this.dtpOrder.Size = new Size(120, 20);
+			this.dtpOrder.TabIndex = 205;
             // 
             // txtQuotationNo
             // 
@@ -1266,7 +1360,18 @@ namespace JalroNia.Inventory.Transactions
             // 
             // txtOrderNo
             // 
-            this.txtOrderNo.Name = "txtOrderNo";
+			this.txtOrderNo.AllowEmptyString = true;
+			this.txtOrderNo.AutoFocusToPreviousControl = true;
+			this.txtOrderNo.AutoFoucsToNextControl = true;
+			this.txtOrderNo.ControlCode = null;
+			this.txtOrderNo.ControlValue = null;
+			this.txtOrderNo.EnableSpecialChar = true;
+			this.txtOrderNo.HideSelection = false;
+			this.txtOrderNo.IsValueChanged = false;
+			this.txtOrderNo.Location = new Point(115, 138);
+			this.txtOrderNo.Name = "txtOrderNo";
+			this.txtOrderNo.Size = new Size(120, 20);
+			this.txtOrderNo.TabIndex = 204;
             // 
             // dtpDelivery
             // 
@@ -1318,6 +1423,7 @@ namespace JalroNia.Inventory.Transactions
             // mnuPrintVoucher2
             // 
             this.mnuPrintVoucher2.Name = "mnuPrintVoucher2";
+            this.mnuPrintVoucher2.Click += new System.EventHandler(this.mnuPrintVoucher2_Click);
             // 
             // chkEnableVrPrefix
             // 
@@ -1337,6 +1443,7 @@ namespace JalroNia.Inventory.Transactions
             // mnuPrintVoucher3
             // 
             this.mnuPrintVoucher3.Name = "mnuPrintVoucher3";
+            this.mnuPrintVoucher3.Click += new System.EventHandler(this.mnuPrintVoucher3_Click);
             // 
             // lblProject
             // 
@@ -1419,14 +1526,33 @@ namespace JalroNia.Inventory.Transactions
             // btnProdSummary
             // 
             this.btnProdSummary.Name = "btnProdSummary";
+            this.btnProdSummary.Click += new System.EventHandler(this.btnProdSummary_Click);
             // 
             // btnPartySummary
             // 
             this.btnPartySummary.Name = "btnPartySummary";
+            this.btnPartySummary.Click += new System.EventHandler(this.btnPartySummary_Click);
             // 
             // tsButtons
             // 
+            this.tsButtons.AutoSize = false;
+            this.tsButtons.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.tsButtons.ControlCode = null;
+            this.tsButtons.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.tsButtons.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnSave,
+            this.btnEdit,
+            this.btnDelete,
+            this.btnPrint});
+            this.tsButtons.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
+            this.tsButtons.Location = new System.Drawing.Point(0, 0);
+            this.tsButtons.Margin = new System.Windows.Forms.Padding(100, 0, 0, 0);
+            this.tsButtons.MinimumSize = new System.Drawing.Size(60, 20);
             this.tsButtons.Name = "tsButtons";
+            this.tsButtons.Padding = new System.Windows.Forms.Padding(0, 10, 1, 0);
+            this.tsButtons.Size = new System.Drawing.Size(1106, 43);
+            this.tsButtons.TabIndex = 113;
+            this.tsButtons.Text = "toolStrip5";
             // 
             // frmSalesReturns
             // 
@@ -1435,47 +1561,24 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.txtVrNumber);
             this.Controls.Add(this.pnlProductBatches);
             this.Controls.Add(this.txtVrPrefix);
-            this.Controls.Add(this.lblGrandTotal);
             this.Controls.Add(this.cbWarehouse);
-            this.Controls.Add(this.txtBillDiscount);
-            this.Controls.Add(this.cbPriceCategory);
             this.Controls.Add(this.pnlProductInfo);
             this.Controls.Add(this.txtCashPaid);
-            this.Controls.Add(this.cbProductUnits);
             this.Controls.Add(this.chkCashPaid);
             this.Controls.Add(this.pnlMore);
             this.Controls.Add(this.pnlAmountSummary);
-            this.Controls.Add(this.txtRemarks);
-            this.Controls.Add(this.txtAdditionalAmount);
-            this.Controls.Add(this.chkPrintAfterSave);
             this.Controls.Add(this.pnlSettings);
             this.Controls.Add(this.pnlMasters);
             this.Controls.Add(this.pnlSearch);
-            this.Controls.Add(this.txtRoundAmt);
-            this.Controls.Add(this.txtNetAmount);
             this.Controls.Add(this.pnlPartyColor);
             this.Controls.Add(this.tsButtons);
             this.Name = "frmSalesReturns";
-            this.dgvProductBatches.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellContentClick_1);
-            this.dgvProduct.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProduct_KeyDown);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
-            this.btnProdSummary.Click += new System.EventHandler(this.btnProdSummary_Click);
-            this.btnPartySummary.Click += new System.EventHandler(this.btnPartySummary_Click);
             this.Resize += new System.EventHandler(this.frmSalesReturns_Resize);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesReturns_FormClosing);
-            this.chkCashPaid.CheckedChanged += new System.EventHandler(this.chkCashPaid_CheckedChanged);
-            this.mnuPrintVoucher2.Click += new System.EventHandler(this.mnuPrintVoucher2_Click);
             this.chkRoundOff.CheckedChanged += new System.EventHandler(this.chkRoundOff_CheckedChanged);
             this.chkEnableVrPrefix.CheckedChanged += new System.EventHandler(this.chkEnableVrPrefix_CheckedChanged);
-            this.mnuPrintVoucher3.Click += new System.EventHandler(this.mnuPrintVoucher3_Click);
-            this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
-            this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
-            this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown);
             this.Load += new System.EventHandler(this.frmInvTransaction_Load);
-            this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
-            this.dgvProductBatches.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellContentClick);
-            this.dgvProductBatches.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProductBatches_KeyDown);
-            this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
             this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.tsButtons.ResumeLayout(false);
             this.tsButtons.PerformLayout();

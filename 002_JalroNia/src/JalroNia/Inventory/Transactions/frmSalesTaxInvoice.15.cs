@@ -737,7 +737,7 @@ namespace JalroNia.Inventory.Transactions
                 AddlAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
                 BillAmount = ZenbeVia.General.Val(txtNetAmount.Text);
 
-                ZenbeVia.Windows.Forms.frmTender frm = new ZenbeVia.Windows.Forms.frmTender((BillAmount + AddlAmount).ToString(), ref this.txtBillDiscount,
+                JalroNia.Inventory.Transactions.frmTender frm = new JalroNia.Inventory.Transactions.frmTender((BillAmount + AddlAmount).ToString(), ref this.txtBillDiscount,
                                                                                                                 ref this.txtCashRcvd, ref this.txtCardAmt, ref this.cbParty);
                 frm.ShowDialog();
             }
@@ -764,7 +764,7 @@ namespace JalroNia.Inventory.Transactions
                 // button. For example, a net of 99.60, additional 0 and round-off 0.40 tenders
                 // 100.00. The dialog writes back into the discount, cash, card, party and bank
                 // controls it is given by ref.
-                ZenbeVia.Windows.Forms.frmTender frm = new ZenbeVia.Windows.Forms.frmTender((BillAmount + AddlAmount + RoundAmt).ToString(), ref this.txtBillDiscount,
+                JalroNia.Inventory.Transactions.frmTender frm = new JalroNia.Inventory.Transactions.frmTender((BillAmount + AddlAmount + RoundAmt).ToString(), ref this.txtBillDiscount,
                                                                                                                 ref this.txtCashRcvd, ref this.txtCardAmt, ref this.cbParty,ref this.cbBankAccount);
                 DialogResult result1 = frm.ShowDialog();
                 String str = frm.ReturnValue1;

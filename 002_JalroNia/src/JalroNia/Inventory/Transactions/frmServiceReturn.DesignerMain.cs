@@ -53,6 +53,8 @@ namespace JalroNia.Inventory.Transactions
             this.dtpPurchase = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.cbDeliveryman = new ZenleTo.EmployeeCombo();
             this.txtGatePassNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.txtJobCardNumber = new ZenbeVia.Windows.Forms.TextBox();
+            this.chkNonInventoryService = new ZenbeVia.Windows.Forms.CheckBox();
             this.dtpDueDate = new ZenbeVia.Windows.Forms.DateTimePicker();
             this.txtSalesmanInc = new ZenbeVia.Windows.Forms.NumericTextBox();
             this.btnPrint = new System.Windows.Forms.ToolStripButton();
@@ -783,6 +785,14 @@ namespace JalroNia.Inventory.Transactions
             this.txtGatePassNo.Size = new System.Drawing.Size(91, 20);
 			this.txtGatePassNo.TabIndex = 213;
             // 
+            // txtJobCardNumber
+            // 
+            this.txtJobCardNumber.Name = "txtJobCardNumber";
+            // 
+            // chkNonInventoryService
+            // 
+            this.chkNonInventoryService.Name = "chkNonInventoryService";
+            // 
             // dtpDueDate
             // 
             this.dtpDueDate.AutoFoucsToNextControl = true;
@@ -1041,6 +1051,8 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.pnlMore);
             this.Controls.Add(this.pnlAmountSummary);
             this.Controls.Add(this.pnlMasters);
+            this.Controls.Add(this.txtJobCardNumber);
+            this.Controls.Add(this.chkNonInventoryService);
             this.Controls.Add(this.txtSIPrefix);
             this.Controls.Add(this.txtDRNo);
             this.Controls.Add(this.btnBillwise);

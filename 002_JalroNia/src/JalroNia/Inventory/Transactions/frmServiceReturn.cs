@@ -43,11 +43,37 @@ namespace JalroNia.Inventory.Transactions
             btnRefresh_Click(null, null);
             cbParty.refreshAccountLedgers();
             dgvInventory.GridViewCode = VoucherType + FormType;
+            SetUserRights();
             if (ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry == false)
             {
                 this.btnSave.Enabled = false;
                 this.btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
+            }
+        }
+
+        /// <summary>
+        /// As on the service invoice: a closed financial year disables save, edit and delete;
+        /// otherwise each button follows the user's rights on this form code.
+        /// </summary>
+        private void SetUserRights()
+        {
+            if (ZenbeVia.General.FINACIALYEARSTATUS == "Closed")
+            {
+                this.btnEdit.Enabled = false;
+                this.btnDelete.Enabled = false;
+                this.btnSave.Enabled = false;
+            }
+            else
+            {
+                if (!ZenbeVia.UserRights.HasAddRight(this.FormCode))
+                    this.btnSave.Enabled = false;
+                if (!ZenbeVia.UserRights.HasEditRight(this.FormCode))
+                    this.btnEdit.Enabled = false;
+                if (!ZenbeVia.UserRights.HasDeleteRight(this.FormCode))
+                    this.btnDelete.Enabled = false;
+                if (!ZenbeVia.UserRights.HasPrintRight(this.FormCode))
+                    this.btnPrint.Enabled = false;
             }
         }
 
@@ -650,6 +676,8 @@ namespace JalroNia.Inventory.Transactions
         private ZenbeVia.Windows.Forms.DateTimePicker dtpPurchase;
         private ZenleTo.EmployeeCombo cbDeliveryman;
         private ZenbeVia.Windows.Forms.TextBox txtGatePassNo;
+        private ZenbeVia.Windows.Forms.TextBox txtJobCardNumber;
+        private ZenbeVia.Windows.Forms.CheckBox chkNonInventoryService;
         private ZenbeVia.Windows.Forms.DateTimePicker dtpDueDate;
         private ZenbeVia.Windows.Forms.NumericTextBox txtSalesmanInc;
         private System.Windows.Forms.ToolStripButton btnPrint;
