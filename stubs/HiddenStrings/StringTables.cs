@@ -300,3 +300,9 @@ namespace RuntimeInitializer
         public static void Initialize() { }
     }
 }
+
+// The hidden-string accessor of frmPurchaseOrderTransit's designer piece: the call passes a key, not the text.
+public static class Initializer
+{
+    public static string GetString(string key) { return Placeholder.Of(key); }
+}

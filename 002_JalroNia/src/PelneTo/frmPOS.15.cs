@@ -22,9 +22,9 @@ namespace PelneTo
         {
             // Toggles every letter key between cases; the caps button's own text is the state
             // flag, so it must be set to match the letters written below.
-            if (btnCaps.Text == UPPERCASE)
+            if (btnCaps.Text == "SCaps")
             {
-                btnCaps.Text = LOWERCASE;
+                btnCaps.Text = "Caps";
 
                 btnKBA.Text = ("a");
                 btnKBB.Text = ("b");
@@ -55,7 +55,7 @@ namespace PelneTo
             }
             else
             {
-                btnCaps.Text = UPPERCASE;
+                btnCaps.Text = "SCaps";
                 btnKBA.Text = ("A");
                 btnKBB.Text = ("B");
                 btnKBC.Text = ("C");

@@ -32,19 +32,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridBestFitMode BestFitMode { get; set; }
     }
 
-    public class GridOptionsBehavior
+    public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
-        public bool Editable { get; set; } = true;
-        public bool ReadOnly { get; set; }
         public bool AutoExpandAllGroups { get; set; }
     }
 
-    public class GridOptionsSelection
+    public class GridOptionsSelection : ColumnViewOptionsSelection
     {
-        internal Action Changed;
-        private bool multiSelect;
-
-        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
     }

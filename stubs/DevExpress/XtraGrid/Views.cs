@@ -96,6 +96,20 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>A view of rows and columns over the grid's data source.</summary>
+    public class ColumnViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+    }
+
+    public class ColumnViewOptionsSelection
+    {
+        internal Action Changed;
+        private bool multiSelect;
+
+        public bool MultiSelect { get { return multiSelect; } set { multiSelect = value; Changed?.Invoke(); } }
+    }
+
     public class ColumnView : BaseView
     {
         private IList rows = new object[0];
@@ -398,6 +412,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public void BestFitColumns()
         {
             foreach (GridColumn c in VisibleColumns) BestFitColumn(c);
+        }
+
+        /// <param name="fast">Kept for the callers; the widths are measured the same way.</param>
+        public void BestFitColumns(bool fast)
+        {
+            BestFitColumns();
         }
 
         // ---- editor ----

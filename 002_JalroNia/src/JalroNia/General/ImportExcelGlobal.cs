@@ -1789,8 +1789,8 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
-                // Every failure, whatever its cause, is reported with the duplicate-entry error.
-                ZenbeVia.General.ShowErrorMessage(ZenbeVia.General.ERRORCODE.DUBPLICATE_ENTRY, ZenbeVia.MultiLang.GetLangText(1044), ZenbeVia.MultiLang.GetLangText(1045), ZenbeVia.MultiLang.GetLangText(1007));
+                // Every failure, whatever its cause, is reported as a failed import (as ImportExcel does).
+                ZenbeVia.General.ShowErrorMessage("Import Failed", ZenbeVia.MultiLang.GetLangText(1044), ZenbeVia.MultiLang.GetLangText(1045), ZenbeVia.MultiLang.GetLangText(1007));
 
             }
 
@@ -1829,7 +1829,7 @@ namespace JalroNia.General
                     pp.SchemeID = 0;
                     pp.IsDeletable = true;
                     pp.IsEditable = true;
-                    pp.GStatus = STATUS.NEW.ToString();
+                    pp.GStatus = "T";
                     pp.Remarks = "";
                     pID = pp.Save();
                 }

@@ -17,6 +17,9 @@ namespace JalroNia.HR.GridViewReports
         public Int64 EmployeeID;
         public Int64 BranchID;
         public String EmployeeName;
+        // The total row's formats: the "0.00" that frmPunchDetailsSummary gives its totals.
+        private const string DEFAULT_QTY_FORMAT = "0.00";
+        private const string DEFAULT_BALANCE_FORMAT = "0.00";
 
         /// <summary>
         /// Callers set FromDate, ToDate, EmployeeID and BranchID after construction and before

@@ -43,7 +43,7 @@ namespace JalroNia.HR.Transactions
                         clsAccTransDetails.LedgerID = AccountsSettings.DefaultIncentiveAcc2;
                         clsAccTransDetails.RelatedLedgerID = mEmployees.getEmployLedgerIDByID();
                         clsAccTransDetails.AdjAmount = 0;
-                        clsAccTransDetails.voucherType = VoucherType.Payment;
+                        clsAccTransDetails.voucherType = "Payment";
                         clsAccTransDetails.Amount = General.Val(dgvEmp.Rows[i].Cells["TotIncentives"].Value);
                         // The date 1900-01-01 is used here in place of a bank or bounce date.
                         clsAccTransDetails.BankDate = Convert.ToDateTime("1900-01-01");

@@ -47,10 +47,10 @@ namespace JalroNia.HR.Transactions
                 MasterID = 0;
 
                 DataSet dst = new DataSet();
-                // The voucher number is appended to the string from FixedVal("1000000000") before
+                // The voucher number is appended to "0" before
                 // conversion to Int64, so a blank box still converts. Any non-digit text throws,
                 // and the catch below turns that into a false return.
-                dst = clsSalaryProc.LoadSalaryMaster(txtVrPrefix.Text, Convert.ToInt64(ZenbeVia.CustOrderDataSet.FixedVal("1000000000") + txtVrNumber.Text), "NORMAL");
+                dst = clsSalaryProc.LoadSalaryMaster(txtVrPrefix.Text, Convert.ToInt64("0" + txtVrNumber.Text), "NORMAL");
                 if (dst.Tables[0].Rows.Count > 0)
                 {
                     // Any SalaryPeriod text other than "Monthly" or "Daily", including an empty
@@ -76,7 +76,7 @@ namespace JalroNia.HR.Transactions
                     lblNoDays.Text = dst.Tables[0].Rows[0]["TotalDays"].ToString();
                     // Uses the same prefixing as the voucher number, so a blank TotalDays does not
                     // stop the conversion to Int32.
-                    EntryDays = Convert.ToInt32(ZenbeVia.CustOrderDataSet.FixedVal("1000000000") + lblNoDays.Text);
+                    EntryDays = Convert.ToInt32("0" + lblNoDays.Text);
                     dtpMonthYear.Value = Convert.ToDateTime(dst.Tables[0].Rows[0]["FYear"].ToString());
                     dtpFrom.Value = DateTime.Parse(dst.Tables[0].Rows[0]["fromDate"].ToString());
                     dtpTo.Value = DateTime.Parse(dst.Tables[0].Rows[0]["toDate"].ToString());
@@ -170,7 +170,7 @@ namespace JalroNia.HR.Transactions
                     return;
                 }
 
-                if (clsSalaryProc.Delete(Convert.ToInt64(ZenbeVia.CustOrderDataSet.FixedVal("1000000000") + txtVrNumber.Text), txtVrPrefix.Text, MasterID,"NORMAL") == true)
+                if (clsSalaryProc.Delete(Convert.ToInt64("0" + txtVrNumber.Text), txtVrPrefix.Text, MasterID,"NORMAL") == true)
                 {
                     DB.CommitTrans();
                     ClearControls();

@@ -419,8 +419,8 @@ namespace JalroNia.Inventory.Transactions
             objInvDetails.InvTransactionMasterID = MasterID;
             objInvDetails.VoucherType = Vouchertype;
             // ProductBatchID takes the receipt line's MinTransDetID.
-            objInvDetails.ProductBatchID = row["MinTransDetID"].ToStringField().ToLong();
-            objInvDetails.ProductID = row["PID"].ToStringField().ToLong();
+            objInvDetails.ProductBatchID = row["MinTransDetID"].ToLong();
+            objInvDetails.ProductID = row["PID"].ToLong();
             objInvDetails.Quantity = General.Val(row["Qty"]);
             objInvDetails.Free = 0;
             objInvDetails.UnitPrice = General.Val(row["UnitPrice"]);
@@ -429,7 +429,7 @@ namespace JalroNia.Inventory.Transactions
             objInvDetails.DiscountAmt1 = 0;
 
             objInvDetails.CostPerItem = General.Val(row["CostPerItem"]);
-            objInvDetails.UnitID = (row["UnitId"].ToStringField().ToInt());
+            objInvDetails.UnitID = (row["UnitId"].ToInt());
 
             // The CGST, SGST, cess and additional cess columns are read only in this branch.
             // Without IS_APP_GLOBAL, the rows need not contain them.

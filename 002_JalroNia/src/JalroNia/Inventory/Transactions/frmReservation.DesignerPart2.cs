@@ -25,7 +25,6 @@ namespace JalroNia.Inventory.Transactions
             this.pnlMasters.Controls.Add(this.lblWarehouse);
             this.pnlMasters.Controls.Add(this.txtOrderCardNo);
             this.pnlMasters.Controls.Add(this.lblOrdCardNo);
-            this.pnlMasters.Controls.Add(this.btnMore);
             this.pnlMasters.Controls.Add(this.txtMobileNo);
             this.pnlMasters.Controls.Add(this.lblMobile);
             this.pnlMasters.Controls.Add(this.btnPartySearch);
@@ -37,7 +36,6 @@ namespace JalroNia.Inventory.Transactions
             this.pnlMasters.Controls.Add(this.lblParty);
             this.pnlMasters.Controls.Add(this.cbSalesMan);
             this.pnlMasters.Controls.Add(this.txtMannualInvoiceNumber);
-            this.pnlMasters.Controls.Add(this.label2);
             this.pnlMasters.Controls.Add(this.lblSalesman);
             this.pnlMasters.Controls.Add(this.dtpTransDate);
             this.pnlMasters.Controls.Add(this.label3);
@@ -140,35 +138,6 @@ namespace JalroNia.Inventory.Transactions
             this.pnlAmountSummary.Anchor = ((AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.pnlAmountSummary.BorderStyle = BorderStyle.FixedSingle;
             this.pnlAmountSummary.ControlCode = null;
-            this.pnlAmountSummary.Controls.Add(this.label45);
-            this.pnlAmountSummary.Controls.Add(this.txtBillDiscPerc);
-            this.pnlAmountSummary.Controls.Add(this.lblBillBalance);
-            this.pnlAmountSummary.Controls.Add(this.chkAutoCalculation);
-            this.pnlAmountSummary.Controls.Add(this.label43);
-            this.pnlAmountSummary.Controls.Add(this.txtCardAmt);
-            this.pnlAmountSummary.Controls.Add(this.btnTender);
-            this.pnlAmountSummary.Controls.Add(this.lblGrandTotal);
-            this.pnlAmountSummary.Controls.Add(this.btnPending);
-            this.pnlAmountSummary.Controls.Add(this.btnPrivilageCard);
-            this.pnlAmountSummary.Controls.Add(this.chkCashRcvd);
-            this.pnlAmountSummary.Controls.Add(this.cbProductUnits);
-            this.pnlAmountSummary.Controls.Add(this.label10);
-            this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
-            this.pnlAmountSummary.Controls.Add(this.txtCashRcvd);
-            this.pnlAmountSummary.Controls.Add(this.chkIsLocked);
-            this.pnlAmountSummary.Controls.Add(this.label7);
-            this.pnlAmountSummary.Controls.Add(this.txtSRAmount);
-            this.pnlAmountSummary.Controls.Add(this.lblRound);
-            this.pnlAmountSummary.Controls.Add(this.txtRoundAmt);
-            this.pnlAmountSummary.Controls.Add(this.txtAdditionalAmount);
-            this.pnlAmountSummary.Controls.Add(this.lblRemarks);
-            this.pnlAmountSummary.Controls.Add(this.txtRemarks);
-            this.pnlAmountSummary.Controls.Add(this.label1);
-            this.pnlAmountSummary.Controls.Add(this.label20);
-            this.pnlAmountSummary.Controls.Add(this.label19);
-            this.pnlAmountSummary.Controls.Add(this.txtBillDiscount);
-            this.pnlAmountSummary.Controls.Add(this.label18);
-            this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
             this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
             this.pnlAmountSummary.Location = new System.Drawing.Point(1, 440);
             this.pnlAmountSummary.Name = "pnlAmountSummary";
@@ -544,7 +513,6 @@ namespace JalroNia.Inventory.Transactions
             this.lblpnlClose.Size = new System.Drawing.Size(19, 19);
             this.lblpnlClose.TabIndex = 218;
             this.lblpnlClose.Text = "X";
-            this.lblpnlClose.Click += new System.EventHandler(this.lblpnlClose_Click);
             // 
             // txtDueDays
             // 

@@ -10,8 +10,11 @@ namespace JalroNia.Inventory.Transactions
         {
             this.txtVrPrefix.TextChanged += new System.EventHandler(this.txtVrPrefix_TextChanged);
             this.txtVrPrefix.Leave += new System.EventHandler(this.txtVrPrefix_Leave);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
             this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
             this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.Resize += new System.EventHandler(this.frmSalesInvoices_Resize);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSalesInvoices_FormClosing);
             this.btnLoadQuot.Click += new System.EventHandler(this.btnLoadQuot_Click);

@@ -1308,7 +1308,6 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.txtRetBillOtherBranches);
             this.Controls.Add(this.lblReturnCurrentBranch);
             this.Controls.Add(this.lblReturnOtherBranches);
-            this.Controls.Add(this.vScrollPnlSalesCurrentBranch);
             this.Controls.Add(this.btnNew);
             this.Controls.Add(this.txtTotalCollectionDiscount);
             this.Controls.Add(this.lblTotalCollectionDiscount);

@@ -14,9 +14,6 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.backgroundWorker1.WorkerReportsProgress = true;
             this.backgroundWorker1.WorkerSupportsCancellation = true;
-            this.backgroundWorker1.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.backgroundWorker1.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.backgroundWorker1_ProgressChanged);
-            this.backgroundWorker1.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
             // 
             // dgvProductBatches
             // 
@@ -444,7 +441,6 @@ namespace JalroNia.Inventory.Transactions
             this.pnlAmountSummary.Anchor = ((AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.pnlAmountSummary.BorderStyle = BorderStyle.FixedSingle;
             this.pnlAmountSummary.ControlCode = null;
-            this.pnlAmountSummary.Controls.Add(this.progressBar1);
             this.pnlAmountSummary.Controls.Add(this.CbSupplyType);
             this.pnlAmountSummary.Controls.Add(this.lblewbill);
             this.pnlAmountSummary.Controls.Add(this.chkEInvoice);
@@ -458,7 +454,6 @@ namespace JalroNia.Inventory.Transactions
             this.pnlAmountSummary.Controls.Add(this.cbProductUnits);
             this.pnlAmountSummary.Controls.Add(this.label10);
             this.pnlAmountSummary.Controls.Add(this.cbPriceCategory);
-            this.pnlAmountSummary.Controls.Add(this.label7);
             this.pnlAmountSummary.Controls.Add(this.lblRound);
             this.pnlAmountSummary.Controls.Add(this.txtRoundAmt);
             this.pnlAmountSummary.Controls.Add(this.txtAdditionalAmount);

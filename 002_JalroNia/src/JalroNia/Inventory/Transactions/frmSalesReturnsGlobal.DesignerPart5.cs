@@ -9,9 +9,12 @@ namespace JalroNia.Inventory.Transactions
         private void InitializeComponentPart5()
         {
             this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown);
+            this.Load += new System.EventHandler(this.frmInvTransaction_Load);
             this.dgvProductBatches.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvProductBatches_CellDoubleClick);
             this.dgvProductBatches.Leave += new System.EventHandler(this.dgvProductBatches_Leave);
+            this.Shown += new System.EventHandler(this.frmPurchaseInvoice_Shown);
             this.dgvProduct.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvProduct_KeyDown);
+            this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.frmPurchaseInvoice_KeyUp);
             this.btnProdSummary.Click += new System.EventHandler(this.btnProdSummary_Click);
             this.btnPartySummary.Click += new System.EventHandler(this.btnPartySummary_Click);
             this.Resize += new System.EventHandler(this.frmSalesReturnsGlobal_Resize);

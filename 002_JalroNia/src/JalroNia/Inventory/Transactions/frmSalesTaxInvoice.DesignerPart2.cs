@@ -35,7 +35,6 @@ namespace JalroNia.Inventory.Transactions
             this.pnlAmountSummary.Anchor = ((AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.pnlAmountSummary.BorderStyle = BorderStyle.FixedSingle;
             this.pnlAmountSummary.ControlCode = null;
-            this.pnlAmountSummary.Controls.Add(this.label45);
             this.pnlAmountSummary.Controls.Add(this.cbCostCentre);
             this.pnlAmountSummary.Controls.Add(this.lblCostCentre);
             this.pnlAmountSummary.Controls.Add(this.lblLastBillAmount);

@@ -73,7 +73,8 @@ namespace JalroNia.Inventory.Transactions
             // The minimum is 1 and the maximum is the row count; with one row the bar starts full.
             progressBar1.Minimum = 1;
             progressBar1.Maximum = dgvSwitch.Rows.Count;
-            Int64 sessionId = ZenbeVia.General.GetSessionID();
+            ZenbeVia.General.GetSessionID();
+            Int64 sessionId = Convert.ToInt64(ZenbeVia.General.SESSIONID);
             for (int i = 0; i < dgvSwitch.Rows.Count; i++)
             {
                 DB.BeginTrans("");
