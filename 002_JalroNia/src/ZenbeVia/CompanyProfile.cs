@@ -26,6 +26,8 @@ namespace ZenbeVia
         public static string Telephone;
         public static string Mobile;
         public static byte[] CompanyLogo;
+        /// <summary>The tax authority's e-mail address that the e-invoice CSR request names; nothing stores it yet.</summary>
+        public static string TaxAutorityEmailId = "";
 
         /// <summary>
         /// Returns an empty DataSet with no tables when the query fails, so callers must check

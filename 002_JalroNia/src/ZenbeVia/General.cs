@@ -33,6 +33,8 @@ namespace ZenbeVia
         public static bool IsPrintFinished = true;
         public static long USERID = 1;
         public static long TempUserID = 0;
+        /// <summary>The zero a cleared amount box shows, as the designers set it.</summary>
+        public static string ZeroValue = "0";
         public static string COUNTERNAME = "";
         public static long COUNTERID = 0;
         public static long FINANCIALYEARID = 0;
@@ -201,6 +203,9 @@ namespace ZenbeVia
         public const string AttachmentDirectory = "UseLocalServer";
         public const string AttachmentCloud = "UseWebServer";
 
+        // Put before a report cell's text so an empty cell converts to 0 (as the reports write "0" + cell).
+        public const string DefaultReportNoneValue = "0";
+
         /// <summary>
         /// Values of a validation setting such as InventorySettings.MRPLessThanSalesPrice: "1"
         /// refuses, "2" asks before going on (as the purchase invoice reads them).
@@ -263,6 +268,22 @@ namespace ZenbeVia
         public static object ValueOrDBNull(this object Value)
         {
             return Value ?? DBNull.Value;
+        }
+
+        /// <summary>
+        /// The value, or "" when it is null or DBNull.Value.
+        /// </summary>
+        public static object RemoveNull(object Value)
+        {
+            return (Value == null || Value == DBNull.Value) ? "" : Value;
+        }
+
+        /// <summary>
+        /// The current culture's first date/time pattern for a standard format character ('t', 'd', ...).
+        /// </summary>
+        public static string GetDateTimeFormats(char Format)
+        {
+            return System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(Format)[0];
         }
         #endregion GlobalVariables
 
@@ -1014,6 +1035,12 @@ namespace ZenbeVia
                 decrypted = "";
             }
             return decrypted;
+        }
+
+        /// <summary>The format of the minute totals in the punch reports: whole minutes.</summary>
+        public static string MinuteFormatString()
+        {
+            return "0";
         }
 
         public static string ReverseString(string s)

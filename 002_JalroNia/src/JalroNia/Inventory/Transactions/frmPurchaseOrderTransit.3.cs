@@ -17,6 +17,19 @@ namespace JalroNia.Inventory.Transactions
     using General = ZenbeVia.General;
     public partial class frmPurchaseOrderTransit : ZenbeVia.Windows.Forms.Form
     {
+        // The grid's columns under the names this piece reads them by.
+        private string Itemcode { get { return PCode.Name; } }
+        private string ProductNameColumn { get { return Product.Name; } }
+        private string QtyColumn { get { return Qty.Name; } }
+        private string FreeQtyColumn { get { return Free.Name; } }
+        private string RateColumn { get { return UnitPrice.Name; } }
+        private string TaxColumn { get { return VatPerc.Name; } }
+        private string TaxAmountColumn { get { return VatAmount.Name; } }
+        private string GrossColumn { get { return Gross.Name; } }
+        private string NetTotalColumn { get { return Total.Name; } }
+        private string DeleteColumn { get { return RemoveCol.Name; } }
+        private string SerialColumn { get { return Serial.Name; } }
+
         #region ShortCut Key Events
         /// <summary>
         /// Recomputes the current row from its quantity, rate, tax and free-quantity cells and
@@ -338,7 +351,7 @@ namespace JalroNia.Inventory.Transactions
                 objInvTransaction.VoucherForm = "";
             }
             objInvTransaction.MannualInvoiceNumber = txtMannualInvoiceNumber.Text;
-            ZenbeVia.General.SaveUserActions("Loaded " + VOUCHERTYPE + " Form : " + FORMTYPE + " Vr No: " + txtVrPrefix.Text + txtVrNumber.Text, Users.CurrentDisplayName, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+            ZenbeVia.General.SaveUserActions("Loaded " + VOUCHERTYPE + " Form : " + FORMTYPE + " Vr No: " + txtVrPrefix.Text + txtVrNumber.Text, General.LOGGED_USERNAME, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
             if (InvokeUsingVoucherNumber)
             {
                 ds = objInvTransaction.LoadInvTransactionMasterByVouchNo(UsingMannualInvNumber, 0);

@@ -228,7 +228,7 @@ namespace JalroNia.Inventory.Transactions
                     if (dgvInventory.Rows[i].Cells["ProductID"].Value.ToString() == AutoBarcode)
                     {
 
-                        if (ZenbeVia.General.ShowMessageBox("Item is Already added at row " + (i + 1) + Constants.vbCrLf + "Do u want to Continue", "CheckDuplicate", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                        if (ZenbeVia.General.ShowMessageBox("Item is Already added at row " + (i + 1) + Microsoft.VisualBasic.Constants.vbCrLf + "Do u want to Continue", "CheckDuplicate", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                         {
                             functionReturnValue = true;
                             txtData.Text = "";

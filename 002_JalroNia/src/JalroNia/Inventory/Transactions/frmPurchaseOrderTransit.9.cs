@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                TextBox tb = (TextBox)e.Control;
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
                 // This runs each time an editor is shown.
                 tb.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }

@@ -587,6 +587,7 @@ namespace JalroNia.Inventory.Transactions
         private bool IsSaveClicked;
         private ZenbeVia.Windows.Forms.CheckBox chkResizeGrid;
         private long PartyAccTransDetailID;
+        private long PartyCashPaidTransDetailID;
         private ZenbeVia.Windows.Forms.CheckBox chkCashPaid;
         private System.ComponentModel.IContainer components = null;
         private ZenbeVia.Windows.Forms.CheckBox chkShowRateBeforeTax;

@@ -41,6 +41,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbProductUnits = new ZenleTo.ProductUnitCombo();
             this.chkCashPaid = new ZenbeVia.Windows.Forms.CheckBox();
             this.lblproductName = new ZenbeVia.Windows.Forms.Label();
+            this.lblcashpaid = new ZenbeVia.Windows.Forms.Label();
             this.pnlMore = new ZenbeVia.Windows.Forms.Panel();
             this.txtFindBarcode = new ZenbeVia.Windows.Forms.TextBox();
             this.pnlAmountSummary = new ZenbeVia.Windows.Forms.Panel();
@@ -619,6 +620,10 @@ namespace JalroNia.Inventory.Transactions
             this.lblproductName.Size = new System.Drawing.Size(30, 16);
             this.lblproductName.TabIndex = 114;
             this.lblproductName.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1710744623 ^ 1710280233);
+            // 
+            // lblcashpaid
+            // 
+            this.lblcashpaid.Name = "lblcashpaid";
             // 
             // pnlMore
             // 
@@ -1565,6 +1570,7 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.pnlProductInfo);
             this.Controls.Add(this.txtCashPaid);
             this.Controls.Add(this.chkCashPaid);
+            this.Controls.Add(this.lblcashpaid);
             this.Controls.Add(this.pnlMore);
             this.Controls.Add(this.pnlAmountSummary);
             this.Controls.Add(this.pnlSettings);

@@ -434,6 +434,7 @@ namespace JalroNia.Inventory.Transactions
         private ZenleTo.ProductUnitCombo cbProductUnits;
         private ZenbeVia.Windows.Forms.CheckBox chkCashPaid;
         private ZenbeVia.Windows.Forms.Label lblproductName;
+        private ZenbeVia.Windows.Forms.Label lblcashpaid;
         private ZenbeVia.Windows.Forms.Panel pnlMore;
         bool isInvokingTrans = false;
         private ZenbeVia.Windows.Forms.TextBox txtFindBarcode;
@@ -452,11 +453,14 @@ namespace JalroNia.Inventory.Transactions
         private ZenbeVia.Windows.Forms.ComboBox txtSIPrefix;
         private ZenbeVia.Windows.Forms.Panel pnlSettings;
         long PartyAccTransDetailID = 0;
+        long PartyCashPaidTransDetailID = 0;
         private ZenbeVia.Windows.Forms.CheckBox chkSetDefaultCashPaid;
         private ZenbeVia.Windows.Forms.Panel pnlMasters;
         private ZenbeVia.Windows.Forms.DateTimePicker dtpRefDate;
         private string Address2 = "";
         private string Address3 = "";
+        private string Address4 = "";
+        private long DRInvTransMasterID = 0;
         private System.Windows.Forms.ToolStripButton btnPrint;
         private ZenbeVia.Windows.Forms.CheckBox chkShowProductInfoPopus;
         private ZenbeVia.Windows.Forms.TextBox txtDespatchNo;

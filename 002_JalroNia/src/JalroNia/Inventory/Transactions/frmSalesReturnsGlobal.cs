@@ -388,8 +388,11 @@ namespace JalroNia.Inventory.Transactions
         private double SchemeDiscount;
         private string Address2 = "";
         private string Address3 = "";
+        private string Address4 = "";
+        private long DRInvTransMasterID = 0;
         int pnlvisiblecnt = 0;
         long PartyAccTransDetailID = 0;
+        long PartyCashPaidTransDetailID = 0;
         string VOUCHERPREFIX = "";
         private bool AllowStockUpdate = true;
         public long LastfreerowVchNo = 0;

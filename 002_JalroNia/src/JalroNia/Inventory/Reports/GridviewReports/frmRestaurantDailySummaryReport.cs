@@ -22,7 +22,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // Both date pickers open on SoftwareDate.Date rather than the system clock, while the
             // time window below is built from DateTime.Today. The two can differ when the software
             // date is not today.
-            this.dtpTo.Value = dtpDateFrom.Value = SoftwareDate.Date;
+            this.dtpTo.Value = dtpDateFrom.Value = ZenbeVia.General.SoftwareDate.Date;
             // The default start of the time window is 06:00 today: AddHours(06) on today's
             // midnight gives 6:00 AM.
             this.dtpTimeFrom.Value = DateTime.Today.Date.AddHours(06);

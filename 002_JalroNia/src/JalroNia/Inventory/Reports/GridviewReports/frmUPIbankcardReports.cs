@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                                  };
                 // If the procedure call fails, ds keeps the DataSet it held before, and that one
                 // is what gets displayed.
-                ds = DB.ExecuteQuery_SP("Gets_Sp_Rpt_BindUpiCardBankWiseReads", para);
+                ds = ZenbeVia.DB.ExecuteQuery_SP("Gets_Sp_Rpt_BindUpiCardBankWiseReads", para);
             }
             catch (Exception exp)
             {
