@@ -1037,6 +1037,13 @@ namespace ZenbeVia
             return decrypted;
         }
 
+        /// <summary>The name (without ".Lic") of the licence file that an online registration leaves in the local
+        /// system folder: the product's code.</summary>
+        public static string GetFileName()
+        {
+            return PRODUCTCODE;
+        }
+
         /// <summary>The format of the minute totals in the punch reports: whole minutes.</summary>
         public static string MinuteFormatString()
         {

@@ -72,6 +72,25 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
+        /// Reads the saved "show rate before tax" choice from the application file "ST", as the
+        /// sales return forms do; a missing or unreadable file leaves the box as it is.
+        /// </summary>
+        private void ShowRateBeforeTax()
+        {
+            try
+            {
+                string retString = "";
+                System.IO.StreamReader reader = new System.IO.StreamReader(ZenbeVia.General.GetApplicationFileString("ST"));
+                retString = reader.ReadLine();
+                reader.Close();
+                chkShowRateBeforeTax.Checked = Convert.ToBoolean(retString);
+            }
+            catch (System.Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Checks run in a fixed order and stop at the first failure. Some steps ask a Yes/No
         /// question, and choosing No cancels the save. Totals are worked out again only after every
         /// check passes.

@@ -78,6 +78,33 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
+        /// As on the service invoice: the header, grid and totals panels are unlocked again.
+        /// </summary>
+        private void EnableControls()
+        {
+            pnlMasters.Enabled = true;
+
+            dgvInventory.Enabled = true;
+
+            pnlAmountSummary.Enabled = true;
+        }
+
+        /// <summary>
+        /// As on the service invoice: the header, grid and totals panels are locked, and the
+        /// entry box and batch list are hidden.
+        /// </summary>
+        private void DisableControls()
+        {
+            pnlMasters.Enabled = false;
+
+            dgvInventory.Enabled = false;
+            txtData.Visible = false;
+            pnlProductBatches.Visible = false;
+
+            pnlAmountSummary.Enabled = false;
+        }
+
+        /// <summary>
         /// Saves the return and returns the record ID, or 0 (or -1 if nothing got saved) on
         /// failure. With chkNonInventoryService checked, only the ledger entry is posted and its ID
         /// is returned. Otherwise the inventory master is saved, then stock lines, then accounts,

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVia.Windows.Forms;
 using ZenbeVia;
+using Registration.Briterel.com;
 
 namespace JalroNia.Inventory.Reports.GridviewReports
 {
