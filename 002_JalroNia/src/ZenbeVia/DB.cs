@@ -48,6 +48,26 @@ namespace ZenbeVia
         public static string SWITCHDB = "";
         public static int DBConnectionCloseCount = 0;
 
+        // Stored-procedure parameter names start with this ("@BranchID").
+        public const string Prefix = "@";
+
+        /// <summary>
+        /// Stored-procedure parameter names: Prefix and the name of the constant.
+        /// </summary>
+        public static class SPArr
+        {
+            public const string BranchID = Prefix + "BranchID";
+            public const string AccTransactionDetailID = Prefix + "AccTransactionDetailID";
+        }
+
+        /// <summary>
+        /// Stored-procedure names, each named as its constant.
+        /// </summary>
+        public static class SP
+        {
+            public const string usp_acc_Transactions_LoadBillwise = "usp_acc_Transactions_LoadBillwise";
+        }
+
 
         /// <summary>
         /// DbType is reset to "" here, replacing its field initializer value of "S".
@@ -110,6 +130,39 @@ namespace ZenbeVia
                 sqlcmd.Connection = SQLCON;
                 sqlcmd.CommandText = Query;
                 sqlcmd.CommandType = System.Data.CommandType.Text;
+                sqlcmd.Transaction = sqltrans;
+                Result = sqlcmd.ExecuteScalar();
+                sqlcmd.CommandText = "";
+                return Result;
+            }
+            catch (Exception ex)
+            {
+            }
+            return Result;
+        }
+
+        /// <summary>
+        /// ExecuteScalar with name/value parameters (as ExecuteScalar_SP takes them) for a text
+        /// query. Returns "" when the query fails and null when it returns no rows.
+        /// </summary>
+        public static object ExecuteScalar(string Query, object[,] ParamArrayName)
+        {
+            object Result = "";
+            try
+            {
+                SqlCommand sqlcmd = new SqlCommand();
+
+                if (SQLCON.State != System.Data.ConnectionState.Open) OPenDBConnection();
+
+                sqlcmd.Connection = SQLCON;
+                sqlcmd.CommandText = Query;
+                sqlcmd.CommandType = System.Data.CommandType.Text;
+                for (int i = 0; i <= ParamArrayName.Length / 2 - 1; i++)
+                {
+                    string ParaName = ParamArrayName[i, 0].ToString();
+                    object ParaValue = ParamArrayName[i, 1];
+                    sqlcmd.Parameters.AddWithValue(ParaName, ParaValue);
+                }
                 sqlcmd.Transaction = sqltrans;
                 Result = sqlcmd.ExecuteScalar();
                 sqlcmd.CommandText = "";

@@ -206,6 +206,14 @@ namespace ZenbeVia
         // Put before a report cell's text so an empty cell converts to 0 (as the reports write "0" + cell).
         public const string DefaultReportNoneValue = "0";
 
+        // First column of a report grid, where the grouped reports write their "sub total" label.
+        public const int COLINDEX0 = 0;
+
+        // AccGroupCode of the income group (as frmTransactionAnalysisReport passes it).
+        public const string INCOMEGROUPCODE = "INCOME_GROUP";
+        // AccGroupCode of the expense group, named like INCOME_GROUP and PURCHASE_GROUP.
+        public const string EXPENSEGROUPCODE = "EXPENSE_GROUP";
+
         /// <summary>
         /// Values of a validation setting such as InventorySettings.MRPLessThanSalesPrice: "1"
         /// refuses, "2" asks before going on (as the purchase invoice reads them).
@@ -1188,6 +1196,67 @@ namespace ZenbeVia
                 }
             }
             return dValue;
+        }
+        public static long ToInt64(object obj)
+        {
+            long dValue = 0;
+            if ((obj == null || string.IsNullOrEmpty(obj.ToString())))
+            {
+                dValue = 0;
+            }
+            else
+            {
+                try
+                {
+                    dValue = long.Parse(obj.ToString());
+                }
+                catch (Exception e)
+                {
+                    dValue = 0;
+                }
+            }
+            return dValue;
+        }
+        public static int ToInt32(object obj)
+        {
+            int dValue = 0;
+            if ((obj == null || string.IsNullOrEmpty(obj.ToString())))
+            {
+                dValue = 0;
+            }
+            else
+            {
+                try
+                {
+                    dValue = int.Parse(obj.ToString());
+                }
+                catch (Exception e)
+                {
+                    dValue = 0;
+                }
+            }
+            return dValue;
+        }
+
+        // "" for a null or DBNull value, else the value's text.
+        public static string DBNull2Blank(object obj)
+        {
+            if (obj == null || obj == DBNull.Value)
+                return "";
+            return obj.ToString();
+        }
+
+        /// <summary>
+        /// Looks up ReturnField of the first row of TableName (in database DatabaseName when one is
+        /// given) whose KeyField equals KeyValue and that meets Condition when one is given.
+        /// Returns DBNull when no row matches, so the result's ToString is "".
+        /// </summary>
+        public static object Seek(string KeyField, object KeyValue, string TableName, string ReturnField, string Condition = "", string DatabaseName = "")
+        {
+            string Table = DatabaseName == "" ? TableName : DatabaseName + ".." + TableName;
+            string Query = "select top 1 " + ReturnField + " from " + Table + " where " + KeyField + " = @KeyValue" + (Condition == "" ? "" : " and " + Condition);
+            object Result = DB.ExecuteScalar(Query, new object[,] { { "@KeyValue", KeyValue } });
+            return Result ?? DBNull.Value;
         }
 
 

@@ -1,5 +1,6 @@
 // The stored-procedure parameter names (M_PROP_CLASS) and procedure names (SP_OBJ_CLASS) that
-// IxdeNex.Transaction.InventoryTransactionMaster passes to ZenbeVia.DB: a parameter is "@" and the name the
+// IxdeNex.Transaction.InventoryTransactionMaster passes to ZenbeVia.DB, and the procedure names of
+// ConstantValue.SPNames that the income and expense dialog calls: a parameter is "@" and the name the
 // constant gives after its cs_/CS_/IN_ prefix; a procedure is named as its constant.
 namespace ZenbeVia
 {
@@ -69,5 +70,15 @@ namespace ZenbeVia
         public const string SP_SELECT_MASTERSUPPLYTYPE = "SP_SELECT_MASTERSUPPLYTYPE";
         public const string SP_UPD_KOTINVOICED_BY_INVTRANMASTERID = "SP_UPD_KOTINVOICED_BY_INVTRANMASTERID";
         public const string SP_UPD_PDTINVOICED_BY_INVTRANMASTERID = "SP_UPD_PDTINVOICED_BY_INVTRANMASTERID";
+    }
+
+    public static class ConstantValue
+    {
+        public static class SPNames
+        {
+            public const string GetAccGroupID = "GetAccGroupID";
+            public const string GetAccGroupChildNodes = "GetAccGroupChildNodes";
+            public const string GetAccLedgerChildNodes = "GetAccLedgerChildNodes";
+        }
     }
 }

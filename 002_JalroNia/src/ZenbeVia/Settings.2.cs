@@ -86,6 +86,14 @@ namespace ZenbeVia
             }
         }
         /// <summary>
+        /// Values of MainSettings.ReportMode: "GRIDVIEW" opens the grid-view reports (as frmMain's
+        /// report menus read it).
+        /// </summary>
+        public static class ReportMode
+        {
+            public const string Grid = "GRIDVIEW";
+        }
+        /// <summary>
         /// General options read across the application. Fields without an initializer start as the
         /// type's default (0, false or null) until the settings are filled.
         /// </summary>

@@ -283,7 +283,7 @@ namespace JalroNia.Accounts.Masters
                     _ledger.PartyID = PartyID;
                     _ledger.FormTypeCode = cbformType1.Text;
                     _ledger.FormType = txtFormType.Text;
-                    _ledger.CreditMax = ZenbeVia.General.ToDecimal(cbformType1.Text);
+                    _ledger.CreditMax = ZenbeVia.General.ValDecimal(cbformType1.Text);
                     //We are using Creditmax to save this value
                     if (txtFormType.Text.Contains("ForeignCurrency"))
                         _ledger.ForeignCurrency = true;

@@ -390,6 +390,8 @@ namespace JalroNia.Inventory.Transactions
         private string Address3 = "";
         private string Address4 = "";
         private long DRInvTransMasterID = 0;
+        private bool IsSalesEdit;
+        private bool IsRetrunEstimate;
         int pnlvisiblecnt = 0;
         long PartyAccTransDetailID = 0;
         long PartyCashPaidTransDetailID = 0;

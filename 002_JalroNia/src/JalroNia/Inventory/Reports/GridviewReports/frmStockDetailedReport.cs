@@ -119,7 +119,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // A value of -1 in any filter ID is passed through to the stored procedure as-is, and
             // the procedure is expected to treat it as no filter for that field.
             object[,] obj = { 
-                              {DBColumn.BRANCHID, General.BRANCHID},
+                              {"BRANCHID", General.BRANCHID},
                               {"PRODUCTGRPID", ProductGroupID},
                               {"PRODUCTID", ProductID},
                               {"BRANDID", BrandID},
@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             {
                 dgvReport.DataSource = ds.Tables[0];
 
-                dgvReport.Columns[DBColumn.BRANCHID].Visible = false;  // This column is no more needed and should be made invisible.
+                dgvReport.Columns["BRANCHID"].Visible = false;  // This column is no more needed and should be made invisible.
                 dgvReport.Columns["Sl No"].Width = 50;
                 dgvReport.Columns["Product"].Width = 100;
                 dgvReport.Columns["Opening Qty"].Width = 80;
