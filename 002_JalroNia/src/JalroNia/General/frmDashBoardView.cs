@@ -95,7 +95,7 @@ namespace JalroNia.General
             object[,] objField = new object[,]{
                 {"@BranchID",ZenbeVia.General.BRANCHID},
                 {"@date",ZenbeVia.General.SoftwareDate},
-                {"@currdb",ZenbeVia.General.CurrDB}
+                {"@currdb",ZenbeVia.DB.GetDBName()}
             };
 
             ds = DB.ExecuteQuery_SP("spDashBoard", objField);

@@ -889,6 +889,7 @@ namespace JalroNia.Inventory.Transactions
             this.TaxCategoryID.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166643764);
             this.TaxCategoryID.Visible = false;
             this.pnlSettings.Controls.Add(this.chkRoundOff);
+            this.dgvInventory.Columns.Add(this.TaxCategoryID);
             this.Controls.Add(this.rlButton1);
             this.Controls.Add(this.updnGridScroll);
             this.Controls.Add(this.pnlSearch);
