@@ -202,6 +202,23 @@ namespace ZenbeVia
         // Values of Settings.MainSettings.FileAttachmentMethod (the ones Attachments.cs acts on).
         public const string AttachmentDirectory = "UseLocalServer";
         public const string AttachmentCloud = "UseWebServer";
+        // The value it keeps while no method is chosen (Settings.MainSettings starts it so); frmAttachments then asks for one.
+        public const string AttachmentFolder = "Local";
+
+        // Layout files of the Windows label engine under the executable's folder; frmBarcodePrint picks that
+        // engine for unit 1, 2, 3 when the file is there (frmPurchaseInvoice looks for the same names).
+        public const string WIN_BARCODE_FILE = "\\xWinBarcode.lab";
+        public const string WIN_BARCODE_FILE_2 = "\\xWinBarcode2.lab";
+        public const string WIN_BARCODE_FILE_3 = "\\xWinBarcode3.lab";
+        // The layout WinBarCode reads (units 2 and 3 add "2.ini" / "3.ini" to it).
+        public static string BARCODE_FILE { get { return Application.StartupPath + WIN_BARCODE_FILE; } }
+        // The tag label's layout (WinBarCode(4)); frmBarcodePrint prints tags with it when this file is there.
+        public const string PettyCash_BARCODE_FILE = @"C:\Windows\System32\barcodetemplate.fdl";
+        // Folder of the label designs (*.repx) that the DevExpress label combo lists.
+        public static string DevExpressBarcodeDesignPath { get { return Application.StartupPath + "\\BarcodeDesigns\\"; } }
+
+        // Address that serves the files uploaded through the registration service (UploadInvoiceFiles links GetInv there).
+        public static string HOST_LINK { get { return new global::Registration.Briterel.com.RegWebService().Url + "/"; } }
 
         // Put before a report cell's text so an empty cell converts to 0 (as the reports write "0" + cell).
         public const string DefaultReportNoneValue = "0";

@@ -262,6 +262,7 @@ namespace ZenbeVia
             public static string priceCode;
             public static long defaultBrand;
             public static long defaultWareHouse;
+            public static long defaultUnitID;
             public static bool SetDefaultQty;
             public static bool printAfterSave;
             public static bool MaintainWarehouse;

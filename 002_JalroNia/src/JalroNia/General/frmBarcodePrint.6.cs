@@ -35,7 +35,7 @@ namespace JalroNia.General
             try
             {
                 bool IsPrintFromGrid = false;
-                frmBarcodePrintDevExpress objSP = new frmBarcodePrintDevExpress(BriterelLabels.General.DevExpressBarcodeDesignPath, cbbarcodeLabelDevexpress.Text);
+                frmBarcodePrintDevExpress objSP = new frmBarcodePrintDevExpress(ZenbeVia.General.DevExpressBarcodeDesignPath, cbbarcodeLabelDevexpress.Text);
                 objSP.ShowPreview = chkShowPreview.Checked;
                 objSP.PrinterName = cbPrinter.Text;
                 bool IsUnitCosted = false;
@@ -214,7 +214,7 @@ namespace JalroNia.General
             try
             {
                 bool IsPrintFromGrid = false;
-                frmBarcodePrintDevExpress objSP = new frmBarcodePrintDevExpress(BriterelLabels.General.DevExpressBarcodeDesignPath, cbbarcodeLabelDevexpress.Text);
+                frmBarcodePrintDevExpress objSP = new frmBarcodePrintDevExpress(ZenbeVia.General.DevExpressBarcodeDesignPath, cbbarcodeLabelDevexpress.Text);
                 objSP.ShowPreview = chkShowPreview.Checked;
                 objSP.PrinterName = cbPrinter.Text;
                 bool IsUnitCosted = false;

@@ -28,7 +28,7 @@ namespace JalroNia.General
             {
                 var bExecute = false;
                 var objfrmBarcodePrint =
-                    new frmBarcodePrintDevExpress(ZenbeVia.General.GetOgTable((int) Tables.BarcodeLabel),
+                    new frmBarcodePrintDevExpress(ZenbeVia.General.DevExpressBarcodeDesignPath,
                         cbbarcodeLabelDevexpress.Text);
                 objfrmBarcodePrint.ShowPreview = chkShowPreview.Checked;
                 objfrmBarcodePrint.PrinterName = cbPrinter.Text;

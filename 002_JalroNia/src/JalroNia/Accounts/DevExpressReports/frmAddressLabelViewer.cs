@@ -27,14 +27,19 @@ namespace JalroNia.Accounts.DevExpressReports
             InitializeComponent();
         }
 
+        private static string Caption(string caption, string value)
+        {
+            return value == null || value.Trim() == "" ? "" : caption + value;
+        }
+
         private string LabelText()
         {
             StringBuilder label = new StringBuilder();
             foreach (string line in new string[] { PartyCode + "  " + PartyName, DisplayName, Addresss1, Address2, Address3, Address4,
-                "Mobile: " + Mobile + "  Phone: " + Phone, "No: " + VoucherNumber + "  Date: " + DeliveryDate, Note1, Notes2 })
+                Caption("Mobile: ", Mobile) + Caption("  Phone: ", Phone), Caption("No: ", VoucherNumber) + Caption("  Date: ", DeliveryDate), Note1, Notes2 })
             {
                 if (line.Trim() != "")
-                    label.AppendLine(line);
+                    label.AppendLine(line.Trim());
             }
             return label.ToString();
         }
