@@ -195,6 +195,9 @@ namespace ZenbeVia
         public const string separator = "* -  ";
         public const string suffix = " ";
 
+        // The space between a multi-unit quantity and its unit name in frmItemsGlobal's unit grid ("12 PCS").
+        public const string BlankSpaceCharacter = " ";
+
         // DrCr of an accounts transaction master ("Cr" / "Dr", as the vouchers set it).
         public const string DRCR_CR = "Cr";
         public const string DRCR_DR = "Dr";

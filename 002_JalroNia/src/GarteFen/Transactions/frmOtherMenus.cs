@@ -104,7 +104,7 @@ namespace GarteFen.Transactions
             // Only one user type can open settings. For every other type the click does nothing.
             if (General.USERTYPECODE == Encryption.Decrypt_String("VSb8aYHvXo"))
             {
-                new frmOtherSettings().ShowDialog();
+                new JalroNia.General.frmSettings().ShowDialog();
             }
         }
         private void btnReservation_Click(object sender, EventArgs e)

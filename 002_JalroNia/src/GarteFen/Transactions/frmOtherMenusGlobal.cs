@@ -88,7 +88,7 @@ namespace GarteFen.Transactions
             // Only user type 1 can open settings. Other users get no response and no message.
             if (ZenbeVia.General.USERTYPECODE == "1")
             {  
-                new frmOtherSettings().ShowDialog();
+                new JalroNia.General.frmSettings().ShowDialog();
             }
         }
 

@@ -146,12 +146,12 @@ namespace JalroNia.Inventory.Masters
                 {
                     if (rname == -1)
                     {
-                        Msg = Messages.CODE_EXIST;
+                        Msg = this.GetType().Name + ": Edit(): Transaction failed at Edit";
                         return 0;
                     }
                     else if (rname == 0)
                     {
-                        Msg = Messages.ERROR;
+                        Msg = this.GetType().Name + ": Edit(): Transaction failed at products table";
                         return 0;
                     }
                 }

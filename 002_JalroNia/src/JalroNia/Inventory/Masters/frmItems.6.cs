@@ -148,7 +148,7 @@ namespace JalroNia.Inventory.Masters
             {
                 showProductFlavor(obj.ProductID);
             }
-            if (cbItemType.Text == GeneralClass.TypeProductTypeKit)
+            if (cbItemType.Text == "KIT / COMBO")
             {
                 showkitRawMaterials(obj.ProductID, obj.ProductCode, obj.BasicUnitID, false);
             }
@@ -321,7 +321,7 @@ namespace JalroNia.Inventory.Masters
 
             // Edit is enabled only for users with edit rights on the product form. Save is always
             // disabled once a batch is shown.
-            if (ZenbeVia.UserRights.HasEditRight(ZenbeVia.FormsCodes.FormCode_Product)) btnEdit.Enabled = true;
+            if (ZenbeVia.UserRights.HasEditRight(LangCnf.Items)) btnEdit.Enabled = true;
             btnSave.Enabled = false;
             if (ZenbeVia.Settings.InventorySettings.AllowMultiRate == true) LoadMultiRates();
 

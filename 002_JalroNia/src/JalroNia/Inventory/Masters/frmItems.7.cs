@@ -543,6 +543,15 @@ namespace JalroNia.Inventory.Masters
             public const string IsFinishedGood = "IsFinishedGood";
             public const string IsWeighingScale = "IsWeighingScale";
             public const string UnitQty = "UnitQty";
+            // Hold state of a batch: the procedure and column that frmSalesinvoicesGlobal.CheckHoldItems reads.
+            public const string ProductBatchHoldStatus = "check_HoldItem";
+            public const string IsHold = "IsHold";
+            public const string Warehouse_ID = "@WarehouseID";
+            public const string WarehouseName = "WarehouseName";
+            public const string WarehouseId = "WarehouseID";
+            public const string AccName = "AccName";
+            // The message of ValidateControls for a unit chosen in two positions.
+            public const string UnitAlreadySelected = "Same Unit is selected for more than one unit position, Please change";
         }
         internal static class SpanLang
         {

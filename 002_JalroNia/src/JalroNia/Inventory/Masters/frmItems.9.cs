@@ -21,7 +21,7 @@ namespace JalroNia.Inventory.Masters
                 string str = "";
                 // Only the first line is read, and it must parse as a boolean. A missing file or
                 // other text throws, and the checkbox keeps its designer value.
-                System.IO.StreamReader fs = new System.IO.StreamReader(ZenbeVia.General.GetConfigFilesPath() + DatabaseHandlerIFileNames.ProductNameDuplicationMessage);
+                System.IO.StreamReader fs = new System.IO.StreamReader("ProductDuplicationMsg.ini");
                 str = fs.ReadLine();
                 fs.Close();
                 chkProductDuplicationMsg.Checked = Convert.ToBoolean(str);
@@ -37,7 +37,7 @@ namespace JalroNia.Inventory.Masters
             {
                 // This overwrites the whole file with "True" or "False", which is the format
                 // ReadProductDuplicationMsg parses back.
-                StreamWriter fs = new StreamWriter(ZenbeVia.General.GetConfigFilesPath() + DatabaseHandlerIFileNames.ProductNameDuplicationMessage);
+                StreamWriter fs = new StreamWriter("ProductDuplicationMsg.ini");
                 fs.WriteLine(chkProductDuplicationMsg.Checked.ToString());
                 fs.Close();
             }
@@ -159,7 +159,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 // Same one-line "True"/"False" format that ShowProductDetailsAfterSave reads back.
-                StreamWriter fs = new StreamWriter(ZenbeVia.General.GetConfigFilesPath() + DatabaseHandlerIFileNames.ShowProductDetailsAfterSave);
+                StreamWriter fs = new StreamWriter("ShowProductDetailAfterSave.ini");
                 fs.WriteLine(chkShowProductDetailsAfterSave.Checked.ToString());
                 fs.Close();
             }
@@ -173,7 +173,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 string str = "";
-                System.IO.StreamReader fs = new System.IO.StreamReader(ZenbeVia.General.GetConfigFilesPath() + DatabaseHandlerIFileNames.ShowProductDetailsAfterSave);
+                System.IO.StreamReader fs = new System.IO.StreamReader("ShowProductDetailAfterSave.ini");
                 str = fs.ReadLine();
                 fs.Close();
                 chkShowProductDetailsAfterSave.Checked = Convert.ToBoolean(str);
@@ -244,7 +244,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 // Same one-line "True"/"False" format that ShowBlockConvertToUpperCase reads back.
-                StreamWriter fs = new StreamWriter(ZenbeVia.General.GetConfigFilesPath() + DatabaseHandlerIFileNames.BlockConverttoUppercaseMsg);
+                StreamWriter fs = new StreamWriter("ConvertUpperInQTYQuery.ini");
                 fs.WriteLine(chkBlockConverttoUppercase.Checked.ToString());
                 fs.Close();
             }
@@ -257,7 +257,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 string str = "";
-                System.IO.StreamReader fs = new System.IO.StreamReader(ZenbeVia.General.GetConfigFilesPath() + DatabaseHandlerIFileNames.BlockConverttoUppercaseMsg);
+                System.IO.StreamReader fs = new System.IO.StreamReader("ConvertUpperInQTYQuery.ini");
                 str = fs.ReadLine();
                 fs.Close();
                 chkBlockConverttoUppercase.Checked = Convert.ToBoolean(str);

@@ -26,6 +26,66 @@ namespace JalroNia.Inventory.Masters
     public partial class frmItemsGlobal : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>
+        /// The save checks of btnSave_Click, in frmItems' order; the first that fails shows its
+        /// message and returns false. HSN and barcode checks are validateHsn and
+        /// ValidateDuplicatebarcode.
+        /// </summary>
+        private bool ValidateControls()
+        {
+            if (!Settings.MainSettings.MaintainMasterEntry)
+            {
+                General.ShowMessageBox("You are not allowed to add/edit this Master.!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                return false;
+            }
+            if (!isEdit && (cbItemName.SelectedIndex > -1) && (chkProductDuplicationMsg.Checked))
+            {
+                if (General.ShowMessageBox("Product Name already exists, Are you sure to continue?", "Product Name Already Exists.", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly) == DialogResult.No)
+                    return false;
+            }
+            if (cbItemName.Text == "")
+            {
+                General.ShowMessageBox("Item Cannot Be Empty.!", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                cbItemName.Select();
+                return false;
+            }
+            if (cbItemGroup.Text == "")
+            {
+                General.ShowMessageBox("Item Group Cannot Be Empty.!", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                cbItemGroup.Select();
+                return false;
+            }
+            if (cbUnit.Text == "")
+            {
+                General.ShowMessageBox("Unit Cannot Be Empty.!", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                cbUnit.Select();
+                return false;
+            }
+            if (!validateHsn() || !ValidateDuplicatebarcode())
+                return false;
+            if (cbBrands.SelectedIndex < 0)
+            {
+                General.ShowMessageBox("Brand not selected", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                pnlBatch.Visible = true;
+                cbBrands.Focus();
+                return false;
+            }
+            if (cbTaxCategory.SelectedIndex < 0)
+            {
+                General.ShowMessageBox(cbTaxCategory.Visible ? "Tax Category not selected" : "Select Rate Group & Tax", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                if (cbTaxCategory.Visible) cbTaxCategory.Focus();
+                return false;
+            }
+            if (cbCategory.SelectedIndex < 0)
+            {
+                General.ShowMessageBox("Category not selected", System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                pnlBatch.Visible = true;
+                cbCategory.Focus();
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
         /// Returns false when the save should stop, and always leaves the HSN box selected and
         /// focused in that case. It can also rewrite txtHsnCode.Text and cbItemType.Text as a side
         /// effect.

@@ -251,7 +251,7 @@ namespace JalroNia.Inventory.Masters
             // enables Save when the user has add rights and master entry is on.
             isEdit = false;
             btnEdit.Enabled = false;
-            if (UserRights.HasAddRight((int)ZenbeVia.RightsManager.Modules.MasterInventory))
+            if (UserRights.HasAddRight("Items"))
             {
                 if (ZenbeVia.Settings.MainSettings.MaintainMasterEntry != true)
                     return;
@@ -395,7 +395,7 @@ MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.D
         {
             // Non-stock items carry no prices or opening stock, so those fields are zeroed and
             // locked, and manual code entry is switched on.
-            if (cbItemType.Text == ZenbeVia.Settings.InventorySettings.NonStock)
+            if (cbItemType.Text == "NON STOCK")
             {
                 txtSalesPrice.Text = "0.00";
                 txtPurPrice.Text = "0.00";
@@ -554,7 +554,7 @@ MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.D
 
         private void cbItemName_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (UserRights.HasAddRight((int)ZenbeVia.RightsManager.Modules.MasterInventory))
+            if (UserRights.HasAddRight("Items"))
             {
                 if (ZenbeVia.Settings.MainSettings.MaintainMasterEntry != true)
                     return;
@@ -568,7 +568,7 @@ MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.D
 
         private void cbItemName_TextChanged(object sender, EventArgs e)
         {
-            if (UserRights.HasAddRight((int)ZenbeVia.RightsManager.Modules.MasterInventory))
+            if (UserRights.HasAddRight("Items"))
             {
                 if (ZenbeVia.Settings.MainSettings.MaintainMasterEntry != true)
                     return;
