@@ -12,9 +12,9 @@ namespace JalroNia.Tests
     // and catalog from C:/Temp/DB1.BT and its login from C:/Temp/DB.BT, the files that SylaTia.frmSqlConfig writes.
     public class DatabaseTests
     {
-        private static readonly object Gate = new object();
+        internal static readonly object Gate = new object();
 
-        private static void Connect()
+        internal static void Connect()
         {
             string port = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_PORT") ?? "1433";
             Directory.CreateDirectory("C:/Temp");
