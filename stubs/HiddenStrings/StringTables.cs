@@ -306,3 +306,11 @@ public static class Initializer
 {
     public static string GetString(string key) { return Placeholder.Of(key); }
 }
+
+public static class Common
+{
+    public static string T(int id) { return Placeholder.Of(id); }
+
+    // Looks a hidden string up by a hash of it: the placeholder is made from the hash.
+    public static string HM(string hash) { return Placeholder.Of(hash); }
+}

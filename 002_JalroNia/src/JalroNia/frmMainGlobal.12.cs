@@ -15,18 +15,18 @@ namespace JalroNia
         {
             if (ZenbeVia.Settings.MainSettings.MaintainSynchronization)
             {
-                object[,] param = new object[,] { { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-335091477 >> 5 ^ -10171123), SyncType }, { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1032776971)) ^ -1032774633), ZenbeVia.General.BRANCHID }, { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1598712467 >> 4 ^ 99638473), ZenbeVia.General.FINANCIALYEARID } };
+                object[,] param = new object[,] { { StringTable.Get(-335091477 >> 5 ^ -10171123), SyncType }, { StringTable.Get(unchecked(-(1032776971)) ^ -1032774633), ZenbeVia.General.BRANCHID }, { StringTable.Get(1598712467 >> 4 ^ 99638473), ZenbeVia.General.FINANCIALYEARID } };
                 try
                 {
                     // A scalar result above zero shows the first message. Zero or less shows
                     // nothing. Any exception, including a result that cannot convert to an
                     // integer, shows the second message instead.
-                    if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-56279581 >> 5 ^ -1977493), param)) > 0)
-                        ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1096465002 ^ -278913827 ^ -1371644911), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP(StringTable.Get(-56279581 >> 5 ^ -1977493), param)) > 0)
+                        ZenbeVia.General.ShowMessageBox(StringTable.Get(1096465002 ^ -278913827 ^ -1371644911), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
                 catch (Exception)
                 {
-                    ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-261701108 ^ -261998374), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    ZenbeVia.General.ShowMessageBox(StringTable.Get(-261701108 ^ -261998374), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
         }
@@ -66,7 +66,7 @@ namespace JalroNia
 
         private void branchTransferOutToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowBTOTransactions(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1510450214 ^ 1510424526));
+            ShowBTOTransactions(StringTable.Get(1510450214 ^ 1510424526));
         }
 
         private void ShowBTOTransactions(string VoucherType)
@@ -75,13 +75,13 @@ namespace JalroNia
             // voucher type in the first and fourth arguments.
             if (!ZenbeVia.General.IS_APP_GLOBAL)
             {
-                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransfer(VoucherType, "", "", VoucherType, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(278896136 ^ 278856234));
+                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransfer(VoucherType, "", "", VoucherType, StringTable.Get(278896136 ^ 278856234));
                 objForm.MdiParent = this;
                 objForm.Show();
             }
             else
             {
-                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransferGlobal(VoucherType, "", lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1993958352 - 1906237759) ^ 87763321), VoucherType, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1689007410 ^ 1689037072));
+                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransferGlobal(VoucherType, "", StringTable.Get(unchecked(1993958352 - 1906237759) ^ 87763321), VoucherType, StringTable.Get(1689007410 ^ 1689037072));
                 objForm.MdiParent = this;
                 objForm.Show();
             }
@@ -91,13 +91,13 @@ namespace JalroNia
         {
             if (!ZenbeVia.General.IS_APP_GLOBAL)
             {
-                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransfer(VoucherType, "", "", VoucherType, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(278896136 ^ 278856260));
+                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransfer(VoucherType, "", "", VoucherType, StringTable.Get(278896136 ^ 278856260));
                 objForm.MdiParent = this;
                 objForm.Show();
             }
             else
             {
-                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransferGlobal(VoucherType, "", lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~558567217 ^ -558539994), VoucherType, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-354613127 >> 4 ^ -22197045));
+                var objForm = new JalroNia.Inventory.Transactions.frmBranchTransferGlobal(VoucherType, "", StringTable.Get(~558567217 ^ -558539994), VoucherType, StringTable.Get(-354613127 >> 4 ^ -22197045));
                 objForm.MdiParent = this;
                 objForm.Show();
             }
@@ -105,7 +105,7 @@ namespace JalroNia
 
         private void branchTransferInToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowBTITransactions(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1598712467 >> 4 ^ 99892571));
+            ShowBTITransactions(StringTable.Get(1598712467 >> 4 ^ 99892571));
         }
 
 
@@ -115,7 +115,7 @@ namespace JalroNia
             objDialog.MdiParent = this;
             {
                 var withBlock = objDialog;
-                withBlock.VoucherType = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1780845287 ^ 1780962397);
+                withBlock.VoucherType = StringTable.Get(1780845287 ^ 1780962397);
                 withBlock.WindowState = FormWindowState.Normal;
                 withBlock.Show();
             }
@@ -148,10 +148,10 @@ namespace JalroNia
         {
             try
             {
-                object[,] param = new object[,] { { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(513238856 + -1274386562) ^ -761151452), ZenbeVia.General.BRANCHID }, { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~1949540789 ^ -1949785046), ZenbeVia.General.FINANCIALYEARID } };
+                object[,] param = new object[,] { { StringTable.Get(unchecked(513238856 + -1274386562) ^ -761151452), ZenbeVia.General.BRANCHID }, { StringTable.Get(~1949540789 ^ -1949785046), ZenbeVia.General.FINANCIALYEARID } };
                 // Short pause of 100 ms before calling the procedure.
                 Thread.Sleep(100);
-                if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166956360), param)) > 0)
+                if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP(StringTable.Get(unchecked(-1844429539 + -1283821419) ^ 1166956360), param)) > 0)
                 {
                     SyncCompleted(true);
                 }
@@ -173,7 +173,7 @@ namespace JalroNia
             {
                 if (IsSuccessfullyCompleted)
                 {
-                    stProgress.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(789150892 << 5 ^ -517247354);
+                    stProgress.Text = StringTable.Get(789150892 << 5 ^ -517247354);
                 }
                 else
                 {
@@ -235,7 +235,7 @@ namespace JalroNia
                     {
                         // Failure of this preliminary statement is ignored, so the branch refresh
                         // still runs.
-                        ZenbeVia.DB.ExecuteNonQuery(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1058078017 ^ -1058276967));
+                        ZenbeVia.DB.ExecuteNonQuery(StringTable.Get(-1058078017 ^ -1058276967));
                     }
                     catch (Exception)
                     {
@@ -261,7 +261,7 @@ namespace JalroNia
                             // The branch id is built by joining a fixed prefix with the row's
                             // column value and then parsing the result. A value that does not
                             // parse throws and ends the whole refresh.
-                            int iBranchID = Convert.ToInt32(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-335091477 >> 5 ^ -10476969) + dsBranches.Tables[0].Rows[i][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-514144322 ^ -514078068)].ToString());
+                            int iBranchID = Convert.ToInt32(StringTable.Get(-335091477 >> 5 ^ -10476969) + dsBranches.Tables[0].Rows[i][StringTable.Get(-514144322 ^ -514078068)].ToString());
                             {
                                 var withBlock1 = new IxdeNex.Masters.Products();
                                 blBool = withBlock1.RefreshAllBranches(iBranchID, true);
@@ -278,12 +278,12 @@ namespace JalroNia
 
                     if (blBool == true)
                     {
-                        ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(183129106 - 1692083001) ^ -1509176705), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox(StringTable.Get(unchecked(183129106 - 1692083001) ^ -1509176705), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         ZenbeVia.DB.CommitTrans();
                     }
                     else
                     {
-                        ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1993958352 - 1906237759) ^ 87980103), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        ZenbeVia.General.ShowMessageBox(StringTable.Get(unchecked(1993958352 - 1906237759) ^ 87980103), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         ZenbeVia.DB.RollbackTrans();
                     }
                 }
@@ -304,8 +304,8 @@ namespace JalroNia
                 // Times use the local short time format with no date part, so the label does not
                 // show which day the last sync happened.
                 curTime = DateTime.Now.ToShortTimeString();
-                stSyncDownloadTime.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190872784 - 234649681) ^ -43974869) + curTime;
-                stSyncDownloadTime.ToolTipText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(358047161 - -1257956819) ^ 1616296160) + curTime;
+                stSyncDownloadTime.Text = StringTable.Get(unchecked(190872784 - 234649681) ^ -43974869) + curTime;
+                stSyncDownloadTime.ToolTipText = StringTable.Get(unchecked(358047161 - -1257956819) ^ 1616296160) + curTime;
             }
             catch (Exception)
             {
@@ -318,8 +318,8 @@ namespace JalroNia
             try
             {
                 curTime = DateTime.Now.ToShortTimeString();
-                stSyncUploadTime1.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1598712467 >> 4 ^ 99638541) + curTime;
-                stSyncUploadTime1.ToolTipText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(838227773 ^ 837987457) + curTime;
+                stSyncUploadTime1.Text = StringTable.Get(1598712467 >> 4 ^ 99638541) + curTime;
+                stSyncUploadTime1.ToolTipText = StringTable.Get(838227773 ^ 837987457) + curTime;
             }
             catch (Exception)
             {
@@ -335,10 +335,10 @@ namespace JalroNia
                 // Tag must be set before the text changes. txtSyncTime_TextChanged reads it to
                 // decide whether the download or the upload label receives the new text.
                 this.txtSyncTime.Tag = Stype;
-                stSyncDownloadTime.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-354613127 >> 4 ^ -22467629) + curTime;
+                stSyncDownloadTime.Text = StringTable.Get(-354613127 >> 4 ^ -22467629) + curTime;
                 // Goes through ChangeUploadTimeText because this method is called from the
                 // background sync thread.
-                ChangeUploadTimeText(this.txtSyncTime, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2108609659 >> 1 ^ 1054052713) + curTime);
+                ChangeUploadTimeText(this.txtSyncTime, StringTable.Get(2108609659 >> 1 ^ 1054052713) + curTime);
             }
 
             catch (Exception)
@@ -368,10 +368,10 @@ namespace JalroNia
         /// </summary>
         public bool RefreshAllBranches(int BranchID, bool NeedReset = false)
         {
-            object[,] param = new object[,] { { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-563389756 + -172089044) ^ -735480558), BranchID } };
+            object[,] param = new object[,] { { StringTable.Get(unchecked(-563389756 + -172089044) ^ -735480558), BranchID } };
             try
             {
-                if (Convert.ToBoolean(ZenbeVia.DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-258839518 ^ -258572508), param)))
+                if (Convert.ToBoolean(ZenbeVia.DB.ExecuteNonQuery_SP(StringTable.Get(-258839518 ^ -258572508), param)))
                     return true;
                 return false;
             }
@@ -414,14 +414,14 @@ namespace JalroNia
                 // after it.
                 try
                 {
-                    ZenbeVia.DB.ExecuteNonQuery(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-126446096 ^ -126470976));
+                    ZenbeVia.DB.ExecuteNonQuery(StringTable.Get(-126446096 ^ -126470976));
                 }
                 catch (Exception)
                 {
                 }
                 try
                 {
-                    ZenbeVia.DB.ExecuteNonQuery(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(513238856 + -1274386562) ^ -761207292));
+                    ZenbeVia.DB.ExecuteNonQuery(StringTable.Get(unchecked(513238856 + -1274386562) ^ -761207292));
                 }
                 catch (Exception)
                 {
@@ -432,12 +432,12 @@ namespace JalroNia
                 {
                     // The same branch and financial-year parameters serve the next two procedures.
                     // Only the third gets a new branch-only array.
-                    object[,] param = new object[,] { { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-887520324 << 3 ^ 1489769218), ZenbeVia.General.BRANCHID }, { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1561635062 ^ 1561594280), ZenbeVia.General.FINANCIALYEARID } };
-                    string strResult = ZenbeVia.DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1600361560 ^ 1600337370), param).ToString();
-                    strResult = ZenbeVia.DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(916993058 ^ 917018082), param).ToString();
+                    object[,] param = new object[,] { { StringTable.Get(-887520324 << 3 ^ 1489769218), ZenbeVia.General.BRANCHID }, { StringTable.Get(1561635062 ^ 1561594280), ZenbeVia.General.FINANCIALYEARID } };
+                    string strResult = ZenbeVia.DB.ExecuteNonQuery_SP(StringTable.Get(1600361560 ^ 1600337370), param).ToString();
+                    strResult = ZenbeVia.DB.ExecuteNonQuery_SP(StringTable.Get(916993058 ^ 917018082), param).ToString();
 
-                    param = new object[,] { { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1793992259 << 1 ^ -706985372), ZenbeVia.General.BRANCHID } };
-                    strResult = ZenbeVia.DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(563149697 ^ 563334085), param).ToString();
+                    param = new object[,] { { StringTable.Get(1793992259 << 1 ^ -706985372), ZenbeVia.General.BRANCHID } };
+                    strResult = ZenbeVia.DB.ExecuteNonQuery_SP(StringTable.Get(563149697 ^ 563334085), param).ToString();
                 }
                 catch (Exception)
                 {
@@ -449,7 +449,7 @@ namespace JalroNia
 
             blnDbRefreshStarted = false;
             // The completion message is shown even if every step above failed.
-            ZenbeVia.General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1242345974 << 3 ^ -1348773726), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            ZenbeVia.General.ShowMessageBox(StringTable.Get(-1242345974 << 3 ^ -1348773726), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             try
             {
                 // Runs on the worker thread. Any exception from touching the menu item here is
@@ -500,7 +500,7 @@ namespace JalroNia
             Thread.Sleep(200);
             while (true)
             {
-                ZenbeVia.SyncFramework objSyncFramework = new ZenbeVia.SyncFramework(true, lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(79750235 ^ 79962027), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1018043853 >> 4 ^ 63838764));
+                ZenbeVia.SyncFramework objSyncFramework = new ZenbeVia.SyncFramework(true, StringTable.Get(79750235 ^ 79962027), StringTable.Get(1018043853 >> 4 ^ 63838764));
                 if (objSyncFramework.IsServerConnected == true)
                 {
                     objSyncFramework.DownloadOtherBranchPrivilageCards();
@@ -528,7 +528,7 @@ namespace JalroNia
             try
             {
                 string str = "";
-                var objStreamReader = new System.IO.StreamReader(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1048395396 ^ 1048167806));
+                var objStreamReader = new System.IO.StreamReader(StringTable.Get(1048395396 ^ 1048167806));
                 str = objStreamReader.ReadLine();
                 objStreamReader.Close();
                 blResult = Convert.ToBoolean(str);
@@ -587,10 +587,10 @@ namespace JalroNia
                 // second filter applied.
                 var objDv = new DataView();
                 objDv = ZenbeVia.General.DT_Active_Items.DefaultView;
-                objDv.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2039350254 >> 5 ^ 63474783);
+                objDv.RowFilter = StringTable.Get(2039350254 >> 5 ^ 63474783);
                 ZenbeVia.General.DT_Active_Items_Sales = objDv.ToTable();
                 objDv = ZenbeVia.General.DT_Active_Items.DefaultView;
-                objDv.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1479037932 ^ 1479323578);
+                objDv.RowFilter = StringTable.Get(1479037932 ^ 1479323578);
                 ZenbeVia.General.DT_Active_Items_Purchase = objDv.ToTable();
             }
             catch (Exception)
@@ -615,10 +615,10 @@ namespace JalroNia
                     // round as in progress, and it is reset to empty below.
                     if (ZenbeVia.General.SYNCSTATUS == "")
                     {
-                        ZenbeVia.General.SYNCSTATUS = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-8560699 ^ -8535939);
+                        ZenbeVia.General.SYNCSTATUS = StringTable.Get(-8560699 ^ -8535939);
                         tmr_AutoSyncProgess.Enabled = true;
 
-                        ZenbeVia.SyncFramework objBriterelSync = new ZenbeVia.SyncFramework(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-192522735 ^ -192599199));
+                        ZenbeVia.SyncFramework objBriterelSync = new ZenbeVia.SyncFramework(StringTable.Get(-192522735 ^ -192599199));
                         if (objBriterelSync.IsServerConnected == false)
                         {
                             ZenbeVia.General.SYNCSTATUS = "";
@@ -633,7 +633,7 @@ namespace JalroNia
                             ZenbeVia.General.SYNCSERVERCONNECTED = true;
 
                             if (new ZenbeVia.SyncFramework().Download())
-                                SetLastAutoSyncTime(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(79750235 ^ 79960111));
+                                SetLastAutoSyncTime(StringTable.Get(79750235 ^ 79960111));
                         }
                         catch (Exception)
                         {
@@ -642,7 +642,7 @@ namespace JalroNia
                         try
                         {
                             if (new ZenbeVia.SyncFramework().Upload())
-                                SetLastAutoSyncTime(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(604916215 - 1413454190) ^ -808825847));
+                                SetLastAutoSyncTime(StringTable.Get(unchecked(604916215 - 1413454190) ^ -808825847));
                         }
                         catch (Exception)
                         {
@@ -689,7 +689,7 @@ namespace JalroNia
 
         private void txtSyncTime_TextChanged(object sender, EventArgs e)
         {
-            if (this.txtSyncTime.Tag == (object)lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(421787108 ^ 421988752))
+            if (this.txtSyncTime.Tag == (object)StringTable.Get(421787108 ^ 421988752))
             {
                 stSyncDownloadTime.Text = txtSyncTime.Text;
             }
@@ -722,19 +722,19 @@ namespace JalroNia
 
         private void substituteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var objForm = new JalroNia.Inventory.Transactions.frmSubstitute(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1048395396 ^ 1048568034), "", "", lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-232493870 - 168314871) ^ -400622915), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1510450214 ^ 1510168750));
+            var objForm = new JalroNia.Inventory.Transactions.frmSubstitute(StringTable.Get(1048395396 ^ 1048568034), "", "", StringTable.Get(unchecked(-232493870 - 168314871) ^ -400622915), StringTable.Get(1510450214 ^ 1510168750));
             objForm.MdiParent = this;
             objForm.Show();
         }
 
         private void MnuUsers_Click(object sender, EventArgs e)
         {
-            ShowGenerealMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-514144322 ^ -513917332), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1885528846 ^ -859391450 ^ -1130323768), 0, 0);
+            ShowGenerealMaster(StringTable.Get(-514144322 ^ -513917332), StringTable.Get(1885528846 ^ -859391450 ^ -1130323768), 0, 0);
         }
 
         private void MnuUserTypes_Click(object sender, EventArgs e)
         {
-            ShowGenerealMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1812836950 ^ -1268641849 ^ 664059553), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1650514389 ^ -1650730251), 500, 0);
+            ShowGenerealMaster(StringTable.Get(-1812836950 ^ -1268641849 ^ 664059553), StringTable.Get(-1650514389 ^ -1650730251), 500, 0);
         }
 
         private void MnuBranches_Click(object sender, EventArgs e)
@@ -743,42 +743,42 @@ namespace JalroNia
 
         private void MnuCounter_Click(object sender, EventArgs e)
         {
-            ShowGenerealMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(736677858 + 1999655556) ^ -1558323568), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1426562324 << 4 ^ -1350380600), 0, 0);
+            ShowGenerealMaster(StringTable.Get(unchecked(736677858 + 1999655556) ^ -1558323568), StringTable.Get(-1426562324 << 4 ^ -1350380600), 0, 0);
         }
 
         private void MnuFinancialYear_Click(object sender, EventArgs e)
         {
-            showAccountMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(736677858 + 1999655556) ^ -1558323334), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(733999192 + 1746245247) ^ -1814987779), 0, 0);
+            showAccountMaster(StringTable.Get(unchecked(736677858 + 1999655556) ^ -1558323334), StringTable.Get(unchecked(733999192 + 1746245247) ^ -1814987779), 0, 0);
         }
 
         private void MnuRemainders_Click(object sender, EventArgs e)
         {
-            ShowGenerealMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(789150892 << 5 ^ -517248822), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(576487734 ^ 576224366), 0, 0);
+            ShowGenerealMaster(StringTable.Get(789150892 << 5 ^ -517248822), StringTable.Get(576487734 ^ 576224366), 0, 0);
         }
 
         private void accountGroupToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            showAccountMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1600361560 ^ 1600605312), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1906668682 + -561083772) ^ 1345786256), 800, 550);
+            showAccountMaster(StringTable.Get(1600361560 ^ 1600605312), StringTable.Get(unchecked(1906668682 + -561083772) ^ 1345786256), 800, 550);
         }
 
         private void MnuAccledgers_Click(object sender, EventArgs e)
         {
-            showAccountMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(952653700)) ^ -952930156), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(854637977 ^ 854868201), 900, 500);
+            showAccountMaster(StringTable.Get(unchecked(-(952653700)) ^ -952930156), StringTable.Get(854637977 ^ 854868201), 900, 500);
         }
 
         private void MnuBranchLedger_Click(object sender, EventArgs e)
         {
-            showAccountMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1096465002 ^ -278913827 ^ -1371651549), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(2073105008 + -520479411) ^ 1552929327), 700, 500);
+            showAccountMaster(StringTable.Get(1096465002 ^ -278913827 ^ -1371651549), StringTable.Get(unchecked(2073105008 + -520479411) ^ 1552929327), 700, 500);
         }
 
         private void currenciesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            showAccountMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1226949764), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769306155), 0, 0);
+            showAccountMaster(StringTable.Get(1227169828 ^ 1226949764), StringTable.Get(1433399309 ^ -1008411330 ^ -1769306155), 0, 0);
         }
 
         private void MnuPartyCategory_Click(object sender, EventArgs e)
         {
-            showAccountMaster(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-987591182 ^ -987343608), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1393870432 ^ 1393572818), 0, 0);
+            showAccountMaster(StringTable.Get(-987591182 ^ -987343608), StringTable.Get(1393870432 ^ 1393572818), 0, 0);
         }
     }
 }

@@ -22,7 +22,7 @@ namespace JalroNia.General
 			// held and no error reaches the user.
 			try
 			{
-				InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1609426823)) ^ -1609411097), cbformType.Text, ref cbSalesPrifix);
+				InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(unchecked(-(1609426823)) ^ -1609411097), cbformType.Text, ref cbSalesPrifix);
 			}
 			catch (Exception)
 			{
@@ -32,7 +32,7 @@ namespace JalroNia.General
 		{
 			try
 			{
-				InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-367282090 ^ -882059229 ^ 561458487), cbSrFormtype.Text, ref cbSRprifix);
+				InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(-367282090 ^ -882059229 ^ 561458487), cbSrFormtype.Text, ref cbSRprifix);
 			}
 			catch (Exception)
 			{
@@ -47,34 +47,34 @@ namespace JalroNia.General
 		{
 			// Runs on both check and uncheck, and the second argument is fixed rather than read
 			// from a control, so the same prefixes load either way.
-			InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1101388757 + -792891739) ^ -1894260914), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1689007410 ^ 1689016734), ref cbB2CPrefix);
+			InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(unchecked(-1101388757 + -792891739) ^ -1894260914), StringDecryptor.Decrypt(1689007410 ^ 1689016734), ref cbB2CPrefix);
 		}
 		private void checkBox58_CheckedChanged(object sender, EventArgs e)
 		{
             unchecked
             {
-                InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(1032776971) ^ -1032757397), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(1102995385) ^ -1102991109), ref cbB2BPrefix);
+                InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(-(1032776971) ^ -1032757397), StringDecryptor.Decrypt(-(1102995385) ^ -1102991109), ref cbB2BPrefix);
             }
 		}
 
 		private void checkBox59_CheckedChanged(object sender, EventArgs e)
 		{
-			InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1000773528 ^ -1000790742), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1600361560 ^ 1600387316), ref cbSRB2CPrefix);
+			InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(-1000773528 ^ -1000790742), StringDecryptor.Decrypt(1600361560 ^ 1600387316), ref cbSRB2CPrefix);
 		}
 
 		private void checkBox60_CheckedChanged(object sender, EventArgs e)
 		{
-			InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1014409550 + 671832952) ^ -342556824), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1193181301 ^ -1193185481), ref cbSRB2BPrefix);
+			InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(unchecked(-1014409550 + 671832952) ^ -342556824), StringDecryptor.Decrypt(-1193181301 ^ -1193185481), ref cbSRB2BPrefix);
 		}
 
 		private void checkBox62_CheckedChanged(object sender, EventArgs e)
 		{
-			InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-397537090 ^ -397511702), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1951249684 - -1740156704) ^ -603753168), ref cbSEprefix);
+			InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(-397537090 ^ -397511702), StringDecryptor.Decrypt(unchecked(1951249684 - -1740156704) ^ -603753168), ref cbSEprefix);
 		}
 
 		private void checkBox61_CheckedChanged(object sender, EventArgs e)
 		{
-			InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-455190427 - 377902438) ^ -832904593), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~2146179255 ^ -2145978804), ref cbSREprefix);
+			InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(unchecked(-455190427 - 377902438) ^ -832904593), StringDecryptor.Decrypt(~2146179255 ^ -2145978804), ref cbSREprefix);
 		}
 		private void chkMaintainMultiLanguage_CheckedChanged(object sender, EventArgs e)
 		{
@@ -89,7 +89,7 @@ namespace JalroNia.General
 		{
 			try
 			{
-				InventoryTransactionMaster.GetVoucherPrefix(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1951249684 - -1740156704) ^ -603575936), cbsoFormtype.Text, ref cbSoprefix);
+				InventoryTransactionMaster.GetVoucherPrefix(StringDecryptor.Decrypt(unchecked(1951249684 - -1740156704) ^ -603575936), cbsoFormtype.Text, ref cbSoprefix);
 			}
 			catch (Exception)
 			{

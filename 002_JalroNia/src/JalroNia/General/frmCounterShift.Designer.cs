@@ -76,14 +76,14 @@ namespace JalroNia.General {
             // 
             this.titleLabel2.AutoSize = true;
             this.titleLabel2.ControlCode = null;
-            this.titleLabel2.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1667425760 ^ 1667430500), 16F, System.Drawing.FontStyle.Bold);
+            this.titleLabel2.Font = new System.Drawing.Font(StringDecoder.Decode(1667425760 ^ 1667430500), 16F, System.Drawing.FontStyle.Bold);
             this.titleLabel2.ForeColor = System.Drawing.Color.Blue;
             this.titleLabel2.Location = new System.Drawing.Point(384, 3);
-            this.titleLabel2.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1366586573 ^ 1366479697);
+            this.titleLabel2.Name = StringDecoder.Decode(1366586573 ^ 1366479697);
             this.titleLabel2.Size = new System.Drawing.Size(180, 26);
             this.titleLabel2.TabIndex = 144;
-            this.titleLabel2.Tag = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-199366083 ^ -200034841);
-            this.titleLabel2.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1426562324 << 4 ^ -1350012634);
+            this.titleLabel2.Tag = StringDecoder.Decode(-199366083 ^ -200034841);
+            this.titleLabel2.Text = StringDecoder.Decode(-1426562324 << 4 ^ -1350012634);
             // 
             // dgvOpenedCounter
             // 
@@ -94,9 +94,9 @@ namespace JalroNia.General {
             this.dgvOpenedCounter.CustomeErrorText = "";
             defaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             defaultCellStyle.BackColor = System.Drawing.SystemColors.Window;
-            defaultCellStyle.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1625176894 ^ -1625171048), 8F);
+            defaultCellStyle.Font = new System.Drawing.Font(StringDecoder.Decode(-1625176894 ^ -1625171048), 8F);
             defaultCellStyle.ForeColor = System.Drawing.SystemColors.ControlText;
-            defaultCellStyle.FormatProvider = (System.IFormatProvider)resources.GetObject(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2118416147 ^ 2118442015));
+            defaultCellStyle.FormatProvider = (System.IFormatProvider)resources.GetObject(StringDecoder.Decode(2118416147 ^ 2118442015));
             defaultCellStyle.SelectionBackColor = System.Drawing.SystemColors.Highlight;
             defaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             defaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
@@ -106,7 +106,7 @@ namespace JalroNia.General {
             this.dgvOpenedCounter.LastKey = System.Windows.Forms.Keys.None;
             this.dgvOpenedCounter.Location = new System.Drawing.Point(384, 34);
             this.dgvOpenedCounter.MoveToNextOnEnterKey = true;
-            this.dgvOpenedCounter.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769648843);
+            this.dgvOpenedCounter.Name = StringDecoder.Decode(1433399309 ^ -1008411330 ^ -1769648843);
             this.dgvOpenedCounter.RequiredColumnIndex = 0;
             this.dgvOpenedCounter.ShowAutoSummary = false;
             this.dgvOpenedCounter.ShowSummaryRow = false;
@@ -119,10 +119,10 @@ namespace JalroNia.General {
             this.btnShowCounterDetails.ButtonValue = null;
             this.btnShowCounterDetails.ControlCode = null;
             this.btnShowCounterDetails.Location = new System.Drawing.Point(321, 74);
-            this.btnShowCounterDetails.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(183129106 - 1692083001 ^ -1509863181);
+            this.btnShowCounterDetails.Name = StringDecoder.Decode(183129106 - 1692083001 ^ -1509863181);
             this.btnShowCounterDetails.Size = new System.Drawing.Size(47, 23);
             this.btnShowCounterDetails.TabIndex = 142;
-            this.btnShowCounterDetails.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1514709704 ^ -1514701592);
+            this.btnShowCounterDetails.Text = StringDecoder.Decode(-1514709704 ^ -1514701592);
             this.btnShowCounterDetails.UseVisualStyleBackColor = true;
             this.btnShowCounterDetails.Click += new System.EventHandler(this.button2_Click);
             // 
@@ -135,10 +135,10 @@ namespace JalroNia.General {
             this.chkCounter.Enabled = false;
             this.chkCounter.IsValueChanged = false;
             this.chkCounter.Location = new System.Drawing.Point(13, 78);
-            this.chkCounter.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(350793345 - -527576921 ^ 877903262);
+            this.chkCounter.Name = StringDecoder.Decode(350793345 - -527576921 ^ 877903262);
             this.chkCounter.Size = new System.Drawing.Size(63, 17);
             this.chkCounter.TabIndex = 141;
-            this.chkCounter.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(278896136 ^ 278901346);
+            this.chkCounter.Text = StringDecoder.Decode(278896136 ^ 278901346);
             this.chkCounter.UseVisualStyleBackColor = true;
             this.chkCounter.CheckedChanged += new System.EventHandler(this.chkCounter_CheckedChanged);
             // 
@@ -147,10 +147,10 @@ namespace JalroNia.General {
             this.button1.ButtonValue = null;
             this.button1.ControlCode = null;
             this.button1.Location = new System.Drawing.Point(11, 277);
-            this.button1.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1609997132 ^ -1609992492);
+            this.button1.Name = StringDecoder.Decode(-1609997132 ^ -1609992492);
             this.button1.Size = new System.Drawing.Size(108, 28);
             this.button1.TabIndex = 140;
-            this.button1.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-514144322 ^ -514700498);
+            this.button1.Text = StringDecoder.Decode(-514144322 ^ -514700498);
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new System.EventHandler(this.button1_Click);
             // 
@@ -159,10 +159,10 @@ namespace JalroNia.General {
             this.btnCLTeller.ButtonValue = null;
             this.btnCLTeller.ControlCode = null;
             this.btnCLTeller.Location = new System.Drawing.Point(268, 126);
-            this.btnCLTeller.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2037100583 ^ 726059880 ^ 1378701427);
+            this.btnCLTeller.Name = StringDecoder.Decode(2037100583 ^ 726059880 ^ 1378701427);
             this.btnCLTeller.Size = new System.Drawing.Size(47, 23);
             this.btnCLTeller.TabIndex = 139;
-            this.btnCLTeller.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2037100583 ^ 726059880 ^ 1378701337);
+            this.btnCLTeller.Text = StringDecoder.Decode(2037100583 ^ 726059880 ^ 1378701337);
             this.btnCLTeller.UseVisualStyleBackColor = true;
             this.btnCLTeller.Click += new System.EventHandler(this.btnCLTeller_Click);
             // 
@@ -171,10 +171,10 @@ namespace JalroNia.General {
             this.btnOPTeller.ButtonValue = null;
             this.btnOPTeller.ControlCode = null;
             this.btnOPTeller.Location = new System.Drawing.Point(267, 98);
-            this.btnOPTeller.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(789150892 << 5 ^ -516964634);
+            this.btnOPTeller.Name = StringDecoder.Decode(789150892 << 5 ^ -516964634);
             this.btnOPTeller.Size = new System.Drawing.Size(47, 23);
             this.btnOPTeller.TabIndex = 138;
-            this.btnOPTeller.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1032776971 ^ -1032767069);
+            this.btnOPTeller.Text = StringDecoder.Decode(-1032776971 ^ -1032767069);
             this.btnOPTeller.UseVisualStyleBackColor = true;
             this.btnOPTeller.Click += new System.EventHandler(this.btnOPTeller_Click);
             // 
@@ -185,11 +185,11 @@ namespace JalroNia.General {
             this.txtRemarks.AutoFoucsToNextControl = true;
             this.txtRemarks.ControlCode = null;
             this.txtRemarks.ControlValue = null;
-            this.txtRemarks.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-1007458912 ^ 1007454171), 9.75F);
+            this.txtRemarks.Font = new System.Drawing.Font(StringDecoder.Decode(~-1007458912 ^ 1007454171), 9.75F);
             this.txtRemarks.HideSelection = false;
             this.txtRemarks.IsValueChanged = false;
             this.txtRemarks.Location = new System.Drawing.Point(121, 182);
-            this.txtRemarks.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-271879303 ^ -271884551);
+            this.txtRemarks.Name = StringDecoder.Decode(-271879303 ^ -271884551);
             this.txtRemarks.Size = new System.Drawing.Size(244, 22);
             this.txtRemarks.TabIndex = 5;
             // 
@@ -198,34 +198,34 @@ namespace JalroNia.General {
             this.label1.AutoSize = true;
             this.label1.ControlCode = null;
             this.label1.Location = new System.Drawing.Point(12, 186);
-            this.label1.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1906668682 + -561083772 ^ 1345579760);
+            this.label1.Name = StringDecoder.Decode(1906668682 + -561083772 ^ 1345579760);
             this.label1.Size = new System.Drawing.Size(49, 13);
             this.label1.TabIndex = 137;
-            this.label1.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-887520324 << 3 ^ 1489776846);
+            this.label1.Text = StringDecoder.Decode(-887520324 << 3 ^ 1489776846);
             // 
             // lblStartTime
             // 
             this.lblStartTime.AutoSize = true;
             this.lblStartTime.ControlCode = null;
-            this.lblStartTime.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(202634353 ^ 202631669), 10F, System.Drawing.FontStyle.Bold);
+            this.lblStartTime.Font = new System.Drawing.Font(StringDecoder.Decode(202634353 ^ 202631669), 10F, System.Drawing.FontStyle.Bold);
             this.lblStartTime.ForeColor = System.Drawing.Color.Red;
             this.lblStartTime.Location = new System.Drawing.Point(121, 53);
-            this.lblStartTime.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(383550158 ^ 383561252);
+            this.lblStartTime.Name = StringDecoder.Decode(383550158 ^ 383561252);
             this.lblStartTime.Size = new System.Drawing.Size(69, 16);
             this.lblStartTime.TabIndex = 136;
-            this.lblStartTime.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-358080708 ^ -358075846);
+            this.lblStartTime.Text = StringDecoder.Decode(-358080708 ^ -358075846);
             // 
             // tlblTime
             // 
             this.tlblTime.AutoSize = true;
             this.tlblTime.ControlCode = null;
-            this.tlblTime.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1032776971 ^ -1032777871), 10F, System.Drawing.FontStyle.Bold);
+            this.tlblTime.Font = new System.Drawing.Font(StringDecoder.Decode(-1032776971 ^ -1032777871), 10F, System.Drawing.FontStyle.Bold);
             this.tlblTime.ForeColor = System.Drawing.Color.Black;
             this.tlblTime.Location = new System.Drawing.Point(8, 54);
-            this.tlblTime.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-755190306 ^ -2003241532 ^ 1516530944);
+            this.tlblTime.Name = StringDecoder.Decode(-755190306 ^ -2003241532 ^ 1516530944);
             this.tlblTime.Size = new System.Drawing.Size(101, 16);
             this.tlblTime.TabIndex = 135;
-            this.tlblTime.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1906668682 + -561083772 ^ 1345575612);
+            this.tlblTime.Text = StringDecoder.Decode(1906668682 + -561083772 ^ 1345575612);
             // 
             // txtClosingCash
             // 
@@ -234,14 +234,14 @@ namespace JalroNia.General {
             this.txtClosingCash.AutoFoucsToNextControl = true;
             this.txtClosingCash.ControlCode = null;
             this.txtClosingCash.ControlValue = null;
-            this.txtClosingCash.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-27657778 + -558395309 ^ -586072405), 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtClosingCash.Font = new System.Drawing.Font(StringDecoder.Decode(-27657778 + -558395309 ^ -586072405), 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtClosingCash.HideSelection = false;
             this.txtClosingCash.IsValueChanged = false;
             this.txtClosingCash.Location = new System.Drawing.Point(121, 126);
-            this.txtClosingCash.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(366508486 ^ 927279345 ^ 580746327);
+            this.txtClosingCash.Name = StringDecoder.Decode(366508486 ^ 927279345 ^ 580746327);
             this.txtClosingCash.Size = new System.Drawing.Size(138, 25);
             this.txtClosingCash.TabIndex = 3;
-            this.txtClosingCash.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-358080708 ^ -358086132);
+            this.txtClosingCash.Text = StringDecoder.Decode(-358080708 ^ -358086132);
             this.txtClosingCash.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // lblClosingCash
@@ -249,10 +249,10 @@ namespace JalroNia.General {
             this.lblClosingCash.AutoSize = true;
             this.lblClosingCash.ControlCode = null;
             this.lblClosingCash.Location = new System.Drawing.Point(10, 133);
-            this.lblClosingCash.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-387304420 ^ -387689404);
+            this.lblClosingCash.Name = StringDecoder.Decode(-387304420 ^ -387689404);
             this.lblClosingCash.Size = new System.Drawing.Size(68, 13);
             this.lblClosingCash.TabIndex = 134;
-            this.lblClosingCash.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(39388003 ^ 39399417);
+            this.lblClosingCash.Text = StringDecoder.Decode(39388003 ^ 39399417);
             // 
             // btnCloseCounter
             // 
@@ -262,10 +262,10 @@ namespace JalroNia.General {
             this.btnCloseCounter.Image = JalroNia.Properties.Resources.fund_transform;
             this.btnCloseCounter.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnCloseCounter.Location = new System.Drawing.Point(267, 276);
-            this.btnCloseCounter.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(576487734 ^ 576498396);
+            this.btnCloseCounter.Name = StringDecoder.Decode(576487734 ^ 576498396);
             this.btnCloseCounter.Size = new System.Drawing.Size(103, 28);
             this.btnCloseCounter.TabIndex = 7;
-            this.btnCloseCounter.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1058078017 ^ -1058066765);
+            this.btnCloseCounter.Text = StringDecoder.Decode(-1058078017 ^ -1058066765);
             this.btnCloseCounter.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnCloseCounter.UseVisualStyleBackColor = true;
             this.btnCloseCounter.Click += new System.EventHandler(this.btnCloseCounter_Click);
@@ -278,10 +278,10 @@ namespace JalroNia.General {
             this.btnOpenCounter.Image = JalroNia.Properties.Resources.Leave;
             this.btnOpenCounter.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnOpenCounter.Location = new System.Drawing.Point(142, 277);
-            this.btnOpenCounter.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-755190306 ^ -2003241532 ^ 1516530614);
+            this.btnOpenCounter.Name = StringDecoder.Decode(-755190306 ^ -2003241532 ^ 1516530614);
             this.btnOpenCounter.Size = new System.Drawing.Size(103, 28);
             this.btnOpenCounter.TabIndex = 6;
-            this.btnOpenCounter.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(916993058 ^ 916987886);
+            this.btnOpenCounter.Text = StringDecoder.Decode(916993058 ^ 916987886);
             this.btnOpenCounter.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.btnOpenCounter.UseVisualStyleBackColor = true;
             this.btnOpenCounter.Click += new System.EventHandler(this.btnOpen_Click);
@@ -296,12 +296,12 @@ namespace JalroNia.General {
             this.cbEmployee.ControlCode = null;
             this.cbEmployee.ControlValue = null;
             this.cbEmployee.EmpType = ZenleTo.EmployeeCombo.EmployeeType.All;
-            this.cbEmployee.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1347619565 ^ 1347622761), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cbEmployee.Font = new System.Drawing.Font(StringDecoder.Decode(1347619565 ^ 1347622761), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbEmployee.FormattingEnabled = true;
             this.cbEmployee.HasControlKeyPressed = false;
             this.cbEmployee.IsValueChanged = false;
             this.cbEmployee.Location = new System.Drawing.Point(121, 154);
-            this.cbEmployee.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1609426823 ^ -1609423595);
+            this.cbEmployee.Name = StringDecoder.Decode(-1609426823 ^ -1609423595);
             this.cbEmployee.RefreshOnFocus = true;
             this.cbEmployee.Size = new System.Drawing.Size(244, 24);
             this.cbEmployee.TabIndex = 4;
@@ -311,10 +311,10 @@ namespace JalroNia.General {
             this.label2.AutoSize = true;
             this.label2.ControlCode = null;
             this.label2.Location = new System.Drawing.Point(10, 160);
-            this.label2.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769259513);
+            this.label2.Name = StringDecoder.Decode(1433399309 ^ -1008411330 ^ -1769259513);
             this.label2.Size = new System.Drawing.Size(94, 13);
             this.label2.TabIndex = 129;
-            this.label2.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-96740235 + 902581806 ^ 805832213);
+            this.label2.Text = StringDecoder.Decode(-96740235 + 902581806 ^ 805832213);
             // 
             // txtOpeningCash
             // 
@@ -323,14 +323,14 @@ namespace JalroNia.General {
             this.txtOpeningCash.AutoFoucsToNextControl = true;
             this.txtOpeningCash.ControlCode = null;
             this.txtOpeningCash.ControlValue = null;
-            this.txtOpeningCash.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-199366083 ^ -199401801), 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtOpeningCash.Font = new System.Drawing.Font(StringDecoder.Decode(-199366083 ^ -199401801), 11.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtOpeningCash.HideSelection = false;
             this.txtOpeningCash.IsValueChanged = false;
             this.txtOpeningCash.Location = new System.Drawing.Point(121, 98);
-            this.txtOpeningCash.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(912116824 + 961402393 ^ 1873514289);
+            this.txtOpeningCash.Name = StringDecoder.Decode(912116824 + 961402393 ^ 1873514289);
             this.txtOpeningCash.Size = new System.Drawing.Size(138, 25);
             this.txtOpeningCash.TabIndex = 2;
-            this.txtOpeningCash.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1951249684 - -1740156704) ^ -603557628);
+            this.txtOpeningCash.Text = StringDecoder.Decode(unchecked(1951249684 - -1740156704) ^ -603557628);
             this.txtOpeningCash.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label3
@@ -338,10 +338,10 @@ namespace JalroNia.General {
             this.label3.AutoSize = true;
             this.label3.ControlCode = null;
             this.label3.Location = new System.Drawing.Point(10, 105);
-            this.label3.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-617325163 ^ -617330627);
+            this.label3.Name = StringDecoder.Decode(-617325163 ^ -617330627);
             this.label3.Size = new System.Drawing.Size(77, 13);
             this.label3.TabIndex = 128;
-            this.label3.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~1949540789 ^ -1949535690);
+            this.label3.Text = StringDecoder.Decode(~1949540789 ^ -1949535690);
             // 
             // cbCounter
             // 
@@ -355,12 +355,12 @@ namespace JalroNia.General {
             this.cbCounter.ControlCode = null;
             this.cbCounter.ControlValue = null;
             this.cbCounter.Enabled = false;
-            this.cbCounter.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1000773528 ^ -1000770068), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cbCounter.Font = new System.Drawing.Font(StringDecoder.Decode(-1000773528 ^ -1000770068), 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbCounter.FormattingEnabled = true;
             this.cbCounter.HasControlKeyPressed = false;
             this.cbCounter.IsValueChanged = false;
             this.cbCounter.Location = new System.Drawing.Point(121, 74);
-            this.cbCounter.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(421787108 ^ 421775456);
+            this.cbCounter.Name = StringDecoder.Decode(421787108 ^ 421775456);
             this.cbCounter.Size = new System.Drawing.Size(191, 24);
             this.cbCounter.TabIndex = 1;
             this.cbCounter.SelectedIndexChanged += new System.EventHandler(this.cbCounter_SelectedIndexChanged);
@@ -368,7 +368,7 @@ namespace JalroNia.General {
             // lineSeprator2
             // 
             this.lineSeprator2.Location = new System.Drawing.Point(7, 261);
-            this.lineSeprator2.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-258839518 ^ -258684322);
+            this.lineSeprator2.Name = StringDecoder.Decode(-258839518 ^ -258684322);
             this.lineSeprator2.Size = new System.Drawing.Size(371, 11);
             this.lineSeprator2.TabIndex = 116;
             this.lineSeprator2.TabStop = false;
@@ -376,7 +376,7 @@ namespace JalroNia.General {
             // lineSeprator1
             // 
             this.lineSeprator1.Location = new System.Drawing.Point(7, 29);
-            this.lineSeprator1.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(202634353 ^ 202626157);
+            this.lineSeprator1.Name = StringDecoder.Decode(202634353 ^ 202626157);
             this.lineSeprator1.Size = new System.Drawing.Size(371, 11);
             this.lineSeprator1.TabIndex = 115;
             this.lineSeprator1.TabStop = false;
@@ -385,22 +385,22 @@ namespace JalroNia.General {
             // 
             this.titleLabel1.AutoSize = true;
             this.titleLabel1.ControlCode = null;
-            this.titleLabel1.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-199366083 ^ -199362631), 16F, System.Drawing.FontStyle.Bold);
+            this.titleLabel1.Font = new System.Drawing.Font(StringDecoder.Decode(-199366083 ^ -199362631), 16F, System.Drawing.FontStyle.Bold);
             this.titleLabel1.ForeColor = System.Drawing.Color.Blue;
             this.titleLabel1.Location = new System.Drawing.Point(123, 3);
-            this.titleLabel1.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1756183266 ^ -1756135118);
+            this.titleLabel1.Name = StringDecoder.Decode(-1756183266 ^ -1756135118);
             this.titleLabel1.Size = new System.Drawing.Size(147, 26);
             this.titleLabel1.TabIndex = 113;
-            this.titleLabel1.Tag = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-358080708 ^ -358203162);
-            this.titleLabel1.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~2146179255 ^ -2146182816);
+            this.titleLabel1.Tag = StringDecoder.Decode(-358080708 ^ -358203162);
+            this.titleLabel1.Text = StringDecoder.Decode(~2146179255 ^ -2146182816);
             // 
             // dsnbtn
             // 
             this.dsnbtn.ButtonValue = null;
             this.dsnbtn.ControlCode = null;
-            this.dsnbtn.Image = ((System.Drawing.Image)(resources.GetObject(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1514709704 ^ -1514703176))));
+            this.dsnbtn.Image = ((System.Drawing.Image)(resources.GetObject(StringDecoder.Decode(-1514709704 ^ -1514703176))));
             this.dsnbtn.Location = new System.Drawing.Point(4, 2);
-            this.dsnbtn.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1450003793 << 5 ^ 844529276);
+            this.dsnbtn.Name = StringDecoder.Decode(-1450003793 << 5 ^ 844529276);
             this.dsnbtn.Size = new System.Drawing.Size(28, 28);
             this.dsnbtn.TabIndex = 110;
             this.dsnbtn.TabStop = false;
@@ -412,21 +412,21 @@ namespace JalroNia.General {
             this.btnRefresh.ButtonValue = null;
             this.btnRefresh.ControlCode = null;
             this.btnRefresh.Location = new System.Drawing.Point(592, 6);
-            this.btnRefresh.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(383550158 ^ 383533972);
+            this.btnRefresh.Name = StringDecoder.Decode(383550158 ^ 383533972);
             this.btnRefresh.Size = new System.Drawing.Size(112, 23);
             this.btnRefresh.TabIndex = 145;
-            this.btnRefresh.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(2039350254 >> 5 ^ 63746413);
+            this.btnRefresh.Text = StringDecoder.Decode(2039350254 >> 5 ^ 63746413);
             this.btnRefresh.UseVisualStyleBackColor = true;
             this.btnRefresh.Click += new System.EventHandler(this.btnRefresh_Click);
             // 
             // chkOpenWithPreviousDate
             // 
-            this.chkOpenWithPreviousDate.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~1949540789 ^ -1949548272), 14F);
+            this.chkOpenWithPreviousDate.Font = new System.Drawing.Font(StringDecoder.Decode(~1949540789 ^ -1949548272), 14F);
             this.chkOpenWithPreviousDate.Location = new System.Drawing.Point(15, 210);
-            this.chkOpenWithPreviousDate.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(2052627076 + 1401580388) ^ -840746894);
+            this.chkOpenWithPreviousDate.Name = StringDecoder.Decode(unchecked(2052627076 + 1401580388) ^ -840746894);
             this.chkOpenWithPreviousDate.Size = new System.Drawing.Size(342, 26);
             this.chkOpenWithPreviousDate.TabIndex = 169;
-            this.chkOpenWithPreviousDate.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1951249684 - -1740156704) ^ -603563528);
+            this.chkOpenWithPreviousDate.Text = StringDecoder.Decode(unchecked(1951249684 - -1740156704) ^ -603563528);
             this.chkOpenWithPreviousDate.UseVisualStyleBackColor = true;
             // 
             // lnkCurrentShiftReport
@@ -435,21 +435,21 @@ namespace JalroNia.General {
             this.lnkCurrentShiftReport.ControlCode = null;
             this.lnkCurrentShiftReport.Enabled = false;
             this.lnkCurrentShiftReport.Location = new System.Drawing.Point(310, 53);
-            this.lnkCurrentShiftReport.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166331338);
+            this.lnkCurrentShiftReport.Name = StringDecoder.Decode(unchecked(-1844429539 + -1283821419) ^ 1166331338);
             this.lnkCurrentShiftReport.Size = new System.Drawing.Size(63, 13);
             this.lnkCurrentShiftReport.TabIndex = 170;
             this.lnkCurrentShiftReport.TabStop = true;
-            this.lnkCurrentShiftReport.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-1956491969 ^ 1955844710);
+            this.lnkCurrentShiftReport.Text = StringDecoder.Decode(~-1956491969 ^ 1955844710);
             this.lnkCurrentShiftReport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkCurrentShiftReport_LinkClicked);
             // 
             // chkTDBasedShiftClosingReport
             // 
-            this.chkTDBasedShiftClosingReport.Font = new System.Drawing.Font(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1326206921 + -619857602 ^ 706352733), 10F);
+            this.chkTDBasedShiftClosingReport.Font = new System.Drawing.Font(StringDecoder.Decode(1326206921 + -619857602 ^ 706352733), 10F);
             this.chkTDBasedShiftClosingReport.Location = new System.Drawing.Point(15, 238);
-            this.chkTDBasedShiftClosingReport.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~1833125638 ^ -1833772997);
+            this.chkTDBasedShiftClosingReport.Name = StringDecoder.Decode(~1833125638 ^ -1833772997);
             this.chkTDBasedShiftClosingReport.Size = new System.Drawing.Size(342, 26);
             this.chkTDBasedShiftClosingReport.TabIndex = 169;
-            this.chkTDBasedShiftClosingReport.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-232493870 - 168314871 ^ -401456091);
+            this.chkTDBasedShiftClosingReport.Text = StringDecoder.Decode(-232493870 - 168314871 ^ -401456091);
             this.chkTDBasedShiftClosingReport.UseVisualStyleBackColor = true;
             this.chkTDBasedShiftClosingReport.Visible = false;
             this.chkTDBasedShiftClosingReport.CheckedChanged += new System.EventHandler(this.chkTDBasedShiftClosingReport_CheckedChanged);
@@ -491,9 +491,9 @@ namespace JalroNia.General {
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1484560439 ^ 856860539 ^ 1802371338);
+            this.Name = StringDecoder.Decode(1484560439 ^ 856860539 ^ 1802371338);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(243122935 ^ 243137759);
+            this.Text = StringDecoder.Decode(243122935 ^ 243137759);
             ((System.ComponentModel.ISupportInitialize)(this.dgvOpenedCounter)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
