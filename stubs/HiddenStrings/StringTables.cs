@@ -157,6 +157,11 @@ public static class TPOSAPI
     public static string Sdecrypt(string text) { return Placeholder.Of(text); }
 }
 
+public static class clsENG
+{
+    public static string Dec(string text) { return Placeholder.Of(text); }
+}
+
 namespace StringProtection
 {
     public static class StringDecoder
@@ -313,4 +318,22 @@ public static class Common
 
     // Looks a hidden string up by a hash of it: the placeholder is made from the hash.
     public static string HM(string hash) { return Placeholder.Of(hash); }
+}
+
+// The hidden tables frmSalesinvoicesGlobal's GetSalesEdit (frmFormNO18Global.SelectSalesInvForA4.cs) reads its grid
+// column names (text) and indexes (numbers) through: a text gives its placeholder, a hidden number is handed back
+// as given, as trwbGcdhW4WPnuWKJT does.
+namespace jfxCrAB9KGd67Fr1tWs
+{
+    public static class JHDojEFceoMKEwKmYn
+    {
+        public static string vqZOPr0gT2j6XLPZ7D(string text) { return Placeholder.Of(text); }
+    }
+
+    public static class JHDojEFceoPpw7yLBTt
+    {
+        public static int Uow7PR1L42(int id) { return id; }
+
+        public static int yq2PNO43lh(long id) { return (int)id; }
+    }
 }

@@ -15,6 +15,7 @@ namespace GarteFen
         public const string VoucherNo = "OrderNo";
         public const string TokenNo = "TokenNo";
         public const string SERVICE_TAXINVOICE = "TSI";
+        public const string KOT_Garravex_BIll = "KOT_Garravex_BIll";
         public const string ATLEAST_ONE_ITEM_REQ = "Sorry, From seat and To seat should be different...";
     }
 }

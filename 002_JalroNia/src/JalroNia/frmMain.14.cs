@@ -9,6 +9,7 @@ using DevExpress.XtraReports.UI;
 using Microsoft.Win32;
 using System.ServiceProcess;
 using Microsoft.SqlServer.Management.Smo;
+using ZenbeVia;
 
 namespace JalroNia
 {
@@ -103,7 +104,7 @@ namespace JalroNia
                 // The min/max stock reminder runs only for database id 3103. Any exception from
                 // reloading it is swallowed, so a failed reload leaves the previous alert in
                 // place.
-                if ((int)ZenbeVia.General.DBID_VALUE == "3103")
+                if (ZenbeVia.General.DBID_VALUE == "3103")
                 {
                     LoadMinAndMaxStockReminder();
                 }

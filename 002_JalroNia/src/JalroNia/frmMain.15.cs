@@ -129,7 +129,7 @@ namespace JalroNia
             // type is passed and the form picks its own default.
             if (Settings.MainSettings.MaintainTaxes)
             {
-                ShowPurchaseReturnInvoice(Inventory.Transactions.frmPurchaseReturnInvoice.VAT_PUR_RETURN_INVOICE);
+                ShowPurchaseReturnInvoice(VoucherTypes.PURCHASERETURNINVOICEWITHVAT);
             }
             else
             {
@@ -567,7 +567,7 @@ namespace JalroNia
         private void mnuItemwiseGoodsRequestReport_Click(object sender, EventArgs e)
         {
             JalroNia.Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog frmInvDialog =
-            new Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog(Inventory.Constants.FILTER_GR_REPORT);
+            new Inventory.Reports.GridviewReports.frmItemwiseInventoryTransactionDialog(VoucherTypes.KITCHENORDER);
             frmInvDialog.MdiParent = this;
             frmInvDialog.Show();
 

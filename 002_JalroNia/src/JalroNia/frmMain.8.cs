@@ -130,7 +130,7 @@ namespace JalroNia
 
                 // Settings are loaded before ShowMenu and SetupCounter so both see the branch's
                 // settings.
-                Settings.LoadAllSettings();
+                ZenbeVia.Settings.LoadAllSettings();
 
                 ShowMenu();
                 SetupCounter();
@@ -332,7 +332,7 @@ namespace JalroNia
 
             SetupVersions();
 
-            Registration bObj = new Registration();
+            General.Classes.Registration bObj = new General.Classes.Registration();
 
             // A registered serial that is not in this branch but is in another one marks the
             // session as a remote connection.
@@ -418,7 +418,7 @@ namespace JalroNia
         {
             // User type "0" always gets the sales invoice; other users need the show right on
             // MnuTransactions.
-            if ((UserRights.HasShowRight("MnuTransactions") && ZenbeVia.General.USERTYPECODE != "0") || ZenbeVia.General.USERTYPECODE == "0")
+            if ((ZenbeVia.UserRights.HasShowRight("MnuTransactions") && ZenbeVia.General.USERTYPECODE != "0") || ZenbeVia.General.USERTYPECODE == "0")
                 ShowSalesInvoice("");
         }
 
@@ -532,7 +532,7 @@ namespace JalroNia
 
             if (user.loginUser(""))
             {
-                Settings.LoadAllSettings();
+                ZenbeVia.Settings.LoadAllSettings();
 
                 // VersionUpdator is constructed here, but the instance itself is not used
                 // afterwards.
@@ -540,7 +540,7 @@ namespace JalroNia
                 ZenbeVia.General.getGeneralValues();
                 InitializeForm();
 
-                if (Settings.MainSettings.ShowReminders)
+                if (ZenbeVia.Settings.MainSettings.ShowReminders)
                 {
                     ShowReminders();
                 }

@@ -29,8 +29,8 @@ namespace JalroNia
                     case "G":
                         if (ZenbeVia.General.BRANCHID != 1 && !ZenbeVia.General.IsSyncServerDB)
                         {
-                            if(new SyncFramework(reset: true, isDownloadFrmMain: true).Download()) SetLastSyncDownloadedTime();
-                            if (new SyncFramework(reset: true).Upload()) SetLastSyncUploadTime();
+                            if(new SyncFramework(true, true).Download()) SetLastSyncDownloadedTime();
+                            if (new SyncFramework(true).Upload()) SetLastSyncUploadTime();
                             ZenbeVia.General.ShowMessageBox("SYNC COMPLETED", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
 
@@ -39,7 +39,7 @@ namespace JalroNia
                     case "H":
                         if (ZenbeVia.General.BRANCHID != 1 && !ZenbeVia.General.IsSyncServerDB)
                         {
-                            if (new SyncFramework(reset: true, isDownloadFrmMain: true).Download()) SetLastSyncDownloadedTime();
+                            if (new SyncFramework(true, true).Download()) SetLastSyncDownloadedTime();
                             ZenbeVia.General.ShowMessageBox("SYNC COMPLETED", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                        
@@ -47,7 +47,7 @@ namespace JalroNia
                     case "J":
                         if (ZenbeVia.General.BRANCHID != 1 && !ZenbeVia.General.IsSyncServerDB)
                         {
-                            if (new SyncFramework(reset: true).Upload()) SetLastSyncUploadTime();
+                            if (new SyncFramework(true).Upload()) SetLastSyncUploadTime();
                             ZenbeVia.General.ShowMessageBox("SYNC COMPLETED", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         }
                        
@@ -117,7 +117,7 @@ namespace JalroNia
                     case "O18":
                         if (new Addons().IsAddonInstalled(AddonType.PDT))
                         {
-                            frmPDTTransactions ffg = new frmPDTTransactions();
+                            frmPDTTransactionsGlobal ffg = new frmPDTTransactionsGlobal();
                             ffg.MdiParent = this;
                             ffg.Show();
                         }

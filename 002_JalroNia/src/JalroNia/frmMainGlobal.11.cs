@@ -251,7 +251,7 @@ namespace JalroNia
 									}
 									else
 									{
-										Inventory.Transactions.frmPDTTransactions fm = new Inventory.Transactions.frmPDTTransactions();
+										Inventory.Transactions.frmPDTTransactionsGlobal fm = new Inventory.Transactions.frmPDTTransactionsGlobal();
 										fm.MdiParent = this;
 										fm.Show();
 									}
@@ -297,7 +297,7 @@ namespace JalroNia
 								break;
 							}
 
-						case ZenbeVia.General.SHIFTID:
+						case "D6":
 							{
 								new Inventory.Transactions.frmSalesReceiptsGarrirel().Show();
 								break;
@@ -369,7 +369,7 @@ namespace JalroNia
 								break;
 							}
 
-						case ZenbeVia.General.COUNTERNAME:
+						case "F9":
 							{
 								Inventory.Reports.DevExpressReports.frmInventorySummaryForPosting fm;
 								// The form variable is declared outside the rights check and

@@ -192,14 +192,14 @@ namespace JalroNia
             // return menus.
             if (UserRights.HasShowRight("4.1.1") || ZenbeVia.General.USERTYPECODE == "4.1" || ZenbeVia.General.USERTYPECODE == "4.3")
             {
-                ShowSalesInvoice(Forms.frmSalesInvoiceDetailed.VOUCHERTYPECODE);
+                ShowSalesInvoice(Invoices.UAE_VATCREDIT_SALES_INVOICE);
             }                       
         }
         private void mnuVatPurchaseInvoice_Click(object sender, EventArgs e)
         {
             if (UserRights.HasShowRight("4.1.2") || ZenbeVia.General.USERTYPECODE == "4.1" || ZenbeVia.General.USERTYPECODE == "4.3")
             {
-                ShowPurchaseInvoice(Forms.frmPurchaseInvoiceDetailed.VOUCHERTYPECODE);
+                ShowPurchaseInvoice(Invoices.UAE_VAT_CREDIT_PURCHASE_INVOICE);
             }                       
         }
 
@@ -334,7 +334,7 @@ namespace JalroNia
         {
             if (UserRights.HasShowRight("4.2.1") || ZenbeVia.General.USERTYPECODE == "4.1" || ZenbeVia.General.USERTYPECODE == "4.3")
             {
-                ShowSalesReturnTaxInvoice(Forms.frmSalesReturnTaxInvoice.VOUCHERTYPECODE);
+                ShowSalesReturnTaxInvoice(Invoices.SALES_RETURN_VAT);
             }
         }
         private void mnuPurchaseReturnVAT_Click(object sender, EventArgs e)
@@ -388,12 +388,12 @@ namespace JalroNia
             }
             else
             {
-                ShowSalesInvoiceBT(Forms.frmSalesInvoiceDetailedBT.VOUCHERTYPECODE);
+                ShowSalesInvoiceBT(Invoices.BRANCH_STOCK_TRANSFER_INVOICE);
             }
         }
         private void mnuStockTransferFromBranch_Click(object sender, EventArgs e)
         {
-            ShowPurchaseInvoiceBT(Forms.frmPurchaseInvoiceDetailedBT.VOUCHERTYPECODE);
+            ShowPurchaseInvoiceBT(Invoices.BRANCH_STOCK_TRANSFER_PURCHASE_INVOICE);
         }
       
         /// <summary>

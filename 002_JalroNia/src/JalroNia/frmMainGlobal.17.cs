@@ -180,7 +180,7 @@ namespace JalroNia
             // ledgers and whether the field can be edited. Cash and bank payments use read-only
             // mode.
             var newForm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherTypes.PAYMENT_TAX_ON_EXPENSES,
-                "", JalroNiaLib.VoucherTypes.CASHPAYMENT,
+                "", VoucherTypes.CASHPAYMENT,
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowCashOnly,
                 ZenbeVia.Controls.BriterelTextBox.Modes.ReadOnlyMode,
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowPartyCustomersOnly);
@@ -191,7 +191,7 @@ namespace JalroNia
         private void MnuTOEDebitNote_Click(object sender, EventArgs e)
         {
             var newForm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherTypes.PAYMENT_TAX_ON_EXPENSES,
-                        "", JalroNiaLib.VoucherTypes.DEBITNOTE,
+                        "", VoucherTypes.DEBITNOTE,
                         ZenbeVia.Controls.BriterelComboBox.Modes.ShowAllNotCash,
                         ZenbeVia.Controls.BriterelTextBox.Modes.BriterelTextboxMode,
                         ZenbeVia.Controls.BriterelComboBox.Modes.ShowPartyCustomersOnly);
@@ -203,7 +203,7 @@ namespace JalroNia
         {
             // The credit note passes an empty string where the other variants pass a combo mode.
             var newForm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherTypes.PAYMENT_TAX_ON_EXPENSES,
-                        "", JalroNiaLib.VoucherTypes.CREDITNOTE,
+                        "", VoucherTypes.CREDITNOTE,
                         "",
                         ZenbeVia.Controls.BriterelTextBox.Modes.BriterelTextboxMode,
                         ZenbeVia.Controls.BriterelComboBox.Modes.ShowPartyCustomersOnly);
@@ -214,7 +214,7 @@ namespace JalroNia
         private void MnuTOEBankPayment_Click(object sender, EventArgs e)
         {
             var newForm = new Accounts.Transactions.frmTaxOnExpensesTransaction(VoucherTypes.PAYMENT_TAX_ON_EXPENSES,
-                "", JalroNiaLib.VoucherTypes.BANKPAYMENT,
+                "", VoucherTypes.BANKPAYMENT,
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowBankOnly,
                 ZenbeVia.Controls.BriterelTextBox.Modes.ReadOnlyMode,
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowPartyCustomersOnly);

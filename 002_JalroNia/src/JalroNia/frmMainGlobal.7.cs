@@ -128,7 +128,7 @@ namespace JalroNia
 
         private void mnuCashRcpt_Click(object sender, System.EventArgs e)
         {
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.BankReceipt, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.BankReceipt, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
         }
@@ -165,14 +165,14 @@ namespace JalroNia
 
         private void debitNoteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.DebitNote, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.DebitNote, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
         }
 
         private void creditNoteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.CreditNote, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.CreditNote, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
         }
@@ -464,7 +464,7 @@ namespace JalroNia
 
         private void journalEntryToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.JournalEntry, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.JournalEntry, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
         }
@@ -472,7 +472,7 @@ namespace JalroNia
         private void mnuOpeningBalance_Click(object sender, System.EventArgs e)
         {
 
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.OpeningBalances, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new JalroNia.Accounts.Transactions.FrmAccTransactionBank(BankTypes.OpeningBalances, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
 
@@ -585,14 +585,14 @@ namespace JalroNia
 
         private void btnPayment_Click_1(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new FrmAccTransactionBank(BankTypes.BankPayment, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new FrmAccTransactionBank(BankTypes.BankPayment, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
         }
 
         private void btnReciept_Click_1(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new FrmAccTransactionBank(BankTypes.BankReceipt, "", "");
+            JalroNia.Accounts.Transactions.FrmAccTransactionBank objfrmAccTransactionBank = new FrmAccTransactionBank(BankTypes.BankReceipt, "", "", "", "", "");
             objfrmAccTransactionBank.MdiParent = this;
             objfrmAccTransactionBank.Show();
         }
@@ -606,7 +606,7 @@ namespace JalroNia
             {
                 if (ZenbeVia.General.DBID_VALUE == ZenbeVia.ClientDBs.Part)
                 {
-                    JalroNia.Inventory.Transactions.frmSalesInvoices frm = new Inventory.Transactions.frmSalesInvoices("", "", "", ZenbeVia.Inventory.VoucherTypes.TaxSales);
+                    JalroNia.Inventory.Transactions.frmSalesInvoices frm = new Inventory.Transactions.frmSalesInvoices("", "", "", ZenbeVia.Inventory.VoucherTypes.TaxSales, "");
                     frm.MdiParent = this;
                     frm.Show();
                 }
@@ -617,7 +617,7 @@ namespace JalroNia
             {
                 if (ZenbeVia.General.DBID_VALUE == ZenbeVia.ClientDBs.Part)
                 {
-                    JalroNia.Inventory.Transactions.frmSalesInvoices frm = new Inventory.Transactions.frmSalesInvoices("", "", "", ZenbeVia.Inventory.VoucherTypes.Sales);
+                    JalroNia.Inventory.Transactions.frmSalesInvoices frm = new Inventory.Transactions.frmSalesInvoices("", "", "", ZenbeVia.Inventory.VoucherTypes.Sales, "");
                     frm.MdiParent = this;
                     frm.Show();
                 }

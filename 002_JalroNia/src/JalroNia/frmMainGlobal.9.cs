@@ -3,6 +3,7 @@ using System.Data;
 using System.Threading;
 using System.Windows.Forms;
 using JalroNia.General.Classes;
+using ZenbeVia;
 using TaxProEWB.API;
 using Newtonsoft.Json;
 using ClosedXML.Excel;

@@ -393,12 +393,12 @@ namespace PelneTo
             }
         }
         /// <summary>
-        /// Invoke runs CheckGift on the UI thread, because it touches controls. The background
+        /// Invoke runs RunGiftCheck on the UI thread, because it touches controls. The background
         /// worker only waits for it to finish.
         /// </summary>
         private void giftChecker_DoWork(object sender, DoWorkEventArgs e)
         {
-            this.Invoke(new MethodInvoker(CheckGift));
+            this.Invoke(new MethodInvoker(RunGiftCheck));
         }
         /// <summary>
         /// Lets the cashier pick an offer by hand from the offers that match the bill total. The

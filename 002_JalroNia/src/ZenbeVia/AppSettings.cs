@@ -3,7 +3,7 @@ using System.Data;
 
 namespace ZenbeVia
 {
-    public static class AppSettings
+    public static partial class AppSettings
     {
         /// <summary>
         /// The table is shared by all lookups and stays empty until LoadAppStrings succeeds. Until

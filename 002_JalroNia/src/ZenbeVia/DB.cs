@@ -12,7 +12,7 @@ using System.Threading;
 
 namespace ZenbeVia
 {
-    public static class DB
+    public static partial class DB
     {
         /// <summary>
         /// Only stores the values; the live connection keeps its current string until it is blanked
@@ -731,6 +731,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                LastErrorDescription = ex.Message;
                 // BeginTransaction itself failed here. If the previous rollback failed or a batch
                 // is still marked running, the old transaction is committed and false is returned,
                 // so the caller must not assume a new transaction exists.

@@ -1136,7 +1136,7 @@ namespace ZenbeVia
         }
 
         // Show Message box with custom option
-        public static DialogResult ShowMessageBox(string Message, string Title = "", MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.Information, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1, MessageBoxOptions options = MessageBoxOptions.DefaultDesktopOnly, bool displayHelpButton = false)
+        public static DialogResult ShowMessageBox(string Message, string Title = "", MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.Information, MessageBoxDefaultButton defaultButton = MessageBoxDefaultButton.Button1, MessageBoxOptions options = MessageBoxOptions.DefaultDesktopOnly, bool displayHelpButton = false, bool showInTaskbar = false)
         {
             DialogResult msgReturn = DialogResult.OK;
             try

@@ -8,7 +8,7 @@ namespace ZenbeVia
     /// Both Show overloads do nothing and always return DialogResult.OK, so callers never receive
     /// Cancel, No or Retry.
     /// </summary>
-    public class Messages:ZenbeVia.Windows.Forms.Form
+    public partial class Messages:ZenbeVia.Windows.Forms.Form
     {
         public Messages()
         {

@@ -97,7 +97,7 @@ namespace ZenbeVia
         /// General options read across the application. Fields without an initializer start as the
         /// type's default (0, false or null) until the settings are filled.
         /// </summary>
-        public static class MainSettings
+        public static partial class MainSettings
         {
             public static int currency;
             public static int decimalPoints;
@@ -224,7 +224,7 @@ namespace ZenbeVia
         /// Inventory, tax-account and POS options. Fields typed long hold ledger or account IDs,
         /// which stay 0 until they are set.
         /// </summary>
-        public static class InventorySettings
+        public static partial class InventorySettings
         {
             public static string MannualBarcodeRepeat = "";
             public static long purchaseTaxAccount;
@@ -423,7 +423,7 @@ namespace ZenbeVia
         /// Accounting defaults. Fields ending in LedgerID or Acc hold ledger IDs, which are 0 until
         /// they are loaded.
         /// </summary>
-        public static class AccountsSettings
+        public static partial class AccountsSettings
         {
             public static long DefaultCashLedgerID;
             public static long DefaultSuspenseLedgerID;

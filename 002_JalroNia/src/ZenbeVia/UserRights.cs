@@ -8,7 +8,7 @@ namespace ZenbeVia
     /// A rights entry is a string of letters: S show, A add, E edit, D delete, B blocked, X export,
     /// P print.
     /// </summary>
-    public class UserRights
+    public partial class UserRights
     {
         /// <summary>
         /// Filled by LoadUserRights or LoadUserRightsByUserType, whichever ran last. The Has...

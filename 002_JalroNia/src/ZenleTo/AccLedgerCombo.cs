@@ -10,7 +10,7 @@ namespace ZenleTo
     /// <summary>
     /// Summary description for AccLedgerCombo.
     /// </summary>
-    public class AccLedgerCombo : ZenbeVia.Windows.Forms.SuggestComboBox
+    public partial class AccLedgerCombo : ZenbeVia.Windows.Forms.SuggestComboBox
     {
         private bool refreshItems;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

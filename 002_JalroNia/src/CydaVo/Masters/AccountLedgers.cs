@@ -4,7 +4,7 @@ using ZenbeVia;
 
 namespace CydaVo.Masters
 {
-    public class AccountLedgers
+    public partial class AccountLedgers
     {
         /// <summary>
         /// Account group types that the ledger lookups take, under their accounting names; the

@@ -7,7 +7,7 @@ namespace CydaVo.Masters
     /// these fields to stored procedures, always adding General.BRANCHID and, for Save and Edit,
     /// General.USERID.
     /// </summary>
-    public class Parties
+    public partial class Parties
     {
         public string StateName, StateCode, PANNo, AadharNo;
         /// <summary>

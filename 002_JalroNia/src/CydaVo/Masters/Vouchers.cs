@@ -10,7 +10,7 @@ namespace CydaVo.Masters
     /// Holds one voucher type definition for the current branch and financial year; the public
     /// fields are copied into stored procedure parameters by Save and Edit.
     /// </summary>
-    public class Vouchers
+    public partial class Vouchers
     {
         public string FormType;
         public string VoucherType;

@@ -29,6 +29,7 @@ namespace GarteFen.Transactions
         public const string DefaultServTypeSettingFile = "DefaultSelectedServType.txt";
         public const string ZeroPriceBlock = "Always Restrict";
         public const string ZeroPriceAllow = "No Validation";
+        public const string ZeroPriceWarn = "ZeroPriceWarn";
         public const string ZeroPriceBlockMessageStart = "Price cannot be zero in this row :";
         public const string ZeroPriceBlockMessageEnd = "";
         public const string ZeroPriceConfirmMessageStart = "Item name in row ";

@@ -275,6 +275,9 @@ namespace GarteFen.Transactions
             this.CESS,
             this.AddnlCessPerc,
             this.AddnlCessAmt});
+            this.dgvItems.Columns.AddRange(new global::System.Windows.Forms.DataGridViewColumn[] {
+            this.dgvcRemarks, this.dgvcRemarks2, this.dgvcRemarks3, this.dgvcMenuName, this.dgvcVoucherNo, this.dgvcStatus,
+            this.dgvcSystemPrefix, this.dgvcGroupDescription, this.dgvcspare, this.dgvcReadyTime, this.dgvcUnitDecimalPlaces});
             // 
             // HSN
             // 

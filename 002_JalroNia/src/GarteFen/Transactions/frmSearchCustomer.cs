@@ -266,7 +266,7 @@ namespace GarteFen.Transactions
         {
             // Runs before the required-field check, so the charge can change even when the copy
             // below is refused. A last charge of zero or less keeps the charge passed in.
-            if (General.DBID_VALUE == CydaVo.General.DatabaseIdentifier.Altavo)
+            if (General.DBID_VALUE == General.BranchERP_Codes.Altavo)
             {
                 double lastCharge = General.GetLastChargedDeliveryCharge(txtMobile.Text);
                 if (lastCharge > 0)

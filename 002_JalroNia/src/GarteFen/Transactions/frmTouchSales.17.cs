@@ -101,7 +101,7 @@ namespace GarteFen.Transactions
                 GetNextVrNo(VOUCHERTYPE);
                 txtPCode.Focus();
 
-                if (cbEatType.Text == DataRow.EatType.HomeDelivery.ToString())
+                if (cbEatType.Text == ZenbeVia.Entities.EatingType.HomeDelivery.ToString())
                 {
                     if (General.DBID_VALUE == General.BranchERP_Codes.D_RALDATRO)
                     {

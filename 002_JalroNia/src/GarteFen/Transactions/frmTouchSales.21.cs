@@ -24,7 +24,7 @@ namespace GarteFen.Transactions
             #region SB / SO Settlement
             if (!isEdit)
             {
-                if (Convert.ToInt64(PPR.CommonFunctions.NoNull(SI_VoucherNuber, 0)) > 0)
+                if (Convert.ToInt64(CommonFunctions.NoNull(SI_VoucherNuber, 0)) > 0)
                 {
                     if (SI_VoucherType == "SB")
                     {

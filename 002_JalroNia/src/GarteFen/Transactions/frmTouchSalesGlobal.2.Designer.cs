@@ -370,7 +370,10 @@ namespace GarteFen.Transactions
             this.SpltProductID,
             this.SpltProductBatchID,
             this.STableID,
-            this.SpltUnitID});
+            this.SpltUnitID,
+            this.dgcSplitingOrderGrossPerQty,
+            this.dgcSplitingItemNote,
+            this.dgcSplitingOrderInvId});
             this.dgvItemToSplit.ControlCode = null;
             this.dgvItemToSplit.CustomeErrorText = "";
             dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

@@ -459,7 +459,7 @@ namespace GarteFen.Transactions
             bool IsRestaurantAddonInstalled = true;
             if (General.ISSOFTBILLVERSION || General.ISSOFTBILLPLUSVERSION)
             {
-                if (new JalroNia.General.Addons().IsAddonInstalled(ZenbeVia.Addons.Restaurant.ToString()) == false)
+                if (new JalroNia.General.Addons().IsAddonInstalled(Addons.Restaurant.ToString()) == false)
                 {
                     IsRestaurantAddonInstalled = false;
                 }
@@ -473,7 +473,7 @@ namespace GarteFen.Transactions
             if (ShowGroupCategory)
                 SetupGroupCategory();
 
-            if (new JalroNia.General.Addons().IsAddonInstalled(ZenbeVia.Addons.TelephoneCall.ToString()))
+            if (new JalroNia.General.Addons().IsAddonInstalled(Addons.TelephoneCall.ToString()))
             {
                 // Telephone pickup starts only when the addon is installed and the COMet
                 // executable exists at this fixed path.

@@ -291,7 +291,10 @@ namespace GarteFen.Transactions
             this.CessPerc,
             this.Cess,
             this.AddnlCessPerc,
-            this.AddnlCessAmt});
+            this.AddnlCessAmt,
+            this.dgcItemNote,
+            this.dgcInventoryDetailAlID,
+            this.dgcRefInventoryDetailAlID});
             this.dgvItems.ControlCode = null;
             this.dgvItems.CustomeErrorText = "";
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

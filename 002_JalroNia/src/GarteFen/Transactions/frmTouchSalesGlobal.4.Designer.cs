@@ -14,6 +14,9 @@ namespace GarteFen.Transactions
             // dgvPendingOrderItems
             //
 
+            dgvPendingOrderItems.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            PSI, PItem, PRate, PQty, PAmount, PProductID, PProductBatchID, PTableID, PUnitID,
+            dgcOrdrItemNote, dgcOrderInvId, dgcOrderRefId, dgcOrderChecked});
             dgvPendingOrderItems.Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227144428);
             dgvPendingOrderItems.RequiredColumnIndex = 0;
             dgvPendingOrderItems.RowHeadersWidth = 20;

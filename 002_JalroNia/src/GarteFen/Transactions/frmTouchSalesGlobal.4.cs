@@ -39,7 +39,7 @@ namespace GarteFen.Transactions
             {
                 // The default button is No, so pressing Enter cancels the sale of the expired
                 // item.
-                if (General.ShowMessageBox("Date: " + Convert.ToDateTime(dt.Rows[0]["BestBefore"].ToString()).ToShortDateString() + "\nExpired Item, Do you want to continue the sales?", ZenbeVia.Resources.Warning.ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
+                if (General.ShowMessageBox("Date: " + Convert.ToDateTime(dt.Rows[0]["BestBefore"].ToString()).ToShortDateString() + "\nExpired Item, Do you want to continue the sales?", Resources.Warning.ToString(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                     return new DataTable();
             }
 

@@ -8,7 +8,7 @@ namespace JalroNia.General
     /// <summary>
     /// One purchased add-on record. Its fields are sent by name to the upsert procedure.
     /// </summary>
-    public class Addons
+    public partial class Addons
     {
         // Token: 0x0400279C RID: 10140
         public string Addonname;

@@ -579,7 +579,7 @@ namespace JalroNia.General
                             // without one.
                             if (Convert.ToDouble("0"+ dt.Rows[r][Convert.ToInt32(PartiesExcelCols.OpBalance)].ToString()) > 0)
                             {
-                                Acc.VoucherNumber = ZenbeVia.General.getNextVoucherNumber("", "OpenBal");
+                                Acc.VoucherNumber = ZenbeVia.General.getNextVoucherNumber("", "OpenBal", "");
                                 Acc.AccTransactionMasterID = 0;
                                 Acc.DepartmentID = 1;
                                 Acc.CostCentreID = 1;

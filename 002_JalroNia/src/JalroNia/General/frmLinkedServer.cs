@@ -16,7 +16,7 @@ namespace JalroNia.General
         public frmLinkedServer()
         {
             InitializeComponent();
-            Initializer();
+            RuntimeInitializer.Initializer.Initialize();
             LinkedServerName = "";
         }
 

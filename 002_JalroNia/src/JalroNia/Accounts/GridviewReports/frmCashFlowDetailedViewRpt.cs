@@ -10,6 +10,7 @@ using System.Windows.Forms;
 namespace JalroNia.Accounts.GridviewReports
 {
     using General = ZenbeVia.General;
+    using Resources = JalroNia.Properties.Resources;
 
     public class frmCashFlowDetailedViewRpt : ReportForm
     {

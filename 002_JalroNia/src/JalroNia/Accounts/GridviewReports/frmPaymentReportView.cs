@@ -38,10 +38,10 @@ namespace JalroNia.Accounts.GridviewReports
             // Any open instance with the same form name is closed first, so only one report of
             // this name stays open.
             if (CloseFormIfOpened) CloseOpenedForm(this.Name);
-            ReportCode = (int)General.PayReceiptReports.PayReceiptAnalysis;
+            ReportCode = ((int)General.PayReceiptReports.PayReceiptAnalysis).ToString();
 
-            dgvReport.ControlCode = (int)DataGridViewControls.dgvPayReportAnalysis;
-            dgvReport.GridViewCode = (int)DataGridViewControls.dgvPayReportAnalysis;
+            dgvReport.ControlCode = ((int)DataGridViewControls.dgvPayReportAnalysis).ToString();
+            dgvReport.GridViewCode = ((int)DataGridViewControls.dgvPayReportAnalysis).ToString();
             
             MdiParent = ZenbeVia.General.objFrmMain;
             btnRefresh.Click += new EventHandler(btnRefresh_Click);
@@ -71,10 +71,10 @@ namespace JalroNia.Accounts.GridviewReports
 
             InitializeComponent();
             if (CloseFormIfOpened) CloseOpenedForm(this.Name);
-            ReportCode = (int)General.PayReceiptReports.PayReceiptLedgerWise;
+            ReportCode = ((int)General.PayReceiptReports.PayReceiptLedgerWise).ToString();
 
-            dgvReport.ControlCode = (int)DataGridViewControls.dgv;
-            dgvReport.GridViewCode = (int)DataGridViewControls.dgvPayReport;
+            dgvReport.ControlCode = ((int)DataGridViewControls.dgv).ToString();
+            dgvReport.GridViewCode = ((int)DataGridViewControls.dgvPayReport).ToString();
 
             MdiParent = ZenbeVia.General.objFrmMain;
             btnRefresh.Click += new EventHandler(btnRefresh_Click);

@@ -8,7 +8,7 @@ using ZenbeVia;
 namespace JalroNia.HR.GridViewReports
 {
     using General = ZenbeVia.General;
-    public class frmEmployeeDocuments : ZenbeVia.Windows.Forms.ReportForm
+    public partial class frmEmployeeDocuments : ZenbeVia.Windows.Forms.ReportForm
     {
         private IContainer components;
         public frmEmployeeDocuments()

@@ -31,10 +31,10 @@ namespace JalroNia.HR.GridViewReports
             dgvReport.KeyDown += new System.Windows.Forms.KeyEventHandler(dgvReport_KeyDown);
 
             //..security initialization
-            this.ReportCode =((int) Strings.AccountsReports.OutstandingCostCenterWise);
-            this.FormCode = ((int)Strings.PPR.OutStandingCostCenterWiseReport);
-            this.dgvReport.ControlCode = ((int) Strings.AccountsReports.OutstandingCostCenterWise);
-            this.dgvReport.GridViewCode = ((int)Strings.InventoryReports.RefGridOutStandingCostCenterWiseReport);
+            this.ReportCode =((int) Strings.AccountsReports.OutstandingCostCenterWise).ToString();
+            this.FormCode = ((int)Strings.PPR.OutStandingCostCenterWiseReport).ToString();
+            this.dgvReport.ControlCode = ((int) Strings.AccountsReports.OutstandingCostCenterWise).ToString();
+            this.dgvReport.GridViewCode = ((int)Strings.InventoryReports.RefGridOutStandingCostCenterWiseReport).ToString();
         }
         void dgvReport_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {

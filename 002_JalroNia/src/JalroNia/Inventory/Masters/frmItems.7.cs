@@ -543,6 +543,14 @@ namespace JalroNia.Inventory.Masters
             public const string IsFinishedGood = "IsFinishedGood";
             public const string IsWeighingScale = "IsWeighingScale";
             public const string UnitQty = "UnitQty";
+            // Not given by the code: the procedure is named as its constant, the columns as their
+            // names without "Column" (as QtyColumn is "Qty"), MRP as frmItemsGlobal's multi-rate column.
+            public const string ProductStockSummary = "ProductStockSummary";
+            public const string OpeningColumn = "Opening";
+            public const string PurchasedColumn = "Purchased";
+            public const string BalanceColumn = "Balance";
+            public const string MRate_Threshold = "Threshold";
+            public const string MRate_MRP = "MRP";
             // Hold state of a batch: the procedure and column that frmSalesinvoicesGlobal.CheckHoldItems reads.
             public const string ProductBatchHoldStatus = "check_HoldItem";
             public const string IsHold = "IsHold";
@@ -552,6 +560,11 @@ namespace JalroNia.Inventory.Masters
             public const string AccName = "AccName";
             // The message of ValidateControls for a unit chosen in two positions.
             public const string UnitAlreadySelected = "Same Unit is selected for more than one unit position, Please change";
+        }
+        internal static class DBCommon
+        {
+            // The DBID of the central server database (value: its name).
+            public const string CentralServerID = "CentralServerID";
         }
         internal static class SpanLang
         {

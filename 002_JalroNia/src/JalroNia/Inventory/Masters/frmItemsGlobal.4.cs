@@ -324,6 +324,23 @@ namespace JalroNia.Inventory.Masters
         }
 
         /// <summary>
+        /// Puts the next free PLU code (kept in CommodityCode) in the box of a weighing-scale item;
+        /// a code already typed is kept. The box stays as it is if the lookup throws.
+        /// </summary>
+        private void LoadNextPLUCode()
+        {
+            if (txtCommodity.Text.Trim() != "")
+                return;
+            try
+            {
+                txtCommodity.Text = ZenbeVia.DB.ExecuteScalar_SP("Inventory_GetNextPLUCode").ToString();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        /// <summary>
         /// Resets the form for a new item. The whole body is in a try with an empty catch, so a
         /// failure part-way leaves the remaining controls as they were.
         /// </summary>

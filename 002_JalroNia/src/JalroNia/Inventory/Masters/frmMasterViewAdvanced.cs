@@ -1824,5 +1824,12 @@ namespace JalroNia.Inventory.Masters
         public const string TAX_CATEGORY = "MASTER130";
         public const string KITCHEN = "FORM116";
         public const string SITTING_TABLES = "FORM121";
+        // The codes frmMainGlobal opens these masters with ("Product", "UnitofMeasure", "GST");
+        // the last two, which no caller names, hold their own names.
+        public const string PRODUCT_GLOBAL = "Product";
+        public const string UNIT_OF_MEASURE_GLOBAL = "UnitofMeasure";
+        public const string GST_CATEGORY = "GST";
+        public const string TAX_CONFIG = "TAX_CONFIG";
+        public const string TCS_CATEGORY = "TCS_CATEGORY";
     }
 }

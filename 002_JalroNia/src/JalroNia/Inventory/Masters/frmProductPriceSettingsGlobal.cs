@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Masters
             InitializeComponent();
             DecimalPoints = ZenbeVia.General.GetNumericFormat();
             iniliazeForm();
-            dgvPriceSettings.GridViewCode = Windows.Forms.DataGridView.ProductPriceSettings;
+            dgvPriceSettings.GridViewCode = ZenbeVia.Windows.Forms.DataGridView.ProductPriceSettings;
 
         }
 

@@ -408,6 +408,11 @@ namespace JalroNia.Inventory.Masters
         {
             public const string FormOpened = "Form Open";
             public const string FormClosed = "Form Close";
+            // The action name the user-action log files this form's entries under (value: its name).
+            internal static class ProductSettings
+            {
+                public const string FormCode = "ProductSettings";
+            }
         }
     }
 }

@@ -926,7 +926,7 @@ namespace JalroNia.Inventory.Transactions
         private ZenbeVia.Windows.Forms.NumericTextBox txtSRAmount;
         private ZenbeVia.Windows.Forms.Label lblRound;
         private ZenbeVia.Windows.Forms.NumericTextBox txtRoundAmt;
-        private ZenbeVia.Windows.Forms.NumericTextBox txtAdditionalAmount;
+        public ZenbeVia.Windows.Forms.NumericTextBox txtAdditionalAmount;
         private ZenbeVia.Windows.Forms.Label lblRemarks;
         private ZenbeVia.Windows.Forms.TextBox txtRemarks;
         private ZenbeVia.Windows.Forms.Label lblTotTax;
@@ -979,6 +979,9 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn NetValue;
         private System.Windows.Forms.DataGridViewTextBoxColumn StockDetails;
         private System.Windows.Forms.DataGridViewTextBoxColumn MBarcode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Margin;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Location;
         private System.Windows.Forms.DataGridViewTextBoxColumn VatPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn VatAmount;
         private System.Windows.Forms.DataGridViewTextBoxColumn CSTPerc;

@@ -602,7 +602,7 @@ namespace JalroNia.Inventory.Transactions
         }
         private void RefreshCombo()
         {
-            cbBranch.RefreshBranchWithoutDeafult();
+            cbBranch.RefreshBranchWithoutDeafult(General.COMPANYID);
             // With no default branch selected, the user must choose a destination before
             // validation passes.
             cbBranch.SelectedIndex = -1;

@@ -14,7 +14,7 @@ namespace JalroNia.Inventory.Transactions
         private void PrintVoucher(long InvTransMasterID)
         {
             JalroNia.Accounts.Transactions.PrintTrans PrintTrans = new Accounts.Transactions.PrintTrans(InvTransMasterID, VOUCHERTYPE, FORMTYPE, true
-               , PrintSettings: false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0, false, false, "");
+               , IsSalesView: false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false, "", false, false, false, 0, false, false, "");
             // The log entry names the voucher by the prefix and number shown on screen when
             // printing.
             General.SaveUserActions("Print form " + VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, "Print ", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);

@@ -549,7 +549,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The print log records the current receipt number as the reference, not the
                 // invoice number.
-                PrintTrans Pr = new PrintTrans(Convert.ToInt64(InvTransMasterID), General.VT_SALES_INVOICE, FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, printCopy: isReprint);
+                PrintTrans Pr = new PrintTrans(Convert.ToInt64(InvTransMasterID), General.VT_SALES_INVOICE, FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, Isreprint: isReprint);
                 General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Print, General.VT_SALES_INVOICE, txtVrPrefix.Text + txtVrNumber.Text);
 
                 PrintTrans PTRANS = new PrintTrans();
@@ -902,7 +902,7 @@ namespace JalroNia.Inventory.Transactions
                             // ticked invoice.
                             SavePrintDetails(true, isReceiptPrinted, invTransMasterID, invJobDetailsID);
 
-                            PrintTrans PTrans = new PrintTrans(Convert.ToInt64(invTransMasterID), General.VT_SALES_INVOICE, FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, printCopy: false);
+                            PrintTrans PTrans = new PrintTrans(Convert.ToInt64(invTransMasterID), General.VT_SALES_INVOICE, FORMTYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, Isreprint: false);
 
                             General.SaveUserActions("Print : " + VOUCHERTYPE + FORMTYPE + txtVrPrefix.Text + txtVrNumber.Text, ZenbeVia.General.UserAction.Print, General.VT_SALES_INVOICE, txtVrPrefix.Text + txtVrNumber.Text);
 

@@ -305,7 +305,7 @@ namespace JalroNia.Inventory.Transactions
             // The invoking flag is set before the load so the load can tell that this call came
             // from the constructor.
             isInvokingTrans = true;
-            LoadInvTransMaster(INVOKED_USING_VOUCHERNO: InvokeUsingVoucherNumber, VOUCHER_NO: VoucherNo);
+            LoadInvTransMaster(InvokeUsingVoucherNumber: InvokeUsingVoucherNumber, InvTransactionMasterID: VoucherNo);
 
             isInvokingTrans = true;
             if (!ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry)

@@ -87,7 +87,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The cast throws for non-text editors such as combo or check cells; the catch
                 // lets those pass without a key filter.
-                TextBox txt = (TextBox)e.Control;
+                System.Windows.Forms.TextBox txt = (System.Windows.Forms.TextBox)e.Control;
 
                 // A handler is added every time an editor is shown, and grid editors may be
                 // reused, so the same TextBox can collect the handler more than once.

@@ -203,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
 
                 pnlMasters.BackColor = pnlAmountSummary.BackColor = Color.LightSteelBlue;
                 // Draft vouchers use their own number series with no prefix.
-                txtVrNumber.Text = ZenbeVia.General.GetNextActiveVoucherNumber("", VouchersWithSeries.SI_Draft).ToString();
+                txtVrNumber.Text = ZenbeVia.General.GetNextActiveVoucherNumber("", VouchersWithSeries.SI_Draft, "").ToString();
             }
             else
             {

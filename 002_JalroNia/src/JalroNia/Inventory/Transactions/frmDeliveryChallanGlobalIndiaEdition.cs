@@ -575,7 +575,7 @@ namespace JalroNia.Inventory.Transactions
                         // Stock is compared against the total outward quantity of this item and
                         // batch across the rows, not only this row's quantity. Two rows of the
                         // same batch therefore cannot each pass on their own.
-                        dblQtyOutward = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i1].Cells["ITEMID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i1].Cells["BATCHID"].Value.ToString()), i1, i);
+                        dblQtyOutward = (double)GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i1].Cells["ITEMID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i1].Cells["BATCHID"].Value.ToString()), i1, i);
                         double dblCurrentStock = General.Val(dgvInventory.Rows[i1].Cells["CURRENTSTOCK"].FormattedValue);
                         if (dblQtyOutward > dblCurrentStock)
                         {

@@ -114,9 +114,9 @@ namespace JalroNia.Inventory.Transactions
                     // Read before the buttons are set so the posted label below reflects the
                     // loaded record.
                     isPostedTransaction = Convert.ToBoolean(RdsInvTransactionMaster.Tables[0].Rows[0][cSystem.cGeneral.cIsPosted].ToString());
-                    PrivilageCardID = Convert.ToInt32(cSystem.cSymbol.CA + RdsInvTransactionMaster.Tables[0].Rows[0][IxdeNex.Settings.cPrivilageCard.cPrivilegeCardID].ToString());
-                    txtAddPrvAmount.Text = ZenbeVia.General.Val(RdsInvTransactionMaster.Tables[0].Rows[0][IxdeNex.Settings.cPrivilageCard.cAmtAddedInCurTrans].ToString()).ToString();
-                    txtRedeem.Text = ZenbeVia.General.Val(RdsInvTransactionMaster.Tables[0].Rows[0][IxdeNex.Settings.cPrivilageCard.cAmtDeductedInCurTrans].ToString()).ToString();
+                    PrivilageCardID = Convert.ToInt32(cSystem.cSymbol.CA + RdsInvTransactionMaster.Tables[0].Rows[0][cPrivilageCard.cPrivilegeCardID].ToString());
+                    txtAddPrvAmount.Text = ZenbeVia.General.Val(RdsInvTransactionMaster.Tables[0].Rows[0][cPrivilageCard.cAmtAddedInCurTrans].ToString()).ToString();
+                    txtRedeem.Text = ZenbeVia.General.Val(RdsInvTransactionMaster.Tables[0].Rows[0][cPrivilageCard.cAmtDeductedInCurTrans].ToString()).ToString();
                     // The card holder is looked up only when the record carries a card id above 0.
                     if (PrivilageCardID > 0) LoadPrivilageCardHolder();
                     // The voucher number is rewritten here after being set from the raw column

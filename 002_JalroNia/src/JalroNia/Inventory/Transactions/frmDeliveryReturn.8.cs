@@ -192,7 +192,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Vouchers whose previous date is on or before the closing date cannot be
                     // deleted.
-                    if (new IxdeNex.Transaction.InvAccTransactions().GetClosedDate().Date >= PrevTransDate)
+                    if (new IxdeNex.Transaction.InvAccTransactions().GetClosedDate("INVENTORY").Date >= PrevTransDate)
                         General.ShowMessageBox("Date of Closing is Locked. Cannot Delete this Bill Now.");
                     else
                         if (General.ShowDeleteMessage() == DialogResult.Yes)

@@ -475,7 +475,7 @@ namespace JalroNia.Inventory.Transactions
 				long VoucherNumber = 1L;
 				// Voucher prefix and number start as empty and 1 and are filled by the last-number
 				// lookup; on any exception the text boxes keep their old values.
-				ZenbeVia.General.getLastVoucherNumber(FORMTYPE, VOUCHERTYPE, txtVrPrefix.Text, isPreview: false, ref VoucherPrefix, ref VoucherNumber);
+				ZenbeVia.General.getLastVoucherNumber(FORMTYPE, VOUCHERTYPE, txtVrPrefix.Text, isVoucherPrefix: false, ref VoucherPrefix, ref VoucherNumber);
 				txtVrPrefix.Text = VoucherPrefix;
 				txtVrNumber.Text = VoucherNumber.ToString();
 			}

@@ -187,7 +187,7 @@ namespace JalroNia.Inventory.Transactions
                     // deleted and the method returns quietly.
                     if (InvTransMasterID > 0)
                     {
-                        DateTime FinYearEndDate = new IxdeNex.Transaction.InvAccTransactions().GetClosedDate(IxdeNex.General.CurrentYearID);
+                        DateTime FinYearEndDate = new IxdeNex.Transaction.InvAccTransactions().GetClosedDate(ZenbeVia.General.FINANCIALYEARID.ToString());
                         // PrevTransDate is compared with the closing date of the current financial
                         // year. A date on or before that closing date means its account entries
                         // are final.

@@ -159,7 +159,7 @@ namespace JalroNia.Inventory.Transactions
                     DataSet dsEmp = new DataSet();
                     // The employee key is built by joining text, not by adding numbers. For
                     // example, a prefix of "12" and an EmployeeID of "345" give 12345.
-                    emp.EmployeeID = Convert.ToInt64(ZenbeVia.General.DBID_CODE + ds.Tables[0].Rows[I]["EmployeeID"].ToString());
+                    emp.EmployeeID = Convert.ToInt64(ZenbeVia.General.DBID_VALUE + ds.Tables[0].Rows[I]["EmployeeID"].ToString());
                     // If the salesperson lookup fails, this line's salesperson cells are left as
                     // they are and the loop moves on to the next line.
                     try

@@ -142,10 +142,10 @@ namespace JalroNia.Inventory.Transactions
                 // For example, 1000 + 50 + 0.40 - 100 gives 950.40.
                 frmTender frm = new frmTender((GrossAmt + AdditionalCharges + Roundoff - CoupAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
                 System.Windows.Forms.DialogResult res = frm.ShowDialog();
-                // Only an "OK" status from the dialog counts as accepted; closing it any other way
-                // returns 0.
+                // Only the "SUCCESS" status the dialog's Apply sets counts as accepted; closing it
+                // any other way returns 0.
                 string Status = frm.ReturnValue1;
-                if (Status == "OK")
+                if (Status == "SUCCESS")
                 {
                     return 1;
                 }

@@ -135,13 +135,13 @@ namespace JalroNia.Inventory.Transactions
             StrPendingOrdListMasterIDs = "";
             if (ZenbeVia.General.DBID_VALUE == DBIDS.DBID_CLASSIC_AUTOMOBILES)
             {
-                frmPendingOrderList objfrmPendingOrderList = new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), (int)BranchID, true);
+                frmPendingOrderList objfrmPendingOrderList = new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), "SO", true);
                 objfrmPendingOrderList.ShowDialog();
                 this.LoadMultiOrderList();
             }
             else
             {
-                frmPendingOrderList objfrmPendingOrderList = new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), (int)BranchID);
+                frmPendingOrderList objfrmPendingOrderList = new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), "SO");
                 objfrmPendingOrderList.ShowDialog();
                 this.LoadMultiOrderList();
             }
@@ -262,7 +262,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[iRwCnt].Cells[CGSTAmt].Value = ds.Tables[0].Rows[J]["CGSTAmt"].ToString();
                             dgvInventory.Rows[iRwCnt].Cells[SGSTAmt].Value = ds.Tables[0].Rows[J]["SGSTAmt"].ToString();
                             dgvInventory.Rows[iRwCnt].Cells[IGSTAmt].Value = ds.Tables[0].Rows[J]["IGSTAmt"].ToString();
-                            dgvInventory.Rows[iRwCnt].Cells[CessAmt].Value = ds.Tables[0].Rows[J]["CessAmt"].ToString();
+                            dgvInventory.Rows[iRwCnt].Cells[CessAmt.Name].Value = ds.Tables[0].Rows[J]["CessAmt"].ToString();
                             dgvInventory.Rows[iRwCnt].Cells[Col_AddnlCessAmt].Value = ds.Tables[0].Rows[J]["AdditionalCessAmt"].ToString();
                             dgvInventory.Rows[iRwCnt].Cells[TotAmtWithTax].Value = ds.Tables[0].Rows[J]["TotalAmtWithTax"].ToString();
                             dgvInventory.Rows[iRwCnt].Cells[CGSTRate].Value = ds.Tables[0].Rows[J]["CGSTRate"].ToString();

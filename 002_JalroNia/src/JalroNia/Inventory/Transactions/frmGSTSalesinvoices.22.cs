@@ -292,7 +292,7 @@ namespace JalroNia.Inventory.Transactions
             // not reloaded when the dialog is closed without a selection.
             StrPendingOrdListMasterIDs = "";
             // When DBID_VALUE is 8, the list is opened with its last flag set to true.
-            if (ZenbeVia.General.DBID_VALUE == 8)
+            if (ZenbeVia.General.DBID_VALUE == "8")
                 new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), "ASEP", true).ShowDialog();
             else
                 new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue), "ASEP", false).ShowDialog();

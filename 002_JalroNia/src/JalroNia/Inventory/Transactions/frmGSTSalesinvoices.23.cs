@@ -556,7 +556,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 return;
             }
-            Inventory.Transactions.frmLedgerList frmQuickAddCustomer = new frmLedgerList(this);
+            frmLedgerList frmQuickAddCustomer = new frmLedgerList(this);
 
             frmQuickAddCustomer.PartyCategory = "F03C14V00";
             frmQuickAddCustomer.AccType = "F03C1V50";

@@ -12,7 +12,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dgvProduct.Rows.Count > 0)
                 {
                     long ProductID = 0;
-                    ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[ObfuscatedStrings.Get(1815530799 ^ -723279904 ^ -1193983901)].Value);
+                    ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[ObfuscatedStrings.StringTable.Get(1815530799 ^ -723279904 ^ -1193983901)].Value);
 
                     LoadProductBatchGrid(ProductID);
 

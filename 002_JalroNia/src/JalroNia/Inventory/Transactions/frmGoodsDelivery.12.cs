@@ -25,12 +25,12 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Matches are made on the formatted cell text, so the batch ID must display
                 // exactly as int.ToString() would render it.
-                if (ProductBatchID.ToString() == dgvInventory.Rows[i].Cells[cProductBatchID.Name].FormattedValue.ToString())
+                if (ProductBatchID.ToString() == dgvInventory.Rows[i].Cells[this.ProductBatchID.Name].FormattedValue.ToString())
                 {
-                    decimal curQty = ZenbeVia.General.ValDecimal(dgvInventory.Rows[i].Cells[cQuantity.Name].FormattedValue);
+                    decimal curQty = ZenbeVia.General.ValDecimal(dgvInventory.Rows[i].Cells[this.Qty.Name].FormattedValue);
                     // The unit cell's Tag carries a quantity that is subtracted from the row's
                     // quantity. Only the difference is counted.
-                    decimal qty = ZenbeVia.General.ValDecimal(dgvInventory.Rows[i].Cells[cUnit.Name].Tag);
+                    decimal qty = ZenbeVia.General.ValDecimal(dgvInventory.Rows[i].Cells[Unit.Name].Tag);
                     double unitConvValue;
                     curQty -= qty;
                     // This makes one database call per matching row. An empty or non-numeric
@@ -391,7 +391,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            General.frmLedgerList partyList = new General.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList partyList = new JalroNia.frmLedgerList(ref cbParty);
 
             partyList.PartyCategory = "SUNDRY DEBTORS";
             partyList.AccType = "SALES ACCOUNT";
@@ -676,7 +676,7 @@ namespace JalroNia.Inventory.Transactions
                 double additiomalAmount = 0;
                 additiomalAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
                 invAmount = ZenbeVia.General.Val(txtNetAmount.Text);
-                General.frmTender tenderDialog = new General.frmTender((invAmount + additiomalAmount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty);
+                frmTender tenderDialog = new frmTender((invAmount + additiomalAmount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty);
                 tenderDialog.ShowDialog();
             }
         }
@@ -696,7 +696,7 @@ namespace JalroNia.Inventory.Transactions
                 additiomalAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
                 invAmount = ZenbeVia.General.Val(txtNetAmount.Text);
                 RounddingOffAmount = ZenbeVia.General.Val(txtRoundAmt.Text);
-                General.frmTender tenderDialog = new General.frmTender((invAmount + additiomalAmount + RounddingOffAmount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
+                frmTender tenderDialog = new frmTender((invAmount + additiomalAmount + RounddingOffAmount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
                 DialogResult DRes = tenderDialog.ShowDialog();
                 String ReturnValue1 = tenderDialog.ReturnValue1;
                 if (ReturnValue1 == "SAVE")

@@ -136,14 +136,14 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == true)
+                if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "True")
                     if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), "") == true)
                     {
                         ZenbeVia.General.ShowMessageBox("Credit Limit Reached", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
                     }
 
-                if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == true)
+                if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "True")
                     if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), "") == true)
                     {
                         ZenbeVia.General.ShowMessageBox("Credit Limit Reached" + Environment.NewLine + "Cannot Save Transaction", "Credit Limit Reached", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -243,7 +243,7 @@ namespace JalroNia.Inventory.Transactions
                     }
 
 
-                    if (Settings.MainSettings.ShowRateWarnings == true)
+                    if (Settings.MainSettings.ShowRateWarnings == "True")
                     {
                         for (int rowCounter = 0; rowCounter < TotalRows; rowCounter++)
                         {

@@ -49,7 +49,7 @@ namespace JalroNia.Inventory.Transactions
                         if (Convert.ToInt32("0" + dt.Rows[0]["PriceCategoryID"].ToString()) > 0)
                             cbPriceCategory.SelectedValue = dt.Rows[0]["PriceCategoryID"].ToString();
                     }
-                    if (General.DBID_VALUE == 7)
+                    if (General.DBID_VALUE == "7")
                     {
                         OldQuoteVatPercentage = General.Val(dt.Rows[0]["QuoteVatPercentage"].ToString());
                     }
@@ -70,7 +70,7 @@ namespace JalroNia.Inventory.Transactions
                     }
 
                     // This only warns; the selection and later saving are not blocked here.
-                    if (Settings.AccountsSettings.BlockOnCreditLimit == true)
+                    if (Settings.AccountsSettings.BlockOnCreditLimit == "True")
                         if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue)))
                         {
                             General.ShowMessageBox("Please note that Party's due balance has exceeded the set Limit. Please contact credit controller for further processing.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -381,7 +381,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            CydaVo.frmLedgerList frm = new CydaVo.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList frm = new JalroNia.frmLedgerList(ref cbParty);
             frm.PartyCategory = GCF21(27292);
             frm.AccType = GCF21(18455 << 2 ^ 5176294);
             frm.ShowDialog();
@@ -661,7 +661,7 @@ namespace JalroNia.Inventory.Transactions
                 // The tender dialog receives the discount, cash, card and party controls by
                 // reference and writes to them directly. The amount passed excludes the round-off,
                 // unlike Tender().
-                JalroNia.General.frmTenderGlobal frm = new JalroNia.General.frmTenderGlobal((Amt + AddOnAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, false);
+                frmTenderGlobal frm = new frmTenderGlobal((Amt + AddOnAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, false);
                 
                 frm.ShowDialog();
             }
@@ -682,7 +682,7 @@ namespace JalroNia.Inventory.Transactions
                 Amt = ZenbeVia.General.Val(txtNetAmount.Text);
                 RoundAmt = ZenbeVia.General.Val(txtRoundAmt.Text);
                 // The amount here includes the round-off, unlike btnTender_Click.
-                JalroNia.General.frmTenderGlobal frm = new JalroNia.General.frmTenderGlobal((Amt + AddOnAmt + RoundAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty,ref cbBankAccount);
+                frmTenderGlobal frm = new frmTenderGlobal((Amt + AddOnAmt + RoundAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty,ref cbBankAccount);
                // The result is read from ReturnValue1, not the DialogResult.
                System.Windows.Forms.DialogResult RetVal= frm.ShowDialog();
                 string Cancel = frm.ReturnValue1;                

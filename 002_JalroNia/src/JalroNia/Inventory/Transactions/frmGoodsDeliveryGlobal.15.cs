@@ -33,7 +33,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void btnQuoteNo_Click(object sender, EventArgs e)
         {
-            LoadInvTransMaster(false, isQuotationNumber: true, 0L, true, "", "", "", "", false);
+            LoadInvTransMaster(false, InvokeUsingVoucherNumber: true, 0L, true, "", "", "", "", false);
             EnableControls();
             if (ZenbeVia.UserRights.HasAddRight(FormCode))
                 btnSave.Enabled = true;
@@ -377,7 +377,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                LoadInvTransMaster(false, isQuotationNumber: true, 0L, false, cbprefix.Text, txtPIVno.Text, cbFormType.Text, Vchrtype, true);
+                LoadInvTransMaster(false, InvokeUsingVoucherNumber: true, 0L, false, cbprefix.Text, txtPIVno.Text, cbFormType.Text, Vchrtype, true);
                 // Only a successful load, which leaves a positive master ID, is turned into a new
                 // delivery. Otherwise the screen stays as it was.
                 if (InvTransMasterID > 0)

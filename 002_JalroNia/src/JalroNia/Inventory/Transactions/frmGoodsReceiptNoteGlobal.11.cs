@@ -166,7 +166,7 @@ namespace JalroNia.Inventory.Transactions
                 // also runs before any confirmation.
                 if (IsInvoiced)
                 {
-                    ZenbeVia.General.ShowMessageBox(ZenbeVia.Resources.CantChangeGRNInvoiced, "");
+                    ZenbeVia.General.ShowMessageBox(Resources.CantChangeGRNInvoiced, "");
                 }
                 else
                 {
@@ -209,7 +209,7 @@ namespace JalroNia.Inventory.Transactions
             // right, and Delete, Print and Edit stay off until the form is cleared.
             if (IsInvoiced)
             {
-                ZenbeVia.General.ShowMessageBox(ZenbeVia.Resources.CantChangeGRNInvoiced, "");
+                ZenbeVia.General.ShowMessageBox(Resources.CantChangeGRNInvoiced, "");
                 return;
             }
             isEdit = true;
@@ -242,7 +242,7 @@ namespace JalroNia.Inventory.Transactions
             // user.
             if (ZenbeVia.General.SYNCSTATUS != "")
             {
-                ZenbeVia.General.ShowMessageBox(ZenbeVia.Resources.CantSaveSyncRunning, ZenbeVia.General.SYNCSTATUS, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                ZenbeVia.General.ShowMessageBox(Resources.CantSaveSyncRunning, ZenbeVia.General.SYNCSTATUS, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;
             }
 
@@ -268,7 +268,7 @@ namespace JalroNia.Inventory.Transactions
                         // line never runs and the outcome depends only on NewMasterID.
                         bool checktransfer = true;
                         if (!checktransfer && NewMasterID > 0)
-                            Msg = ZenbeVia.Resources.errorOccuredinTransferingTransactionsisServ;
+                            Msg = Resources.errorOccuredinTransferingTransactionsisServ;
                         if (NewMasterID > 0 && checktransfer)
                         {
                             if (StrPendingOrdListMasterIDs != "")
@@ -307,7 +307,7 @@ namespace JalroNia.Inventory.Transactions
                         long NewMasterID = Save();
                         bool checktransfer = true;
                         if (!checktransfer && NewMasterID > 0)
-                            Msg = ZenbeVia.Resources.errorOccuredinTransferingTransactionsisServ;
+                            Msg = Resources.errorOccuredinTransferingTransactionsisServ;
                         if (NewMasterID > 0 && checktransfer)
                         {
                             if (ZenbeVia.DB.CommitTrans())
@@ -334,7 +334,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    ZenbeVia.General.ShowMessageBox(ZenbeVia.Resources.TransactionBeginFailed, "");
+                    ZenbeVia.General.ShowMessageBox(Resources.TransactionBeginFailed, "");
                 }
 
             }

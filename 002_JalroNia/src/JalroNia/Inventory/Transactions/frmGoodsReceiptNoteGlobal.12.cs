@@ -20,7 +20,7 @@ namespace JalroNia.Inventory.Transactions
         void ShowProductBatchUnitDetails()
         {
             Int64 ProductID = 0;
-            ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[dgvInventory_ProductID.Index].Value);
+            ProductID = Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductID.Index].Value);
             if (ProductID > 0)
             {
                 System.Data.DataSet ds = new System.Data.DataSet();

@@ -252,7 +252,7 @@ namespace JalroNia.Inventory.Transactions
                         if (cbWarehouse.Text != "")
                             objP.WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                         objP.IsActive = true;
-                        objP.Specification = dgvInventory.Rows[i].Cells[lblMRP.Name].FormattedValue.ToString();
+                        objP.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
                         objP.Location = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
                         objP.MargingPerc = General.Val("0" + dgvInventory.Rows[i].Cells["MarginPerc"].FormattedValue);
                         if (objP.SaveBatch() > 0)
@@ -316,7 +316,7 @@ namespace JalroNia.Inventory.Transactions
                     if (cbWarehouse.Text != "")
                         objP.WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                     objP.IsActive = true;
-                    objP.Specification = dgvInventory.Rows[i].Cells[lblMRP.Name].FormattedValue.ToString();
+                    objP.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
                     objP.MargingPerc = General.Val("0" + dgvInventory.Rows[i].Cells["MarginPerc"].FormattedValue);
                     if (objP.EditBatchFromPurchaseGlobal() > 0)
                     {

@@ -279,7 +279,7 @@ namespace JalroNia.Inventory.Transactions
                     new Accounts.Transactions.PrintTrans(InvTransMasterID, VoucherType, FORMTYPE + CUSTOMER_TYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, isReprint, DesignType);
                     // The "ReNo-" prefix marks actions taken while reprint authorisation is
                     // switched on. The other branch logs "PNo-", and both print the same way.
-                    General.SaveUserActions("ReNo-" + VoucherType + "-" + FORMTYPE + "-Prefix-" + Vprefix + VrNumber, General.BRANCHID.ToString(), General.USERID, Vprefix + VrNumber);
+                    General.SaveUserActions("ReNo-" + VoucherType + "-" + FORMTYPE + "-Prefix-" + Vprefix + VrNumber, General.BRANCHID.ToString(), General.USERID.ToString(), Vprefix + VrNumber);
                     Accounts.Transactions.PrintTrans obj = new Accounts.Transactions.PrintTrans();
                     // AccTransMasterID is only ever set to 0 in this form, so every print-detail
                     // record from here carries 0.
@@ -288,7 +288,7 @@ namespace JalroNia.Inventory.Transactions
                 else
                 {
                     new Accounts.Transactions.PrintTrans(InvTransMasterID, VoucherType, FORMTYPE + CUSTOMER_TYPE, true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, isReprint, DesignType);
-                    General.SaveUserActions("PNo-" + VoucherType + "-" + FORMTYPE + "-Prefix-" + Vprefix + VrNumber, General.BRANCHID.ToString(), General.USERID, Vprefix + VrNumber);
+                    General.SaveUserActions("PNo-" + VoucherType + "-" + FORMTYPE + "-Prefix-" + Vprefix + VrNumber, General.BRANCHID.ToString(), General.USERID.ToString(), Vprefix + VrNumber);
                     Accounts.Transactions.PrintTrans obj2 = new Accounts.Transactions.PrintTrans();
                     obj2.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, VoucherType, FORMTYPE, "");
                 }

@@ -519,7 +519,7 @@ namespace JalroNia.Inventory.Transactions
                 // Refills cbprefix through the ref argument for the current branch and the chosen
                 // type. This also runs when ClearControls sets the index to -1, with empty type
                 // text, and any failure leaves the prefix list as it was.
-                IxdeNex.Transaction.InventoryTransactionMaster.GetVoucherPrefix(ZenbeVia.General.BRANCHID, cbFormType.Text,ref cbprefix);
+                IxdeNex.Transaction.InventoryTransactionMaster.GetVoucherPrefix(ZenbeVia.General.SalesVoucherPrefix, cbFormType.Text,ref cbprefix);
             }
             catch (Exception ex)
             {
@@ -649,7 +649,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
 
-                ShowLastTransMasterID = Convert.ToInt64(ZenbeVia.General.BRANCHID + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["InvTransactionMasterID"].Value);
+                ShowLastTransMasterID = Convert.ToInt64("" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["InvTransactionMasterID"].Value);
 
                 DataView dvGridFirst = new DataView();
                 InventoryTransactionMaster InvMaster = new InventoryTransactionMaster();

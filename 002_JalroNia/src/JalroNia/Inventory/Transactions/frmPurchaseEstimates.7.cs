@@ -66,11 +66,11 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Puts the barcode or product code column at the position the product name column
                 // has, so the chosen code field comes first in entry order.
-                dgvInventory.Columns[dgvInventory.BarcodeColumn.Name].DisplayIndex = dgvInventory.Columns[dgvInventory.ProductNameColumn.Name].DisplayIndex;
+                dgvInventory.Columns[BarCode.Name].DisplayIndex = dgvInventory.Columns[Product.Name].DisplayIndex;
             }
             else
             {
-                dgvInventory.Columns[dgvInventory.ProductCodeColumn.Name].DisplayIndex = dgvInventory.Columns[dgvInventory.ProductNameColumn.Name].DisplayIndex;
+                dgvInventory.Columns[PCode.Name].DisplayIndex = dgvInventory.Columns[Product.Name].DisplayIndex;
             }
         }
 
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Transactions
             if (pnlSize.Visible)
             {
                 txtData.Visible = false;
-                txtSizeMargin.Text = dgvInventory.CurrentRow.Cells[dgvInventory.SizeMarginPerCellColumn.Name].FormattedValue.ToString();
+                txtSizeMargin.Text = dgvInventory.CurrentRow.Cells["SizeMarginPerCell"].FormattedValue.ToString();
                 dgvSize.Rows.Clear();
                 cbSizeTypes.Focus();
             }
@@ -117,11 +117,11 @@ namespace JalroNia.Inventory.Transactions
                 double PurchasePrice = 0;
                 if (SizeMargin > 0)
                 {
-                    PurchasePrice = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.PricePerCellColumn.Name].Value.ToString());
+                    PurchasePrice = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["PricePerCell"].Value.ToString());
                 }
                 else
                 {
-                    PurchasePrice = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[dgvInventory.PPriceColumn.Name].Value.ToString());
+                    PurchasePrice = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[UnitPrice.Name].Value.ToString());
                 }
                 double sizeRateDiff = ZenbeVia.General.Val(txtSizeRateDiff.Text);
                 int row = 0;
@@ -171,7 +171,7 @@ namespace JalroNia.Inventory.Transactions
                         dgvSize.Rows[i].Cells["szSize"].Value = szCigarette;
                         // The size rate always shows the line's plain purchase price, even when
                         // the base came from the per-cell price.
-                        dgvSize.Rows[i].Cells["szSizeRate"].Value = dgvInventory.CurrentRow.Cells[dgvInventory.PPriceColumn.Name].Value.ToString();
+                        dgvSize.Rows[i].Cells["szSizeRate"].Value = dgvInventory.CurrentRow.Cells[UnitPrice.Name].Value.ToString();
                         dgvSize.Rows[i].Cells["szRetailPrice"].Value = sizePurchasePriceDecrement.ToString();
                         if (PurchasePrice > 0)
                         {
@@ -194,7 +194,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         dgvSize.Rows.Add();
                         dgvSize.Rows[row].Cells["szSize"].Value = i.ToString();
-                        dgvSize.Rows[row].Cells["szSizeRate"].Value = dgvInventory.CurrentRow.Cells[dgvInventory.PPriceColumn.Name].Value.ToString();
+                        dgvSize.Rows[row].Cells["szSizeRate"].Value = dgvInventory.CurrentRow.Cells[UnitPrice.Name].Value.ToString();
                         dgvSize.Rows[row].Cells["szRetailPrice"].Value = sizePurchasePriceDecrement.ToString();
                         if (PurchasePrice > 0)
                         {
@@ -338,11 +338,11 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Return in the batch column runs the barcode handler, and Return in the expiry
                 // column opens the batch dialog. F12 opens it from any column.
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == dgvInventory.BatchColumn.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == BatchNo.Name)
                 {
                     btnBarcode_Click(null, null);
                 }
-                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == dgvInventory.ExpDueColumn.Name)
+                if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == ExpDate.Name)
                 {
                     ShowBatchForm();
                 }
@@ -377,7 +377,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            Masters.frmLedgerList _LedgerList = new frmLedgerList(ref cbParty);
+            frmLedgerList _LedgerList = new frmLedgerList(ref cbParty);
             _LedgerList.AccType = "SUNDRYCREDITOR";
             _LedgerList.ShowDialog();
             // Reloads the masters after the ledger list closes, so a newly added supplier appears.
@@ -463,8 +463,8 @@ namespace JalroNia.Inventory.Transactions
                 long warehouseID = -1;
                 // Prefixing "0" turns an empty cell into 0, so a line with no product opens no
                 // report. A null cell value still throws and is swallowed.
-                long productID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[dgvInventory.ProductIDColumn.Name].Value.ToString());
-                long projectID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[dgvInventory.ProjectIDColumn.Name].Value.ToString());
+                long productID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[ProductID.Name].Value.ToString());
+                long projectID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["ProjectID"].Value.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse) { warehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString()); }
                 if (productID > 0)
                 {
@@ -524,15 +524,15 @@ namespace JalroNia.Inventory.Transactions
             txtBatchNo.Focus();
             int currentRow = dgvInventory.CurrentRow.Index;
             // Applies batch details only to lines whose batch ID is positive.
-            if (Convert.ToInt64(dgvInventory.Rows[currentRow].Cells[this.dgvInventory.BatchIDColumn.Name].Value) > -0)
+            if (Convert.ToInt64(dgvInventory.Rows[currentRow].Cells[ProductBatchID.Name].Value) > -0)
             {
-                dgvInventory.Rows[currentRow].Cells[dgvInventory.BatchColumn.Name].Value = txtBatchNo.Text;
+                dgvInventory.Rows[currentRow].Cells[BatchNo.Name].Value = txtBatchNo.Text;
                 // Only the time of day from each picker is kept. The date part is fixed at 1 Jan
                 // 1990.
-                dgvInventory.Rows[currentRow].Cells[dgvInventory.ExpDueColumn.Name].Value = Convert.ToDateTime("1990-jan-01T" + dtpExpDate.Value.ToString("HH:mm:ss"));
-                dgvInventory.Rows[currentRow].Cells[dgvInventory.MfgDateColumn.Name].Value = Convert.ToDateTime("1990-jan-01T" + dtpMfr.Value.ToString("HH:mm:ss"));
-                dgvInventory.Rows[currentRow].Cells[dgvInventory.ExpDaysColumn.Name].Value = txtExpDays.Text;
-                dgvInventory.Rows[currentRow].Cells[dgvInventory.MRPColumn.Name].Value = txtMRP.Text;
+                dgvInventory.Rows[currentRow].Cells[ExpDate.Name].Value = Convert.ToDateTime("1990-jan-01T" + dtpExpDate.Value.ToString("HH:mm:ss"));
+                dgvInventory.Rows[currentRow].Cells[MfdDate.Name].Value = Convert.ToDateTime("1990-jan-01T" + dtpMfr.Value.ToString("HH:mm:ss"));
+                dgvInventory.Rows[currentRow].Cells[ExpDays.Name].Value = txtExpDays.Text;
+                dgvInventory.Rows[currentRow].Cells[MRP.Name].Value = txtMRP.Text;
                 dgvInventory.FocusToNextColumn();
             }
 
@@ -567,7 +567,7 @@ namespace JalroNia.Inventory.Transactions
             var rows = new List<DataGridViewRow>(dgvInventory.Rows.Cast<DataGridViewRow>().Where(s => s.Cells[0].Value != null));
             foreach (DataGridViewRow row in rows)
             {
-                if (row.Cells[dgvInventory.RowNumber.Name].Value == null || Convert.ToInt32("0" + row.Cells[dgvInventory.ProductIDColumn.Name].Value.ToString()) == 0)
+                if (row.Cells[RowNumber.Name].Value == null || Convert.ToInt32("0" + row.Cells[ProductID.Name].Value.ToString()) == 0)
                 {
                     ZenbeVia.General.ShowMessageBox("Please Select Products", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return;
@@ -576,7 +576,7 @@ namespace JalroNia.Inventory.Transactions
             if (rows.Count > 0)
             {
                 // Row numbers are converted to Int16, so values above 32767 throw.
-                var ordered = rows.OrderBy(s => Convert.ToInt16(s.Cells[dgvInventory.RowNumber.Name].Value)).ToList();
+                var ordered = rows.OrderBy(s => Convert.ToInt16(s.Cells[RowNumber.Name].Value)).ToList();
                 int totalRows = this.dgvInventory.Rows.Count;
                 dgvInventory.Rows.Clear();
                 // Blank rows are re-added after the sorted ones to keep the grid's row count
@@ -588,7 +588,7 @@ namespace JalroNia.Inventory.Transactions
                 // trailing rows stay unnumbered.
                 for (int i = 0; i < dgvInventory.Rows.Count; i++)
                 {
-                    if (dgvInventory.Rows[i].Cells[dgvInventory.BarcodeColumn.Name].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[i].Cells[BarCode.Name].FormattedValue.ToString() == "")
                     {
                         break;
                     }

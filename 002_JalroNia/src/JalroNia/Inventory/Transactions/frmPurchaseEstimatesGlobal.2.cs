@@ -163,7 +163,7 @@ namespace JalroNia.Inventory.Transactions
             }
             // The transaction date must fall strictly after the closed date. For example, with a
             // closed date of 31 March, a date of 31 March is refused and 1 April is accepted.
-            if (new IxdeNex.Transaction.InvAccTransactions().GetClosedDate().Date >= dtpTransDate.Value.Date)
+            if (new IxdeNex.Transaction.InvAccTransactions().GetClosedDate("INVENTORY").Date >= dtpTransDate.Value.Date)
             {
                 ZenbeVia.General.ShowMessageBox("Date Should be greater than Closed Date", "Date Invalid", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;

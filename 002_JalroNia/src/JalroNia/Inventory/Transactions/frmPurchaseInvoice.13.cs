@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
                     if (i == dgvInventory.CurrentRow.Index) break;
                     // The first matching row ends the search whatever the user answers, so at most
                     // one prompt is shown.
-                    if (dgvInventory.Rows[i].Cells[clTransProductBatchBarcode.Index].Value.ToString() == AutoBarcode)
+                    if (dgvInventory.Rows[i].Cells[this.BarCode.Index].Value.ToString() == AutoBarcode)
                     {
                         if (ZenbeVia.General.ShowMessageBox("Product Already Selected in Row " + (i + 1).ToString() + ".Change The Quantity Manually and Continue.Do You Wish to Continue?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                         {
@@ -46,10 +46,10 @@ namespace JalroNia.Inventory.Transactions
                             // Focus moves to the item code cell of the earlier row. The cell enter
                             // handler is then called by hand so the editor overlay is set up for
                             // that row, just as if the user had clicked it.
-                            DataGridViewCell c = dgvInventory.Rows[i].Cells[dgvInventory.Columns[clInvEntItemCode.Index].Index];
+                            DataGridViewCell c = dgvInventory.Rows[i].Cells[dgvInventory.Columns[this.PCode.Index].Index];
                             dgvInventory.CurrentCell = c;
 
-                            dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(dgvInventory.Columns[clInvEntItemCode.Index].Index, i));
+                            dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(dgvInventory.Columns[this.PCode.Index].Index, i));
                         }
 
                         break;
@@ -282,7 +282,7 @@ namespace JalroNia.Inventory.Transactions
 
             // A voucher dated on or before the closing date cannot be deleted. The comparison uses
             // dates only, so the closing day itself counts as closed.
-            if (objMAster.GetClosedDate().Date >= dtpTransDate.Value.Date)
+            if (objMAster.GetClosedDate("INVENTORY").Date >= dtpTransDate.Value.Date)
             {
                 ZenbeVia.General.ShowMessageBox("Closed Date Can't Tranact.", "Closed Date Can't Tranact.", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;
@@ -359,7 +359,7 @@ namespace JalroNia.Inventory.Transactions
         private void ShowProductBatchUnitDetails()
         {
             long BatchNo = 0;
-            BatchNo = Convert.ToInt64(dgvInventory.CurrentRow.Cells[clTransProductBatchID.Index].Value);
+            BatchNo = Convert.ToInt64(dgvInventory.CurrentRow.Cells[this.ProductBatchID.Index].Value);
             if (BatchNo > 0)
             {
                 DataSet ds = new DataSet();

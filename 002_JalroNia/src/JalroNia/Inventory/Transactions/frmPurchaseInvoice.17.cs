@@ -16,7 +16,6 @@ using Newtonsoft.Json;
 using ZenleTo;
 using ZenbeVia;
 using ZenbeVia.Windows.Forms;
-using JalroNia.Accounts.Reports;
 using JalroNia.General;
 using JalroNia.Inventory.Transactions;
 using System;

@@ -418,7 +418,7 @@ namespace JalroNia.Inventory.Transactions
                     case InventoryConstants.EXCISE_PERCENT:
                     case InventoryConstants.LANDED_COST:
                     case MSP:
-                    case MRP:
+                    case nameof(MRP):
                         ZenbeVia.General.IsNumeric(sender, e);
                         break;
 

@@ -147,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // Loading runs only when General.DBID_VALUE differs from the encrypted machine name.
             // Otherwise the click does nothing.
-            if (General.DBID_VALUE != Encrypt.EncryptString(Environment.MachineName))
+            if (General.DBID_VALUE != General.Encrypt(Environment.MachineName))
             {
                 DataSet ds = new DataSet();
                 Object[,] SearchConditions = new Object[,] { { "@InvNumber", txtGRNo.Text }, { "@BranchID", General.BRANCHID }, { "@VType", VoucherTypeID.PURCHASE_INVOICE } };

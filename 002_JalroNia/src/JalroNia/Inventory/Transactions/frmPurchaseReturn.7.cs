@@ -237,7 +237,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Moves to the first visible column after ITEM, or to the first writable column of
                 // the next row when none follows.
-                int visibleIndex = dgvInventory.GetNextVisibleColumn((dgvInventory.Columns["ITEM"].Index));
+                int visibleIndex = dgvInventory.GetNextVisibleColumn("R", (dgvInventory.Columns["ITEM"].Index));
                 if (visibleIndex != -1)
                 {
                     dgvInventory.CurrentCell = dgvInventory[visibleIndex, dgvInventory.CurrentCell.RowIndex];

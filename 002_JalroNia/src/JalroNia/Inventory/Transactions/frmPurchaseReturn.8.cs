@@ -186,7 +186,7 @@ namespace JalroNia.Inventory.Transactions
             var invAccTransBL = new IxdeNex.Transaction.InvAccTransactions();
             // A voucher dated on or before the closed date can never be deleted. The check runs
             // before the edit-mode lock is read.
-            if (invAccTransBL.GetClosedDate().Date >= dtpTransDate.Value.Date)
+            if (invAccTransBL.GetClosedDate("INVENTORY").Date >= dtpTransDate.Value.Date)
             {
                 ZenbeVia.General.ShowMessageBox("Date Already Closed, Can''t Delete ! Plz Contact Your Finance Department.", "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 return;

@@ -456,7 +456,7 @@ namespace JalroNia.Inventory.Transactions
         {
             var invAccTransBL = new IxdeNex.Transaction.InvAccTransactions();
             // A voucher dated on or before the closed date can never be deleted.
-            if (invAccTransBL.GetClosedDate().Date >= dtpTransDate.Value.Date)
+            if (invAccTransBL.GetClosedDate("INVENTORY").Date >= dtpTransDate.Value.Date)
             {
                 ZenbeVia.General.ShowMessageBox("Date Already Closed, Can''t Delete ! Plz Contact Your Finance Department.", "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                 return;

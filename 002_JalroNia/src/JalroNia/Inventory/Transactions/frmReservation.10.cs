@@ -5,6 +5,7 @@ using DevExpress.XtraEditors;
 using ZenbeVia;
 using System.Windows.Controls;
 using static ZenbeVia.Settings;
+using static ZenbeVia.General;
 using DevExpress.XtraEditors.Controls;
 using System.Resources;
 using ZenbeVia.Windows.Forms;

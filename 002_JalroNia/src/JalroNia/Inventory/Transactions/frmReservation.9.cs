@@ -260,7 +260,7 @@ namespace JalroNia.Inventory.Transactions
                 // skips the hook. A handler is added every time an editor is shown. Because the
                 // grid can reuse the same editing control, one key press may run IsNumeric more
                 // than once.
-                TextBox textBox = (TextBox)e.Control;
+                System.Windows.Forms.TextBox textBox = (System.Windows.Forms.TextBox)e.Control;
                 textBox.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }
             catch (Exception)

@@ -225,7 +225,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Masters.frmLedgerList frm = new Accounts.Masters.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList frm = new JalroNia.frmLedgerList(ref cbParty);
             frm.PartyCategory = "SUNDRY DEBTORS";
             frm.AccType = "SALES ACCOUNT";
             frm.ShowDialog();

@@ -276,7 +276,7 @@ namespace JalroNia.Inventory.Transactions
             this.txtRemarks.Text = "";
             NumericTextBox billDiscountBox = txtBillDiscount;
             ZenbeVia.Windows.Forms.TextBox netAmountBox = txtNetAmount;
-            ZenbeVia.Windows.Forms.Label totalTaxLabel = lblTotTax;
+            ZenleTo.TaxInfoLookupEdit totalTaxLabel = lblTotTax;
             NumericTextBox additionalAmountBox = txtAdditionalAmount;
             // One chained assignment gives the round amount, grand total, additional amount, tax,
             // net amount and bill discount the same reset text.

@@ -283,7 +283,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             if (DeleteInvTransaction())
                             {
-                                ZenbeVia.General.SaveUserActions(FormCode + " " + ZenbeVia.Commander.TranCommandTypes.DeleteTran.ToString() + " " + VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, FormFileName, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
+                                ZenbeVia.General.SaveUserActions(FormCode + " " + TranCommandTypes.DeleteTran.ToString() + " " + VOUCHERTYPE + " " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, FormFileName, FormCode, txtVrPrefix.Text + txtVrNumber.Text);
                                 // The user action is written before the commit, so it rolls back
                                 // together with the delete if needed.
                                 DB.CommitTrans();

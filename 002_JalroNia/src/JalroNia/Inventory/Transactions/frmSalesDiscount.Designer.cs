@@ -17,6 +17,9 @@ namespace JalroNia.Inventory.Transactions
             this.dgvProduct = new ZenbeVia.Windows.Forms.DataGridView();
             this.cbParty = new ZenleTo.AccLedgerCombo();
             this.cbDiscountPayable = new ZenleTo.AccLedgerCombo();
+            this.cbDiscountGiven = new ZenleTo.AccLedgerCombo();
+            this.chkPrintPreview = new ZenbeVia.Windows.Forms.CheckBox();
+            this.btnBillwise = new ZenbeVia.Windows.Forms.Button();
             this.txtVrNumber = new ZenbeVia.Windows.Forms.IntegerTextBox();
             this.pnlProductBatches = new ZenbeVia.Windows.Forms.Panel();
             this.dgvProductBatches = new ZenbeVia.Windows.Forms.DataGridView();
@@ -192,6 +195,24 @@ namespace JalroNia.Inventory.Transactions
             // cbDiscountPayable
             // 
             this.cbDiscountPayable.Name = "cbDiscountPayable";
+            // 
+            // cbDiscountGiven
+            // 
+            this.cbDiscountGiven.Name = "cbDiscountGiven";
+            // 
+            // chkPrintPreview
+            // 
+            this.chkPrintPreview.AutoSize = true;
+            this.chkPrintPreview.Location = new System.Drawing.Point(15, 63);
+            this.chkPrintPreview.Name = "chkPrintPreview";
+            this.chkPrintPreview.Text = "Print Preview";
+            this.chkPrintPreview.UseVisualStyleBackColor = true;
+            // 
+            // btnBillwise
+            // 
+            this.btnBillwise.Name = "btnBillwise";
+            this.btnBillwise.Text = "Billwise";
+            this.btnBillwise.Click += new System.EventHandler(this.btnBillwise_Click);
             // 
             // txtVrNumber
             // 
@@ -371,6 +392,7 @@ namespace JalroNia.Inventory.Transactions
             this.pnlAmountSummary.Controls.Add(this.txtBillDiscount);
             this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
             this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
+            this.pnlAmountSummary.Controls.Add(this.chkPrintPreview);
             this.pnlAmountSummary.Location = new System.Drawing.Point(1, 440);
             this.pnlAmountSummary.Name = "pnlAmountSummary";
             this.pnlAmountSummary.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -1165,6 +1187,8 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.dgvInventory);
             this.Controls.Add(this.txtData);
             this.Controls.Add(this.cbDiscountPayable);
+            this.Controls.Add(this.cbDiscountGiven);
+            this.Controls.Add(this.btnBillwise);
             this.Controls.Add(this.txtVrNumber);
             this.Controls.Add(this.pnlProductBatches);
             this.Controls.Add(this.txtVrPrefix);

@@ -540,6 +540,9 @@ namespace JalroNia.Inventory.Transactions
         private ZenbeVia.Windows.Forms.DataGridView dgvProduct;
         private ZenleTo.AccLedgerCombo cbParty;
         private ZenleTo.AccLedgerCombo cbDiscountPayable;
+        private ZenleTo.AccLedgerCombo cbDiscountGiven;
+        private ZenbeVia.Windows.Forms.CheckBox chkPrintPreview;
+        private ZenbeVia.Windows.Forms.Button btnBillwise;
         private ZenbeVia.Windows.Forms.IntegerTextBox txtVrNumber;
         private ZenbeVia.Windows.Forms.Panel pnlProductBatches;
         private string VOUCHERTYPE;

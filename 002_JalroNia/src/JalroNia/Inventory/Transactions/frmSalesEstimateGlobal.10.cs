@@ -230,7 +230,7 @@ namespace JalroNia.Inventory.Transactions
                                 // Discount and warranty move to the next visible column, or wrap
                                 // to the first writable column of the next row when none is left.
                                 // Here Return does not commit the typed text; only the cell moves.
-                                int llNextColumn = dgvInventory.GetNextVisibleColumn(1, dgvInventory.CurrentCell.ColumnIndex);
+                                int llNextColumn = dgvInventory.GetNextVisibleColumn("R", dgvInventory.CurrentCell.ColumnIndex);
                                 if (llNextColumn != -1)
                                 {
                                     dgvInventory.CurrentCell = dgvInventory[llNextColumn, dgvInventory.CurrentCell.RowIndex];

@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // The sync runs on a thread-pool thread and is not awaited, so any exception it throws
             // is never seen here.
-            Task.Run(() => ckj());
+            Task.Run(() => SyncServer3());
         }
         private void chkInSearch_CheckedChanged(object sender, EventArgs e)
         {

@@ -189,7 +189,7 @@ namespace JalroNia.Inventory.Transactions
 
             DateTime closedDate;
             IxdeNex.Transaction.InvAccTransactions objInvAccTransactions = new IxdeNex.Transaction.InvAccTransactions();
-            closedDate = objInvAccTransactions.GetClosedDate(ZenbeVia.General.BRANCHID);
+            closedDate = objInvAccTransactions.GetClosedDate(ZenbeVia.General.BRANCHID.ToString());
             // The closed date itself is also locked, since equality is rejected.
             if (closedDate.Date >= this.dtpTransDate.Value.Date)
             {

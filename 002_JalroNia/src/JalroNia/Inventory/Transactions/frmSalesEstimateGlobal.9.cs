@@ -87,7 +87,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Mode 1 blocks the save when the party is over its credit limit and cash plus
                     // card does not cover the grand total.
-                    if (Settings.AccountsSettings.BlockOnCreditLimit == 1)
+                    if (Settings.AccountsSettings.BlockOnCreditLimit == "1")
                     {
                         if (checkthePartyCreditLimit(System.Convert.ToInt64(cbParty.SelectedValue), ref strMessage))
                         {
@@ -101,7 +101,7 @@ namespace JalroNia.Inventory.Transactions
                     }
 
                     // Mode 2 only warns about the credit limit; saving still continues.
-                    if (Settings.AccountsSettings.BlockOnCreditLimit == 2)
+                    if (Settings.AccountsSettings.BlockOnCreditLimit == "2")
                     {
                         if (checkthePartyCreditLimit(System.Convert.ToInt64(cbParty.SelectedValue), ref strMessage))
                         {

@@ -406,7 +406,7 @@ namespace JalroNia.Inventory.Transactions
                     ZenbeVia.General.SaveVoidItems(Convert.ToInt64(ZenbeVia.General.Val(dgvInventory.Rows[Row].Cells["clmVoucherTrackingID"].FormattedValue.ToString())),
                       ZenbeVia.General.Val(dgvInventory.Rows[Row].Cells["clmProductCode"].FormattedValue.ToString()),
                       dtpTransDate.Value.Date, Convert.ToInt64(txtVrNumber.Text), txtVrPrefix.Text,
-                      ZenbeVia.General.VOUCHERTYPE, ZenbeVia.General.Val(dgvInventory.Rows[Row].Cells["clmQty"].FormattedValue.ToString()));
+                      VOUCHERTYPE, ZenbeVia.General.Val(dgvInventory.Rows[Row].Cells["clmQty"].FormattedValue.ToString()));
                 }
 
                 dgvInventory.Rows.RemoveAt(Row);

@@ -107,7 +107,7 @@ namespace JalroNia.Inventory.Transactions
                 // The cast throws when the editing control is not a TextBox, such as a combo box
                 // cell. The empty catch makes this a no-op for those cells, so only text cells get
                 // the key filter.
-                TextBox txt = (TextBox)e.Control;
+                System.Windows.Forms.TextBox txt = (System.Windows.Forms.TextBox)e.Control;
                 // A handler is attached every time a cell editor is shown. If the grid reuses the
                 // same TextBox, the filter can be attached more than once, which repeats the same
                 // check on each key press.

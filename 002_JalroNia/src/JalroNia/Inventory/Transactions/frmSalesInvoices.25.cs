@@ -525,7 +525,7 @@ namespace JalroNia.Inventory.Transactions
                      General.BRANCHID
                      },
                  {
-                     "@CMPID",GeneralUtility.COMPANYID}
+                     "@CMPID",ZenbeVia.General.COMPANYID}
                  };
 
             ds = ZenbeVia.DB.ExecuteQuery_SP("USP_CHECK_DELIVERYNOTEINVOICE", allParams);

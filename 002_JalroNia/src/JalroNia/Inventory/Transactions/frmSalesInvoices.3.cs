@@ -599,7 +599,7 @@ namespace JalroNia.Inventory.Transactions
                             // GetTotQtyofParticularItem is passed the line index and rowinx. Its
                             // total is compared with the line's cell 24 value, and the line fails
                             // when the total is greater.
-                            totQty = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells[0].Value.ToString()),
+                            totQty = (double)GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells[0].Value.ToString()),
                                                                Convert.ToInt32(dgvInventory.Rows[i].Cells[11].Value.ToString()), i, rowinx, fromWarehouse);
                             var qty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[24].FormattedValue);
                             if (totQty > qty)
@@ -702,7 +702,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (maxDiscount < ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[6].FormattedValue))
                     {
-                        maxDiscount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[6].FormattedValue);
+                        maxDiscount = (float)ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[6].FormattedValue);
                     }
                 }
 

@@ -63,7 +63,7 @@ namespace JalroNia.Inventory.Transactions
           // accepts.
           if (this.dgvInventory.Rows[index].Cells["CAutoBarcode"].Value.ToString() == AutoBarcode)
           {
-            if (General.ShowMessageBox("This product exists in row : " + (index + 1).ToString() + ". Do you want to duplicate this item?", "Hint", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0) == DialogResult.Yes)
+            if (General.ShowMessageBox("This product exists in row : " + (index + 1).ToString() + ". Do you want to duplicate this item?", "Hint", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
               // On Yes, the new row is blanked and the caret moves to the unit cost of the
               // existing row. Returning true tells the caller the entry was redirected, not added.
@@ -176,7 +176,7 @@ namespace JalroNia.Inventory.Transactions
           // setPartyColor through the silent catch.
           if (Convert.ToBoolean(table.Rows[0]["CreditStop"]))
           {
-            int num = (int) General.ShowMessageBox("This Party is blocked due to credit bill period overdue !", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+            int num = (int) General.ShowMessageBox("This Party is blocked due to credit bill period overdue !", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             // This only sets a flag. Selecting the party is not cancelled here.
             this.CreditStopped = true;
           }
@@ -254,7 +254,7 @@ namespace JalroNia.Inventory.Transactions
       if (General.ShowCloseFormMessage() == DialogResult.Yes)
         this.Close();
       // The close action is logged even when the user declines to close.
-      General.SaveUserActions("Close" + this.VOUCHERTYPE + " " + this.FORMTYPE, "Close", this.FormCode, this.txtVrPrefix.Text + this.txtVrNumber.Text, (string) null, (string) null, (string) null, (string) null, (string) null, (string) null, (string) null, (string) null, 0, (string) null, (byte[]) null);
+      General.SaveUserActions("Close" + this.VOUCHERTYPE + " " + this.FORMTYPE, "Close", this.FormCode, this.txtVrPrefix.Text + this.txtVrNumber.Text);
     }
 
     private void btnLoad_Click(object sender, EventArgs e)
@@ -276,7 +276,7 @@ namespace JalroNia.Inventory.Transactions
     {
       if (this.IsInvoiced)
       {
-        int num = (int) General.ShowMessageBox("This voucher is already Invoiced.Delete not allowed!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+        int num = (int) General.ShowMessageBox("This voucher is already Invoiced.Delete not allowed!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
       }
       else
       {
@@ -284,7 +284,7 @@ namespace JalroNia.Inventory.Transactions
         // A preset of 0 or less disables the check.
         if (General.PRESETWAREHOUSEID > 0L && !(this.LastWarehouseID == General.PRESETWAREHOUSEID))
         {
-          int num = (int) General.ShowMessageBox("Delete is possible only from last warehouse", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+          int num = (int) General.ShowMessageBox("Delete is possible only from last warehouse", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
         else
         {
@@ -301,10 +301,10 @@ namespace JalroNia.Inventory.Transactions
             // The log entry and the delete share one transaction. Commit happens only after both
             // are done, and the grid is cleared only after commit.
             if (!DB.BeginTrans(""))
-              General.ShowMessageBox("Transaction not started!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+              General.ShowMessageBox("Transaction not started!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             else if (this.DeleteInvTransaction())
             {
-              General.SaveUserActions("Delete" + this.VOUCHERTYPE + " " + this.FORMTYPE + " : " + this.txtVrPrefix.Text + this.txtVrNumber.Text, "Delete", this.FormCode, this.txtVrPrefix.Text + this.txtVrNumber.Text, (string) null, (string) null, (string) null, (string) null, (string) null, (string) null, (string) null, (string) null, 0, (string) null, (byte[]) null);
+              General.SaveUserActions("Delete" + this.VOUCHERTYPE + " " + this.FORMTYPE + " : " + this.txtVrPrefix.Text + this.txtVrNumber.Text, "Delete", this.FormCode, this.txtVrPrefix.Text + this.txtVrNumber.Text);
               DB.CommitTrans();
               this.ClearControls(true);
             }
@@ -314,7 +314,7 @@ namespace JalroNia.Inventory.Transactions
           else
           {
             string[] strArray = EditMode.Split(';');
-            int num1 = (int) General.ShowMessageBox("Transaction in " + strArray[1] + " mode by " + strArray[0] + " machine user name is " + strArray[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+            int num1 = (int) General.ShowMessageBox("Transaction in " + strArray[1] + " mode by " + strArray[0] + " machine user name is " + strArray[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
           }
         }
       }
@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
         return;
       if (this.IsInvoiced)
       {
-        int num = (int) General.ShowMessageBox("This voucher is already Invoiced.Edit not allowed!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+        int num = (int) General.ShowMessageBox("This voucher is already Invoiced.Edit not allowed!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
       }
       else
       {
@@ -335,7 +335,7 @@ namespace JalroNia.Inventory.Transactions
         transactionMaster.TType = "INSI";
         if (General.PRESETWAREHOUSEID > 0L && !(this.LastWarehouseID == General.PRESETWAREHOUSEID))
         {
-          int num = (int) General.ShowMessageBox("Edit is possible only from last warehouse", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+          int num = (int) General.ShowMessageBox("Edit is possible only from last warehouse", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
         else
         {
@@ -361,7 +361,7 @@ namespace JalroNia.Inventory.Transactions
           else
           {
             string[] strArray = EditMode.Split(';');
-            int num = (int) General.ShowMessageBox("Transaction in " + strArray[1] + " mode by " + strArray[0] + " machine user name is " + strArray[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false, (string) null, 0);
+            int num = (int) General.ShowMessageBox("Transaction in " + strArray[1] + " mode by " + strArray[0] + " machine user name is " + strArray[2], "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
           }
         }
       }

@@ -486,7 +486,7 @@ namespace JalroNia.Inventory.Transactions
                             int iNextCol;
                             // These columns jump to the next visible column. When none is left
                             // (-1), focus goes to the first writable column of the next row.
-                            iNextCol = dgvInventory.GetNextVisibleColumn(dgvInventory.FirstVisibleColumnIndex, dgvInventory.CurrentCell.ColumnIndex);
+                            iNextCol = dgvInventory.GetNextVisibleColumn("R", dgvInventory.CurrentCell.ColumnIndex);
                             if (iNextCol != -1)
                             {
                                 dgvInventory.CurrentCell = dgvInventory[iNextCol, dgvInventory.CurrentCell.RowIndex];

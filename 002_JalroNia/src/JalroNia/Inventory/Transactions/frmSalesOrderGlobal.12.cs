@@ -33,7 +33,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 //referencing the textbox control
-                TextBox txtCellText = e.Control as TextBox;
+                System.Windows.Forms.TextBox txtCellText = e.Control as System.Windows.Forms.TextBox;
                 if (txtCellText != null)
                 {
                     //adding the event KeyPress() to

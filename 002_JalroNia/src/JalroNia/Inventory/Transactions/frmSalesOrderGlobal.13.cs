@@ -128,7 +128,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The worker is passed by ref, presumably so the exporter can report progress
                     // that drives progressBar1 through ProgressChanged.
-                    ExportToFast.ToExcelFast(dgvInventory, this.Text, ref backgroundWorker1);
+                    dgvInventory.ToExcelFast(this.Text, ref backgroundWorker1);
                 }
                 else
                 {
@@ -172,7 +172,7 @@ namespace JalroNia.Inventory.Transactions
                 foreach (DataColumn column in dt.Columns)
                 {
                     PdfPCell headerCell = new PdfPCell(new Phrase(column.ColumnName));
-                    headerCell.BackgroundColor = BaseColor.LIGHT_GRAY;
+                    headerCell.BackgroundColor = new BaseColor(System.Drawing.Color.LightGray);
                     pdfTable.AddCell(headerCell);
                 }
 
@@ -448,7 +448,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // Sync runs on a thread-pool thread and is not awaited, so its exceptions do not reach
             // this handler.
-            Task.Run(new Action(SyncInBackground));
+            Task.Run(new Action(SyncCustomers));
         }
 
         protected override void Dispose(bool disposing)

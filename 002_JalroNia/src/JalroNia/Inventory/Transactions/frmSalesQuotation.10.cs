@@ -470,7 +470,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The cast throws for editing controls that are not TextBoxes; the catch skips
                 // those.
-                TextBox tb = (TextBox)e.Control;
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
                 // A handler is added each time an editor is shown, so a reused editing control
                 // builds up repeat subscriptions.
                 tb.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);

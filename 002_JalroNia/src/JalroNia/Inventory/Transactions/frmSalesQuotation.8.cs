@@ -229,7 +229,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Deleting is refused when the voucher's date is on or before the branch's
                     // closed date.
-                    if (new InvAccTransactions().GetClosedDate(this.BRANCHID.ToString()).Date >= this.PrevTransDate)
+                    if (new InvAccTransactions().GetClosedDate(ZenbeVia.General.BRANCHID.ToString()).Date >= this.PrevTransDate)
                     {
                         ZenbeVia.General.ShowMessageBox("Y", "P", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }

@@ -494,7 +494,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbProductUnits.RefreshOnFocus = false;
             this.cbProductUnits.Size = new System.Drawing.Size(91, 21);
             this.cbProductUnits.TabIndex = 128;
-            this.cbProductUnits.UnitID = ((long)(0));
+            this.cbProductUnits.UnitID = ((int)(0));
             this.cbProductUnits.Visible = false;
             this.cbProductUnits.SelectedIndexChanged += new System.EventHandler(this.cbProductUnits_SelectedIndexChanged);
             // 

@@ -169,16 +169,16 @@ namespace JalroNia.Inventory.Transactions
                 // non-empty form type. Otherwise those fields keep their defaults.
                 if (General.IS_APP_GLOBAL&&this.FORMTYPE!="")
                 {
-                    clsTD.SGSTPerc = General.Val(dgvInventory.Rows[i].Cells[colSGSTPercON.Name].FormattedValue.ToString());
-                    clsTD.SGST = General.Val(dgvInventory.Rows[i].Cells[colSGSTON.Name].FormattedValue.ToString());
-                    clsTD.CGSTPerc=General.Val(dgvInventory.Rows[i].Cells[colCGSTPerON.Name].FormattedValue.ToString());
-                    clsTD.CGST=General.Val(dgvInventory.Rows[i].Cells[colCGST.Name].FormattedValue.ToString());
-                    clsTD.IGSTPerc=General.Val(dgvInventory.Rows[i].Cells[colIGSTPer.Name].FormattedValue.ToString());
-                    clsTD.IGST=General.Val(dgvInventory.Rows[i].Cells[colIGST.Name].FormattedValue.ToString());
-                    clsTD.CessPerc= General.Val(dgvInventory.Rows[i].Cells[colCessPer.Name].FormattedValue.ToString());
-                    clsTD.Cess=General.Val(dgvInventory.Rows[i].Cells[colCess.Name].FormattedValue.ToString());
-                    clsTD.AdditionalCessPerc=General.Val(dgvInventory.Rows[i].Cells[colAddCessPer.Name].FormattedValue.ToString());
-                    clsTD.AdditionalCess=General.Val(dgvInventory.Rows[i].Cells[colAddCess.Name].FormattedValue.ToString());
+                    clsTD.SGSTPerc = General.Val(dgvInventory.Rows[i].Cells[SGSTPerc.Name].FormattedValue.ToString());
+                    clsTD.SGST = General.Val(dgvInventory.Rows[i].Cells[SGSTAmt.Name].FormattedValue.ToString());
+                    clsTD.CGSTPerc=General.Val(dgvInventory.Rows[i].Cells[CGSTPerc.Name].FormattedValue.ToString());
+                    clsTD.CGST=General.Val(dgvInventory.Rows[i].Cells[CGSTAmt.Name].FormattedValue.ToString());
+                    clsTD.IGSTPerc=General.Val(dgvInventory.Rows[i].Cells[IGSTPerc.Name].FormattedValue.ToString());
+                    clsTD.IGST=General.Val(dgvInventory.Rows[i].Cells[IGSTAMt.Name].FormattedValue.ToString());
+                    clsTD.CessPerc= General.Val(dgvInventory.Rows[i].Cells[CessPerc.Name].FormattedValue.ToString());
+                    clsTD.Cess=General.Val(dgvInventory.Rows[i].Cells[CessAmt.Name].FormattedValue.ToString());
+                    clsTD.AdditionalCessPerc=General.Val(dgvInventory.Rows[i].Cells[AddnlCessPerc.Name].FormattedValue.ToString());
+                    clsTD.AdditionalCess=General.Val(dgvInventory.Rows[i].Cells[AddnlCessAmt.Name].FormattedValue.ToString());
                 }
 
                 // This value is always overwritten by the branch below, either the unit-quantity

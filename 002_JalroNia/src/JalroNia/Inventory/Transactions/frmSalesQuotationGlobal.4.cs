@@ -487,11 +487,11 @@ namespace JalroNia.Inventory.Transactions
                     // the compensation margin.
                     DiscRate = rate - (rate * discpercent / 100) + (rate * (sgstper + cgstper + igstper + utgstper) / 100);
 
-                    dgvInventory.Rows[Current_Row].Cells["CgstAmt"].Value = cgstAmt.ToString(General.GetFormattedValue());
-                    dgvInventory.Rows[Current_Row].Cells["SgstAmt"].Value = sgstAmt.ToString(General.GetFormattedValue());
-                    dgvInventory.Rows[Current_Row].Cells["IgstAmt"].Value = igstAmt.ToString(General.GetFormattedValue());
-                    dgvInventory.Rows[Current_Row].Cells["UtgstAmt"].Value = comAmt.ToString(General.GetFormattedValue());
-                    dgvInventory.Rows[Current_Row].Cells["CompMarginAmt"].Value = compAmt.ToString(General.GetFormattedValue());
+                    dgvInventory.Rows[Current_Row].Cells["CgstAmt"].Value = cgstAmt.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[Current_Row].Cells["SgstAmt"].Value = sgstAmt.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[Current_Row].Cells["IgstAmt"].Value = igstAmt.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[Current_Row].Cells["UtgstAmt"].Value = comAmt.ToString(General.GetNumericFormat());
+                    dgvInventory.Rows[Current_Row].Cells["CompMarginAmt"].Value = compAmt.ToString(General.GetNumericFormat());
                     LineAmountWithTax = lineamt + cgstAmt + sgstAmt + igstAmt + comAmt + compAmt + Proc;
                 }
                 else

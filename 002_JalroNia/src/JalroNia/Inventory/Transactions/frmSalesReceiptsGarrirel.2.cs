@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnSalesReturn_Click(object sender, EventArgs e)
         {
-            frmSalesReturns SalesReturns = new frmSalesReturns(0, "", "SLSRET", "", "0");
+            frmSalesReturns SalesReturns = new frmSalesReturns("0", "", "SLSRET", "", "0");
             SalesReturns.Show();
         }
 
@@ -139,7 +139,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPayments_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.frmAccTransaction newAccTransForm = new JalroNia.Accounts.Transactions.frmAccTransaction(15, "", "", "69", "", "");
+            JalroNia.Accounts.Transactions.frmAccTransaction newAccTransForm = new JalroNia.Accounts.Transactions.frmAccTransaction("15", "", "", "69", "", "");
             newAccTransForm.Show();
         }
 
@@ -150,7 +150,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnReceipt_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Transactions.frmAccTransaction newAccTransForm = new JalroNia.Accounts.Transactions.frmAccTransaction(16, "", "", "69", "", "");
+            JalroNia.Accounts.Transactions.frmAccTransaction newAccTransForm = new JalroNia.Accounts.Transactions.frmAccTransaction("16", "", "", "69", "", "");
             newAccTransForm.Show();
         }
 

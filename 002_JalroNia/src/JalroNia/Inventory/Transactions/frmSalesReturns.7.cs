@@ -153,14 +153,14 @@ namespace JalroNia.Inventory.Transactions
             // item code and returns quantity or price by ref. The cell is then overwritten so the
             // reload below searches by the item code.
             if(DTable.Rows.Count == 0)
-                if((!wf && MainSettings.BusinessType == (int)Businesstype.Retail) || MainSettings.BusinessType == (int)Businesstype.POSUAE)
+                if((!wf && MainSettings.BusinessType == Businesstype.Retail) || MainSettings.BusinessType == Businesstype.POSUAE)
                 {
                     // Type 2 decodes quantity and type 0 decodes price. Type 3 chooses by the
                     // first digit, quantity for 0 to 5 and price for 6 to 9. Type 4 decodes price
                     // with a decoder that takes no start-bit argument.
-                    if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == 2) { ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref sBarcode, ref WQty, true); dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
-                    else if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == 0) { ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref sBarcode, ref WPrice, true, ref WQty); if(WQty == 0) WQty = 1; dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
-                    else if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == 3)
+                    if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == "2") { ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref sBarcode, ref WQty, true); dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
+                    else if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == "0") { ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref sBarcode, ref WPrice, true, ref WQty); if(WQty == 0) WQty = 1; dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
+                    else if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == "3")
                     {
                         int FirstDigit = 0;
                         // A non-digit first character leaves FirstDigit at 0, so the quantity
@@ -169,7 +169,7 @@ namespace JalroNia.Inventory.Transactions
                         if(FirstDigit >= 0 && FirstDigit < 6) { ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref sBarcode, ref WQty, true); dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
                         else if(FirstDigit >= 6 && FirstDigit < 10) { ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref sBarcode, ref WPrice, true, ref WQty); if(WQty == 0) WQty = 1; dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
                     }
-                    else if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == 4) { ZenbeVia.General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref sBarcode, ref WPrice, true, ref WQty); if(WQty == 0) WQty = 1; dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
+                    else if(sBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType == "4") { ZenbeVia.General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref sBarcode, ref WPrice, true, ref WQty); if(WQty == 0) WQty = 1; dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
                     else if(sBarcode.Length == 14 && sBarcode.Substring(0, 3) == "210") { ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref sBarcode, ref WQty, false); dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
                     else if(sBarcode.Length == 14 && sBarcode.Substring(0, 2) == "22") { ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref sBarcode, ref WPrice, false, ref WQty); if(WQty == 0) WQty = 1; dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
                     else if(sBarcode.Length == 13 && sBarcode.Substring(0, 2) == "22") { ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref sBarcode, ref WQty, false); dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value = sBarcode; }
@@ -365,7 +365,7 @@ namespace JalroNia.Inventory.Transactions
                         InStrFromView = "";
                     }
                 }
-                if(FORMTYPE == (int)VoucherType.Sales)
+                if(FORMTYPE == ((int)VoucherType.Sales).ToString())
                 {
                     dgvInventory.CurrentRow.Cells[ColTotal.Index].Value = System.Convert.ToDouble(DTable.Rows[0][ColSalesQuote.Name]).ToString(ColSalesQuote.DefaultCellStyle.Format);
                     dgvInventory.CurrentRow.Cells[ColSaleRate.Index].Value = System.Convert.ToDouble(DTable.Rows[0][ColSaleRate.Name]).ToString(ColSaleRate.DefaultCellStyle.Format);
@@ -388,7 +388,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
                 // The cursor moves to the next visible cell after the product name, or to the
                 // first writable cell of the next row.
-                int colIndex = dgvInventory.GetNextVisibleColumn(ColQty.Index, dgvInventory.Columns[ColProductName.Name].Index);
+                int colIndex = dgvInventory.GetNextVisibleColumn(ColQty.Name, dgvInventory.Columns[ColProductName.Name].Index);
                 if(colIndex != -1)
                 {
                     dgvInventory.CurrentCell = dgvInventory[colIndex, dgvInventory.CurrentCell.RowIndex];

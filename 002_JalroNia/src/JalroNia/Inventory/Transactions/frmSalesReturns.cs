@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // A financial year status of 1 turns off editing, deleting and saving whatever the
             // user rights are. Print and summary buttons are left as they are.
-            if (ZenbeVia.General.FINACIALYEARSTATUS == 1)
+            if (ZenbeVia.General.FINACIALYEARSTATUS == "1")
             {
                 btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
@@ -157,7 +157,7 @@ namespace JalroNia.Inventory.Transactions
                 return false;
             }
             InvAccTransactions objCDT = new InvAccTransactions();
-            DateTime ClosedDate = objCDT.GetClosedDate(ZenbeVia.Settings.MainSettings.BranchID);
+            DateTime ClosedDate = objCDT.GetClosedDate("");
             // Saving is refused on or before the branch's closed date. When editing, the stored
             // date of the old transaction must also be after the closed date, so a closed period
             // cannot be changed by moving the date forward.
@@ -234,7 +234,7 @@ namespace JalroNia.Inventory.Transactions
             // For this database, every serial in a row must have been sold to the selected party.
             // The missing serials are gathered, one per line with its row number, so all of them
             // are reported in one message.
-            if (General.DBID_VALUE == (long)DBIDValues.Brabenor_Final)
+            if (General.DBID_VALUE == DBIDValues.Brabenor_Final)
             {
                 string str = "";
                 for (int i = 0; i < freeRow; i++)
@@ -262,7 +262,7 @@ namespace JalroNia.Inventory.Transactions
             // For other databases, serials are checked against stock and against duplicates in
             // other vouchers of this type. A lookup that throws is swallowed and that serial is
             // not checked.
-            if (ZenbeVia.General.DBID_VALUE != (long)DBIDValues.Brabenor_Final)
+            if (ZenbeVia.General.DBID_VALUE != DBIDValues.Brabenor_Final)
             {
                 for (int i = 0; i < freeRow; i++)
                 {
@@ -305,7 +305,7 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // For this database the remarks field holds a case number and must not be empty.
-            if (ZenbeVia.General.DBID_VALUE == (long)DBIDValues.Brabenor_Final)
+            if (ZenbeVia.General.DBID_VALUE == DBIDValues.Brabenor_Final)
             {
                 if (txtRemarks.Text == "")
                 {

@@ -155,7 +155,7 @@ namespace JalroNia.Inventory.Transactions
             // Weighing-scale decoding is tried only when every filter failed and no plain barcode
             // matched.
             if (dtbl.Rows.Count == 0)
-                if (!ProductMatchBarCode && (ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.DataAccess.BusinessTypes.Restaurant || ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.DataAccess.BusinessTypes.LiquarStore || ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.DataAccess.BusinessTypes.Grocery))
+                if (!ProductMatchBarCode && (ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.BusinessTypes.RESTAURANT || ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.BusinessTypes.LiquarStore || ZenbeVia.Settings.MainSettings.BusinessType != ZenbeVia.BusinessTypes.Grocery))
                 {
                     // The checks run in order, and the first matching length, setting or prefix
                     // wins. The configured 13-digit formats are tested before the fixed prefix

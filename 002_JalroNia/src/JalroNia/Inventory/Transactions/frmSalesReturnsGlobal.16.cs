@@ -532,7 +532,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                int prevColPos = dgvInventory.GetNextVisibleColumn(-1, dgvInventory.FirstDisplayedScrollingColumnIndex);
+                int prevColPos = dgvInventory.GetNextVisibleColumn("L", dgvInventory.FirstDisplayedScrollingColumnIndex);
                 // Moves only when the first displayed column is past column 0.
                 if (dgvInventory.FirstDisplayedScrollingColumnIndex > 0) dgvInventory.FirstDisplayedScrollingColumnIndex = prevColPos;
             }
@@ -546,7 +546,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                int nextColPos = dgvInventory.GetNextVisibleColumn(1, dgvInventory.FirstDisplayedScrollingColumnIndex);
+                int nextColPos = dgvInventory.GetNextVisibleColumn("R", dgvInventory.FirstDisplayedScrollingColumnIndex);
                 if (dgvInventory.Columns.Count > dgvInventory.FirstDisplayedScrollingColumnIndex && nextColPos != -1) dgvInventory.FirstDisplayedScrollingColumnIndex = nextColPos;
             }
             catch (Exception)

@@ -964,6 +964,8 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn SalesPrice;
         private System.Windows.Forms.DataGridViewTextBoxColumn StickerQty;
         private System.Windows.Forms.DataGridViewTextBoxColumn Cost;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Margin;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Size;
         private System.Windows.Forms.DataGridViewTextBoxColumn BatchCreated;
         private System.Windows.Forms.DataGridViewTextBoxColumn BarcodePrinted;
         private System.Windows.Forms.DataGridViewLinkColumn RemoveCol;

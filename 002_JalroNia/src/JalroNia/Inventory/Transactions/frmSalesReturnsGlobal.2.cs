@@ -310,7 +310,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // Check Whether The Transaction Entered Is The Closing Date Of The Financial Year
                 IxdeNex.Transaction.InvAccTransactions ObjTranxMaster = new IxdeNex.Transaction.InvAccTransactions();
-                CheckDate = ObjTranxMaster.GetClosedDate(ZenbeVia.General.DBName);
+                CheckDate = ObjTranxMaster.GetClosedDate(ZenbeVia.DB.Dbname);
                 // Dates on or before the last year-end date are refused, so the first allowed date
                 // is the day after the closing date.
                 if (CheckDate.Date >= dtpTransDate.Value.Date)

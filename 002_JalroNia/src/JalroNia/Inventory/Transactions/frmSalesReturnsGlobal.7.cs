@@ -54,7 +54,7 @@ namespace JalroNia.Inventory.Transactions
              // The action is logged before the voucher is looked up, so an entry is written even
              // when nothing loads. The reference is the prefix and number as typed on screen, not
              // as stored.
-             General.SaveUserActions("Edit " + InvMaster.VoucherType + " Voucher " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, Settings.MainSettings.ModuleID, UserFunctions.Edit, txtVrPrefix.Text + txtVrNumber.Text);
+             General.SaveUserActions("Edit " + InvMaster.VoucherType + " Voucher " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, Settings.MainSettings.ModuleID, ZenbeVia.General.UserAction.Edit, txtVrPrefix.Text + txtVrNumber.Text);
            
             dsInvMaster = InvMaster.LoadInvTransactionMasterByVouchNo();
             if (InvokeUsingVoucherNumber)

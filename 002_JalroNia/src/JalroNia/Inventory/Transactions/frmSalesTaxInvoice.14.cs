@@ -420,7 +420,7 @@ namespace JalroNia.Inventory.Transactions
                                 if ((qty) > General.Val(dgvInventory.CurrentRow.Cells["AvlblQty"].FormattedValue))
                                 {
                                     General.ShowMessageBox("Batch no: " + dgvInventory.CurrentRow.Cells["BatchNo"].FormattedValue.ToString() + " shows negative stock: " + ((qty) - (General.Val(dgvInventory.CurrentRow.Cells["AvlblQty"].FormattedValue))).ToString(General.GetNumericFormat()),
-                                    Briterel.APPLICATIONNAME, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     return;
                                 }
                             }
@@ -437,7 +437,7 @@ namespace JalroNia.Inventory.Transactions
                                 if ((qty) > General.Val(dgvInventory.CurrentRow.Cells["AvlblQty"].FormattedValue))
                                 {
                                     General.ShowMessageBox("Batch no: " + dgvInventory.CurrentRow.Cells["BatchNo"].FormattedValue.ToString() + " shows negative stock: " + ((qty) - (General.Val(dgvInventory.CurrentRow.Cells["AvlblQty"].FormattedValue))).ToString(General.GetNumericFormat()),
-                                    Briterel.APPLICATIONNAME, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                 }
                             }
 
@@ -461,7 +461,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 if (ZenbeVia.General.Val(txtData.Text) == 0)
                                 {
-                                    ZenbeVia.General.ShowMessageBox("Quantity cannot be empty", Briterel.APPLICATIONNAME, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    ZenbeVia.General.ShowMessageBox("Quantity cannot be empty", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     return;
                                 }
                             }
@@ -521,7 +521,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 if (ZenbeVia.General.Val(txtData.Text) == 0)
                                 {
-                                    ZenbeVia.General.ShowMessageBox("Rate cannot be empty", Briterel.APPLICATIONNAME, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                                    ZenbeVia.General.ShowMessageBox("Rate cannot be empty", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                     return;
                                 }
                             }

@@ -31,7 +31,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                TextBox tb = (TextBox)e.Control;
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
                 tb.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }
             catch (Exception ex)
@@ -378,7 +378,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            JalroNia.Accounts.Masters.frmLedgerList ffrmPartyList = new JalroNia.Accounts.Masters.frmLedgerList(ref this.cbParty);
+            JalroNia.frmLedgerList ffrmPartyList = new JalroNia.frmLedgerList(ref this.cbParty);
             ffrmPartyList.PartyCategory = "PARTY";//the ledger ac type will be Party
             ffrmPartyList.AccType = "SUNDRY DEBTORS"; //the ledger ac type will be party and is sundry debtors
             ffrmPartyList.ShowDialog();
@@ -666,7 +666,7 @@ namespace JalroNia.Inventory.Transactions
 
                 if (objParent != null)
                 {
-                    frmSalesTaxInvoice pending = new frmSalesTaxInvoice("WORK ORDER_Delivery", "", this.FORMTYPE, Convert.ToInt64(0), this.InvTransMasterID);
+                    frmSalesTaxInvoice pending = new frmSalesTaxInvoice("WORK ORDER_Delivery", "", this.FORMTYPE, this.FormCode, "WORK ORDER_Delivery", this.InvTransMasterID, false);
 
                     pending.obParent = objParent;
                     objParent.obChild = pending;

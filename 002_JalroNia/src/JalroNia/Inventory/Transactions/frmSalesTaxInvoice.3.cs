@@ -87,14 +87,14 @@ namespace JalroNia.Inventory.Transactions
             }
             // Mode 1 blocks the save when the credit limit is exceeded. Mode 2 shows the same
             // warning but lets the save continue.
-            if (AccountsSettings.BlockOnCreditLimit == 1)
+            if (AccountsSettings.BlockOnCreditLimit == "1")
                 if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ""))
                 {
                     General.ShowMessageBox("Credit Limit Has Been Exceeded For This Customer. Entry Cant Be Saved", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                         MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
                 }
-                if (AccountsSettings.BlockOnCreditLimit == 2) 
+                if (AccountsSettings.BlockOnCreditLimit == "2") 
                 if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ""))
                 {
                     General.ShowMessageBox("Credit Limit Has Been Exceeded For This Customer", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -200,7 +200,7 @@ namespace JalroNia.Inventory.Transactions
                 }
             // Only setting value 1 enforces the stock check. The available column is taken to be
             // in base units.
-            if (InventorySettings.ShowNegativeStockWarning == 1)
+            if (InventorySettings.ShowNegativeStockWarning == "1")
             {                
                 for (int i = 0; i < iRows; i++)
                 {
@@ -227,7 +227,7 @@ namespace JalroNia.Inventory.Transactions
                     
                 }
             }
-            if (MainSettings.ShowRateWarnings == 1)
+            if (MainSettings.ShowRateWarnings == "1")
             {
                 for (int iRow = 0; iRow < iRows; iRow++)
                 {
@@ -261,7 +261,7 @@ namespace JalroNia.Inventory.Transactions
                            if (General.ShowMessageBox("Rate is zero pls verify Row : " + (iRow + 1).ToString() + " .Do You Want To Continue", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
                      MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No)
                            {
-                               dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstUsableColumn, iRow];
+                               dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, iRow];
                                return false;
                            }
                        }

@@ -22,7 +22,7 @@ namespace JalroNia.Inventory.Transactions
         private void frmInvTransaction_Load(object sender, EventArgs e)
         {
             Initialize();
-            ZenbeVia.General.SaveUserActions(Constants.FormLoad, this.Name, this.Text.ToString(),
+            ZenbeVia.General.SaveUserActions(ZenbeVia.Constants.FormLoad, this.Name, this.Text.ToString(),
                 this.txtVrPrefix.Text + this.txtVrNumber.Text);
             // Any batch criterion other than "NONE" unticks the in-search option when the form
             // loads.
@@ -144,7 +144,7 @@ namespace JalroNia.Inventory.Transactions
 
                 if (Count > 0)
                 {
-                    if (ZenbeVia.General.DBID_VALUE != Constants.ZENTAREX_APPLIANCES)
+                    if (ZenbeVia.General.DBID_VALUE != ZenbeVia.Constants.ZENTAREX_APPLIANCES)
                     {
                         string cellValue = this.dgvInventory.CurrentRow.Cells["Dgv_BarCode"].FormattedValue.ToString();
                         new JalroNia.Inventory.Masters.frmSelectFlavor(ref dgvInventory,
@@ -204,8 +204,8 @@ namespace JalroNia.Inventory.Transactions
                     // the check with AllowDuplicate still false.
                     if (dgvInventory.Rows[i].Cells["Dgv_BarCode"].Value.ToString() == AutoBarcode)
                     {
-                        if (ZenbeVia.General.ShowMessageBox(Constants.Msg_Duplicate + (i + 1).ToString() +
-                                                                    Constants.Msg_DupContinue, Constants.Caption,
+                        if (ZenbeVia.General.ShowMessageBox(ZenbeVia.Constants.Msg_Duplicate + (i + 1).ToString() +
+                                                                    ZenbeVia.Constants.Msg_DupContinue, ZenbeVia.General.Caption,
                                 MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
                             // Answering Yes moves the focus to the Qty cell of the existing row so
@@ -257,7 +257,7 @@ namespace JalroNia.Inventory.Transactions
                 Qtystr = Qtystr.Substring(0, 2) + "." + Qtystr.Substring(2);
                 // Any failure here, such as a barcode shorter than five characters, is swallowed
                 // by the catch, so Qty and barcode keep whatever values they had on entry.
-                Qty = General.Val(Qtystr);
+                Qty = ZenbeVia.General.Val(Qtystr);
                 barcode = barcodestr;
             }
             catch (Exception)
@@ -278,7 +278,7 @@ namespace JalroNia.Inventory.Transactions
                     Pricestr = barcode.Substring(barcode.Length - 5);
                     barcodestr = barcode.Substring(0, barcode.Length - 5);
                     Pricestr = Pricestr.Substring(0, 3) + "." + Pricestr.Substring(3);
-                    Price = General.Val(Pricestr);
+                    Price = ZenbeVia.General.Val(Pricestr);
                     barcode = barcodestr;
                 }
                 else
@@ -291,7 +291,7 @@ namespace JalroNia.Inventory.Transactions
                     Pricestr = barcode.Substring(barcode.Length - 6);
                     barcodestr = barcode.Substring(0, barcode.Length - 6);
                     Pricestr = Pricestr.Substring(0, 4) + "." + Pricestr.Substring(4);
-                    Price = General.Val(Pricestr);
+                    Price = ZenbeVia.General.Val(Pricestr);
                     barcode = barcodestr;
                 }
             }

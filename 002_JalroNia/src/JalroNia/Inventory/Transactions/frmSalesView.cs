@@ -11,7 +11,7 @@ using JalroNia.Accounts.Transactions;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
-    public class frmSalesView : ZenbeVia.Windows.Forms.Form
+    public partial class frmSalesView : ZenbeVia.Windows.Forms.Form
     {
         #region Variable Declarations
         long InvTransactionMasterID;

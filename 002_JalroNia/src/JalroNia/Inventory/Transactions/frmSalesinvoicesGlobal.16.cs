@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions
 					this.dgvInventory.Rows[i].Cells[ACTUALRATE].Value = ds.Tables[0].Rows[i]["ACTUALRATE"].ToString();
 					this.dgvInventory.Rows[i].Cells[DISCPERCAMOUNT].Value = ds.Tables[0].Rows[i]["DISCPERCAMOUNT"].ToString();
                     this.dgvInventory.Rows[i].Cells[DISCPERCENTAGE].Value = ds.Tables[0].Rows[i]["DISCPERCENTAGE"].ToString();
-                    this.dgvInventory.Rows[i].Cells[MRP].Value = ds.Tables[0].Rows[i]["MRP"].ToString();
+                    this.dgvInventory.Rows[i].Cells[MRP.Name].Value = ds.Tables[0].Rows[i]["MRP"].ToString();
 					this.dgvInventory.Rows[i].Cells[UNITID].Value = ds.Tables[0].Rows[i]["UNITID"].ToString();
 					this.dgvInventory.Rows[i].Cells[INCLUSIVERATE].Value = ds.Tables[0].Rows[i]["INCLUSIVERATE"].ToString();
 					this.dgvInventory.Rows[i].Cells[ACTUALQUANTITY].Value = ZenbeVia.General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["ACTUALQUANTITY"].ToString()));
@@ -74,7 +74,7 @@ namespace JalroNia.Inventory.Transactions
 						this.dgvInventory.Rows[i].Cells[PRIMARYQTY].Value = primaryqty.ToString();
 					}
 					if (ZenbeVia.Settings.InventorySettings.SetMagininSales) {
-						this.dgvInventory.Rows[i].Cells[MRP].Value = ZenbeVia.General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["COSTRATE"].ToString()));
+						this.dgvInventory.Rows[i].Cells[MRP.Name].Value = ZenbeVia.General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["COSTRATE"].ToString()));
 						this.dgvInventory.Rows[i].Cells[COMMISSION].Value = ZenbeVia.General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["NETAMOUNT"].ToString()));
 					}
 					this.dgvInventory.Rows[i].Cells[VAT].Value = ZenbeVia.General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["VAT"].ToString()));

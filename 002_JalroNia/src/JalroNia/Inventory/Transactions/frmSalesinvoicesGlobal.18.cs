@@ -246,19 +246,19 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // Types 1 to 4 apply only to 13-character scans. Type 1 carries a quantity
                         // (tmpw), type 2 carries a price (PriceTmpW).
-                        if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 1)
+                        if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "1")
                         {
                             General.GetQtyAndBarcodeWhegingBarcode(ref Data, ref tmpw);
                             dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value = Data;
                         }
-                        else if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 2)
+                        else if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "2")
                         {
                             General.GetPriceAndBarcodeWhegingBarcode(ref Data, ref PriceTmpW, true, ref tmpw);
                             // A price barcode that yields no weight still bills a quantity of 1.
                             if (tmpw == 0) tmpw = 1;
                             dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value = Data;
                         }
-                        else if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 3)
+                        else if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "3")
                         {
                             //enum for price and qty
                             int _enumType = 0;
@@ -285,7 +285,7 @@ namespace JalroNia.Inventory.Transactions
 
                             }
                         }
-                        else if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 4)
+                        else if (Data.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "4")
                         {
                             General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref Data, ref PriceTmpW, true, ref tmpw);
                             if (tmpw == 0) tmpw = 1;
@@ -961,7 +961,7 @@ namespace JalroNia.Inventory.Transactions
                             // The result is -1 when no visible writable column follows. A merged
                             // auto-increment row also forces -1, so the cursor goes to a fresh row
                             // instead.
-                            int _ft = dgvInventory.GetNextVisibleColumn(dgvInventory.FirstVisibleWritableColumnIndex - 1, dgvInventory.Columns["colIB_Description"].Index);
+                            int _ft = dgvInventory.GetNextVisibleColumn("R", dgvInventory.Columns["colIB_Description"].Index);
                             if (General.Val(dgvInventory.CurrentRow.Cells["colIE_BillQty"].Value) > 0 && chkAutoIncrement.Checked)
                             {
                                 _ft = -1;

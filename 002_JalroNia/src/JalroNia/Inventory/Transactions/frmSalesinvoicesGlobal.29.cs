@@ -164,7 +164,7 @@ namespace JalroNia.Inventory.Transactions
         {
             ZenbeVia.General.ShowPoleDisplay("Total : " + lblGrandTotal.Text, "");
             string htmlstr = "";
-            if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == true)
+            if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "1")
             {
                 // The credit-limit message only informs the user here; the tender dialog still
                 // opens afterwards.
@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
         private int Tender()
         {
             // This voucher type skips tendering entirely and counts as accepted.
-            if (VOUCHERTYPE == 10)
+            if (VOUCHERTYPE == "10")
             {
                 return 1;
             }
@@ -324,7 +324,7 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.COUNTERWISECASHLEDGERID > 0 && ZenbeVia.Settings.AccountsSettings.AllowSalesCounter == true)
             {
                 cbParty.SelectedValue = ZenbeVia.General.COUNTERWISECASHLEDGERID;
-                if (FORMTYPE != 4) cbParty.Enabled = false;
+                if (FORMTYPE != "4") cbParty.Enabled = false;
 
                 if (ZenbeVia.General.IsMaintainshift == false)
                 {

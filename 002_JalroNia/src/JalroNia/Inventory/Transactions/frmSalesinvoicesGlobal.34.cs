@@ -213,7 +213,7 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.Rows[rowIndex].Cells[Others.ACTUAL_QUANTITY].Value = 0;
                                     dgvInventory.Rows[rowIndex].Cells[Others.CASES].Value = 0;
                                     dgvInventory.Rows[rowIndex].Cells[Others.TOTAL_QUANTITY].Value = 0;
-                                    dgvInventory.Rows[rowIndex].Cells[Cost.SALES_PRICE1].Value = 0;
+                                    dgvInventory.Rows[rowIndex].Cells[SalesPrice.Name].Value = 0;
                                     dgvInventory.Rows[rowIndex].Cells[Amounts.DISC_PERCE1].Value = 0;
                                     // This Tag is what later counts find, so it must hold the main
                                     // BatchID for this row to count as given free.
@@ -338,7 +338,7 @@ namespace JalroNia.Inventory.Transactions
                                                 dgvInventory.Rows[item.Index].Cells[Others.CASES].Value = 0;
                                                 dgvInventory.Rows[item.Index].Cells[Others.TOTAL_QUANTITY].Value = 0;
 
-                                                dgvInventory.Rows[item.Index].Cells[Cost.SALES_PRICE1].Value = 0;
+                                                dgvInventory.Rows[item.Index].Cells[SalesPrice.Name].Value = 0;
                                                 dgvInventory.Rows[item.Index].Cells[Quantity.QUANTITY].Value = 0;
                                                 dgvInventory.Rows[item.Index].Cells[Amounts.DISC_PERCE1].Value = 0;
                                                 dgvInventory.Rows[item.Index].Cells[Others.FOC_QUANTITY].Value = FQty.ToString();
@@ -375,7 +375,7 @@ namespace JalroNia.Inventory.Transactions
                                                 // When a row holds more than is still owed, it keeps
                                                 // FQty - FreeQty1 as paid. The owed part is then
                                                 // added as a separate free item, and the loop ends.
-                                                var grdGridControl = dgvInventory.Rows[item.Index].Cells[dgvInventory.Columns[Product.CODE].Index];
+                                                var grdGridControl = dgvInventory.Rows[item.Index].Cells[dgvInventory.Columns[PCode.Name].Index];
 
                                                 dgvInventory.CurrentCell = grdGridControl;
                                                 dgvInventory.Rows[item.Index].Cells[Quantity.QUANTITY].Value = FQty - FreeQty1;

@@ -19,7 +19,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Saves this checkbox state as "True" or "False" in a file in the startup folder.
                 // ShowCustomersAfterSales reads it back.
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(StartupPath + "\\0105585654460");
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(Application.StartupPath + "\\0105585654460");
                 sw.WriteLine(chkShowCustomerSelectionAfterSales.Checked.ToString());
                 sw.Close();
             }
@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions
                 string red = "";
                 // If the file is missing or its first line is not a boolean, the exception is
                 // swallowed and the checkbox keeps its current state.
-                System.IO.StreamReader sr = new System.IO.StreamReader(StartupPath + "\\0105585654460");
+                System.IO.StreamReader sr = new System.IO.StreamReader(Application.StartupPath + "\\0105585654460");
                 red = sr.ReadLine();
                 sr.Close();
                 // Setting Checked raises CheckedChanged when the value changes, which writes the
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Keeps the search popup preference in its own file, using the same "True"/"False"
                 // format.
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(StartupPath + "\\0105585654490");
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(Application.StartupPath + "\\0105585654490");
 
                 sw.WriteLine(chkShowSearchPopupWindowAutomatically.Checked.ToString());
                 sw.Close();
@@ -190,7 +190,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The presence of LabelMaster.txt in the startup folder selects the WinBarCode
                 // printer path. Without that file, the BarCode path is used.
-                FileInfo stp = new System.IO.FileInfo(StartupPath + "\\LabelMaster.txt");
+                FileInfo stp = new System.IO.FileInfo(Application.StartupPath + "\\LabelMaster.txt");
                 if (stp.Exists == true)
                 {
                     PrintWinBarcode();

@@ -215,8 +215,8 @@ namespace JalroNia.Inventory.Transactions
                                                         // Convert.ToInt64 throws if SRvouxhernumber is not
                                                         // numeric. The surrounding catch turns that into a
                                                         // message.
-                                                        inventoryTransMaster.UpdateInvTransactionMasterIsInvoiced(ZenbeVia.General.UPDATED_BY, Convert.ToInt64(SRvouxhernumber), true, Srformtype, SRvouxherprifix);
-                                                        inventoryTransMaster.InsertSRAmountDetails(ZenbeVia.General.UPDATED_BY, Convert.ToInt64(SRvouxhernumber), Srformtype, SRvouxherprifix, InID);
+                                                        inventoryTransMaster.UpdateInvTransactionMasterIsInvoiced("ST", Convert.ToInt64(SRvouxhernumber), true, Srformtype, SRvouxherprifix);
+                                                        inventoryTransMaster.InsertSRAmountDetails("ST", Convert.ToInt64(SRvouxhernumber), Srformtype, SRvouxherprifix, InID);
                                                         inventoryTransMaster = null;
                                                     }
                                                 }

@@ -220,7 +220,7 @@ namespace JalroNia.Inventory.Transactions
                     ZenbeVia.General.ShowMessageBox("Invalid Grand Total", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, showInTaskbar: false);
                     return false;
                 }
-                if (ZenbeVia.Settings.InventorySettings.BlockBillDiscount == 0 && ZenbeVia.General.Val(txtBillDiscount.Text) > 0.0 && ZenbeVia.General.Val(txtBillDiscount.Text) > ZenbeVia.Settings.InventorySettings.DiscontAuthorizationIfDiscountAbove)
+                if (ZenbeVia.Settings.InventorySettings.BlockBillDiscount == "0" && ZenbeVia.General.Val(txtBillDiscount.Text) > 0.0 && ZenbeVia.General.Val(txtBillDiscount.Text) > ZenbeVia.Settings.InventorySettings.DiscontAuthorizationIfDiscountAbove)
                 {
                     IsAuthorised = false;
                     string project = "Bill Discount:" + txtBillDiscount.Text + "\nTransaction:" + VOUCHERTYPE + "\nType:" + FORMTYPE + "\nVchNo:" + txtVrPrefix.Text + txtVrNumber.Text;
@@ -286,19 +286,19 @@ namespace JalroNia.Inventory.Transactions
                     return false;
                 }
                 string strcredit = "";
-                if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == 1 && checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref strcredit))
+                if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "1" && checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref strcredit))
                 {
                     ZenbeVia.General.ShowMessageBox(strcredit + "\nCannot Save", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, showInTaskbar: false);
                     return false;
                 }
                 if (!ZenbeVia.Settings.AccountsSettings.ShowTenderDialogInSales)
                 {
-                    if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == 2 && checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref strcredit) && ZenbeVia.General.Val(lblGrandTotal.Text) > ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text))
+                    if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "2" && checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref strcredit) && ZenbeVia.General.Val(lblGrandTotal.Text) > ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text))
                     {
                         ZenbeVia.General.ShowMessageBox(Msg + "\nCan Not Save the Bill Including Entire Credit", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, showInTaskbar: false);
                         return false;
                     }
-                    if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == 0 && checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref strcredit))
+                    if (ZenbeVia.Settings.AccountsSettings.BlockOnCreditLimit == "0" && checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref strcredit))
                     {
                         ZenbeVia.General.ShowMessageBox(strcredit, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, showInTaskbar: false);
                     }
@@ -384,7 +384,7 @@ namespace JalroNia.Inventory.Transactions
                         double totSales = 0.0;
                         if (dgvInventory.Rows[i].Cells["type"].FormattedValue.ToString() == "Items")
                         {
-                            totSales = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells["inv_no"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells["Warehouse"].Value.ToString()), i, gridcount);
+                            totSales = (double)GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells["inv_no"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells["Warehouse"].Value.ToString()), i, gridcount);
                             double totStock = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["stock"].FormattedValue);
                             if (totSales > totStock)
                             {
@@ -394,7 +394,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
                 }
-                if (ZenbeVia.Settings.MainSettings.ShowRateWarnings == 1 && (FORMTYPE != "STOCK TRANSFER" || !ZenbeVia.Settings.InventorySettings.UseCostForStockTransferToBranch))
+                if (ZenbeVia.Settings.MainSettings.ShowRateWarnings == "1" && (FORMTYPE != "STOCK TRANSFER" || !ZenbeVia.Settings.InventorySettings.UseCostForStockTransferToBranch))
                 {
                     for (int i = 0; i < gridcount; i++)
                     {

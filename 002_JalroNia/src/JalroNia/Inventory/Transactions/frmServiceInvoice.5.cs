@@ -52,9 +52,9 @@ namespace JalroNia.Inventory.Transactions
             // business types. The else-if order matters: the 14-character "020" test must come
             // before "02", and the 13-character "02" test before "0". Otherwise the
             // quantity-bearing codes would be read as price-bearing ones.
-            if ((ZenbeVia.Settings.MainSettings.BusinessType == (int)ZenbeVia.BusinessType.Optical) || (ZenbeVia.Settings.MainSettings.BusinessType == (int)ZenbeVia.BusinessType.TextileWithOptical))
+            if ((ZenbeVia.Settings.MainSettings.BusinessType == "Optical") || (ZenbeVia.Settings.MainSettings.BusinessType == "TextileWithOptical"))
             {
-                if ((BarCode.Length == 13) && (ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 5) && (BarCode.Substring(0, 1) == "2"))
+                if ((BarCode.Length == 13) && (ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "5") && (BarCode.Substring(0, 1) == "2"))
                 {
                     Repqty = 0;
                     // Quantity-bearing format: the helper strips the code down to the product
@@ -64,7 +64,7 @@ namespace JalroNia.Inventory.Transactions
                     // product code and not the full scale label.
                     dgvInventory.CurrentRow.Cells["Barcode"].Value = BarCode;
                 }
-                else if ((BarCode.Length == 13) && (ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 6) && (BarCode.Substring(0, 1) == "2"))
+                else if ((BarCode.Length == 13) && (ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "6") && (BarCode.Substring(0, 1) == "2"))
                 {
                     Repqty = 0;
                     // Price-bearing format: the price comes back in Prate, and the line quantity

@@ -354,7 +354,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 //Now cast control as TextBox and assign the handler.
-                TextBox txtBox = (TextBox)e.Control;
+                System.Windows.Forms.TextBox txtBox = (System.Windows.Forms.TextBox)e.Control;
                 // A handler is added each time an editing control is shown. If the grid reuses the
                 // same TextBox, the handler is attached again on every edit.
                 txtBox.KeyPress += new

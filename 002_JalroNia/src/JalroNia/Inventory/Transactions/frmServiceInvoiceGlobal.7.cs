@@ -43,12 +43,12 @@ namespace JalroNia.Inventory.Transactions
                 // Scale type 21 with a 13-character label starting with "2" carries a quantity.
                 // The helper replaces barcodenew with the product part, and the shorter value is
                 // written back so the lookups below match the stored barcode.
-                if (barcodenew.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 21 && barcodenew.Substring(0, 1) == "2")
+                if (barcodenew.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "21" && barcodenew.Substring(0, 1) == "2")
                 {
                     GetQtyAndBarcodeWhegingBarcode(ref barcodenew, ref qnty, true);
                     dgvInventory.CurrentRow.Cells[iBARCODE].Value = barcodenew;
                 }
-                else if (barcodenew.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == 22  && barcodenew.Substring(0, 1) == "3")
+                else if (barcodenew.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "22"  && barcodenew.Substring(0, 1) == "3")
                 {
                     // Price-carrying labels set mrp instead, and quantity is fixed at 1. The
                     // decoded price is written to the MRP cell near the end, after the product

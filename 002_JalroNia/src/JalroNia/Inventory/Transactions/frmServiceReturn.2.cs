@@ -118,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
             DataSet dsInvTransaction = new DataSet();
             // The action is logged before the lookup, so it is recorded even when no service
             // record is found.
-            General.SaveUserActions("Load Service Challan Details for  : " + txtJobCardNumber.Text, General.CurrDateTime.Date, FORMTYPE, "");
+            General.SaveUserActions("Load Service Challan Details for  : " + txtJobCardNumber.Text, General.CurrDateTime.Date.ToString(), FORMTYPE, "");
             ServiceTransaction objST = new ServiceTransaction();
             // This conversion sits outside the try block. An empty or non-numeric job card number
             // throws to the caller instead of returning false.
@@ -393,7 +393,7 @@ namespace JalroNia.Inventory.Transactions
         {
             Initialize();
             // This log entry uses FormCode, while the job card load logs with FORMTYPE.
-            General.SaveUserActions("Sales Transaction Form Loaded", General.CurrDateTime.Date, FormCode, "");
+            General.SaveUserActions("Sales Transaction Form Loaded", General.CurrDateTime.Date.ToString(), FormCode, "");
         }
 
         #endregion

@@ -21,7 +21,7 @@ namespace JalroNia.Inventory.Transactions
             // The voucher type is built by putting a literal "1" before the ServicesInvoice enum
             // value and parsing the result as Int16. If the enum value grows too large, the parsed
             // number leaves the Int16 range and Convert throws.
-            _InvTransactionMaster.TType = Convert.ToInt16("1" + ((int)IxdeNex.Enums.VoucherType.ServicesInvoice));
+            _InvTransactionMaster.TType = Convert.ToInt16("1" + ((int)IxdeNex.Enums.VoucherType.ServicesInvoice)).ToString();
             _InvTransactionMaster.InvTransactionMasterID = InvTransMasterID;
 
             string ea = "";
@@ -99,7 +99,7 @@ namespace JalroNia.Inventory.Transactions
 
             // This must be the same TType that btnDelete_Click uses, so that the edit lock is
             // checked and set on the same record.
-            _InvTransactionMaster.TType = Convert.ToInt16("1" + ((int)IxdeNex.Enums.VoucherType.ServicesInvoice));
+            _InvTransactionMaster.TType = Convert.ToInt16("1" + ((int)IxdeNex.Enums.VoucherType.ServicesInvoice)).ToString();
 
             _InvTransactionMaster.InvTransactionMasterID = InvTransMasterID;
 

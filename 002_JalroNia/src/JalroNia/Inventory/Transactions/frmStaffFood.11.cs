@@ -358,7 +358,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnPartySearch_Click(object sender, EventArgs e)
         {
-            ZenbeVia.General.Masters.frmLedgerList frm = new ZenbeVia.General.Masters.frmLedgerList(ref cbParty);
+            JalroNia.frmLedgerList frm = new JalroNia.frmLedgerList(ref cbParty);
             // The ledger list is filtered to balance-sheet capital accounts. The chosen ledger is
             // written back into cbParty by reference.
             frm.PartyCategory = "B.S.";
@@ -642,7 +642,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // This tender button passes net plus additional amount. Tender() below also adds
                 // the round-off amount.
-                JalroNia.General.frmTender frm = new JalroNia.General.frmTender((netAmount + additionalamount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty);
+                frmTender frm = new frmTender((netAmount + additionalamount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty);
                 frm.ShowDialog();
             }
         }
@@ -662,7 +662,7 @@ namespace JalroNia.Inventory.Transactions
                 additionalamount = General.Val(txtAdditionalAmount.Text);
                 netAmount = General.Val(txtNetAmount.Text);
                 roundedamount = General.Val(txtRoundAmt.Text);
-                JalroNia.General.frmTender frm = new JalroNia.General.frmTender((netAmount + additionalamount + roundedamount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
+                frmTender frm = new frmTender((netAmount + additionalamount + roundedamount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
                 DialogResult DlgRes = frm.ShowDialog();
 
                 string returnvalue = frm.ReturnValue1;

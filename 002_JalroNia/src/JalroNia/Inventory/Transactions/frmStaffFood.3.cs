@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
                 TD.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Name].Value.ToString());
                 TD.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
                 TD.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString());
-                TD.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CostPerItem.Name].FormattedValue.ToString());
+                TD.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cost.Name].FormattedValue.ToString());
                 TD.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 TD.AdjQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["AdjQty"].FormattedValue.ToString());
 
@@ -107,7 +107,7 @@ namespace JalroNia.Inventory.Transactions
                     catch (Exception) { }
                 }
 
-                TD.OrderTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[OrderTransDetailID.Name].FormattedValue.ToString());
+                TD.OrderTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[SOTransDetailsID.Name].FormattedValue.ToString());
 
                 TD.StockUpdate = true;
                 // On the "DB1" database, detail lines are saved without updating stock.

@@ -125,7 +125,7 @@ namespace JalroNia.Inventory.Transactions
                 {
 
                     string barcode = ZenbeVia.General.listItemSelected[cnt].AutoBarcode;
-                    dgvInventory.Rows[i].Cells[dgvGpAutoBarcode.Name].Value = barcode;
+                    dgvInventory.Rows[i].Cells[PCode.Name].Value = barcode;
 
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, i];
 
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
                         // The picked warehouse is stored before the product loads and stored again
                         // after it. The row then keeps the picked warehouse, whatever the load
                         // does to that cell.
-                        dgvInventory.Rows[i].Cells[dgvGpWareHouseName.Name].Tag = ZenbeVia.General.listItemSelected[cnt].WarehouseID.ToString(); ;
+                        dgvInventory.Rows[i].Cells[WarehouseID.Name].Tag = ZenbeVia.General.listItemSelected[cnt].WarehouseID.ToString(); ;
                     }
                     catch (Exception)
                     {
@@ -143,8 +143,8 @@ namespace JalroNia.Inventory.Transactions
                     LoadProductDetailsByAutoBarcode(false);
                     try
                     {
-                        dgvInventory.Rows[i].Cells[dgvGpWareHouseName.Name].Value = ZenbeVia.General.listItemSelected[cnt].WarehouseName;
-                        dgvInventory.Rows[i].Cells[dgvGpWareHouseName.Name].Tag = ZenbeVia.General.listItemSelected[cnt].WarehouseID.ToString();
+                        dgvInventory.Rows[i].Cells[WarehouseID.Name].Value = ZenbeVia.General.listItemSelected[cnt].WarehouseName;
+                        dgvInventory.Rows[i].Cells[WarehouseID.Name].Tag = ZenbeVia.General.listItemSelected[cnt].WarehouseID.ToString();
                     }
                     catch (Exception)
                     {
@@ -183,7 +183,7 @@ namespace JalroNia.Inventory.Transactions
                     CalculateRowAmount();
                     break;
                 case "dgvGpBarcode":
-                    dgvInventory.CurrentRow.Cells[dgvGpBarcode.Name].Value = txtData.Text;
+                    dgvInventory.CurrentRow.Cells[BarCode.Name].Value = txtData.Text;
                     break;
                 case "dgvGpReassignedPrice":
                     dgvInventory.CurrentCell.Value = txtData.Text;
@@ -208,12 +208,12 @@ namespace JalroNia.Inventory.Transactions
                     {
                         marginPercent = (reassignedPrice / unitCost - 1) * 100;
                     }
-                    dgvInventory.CurrentRow.Cells[dgvGpBarcode.Name].Value = marginPercent.ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvInventory.CurrentRow.Cells[BarCode.Name].Value = marginPercent.ToString(ZenbeVia.General.GetNumericFormat());
                     break;
                 case "dgvGpItemCode":
                     // The pop-up opens automatically only after three characters, and only while
                     // the row has no product yet, so typing in a filled row does not reopen it.
-                    if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && chkShowSearchPopupWindowAutomatically.Checked & txtData.Text.Length > 2 && dgvInventory.CurrentRow.Cells[dgvGpAutoBarcode.Name].FormattedValue.ToString() == "")
+                    if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && chkShowSearchPopupWindowAutomatically.Checked & txtData.Text.Length > 2 && dgvInventory.CurrentRow.Cells[PCode.Name].FormattedValue.ToString() == "")
                     {
                         ShowProductSearchPopupWindow("Name");
                     }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IxdeNex.Masters;
+using ZenbeVia;
 namespace JalroNia.Inventory.Transactions
 {
     using General = ZenbeVia.General;
@@ -114,7 +115,7 @@ namespace JalroNia.Inventory.Transactions
                         if (chkPrintAfterSave.Checked) PrintVoucher(NId);
                         if (!chkPrintAfterSave.Checked)
                         {
-                            if (General.ShowMessageBox("Save Completed, would u like to print the taken voucher ? ", "Print", diagType: MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                            if (General.ShowMessageBox("Save Completed, would u like to print the taken voucher ? ", "Print", icon: MessageBoxIcon.Asterisk) == DialogResult.Yes)
                             {
                                 PrintVoucher(NId);
                             }
@@ -219,7 +220,7 @@ namespace JalroNia.Inventory.Transactions
             // is cleared. A zero total clears with no prompt.
             if (General.Val(lblGrandTotal.Text) != 0)
             {
-                if (General.ShowMessageBox("Your work yet to be saved.Would you like to clear ?", "Clear Form", diagType: MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                if (General.ShowMessageBox("Your work yet to be saved.Would you like to clear ?", "Clear Form", icon: MessageBoxIcon.Asterisk) == DialogResult.Yes)
                 {
                     this.Focus();
                     ClearControls(true);

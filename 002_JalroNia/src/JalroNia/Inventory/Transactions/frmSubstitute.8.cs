@@ -26,7 +26,7 @@ namespace JalroNia.Inventory.Transactions
         
         private void btnPartySearch_Click(object sender, EventArgs e)
 		{
-			JalroNia.Accounts.frmLedgerList frmLdeger = new Accounts.frmLedgerList(ref cbParty);
+			JalroNia.frmLedgerList frmLdeger = new JalroNia.frmLedgerList(ref cbParty);
 			frmLdeger.AccType = StringDecoder.Decode(40720);
 			frmLdeger.ShowDialog();
 			txtPartyName.Focus();

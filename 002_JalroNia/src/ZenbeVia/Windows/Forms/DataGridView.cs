@@ -13,7 +13,7 @@ namespace ZenbeVia.Windows.Forms
     /// This grid adds Enter-key column navigation, a label-based totals row under the grid and a
     /// branch-specific saved layout on top of the standard DataGridView.
     /// </summary>
-    public class DataGridView : System.Windows.Forms.DataGridView
+    public partial class DataGridView : System.Windows.Forms.DataGridView
     {
         GridDesignButton btngdvDesging;
         public ArrayList DisplayColumns;

@@ -16,7 +16,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             InitializeComponent();
             // This reuses the view code of the receipt payment voucher report, so the two forms
             // share one saved layout.
-            GridViewCode = GridDevExpViewCodes.frmInvReceiptPaymentVoucherReport;
+            GridViewCode = ZenbeVia.GridDevExpViewCodes.frmInvReceiptPaymentVoucherReport;
             string cmd = "select * from [BriterelInNew_Testing_Branch1_120225_086]..LdgBillReceipt";
             dGrid.DataSource= ZenbeVia.DB.ExecuteQuery(cmd).Tables[0];
             dGrid.Fields.Add("LdgReceiptID", DevExpress.XtraPivotGrid.PivotArea.RowArea);

@@ -20,7 +20,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
         public frmGroupedSalesSummary()
         {
 
-            VoucherType = ZenbeVia.Transaction.VoucherTypes.SalesInvoice;
+            VoucherType = ZenbeVia.VoucherTypes.SalesInvoice;
 
             BranchName = "";
             Red = "";
@@ -83,6 +83,8 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
         public bool IsBrandwise;
 
         public bool ShowTransactionTimeProfit;
+        // Set by the caller to show a "please wait" window while the report first loads.
+        public bool ShowLoadProgress;
 
         private System.ComponentModel.IContainer components;
         public ZenleTo.AccLedgerCombo cbSupplier;
@@ -352,7 +354,21 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
         /// </summary>
         private void frmGroupedSalesSummary_Load(object sender, EventArgs e)
         {
-            getReport();
+            ZenbeVia.frmSyncProgress progress = null;
+            if (ShowLoadProgress)
+            {
+                progress = new ZenbeVia.frmSyncProgress("Please wait...");
+                progress.Show();
+                progress.Refresh();
+            }
+            try
+            {
+                getReport();
+            }
+            finally
+            {
+                if (progress != null) progress.Close();
+            }
         }
 
 

@@ -21,8 +21,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             InitializeComponent();
             // These codes are assigned after InitializeComponent because the designer sets
             // GridViewCode to null.
-            this.dgvRptMaster.GridViewCode = (int)General.GridCode.Sales_SalesReturnMaster;
-            this.dgvRptDetails.GridViewCode = (int)General.GridCode.Sales_SalesReturnDetails;
+            this.dgvRptMaster.GridViewCode = ((int)General.GridCode.Sales_SalesReturnMaster).ToString();
+            this.dgvRptDetails.GridViewCode = ((int)General.GridCode.Sales_SalesReturnDetails).ToString();
             this.isDetailed = false;
             this.PrintRowIndex = 0;
         }
@@ -39,11 +39,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             DataSet ds = new DataSet();
             if (General.IS_APP_GLOBAL)
             {
-                ds = DB.ExecuteQuery_SP(CommandText.SP_Sales_SalesReturnSelectSummary, vParam);
+                ds = DB.ExecuteQuery_SP(CydaVo.Masters.CommandText.SP_Sales_SalesReturnSelectSummary, vParam);
             }
             else
             {
-                ds = DB.ExecuteQuery_SP(CommandText.SP_Sales_SalesReturnSelectSummary, vParam);
+                ds = DB.ExecuteQuery_SP(CydaVo.Masters.CommandText.SP_Sales_SalesReturnSelectSummary, vParam);
             }
             return ds;
         }

@@ -22,6 +22,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         public long BrandID = -1;
         public string ProductCode = "";
         public long SectionID = -1;
+        // Set off by the constructor; nothing in the dialog reads them yet.
+        bool IsUAC, IsUFC, IsULC;
 
 		private System.ComponentModel.IContainer components = null;
 

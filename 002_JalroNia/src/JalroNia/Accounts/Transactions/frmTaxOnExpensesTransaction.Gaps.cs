@@ -1,0 +1,45 @@
+// Names frmTaxOnExpensesTransaction reads and the first commit does not hold. The grid-column constants take the
+// designer's column Names they index; the voucher type names (Request) hold their own names, and its date format
+// is the one the other voucher forms show cheque dates in (General.GetDateFormat()); the audit action names take
+// what the twin voucher forms log in the same place (FrmAccTransactionBank's print, frmAccTransaction's load).
+namespace JalroNia.Accounts.Transactions
+{
+    public partial class frmTaxOnExpensesTransaction
+    {
+        private const string LEDGERCODE = "LedgerCodeCol";
+        private const string LEDGERNAME = "LedgerCol";
+        private const string LEDGERID = "LedgerIDCol";
+        private const string NARRATION = "NarrationCol";
+        private const string AMOUNT = "AmountCol";
+
+        private static class GeneralTable
+        {
+            // Row 0: printed, row 2: form opened (row 1 is not used).
+            public static readonly string[,] SelectArrAuditActionCode = { { "Voucher Print" }, { "" }, { "FRMLoad" } };
+        }
+
+        private static class Request
+        {
+            public const string TaxPayment = "TaxPayment";
+            public const string TaxPaymentNew = "TaxPaymentNew";
+            public const string Payment = "Payment";
+            public const string PaymentNew = "PaymentNew";
+            public const string PaymentVoucher = "PaymentVoucher";
+            public const string OtherPayment = "OtherPayment";
+            public const string ContraVoucher = "ContraVoucher";
+            public const string ContraVoucherNew = "ContraVoucherNew";
+            public const string Receipt = "Receipt";
+            public const string ReceiptNew = "ReceiptNew";
+            public const string ReceiptVoucher = "ReceiptVoucher";
+            public const string CustomerReceipt = "CustomerReceipt";
+            public const string CustomerReceiptNew = "CustomerReceiptNew";
+            public const string JournalVoucher = "JournalVoucher";
+            public const string SalesFixedAsset = "SalesFixedAsset";
+
+            public static string DateFormatShowing
+            {
+                get { return ZenbeVia.General.GetDateFormat(); }
+            }
+        }
+    }
+}

@@ -1,0 +1,65 @@
+// Names frmSalesEstimateGlobal reads and nothing declared. The inv_ grid names take the Name of the dgvInventory
+// designer column they index (Qty, Stock, SalesPrice, MRP); the sync texts are what the twin frmSalesOrderGlobal
+// shows and sets in the same place (its busy message, SYNCSTATUS "1"); every other string holds its own name
+// (procedures are named as their constants, as in ZenbeVia/ProcedureNames.cs).
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmSalesEstimateGlobal
+    {
+        private const string inv_qty = "Qty";
+        private const string inv_stock = "Stock";
+        private const string inv_salePrice = "SalesPrice";
+        private const string inv_mrp = "MRP";
+
+        private static class cINVENTORYSETTLEMENTDETAILS
+        {
+            public const string LEDGERID = "LEDGERID";
+            public const string AMOUNT = "AMOUNT";
+            public const string NARATION = "NARATION";
+            public const string BANKCARDNAME = "BANKCARDNAME";
+            public const string REFERENCENO = "REFERENCENO";
+        }
+
+        private static class cINVENTORYTRANSACTIONDETAILS
+        {
+            public const string TAXABLEVALUE = "TAXABLEVALUE";
+        }
+
+        private static class cVERSIONDETAILS
+        {
+            public const string BankLedger = "BankLedger";
+        }
+
+        private static class TextRes
+        {
+            public const string CloseForm = "CloseForm";
+            public const string FormType = "FormType";
+            public const string DeleteInventory = "DeleteInventory";
+            public const string VoucherNumber = "VoucherNumber";
+            public const string CreateInventory = "CreateInventory";
+            public const string EditInventory = "EditInventory";
+        }
+
+        private static class AppTags
+        {
+            public const string TAG_INVOICE = "TAG_INVOICE";
+            public const string TAG_PURCHASEORDER = "TAG_PURCHASEORDER";
+            public const string TAG_PURCHASEQUOTATION = "TAG_PURCHASEQUOTATION";
+            public const string TAG_DELIVERYNOTE = "TAG_DELIVERYNOTE";
+            public const string VOUCHERTYPE_PURCHASE_ORDER = "VOUCHERTYPE_PURCHASE_ORDER";
+        }
+
+        private static class SP_Names
+        {
+            public const string COUNTERSHIFT_GETCURRENTSTATUS_DTLS_SP = "COUNTERSHIFT_GETCURRENTSTATUS_DTLS_SP";
+            public const string LEDGERXYZ_GETTRANSACTIONIDFROMREFNO_AXTRN_SP = "LEDGERXYZ_GETTRANSACTIONIDFROMREFNO_AXTRN_SP";
+            public const string GENVOUCHERNO_INVTRN_SP = "GENVOUCHERNO_INVTRN_SP";
+        }
+
+        private static class Localization
+        {
+            public const string Previouswaswases = "Sync already in progress. Please close POS and try again.";
+            public const string frmSync = "1";
+        }
+    }
+}

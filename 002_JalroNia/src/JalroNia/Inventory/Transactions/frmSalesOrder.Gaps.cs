@@ -1,0 +1,21 @@
+// Codes frmSalesOrder compares against and nothing declared. Voucher types hold their own names (the
+// menus open this form with VoucherTypes.* names); the setting answers are an enum read by name.
+namespace JalroNia.Inventory.Transactions
+{
+    public partial class frmSalesOrder
+    {
+        private static class InventoryVoucherType
+        {
+            public const string SalesOrder = "SalesOrder";
+            public const string PurchaseOrder = "PurchaseOrder";
+            public const string SalesReturn = "SalesReturn";
+        }
+
+        private enum DefaultBooleanString
+        {
+            Yes,
+            ConfirmatioMessge,
+            WhenFactorChanged
+        }
+    }
+}

@@ -1,0 +1,27 @@
+// Report, grid and procedure codes the accounts report views read and nothing declared: codes used as numbers are
+// enums (values in order); string codes hold their own names, a procedure is named as its constant (rule 2).
+namespace ZenbeVia
+{
+    public static partial class General
+    {
+        public enum PayReceiptReports
+        {
+            PayReceiptAnalysis,
+            PayReceiptLedgerWise
+        }
+    }
+
+    public enum DataGridViewControls
+    {
+        dgvPayReportAnalysis,
+        dgv,
+        dgvPayReport
+    }
+
+    public static partial class FrameworkParam
+    {
+        public const string procOutstandingReport = "procOutstandingReport";
+        public const string frmOutStandingReportView = "frmOutStandingReportView";
+        public const string frmOutStandingReportView_reports = "frmOutStandingReportView_reports";
+    }
+}

@@ -1,0 +1,11 @@
+// Voucher type names frmAccTransaction compares its string VoucherType against (ZenbeVia.VoucherType, not in
+// the first commit); a string constant holds its own name (rule 2).
+namespace ZenbeVia
+{
+    public static partial class VoucherType
+    {
+        public const string Receipt = "Receipt";
+        public const string Payment = "Payment";
+        public const string Journal = "Journal";
+    }
+}

@@ -1,0 +1,9 @@
+// Business type names the code compares MainSettings.BusinessType against (not in the first commit).
+// Values: the literal the code compares the same setting with (frmMainGlobal: "RESTAURANT").
+namespace ZenbeVia
+{
+    public static partial class BusinessTypes
+    {
+        public const string RESTAURANT = "RESTAURANT";
+    }
+}

@@ -1,0 +1,8 @@
+// Report types the stock report compares its ReportType with (not in the first commit). Value: the name.
+namespace ZenbeVia
+{
+    public static partial class ReportTypes
+    {
+        public const string PerformanceReportwithLocation = "PerformanceReportwithLocation";
+    }
+}

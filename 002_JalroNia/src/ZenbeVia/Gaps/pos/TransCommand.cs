@@ -1,0 +1,9 @@
+// Action name frmTouchSalesGlobal logs its loads under (ZenbeVia.TransCommand, not in the first commit); a
+// string constant holds its own name.
+namespace ZenbeVia
+{
+    public static partial class TransCommand
+    {
+        public const string Select = "Select";
+    }
+}

@@ -1,0 +1,18 @@
+// Folders and names the quotation form reads from ZenbeVia.FormAssets and ZenbeVia.Paths (not in the first
+// commit). The folders are the application folder, where the other settings and preset files lie; the short
+// application name holds its own name (rule 2).
+namespace ZenbeVia
+{
+    public static partial class Paths
+    {
+        public static string FormPresetPath
+        {
+            get { return General.APPLICATIONFOLDER; }
+        }
+    }
+
+    public static partial class FormAssets
+    {
+        public const string ApplicationName_Short = "ApplicationName_Short";
+    }
+}
