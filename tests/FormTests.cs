@@ -74,5 +74,31 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheKitchenPrintServiceTakesTheBranchItsSettingsFileNames()
+        {
+            lock (DatabaseTests.Gate)
+            OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 5;
+                System.IO.File.Delete("POS_KOTPrintBranch.xml");
+                using (new KOTPrintServer.frmPrintingService())
+                    Assert.Equal(1, ZenbeVia.General.BRANCHID);
+
+                System.IO.File.WriteAllText("POS_KOTPrintBranch.xml", "3\n");
+                try
+                {
+                    using (new KOTPrintServer.frmPrintingService())
+                        Assert.Equal(3, ZenbeVia.General.BRANCHID);
+                }
+                finally
+                {
+                    System.IO.File.Delete("POS_KOTPrintBranch.xml");
+                    ZenbeVia.General.BRANCHID = 1;
+                }
+            });
+        }
     }
 }
