@@ -157,6 +157,11 @@ public static class TPOSAPI
     public static string Sdecrypt(string text) { return Placeholder.Of(text); }
 }
 
+public static class ObfuscateX
+{
+    public static string NormalStringToBase64At0(int id) { return Placeholder.Of(id); }
+}
+
 public static class clsENG
 {
     public static string Dec(string text) { return Placeholder.Of(text); }

@@ -295,12 +295,12 @@ namespace PelneTo
                 {
                     // Sales orders print under the sales-order voucher type with no form type.
                     // Other vouchers print with the form type joined to the customer type.
-                    new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, VOUCHER_TYPE_SO, "", true, false, System.DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, isReprint: isReprint);
+                    new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, VOUCHER_TYPE_SO, "", true, false, System.DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, Isreprint: isReprint);
                     General.SaveUserActions("ERP POS - SO SALES Voucher Save - VOUCHERNUMBER:" + lblVchrPrefix.Text + lblVoucherNum.Text, AppActions.GenerateVoucherNumberForSOVouchers, FormCode, "");
                 }
                 else
                 {
-                    new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, VOUCHERTYPE, FORMTYPE + CUSTOMER_TYPE, true, false, System.DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, isReprint: isReprint);
+                    new JalroNia.Accounts.Transactions.PrintTrans(InvTransMasterID, VOUCHERTYPE, FORMTYPE + CUSTOMER_TYPE, true, false, System.DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, Isreprint: isReprint);
                     General.SaveUserActions("ERP POS - Sales Voucher Save-VTYPE:" + VOUCHERTYPE + "/" + "FTYPE:" + FORMTYPE + "-VOUCHERNUMBER:" + lblVchrPrefix.Text + lblVoucherNum.Text, AppActions.VoucherSearchAndEdit, FormCode, "");
                 }
             }

@@ -229,11 +229,11 @@ namespace PelneTo
                                 // Only settlement rows typed "Credit Card" or "Bank" are posted
                                 // here. Each row is posted to its own ledger and for its own
                                 // amount.
-                                if (dgvSettlement.Rows[i].Cells[vType.Index].Value.ToString() == "Credit Card" || dgvSettlement.Rows[i].Cells[vType.Index].Value.ToString() == "Bank")
+                                if (dgvSettlement.Rows[i].Cells[Type.Index].Value.ToString() == "Credit Card" || dgvSettlement.Rows[i].Cells[Type.Index].Value.ToString() == "Bank")
                                 {
                                     TD.LedgerID = Convert.ToInt64(ZenbeVia.General.Val(dgvSettlement.Rows[i].Cells[LedgerID.Index].Value));
                                     TD.Amount = ZenbeVia.General.Val(dgvSettlement.Rows[i].Cells[Amount.Index].Value);
-                                    TD.Narration = dgvSettlement.Rows[i].Cells[vType.Index].Value.ToString();
+                                    TD.Narration = dgvSettlement.Rows[i].Cells[Type.Index].Value.ToString();
 
                                     ModeAmt = ModeAmt - TD.Amount;
                                     if (VOUCHERTYPE == "Sales POS")

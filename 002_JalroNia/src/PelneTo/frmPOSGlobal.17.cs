@@ -365,7 +365,7 @@ namespace PelneTo
                     if (dgvInventory.Rows[i].Cells[BATCH].FormattedValue.ToString() == "NONSTOCK")
                     {
 
-                        pCurrSockQty = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells[ItemCode].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells[HSNCODE].Value.ToString()), i, iRow);
+                        pCurrSockQty = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells[ProductBatchID.Index].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Index].Value.ToString()), i, iRow);
                         double qty1 = General.Val(dgvInventory.Rows[i].Cells[QUANTITY].FormattedValue);
                         if (pCurrSockQty > qty1)
                         {
@@ -384,7 +384,7 @@ namespace PelneTo
                 for (int i = 0; i < iRow; i++)
                 {
                     double pSRate = General.Val(dgvInventory.Rows[i].Cells[RATE].FormattedValue);
-                    double pMRP = General.Val(dgvInventory.Rows[i].Cells[MRP].FormattedValue);
+                    double pMRP = General.Val(dgvInventory.Rows[i].Cells[MRP.Index].FormattedValue);
                     double pItemQty = General.Val(dgvInventory.Rows[i].Cells[QUANTITY].FormattedValue);
                     double pAmount = General.Val(dgvInventory.Rows[i].Cells[AMOUNT].FormattedValue);
 

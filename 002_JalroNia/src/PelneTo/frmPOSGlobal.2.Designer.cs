@@ -10,7 +10,7 @@ namespace PelneTo
         private void loadNonBarCodeBatchDetails(long productID)
         {
            System.Data.DataSet ds = new System.Data.DataSet();
-            long WarehouseID = General.GetPresetWarehouseID();
+            General.GetPresetWarehouseID(); long WarehouseID = General.PRESETWAREHOUSEID;
 
             object[,] CondArr = new object[,]  
                 {{"@BRANCHID", General.BRANCHID},  

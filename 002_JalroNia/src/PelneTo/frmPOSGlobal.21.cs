@@ -321,7 +321,7 @@ namespace PelneTo
                 DisableQtyChange(IsEnable);
             }
 
-            if (Settings.InventorySettings.BlockBillDiscount == 2 || Settings.InventorySettings.BlockBillDiscount == 1)
+            if (Settings.InventorySettings.BlockBillDiscount == "2" || Settings.InventorySettings.BlockBillDiscount == "1")
             {
                 btnDiscount.Enabled = false;
             }
@@ -404,7 +404,7 @@ namespace PelneTo
             {
                 // All-in-one payment is offered only when the database ID is non-zero, and the
                 // bill is finished only when that dialog reports that it posted.
-                if (ZenbeVia.General.DBID_VALUE != 0)
+                if (ZenbeVia.General.DBID_VALUE != "0")
                 {
                     new frmAllinOnePayment(this).ShowDialog();
                     if (IsAllinOnePosted)

@@ -372,7 +372,7 @@ namespace PelneTo
             this.cbProductUnits.RefreshOnFocus = false;
             this.cbProductUnits.Size = new System.Drawing.Size(121, 24);
             this.cbProductUnits.TabIndex = 5309;
-            this.cbProductUnits.UnitID = ((long)(0));
+            this.cbProductUnits.UnitID = 0;
             this.cbProductUnits.Visible = false;
             // 
             // pnlDiscount

@@ -201,7 +201,7 @@ namespace PelneTo
                                     // beyond FirstFreeRow, then walked from the last row back. The
                                     // most recent lines are converted to free first.
                                     var listItems = new List<DataGridViewRow>(dgvInventory.Rows.Cast<DataGridViewRow>()
-                                                       .Where(r => r.Cells[this.Batch.Name].FormattedValue.ToString() == item.BatchID.ToString()));
+                                                       .Where(r => r.Cells[this.ProductBatchID.Name].FormattedValue.ToString() == item.BatchID.ToString()));
                                     if (listItems.Count > 0)
                                     {
                                         foreach (DataGridViewRow consumerItem in listItems.AsEnumerable().Reverse())

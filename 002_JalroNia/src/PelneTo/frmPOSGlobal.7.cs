@@ -161,7 +161,7 @@ namespace PelneTo
                         // earlier is copied into column 20.
                         if (SpecialPriceFound == true && !dgvInventory.CurrentRow.Cells["Product"].Value.ToString().Equals(""))
                         {
-                            SchemeSPrice = ZenbeVia.General.GetDouble(LoadSpecialSchemePrice(
+                            SchemeSPrice = ZenbeVia.General.Val(LoadSpecialSchemePrice(
                                 Convert.ToInt64(dgvInventory.CurrentRow.Cells["Product"].Value),
                             Convert.ToInt32(dgvInventory.CurrentRow.Cells["BaseUnit"].Value)));
                             if (SchemeSPrice > 0)

@@ -364,7 +364,37 @@ namespace PelneTo
         this.CessPerc,
         this.Cess,
         this.AddnlCessPerc,
-        this.AddnlCessAmt
+        this.AddnlCessAmt,
+        this.AdditionalTaxPercentage,
+        this.TaxPercentage,
+        this.TaxMasterID,
+        this.SERemarksID,
+        this.Remarks,
+        this.BatchCode,
+        this.ExpiryDate,
+        this.OrderMasterID,
+        this.OrderDetailsID,
+        this.UnitConversion,
+        this.GiftID,
+        this.GiftLineNum,
+        this.GiftDisc,
+        this.PriceBreakUpMasterID,
+        this.ProductSKU,
+        this.FreeBilledQty,
+        this.FreeStock,
+        this.FreeStockQty,
+        this.FreeStockQtyMaster,
+        this.QtyDecimalPoints,
+        this.ActualQty,
+        this.UOMPacking,
+        this.BasePriceLevel,
+        this.dgvProductColOfferDiscountPercentage,
+        this.dgvProductColSchemeValueP,
+        this.dgvProductColSchemeValueN,
+        this.dgvProductColBillDiscPercentage,
+        this.dgvProductColMrpNet,
+        this.dgvProductColSpecialSchemePrice,
+        this.ColSchemeName
             });
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
@@ -676,6 +706,96 @@ namespace PelneTo
             this.AddnlCessPerc.Name = "AddnlCessPerc";
             this.AddnlCessAmt.HeaderText = "AddlCESS";
             this.AddnlCessAmt.Name = "AddnlCessAmt";
+            this.AdditionalTaxPercentage.HeaderText = "AdditionalTaxPercentage";
+            this.AdditionalTaxPercentage.Name = "AdditionalTaxPercentage";
+            this.AdditionalTaxPercentage.Visible = false;
+            this.TaxPercentage.HeaderText = "TaxPercentage";
+            this.TaxPercentage.Name = "TaxPercentage";
+            this.TaxPercentage.Visible = false;
+            this.TaxMasterID.HeaderText = "TaxMasterID";
+            this.TaxMasterID.Name = "TaxMasterID";
+            this.TaxMasterID.Visible = false;
+            this.SERemarksID.HeaderText = "SERemarksID";
+            this.SERemarksID.Name = "SERemarksID";
+            this.SERemarksID.Visible = false;
+            this.Remarks.HeaderText = "Remarks";
+            this.Remarks.Name = "Remarks";
+            this.Remarks.Visible = false;
+            this.BatchCode.HeaderText = "BatchCode";
+            this.BatchCode.Name = "BatchCode";
+            this.BatchCode.Visible = false;
+            this.ExpiryDate.HeaderText = "ExpiryDate";
+            this.ExpiryDate.Name = "ExpiryDate";
+            this.ExpiryDate.Visible = false;
+            this.OrderMasterID.HeaderText = "OrderMasterID";
+            this.OrderMasterID.Name = "OrderMasterID";
+            this.OrderMasterID.Visible = false;
+            this.OrderDetailsID.HeaderText = "OrderDetailsID";
+            this.OrderDetailsID.Name = "OrderDetailsID";
+            this.OrderDetailsID.Visible = false;
+            this.UnitConversion.HeaderText = "UnitConversion";
+            this.UnitConversion.Name = "UnitConversion";
+            this.UnitConversion.Visible = false;
+            this.GiftID.HeaderText = "GiftID";
+            this.GiftID.Name = "GiftID";
+            this.GiftID.Visible = false;
+            this.GiftLineNum.HeaderText = "GiftLineNum";
+            this.GiftLineNum.Name = "GiftLineNum";
+            this.GiftLineNum.Visible = false;
+            this.GiftDisc.HeaderText = "GiftDisc";
+            this.GiftDisc.Name = "GiftDisc";
+            this.GiftDisc.Visible = false;
+            this.PriceBreakUpMasterID.HeaderText = "PriceBreakUpMasterID";
+            this.PriceBreakUpMasterID.Name = "PriceBreakUpMasterID";
+            this.PriceBreakUpMasterID.Visible = false;
+            this.ProductSKU.HeaderText = "ProductSKU";
+            this.ProductSKU.Name = "ProductSKU";
+            this.ProductSKU.Visible = false;
+            this.FreeBilledQty.HeaderText = "FreeBilledQty";
+            this.FreeBilledQty.Name = "FreeBilledQty";
+            this.FreeBilledQty.Visible = false;
+            this.FreeStock.HeaderText = "FreeStock";
+            this.FreeStock.Name = "FreeStock";
+            this.FreeStock.Visible = false;
+            this.FreeStockQty.HeaderText = "FreeStockQty";
+            this.FreeStockQty.Name = "FreeStockQty";
+            this.FreeStockQty.Visible = false;
+            this.FreeStockQtyMaster.HeaderText = "FreeStockQtyMaster";
+            this.FreeStockQtyMaster.Name = "FreeStockQtyMaster";
+            this.FreeStockQtyMaster.Visible = false;
+            this.QtyDecimalPoints.HeaderText = "QtyDecimalPoints";
+            this.QtyDecimalPoints.Name = "QtyDecimalPoints";
+            this.QtyDecimalPoints.Visible = false;
+            this.ActualQty.HeaderText = "ActualQty";
+            this.ActualQty.Name = "ActualQty";
+            this.ActualQty.Visible = false;
+            this.UOMPacking.HeaderText = "UOMPacking";
+            this.UOMPacking.Name = "UOMPacking";
+            this.UOMPacking.Visible = false;
+            this.BasePriceLevel.HeaderText = "BasePriceLevel";
+            this.BasePriceLevel.Name = "BasePriceLevel";
+            this.BasePriceLevel.Visible = false;
+            this.dgvProductColOfferDiscountPercentage.HeaderText = "dgvProductColOfferDiscountPercentage";
+            this.dgvProductColOfferDiscountPercentage.Name = "dgvProductColOfferDiscountPercentage";
+            this.dgvProductColOfferDiscountPercentage.Visible = false;
+            this.dgvProductColSchemeValueP.HeaderText = "dgvProductColSchemeValueP";
+            this.dgvProductColSchemeValueP.Name = "dgvProductColSchemeValueP";
+            this.dgvProductColSchemeValueP.Visible = false;
+            this.dgvProductColSchemeValueN.HeaderText = "dgvProductColSchemeValueN";
+            this.dgvProductColSchemeValueN.Name = "dgvProductColSchemeValueN";
+            this.dgvProductColSchemeValueN.Visible = false;
+            this.dgvProductColBillDiscPercentage.HeaderText = "dgvProductColBillDiscPercentage";
+            this.dgvProductColBillDiscPercentage.Name = "dgvProductColBillDiscPercentage";
+            this.dgvProductColBillDiscPercentage.Visible = false;
+            this.dgvProductColMrpNet.HeaderText = "dgvProductColMrpNet";
+            this.dgvProductColMrpNet.Name = "dgvProductColMrpNet";
+            this.dgvProductColMrpNet.Visible = false;
+            this.dgvProductColSpecialSchemePrice.HeaderText = "dgvProductColSpecialSchemePrice";
+            this.dgvProductColSpecialSchemePrice.Name = "dgvProductColSpecialSchemePrice";
+            this.dgvProductColSpecialSchemePrice.Visible = false;
+            this.ColSchemeName.HeaderText = "ColSchemeName";
+            this.ColSchemeName.Name = "ColSchemeName";
+            this.ColSchemeName.Visible = false;
             this.lblProductName.AutoSize = true;
             this.lblProductName.BackColor = Color.Transparent;
             this.lblProductName.ControlCode = null;

@@ -137,7 +137,7 @@ namespace PelneTo
             txtDiscAuthenticationPswd.Text = "";
             dgvInventory.CurrentCell = dgvInventory.Rows[0].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
             GuId_Transaction = "";
-			if(ZenbeVia.General.DBID_VALUE == 27)
+			if(ZenbeVia.General.DBID_VALUE == "27")
 			{
 				tabControl2.SelectTab(tabFastMovingItem);
 			}

@@ -742,6 +742,36 @@ namespace PelneTo
         private System.Windows.Forms.DataGridViewTextBoxColumn Cess;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AdditionalTaxPercentage;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TaxPercentage;
+        private System.Windows.Forms.DataGridViewTextBoxColumn TaxMasterID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SERemarksID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Remarks;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BatchCode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ExpiryDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn OrderMasterID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn OrderDetailsID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UnitConversion;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GiftID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GiftLineNum;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GiftDisc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PriceBreakUpMasterID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProductSKU;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FreeBilledQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FreeStock;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FreeStockQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FreeStockQtyMaster;
+        private System.Windows.Forms.DataGridViewTextBoxColumn QtyDecimalPoints;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ActualQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn UOMPacking;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BasePriceLevel;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvProductColOfferDiscountPercentage;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvProductColSchemeValueP;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvProductColSchemeValueN;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvProductColBillDiscPercentage;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvProductColMrpNet;
+        private System.Windows.Forms.DataGridViewTextBoxColumn dgvProductColSpecialSchemePrice;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ColSchemeName;
         /// <summary>
         /// Though named like a label, this field is declared as TaxInfoLookupEdit, so it exposes
         /// that control's members rather than a Label's.

@@ -5,7 +5,7 @@ using ZenleTo;
 
 namespace ZenleTo
 {
-    public class ProductCombo : ZenbeVia.Windows.Forms.ComboBox
+    public partial class ProductCombo : ZenbeVia.Windows.Forms.ComboBox
     {
         public ProductCombo()
         {

@@ -456,5 +456,59 @@ namespace JalroNia.Production
             }
         }
 
+        /// <summary>
+        /// Loads the saved lines of InvTransMasterID back into the four grids. Each line goes to the
+        /// grid whose status SaveInvTransDetails wrote into it (finished goods, raw material,
+        /// by-product or damage).
+        /// </summary>
+        private void loadInvTransactionDetails(string strDrCr = "")
+        {
+            try
+            {
+                InventoryTransactionMaster TM = new InventoryTransactionMaster();
+                TM.InvTransactionMasterID = InvTransMasterID;
+                DataSet ds = TM.LoadInvTransactionDetailsInvTransactionMasterID();
+                dgvFGood.ShowAutoSummary = dgvRawMat.ShowAutoSummary = dgvByProducts.ShowAutoSummary = dgvDamage.ShowAutoSummary = false;
+                // The grids were blanked, not emptied, so lines are written from row 0 of each grid.
+                int nFG = 0, nRM = 0, nBP = 0, nDMG = 0;
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                {
+                    string status = dr["InvStatus"].ToString();
+                    if (status == StringDecoder.Decode(-514144322 ^ -514134652))
+                    {
+                        DataGridViewRow row = AddDetailRow(dgvFGood, ref nFG, dr, FgItemName, FgQty, FgPURate, FgTotal, FgProductID, FgBatchID, FgUnitID, null);
+                        row.Cells[SalesPrice.Name].Value = dr["StdSalesPrice"].ToString();
+                    }
+                    else if (status == StringDecoder.Decode(-514144322 ^ -514134584))
+                        AddDetailRow(dgvRawMat, ref nRM, dr, RmItemName, RmQty, RmPURate, RmTotal, RmProductID, RmBatchID, RmUnitID, null);
+                    else if (status == StringDecoder.Decode(1708483368 ^ 1708476682))
+                        AddDetailRow(dgvByProducts, ref nBP, dr, BPItemName, BPQty, BPPURate, BPTotal, BPProductID, BPBatchID, BPUnitID, BPVatPerc);
+                    else if (status == StringDecoder.Decode(-1426562324 << 4 ^ -1350171410))
+                        AddDetailRow(dgvDamage, ref nDMG, dr, DMGItemName, DMGQty, DMGPURate, DMGTotal, DMGProductID, DMGBatchID, DMGUnitID, DMGVATPerc);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private DataGridViewRow AddDetailRow(ZenbeVia.Windows.Forms.DataGridView dgv, ref int index, DataRow dr, DataGridViewColumn colName, DataGridViewColumn colQty,
+            DataGridViewColumn colRate, DataGridViewColumn colTotal, DataGridViewColumn colProductID, DataGridViewColumn colBatchID,
+            DataGridViewColumn colUnitID, DataGridViewColumn colVat)
+        {
+            if (index >= dgv.Rows.Count) dgv.Rows.Add();
+            DataGridViewRow row = dgv.Rows[index++];
+            row.HeaderCell.Value = (row.Index + 1).ToString();
+            row.Cells[colName.Name].Value = dr["ProductDescription"].ToString();
+            row.Cells[colQty.Name].Value = dr["Quantity"].ToString();
+            row.Cells[colRate.Name].Value = dr["UnitPrice"].ToString();
+            row.Cells[colTotal.Name].Value = ZenbeVia.General.GetFormattedValue(ZenbeVia.General.Val(dr["NetAmount"].ToString()));
+            row.Cells[colProductID.Name].Value = dr["ProductID"].ToString();
+            row.Cells[colBatchID.Name].Value = dr["ProductBatchID"].ToString();
+            row.Cells[colUnitID.Name].Value = dr["UnitID"].ToString();
+            if (colVat != null) row.Cells[colVat.Name].Value = dr["VatPerc"].ToString();
+            return row;
+        }
+
     }
 }

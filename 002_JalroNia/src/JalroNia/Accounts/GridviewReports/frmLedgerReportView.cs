@@ -90,7 +90,7 @@ namespace JalroNia.Accounts.GridviewReports
                     // The bill-wise amount is debit plus credit, because a row carries only one of
                     // them. A blank cell makes Convert.ToDecimal throw, and the catch ignores that
                     // row.
-                    new frmBillwiseAdjustedList(vouFormName + " - " + vouPrefix + vouNo + " - ", debitparticular + creditParticualr, transID).ShowDialog();
+                    new DevExpressReports.frmBillwiseAdjustedList(vouFormName + " - " + vouPrefix + vouNo + " - ", debitparticular + creditParticualr, transID).ShowDialog();
                 }
             }
             catch (Exception)

@@ -53,6 +53,7 @@ namespace JalroNia.Accounts.Masters
             this.txtAadharNo = new ZenbeVia.Windows.Forms.TextBox();
             this.label44 = new ZenbeVia.Windows.Forms.Label();
             this.txtPANNo = new ZenbeVia.Windows.Forms.TextBox();
+            this.txtTAN = new ZenbeVia.Windows.Forms.TextBox();
             this.label45 = new ZenbeVia.Windows.Forms.Label();
             this.label43 = new ZenbeVia.Windows.Forms.Label();
             this.cbRegistrationType = new ZenbeVia.Windows.Forms.ComboBox();
@@ -508,6 +509,7 @@ namespace JalroNia.Accounts.Masters
             this.tbCustomer.Controls.Add(this.txtAadharNo);
             this.tbCustomer.Controls.Add(this.label44);
             this.tbCustomer.Controls.Add(this.txtPANNo);
+            this.tbCustomer.Controls.Add(this.txtTAN);
             this.tbCustomer.Controls.Add(this.label45);
             this.tbCustomer.Controls.Add(this.label43);
             this.tbCustomer.Controls.Add(this.cbRegistrationType);
@@ -721,6 +723,13 @@ namespace JalroNia.Accounts.Masters
             this.txtPANNo.Size = new System.Drawing.Size(171, 21);
             this.txtPANNo.TabIndex = 16;
             this.txtPANNo.Tag = "";
+            // 
+            // txtTAN
+            // 
+            this.txtTAN.Location = new System.Drawing.Point(296, 429);
+            this.txtTAN.MaxLength = 20;
+            this.txtTAN.Name = "txtTAN";
+            this.txtTAN.Size = new System.Drawing.Size(120, 21);
             // 
             // label45
             // 

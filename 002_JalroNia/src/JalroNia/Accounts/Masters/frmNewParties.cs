@@ -170,6 +170,7 @@ namespace JalroNia.Accounts.Masters
         private ZenbeVia.Windows.Forms.TextBox txtAadharNo;
         private ZenbeVia.Windows.Forms.Label label44;
         private ZenbeVia.Windows.Forms.TextBox txtPANNo;
+        private ZenbeVia.Windows.Forms.TextBox txtTAN;
         private ZenbeVia.Windows.Forms.Label label45;
         private ZenbeVia.Windows.Forms.TextBox txtIFSC;
         private ZenbeVia.Windows.Forms.Label lblIFCCode;

@@ -6,6 +6,15 @@ namespace JalroNia.Accounts.Transactions
 {
     public partial class frmTaxOnExpensesTransaction
     {
+        // Voucher types frmMain opens this form with: the literals the form itself switches on for each kind
+        // (InitializeFormControls: "DEBIT NOTE", "CREDIT NOTE", "PAYMENT"; the cash-ledger preset on load:
+        // "PETTY CASH PAYMENT", "BANK PAYMENT").
+        public const string TOE_CASH_PAYMENT_VOUCHER_TYPE = "PETTY CASH PAYMENT";
+        public const string TOE_BANK_PAYMENT_VOUCHER_TYPE = "BANK PAYMENT";
+        public const string TOE_DEBIT_NOTE_TYPE = "DEBIT NOTE";
+        public const string TOE_CREDIT_NOTE_TYPE = "CREDIT NOTE";
+        public const string PAYMENT_TYPE = "PAYMENT";
+
         private const string LEDGERCODE = "LedgerCodeCol";
         private const string LEDGERNAME = "LedgerCol";
         private const string LEDGERID = "LedgerIDCol";

@@ -11,7 +11,7 @@ using System.Windows.Forms;
 namespace JalroNia.EInvoice.KSA
 {
     using General = ZenbeVia.General;
-	public static class EGSCertifiacate
+	public static partial class EGSCertifiacate
     {
         /// <summary>
         /// All state lives in static properties shared by the whole process. Each registration step

@@ -243,8 +243,6 @@ namespace JalroNia.EInvoice.KSA
             string Certi = Global.ReadResourceFile(@"zatca\cer.certi");
             string cannonicalizedXml = GetXSLTXml(_SingedXmlstr);
 
-            xFunctions _xf = new xFunctions();
-
             // The invoice is re-signed only when the given hash matches the fixed value or a
             // failed sync is being retried. Otherwise the hash already held in
             // Current_Invoice_Hash is sent.

@@ -58,37 +58,37 @@ namespace JalroNia.Inventory.Transactions
                                 QRow = i + RowNo;
                                 // Header text is 1-based, so QRow 4 shows "5".
                                 dgvInventory.Rows[QRow].HeaderCell.Value = (QRow + 1).ToString();
-                                dgvInventory.Rows[QRow].Cells[attrTransDetailsID.Name].Value = dsPendings.Tables[0].Rows[i]["TransDetailID"].ToString();
+                                dgvInventory.Rows[QRow].Cells[GDTransDetailsID.Name].Value = dsPendings.Tables[0].Rows[i]["TransDetailID"].ToString();
                                 // The source branch is stored on every row because one transfer
                                 // can hold lines pulled from different branches.
-                                dgvInventory.Rows[QRow].Cells[attrBranchID.Name].Value = BranchID.ToString();
+                                dgvInventory.Rows[QRow].Cells[RefBranchID.Name].Value = BranchID.ToString();
                                 dgvInventory.Rows[QRow].Cells[attrTransSectionID.Name].Value = dsPendings.Tables[0].Rows[i]["TransSectionID"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrOrderMasterID.Name].Value = dsPendings.Tables[0].Rows[i]["MasterID"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrOrder.Name].Value = dsPendings.Tables[0].Rows[i]["TransactionNumber"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrOrderDetailID.Name].Value = dsPendings.Tables[0].Rows[i]["DetailID"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrLocationID.Name].Value = dsPendings.Tables[0].Rows[i]["LocationID"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrPCSorBOX.Name].Value = dsPendings.Tables[0].Rows[i]["PCSorBox"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrItemCode.Name].Value = dsPendings.Tables[0].Rows[i]["ItemCode"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrItemID.Name].Value = dsPendings.Tables[0].Rows[i]["ItemID"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrItemName.Name].Value = dsPendings.Tables[0].Rows[i]["ItemName"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrUOMID.Name].Value = dsPendings.Tables[0].Rows[i]["UOMID"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrQty.Name].Value = dsPendings.Tables[0].Rows[i]["RQty"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrRate.Name].Value = dsPendings.Tables[0].Rows[i]["Rate"].ToString();
+                                dgvInventory.Rows[QRow].Cells[PCode.Name].Value = dsPendings.Tables[0].Rows[i]["ItemCode"].ToString();
+                                dgvInventory.Rows[QRow].Cells[ProductID.Name].Value = dsPendings.Tables[0].Rows[i]["ItemID"].ToString();
+                                dgvInventory.Rows[QRow].Cells[Product.Name].Value = dsPendings.Tables[0].Rows[i]["ItemName"].ToString();
+                                dgvInventory.Rows[QRow].Cells[UnitID.Name].Value = dsPendings.Tables[0].Rows[i]["UOMID"].ToString();
+                                dgvInventory.Rows[QRow].Cells[Qty.Name].Value = dsPendings.Tables[0].Rows[i]["RQty"].ToString();
+                                dgvInventory.Rows[QRow].Cells[UnitPrice.Name].Value = dsPendings.Tables[0].Rows[i]["Rate"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrActualRate.Name].Value = dsPendings.Tables[0].Rows[i]["ActualRate"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrAvgRate.Name].Value = dsPendings.Tables[0].Rows[i]["AvgRate"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrAmount.Name].Value = dsPendings.Tables[0].Rows[i]["RAmount"].ToString();
+                                dgvInventory.Rows[QRow].Cells[Gross.Name].Value = dsPendings.Tables[0].Rows[i]["RAmount"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrVat.Name].Value = dsPendings.Tables[0].Rows[i]["Vat"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrSalesTax.Name].Value = dsPendings.Tables[0].Rows[i]["SalesTax"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrOtherTax.Name].Value = dsPendings.Tables[0].Rows[i]["OtherTax"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrDiscRate.Name].Value = dsPendings.Tables[0].Rows[i]["DiscRate"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrDiscAmount.Name].Value = dsPendings.Tables[0].Rows[i]["DiscAmount"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrNetAmount.Name].Value = dsPendings.Tables[0].Rows[i]["RNetAmount"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrMrp.Name].Value = dsPendings.Tables[0].Rows[i]["Mrp"].ToString();
+                                dgvInventory.Rows[QRow].Cells[DiscPerc.Name].Value = dsPendings.Tables[0].Rows[i]["DiscRate"].ToString();
+                                dgvInventory.Rows[QRow].Cells[Discount.Name].Value = dsPendings.Tables[0].Rows[i]["DiscAmount"].ToString();
+                                dgvInventory.Rows[QRow].Cells[NetValue.Name].Value = dsPendings.Tables[0].Rows[i]["RNetAmount"].ToString();
+                                dgvInventory.Rows[QRow].Cells[MRP.Name].Value = dsPendings.Tables[0].Rows[i]["Mrp"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrPrate1.Name].Value = dsPendings.Tables[0].Rows[i]["Prate1"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrPrate2.Name].Value = dsPendings.Tables[0].Rows[i]["Prate2"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrPrate3.Name].Value = dsPendings.Tables[0].Rows[i]["Prate3"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrPrate4.Name].Value = dsPendings.Tables[0].Rows[i]["Prate4"].ToString();
-                                dgvInventory.Rows[QRow].Cells[attrBarcode.Name].Value = dsPendings.Tables[0].Rows[i]["BarcodeID"].ToString();
+                                dgvInventory.Rows[QRow].Cells[BarCode.Name].Value = dsPendings.Tables[0].Rows[i]["BarcodeID"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrXMLPacking.Name].Value = dsPendings.Tables[0].Rows[i]["XMLPacking"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrBatchNo.Name].Value = dsPendings.Tables[0].Rows[i]["BatchNo"].ToString();
                                 dgvInventory.Rows[QRow].Cells[attrMfgDate.Name].Value = dsPendings.Tables[0].Rows[i]["MfgDate"].ToString();
@@ -97,7 +97,7 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.Rows[QRow].Cells[attrRemarks.Name].Value = dsPendings.Tables[0].Rows[i]["Remarks"].ToString();
                                 // Pulled lines start with no free quantity or free amount, and
                                 // status "1".
-                                dgvInventory.Rows[QRow].Cells[attrFreeQty.Name].Value = "0";
+                                dgvInventory.Rows[QRow].Cells[Free.Name].Value = "0";
                                 dgvInventory.Rows[QRow].Cells[attrFreeAmount.Name].Value = "0";
                                 dgvInventory.Rows[QRow].Cells[attrStatus.Name].Value = "1";
                                 DataSet EmpDS = new DataSet();
@@ -110,8 +110,8 @@ namespace JalroNia.Inventory.Transactions
                                 try
                                 {
                                     EmpDS = Emp.LoadEmployeeByIdForGR(BranchID);
-                                    dgvInventory.Rows[QRow].Cells[attrEmployee.Name].Value = EmpDS.Tables[0].Rows[0]["EmployeeNumber"].ToString();
-                                    dgvInventory.Rows[QRow].Cells[attrEmployeeName.Name].Value = EmpDS.Tables[0].Rows[0]["EmployeeName"].ToString();
+                                    dgvInventory.Rows[QRow].Cells[SMCode.Name].Value = EmpDS.Tables[0].Rows[0]["EmployeeNumber"].ToString();
+                                    dgvInventory.Rows[QRow].Cells[Salesman.Name].Value = EmpDS.Tables[0].Rows[0]["EmployeeName"].ToString();
 
                                     // The employee ID goes into the cell's Tag, not its Value; the
                                     // number and name are what the grid displays.
@@ -208,7 +208,7 @@ namespace JalroNia.Inventory.Transactions
                     return;
                 }
                 InventoryTransactionMaster inv = new InventoryTransactionMaster();
-                inv.TType = IxdeNex.Transaction.BriterelRSInventoryConstraints.VT_BRANCH_TRANSFER;
+                inv.TType = VOUCHERTYPE;
 
                 inv.InvTransactionMasterID = InvTransMasterID;
                 string _ret = "";

@@ -23,8 +23,8 @@ namespace JalroNia.Inventory.Transactions
             // the empty entry row.
             dgvInventory.RequiredColumnIndex = dgvInventory.Columns[ProductID.Name].Index;
             dgvInventory.ShowAutoSummary = true;
-            dgvInventory.AddSummaryColumns(InvInventory.BOX);
-            dgvInventory.AddSummaryColumns(InvInventory.PIECES);
+            dgvInventory.AddSummaryColumns(BOX.Name);
+            dgvInventory.AddSummaryColumns(PIECES.Name);
             dgvInventory.AddSummaryColumns(Qty.Name);
             dgvInventory.AddSummaryColumns(Free.Name);
             dgvInventory.AddSummaryColumns(Free.Name);
@@ -36,8 +36,8 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.AddSummaryColumns(CessAmt.Name);
             dgvInventory.AddSummaryColumns(Total.Name);
 
-            dgvInventory.AddUserEntryColumns(InvInventory.BOX);
-            dgvInventory.AddUserEntryColumns(InvInventory.BQTY);
+            dgvInventory.AddUserEntryColumns(BOX.Name);
+            dgvInventory.AddUserEntryColumns(BQTY.Name);
             dgvInventory.AddUserEntryColumns(Qty.Name);
             dgvInventory.AddUserEntryColumns(Free.Name);
             dgvInventory.AddUserEntryColumns(Free.Name);

@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Transactions
                 else
                     invTransactionDetails.WareHouseID = 1;
                 invTransactionDetails.BranchID = Convert.ToInt32(ZenbeVia.General.BRANCHID);
-                invTransactionDetails.GDTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[J].Cells[ColHeadings.GDTransDetailID_Col.ToString()].FormattedValue.ToString());
+                invTransactionDetails.GDTransDetailID = Convert.ToInt64("0" + dgvInventory.Rows[J].Cells[GDTransDetailsID.Name].FormattedValue.ToString());
                 invTransactionDetails.RefBranchID = Convert.ToInt32("0" + dgvInventory.Rows[J].Cells["RefBranchId"].FormattedValue.ToString());
                 invTransactionDetails.Free = ZenbeVia.General.Val(dgvInventory.Rows[J].Cells["FREEQUANTITY"].FormattedValue.ToString());
                 invTransactionDetails.InvTransactionMasterID = MasterID;

@@ -54,7 +54,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[rval].Cells[Free.Name].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[rval]["FreeQty"].ToString()), 4).ToString();
                     dgvInventory.Rows[rval].Cells[ProductID.Name].Tag = ds.Tables[0].Rows[rval]["ProductID"].ToString();
                     dgvInventory.Rows[rval].Cells[UnitID.Name].Value = ds.Tables[0].Rows[rval]["UnitID"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.clmPreviousRate.Name].Value = ds.Tables[0].Rows[rval]["PreviousRate"].ToString();
+                    dgvInventory.Rows[rval].Cells[clmPreviousRate.Name].Value = ds.Tables[0].Rows[rval]["PreviousRate"].ToString();
                     dgvInventory.Rows[rval].Cells[Gross.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["GrossAmount"].ToString()) + Convert.ToDouble(ds.Tables[0].Rows[rval]["GrossAmount"].ToString()));
                     dgvInventory.Rows[rval].Cells[Total.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Total"].ToString()));
                     dgvInventory.Rows[rval].Cells[BarCode.Name].Value = ds.Tables[0].Rows[rval]["Barcode"].ToString();
@@ -67,29 +67,29 @@ namespace JalroNia.Inventory.Transactions
                         if (chkBTOUsingMSP.Checked && Convert.ToDouble(ds.Tables[0].Rows[rval]["MSPValue"].ToString()) > 0)
                         {
                             dgvInventory.Rows[rval].Cells[MRP.Name].Value = Convert.ToDouble(ds.Tables[0].Rows[rval]["MSPValue"].ToString());
-                            dgvInventory.Rows[rval].Cells[Columns.clmAmount.Name].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[rval]["MSPValue"].ToString()) * General.Val(ds.Tables[0].Rows[rval]["QTY"].ToString()));
+                            dgvInventory.Rows[rval].Cells[Gross.Name].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[rval]["MSPValue"].ToString()) * General.Val(ds.Tables[0].Rows[rval]["QTY"].ToString()));
                         }
                     }
                     dgvInventory.Rows[rval].Cells[CessPerc.Name].Value = ds.Tables[0].Rows[rval]["CessRate"].ToString();
                     dgvInventory.Rows[rval].Cells[CessAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["CessAmount"].ToString()));
                     dgvInventory.Rows[rval].Cells[AddnlCessAmt.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["StateCessAmount"].ToString()));
-                    dgvInventory.Rows[rval].Cells[Columns.NetAmount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["NetTotal"].ToString()));
+                    dgvInventory.Rows[rval].Cells[NetAmount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["NetTotal"].ToString()));
 
                     // Global ledger, department and cost links are loaded only in the global app
                     // with a form type set and ISPE false. Otherwise the discount percent and
                     // amount are loaded, so each row gets one set or the other.
                     if (ZenbeVia.General.IS_APP_GLOBAL && FORMTYPE != "" && !ISPE)
                     {
-                        dgvInventory.Rows[rval].Cells[Columns.clmInlasID.Name].Value = ds.Tables[0].Rows[rval]["InlasID"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmInlasName.Name].Value = ds.Tables[0].Rows[rval]["InlasName"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmInsapID.Name].Value = ds.Tables[0].Rows[rval]["InsapID"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmInsapName.Name].Value = ds.Tables[0].Rows[rval]["InsapName"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmgLedgerID.Name].Value = ds.Tables[0].Rows[rval]["GlobalLedgerMasterID"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmgLedgerName.Name].Value = ds.Tables[0].Rows[rval]["GlobalLedgerName"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmgLedgerAlias.Name].Value = ds.Tables[0].Rows[rval]["GlobalAliasName"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmDepartmentID.Name].Value = ds.Tables[0].Rows[rval]["DepartmentID"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmCostCenterID.Name].Value = ds.Tables[0].Rows[rval]["CostCenterID"].ToString();
-                        dgvInventory.Rows[rval].Cells[Columns.clmCostCategoryID.Name].Value = ds.Tables[0].Rows[rval]["CostCategoryID"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmInlasID.Name].Value = ds.Tables[0].Rows[rval]["InlasID"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmInlasName.Name].Value = ds.Tables[0].Rows[rval]["InlasName"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmInsapID.Name].Value = ds.Tables[0].Rows[rval]["InsapID"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmInsapName.Name].Value = ds.Tables[0].Rows[rval]["InsapName"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmgLedgerID.Name].Value = ds.Tables[0].Rows[rval]["GlobalLedgerMasterID"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmgLedgerName.Name].Value = ds.Tables[0].Rows[rval]["GlobalLedgerName"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmgLedgerAlias.Name].Value = ds.Tables[0].Rows[rval]["GlobalAliasName"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmDepartmentID.Name].Value = ds.Tables[0].Rows[rval]["DepartmentID"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmCostCenterID.Name].Value = ds.Tables[0].Rows[rval]["CostCenterID"].ToString();
+                        dgvInventory.Rows[rval].Cells[clmCostCategoryID.Name].Value = ds.Tables[0].Rows[rval]["CostCategoryID"].ToString();
                     }
                     else
                     {
@@ -97,11 +97,11 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[rval].Cells[Discount.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["DiscountAmount"].ToString()));
                     }
 
-                    dgvInventory.Rows[rval].Cells[Columns.clmNetRate.Name].Value = ds.Tables[0].Rows[rval]["NetRate"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.FromBinID.Name].Value = ds.Tables[0].Rows[rval]["FromBinID"].ToString();
-                    dgvInventory.Rows[rval].Cells[Columns.FromBinName.Name].Value = ds.Tables[0].Rows[rval]["BinName"].ToString();
+                    dgvInventory.Rows[rval].Cells[clmNetRate.Name].Value = ds.Tables[0].Rows[rval]["NetRate"].ToString();
+                    dgvInventory.Rows[rval].Cells[FromBinID.Name].Value = ds.Tables[0].Rows[rval]["FromBinID"].ToString();
+                    dgvInventory.Rows[rval].Cells[FromBinName.Name].Value = ds.Tables[0].Rows[rval]["BinName"].ToString();
                     dgvInventory.Rows[rval].Cells[NetValue.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["TaxableAmount"].ToString()));
-                    dgvInventory.Rows[rval].Cells[Columns.clmLineTotal.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["LineTotal"].ToString()));
+                    dgvInventory.Rows[rval].Cells[clmLineTotal.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["LineTotal"].ToString()));
 
                     // This second branch-order pass runs after the taxable and line totals are
                     // loaded, so it overwrites them: cess, tax and discount become zero, net rate
@@ -116,9 +116,9 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[rval].Cells[VatPerc.Name].Value = "0.00";
                             dgvInventory.Rows[rval].Cells[DiscPerc.Name].Value = "0.00";
                             dgvInventory.Rows[rval].Cells[Discount.Name].Value = "0.00";
-                            dgvInventory.Rows[rval].Cells[Columns.clmNetRate.Name].Value = ds.Tables[0].Rows[rval]["GrossAmount"].ToString();
+                            dgvInventory.Rows[rval].Cells[clmNetRate.Name].Value = ds.Tables[0].Rows[rval]["GrossAmount"].ToString();
                             dgvInventory.Rows[rval].Cells[NetValue.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Amount"].ToString()));
-                            dgvInventory.Rows[rval].Cells[Columns.clmLineTotal.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Amount"].ToString()));
+                            dgvInventory.Rows[rval].Cells[clmLineTotal.Name].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[rval]["Amount"].ToString()));
                         }
                     }
 
@@ -141,7 +141,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     CalculateRowAmount();
                     // An ID of -1 is written after the row amount is calculated.
-                    dgvInventory.Rows[rval].Cells[Columns.clmID.Name].Value = "-1";
+                    dgvInventory.Rows[rval].Cells[clmID.Name].Value = "-1";
                 }
                 dgvInventory.ShowAutoSummary = true;
                 dgvInventory.CalculateAutoSummary();

@@ -22,7 +22,7 @@ namespace JalroNia.Inventory.Transactions
         {
             // When this status matches, the permission checks below are skipped entirely, so both
             // summary shortcuts stay visible whatever the user's show rights are.
-            if (General.FINACIALYEARSTATUS == Convert.ToInt32(EncryptDecrypt.Decrypt64("MQ==")))
+            if (General.FINACIALYEARSTATUS == General.Base64Decode("MQ=="))
             {
                 btnEdit.Enabled = (false);
                 btnDelete.Enabled = (false);
@@ -32,9 +32,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Each check here only hides or disables and never re-enables, so a control
                 // already turned off elsewhere stays off.
-                if (UserRights.HasShowRight(EncryptDecrypt.Decrypt64("MzM5")) == false)
+                if (UserRights.HasShowRight(General.Base64Decode("MzM5")) == false)
                     tsbProductSummary.Visible = (false);
-                if (UserRights.HasShowRight(EncryptDecrypt.Decrypt64("MzQx")) == false)
+                if (UserRights.HasShowRight(General.Base64Decode("MzQx")) == false)
                     tsbPartySummary.Visible = (false);
                 // Add, edit, delete and print rights are looked up against this form's own
                 // FormCode.

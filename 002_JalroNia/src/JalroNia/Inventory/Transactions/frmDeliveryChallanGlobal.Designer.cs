@@ -70,7 +70,7 @@ namespace JalroNia.Inventory.Transactions
                         eInvSession.eInvApiLoginDetails = JsonConvert.DeserializeObject<eInvoiceAPILoginDetails>(AddEditLogin);
                         if (eInvSession.eInvApiLoginDetails.AppKey == "" && eInvSession.eInvApiLoginDetails.Sek == "" && eInvSession.eInvApiLoginDetails.AuthToken=="")
                         {
-                            TaxProAuthonticatrion();
+                            AuthenticateTaxPro();
                         }
                         
                     }

@@ -6,6 +6,20 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmDeliveryChallanGlobal
     {
         private const string FormName = "frmDeliveryChallanGlobal";
+
+        /// <summary>Country IDs Settings.MainSettings.CountryID holds: Saudi Arabia is 1 (frmParties applies the KSA
+        /// e-invoice rules when CountryID is 1, and frmAppSettings shows them for country 1).</summary>
+        private enum Country
+        {
+            Saudi_Arabia = 1
+        }
+
+        /// <summary>E-invoice providers InventorySettings.EinvoiceProvider names; TaxPro's name is "TaxPro", which the
+        /// sales invoice compares the setting against.</summary>
+        private enum EnumServiceProvider
+        {
+            TaxPro
+        }
         private bool ValueReturnedInSalesOrderChecked = false;
         private bool ValueReturnedInSalesQuoteChecked = false;
         private bool AllowInlineItemCreation = false;

@@ -473,7 +473,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                         // Focus goes to the first visible column after the batch column. If there
                         // is none, it goes to the first writable column of the first free row.
-                        int coli = dgvInventory.GetNextVisibleColumn(-1, dgvInventory.Columns[GetBatchNumberCueColumnIndex()].Index);
+                        int coli = dgvInventory.GetNextVisibleColumn("R", dgvInventory.Columns[GetBatchNumberCueColumnIndex()].Index);
                         if (coli != -1)
                         {
                             dgvInventory.CurrentCell = dgvInventory[coli, dgvInventory.CurrentCell.RowIndex];

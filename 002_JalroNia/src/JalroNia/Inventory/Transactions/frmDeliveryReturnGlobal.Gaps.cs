@@ -29,6 +29,27 @@ namespace JalroNia.Inventory.Transactions
             public const string BatchNo = "BatchNo";
         }
 
+        /// <summary>The delivery return's own voucher type, as this form compares VOUCHERTYPE against it
+        /// ("DELIVERY RETURN", createInvoiceFromOtherVoucher).</summary>
+        private static class InventoryVoucherType
+        {
+            public const string DELIVERYRETURN = "DELIVERY RETURN";
+        }
+
+        /// <summary>The voucher type a delivery return's original is loaded under: a delivery, which
+        /// LoadInvTransMaster compares its type against as "DELIVERY".</summary>
+        private static class MastersFormType
+        {
+            public const string DELETEMARK = "DELIVERY";
+        }
+
+        /// <summary>Index in dgvInventory of the batch number column, which the price lookups read and the
+        /// cursor moves on from.</summary>
+        private int GetBatchNumberCueColumnIndex()
+        {
+            return BatchNo.Index;
+        }
+
         private static class InventoryTransactionDetails
         {
             public const string PRODUCTID = "ProductID";

@@ -103,10 +103,10 @@ namespace JalroNia.Inventory.Transactions
             // Only a delivery return links back to an original delivery: it sets the origin type,
             // relabels the reference field and picks the party ledger list from inventory
             // settings. Any other voucher type gets the fixed cash, bank and suppliers list.
-            if (VOUCHERTYPE == Briterel.Models.Inventory.VoucherType.DELIVERYRETURN)
+            if (VOUCHERTYPE == InventoryVoucherType.DELIVERYRETURN)
             {
 
-                originvtype = Briterel.Models.Masters.FormType.DELETEMARK;
+                originvtype = MastersFormType.DELETEMARK;
                 label44.Text = "Original Delivery No";
                 SetAccLedgerType();
             }

@@ -44,10 +44,19 @@ namespace JalroNia.Inventory.Transactions
             dtChosen.Columns.Add("Amount", typeof(double));
             dtChosen.Columns.Add("CouponID", typeof(string));
             dtChosen.Columns.Add("CardType", typeof(string));
+            dgvCoupons.DataBindingComplete += (s, e) => HideKeyColumns();
             dgvCoupons.DataSource = dtChosen;
-            dgvCoupons.Columns["CouponID"].Visible = dgvCoupons.Columns["CardType"].Visible = false;
+            HideKeyColumns();
             lblBillTotal.Text = "Bill Total : " + BillTotal.ToString(General.GetNumericFormat());
             ShowCouponTotal();
+        }
+
+        private void HideKeyColumns()
+        {
+            foreach (string Col in new[] { "CouponID", "CardType" })
+            {
+                if (dgvCoupons.Columns.Contains(Col)) dgvCoupons.Columns[Col].Visible = false;
+            }
         }
 
         private double CouponTotal()

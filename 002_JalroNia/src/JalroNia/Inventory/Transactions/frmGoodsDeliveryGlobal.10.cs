@@ -496,10 +496,10 @@ namespace JalroNia.Inventory.Transactions
 
         private void CalculateMarginPerRow()
         {
-            double SalesRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[colPurchaseRate.Index].Value);
-            double MRP = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[colMRP.Index].Value);
+            double SalesRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[PurchasePrice.Index].Value);
+            double MRP = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[this.MRP.Index].Value);
 
-            double margin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[colMargin.Index].Value);
+            double margin = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Margin.Index].Value);
             double PurchaseRate = 0;
 
             // With no MRP the divisor becomes 1, so the rate is used unchanged.
@@ -518,7 +518,7 @@ namespace JalroNia.Inventory.Transactions
             }
             PurchaseRate = ZenbeVia.General.Round(PurchaseRate);
 
-            dgvInventory.CurrentRow.Cells[colRate.Index].Value = PurchaseRate.ToString(ZenbeVia.General.GetNumericFormat());
+            dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = PurchaseRate.ToString(ZenbeVia.General.GetNumericFormat());
         }
 
         private void ShowProductInfoPopus()

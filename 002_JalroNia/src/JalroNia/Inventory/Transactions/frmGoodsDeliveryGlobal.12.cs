@@ -19,7 +19,7 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Return) {
                 if (dgvProduct.Rows.Count > 0) {
                     long ProductID = 0;
-                    ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[InventorywithGlobal.Col_ProductID].Value);
+                    ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ProductID"].Value);
                     LoadProductBatchGrid(ProductID);
                     // The list stays visible and focused when the product has no batches.
                     if (dgvProductBatches.Rows.Count > 0) {

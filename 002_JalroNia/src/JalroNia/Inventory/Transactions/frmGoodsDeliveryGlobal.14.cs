@@ -459,7 +459,7 @@ namespace JalroNia.Inventory.Transactions
             // Prefixing a string before converting avoids a failure on an empty cell value. A null
             // cell Value still throws on ToString and is swallowed by the catch.
             long ProductID = Convert.ToInt64(GCF21(27578) + dgvInventory.CurrentRow.Cells[GCF21(27317)].Value.ToString());
-            long? PartyID = Convert.ToInt64(GCF21(27137) + dgvInventory.CurrentRow.Cells[GCF21(27909)].Value.ToString());
+            long PartyID = Convert.ToInt64(GCF21(27137) + dgvInventory.CurrentRow.Cells[GCF21(27909)].Value.ToString());
             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
             {
                 // WarehouseID stays -1 unless warehouses are maintained.

@@ -813,7 +813,26 @@ namespace JalroNia.Inventory.Transactions
             this.AddnlCessPerc,
             this.AddnlCessAmt,
             this.Memo,
-            this.MemoEditor});
+            this.MemoEditor,
+            this.dgvTransDocNo,
+            this.dgvSalesOrderDetail,
+            this.dgvTotalQuantityTxt,
+            this.dgvBagTxt,
+            this.dgvPacketTxt,
+            this.dgvSalesSpecficationNo,
+            this.dgvHSNCodeTxt,
+            this.dgvItmAssessbleAmtTxt,
+            this.dgvTaxCodeTxt,
+            this.dgvUOMNoTxt,
+            this.dgvLocationTxt,
+            this.dgvItemRemarksTxt,
+            this.dgvExpiryDateTxt,
+            this.dgvStatusTxt,
+            this.dgvDeliveryStatusTxt,
+            this.dgvOrderTypeTxt,
+            this.dgvMfgDateTxt,
+            this.dgvLotNoTxt,
+            this.dgvDepartmentTxt});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;

@@ -252,7 +252,7 @@ namespace JalroNia.Inventory.Transactions
                         // The row index and LastRow are passed with product and batch, so the
                         // quantity can take in the other rows of the grid. ProductID and BatchNo
                         // must hold integer text, or Convert throws.
-                        StockQty = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells["BatchNo"].Value.ToString()), i, LastRow);
+                        StockQty = (double)GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells["BatchNo"].Value.ToString()), i, LastRow);
 
                         var CurrentQtyEntered =
                             General.Val(dgvInventory.Rows[i].Cells["ActualQty"].FormattedValue);

@@ -40,17 +40,17 @@ namespace JalroNia.Inventory.Transactions
                     // Row headers are numbered from 1, matching the line order returned for the
                     // delivery.
                     dgvInventory.Rows[iCounter].HeaderCell.Value = (iCounter + 1).ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvInvItmCodeTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[PCode.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["InvItemCode"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvInvItmNameTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Product.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["InvItemName"].ToString();
                     dgvInventory.Rows[iCounter].Cells[dgvTransDocNo.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["TransDocumentNo"].ToString();
                     dgvInventory.Rows[iCounter].Cells[dgvSalesOrderDetail.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["DisplayPONo"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvInvQtyTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Qty.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["Qty"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvQtyTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Qty.Name].Value =
                          ZenbeVia.General.Round(Convert.ToDouble(dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["Qty"].ToString()), 4).ToString();
 
                     dgvInventory.Rows[iCounter].Cells[dgvTotalQuantityTxt.Name].Value =
@@ -63,9 +63,9 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[iCounter].Cells[dgvTotalQuantityTxt.Name].Tag =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["TotalQuantity"].ToString();
                     }
-                    dgvInventory.Rows[iCounter].Cells[dgvFreeQtyTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Free.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["FreeQty"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvBarCdeTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[BarCode.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["BarCode"].ToString();
                     dgvInventory.Rows[iCounter].Cells[dgvBagTxt.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["BagQty"].ToString();
@@ -74,15 +74,15 @@ namespace JalroNia.Inventory.Transactions
                     // Rate, price and gross value are parsed and then reformatted through the
                     // framework's numeric formatting. Like Qty, they need a numeric value in every
                     // row.
-                    dgvInventory.Rows[iCounter].Cells[dgvRateTxt.Name].Value = ZenbeVia.General.GetFormattedValue(
+                    dgvInventory.Rows[iCounter].Cells[UnitPrice.Name].Value = ZenbeVia.General.GetFormattedValue(
                         Convert.ToDouble(dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["BaseRate"].ToString()));
-                    dgvInventory.Rows[iCounter].Cells[dgvPriceTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[RatePlusTax.Name].Value =
                         ZenbeVia.General.GetFormattedValue(
                             Convert.ToDouble(
                                 dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["DisplayUnitPrice"].ToString()));
                     dgvInventory.Rows[iCounter].Cells[dgvSalesSpecficationNo.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["SalesSpecificationNo"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvPOAmount.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Gross.Name].Value =
                         ZenbeVia.General.GetFormattedValue(
                             Convert.ToDouble(
                                 dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["LineGrossValue"].ToString()));
@@ -92,25 +92,25 @@ namespace JalroNia.Inventory.Transactions
                     // UOM number and net line value instead.
                     if (General.IS_APP_GLOBAL && FORMTYPE != "")
                     {
-                        dgvInventory.Rows[iCounter].Cells[dgvGSTPercentageTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[CGSTPerc.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["CgstPercentage"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvGSTTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[CGST.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["CgstAmount"].ToString();
                         dgvInventory.Rows[iCounter].Cells[dgvHSNCodeTxt.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["HSNCode"].ToString();
                         dgvInventory.Rows[iCounter].Cells[dgvItmAssessbleAmtTxt.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["AssessableValue"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvIGSTPercentageTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[IGSTPerc.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["IgstPercentage"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvCGSTAmtTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[IGST.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["IgstAmount"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvCESSPercentageTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[CessPerc.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["CessPercentage"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvCESSTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[CessAmt.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["CessAmount"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvSGSTPercentageTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[SGSTPerc.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["SgstPercentage"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvSGSTTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[SGST.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["SgstAmount"].ToString();
                         dgvInventory.Rows[iCounter].Cells[dgvTaxCodeTxt.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["TaxCode"].ToString();
@@ -119,21 +119,21 @@ namespace JalroNia.Inventory.Transactions
                     {
                         dgvInventory.Rows[iCounter].Cells[dgvUOMNoTxt.Name].Value =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["UOMNo"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvTotalTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[NetValue.Name].Value =
                             ZenbeVia.General.GetFormattedValue(
                                 Convert.ToDouble(
                                     dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["LineNetValue"].ToString()));
                     }
 
-                    dgvInventory.Rows[iCounter].Cells[dgvDiscountTxt.Name].Value = ZenbeVia.General.GetFormattedValue(
+                    dgvInventory.Rows[iCounter].Cells[DiscPerc.Name].Value = ZenbeVia.General.GetFormattedValue(
                         Convert.ToDouble(dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["DiscountRate"].ToString()));
-                    dgvInventory.Rows[iCounter].Cells[dgvItemDescriptionTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[ProductDescription.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["ItemDescription"].ToString();
                     dgvInventory.Rows[iCounter].Cells[dgvLocationTxt.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["Location"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvUnitTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Unit.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["UOMName"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvDiscountAmountTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Discount.Name].Value =
                         ZenbeVia.General.GetFormattedValue(
                             Convert.ToDouble(
                                 dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["LineDiscount"].ToString()));
@@ -148,9 +148,9 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[iCounter].Cells[dgvStatusTxt.Name].Value = "Pending";
                     dgvInventory.Rows[iCounter].Cells[dgvDeliveryStatusTxt.Name].Value = "Pending";
                     dgvInventory.Rows[iCounter].Cells[dgvOrderTypeTxt.Name].Value = "Normal";
-                    dgvInventory.Rows[iCounter].Cells[dgvBatchNoTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[BatchNo.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["BatchNo"].ToString();
-                    dgvInventory.Rows[iCounter].Cells[dgvSerialNoTxt.Name].Value =
+                    dgvInventory.Rows[iCounter].Cells[Serial.Name].Value =
                         dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["SerialNo"].ToString();
 
                     // Lot and manufacture data are loaded in their own try, so a missing column
@@ -183,13 +183,13 @@ namespace JalroNia.Inventory.Transactions
                     {
 
                         dsEmployee = objGetEmployee.LoadEmployeeById();
-                        dgvInventory.Rows[iCounter].Cells[dgvEmpCodeTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[SMCode.Name].Value =
                             dsEmployee.Tables[0].Rows[0]["EmployeeCode"].ToString();
-                        dgvInventory.Rows[iCounter].Cells[dgvEmpNameTxt.Name].Value =
+                        dgvInventory.Rows[iCounter].Cells[SalesMan.Name].Value =
                             dsEmployee.Tables[0].Rows[0]["EmployeeName"].ToString();
                         // The Tag holds the raw EmployeeID text from the delivery line. It is set
                         // only after the employee lookup succeeds.
-                        dgvInventory.Rows[iCounter].Cells[dgvEmpNameTxt.Name].Tag =
+                        dgvInventory.Rows[iCounter].Cells[SalesMan.Name].Tag =
                             dsLoadInvTransactionDetails.Tables[0].Rows[iCounter]["EmployeeID"].ToString();
                     }
                     catch (Exception ex)

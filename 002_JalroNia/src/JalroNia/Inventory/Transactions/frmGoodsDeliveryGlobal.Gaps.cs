@@ -50,6 +50,20 @@ namespace JalroNia.Inventory.Transactions
             return global::StringTable.Get(id);
         }
 
+        /// <summary>Folder of the toolbar-state file ShowRateBeforeTax reads: the application folder, where the
+        /// other settings files lie.</summary>
+        private static string BasePath
+        {
+            get { return ZenbeVia.General.APPLICATIONFOLDER; }
+        }
+
+        /// <summary>The first credit voucher type of the accounts posting: the twin frmGoodsDelivery's first credit
+        /// case (InvPurchaseRegister).</summary>
+        private static class TaxProTransactionType
+        {
+            public const string CreditVoucherType = ZenbeVia.ObjVouchers.InvPurchaseRegister;
+        }
+
         /// <summary>Voucher types the accounts posting switches on; each holds its own name.</summary>
         private static class VoucherTypeNames
         {

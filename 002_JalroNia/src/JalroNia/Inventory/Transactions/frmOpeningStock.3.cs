@@ -160,7 +160,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ProductBrand.Name].Value = dt.Rows[0][dgvInvoiceItemColumns.ProductBrand.Name].ToString();
                 dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.UnitName.Name].Value = dt.Rows[0][dgvInvoiceItemColumns.UnitName.Name].ToString();
                 dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.PackingName.Name].Value = dt.Rows[0][dgvInvoiceItemColumns.PackingName.Name].ToString();
-                dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemQty.Name].Value = General.Val(dt.Rows[0][dgvInvoiceItemColumns.ItemQty.Name].ToString()).ToString(ZenbeVia.Globalization.Resources.QuantityFormat);
+                dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemQty.Name].Value = General.Val(dt.Rows[0][dgvInvoiceItemColumns.ItemQty.Name].ToString()).ToString(ZenbeVia.Settings.MainSettings.QuantityFormat);
                 // OsQty starts as a copy of the looked-up quantity, and the parameters or the
                 // packing-factor step below may overwrite it.
                 dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.OsQty.Name].Value = General.Val(dt.Rows[0][dgvInvoiceItemColumns.ItemQty.Name].ToString()).ToString(General.GetNumericFormat());

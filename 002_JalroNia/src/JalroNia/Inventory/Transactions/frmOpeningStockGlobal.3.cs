@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
             // Quantity starts at the minimum order quantity. It is formatted with the product's
             // own decimal places when that setting is on, for example "N3" for 3 places, and
             // otherwise with the global quantity format.
-            dgvInventory.CurrentRow.Cells["QTY"].Value = General.Val(dtProduct.Rows[0]["MINIMUMORDERQTY"].ToString()).ToString(Settings.InventorySettings.UseProductDecimalPointsForQty ? "N" + General.Val(dtProduct.Rows[0]["DECIMALPOINTSINQTY"].ToString()).ToString() : General.QtyDecimalPoints);
+            dgvInventory.CurrentRow.Cells["QTY"].Value = General.Val(dtProduct.Rows[0]["MINIMUMORDERQTY"].ToString()).ToString(Settings.InventorySettings.UseProductDecimalPointsForQty ? "N" + General.Val(dtProduct.Rows[0]["DECIMALPOINTSINQTY"].ToString()).ToString() : Settings.MainSettings.QuantityFormat);
             dgvInventory.CurrentRow.Cells["PPRICE"].Value = General.Val(dtProduct.Rows[0]["PURCHASE_PRIME_PRICE"].ToString()).ToString(General.GetNumericFormat());
             dgvInventory.CurrentRow.Cells["STRICE"].Value = General.Val(dtProduct.Rows[0]["SALES_RETAIL_PRICE"].ToString()).ToString(General.GetNumericFormat());
             dgvInventory.CurrentRow.Cells["HSNNUMBER"].Value = dtProduct.Rows[0]["HSNCODE"].ToString();

@@ -570,12 +570,12 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (dgvPendingOrderList.Columns[e.ColumnIndex].Name == "Edit")
                     {
-                        // The row is read from CurrentRow. The order opens by master ID, voucher
-                        // number and type in the sales order form for the current branch.
+                        // The row is read from CurrentRow. The order opens by voucher number and
+                        // type in the sales order form, as TransactionInvoker opens a sales order.
                         long MasterID = Convert.ToInt64(dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["InvTransactionMasterID"].FormattedValue.ToString());
                         string Vtype = dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["VoucherType"].FormattedValue.ToString();
                         string VouchNo = dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["VoucherNo"].FormattedValue.ToString();
-                              frmSalesOrderGlobal frmso = new frmSalesOrderGlobal(ZenbeVia.General.SalesVoucherPrefix, VouchNo, Vtype, false, ZenbeVia.General.BRANCHID, MasterID);
+                              frmSalesOrderGlobal frmso = new frmSalesOrderGlobal(Vtype, ZenbeVia.General.SalesVoucherPrefix, "", "SalesOrderToSalesOrder", "SalesOrder", Convert.ToInt64(VouchNo));
                                                 frmso.Show();
 
                     }

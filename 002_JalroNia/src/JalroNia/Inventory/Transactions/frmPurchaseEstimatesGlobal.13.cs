@@ -567,7 +567,7 @@ namespace JalroNia.Inventory.Transactions
             if (!isEdit)
             {
                
-                JalroNia.General.frmInvAccTransaction frm = new JalroNia.General.frmInvAccTransaction(dtTemp, false);
+                frmInvAccTransaction frm = new frmInvAccTransaction(dtTemp, false);
                 frm.frmobj = this;
                 frm.Vtype = "PURCURR";
                 frm.MdiParent = General.objFrmMain;
@@ -575,7 +575,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                JalroNia.General.frmInvAccTransaction frm = new JalroNia.General.frmInvAccTransaction(InvTransMasterID);
+                frmInvAccTransaction frm = new frmInvAccTransaction(InvTransMasterID);
                 frm.frmobj = this;
                 frm.Vtype = "PURCURE";
                 frm.MdiParent = General.objFrmMain;

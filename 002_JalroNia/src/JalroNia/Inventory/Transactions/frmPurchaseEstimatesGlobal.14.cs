@@ -231,7 +231,7 @@ namespace JalroNia.Inventory.Transactions
 				// up receipts chosen in this pass.
 				StrPendingOrdListMasterIDs = "";
 				// Pending receipts are filtered to the supplier selected in cbParty.
-				new JalroNia.UserControls.NewControls.frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue),
+				new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue),
 				"GRE", "PURCHASE").ShowDialog();
 				txtData.Visible = false;
 				LoadMultiPendingList("GRE");
@@ -251,7 +251,7 @@ namespace JalroNia.Inventory.Transactions
 				// Cleared for the same reason as the goods receipt load; this path loads purchase
 				// orders.
 				StrPendingOrdListMasterIDs = "";
-				new JalroNia.UserControls.NewControls.frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue),
+				new frmPendingOrderList(this, Convert.ToInt32(cbParty.SelectedValue),
 				"PO", "PURCHASE").ShowDialog();
 				txtData.Visible = false;
 				LoadMultiPendingList("PO");

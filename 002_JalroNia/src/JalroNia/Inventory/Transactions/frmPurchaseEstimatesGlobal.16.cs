@@ -294,7 +294,20 @@ namespace JalroNia.Inventory.Transactions
             this.Unit2,
             this.Unit3,
             this.MRP,
-            this.btnPrintBarcodeStd});
+            this.btnPrintBarcodeStd,
+            this.POBilledQty,
+            this.POUDC1,
+            this.POPOBilledQty,
+            this.PONoOfPackages,
+            this.POPackingTypeID,
+            this.POGodown,
+            this.PONUQty,
+            this.POSANo,
+            this.POSAMasterID,
+            this.PODueDate,
+            this.POPODate,
+            this.POPOPack,
+            this.PORemarks});
             dgvInventory.ControlCode = null;
             dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -628,6 +641,32 @@ namespace JalroNia.Inventory.Transactions
             MRP.Name = "MRP";
             btnPrintBarcodeStd.HeaderText = "P";
             btnPrintBarcodeStd.Name = "btnPrintBarcodeStd";
+            POBilledQty.Name = "POBilledQty";
+            POBilledQty.Visible = false;
+            POUDC1.Name = "POUDC1";
+            POUDC1.Visible = false;
+            POPOBilledQty.Name = "POPOBilledQty";
+            POPOBilledQty.Visible = false;
+            PONoOfPackages.Name = "PONoOfPackages";
+            PONoOfPackages.Visible = false;
+            POPackingTypeID.Name = "POPackingTypeID";
+            POPackingTypeID.Visible = false;
+            POGodown.Name = "POGodown";
+            POGodown.Visible = false;
+            PONUQty.Name = "PONUQty";
+            PONUQty.Visible = false;
+            POSANo.Name = "POSANo";
+            POSANo.Visible = false;
+            POSAMasterID.Name = "POSAMasterID";
+            POSAMasterID.Visible = false;
+            PODueDate.Name = "PODueDate";
+            PODueDate.Visible = false;
+            POPODate.Name = "POPODate";
+            POPODate.Visible = false;
+            POPOPack.Name = "POPOPack";
+            POPOPack.Visible = false;
+            PORemarks.Name = "PORemarks";
+            PORemarks.Visible = false;
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             ClientSize = new System.Drawing.Size(1012, 647);

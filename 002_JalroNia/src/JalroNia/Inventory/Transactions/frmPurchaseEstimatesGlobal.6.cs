@@ -33,7 +33,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 Boolean SelectedItemsPrintedFalg = false;
-                JalroNia.General.frmBarcodePrintDevExpress oFrmBarcodePrint = new JalroNia.General.frmBarcodePrintDevExpress(General.Misc.GetAccountName(LedgerTypes.Sundry_Debtors, (long)cbParty.SelectedValue), cbbarcodeLabelDevexpress.Text);
+                JalroNia.General.frmBarcodePrintDevExpress oFrmBarcodePrint = new JalroNia.General.frmBarcodePrintDevExpress(cbParty.Text, cbbarcodeLabelDevexpress.Text);
                 string PrinterName = "";
                 string QtyString = "";
                 QtyString = oFrmBarcodePrint.GetBarcodePrinterName(1, ref PrinterName);

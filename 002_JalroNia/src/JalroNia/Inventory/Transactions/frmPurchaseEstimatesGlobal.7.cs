@@ -52,7 +52,7 @@ namespace JalroNia.Inventory.Transactions
                 TransMaster1.VoucherPrefix = txtVrPrefix.Text;
                 TransMaster1.VoucherType = VOUCHERTYPE;
                 TransMaster1.VoucherForm = FORMTYPE;
-                General.SaveUserActions("Load Voucher No: " + VOUCHERTYPE + ": " + FORMTYPE + ": " + txtVrPrefix.Text + txtVrNumber.Text, MasterVariables.UserID, "PurchaseEstimates", txtVrPrefix.Text + txtVrNumber.Text);
+                General.SaveUserActions("Load Voucher No: " + VOUCHERTYPE + ": " + FORMTYPE + ": " + txtVrPrefix.Text + txtVrNumber.Text, General.USERID.ToString(), "PurchaseEstimates", txtVrPrefix.Text + txtVrNumber.Text);
                 DsInvTransMaster = TransMaster1.LoadInvTransactionMasterByVouchNo(false);
             }
             // Only the reading of the result is inside this try; an exception from the lookup call

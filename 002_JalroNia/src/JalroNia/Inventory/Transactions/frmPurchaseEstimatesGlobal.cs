@@ -309,6 +309,19 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn Unit3;
         private System.Windows.Forms.DataGridViewTextBoxColumn MRP;
         private System.Windows.Forms.DataGridViewButtonColumn btnPrintBarcodeStd;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POBilledQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POUDC1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POPOBilledQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PONoOfPackages;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POPackingTypeID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POGodown;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PONUQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POSANo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POSAMasterID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PODueDate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POPODate;
+        private System.Windows.Forms.DataGridViewTextBoxColumn POPOPack;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PORemarks;
 
 
 

@@ -154,8 +154,8 @@ namespace JalroNia.Inventory.Transactions
             if (FORMTYPE.ToLower() == "import")
             {
                 pnlImport.Visible = true;
-                dgvInventory.Columns["Price"].Visible = true;
-                dgvInventory.Columns["Value"].Visible = true;
+                UnitPriceFC.Visible = true;
+                GrossFC.Visible = true;
                 chkRound.Checked = false;
                 lblGrandTotalFC.Visible = true;
                 lblTotFC.Visible = true;
@@ -163,8 +163,8 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 pnlImport.Visible = false;
-                dgvInventory.Columns["Price"].Visible = false;
-                dgvInventory.Columns["Value"].Visible = false;
+                UnitPriceFC.Visible = false;
+                GrossFC.Visible = false;
                 lblGrandTotalFC.Visible = false;
                 lblTotFC.Visible = false;
             }
@@ -250,8 +250,8 @@ namespace JalroNia.Inventory.Transactions
             if (FORMTYPE.ToLower() == "import")
             {
                 pnlImport.Visible = true;
-                dgvInventory.Columns["Price"].Visible = true;
-                dgvInventory.Columns["Value"].Visible = true;
+                UnitPriceFC.Visible = true;
+                GrossFC.Visible = true;
                 chkRound.Checked = false;
                 lblTotFC.Visible = true;
                 lblGrandTotalFC.Visible = true;
@@ -261,8 +261,8 @@ namespace JalroNia.Inventory.Transactions
                 // The foreign currency labels are left as the designer set them, unlike in the
                 // new-entry constructor.
                 pnlImport.Visible = false;
-                dgvInventory.Columns["Price"].Visible = false;
-                dgvInventory.Columns["Value"].Visible = false;
+                UnitPriceFC.Visible = false;
+                GrossFC.Visible = false;
             }
         }
     }

@@ -294,7 +294,7 @@ namespace JalroNia.Inventory.Transactions
                         labelprint.VatPerc = Convert.ToDouble("Ê" + dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
                         // Rounded through a formatted string to the configured decimals. For
                         // example, SPrice 100 with VAT 5 gives 105.
-                        labelprint.SPriceWithVAT = Convert.ToDouble((labelprint.SPrice + labelprint.SPrice * labelprint.VatPerc / 100).ToString("n"+General.SettingsValue.MsettingInt.decimalPoints.ToString()));
+                        labelprint.SPriceWithVAT = Convert.ToDouble((labelprint.SPrice + labelprint.SPrice * labelprint.VatPerc / 100).ToString("n"+ZenbeVia.Settings.MainSettings.decimalPoints.ToString()));
                         labelprint.MRP = Convert.ToDouble("‹" + dgvInventory.Rows[i].Cells["MRP"].FormattedValue.ToString());
                         labelprint.MSP = Convert.ToDouble("Ì" + dgvInventory.Rows[i].Cells["MSP"].FormattedValue.ToString());
                         // The serial number is the one-based grid row index.

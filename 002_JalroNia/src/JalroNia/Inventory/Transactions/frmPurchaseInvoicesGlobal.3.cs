@@ -427,7 +427,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void InitializeSummaryColumns()
         {
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["PRODUCT_CODE"].Index;
+            dgvInventory.RequiredColumnIndex = PCode.Index;
             dgvInventory.ShowAutoSummary = true;
             dgvInventory.AddSummaryColumns("PRODUCT_QTY");
             dgvInventory.AddSummaryColumns("PRODUCT_FREE_QTY");
@@ -448,17 +448,17 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.AddSummaryColumns("PROD_LINE_DISC_AMT");
             dgvInventory.AddSummaryColumns("PROD_LINE_ECESS_PERC");
 
-            dgvInventory.AddUserEntryColumns("ACTUAL_PRODUCT_QTY");
-            dgvInventory.AddUserEntryColumns("PRODUCT_QTY");
-            dgvInventory.AddUserEntryColumns("PROD_LINE_DISC_PERC");
-            dgvInventory.AddUserEntryColumns("PROD_EOO_QTY");
+            dgvInventory.AddUserEntryColumns(Qty.Index);
+            dgvInventory.AddUserEntryColumns(Qty.Index);
+            dgvInventory.AddUserEntryColumns(DiscPerc.Index);
+            dgvInventory.AddUserEntryColumns(Free.Index);
 
 
 
-            // Only PRODUCT_CODE stays sortable, so the row order of entered lines is kept.
+            // Only the product code column stays sortable, so the row order of entered lines is kept.
             foreach (DataGridViewColumn dc in dgvInventory.Columns)
             {
-                if (dc.Name != "PRODUCT_CODE") dc.SortMode = DataGridViewColumnSortMode.NotSortable;
+                if (dc != PCode) dc.SortMode = DataGridViewColumnSortMode.NotSortable;
             }
 
                 if (ZenbeVia.General.DBID_VALUE == "V_CYLANIX")

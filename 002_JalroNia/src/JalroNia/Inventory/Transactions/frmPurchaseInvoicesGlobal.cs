@@ -129,7 +129,7 @@ namespace JalroNia.Inventory.Transactions
         /// Public, so code outside the form can replace the table; this form does not own the
         /// reference alone.
         /// </summary>
-        public DataTable dtTemp;
+        public DataTable dtTemp = new DataTable();
 
         /// <summary>
         /// Public and shared in the same way as dtTemp.

@@ -457,7 +457,7 @@ namespace JalroNia.Inventory.Transactions
                 try
                 {
                     DataSet _DS = new DataSet();
-                    _DS = new Masters.PrivilageCard().LoadPrivilegeCardByCardNo(txtCardNo.Text);
+                    _DS = new CydaVo.Masters.PrivilageCard().LoadPrivilegeCardByCardNo(txtCardNo.Text);
                     // An unknown card number leaves every field as it was; lookup errors are
                     // swallowed.
                     if (_DS.Tables[0].Rows.Count > 0)

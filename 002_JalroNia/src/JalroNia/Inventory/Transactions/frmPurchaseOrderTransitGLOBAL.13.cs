@@ -280,7 +280,9 @@ namespace JalroNia.Inventory.Transactions
             this.CessAmt,
             this.AddnlCessPerc,
             this.AddnlCessAmt,
-            this.MRP});
+            this.MRP,
+            this.FCNetAmount,
+            this.FCGrossAmount});
 			this.dgvInventory.ControlCode = null;
 			this.dgvInventory.CustomeErrorText = "";
 			dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -699,6 +701,10 @@ namespace JalroNia.Inventory.Transactions
 			// 
 			this.MRP.HeaderText = "MRP";
 			this.MRP.Name = "MRP";
+			this.FCNetAmount.Name = "FCNetAmount";
+			this.FCNetAmount.Visible = false;
+			this.FCGrossAmount.Name = "FCGrossAmount";
+			this.FCGrossAmount.Visible = false;
 			// 
 			// pnlMore
 			// 

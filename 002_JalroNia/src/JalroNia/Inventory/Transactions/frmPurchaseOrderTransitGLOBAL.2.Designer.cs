@@ -75,6 +75,7 @@ namespace JalroNia.Inventory.Transactions
             this.label18 = new ZenbeVia.Windows.Forms.Label();
             this.txtNetAmount = new ZenbeVia.Windows.Forms.TextBox();
             this.chkPrintAfterSave = new ZenbeVia.Windows.Forms.CheckBox();
+            this.chkInclusiveTax = new ZenbeVia.Windows.Forms.CheckBox();
             this.pnlMasters = new ZenbeVia.Windows.Forms.Panel();
             this.txtRefNumber = new ZenbeVia.Windows.Forms.TextBox();
             this.label44 = new ZenbeVia.Windows.Forms.Label();
@@ -162,6 +163,8 @@ namespace JalroNia.Inventory.Transactions
             this.CessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddnlCessPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddnlCessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.FCNetAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.FCGrossAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MRP = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlMore = new ZenbeVia.Windows.Forms.Panel();
             this.txtDueDays = new ZenbeVia.Windows.Forms.NumericTextBox();

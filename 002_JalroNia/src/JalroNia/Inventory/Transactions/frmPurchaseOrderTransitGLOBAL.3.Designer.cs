@@ -16,6 +16,7 @@ namespace JalroNia.Inventory.Transactions
             this.pnlAmountSummary.Controls.Add(this.label18);
             this.pnlAmountSummary.Controls.Add(this.txtNetAmount);
             this.pnlAmountSummary.Controls.Add(this.chkPrintAfterSave);
+            this.pnlAmountSummary.Controls.Add(this.chkInclusiveTax);
             this.pnlAmountSummary.Location = new System.Drawing.Point(0, 461);
             this.pnlAmountSummary.Name = "pnlAmountSummary";
             this.pnlAmountSummary.RightToLeft = System.Windows.Forms.RightToLeft.No;
@@ -477,6 +478,12 @@ namespace JalroNia.Inventory.Transactions
             this.txtNetAmount.TabIndex = 86;
             this.txtNetAmount.Text = "0.00";
             this.txtNetAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
+            // chkInclusiveTax
+            // 
+            this.chkInclusiveTax.Name = "chkInclusiveTax";
+            this.chkInclusiveTax.Text = "Inclusive Tax";
+            this.chkInclusiveTax.Visible = false;
             // 
             // chkPrintAfterSave
             // 

@@ -106,7 +106,7 @@ namespace JalroNia.Inventory.Transactions
                     // by adding them. For example, company 12 and EntryBy 345 give 12345. A blank
                     // EntryBy leaves just the company ID, and text that is not numeric throws,
                     // which the outer catch swallows, ending the load.
-                    objHREmployee.EmployeeID = Convert.ToInt64(ObjGlobal.CompEnvironment.CompanyID + dsTran.Tables[0].Rows[i]["EntryBy"].ToString());
+                    objHREmployee.EmployeeID = Convert.ToInt64(ZenbeVia.General.COMPANYID + dsTran.Tables[0].Rows[i]["EntryBy"].ToString());
                     // A failed employee lookup, such as no matching row so Rows[0] throws, only
                     // leaves the created-by cells empty for that row; the loop goes on to the next
                     // line.

@@ -52,6 +52,7 @@ namespace JalroNia.Inventory.Transactions
 		private ZenbeVia.Windows.Forms.Label label3;
 		private ZenbeVia.Windows.Forms.DataGridView dgvInventory;
 		private ZenbeVia.Windows.Forms.CheckBox chkPrintAfterSave;
+		private ZenbeVia.Windows.Forms.CheckBox chkInclusiveTax;
 		private ZenbeVia.Windows.Forms.TextBox txtAddress;
 		private ZenbeVia.Windows.Forms.Label label6;
 		private ZenbeVia.Windows.Forms.TextBox txtPartyName;
@@ -260,6 +261,8 @@ namespace JalroNia.Inventory.Transactions
 		private DataGridViewTextBoxColumn CessAmt;
 		private DataGridViewTextBoxColumn AddnlCessPerc;
 		private DataGridViewTextBoxColumn AddnlCessAmt;
+		private DataGridViewTextBoxColumn FCNetAmount;
+		private DataGridViewTextBoxColumn FCGrossAmount;
 		private TaxInfoLookupEdit lblTotTax;
 		private ZenbeVia.Windows.Forms.Label label1;
 		private DataGridViewTextBoxColumn MRP;

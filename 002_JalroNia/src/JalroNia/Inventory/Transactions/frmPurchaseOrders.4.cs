@@ -250,7 +250,7 @@ namespace JalroNia.Inventory.Transactions
                             // The master is reloaded for the new number. Invoice status is fetched
                             // only when DBID_VALUE is 1.
                             LoadInvTransMaster(false);
-                            if ((ZenbeVia.General.DBID_VALUE==1))
+                            if ((ZenbeVia.General.DBID_VALUE=="1"))
                                 GetInvoiceStatus();
 
                         }
@@ -266,7 +266,7 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         LoadInvTransMaster(false);
-                        if ((ZenbeVia.General.DBID_VALUE==1))
+                        if ((ZenbeVia.General.DBID_VALUE=="1"))
                             GetInvoiceStatus();
                     }
                     catch (Exception ex)
@@ -278,7 +278,7 @@ namespace JalroNia.Inventory.Transactions
                     // Return reloads the typed voucher number. Unlike Up and Down it has no try,
                     // so a load error reaches the caller.
                     LoadInvTransMaster(false);
-                            if ((ZenbeVia.General.DBID_VALUE==1))
+                            if ((ZenbeVia.General.DBID_VALUE=="1"))
                         GetInvoiceStatus();
                     break;
             }

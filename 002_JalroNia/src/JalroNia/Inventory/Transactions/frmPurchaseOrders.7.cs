@@ -32,7 +32,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // A null part-number cell throws here; the empty catch below swallows it and
                     // the method returns false, so no duplicate is reported.
-                    if (dgvInventory.Rows[Counter].Cells[dgvInventory.ColAulaPartNo].Value.ToString() == AutoBarcode)
+                    if (dgvInventory.Rows[Counter].Cells[BarCode.Name].Value.ToString() == AutoBarcode)
                     {
                         // Only the first matching row is reported. Answering Yes returns true,
                         // clears and hides the overlay text box, and moves the grid's current cell
@@ -42,12 +42,12 @@ namespace JalroNia.Inventory.Transactions
                             ReturnStatus = true;
                             txtData.Text = "";
                             txtData.Visible = false;
-                            System.Windows.Forms.DataGridViewCell objCell = dgvInventory.Rows[Counter].Cells[dgvInventory.Columns[dgvInventory.colproduct.Index].Index];
+                            System.Windows.Forms.DataGridViewCell objCell = dgvInventory.Rows[Counter].Cells[dgvInventory.Columns[Product.Index].Index];
                             dgvInventory.CurrentCell = objCell;
 
                             // CellEnter is called directly with a null sender so the overlay
                             // editor is repositioned onto the row that was jumped to.
-                            dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(dgvInventory.Columns[dgvInventory.colproduct.Name].Index,Counter));
+                            dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(dgvInventory.Columns[Product.Name].Index,Counter));
 
                         }
                         // Stops after the first match whatever the answer, so a No leaves

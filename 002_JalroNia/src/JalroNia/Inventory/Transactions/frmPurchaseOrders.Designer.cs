@@ -186,6 +186,19 @@ namespace JalroNia.Inventory.Transactions
             Free = new DataGridViewTextBoxColumn();
             ArabicName = new DataGridViewTextBoxColumn();
             RowNumber = new DataGridViewTextBoxColumn();
+            ColumnBatch = new DataGridViewTextBoxColumn();
+            ColumnSOQty = new DataGridViewTextBoxColumn();
+            ColumnRetailQty = new DataGridViewTextBoxColumn();
+            ColumnPendingPORate = new DataGridViewTextBoxColumn();
+            ColumnTaxID = new DataGridViewTextBoxColumn();
+            clmCaseQty = new DataGridViewTextBoxColumn();
+            clmSIZEFROM = new DataGridViewTextBoxColumn();
+            clmSIZETO = new DataGridViewTextBoxColumn();
+            clmSIZESTEP = new DataGridViewTextBoxColumn();
+            clmSIZETYPE = new DataGridViewTextBoxColumn();
+            clmQtyInNos = new DataGridViewTextBoxColumn();
+            clmQtyInMtr = new DataGridViewTextBoxColumn();
+            clmOtherAmount = new DataGridViewTextBoxColumn();
             backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
 			pnlSize.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(dgvSize)).BeginInit();
@@ -1760,7 +1773,20 @@ namespace JalroNia.Inventory.Transactions
             this.SupplierReferenceProductCode,
             this.Free,
             this.ArabicName,
-            this.RowNumber});
+            this.RowNumber,
+            this.ColumnBatch,
+            this.ColumnSOQty,
+            this.ColumnRetailQty,
+            this.ColumnPendingPORate,
+            this.ColumnTaxID,
+            this.clmCaseQty,
+            this.clmSIZEFROM,
+            this.clmSIZETO,
+            this.clmSIZESTEP,
+            this.clmSIZETYPE,
+            this.clmQtyInNos,
+            this.clmQtyInMtr,
+            this.clmOtherAmount});
 			dgvInventory.ControlCode = null;
 			dgvInventory.CustomeErrorText = "";
 			dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleLeft;
@@ -2085,6 +2111,32 @@ namespace JalroNia.Inventory.Transactions
 			// 
 			this.RowNumber.HeaderText = "P. No.";
 			this.RowNumber.Name = "RowNumber";
+			this.ColumnBatch.Name = "Batch";
+			this.ColumnBatch.Visible = false;
+			this.ColumnSOQty.Name = "SOQty";
+			this.ColumnSOQty.Visible = false;
+			this.ColumnRetailQty.Name = "RetailQty";
+			this.ColumnRetailQty.Visible = false;
+			this.ColumnPendingPORate.Name = "PendingPORate";
+			this.ColumnPendingPORate.Visible = false;
+			this.ColumnTaxID.Name = "TaxID";
+			this.ColumnTaxID.Visible = false;
+			this.clmCaseQty.Name = "CaseQty";
+			this.clmCaseQty.Visible = false;
+			this.clmSIZEFROM.Name = "SizeFrom";
+			this.clmSIZEFROM.Visible = false;
+			this.clmSIZETO.Name = "SizeTo";
+			this.clmSIZETO.Visible = false;
+			this.clmSIZESTEP.Name = "SizeStep";
+			this.clmSIZESTEP.Visible = false;
+			this.clmSIZETYPE.Name = "SizeType";
+			this.clmSIZETYPE.Visible = false;
+			this.clmQtyInNos.Name = "QtyInNos";
+			this.clmQtyInNos.Visible = false;
+			this.clmQtyInMtr.Name = "QtyInMtr";
+			this.clmQtyInMtr.Visible = false;
+			this.clmOtherAmount.Name = "OtherAmount";
+			this.clmOtherAmount.Visible = false;
             // 
             // backgroundWorker1
             // 

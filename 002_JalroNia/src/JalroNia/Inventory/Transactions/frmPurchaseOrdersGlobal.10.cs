@@ -361,7 +361,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                TextBox tb = (TextBox)e.Control;
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
                 tb.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress); ////Setting KeyPress event handler
             }
             catch (Exception) { }

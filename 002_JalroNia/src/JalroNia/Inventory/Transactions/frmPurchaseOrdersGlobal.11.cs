@@ -316,10 +316,10 @@ namespace JalroNia.Inventory.Transactions
                                       };
                 // A positive scalar result is taken as success. Anything else leaves the approve
                 // button visible and shows no message.
-                int XR = Convert.ToInt32(DB.ExecuteScalar_SP(DB.InvTransMaster_UpdateTransaction_SP(), PARAMETERS));
+                int XR = Convert.ToInt32(DB.ExecuteScalar_SP(frmPurchaseOrders.SPNames.NP_PurchaseOrderAppvBranch_ServerUpdate, PARAMETERS));
                 if (XR > 0)
                 {
-                    ZenbeVia.General.SaveUserActions("PURCHASEORDERAPPROVE-" + VOUCHERTYPE + "-" + FORMTYPE + "-" + txtVrPrefix.Text + txtVrNumber.Text);
+                    ZenbeVia.General.SaveUserActions("PURCHASEORDERAPPROVE-" + VOUCHERTYPE + "-" + FORMTYPE + "-" + txtVrPrefix.Text + txtVrNumber.Text, "Purchase Order Approved", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
                     ZenbeVia.General.ShowMessageBox("Purchase Order Approved", "", MessageBoxButtons.OK);
                     btnApprovePO.Visible = false;
                     // Reloads the order so the screen reflects its approved state.
@@ -342,7 +342,7 @@ namespace JalroNia.Inventory.Transactions
                                         { "branchid",ZenbeVia.General.BRANCHID  },
                                         { "status",cbStatus.Text  }
                                       };
-                XR = Convert.ToInt32(DB.ExecuteScalar_SP(DB.InvTransMaster_UpdateTransaction_SP(), PARAMETERS));
+                XR = Convert.ToInt32(DB.ExecuteScalar_SP(frmPurchaseOrders.SPNames.NP_PurchaseOrder_ChangeStatus, PARAMETERS));
             }
             catch (Exception ex)
             {
@@ -392,7 +392,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Records the print in the user action log before the report is shown.
                 ZenbeVia.General.SaveUserActions(@"INVOICE-" + VOUCHERTYPE + "-" + FORMTYPE + "-" + txtVrPrefix.Text + txtVrNumber.Text,
-                                InvTransMasterID, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
+                                InvTransMasterID.ToString(), VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
 
                 Frm.ShowReport("");
             }

@@ -349,7 +349,7 @@ namespace JalroNia.Inventory.Transactions
                                       true, false, DateTime.Today.ToShortDateString(), chkPrintPreview.Checked, 1, false,
                                       DesignType);
 
-                General.SaveUserActions(Captions.PRINT + VOUCHERTYPE + " Trans. of " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, Miscellaneous.PRINT, InvTransMasterID, txtVrPrefix.Text + txtVrNumber.Text);
+                General.SaveUserActions(Captions.PRINT + VOUCHERTYPE + " Trans. of " + FORMTYPE + " " + txtVrPrefix.Text + txtVrNumber.Text, Miscellaneous.PRINT, InvTransMasterID.ToString(), txtVrPrefix.Text + txtVrNumber.Text);
                 JalroNia.Accounts.Transactions.PrintTrans objPrint = new JalroNia.Accounts.Transactions.PrintTrans();
                 objPrint.InsertInvPrintDetails(InvTransMasterID, AccTransMasterID, DateTime.Today, VOUCHERTYPE, FORMTYPE);
             }

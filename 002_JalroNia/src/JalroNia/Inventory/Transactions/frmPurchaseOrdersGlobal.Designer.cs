@@ -205,6 +205,7 @@ namespace JalroNia.Inventory.Transactions
             this.CessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddnlCessPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddnlCessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.MinSalePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.btnPdf = new ZenbeVia.Windows.Forms.Button();
             this.pnlLoadVoucher.SuspendLayout();
@@ -2094,7 +2095,8 @@ namespace JalroNia.Inventory.Transactions
             this.CessPerc,
             this.CessAmt,
             this.AddnlCessPerc,
-            this.AddnlCessAmt});
+            this.AddnlCessAmt,
+            this.MinSalePrice});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle13.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -2475,6 +2477,8 @@ namespace JalroNia.Inventory.Transactions
             // 
             this.AddnlCessAmt.HeaderText = StringTable.Get(-192522735 ^ -192862219);
             this.AddnlCessAmt.Name = StringTable.Get(unchecked(-(952653700)) ^ -952635168);
+            this.MinSalePrice.Name = "MinSalePrice";
+            this.MinSalePrice.Visible = false;
             // 
             // backgroundWorker1
             // 

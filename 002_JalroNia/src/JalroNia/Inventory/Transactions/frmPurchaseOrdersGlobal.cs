@@ -207,6 +207,7 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn CessAmt;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn MinSalePrice;
         private System.Windows.Forms.ToolStripMenuItem voucherPrefixToolStripMenuItem;
         private ZenbeVia.Windows.Forms.CheckBox chkEnableVrPrefix;
         private ZenbeVia.Windows.Forms.Panel pnlLoadVoucher;

@@ -322,8 +322,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Moves the cursor to the next visible column after Quantity. If there is none, it
                 // goes to the first writable column of the next row.
-                int iNextIndex = dgvInventory.GetNextVisibleColumn(dgvInventory.Columns["Quantity"].Index,
-                                                                    dgvInventory.Columns["Description"].Index);
+                int iNextIndex = dgvInventory.GetNextVisibleColumn("R", dgvInventory.Columns["Quantity"].Index);
                 if (iNextIndex != -1)
                 {
                     dgvInventory.CurrentCell = dgvInventory[iNextIndex, dgvInventory.CurrentCell.RowIndex];

@@ -317,7 +317,7 @@ namespace JalroNia.Inventory.Transactions
                             // Details for a passed-in dataset are loaded with the branch and
                             // voucher type, matching how the header was obtained.
                             if (dsPRChangeToMain == null) { loadInvTransactionDetails(); }
-                            else { loadInvTransactionDetails(FromBranchID, "", LoadVType); }
+                            else { loadInvTransactionDetails(FromBranchID, LoadVType); }
                             if (ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount)
                             {
                                 CydaVo.Transactions.AccTransactionMaster accTran = new CydaVo.Transactions.AccTransactionMaster();

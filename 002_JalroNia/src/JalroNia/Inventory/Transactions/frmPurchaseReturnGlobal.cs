@@ -321,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
         private void InitializeSummaryColumns()
         {
             // Rows without a product code are treated as not required by the grid.
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["ProductCode"].Index;
+            dgvInventory.RequiredColumnIndex = PCode.Index;
             dgvInventory.ShowAutoSummary = true;
             dgvInventory.AddSummaryColumns("Net");
             dgvInventory.AddSummaryColumns("Total");
@@ -335,13 +335,13 @@ namespace JalroNia.Inventory.Transactions
 
             dgvInventory.AddSummaryColumns("CESS");
             dgvInventory.AddSummaryColumns("EXTRAAMOUNT");
-            dgvInventory.AddSummaryColumns("AddlCessAmt");
-            // AddlCessAmt is both totalled and user-entered.
-            dgvInventory.AddUserEntryColumns("UOMFactor");
+            dgvInventory.AddSummaryColumns("AddnlCessAmt");
+            // AddnlCessAmt is both totalled and user-entered.
+            dgvInventory.AddUserEntryColumns("Unit");
             dgvInventory.AddUserEntryColumns("BatchNo");
-            dgvInventory.AddUserEntryColumns("RackCode");
-            dgvInventory.AddUserEntryColumns("Serialize");
-            dgvInventory.AddUserEntryColumns("AddlCessAmt");
+            dgvInventory.AddUserEntryColumns("WarehouseID");
+            dgvInventory.AddUserEntryColumns("ProductDescription");
+            dgvInventory.AddUserEntryColumns("AddnlCessAmt");
             
             // Sorting is turned off so row order stays as entered.
             foreach(DataGridViewColumn c in dgvInventory.Columns)

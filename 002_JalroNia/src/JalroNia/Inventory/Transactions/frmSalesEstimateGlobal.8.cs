@@ -127,10 +127,10 @@ namespace JalroNia.Inventory.Transactions
                     // A zero price-category price leaves the unit price and discount as they were.
                     if (NewPrice != 0)
                     {
-                        dgvInventory.CurrentRow.Cells[UNIT_PRICE.Index].Value = NewPrice;
+                        dgvInventory.CurrentRow.Cells[UnitPrice.Index].Value = NewPrice;
                         double DiscountAmt = 0.0;
                         DiscountAmt = new Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells[1].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[11].Value));
-                        dgvInventory.CurrentRow.Cells[DISC_PERCENTAGE.Index].Value = DiscountAmt;
+                        dgvInventory.CurrentRow.Cells[DiscPerc.Index].Value = DiscountAmt;
                     }
                     if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate)
                     {
@@ -150,17 +150,17 @@ namespace JalroNia.Inventory.Transactions
                     Tax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[LINE_TITLE.Index].Value.ToString());
                     if (Tax > 0)
                     {
-                        // A positive Tax turns the NET_AMOUNT cell into a pre-tax price by
+                        // A positive Tax turns the Total cell into a pre-tax price by
                         // dividing out the rate. Example: amount 118 with Tax 18 gives 118 / 1.18
                         // = 100.
-                        Price = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[NET_AMOUNT.Index].Value.ToString()) / ((1 + (Tax / 100)));
+                        Price = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[Total.Index].Value.ToString()) / ((1 + (Tax / 100)));
                         dgvInventory.CurrentRow.Cells[9].Value = Price.ToString(ZenbeVia.General.GetNumericFormat());
                     }
 
                     dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
                     // Focus moves to the next visible column after the product code; when none
                     // exists it drops to the first writable column of the next row.
-                    int index = dgvInventory.GetNextVisibleColumn(UNIT_PRICE.Name, dgvInventory.Columns["product_code"].Index);
+                    int index = dgvInventory.GetNextVisibleColumn(UnitPrice.Name, dgvInventory.Columns["product_code"].Index);
                     if (index != -1)
                     {
                         dgvInventory.CurrentCell = dgvInventory[index, dgvInventory.CurrentCell.RowIndex];

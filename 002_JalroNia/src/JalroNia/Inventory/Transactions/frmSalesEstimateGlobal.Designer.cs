@@ -208,6 +208,12 @@ namespace JalroNia.Inventory.Transactions
             this.CessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddnlCessPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.AddnlCessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BASE_COMPUTED_TAX = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BASE_COMPUTED = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BASE_COMPUTED_EXCESS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BASE_EXCESS = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.EXCESS_SPECIAL_RATE = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.LINE_TITLE = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Stock = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnPdf = new ZenbeVia.Windows.Forms.Button();
             this.lblCounterName = new ZenbeVia.Windows.Forms.Label();
@@ -360,7 +366,13 @@ namespace JalroNia.Inventory.Transactions
             this.CessAmt,
             this.AddnlCessPerc,
             this.AddnlCessAmt,
-            this.MRP});
+            this.MRP,
+            this.BASE_COMPUTED_TAX,
+            this.BASE_COMPUTED,
+            this.BASE_COMPUTED_EXCESS,
+            this.BASE_EXCESS,
+            this.EXCESS_SPECIAL_RATE,
+            this.LINE_TITLE});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
@@ -2650,6 +2662,36 @@ namespace JalroNia.Inventory.Transactions
             this.Stock.Name = "Stock";
             this.Stock.HeaderText = StringDecryptor.Decrypt(unchecked(2052627076 + 1401580388) ^ -840737746);
             this.Stock.Visible = false;
+            // 
+            // BASE_COMPUTED_TAX
+            // 
+            this.BASE_COMPUTED_TAX.Name = "BASE_COMPUTED_TAX";
+            this.BASE_COMPUTED_TAX.Visible = false;
+            // 
+            // BASE_COMPUTED
+            // 
+            this.BASE_COMPUTED.Name = "BASE_COMPUTED";
+            this.BASE_COMPUTED.Visible = false;
+            // 
+            // BASE_COMPUTED_EXCESS
+            // 
+            this.BASE_COMPUTED_EXCESS.Name = "BASE_COMPUTED_EXCESS";
+            this.BASE_COMPUTED_EXCESS.Visible = false;
+            // 
+            // BASE_EXCESS
+            // 
+            this.BASE_EXCESS.Name = "BASE_EXCESS";
+            this.BASE_EXCESS.Visible = false;
+            // 
+            // EXCESS_SPECIAL_RATE
+            // 
+            this.EXCESS_SPECIAL_RATE.Name = "EXCESS_SPECIAL_RATE";
+            this.EXCESS_SPECIAL_RATE.Visible = false;
+            // 
+            // LINE_TITLE
+            // 
+            this.LINE_TITLE.Name = "LINE_TITLE";
+            this.LINE_TITLE.Visible = false;
             // 
             // btnPdf
             // 

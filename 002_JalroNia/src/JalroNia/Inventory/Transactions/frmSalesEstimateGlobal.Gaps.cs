@@ -56,6 +56,19 @@ namespace JalroNia.Inventory.Transactions
             public const string GENVOUCHERNO_INVTRN_SP = "GENVOUCHERNO_INVTRN_SP";
         }
 
+        // Save texts: Dr/Cr as the twin frmSalesEstimates1 sets DrCr in the same switch, the bank-date null as its
+        // Settings.AccountsSettings.NullDate, the cash-received narration as frmDeliveryChallanGlobal's.
+        private static class BriterelQuery
+        {
+            internal static class SalesInventoryQueries
+            {
+                public const string SAVETYPE_DEBIT = "Dr";
+                public const string SAVETYPE_CREDIT = "Cr";
+                public static string DBNULL { get { return ZenbeVia.Settings.AccountsSettings.NullDate; } }
+                public const string CASH1 = "Cash amount received";
+            }
+        }
+
         private static class Localization
         {
             public const string Previouswaswases = "Sync already in progress. Please close POS and try again.";

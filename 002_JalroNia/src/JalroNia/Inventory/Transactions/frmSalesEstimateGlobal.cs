@@ -282,6 +282,12 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn CessAmt;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BASE_COMPUTED_TAX;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BASE_COMPUTED;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BASE_COMPUTED_EXCESS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BASE_EXCESS;
+        private System.Windows.Forms.DataGridViewTextBoxColumn EXCESS_SPECIAL_RATE;
+        private System.Windows.Forms.DataGridViewTextBoxColumn LINE_TITLE;
         private System.Windows.Forms.DataGridViewTextBoxColumn Stock;
         private ZenbeVia.Windows.Forms.Button btnPdf;
         private ZenbeVia.Windows.Forms.Label lblCounterName;

@@ -4,6 +4,9 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesOrder
     {
+        // The voucher type frmMain opens sales orders with: the one this form compares against for a sales order.
+        public const string SALES_ORDER_TYPE = InventoryVoucherType.SalesOrder;
+
         private static class InventoryVoucherType
         {
             public const string SalesOrder = "SalesOrder";

@@ -2,7 +2,8 @@
 // designer's column names are hidden strings, so there is no plain name to take). The dgvInvCol columns the line
 // calculation uses are the designer columns under the names this code gives them: the quantity times rate cell is
 // Gross, the amount after discount NetValue, the amount with tax Total, its per-unit rate RatePlusTax, the delete,
-// serial and memo buttons RemoveCol, Serial and MemoEditor, the memo text Memo.
+// serial and memo buttons RemoveCol, Serial and MemoEditor, the memo text Memo, the
+// line amount less quantity times rate (the difference column) Margin.
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesQuotation
@@ -64,6 +65,7 @@ namespace JalroNia.Inventory.Transactions
 
         private System.Windows.Forms.DataGridViewColumn dgvInvColDiscount { get { return Discount; } }
         private System.Windows.Forms.DataGridViewColumn dgvInvColDiscPer { get { return DiscPerc; } }
+        private System.Windows.Forms.DataGridViewColumn dgvInvColDiscPerRs { get { return Margin; } }
         private System.Windows.Forms.DataGridViewColumn dgvInvColQty { get { return Qty; } }
         private System.Windows.Forms.DataGridViewColumn dgvInvColTaxRate { get { return VatPerc; } }
         private System.Windows.Forms.DataGridViewColumn dgvInvColRate { get { return UnitPrice; } }

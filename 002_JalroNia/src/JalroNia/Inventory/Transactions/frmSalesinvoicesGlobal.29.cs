@@ -100,7 +100,7 @@ namespace JalroNia.Inventory.Transactions
 
                 if (obParent != null)
                 {
-                    frmSalesinvoicesGlobal obChild = new frmSalesinvoicesGlobal(SO_TRANS_FORM_CODE, "", FORMTYPE, 0, 0);
+                    frmSalesinvoicesGlobal obChild = new frmSalesinvoicesGlobal(VOUCHERTYPE, txtVrPrefix.Text, FORMTYPE, FormCode, "");
                     obChild.obParent = obParent;
                     obParent.obChild = obChild;
                     obChild.CloseAfterSave = true;

@@ -251,12 +251,13 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// async void: the login is fire-and-forget. Exceptions from EinvoiceLogin are not seen by
+        /// async void: the login is fire-and-forget. Exceptions from GetAuthTokenAsync are not seen by
         /// LoadTaxProData, and the caller continues before the login finishes.
         /// </summary>
         private async void TaxProAuthonticatrion()
         {
-            await api.EinvoiceLogin(true, eInvSession);
+            if ((await eInvoiceAPI.GetAuthTokenAsync(eInvSession, false)).IsSuccess)
+                updateTaxPro();
         }
 
         private void btnloadSr_Click(object sender, EventArgs e)
@@ -619,9 +620,9 @@ namespace JalroNia.Inventory.Transactions
         }
         void toolstripSync_Click(object sender, EventArgs e)
         {
-            // The sync runs on a thread-pool thread. Anything CallSalesinvoiceServices touches
+            // The sync runs on a thread-pool thread. Anything RunDataSync touches
             // must not rely on the UI thread, and its exceptions are not observed here.
-            Task.Run(() => { CallSalesinvoiceServices(); });
+            Task.Run(() => { RunDataSync(); });
 
         }
 

@@ -18,13 +18,12 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 InventoryTransactionsDetails TransDetails = new InventoryTransactionsDetails();
-                // Card and UPI settlements are recorded with yesterday's date. The code strings
-                // for card and UPI differ, while both calls pass the same string as the other
-                // argument.
-                TransDetails.InsertSettlementDetails(dgvBankcard, InventorySettings.DefaultCard, "2000", "5203099", 
-                    DateTime.Today.AddDays(-1),MasterID);
-                TransDetails.InsertSettlementDetails(dgvUPI, InventorySettings.DefaultUPI, "2003", "25103099",
-                    DateTime.Today.AddDays(-1), MasterID);
+                // One settlement row per card and per UPI line, read from the grids' ledger,
+                // description, type and amount columns.
+                TransDetails.InsertSettlementDetails(dgvBankcard, "bankLedger", "BankDescription", "CardTypeID", 
+                    "bankAmount",MasterID);
+                TransDetails.InsertSettlementDetails(dgvUPI, "Ledger", "UPIDescription", "UPITypeID",
+                    "Amount2", MasterID);
 
             }
             catch (Exception ex)

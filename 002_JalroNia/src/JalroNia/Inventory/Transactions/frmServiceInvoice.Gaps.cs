@@ -5,6 +5,9 @@ namespace JalroNia.Inventory.Transactions
 {
     public partial class frmServiceInvoice
     {
+        // The voucher type frmMain opens the form with: what frmMainGlobal's same handler passes.
+        public const string SERVICE_INVOICE = ZenbeVia.VoucherTypes.SERVICE_INVOICE;
+
         private static class PartyCategory
         {
             public const string SUNDRYDEBTORS = "SUNDRY DEBTORS";

@@ -217,13 +217,13 @@ namespace JalroNia.Inventory.Transactions
                             // The configured scale type is checked first. The fixed prefix rules
                             // further down apply only when no configured type matches the length.
                             if (CustBarcode.Length == 13 &&
-                                InventorySettings.WeighingScaleBarcodeType == WeighingScaleTypes.WeightBarcode)
+                                InventorySettings.WeighingScaleBarcodeType == InventorySettingsBarcodeType.Weight)
                             {
                                 General.GetQtyAndBarcodeWhegingBarcode(ref CustBarcode, ref Wqty);
                                 dgvInventory.CurrentRow.Cells["BarCode"].Value = CustBarcode;
                             }
                             else if (CustBarcode.Length == 13 &&
-                                     InventorySettings.WeighingScaleBarcodeType == WeighingScaleTypes.PriceBarcode)
+                                     InventorySettings.WeighingScaleBarcodeType == InventorySettingsBarcodeType.Price)
                             {
                                 General.GetPriceAndBarcodeWhegingBarcode(ref CustBarcode, ref wWeight, true, ref Wqty);
                                 // A price label can yield no quantity, so the default of 1 keeps
@@ -232,7 +232,7 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.CurrentRow.Cells["BarCode"].Value = CustBarcode;
                             }
                             else if (CustBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType ==
-                                     WeighingScaleTypes.AdonisCombinedWeightOrPriceBarcode)
+                                     InventorySettingsBarcodeType.Mix)
                             {
                                 // This combined type picks the mode from the first digit. A
                                 // non-digit leaves Code at 0, so it is read as a weight label.
@@ -258,8 +258,8 @@ namespace JalroNia.Inventory.Transactions
                                 }
                             }
                             else if (CustBarcode.Length == 13 && InventorySettings.WeighingScaleBarcodeType ==
-                                     WeighingScaleTypes.
-                                         WeightBarcodeWithoutStartBit)
+                                     InventorySettingsBarcodeType.
+                                         FenvinoPriceWeighingBarcode)
                             {
                                 General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref CustBarcode, ref wWeight, true, ref Wqty);
                                 if (Wqty == 0) Wqty = 1;
@@ -468,7 +468,7 @@ namespace JalroNia.Inventory.Transactions
                         // The sales price overrides the rate only when the box is checked, the
                         // price is positive and the voucher type is Sales.
                         if (chkUserSalesPriceForStockTransfer.Checked &&
-                            General.Val(dt.Rows[0]["spprice"].ToString()) > 0 && VOUCHERTYPE == Vouchers.Sales)
+                            General.Val(dt.Rows[0]["spprice"].ToString()) > 0 && VOUCHERTYPE == CydaVo.Masters.Vouchers.Sales)
                         {
                             dgvInventory.CurrentRow.Cells["docrate"].Value =
                                 General.Val(dt.Rows[0]["spprice"].ToString())

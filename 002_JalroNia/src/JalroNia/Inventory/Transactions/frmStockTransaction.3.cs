@@ -496,7 +496,7 @@ namespace JalroNia.Inventory.Transactions
         }
         private void btnClear_Click(object sender, EventArgs e)
         {
-            if (ZenbeVia.General.ShowMessageBox(ZenbeVia.General.ResourceManager.GetString("ClearConfirmation"), ZenbeVia.General.ResourceManager.GetString("CNFClearConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+            if (ZenbeVia.General.ShowMessageBox(JalroNia.Properties.Resources.ResourceManager.GetString("ClearConfirmation"), JalroNia.Properties.Resources.ResourceManager.GetString("CNFClearConfirmation"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
 
                 ClearControls();

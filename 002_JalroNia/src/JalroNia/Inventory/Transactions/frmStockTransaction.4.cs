@@ -105,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
             // The company-wide setting applies unless the database is the one checked below. For
             // that database, the source godown's own negative-stock option decides.
             NegativeStockOption = ZenbeVia.Settings.InventorySettings.StockTransferNegativeStock;
-            if (ZenbeVia.General.DBID_VALUE == ZenbeVia.ClsMain.ALNOTRADBID)
+            if (ZenbeVia.General.DBID_VALUE == ZenbeVia.DBIds.ALNOTRADBID)
             {
                 NegativeStockOption = cbFromGoDown.NegativeStock;
             }
@@ -212,7 +212,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // This notification update runs inside the same transaction before the
                         // commit, so it is undone together with the voucher if the commit fails.
-                        if (RejectedInvTransMasterID > 0 && ZenbeVia.General.DBID_VALUE == ZenbeVia.ClsMain.VELVOZODDID)
+                        if (RejectedInvTransMasterID > 0 && ZenbeVia.General.DBID_VALUE == ZenbeVia.DBIds.VELVOZODDID)
                         {
                             //If this WareHouseInWard via Rejection
                             new IxdeNex.Transaction.InventoryTransactionMaster().UpdateAcceptRejectNotification(RejectedInvTransMasterID, false);
@@ -248,7 +248,7 @@ namespace JalroNia.Inventory.Transactions
                                 try
                                 {
                                     string GSTIN = ZenbeVia.General.existSelectedBranchGSTIN;
-                                    string BranchName = ZenbeVia.General.existBranchName;
+                                    string BranchName = ZenbeVia.General.BRANCHNAME;
                                     new frmEWayBillEntry(ID, InvTransMasterID, GSTIN, "", BranchName).ShowDialog();
                                 }
                                 catch (Exception _ex)
@@ -325,7 +325,7 @@ namespace JalroNia.Inventory.Transactions
                                 try
                                 {
                                     String GSTIN = ZenbeVia.General.existSelectedBranchGSTIN;
-                                    String BranchName = ZenbeVia.General.existBranchName;
+                                    String BranchName = ZenbeVia.General.BRANCHNAME;
                                     new frmEWayBillEntry(ID, InvTransMasterID, GSTIN, "", BranchName).ShowDialog();
                                 }
                                 catch (Exception _ex)
@@ -485,7 +485,7 @@ namespace JalroNia.Inventory.Transactions
                 // For this database, outward vouchers take the gate pass and stock-update values
                 // held on the form, except that a new voucher (field ID 0) always resets them to
                 // "-1" and false. Every other case updates stock.
-                if (ZenbeVia.General.DBID_VALUE == ZenbeVia.ClsMain.GALVILINDBID && VOUCHERTYPE != ZenbeVia.ClsBulkConvert.WAREHOUSEINWARD)
+                if (ZenbeVia.General.DBID_VALUE == ZenbeVia.DBIds.GALVILINDBID && VOUCHERTYPE != ZenbeVia.ClsBulkConvert.WAREHOUSEINWARD)
                 {
                     if (InvTransMasterID == 0)
                     {

@@ -239,8 +239,8 @@ namespace JalroNia.Inventory.Transactions {
                 info.VoucherNumber = txtVrNumber.Text;
                 info.VoucherPrefix = txtVrPrefix.Text;
                 info.VoucherForm = FORMTYPE;
-                info.TotalGross = dgvInventory.CalculateColumnSum(colGross.FieldName);
-                info.TotalDiscount = dgvInventory.CalculateColumnSum(colDiscount.FieldName);
+                info.TotalGross = dgvInventory.CalculateColumnSum(Gross.Name);
+                info.TotalDiscount = dgvInventory.CalculateColumnSum(Discount.Name);
                 info.VatAmount = General.Val(lblTotTax.Text);
                 info.GrandTotal = General.Val(lblGrandTotal.Text);
                 info.IsLocked = chkIsLocked.Checked;
@@ -411,8 +411,8 @@ namespace JalroNia.Inventory.Transactions {
                 info.SalesManIncentive = General.Val(txtSalesmanInc.Text);
                 info.VoucherPrefix = cbprefixPI.Text;
                 info.VoucherForm = cbfrmtype.Text;
-                info.TotalGross = dgvInventory.CalculateColumnSum(colGross.FieldName);
-                info.TotalDiscount = dgvInventory.CalculateColumnSum(colDiscount.FieldName);
+                info.TotalGross = dgvInventory.CalculateColumnSum(Gross.Name);
+                info.TotalDiscount = dgvInventory.CalculateColumnSum(Discount.Name);
                 info.VatAmount = General.Val(lblTotTax.Text);
                 info.GrandTotal = General.Val(lblGrandTotal.Text);
                 info.IsLocked = chkIsLocked.Checked;

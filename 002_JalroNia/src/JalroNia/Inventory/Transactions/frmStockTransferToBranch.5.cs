@@ -32,30 +32,30 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The loop stops at the first row with an empty product, so any filled rows after
                 // a blank row are never saved.
-                if (dgvInventory.Rows[i].Cells[ddgvcProduct.Name].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[Product.Name].FormattedValue.ToString() == "")
                 {
                     break;
                 }
-                ObjInvTransDet.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ddgvcBatch.Name].Value.ToString());
-                ObjInvTransDet.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ddgvcPrd_ID.Name].Value.ToString());
-                ObjInvTransDet.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcQty.Name].FormattedValue.ToString());
-                ObjInvTransDet.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcItemPrice.Name].FormattedValue.ToString());
-                ObjInvTransDet.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcSalesRate.Name].FormattedValue.ToString());
+                ObjInvTransDet.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value.ToString());
+                ObjInvTransDet.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Name].Value.ToString());
+                ObjInvTransDet.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString());
+                ObjInvTransDet.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[UnitPrice.Name].FormattedValue.ToString());
+                ObjInvTransDet.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Name].FormattedValue.ToString());
                 // A zero tax-inclusive rate falls back to the unit price so a row is never stored
                 // with a zero rate while it has a price.
                 if (ObjInvTransDet.RateWithTax == 0)
                     ObjInvTransDet.RateWithTax = ObjInvTransDet.UnitPrice;
-                ObjInvTransDet.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcDiscPerc1.Name].FormattedValue.ToString());
-                ObjInvTransDet.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcDiscAmt1.Name].FormattedValue.ToString());
-                ObjInvTransDet.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells[ddgvcUnit.Name].Value.ToString());
-                ObjInvTransDet.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcVatPerc.Name].FormattedValue.ToString());
+                ObjInvTransDet.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscPerc.Name].FormattedValue.ToString());
+                ObjInvTransDet.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Discount.Name].FormattedValue.ToString());
+                ObjInvTransDet.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Name].Value.ToString());
+                ObjInvTransDet.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatPerc.Name].FormattedValue.ToString());
 
-                ObjInvTransDet.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcTotVatAmt.Name].FormattedValue.ToString());
-                ObjInvTransDet.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcGrossAmt.Name].FormattedValue.ToString());
-                ObjInvTransDet.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcNetValue.Name].FormattedValue.ToString());
-                ObjInvTransDet.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcNetAmt.Name].FormattedValue.ToString());
-                ObjInvTransDet.ProductDescription = dgvInventory.Rows[i].Cells[ddgvcPrdDesc.Name].FormattedValue.ToString();
-                ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCostPerItem.Name].FormattedValue.ToString());
+                ObjInvTransDet.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatAmount.Name].FormattedValue.ToString());
+                ObjInvTransDet.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Gross.Name].FormattedValue.ToString());
+                ObjInvTransDet.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetValue.Name].FormattedValue.ToString());
+                ObjInvTransDet.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Total.Name].FormattedValue.ToString());
+                ObjInvTransDet.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescription.Name].FormattedValue.ToString();
+                ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cost.Name].FormattedValue.ToString());
                 // Profit is net value minus total cost, e.g. net 1200 with cost 100 per item and
                 // quantity 10 gives 200; free quantity is not part of this cost.
                 ObjInvTransDet.TotalProfit = ObjInvTransDet.NetValue - (ObjInvTransDet.CostPerItem * ObjInvTransDet.Quantity);
@@ -67,10 +67,10 @@ namespace JalroNia.Inventory.Transactions
                     ObjInvTransDet.WareHouseID = 1;
 
                 ObjInvTransDet.BranchID = Convert.ToInt32(ZenbeVia.General.BRANCHID);
-                ObjInvTransDet.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcFreeQty.Name].FormattedValue.ToString());
+                ObjInvTransDet.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString());
                 ObjInvTransDet.InvTransactionMasterID = MasterID;
                 ObjInvTransDet.StockUpdate = AllowStockUpdate;
-                ObjInvTransDet.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcStdSaleRate.Name].FormattedValue.ToString());
+                ObjInvTransDet.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SalesPrice.Name].FormattedValue.ToString());
                 ObjInvTransDet.RandomKey = RandomKey;
                 // Under the global setting with a form type, the VAT fields are zeroed and the
                 // split CGST, SGST, IGST and cess columns are stored instead, so a row never
@@ -79,17 +79,17 @@ namespace JalroNia.Inventory.Transactions
                 {
                     ObjInvTransDet.VatPercentage = 0;
                     ObjInvTransDet.TotalVatAmount = 0;
-                    ObjInvTransDet.CGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCGSTPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.CGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCGSTAmount.Name].FormattedValue.ToString());
-                    ObjInvTransDet.SGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcSGSTPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcSGSTAmount.Name].FormattedValue.ToString());
-                    ObjInvTransDet.IGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcIGSTPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.IGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcIGSTAmt.Name].FormattedValue.ToString());
-                    ObjInvTransDet.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcAddCessPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcAddCessAmt.Name].FormattedValue.ToString());
-                    ObjInvTransDet.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCessPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCessAmt.Name].FormattedValue.ToString());
-                    ObjInvTransDet.MRP = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcMRP.Name].FormattedValue.ToString());
+                    ObjInvTransDet.CGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CGSTPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.CGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CGST.Name].FormattedValue.ToString());
+                    ObjInvTransDet.SGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SGSTPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SGST.Name].FormattedValue.ToString());
+                    ObjInvTransDet.IGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[IGSTPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.IGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[IGST.Name].FormattedValue.ToString());
+                    ObjInvTransDet.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AddnlCessPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AddnlCessAmt.Name].FormattedValue.ToString());
+                    ObjInvTransDet.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CessPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CessAmt.Name].FormattedValue.ToString());
+                    ObjInvTransDet.MRP = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[MRP.Name].FormattedValue.ToString());
                 }
                 ret = ObjInvTransDet.SaveDetails();
 
@@ -166,48 +166,48 @@ namespace JalroNia.Inventory.Transactions
 
             for (int i = 0; i < dgvInventory.Rows.Count; i++)
             {
-                if (dgvInventory.Rows[i].Cells[ddgvcProduct.Name].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells[Product.Name].FormattedValue.ToString() == "")
                 {
                     break;
                 }
-                ObjInvTransDet.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ddgvcBatch.Name].Value.ToString());
-                ObjInvTransDet.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ddgvcPrd_ID.Name].Value.ToString());
-                ObjInvTransDet.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcQty.Name].FormattedValue.ToString());
-                ObjInvTransDet.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcItemPrice.Name].FormattedValue.ToString());
-                ObjInvTransDet.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcSalesRate.Name].FormattedValue.ToString());
+                ObjInvTransDet.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value.ToString());
+                ObjInvTransDet.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Name].Value.ToString());
+                ObjInvTransDet.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString());
+                ObjInvTransDet.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[UnitPrice.Name].FormattedValue.ToString());
+                ObjInvTransDet.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[RatePlusTax.Name].FormattedValue.ToString());
                 if (ObjInvTransDet.RateWithTax == 0)
                     ObjInvTransDet.RateWithTax = ObjInvTransDet.UnitPrice;
-                ObjInvTransDet.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcDiscPerc1.Name].FormattedValue.ToString());
-                ObjInvTransDet.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcDiscAmt1.Name].FormattedValue.ToString());
-                ObjInvTransDet.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells[ddgvcUnit.Name].Value.ToString());
+                ObjInvTransDet.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[DiscPerc.Name].FormattedValue.ToString());
+                ObjInvTransDet.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Discount.Name].FormattedValue.ToString());
+                ObjInvTransDet.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Name].Value.ToString());
                 // The receiving side takes the split taxes whenever the global setting is on,
                 // without the form-type condition used on the sending side, and takes VAT
                 // otherwise.
                 if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
-                    ObjInvTransDet.MRP = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcMRP.Name].FormattedValue.ToString());
-                    ObjInvTransDet.CGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCGSTPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.CGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCGSTAmount.Name].FormattedValue.ToString());
-                    ObjInvTransDet.SGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcSGSTPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcSGSTAmount.Name].FormattedValue.ToString());
-                    ObjInvTransDet.IGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcIGSTPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.IGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcIGSTAmt.Name].FormattedValue.ToString());
-                    ObjInvTransDet.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCessPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCessAmt.Name].FormattedValue.ToString());
-                    ObjInvTransDet.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcAddCessPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcAddCessAmt.Name].FormattedValue.ToString());
+                    ObjInvTransDet.MRP = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[MRP.Name].FormattedValue.ToString());
+                    ObjInvTransDet.CGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CGSTPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.CGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CGST.Name].FormattedValue.ToString());
+                    ObjInvTransDet.SGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SGSTPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.SGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SGST.Name].FormattedValue.ToString());
+                    ObjInvTransDet.IGSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[IGSTPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.IGST = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[IGST.Name].FormattedValue.ToString());
+                    ObjInvTransDet.CessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CessPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.Cess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[CessAmt.Name].FormattedValue.ToString());
+                    ObjInvTransDet.AdditionalCessPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AddnlCessPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.AdditionalCess = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[AddnlCessAmt.Name].FormattedValue.ToString());
                 }
                 else
                 {
-                    ObjInvTransDet.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcVatPerc.Name].FormattedValue.ToString());
-                    ObjInvTransDet.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcTotVatAmt.Name].FormattedValue.ToString());
+                    ObjInvTransDet.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatPerc.Name].FormattedValue.ToString());
+                    ObjInvTransDet.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[VatAmount.Name].FormattedValue.ToString());
                 }
-                ObjInvTransDet.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcGrossAmt.Name].FormattedValue.ToString());
-                ObjInvTransDet.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcNetValue.Name].FormattedValue.ToString());
-                ObjInvTransDet.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcNetAmt.Name].FormattedValue.ToString());
+                ObjInvTransDet.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Gross.Name].FormattedValue.ToString());
+                ObjInvTransDet.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[NetValue.Name].FormattedValue.ToString());
+                ObjInvTransDet.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Total.Name].FormattedValue.ToString());
 
-                ObjInvTransDet.ProductDescription = dgvInventory.Rows[i].Cells[ddgvcPrdDesc.Name].FormattedValue.ToString();
-                ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcCostPerItem.Name].FormattedValue.ToString());
+                ObjInvTransDet.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescription.Name].FormattedValue.ToString();
+                ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cost.Name].FormattedValue.ToString());
                 ObjInvTransDet.TotalProfit = ObjInvTransDet.NetValue - (ObjInvTransDet.CostPerItem * ObjInvTransDet.Quantity);
                 ObjInvTransDet.InvStatus = "";
                 // The receiving warehouse gets the same 1 prefix as the sending one; the check
@@ -217,7 +217,7 @@ namespace JalroNia.Inventory.Transactions
                 // Every row is saved under the branch picked in cbBranch, which must have a
                 // selection or this conversion throws.
                 ObjInvTransDet.BranchID = Convert.ToInt32(cbBranch.SelectedValue.ToString());
-                ObjInvTransDet.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcFreeQty.Name].FormattedValue.ToString());
+                ObjInvTransDet.Free = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString());
                 ObjInvTransDet.StockUpdate = AllowStockUpdate;
                 // When DBID_VALUE is "1", the receiving rows are saved without updating stock,
                 // whatever AllowStockUpdate says.
@@ -226,7 +226,7 @@ namespace JalroNia.Inventory.Transactions
                     ObjInvTransDet.StockUpdate = false;
                 }
                 ObjInvTransDet.InvTransactionMasterID = MasterID;
-                ObjInvTransDet.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[ddgvcStdSaleRate.Name].FormattedValue.ToString());
+                ObjInvTransDet.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[SalesPrice.Name].FormattedValue.ToString());
                 ObjInvTransDet.RandomKey = RandomKey;
                 ret = ObjInvTransDet.SaveDetails();
 

@@ -128,11 +128,11 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Both branches set the same display index, so the barcode column takes the
                 // product column's position whether the box is checked or not.
-                dgvInventory.Columns[dgv_SI_ProductCode2.Name].DisplayIndex = dgvInventory.Columns[dgv_SI_Product.Name].DisplayIndex;
+                dgvInventory.Columns[PCode.Name].DisplayIndex = dgvInventory.Columns[Product.Name].DisplayIndex;
             }
             else
             {
-                dgvInventory.Columns[dgv_SI_ProductCode2.Name].DisplayIndex = dgvInventory.Columns[dgv_SI_Product.Name].DisplayIndex;
+                dgvInventory.Columns[PCode.Name].DisplayIndex = dgvInventory.Columns[Product.Name].DisplayIndex;
             }
         }
         private void txtAddress_TextChanged(object sender, EventArgs e)
@@ -158,8 +158,8 @@ namespace JalroNia.Inventory.Transactions
 
         private void chkDiscAmtReadOnly_CheckedChanged(object sender, EventArgs e)
         {
-            dgvInventory.Columns[dgv_SI_DiscAmount.Name].ReadOnly = chkDiscAmtReadOnly.Checked;
-            dgvInventory.Columns[dgv_SI_DiscPer.Name].ReadOnly = chkDiscAmtReadOnly.Checked;
+            dgvInventory.Columns[Discount.Name].ReadOnly = chkDiscAmtReadOnly.Checked;
+            dgvInventory.Columns[DiscPerc.Name].ReadOnly = chkDiscAmtReadOnly.Checked;
         }
 
         private void cbEmployee_KeyUp(object sender, KeyEventArgs e)
@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
                 long warehouseid = -1;
                 // The "0" prefix turns an empty cell into 0, so it is treated as no product. A
                 // null cell value throws, and the empty catch block swallows the error.
-                long productid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[dgv_SI_ProductCode.Name].Value.ToString());
+                long productid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[ProductID.Name].Value.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
                     warehouseid = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
@@ -402,8 +402,8 @@ namespace JalroNia.Inventory.Transactions
                             // The variable names are swapped against their sources: rWeight reads
                             // the Rate cell and rQty reads the Weight cell. With a rate of 12.50
                             // and a weight of 4, Net becomes 50.00 in the numeric format.
-                            double rWeight = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[dgv_SI_Rate.Name].FormattedValue.ToString());
-                            double rQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[dgv_SI_Weight.Name].FormattedValue.ToString());
+                            double rWeight = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[UnitPrice.Name].FormattedValue.ToString());
+                            double rQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString());
                             double Amt = rWeight * rQty;
                             dgvInventory.Rows[i].Cells["dgv_SI_Net"].Value = Amt.ToString(ZenbeVia.General.GetNumericFormat());
                         }

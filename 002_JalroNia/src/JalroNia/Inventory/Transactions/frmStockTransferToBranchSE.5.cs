@@ -48,26 +48,26 @@ namespace JalroNia.Inventory.Transactions
 
                 D.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Index].Value.ToString());
                 D.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Index].Value.ToString());
-                D.Quantity = Val(dgvInventory.Rows[i].Cells[Quantity.Index].FormattedValue.ToString());
+                D.Quantity = Val(dgvInventory.Rows[i].Cells[Qty.Index].FormattedValue.ToString());
                 D.UnitPrice = Val(dgvInventory.Rows[i].Cells[UnitPrice.Index].FormattedValue.ToString());
-                D.RateWithTax = Val(dgvInventory.Rows[i].Cells[colrate.Index].FormattedValue.ToString());
+                D.RateWithTax = Val(dgvInventory.Rows[i].Cells[RatePlusTax.Index].FormattedValue.ToString());
                 // When the rate with tax is blank or zero, the unit price is used instead.
                 if (D.RateWithTax == 0) D.RateWithTax = D.UnitPrice;
                 D.DiscountPer1 = Val(dgvInventory.Rows[i].Cells[Discount.Index].FormattedValue.ToString());
-                D.DiscountAmt1 = Val(dgvInventory.Rows[i].Cells[DiscAmt.Index].FormattedValue.ToString());
+                D.DiscountAmt1 = Val(dgvInventory.Rows[i].Cells[Discount.Index].FormattedValue.ToString());
                 D.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Index].Value.ToString());
                 // A global app setup stores the MRP and leaves the VAT fields unset. Otherwise the
                 // VAT percentage and VAT amount are stored and the MRP is not.
                 if (IS_APP_GLOBAL) { D.MRP = Val(dgvInventory.Rows[i].Cells[MRP.Index].FormattedValue.ToString()); }
                 else {
-                    D.VatPercentage = Val(dgvInventory.Rows[i].Cells[Vat.Index].FormattedValue.ToString());
-                    D.TotalVatAmount = Val(dgvInventory.Rows[i].Cells[VatAmt.Index].FormattedValue.ToString());
+                    D.VatPercentage = Val(dgvInventory.Rows[i].Cells[VatPerc.Index].FormattedValue.ToString());
+                    D.TotalVatAmount = Val(dgvInventory.Rows[i].Cells[VatAmount.Index].FormattedValue.ToString());
                 }
-                D.GrossValue = Val(dgvInventory.Rows[i].Cells[GrossValue.Index].FormattedValue.ToString());
+                D.GrossValue = Val(dgvInventory.Rows[i].Cells[Gross.Index].FormattedValue.ToString());
                 D.NetValue = Val(dgvInventory.Rows[i].Cells[NetValue.Index].FormattedValue.ToString());
-                D.NetAmount = Val(dgvInventory.Rows[i].Cells[NetAmount.Index].FormattedValue.ToString());
+                D.NetAmount = Val(dgvInventory.Rows[i].Cells[Total.Index].FormattedValue.ToString());
                 D.ProductDescription = dgvInventory.Rows[i].Cells[ProductDescription.Index].FormattedValue.ToString();
-                D.CostPerItem = Val(dgvInventory.Rows[i].Cells[CostPerItem.Index].FormattedValue.ToString());
+                D.CostPerItem = Val(dgvInventory.Rows[i].Cells[Cost.Index].FormattedValue.ToString());
                 // Profit is the net value less cost times quantity. For example, a net value of
                 // 1000 with a cost of 80 and a quantity of 10 gives a profit of 200.
                 D.TotalProfit = D.NetValue - (D.CostPerItem * D.Quantity);
@@ -80,7 +80,7 @@ namespace JalroNia.Inventory.Transactions
                     D.WareHouseID = 1;
 
                 D.BranchID = Convert.ToInt32(cbBranch.SelectedValue.ToString());
-                D.Free = Val(dgvInventory.Rows[i].Cells[FREE_QTY.Index].FormattedValue.ToString());
+                D.Free = Val(dgvInventory.Rows[i].Cells[Free.Index].FormattedValue.ToString());
                 D.StockUpdate = AllowStockUpdate;
 
                 // Lines saved under this database id never update stock, whatever AllowStockUpdate
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 D.InvTransactionMasterID = MasterID;
-                D.StdSalesPrice = Val(dgvInventory.Rows[i].Cells[colStdSalesPrice.Index].FormattedValue.ToString());
+                D.StdSalesPrice = Val(dgvInventory.Rows[i].Cells[SalesPrice.Index].FormattedValue.ToString());
                 D.RandomKey = RandomKey;
                 functionReturnValue = D.SaveDetails();
                 // A save that returns zero, or any database connection close counted during the

@@ -149,7 +149,7 @@ namespace JalroNia.Inventory.Transactions
                 if (ZenbeVia.Settings.AccountsSettings.AllowSalesCounter == true && ZenbeVia.General.COUNTERWISEWAREHOUSEID > 0)
                 {
                     this.cbWarehouse.SelectedValue = ZenbeVia.General.COUNTERWISEWAREHOUSEID;
-                    if (ZenbeVia.General.DBID_VALUE.Trim() == ZenbeVia.Settings.AppSettings.BANKMANAGERMODE)
+                    if (ZenbeVia.General.DBID_VALUE.Trim() == ZenbeVia.AppSettings.BANKMANAGERMODE)
                     {
                         this.cbWarehouse.Enabled = false;
                     }

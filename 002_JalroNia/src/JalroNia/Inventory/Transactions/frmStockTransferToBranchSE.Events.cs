@@ -410,7 +410,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The cast assumes the editing control is a TextBox. Other editors throw here, and
                 // the error is swallowed. A handler is added each time editing starts.
-                TextBox txt = (TextBox)e.Control;
+                System.Windows.Forms.TextBox txt = (System.Windows.Forms.TextBox)e.Control;
                 txt.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }
             catch (Exception ex)

@@ -173,6 +173,17 @@ namespace JalroNia.Inventory.Transactions
 			this.CessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.AddnlCessPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.AddnlCessAmt = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colConvRatio = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colBarCodeCount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colBatchName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colBatchNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colDispatchQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colPackName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colPackQuantity = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colPack = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colReffMasterID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colReffRowNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+			this.colTaxName = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.pnlMore = new ZenbeVia.Windows.Forms.Panel();
 			this.txtDueDays = new ZenbeVia.Windows.Forms.NumericTextBox();
 			this.lblpnlClose = new ZenbeVia.Windows.Forms.Label();
@@ -1592,7 +1603,18 @@ namespace JalroNia.Inventory.Transactions
 				this.CessPerc,
 				this.CessAmt,
 				this.AddnlCessPerc,
-				this.AddnlCessAmt
+				this.AddnlCessAmt,
+				this.colConvRatio,
+				this.colBarCodeCount,
+				this.colBatchName,
+				this.colBatchNumber,
+				this.colDispatchQty,
+				this.colPackName,
+				this.colPackQuantity,
+				this.colPack,
+				this.colReffMasterID,
+				this.colReffRowNo,
+				this.colTaxName
 			});
 			this.dgvInventory.ControlCode = null;
 			this.dgvInventory.CustomeErrorText = "";
@@ -1819,6 +1841,28 @@ namespace JalroNia.Inventory.Transactions
 			this.AddnlCessPerc.Name = "AddnlCessPerc";
 			this.AddnlCessAmt.HeaderText = "AdnlCess Amt";
 			this.AddnlCessAmt.Name = "AddnlCessAmt";
+			this.colConvRatio.Name = "ConvRatio";
+			this.colConvRatio.Visible = false;
+			this.colBarCodeCount.Name = "BarCodeCount";
+			this.colBarCodeCount.Visible = false;
+			this.colBatchName.Name = "BatchName";
+			this.colBatchName.Visible = false;
+			this.colBatchNumber.Name = "BatchNumber";
+			this.colBatchNumber.Visible = false;
+			this.colDispatchQty.Name = "DispatchQty";
+			this.colDispatchQty.Visible = false;
+			this.colPackName.Name = "PackName";
+			this.colPackName.Visible = false;
+			this.colPackQuantity.Name = "PackQuantity";
+			this.colPackQuantity.Visible = false;
+			this.colPack.Name = "Pack";
+			this.colPack.Visible = false;
+			this.colReffMasterID.Name = "ReffMasterID";
+			this.colReffMasterID.Visible = false;
+			this.colReffRowNo.Name = "ReffRowNo";
+			this.colReffRowNo.Visible = false;
+			this.colTaxName.Name = "TaxName";
+			this.colTaxName.Visible = false;
 			this.pnlMore.BackColor = System.Drawing.SystemColors.ActiveBorder;
 			this.pnlMore.ControlCode = null;
 			this.pnlMore.Controls.Add(this.txtDueDays);

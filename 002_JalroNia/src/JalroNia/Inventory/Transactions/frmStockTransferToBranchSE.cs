@@ -456,6 +456,17 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn CessAmt;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessPerc;
         private System.Windows.Forms.DataGridViewTextBoxColumn AddnlCessAmt;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colConvRatio;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBarCodeCount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBatchName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colBatchNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colDispatchQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPackName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPackQuantity;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPack;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colReffMasterID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colReffRowNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colTaxName;
         private ZenleTo.TaxInfoLookupEdit lblTotTax;
         private ZenleTo.AccLedgerCombo cbParty;
         private ZenbeVia.Windows.Forms.Label lblParty;

@@ -146,7 +146,7 @@ namespace JalroNia.Inventory.Transactions
                 // The cast throws for editors that are not TextBoxes, such as combo or check
                 // cells, and the catch skips them. A handler is attached each time an editor is
                 // shown, so a reused TextBox can have the same handler attached more than once.
-                TextBox tb = (System.Windows.Forms.TextBox)e.Control;
+                System.Windows.Forms.TextBox tb = (System.Windows.Forms.TextBox)e.Control;
                 tb.KeyPress += new KeyPressEventHandler(txtGridview_KeyPress);
             }
             catch (Exception ex)

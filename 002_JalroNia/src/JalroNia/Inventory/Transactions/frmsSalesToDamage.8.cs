@@ -17,7 +17,7 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Enter)
             {
                 DataSet ds = new DataSet();
-                object[,] arrparam = new object[,] { { ZenbeVia.NVARCHAR + "@VOUCHERNO", txtILRRefNo.Text }, { ZenbeVia.INT + "@BRANCHID", General.BRANCHID }, { ZenbeVia.NVARCHAR + "@VOUCHERTYPE", VOUCHERITEMLOADREQUESTS } };
+                object[,] arrparam = new object[,] { { "@VOUCHERNO", txtILRRefNo.Text }, { "@BRANCHID", General.BRANCHID }, { "@VOUCHERTYPE", VOUCHERITEMLOADREQUESTS } };
                 ds = DB.ExecuteQuery_SP(DatabaseProcedures.SELECTINVTRANSMASTERSBYVOUCHERNO_SP, arrparam);
                 // A matching voucher means a transfer has already been made against this load
                 // request. Loading continues only if the user picks Yes; No is the default button.
@@ -278,7 +278,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (DB.CommitTrans())
                     {
-                        new InventoryTransactionMaster().AcceptOrRejectTransactions(Result, "Accepted");
+                        new InventoryTransactionMaster().AcceptOrRejectTransactions(Result, "Accepted", "");
                         General.SaveUserActions("Saved Iteam Load Pic Details Vr No : " + VOUCHERTYPE + txtVrPrefix.Text + txtVrNumber.Text , "Iteam Load Pic", VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
                         ClearControls(true);
                         GetNextVrNo();

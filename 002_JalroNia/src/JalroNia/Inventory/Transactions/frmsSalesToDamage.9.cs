@@ -319,7 +319,7 @@ namespace JalroNia.Inventory.Transactions
                 SalesDetailEdit salesEdit = new SalesDetailEdit();
                 // Collects the detail IDs of the pending sales edits as a comma list, e.g. 12, 15
                 // and 20 become "12,15,20".
-                string IntIDs = string.Join(",", salesEdits.Select(x => x.InvTransDetailsID));
+                string IntIDs = string.Join(",", salesEdits.Select(x => x.SalesEditID));
                 // Removes any double quotes from both ends of the list.
                 IntIDs = IntIDs.Trim('"');
                 // An empty list is sent as "0", so the update never receives an empty ID string.

@@ -8,7 +8,7 @@ namespace ZenbeVia.Windows.Forms
     /// Combo box that moves focus on keypress, highlights itself while focused, and can refuse text
     /// not in the list.
     /// </summary>
-    public class ComboBox : System.Windows.Forms.ComboBox
+    public partial class ComboBox : System.Windows.Forms.ComboBox
     {
         private string controlCode;
         public string ControlCode

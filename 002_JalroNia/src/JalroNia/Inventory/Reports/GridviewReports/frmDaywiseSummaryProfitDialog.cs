@@ -13,7 +13,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
     /// Collects the date range, filters and profit options and hands them to
     /// frmDaywiseSalesSummary, then closes.
     /// </summary>
-    public class frmDaywiseSummaryProfitDialog : System.Windows.Forms.Form
+    public partial class frmDaywiseSummaryProfitDialog : System.Windows.Forms.Form
     {
         private System.ComponentModel.IContainer components = null;
         public ZenbeVia.Windows.Forms.DateTimePicker dtpFromDate;
@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             // Batch cost is offered only when transaction-time profit and sales returns are both
             // ticked and the current database is DBName.NFC.
-            if(chkTransactionProfit.Checked == true && chkShowSalesreturn.Checked == true && ZenbeVia.General.DBID_VALUE == (long)DBName.NFC)
+            if(chkTransactionProfit.Checked == true && chkShowSalesreturn.Checked == true && ZenbeVia.General.DBID_VALUE == ((long)DBName.NFC).ToString())
             {
                 chkShowBacthcost.Visible = true;
             }
@@ -106,7 +106,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void chkShowSalesreturn_CheckedChanged(object sender, EventArgs e)
         {
             // Same rule as chkTransactionProfit_CheckedChanged; change both handlers together.
-            if (chkTransactionProfit.Checked == true && chkShowSalesreturn.Checked == true && ZenbeVia.General.DBID_VALUE == (long)DBName.NFC)
+            if (chkTransactionProfit.Checked == true && chkShowSalesreturn.Checked == true && ZenbeVia.General.DBID_VALUE == ((long)DBName.NFC).ToString())
             {
                 chkShowBacthcost.Visible = true;
             }

@@ -4,7 +4,7 @@ namespace JalroNia.Inventory.Transactions.Class
     /// Free-quantity offer for a batch. Buying MinQty of BatchID earns FreeQty of FreeBatach. For
     /// example, MinQty 10 and FreeQty 1 give 1 free unit per 10 bought.
     /// </summary>
-    public class FOCModel
+    public partial class FOCModel
     {
         /// <summary>
         /// The free batch can differ from the purchased batch, so both ids are kept.

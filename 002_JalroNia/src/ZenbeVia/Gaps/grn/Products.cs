@@ -1,0 +1,12 @@
+// Columns of Products.GetProductBatches' result (Sp_P_T_POS_GetProductsBatches) that the goods receipt note hides
+// by name; frmProductionGoodsRequest hides the same two of that result as "ID" and "ProductID" (rule 1). (helper grn)
+using System.Data;
+
+namespace IxdeNex.Masters
+{
+    public partial class Products
+    {
+        public static readonly DataColumn ILink = new DataColumn("ID");
+        public static readonly DataColumn ProductIDColumn = new DataColumn("ProductID");
+    }
+}

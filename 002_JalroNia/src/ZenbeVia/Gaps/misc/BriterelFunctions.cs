@@ -1,0 +1,12 @@
+// Helper frmNewParties calls for the folder the program runs from (where it keeps its Documents folder) and
+// nothing declared: the application's startup path.
+namespace ZenbeVia
+{
+    public static partial class BriterelFunctions
+    {
+        public static string ApplicationStartupPath()
+        {
+            return System.Windows.Forms.Application.StartupPath;
+        }
+    }
+}

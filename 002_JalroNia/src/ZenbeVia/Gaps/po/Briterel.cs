@@ -1,0 +1,13 @@
+// Action and form codes frmPurchaseOrders logs its voucher loads under (helper po); a code holds its name (rule 2).
+namespace Briterel.Zalrozo.Security
+{
+    public static partial class UserFunctionCodes
+    {
+        public const string Load = "Load";
+    }
+
+    public static partial class UserForms
+    {
+        public const string Purchase = "Purchase";
+    }
+}
