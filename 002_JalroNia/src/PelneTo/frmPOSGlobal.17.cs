@@ -365,7 +365,7 @@ namespace PelneTo
                     if (dgvInventory.Rows[i].Cells[BATCH].FormattedValue.ToString() == "NONSTOCK")
                     {
 
-                        pCurrSockQty = GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells[ProductBatchID.Index].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Index].Value.ToString()), i, iRow);
+                        pCurrSockQty = (double)GetTotQtyofParticularItem(Convert.ToInt32(dgvInventory.Rows[i].Cells[ProductBatchID.Index].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells[UnitID.Index].Value.ToString()), i, iRow);
                         double qty1 = General.Val(dgvInventory.Rows[i].Cells[QUANTITY].FormattedValue);
                         if (pCurrSockQty > qty1)
                         {

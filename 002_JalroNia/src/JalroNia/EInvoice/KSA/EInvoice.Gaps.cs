@@ -213,7 +213,7 @@ namespace JalroNia.EInvoice.KSA
             SigningDetails s = SigningInformation;
             Func<string, XElement> transform = xpath => new XElement(ds + "Transform",
                 new XAttribute("Algorithm", "http://www.w3.org/TR/1999/REC-xpath-19991116"), new XElement(ds + "XPath", xpath));
-            return new XElement(ext + "UBLExtension",
+            return new XElement(ext + "UBLExtension", new XAttribute(XNamespace.Xmlns + "ext", NsExt), new XAttribute(XNamespace.Xmlns + "cbc", NsCbc),
                 new XElement(ext + "ExtensionURI", "urn:oasis:names:specification:ubl:dsig:enveloped:xades"),
                 new XElement(ext + "ExtensionContent",
                     new XElement(sig + "UBLDocumentSignatures",
