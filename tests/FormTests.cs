@@ -100,5 +100,32 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        [Fact]
+        public void TheMainWindowsOpenForTheUserTheLoginSignedIn()
+        {
+            lock (DatabaseTests.Gate)
+            OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.USERTYPECODE = "";
+                foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", false) })
+                {
+                    main.Show();
+                    Pump();
+                    Assert.True(main.Visible);
+                    Assert.True(main.IsMdiContainer);
+                    Assert.NotEmpty(main.MainMenuStrip.Items);
+                    Assert.Equal(1, ZenbeVia.General.USERID);
+                    Assert.Equal("ADM", ZenbeVia.General.USERTYPECODE);
+                    // Disposing a main window ends the program (Application.Exit, or a kill when no message loop runs),
+                    // so the test only hides it, and keeps its finalizer from doing the same.
+                    main.Hide();
+                    GC.SuppressFinalize(main);
+                }
+            });
+        }
     }
 }
