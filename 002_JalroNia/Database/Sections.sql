@@ -1,0 +1,73 @@
+-- The sections of a branch and the procedures that IxdeNex.Masters.Sections calls (save, edit, delete, list by branch):
+-- save returns the new SectionID, edit the SectionID it changed and delete the rows it removed (0 when nothing was
+-- done, which the forms show as "Not saved" / "Not deleted"). Edit and delete touch only a section of the given
+-- branch; the list holds the branch's sections and the common ones (isCommon) of every branch, with the columns the
+-- master view and the section combo read.
+CREATE TABLE tblSections (
+    SectionID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SectionCode NVARCHAR(50) NULL,
+    SectionName NVARCHAR(100) NOT NULL,
+    ShortName NVARCHAR(50) NULL,
+    Remarks NVARCHAR(500) NULL,
+    isCommon BIT NOT NULL DEFAULT 0,
+    BranchID INT NOT NULL,
+    CreatedUser INT NULL,
+    CreatedAt DATETIME NULL,
+    UpdatedUser INT NULL,
+    UpdatedAt DATETIME NULL
+)
+GO
+CREATE PROCEDURE spSections_Save
+    @SectionName NVARCHAR(100),
+    @SectionCode NVARCHAR(50),
+    @ShortName NVARCHAR(50),
+    @BranchID INT,
+    @Remarks NVARCHAR(500),
+    @isCommon BIT,
+    @UserID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tblSections (SectionCode, SectionName, ShortName, Remarks, isCommon, BranchID, CreatedUser, CreatedAt)
+    VALUES (@SectionCode, @SectionName, @ShortName, @Remarks, @isCommon, @BranchID, @UserID, GETDATE())
+    SELECT CAST(SCOPE_IDENTITY() AS INT)
+END
+GO
+CREATE PROCEDURE spSections_Edit
+    @SectionID INT,
+    @SectionName NVARCHAR(100),
+    @ShortName NVARCHAR(50),
+    @isCommon BIT,
+    @BranchID INT,
+    @SectionCode NVARCHAR(50),
+    @Remarks NVARCHAR(500),
+    @UserID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tblSections SET SectionCode = @SectionCode, SectionName = @SectionName, ShortName = @ShortName,
+        Remarks = @Remarks, isCommon = @isCommon, UpdatedUser = @UserID, UpdatedAt = GETDATE()
+    WHERE SectionID = @SectionID AND BranchID = @BranchID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @SectionID ELSE 0 END
+END
+GO
+CREATE PROCEDURE spSections_Delete
+    @SectionID INT,
+    @BranchID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM tblSections WHERE SectionID = @SectionID AND BranchID = @BranchID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE spSections_GetAll
+    @BranchID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT SectionID, SectionCode, SectionName, ShortName, Remarks, isCommon,
+        CreatedUser, CreatedAt AS [Created At], UpdatedUser, UpdatedAt AS [Updated At]
+    FROM tblSections WHERE BranchID = @BranchID OR isCommon = 1 ORDER BY SectionName
+END
+GO
