@@ -1,0 +1,66 @@
+-- The employee designations of a branch and the two procedures that ValraTo.Masters.Designations calls. Save, edit and
+-- delete all go to USP_DESIGNATIONS_S, told apart by what the model sends: no @DESIGNATIONID is a new designation;
+-- with it, @USERID (sent by Edit, not by Delete) is an edit, and without it a delete. Each returns the designation's
+-- ID, or 0 when no row of the branch changed: a designation not editable (IsEditable) is not edited and one not
+-- deletable (IsDeletable) is not deleted, as the master views and frmEmpDesignation allow. The list gives the columns
+-- frmMasterView reads and formats.
+CREATE TABLE EmpDesignations (
+    DesignationID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BranchID INT NOT NULL,
+    DesignationName NVARCHAR(100) NOT NULL,
+    ShortName NVARCHAR(50) NULL,
+    Remarks NVARCHAR(500) NULL,
+    IsEditable BIT NOT NULL DEFAULT 1,
+    IsDeletable BIT NOT NULL DEFAULT 1,
+    UserRole NVARCHAR(100) NULL,
+    UserGroupID INT NULL,
+    AttendanceCategory NVARCHAR(100) NULL,
+    PaymentMode NVARCHAR(50) NULL,
+    CreatedUserID INT NULL,
+    CreatedDate DATETIME NULL,
+    ModifiedUserID INT NULL,
+    ModifiedDate DATETIME NULL
+)
+GO
+CREATE PROCEDURE USP_DESIGNATIONS_S
+    @DESIGNATIONID INT = 0,
+    @BRANCHID INT,
+    @NAME NVARCHAR(100) = NULL,
+    @SHORTNAME NVARCHAR(50) = NULL,
+    @REMARKS NVARCHAR(500) = NULL,
+    @USERID INT = NULL,
+    @ISDELETABLE BIT = 1,
+    @ISEDITABLE BIT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF ISNULL(@DESIGNATIONID, 0) = 0
+    BEGIN
+        INSERT INTO EmpDesignations (BranchID, DesignationName, ShortName, Remarks, IsEditable, IsDeletable, CreatedUserID, CreatedDate)
+        VALUES (@BRANCHID, @NAME, @SHORTNAME, @REMARKS, @ISEDITABLE, @ISDELETABLE, @USERID, GETDATE())
+        SELECT CAST(SCOPE_IDENTITY() AS INT)
+    END
+    ELSE IF @USERID IS NULL
+    BEGIN
+        DELETE FROM EmpDesignations WHERE DesignationID = @DESIGNATIONID AND BranchID = @BRANCHID AND IsDeletable = 1
+        SELECT CASE WHEN @@ROWCOUNT > 0 THEN @DESIGNATIONID ELSE 0 END
+    END
+    ELSE
+    BEGIN
+        UPDATE EmpDesignations SET DesignationName = @NAME, ShortName = @SHORTNAME, Remarks = @REMARKS,
+            ModifiedUserID = @USERID, ModifiedDate = GETDATE()
+        WHERE DesignationID = @DESIGNATIONID AND BranchID = @BRANCHID AND IsEditable = 1
+        SELECT CASE WHEN @@ROWCOUNT > 0 THEN @DESIGNATIONID ELSE 0 END
+    END
+END
+GO
+CREATE PROCEDURE USP_RULES_DESIGNATIONS_DISPLAY
+    @BRANCHID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DesignationID, DesignationName, ShortName, Remarks, IsEditable, IsDeletable,
+           UserRole, UserGroupID, AttendanceCategory, PaymentMode
+    FROM EmpDesignations WHERE BranchID = @BRANCHID ORDER BY DesignationName
+END
+GO
