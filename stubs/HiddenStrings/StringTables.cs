@@ -6,7 +6,7 @@ using System.Globalization;
 
 internal static class Placeholder
 {
-    public static string Of(int id)
+    public static string Of(long id)
     {
         return "<s" + id.ToString(CultureInfo.InvariantCulture) + ">";
     }
