@@ -7,7 +7,11 @@ dotnet build JalroNia.sln -nologo -v:q || exit 1
 data=$(mktemp -d)
 port=14330
 server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
-dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql 002_JalroNia/Database/*.sql tests/Data/users.sql > /dev/null || exit 1
+# The company database's scripts in the order shared/DATABASE.md gives: tables, then procedures, then template rows.
+shopt -s nullglob
+db=002_JalroNia/Database
+scripts=($db/Tables/*.sql $(find $db -name '*.sql' -not -path "$db/Tables/*" -not -path "$db/Data/*" | sort) $db/Data/*.sql)
+dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql "${scripts[@]}" tests/Data/users.sql > /dev/null || exit 1
 dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT

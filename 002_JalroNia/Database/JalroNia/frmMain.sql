@@ -1,17 +1,3 @@
--- The users, their branches and user types, and the procedures the main windows (frmMain, frmMainGlobal) call when
--- they open for the user the login signed in: the user by name, and the user's default branch with the user type.
-CREATE TABLE UserMaster (
-    UserID BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    UserName NVARCHAR(100) NOT NULL
-)
-GO
-CREATE TABLE UserBranches (
-    UserID BIGINT NOT NULL,
-    BranchID BIGINT NOT NULL,
-    UserTypeCode NVARCHAR(20) NOT NULL,
-    IsDefault BIT NOT NULL
-)
-GO
 CREATE PROCEDURE EAZ_SP_GET_USER_BY_USERNAME
     @username NVARCHAR(100)
 AS

@@ -1,0 +1,7 @@
+CREATE TABLE UserBranches (
+    UserID BIGINT NOT NULL,
+    BranchID BIGINT NOT NULL,
+    UserTypeCode NVARCHAR(20) NOT NULL,
+    IsDefault BIT NOT NULL
+)
+GO
