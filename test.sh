@@ -5,7 +5,7 @@ set -uo pipefail
 cd "$(dirname "$0")"
 dotnet build JalroNia.sln -nologo -v:q || exit 1
 data=$(mktemp -d)
-port=14330
+port=${TEST_PORT:-14330}
 server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 # The company database's scripts in the order shared/DATABASE.md gives: tables, then procedures, then template rows.
 shopt -s nullglob

@@ -9,7 +9,7 @@ namespace JalroNia.Tests
     // Forms of the program opened as their menus open them, under Xvfb: each runs on its own STA thread.
     public class FormTests
     {
-        private static void OnUiThread(Action action)
+        internal static void OnUiThread(Action action)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -23,7 +23,7 @@ namespace JalroNia.Tests
             if (failure != null) throw new Exception("on the form's thread", failure);
         }
 
-        private static void Pump()
+        internal static void Pump()
         {
             for (int i = 0; i < 10; i++)
             {
