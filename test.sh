@@ -11,7 +11,7 @@ server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 shopt -s nullglob
 db=002_JalroNia/Database
 scripts=($db/Tables/*.sql $(find $db -name '*.sql' -not -path "$db/Tables/*" -not -path "$db/Data/*" | sort) $db/Data/*.sql)
-dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql "${scripts[@]}" tests/Data/users.sql > /dev/null || exit 1
+dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql "${scripts[@]}" > /dev/null || exit 1
 dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT

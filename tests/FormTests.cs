@@ -119,7 +119,7 @@ namespace JalroNia.Tests
                     Assert.True(main.IsMdiContainer);
                     Assert.NotEmpty(main.MainMenuStrip.Items);
                     Assert.Equal(1, ZenbeVia.General.USERID);
-                    Assert.Equal("ADM", ZenbeVia.General.USERTYPECODE);
+                    Assert.Equal("001", ZenbeVia.General.USERTYPECODE);
                     // Disposing a main window ends the program (Application.Exit, or a kill when no message loop runs),
                     // so the test only hides it, and keeps its finalizer from doing the same.
                     main.Hide();

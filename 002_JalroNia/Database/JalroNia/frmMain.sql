@@ -16,3 +16,14 @@ BEGIN
     WHERE UserID = @userid ORDER BY CASE WHEN BranchID = @branchid THEN 0 WHEN IsDefault = 1 THEN 1 ELSE 2 END
 END
 GO
+-- The branch's current financial year, which the main windows show for a user who has not chosen one.
+CREATE PROCEDURE EAZ_SP_SEL_FIN_YEAR_SETTINGS
+    @branchid BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 FinancialYearID AS FINANCIALYEARID, DateFrom AS periodfrom, DateTo AS periodto
+    FROM FinancialYear WHERE BranchID = @branchid
+    ORDER BY CASE WHEN Status = 'OPEN' AND GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
+END
+GO

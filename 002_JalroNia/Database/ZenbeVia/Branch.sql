@@ -1,0 +1,23 @@
+-- The branch procedures that ZenbeVia.Branch and JalroNia.General.Classes.Branch both call.
+CREATE PROCEDURE spBranch_SelectByBranchName
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT BranchID, CompanyID, BranchCode, BranchName, BranchManager, Address1, Address2, City, District, State,
+        ISNULL(CountryName, '') AS CountryName, ISNULL(CountryName, '') AS Country, PINCode, Phone, Mobile, Fax, Email, TIN,
+        RegistrationNumber, Remarks, DBFNAME, UseMainBranchInventory, IsSettingsDone
+    FROM Branch WHERE BranchID = @BranchID
+END
+GO
+CREATE PROCEDURE spBranch_SelectAll
+    @CompanyID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT BranchID, BRANCHID AS BRANCHID, CompanyID, BranchCode, BranchName, BranchManager, Address1, Address2, City, District,
+        State, ISNULL(CountryName, '') AS CountryName, PINCode, Phone, Mobile, Fax, Email, TIN, RegistrationNumber, Remarks, DBFNAME
+    FROM Branch WHERE Active = 1 AND (@CompanyID = 0 OR CompanyID = @CompanyID)
+    ORDER BY BranchID
+END
+GO
