@@ -1,5 +1,5 @@
 -- The procedures ValraTo.Masters.Users calls. Passwords arrive as ZenbeVia.General.Encrypt makes them and are stored and
--- compared as they arrive. A user's rows in UserBranches give its branches and its user type there; the sign-in answers
+-- compared as they arrive, letter case included. A user's rows in UserBranches give its branches and its user type there; the sign-in answers
 -- the user's default branch first.
 CREATE PROCEDURE spPOS_User_SelectByCredentials
     @UserName NVARCHAR(100),
@@ -11,7 +11,7 @@ BEGIN
     FROM UserMaster U
     INNER JOIN UserBranches UB ON UB.UserID = U.UserID
     LEFT JOIN Branch B ON B.BranchID = UB.BranchID
-    WHERE U.UserName = @UserName AND U.Password = @Passwd AND U.Active = 1
+    WHERE U.UserName = @UserName AND CAST(U.Password AS VARBINARY(400)) = CAST(@Passwd AS VARBINARY(400)) AND U.Active = 1
     ORDER BY UB.IsDefault DESC, UB.BranchID
 END
 GO
