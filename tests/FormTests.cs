@@ -111,12 +111,13 @@ namespace JalroNia.Tests
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.General.BRANCHID = 1;
                 ZenbeVia.General.USERTYPECODE = "";
-                foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", false) })
+                foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", true) })
                 {
                     main.Show();
                     Pump();
                     Assert.True(main.Visible);
                     Assert.True(main.IsMdiContainer);
+                    Assert.Contains("Main Branch", main.Text);
                     Assert.NotEmpty(main.MainMenuStrip.Items);
                     Assert.Equal(1, ZenbeVia.General.USERID);
                     Assert.Equal("001", ZenbeVia.General.USERTYPECODE);

@@ -4,7 +4,7 @@ CREATE PROCEDURE spBranch_SelectByBranchName
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT BranchID, CompanyID, BranchCode, BranchName, BranchManager, Address1, Address2, City, District, State,
+    SELECT BranchID, CompanyID, BranchCode, BranchName, BranchName AS Name, BranchManager, Address1, Address2, City, District, State,
         ISNULL(CountryName, '') AS CountryName, ISNULL(CountryName, '') AS Country, PINCode, Phone, Mobile, Fax, Email, TIN,
         RegistrationNumber, Remarks, DBFNAME, UseMainBranchInventory, IsSettingsDone
     FROM Branch WHERE BranchID = @BranchID

@@ -35,3 +35,13 @@ BEGIN
     ORDER BY CASE WHEN Status = 'OPEN' AND GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
 END
 GO
+-- The branch's last inventory transaction's ID (ZenbeVia.General.IsSyncServerDatabase: a sync server's IDs are the big
+-- ones); 0 without transactions.
+CREATE PROCEDURE spLastInvMasterID
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(InvTransactionMasterID), 0) FROM tb_InvTransactionMaster WHERE BranchID = @BranchID
+END
+GO

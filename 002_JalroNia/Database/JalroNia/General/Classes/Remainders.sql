@@ -1,0 +1,54 @@
+-- The reminders JalroNia.General.Classes.Remainders saves (no @RemainderID, or 0: a new one), deletes, lists, and
+-- offers the main windows when they open: those whose day is at most Numberofdays away (or past). Save and delete
+-- return the reminder's ID, 0 when nothing changed.
+CREATE PROCEDURE General_Save_Remaindings
+    @RemainderID INT = 0,
+    @BranchID BIGINT,
+    @RemainderName NVARCHAR(200),
+    @Descriptions NVARCHAR(1000),
+    @RemaindingDate DATETIME,
+    @Numberofdays INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF ISNULL(@RemainderID, 0) = 0
+    BEGIN
+        INSERT INTO Remainders (BranchID, RemainderName, Descriptions, RemaindingDate, Numberofdays)
+        VALUES (@BranchID, @RemainderName, @Descriptions, @RemaindingDate, @Numberofdays)
+        SELECT SCOPE_IDENTITY()
+        RETURN
+    END
+    UPDATE Remainders SET RemainderName = @RemainderName, Descriptions = @Descriptions, RemaindingDate = @RemaindingDate,
+        Numberofdays = @Numberofdays WHERE RemainderID = @RemainderID AND BranchID = @BranchID
+    IF @@ROWCOUNT > 0 SELECT @RemainderID ELSE SELECT 0
+END
+GO
+CREATE PROCEDURE General_Delete_Remaindings
+    @RemainderID INT,
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM Remainders WHERE RemainderID = @RemainderID AND BranchID = @BranchID
+    IF @@ROWCOUNT > 0 SELECT @RemainderID ELSE SELECT 0
+END
+GO
+CREATE PROCEDURE General_LoadRemaindingsForGrid
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT RemainderID, RemainderName, Descriptions, RemaindingDate, Numberofdays FROM Remainders
+    WHERE BranchID = @BranchID ORDER BY RemaindingDate
+END
+GO
+CREATE PROCEDURE General_LoadRemaindingsForPopUp
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT RemaindingDate, RemainderName, Descriptions FROM Remainders
+    WHERE BranchID = @BranchID AND DATEADD(day, -Numberofdays, RemaindingDate) <= GETDATE()
+    ORDER BY RemaindingDate
+END
+GO
