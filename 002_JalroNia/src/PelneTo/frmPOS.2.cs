@@ -209,6 +209,7 @@ namespace PelneTo
                     // i.e. on a monitor to its right. The window is set to Normal before Left is
                     // set so the position applies, then maximized on the screen it now sits on.
                     double leftVal = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width + 25;
+                    if (SDWPF == null) SDWPF = new WpfSecondDisplay.WindowSecondDisplay(ZenbeVia.General.COUNTERNAME, ZenbeVia.General.LOGGED_USERNAME, new JalroNia.General.Addons().IsAddonInstalled("SND"), ZenbeVia.Settings.MainSettings.SecondDisplayImagesPath);
                     SDWPF.WindowState = System.Windows.WindowState.Normal;
                     SDWPF.Left = leftVal;
                     SDWPF.Show();

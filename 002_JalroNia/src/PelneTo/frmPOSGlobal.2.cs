@@ -185,6 +185,7 @@ namespace PelneTo
                     // so on a typical extended desktop it opens on the second monitor before being
                     // maximized there.
                     int last = Screen.PrimaryScreen.Bounds.Width + 25;
+                    if (SDWPF == null) SDWPF = new WindowSecondDisplay(ZenbeVia.General.COUNTERNAME, ZenbeVia.General.LOGGED_USERNAME, new JalroNia.General.Addons().IsAddonInstalled("SND"), ZenbeVia.Settings.MainSettings.SecondDisplayImagesPath);
                     SDWPF.WindowState = System.Windows.WindowState.Normal;
                     SDWPF.Left = last;
                     SDWPF.Show();

@@ -95,6 +95,7 @@ namespace GarteFen.Transactions
                     // opens on the second monitor. It is positioned while Normal, because a
                     // window's Left only applies before it is maximized on that screen.
                     double _WPFCustomerDisplay_Left = Screen.PrimaryScreen.Bounds.Width + 25;    //25 pixels right of the primary screen
+                    if (SDWPF == null) SDWPF = new WindowSecondDisplay(ZenbeVia.General.COUNTERNAME, ZenbeVia.General.LOGGED_USERNAME, new JalroNia.General.Addons().IsAddonInstalled("SND"), ZenbeVia.Settings.MainSettings.SecondDisplayImagesPath);
                     SDWPF.WindowState = System.Windows.WindowState.Normal;
                     SDWPF.Left = _WPFCustomerDisplay_Left;
                     SDWPF.Show();
