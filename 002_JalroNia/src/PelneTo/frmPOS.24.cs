@@ -196,7 +196,7 @@ namespace PelneTo
         #region Second Display
         /// <summary>
         /// Copies the cart to the customer display. With IsLastRow only the latest row (RowNumber -
-        /// 1) is sent, otherwise every non-new row. RowNumber 0 clears the display. Any exception
+        /// 1) is sent, otherwise the first RowNumber (filled) rows. RowNumber 0 clears the display. Any exception
         /// is swallowed so the customer display never disturbs billing.
         /// </summary>
         private void CloneData(bool IsLastRow = false)
@@ -219,7 +219,7 @@ namespace PelneTo
                         }
                         else
                         {
-                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Take(RowNumber).Where(r => !r.IsNewRow).ToList();
                         }
 
                         SDWPF.TotalItem.Content = RowNumber.ToString(DecimalPoints);

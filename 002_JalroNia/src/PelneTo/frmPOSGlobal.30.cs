@@ -407,13 +407,13 @@ namespace PelneTo
                         if (IsLastRow)
                         {
                             // In last-row mode only the newest row, at RowNumber - 1, is sent.
-                            // Otherwise every visible row is sent, so hidden rows never reach the
-                            // display.
+                            // Otherwise the visible rows among the first RowNumber (filled) ones
+                            // are sent, so blank and hidden rows never reach the display.
                             SDWPF.GridRows = new List<DataGridViewRow>(new[] { dgvInventory.Rows[RowNumber - 1] });
                         }
                         else
                         {
-                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Where(x => x.Visible).ToList();
+                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Take(RowNumber).Where(x => x.Visible).ToList();
                         }
                         SDWPF.TotalItem.Content = RowNumber.ToString(DecimalPoints);
                         SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum("QtyDgv").ToString("0.###");

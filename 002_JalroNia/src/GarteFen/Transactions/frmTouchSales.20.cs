@@ -639,7 +639,7 @@ namespace GarteFen.Transactions
                             SDWPF.GridRows = new List<DataGridViewRow> { dgvItems.Rows[this.activeItemGridRow - 1] };
                         }
                         else
-                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Where(r => r.DefaultCellStyle.ForeColor != System.Drawing.Color.DarkSeaGreen).ToList();
+                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).Where(r => r.DefaultCellStyle.ForeColor != System.Drawing.Color.DarkSeaGreen).ToList();
                         SDWPF.TotalItem.Content = this.activeItemGridRow.ToString(DecimalPoints);
                         SDWPF.TotalQty.Content = this.dgvItems.CalculateColumnSum("fQty").ToString("0.000");
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;

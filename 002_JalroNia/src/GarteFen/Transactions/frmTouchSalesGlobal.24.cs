@@ -303,9 +303,8 @@ namespace GarteFen.Transactions
                         }
                         else
                         {
-                            // Rows with an empty ProductId are the blank entry rows and are left
-                            // off the display.
-                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Where(x => x.Cells["ProductId"].Value.ToString() != "").ToList();
+                            // Only the filled rows, those above the first free row, are sent.
+                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).ToList();
                         }
                         SDWPF.TotalItem.Content = activeItemGridRow.ToString(DecimalPoints);
                         SDWPF.TotalQty.Content = dgvItems.CalculateColumnSum("txtQTY").ToString(DecimalPoints);
