@@ -184,9 +184,11 @@ namespace WpfSecondDisplay
                        m.Ref = (x.Index + 1) + "/" + gridRows.Count() + "-" + (x.DataGridView.Columns.Contains("Barcode") ? x.Cells["Barcode"].FormattedValue.ToString() : x.Cells["ProductCode"].FormattedValue.ToString());
                        m.Mrp = x.DataGridView.Columns.Contains("MRP") ? "MRP " + x.Cells["MRP"].FormattedValue.ToString() : "";
                        m.QtyPrice = x.Cells["Qty"].FormattedValue.ToString() + " " + (x.DataGridView.Columns.Contains("Unit") ? x.Cells["Unit"].FormattedValue.ToString() : "") + " @ " + x.Cells["RatePlusTax"].FormattedValue.ToString();
-                       // Without a Total column the total is Qty times RatePlusTax to two
+                       // The line total is the Total column (the POS global grid calls it price2,
+                       // the KOT grids Amount); without one it is Qty times RatePlusTax to two
                        // decimals, e.g. 3 × 12.50 gives "37.50"; text that does not parse throws.
-                       m.Total = x.DataGridView.Columns.Contains("Total") ? x.Cells["Total"].FormattedValue.ToString() : (decimal.Parse(x.Cells["Qty"].FormattedValue.ToString()) * decimal.Parse(x.Cells["RatePlusTax"].FormattedValue.ToString())).ToString("n2");
+                       string total = new[] { "Total", "price2", "Amount" }.FirstOrDefault(x.DataGridView.Columns.Contains);
+                       m.Total = total != null ? x.Cells[total].FormattedValue.ToString() : (decimal.Parse(x.Cells["Qty"].FormattedValue.ToString()) * decimal.Parse(x.Cells["RatePlusTax"].FormattedValue.ToString())).ToString("n2");
                        return m;
                    }));
                     ScrollToEnd();

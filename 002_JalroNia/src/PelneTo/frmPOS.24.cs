@@ -223,7 +223,7 @@ namespace PelneTo
                         }
 
                         SDWPF.TotalItem.Content = RowNumber.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum("colQuantity").ToString("0.00");
+                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum(Qty.Name).ToString("0.00");
                         SDWPF.BillDiscount.Content = lblBillDiscount.Text;
                         SDWPF.GrandTotal.Content = lblGrandTotal.Text;
                     }

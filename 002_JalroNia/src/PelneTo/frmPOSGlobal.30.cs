@@ -416,7 +416,7 @@ namespace PelneTo
                             SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Take(RowNumber).Where(x => x.Visible).ToList();
                         }
                         SDWPF.TotalItem.Content = RowNumber.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum("QtyDgv").ToString("0.###");
+                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum(Qty.Name).ToString("0.###");
                         SDWPF.BillDiscount.Content = lblBillDiscount.Text;
                         SDWPF.GrandTotal.Content = lblGrandTotal.Text;
                     }

@@ -641,7 +641,7 @@ namespace GarteFen.Transactions
                         else
                             SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).Where(r => r.DefaultCellStyle.ForeColor != System.Drawing.Color.DarkSeaGreen).ToList();
                         SDWPF.TotalItem.Content = this.activeItemGridRow.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = this.dgvItems.CalculateColumnSum("fQty").ToString("0.000");
+                        SDWPF.TotalQty.Content = this.dgvItems.CalculateColumnSum(Qty.Name).ToString("0.000");
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;
                         SDWPF.GrandTotal.Content = txtGrandtotal.Text;
                     }

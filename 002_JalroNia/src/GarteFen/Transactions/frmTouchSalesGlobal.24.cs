@@ -307,7 +307,7 @@ namespace GarteFen.Transactions
                             SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).ToList();
                         }
                         SDWPF.TotalItem.Content = activeItemGridRow.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = dgvItems.CalculateColumnSum("txtQTY").ToString(DecimalPoints);
+                        SDWPF.TotalQty.Content = dgvItems.CalculateColumnSum(Qty.Name).ToString(DecimalPoints);
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;
                         SDWPF.GrandTotal.Content = txtGrandtotal.Text;
                        
