@@ -231,7 +231,7 @@ namespace PelneTo
                     {
                         // The list is cleared before being replaced so any holder of the old list
                         // also sees it empty.
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
 
                         SDWPF.TotalItem.Content = "0.00";

@@ -424,7 +424,7 @@ namespace PelneTo
                     {
                         // With no rows, the display gets a fresh empty list and zeroed item and
                         // quantity counts, but still shows the current discount and grand total.
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
                         SDWPF.TotalItem.Content = "0";
                         SDWPF.TotalQty.Content = "0.000";

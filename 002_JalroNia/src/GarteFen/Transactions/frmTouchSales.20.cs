@@ -640,14 +640,14 @@ namespace GarteFen.Transactions
                         }
                         else
                             SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).Where(r => r.DefaultCellStyle.ForeColor != System.Drawing.Color.DarkSeaGreen).ToList();
-                        SDWPF.TotalItem.Content = this.activeItemGridRow.ToString(DecimalPoints);
+                        SDWPF.TotalItem.Content = this.dgvItems.FirstFreeRow.ToString(DecimalPoints);
                         SDWPF.TotalQty.Content = this.dgvItems.CalculateColumnSum(Qty.Name).ToString("0.000");
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;
                         SDWPF.GrandTotal.Content = txtGrandtotal.Text;
                     }
                     else
                     {
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
                         SDWPF.TotalItem.Content = "0";
                         SDWPF.TotalQty.Content = "0";

@@ -306,7 +306,7 @@ namespace GarteFen.Transactions
                             // Only the filled rows, those above the first free row, are sent.
                             SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).ToList();
                         }
-                        SDWPF.TotalItem.Content = activeItemGridRow.ToString(DecimalPoints);
+                        SDWPF.TotalItem.Content = dgvItems.FirstFreeRow.ToString(DecimalPoints);
                         SDWPF.TotalQty.Content = dgvItems.CalculateColumnSum(Qty.Name).ToString(DecimalPoints);
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;
                         SDWPF.GrandTotal.Content = txtGrandtotal.Text;
@@ -314,7 +314,7 @@ namespace GarteFen.Transactions
                     }
                     else
                     {
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
                         SDWPF.TotalItem.Content = "0";
                         SDWPF.TotalQty.Content = "0";
