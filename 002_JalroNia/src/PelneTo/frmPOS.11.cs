@@ -469,6 +469,7 @@ namespace PelneTo
             lblLastBillCashRecvd.Text = lblFinalCashRcvd.Text;
             lblLastBillCreditNote.Text = lblCRNAmount.Text;
             lblLastBillGrandTotal.Text = lblGrandTotal.Text;
+            LastBillUPIAmt = TotalUPIAmount.ToString(ZenbeVia.General.GetNumericFormat());
         }
 
     }

@@ -147,7 +147,6 @@ namespace PelneTo
                     this.Close();
                 }
                 // The bill-details reset runs whether the close was confirmed or not.
-                this.SDBillDetailsShow = false;
                 this.SDBillDetailsTimer = 0;
                 this.CloneBillDetails(false);
                 return;

@@ -280,6 +280,7 @@ namespace PelneTo
                     SDWPF.Settle.GrandTotal = lblLastBillGrandTotal.Text;
                     SDWPF.Settle.CreditNote = lblLastBillCreditNote.Text;
                     SDWPF.Settle.CardAmount = lblLastBillCardAmt.Text;
+                    SDWPF.Settle.UPIAmt = LastBillUPIAmt;
                     SDWPF.Settle.CashAmount = lblLastBillCashRecvd.Text;
                     SDWPF.Settle.Balance = lblLastBillBalance.Text;
 

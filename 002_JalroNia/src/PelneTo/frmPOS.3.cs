@@ -49,7 +49,6 @@ namespace PelneTo
                     string ScannedBarcode;
                     ScannedBarcode = "";
                     ScannedBarcode = txtBarcode.Text;
-                    SDBillDetailsShow = false;
                     CloneBillDetails(false);
                     SDBillDetailsTimer = 0;
 

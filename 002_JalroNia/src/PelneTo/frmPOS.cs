@@ -316,6 +316,7 @@ namespace PelneTo
         /// </summary>
         static WpfSecondDisplay.WindowSecondDisplay SDWPF = null;
         bool SDBillDetailsShow = false;
+        string LastBillUPIAmt = "";
         int SDBillDetailsTimer = 0;
 
 

@@ -393,6 +393,7 @@ namespace PelneTo
             lblLastBillCashRecvd.Text = lblFinalCashRcvd.Text;
             lblLastBillCreditNote.Text = lblCRNAmount.Text;
             lblLastBillGrandTotal.Text = lblGrandTotal.Text;
+            LastBillUPIAmt = UPIOnly.ToString(ZenbeVia.General.GetNumericFormat());
         }
 
         private void txtCreditNotePnlAmt_TextChanged(object sender, EventArgs e)

@@ -360,7 +360,6 @@ namespace PelneTo
                     this.Dispose(true);
                     this.Close();
                 }
-                SDBillDetailsShow = false;
                 SDBillDetailsTimer = 0;
                 CloneBillDetails(false);
             }

@@ -47,7 +47,6 @@ namespace PelneTo
                     string strBarCode, strBarCode_, strBarCodeOriginal;
                     strBarCode = txtBarcode.Text;
                     strBarCode_ = txtBarcode.Text;
-                    SDBillDetailsShow = false;
                     CloneBillDetails(false);
                     SDBillDetailsTimer = 0;
 

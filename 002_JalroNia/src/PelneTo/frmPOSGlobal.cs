@@ -297,6 +297,7 @@ namespace PelneTo
         private static WindowSecondDisplay SDWPF;
 
         bool SDBillDetailsShow;
+        string LastBillUPIAmt = "";
 
         /// <summary>
         /// The type is spelled out because both System.Windows.Forms and System.Windows.Controls

@@ -367,6 +367,8 @@ namespace GarteFen.Transactions
                             }
                         }
                     }
+                    // The bill's settlement figures are kept for the display before the save clears them.
+                    SettledFigures = new[] { lblPaymentNetAmt.Text, txtCardAmt.Text, TotalUPIAmount.ToString(ZenbeVia.General.GetNumericFormat()), txtCashRcvd.Text, lblPaymentBalance.Text };
                     if (Validate())
                     {
                         if (IsbtnBillingActive)

@@ -147,6 +147,7 @@ namespace GarteFen.Transactions
         private frmTelephonePickup obj;
         private static WpfSecondDisplay.WindowSecondDisplay SDWPF;
         private bool SDBillDetailsShow;
+        private string[] SettledFigures;
         private int SDBillDetailsTimer;
         private string DecimalPoints;
         private int[] buffer;

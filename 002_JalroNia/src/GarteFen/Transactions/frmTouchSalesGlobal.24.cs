@@ -364,10 +364,11 @@ namespace GarteFen.Transactions
                 if (Settings.MainSettings.EnableSecondDisplay)
                 {
                     SDWPF.pnlSettlement.IsOpen = Show;
-                    SDWPF.Settle.GrandTotal = lblPaymentNetAmt.Text;
-                    SDWPF.Settle.CardAmount = txtCardAmt.Text;
-                    SDWPF.Settle.CashAmount = txtCashRcvd.Text;
-                    SDWPF.Settle.Balance = lblPaymentBalance.Text;
+                    SDWPF.Settle.GrandTotal = SettledFigures?[0];
+                    SDWPF.Settle.CardAmount = SettledFigures?[1];
+                    SDWPF.Settle.UPIAmt = SettledFigures?[2];
+                    SDWPF.Settle.CashAmount = SettledFigures?[3];
+                    SDWPF.Settle.Balance = SettledFigures?[4];
                    if (Show)
                     {
                         SDBillDetailsShow = true;

@@ -300,6 +300,7 @@ namespace GarteFen.Transactions
         /// The bill-details display starts hidden, and its timer counter starts at zero.
         /// </summary>
         bool SDBillDetailsShow = false;
+        string[] SettledFigures;
         int SDBillDetailsTimer = 0;
         #endregion
         private string DecimalPoints;
