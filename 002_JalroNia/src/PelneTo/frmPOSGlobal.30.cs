@@ -121,6 +121,18 @@ namespace PelneTo
                     if (ZenbeVia.General.Val(txtUPIAmt.Text) > 0)
                     {
                         AddtoDgvSettlement(lblUPIname.Text + "@" + txtUPIdetailes.Text, lblUPIname.Text, ZenbeVia.General.Val(txtUPIAmt.Text), "2313dec5-6f7e-49d6-8205-c044050fd75a", true, UPILedgerID, PaymentTypeIDS);
+                        // The customer display shows the payment as a UPI QR code: a upi://pay link with the UPI
+                        // details entered as the payee address, the chosen UPI's name and the amount.
+                        try
+                        {
+                            if (ZenbeVia.Settings.MainSettings.EnableSecondDisplay)
+                            {
+                                SDWPF.UPIPanel.QRData = "upi://pay?pa=" + System.Uri.EscapeDataString(txtUPIdetailes.Text.Trim()) + "&pn=" + System.Uri.EscapeDataString(lblUPIname.Text) + "&am=" + ZenbeVia.General.Val(txtUPIAmt.Text).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "&cu=INR";
+                                SDWPF.UPIPanel.Desc1 = lblUPIname.Text + " " + txtUPIAmt.Text;
+                                SDWPF.pnlQr.IsOpen = true;
+                            }
+                        }
+                        catch { }
                         lblUPIname.Text = txtUPIdetailes.Text = "";
                         // After a UPI payment is applied, the amount box is refilled with the
                         // remaining balance, ready for the next partial payment.

@@ -32,6 +32,18 @@ namespace GarteFen.Transactions
                         // is then refilled with the remaining balance, so the next UPI line
                         // defaults to what is still owed.
                         this.AddtoDgvSettlement(this.lblUPIname.Text + " - " + this.txtUPIdetailes.Text, this.lblUPIname.Text, General.Val(this.txtUPIAmt.Text), "false,UPI-Payment", true, UPILedgerID, PaymentTypeIDS);
+                        // The customer display shows the payment as a UPI QR code: a upi://pay link with the UPI
+                        // details entered as the payee address, the chosen UPI's name and the amount.
+                        try
+                        {
+                            if (ZenbeVia.Settings.MainSettings.EnableSecondDisplay)
+                            {
+                                SDWPF.UPIPanel.QRData = "upi://pay?pa=" + System.Uri.EscapeDataString(txtUPIdetailes.Text.Trim()) + "&pn=" + System.Uri.EscapeDataString(lblUPIname.Text) + "&am=" + ZenbeVia.General.Val(txtUPIAmt.Text).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "&cu=INR";
+                                SDWPF.UPIPanel.Desc1 = lblUPIname.Text + " " + txtUPIAmt.Text;
+                                SDWPF.pnlQr.IsOpen = true;
+                            }
+                        }
+                        catch { }
                         this.lblUPIname.Text = this.txtUPIdetailes.Text = "";
                         this.txtUPIAmt.Text = this.lblPaymentBalance.Text;
                     }
