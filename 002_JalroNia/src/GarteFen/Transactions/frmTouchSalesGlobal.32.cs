@@ -295,6 +295,7 @@ namespace GarteFen.Transactions
             this.dgcItemNote,
             this.dgcInventoryDetailAlID,
             this.dgcRefInventoryDetailAlID});
+            this.dgvItems.Columns.AddRange(this.dgcAddPathColumns);
             this.dgvItems.ControlCode = null;
             this.dgvItems.CustomeErrorText = "";
             dataGridViewCellStyle10.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -333,7 +334,7 @@ namespace GarteFen.Transactions
             // SI
             // 
             this.SI.HeaderText = "SI #";
-            this.SI.Name = "SI";
+            this.SI.Name = "SlNo";
             this.SI.ReadOnly = true;
             this.SI.Width = 30;
             // 
@@ -342,7 +343,7 @@ namespace GarteFen.Transactions
             dataGridViewCellStyle11.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.Item.DefaultCellStyle = dataGridViewCellStyle11;
             this.Item.HeaderText = "Item";
-            this.Item.Name = "Item";
+            this.Item.Name = "Product";
             this.Item.ReadOnly = true;
             this.Item.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Item.Width = 150;
@@ -403,14 +404,14 @@ namespace GarteFen.Transactions
             // ProductBatchID
             // 
             this.ProductBatchID.HeaderText = "ProductBatchID";
-            this.ProductBatchID.Name = "ProductBatchID";
+            this.ProductBatchID.Name = "ProductBatchHIDDEN";
             this.ProductBatchID.ReadOnly = true;
             this.ProductBatchID.Visible = false;
             // 
             // UnitID
             // 
             this.UnitID.HeaderText = "UnitID";
-            this.UnitID.Name = "UnitID";
+            this.UnitID.Name = "UOMUnitIDHIDDEN";
             this.UnitID.ReadOnly = true;
             this.UnitID.Visible = false;
             // 
@@ -477,13 +478,13 @@ namespace GarteFen.Transactions
             // HSNCode
             // 
             this.HSNCode.HeaderText = "HSN Code";
-            this.HSNCode.Name = "HSNCode";
+            this.HSNCode.Name = "HSNHIDDEN";
             this.HSNCode.ReadOnly = true;
             // 
             // CGSTPerc
             // 
             this.CGSTPerc.HeaderText = "CGSTPerc";
-            this.CGSTPerc.Name = "CGSTPerc";
+            this.CGSTPerc.Name = "CGSTPer";
             this.CGSTPerc.ReadOnly = true;
             // 
             // CGST
@@ -507,7 +508,7 @@ namespace GarteFen.Transactions
             // CessPerc
             // 
             this.CessPerc.HeaderText = "CessPerc";
-            this.CessPerc.Name = "CessPerc";
+            this.CessPerc.Name = "CESSPer";
             this.CessPerc.ReadOnly = true;
             // 
             // Cess
@@ -519,13 +520,13 @@ namespace GarteFen.Transactions
             // AddnlCessPerc
             // 
             this.AddnlCessPerc.HeaderText = "AdCessPerc";
-            this.AddnlCessPerc.Name = "AddnlCessPerc";
+            this.AddnlCessPerc.Name = "AddlCessPer";
             this.AddnlCessPerc.ReadOnly = true;
             // 
             // AddnlCessAmt
             // 
             this.AddnlCessAmt.HeaderText = "AdCessAmt";
-            this.AddnlCessAmt.Name = "AddnlCessAmt";
+            this.AddnlCessAmt.Name = "AddlCessAmount";
             this.AddnlCessAmt.ReadOnly = true;
             // 
             // pnlGrid

@@ -227,10 +227,10 @@ namespace GarteFen.Transactions
                     ADDTAX1VALUE = Amount * ADDLTAX1 / 100;
                     CessValue = Amount * CessRate / 100;
 
-                    dgvItems.Rows[row1].Cells["CGSTAmount"].Value = CGSTValue.ToString("N3");
+                    dgvItems.Rows[row1].Cells[CGST.Name].Value = CGSTValue.ToString("N3");
                     dgvItems.Rows[row1].Cells["IGSTAmount"].Value = IGSTValue.ToString("N3");
                     dgvItems.Rows[row1].Cells["AddlCessAmount"].Value = ADDTAX1VALUE.ToString("N3");
-                    dgvItems.Rows[row1].Cells["CESSAmount"].Value = CessValue.ToString("N3");
+                    dgvItems.Rows[row1].Cells[Cess.Name].Value = CessValue.ToString("N3");
                     double TotalAmt = Amount + CGSTValue + IGSTValue + ADDTAX1VALUE + CessValue;
                     // When ShowRateBeforeTax is off, the displayed Rate becomes Amount1 plus the
                     // tax amounts. Those amounts are based on the whole quantity, so this equals a

@@ -127,5 +127,8 @@ namespace GarteFen.Transactions
         private DataGridViewTextBoxColumn dgcSplitingOrderGrossPerQty = new DataGridViewTextBoxColumn { Name = "dgcSplitingOrderGrossPerQty", HeaderText = "Gross/Qty", Visible = false };
         private DataGridViewTextBoxColumn dgcSplitingItemNote = new DataGridViewTextBoxColumn { Name = "dgcSplitingItemNote", HeaderText = "Item Note", Visible = false };
         private DataGridViewTextBoxColumn dgcSplitingOrderInvId = new DataGridViewTextBoxColumn { Name = "dgcSplitingOrderInvId", HeaderText = "Detail ID", Visible = false };
+        // Hidden columns of the item grid that the add path (AddUpdateGrid) writes and reads and no declared column holds.
+        private DataGridViewColumn[] dgcAddPathColumns = Array.ConvertAll(new[] { "Account", "DescriptionHeading", "Weigh", "BarCode", "Huf_Qty", "Huf_Rate", "Huf_Batch", "Huf_MFG", "Huf_MRP", "Huf_MRP_Amount", "Huf_Total", "Huf_Base", "RateHIDDEN", "IGSTPer", "IGSTAmount", "NetAmount", "ProductCodeHIDDEN", "GSTCategoryIDHIDDEN", "ProductNameHidden", "Unit" },
+            n => (DataGridViewColumn)new DataGridViewTextBoxColumn { Name = n, HeaderText = n, Visible = false });
     }
 }
