@@ -99,8 +99,8 @@ namespace WpfSecondDisplay
             try
             {
                 String filename = "";
-                // Every slide is loaded from disk by its Key, so an embedded-resource key shows
-                // only if a file of that name exists.
+                // Every slide is first looked for on disk by its Key; an embedded-resource key
+                // without such a file is shown from the assembly.
                 if (SDImagesPath == "")
                     filename = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + "\\SecondDisplayAds\\" + Images[SlidTime].Key;
                 else
@@ -111,6 +111,8 @@ namespace WpfSecondDisplay
                 {
                     myImage.Source = new BitmapImage(new Uri(filename, UriKind.Absolute));
                 }
+                else if (!IsAddon)
+                    myImage.Source = new BitmapImage(new Uri("/WpfSecondDisplay;component/" + Images[SlidTime].Key, UriKind.Relative));
             }
             catch (Exception ex) { }
             // Advances even when the load failed, so a bad file is skipped next tick.
