@@ -231,3 +231,172 @@ BEGIN
     SELECT BatchCriteriaID, BatchName, BatchCriteriaName FROM BatchCriteria ORDER BY BatchName
 END
 GO
+-- The item search cache of the transaction forms (General.DT_Active_Items, then its sales and purchase views): one
+-- row a batch of the branch's active items with its basic unit, price, tax and the stock in @WarehouseID (0: all
+-- warehouses) from the inventory lines' stock in less out.
+CREATE PROCEDURE Isp__Products_GetForListForItemWise
+    @BranchID INT = 1, @decimalpoints INT = 2, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID AS ID, B.ProductBatchID, P.ProductCode, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName,
+        B.AutoBarcode, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode,
+        B.MannualBarcode AS SupplierCode, U.UnitName, 1 AS UnitConversion, U.UnitCode AS PrefixUnitwithQty,
+        ROUND(ISNULL(B.StdPurchasePrice, 0), @decimalpoints) AS Cost, ROUND(ISNULL(B.StdSalesPrice, 0), @decimalpoints) AS SalesPrice,
+        ROUND(ISNULL(B.MRP, 0), @decimalpoints) AS MRP, P.HSNCode AS HSN_Code, G.GroupName, C.ProductCategoryName AS CategoryName,
+        T.TaxCategoryName, ISNULL(T.SVatPerc, 0) AS TaxPerc, ISNULL(B.BrandID, 0) AS ManufacturerID, 0 AS Sales_LedgerID,
+        ISNULL(NULLIF(@WarehouseID, 0), ISNULL(B.WarehouseID, 1)) AS WarehouseID, W.WarehouseName,
+        ROUND(ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0), @decimalpoints) AS Stock,
+        P.BranchID AS systemID, P.RestrictSalePOS, P.RestirctPurchasePOS
+    FROM Master_Products P
+        JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+        LEFT JOIN WareHouses W ON W.WarehouseID = ISNULL(NULLIF(@WarehouseID, 0), ISNULL(B.WarehouseID, 1))
+    WHERE P.BranchID = @BranchID AND P.IsActive = 1
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+-- The item list (frmItemListSearch, the product description report): one row a batch of the branch's items.
+CREATE PROCEDURE Isp__Products_GetForList
+    @BranchID INT = 1, @decimalpoints INT = 2
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductName,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.AutoBarcode, G.GroupName,
+        C.ProductCategoryName AS CategoryName, U.UnitName, ROUND(ISNULL(B.StdPurchasePrice, 0), @decimalpoints) AS PurchasePrice,
+        ROUND(ISNULL(B.StdSalesPrice, 0), @decimalpoints) AS SalesPrice, ROUND(ISNULL(B.MRP, 0), @decimalpoints) AS MRP, P.HSNCode,
+        P.IsActive
+    FROM Master_Products P
+        JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+    WHERE P.BranchID = @BranchID
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Isp__Products_GetForListCentral
+    @BranchID INT = 1, @decimalpoints INT = 2
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_GetForList @BranchID, @decimalpoints
+END
+GO
+-- The item name combos: the branch's items, raw materials only when @isRawMateial.
+CREATE PROCEDURE Isp__Products_LoadToCombo
+    @BranchID INT = 1, @isRawMateial BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName AS Product, ProductName, ProductCode FROM Master_Products
+    WHERE BranchID = @BranchID AND (ISNULL(@isRawMateial, 0) = 0 OR isRawMaterial = 1)
+    ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE Isp__Products_LoadProductCodeToCombo
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductCode, ProductName FROM Master_Products WHERE BranchID = @BranchID ORDER BY ProductCode
+END
+GO
+-- One item's batches with their prices and stock (the batch grid of the item master).
+CREATE PROCEDURE Isp__Products_SelectProductBatches
+    @BranchID INT = 1, @productid INT = 0, @barcode NVARCHAR(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.ProductBatchID AS ID, B.ProductID, B.ProductBatchID, B.BranchID, ISNULL(B.WarehouseID, 1) AS WarehouseID, B.AutoBarcode,
+        B.MannualBarcode AS [Manual Barcode], B.BatchNo AS [Batch], B.MfgDate AS [Mfg Date], B.ExpiryDate AS [Expiry Date],
+        B.StdPurchasePrice AS [Purchase Price], B.StdSalesPrice AS [Sales Price], B.MinSalePrice AS [Minimum Sales Price],
+        B.MRP, B.StdSalesPrice AS Rate, B.StdPurchasePrice AS PurchaseRate, B.DisplayCost, B.BrandID, B.Specification,
+        B.ShelfID AS RackID, ISNULL(P.ReOrderLevel, 0) AS AlertQty,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) AS Balance,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) * ISNULL(B.StdPurchasePrice, 0) AS StockValue,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) * ISNULL(B.StdPurchasePrice, 0)
+            * (1 + ISNULL(T.PVatPerc, 0) / 100) AS NetStockValue,
+        ISNULL(T.SVatPerc, 0) AS TaxRate, B.StdSalesPrice AS WHRate, '' AS UQC, 0 AS AltUQCBalance, 1 AS StockConversionRate,
+        0 AS AltRate, B.Location, B.DefSalesUnitID, B.DefPurchaseUnitID, B.DefReportUnitID
+    FROM Master_ProductBatch B
+        JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+    WHERE B.BranchID = @BranchID AND (B.ProductID = @productid OR (@barcode IS NOT NULL AND (CAST(B.AutoBarcode AS NVARCHAR(50)) = @barcode
+        OR B.MannualBarcode = @barcode)))
+    ORDER BY B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Isp__Products_SelectProductFromBarcode
+    @BranchID INT = 1, @barcode NVARCHAR(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_SelectProductBatches @BranchID = @BranchID, @productid = -1, @barcode = @barcode
+END
+GO
+-- The item lookups of the transaction forms (by name or code, by barcode or item code, by warehouse): one row a batch
+-- (a unit of a batch when the lookup is by a unit's barcode) with what the forms put on the line. A lookup without a
+-- search text lists every item of the branch.
+CREATE PROCEDURE SP_ERP_Products_SEL
+    @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
+    @IncludeSearchItemAlias_ItemName2 BIT = 0, @Barcode NVARCHAR(100) = NULL, @PCode NVARCHAR(100) = NULL,
+    @WarehouseID NVARCHAR(20) = NULL, @ProductBatchID INT = NULL, @isRawMaterial BIT = NULL,
+    @isFinishedGood BIT = NULL, @ProductName NVARCHAR(250) = NULL, @SearchUsingProductCode BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @wh INT
+    SET @wh = CAST(ISNULL(NULLIF(@WarehouseID, ''), '0') AS INT)
+    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName, P.ItemAlias,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchCode, B.BatchNo,
+        ISNULL(PU.BarCode, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50)))) AS Barcode, B.AutoBarcode,
+        P.HSNCode AS HSN, ISNULL(PU.UnitID, P.BasicUnitID) AS UnitID, U.UnitName, U.UnitCode,
+        ISNULL(PU.MultiFactor, 1) AS Qty, ISNULL(PU.MultiFactor, 1) AS UnitCount,
+        ISNULL(NULLIF(@wh, 0), ISNULL(B.WarehouseID, 1)) AS WarehouseID, W.WarehouseName, C.ProductCategoryName AS CategoryName,
+        G.GroupName, B.ExpiryDate, B.MfgDate, ISNULL(B.StdPurchasePrice, 0) AS GRate, ISNULL(B.StdPurchasePrice, 0) AS CostPrice,
+        ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.StdSalesPrice, 0) AS SalesRate,
+        CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * ISNULL(PU.MultiFactor, 1) END AS UnitPrice,
+        ISNULL(B.MRP, 0) AS MRP, ISNULL(B.MinSalePrice, 0) AS MinSalePrice, B.Location, ISNULL(P.IsWeighingScale, 0) AS IsWhiging,
+        P.TaxCategoryID, T.TaxCategoryName AS TaxCategory, T.TaxCategoryName AS GSTCategory, ISNULL(T.SVatPerc, 0) AS GSTPercentage,
+        ISNULL(T.SVatPerc, 0) AS SVatPerc, ISNULL(T.PVatPerc, 0) AS PVatPerc, B.Specification AS Features, B.BrandID,
+        CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty
+    FROM Master_Products P
+        JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND @Barcode IS NOT NULL AND @Barcode <> ''
+            AND PU.BarCode = @Barcode
+        LEFT JOIN Master_Units U ON U.UnitID = ISNULL(PU.UnitID, P.BasicUnitID)
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+        LEFT JOIN WareHouses W ON W.WarehouseID = ISNULL(NULLIF(@wh, 0), ISNULL(B.WarehouseID, 1))
+    WHERE P.BranchID = @BranchID AND P.IsActive = 1
+        AND (@ProductBatchID IS NULL OR B.ProductBatchID = @ProductBatchID)
+        AND (@isRawMaterial IS NULL OR @isRawMaterial = 0 OR P.isRawMaterial = 1)
+        AND (@isFinishedGood IS NULL OR @isFinishedGood = 0 OR P.IsFinishedGood = 1)
+        AND (ISNULL(@Barcode, '') = '' AND ISNULL(@PCode, '') = ''
+            OR (@Barcode <> '' AND (CAST(B.AutoBarcode AS NVARCHAR(50)) = @Barcode OR B.MannualBarcode = @Barcode OR PU.BarCode = @Barcode))
+            OR (@PCode <> '' AND P.ProductCode = @PCode))
+        AND (ISNULL(@ProductNameOrCode, '') = ''
+            OR (@SearchByCode = 1 AND P.ProductCode LIKE @ProductNameOrCode + '%')
+            OR (ISNULL(@SearchByCode, 0) = 0 AND P.ProductName LIKE '%' + @ProductNameOrCode + '%')
+            OR (@SEARCHBYCODEANDNAME = 1 AND (P.ProductCode LIKE @ProductNameOrCode + '%' OR P.ProductName LIKE '%' + @ProductNameOrCode + '%'))
+            OR (@IncludeSearchItemAlias_ItemName2 = 1 AND (P.ItemAlias LIKE '%' + @ProductNameOrCode + '%'
+                OR P.ItemNameinSecondLanguage LIKE '%' + @ProductNameOrCode + '%')))
+        AND (ISNULL(@ProductName, '') = ''
+            OR (ISNULL(@SearchUsingProductCode, 0) = 0 AND P.ProductName LIKE '%' + @ProductName + '%')
+            OR (@SearchUsingProductCode = 1 AND P.ProductCode LIKE @ProductName + '%'))
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO

@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The item master (frmItems, Inventory > Masters > Products) as its menu opens it, against the catalog made from
+    // 002_JalroNia/Database: items saved with their units, read back, and found by the transaction forms' item search.
+    public class InventoryMasterProductTests
+    {
+        internal static T Field<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+
+        // Message boxes are closed as they appear; their texts are kept.
+        internal static List<string> CloseMessageBoxes()
+        {
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                {
+                    texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
+                    f.Close();
+                }
+            };
+            timer.Start();
+            return texts;
+        }
+
+        internal static void SignIn(int branch)
+        {
+            DatabaseTests.Connect();
+            ZenbeVia.General.BRANCHID = branch;
+            ZenbeVia.General.USERID = 1;
+            ZenbeVia.General.SoftwareDate = DateTime.Today;
+            ZenbeVia.Settings.MainSettings.MaintainMasterEntry = true;
+            ZenbeVia.Settings.InventorySettings.BatchCriteria = "FIFO";
+            ZenbeVia.Settings.MainSettings.decimalPoints = 2;
+        }
+
+        [Fact]
+        public void ItemsAreSavedWithTheirUnitsAndFoundByTheItemSearch()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(31);
+                Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "PCS", UnitName = "Pieces" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "CTN", UnitName = "Carton" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductGroup { GroupName = "Beverages" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Cold drinks" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "VAT 15", SVatPerc = 15, PVatPerc = 15 }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.Brands { BrandName = "Fresh" }.Save() > 0);
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmItems();
+                    form.Show();
+                    foreach (var (name, price, carton) in new[] { ("Mango Juice", "4.5", "24"), ("", "1", ""), ("Apple Juice", "5", "") })
+                    {
+                        Field<ComboBox>(form, "cbItemName").Text = name;
+                        foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbUnit", "cbTaxCategory", "cbBrands" })
+                            Field<ComboBox>(form, combo).SelectedValue = Field<ComboBox>(form, combo).Items.Count > 0 ? ((DataRowView)Field<ComboBox>(form, combo).Items[0])[0] : null;
+                        Field<ComboBox>(form, "cbUnit").SelectedIndex = Field<ComboBox>(form, "cbUnit").FindStringExact("PCS");
+                        // Under Mono the bound unit slots 3 to 10 come up on their first unit, and the unit quantity box shows
+                        // its hidden-string placeholder: the user clears the slots and types the quantity.
+                        for (int k = 2; k <= 10; k++) Field<ComboBox>(form, "cbUnit" + k).SelectedIndex = -1;
+                        if (carton != "")
+                        {
+                            Field<ComboBox>(form, "cbUnit2").SelectedIndex = Field<ComboBox>(form, "cbUnit2").FindStringExact("CTN");
+                            Field<TextBox>(form, "txtUnit2").Text = carton;
+                            Field<TextBox>(form, "txtPrice2").Text = "100";
+                        }
+                        Field<TextBox>(form, "txtUnitQty").Text = "1";
+                        Field<TextBox>(form, "txtSalesPrice").Text = price;
+                        Field<TextBox>(form, "txtMinSalesPrice").Text = "0";
+                        Field<Button>(form, "btnSave").Enabled = true;
+                        Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.StartsWith("Item Cannot Be Empty"));
+
+                DataTable items = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0];
+                Assert.Equal(new[] { "APPLE JUICE", "MANGO JUICE" }, items.Rows.Cast<DataRow>().Select(r => (string)r["ProductName"]));
+                Assert.Equal(new[] { 5.0, 4.5 }, items.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["SalesPrice"])));
+                Assert.Equal("Pieces", items.Rows[1]["UnitName"]);
+
+                long mango = Convert.ToInt64(items.Rows[1]["ProductBatchID"]);
+                DataTable units = new IxdeNex.Masters.ProductUnits().GetProductUnits(mango).Tables[0];
+                Assert.Equal(new[] { "Pieces|1", "Carton|24" }, units.Rows.Cast<DataRow>().Select(r => r["UnitName"] + "|" + Convert.ToDouble(r["UnitCount"])));
+
+                // A carton's barcode finds the item in the sales line lookup, priced for the carton.
+                ZenbeVia.DB.ExecuteQuery("UPDATE Master_ProductUnits SET BarCode = '31999' WHERE ProductBatchID = " + mango + " AND MultiFactor = 24");
+                DataTable line = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode("31999", "", 1);
+                Assert.Equal("MANGO JUICE|Carton|24|100", line.Rows[0]["ProductName"] + "|" + line.Rows[0]["UnitName"] + "|"
+                    + Convert.ToDouble(line.Rows[0]["Qty"]) + "|" + Convert.ToDouble(line.Rows[0]["UnitPrice"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
