@@ -105,5 +105,44 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The edit path of the item master (frmItems.Edit): the item and its batch updated, its units and category prices
+        // written again; an item that is not in the branch is refused.
+        [Fact]
+        public void AnItemIsEditedWithItsUnitsAndPrices()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(32);
+                int kg = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KG", UnitName = "Kilogram" }.Save();
+                int bag = new IxdeNex.Masters.UnitofMeasures { UnitCode = "BAG", UnitName = "Bag" }.Save();
+                int wholesale = new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Wholesale" }.Save();
+                var item = new IxdeNex.Masters.Products { ProductCode = "R1", ProductName = "RICE", BasicUnitID = kg, BatchCriteria = "FIFO",
+                    StdSalesPrice = 2, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(item.SaveProducts() > 0);
+
+                item.ProductName = "BASMATI RICE";
+                item.StdSalesPrice = 2.75;
+                Assert.Equal(item.ProductID, item.EditProducts());
+                var units = new IxdeNex.Masters.ProductUnits { ProductBatchID = item.ProductBatchID };
+                units.DeleteUnit();
+                units.UnitID = kg; units.MultiFactor = 1; units.Save();
+                units.UnitID = bag; units.MultiFactor = 25; units.SPrice = 65; units.Save();
+                var prices = new IxdeNex.Masters.ProductPrices { ProductBatchID = item.ProductBatchID, PriceCategoryID = wholesale, UnitID = bag, SalesPrice = 60 };
+                prices.DeleteMultiPrices();
+                Assert.True(prices.Save() > 0);
+
+                DataRow row = new IxdeNex.Masters.Products().LoadProductsForList().Tables[0].Rows[0];
+                Assert.Equal("BASMATI RICE|2.75", row["ProductName"] + "|" + Convert.ToDouble(row["SalesPrice"]));
+                Assert.Equal(new[] { "Kilogram|1|0", "Bag|25|65" }, units.GetProductUnits(item.ProductBatchID).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => r["UnitName"] + "|" + Convert.ToDouble(r["UnitCount"]) + "|" + Convert.ToDouble(r["Price"])));
+                DataRow price = prices.LoadProductPrices().Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Wholesale|Bag|60", price["PriceCategoryName"] + "|" + price["UnitName"] + "|" + Convert.ToDouble(price["SalesPrice"]));
+
+                ZenbeVia.General.BRANCHID = 33;
+                Assert.Equal(-1, item.EditProducts());
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -308,17 +308,34 @@ BEGIN
     SELECT ProductID, ProductCode, ProductName FROM Master_Products WHERE BranchID = @BranchID ORDER BY ProductCode
 END
 GO
--- One item's batches with their prices and stock (the batch grid of the item master).
+-- One item's batches (or the batch of a barcode) with their prices and stock: the batch grid of the item master, read
+-- by its captions; Price2 and Price3 are the prices of the batch's second and third units, Avg Cost the mean cost of
+-- what came in (the purchase price before anything came in).
 CREATE PROCEDURE Isp__Products_SelectProductBatches
     @BranchID INT = 1, @productid INT = 0, @barcode NVARCHAR(100) = NULL
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT B.ProductBatchID AS ID, B.ProductID, B.ProductBatchID, B.BranchID, ISNULL(B.WarehouseID, 1) AS WarehouseID, B.AutoBarcode,
-        B.MannualBarcode AS [Manual Barcode], B.BatchNo AS [Batch], B.MfgDate AS [Mfg Date], B.ExpiryDate AS [Expiry Date],
-        B.StdPurchasePrice AS [Purchase Price], B.StdSalesPrice AS [Sales Price], B.MinSalePrice AS [Minimum Sales Price],
-        B.MRP, B.StdSalesPrice AS Rate, B.StdPurchasePrice AS PurchaseRate, B.DisplayCost, B.BrandID, B.Specification,
-        B.ShelfID AS RackID, ISNULL(P.ReOrderLevel, 0) AS AlertQty,
+    SELECT B.ProductBatchID AS ID, B.ProductID, B.ProductBatchID, B.ProductBatchID AS [Batch ID], B.BranchID,
+        ISNULL(B.WarehouseID, 1) AS WarehouseID, CAST(B.AutoBarcode AS NVARCHAR(50)) AS [Alpha Barcode],
+        ISNULL(B.MannualBarcode, '') AS Barcode, ISNULL(B.BatchNo, '') AS Batch, B.MfgDate AS [Mnf Date], B.ExpiryDate AS [Exp Date],
+        ISNULL(B.StdPurchasePrice, 0) AS [Pur Price], ISNULL(B.StdSalesPrice, 0) AS [Sales Price],
+        ISNULL(B.MinSalePrice, 0) AS [Minimum Sales Price], ISNULL(B.MRP, 0) AS MRP, ISNULL(B.DisplayCost, 0) AS [Display Cost],
+        ISNULL(B.OpeningStock, 0) AS Opening,
+        ISNULL((SELECT SPrice FROM Master_ProductUnits WHERE ProductBatchID = B.ProductBatchID ORDER BY ProductUnitID
+            OFFSET 1 ROWS FETCH NEXT 1 ROWS ONLY), 0) AS Price2,
+        ISNULL((SELECT SPrice FROM Master_ProductUnits WHERE ProductBatchID = B.ProductBatchID ORDER BY ProductUnitID
+            OFFSET 2 ROWS FETCH NEXT 1 ROWS ONLY), 0) AS Price3,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) AS Stock,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) * ISNULL(D.CostPerItem, 0)) / SUM(D.StockIn) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID AND D.StockIn > 0), ISNULL(B.StdPurchasePrice, 0))
+            AS [Avg Cost],
+        ISNULL(B.Specification, '') AS Specification, B.IsActive AS [Is Active], B.BrandID,
+        ISNULL(B.DefSalesUnitID, 0) AS [Def Sales Unit ID], ISNULL(B.DefPurchaseUnitID, 0) AS [Def Purchase Unit ID],
+        ISNULL(B.DefReportUnitID, 0) AS [Def Report Unit ID],
+        ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.StdPurchasePrice, 0) AS PurchaseRate, B.ShelfID AS RackID,
+        ISNULL(P.ReOrderLevel, 0) AS AlertQty,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) AS Balance,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
@@ -326,8 +343,8 @@ BEGIN
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) * ISNULL(B.StdPurchasePrice, 0)
             * (1 + ISNULL(T.PVatPerc, 0) / 100) AS NetStockValue,
-        ISNULL(T.SVatPerc, 0) AS TaxRate, B.StdSalesPrice AS WHRate, '' AS UQC, 0 AS AltUQCBalance, 1 AS StockConversionRate,
-        0 AS AltRate, B.Location, B.DefSalesUnitID, B.DefPurchaseUnitID, B.DefReportUnitID
+        ISNULL(T.SVatPerc, 0) AS TaxRate, ISNULL(B.StdSalesPrice, 0) AS WHRate, '' AS UQC, 0 AS AltUQCBalance,
+        1 AS StockConversionRate, 0 AS AltRate, B.Location
     FROM Master_ProductBatch B
         JOIN Master_Products P ON P.ProductID = B.ProductID
         LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
@@ -398,5 +415,29 @@ BEGIN
             OR (ISNULL(@SearchUsingProductCode, 0) = 0 AND P.ProductName LIKE '%' + @ProductName + '%')
             OR (@SearchUsingProductCode = 1 AND P.ProductCode LIKE @ProductName + '%'))
     ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+-- The item master's view (frmMasterViewAdvanced, Products): the branch's items with what the edit form is opened with.
+CREATE PROCEDURE VFastPro_SelectAllProducts
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, P.ProductCode, P.ProductName, P.ProductGroupID, G.GroupName, P.ProductCategoryID,
+        C.ProductCategoryName AS CategoryName, P.BasicUnitID, U.UnitName, ISNULL(P.StockMin, 0) AS StockMin,
+        ISNULL(P.StockMax, 0) AS StockMax, P.IsActive, ISNULL(P.ReOrderLevel, 0) AS ReOrderLevel, ISNULL(P.ReOrderQty, 0) AS ReOrderQty,
+        ISNULL(P.CanSale, 0) AS CanSale, ISNULL(P.CanPurchase, 0) AS CanPurchase, ISNULL(P.CanManufacture, 0) AS CanManufacture,
+        P.ItemAlias, P.CommodityCode, ISNULL(P.TaxCategoryID, 0) AS TaxProfileID, T.TaxCategoryName, P.ItemType,
+        P.BatchCriteria, P.HSNCode, P.ItemNameinSecondLanguage, ISNULL(P.isRawMaterial, 0) AS isRawMaterial,
+        ISNULL(P.IsFinishedGood, 0) AS IsFinishedGood, ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale,
+        ISNULL(P.MargingPerc, 0) AS MargingPerc, P.SupplyMethod, ISNULL(P.UnitQty, 0) AS UnitQty,
+        ISNULL(P.PackingSlip, 0) AS PackingSlip
+    FROM Master_Products P
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+    WHERE P.BranchID = @BranchID
+    ORDER BY P.ProductName
 END
 GO
