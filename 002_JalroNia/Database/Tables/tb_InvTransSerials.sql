@@ -1,0 +1,10 @@
+CREATE TABLE tb_InvTransSerials (
+    InvTransSerialID BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InvTransactionMasterID BIGINT NOT NULL,
+    InvTransDetailID BIGINT NOT NULL,
+    BranchID BIGINT NOT NULL DEFAULT 1,
+    ProductBatchID BIGINT NULL DEFAULT 0,
+    SerialNo NVARCHAR(100) NULL,
+    VoucherType NVARCHAR(50) NULL
+)
+GO

@@ -1,0 +1,11 @@
+CREATE TABLE tblSettlementDetails (
+    SettlementDetailID BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InvTransactionMasterID BIGINT NOT NULL,
+    BranchID BIGINT NOT NULL DEFAULT 1,
+    PaymentTypeID INT NULL DEFAULT 0,
+    Description NVARCHAR(200) NULL,
+    Amount DECIMAL(18,4) NULL DEFAULT 0,
+    LedgerID BIGINT NULL DEFAULT 0,
+    PostDate DATETIME NULL
+)
+GO
