@@ -1,0 +1,270 @@
+-- IxdeNex.Transaction.InventoryTransactionMaster: the inventory voucher header (tb_InvTransactionMaster) and the
+-- loads the voucher forms read back. Stock moves through the details' StockIn/StockOut (InventoryTransactionsDetails.sql).
+CREATE VIEW InventoryTransactionMaster AS SELECT * FROM tb_InvTransactionMaster
+GO
+CREATE VIEW Inventory_InvTransactionDetail AS
+    SELECT D.*, D.InvTransactionMasterID AS InvTransMasterID, D.WareHouseID AS WarehouseID FROM tb_InvTransactionDetails D
+GO
+-- Saves the header: a new voucher (@InvTransactionMasterID = 0) is inserted, an existing one updated and its old lines,
+-- serials and taxable rows removed (the form saves all lines again). Returns the master id; 0 when another voucher of
+-- the same type, form, prefix and year already holds the number.
+CREATE PROCEDURE AddInvTransactionMaster
+    @InvTransactionMasterID BIGINT, @BranchID BIGINT, @FinancialYearID INT, @CounterID BIGINT, @EmployeeID BIGINT,
+    @UserID BIGINT, @InventoryLedgerID BIGINT, @LedgerID BIGINT, @PartyName NVARCHAR(200), @ReferalAgentID BIGINT,
+    @TableID INT, @SeatNumber NVARCHAR(50), @TokenNumber NVARCHAR(50), @KOTMasterID BIGINT, @NoofGuest INT,
+    @DeviceCode NVARCHAR(50), @Address1 NVARCHAR(250), @Address2 NVARCHAR(250), @Address3 NVARCHAR(250),
+    @Address4 NVARCHAR(250), @VoucherPrefix NVARCHAR(20), @VoucherNumber NVARCHAR(50), @TransactionDate DATETIME,
+    @Remarks NVARCHAR(1000), @FromWarehouseID BIGINT, @ToWarehouseID BIGINT, @VoucherType NVARCHAR(50),
+    @VoucherForm NVARCHAR(50), @OrderNumber BIGINT, @OrderDate DATETIME, @QuotationNumber BIGINT,
+    @QuotationDate DATETIME, @DueDate DATETIME, @DeliveryNoteNumber NVARCHAR(50), @DeliveryDate DATETIME,
+    @PurchaseInvoiceNumber NVARCHAR(50), @PurchaseInvoiceDate DATETIME, @DespatchDocumentNumber NVARCHAR(50),
+    @DespatchDate DATETIME, @VehicelID BIGINT, @DriverID BIGINT, @SalesManID BIGINT, @DeliveryManID BIGINT,
+    @TotalGross FLOAT, @TotalDiscount FLOAT, @BillDiscount FLOAT, @GrandTotal FLOAT, @TotalProfit FLOAT,
+    @RoundAmount FLOAT, @CashReceived FLOAT, @CashReturned FLOAT, @SRAmount FLOAT, @SalesManIncentive FLOAT,
+    @AdvanceAmt FLOAT, @ShortageAmount FLOAT, @AdjustmentAmount FLOAT, @StockUpdate BIT, @AccountUpdate BIT,
+    @GatePassNo NVARCHAR(50), @VatAmount FLOAT, @IsLocked BIT, @CounterShiftID BIGINT, @PriceCategoryID INT,
+    @RefBranchID INT, @RefInvTransactionMasterID BIGINT, @IsPosted BIT, @PrivilageCardId INT,
+    @PrivilageAddAMount FLOAT, @PrivilageRedeem FLOAT, @CardOrderNo INT, @IsInvoiced BIT,
+    @MannualInvoiceNumber NVARCHAR(50), @InOut NVARCHAR(20), @CashAmt FLOAT, @BankAmt FLOAT, @CreditAmt FLOAT,
+    @CurrencyID BIGINT, @ExchangeRate FLOAT, @CostCentreID BIGINT, @CashOrCredit NVARCHAR(20), @CouponAmt FLOAT,
+    @ProjectID INT, @CUSTOMER_TYPE NVARCHAR(20), @TaxOnDiscount FLOAT, @DraftTransactionMasterID BIGINT, @RandomKey INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF EXISTS (SELECT 1 FROM tb_InvTransactionMaster WHERE BranchID = @BranchID AND FinancialYearID = @FinancialYearID
+               AND VoucherType = @VoucherType AND ISNULL(VoucherForm, '') = ISNULL(@VoucherForm, '')
+               AND ISNULL(VoucherPrefix, '') = ISNULL(@VoucherPrefix, '') AND VoucherNumber = @VoucherNumber
+               AND ISNULL(Status, '') <> 'D' AND InvTransactionMasterID <> @InvTransactionMasterID)
+    BEGIN
+        SELECT CAST(0 AS BIGINT)
+        RETURN
+    END
+    IF @InvTransactionMasterID > 0 AND EXISTS (SELECT 1 FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @InvTransactionMasterID)
+    BEGIN
+        UPDATE tb_InvTransactionMaster SET BranchID = @BranchID, FinancialYearID = @FinancialYearID, CounterID = @CounterID,
+            EmployeeID = @EmployeeID, UserID = @UserID, InventoryLedgerID = @InventoryLedgerID, LedgerID = @LedgerID,
+            PartyName = @PartyName, ReferalAgentID = @ReferalAgentID, TableID = @TableID, SeatNumber = @SeatNumber,
+            TokenNumber = @TokenNumber, KOTMasterID = @KOTMasterID, NoofGuest = @NoofGuest, DeviceCode = @DeviceCode,
+            Address1 = @Address1, Address2 = @Address2, Address3 = @Address3, Address4 = @Address4,
+            VoucherPrefix = @VoucherPrefix, VoucherNumber = @VoucherNumber, TransactionDate = @TransactionDate,
+            Remarks = @Remarks, FromWarehouseID = @FromWarehouseID, ToWarehouseID = @ToWarehouseID,
+            VoucherType = @VoucherType, VoucherForm = @VoucherForm, OrderNumber = @OrderNumber, OrderDate = @OrderDate,
+            QuotationNumber = @QuotationNumber, QuotationDate = @QuotationDate, DueDate = @DueDate,
+            DeliveryNoteNumber = @DeliveryNoteNumber, DeliveryDate = @DeliveryDate,
+            PurchaseInvoiceNumber = @PurchaseInvoiceNumber, PurchaseInvoiceDate = @PurchaseInvoiceDate,
+            DespatchDocumentNumber = @DespatchDocumentNumber, DespatchDate = @DespatchDate, VehicelID = @VehicelID,
+            DriverID = @DriverID, SalesManID = @SalesManID, DeliveryManID = @DeliveryManID, TotalGross = @TotalGross,
+            TotalDiscount = @TotalDiscount, BillDiscount = @BillDiscount, GrandTotal = @GrandTotal,
+            TotalProfit = @TotalProfit, RoundAmount = @RoundAmount, CashReceived = @CashReceived,
+            CashReturned = @CashReturned, SRAmount = @SRAmount, SalesManIncentive = @SalesManIncentive,
+            AdvanceAmt = @AdvanceAmt, ShortageAmount = @ShortageAmount, AdjustmentAmount = @AdjustmentAmount,
+            StockUpdate = @StockUpdate, AccountUpdate = @AccountUpdate, GatePassNo = @GatePassNo, VatAmount = @VatAmount,
+            IsLocked = @IsLocked, CounterShiftID = @CounterShiftID, PriceCategoryID = @PriceCategoryID,
+            RefBranchID = @RefBranchID, RefInvTransactionMasterID = @RefInvTransactionMasterID, IsPosted = @IsPosted,
+            PrivilageCardId = @PrivilageCardId, PrivilageAddAMount = @PrivilageAddAMount,
+            PrivilageRedeem = @PrivilageRedeem, CardOrderNo = @CardOrderNo, IsInvoiced = @IsInvoiced,
+            MannualInvoiceNumber = @MannualInvoiceNumber, InOut = @InOut, CashAmt = @CashAmt, BankAmt = @BankAmt,
+            CreditAmt = @CreditAmt, CurrencyID = @CurrencyID, ExchangeRate = @ExchangeRate,
+            CostCentreID = @CostCentreID, CashOrCredit = @CashOrCredit, CouponAmt = @CouponAmt, ProjectID = @ProjectID,
+            CUSTOMER_TYPE = @CUSTOMER_TYPE, TaxOnDiscount = @TaxOnDiscount,
+            DraftTransactionMasterID = @DraftTransactionMasterID, RandomKey = @RandomKey, ModifiedDate = GETDATE()
+        WHERE InvTransactionMasterID = @InvTransactionMasterID
+        DELETE FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID
+        DELETE FROM tb_InvTransSerials WHERE InvTransactionMasterID = @InvTransactionMasterID
+        DELETE FROM tb_InvTaxableDetails WHERE InvTransactionMasterID = @InvTransactionMasterID
+        SELECT @InvTransactionMasterID
+        RETURN
+    END
+    INSERT INTO tb_InvTransactionMaster (BranchID, FinancialYearID, CounterID, EmployeeID, UserID, InventoryLedgerID,
+        LedgerID, PartyName, ReferalAgentID, TableID, SeatNumber, TokenNumber, KOTMasterID, NoofGuest, DeviceCode,
+        Address1, Address2, Address3, Address4, VoucherPrefix, VoucherNumber, TransactionDate, Remarks,
+        FromWarehouseID, ToWarehouseID, VoucherType, VoucherForm, OrderNumber, OrderDate, QuotationNumber,
+        QuotationDate, DueDate, DeliveryNoteNumber, DeliveryDate, PurchaseInvoiceNumber, PurchaseInvoiceDate,
+        DespatchDocumentNumber, DespatchDate, VehicelID, DriverID, SalesManID, DeliveryManID, TotalGross,
+        TotalDiscount, BillDiscount, GrandTotal, TotalProfit, RoundAmount, CashReceived, CashReturned, SRAmount,
+        SalesManIncentive, AdvanceAmt, ShortageAmount, AdjustmentAmount, StockUpdate, AccountUpdate, GatePassNo,
+        VatAmount, IsLocked, CounterShiftID, PriceCategoryID, RefBranchID, RefInvTransactionMasterID, IsPosted,
+        PrivilageCardId, PrivilageAddAMount, PrivilageRedeem, CardOrderNo, IsInvoiced, MannualInvoiceNumber, InOut,
+        CashAmt, BankAmt, CreditAmt, CurrencyID, ExchangeRate, CostCentreID, CashOrCredit, CouponAmt, ProjectID,
+        CUSTOMER_TYPE, TaxOnDiscount, DraftTransactionMasterID, RandomKey, Status, TransactionTime)
+    VALUES (@BranchID, @FinancialYearID, @CounterID, @EmployeeID, @UserID, @InventoryLedgerID,
+        @LedgerID, @PartyName, @ReferalAgentID, @TableID, @SeatNumber, @TokenNumber, @KOTMasterID, @NoofGuest, @DeviceCode,
+        @Address1, @Address2, @Address3, @Address4, @VoucherPrefix, @VoucherNumber, @TransactionDate, @Remarks,
+        @FromWarehouseID, @ToWarehouseID, @VoucherType, @VoucherForm, @OrderNumber, @OrderDate, @QuotationNumber,
+        @QuotationDate, @DueDate, @DeliveryNoteNumber, @DeliveryDate, @PurchaseInvoiceNumber, @PurchaseInvoiceDate,
+        @DespatchDocumentNumber, @DespatchDate, @VehicelID, @DriverID, @SalesManID, @DeliveryManID, @TotalGross,
+        @TotalDiscount, @BillDiscount, @GrandTotal, @TotalProfit, @RoundAmount, @CashReceived, @CashReturned, @SRAmount,
+        @SalesManIncentive, @AdvanceAmt, @ShortageAmount, @AdjustmentAmount, @StockUpdate, @AccountUpdate, @GatePassNo,
+        @VatAmount, @IsLocked, @CounterShiftID, @PriceCategoryID, @RefBranchID, @RefInvTransactionMasterID, @IsPosted,
+        @PrivilageCardId, @PrivilageAddAMount, @PrivilageRedeem, @CardOrderNo, @IsInvoiced, @MannualInvoiceNumber, @InOut,
+        @CashAmt, @BankAmt, @CreditAmt, @CurrencyID, @ExchangeRate, @CostCentreID, @CashOrCredit, @CouponAmt, @ProjectID,
+        @CUSTOMER_TYPE, @TaxOnDiscount, @DraftTransactionMasterID, @RandomKey, '', GETDATE())
+    SELECT CAST(SCOPE_IDENTITY() AS BIGINT)
+END
+GO
+CREATE PROCEDURE UpdateInvTransactionMasterTimeStampTracker @InvTransactionMasterID BIGINT, @BranchID BIGINT, @FinancialYearID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET TimeStampTracker = GETDATE()
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID AND FinancialYearID = @FinancialYearID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE p_SaveMaster2 @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @CreditCardDetails NVARCHAR(500),
+    @Cash_Tip FLOAT, @Card_Tip FLOAT, @Notes1 NVARCHAR(500), @Notes2 NVARCHAR(500)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET CreditCardDetails = @CreditCardDetails, Cash_Tip = @Cash_Tip, Card_Tip = @Card_Tip,
+        Notes1 = @Notes1, Notes2 = @Notes2
+    WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND BranchID = @Branch_ID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @InvTransactionMaster_ID ELSE 0 END
+END
+GO
+CREATE PROCEDURE p_SaveMaster3 @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @Tot_SchemeDiscount FLOAT,
+    @Tot_SGST FLOAT, @Tot_CGST FLOAT, @Tot_IGST FLOAT, @Tot_Cess FLOAT, @Tot_AdditionalCess FLOAT,
+    @Tot_CalamityCess FLOAT, @Tot_TCS FLOAT, @Tot_TDS FLOAT, @ship_legalName NVARCHAR(200),
+    @ship_tradeName NVARCHAR(200), @ship_GstIn NVARCHAR(50), @ship_pinCode BIGINT, @ship_address1 NVARCHAR(250),
+    @ship_address2 NVARCHAR(250), @ship_location NVARCHAR(100), @ship_stateCode BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET Tot_SchemeDiscount = @Tot_SchemeDiscount, Tot_SGST = @Tot_SGST,
+        Tot_CGST = @Tot_CGST, Tot_IGST = @Tot_IGST, Tot_Cess = @Tot_Cess, Tot_AdditionalCess = @Tot_AdditionalCess,
+        Tot_CalamityCess = @Tot_CalamityCess, Tot_TCS = @Tot_TCS, Tot_TDS = @Tot_TDS, ship_legalName = @ship_legalName,
+        ship_tradeName = @ship_tradeName, ship_GstIn = @ship_GstIn, ship_pinCode = @ship_pinCode,
+        ship_address1 = @ship_address1, ship_address2 = @ship_address2, ship_location = @ship_location,
+        ship_stateCode = @ship_stateCode
+    WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND BranchID = @Branch_ID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @InvTransactionMaster_ID ELSE 0 END
+END
+GO
+CREATE PROCEDURE p_SaveMasterEInvoiceFields @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @GUID_Number NVARCHAR(50),
+    @ACKNumber NVARCHAR(50), @ACKDate NVARCHAR(50), @QRCode NVARCHAR(2000)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET GUID_Number = @GUID_Number, ACKNumber = @ACKNumber, ACKDate = @ACKDate, QRCode = @QRCode
+    WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND BranchID = @Branch_ID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @InvTransactionMaster_ID ELSE 0 END
+END
+GO
+CREATE PROCEDURE p_SaveTaxableDetails @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @isTaxableAddedLess NVARCHAR(20),
+    @TaxPerc FLOAT, @TaxableAmount FLOAT, @TaxAmount FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tb_InvTaxableDetails (InvTransactionMasterID, BranchID, isTaxableAddedLess, TaxPerc, TaxableAmount, TaxAmount)
+    VALUES (@InvTransactionMaster_ID, @Branch_ID, @isTaxableAddedLess, @TaxPerc, @TaxableAmount, @TaxAmount)
+    SELECT @InvTransactionMaster_ID
+END
+GO
+CREATE PROCEDURE Proc_UpdateSupplyType @InvTransactionMasterID BIGINT, @BranchID BIGINT, @FinancialYearID INT, @SupplyType NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET SupplyType = @SupplyType
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE Proc_UpdateInvTransactionMaster_IsInvoiced @BranchID BIGINT, @VoucherType NVARCHAR(50), @VoucherNumber BIGINT,
+    @IsInvoiced BIT, @FinancialYearID INT, @VoucherForm NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @InvTransactionMasterId BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = @IsInvoiced
+    WHERE (InvTransactionMasterID = @InvTransactionMasterId AND @InvTransactionMasterId > 0)
+       OR (@InvTransactionMasterId = 0 AND BranchID = @BranchID AND FinancialYearID = @FinancialYearID
+           AND VoucherType = @VoucherType AND VoucherNumber = CAST(@VoucherNumber AS NVARCHAR(50))
+           AND (@VoucherForm = '' OR VoucherForm = @VoucherForm) AND ISNULL(VoucherPrefix, '') = @VoucherPrefix)
+END
+GO
+CREATE PROCEDURE p_UpdateInvTransactionMasterInvoiced @Branch_ID BIGINT, @InvTransactionMaster_ID BIGINT, @IsInvoiced BIT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = @IsInvoiced WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+-- The header as the voucher forms read it back (frmSalesInvoices.LoadInvoice and its siblings).
+CREATE VIEW vw_InvTransactionMasterLoad AS
+SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactionMasterID, M.BranchID, M.FinancialYearID,
+    M.VoucherType, M.VoucherForm, M.VoucherPrefix, M.VoucherNumber, M.TransactionDate AS VoucherDate, M.TransactionDate,
+    M.LedgerID, M.InventoryLedgerID AS AccountLedgerID, M.InventoryLedgerID, M.PartyName AS LedgerName, M.PartyName,
+    M.Address1 AS LedgerAddressLine1, M.Address2 AS LedgerAddressLine2, M.Address3 AS LedgerAddressLine3,
+    M.Address4 AS MobileNumber, M.SalesManID, M.EmployeeID, M.PriceCategoryID, M.OrderDate, M.OrderNumber,
+    M.DeliveryNoteNumber AS ReferenceNumber, M.DeliveryDate AS ReferenceDate, M.DeliveryNoteNumber AS DeliveryNumber,
+    M.DeliveryDate, M.TokenNumber AS VatNumber, M.CUSTOMER_TYPE AS CustomerType, M.Remarks AS Narration, M.Remarks,
+    M.CashReceived AS CashReceivedAmount, M.BillDiscount, M.TaxOnDiscount AS TaxonDiscountAmount,
+    M.AdjustmentAmount AS AdditionalCost, M.SRAmount AS SpecialDiscountAmount, M.CouponAmt AS CouponAmount,
+    M.GrandTotal AS NetAmount, M.GrandTotal, M.TotalGross, M.TotalDiscount, M.VatAmount, M.RoundAmount,
+    M.IsLocked, M.StockUpdate AS AllowStockUpdate, M.DespatchDate, M.DespatchDocumentNumber AS DespatchNumber,
+    M.DriverID AS DriverCode, M.MannualInvoiceNumber, M.QuotationNumber, M.QuotationDate,
+    M.PurchaseInvoiceNumber AS PurchaseNumber, M.PurchaseInvoiceDate AS PurchaseDate, M.DeliveryManID AS DeliverymanCode,
+    M.GatePassNo AS GatePassNumber, M.DueDate, M.VehicelID AS VehicleCode, M.SalesManIncentive AS SalesManIncharge,
+    M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
+    M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
+    M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
+    M.AdvanceAmt AS SOAdvanceAmount, CAST(0 AS FLOAT) AS SOOnlineCardAmount, M.GrandTotal AS TotalAmount,
+    M.CashOrCredit, M.IsInvoiced, M.Status, M.RefInvTransactionMasterID, M.RefBranchID, M.CounterID, M.UserID
+FROM tb_InvTransactionMaster M
+WHERE ISNULL(M.Status, '') <> 'D'
+GO
+CREATE PROCEDURE CD_SP_InvTransMasterSelectByVoucher @BranchID BIGINT, @FinancialYearID INT, @VoucherNumber NVARCHAR(50),
+    @VoucherPrefix NVARCHAR(20), @VoucherType NVARCHAR(50), @VoucherForm NVARCHAR(50),
+    @SearchWithMannualInvoiceNumber BIT = 0, @MannualInvoiceNumber NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_InvTransactionMasterLoad
+    WHERE BranchID = @BranchID AND FinancialYearID = @FinancialYearID AND VoucherType = @VoucherType
+      AND (ISNULL(@VoucherForm, '') = '' OR VoucherForm = @VoucherForm)
+      AND ((@SearchWithMannualInvoiceNumber = 1 AND MannualInvoiceNumber = @MannualInvoiceNumber)
+        OR (ISNULL(@SearchWithMannualInvoiceNumber, 0) = 0 AND VoucherNumber = @VoucherNumber AND ISNULL(VoucherPrefix, '') = ISNULL(@VoucherPrefix, '')))
+END
+GO
+CREATE PROCEDURE SP_GET_INVTRANSMASTER_BY_MASTERID @BRANCHID BIGINT, @INVTRANSACTIONMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_InvTransactionMasterLoad WHERE InvTransactionMasterID = @INVTRANSACTIONMASTERID AND BranchID = @BRANCHID
+END
+GO
+-- The lines as the voucher forms read them back, with the item's code and name.
+CREATE PROCEDURE SP_GET_INVTRANSDETAILS_BY_INVTRANSACTIONID @INVTRANSACTIONMASTERID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransDetailID, D.InvTransactionMasterID, D.RowNumber, D.ProductBatchID, D.ProductID,
+        CAST(0 AS BIGINT) AS VendorProductID, ISNULL(B.BarCode, '') AS BarCodeNo, ISNULL(P.ProductCode, '') AS ProductCode,
+        ISNULL(P.ProductName, D.ProductDescription) AS ProductName, D.ProductDescription AS Description,
+        D.Quantity AS Qty, D.Free, D.UnitID, CAST(1 AS FLOAT) AS Unit, CAST(1 AS FLOAT) AS QtyConversion,
+        D.UnitPrice AS BasicRate, D.UnitPrice AS Rate, D.GrossValue AS BasicAmount, D.DiscountPer1 AS DiscPercent,
+        D.DiscountAmt1 AS DiscAmount, D.VatPercentage AS TaxPercent, D.TotalVatAmount AS TaxAmount,
+        D.RateWithTax AS NetRate, D.NetValue, D.NetAmount, D.NetAmount AS Amount, D.MRP, D.CostPerItem,
+        D.TotalProfit, '' AS WarrantyTerms, D.WareHouseID AS GodownID, '' AS GodownName, D.SalesManID AS SalesExecutiveID,
+        CAST(1 AS FLOAT) AS ExchangeRate, '' AS SerialNo, '' AS SerialNos, D.Color, D.Specification, D.Memo, D.InvStatus,
+        D.StockIn, D.StockOut, D.WareHouseID
+    FROM tb_InvTransactionDetails D
+    LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+    WHERE D.InvTransactionMasterID = @INVTRANSACTIONMASTERID AND D.BranchID = @BRANCHID
+    ORDER BY D.InvTransDetailID
+END
+GO
+-- Deleting a voucher: its lines (and so its stock) and its inventory account rows go, the header stays marked 'D'.
+CREATE PROCEDURE CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransactionMasterID BIGINT, @UserID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    DELETE FROM tb_InvTransSerials WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    DELETE FROM InvTransactionsAccounts WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    UPDATE tb_InvTransactionMaster SET Status = 'D', ModifiedDate = GETDATE(), UserID = @UserID
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO

@@ -1,0 +1,159 @@
+-- IxdeNex.Transaction.InventoryTransactionsDetails: the voucher lines (tb_InvTransactionDetails). Each line's stock
+-- movement is kept in StockIn/StockOut, worked out from its voucher type as the reports name them (sales SAL and
+-- purchase returns PRN go out, sales returns SLR and purchases PUR come in) when the voucher updates stock.
+CREATE FUNCTION fn_InvStockDirection (@VoucherType NVARCHAR(50))
+RETURNS INT
+AS
+BEGIN
+    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN') THEN -1 WHEN @VoucherType IN ('SLR', 'PUR') THEN 1 ELSE 0 END
+END
+GO
+-- The empty line and serial tables that AddRow fills (columns as AddRow names them).
+CREATE PROCEDURE SP_GetInvTransDetailsTemplate
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT RowNumber, InvTransactionMasterID, BranchID, ProductBatchID, ProductDescription, Quantity, Free, QtyInNumbers,
+        UnitID, TotalQty, BarcodeQty, UnitPrice, ValuationPrice, RateWithTax, GrossValue, DiscountPer1, DiscountAmt1,
+        TotalDiscount, VatPercentage AS VatPerc, TotalVatAmount, NetValue, NetAmount, CostPerItem, TotalProfit, MarginPer,
+        MarginAmt, StdSalesPrice, MRP, InvStatus, SalesManID, PlusQty AS AdjQtyPlus, MinusQty AS AdjQtyMinus,
+        PlusQtyInNumbers, MinusQtyInNumbers, AdjQty, AdjQtyNos, ModelNo, Specification, Color, WareHouseID, CSTPerc,
+        CSTAmt, AdditionalExpense, XRate
+    FROM tb_InvTransactionDetails WHERE 1 = 0
+    SELECT InvTransactionMasterID, InvTransDetailID, BranchID, ProductBatchID, SerialNo, VoucherType
+    FROM tb_InvTransSerials WHERE 1 = 0
+END
+GO
+CREATE PROCEDURE SP_InsertInvTransDetails_
+    @InvTransDetailID BIGINT, @BranchID BIGINT, @InvTransactionMasterID BIGINT, @ProductID BIGINT, @ProductBatchID BIGINT,
+    @ProductDescription NVARCHAR(500), @Quantity FLOAT, @Free FLOAT, @QtyInNumbers BIGINT, @UnitID BIGINT,
+    @TotalQty FLOAT, @BarcodeQty FLOAT, @UnitPrice FLOAT, @ValuationPrice FLOAT, @RateWithTax FLOAT, @GrossValue FLOAT,
+    @VatPercentage FLOAT, @TotalVatAmount FLOAT, @DiscountPer1 FLOAT, @DiscountAmt1 FLOAT, @TotalDiscount FLOAT,
+    @NetValue FLOAT, @NetAmount FLOAT, @CostPerItem FLOAT, @TotalProfit FLOAT, @MarginPer FLOAT, @MarginAmt FLOAT,
+    @StdSalesPrice FLOAT, @MRP FLOAT, @InvStatus NVARCHAR(20), @SalesManID BIGINT, @ModelNo NVARCHAR(100),
+    @Specification NVARCHAR(500), @Color NVARCHAR(100), @PlusQty FLOAT, @MinusQty FLOAT, @PlusQtyInNumbers BIGINT,
+    @MinusQtyInNumbers BIGINT, @ReleventVoucherType NVARCHAR(50), @WareHouseID BIGINT, @FromWarehouseID BIGINT,
+    @ToWarehouseID BIGINT, @CSTPerc FLOAT, @CSTAmt FLOAT, @SupplierLedgerID BIGINT, @TransDate DATETIME,
+    @SetLastPurchaseRateAsProductPurchRate BIT, @AdditionalExpense FLOAT, @XRate FLOAT, @AdjQty FLOAT,
+    @SetProductCostasPurchasePrice BIT, @SetAvgPurchaseCostWithStdPurRate BIT,
+    @SupplierProductReferenceCode NVARCHAR(100), @MoreProductDetails BIT, @RandomKey INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Dir INT, @StockUpdate BIT, @Qty FLOAT, @RowNumber INT
+    SELECT @StockUpdate = ISNULL(StockUpdate, 1), @Dir = dbo.fn_InvStockDirection(VoucherType)
+    FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @InvTransactionMasterID
+    IF @Dir IS NULL SET @Dir = dbo.fn_InvStockDirection(@ReleventVoucherType)
+    IF ISNULL(@StockUpdate, 1) = 0 SET @Dir = 0
+    SET @Qty = ISNULL(@Quantity, 0) + ISNULL(@Free, 0)
+    SELECT @RowNumber = COUNT(*) + 1 FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID
+    INSERT INTO tb_InvTransactionDetails (BranchID, InvTransactionMasterID, RowNumber, ProductID, ProductBatchID,
+        ProductDescription, Quantity, Free, QtyInNumbers, UnitID, TotalQty, BarcodeQty, UnitPrice, ValuationPrice,
+        RateWithTax, GrossValue, VatPercentage, TotalVatAmount, DiscountPer1, DiscountAmt1, TotalDiscount, NetValue,
+        NetAmount, CostPerItem, TotalProfit, MarginPer, MarginAmt, StdSalesPrice, MRP, InvStatus, SalesManID, ModelNo,
+        Specification, Color, PlusQty, MinusQty, PlusQtyInNumbers, MinusQtyInNumbers, StockIn, StockOut,
+        ReleventVoucherType, WareHouseID, CSTPerc, CSTAmt, SupplierLedgerID, TransDate, AdditionalExpense, XRate, AdjQty,
+        SupplierProductReferenceCode, RandomKey)
+    VALUES (@BranchID, @InvTransactionMasterID, @RowNumber, @ProductID, @ProductBatchID,
+        @ProductDescription, @Quantity, @Free, @QtyInNumbers, @UnitID, @TotalQty, @BarcodeQty, @UnitPrice, @ValuationPrice,
+        @RateWithTax, @GrossValue, @VatPercentage, @TotalVatAmount, @DiscountPer1, @DiscountAmt1, @TotalDiscount, @NetValue,
+        @NetAmount, @CostPerItem, @TotalProfit, @MarginPer, @MarginAmt, @StdSalesPrice, @MRP, @InvStatus, @SalesManID, @ModelNo,
+        @Specification, @Color, @PlusQty, @MinusQty, @PlusQtyInNumbers, @MinusQtyInNumbers,
+        CASE WHEN @Dir > 0 THEN @Qty ELSE 0 END, CASE WHEN @Dir < 0 THEN @Qty ELSE 0 END,
+        @ReleventVoucherType, @WareHouseID, @CSTPerc, @CSTAmt, @SupplierLedgerID, @TransDate, @AdditionalExpense, @XRate, 0,
+        @SupplierProductReferenceCode, @RandomKey)
+    SELECT CAST(SCOPE_IDENTITY() AS BIGINT)
+END
+GO
+CREATE PROCEDURE SP_InsertInvTransDetails2 @InvTransDetailID BIGINT, @BranchID BIGINT, @CessPerc FLOAT, @Cess FLOAT,
+    @SGSTPerc FLOAT, @SGST FLOAT, @CGSTPerc FLOAT, @CGST FLOAT, @IGSTPerc FLOAT, @IGST FLOAT, @CalamityCessPerc FLOAT,
+    @CalamityCess FLOAT, @AdditionalCessPerc FLOAT, @AdditionalCess FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET CessPerc = @CessPerc, Cess = @Cess, SGSTPerc = @SGSTPerc, SGST = @SGST,
+        CGSTPerc = @CGSTPerc, CGST = @CGST, IGSTPerc = @IGSTPerc, IGST = @IGST, CalamityCessPerc = @CalamityCessPerc,
+        CalamityCess = @CalamityCess, AdditionalCessPerc = @AdditionalCessPerc, AdditionalCess = @AdditionalCess
+    WHERE InvTransDetailID = @InvTransDetailID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @InvTransDetailID ELSE 0 END
+END
+GO
+CREATE PROCEDURE SP_InsertInvTransDetailsMoreFields @InvTransDetailID BIGINT, @BranchID BIGINT, @SchemeDiscountPerc FLOAT,
+    @SchemeDiscount FLOAT, @Memo NVARCHAR(500)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET SchemeDiscountPerc = @SchemeDiscountPerc, SchemeDiscount = @SchemeDiscount, Memo = @Memo
+    WHERE InvTransDetailID = @InvTransDetailID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @InvTransDetailID ELSE 0 END
+END
+GO
+CREATE PROCEDURE SP_InsertInvTransSerials @InvTransactionMasterID BIGINT, @InvTransDetailID BIGINT, @BranchID BIGINT,
+    @ProductBatchID BIGINT, @SerialNo NVARCHAR(100), @VoucherType NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tb_InvTransSerials (InvTransactionMasterID, InvTransDetailID, BranchID, ProductBatchID, SerialNo, VoucherType)
+    VALUES (@InvTransactionMasterID, @InvTransDetailID, @BranchID, @ProductBatchID, @SerialNo, @VoucherType)
+    SELECT CAST(SCOPE_IDENTITY() AS BIGINT)
+END
+GO
+CREATE PROCEDURE SP_InserttblSettlementDetails @InvTransactionMasterID BIGINT, @BranchID BIGINT, @PaymentTypeID INT,
+    @Description NVARCHAR(200), @amount DECIMAL(18,4), @LedgerID BIGINT, @PostDate DATETIME = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tblSettlementDetails (InvTransactionMasterID, BranchID, PaymentTypeID, Description, Amount, LedgerID, PostDate)
+    VALUES (@InvTransactionMasterID, @BranchID, @PaymentTypeID, @Description, @amount, @LedgerID, @PostDate)
+END
+GO
+-- A line taken over from an order, delivery, purchase order, goods receipt or invoice adds its quantity to the
+-- source line's AdjQty (FreeAdjQty for the free quantity), so the source shows what is still pending.
+CREATE PROCEDURE UpdateOrderAdjQty @BranchID BIGINT, @OrderTransDetailID BIGINT, @AdjQty FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @OrderTransDetailID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE UpdateOrderFreeAdjQty @BranchID BIGINT, @OrderTransDetailID BIGINT, @AdjQty FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET FreeAdjQty = ISNULL(FreeAdjQty, 0) + @AdjQty WHERE InvTransDetailID = @OrderTransDetailID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE UpdateGDAdjQty @BranchID BIGINT, @GDTransDetailID BIGINT, @AdjQty FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @GDTransDetailID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE UpdatePurchaseOrderAdjQty @BranchID BIGINT, @POTransDetailID BIGINT, @AdjQty FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @POTransDetailID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE UpdateGoodsReceiptAdjQty @BranchID BIGINT, @GRTransDetailID BIGINT, @AdjQty FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @GRTransDetailID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE UpdateSalesInvoiceAdjQty @BranchID BIGINT, @SITransDetailID BIGINT, @AdjQty FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @SITransDetailID
+    SELECT @@ROWCOUNT
+END
+GO

@@ -1,0 +1,76 @@
+using System;
+using System.Data;
+using System.Linq;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The sales invoice's data path as frmSalesInvoices joins it: the header through InventoryTransactionMaster.SaveMaster,
+    // each grid line through InventoryTransactionsDetails.SaveDetails, reopened by number and edited.
+    public class SalesInvoiceTests
+    {
+        internal static long Product(string name)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, '" + name.Substring(0, 3) + "', '" + name + "')");
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+        }
+
+        internal static long Save(long id, string type, string number, long party, params (long product, double qty, double rate)[] lines)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                InvTransactionMasterID = id, VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number,
+                TransactionDate = DateTime.Today, LedgerID = party, PartyName = "Party " + party, InventoryLedgerID = 4,
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, CashOrCredit = "CREDIT",
+                GrandTotal = lines.Sum(l => l.qty * l.rate), IsInvoiced = true, StockUpdate = true
+            };
+            // The form's date pickers give every date of the header.
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+            long master = m.SaveMaster();
+            if (master <= 0) return master;
+            var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
+            foreach (var l in lines)
+            {
+                d.ProductID = d.ProductBatchID = l.product;
+                d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                Assert.True(d.SaveDetails() > 0);
+            }
+            return master;
+        }
+
+        internal static double Stock(long product) =>
+            Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductID = " + product));
+
+        [Fact]
+        public void AnInvoiceIsSavedReopenedByNumberAndEditedAndItsStockGoesOut()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                long pen = Product("Pen SI"), ink = Product("Ink SI");
+                long id = Save(0, "SAL", "901", 31, (pen, 2, 10), (ink, 3, 5));
+                Assert.True(id > 0);
+                Assert.Equal(0, Save(0, "SAL", "901", 32, (pen, 1, 10)));   // the number is taken
+
+                var open = new InventoryTransactionMaster { VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "901" };
+                DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
+                Assert.Equal(id, Convert.ToInt64(head["InventoryTransactionMasterID"]));
+                Assert.Equal(("31", "Party 31", 35.0), (head["LedgerID"].ToString(), head["LedgerName"].ToString(), Convert.ToDouble(head["NetAmount"])));
+                open.InvTransactionMasterID = id;
+                var lines = open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { "Pen SI", "Ink SI" }, lines.Select(r => r["ProductName"].ToString()));
+                Assert.Equal(new[] { 2.0, 3.0 }, lines.Select(r => Convert.ToDouble(r["Qty"])));
+                Assert.Equal((-2.0, -3.0), (Stock(pen), Stock(ink)));
+
+                Assert.Equal(id, Save(id, "SAL", "901", 31, (pen, 4, 10)));   // edited: the lines are saved again
+                Assert.Equal((-4.0, 0.0), (Stock(pen), Stock(ink)));
+                Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = id }.Delete());
+                Assert.Equal(0.0, Stock(pen));
+                Assert.Empty(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
+            }
+        }
+    }
+}
