@@ -209,7 +209,7 @@ namespace JalroNia
         }
         private void ShowSalesInvoice(string FormType)
         {
-            var frm = new Inventory.Transactions.frmSalesInvoices("InSales", "", FormType, "New", "SI");
+            var frm = new Inventory.Transactions.frmSalesInvoices("SAL", "", FormType, "New", "SI");
             frm.MdiParent = this;
             frm.Show();
         }
@@ -227,7 +227,7 @@ namespace JalroNia
         }
         private void ShowSalesReturnTaxInvoice(string FormType = "")
         {
-            var frm = new Inventory.Transactions.frmSalesReturns("InSRTax", "", FormType, "New", "SR");
+            var frm = new Inventory.Transactions.frmSalesReturns("SLR", "", FormType, "New", "SR");
             frm.MdiParent = this;
             frm.Show();
         }

@@ -419,7 +419,7 @@ namespace JalroNia
             // form is the first branch here.
             if (!ZenbeVia.General.IS_APP_GLOBAL)
             {
-                var frm = new JalroNia.Inventory.Transactions.frmSalesInvoices("10024", "", FormType, "10024", "20017");
+                var frm = new JalroNia.Inventory.Transactions.frmSalesInvoices("SAL", "", FormType, "10024", "20017");
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -430,7 +430,7 @@ namespace JalroNia
         }
         private void ShowSalesInvoiceBT(string FormType)
         {
-            var frm = new JalroNia.Inventory.Transactions.frmSalesinvoicesGlobal("10024", "", FormType, "10024", "20017");
+            var frm = new JalroNia.Inventory.Transactions.frmSalesinvoicesGlobal("SAL", "", FormType, "10024", "20017");
             frm.MdiParent = this;
             frm.Show();
         }
@@ -457,7 +457,7 @@ namespace JalroNia
         {
             if (!ZenbeVia.General.IS_APP_GLOBAL)
             {
-                var frm = new JalroNia.Inventory.Transactions.frmSalesReturns("12109", "", FormType, "12109", "20017");
+                var frm = new JalroNia.Inventory.Transactions.frmSalesReturns("SLR", "", FormType, "12109", "20017");
                 frm.MdiParent = this;
                 frm.Show();
             }

@@ -134,9 +134,9 @@ namespace JalroNia.Inventory.Transactions
                 frmTender frmTender = new frmTender((num + num2 + num3 - couponAmt).ToString(), ref this.txtBillDiscount, ref this.txtCashRcvd, ref this.txtCardAmt, ref this.cbParty, ref this.cbBankAccount, ref this.txtTaxOnDisc, num7, false, "");
                 DialogResult dialogResult = frmTender.ShowDialog();
                 string text = frmTender.ReturnValue1;
-                // Only the "Save And Exit" result lets the save go on; any other way of closing
+                // Only the "SUCCESS" result (the dialog's Apply completed) lets the save go on; any other way of closing
                 // the dialog returns 0 and the caller is left to stop.
-                if (text == "Save And Exit")
+                if (text == "SUCCESS")
                 {
                     return 1;
                 }

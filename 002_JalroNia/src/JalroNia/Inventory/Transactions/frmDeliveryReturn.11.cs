@@ -453,7 +453,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Returns 1 to continue saving and 0 to stop. When the tender dialog is disabled it always
-        /// returns 1. Otherwise it returns 1 only when the dialog reports "S". The amount offered
+        /// returns 1. Otherwise it returns 1 only when the dialog reports "SUCCESS". The amount offered
         /// includes the round-off, unlike btnTender_Click.
         /// </summary>
         private int Tender()
@@ -469,7 +469,7 @@ namespace JalroNia.Inventory.Transactions
                 frmTender frm = new frmTender((billAmt + addAmt + roundAmt).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
                 DialogResult ddd = frm.ShowDialog();
                 string retVal = frm.ReturnValue1;
-                if (retVal == "S")
+                if (retVal == "SUCCESS")
                 {
                     return 1;
                 }

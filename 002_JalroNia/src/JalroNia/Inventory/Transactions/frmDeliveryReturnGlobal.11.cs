@@ -397,7 +397,7 @@ namespace JalroNia.Inventory.Transactions
                 DialogResult dr = objfrmTenderGlobal.ShowDialog();
                 string ReturnValue = objfrmTenderGlobal.ReturnValue1;
                 // Only the dialog's own return value decides; the DialogResult is not checked.
-                if (ReturnValue == "SAVE")
+                if (ReturnValue == "OK")
                 {
                     return 1;
                 }

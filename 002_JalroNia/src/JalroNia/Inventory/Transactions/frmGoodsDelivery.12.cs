@@ -683,7 +683,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Returns 1 to continue saving and 0 to abort it. When the tender dialog is turned off,
-        /// the result is always 1. Otherwise it is 1 only if the dialog reports "SAVE". The amount
+        /// the result is always 1. Otherwise it is 1 only if the dialog reports "SUCCESS" (its Apply completed). The amount
         /// shown is net + additional + rounding. For example, 99.60 + 5 + 0.40 shows 105.
         /// </summary>
         private int Tender()
@@ -699,7 +699,7 @@ namespace JalroNia.Inventory.Transactions
                 frmTender tenderDialog = new frmTender((invAmount + additiomalAmount + RounddingOffAmount).ToString(), ref txtBillDiscount, ref txtCashRcvd, ref txtCardAmt, ref cbParty, ref cbBankAccount);
                 DialogResult DRes = tenderDialog.ShowDialog();
                 String ReturnValue1 = tenderDialog.ReturnValue1;
-                if (ReturnValue1 == "SAVE")
+                if (ReturnValue1 == "SUCCESS")
                 {
                     return 1;
                 }

@@ -225,7 +225,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // The dialog reports success as the string "True". Any other value, including
                 // null, returns 0.
-                if (RetVal == "True")
+                if (RetVal == "SUCCESS")
                 {
                     return 1;
                 }

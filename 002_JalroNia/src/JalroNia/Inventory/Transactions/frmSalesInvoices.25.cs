@@ -277,7 +277,7 @@ namespace JalroNia.Inventory.Transactions
 
                     DialogResult dlg = objfrmTender.ShowDialog();
                     string resultvalue = objfrmTender.ReturnValue1; //values preserved after close
-                    if (resultvalue == "OK")
+                    if (resultvalue == "SUCCESS")
                     {
                         return 1;
                     }

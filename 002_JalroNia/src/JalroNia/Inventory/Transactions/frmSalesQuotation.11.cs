@@ -615,7 +615,7 @@ namespace JalroNia.Inventory.Transactions
                 // Only a return value of "1" from the dialog counts as success; the DialogResult
                 // itself is ignored. When the tender dialog is disabled by setting, the check
                 // always succeeds.
-                if (sReturnValue == "1")
+                if (sReturnValue == "SUCCESS")
                 {
                     return 1;
                 }

@@ -646,7 +646,7 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Returns 1 when the dialog reports "NoSave" or when the tender dialog is disabled,
+        /// Returns 1 when the dialog reports "OK" (its Apply completed) or when the tender dialog is disabled,
         /// otherwise 0. The dialog writes discount, cash, card, party and bank back through the ref
         /// controls.
         /// </summary>
@@ -667,7 +667,7 @@ namespace JalroNia.Inventory.Transactions
 
 
                 var returnValue1 = objfrmTender.ReturnValue1;
-                if (returnValue1 == "NoSave")
+                if (returnValue1 == "OK")
                 {
                     return 1;
                 }

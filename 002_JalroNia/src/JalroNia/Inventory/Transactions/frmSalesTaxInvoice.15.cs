@@ -771,7 +771,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Only the string "1" from the dialog counts as confirmed. Any other value, or
                 // null, returns 0.
-                if (str == "1")
+                if (str == "SUCCESS")
                 {
                     return 1;
                 }

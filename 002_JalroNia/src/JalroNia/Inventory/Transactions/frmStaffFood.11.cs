@@ -648,7 +648,7 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Returns 1 when tender was closed through the dialog's close action, or when no tender
+        /// Returns 1 when the tender dialog's Apply completed ("SUCCESS"), or when no tender
         /// dialog is configured. Returns 0 for any other way of leaving the dialog.
         /// </summary>
         int Tender()
@@ -667,7 +667,7 @@ namespace JalroNia.Inventory.Transactions
 
                 string returnvalue = frm.ReturnValue1;
 
-                if (returnvalue == "CLOSE_TENDER")
+                if (returnvalue == "SUCCESS")
                 {
                     return 1;
                 }
