@@ -16,7 +16,12 @@ namespace JalroNia.Tests
             return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
         }
 
-        internal static long Save(long id, string type, string number, long party, params (long product, double qty, double rate)[] lines)
+        internal static long Save(long id, string type, string number, long party, params (long product, double qty, double rate)[] lines) =>
+            Save(id, type, number, party, lines.Select(l => (l.product, l.qty, l.rate, 0L)).ToArray());
+
+        // A line taken from an earlier voucher names that voucher's line: a return its invoice line
+        // (SITransDetailID), an invoice its order line (OrderTransDetailID).
+        internal static long Save(long id, string type, string number, long party, (long product, double qty, double rate, long from)[] lines)
         {
             var m = new InventoryTransactionMaster
             {
@@ -35,6 +40,7 @@ namespace JalroNia.Tests
                 d.ProductID = d.ProductBatchID = l.product;
                 d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                if (type == "SLR") d.SITransDetailID = l.from; else d.OrderTransDetailID = l.from;
                 Assert.True(d.SaveDetails() > 0);
             }
             return master;

@@ -209,7 +209,8 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
     M.AdvanceAmt AS SOAdvanceAmount, CAST(0 AS FLOAT) AS SOOnlineCardAmount, M.GrandTotal AS TotalAmount,
-    M.CashOrCredit, M.IsInvoiced, M.Status, M.RefInvTransactionMasterID, M.RefBranchID, M.CounterID, M.UserID
+    M.CashOrCredit, M.IsInvoiced, M.Status, M.RefInvTransactionMasterID, M.RefBranchID, M.CounterID, M.UserID,
+    M.PartyName AS SubLedgerName, M.Address1 AS DeliveryAddress, M.TaxOnDiscount
 FROM tb_InvTransactionMaster M
 WHERE ISNULL(M.Status, '') <> 'D'
 GO
@@ -266,5 +267,51 @@ BEGIN
     UPDATE tb_InvTransactionMaster SET Status = 'D', ModifiedDate = GETDATE(), UserID = @UserID
     WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     SELECT @@ROWCOUNT
+END
+GO
+-- A voucher's lines with what later vouchers took of them (AdjQty): a sales return lists an invoice's lines with the
+-- quantity already returned, an invoice an order's lines with the quantity already invoiced.
+CREATE VIEW vw_InvPendingTransDetails AS
+SELECT D.InvTransactionMasterID, D.InvTransDetailID AS InvTransactionDetailID, D.InvTransDetailID, D.BranchID,
+    D.ProductID, D.ProductBatchID, ISNULL(P.ProductCode, '') AS ProductCode, ISNULL(P.ProductName, D.ProductDescription) AS ProductName,
+    '' AS ArabicName, D.ProductDescription, ISNULL(B.BarCode, '') AS Barcode, ISNULL(B.AutoBarcode, 0) AS AutoBarcode,
+    ISNULL(B.BatchNo, '') AS BatchNo, D.Quantity, D.Free, ISNULL(D.AdjQty, 0) AS ReturnedQty,
+    ISNULL(D.AdjQty, 0) AS ReturnedQuantity, D.Quantity - ISNULL(D.AdjQty, 0) AS PendingQty, D.UnitID, '' AS UnitName,
+    D.UnitPrice, D.ValuationPrice, D.RateWithTax AS RatePlusTax, D.RateWithTax AS InclusivePrice, D.GrossValue,
+    D.DiscountPer1 AS DiscPer1, D.DiscountPer1 AS DiscountPercentage, D.VatPercentage, D.TotalVatAmount, D.NetValue,
+    D.NetAmount, D.CostPerItem AS PurchasePrice, D.MRP, D.WareHouseID AS WarehouseID, '' AS Warehouse,
+    D.CessPerc, D.Cess AS CessAmt, D.SGSTPerc, D.SGST, D.CGSTPerc, D.CGST, D.IGSTPerc, D.IGST,
+    D.AdditionalCessPerc AS AdditionalCessPer, D.AdditionalCess AS AdditionalCessAmt
+FROM tb_InvTransactionDetails D
+LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+GO
+CREATE PROCEDURE POL_SP_SelITransMaster_SelectPendingTransDeatilsByVoucherNumber @BranchID BIGINT, @VoucherType NVARCHAR(50),
+    @VoucherNumber BIGINT, @VoucherFormName NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @FinancialYearID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT V.* FROM vw_InvPendingTransDetails V
+    INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = V.InvTransactionMasterID
+    WHERE M.BranchID = @BranchID AND M.FinancialYearID = @FinancialYearID AND M.VoucherType = @VoucherType
+      AND M.VoucherNumber = CAST(@VoucherNumber AS NVARCHAR(50)) AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VoucherPrefix, '')
+      AND (ISNULL(@VoucherFormName, '') = '' OR M.VoucherForm = @VoucherFormName) AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY V.InvTransDetailID
+END
+GO
+CREATE PROCEDURE POL_SP_SelITransMaster_SelectPendingTransDeatilsByMasterID @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_InvPendingTransDetails WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID
+    ORDER BY InvTransDetailID
+END
+GO
+CREATE PROCEDURE POL_SP_SelTransMasterSelectPendingTransDeatilsByMasterID @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_InvPendingTransDetails WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID
+    ORDER BY InvTransDetailID
 END
 GO

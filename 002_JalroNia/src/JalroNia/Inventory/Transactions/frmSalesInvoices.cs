@@ -455,8 +455,8 @@ namespace JalroNia.Inventory.Transactions
         private string VOUCHERTYPE;
         private bool isEdit;
         private string Msg;
-        private System.Data.DataTable dtCouponDetails;
-        public System.Data.DataTable dtTemp;
+        private System.Data.DataTable dtCouponDetails = new System.Data.DataTable();
+        public System.Data.DataTable dtTemp = new System.Data.DataTable();
         private string CUSTOMER_TYPE;
         private long PartyAccTransDetailID;
         private double ADVANCE_AMT_FROM_SO;

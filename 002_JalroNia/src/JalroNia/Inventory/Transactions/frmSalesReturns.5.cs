@@ -109,7 +109,7 @@ namespace JalroNia.Inventory.Transactions
                 // nnn starts at 1 and the result is passed back by ref. The value returned in
                 // strVoucherNumber replaces the SI prefix text. Any failure leaves the prefix
                 // unchanged.
-                General.getLastVoucherNumber("", "Sales Invoice", txtSIPrefix.Text, false, ref strVoucherNumber, ref nnn);
+                General.getLastVoucherNumber("", "SAL", txtSIPrefix.Text, false, ref strVoucherNumber, ref nnn);
                 txtSIPrefix.Text = strVoucherNumber;
             }
             catch (Exception ex3)
@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                 = new IxdeNex.Transaction.InventoryTransactionMaster();
             transMaster.VoucherNumber = txtSalesInvoiceNumber.Text;
             transMaster.VoucherPrefix = txtSIPrefix.Text;
-            transMaster.VoucherType = "Sales Invoice";
+            transMaster.VoucherType = "SAL";
             transMaster.VoucherForm = FORMTYPE;
             // The search is logged before the lookup, so it is recorded even when nothing is
             // found.
@@ -215,7 +215,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    dsGetTransDetails = inventoryTransactionMaster.SelectPendingTransDeatilsByVoucherNumber("Sales Invoice",
+                    dsGetTransDetails = inventoryTransactionMaster.SelectPendingTransDeatilsByVoucherNumber("SAL",
               Convert.ToInt64(txtSalesInvoiceNumber.Text), FORMTYPE, txtSIPrefix.Text);
                 }
 

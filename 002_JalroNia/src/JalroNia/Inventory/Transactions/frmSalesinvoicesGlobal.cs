@@ -190,7 +190,7 @@ namespace JalroNia.Inventory.Transactions
         public EWBSession EWBSession;
         private CheckBox chkTemporaryVATNumber;
         private System.Windows.Forms.ToolStripMenuItem printStdToolStripMenuItem;
-        private System.Data.DataTable dtCouponDetails;
+        private System.Data.DataTable dtCouponDetails = new System.Data.DataTable();
         private string Msg;
         public TextBox txtAddress;
         public TextBox txtPartyName;
