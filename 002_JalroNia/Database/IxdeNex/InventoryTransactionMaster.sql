@@ -264,6 +264,13 @@ BEGIN
     DELETE FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     DELETE FROM tb_InvTransSerials WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     DELETE FROM InvTransactionsAccounts WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    -- its postings: the accounts voucher that the form saved for it (InvTransactionID)
+    IF OBJECT_ID('tAccTransactionMaster') IS NOT NULL
+    BEGIN
+        DELETE FROM tAccTransactionDetails WHERE AccTransactionMasterID IN (SELECT AccTransactionMasterID FROM tAccTransactionMaster
+            WHERE InvTransactionID = @InvTransactionMasterID AND BranchID = @Branch_ID)
+        DELETE FROM tAccTransactionMaster WHERE InvTransactionID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    END
     UPDATE tb_InvTransactionMaster SET Status = 'D', ModifiedDate = GETDATE(), UserID = @UserID
     WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     SELECT @@ROWCOUNT

@@ -194,7 +194,7 @@ namespace JalroNia
             if (UserRights.HasShowRight("Menu_Inv_Trans_SOrder_Vouchers") || (ZenbeVia.General.USERTYPECODE == "E")
                 || ZenbeVia.General.USERTYPECODE == "A")
             {
-                var frm = new Inventory.Transactions.frmSalesOrder("InInsert", "", "", "New", "InSOrder");
+                var frm = new Inventory.Transactions.frmSalesOrder("SOR", "", "", "New", "InSOrder");
                 frm.MdiParent = this;
                 frm.Show();
             }

@@ -48,7 +48,7 @@ namespace JalroNia
 
         private void toolStripMenuItem7_Click(object sender, EventArgs e)
         {
-            JalroNia.Inventory.Transactions.frmSalesQuotationGlobal frm = new Inventory.Transactions.frmSalesQuotationGlobal("1", "", "30", "46", "118");
+            JalroNia.Inventory.Transactions.frmSalesQuotationGlobal frm = new Inventory.Transactions.frmSalesQuotationGlobal("SQ", "", "30", "46", "118");
             frm.MdiParent = this;
             frm.Show();
         }

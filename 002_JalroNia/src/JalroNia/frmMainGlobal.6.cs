@@ -403,7 +403,7 @@ namespace JalroNia
                 }
                 else
                 {
-                    var frm = new JalroNia.Inventory.Transactions.frmSalesOrder("10012", "", "", "10012", "20017");
+                    var frm = new JalroNia.Inventory.Transactions.frmSalesOrder("SOR", "", "", "10012", "20017");
                     frm.MdiParent = this;
                     frm.Show();
                 }

@@ -1,0 +1,40 @@
+using System;
+using System.Data;
+using System.Linq;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // A sales order converted into an invoice as the invoice form's order list joins it: the order moves no stock, its
+    // pending lines are taken into the invoice, the invoiced quantity shows on the order line and the order is marked
+    // invoiced.
+    public class SalesOrderTests
+    {
+        [Fact]
+        public void AnOrderTurnedIntoAnInvoiceIsMarkedInvoicedAndOnlyTheInvoiceMovesStock()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                long bat = SalesInvoiceTests.Product("Bat SO"), ball = SalesInvoiceTests.Product("Ball SO");
+                long order = SalesInvoiceTests.Save(0, "SOR", "903", 51, (bat, 2, 100), (ball, 6, 4));
+                Assert.Equal((0.0, 0.0), (SalesInvoiceTests.Stock(bat), SalesInvoiceTests.Stock(ball)));
+
+                var lines = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(1, order).Tables[0].Rows.Cast<DataRow>().ToArray();
+                long invoice = SalesInvoiceTests.Save(0, "SAL", "904", 51, lines.Select(r => (Convert.ToInt64(r["ProductID"]),
+                    Convert.ToDouble(r["PendingQty"]), Convert.ToDouble(r["UnitPrice"]), Convert.ToInt64(r["InvTransactionDetailID"]))).ToArray());
+                Assert.True(invoice > 0);
+                Assert.False(Convert.ToBoolean(new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(order).Tables[0].Rows[0]["IsInvoiced"]));
+                new InventoryTransactionMaster().UpdateInvTransactionMasterIsInvoiced("SOR", 903, true, "", "", order);
+
+                Assert.Equal((-2.0, -6.0), (SalesInvoiceTests.Stock(bat), SalesInvoiceTests.Stock(ball)));
+                lines = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(1, order).Tables[0].Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 0.0, 0.0 }, lines.Select(r => Convert.ToDouble(r["PendingQty"])));
+                DataRow head = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(order).Tables[0].Rows[0];
+                Assert.True(Convert.ToBoolean(head["IsInvoiced"]));
+            }
+        }
+    }
+}
