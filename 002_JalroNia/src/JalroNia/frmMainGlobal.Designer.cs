@@ -850,7 +850,7 @@ namespace JalroNia
                             dgvPendingBTO.DataSource = dsBTI_BTO.Tables[0];
                             dgvPendingBTO.Columns["Sync_Status"].Visible = false;
                             dgvPendingBTO.Columns["DBID"].Visible = false;
-                            dgvPendingBTO.Tag = "BT";
+                            dgvPendingBTO.Tag = "BTO";
                         }
                         isPending = true;
                     }
