@@ -724,6 +724,9 @@ namespace SqlServerStandIn
                         if (!server.DropCatalog(d.Value) && !dd.IsIfExists) throw new SqlError(3701, 11, "Cannot drop the database '" + d.Value + "', because it does not exist or you do not have permission.", true);
                     }
                     return Flow.Next;
+                case CreateSchemaStatement _:
+                    // A schema only qualifies names here ("HR.SaveLeaveType" is the procedure's whole name).
+                    return Flow.Next;
                 case DeclareCursorStatement dc:
                     cursors[dc.Name.Value] = (dc.CursorDefinition.Select, Tr(dc.CursorDefinition.Select), null, 0);
                     return Flow.Next;

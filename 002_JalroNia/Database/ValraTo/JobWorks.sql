@@ -1,3 +1,6 @@
+-- The schema of the HR procedures (these and ValraTo/LeaveType.sql).
+CREATE SCHEMA HR
+GO
 -- The procedures (schema HR) that ValraTo.Masters.JobWorks calls. SaveJobWorks inserts when @JobID is 0 and updates
 -- that job otherwise, returning its JobID, or 0 when the branch has another job of that code or name; delete returns
 -- the rows removed. The list gives the columns frmJobWorks' grid sizes ("Job Code", "Job Name", "Unit Rate").

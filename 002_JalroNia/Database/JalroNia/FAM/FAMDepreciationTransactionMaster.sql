@@ -1,3 +1,6 @@
+-- The schema of the depreciation vouchers' procedures.
+CREATE SCHEMA FAM
+GO
 -- The procedures (schema FAM) of the depreciation vouchers (JalroNia.FAM.Transactions.FAMDepreciationTransactionMaster
 -- and FAMDepreciationTransactionDetails). Saving a new voucher (ID 0) returns its ID, 0 when the branch has that
 -- voucher number; saving an existing one rewrites it and drops its assets, which the form saves again. Delete returns
