@@ -1,0 +1,303 @@
+-- The procedures that JalroNia.Accounts.Transactions.EwayBill and the e-way bill services (AltaTor EwbServices) call
+-- to keep an invoice's e-invoice and e-way bill records: each save writes the record of the invoice (a line: of the
+-- invoice line) or rewrites the one it has, and returns its ID. UP_EWB_InsertTAXPRO keeps every answer of the e-way
+-- bill portal (EwbTaxProLog) and sets the invoice's e-way bill number, date and validity; a cancellation (EwbType "C")
+-- marks the record cancelled. USP_Eway_Save_Update keeps an e-way bill made locally.
+CREATE PROCEDURE USP_SaveUpdate_EInvoice_InvMaster
+    @InvMasterID BIGINT = NULL, @BranchID INT = NULL, @FinancialYearID INT = NULL, @Voucherno BIGINT = NULL,
+    @Voucher NVARCHAR(500) = NULL, @VoucherType NVARCHAR(500) = NULL, @InvoiceType NVARCHAR(500) = NULL,
+    @VoucherPrefix NVARCHAR(500) = NULL, @PrefixtoVoucherNo NVARCHAR(500) = NULL, @SupTyp NVARCHAR(500) = NULL,
+    @InvType NVARCHAR(500) = NULL, @DocNo NVARCHAR(500) = NULL, @DocDate NVARCHAR(500) = NULL,
+    @SellerGSTIN NVARCHAR(500) = NULL, @SellerLglNm NVARCHAR(500) = NULL, @SellerTrdNm NVARCHAR(500) = NULL,
+    @SellerAddr1 NVARCHAR(500) = NULL, @SellerAdd2 NVARCHAR(500) = NULL, @SellerLoc NVARCHAR(500) = NULL,
+    @SellerPIN NVARCHAR(500) = NULL, @SellerStCd NVARCHAR(500) = NULL, @SellerPos NVARCHAR(500) = NULL,
+    @SellerPh NVARCHAR(500) = NULL, @SellerEm NVARCHAR(500) = NULL, @BuyerGSTIN NVARCHAR(500) = NULL,
+    @BuyerLglNm NVARCHAR(500) = NULL, @BuyerTrdNm NVARCHAR(500) = NULL, @BuyerAddr1 NVARCHAR(500) = NULL,
+    @BuyerAdd2 NVARCHAR(500) = NULL, @BuyerLoc NVARCHAR(500) = NULL, @BuyerPIN NVARCHAR(500) = NULL,
+    @BuyerStCd NVARCHAR(500) = NULL, @BuyerPh NVARCHAR(500) = NULL, @BuyerEm NVARCHAR(500) = NULL,
+    @DispNm NVARCHAR(500) = NULL, @DispAddr1 NVARCHAR(500) = NULL, @DispAdd2 NVARCHAR(500) = NULL,
+    @DispLoc NVARCHAR(500) = NULL, @DispPIN NVARCHAR(500) = NULL, @DispStCd NVARCHAR(500) = NULL,
+    @ShipGSTIN NVARCHAR(500) = NULL, @ShipLglNm NVARCHAR(500) = NULL, @ShipTrdNm NVARCHAR(500) = NULL,
+    @ShipAddr1 NVARCHAR(500) = NULL, @ShipAdd2 NVARCHAR(500) = NULL, @ShipLoc NVARCHAR(500) = NULL,
+    @ShipPIN NVARCHAR(500) = NULL, @ShipStCd NVARCHAR(500) = NULL, @TotAssAmt DECIMAL(18,4) = NULL,
+    @TotCgstAmt DECIMAL(18,4) = NULL, @TotSgstAmt DECIMAL(18,4) = NULL, @TotIgstAmt DECIMAL(18,4) = NULL,
+    @TotCesAmt DECIMAL(18,4) = NULL, @TotStCesAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL,
+    @OthChrg DECIMAL(18,4) = NULL, @RndOffAmt DECIMAL(18,4) = NULL, @TotInvVal DECIMAL(18,4) = NULL,
+    @TotInvValFc DECIMAL(18,4) = NULL, @Status NVARCHAR(500) = NULL, @IsActive BIT = NULL,
+    @RegRev NVARCHAR(500) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @id INT
+    SELECT @id = EInvoiceInvMasterID FROM einvoice_invmaster WHERE InvMasterID = @InvMasterID AND BranchID = @BranchID
+    IF @id IS NULL
+    BEGIN
+        INSERT INTO einvoice_invmaster (
+            InvMasterID, BranchID, FinancialYearID, Voucherno, Voucher, VoucherType, InvoiceType, VoucherPrefix,
+            PrefixtoVoucherNo, SupTyp, InvType, DocNo, DocDate, SellerGSTIN, SellerLglNm, SellerTrdNm, SellerAddr1,
+            SellerAdd2, SellerLoc, SellerPIN, SellerStCd, SellerPos, SellerPh, SellerEm, BuyerGSTIN, BuyerLglNm,
+            BuyerTrdNm, BuyerAddr1, BuyerAdd2, BuyerLoc, BuyerPIN, BuyerStCd, BuyerPh, BuyerEm, DispNm, DispAddr1,
+            DispAdd2, DispLoc, DispPIN, DispStCd, ShipGSTIN, ShipLglNm, ShipTrdNm, ShipAddr1, ShipAdd2, ShipLoc,
+            ShipPIN, ShipStCd, TotAssAmt, TotCgstAmt, TotSgstAmt, TotIgstAmt, TotCesAmt, TotStCesAmt, Discount,
+            OthChrg, RndOffAmt, TotInvVal, TotInvValFc, Status, IsActive, RegRev)
+        VALUES (
+            @InvMasterID, @BranchID, @FinancialYearID, @Voucherno, @Voucher, @VoucherType, @InvoiceType,
+            @VoucherPrefix, @PrefixtoVoucherNo, @SupTyp, @InvType, @DocNo, @DocDate, @SellerGSTIN, @SellerLglNm,
+            @SellerTrdNm, @SellerAddr1, @SellerAdd2, @SellerLoc, @SellerPIN, @SellerStCd, @SellerPos, @SellerPh,
+            @SellerEm, @BuyerGSTIN, @BuyerLglNm, @BuyerTrdNm, @BuyerAddr1, @BuyerAdd2, @BuyerLoc, @BuyerPIN,
+            @BuyerStCd, @BuyerPh, @BuyerEm, @DispNm, @DispAddr1, @DispAdd2, @DispLoc, @DispPIN, @DispStCd,
+            @ShipGSTIN, @ShipLglNm, @ShipTrdNm, @ShipAddr1, @ShipAdd2, @ShipLoc, @ShipPIN, @ShipStCd, @TotAssAmt,
+            @TotCgstAmt, @TotSgstAmt, @TotIgstAmt, @TotCesAmt, @TotStCesAmt, @Discount, @OthChrg, @RndOffAmt,
+            @TotInvVal, @TotInvValFc, @Status, CASE WHEN @IsActive = 0 THEN 'N' ELSE 'Y' END, @RegRev)
+        SELECT CAST(SCOPE_IDENTITY() AS INT)
+        RETURN
+    END
+    UPDATE einvoice_invmaster SET
+        FinancialYearID = @FinancialYearID, Voucherno = @Voucherno, Voucher = @Voucher, VoucherType = @VoucherType,
+        InvoiceType = @InvoiceType, VoucherPrefix = @VoucherPrefix, PrefixtoVoucherNo = @PrefixtoVoucherNo,
+        SupTyp = @SupTyp, InvType = @InvType, DocNo = @DocNo, DocDate = @DocDate, SellerGSTIN = @SellerGSTIN,
+        SellerLglNm = @SellerLglNm, SellerTrdNm = @SellerTrdNm, SellerAddr1 = @SellerAddr1,
+        SellerAdd2 = @SellerAdd2, SellerLoc = @SellerLoc, SellerPIN = @SellerPIN, SellerStCd = @SellerStCd,
+        SellerPos = @SellerPos, SellerPh = @SellerPh, SellerEm = @SellerEm, BuyerGSTIN = @BuyerGSTIN,
+        BuyerLglNm = @BuyerLglNm, BuyerTrdNm = @BuyerTrdNm, BuyerAddr1 = @BuyerAddr1, BuyerAdd2 = @BuyerAdd2,
+        BuyerLoc = @BuyerLoc, BuyerPIN = @BuyerPIN, BuyerStCd = @BuyerStCd, BuyerPh = @BuyerPh, BuyerEm = @BuyerEm,
+        DispNm = @DispNm, DispAddr1 = @DispAddr1, DispAdd2 = @DispAdd2, DispLoc = @DispLoc, DispPIN = @DispPIN,
+        DispStCd = @DispStCd, ShipGSTIN = @ShipGSTIN, ShipLglNm = @ShipLglNm, ShipTrdNm = @ShipTrdNm,
+        ShipAddr1 = @ShipAddr1, ShipAdd2 = @ShipAdd2, ShipLoc = @ShipLoc, ShipPIN = @ShipPIN, ShipStCd = @ShipStCd,
+        TotAssAmt = @TotAssAmt, TotCgstAmt = @TotCgstAmt, TotSgstAmt = @TotSgstAmt, TotIgstAmt = @TotIgstAmt,
+        TotCesAmt = @TotCesAmt, TotStCesAmt = @TotStCesAmt, Discount = @Discount, OthChrg = @OthChrg,
+        RndOffAmt = @RndOffAmt, TotInvVal = @TotInvVal, TotInvValFc = @TotInvValFc, Status = @Status,
+        IsActive = CASE WHEN @IsActive = 0 THEN 'N' ELSE 'Y' END, RegRev = @RegRev
+    WHERE EInvoiceInvMasterID = @id
+    SELECT @id
+END
+GO
+CREATE PROCEDURE usp_save_update_einvoice_invdetails
+    @InvDetailsID BIGINT = NULL, @BranchID INT = NULL, @InvMasterID BIGINT = NULL, @Voucherno BIGINT = NULL,
+    @Prefix NVARCHAR(500) = NULL, @PrefixtoVno NVARCHAR(500) = NULL, @VoucherType NVARCHAR(500) = NULL,
+    @InvoiceType NVARCHAR(500) = NULL, @SlNo BIGINT = NULL, @InvType NVARCHAR(500) = NULL,
+    @DocNo NVARCHAR(500) = NULL, @Barcde NVARCHAR(500) = NULL, @PrdDesc NVARCHAR(500) = NULL,
+    @IsServc NVARCHAR(500) = NULL, @HsnCd NVARCHAR(500) = NULL, @Qty DECIMAL(18,4) = NULL,
+    @FreeQty DECIMAL(18,4) = NULL, @Unit NVARCHAR(500) = NULL, @UnitPrice DECIMAL(18,4) = NULL,
+    @TotAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL, @AssAmt DECIMAL(18,4) = NULL,
+    @GstRt DECIMAL(18,4) = NULL, @IgstAmt DECIMAL(18,4) = NULL, @CgstAmt DECIMAL(18,4) = NULL,
+    @SgstAmt DECIMAL(18,4) = NULL, @CesRt DECIMAL(18,4) = NULL, @CesAmt DECIMAL(18,4) = NULL,
+    @CesNonAdvlAmt DECIMAL(18,4) = NULL, @StateCesRt DECIMAL(18,4) = NULL, @StateCesAmt DECIMAL(18,4) = NULL,
+    @StateCesNonAdvlAmt DECIMAL(18,4) = NULL, @OthChrg DECIMAL(18,4) = NULL, @TotItemVal DECIMAL(18,4) = NULL,
+    @OrdLineRef BIGINT = NULL, @OrgCntry NVARCHAR(500) = NULL, @PrdSlNo BIGINT = NULL, @BchNm NVARCHAR(500) = NULL,
+    @BchExpDt NVARCHAR(500) = NULL, @BchWrDt NVARCHAR(500) = NULL, @AttribNm NVARCHAR(500) = NULL,
+    @AttribVal NVARCHAR(500) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @id INT
+    SELECT @id = EInvoiceInvDetailsID FROM einvoice_invdetails WHERE InvDetailsID = @InvDetailsID AND BranchID = @BranchID
+    IF @id IS NULL
+    BEGIN
+        INSERT INTO einvoice_invdetails (
+            InvDetailsID, BranchID, InvMasterID, Voucherno, Prefix, PrefixtoVno, VoucherType, InvoiceType, SlNo,
+            InvType, DocNo, Barcde, PrdDesc, IsServc, HsnCd, Qty, FreeQty, Unit, UnitPrice, TotAmt, Discount,
+            AssAmt, GstRt, IgstAmt, CgstAmt, SgstAmt, CesRt, CesAmt, CesNonAdvlAmt, StateCesRt, StateCesAmt,
+            StateCesNonAdvlAmt, OthChrg, TotItemVal, OrdLineRef, OrgCntry, PrdSlNo, BchNm, BchExpDt, BchWrDt,
+            AttribNm, AttribVal)
+        VALUES (
+            @InvDetailsID, @BranchID, @InvMasterID, @Voucherno, @Prefix, @PrefixtoVno, @VoucherType, @InvoiceType,
+            @SlNo, @InvType, @DocNo, @Barcde, @PrdDesc, @IsServc, @HsnCd, @Qty, @FreeQty, @Unit, @UnitPrice,
+            @TotAmt, @Discount, @AssAmt, @GstRt, @IgstAmt, @CgstAmt, @SgstAmt, @CesRt, @CesAmt, @CesNonAdvlAmt,
+            @StateCesRt, @StateCesAmt, @StateCesNonAdvlAmt, @OthChrg, @TotItemVal, @OrdLineRef, @OrgCntry,
+            @PrdSlNo, @BchNm, @BchExpDt, @BchWrDt, @AttribNm, @AttribVal)
+        SELECT CAST(SCOPE_IDENTITY() AS INT)
+        RETURN
+    END
+    UPDATE einvoice_invdetails SET
+        InvMasterID = @InvMasterID, Voucherno = @Voucherno, Prefix = @Prefix, PrefixtoVno = @PrefixtoVno,
+        VoucherType = @VoucherType, InvoiceType = @InvoiceType, SlNo = @SlNo, InvType = @InvType, DocNo = @DocNo,
+        Barcde = @Barcde, PrdDesc = @PrdDesc, IsServc = @IsServc, HsnCd = @HsnCd, Qty = @Qty, FreeQty = @FreeQty,
+        Unit = @Unit, UnitPrice = @UnitPrice, TotAmt = @TotAmt, Discount = @Discount, AssAmt = @AssAmt,
+        GstRt = @GstRt, IgstAmt = @IgstAmt, CgstAmt = @CgstAmt, SgstAmt = @SgstAmt, CesRt = @CesRt,
+        CesAmt = @CesAmt, CesNonAdvlAmt = @CesNonAdvlAmt, StateCesRt = @StateCesRt, StateCesAmt = @StateCesAmt,
+        StateCesNonAdvlAmt = @StateCesNonAdvlAmt, OthChrg = @OthChrg, TotItemVal = @TotItemVal,
+        OrdLineRef = @OrdLineRef, OrgCntry = @OrgCntry, PrdSlNo = @PrdSlNo, BchNm = @BchNm, BchExpDt = @BchExpDt,
+        BchWrDt = @BchWrDt, AttribNm = @AttribNm, AttribVal = @AttribVal
+    WHERE EInvoiceInvDetailsID = @id
+    SELECT @id
+END
+GO
+CREATE PROCEDURE MA_SaveUpdate_EWayBill_InvMaster
+    @InvMasterID BIGINT = NULL, @BranchID INT = NULL, @FinancialYearID INT = NULL, @Voucherno BIGINT = NULL,
+    @Voucher NVARCHAR(500) = NULL, @VoucherType NVARCHAR(500) = NULL, @InvoiceType NVARCHAR(500) = NULL,
+    @VoucherPrefix NVARCHAR(500) = NULL, @PrefixtoVoucherNo NVARCHAR(500) = NULL, @SupTyp NVARCHAR(500) = NULL,
+    @InvType NVARCHAR(500) = NULL, @DocNo NVARCHAR(500) = NULL, @DocDate NVARCHAR(500) = NULL,
+    @SellerGSTIN NVARCHAR(500) = NULL, @SellerLglNm NVARCHAR(500) = NULL, @SellerTrdNm NVARCHAR(500) = NULL,
+    @SellerAddr1 NVARCHAR(500) = NULL, @SellerAdd2 NVARCHAR(500) = NULL, @SellerLoc NVARCHAR(500) = NULL,
+    @SellerPIN NVARCHAR(500) = NULL, @SellerStCd NVARCHAR(500) = NULL, @SellerPos NVARCHAR(500) = NULL,
+    @SellerPh NVARCHAR(500) = NULL, @SellerEm NVARCHAR(500) = NULL, @BuyerGSTIN NVARCHAR(500) = NULL,
+    @BuyerLglNm NVARCHAR(500) = NULL, @BuyerTrdNm NVARCHAR(500) = NULL, @BuyerAddr1 NVARCHAR(500) = NULL,
+    @BuyerAdd2 NVARCHAR(500) = NULL, @BuyerLoc NVARCHAR(500) = NULL, @BuyerPIN NVARCHAR(500) = NULL,
+    @BuyerStCd NVARCHAR(500) = NULL, @BuyerPh NVARCHAR(500) = NULL, @BuyerEm NVARCHAR(500) = NULL,
+    @DispNm NVARCHAR(500) = NULL, @DispAddr1 NVARCHAR(500) = NULL, @DispAdd2 NVARCHAR(500) = NULL,
+    @DispLoc NVARCHAR(500) = NULL, @DispPIN NVARCHAR(500) = NULL, @DispStCd NVARCHAR(500) = NULL,
+    @ShipGSTIN NVARCHAR(500) = NULL, @ShipLglNm NVARCHAR(500) = NULL, @ShipTrdNm NVARCHAR(500) = NULL,
+    @ShipAddr1 NVARCHAR(500) = NULL, @ShipAdd2 NVARCHAR(500) = NULL, @ShipLoc NVARCHAR(500) = NULL,
+    @ShipPIN NVARCHAR(500) = NULL, @ShipStCd NVARCHAR(500) = NULL, @TotAssAmt DECIMAL(18,4) = NULL,
+    @TotCgstAmt DECIMAL(18,4) = NULL, @TotSgstAmt DECIMAL(18,4) = NULL, @TotIgstAmt DECIMAL(18,4) = NULL,
+    @TotCesAmt DECIMAL(18,4) = NULL, @TotStCesAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL,
+    @OthChrg DECIMAL(18,4) = NULL, @RndOffAmt DECIMAL(18,4) = NULL, @TotInvVal DECIMAL(18,4) = NULL,
+    @TotInvValFc DECIMAL(18,4) = NULL, @Status NVARCHAR(500) = NULL, @IsActive BIT = NULL,
+    @RegRev NVARCHAR(500) = NULL, @TransMode NVARCHAR(500) = NULL, @TransDistance NVARCHAR(500) = NULL,
+    @TransporterName NVARCHAR(500) = NULL, @TransporterId NVARCHAR(500) = NULL, @VehicleNo NVARCHAR(500) = NULL,
+    @TransDocNo NVARCHAR(500) = NULL, @TransDocDate NVARCHAR(500) = NULL, @VehicleType NVARCHAR(500) = NULL,
+    @DispGSTIN NVARCHAR(500) = NULL, @transactionType INT = NULL, @subSupplyType NVARCHAR(500) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @id INT
+    SELECT @id = EwaybillInvMasterID FROM ewbill_invmaster WHERE InvMasterID = @InvMasterID AND BranchID = @BranchID
+    IF @id IS NULL
+    BEGIN
+        INSERT INTO ewbill_invmaster (
+            InvMasterID, BranchID, FinancialYearID, Voucherno, Voucher, VoucherType, InvoiceType, VoucherPrefix,
+            PrefixtoVoucherNo, SupTyp, InvType, DocNo, DocDate, SellerGSTIN, SellerLglNm, SellerTrdNm, SellerAddr1,
+            SellerAdd2, SellerLoc, SellerPIN, SellerStCd, SellerPos, SellerPh, SellerEm, BuyerGSTIN, BuyerLglNm,
+            BuyerTrdNm, BuyerAddr1, BuyerAdd2, BuyerLoc, BuyerPIN, BuyerStCd, BuyerPh, BuyerEm, DispNm, DispAddr1,
+            DispAdd2, DispLoc, DispPIN, DispStCd, ShipGSTIN, ShipLglNm, ShipTrdNm, ShipAddr1, ShipAdd2, ShipLoc,
+            ShipPIN, ShipStCd, TotAssAmt, TotCgstAmt, TotSgstAmt, TotIgstAmt, TotCesAmt, TotStCesAmt, Discount,
+            OthChrg, RndOffAmt, TotInvVal, TotInvValFc, Status, IsActive, RegRev, TransMode, TransDistance,
+            TransporterName, TransporterId, VehicleNo, TransDocNo, TransDocDate, VehicleType, DispGSTIN,
+            transactionType, subSupplyType)
+        VALUES (
+            @InvMasterID, @BranchID, @FinancialYearID, @Voucherno, @Voucher, @VoucherType, @InvoiceType,
+            @VoucherPrefix, @PrefixtoVoucherNo, @SupTyp, @InvType, @DocNo, @DocDate, @SellerGSTIN, @SellerLglNm,
+            @SellerTrdNm, @SellerAddr1, @SellerAdd2, @SellerLoc, @SellerPIN, @SellerStCd, @SellerPos, @SellerPh,
+            @SellerEm, @BuyerGSTIN, @BuyerLglNm, @BuyerTrdNm, @BuyerAddr1, @BuyerAdd2, @BuyerLoc, @BuyerPIN,
+            @BuyerStCd, @BuyerPh, @BuyerEm, @DispNm, @DispAddr1, @DispAdd2, @DispLoc, @DispPIN, @DispStCd,
+            @ShipGSTIN, @ShipLglNm, @ShipTrdNm, @ShipAddr1, @ShipAdd2, @ShipLoc, @ShipPIN, @ShipStCd, @TotAssAmt,
+            @TotCgstAmt, @TotSgstAmt, @TotIgstAmt, @TotCesAmt, @TotStCesAmt, @Discount, @OthChrg, @RndOffAmt,
+            @TotInvVal, @TotInvValFc, @Status, CASE WHEN @IsActive = 0 THEN 'N' ELSE 'Y' END, @RegRev, @TransMode,
+            @TransDistance, @TransporterName, @TransporterId, @VehicleNo, @TransDocNo, @TransDocDate, @VehicleType,
+            @DispGSTIN, @transactionType, @subSupplyType)
+        SELECT CAST(SCOPE_IDENTITY() AS INT)
+        RETURN
+    END
+    UPDATE ewbill_invmaster SET
+        FinancialYearID = @FinancialYearID, Voucherno = @Voucherno, Voucher = @Voucher, VoucherType = @VoucherType,
+        InvoiceType = @InvoiceType, VoucherPrefix = @VoucherPrefix, PrefixtoVoucherNo = @PrefixtoVoucherNo,
+        SupTyp = @SupTyp, InvType = @InvType, DocNo = @DocNo, DocDate = @DocDate, SellerGSTIN = @SellerGSTIN,
+        SellerLglNm = @SellerLglNm, SellerTrdNm = @SellerTrdNm, SellerAddr1 = @SellerAddr1,
+        SellerAdd2 = @SellerAdd2, SellerLoc = @SellerLoc, SellerPIN = @SellerPIN, SellerStCd = @SellerStCd,
+        SellerPos = @SellerPos, SellerPh = @SellerPh, SellerEm = @SellerEm, BuyerGSTIN = @BuyerGSTIN,
+        BuyerLglNm = @BuyerLglNm, BuyerTrdNm = @BuyerTrdNm, BuyerAddr1 = @BuyerAddr1, BuyerAdd2 = @BuyerAdd2,
+        BuyerLoc = @BuyerLoc, BuyerPIN = @BuyerPIN, BuyerStCd = @BuyerStCd, BuyerPh = @BuyerPh, BuyerEm = @BuyerEm,
+        DispNm = @DispNm, DispAddr1 = @DispAddr1, DispAdd2 = @DispAdd2, DispLoc = @DispLoc, DispPIN = @DispPIN,
+        DispStCd = @DispStCd, ShipGSTIN = @ShipGSTIN, ShipLglNm = @ShipLglNm, ShipTrdNm = @ShipTrdNm,
+        ShipAddr1 = @ShipAddr1, ShipAdd2 = @ShipAdd2, ShipLoc = @ShipLoc, ShipPIN = @ShipPIN, ShipStCd = @ShipStCd,
+        TotAssAmt = @TotAssAmt, TotCgstAmt = @TotCgstAmt, TotSgstAmt = @TotSgstAmt, TotIgstAmt = @TotIgstAmt,
+        TotCesAmt = @TotCesAmt, TotStCesAmt = @TotStCesAmt, Discount = @Discount, OthChrg = @OthChrg,
+        RndOffAmt = @RndOffAmt, TotInvVal = @TotInvVal, TotInvValFc = @TotInvValFc, Status = @Status,
+        IsActive = CASE WHEN @IsActive = 0 THEN 'N' ELSE 'Y' END, RegRev = @RegRev, TransMode = @TransMode,
+        TransDistance = @TransDistance, TransporterName = @TransporterName, TransporterId = @TransporterId,
+        VehicleNo = @VehicleNo, TransDocNo = @TransDocNo, TransDocDate = @TransDocDate, VehicleType = @VehicleType,
+        DispGSTIN = @DispGSTIN, transactionType = @transactionType, subSupplyType = @subSupplyType
+    WHERE EwaybillInvMasterID = @id
+    SELECT @id
+END
+GO
+CREATE PROCEDURE USP_Save_EWB_EWBDetails
+    @InvDetailsID BIGINT = NULL, @BranchID INT = NULL, @InvMasterID BIGINT = NULL, @Voucherno BIGINT = NULL,
+    @Prefix NVARCHAR(500) = NULL, @PrefixtoVno NVARCHAR(500) = NULL, @VoucherType NVARCHAR(500) = NULL,
+    @InvoiceType NVARCHAR(500) = NULL, @SlNo BIGINT = NULL, @InvType NVARCHAR(500) = NULL,
+    @DocNo NVARCHAR(500) = NULL, @Barcde NVARCHAR(500) = NULL, @PrdDesc NVARCHAR(500) = NULL,
+    @IsServc NVARCHAR(500) = NULL, @hsnCode INT = NULL, @quantity DECIMAL(18,4) = NULL,
+    @FreeQty DECIMAL(18,4) = NULL, @qtyUnit NVARCHAR(500) = NULL, @UnitPrice DECIMAL(18,4) = NULL,
+    @TotAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL, @AssAmt DECIMAL(18,4) = NULL,
+    @GstRt DECIMAL(18,4) = NULL, @IgstAmt DECIMAL(18,4) = NULL, @CgstAmt DECIMAL(18,4) = NULL,
+    @SgstAmt DECIMAL(18,4) = NULL, @CesRt DECIMAL(18,4) = NULL, @CesAmt DECIMAL(18,4) = NULL,
+    @CesNonAdvlAmt DECIMAL(18,4) = NULL, @StateCesRt DECIMAL(18,4) = NULL, @StateCesAmt DECIMAL(18,4) = NULL,
+    @StateCesNonAdvlAmt DECIMAL(18,4) = NULL, @OthChrg DECIMAL(18,4) = NULL, @TotItemVal DECIMAL(18,4) = NULL,
+    @OrdLineRef BIGINT = NULL, @OrgCntry NVARCHAR(500) = NULL, @PrdSlNo BIGINT = NULL, @BchNm NVARCHAR(500) = NULL,
+    @BchExpDt NVARCHAR(500) = NULL, @BchWrDt NVARCHAR(500) = NULL, @AttribNm NVARCHAR(500) = NULL,
+    @AttribVal NVARCHAR(500) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @id INT
+    SELECT @id = EwaybillInvDetailsID FROM ewbill_invdetails WHERE InvDetailsID = @InvDetailsID AND BranchID = @BranchID
+    IF @id IS NULL
+    BEGIN
+        INSERT INTO ewbill_invdetails (
+            InvDetailsID, BranchID, InvMasterID, Voucherno, Prefix, PrefixtoVno, VoucherType, InvoiceType, SlNo,
+            InvType, DocNo, Barcde, PrdDesc, IsServc, hsnCode, quantity, FreeQty, qtyUnit, UnitPrice, TotAmt,
+            Discount, AssAmt, GstRt, IgstAmt, CgstAmt, SgstAmt, CesRt, CesAmt, CesNonAdvlAmt, StateCesRt,
+            StateCesAmt, StateCesNonAdvlAmt, OthChrg, TotItemVal, OrdLineRef, OrgCntry, PrdSlNo, BchNm, BchExpDt,
+            BchWrDt, AttribNm, AttribVal)
+        VALUES (
+            @InvDetailsID, @BranchID, @InvMasterID, @Voucherno, @Prefix, @PrefixtoVno, @VoucherType, @InvoiceType,
+            @SlNo, @InvType, @DocNo, @Barcde, @PrdDesc, @IsServc, @hsnCode, @quantity, @FreeQty, @qtyUnit,
+            @UnitPrice, @TotAmt, @Discount, @AssAmt, @GstRt, @IgstAmt, @CgstAmt, @SgstAmt, @CesRt, @CesAmt,
+            @CesNonAdvlAmt, @StateCesRt, @StateCesAmt, @StateCesNonAdvlAmt, @OthChrg, @TotItemVal, @OrdLineRef,
+            @OrgCntry, @PrdSlNo, @BchNm, @BchExpDt, @BchWrDt, @AttribNm, @AttribVal)
+        SELECT CAST(SCOPE_IDENTITY() AS INT)
+        RETURN
+    END
+    UPDATE ewbill_invdetails SET
+        InvMasterID = @InvMasterID, Voucherno = @Voucherno, Prefix = @Prefix, PrefixtoVno = @PrefixtoVno,
+        VoucherType = @VoucherType, InvoiceType = @InvoiceType, SlNo = @SlNo, InvType = @InvType, DocNo = @DocNo,
+        Barcde = @Barcde, PrdDesc = @PrdDesc, IsServc = @IsServc, hsnCode = @hsnCode, quantity = @quantity,
+        FreeQty = @FreeQty, qtyUnit = @qtyUnit, UnitPrice = @UnitPrice, TotAmt = @TotAmt, Discount = @Discount,
+        AssAmt = @AssAmt, GstRt = @GstRt, IgstAmt = @IgstAmt, CgstAmt = @CgstAmt, SgstAmt = @SgstAmt,
+        CesRt = @CesRt, CesAmt = @CesAmt, CesNonAdvlAmt = @CesNonAdvlAmt, StateCesRt = @StateCesRt,
+        StateCesAmt = @StateCesAmt, StateCesNonAdvlAmt = @StateCesNonAdvlAmt, OthChrg = @OthChrg,
+        TotItemVal = @TotItemVal, OrdLineRef = @OrdLineRef, OrgCntry = @OrgCntry, PrdSlNo = @PrdSlNo,
+        BchNm = @BchNm, BchExpDt = @BchExpDt, BchWrDt = @BchWrDt, AttribNm = @AttribNm, AttribVal = @AttribVal
+    WHERE EwaybillInvDetailsID = @id
+    SELECT @id
+END
+GO
+CREATE PROCEDURE UP_EWB_InsertTAXPRO
+    @InvTransID BIGINT, @BranchID INT, @EwbType NVARCHAR(5) = 'E', @Distance NVARCHAR(20) = '',
+    @Signedinvoice NVARCHAR(MAX) = '', @Signedqrcode NVARCHAR(MAX) = '', @status NVARCHAR(50) = '',
+    @Ewayreturncode NVARCHAR(50) = '', @Remarks NVARCHAR(500) = '', @Irnstatus NVARCHAR(50) = '',
+    @APIResponse NVARCHAR(MAX) = '', @UserID INT = NULL, @ProcessFrom NVARCHAR(50) = '', @EwbNo NVARCHAR(50) = '',
+    @EwbDate DATETIME = NULL, @EwbValidUpto DATETIME = NULL, @EwbAlert NVARCHAR(500) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO EwbTaxProLog (InvTransID, BranchID, EwbType, Distance, Signedinvoice, Signedqrcode, status,
+        Ewayreturncode, Remarks, Irnstatus, APIResponse, UserID, ProcessFrom, EwbNo, EwbDate, EwbValidUpto, EwbAlert,
+        CreatedDate)
+    VALUES (@InvTransID, @BranchID, @EwbType, @Distance, @Signedinvoice, @Signedqrcode, @status, @Ewayreturncode,
+        @Remarks, @Irnstatus, @APIResponse, @UserID, @ProcessFrom, @EwbNo, @EwbDate, @EwbValidUpto, @EwbAlert, GETDATE())
+    IF @EwbType = 'C'
+        UPDATE ewbill_invmaster SET IsActive = 'N' WHERE InvMasterID = @InvTransID AND BranchID = @BranchID
+    ELSE
+    BEGIN
+        UPDATE ewbill_invmaster SET EwbDoc_No = @EwbNo, EwayBillDate = @EwbDate, EwbValidUpto = @EwbValidUpto,
+            IsActive = 'Y'
+        WHERE InvMasterID = @InvTransID AND BranchID = @BranchID
+        IF @@ROWCOUNT = 0
+            INSERT INTO ewbill_invmaster (InvMasterID, BranchID, EwbDoc_No, EwayBillDate, EwbValidUpto, IsActive)
+            VALUES (@InvTransID, @BranchID, @EwbNo, @EwbDate, @EwbValidUpto, 'Y')
+    END
+    SELECT CAST(SCOPE_IDENTITY() AS INT)
+END
+GO
+CREATE PROCEDURE USP_Eway_Save_Update
+    @p_InvTransactionMasterID BIGINT, @p_BranchID INT, @p_EwayDocNumber NVARCHAR(50) = '', @p_Details NVARCHAR(MAX) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE ewbill_invmaster SET EwbDoc_No = @p_EwayDocNumber, EwbDetails = @p_Details
+    WHERE InvMasterID = @p_InvTransactionMasterID AND BranchID = @p_BranchID
+    IF @@ROWCOUNT = 0
+        INSERT INTO ewbill_invmaster (InvMasterID, BranchID, EwbDoc_No, EwbDetails, IsActive)
+        VALUES (@p_InvTransactionMasterID, @p_BranchID, @p_EwayDocNumber, @p_Details, 'Y')
+    SELECT 1
+END
+GO
+-- EwayBill.GetEInvoiceDetailsByID names the records under the schema tnsales0001.
+CREATE SCHEMA tnsales0001
+GO
+CREATE VIEW tnsales0001.einvoice_invmaster AS SELECT * FROM einvoice_invmaster
+GO
+CREATE VIEW tnsales0001.ewbill_invmaster AS SELECT * FROM ewbill_invmaster
+GO
