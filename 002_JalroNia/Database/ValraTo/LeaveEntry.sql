@@ -130,3 +130,11 @@ BEGIN
     WHERE d.EmployeeID = @EmployeeID AND d.BranchID = @BranchID AND m.FromDate >= @Fromdate AND m.ToDate <= @Todate
 END
 GO
+-- The employees the leave entry's grid starts with (frmLeaveEntry's load button; the model sends no branch).
+CREATE PROCEDURE Proc_PLoadEmployeeToGrid
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT EmployeeID, EmployeeName FROM Employees WHERE IsResign = 0 ORDER BY EmployeeName
+END
+GO
