@@ -99,8 +99,8 @@ namespace WpfSecondDisplay
             try
             {
                 String filename = "";
-                // Every slide is loaded from disk by its Key, so an embedded-resource key shows
-                // only if a file of that name exists.
+                // Every slide is first looked for on disk by its Key; an embedded-resource key
+                // without such a file is shown from the assembly.
                 if (SDImagesPath == "")
                     filename = System.IO.Path.GetDirectoryName(AppDomain.CurrentDomain.BaseDirectory) + "\\SecondDisplayAds\\" + Images[SlidTime].Key;
                 else
@@ -111,6 +111,8 @@ namespace WpfSecondDisplay
                 {
                     myImage.Source = new BitmapImage(new Uri(filename, UriKind.Absolute));
                 }
+                else if (!IsAddon)
+                    myImage.Source = new BitmapImage(new Uri("/WpfSecondDisplay;component/" + Images[SlidTime].Key, UriKind.Relative));
             }
             catch (Exception ex) { }
             // Advances even when the load failed, so a bad file is skipped next tick.
@@ -184,9 +186,11 @@ namespace WpfSecondDisplay
                        m.Ref = (x.Index + 1) + "/" + gridRows.Count() + "-" + (x.DataGridView.Columns.Contains("Barcode") ? x.Cells["Barcode"].FormattedValue.ToString() : x.Cells["ProductCode"].FormattedValue.ToString());
                        m.Mrp = x.DataGridView.Columns.Contains("MRP") ? "MRP " + x.Cells["MRP"].FormattedValue.ToString() : "";
                        m.QtyPrice = x.Cells["Qty"].FormattedValue.ToString() + " " + (x.DataGridView.Columns.Contains("Unit") ? x.Cells["Unit"].FormattedValue.ToString() : "") + " @ " + x.Cells["RatePlusTax"].FormattedValue.ToString();
-                       // Without a Total column the total is Qty times RatePlusTax to two
+                       // The line total is the Total column (the POS global grid calls it price2,
+                       // the KOT grids Amount); without one it is Qty times RatePlusTax to two
                        // decimals, e.g. 3 × 12.50 gives "37.50"; text that does not parse throws.
-                       m.Total = x.DataGridView.Columns.Contains("Total") ? x.Cells["Total"].FormattedValue.ToString() : (decimal.Parse(x.Cells["Qty"].FormattedValue.ToString()) * decimal.Parse(x.Cells["RatePlusTax"].FormattedValue.ToString())).ToString("n2");
+                       string total = new[] { "Total", "price2", "Amount" }.FirstOrDefault(x.DataGridView.Columns.Contains);
+                       m.Total = total != null ? x.Cells[total].FormattedValue.ToString() : (decimal.Parse(x.Cells["Qty"].FormattedValue.ToString()) * decimal.Parse(x.Cells["RatePlusTax"].FormattedValue.ToString())).ToString("n2");
                        return m;
                    }));
                     ScrollToEnd();

@@ -194,7 +194,7 @@ namespace JalroNia
             if (UserRights.HasShowRight("Menu_Inv_Trans_SOrder_Vouchers") || (ZenbeVia.General.USERTYPECODE == "E")
                 || ZenbeVia.General.USERTYPECODE == "A")
             {
-                var frm = new Inventory.Transactions.frmSalesOrder("InInsert", "", "", "New", "InSOrder");
+                var frm = new Inventory.Transactions.frmSalesOrder("SOR", "", "", "New", "InSOrder");
                 frm.MdiParent = this;
                 frm.Show();
             }
@@ -209,7 +209,7 @@ namespace JalroNia
         }
         private void ShowSalesInvoice(string FormType)
         {
-            var frm = new Inventory.Transactions.frmSalesInvoices("InSales", "", FormType, "New", "SI");
+            var frm = new Inventory.Transactions.frmSalesInvoices("SAL", "", FormType, "New", "SI");
             frm.MdiParent = this;
             frm.Show();
         }
@@ -227,7 +227,7 @@ namespace JalroNia
         }
         private void ShowSalesReturnTaxInvoice(string FormType = "")
         {
-            var frm = new Inventory.Transactions.frmSalesReturns("InSRTax", "", FormType, "New", "SR");
+            var frm = new Inventory.Transactions.frmSalesReturns("SLR", "", FormType, "New", "SR");
             frm.MdiParent = this;
             frm.Show();
         }

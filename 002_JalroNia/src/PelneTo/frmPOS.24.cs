@@ -196,7 +196,7 @@ namespace PelneTo
         #region Second Display
         /// <summary>
         /// Copies the cart to the customer display. With IsLastRow only the latest row (RowNumber -
-        /// 1) is sent, otherwise every non-new row. RowNumber 0 clears the display. Any exception
+        /// 1) is sent, otherwise the first RowNumber (filled) rows. RowNumber 0 clears the display. Any exception
         /// is swallowed so the customer display never disturbs billing.
         /// </summary>
         private void CloneData(bool IsLastRow = false)
@@ -219,11 +219,11 @@ namespace PelneTo
                         }
                         else
                         {
-                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Take(RowNumber).Where(r => !r.IsNewRow).ToList();
                         }
 
                         SDWPF.TotalItem.Content = RowNumber.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum("colQuantity").ToString("0.00");
+                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum(Qty.Name).ToString("0.00");
                         SDWPF.BillDiscount.Content = lblBillDiscount.Text;
                         SDWPF.GrandTotal.Content = lblGrandTotal.Text;
                     }
@@ -231,7 +231,7 @@ namespace PelneTo
                     {
                         // The list is cleared before being replaced so any holder of the old list
                         // also sees it empty.
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
 
                         SDWPF.TotalItem.Content = "0.00";
@@ -280,6 +280,7 @@ namespace PelneTo
                     SDWPF.Settle.GrandTotal = lblLastBillGrandTotal.Text;
                     SDWPF.Settle.CreditNote = lblLastBillCreditNote.Text;
                     SDWPF.Settle.CardAmount = lblLastBillCardAmt.Text;
+                    SDWPF.Settle.UPIAmt = LastBillUPIAmt;
                     SDWPF.Settle.CashAmount = lblLastBillCashRecvd.Text;
                     SDWPF.Settle.Balance = lblLastBillBalance.Text;
 
