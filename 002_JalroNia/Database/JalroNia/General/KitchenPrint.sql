@@ -1,0 +1,10 @@
+-- The voucher whose kitchen ticket JalroNia.General.KitchenPrint prints is marked printed for the print service.
+CREATE PROCEDURE SP_UPDATEVOUCHERONLINE
+    @BRANCHID BIGINT,
+    @VOUCHERTYPEMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET PrintServiceStatus = 2 WHERE BranchID = @BRANCHID AND InvTransactionMasterID = @VOUCHERTYPEMASTERID AND PrintServiceStatus = 1
+END
+GO

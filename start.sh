@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Starts JalroNia.exe as a user would: ./start.sh [PPOS|KOT|OC|KOTPRINTSERVICE]. The company catalog is made from
+# 002_JalroNia/Database when it is missing (in data/, untracked), the SQL Server stand-in is started on 127.0.0.1
+# unless one answers there, and the connection files are written where the program reads them (its working folder).
+set -uo pipefail
+cd "$(dirname "$0")"
+port=${SQLSERVER_PORT:-1433} catalog=${CATALOG:-Company} data=$PWD/data
+server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll exe=002_JalroNia/bin/Debug/net48/JalroNia.exe
+[ -f "$server" ] && [ -f "$exe" ] || dotnet build JalroNia.sln -nologo -v:q || exit 1
+if [ ! -f "$data/$catalog.sqlite" ]; then
+    db=002_JalroNia/Database
+    dotnet "$server" --data "$data" --create "$catalog" $db/Tables/*.sql \
+        $(find $db -name '*.sql' -not -path "$db/Tables/*" -not -path "$db/Data/*" | sort) $db/Data/*.sql || exit 1
+fi
+if ! (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; then
+    setsid dotnet "$server" $port --data "$data" > "$data/server.log" 2>&1 < /dev/null &
+    for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+fi
+cd "$(dirname "$exe")"
+mkdir -p C:/Temp "Setup/$(hostname)"
+printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT
+printf 'USERNAME:sa\nPASSWORD:%s\n' "${SQLSERVER_PASSWORD:-sa}" > C:/Temp/DB.BT
+# The branch this system signs in to (Users.loginUser reads it from the local system folder).
+[ -f "Setup/$(hostname)/botinfo.dat" ] || echo 1 > "Setup/$(hostname)/botinfo.dat"
+export MONO_IOMAP=all
+if [ -n "${DISPLAY:-}" ]; then exec mono JalroNia.exe "$@"; else exec xvfb-run -a mono JalroNia.exe "$@"; fi
