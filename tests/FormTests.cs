@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -108,23 +109,42 @@ namespace JalroNia.Tests
             OnUiThread(() =>
             {
                 DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.General.BRANCHID = 1;
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.UserRights.LoadUserRightsByUserType();
+                // A reminder due in three days, and reminders shown (the setting AllowReminders).
+                var reminder = new JalroNia.General.Classes.Remainders { RemainderName = "Core stock count", Descriptions = "", RemaindingDate = DateTime.Today.AddDays(3), Numberofdays = 5 };
+                Assert.True(reminder.Save() > 0);
+                ZenbeVia.Settings.MainSettings.ShowReminders = true;
                 ZenbeVia.General.USERTYPECODE = "";
-                foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", true) })
+                try
                 {
-                    main.Show();
-                    Pump();
-                    Assert.True(main.Visible);
-                    Assert.True(main.IsMdiContainer);
-                    Assert.Contains("Main Branch", main.Text);
-                    Assert.NotEmpty(main.MainMenuStrip.Items);
-                    Assert.Equal(1, ZenbeVia.General.USERID);
-                    Assert.Equal("001", ZenbeVia.General.USERTYPECODE);
-                    // Disposing a main window ends the program (Application.Exit, or a kill when no message loop runs),
-                    // so the test only hides it, and keeps its finalizer from doing the same.
-                    main.Hide();
-                    GC.SuppressFinalize(main);
+                    foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", true), new PelneTo.frmMainGlobal() })
+                    {
+                        main.Show();
+                        Pump();
+                        Assert.True(main.Visible);
+                        Assert.Equal(1, ZenbeVia.General.USERID);
+                        Assert.Equal("001", ZenbeVia.General.USERTYPECODE);
+                        if (main.IsMdiContainer)
+                        {
+                            Assert.Contains("Main Branch", main.Text);
+                            Assert.NotEmpty(main.MainMenuStrip.Items);
+                            var notes = (DataGridView)main.GetType().GetField("dgvNotification", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+                            Assert.Contains(notes.Rows.Cast<DataGridViewRow>(), r => "Core stock count".Equals(r.Cells["RemainderName"].Value));
+                        }
+                        // Disposing a main window ends the program (Application.Exit, or a kill when no message loop runs),
+                        // so the test only hides it, and keeps its finalizer from doing the same.
+                        main.Hide();
+                        GC.SuppressFinalize(main);
+                    }
+                }
+                finally
+                {
+                    ZenbeVia.Settings.MainSettings.ShowReminders = false;
+                    reminder.Delete();
                 }
             });
         }
