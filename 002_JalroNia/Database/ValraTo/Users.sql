@@ -42,3 +42,115 @@ BEGIN
     ORDER BY U.UserName
 END
 GO
+-- The users master (frmUsers, the master view's user list). A new user (returns its UserID) gets its row in the branch
+-- with the user type and counter, as its default branch; an edit changes the user and its row in the branch (returns
+-- the UserID, 0 when nothing changed); a delete takes the user out of the branch (returns 1, 0 when it was not there).
+-- The list gives the columns the master view reads by position: UserID 2, UserName 3, UserTypeCode 6, CounterID 7,
+-- EmployeeID 8, the stored password 10, MaxDiscPercAllowed 12, PassKey 13.
+CREATE PROCEDURE spPOS_User_Insert
+    @BranchID BIGINT, @CounterID BIGINT = 0, @UserName NVARCHAR(100), @Password NVARCHAR(200), @UserTypeCode NVARCHAR(20),
+    @UserID BIGINT = 0, @EmployeeID BIGINT = 0, @MaxDiscPercAllowed DECIMAL(18,4) = 0, @PassKey NVARCHAR(200) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @NewID BIGINT
+    INSERT INTO UserMaster (UserName, Password, EmployeeID, MaxDiscPercAllowed, PassKey, CreatedUserID)
+    VALUES (@UserName, @Password, ISNULL(@EmployeeID, 0), ISNULL(@MaxDiscPercAllowed, 0), @PassKey, @UserID)
+    SET @NewID = SCOPE_IDENTITY()
+    INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault, CounterID) VALUES (@NewID, @BranchID, @UserTypeCode, 1, ISNULL(@CounterID, 0))
+    SELECT @NewID
+END
+GO
+CREATE PROCEDURE spPOS_User_Edit
+    @UserID BIGINT, @BranchID BIGINT, @CounterID BIGINT = 0, @UserName NVARCHAR(100), @Password NVARCHAR(200),
+    @UserTypeCode NVARCHAR(20), @_UserID BIGINT = 0, @EmployeeID BIGINT = 0, @MaxDiscPercAllowed DECIMAL(18,4) = 0,
+    @PassKey NVARCHAR(200) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE UserMaster SET UserName = @UserName, Password = @Password, EmployeeID = ISNULL(@EmployeeID, 0),
+        MaxDiscPercAllowed = ISNULL(@MaxDiscPercAllowed, 0), PassKey = @PassKey, ModifiedUserID = @_UserID, ModifiedDate = GETDATE()
+    WHERE UserID = @UserID
+    IF @@ROWCOUNT = 0
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    IF EXISTS (SELECT 1 FROM UserBranches WHERE UserID = @UserID AND BranchID = @BranchID)
+        UPDATE UserBranches SET UserTypeCode = @UserTypeCode, CounterID = ISNULL(@CounterID, 0) WHERE UserID = @UserID AND BranchID = @BranchID
+    ELSE
+        INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault, CounterID) VALUES (@UserID, @BranchID, @UserTypeCode, 0, ISNULL(@CounterID, 0))
+    SELECT @UserID
+END
+GO
+CREATE PROCEDURE spPOS_User_Delete
+    @UserID BIGINT,
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM UserBranches WHERE UserID = @UserID AND BranchID = @BranchID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN 1 ELSE 0 END
+END
+GO
+CREATE PROCEDURE spPOS_User_UpdatePassword
+    @BranchID BIGINT,
+    @UserName NVARCHAR(100),
+    @Passwd NVARCHAR(200),
+    @NewPasswd NVARCHAR(200)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE UserMaster SET Password = @NewPasswd, ModifiedDate = GETDATE()
+    WHERE UserName = @UserName AND CAST(Password AS VARBINARY(400)) = CAST(@Passwd AS VARBINARY(400))
+        AND UserID IN (SELECT UserID FROM UserBranches WHERE BranchID = @BranchID)
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE spPOS_User_SelectAll
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT UB.BranchID, B.BranchName, U.UserID, U.UserName, T.UserTypeName, U.Active, UB.UserTypeCode, UB.CounterID, U.EmployeeID,
+        C.CounterName, U.Password, UB.IsDefault, U.MaxDiscPercAllowed, ISNULL(U.PassKey, '') AS PassKey
+    FROM UserMaster U
+    INNER JOIN UserBranches UB ON UB.UserID = U.UserID
+    LEFT JOIN Branch B ON B.BranchID = UB.BranchID
+    LEFT JOIN UserTypes T ON T.UserTypeCode = UB.UserTypeCode
+    LEFT JOIN Counters C ON C.CounterID = UB.CounterID
+    WHERE UB.BranchID = @BranchID
+    ORDER BY U.UserName
+END
+GO
+CREATE PROCEDURE spPOS_User_SelectBycode
+    @UserID BIGINT,
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT U.UserID, U.UserName, U.Password, UB.UserTypeCode, UB.CounterID, U.EmployeeID, U.MaxDiscPercAllowed, U.PassKey, UB.BranchID
+    FROM UserMaster U INNER JOIN UserBranches UB ON UB.UserID = U.UserID
+    WHERE U.UserID = @UserID AND UB.BranchID = @BranchID
+END
+GO
+-- The users of the branch whose password is the one given (an authorisation asked by password alone).
+CREATE PROCEDURE spPOS_User_SelectBycodeS
+    @BranchID BIGINT,
+    @pswd NVARCHAR(200)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT U.UserID, U.UserName, UB.UserTypeCode, U.EmployeeID, U.MaxDiscPercAllowed
+    FROM UserMaster U INNER JOIN UserBranches UB ON UB.UserID = U.UserID
+    WHERE UB.BranchID = @BranchID AND U.Active = 1 AND CAST(U.Password AS VARBINARY(400)) = CAST(@pswd AS VARBINARY(400))
+END
+GO
+CREATE PROCEDURE spPOS_User_SelectCountByName
+    @UserName NVARCHAR(100)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM UserMaster WHERE UserName = @UserName
+END
+GO

@@ -33,13 +33,17 @@ BEGIN
     IF @@ROWCOUNT > 0 SELECT @RemainderID ELSE SELECT 0
 END
 GO
+-- The list gives the columns the master view reads by position: RemainderID 1, RemainderName 2, Descriptions 4,
+-- RemaindingDate 5, Numberofdays 8 (3: the day the reminder starts showing, 6: days left, 7: due now).
 CREATE PROCEDURE General_LoadRemaindingsForGrid
     @BranchID BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT RemainderID, RemainderName, Descriptions, RemaindingDate, Numberofdays FROM Remainders
-    WHERE BranchID = @BranchID ORDER BY RemaindingDate
+    SELECT BranchID, RemainderID, RemainderName, DATEADD(day, -Numberofdays, RemaindingDate) AS RemindFrom, Descriptions,
+        RemaindingDate, DATEDIFF(day, GETDATE(), RemaindingDate) AS DaysLeft,
+        CASE WHEN DATEADD(day, -Numberofdays, RemaindingDate) <= GETDATE() THEN 1 ELSE 0 END AS IsDue, Numberofdays
+    FROM Remainders WHERE BranchID = @BranchID ORDER BY RemaindingDate
 END
 GO
 CREATE PROCEDURE General_LoadRemaindingsForPopUp
