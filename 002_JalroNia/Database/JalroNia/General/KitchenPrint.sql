@@ -8,3 +8,13 @@ BEGIN
     UPDATE tb_InvTransactionMaster SET PrintServiceStatus = 2 WHERE BranchID = @BRANCHID AND InvTransactionMasterID = @VOUCHERTYPEMASTERID AND PrintServiceStatus = 1
 END
 GO
+-- The device (terminal) the voucher was made on, whose KOT layout KitchenPrint uses.
+CREATE PROCEDURE SP_EXECUTEQUERY
+    @BRANCHID BIGINT,
+    @VOUCHERTYPEMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(DeviceCode, '') FROM tb_InvTransactionMaster WHERE BranchID = @BRANCHID AND InvTransactionMasterID = @VOUCHERTYPEMASTERID
+END
+GO
