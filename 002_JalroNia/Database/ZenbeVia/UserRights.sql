@@ -28,3 +28,20 @@ BEGIN
     ORDER BY UserID DESC
 END
 GO
+-- The rights of a user type on a form of the branch (ZenbeVia.UserRights.Save): replaced; returns 1.
+CREATE PROCEDURE SP_INSERT_USER_RIGHTS
+    @BRANCHID BIGINT,
+    @USERTYPECODE NVARCHAR(20),
+    @FORMCODE NVARCHAR(100),
+    @RIGHTS NVARCHAR(20),
+    @TREENODEID INT = 0,
+    @USERID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM UserRights WHERE BranchID = @BRANCHID AND UserID = 0 AND UserTypeCode = @USERTYPECODE AND FormCode = @FORMCODE
+    INSERT INTO UserRights (BranchID, UserTypeCode, UserID, FormCode, Rights, TreeNodeID, CreatedUserID)
+    VALUES (@BRANCHID, @USERTYPECODE, 0, @FORMCODE, @RIGHTS, ISNULL(@TREENODEID, 0), @USERID)
+    SELECT 1
+END
+GO
