@@ -12,6 +12,12 @@ shopt -s nullglob
 db=002_JalroNia/Database
 scripts=($db/Tables/*.sql $(find $db -name '*.sql' -not -path "$db/Tables/*" -not -path "$db/Data/*" | sort) $db/Data/*.sql)
 dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql "${scripts[@]}" tests/Data/users.sql > /dev/null || exit 1
+# The master catalog's own objects (the database list that SylaTia.frmSqlConfig reads).
+dotnet "$server" --data "$data" --create master 002_JalroNia/MasterDatabase/*/*.sql > /dev/null || exit 1
+# The backup jobs connect with the Windows account (Integrated Security): GSSAPI's NTLM (gss-ntlmssp) takes this
+# machine's account from NTLM_USER_FILE, and the stand-in checks it against its password.
+printf 'JALRO:%s:pw\n' "$(id -un)" > "$data/windows-account"
+export NTLM_USER_FILE="$data/windows-account"
 dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT

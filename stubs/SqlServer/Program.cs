@@ -5,7 +5,8 @@
 // catalog in its data folder.
 //
 //   dotnet SqlServer.dll [port] [--data DIR] [--user NAME --password SECRET]
-//   dotnet SqlServer.dll --data DIR --create CATALOG [script.sql ...]   (creates/loads a catalog from T-SQL scripts, then exits)
+//   dotnet SqlServer.dll --data DIR --create CATALOG [script.sql ...] [--backup FILE]   (creates/loads a catalog from T-SQL
+//   scripts, writes its backup to FILE when asked, then exits)
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -41,8 +42,8 @@ namespace SqlServerStandIn
         public string CatalogPath(string name)
         {
             if (string.IsNullOrWhiteSpace(name) || name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0 || name.Contains("..")) return null;
-            foreach (var f in Directory.GetFiles(DataDir, "*.sqlite"))
-                if (Path.GetFileNameWithoutExtension(f).Equals(name, StringComparison.OrdinalIgnoreCase)) return f;
+            var e = Catalogs.Find(this, name);
+            if (e != null) return e.State == "OFFLINE" || !File.Exists(e.Path) ? null : e.Path;
             if (name.Equals("master", StringComparison.OrdinalIgnoreCase) || name.Equals("tempdb", StringComparison.OrdinalIgnoreCase))
             {
                 CreateCatalog(name);
@@ -51,29 +52,32 @@ namespace SqlServerStandIn
             return null;
         }
 
-        public bool CreateCatalog(string name)
+        /// <summary>Makes the catalog's file (DIR/name.sqlite, or the file given) and lists it; false when the name is taken.</summary>
+        public bool CreateCatalog(string name, string path = null, Action<CatalogEntry> files = null)
         {
             if (name.IndexOfAny(Path.GetInvalidFileNameChars()) >= 0) throw new SqlError(1801, 16, "Invalid database name '" + name + "'.", true);
             lock (this)
             {
-                foreach (var f in Directory.GetFiles(DataDir, "*.sqlite"))
-                    if (Path.GetFileNameWithoutExtension(f).Equals(name, StringComparison.OrdinalIgnoreCase)) return false;
-                using (var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(DataDir, name + ".sqlite") + ";Pooling=False"))
+                if (Catalogs.Find(this, name) != null) return false;
+                path ??= Path.Combine(DataDir, name + ".sqlite");
+                using (var c = new Microsoft.Data.Sqlite.SqliteConnection("Data Source=" + path + ";Pooling=False"))
                 {
                     c.Open();
                     using var cmd = c.CreateCommand();
                     cmd.CommandText = "PRAGMA journal_mode=WAL; CREATE TABLE IF NOT EXISTS __procs (name TEXT PRIMARY KEY COLLATE NOCASE, type TEXT, definition TEXT)";
                     cmd.ExecuteNonQuery();
                 }
+                Catalogs.Set(this, name, files, path);
                 return true;
             }
         }
 
         public bool DropCatalog(string name)
         {
-            string p = CatalogPath(name);
-            if (p == null) return false;
-            foreach (var f in new[] { p, p + "-wal", p + "-shm" }) if (File.Exists(f)) File.Delete(f);
+            var e = Catalogs.Find(this, name);
+            if (e == null) return false;
+            foreach (var f in new[] { e.Path, e.Path + "-wal", e.Path + "-shm" }) if (File.Exists(f)) File.Delete(f);
+            Catalogs.Remove(this, name);
             return true;
         }
 
@@ -95,7 +99,7 @@ namespace SqlServerStandIn
         {
             var server = new Server { DataDir = Path.GetFullPath("SqlServerData"), User = "sa" };
             int port = 1433;
-            string create = null;
+            string create = null, backup = null;
             var scripts = new List<string>();
             for (int i = 0; i < args.Length; i++)
             {
@@ -106,6 +110,7 @@ namespace SqlServerStandIn
                     case "--password": server.Password = args[++i]; break;
                     case "--port": port = int.Parse(args[++i]); break;
                     case "--create": create = args[++i]; break;
+                    case "--backup": backup = args[++i]; break;
                     default:
                         if (create != null) scripts.Add(args[i]);
                         else if (int.TryParse(args[i], out int p)) port = p;
@@ -114,7 +119,7 @@ namespace SqlServerStandIn
                 }
             }
             Directory.CreateDirectory(server.DataDir);
-            if (create != null) return server.Load(create, scripts);
+            if (create != null) return server.Load(create, scripts, backup);
 
             var listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
@@ -131,7 +136,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Creates the catalog if needed and runs the scripts in it (GO separates batches).</summary>
-        int Load(string catalog, List<string> scripts)
+        int Load(string catalog, List<string> scripts, string backup)
         {
             CreateCatalog(catalog);
             var s = new Session(this, catalog, 1);
@@ -155,6 +160,7 @@ namespace SqlServerStandIn
             }
             s.Dispose();
             Console.Error.WriteLine("catalog " + catalog + ": " + scripts.Count + " script(s), " + errors + " error(s)");
+            if (errors == 0 && backup != null) Catalogs.WriteBackup(Catalogs.Find(this, catalog), Catalogs.HostPath(backup));
             return errors == 0 ? 0 : 1;
         }
     }

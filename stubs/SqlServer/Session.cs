@@ -40,7 +40,7 @@ namespace SqlServerStandIn
         public int Changes;
     }
 
-    sealed class Session : IDisposable
+    sealed partial class Session : IDisposable
     {
         readonly Server server;
         readonly int spid;
@@ -77,8 +77,9 @@ namespace SqlServerStandIn
             conn?.Dispose();
             conn = c;
             db = c.Handle;
-            CatalogName = Path.GetFileNameWithoutExtension(path);
+            CatalogName = Catalogs.Find(server, catalog)?.Name ?? Path.GetFileNameWithoutExtension(path);
             BuiltIns.Register(conn, this);
+            Catalogs.Register(conn, server);
             conn.CreateFunction("xact_state", () => tranCount > 0 ? 1L : 0L);
             Raw("PRAGMA journal_mode=WAL");
             Raw("PRAGMA busy_timeout=10000");
@@ -714,7 +715,7 @@ namespace SqlServerStandIn
                     catch (CatalogMissing) { throw new SqlError(911, 16, "Database '" + us.DatabaseName.Value + "' does not exist. Make sure that the name is entered correctly.", true); }
                     if (capture == null) { w.EnvChange(1, CatalogName, ""); }
                     return Flow.Next;
-                case CreateDatabaseStatement cd:
+                case CreateDatabaseStatement cd when cd.FileGroups.Count == 0:
                     if (!server.CreateCatalog(cd.DatabaseName.Value)) throw new SqlError(1801, 16, "Database '" + cd.DatabaseName.Value + "' already exists. Choose a different database name.", true);
                     return Flow.Next;
                 case DropDatabaseStatement dd:
@@ -761,6 +762,7 @@ namespace SqlServerStandIn
                     cursors.Remove(dcs.Cursor.Name.Value);
                     return Flow.Next;
             }
+            if (DatabaseStatement(st, sc)) return Flow.Next;
             throw new SqlError(40000, 16, "The stand-in does not run this statement: " + st.GetType().Name + ".", true);
         }
 
@@ -963,6 +965,7 @@ namespace SqlServerStandIn
                 ExecuteSql(stmt, hasDecl ? Values.ToText(args[1].Value) : null, args.Skip(hasDecl ? 2 : 1).ToList(), sc, outputs);
                 // positional outputs of sp_executesql are matched by the declared names
             }
+            else if (name.Equals("sp_attach_single_file_db", StringComparison.OrdinalIgnoreCase)) AttachSingleFile(args);
             else rv = CallProc(name, args, sc, outputs);
             for (int i = 0; i < epr.Parameters.Count; i++)
             {

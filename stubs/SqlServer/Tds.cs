@@ -9,9 +9,9 @@ using System.Text;
 namespace SqlServerStandIn
 {
     /// <summary>One TCP client: its packets, its MARS sessions and its engine session.</summary>
-    sealed class TdsConnection
+    sealed partial class TdsConnection
     {
-        const byte SqlBatch = 1, Rpc = 3, Attention = 6, TransMgr = 14, Login7 = 16, PreLogin = 18;
+        const byte SqlBatch = 1, Rpc = 3, Attention = 6, TransMgr = 14, Login7 = 16, Sspi = 17, PreLogin = 18;
         readonly Stream net;
         readonly Server server;
         readonly object writeLock = new object();
@@ -190,6 +190,7 @@ namespace SqlServerStandIn
                     }
                 case Rpc: HandleRpc(msg, w); break;
                 case TransMgr: HandleTransMgr(msg, w); break;
+                case Sspi: ContinueWindowsLogin(msg, w); break;
                 default: throw new TdsFatal(4002, "The incoming tabular data stream (TDS) protocol stream is incorrect.");
             }
         }
@@ -259,13 +260,18 @@ namespace SqlServerStandIn
             }
             string password = Encoding.Unicode.GetString(pw);
             string database = Str(68);
-            bool sspi = (msg[25] & 0x80) != 0;
-            if (sspi || !server.CheckLogin(user, password))
+            if ((msg[25] & 0x80) != 0) { StartWindowsLogin(msg, database, requestedPacket, w); return; }
+            if (!server.CheckLogin(user, password))
             {
                 w.Error(18456, 1, 14, "Login failed for user '" + user + "'.", "", 1);
                 w.Done(0x0002, 0, 0, 0xFD);
                 return;
             }
+            FinishLogin(user, database, requestedPacket, w);
+        }
+
+        void FinishLogin(string user, string database, int requestedPacket, TokenWriter w)
+        {
             if (database == "") database = "master";
             Session s;
             try { s = new Session(server, database, spid); }
@@ -547,7 +553,7 @@ namespace SqlServerStandIn
     }
 
     /// <summary>Builds the reply token stream.</summary>
-    sealed class TokenWriter
+    sealed partial class TokenWriter
     {
         // Latin1_General_CI_AS
         public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };

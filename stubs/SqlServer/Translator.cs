@@ -189,8 +189,8 @@ namespace SqlServerStandIn
                 case NamedTableReference nt:
                     {
                         string name = ObjectName(nt.SchemaObject);
-                        string s = Quote(name);
-                        if (nt.Alias != null) s += " AS " + Quote(nt.Alias.Value);
+                        string s = Catalogs.SystemView(name) is string sys ? sys + " AS " + Quote(nt.Alias?.Value ?? name) : Quote(name);
+                        if (nt.Alias != null && !s.StartsWith("(")) s += " AS " + Quote(nt.Alias.Value);
                         return s;
                     }
                 case VariableTableReference vt:

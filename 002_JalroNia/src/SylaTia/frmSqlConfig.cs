@@ -706,10 +706,11 @@ namespace SylaTia
                     writter.WriteLine(cbDBOpen.Text);
                     writter.Close();
                     // The old connection is closed and the cached string cleared before Dbname
-                    // changes, so that OPenDBConnection builds a new string.
+                    // changes, so that OPenDBConnection builds a new string. OPenDBConnection reads the
+                    // catalog from its files again and lets only SWITCHDB override it.
                     DB.CloseDBConection();
                     DB.SetConnectionStringBlank();
-                    DB.Dbname = cbDBOpen.Text;
+                    DB.Dbname = DB.SWITCHDB = cbDBOpen.Text;
                     DB.OPenDBConnection();
 
                     ZenbeVia.General.ShowMessageBox("Database opened successfully.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
