@@ -128,6 +128,8 @@ namespace SqlServerStandIn
         {
             var c = new SqliteConnection("Data Source=" + path + ";Pooling=False" + (readOnly ? ";Mode=ReadOnly" : ""));
             c.Open();
+            // The text columns' collation (as BuiltIns registers it), which checking and rebuilding the indexes need.
+            c.CreateCollation("CI", (x, y) => string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase));
             return c;
         }
 
