@@ -9,7 +9,16 @@ namespace JalroNia.Tests
     // Forms of the program opened as their menus open them, under Xvfb: each runs on its own STA thread.
     public class FormTests
     {
+        static readonly object UiGate = new object();
+
         internal static void OnUiThread(Action action)
+        {
+            // One form thread at a time: Mono's WinForms drives all threads through one X connection, and a modal dialog
+            // on one thread can block a form on another.
+            lock (UiGate) OnUiThreadAlone(action);
+        }
+
+        static void OnUiThreadAlone(Action action)
         {
             Exception failure = null;
             var thread = new Thread(() =>
