@@ -1085,6 +1085,8 @@ namespace JalroNia.Accounts.Masters
             this.cbGroup.RefreshOnFocus = false;
             this.cbGroup.Size = new System.Drawing.Size(498, 23);
             this.cbGroup.TabIndex = 4;
+            this.cbGroup.SelectedIndexChanged += new System.EventHandler(this.cbGroup_SelectedIndexChanged);
+            this.cbGroup.KeyDown += new System.Windows.Forms.KeyEventHandler(this.cbGroup_KeyDown);
             // 
             // label1
             // 
