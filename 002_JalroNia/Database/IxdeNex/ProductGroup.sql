@@ -1,5 +1,6 @@
 -- The procedures IxdeNex.Masters.ProductGroup calls: product groups of a branch. A second group of the same name in the
--- branch is refused (0).
+-- branch is refused (0). The template's root group (no parent, neither editable nor deletable) is listed in every
+-- branch, as the parent of its first groups.
 CREATE PROCEDURE Prod_ProductGroup_Insert
     @GroupName NVARCHAR(150) = NULL, @ShortName NVARCHAR(50) = NULL, @BranchID INT = 1, @ParentGroupID INT = 0, @ChildCount INT = 0,
     @SchemeID INT = 0, @IsEditable BIT = 1, @IsDeletable BIT = 1, @GStatus NVARCHAR(50) = NULL, @Remarks NVARCHAR(500) = NULL,
@@ -54,6 +55,7 @@ BEGIN
         RETURN
     END
     DELETE FROM Master_ProductGroups WHERE ProductGroupID = @ProductGroupID AND (@BranchID IS NULL OR BranchID = @BranchID)
+        AND ISNULL(IsDeletable, 1) = 1
     SELECT @@ROWCOUNT
 END
 GO
@@ -66,7 +68,8 @@ BEGIN
         G.IsEditable, G.IsDeletable, G.GStatus, G.Remarks, G.GroupCategoryID, G.SectionID, G.MarginPerc, G.DiscountPerc, G.KitchenID,
         G.ArabicName
     FROM Master_ProductGroups G LEFT JOIN Master_ProductGroups P ON P.ProductGroupID = G.ParentGroupID
-    WHERE G.BranchID = @BranchID AND (@SearchValue IS NULL OR G.GroupName LIKE '%' + @SearchValue + '%')
+    WHERE (G.BranchID = @BranchID OR (G.ParentGroupID = 0 AND G.IsEditable = 0 AND G.IsDeletable = 0))
+        AND (@SearchValue IS NULL OR G.GroupName LIKE '%' + @SearchValue + '%')
     ORDER BY G.GroupName
 END
 GO
