@@ -303,19 +303,18 @@ namespace GarteFen.Transactions
                         }
                         else
                         {
-                            // Rows with an empty ProductId are the blank entry rows and are left
-                            // off the display.
-                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Where(x => x.Cells["ProductId"].Value.ToString() != "").ToList();
+                            // Only the filled rows, those above the first free row, are sent.
+                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).ToList();
                         }
-                        SDWPF.TotalItem.Content = activeItemGridRow.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = dgvItems.CalculateColumnSum("txtQTY").ToString(DecimalPoints);
+                        SDWPF.TotalItem.Content = dgvItems.FirstFreeRow.ToString(DecimalPoints);
+                        SDWPF.TotalQty.Content = dgvItems.CalculateColumnSum(Qty.Name).ToString(DecimalPoints);
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;
                         SDWPF.GrandTotal.Content = txtGrandtotal.Text;
                        
                     }
                     else
                     {
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
                         SDWPF.TotalItem.Content = "0";
                         SDWPF.TotalQty.Content = "0";
@@ -365,10 +364,11 @@ namespace GarteFen.Transactions
                 if (Settings.MainSettings.EnableSecondDisplay)
                 {
                     SDWPF.pnlSettlement.IsOpen = Show;
-                    SDWPF.Settle.GrandTotal = lblPaymentNetAmt.Text;
-                    SDWPF.Settle.CardAmount = txtCardAmt.Text;
-                    SDWPF.Settle.CashAmount = txtCashRcvd.Text;
-                    SDWPF.Settle.Balance = lblPaymentBalance.Text;
+                    SDWPF.Settle.GrandTotal = SettledFigures?[0];
+                    SDWPF.Settle.CardAmount = SettledFigures?[1];
+                    SDWPF.Settle.UPIAmt = SettledFigures?[2];
+                    SDWPF.Settle.CashAmount = SettledFigures?[3];
+                    SDWPF.Settle.Balance = SettledFigures?[4];
                    if (Show)
                     {
                         SDBillDetailsShow = true;
