@@ -60,6 +60,7 @@ namespace JalroNia.Tests
                 long id = Save(0, "SAL", "901", 31, (pen, 2, 10), (ink, 3, 5));
                 Assert.True(id > 0);
                 Assert.Equal(0, Save(0, "SAL", "901", 32, (pen, 1, 10)));   // the number is taken
+                Assert.True(ZenbeVia.General.getNextVoucherNumber("", "SAL", "") > 901);   // the form's next number
 
                 var open = new InventoryTransactionMaster { VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "901" };
                 DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];

@@ -219,6 +219,7 @@ namespace JalroNia.Inventory.Transactions
             this.CSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CST = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.SalesPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Size = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.StickerQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Cost = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BatchCreated = new System.Windows.Forms.DataGridViewTextBoxColumn();
