@@ -322,3 +322,18 @@ BEGIN
     ORDER BY InvTransDetailID
 END
 GO
+-- The sales summary search (frmSalesSummarySearch): the sales invoices of a period with what was paid on them.
+CREATE PROCEDURE Sp_SelectInvTransactionForSearch @PBranchID BIGINT, @PFromDate DATETIME, @PToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS [Voucher No],
+        M.TransactionDate AS [Date], M.PartyName AS [Party], M.GrandTotal AS [Grand Total],
+        ISNULL(M.CashAmt, 0) + ISNULL(M.BankAmt, 0) AS [Paid],
+        M.GrandTotal - ISNULL(M.CashAmt, 0) - ISNULL(M.BankAmt, 0) AS [Balance]
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @PBranchID AND M.VoucherType = 'SAL' AND ISNULL(M.Status, '') <> 'D'
+      AND M.TransactionDate >= @PFromDate AND M.TransactionDate <= @PToDate
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
