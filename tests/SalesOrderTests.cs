@@ -26,7 +26,7 @@ namespace JalroNia.Tests
                 long invoice = SalesInvoiceTests.Save(0, "SAL", "904", 51, lines.Select(r => (Convert.ToInt64(r["ProductID"]),
                     Convert.ToDouble(r["PendingQty"]), Convert.ToDouble(r["UnitPrice"]), Convert.ToInt64(r["InvTransactionDetailID"]))).ToArray());
                 Assert.True(invoice > 0);
-                Assert.False(Convert.ToBoolean(new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(order).Tables[0].Rows[0]["IsInvoiced"]));
+                Assert.Equal(new[] { "903" }, PendingOrders("Party 51"));
                 new InventoryTransactionMaster().UpdateInvTransactionMasterIsInvoiced("SOR", 903, true, "", "", order);
 
                 Assert.Equal((-2.0, -6.0), (SalesInvoiceTests.Stock(bat), SalesInvoiceTests.Stock(ball)));
@@ -34,7 +34,28 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { 0.0, 0.0 }, lines.Select(r => Convert.ToDouble(r["PendingQty"])));
                 DataRow head = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(order).Tables[0].Rows[0];
                 Assert.True(Convert.ToBoolean(head["IsInvoiced"]));
+                Assert.Empty(PendingOrders("Party 51"));
             }
+        }
+
+        // The non-invoiced sales order report as the POS opens it (for the software date).
+        static string[] PendingOrders(string party)
+        {
+            string[] numbers = null;
+            FormTests.OnUiThread(() =>
+            {
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                using (var report = new JalroNia.Inventory.Reports.GridviewReports.frmNonInvoicedSalesOrder())
+                {
+                    report.Show();
+                    FormTests.Pump();
+                    var grid = SalesSearchTests.Find<System.Windows.Forms.DataGridView>(report);
+                    numbers = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Where(r => r["PARTY"].ToString() == party)
+                        .Select(r => r["VOUCHER NO"].ToString()).ToArray();
+                    report.Close();
+                }
+            });
+            return numbers;
         }
     }
 }

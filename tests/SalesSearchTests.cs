@@ -38,7 +38,7 @@ namespace JalroNia.Tests
             });
         }
 
-        static T Find<T>(Control parent) where T : Control =>
+        internal static T Find<T>(Control parent) where T : Control =>
             parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
     }
 }

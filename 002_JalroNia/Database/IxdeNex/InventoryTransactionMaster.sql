@@ -337,3 +337,18 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- The sales orders of a period not yet invoiced (frmNonInvoicedSalesOrder); warehouse 0 lists every warehouse.
+CREATE PROCEDURE CD_SP_SelectNonInvoicedSalesOrder @Branch_Id BIGINT, @FromDate DATETIME, @ToDate DATETIME, @WarehouseID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS [VOUCHER NO], M.TransactionDate AS [DATE],
+        M.PartyName AS [PARTY], M.Address4 AS [MOBILE], M.GrandTotal AS [AMOUNT], ISNULL(M.AdvanceAmt, 0) AS [ADVANCE],
+        M.GrandTotal - ISNULL(M.AdvanceAmt, 0) AS [BALANCE]
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @Branch_Id AND M.VoucherType = 'SOR' AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND M.TransactionDate >= @FromDate AND M.TransactionDate <= @ToDate
+      AND (ISNULL(@WarehouseID, 0) = 0 OR M.FromWarehouseID = @WarehouseID)
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
