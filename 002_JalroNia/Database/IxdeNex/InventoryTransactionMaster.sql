@@ -352,3 +352,77 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- A voucher still open for change: its id while it stands and is not invoiced, else 0.
+CREATE PROCEDURE Sp_SelectINVTransactionMasterIsInovoicedByINVID @PBranchID BIGINT, @PInvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(InvTransactionMasterID), 0) FROM tb_InvTransactionMaster
+    WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+      AND ISNULL(IsInvoiced, 0) = 0 AND ISNULL(Status, '') <> 'D'
+END
+GO
+-- A gate pass goes with an invoice whose lines take goods out of stock: the number of such lines.
+CREATE PROCEDURE InventoryTransactionMasterCheckForGatePassRequired @InvTransactionMasterID BIGINT, @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM tb_InvTransactionDetails
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID AND ISNULL(StockOut, 0) > 0
+END
+GO
+-- The header's status ('D' deleted, or what the caller passes): the lines, serials and account rows of a deleted
+-- voucher go with it, as in CD_SP_DeleteInvTransmasterAndAcctransByMasterID.
+CREATE PROCEDURE CD_SP_DeleteInvTransmasterAndAcctransByMasterID_New @InvTransactionMasterID BIGINT, @UserID BIGINT,
+    @Branch_ID BIGINT, @Status NVARCHAR(10) = 'D'
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF ISNULL(@Status, 'D') = 'D'
+    BEGIN
+        EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransactionMasterID, @UserID, @Branch_ID
+        RETURN
+    END
+    UPDATE tb_InvTransactionMaster SET Status = @Status, ModifiedDate = GETDATE(), UserID = @UserID
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE CD_SP_UpdateInvTransactionMaster_Status @InvTransactionMasterID BIGINT, @UserID BIGINT, @Branch_ID BIGINT, @Status NVARCHAR(10)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET Status = @Status, ModifiedDate = GETDATE(), UserID = @UserID
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE p_UpdateInvTransactionMasterLocked @Branch_ID BIGINT, @InvTransactionMaster_ID BIGINT, @IsLocked BIT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsLocked = @IsLocked WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+-- A sales order approved from its form (btnSetApproved): 1 when the order was found.
+CREATE PROCEDURE SetSalesOrderApproved @BranchID BIGINT, @ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET ApprovalStatus = 'APPROVED' WHERE InvTransactionMasterID = @ID AND BranchID = @BranchID
+    SELECT @@ROWCOUNT
+END
+GO
+-- The card and UPI settlements saved with a voucher (tblSettlementDetails), as the invoice form lists them again.
+CREATE PROCEDURE Proc_LoadSettlementDetails @InvTransactionMasterID BIGINT, @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT S.SettlementDetailID, S.InvTransactionMasterID, CASE WHEN S.Description = 'UPI' THEN 'UPI' ELSE 'BANK/CARD' END AS SettlementType,
+        S.LedgerID AS AccountID, '' AS AccountName, S.Description AS SettlementMode, S.Amount, '' AS ReferenceNo, S.PaymentTypeID
+    FROM tblSettlementDetails S
+    WHERE S.InvTransactionMasterID = @InvTransactionMasterID AND S.BranchID = @BranchID AND ISNULL(S.Description, '') <> 'Cash'
+    ORDER BY S.SettlementDetailID
+END
+GO
