@@ -1,0 +1,443 @@
+-- The procedures IxdeNex.Masters.Products calls to save, edit, code and list items (frmItems, frmItemsGlobal and the
+-- item search caches General.DT_Active_Items* of the transaction forms).
+
+-- A new item; returns its ProductID.
+CREATE PROCEDURE spm_Products_Save
+    @ProductCode NVARCHAR(50) = NULL, @ProductName NVARCHAR(250) = NULL, @BranchID INT = 1, @ProductGroupID INT = NULL,
+    @ProductCategoryID INT = NULL, @SupplierID INT = NULL, @FinYearID INT = NULL, @SupplyMethod NVARCHAR(50) = NULL,
+    @HSNCode NVARCHAR(50) = NULL, @CommodityCode NVARCHAR(50) = NULL, @IsActive BIT = 1, @ItemAliasCode NVARCHAR(50) = NULL,
+    @ItemAlias NVARCHAR(250) = NULL, @Remarks NVARCHAR(500) = NULL, @BasicUnitID INT = NULL, @StockMin FLOAT = 0,
+    @StockMax FLOAT = 0, @ReOrderLevel FLOAT = 0, @ReOrderQty FLOAT = 0, @ItemNameinSecondLanguage NVARCHAR(250) = NULL,
+    @MargingPerc FLOAT = 0, @CanSale BIT = 1, @CanPurchase BIT = 1, @CanManufacture BIT = 1, @ItemType NVARCHAR(50) = NULL,
+    @UserID INT = NULL, @TaxCategoryID INT = NULL, @BatchCriteria NVARCHAR(50) = NULL, @isRawMaterial BIT = 0,
+    @IsFinishedGood BIT = 0, @IsWeighingScale BIT = 0, @UnitQty INT = 0, @PackingSlip BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ProductGroupID, ProductCategoryID, SupplierID, FinYearID,
+        SupplyMethod, HSNCode, CommodityCode, IsActive, ItemAliasCode, ItemAlias, Remarks, BasicUnitID, StockMin, StockMax,
+        ReOrderLevel, ReOrderQty, ItemNameinSecondLanguage, MargingPerc, CanSale, CanPurchase, CanManufacture, ItemType, UserID,
+        TaxCategoryID, BatchCriteria, isRawMaterial, IsFinishedGood, IsWeighingScale, UnitQty, PackingSlip, CreatedDate)
+    VALUES (@BranchID, @ProductCode, @ProductName, @ProductGroupID, @ProductCategoryID, @SupplierID, @FinYearID,
+        @SupplyMethod, @HSNCode, @CommodityCode, ISNULL(@IsActive, 1), @ItemAliasCode, @ItemAlias, @Remarks, @BasicUnitID, @StockMin,
+        @StockMax, @ReOrderLevel, @ReOrderQty, @ItemNameinSecondLanguage, @MargingPerc, @CanSale, @CanPurchase, @CanManufacture,
+        @ItemType, @UserID, @TaxCategoryID, @BatchCriteria, @isRawMaterial, @IsFinishedGood, @IsWeighingScale, @UnitQty,
+        @PackingSlip, GETDATE())
+    SELECT CAST(SCOPE_IDENTITY() AS INT)
+END
+GO
+-- An item's batch: a new batch of @ProductID with the next auto barcode (or the one given) and its basic unit (factor
+-- 1; the item form saves the other units itself); returns the barcode and the batch's number.
+CREATE PROCEDURE SP_ProductMaster
+    @ProductID INT = 0, @ShelfID INT = NULL, @AutoBarcode BIGINT = 0, @MannualBarcode NVARCHAR(100) = NULL, @WarehouseID INT = NULL,
+    @MfgDate DATETIME = NULL, @ExpiryDate DATETIME = NULL, @BatchNo NVARCHAR(100) = NULL, @BranchID INT = 1, @BrandID INT = NULL,
+    @StdPurchasePrice FLOAT = 0, @StdSalesPrice FLOAT = 0, @MRP FLOAT = 0, @MinSalePrice FLOAT = 0, @ModelNumber NVARCHAR(100) = NULL,
+    @Specification NVARCHAR(500) = NULL, @UPCCode NVARCHAR(100) = NULL, @Packing FLOAT = 1, @PackingUnitID INT = NULL,
+    @DefSalesUnitID INT = NULL, @DefPurchaseUnitID INT = NULL, @DefReportUnitID INT = NULL, @OnlineStatus NVARCHAR(50) = NULL,
+    @IsActive BIT = 1, @OpeningStock FLOAT = 0, @OpeningStockNOs FLOAT = 0, @OpeningDate DATETIME = NULL,
+    @WarrantyPeriod NVARCHAR(50) = NULL, @PartNumber NVARCHAR(100) = NULL, @RefItemID INT = 0, @RefItemName NVARCHAR(250) = NULL,
+    @MargingPerc FLOAT = 0, @LandingCost FLOAT = 0, @StockInNOs FLOAT = 0, @UserID INT = NULL, @Unit2ID INT = 0, @Unit2Qty FLOAT = 0,
+    @Unit2SalesPrice FLOAT = 0, @Unit2MRP FLOAT = 0, @SupplierLedgerID INT = 0, @UnitMBarCode NVARCHAR(100) = NULL,
+    @IsForm6_2 BIT = 0, @FreeItmBatchID INT = 0, @VType NVARCHAR(20) = NULL, @MachineName NVARCHAR(100) = NULL,
+    @PackingSlip BIT = 0, @SelectedUnit INT = 0, @SelectedProductBatchID INT = 0, @Unit3ID INT = 0, @Unit3Qty FLOAT = 0,
+    @Unit2Barcode NVARCHAR(100) = NULL, @Unit3Barcode NVARCHAR(100) = NULL, @Unit3SalesPrice FLOAT = 0, @Unit3MRP FLOAT = 0,
+    @Unit2MinSalesRate FLOAT = 0, @Unit3MinSalesRate FLOAT = 0, @PrevProductBatchID INT = 0, @Location NVARCHAR(100) = NULL,
+    @BaseUnitMBarCode NVARCHAR(100) = NULL, @BaseUnitRemarks NVARCHAR(200) = NULL, @DisplayCost FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @BasicUnitID INT, @UnitQty INT, @BatchID INT
+    SELECT @BasicUnitID = BasicUnitID, @UnitQty = UnitQty FROM Master_Products WHERE ProductID = @ProductID
+    IF ISNULL(@AutoBarcode, 0) = 0
+        SELECT @AutoBarcode = ISNULL(MAX(AutoBarcode), 0) + 1 FROM Master_ProductBatch WHERE BranchID = @BranchID
+    INSERT INTO Master_ProductBatch (ProductID, BranchID, AutoBarcode, MannualBarcode, BarCode, BatchNo, ShelfID, WarehouseID, MfgDate,
+        ExpiryDate, BrandID, StdPurchasePrice, StdSalesPrice, MRP, MinSalePrice, DisplayCost, LandingCost, MargingPerc, ModelNumber,
+        Specification, UPCCode, Packing, PackingUnitID, UnitID, UnitRemarks, UnitQty, DefSalesUnitID, DefPurchaseUnitID,
+        DefReportUnitID, OnlineStatus, IsActive, OpeningStock, OpeningStockNOs, OpeningDate, WarrantyPeriod, PartNumber, RefItemID,
+        RefItemName, StockInNOs, SupplierLedgerID, Location, IsForm6_2, FreeItmBatchID, PackingSlip, UserID, CreatedDate)
+    VALUES (@ProductID, @BranchID, @AutoBarcode, @MannualBarcode, @MannualBarcode, @BatchNo, @ShelfID, @WarehouseID, @MfgDate,
+        @ExpiryDate, @BrandID, @StdPurchasePrice, @StdSalesPrice, @MRP, @MinSalePrice, @DisplayCost, @LandingCost, @MargingPerc,
+        @ModelNumber, @Specification, @UPCCode, @Packing, @PackingUnitID, @BasicUnitID, @BaseUnitRemarks, @UnitQty, @DefSalesUnitID,
+        @DefPurchaseUnitID, @DefReportUnitID, @OnlineStatus, ISNULL(@IsActive, 1), @OpeningStock, @OpeningStockNOs, @OpeningDate,
+        @WarrantyPeriod, @PartNumber, @RefItemID, @RefItemName, @StockInNOs, @SupplierLedgerID, @Location, @IsForm6_2,
+        @FreeItmBatchID, @PackingSlip, @UserID, GETDATE())
+    SET @BatchID = CAST(SCOPE_IDENTITY() AS INT)
+    IF ISNULL(@BasicUnitID, 0) > 0
+        INSERT INTO Master_ProductUnits (BranchID, ProductBatchID, UnitID, MultiFactor, BarCode, SPrice, UnitRemarks)
+        VALUES (@BranchID, @BatchID, @BasicUnitID, 1, '', 0, @BaseUnitRemarks)
+    SELECT @AutoBarcode AS AutoBarcode, @BatchID AS PbatchID
+END
+GO
+CREATE PROCEDURE SP_ProductMasterGlobal
+    @ProductID INT = 0, @ShelfID INT = NULL, @AutoBarcode BIGINT = 0, @MannualBarcode NVARCHAR(100) = NULL, @WarehouseID INT = NULL,
+    @MfgDate DATETIME = NULL, @ExpiryDate DATETIME = NULL, @BatchNo NVARCHAR(100) = NULL, @BranchID INT = 1, @BrandID INT = NULL,
+    @StdPurchasePrice FLOAT = 0, @StdSalesPrice FLOAT = 0, @MRP FLOAT = 0, @MinSalePrice FLOAT = 0, @ModelNumber NVARCHAR(100) = NULL,
+    @Specification NVARCHAR(500) = NULL, @UPCCode NVARCHAR(100) = NULL, @Packing FLOAT = 1, @PackingUnitID INT = NULL,
+    @DefSalesUnitID INT = NULL, @DefPurchaseUnitID INT = NULL, @DefReportUnitID INT = NULL, @OnlineStatus NVARCHAR(50) = NULL,
+    @IsActive BIT = 1, @OpeningStock FLOAT = 0, @OpeningStockNOs FLOAT = 0, @OpeningDate DATETIME = NULL,
+    @WarrantyPeriod NVARCHAR(50) = NULL, @PartNumber NVARCHAR(100) = NULL, @RefItemID INT = 0, @RefItemName NVARCHAR(250) = NULL,
+    @MargingPerc FLOAT = 0, @LandingCost FLOAT = 0, @StockInNOs FLOAT = 0, @UserID INT = NULL, @Unit2ID INT = 0, @Unit2Qty FLOAT = 0,
+    @Unit2SalesPrice FLOAT = 0, @Unit2MRP FLOAT = 0, @SupplierLedgerID INT = 0, @UnitMBarCode NVARCHAR(100) = NULL,
+    @IsForm6_2 BIT = 0, @FreeItmBatchID INT = 0, @VType NVARCHAR(20) = NULL, @MachineName NVARCHAR(100) = NULL,
+    @PackingSlip BIT = 0, @SelectedUnit INT = 0, @SelectedProductBatchID INT = 0, @Unit3ID INT = 0, @Unit3Qty FLOAT = 0,
+    @Unit2Barcode NVARCHAR(100) = NULL, @Unit3Barcode NVARCHAR(100) = NULL, @Unit3SalesPrice FLOAT = 0, @Unit3MRP FLOAT = 0,
+    @Unit2MinSalesRate FLOAT = 0, @Unit3MinSalesRate FLOAT = 0, @PrevProductBatchID INT = 0, @Location NVARCHAR(100) = NULL,
+    @BaseUnitMBarCode NVARCHAR(100) = NULL, @BaseUnitRemarks NVARCHAR(200) = NULL, @DisplayCost FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SP_ProductMaster @ProductID = @ProductID, @ShelfID = @ShelfID, @AutoBarcode = @AutoBarcode, @MannualBarcode = @MannualBarcode,
+        @WarehouseID = @WarehouseID, @MfgDate = @MfgDate, @ExpiryDate = @ExpiryDate, @BatchNo = @BatchNo, @BranchID = @BranchID,
+        @BrandID = @BrandID, @StdPurchasePrice = @StdPurchasePrice, @StdSalesPrice = @StdSalesPrice, @MRP = @MRP,
+        @MinSalePrice = @MinSalePrice, @ModelNumber = @ModelNumber, @Specification = @Specification, @UPCCode = @UPCCode,
+        @Packing = @Packing, @PackingUnitID = @PackingUnitID, @DefSalesUnitID = @DefSalesUnitID, @DefPurchaseUnitID = @DefPurchaseUnitID,
+        @DefReportUnitID = @DefReportUnitID, @OnlineStatus = @OnlineStatus, @IsActive = @IsActive, @OpeningStock = @OpeningStock,
+        @OpeningStockNOs = @OpeningStockNOs, @OpeningDate = @OpeningDate, @WarrantyPeriod = @WarrantyPeriod, @PartNumber = @PartNumber,
+        @RefItemID = @RefItemID, @RefItemName = @RefItemName, @MargingPerc = @MargingPerc, @LandingCost = @LandingCost,
+        @StockInNOs = @StockInNOs, @UserID = @UserID, @Unit2ID = @Unit2ID, @Unit2Qty = @Unit2Qty, @Unit2SalesPrice = @Unit2SalesPrice,
+        @SupplierLedgerID = @SupplierLedgerID, @PackingSlip = @PackingSlip, @Unit3ID = @Unit3ID, @Unit3Qty = @Unit3Qty,
+        @Unit2Barcode = @Unit2Barcode, @Unit3Barcode = @Unit3Barcode, @Unit3SalesPrice = @Unit3SalesPrice, @Location = @Location,
+        @BaseUnitRemarks = @BaseUnitRemarks, @DisplayCost = @DisplayCost
+END
+GO
+-- An item's header edited; returns its ProductID (0 when there is no such item in the branch).
+CREATE PROCEDURE SP_EditProducts
+    @nProductID INT = 0, @cProductCode NVARCHAR(50) = NULL, @cProductName NVARCHAR(250) = NULL, @nBranchID INT = 1,
+    @nProductGroupID INT = NULL, @nProductCategoryID INT = NULL, @cSupplyMethod NVARCHAR(50) = NULL, @cHSNCode NVARCHAR(50) = NULL,
+    @cCommodityCode NVARCHAR(50) = NULL, @lIsActive BIT = 1, @cItemAliasCode NVARCHAR(50) = NULL, @cItemAlias NVARCHAR(250) = NULL,
+    @cRemarks NVARCHAR(500) = NULL, @nBasicUnitID INT = NULL, @dStockMin FLOAT = 0, @dStockMax FLOAT = 0, @dReOrderLevel FLOAT = 0,
+    @dReOrderQty FLOAT = 0, @cItemNameinSecondLanguage NVARCHAR(250) = NULL, @nMargingPerc FLOAT = 0, @lCanSale BIT = 1,
+    @lCanPurchase BIT = 1, @cItemType NVARCHAR(50) = NULL, @nTransUserID INT = NULL, @nSupplierID INT = NULL,
+    @nTaxCategoryID INT = NULL, @cBatchCriteria NVARCHAR(50) = NULL, @ClsRawMaterial BIT = 0, @ClsFinishedGoods BIT = 0,
+    @ClsWeighingScale BIT = 0, @nUnitQty INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE Master_Products SET ProductCode = @cProductCode, ProductName = @cProductName, ProductGroupID = @nProductGroupID,
+        ProductCategoryID = @nProductCategoryID, SupplyMethod = @cSupplyMethod, HSNCode = @cHSNCode, CommodityCode = @cCommodityCode,
+        IsActive = ISNULL(@lIsActive, 1), ItemAliasCode = @cItemAliasCode, ItemAlias = @cItemAlias, Remarks = @cRemarks,
+        BasicUnitID = @nBasicUnitID, StockMin = @dStockMin, StockMax = @dStockMax, ReOrderLevel = @dReOrderLevel,
+        ReOrderQty = @dReOrderQty, ItemNameinSecondLanguage = @cItemNameinSecondLanguage, MargingPerc = @nMargingPerc,
+        CanSale = @lCanSale, CanPurchase = @lCanPurchase, ItemType = @cItemType, UserID = @nTransUserID, SupplierID = @nSupplierID,
+        TaxCategoryID = @nTaxCategoryID, BatchCriteria = @cBatchCriteria, isRawMaterial = @ClsRawMaterial,
+        IsFinishedGood = @ClsFinishedGoods, IsWeighingScale = @ClsWeighingScale, UnitQty = @nUnitQty
+    WHERE ProductID = @nProductID AND BranchID = @nBranchID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @nProductID ELSE 0 END
+END
+GO
+CREATE PROCEDURE SP_EditProductsGlobal
+    @nProductID INT = 0, @cProductCode NVARCHAR(50) = NULL, @cProductName NVARCHAR(250) = NULL, @nBranchID INT = 1,
+    @nProductGroupID INT = NULL, @nProductCategoryID INT = NULL, @cSupplyMethod NVARCHAR(50) = NULL, @cHSNCode NVARCHAR(50) = NULL,
+    @cCommodityCode NVARCHAR(50) = NULL, @lIsActive BIT = 1, @cItemAliasCode NVARCHAR(50) = NULL, @cItemAlias NVARCHAR(250) = NULL,
+    @cRemarks NVARCHAR(500) = NULL, @nBasicUnitID INT = NULL, @dStockMin FLOAT = 0, @dStockMax FLOAT = 0, @dReOrderLevel FLOAT = 0,
+    @dReOrderQty FLOAT = 0, @cItemNameinSecondLanguage NVARCHAR(250) = NULL, @nMargingPerc FLOAT = 0, @lCanSale BIT = 1,
+    @lCanPurchase BIT = 1, @cItemType NVARCHAR(50) = NULL, @nTransUserID INT = NULL, @nSupplierID INT = NULL,
+    @nTaxCategoryID INT = NULL, @cBatchCriteria NVARCHAR(50) = NULL, @ClsRawMaterial BIT = 0, @ClsFinishedGoods BIT = 0,
+    @ClsWeighingScale BIT = 0, @nUnitQty INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SP_EditProducts @nProductID, @cProductCode, @cProductName, @nBranchID, @nProductGroupID, @nProductCategoryID, @cSupplyMethod,
+        @cHSNCode, @cCommodityCode, @lIsActive, @cItemAliasCode, @cItemAlias, @cRemarks, @nBasicUnitID, @dStockMin, @dStockMax,
+        @dReOrderLevel, @dReOrderQty, @cItemNameinSecondLanguage, @nMargingPerc, @lCanSale, @lCanPurchase, @cItemType, @nTransUserID,
+        @nSupplierID, @nTaxCategoryID, @cBatchCriteria, @ClsRawMaterial, @ClsFinishedGoods, @ClsWeighingScale, @nUnitQty
+END
+GO
+-- A batch edited (prices, barcode, units by default); returns its ProductBatchID (0 when there is none).
+CREATE PROCEDURE SpEditIUProductsBatch_New_v15_Live
+    @ProductID INT = 0, @ProductBatchID INT = 0, @MannualBarcode NVARCHAR(100) = NULL, @WarehouseID INT = NULL, @ShelfID INT = NULL,
+    @BatchNo NVARCHAR(100) = NULL, @BranchID INT = 1, @BrandID INT = NULL, @StdPurchasePrice FLOAT = 0, @StdSalesPrice FLOAT = 0,
+    @MRP FLOAT = 0, @MinSalePrice FLOAT = 0, @Specification NVARCHAR(500) = NULL, @UserID INT = NULL, @IsActive BIT = 1,
+    @MfgDate DATETIME = NULL, @ExpiryDate DATETIME = NULL, @MargingPerc FLOAT = 0, @SupplierLedgerID INT = 0,
+    @VType NVARCHAR(20) = NULL, @MachineName NVARCHAR(100) = NULL, @Unit2ID INT = 0, @Unit2Qty FLOAT = 0, @AutoBarcode BIGINT = 0,
+    @Unit2SalesPrice FLOAT = 0, @Unit2MRP FLOAT = 0, @UnitMBarCode NVARCHAR(100) = NULL, @Unit3ID INT = 0, @Unit3Qty FLOAT = 0,
+    @Unit2Barcode NVARCHAR(100) = NULL, @Unit3Barcode NVARCHAR(100) = NULL, @Unit3SalesPrice FLOAT = 0, @Unit3MRP FLOAT = 0,
+    @Unit2MinSalesRate FLOAT = 0, @Unit3MinSalesRate FLOAT = 0, @BasicUnitID INT = NULL, @PrevBasicUnitID INT = NULL,
+    @DefSalesUnitID INT = NULL, @DefPurchaseUnitID INT = NULL, @DefReportUnitID INT = NULL, @Location NVARCHAR(100) = NULL,
+    @DisplayCost FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE Master_ProductBatch SET MannualBarcode = @MannualBarcode, BarCode = @MannualBarcode, WarehouseID = @WarehouseID,
+        ShelfID = @ShelfID, BatchNo = @BatchNo, BrandID = @BrandID, StdPurchasePrice = @StdPurchasePrice,
+        StdSalesPrice = @StdSalesPrice, MRP = @MRP, MinSalePrice = @MinSalePrice, Specification = @Specification, UserID = @UserID,
+        IsActive = ISNULL(@IsActive, 1), MfgDate = @MfgDate, ExpiryDate = @ExpiryDate, MargingPerc = @MargingPerc,
+        SupplierLedgerID = @SupplierLedgerID, UnitID = @BasicUnitID, DefSalesUnitID = @DefSalesUnitID,
+        DefPurchaseUnitID = @DefPurchaseUnitID, DefReportUnitID = @DefReportUnitID, Location = @Location, DisplayCost = @DisplayCost
+    WHERE ProductBatchID = @ProductBatchID AND ProductID = @ProductID AND BranchID = @BranchID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @ProductBatchID ELSE 0 END
+END
+GO
+CREATE PROCEDURE SP_ProductNotes_save
+    @ProductID INT, @BranchID INT = 1, @Notes1 NVARCHAR(500) = NULL, @Notes2 NVARCHAR(500) = NULL, @Notes3 NVARCHAR(500) = NULL,
+    @Notes4 NVARCHAR(500) = NULL, @Notes5 NVARCHAR(500) = NULL, @Notes6 NVARCHAR(500) = NULL, @Notes7 NVARCHAR(500) = NULL,
+    @Notes8 NVARCHAR(500) = NULL, @Notes9 NVARCHAR(500) = NULL, @Notes10 NVARCHAR(500) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM Master_ProductNotes WHERE ProductID = @ProductID AND BranchID = @BranchID
+    INSERT INTO Master_ProductNotes (ProductID, BranchID, Notes1, Notes2, Notes3, Notes4, Notes5, Notes6, Notes7, Notes8, Notes9, Notes10)
+    VALUES (@ProductID, @BranchID, @Notes1, @Notes2, @Notes3, @Notes4, @Notes5, @Notes6, @Notes7, @Notes8, @Notes9, @Notes10)
+    SELECT @ProductID
+END
+GO
+CREATE PROCEDURE SP_SelectProductNotes
+    @ProductID INT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT Notes1, Notes2, Notes3, Notes4, Notes5, Notes6, Notes7, Notes8, Notes9, Notes10
+    FROM Master_ProductNotes WHERE ProductID = @ProductID AND BranchID = @BranchID
+END
+GO
+CREATE PROCEDURE SP_DeleteProductNotes
+    @ProductID INT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM Master_ProductNotes WHERE ProductID = @ProductID AND BranchID = @BranchID
+END
+GO
+-- The last item code of the branch (the model makes the next one from it); '0' before the first.
+CREATE PROCEDURE Isp__GenerateProductCode
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 ProductCode FROM Master_Products WHERE BranchID = @BranchID AND ProductCode IS NOT NULL
+        AND ProductCode <> '' ORDER BY ProductID DESC), '0') AS ProductCode
+END
+GO
+-- The next auto barcode of the branch.
+CREATE PROCEDURE Isp__Products_GetNextProductCode
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(AutoBarcode), 0) + 1 FROM Master_ProductBatch WHERE BranchID = @BranchID
+END
+GO
+CREATE PROCEDURE Master_BatchCriteria_LoadToDropdown
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT BatchCriteriaID, BatchName, BatchCriteriaName FROM BatchCriteria ORDER BY BatchName
+END
+GO
+CREATE PROCEDURE SP_ERP_batchCriteria_SEL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT BatchCriteriaID, BatchName, BatchCriteriaName FROM BatchCriteria ORDER BY BatchName
+END
+GO
+-- The item search cache of the transaction forms (General.DT_Active_Items, then its sales and purchase views): one
+-- row a batch of the branch's active items with its basic unit, price, tax and the stock in @WarehouseID (0: all
+-- warehouses) from the inventory lines' stock in less out.
+CREATE PROCEDURE Isp__Products_GetForListForItemWise
+    @BranchID INT = 1, @decimalpoints INT = 2, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID AS ID, B.ProductBatchID, P.ProductCode, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName,
+        B.AutoBarcode, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode,
+        B.MannualBarcode AS SupplierCode, U.UnitName, 1 AS UnitConversion, U.UnitCode AS PrefixUnitwithQty,
+        ROUND(ISNULL(B.StdPurchasePrice, 0), @decimalpoints) AS Cost, ROUND(ISNULL(B.StdSalesPrice, 0), @decimalpoints) AS SalesPrice,
+        ROUND(ISNULL(B.MRP, 0), @decimalpoints) AS MRP, P.HSNCode AS HSN_Code, G.GroupName, C.ProductCategoryName AS CategoryName,
+        T.TaxCategoryName, ISNULL(T.SVatPerc, 0) AS TaxPerc, ISNULL(B.BrandID, 0) AS ManufacturerID, 0 AS Sales_LedgerID,
+        ISNULL(NULLIF(@WarehouseID, 0), ISNULL(B.WarehouseID, 1)) AS WarehouseID, W.WarehouseName,
+        ROUND(ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0), @decimalpoints) AS Stock,
+        P.BranchID AS systemID, P.RestrictSalePOS, P.RestirctPurchasePOS
+    FROM Master_Products P
+        JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+        LEFT JOIN WareHouses W ON W.WarehouseID = ISNULL(NULLIF(@WarehouseID, 0), ISNULL(B.WarehouseID, 1))
+    WHERE P.BranchID = @BranchID AND P.IsActive = 1
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+-- The item list (frmItemListSearch, the product description report): one row a batch of the branch's items.
+CREATE PROCEDURE Isp__Products_GetForList
+    @BranchID INT = 1, @decimalpoints INT = 2
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductName,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.AutoBarcode, G.GroupName,
+        C.ProductCategoryName AS CategoryName, U.UnitName, ROUND(ISNULL(B.StdPurchasePrice, 0), @decimalpoints) AS PurchasePrice,
+        ROUND(ISNULL(B.StdSalesPrice, 0), @decimalpoints) AS SalesPrice, ROUND(ISNULL(B.MRP, 0), @decimalpoints) AS MRP, P.HSNCode,
+        P.IsActive
+    FROM Master_Products P
+        JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+    WHERE P.BranchID = @BranchID
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Isp__Products_GetForListCentral
+    @BranchID INT = 1, @decimalpoints INT = 2
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_GetForList @BranchID, @decimalpoints
+END
+GO
+-- The item name combos: the branch's items, raw materials only when @isRawMateial.
+CREATE PROCEDURE Isp__Products_LoadToCombo
+    @BranchID INT = 1, @isRawMateial BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName AS Product, ProductName, ProductCode FROM Master_Products
+    WHERE BranchID = @BranchID AND (ISNULL(@isRawMateial, 0) = 0 OR isRawMaterial = 1)
+    ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE Isp__Products_LoadProductCodeToCombo
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductCode, ProductName FROM Master_Products WHERE BranchID = @BranchID ORDER BY ProductCode
+END
+GO
+-- One item's batches (or the batch of a barcode) with their prices and stock: the batch grid of the item master, read
+-- by its captions; Price2 and Price3 are the prices of the batch's second and third units, Avg Cost the mean cost of
+-- what came in (the purchase price before anything came in).
+CREATE PROCEDURE Isp__Products_SelectProductBatches
+    @BranchID INT = 1, @productid INT = 0, @barcode NVARCHAR(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.ProductBatchID AS ID, B.ProductID, B.ProductBatchID, B.ProductBatchID AS [Batch ID], B.BranchID,
+        ISNULL(B.WarehouseID, 1) AS WarehouseID, CAST(B.AutoBarcode AS NVARCHAR(50)) AS [Alpha Barcode],
+        ISNULL(B.MannualBarcode, '') AS Barcode, ISNULL(B.BatchNo, '') AS Batch, B.MfgDate AS [Mnf Date], B.ExpiryDate AS [Exp Date],
+        ISNULL(B.StdPurchasePrice, 0) AS [Pur Price], ISNULL(B.StdSalesPrice, 0) AS [Sales Price],
+        ISNULL(B.MinSalePrice, 0) AS [Minimum Sales Price], ISNULL(B.MRP, 0) AS MRP, ISNULL(B.DisplayCost, 0) AS [Display Cost],
+        ISNULL(B.OpeningStock, 0) AS Opening,
+        ISNULL((SELECT SPrice FROM Master_ProductUnits WHERE ProductBatchID = B.ProductBatchID ORDER BY ProductUnitID
+            OFFSET 1 ROWS FETCH NEXT 1 ROWS ONLY), 0) AS Price2,
+        ISNULL((SELECT SPrice FROM Master_ProductUnits WHERE ProductBatchID = B.ProductBatchID ORDER BY ProductUnitID
+            OFFSET 2 ROWS FETCH NEXT 1 ROWS ONLY), 0) AS Price3,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) AS Stock,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) * ISNULL(D.CostPerItem, 0)) / SUM(D.StockIn) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID AND D.StockIn > 0), ISNULL(B.StdPurchasePrice, 0))
+            AS [Avg Cost],
+        ISNULL(B.Specification, '') AS Specification, B.IsActive AS [Is Active], B.BrandID,
+        ISNULL(B.DefSalesUnitID, 0) AS [Def Sales Unit ID], ISNULL(B.DefPurchaseUnitID, 0) AS [Def Purchase Unit ID],
+        ISNULL(B.DefReportUnitID, 0) AS [Def Report Unit ID],
+        ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.StdPurchasePrice, 0) AS PurchaseRate, B.ShelfID AS RackID,
+        ISNULL(P.ReOrderLevel, 0) AS AlertQty,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) AS Balance,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) * ISNULL(B.StdPurchasePrice, 0) AS StockValue,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = B.BranchID), 0) * ISNULL(B.StdPurchasePrice, 0)
+            * (1 + ISNULL(T.PVatPerc, 0) / 100) AS NetStockValue,
+        ISNULL(T.SVatPerc, 0) AS TaxRate, ISNULL(B.StdSalesPrice, 0) AS WHRate, '' AS UQC, 0 AS AltUQCBalance,
+        1 AS StockConversionRate, 0 AS AltRate, B.Location
+    FROM Master_ProductBatch B
+        JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+    WHERE B.BranchID = @BranchID AND (B.ProductID = @productid OR (@barcode IS NOT NULL AND (CAST(B.AutoBarcode AS NVARCHAR(50)) = @barcode
+        OR B.MannualBarcode = @barcode)))
+    ORDER BY B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Isp__Products_SelectProductFromBarcode
+    @BranchID INT = 1, @barcode NVARCHAR(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_SelectProductBatches @BranchID = @BranchID, @productid = -1, @barcode = @barcode
+END
+GO
+-- The item lookups of the transaction forms (by name or code, by barcode or item code, by warehouse): one row a batch
+-- (a unit of a batch when the lookup is by a unit's barcode) with what the forms put on the line. A lookup without a
+-- search text lists every item of the branch.
+CREATE PROCEDURE SP_ERP_Products_SEL
+    @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
+    @IncludeSearchItemAlias_ItemName2 BIT = 0, @Barcode NVARCHAR(100) = NULL, @PCode NVARCHAR(100) = NULL,
+    @WarehouseID NVARCHAR(20) = NULL, @ProductBatchID INT = NULL, @isRawMaterial BIT = NULL,
+    @isFinishedGood BIT = NULL, @ProductName NVARCHAR(250) = NULL, @SearchUsingProductCode BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @wh INT
+    SET @wh = CAST(ISNULL(NULLIF(@WarehouseID, ''), '0') AS INT)
+    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName, P.ItemAlias,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchCode, B.BatchNo,
+        ISNULL(PU.BarCode, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50)))) AS Barcode, B.AutoBarcode,
+        P.HSNCode AS HSN, ISNULL(PU.UnitID, P.BasicUnitID) AS UnitID, U.UnitName, U.UnitCode,
+        ISNULL(PU.MultiFactor, 1) AS Qty, ISNULL(PU.MultiFactor, 1) AS UnitCount,
+        ISNULL(NULLIF(@wh, 0), ISNULL(B.WarehouseID, 1)) AS WarehouseID, W.WarehouseName, C.ProductCategoryName AS CategoryName,
+        G.GroupName, B.ExpiryDate, B.MfgDate, ISNULL(B.StdPurchasePrice, 0) AS GRate, ISNULL(B.StdPurchasePrice, 0) AS CostPrice,
+        ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.StdSalesPrice, 0) AS SalesRate,
+        CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * ISNULL(PU.MultiFactor, 1) END AS UnitPrice,
+        ISNULL(B.MRP, 0) AS MRP, ISNULL(B.MinSalePrice, 0) AS MinSalePrice, B.Location, ISNULL(P.IsWeighingScale, 0) AS IsWhiging,
+        P.TaxCategoryID, T.TaxCategoryName AS TaxCategory, T.TaxCategoryName AS GSTCategory, ISNULL(T.SVatPerc, 0) AS GSTPercentage,
+        ISNULL(T.SVatPerc, 0) AS SVatPerc, ISNULL(T.PVatPerc, 0) AS PVatPerc, B.Specification AS Features, B.BrandID,
+        CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty
+    FROM Master_Products P
+        JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND @Barcode IS NOT NULL AND @Barcode <> ''
+            AND PU.BarCode = @Barcode
+        LEFT JOIN Master_Units U ON U.UnitID = ISNULL(PU.UnitID, P.BasicUnitID)
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+        LEFT JOIN WareHouses W ON W.WarehouseID = ISNULL(NULLIF(@wh, 0), ISNULL(B.WarehouseID, 1))
+    WHERE P.BranchID = @BranchID AND P.IsActive = 1
+        AND (@ProductBatchID IS NULL OR B.ProductBatchID = @ProductBatchID)
+        AND (@isRawMaterial IS NULL OR @isRawMaterial = 0 OR P.isRawMaterial = 1)
+        AND (@isFinishedGood IS NULL OR @isFinishedGood = 0 OR P.IsFinishedGood = 1)
+        AND (ISNULL(@Barcode, '') = '' AND ISNULL(@PCode, '') = ''
+            OR (@Barcode <> '' AND (CAST(B.AutoBarcode AS NVARCHAR(50)) = @Barcode OR B.MannualBarcode = @Barcode OR PU.BarCode = @Barcode))
+            OR (@PCode <> '' AND P.ProductCode = @PCode))
+        AND (ISNULL(@ProductNameOrCode, '') = ''
+            OR (@SearchByCode = 1 AND P.ProductCode LIKE @ProductNameOrCode + '%')
+            OR (ISNULL(@SearchByCode, 0) = 0 AND P.ProductName LIKE '%' + @ProductNameOrCode + '%')
+            OR (@SEARCHBYCODEANDNAME = 1 AND (P.ProductCode LIKE @ProductNameOrCode + '%' OR P.ProductName LIKE '%' + @ProductNameOrCode + '%'))
+            OR (@IncludeSearchItemAlias_ItemName2 = 1 AND (P.ItemAlias LIKE '%' + @ProductNameOrCode + '%'
+                OR P.ItemNameinSecondLanguage LIKE '%' + @ProductNameOrCode + '%')))
+        AND (ISNULL(@ProductName, '') = ''
+            OR (ISNULL(@SearchUsingProductCode, 0) = 0 AND P.ProductName LIKE '%' + @ProductName + '%')
+            OR (@SearchUsingProductCode = 1 AND P.ProductCode LIKE @ProductName + '%'))
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+-- The item master's view (frmMasterViewAdvanced, Products): the branch's items with what the edit form is opened with.
+CREATE PROCEDURE VFastPro_SelectAllProducts
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, P.ProductCode, P.ProductName, P.ProductGroupID, G.GroupName, P.ProductCategoryID,
+        C.ProductCategoryName AS CategoryName, P.BasicUnitID, U.UnitName, ISNULL(P.StockMin, 0) AS StockMin,
+        ISNULL(P.StockMax, 0) AS StockMax, P.IsActive, ISNULL(P.ReOrderLevel, 0) AS ReOrderLevel, ISNULL(P.ReOrderQty, 0) AS ReOrderQty,
+        ISNULL(P.CanSale, 0) AS CanSale, ISNULL(P.CanPurchase, 0) AS CanPurchase, ISNULL(P.CanManufacture, 0) AS CanManufacture,
+        P.ItemAlias, P.CommodityCode, ISNULL(P.TaxCategoryID, 0) AS TaxProfileID, T.TaxCategoryName, P.ItemType,
+        P.BatchCriteria, P.HSNCode, P.ItemNameinSecondLanguage, ISNULL(P.isRawMaterial, 0) AS isRawMaterial,
+        ISNULL(P.IsFinishedGood, 0) AS IsFinishedGood, ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale,
+        ISNULL(P.MargingPerc, 0) AS MargingPerc, P.SupplyMethod, ISNULL(P.UnitQty, 0) AS UnitQty,
+        ISNULL(P.PackingSlip, 0) AS PackingSlip
+    FROM Master_Products P
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+    WHERE P.BranchID = @BranchID
+    ORDER BY P.ProductName
+END
+GO
