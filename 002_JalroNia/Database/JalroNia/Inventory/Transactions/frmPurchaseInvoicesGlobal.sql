@@ -1,0 +1,16 @@
+-- frmPurchaseInvoicesGlobal: as InvTransMaster_Check_RefNo (frmPurchaseInvoice.sql), the voucher number of the
+-- supplier's purchase that already carries the bill number, 0 when none.
+CREATE PROCEDURE Check_Invoice @BranchID BIGINT, @PartyCode BIGINT, @InvoiceNo NVARCHAR(50), @FinancialYearID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC InvTransMaster_Check_RefNo @BRANCHID = @BranchID, @ACCLEDGERID = @PartyCode, @REFNO = @InvoiceNo, @FYID = @FinancialYearID
+END
+GO
+CREATE PROCEDURE Pro_UpdateCSAvgpurchaseCost @BRANCHID BIGINT, @IngTransactionID BIGINT, @CallFromStockPosting INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SP_SetAvgPurchaseCost @BranchID = @BRANCHID, @ID = @IngTransactionID, @LedgerID = 0
+END
+GO
