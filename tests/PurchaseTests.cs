@@ -1,0 +1,90 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The purchase side's data path as the purchase screens join it: the header through
+    // InventoryTransactionMaster.SaveMaster, each line through InventoryTransactionsDetails.SaveDetails, and the
+    // checks and links the screens make against the saved purchases.
+    public class PurchaseTests
+    {
+        static long Product(string name)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, '" + name + "', '" + name + "')");
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+        }
+
+        // frmPurchaseInvoice keeps the supplier's bill number in PurchaseInvoiceNumber and the goods receipt (or return)
+        // note it was made from in DeliveryNoteNumber.
+        static long Save(long id, string type, string number, long supplier, string bill, string note, params (long product, double qty, double rate)[] lines)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                InvTransactionMasterID = id, VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number,
+                TransactionDate = DateTime.Today, LedgerID = supplier, PartyName = "Supplier " + supplier,
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, PurchaseInvoiceNumber = bill, DeliveryNoteNumber = note,
+                StockUpdate = true
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+            long master = m.SaveMaster();
+            var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
+            foreach (var l in lines)
+            {
+                d.ProductID = d.ProductBatchID = l.product;
+                d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                Assert.True(d.SaveDetails() > 0);
+            }
+            return master;
+        }
+
+        static double Stock(long product) =>
+            Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductID = " + product));
+
+        static object Scalar(string proc, params object[] args)
+        {
+            var p = new object[args.Length / 2, 2];
+            for (int i = 0; i < args.Length; i++) p[i / 2, i % 2] = args[i];
+            return ZenbeVia.DB.ExecuteScalar_SP(proc, p);
+        }
+
+        [Fact]
+        public void APurchaseBringsItsStockInTakesItsBillNumberOnceAndItsReturnTakesStockOut()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                long pen = Product("Pen PU"), ink = Product("Ink PU");
+                long id = Save(0, "PUR", "501", 41, "B-77", "G-5", (pen, 10, 2), (ink, 5, 3));
+                Assert.True(id > 0);
+                Assert.Equal((10.0, 5.0), (Stock(pen), Stock(ink)));
+
+                // The bill number is the supplier's: a second entry of it names the voucher that has it (frmPurchaseInvoice
+                // and frmPurchaseInvoicesGlobal refuse it), another supplier's is free.
+                long fy = ZenbeVia.General.FINANCIALYEARID;
+                Assert.Equal(501L, Convert.ToInt64(Scalar("InvTransMaster_Check_RefNo", "@BRANCHID", 1, "@ACCLEDGERID", 41, "@REFNO", "B-77", "@FYID", fy)));
+                Assert.Equal(501L, Convert.ToInt64(Scalar("Check_Invoice", "@BranchID", 1, "@PartyCode", 41, "@InvoiceNo", "B-77", "@FinancialYearID", fy)));
+                Assert.Equal(0L, Convert.ToInt64(Scalar("InvTransMaster_Check_RefNo", "@BRANCHID", 1, "@ACCLEDGERID", 42, "@REFNO", "B-77", "@FYID", fy)));
+                // The goods receipt note it was made from is invoiced now.
+                object[,] grn = { { "@InvNumber", "G-5" }, { "@BranchID", 1 }, { "@VType", "PUR" } };
+                Assert.Equal("501", ZenbeVia.DB.ExecuteQuery_SP("usp_GRN_DG", grn).Tables[0].Rows[0]["InvNumber"].ToString());
+
+                // Edited: the lines are saved again, and the stock follows.
+                Assert.Equal(id, Save(id, "PUR", "501", 41, "B-77", "G-5", (pen, 12, 2.5)));
+                Assert.Equal((12.0, 0.0), (Stock(pen), Stock(ink)));
+                object[,] rate = { { "ProductId", pen }, { "Date", DateTime.Today }, { "BranchID", 1 }, { "warehouseID", 1 } };
+                Assert.Equal(2.5, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery_SP("SP_GetProductRateForGivenDate", rate).Tables[0].Rows[0]["Cost"]));
+
+                // A return of part of it, made from a goods return note, takes that much out; the note is then used.
+                Assert.True(Save(0, "PRN", "61", 41, "", "R-9", (pen, 4, 2.5)) > 0);
+                Assert.Equal(8.0, Stock(pen));
+                object[,] grr = { { "@SRETURN_INVENTORY_NO", "R-9" }, { "@nCompanyID", 1 }, { "@FINAL", "RET" } };
+                Assert.Equal("Purchase Return 61", ZenbeVia.DB.ExecuteQuery_SP("GetGRRnDetails", grr).Tables[0].Rows[0]["NarrationID"].ToString());
+            }
+        }
+    }
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The stock side's jobs through the models and forms the program joins them with: branch transfers waiting in the
+    // main window's approval panel, and the item load request.
+    public class StockTests
+    {
+        // A form's own controls and handlers, from the form class that declares them.
+        static Type Declaring(object o, string name)
+        {
+            Type t = o.GetType();
+            while (t.GetMember(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly).Length == 0)
+                t = t.BaseType;
+            return t;
+        }
+
+        internal static object Field(object o, string name) =>
+            Declaring(o, name).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+
+        internal static void Call(object o, string name, params object[] args) =>
+            Declaring(o, name).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(o, args);
+
+        // A voucher head as the transfer screens fill it (frmBranchTransfer.SaveInvTranMaster_CurrentBranch).
+        internal static long SaveMaster(string type, string number, long toBranch, double total)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, BranchID = 1,
+                RefBranchID = (int)toBranch, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
+                TransactionDate = DateTime.Today, GrandTotal = total, StockUpdate = true
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+            return m.SaveMaster();
+        }
+
+        [Fact]
+        public void ABranchTransferOutWaitsInTheMainWindowsPanelUntilItIsAccepted()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST2', 'Stock Town')");
+                long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                string from = ZenbeVia.DB.ExecuteScalar("SELECT BranchName FROM Branch WHERE BranchID = 1").ToString();
+                long bto = SaveMaster("BTO", "7101", town, 250);
+                Assert.True(bto > 0);
+
+                var main = new JalroNia.frmMain("admin");
+                main.Show();
+                FormTests.Pump();
+                Func<DataRow[]> pending = () =>
+                {
+                    ((Control)Field(main, "pnlBTO")).Visible = true;
+                    Call(main, "ShowPendingBTOAndOtherTrans");
+                    var rows = (((DataGridView)Field(main, "dgvPendingBTO")).DataSource as DataTable)?.Rows.Cast<DataRow>();
+                    return (rows ?? Enumerable.Empty<DataRow>()).Where(r => r["BTO No"].ToString() == "7101").ToArray();
+                };
+                DataRow row = pending().Single();
+                Assert.Equal((1L, from, town, 250.0), (Convert.ToInt64(row["Ho Branch ID"]), row["Ho Branch Name"].ToString(),
+                    Convert.ToInt64(row["BranchID"]), Convert.ToDouble(row["Amount"])));
+                Assert.True(((Control)Field(main, "btnPendingBTO")).Visible);
+
+                // Accepted in the receiving branch (frmBranchTransfer's approve menu): it leaves the panel, and the
+                // approval label names who accepted it.
+                ZenbeVia.General.USERID = 1;
+                Assert.True(new InventoryTransactionMaster().AcceptOrRejectTransactions(bto, "Accept", ""));
+                Assert.Empty(pending());
+                DataRow by = new InventoryTransactionMaster().SelectApproveRejectTransactionUsers(bto).Tables[0].Rows[0];
+                Assert.Equal(("Accept", "admin"), (by["StatusText"].ToString(), by["UserName"].ToString()));
+                main.Hide();
+                GC.SuppressFinalize(main);
+            });
+        }
+    
+        // Runs a step that ends in a message box (General.ShowMessageBox) and closes the box as its OK would.
+        internal static void Answered(Action step)
+        {
+            using (new System.Threading.Timer(_ =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    f.BeginInvoke((Action)f.Close);
+            }, null, 500, 500))
+                step();
+        }
+
+        [Fact]
+        public void AnItemLoadRequestIsSavedWithTheQuantitiesAskedAndReadBackForItsDispatch()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Van Store', 1)");
+                long van = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                foreach (var (name, price) in new[] { ("Soap IL", 12.0), ("Rice IL", 40.0) })
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, '" + name + "', '" + name + "')");
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice) SELECT MAX(ProductID), 1, 1, " + price + " FROM Master_Products");
+                }
+                var form = new JalroNia.Inventory.Transactions.frmVANItemLoadRequest();
+                form.Show();
+                FormTests.Pump();
+                ((ComboBox)Field(form, "cbWarehouse")).SelectedValue = (int)van;
+                string number = ((Control)Field(form, "txtVrNumber")).Text;
+                Call(form, "btnLoad_Click", null, EventArgs.Empty);
+                var items = (DataTable)((DataGridView)Field(form, "dgvItems")).DataSource;
+                Func<string, DataRow> item = name => items.Rows.Cast<DataRow>().Single(r => r["Product"].ToString() == name);
+
+                // Nothing asked for: the form says so and saves nothing.
+                Answered(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Empty(ZenbeVia.DB.ExecuteQuery("SELECT * FROM tb_InvTransactionMaster WHERE VoucherType = 'StockTransferIn' AND VoucherNumber = '" + number + "'").Tables[0].Rows);
+
+                item("Soap IL")["Quantity"] = 6;
+                item("Rice IL")["Quantity"] = 2;
+                Answered(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT InvTransactionMasterID FROM tb_InvTransactionMaster WHERE VoucherType = 'StockTransferIn' AND VoucherNumber = '" + number + "'"));
+                form.Close();
+
+                // The dispatch against it (frmsSalesToDamage, frmStockTransaction) reads its lines, and the reference
+                // number check finds it still pending; it moved no stock.
+                var lines = new InventoryTransactionMaster().LoadItemLoadRequestDetails(id).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (r["Product"].ToString(), Convert.ToDouble(r["Quantity"]), Convert.ToDouble(r["ItemRate"]), Convert.ToInt64(r["FromGoDownID"])));
+                Assert.Equal(new[] { ("Soap IL", 6.0, 12.0, van), ("Rice IL", 2.0, 40.0, van) }, lines.OrderByDescending(l => l.Item3 < 20).ToArray());
+                object[,] refNo = { { "@REFNO", number }, { "@BRANCHID", 1 }, { "@COMPANYID", "1" } };
+                Assert.Equal("Pending", ZenbeVia.DB.ExecuteQuery_SP("spGETILRINFO", refNo).Tables[0].Rows[0]["STATUS"].ToString());
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + id + " AND (StockIn <> 0 OR StockOut <> 0)")));
+                // The stock transfer that loads the van issues it.
+                long transfer = SaveMaster("STJ", "7102", 0, 0);
+                new InventoryTransactionMaster().InsertConvertedILRSTTransactions(1, transfer, id);
+                Assert.Equal("Issued", ZenbeVia.DB.ExecuteQuery_SP("spGETILRINFO", refNo).Tables[0].Rows[0]["STATUS"].ToString());
+            });
+        }
+    }
+}
