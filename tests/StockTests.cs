@@ -142,5 +142,74 @@ namespace JalroNia.Tests
                 Assert.Equal("Issued", ZenbeVia.DB.ExecuteQuery_SP("spGETILRINFO", refNo).Tables[0].Rows[0]["STATUS"].ToString());
             });
         }
-    }
+    
+        // A stock journal as frmOpeningStock, frmStockTransaction and frmStockAdjusters save it: the head with the
+        // warehouse, one line a product batch in that warehouse.
+        static long Journal(string type, string number, long warehouse, params (long batch, double qty, double rate)[] lines)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, BranchID = 1,
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, TransactionDate = DateTime.Today,
+                FromWarehouseID = warehouse, GrandTotal = lines.Sum(l => l.qty * l.rate), StockUpdate = true
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+            long id = m.SaveMaster();
+            var d = new InventoryTransactionsDetails { InvTransactionMasterID = id, VoucherType = type, StockUpdate = true, WareHouseID = warehouse };
+            foreach (var l in lines)
+            {
+                if (type == "OAS")   // frmOpeningStock.ResetProductQuantity, before each line
+                    ZenbeVia.DB.ExecuteScalar_SP("CheckProductAailability", new object[,] { { "@BatchID", l.batch }, { "@BranchID", 1 } });
+                d.ProductBatchID = l.batch;
+                d.ProductID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT ProductID FROM Master_ProductBatch WHERE ProductBatchID = " + l.batch));
+                d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                Assert.True(d.SaveDetails() > 0);
+            }
+            return id;
+        }
+
+        static double Stock(long batch, long warehouse) => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
+            "SELECT ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductBatchID = " + batch + " AND WareHouseID = " + warehouse));
+
+        [Fact]
+        public void OpeningStockDamageExcessShortageAndACountsAdjustmentMoveTheWarehousesStock()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Back Store', 1)");
+                long store = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                var batch = new long[2];
+                foreach (var (i, name) in new[] { (0, "Soap SJ"), (1, "Rice SJ") })
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, '" + name + "', '" + name + "')");
+                    // The item master keeps an opening quantity of 5 on the batch until the opening stock voucher enters it.
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, OpeningStock) SELECT MAX(ProductID), 1, 1, 5 FROM Master_Products");
+                    batch[i] = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductBatchID) FROM Master_ProductBatch"));
+                }
+                long opening = Journal("OAS", "801", store, (batch[0], 20, 3), (batch[1], 10, 30));
+                Assert.Equal((20.0, 10.0), (Stock(batch[0], store), Stock(batch[1], store)));
+                Assert.Equal(0.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT SUM(OpeningStock) FROM Master_ProductBatch WHERE ProductBatchID IN (" + batch[0] + ", " + batch[1] + ")")));
+                // With SetAvgPurchaseCostWithStdPurRate the batches take the rate they came in at.
+                ZenbeVia.DB.ExecuteScalar_SP("SP_SetAvgPurchaseCost", new object[,] { { "@BranchID", 1 }, { "@ID", opening }, { "@LedgerID", 0 } });
+                Assert.Equal(3.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT StdPurchasePrice FROM Master_ProductBatch WHERE ProductBatchID = " + batch[0])));
+
+                Journal("205", "802", store, (batch[0], 2, 3));     // damage
+                Journal("2016", "803", store, (batch[1], 1, 30));   // excess
+                Journal("312", "804", store, (batch[1], 3, 30));    // shortage
+                Assert.Equal((18.0, 8.0), (Stock(batch[0], store), Stock(batch[1], store)));
+
+                // A stock count: one soap more than the book, two rice fewer; the variance report shows both.
+                Journal("StSE", "805", store, (batch[0], 1, 3));
+                Journal("StSS", "806", store, (batch[1], 2, 30));
+                Assert.Equal((19.0, 6.0), (Stock(batch[0], store), Stock(batch[1], store)));
+                object[,] period = { { "@BranchID", 1 }, { "@WarehouseID", store }, { "@DateFrom", DateTime.Today }, { "@DateTo", DateTime.Today } };
+                var report = ZenbeVia.DB.ExecuteQuery_SP("spReport_StockAdjustment", period).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (r["Product"].ToString(), Convert.ToDouble(r["Excess"]), Convert.ToDouble(r["Shortage"]), Convert.ToDouble(r["Value"])));
+                Assert.Equal(new[] { ("Soap SJ", 1.0, 0.0, 3.0), ("Rice SJ", 0.0, 2.0, -60.0) }, report.ToArray());
+            }
+        }
+}
 }

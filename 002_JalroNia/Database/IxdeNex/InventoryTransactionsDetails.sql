@@ -1,11 +1,17 @@
 -- IxdeNex.Transaction.InventoryTransactionsDetails: the voucher lines (tb_InvTransactionDetails). Each line's stock
 -- movement is kept in StockIn/StockOut, worked out from its voucher type as the reports name them (sales SAL and
 -- purchase returns PRN go out, sales returns SLR and purchases PUR come in) when the voucher updates stock.
+-- The stock vouchers under the codes their screens save them with: damage (205, DmgStockJournal), shortage (312,
+-- ShtStockJournal) and a stock count's shortage (StSS, SHORTAGE) go out, as a branch transfer out (BTO) does from the
+-- sending branch; opening stock (OAS, OpSt, OPENINGSTOCK), excess (2016, ExsStockJournal) and a count's excess (StSE,
+-- EXCESS) come in, as a branch transfer in (BTI) does in the receiving branch.
 CREATE FUNCTION fn_InvStockDirection (@VoucherType NVARCHAR(50))
 RETURNS INT
 AS
 BEGIN
-    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN') THEN -1 WHEN @VoucherType IN ('SLR', 'PUR') THEN 1 ELSE 0 END
+    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN', '205', 'DmgStockJournal', '312', 'ShtStockJournal', 'StSS', 'SHORTAGE', 'BTO') THEN -1
+        WHEN @VoucherType IN ('SLR', 'PUR', 'OAS', 'OpSt', 'OPENINGSTOCK', '2016', 'ExsStockJournal', 'StSE', 'EXCESS', 'BTI') THEN 1
+        ELSE 0 END
 END
 GO
 -- The empty line and serial tables that AddRow fills (columns as AddRow names them).
