@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using IxdeNex.Transaction;
 using Xunit;
@@ -19,7 +20,11 @@ namespace JalroNia.Tests
 
         // frmPurchaseInvoice keeps the supplier's bill number in PurchaseInvoiceNumber and the goods receipt (or return)
         // note it was made from in DeliveryNoteNumber.
-        static long Save(long id, string type, string number, long supplier, string bill, string note, params (long product, double qty, double rate)[] lines)
+        static long Save(long id, string type, string number, long supplier, string bill, string note, params (long product, double qty, double rate)[] lines) =>
+            Save(id, type, number, supplier, bill, note, lines.Select(l => (l.product, l.qty, l.rate, 0L)).ToArray());
+
+        // A line taken from a purchase order names the order's line (POTransDetailID).
+        static long Save(long id, string type, string number, long supplier, string bill, string note, (long product, double qty, double rate, long order)[] lines)
         {
             var m = new InventoryTransactionMaster
             {
@@ -36,6 +41,7 @@ namespace JalroNia.Tests
                 d.ProductID = d.ProductBatchID = l.product;
                 d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                d.POTransDetailID = l.order;
                 Assert.True(d.SaveDetails() > 0);
             }
             return master;
@@ -86,5 +92,46 @@ namespace JalroNia.Tests
                 Assert.Equal("Purchase Return 61", ZenbeVia.DB.ExecuteQuery_SP("GetGRRnDetails", grr).Tables[0].Rows[0]["NarrationID"].ToString());
             }
         }
-    }
+    
+        [Fact]
+        public void APurchaseOrderIsPutInTransitOnItsScreenAndThePurchaseMadeFromItLeavesTheRestPending()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                // The states the company set up for its orders.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (1, 'Ordered')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (2, 'In Transit')");
+                long pen = Product("Pen PO"), ink = Product("Ink PO");
+                long order = Save(0, "PO", "301", 43, "", "", (pen, 10, 2), (ink, 4, 3));
+                Assert.True(order > 0);
+                Assert.Equal(0.0, Stock(pen));   // an order moves no stock
+
+                var form = new JalroNia.Inventory.Transactions.frmPurchaseOrders("PO", "", "", "New", "Purchase Order");
+                form.Show();
+                FormTests.Pump();
+                var status = (ComboBox)StockTests.Field(form, "cbStatus");
+                Assert.Equal(2, status.Items.Count);
+                ((Control)StockTests.Field(form, "txtVrNumber")).Text = "301";
+                status.SelectedValue = 2;
+                StockTests.Call(form, "btnChangeStatus_Click", null, EventArgs.Empty);
+                status.SelectedIndex = -1;
+                StockTests.Call(form, "GetInvoiceStatus");
+                Assert.Equal("In Transit", status.Text);
+                form.Close();
+
+                // The purchase of 8 pens made from the order: 2 pens and all the ink stay pending.
+                var lines = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(order).Tables[0].Rows.Cast<DataRow>().ToArray();
+                long penLine = Convert.ToInt64(lines.Single(r => Convert.ToInt64(r["ProductID"]) == pen)["InvTransDetailID"]);
+                Assert.True(Save(0, "PUR", "502", 43, "B-78", "", new[] { (pen, 8.0, 2.0, penLine) }) > 0);
+                Assert.Equal(8.0, Stock(pen));
+                var pending = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(order).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["PendingQty"])));
+                Assert.Equal(new[] { (pen, 2.0), (ink, 4.0) }, pending.ToArray());
+            });
+        }
+}
 }
