@@ -101,6 +101,7 @@ namespace JalroNia.Tests
 
                 // The salary slip and the salary report read the figures saved.
                 DataRow slip = Query("gen_GetSalarySlip", new object[,] { { "iBRANCHID", Branch }, { "dFromDate", from }, { "dToDate", to }, { "iEmpID", anu } }).Rows[0];
+                Assert.Equal("My Company", slip["CompName"]);
                 Assert.Equal(30000.0, Convert.ToDouble(slip["Basic"]));
                 Assert.Equal(5000.0, Convert.ToDouble(slip["HRA"]));
                 Assert.Equal(Math.Round(34000 - 60000 / 31.0, 2), Math.Round(Convert.ToDouble(slip["NetPay"]), 2));

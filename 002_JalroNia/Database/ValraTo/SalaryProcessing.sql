@@ -194,7 +194,7 @@ CREATE PROCEDURE gen_GetSalarySlip
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT CAST('' AS NVARCHAR(200)) AS CompName, e.EmployeeName AS EmpName,
+    SELECT (SELECT TOP 1 CompanyName FROM Company WHERE ParentID IS NULL ORDER BY id DESC) AS CompName, e.EmployeeName AS EmpName,
         ISNULL(g.DesignationName, '') AS Designation, ISNULL(c.CostCentreName, '') AS DeptName,
         SUM(d.Basic) AS Basic, SUM(d.DA) AS HRA, SUM(d.Bonus) AS Conveyance, SUM(d.incentive) AS Personal,
         SUM(d.PF) AS PF, SUM(d.ESI) AS ESI, SUM(d.SPDeduction) AS ProfTax, SUM(d.OtherCut) AS IncomeTax,

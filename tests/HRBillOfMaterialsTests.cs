@@ -1,0 +1,63 @@
+using System;
+using System.Data;
+using System.Linq;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // A product's bill of materials through IxdeNex.Transaction.BillofMaterials as frmBillofMaterials saves and loads it,
+    // what the production's "Load From BOM" reads, and the BOM report (spRptBOM).
+    public class HRBillOfMaterialsTests
+    {
+        static int Item(string code, string name, int unit)
+        {
+            var item = new IxdeNex.Masters.Products { ProductCode = code, ProductName = name, BasicUnitID = unit, BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+            Assert.True(item.SaveProducts() > 0);
+            return (int)item.ProductID;
+        }
+
+        static bool Save(int bomID, int product, double qty, int unit, params (int Product, double Qty)[] materials)
+        {
+            int id = new BillofMaterials { BomMasterID = bomID, BomName = "F1", ProductID = product, Qty = qty, Remarks = "" }.SaveMaster();
+            return id > 0 && materials.All(m => new BillofMaterials { BomMasterID = id, ProductID = m.Product, Qty = m.Qty, UnitID = unit, PURate = 2, Total = 2 * m.Qty, MaterialStatus = "10" }.SaveDetails() > 0);
+        }
+
+        [Fact]
+        public void ABillIsSavedReloadedEditedAndReportedForItsProduct()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 31;
+                int kg = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KGB", UnitName = "Kg" }.Save();
+                int bread = Item("BR", "BREAD", kg), flour = Item("FL", "FLOUR", kg), yeast = Item("YE", "YEAST", kg);
+
+                // 10 breads from 5 flour and 1 yeast; a second bill for bread is refused.
+                Assert.True(Save(0, bread, 10, kg, (flour, 5), (yeast, 1)));
+                Assert.False(Save(0, bread, 1, kg, (flour, 1)));
+                var bom = new BillofMaterials { ProductID = bread };
+                DataRow master = bom.LoadBillofMaster().Tables[0].Rows[0];
+                Assert.Equal(10.0, Convert.ToDouble(master["Qty"]));
+                bom.BomMasterID = Convert.ToInt32(master["BomMasterID"]);
+                Assert.Equal(new[] { "FLOUR", "YEAST" }, bom.LoadBillofDetails().Tables[0].Rows.Cast<DataRow>().Select(r => (string)r["ProductName"]));
+
+                // Saved again (the form's edit), the lines are replaced, not added.
+                Assert.True(Save(bom.BomMasterID, bread, 20, kg, (flour, 9)));
+                DataTable lines = bom.LoadBillofDetailsByProductID(false).Tables[0];
+                Assert.Equal("FLOUR", lines.Rows.Cast<DataRow>().Single()["ProductName"]);
+                Assert.Equal(9.0, Convert.ToDouble(lines.Rows[0]["inv_StockProduct_Qty"]));
+                Assert.Equal(20.0, Convert.ToDouble(bom.SelectFinishedProductQuantity(bread).Tables[0].Rows[0]["ManufactureQty"]));
+
+                DataTable report = ZenbeVia.DB.ExecuteQuery_SP("spRptBOM", new object[,] { { "BranchID", 31 }, { "IsKit", false }, { "ProductID", 0 } }).Tables[0];
+                Assert.Equal("BREAD", report.Rows.Cast<DataRow>().Single()["ProductName"]);
+                Assert.Equal("FLOUR", report.Rows[0]["IngredientName"]);
+                Assert.Equal("Kg", report.Rows[0]["UOM"]);
+
+                Assert.Equal(1, bom.Delete());
+                Assert.Empty(bom.LoadBillofMaster().Tables[0].Rows);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
