@@ -75,6 +75,10 @@ namespace JalroNia.Tests
                 Assert.Equal(2, Query("spHREmpLeaveEntryDetails_SelectByMasterID", new object[,] { { "@vEmpLeaveEntryMasterID", master }, { "@vBranchID", Branch } }).Rows.Count);
                 Assert.True(Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("Hr_employee_Loan_details_insert", new object[,] { { "BRANCHID", Branch }, { "EMPLOYEE", ben }, { "AMOUNT", 4000.0 }, { "MONTH", 4 }, { "USERID", 1 }, { "CREATEDBY", 1 }, { "CREATEDDATE", new DateTime(2026, 2, 1) }, { "ALTEREDBY", "" } })) > 0);
 
+                Assert.True(Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("HRspSaveMiscBenefitsEmp", new object[,] { { "@Branch_ID", Branch }, { "@Employee_ID", ben }, { "@Amount", 250.0 }, { "@Type", "Deduction" }, { "@UserID", 1 }, { "@Benefits_Status", true }, { "@OffCycle", -1 } })) > 0);
+                DataRow loan = Query("EmpLoanTransactionView", new object[,] { { "@BranchID", Branch } }).Rows[0];
+                Assert.Equal(1000.0, Convert.ToDouble(loan["Instalment"]));
+
                 // March's salary as frmSalaryProcessing loads it.
                 var salary = new ValraTo.Transactions.SalaryProcessing();
                 DateTime from = new DateTime(2026, 3, 1), to = new DateTime(2026, 3, 31);
@@ -83,7 +87,7 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { "Anu", "Benny" }, rows.Select(r => (string)r["EmployeeName"]));
                 Assert.Equal(new[] { 30000.0, 15000.0 }, rows.Select(r => Convert.ToDouble(r["Salary"])));
                 Assert.Equal(new[] { 5000.0, 2000.0 }, rows.Select(r => Convert.ToDouble(r["TotNetSal"])));
-                Assert.Equal(new[] { 1000.0, 0.0 }, rows.Select(r => Convert.ToDouble(r["TotOTAmount"])));
+                Assert.Equal(new[] { 1000.0, 250.0 }, rows.Select(r => Convert.ToDouble(r["TotOTAmount"])));
                 Assert.Equal(new[] { 0.0, 1000.0 }, rows.Select(r => Convert.ToDouble(r["Advance"])));
                 Assert.Equal("3", salary.ClaculateNoLeaveDays(anu, from, to).Tables[0].Rows[0]["NoOfDays"].ToString().Split('.')[0]);
                 Assert.Equal(1.5, Convert.ToDouble(salary.ClaculateNoLeaveDays(ben, from, to).Tables[0].Rows[0]["NoOfDays"]));
@@ -92,7 +96,7 @@ namespace JalroNia.Tests
                 int id = salary.SaveMaster(0, "", 1, to, 0, from, 31, from, to, "Monthly", 0, "", false);
                 Assert.True(id > 0);
                 Assert.True(salary.SaveDetails(id, anu, 3, 1, 30000, 0, 5000, 0, 0, 1000 + 2 * 30000 / 31.0, 30000 + 5000 - 1000 - 2 * 30000 / 31.0, "", "", "", 0, 0, 0, 0) > 0);
-                Assert.True(salary.SaveDetails(id, ben, 1.5, 0, 15000, 0, 2000, 0, 0, 1000 + 1.5 * 15000 / 31.0, 15000 + 2000 - 1000 - 1.5 * 15000 / 31.0, "", "", "", 0, 0, 1000, 0) > 0);
+                Assert.True(salary.SaveDetails(id, ben, 1.5, 0, 15000, 0, 2000, 0, 0, 1250 + 1.5 * 15000 / 31.0, 15000 + 2000 - 1250 - 1.5 * 15000 / 31.0, "", "", "", 0, 0, 1000, 0) > 0);
                 Assert.True(salary.IsProcessedMonth(from, to, "", "SP"));
                 Assert.Equal(0, salary.SaveMaster(0, "", 1, to, 0, from, 31, from, to, "Monthly", 0, "", false));
                 Assert.Equal(id, Convert.ToInt32(salary.LoadSalaryMaster("", 1, "NORMAL").Tables[0].Rows[0]["ID"]));

@@ -3,9 +3,9 @@
 --
 -- SP_LoadEmployeesToGrid gives the employees of a salary period (@Type: Monthly = FIXED SALARY, Daily = DAILY WAGE
 -- and HOURLY WAGE, any other = PIECE RATE) who joined by @ToDate and had not resigned before it, with what the form
--- adds up: Salary (the wage), TotNetSal (the employee's earnings heads), TotOTAmount (the deduction heads), EmployeeCL
--- (casual leave allowed, which the form leaves uncut), and the instalments of the employee's loans running in the
--- month (Advance; AdvanceAmount the loans).
+-- adds up: Salary (the wage), TotNetSal (the employee's earnings heads and benefits), TotOTAmount (the deduction
+-- heads and deductions of frmEmpBenefitsDeductionsMaster), EmployeeCL (casual leave allowed, which the form leaves
+-- uncut), and the instalments of the employee's loans running in the month (Advance; AdvanceAmount the loans).
 CREATE PROCEDURE SP_LoadEmployeesToGrid
     @Type NVARCHAR(20), @ToDate DATETIME, @BranchID INT
 AS
@@ -15,10 +15,14 @@ BEGIN
         e.CL AS EmployeeCL, e.AccLedgerID AS LedgerID, e.EmployeeName AS LedgerName,
         ISNULL((SELECT SUM(x.Amount) FROM EmpBenefitsDeducts x JOIN BenefitsAndDeductions b
                 ON b.BenefitDeductionID = x.BenefitDeductionID
-                WHERE x.EmployeeID = e.EmployeeID AND b.BenefitDeductType = 'Earnings'), 0) AS TotNetSal,
+                WHERE x.EmployeeID = e.EmployeeID AND b.BenefitDeductType = 'Earnings'), 0)
+        + ISNULL((SELECT SUM(m.Amount) FROM HrMiscBenefits m WHERE m.Employee_ID = e.EmployeeID AND m.Type = 'Benefit'
+                AND m.Benefits_Status = 1), 0) AS TotNetSal,
         ISNULL((SELECT SUM(x.Amount) FROM EmpBenefitsDeducts x JOIN BenefitsAndDeductions b
                 ON b.BenefitDeductionID = x.BenefitDeductionID
-                WHERE x.EmployeeID = e.EmployeeID AND b.BenefitDeductType = 'Deductions'), 0) AS TotOTAmount,
+                WHERE x.EmployeeID = e.EmployeeID AND b.BenefitDeductType = 'Deductions'), 0)
+        + ISNULL((SELECT SUM(m.Amount) FROM HrMiscBenefits m WHERE m.Employee_ID = e.EmployeeID AND m.Type = 'Deduction'
+                AND m.Benefits_Status = 1), 0) AS TotOTAmount,
         ISNULL((SELECT SUM(l.LOAN_AMOUNT / l.NOOFMONTH) FROM HrEmployeeLoanDetails l WHERE l.EMPID = e.EmployeeID
                 AND l.BRANCHID = e.BranchID AND l.CREATEDDATE <= @ToDate
                 AND DATEDIFF(month, l.CREATEDDATE, @ToDate) < l.NOOFMONTH), 0) AS Advance,
