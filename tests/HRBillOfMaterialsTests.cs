@@ -29,7 +29,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 31;
+                ZenbeVia.General.BRANCHID = 2705;
                 int kg = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KGB", UnitName = "Kg" }.Save();
                 int bread = Item("BR", "BREAD", kg), flour = Item("FL", "FLOUR", kg), yeast = Item("YE", "YEAST", kg);
 
@@ -49,7 +49,7 @@ namespace JalroNia.Tests
                 Assert.Equal(9.0, Convert.ToDouble(lines.Rows[0]["inv_StockProduct_Qty"]));
                 Assert.Equal(20.0, Convert.ToDouble(bom.SelectFinishedProductQuantity(bread).Tables[0].Rows[0]["ManufactureQty"]));
 
-                DataTable report = ZenbeVia.DB.ExecuteQuery_SP("spRptBOM", new object[,] { { "BranchID", 31 }, { "IsKit", false }, { "ProductID", 0 } }).Tables[0];
+                DataTable report = ZenbeVia.DB.ExecuteQuery_SP("spRptBOM", new object[,] { { "BranchID", 2705 }, { "IsKit", false }, { "ProductID", 0 } }).Tables[0];
                 Assert.Equal("BREAD", report.Rows.Cast<DataRow>().Single()["ProductName"]);
                 Assert.Equal("FLOUR", report.Rows[0]["IngredientName"]);
                 Assert.Equal("Kg", report.Rows[0]["UOM"]);

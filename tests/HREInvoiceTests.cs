@@ -18,23 +18,23 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 29;
+                ZenbeVia.General.BRANCHID = 2703;
 
                 // An e-invoice record for invoice 501 and an e-way bill record for invoice 502; saving again rewrites.
-                long irn = EwayBill.SaveEInvoiceMaster(new EinvoiceMasterModel { InvMasterID = 501, BranchID = 29, Voucherno = 1, DocNo = "SI1", TotInvVal = 1180, IsActive = true }, false);
+                long irn = EwayBill.SaveEInvoiceMaster(new EinvoiceMasterModel { InvMasterID = 501, BranchID = 2703, Voucherno = 1, DocNo = "SI1", TotInvVal = 1180, IsActive = true }, false);
                 Assert.True(irn > 0);
-                Assert.Equal(irn, EwayBill.SaveEInvoiceMaster(new EinvoiceMasterModel { InvMasterID = 501, BranchID = 29, Voucherno = 1, DocNo = "SI1", TotInvVal = 1200, IsActive = true }, true));
-                long ewb = EwayBill.SaveEWBMaster(new EWBMasterModel { InvMasterID = 502, BranchID = 29, Voucherno = 2, DocNo = "SI2", VehicleNo = "KL01A1", IsActive = true }, false);
+                Assert.Equal(irn, EwayBill.SaveEInvoiceMaster(new EinvoiceMasterModel { InvMasterID = 501, BranchID = 2703, Voucherno = 1, DocNo = "SI1", TotInvVal = 1200, IsActive = true }, true));
+                long ewb = EwayBill.SaveEWBMaster(new EWBMasterModel { InvMasterID = 502, BranchID = 2703, Voucherno = 2, DocNo = "SI2", VehicleNo = "KL01A1", IsActive = true }, false);
                 Assert.True(ewb > 0);
 
                 // The portal's e-way bill for 502 (as EwbServices.SaveEwbTaxPro passes it), then its cancellation.
-                object[,] answer(string type, string no) => new object[,] { { "@InvTransID", 502L }, { "@BranchID", 29L }, { "@EwbType", type }, { "@APIResponse", "{}" }, { "@UserID", 1 }, { "@ProcessFrom", "TAXPRO" }, { "@EwbNo", no }, { "@EwbDate", new DateTime(2026, 3, 2) }, { "@EwbValidUpto", new DateTime(2026, 3, 3) }, { "@EwbAlert", "" } };
+                object[,] answer(string type, string no) => new object[,] { { "@InvTransID", 502L }, { "@BranchID", 2703L }, { "@EwbType", type }, { "@APIResponse", "{}" }, { "@UserID", 1 }, { "@ProcessFrom", "TAXPRO" }, { "@EwbNo", no }, { "@EwbDate", new DateTime(2026, 3, 2) }, { "@EwbValidUpto", new DateTime(2026, 3, 3) }, { "@EwbAlert", "" } };
                 ZenbeVia.DB.ExecuteScalar_SP("UP_EWB_InsertTAXPRO", answer("E", "331000123456"));
                 Assert.Equal("331000123456", Record(502)["EwayBillNumber"]);
                 Assert.Equal(irn, Convert.ToInt64(Record(501)["InvMasterID"]));
                 Assert.Empty(EwayBill.GetEWBDetailsByID(503).Tables[0].Rows);
                 ZenbeVia.DB.ExecuteScalar_SP("UP_EWB_InsertTAXPRO", answer("C", "331000123456"));
-                Assert.Equal("N", ZenbeVia.DB.ExecuteScalar("SELECT IsActive FROM ewbill_invmaster WHERE InvMasterID = 502"));
+                Assert.Equal("N", ZenbeVia.DB.ExecuteScalar("SELECT IsActive FROM ewbill_invmaster WHERE InvMasterID = 502 AND BranchID = 2703"));
 
                 // The Saudi unit's system codes: a code once, listed until it has a production certificate.
                 var code = new JalroNia.EInvoice.EinvSysCodes { SystemCode = "EGS-1" };

@@ -33,7 +33,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 28;
+                ZenbeVia.General.BRANCHID = 2702;
 
                 int office = new AssetDepartment { AssetDepartmentCode = "OF", AssetDepartmentName = "Office", Remarks = "" }.Save();
                 Assert.True(office > 0);

@@ -29,7 +29,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 30;
+                ZenbeVia.General.BRANCHID = 2704;
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddYears(-1);
                 ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddYears(1);
@@ -49,7 +49,7 @@ namespace JalroNia.Tests
 
                         // Nobody marked: nothing is saved. Then Asha both halves, Bala the morning only.
                         Click(form, "btnSave_Click");
-                        Assert.Empty(ZenbeVia.DB.ExecuteQuery("SELECT * FROM EmpLeaveEntryMaster WHERE BranchID = 30").Tables[0].Rows);
+                        Assert.Empty(ZenbeVia.DB.ExecuteQuery("SELECT * FROM EmpLeaveEntryMaster WHERE BranchID = 2704").Tables[0].Rows);
                         Tick(form, grid, 0, 2);
                         Tick(form, grid, 0, 3);
                         Tick(form, grid, 1, 2);
@@ -58,7 +58,7 @@ namespace JalroNia.Tests
                     }
                 });
 
-                DataTable days = ZenbeVia.DB.ExecuteQuery("SELECT d.EmployeeName, d.NoDays FROM EmpLeaveEntryDetails d JOIN EmpLeaveEntryMaster m ON m.EmpLeaveEntryMasterID = d.EmployeeLeaveEntryMasterID WHERE m.BranchID = 30 ORDER BY d.SlNo").Tables[0];
+                DataTable days = ZenbeVia.DB.ExecuteQuery("SELECT d.EmployeeName, d.NoDays FROM EmpLeaveEntryDetails d JOIN EmpLeaveEntryMaster m ON m.EmpLeaveEntryMasterID = d.EmployeeLeaveEntryMasterID WHERE m.BranchID = 2704 ORDER BY d.SlNo").Tables[0];
                 Assert.Equal(2, days.Rows.Count);
                 Assert.Equal(new[] { 2.0, 1.0 }, new[] { Convert.ToDouble(days.Rows[0]["NoDays"]), Convert.ToDouble(days.Rows[1]["NoDays"]) });
                 ZenbeVia.General.BRANCHID = 1;

@@ -9,7 +9,7 @@ namespace JalroNia.Tests
     // own procedure calls, against the catalog made from 002_JalroNia/Database.
     public class HRSalaryTests
     {
-        const int Branch = 27;
+        const int Branch = 2701;
 
         // As frmEmployee fills it: its date pickers always hold a date.
         static ValraTo.Masters.Employees Employee(string code, string name, double wage, double cl)
