@@ -11,7 +11,7 @@ server=stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll
 shopt -s nullglob
 db=002_JalroNia/Database
 scripts=($db/Tables/*.sql $(find $db -name '*.sql' -not -path "$db/Tables/*" -not -path "$db/Data/*" | sort) $db/Data/*.sql)
-dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql "${scripts[@]}" tests/Data/users.sql > /dev/null || exit 1
+dotnet "$server" --data "$data" --create TestCo tests/Data/catalog.sql "${scripts[@]}" > /dev/null || exit 1
 # The master catalog's own objects (the database list that SylaTia.frmSqlConfig reads).
 dotnet "$server" --data "$data" --create master 002_JalroNia/MasterDatabase/*/*.sql > /dev/null || exit 1
 # The backup jobs connect with the Windows account (Integrated Security): GSSAPI's NTLM (gss-ntlmssp) takes this

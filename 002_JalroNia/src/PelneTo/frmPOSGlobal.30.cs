@@ -121,6 +121,18 @@ namespace PelneTo
                     if (ZenbeVia.General.Val(txtUPIAmt.Text) > 0)
                     {
                         AddtoDgvSettlement(lblUPIname.Text + "@" + txtUPIdetailes.Text, lblUPIname.Text, ZenbeVia.General.Val(txtUPIAmt.Text), "2313dec5-6f7e-49d6-8205-c044050fd75a", true, UPILedgerID, PaymentTypeIDS);
+                        // The customer display shows the payment as a UPI QR code: a upi://pay link with the UPI
+                        // details entered as the payee address, the chosen UPI's name and the amount.
+                        try
+                        {
+                            if (ZenbeVia.Settings.MainSettings.EnableSecondDisplay)
+                            {
+                                SDWPF.UPIPanel.QRData = "upi://pay?pa=" + System.Uri.EscapeDataString(txtUPIdetailes.Text.Trim()) + "&pn=" + System.Uri.EscapeDataString(lblUPIname.Text) + "&am=" + ZenbeVia.General.Val(txtUPIAmt.Text).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture) + "&cu=INR";
+                                SDWPF.UPIPanel.Desc1 = lblUPIname.Text + " " + txtUPIAmt.Text;
+                                SDWPF.pnlQr.IsOpen = true;
+                            }
+                        }
+                        catch { }
                         lblUPIname.Text = txtUPIdetailes.Text = "";
                         // After a UPI payment is applied, the amount box is refilled with the
                         // remaining balance, ready for the next partial payment.
@@ -407,16 +419,16 @@ namespace PelneTo
                         if (IsLastRow)
                         {
                             // In last-row mode only the newest row, at RowNumber - 1, is sent.
-                            // Otherwise every visible row is sent, so hidden rows never reach the
-                            // display.
+                            // Otherwise the visible rows among the first RowNumber (filled) ones
+                            // are sent, so blank and hidden rows never reach the display.
                             SDWPF.GridRows = new List<DataGridViewRow>(new[] { dgvInventory.Rows[RowNumber - 1] });
                         }
                         else
                         {
-                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Where(x => x.Visible).ToList();
+                            SDWPF.GridRows = dgvInventory.Rows.Cast<DataGridViewRow>().Take(RowNumber).Where(x => x.Visible).ToList();
                         }
                         SDWPF.TotalItem.Content = RowNumber.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum("QtyDgv").ToString("0.###");
+                        SDWPF.TotalQty.Content = dgvInventory.CalculateColumnSum(Qty.Name).ToString("0.###");
                         SDWPF.BillDiscount.Content = lblBillDiscount.Text;
                         SDWPF.GrandTotal.Content = lblGrandTotal.Text;
                     }
@@ -424,7 +436,7 @@ namespace PelneTo
                     {
                         // With no rows, the display gets a fresh empty list and zeroed item and
                         // quantity counts, but still shows the current discount and grand total.
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
                         SDWPF.TotalItem.Content = "0";
                         SDWPF.TotalQty.Content = "0.000";
@@ -479,6 +491,7 @@ namespace PelneTo
                     SDWPF.Settle.GrandTotal = lblLastBillGrandTotal.Text;
                     SDWPF.Settle.CreditNote = lblLastBillCreditNote.Text;
                     SDWPF.Settle.CardAmount = lblLastBillCardAmt.Text;
+                    SDWPF.Settle.UPIAmt = LastBillUPIAmt;
                     SDWPF.Settle.CashAmount = lblLastBillCashRecvd.Text;
                     SDWPF.Settle.Balance = lblLastBillBalance.Text;
 

@@ -639,15 +639,15 @@ namespace GarteFen.Transactions
                             SDWPF.GridRows = new List<DataGridViewRow> { dgvItems.Rows[this.activeItemGridRow - 1] };
                         }
                         else
-                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Where(r => r.DefaultCellStyle.ForeColor != System.Drawing.Color.DarkSeaGreen).ToList();
-                        SDWPF.TotalItem.Content = this.activeItemGridRow.ToString(DecimalPoints);
-                        SDWPF.TotalQty.Content = this.dgvItems.CalculateColumnSum("fQty").ToString("0.000");
+                            SDWPF.GridRows = dgvItems.Rows.Cast<DataGridViewRow>().Take(dgvItems.FirstFreeRow).Where(r => r.DefaultCellStyle.ForeColor != System.Drawing.Color.DarkSeaGreen).ToList();
+                        SDWPF.TotalItem.Content = this.dgvItems.FirstFreeRow.ToString(DecimalPoints);
+                        SDWPF.TotalQty.Content = this.dgvItems.CalculateColumnSum(Qty.Name).ToString("0.000");
                         SDWPF.BillDiscount.Content = txtPaymentDisc.Text;
                         SDWPF.GrandTotal.Content = txtGrandtotal.Text;
                     }
                     else
                     {
-                        SDWPF.GridRows.Clear();
+                        SDWPF.GridRows?.Clear();
                         SDWPF.GridRows = new List<DataGridViewRow>();
                         SDWPF.TotalItem.Content = "0";
                         SDWPF.TotalQty.Content = "0";
@@ -690,10 +690,11 @@ namespace GarteFen.Transactions
                 {
                     SDWPF.pnlSettlement.IsOpen = Show;
 
-                    SDWPF.Settle.GrandTotal = lblPaymentNetAmt.Text;
-                    SDWPF.Settle.CardAmount = txtCardAmt.Text;
-                    SDWPF.Settle.CashAmount = txtCashRcvd.Text;
-                    SDWPF.Settle.Balance = lblPaymentBalance.Text;
+                    SDWPF.Settle.GrandTotal = SettledFigures?[0];
+                    SDWPF.Settle.CardAmount = SettledFigures?[1];
+                    SDWPF.Settle.UPIAmt = SettledFigures?[2];
+                    SDWPF.Settle.CashAmount = SettledFigures?[3];
+                    SDWPF.Settle.Balance = SettledFigures?[4];
                     if (Show)
                     {
                         SDBillDetailsShow = true;
