@@ -115,6 +115,9 @@ namespace JalroNia.Tests
                 Assert.True(ZenbeVia.DB.IsDBConnected());
                 Assert.Empty(new IxdeNex.Masters.Kitchens().SelectKitchens().Tables[0].Rows);
                 Assert.Contains("Shop One", Listed(config()));
+                // The login's sign-in (behind its registration check) finds the template's administrator there.
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
             });
         }
 
