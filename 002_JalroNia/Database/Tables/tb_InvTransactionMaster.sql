@@ -122,6 +122,7 @@ CREATE TABLE tb_InvTransactionMaster (
     TimeStampTracker DATETIME NULL,
     CreatedDate DATETIME NULL DEFAULT GETDATE(),
     ModifiedDate DATETIME NULL,
+    OrderStatus NVARCHAR(50) NULL,
     PrintMode NVARCHAR(20) NULL,
     PrintServiceStatus INT NOT NULL DEFAULT 0
 )
