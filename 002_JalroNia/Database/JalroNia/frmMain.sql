@@ -24,7 +24,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT TOP 1 FinancialYearID AS FINANCIALYEARID, DateFrom AS periodfrom, DateTo AS periodto
     FROM FinancialYear WHERE BranchID = @branchid
-    ORDER BY CASE WHEN Status = 'OPEN' AND GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
+    ORDER BY CASE WHEN GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
 END
 GO
 -- The users of a branch for the main windows' user combos (frmMain: USER_ID/USERNAME, @USER_ID -1 for all;

@@ -24,7 +24,7 @@ BEGIN
     FROM Counters WHERE BranchID = @BranchID AND SystemCode = @SystemCode
 END
 GO
--- The branch's open financial year that covers today, else its latest.
+-- The branch's financial year that covers today, else its latest.
 CREATE PROCEDURE spGetGeneralValues
     @BranchID BIGINT
 AS
@@ -32,7 +32,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT TOP 1 FinancialYearID, DateFrom AS FinancialPeriodFrom, DateTo AS FinancialPeriodTo, Status
     FROM FinancialYear WHERE BranchID = @BranchID
-    ORDER BY CASE WHEN Status = 'OPEN' AND GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
+    ORDER BY CASE WHEN GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
 END
 GO
 -- The branch's last inventory transaction's ID (ZenbeVia.General.IsSyncServerDatabase: a sync server's IDs are the big
