@@ -25,7 +25,7 @@ namespace JalroNia.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) { shown += f.Text + "|" + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)) + ";"; f.Close(); }
+                    if (f.GetType().Name.Contains("MessageBox")) { shown += f.Text + "|" + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) + ";"; f.Close(); }
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); }
@@ -42,6 +42,7 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
                 // As Settings.LoadAllSettings sets it from the settings row: the template's suspense ledger.
                 ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID = 2;
                 FormTests.OnUiThread(() =>

@@ -68,6 +68,9 @@ namespace JalroNia.Tests
                         foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbUnit", "cbTaxCategory", "cbBrands" })
                             Field<ComboBox>(form, combo).SelectedValue = Field<ComboBox>(form, combo).Items.Count > 0 ? ((DataRowView)Field<ComboBox>(form, combo).Items[0])[0] : null;
                         Field<ComboBox>(form, "cbUnit").SelectedIndex = Field<ComboBox>(form, "cbUnit").FindStringExact("PCS");
+                        // No default supplier: the supplier combo's value member is a hidden-string name, so a picked ledger
+                        // cannot be read back as its id.
+                        Field<ComboBox>(form, "cbDefaultSupplier").SelectedIndex = -1;
                         // Under Mono the bound unit slots 3 to 10 come up on their first unit, and the unit quantity box shows
                         // its hidden-string placeholder: the user clears the slots and types the quantity.
                         for (int k = 2; k <= 10; k++) Field<ComboBox>(form, "cbUnit" + k).SelectedIndex = -1;

@@ -1,0 +1,104 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using CydaVo.Transactions;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Accounts vouchers saved the way the voucher screens save them (AccTransactionMaster, then AccTransactionDetails with
+    // the screens' ledger pairs), read back, and the reports that add them up: ledger report, trial balance, day book.
+    public class AccountsVoucherTests
+    {
+        static long Ledger(string name, long group) =>
+            new CydaVo.Masters.AccountLedgers { LedgerName = name, AccGroupID = group, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+
+        static long Voucher(string type, long number, DateTime date, long masterID = 0)
+        {
+            return new AccTransactionMaster
+            {
+                AccTransactionMasterID = masterID, VoucherType = type, VoucherNumber = number, VoucherPrefix = "", TransactionDate = date,
+                BankDate = date, ReferenceDate = date, DueDate = date, ReferenceNumber = "", Particulars = "", CommonNarration = "", Remarks = "",
+                FormType = "", OnlineTrans = "", DrCr = "", UUID = Guid.NewGuid().ToString()
+            }.Save();
+        }
+
+        static void Line(long master, string type, long ledger, long related, double amount) =>
+            Assert.True(new AccTransactionDetails { AccTransactionMasterID = master, voucherType = type, LedgerID = ledger, RelatedLedgerID = related, Amount = amount, Narration = "", isDisplay = true }.Save() > 0);
+
+        [Fact]
+        public void VouchersAreSavedReadBackAndAddedUpByTheLedgerReportTrialBalanceAndDayBook()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 3;
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null; // the reports open as children of the main window, none here
+                long rent = Ledger("Acc V Rent", 8), customer = Ledger("Acc V Customer", 12), bank = Ledger("Acc V Bank", 11);
+                DateTime day = new DateTime(2026, 3, 10);
+
+                // Cash payment of rent (row ledger debited, cash credited), a bank receipt from the customer (bank debited,
+                // customer credited), a journal for bank charges (debit rent against the bank).
+                long payment = Voucher("Payment", 1, day);
+                Line(payment, "Payment", rent, 1, 300);
+                Assert.Equal(-100, Voucher("Payment", 1, day));
+                long receipt = Voucher("Receipt", 1, day.AddDays(1));
+                Line(receipt, "Receipt", bank, customer, 1000);
+                long journal = Voucher("Journal", 1, day.AddDays(2));
+                Assert.True(new AccTransactionDetails { AccTransactionMasterID = journal, voucherType = "Journal", Narration = "", isDisplay = true }.Save_SingleEntry(bank, rent, 0, 50) > 0);
+
+                // Read back as the voucher screens load them.
+                DataRow head = new AccTransactionMaster { VoucherType = "Payment", VoucherNumber = 1, VoucherPrefix = "" }.LoadAccTransactionMasterByVouchNo().Tables[0].Rows[0];
+                Assert.Equal(payment, Convert.ToInt64(head["AccTransMasterID"]));
+                DataRow line = new AccTransactionDetails().LoadAccTransactionDetailsByMasterID(payment).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { rent, 1L, 300L }, new[] { line["AccTransMasterDebitLedgerID"], line["AccTransMasterCreditLedgerID"], line["AccTransDetailsForeignCurrencyAmountDr"] }.Select(Convert.ToInt64));
+
+                // The payment edited to 350: the header saved again under its id, its lines again.
+                Assert.Equal(payment, Voucher("Payment", 1, day, payment));
+                Line(payment, "Payment", rent, 1, 350);
+                Assert.Equal(400, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(rent));
+                Assert.Equal(950, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(bank));
+
+                FormTests.OnUiThread(() =>
+                {
+                    using (var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView(false)
+                    { LedgerID = bank, LedgerName = "Acc V Bank", FromDate = day.AddDays(1), ToDate = day.AddDays(5), ShowOpeningBal = true, CostCentreID = -1, ProjectID = -1 })
+                    {
+                        view.Show();
+                        var grid = AccountsMasterTests.Get<DataGridView>(view, "dgvReport");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().Take(3).Select(r => r.Cells["Particulars"].Value + "|" + ZenbeVia.General.Val(r.Cells["DEBIT"].Value)
+                            + "|" + ZenbeVia.General.Val(r.Cells["CREDIT"].Value) + "|" + r.Cells["BALANCE"].Value.ToString().Replace(",", ""));
+                        Assert.Equal(new[] { "Opening Balance|0|0|0 Cr", "Acc V Customer|1000|0|1000 Dr", "Acc V Rent|0|50|950 Dr" }, rows);
+                        view.Close();
+                    }
+                    using (var tb = new JalroNia.Accounts.GridviewReports.frmTrialBalance { AsOnDate = day.AddDays(5), ToDate = day.AddDays(5), AccGroupID = -1 })
+                    {
+                        string shown = AccountsMasterTests.Answering(tb.Show);
+                        Assert.True(shown == "", shown);
+                        var grid = AccountsMasterTests.Get<DataGridView>(tb, "dgvReport");
+                        Func<string, string> side = n => grid.Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells["Ledger Description"].Value == n)
+                            .Select(r => r.Cells["Op Dr"].Value + "/" + r.Cells["Op Cr"].Value).Single().Replace(",", "");
+                        Assert.Equal(new[] { "400/", "950/", "/1000", "/350" }, new[] { side("Acc V Rent"), side("Acc V Bank"), side("Acc V Customer"), side("Cash") });
+                        tb.Close();
+                    }
+                    using (var book = new JalroNia.Accounts.GridviewReports.frmDayBookReport { FromDate = day, ToDate = day.AddDays(2), IsSummarized = false })
+                    {
+                        book.Show();
+                        var grid = AccountsMasterTests.Get<DataGridView>(book, "dgvReport");
+                        Assert.Equal(new[] { "Opening", "Acc V Rent", "Acc V Bank", "Acc V Rent" }, grid.Rows.Cast<DataGridViewRow>().Take(4).Select(r => "" + r.Cells["PartyName"].Value));
+                        Assert.Equal(new[] { 350.0, 1000, 50, 1400 }, new[] { grid.Rows[1].Cells["Debit"].Value, grid.Rows[2].Cells["Debit"].Value, grid.Rows[3].Cells["Debit"].Value, grid.Rows[3].Cells["Balance"].Value }.Select(ZenbeVia.General.Val));
+                        book.Close();
+                    }
+                });
+
+                // A deleted voucher leaves the figures.
+                Assert.Equal(1, new AccTransactionMaster { AccTransactionMasterID = receipt }.Delete());
+                Assert.Equal(-50, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(bank));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
