@@ -1,0 +1,51 @@
+using System;
+using System.Data;
+using System.Linq;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Customers and suppliers as frmNewParties saves them (the party's ledger under Sundry Debtors or Sundry Creditors
+    // through AccountLedgers, then the party through CydaVo.Masters.Parties), listed by type as the master view lists
+    // them, a duplicate name refused, and deleted with their ledgers.
+    public class AccountsPartyTests
+    {
+        static long Party(string name, string type, long group)
+        {
+            var ledger = new CydaVo.Masters.AccountLedgers { LedgerName = name, AccGroupID = group, AliasName = name, remarks = "", IsActive = true };
+            ledger.LedgerCode = ledger.GetNextLedgerCode().ToString();
+            return new CydaVo.Masters.Parties
+            {
+                PartyName = name, DisplayName = name, LedgerID = ledger.Save(), PartyType = type, PartyCategoryID = 1, PartyCode = "",
+                IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New"
+            }.Save();
+        }
+
+        [Fact]
+        public void CustomersAndSuppliersAreSavedWithTheirLedgersListedAndDeleted()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 4;
+                long alpha = Party("Acc P Alpha Stores", "Customer", 12), beta = Party("Acc P Beta Mart", "Customer", 12);
+                long gamma = Party("Acc P Gamma Foods", "Supplier", 13);
+                Assert.True(alpha > 0 && beta > alpha && gamma > beta);
+                Assert.Equal(0, new CydaVo.Masters.Parties { PartyName = "Acc P Beta Mart", PartyType = "Customer", StartDate = DateTime.Today, ExpiryDate = DateTime.Today }.Save());
+
+                DataTable customers = new CydaVo.Masters.Parties().LoadPartiesByPartyType("CUSTOMERS").Tables[0];
+                Assert.Equal(new[] { "Acc P Alpha Stores|12|Acc P Alpha Stores", "Acc P Beta Mart|12|Acc P Beta Mart" },
+                    customers.Rows.Cast<DataRow>().Select(r => r["PartyName"] + "|" + r["AGID"] + "|" + r["LedgerName"]));
+                DataRow supplier = new CydaVo.Masters.Parties().LoadPartiesByPartyType("SUPPLIERS").Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Acc P Gamma Foods|13", supplier["PartyName"] + "|" + supplier["AGID"]);
+                long ledger = Convert.ToInt64(supplier["LedgerID"]);
+                Assert.Equal("Acc P Gamma Foods", new CydaVo.Masters.Parties().LoadPartiesByLedgerID(ledger).Tables[0].Rows[0]["PartyName"]);
+
+                foreach (long id in new[] { alpha, beta, gamma })
+                    Assert.Equal(1, new CydaVo.Masters.Parties { PartyID = id }.Delete());
+                Assert.Empty(new CydaVo.Masters.AccountLedgers().LoadAccLedgers().Tables[0].Rows.Cast<DataRow>().Where(r => r["ALName"].ToString().StartsWith("Acc P ")));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
