@@ -57,7 +57,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT C.CurrencyID, C.CurrencyName, C.CurrencyCode, C.CountryID, N.CountryName, C.Symbol, C.SubUnit, C.SubUnitSymbol, C.BranchID,
            C.CurrencyID AS CURR_ID, C.CurrencyName AS CURR_NAME, C.CurrencyCode AS CURR_CODE, C.CountryID AS COUNTRY_ID,
-           C.Symbol AS CURR_SYM, C.SubUnit AS SUB_UNIT, C.SubUnitSymbol AS SUB_SYM
+           C.Symbol AS CURR_SYM, C.SubUnit AS SUB_UNIT, C.SubUnitSymbol AS SUB_SYM, C.CurrencyCode AS Code, C.CurrencyName AS Name
     FROM Currencies C LEFT JOIN Countries N ON N.CountryID = C.CountryID
     WHERE C.BranchID = @branchID AND (ISNULL(@currencyID, 0) = 0 OR C.CurrencyID = @currencyID)
     ORDER BY C.CurrencyName

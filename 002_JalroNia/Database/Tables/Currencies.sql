@@ -17,3 +17,16 @@ CREATE TABLE Countries (
     CountryName NVARCHAR(100) NOT NULL
 )
 GO
+-- The exchange rates of a branch's base currency to the others (CydaVo.Masters.ExchangeRates, frmCurrencyExchange);
+-- ToCurrency is the name the screen shows ("Name[Code"), CStatus the rate in force.
+CREATE TABLE ExchangeRates (
+    ExchangeRateID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BranchID BIGINT NOT NULL DEFAULT 1,
+    BaseCurrencyID INT NOT NULL,
+    ToCurrency NVARCHAR(150) NOT NULL,
+    Rate FLOAT NOT NULL DEFAULT 0,
+    RateDate DATETIME NULL,
+    CStatus BIT NOT NULL DEFAULT 1,
+    UserID BIGINT NOT NULL DEFAULT 0
+)
+GO
