@@ -47,5 +47,38 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        [Fact]
+        public void TheOutstandingReportGivesEachCustomersBalanceFromItsVouchers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 9;
+                ZenbeVia.General.objFrmMain = null;
+                long delta = Party("Acc O Delta Shop", "Customer", 12), epsilon = Party("Acc O Epsilon Shop", "Customer", 12);
+                long deltaLedger = Convert.ToInt64(new CydaVo.Masters.Parties().LoadPartiesByID(delta).Tables[0].Rows[0]["LedgerID"]);
+                // A journal charging Delta 800 against sales (the suspense ledger here), then a cash receipt of 300 from Delta.
+                var day = new DateTime(2026, 4, 1);
+                foreach (var (type, dr, cr, amount) in new[] { ("Journal", deltaLedger, 2L, 800.0), ("Receipt", 1L, deltaLedger, 300.0) })
+                {
+                    long master = new CydaVo.Transactions.AccTransactionMaster { VoucherType = type, VoucherNumber = 1, VoucherPrefix = "O", TransactionDate = day,
+                        BankDate = day, ReferenceDate = day, DueDate = day, ReferenceNumber = "", Particulars = "", CommonNarration = "", Remarks = "", FormType = "", OnlineTrans = "", DrCr = "", UUID = "" }.Save();
+                    Assert.True(new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, voucherType = type, LedgerID = dr, RelatedLedgerID = cr, Amount = amount, Debit = amount, Narration = "", isDisplay = true }.Save() > 0);
+                }
+                string rows = "";
+                FormTests.OnUiThread(() =>
+                {
+                    using (var view = new JalroNia.Accounts.GridviewReports.frmOutStandingReportView { ReportType = "CUSTOMER", AsOnDate = day.AddDays(3), ShowReceivable = true, DuePeriod = "" })
+                    {
+                        view.Show();
+                        var grid = AccountsMasterTests.Get<System.Windows.Forms.DataGridView>(view, "dgvReport");
+                        rows = string.Join(";", grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => r.Cells["PartyName"].Value + "|" + ZenbeVia.General.Val(r.Cells["Currency"].Value)));
+                    }
+                });
+                Assert.Equal("Acc O Delta Shop|500;Total --->|500", rows);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

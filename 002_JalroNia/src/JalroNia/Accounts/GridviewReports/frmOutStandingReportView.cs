@@ -123,11 +123,11 @@ namespace JalroNia.Accounts.GridviewReports
                     {
                         // A positive Currency marks a receivable and a negative one a payable.
                         // Rows with an Interval of 9999 or more are left out by every filter.
-                        dv.RowFilter = "Currency!=0 and Currency>0 and Interval<9999";
+                        dv.RowFilter = "Currency<>0 and Currency>0 and Interval<9999";
                     }
                     else if (ShowReceivable == false && ShowPayable == false)
                     {
-                        dv.RowFilter = "Currency!=0 and Interval<9999";
+                        dv.RowFilter = "Currency<>0 and Interval<9999";
                     }
                     else if (ShowReceivable == false && ShowPayable == true)
                     {
