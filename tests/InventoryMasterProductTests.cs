@@ -144,5 +144,40 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1.
+        [Fact]
+        public void TheGlobalItemMasterSavesAnItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(34);
+                Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "BTL", UnitName = "Bottle" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Oils" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "Zero", SVatPerc = 0 }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.Brands { BrandName = "Olive" }.Save() > 0);
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmItemsGlobal();
+                    form.Show();
+                    Field<ComboBox>(form, "cbItemName").Text = "Olive Oil";
+                    foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbUnit", "cbTaxCategory", "cbBrands" })
+                        Field<ComboBox>(form, combo).SelectedIndex = 0;
+                    // The stock boxes show their hidden-string placeholders under the stand-in: the user types 0.
+                    foreach (var box in new[] { "txtNetWt", "txtReOrderQty", "txtMaximumStock", "txtMinimumStock" }) Field<TextBox>(form, box).Text = "0";
+                    Field<TextBox>(form, "txtSalesPrice").Text = "9.25";
+                    Field<Button>(form, "btnSave").Enabled = true;
+                    Field<Button>(form, "btnSave").PerformClick();
+                    FormTests.Pump();
+                    form.Close();
+                });
+                Assert.Contains("Your Records Saved!||", messages);
+                DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("OLIVE OIL|9.25|Bottle", item["ProductName"] + "|" + Convert.ToDouble(item["SalesPrice"]) + "|" + item["UnitName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

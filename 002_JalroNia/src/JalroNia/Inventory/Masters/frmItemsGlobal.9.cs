@@ -51,7 +51,7 @@ namespace JalroNia.Inventory.Masters
             this.txtUnitQty.Name = "txtUnitQty";
             this.txtUnitQty.Size = new System.Drawing.Size(62, 22);
             this.txtUnitQty.TabIndex = 494;
-            this.txtUnitQty.Text = "1.0000";
+            this.txtUnitQty.Text = "1";
             this.txtUnitQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // label49
             this.label49.AutoSize = true;
