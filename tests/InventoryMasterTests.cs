@@ -88,5 +88,35 @@ namespace JalroNia.Tests
         [Fact]
         public void PriceCategoriesAreSaved() => Check(47, () => new JalroNia.Inventory.Masters.frmPriceCategory(), "txtName",
             new[] { "Retail", "Dealer", "Retail" }, () => new IxdeNex.Masters.PriceCategory().LoadPriceCategory(), "PriceCategoryName", "TechInfo");
+
+        [Fact]
+        public void VehiclesAreSaved() => Check(48, () => new JalroNia.Inventory.Masters.frmVehicle(), "txtVName",
+            new[] { "Van 1", "Truck", "Van 1" }, () => new IxdeNex.Masters.Vehicles().LoadVehicle(), "VehicleName", "TechInfo");
+
+        [Fact]
+        public void ShelvesAreSavedInAWarehouse()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(49);
+                Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = "Back store" }.Save() > 0);
+            }
+            Check(49, () => new JalroNia.Inventory.Masters.frmShelf(), "txtName", new[] { "Rack A", "Rack B", "Rack A" },
+                () => new IxdeNex.Masters.Shelf().LoadShelf(), "ShelfName", "TechInfo",
+                f => InventoryMasterProductTests.Field<ComboBox>(f, "cmb_Warehouse").SelectedIndex = 0);
+        }
+
+        [Fact]
+        public void GroupCategoriesAreSaved() => Check(50, () => new JalroNia.Inventory.Masters.frmGroupCategory(), "txtGroupCategoryName",
+            new[] { "Food", "Non food", "Food" }, () => new IxdeNex.Masters.GroupCategory().LoadGroupCategory(), "GroupCategoryName", "Not saved");
+
+        [Fact]
+        public void SalesRoutesAreSaved() => Check(51, () => new JalroNia.Inventory.Masters.frmSalesRoute(), "txtRouteName",
+            new[] { "North", "South", "North" }, () => new IxdeNex.Masters.SalesRoutes().LoadSalesRoutes(), "RouteName", "Not saved");
+
+        [Fact]
+        public void RestaurantTablesAreSaved() => Check(52, () => new JalroNia.Inventory.Masters.frmSittingTables(), "txtTableNo",
+            new[] { "T1", "T2", "T1" }, () => new IxdeNex.Masters.SittingTables().LoadTablesToGrid(), "TableNo", "Not saved",
+            f => InventoryMasterProductTests.Field<Control>(f, "cbLocation").Text = "Hall");
     }
 }
