@@ -118,5 +118,23 @@ namespace JalroNia.Tests
         public void RestaurantTablesAreSaved() => Check(52, () => new JalroNia.Inventory.Masters.frmSittingTables(), "txtTableNo",
             new[] { "T1", "T2", "T1" }, () => new IxdeNex.Masters.SittingTables().LoadTablesToGrid(), "TableNo", "Not saved",
             f => InventoryMasterProductTests.Field<Control>(f, "cbLocation").Text = "Hall");
+
+        [Fact]
+        public void GstCategoriesAreSavedWithTheirRates()
+        {
+            Check(53, () => new JalroNia.Inventory.Masters.frmGSTCategory(), "txtTaxCategoryName", new[] { "GST 18", "GST 28", "GST 18" },
+                () => new IxdeNex.Masters.GSTCategory().LoadGrid(), "TaxCategoryName", "Not saved",
+                f => InventoryMasterProductTests.Field<Control>(f, "txtSIGSTPerc").Text = InventoryMasterProductTests.Field<Control>(f, "txtTaxCategoryName").Text.Substring(4));
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 53;
+                Assert.Equal(new[] { 18.0, 28.0 }, new IxdeNex.Masters.GSTCategory().LoadGrid().Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["SIGSTPercentage"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void TcsCategoriesAreSaved() => Check(54, () => new JalroNia.Inventory.Masters.frmTCSCategory(), "txtTCSCategoryName",
+            new[] { "Scrap", "Timber", "Scrap" }, () => new IxdeNex.Masters.TCSCategory().LoadTCSToGrid(), "vTCSCategoryName", "Not saved");
     }
 }
