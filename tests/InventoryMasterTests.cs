@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -136,5 +137,54 @@ namespace JalroNia.Tests
         [Fact]
         public void TcsCategoriesAreSaved() => Check(54, () => new JalroNia.Inventory.Masters.frmTCSCategory(), "txtTCSCategoryName",
             new[] { "Scrap", "Timber", "Scrap" }, () => new IxdeNex.Masters.TCSCategory().LoadTCSToGrid(), "vTCSCategoryName", "Not saved");
+
+        // A group's items put on hold all at once, then an item by its barcode (once only); the sales forms' check
+        // then finds them on hold.
+        [Fact]
+        public void ItemsArePutOnHold()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(55);
+                int group = new IxdeNex.Masters.ProductGroup { GroupName = "Seasonal" }.Save();
+                var batches = new List<long>();
+                foreach (string name in new[] { "MANGO", "LYCHEE", "PLUM" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, ProductGroupID = name == "PLUM" ? 0 : group, BatchCriteria = "FIFO",
+                        MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    batches.Add(item.ProductBatchID);
+                }
+                string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
+                    .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmHoldItems();
+                    form.Show();
+                    var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
+                    MethodInfo enter = form.GetType().GetMethod("txtBarcode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup").Checked = true;
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGroup").SelectedValue = group;
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup").Checked = false;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        barcode.Text = plumBarcode;
+                        enter.Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Return) });
+                        add.Invoke(form, new object[] { null, EventArgs.Empty });
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains("Item Already added!||", messages);
+                Assert.All(batches, b => Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("InvCheckHoldItems",
+                    new object[,] { { "@BranchID", 55 }, { "@ProductBatchID", b } }).Tables[0].Rows[0]["ItemsOnHold"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
