@@ -9,7 +9,16 @@ namespace JalroNia.Tests
     // Forms of the program opened as their menus open them, under Xvfb: each runs on its own STA thread.
     public class FormTests
     {
+        static readonly object UiGate = new object();
+
         internal static void OnUiThread(Action action)
+        {
+            // One form thread at a time: Mono's WinForms drives all threads through one X connection, and a modal dialog
+            // on one thread can block a form on another.
+            lock (UiGate) OnUiThreadAlone(action);
+        }
+
+        static void OnUiThreadAlone(Action action)
         {
             Exception failure = null;
             var thread = new Thread(() =>
@@ -111,12 +120,13 @@ namespace JalroNia.Tests
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.General.BRANCHID = 1;
                 ZenbeVia.General.USERTYPECODE = "";
-                foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", false) })
+                foreach (Form main in new Form[] { new JalroNia.frmMain("admin"), new JalroNia.frmMainGlobal("admin", true) })
                 {
                     main.Show();
                     Pump();
                     Assert.True(main.Visible);
                     Assert.True(main.IsMdiContainer);
+                    Assert.Contains("Main Branch", main.Text);
                     Assert.NotEmpty(main.MainMenuStrip.Items);
                     Assert.Equal(1, ZenbeVia.General.USERID);
                     Assert.Equal("001", ZenbeVia.General.USERTYPECODE);

@@ -121,6 +121,7 @@ CREATE TABLE tb_InvTransactionMaster (
     EditRemarks NVARCHAR(500) NULL,
     TimeStampTracker DATETIME NULL,
     CreatedDate DATETIME NULL DEFAULT GETDATE(),
-    ModifiedDate DATETIME NULL
+    ModifiedDate DATETIME NULL,
+    OrderStatus NVARCHAR(50) NULL
 )
 GO
