@@ -71,6 +71,8 @@ namespace JalroNia.Tests
                         // Under Mono the bound unit slots 3 to 10 come up on their first unit, and the unit quantity box shows
                         // its hidden-string placeholder: the user clears the slots and types the quantity.
                         for (int k = 2; k <= 10; k++) Field<ComboBox>(form, "cbUnit" + k).SelectedIndex = -1;
+                        // The default supplier box comes up on the first ledger with a placeholder for its value member: no supplier.
+                        Field<ComboBox>(form, "cbDefaultSupplier").SelectedIndex = -1;
                         if (carton != "")
                         {
                             Field<ComboBox>(form, "cbUnit2").SelectedIndex = Field<ComboBox>(form, "cbUnit2").FindStringExact("CTN");
