@@ -186,5 +186,43 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // Two items put on buttons of the POS fast-moving group A by their barcodes, one unknown barcode refused; the POS
+        // screens' load of the group lists them in button order.
+        [Fact]
+        public void FastMovingItemsArePutOnPosButtons()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(56);
+                var barcodes = new List<string>();
+                foreach (string name in new[] { "COLA", "SODA" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                        ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    barcodes.Add(item.AutoBarcode.ToString());
+                }
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
+                    form.Show();
+                    foreach (var (barcode, order) in new[] { (barcodes[1], "2"), ("no such", "3"), (barcodes[0], "1") })
+                    {
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode").Text = barcode;
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtDisplayOrder").Text = order;
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains("The product could not be saved||", messages);
+                Assert.Equal(new[] { "1 COLA", "2 SODA" }, new IxdeNex.Masters.Products().SelectFastMoovingKeyboardProducts("A").Tables[0].Rows
+                    .Cast<DataRow>().Select(r => r["ButtonSlot"] + " " + r["ButtonText"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
