@@ -8,7 +8,7 @@ namespace JalroNia.Tests
 {
     // A sales order converted into an invoice as the invoice form's order list joins it: the order moves no stock, its
     // pending lines are taken into the invoice, the invoiced quantity shows on the order line and the order is marked
-    // invoiced.
+    // invoiced (and open again when the invoice lets it go).
     public class SalesOrderTests
     {
         [Fact]
@@ -27,7 +27,7 @@ namespace JalroNia.Tests
                     Convert.ToDouble(r["PendingQty"]), Convert.ToDouble(r["UnitPrice"]), Convert.ToInt64(r["InvTransactionDetailID"]))).ToArray());
                 Assert.True(invoice > 0);
                 Assert.Equal(new[] { "903" }, PendingOrders("Party 51"));
-                new InventoryTransactionMaster().UpdateInvTransactionMasterIsInvoiced("SOR", 903, true, "", "", order);
+                new InventoryTransactionMaster().InsertConvertedSOGDTransactions(1, invoice, order, 1);
 
                 Assert.Equal((-2.0, -6.0), (SalesInvoiceTests.Stock(bat), SalesInvoiceTests.Stock(ball)));
                 lines = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(1, order).Tables[0].Rows.Cast<DataRow>().ToArray();
@@ -35,6 +35,13 @@ namespace JalroNia.Tests
                 DataRow head = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(order).Tables[0].Rows[0];
                 Assert.True(Convert.ToBoolean(head["IsInvoiced"]));
                 Assert.Empty(PendingOrders("Party 51"));
+                FormTests.OnUiThread(() =>
+                {
+                    using (var sources = new JalroNia.Inventory.Reports.DevExpressReports.frmConvertedTransactions(invoice, 1))
+                        Assert.Equal("903", ((DataTable)SalesSearchTests.Find<System.Windows.Forms.DataGridView>(sources).DataSource).Rows[0]["Voucher No"]);
+                });
+                Assert.True(new InventoryTransactionMaster().DeleteConvertedTransactions(invoice));   // the invoice edited: the order is open again
+                Assert.Equal(new[] { "903" }, PendingOrders("Party 51"));
             }
         }
 

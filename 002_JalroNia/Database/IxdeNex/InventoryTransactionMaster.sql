@@ -426,3 +426,38 @@ BEGIN
     ORDER BY S.SettlementDetailID
 END
 GO
+-- A voucher made from earlier ones (a delivery or invoice from orders, a purchase from receipts) records each source;
+-- the source is then no longer pending (IsInvoiced) and the converted-transactions window lists the sources.
+CREATE PROCEDURE POL_SP_Sel_InsertConvertedSOGDTransactions @BranchID BIGINT, @InvTransMasterID BIGINT, @SOTransMasterID BIGINT, @SOBranchID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tb_InvConvertedTransactions (BranchID, InvTransMasterID, SOTransMasterID, SOBranchID)
+    VALUES (@BranchID, @InvTransMasterID, @SOTransMasterID, @SOBranchID)
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = 1 WHERE InvTransactionMasterID = @SOTransMasterID
+END
+GO
+CREATE PROCEDURE CD_SP_SelectConvertedTransDetailsByMasterID @Branch_ID BIGINT, @InvTransMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherType AS [Voucher Type], ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS [Voucher No],
+        M.TransactionDate AS [Date], M.PartyName AS [Party], M.GrandTotal AS [Amount]
+    FROM tb_InvConvertedTransactions C
+    INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = C.SOTransMasterID
+    WHERE C.InvTransMasterID = @InvTransMasterID AND C.BranchID = @Branch_ID
+    ORDER BY C.ConvertedTransactionID
+END
+GO
+-- Editing or deleting a converted voucher releases its sources again.
+CREATE PROCEDURE CD_SP_DeleteConvertedTransactions @Branch_ID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = 0
+    WHERE InvTransactionMasterID IN (SELECT SOTransMasterID FROM tb_InvConvertedTransactions
+        WHERE InvTransMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID)
+    DELETE FROM tb_InvConvertedTransactions WHERE InvTransMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
