@@ -71,6 +71,14 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { "Pen SI", "Ink SI" }, lines.Select(r => r["ProductName"].ToString()));
                 Assert.Equal(new[] { 2.0, 3.0 }, lines.Select(r => Convert.ToDouble(r["Qty"])));
                 Assert.Equal((-2.0, -3.0), (Stock(pen), Stock(ink)));
+                FormTests.OnUiThread(() =>   // printed as the invoice form sends it (PDF)
+                {
+                    using (var print = new JalroNia.General.frmInvoicePrintDevExpress())
+                        print.PdfPrintVoucher_Std(id, "SAL", "", "", "", "901", false);
+                    string pdf = System.Text.Encoding.ASCII.GetString(ZenbeVia.General.INV_TO_SMS_PDF_FILE_CONTENT);
+                    Assert.Contains("Ink SI", pdf);
+                    Assert.Contains("Party 31", pdf);
+                });
 
                 Assert.Equal(id, Save(id, "SAL", "901", 31, (pen, 4, 10)));   // edited: the lines are saved again
                 Assert.Equal((-4.0, 0.0), (Stock(pen), Stock(ink)));

@@ -210,7 +210,8 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
     M.AdvanceAmt AS SOAdvanceAmount, CAST(0 AS FLOAT) AS SOOnlineCardAmount, M.GrandTotal AS TotalAmount,
     M.CashOrCredit, M.IsInvoiced, M.Status, M.RefInvTransactionMasterID, M.RefBranchID, M.CounterID, M.UserID,
-    M.PartyName AS SubLedgerName, M.Address1 AS DeliveryAddress, M.TaxOnDiscount
+    M.PartyName AS SubLedgerName, M.Address1 AS DeliveryAddress, M.TaxOnDiscount,
+    M.VoucherType AS VoucherTypeName, M.PartyName AS Particulars, M.DeliveryNoteNumber AS Reference, M.BillDiscount AS DiscountAmount
 FROM tb_InvTransactionMaster M
 WHERE ISNULL(M.Status, '') <> 'D'
 GO
@@ -459,5 +460,13 @@ BEGIN
         WHERE InvTransMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID)
     DELETE FROM tb_InvConvertedTransactions WHERE InvTransMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     SELECT @@ROWCOUNT
+END
+GO
+-- The lines of a voucher for its print and e-invoice (InventoryTransactionMaster.LoadInvTransactionDetailsInvTransactionMasterID(id)).
+CREATE PROCEDURE sp_SelectInvTransactionDetailByInvMasterID @PInvTransactionMasterID BIGINT, @PBranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SP_GET_INVTRANSDETAILS_BY_INVTRANSACTIONID @PInvTransactionMasterID, @PBranchID
 END
 GO
