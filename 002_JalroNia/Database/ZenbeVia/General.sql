@@ -35,6 +35,16 @@ BEGIN
     ORDER BY CASE WHEN Status = 'OPEN' AND GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
 END
 GO
+-- The branch's last inventory transaction's ID (ZenbeVia.General.IsSyncServerDatabase: a sync server's IDs are the big
+-- ones); 0 without transactions.
+CREATE PROCEDURE spLastInvMasterID
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(InvTransactionMasterID), 0) FROM tb_InvTransactionMaster WHERE BranchID = @BranchID
+END
+GO
 
 -- ZenbeVia.General: the voucher numbering the voucher forms read (getLastVoucherNumber, getNextVoucherNumber,
 -- GetNextActiveVoucherNumber): the highest number saved for the voucher type, form and prefix in the branch and year,
