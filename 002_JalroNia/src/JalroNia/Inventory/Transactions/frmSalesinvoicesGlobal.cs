@@ -180,14 +180,11 @@ namespace JalroNia.Inventory.Transactions
         private int COUNTERID;
         public string COUNTERNAME;
 
+        private eInvoiceSession eInvSession = new eInvoiceSession(false, false);
         /// <summary>
-        /// Null until a session is created. Calls through it before then fail.
+        /// Public: code outside the form may set or read the session.
         /// </summary>
-        private eInvoiceSession eInvSession;
-        /// <summary>
-        /// Public and null until assigned. Code outside the form may set or read the session.
-        /// </summary>
-        public EWBSession EWBSession;
+        public EWBSession EWBSession = new EWBSession(true, true);
         private CheckBox chkTemporaryVATNumber;
         private System.Windows.Forms.ToolStripMenuItem printStdToolStripMenuItem;
         private System.Data.DataTable dtCouponDetails = new System.Data.DataTable();
