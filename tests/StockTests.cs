@@ -170,7 +170,8 @@ namespace JalroNia.Tests
         }
 
         static double Stock(long batch, long warehouse) => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
-            "SELECT ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductBatchID = " + batch + " AND WareHouseID = " + warehouse));
+            "SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D INNER JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID" +
+            " AND B.ProductID = D.ProductID WHERE D.ProductBatchID = " + batch + " AND D.WareHouseID = " + warehouse));
 
         [Fact]
         public void OpeningStockDamageExcessShortageAndACountsAdjustmentMoveTheWarehousesStock()
