@@ -32,7 +32,7 @@ namespace JalroNia.Tests
         {
             var m = new InventoryTransactionMaster
             {
-                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, BranchID = 1,
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, BranchID = ZenbeVia.General.BRANCHID,
                 RefBranchID = (int)toBranch, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
                 TransactionDate = DateTime.Today, GrandTotal = total, StockUpdate = true
             };
@@ -54,6 +54,23 @@ namespace JalroNia.Tests
                 string from = ZenbeVia.DB.ExecuteScalar("SELECT BranchName FROM Branch WHERE BranchID = 1").ToString();
                 long bto = SaveMaster("BTO", "7101", town, 250);
                 Assert.True(bto > 0);
+                // Its line takes the stock out of the sending branch; the transfer in that the receiving branch saves
+                // brings it in there. A branch that keeps the main branch's stock is refused as either end.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'BT', 'Oil BT')");
+                long oil = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                var line = new InventoryTransactionsDetails { InvTransactionMasterID = bto, VoucherType = "BTO", StockUpdate = true, ProductID = oil, ProductBatchID = oil, Quantity = 5, UnitPrice = 50, UnitID = 1 };
+                Assert.True(line.SaveDetails() > 0);
+                ZenbeVia.General.BRANCHID = town;
+                line.InvTransactionMasterID = SaveMaster("BTI", "7101", 1, 250);
+                line.VoucherType = "BTI"; line.BranchID = town;
+                Assert.True(line.SaveDetails() > 0);
+                ZenbeVia.General.BRANCHID = 1;
+                Func<long, double> stock = branch => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
+                    "SELECT SUM(StockIn - StockOut) FROM tb_InvTransactionDetails WHERE ProductID = " + oil + " AND BranchID = " + branch));
+                Assert.Equal((-5.0, 5.0), (stock(1), stock(town)));
+                Func<long, string> common = branch => ZenbeVia.DB.ExecuteQuery_SP("BranchChkCommonInventory", new object[,] { { "@BranchId", branch } }).Tables[0].Rows[0]["IsCommonInventory"].ToString();
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Branch SET UseMainBranchInventory = 1 WHERE BranchID = " + town);
+                Assert.Equal(("False", "True"), (common(1), common(town)));
 
                 var main = new JalroNia.frmMain("admin");
                 main.Show();
