@@ -128,8 +128,9 @@ namespace JalroNia.Tests
                 long penLine = Convert.ToInt64(lines.Single(r => Convert.ToInt64(r["ProductID"]) == pen)["InvTransDetailID"]);
                 Assert.True(Save(0, "PUR", "502", 43, "B-78", "", new[] { (pen, 8.0, 2.0, penLine) }) > 0);
                 Assert.Equal(8.0, Stock(pen));
-                var pending = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(order).Tables[0].Rows.Cast<DataRow>()
-                    .Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["PendingQty"])));
+                // The order transit screen lists what is still to come.
+                var pending = new InventoryTransactionMaster().LoadPendingTransitPurchaseOrderProducts(order).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"])));
                 Assert.Equal(new[] { (pen, 2.0), (ink, 4.0) }, pending.ToArray());
             });
         }

@@ -9,3 +9,22 @@ BEGIN
     WHERE InvTransactionMasterID = @MaterialIssueToStockInvTransMasterID AND BranchID = @BranchID
 END
 GO
+-- InventoryTransactionMaster.SelectPendingPurchaseOrders: the purchase orders of a type (of one supplier, or of all
+-- when @LedgerID is 0) dated in the period that still have lines to receive (@PendingPO), with what is left on them.
+CREATE PROCEDURE POL_SP_SelITransMasterConsolidatePurchaseOrders @BranchID BIGINT, @VoucherType NVARCHAR(50), @LedgerID BIGINT,
+    @StartDate DATETIME, @EndDate DATETIME, @PendingPO BIT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VoucherNo, M.VoucherNumber,
+        M.TransactionDate, M.LedgerID, M.PartyName, M.GrandTotal,
+        (SELECT SUM(D.Quantity - ISNULL(D.AdjQty, 0)) FROM tb_InvTransactionDetails D
+         WHERE D.InvTransactionMasterID = M.InvTransactionMasterID) AS PendingQty
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.VoucherType = @VoucherType AND (ISNULL(@LedgerID, 0) = 0 OR M.LedgerID = @LedgerID)
+        AND M.TransactionDate >= @StartDate AND M.TransactionDate <= @EndDate AND ISNULL(M.Status, '') <> 'D'
+        AND (ISNULL(@PendingPO, 0) = 0 OR EXISTS (SELECT 1 FROM tb_InvTransactionDetails D
+             WHERE D.InvTransactionMasterID = M.InvTransactionMasterID AND D.Quantity - ISNULL(D.AdjQty, 0) > 0))
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
