@@ -86,6 +86,17 @@ namespace JalroNia.Tests
                 Assert.Equal((1L, from, town, 250.0), (Convert.ToInt64(row["Ho Branch ID"]), row["Ho Branch Name"].ToString(),
                     Convert.ToInt64(row["BranchID"]), Convert.ToDouble(row["Amount"])));
                 Assert.True(((Control)Field(main, "btnPendingBTO")).Visible);
+                // The global main window lists it too, tagged as its double-click reads it.
+                var global = new JalroNia.frmMainGlobal("admin", false);
+                global.Show();
+                FormTests.Pump();
+                ((Control)Field(global, "pnlBTO")).Visible = true;
+                Call(global, "ShowPendingBTOAndOtherTrans");
+                var grid = (DataGridView)Field(global, "dgvPendingBTO");
+                DataRow shown = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single(r => r["VchNo"].ToString() == "7101");
+                Assert.Equal(("BTO", from, "Stock Town"), (grid.Tag.ToString(), shown["From_Branch"].ToString(), shown["Branch"].ToString()));
+                global.Hide();
+                GC.SuppressFinalize(global);
 
                 // Accepted in the receiving branch (frmBranchTransfer's approve menu): it leaves the panel, and the
                 // approval label names who accepted it.
