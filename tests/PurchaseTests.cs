@@ -85,6 +85,11 @@ namespace JalroNia.Tests
                 object[,] rate = { { "ProductId", pen }, { "Date", DateTime.Today }, { "BranchID", 1 }, { "warehouseID", 1 } };
                 Assert.Equal(2.5, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery_SP("SP_GetProductRateForGivenDate", rate).Tables[0].Rows[0]["Cost"]));
 
+                // The return screen's product panel shows the supplier's purchase of it.
+                object[,] info = { { "@BranchID", 1 }, { "@ProductID", pen }, { "@WarehouseID", 0 }, { "@PartyLedgerID", 41 } };
+                DataRow bought = ZenbeVia.DB.ExecuteQuery_SP("prcProductListViewInfo", info).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(("B-77", 12.0), (bought["Bill No"].ToString(), Convert.ToDouble(bought["Qty"])));
+
                 // A return of part of it, made from a goods return note, takes that much out; the note is then used.
                 Assert.True(Save(0, "PRN", "61", 41, "", "R-9", (pen, 4, 2.5)) > 0);
                 Assert.Equal(8.0, Stock(pen));

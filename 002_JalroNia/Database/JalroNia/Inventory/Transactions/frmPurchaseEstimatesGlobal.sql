@@ -27,3 +27,14 @@ BEGIN
     EXEC SP_SetAvgPurchaseCost @BranchID = @BRANCHID, @ID = @VOUCHERNO, @LedgerID = 0
 END
 GO
+-- After a save: the voucher keeps the prefix of the series it was saved under; returns the vouchers changed.
+CREATE PROCEDURE SP_Update_VoucherPrefix @Branch_ID BIGINT, @InvTransMaster_ID BIGINT, @VoucherType NVARCHAR(50),
+    @FormType NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @FinancialYear_ID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET VoucherPrefix = ISNULL(@VoucherPrefix, '')
+    WHERE InvTransactionMasterID = @InvTransMaster_ID AND BranchID = @Branch_ID AND ISNULL(VoucherPrefix, '') <> ISNULL(@VoucherPrefix, '')
+    SELECT @@ROWCOUNT
+END
+GO
