@@ -230,7 +230,14 @@ namespace JalroNia.Tests
                 Journal("312", "804", store, (batch[1], 3, 30));    // shortage
                 Assert.Equal((18.0, 8.0), (Stock(batch[0], store), Stock(batch[1], store)));
 
-                // A stock count: one soap more than the book, two rice fewer; the variance report shows both.
+                // A stock count entered: one soap more than the book, two rice fewer. It moves no stock; the stock
+                // adjustment screen loads it beside the book stock, and saves the differences as excess and shortage.
+                Journal(ZenbeVia.ProgramControl.SALE_STOCKCOUNT_VOUCHERTYPE, "807", store, (batch[0], 19, 3), (batch[1], 6, 30));
+                Assert.Equal((18.0, 8.0), (Stock(batch[0], store), Stock(batch[1], store)));
+                var count = new InventoryTransactionMaster { VoucherNumber = "807", VoucherPrefix = "", VoucherForm = "", VoucherType = ZenbeVia.ProgramControl.SALE_STOCKCOUNT_VOUCHERTYPE };
+                var counted = count.LoadInvTransDetailsByVoucherNumber_StockCount_Adjustment((int)store).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (r["ProductName"].ToString(), Convert.ToDouble(r["GrossTotalBC"]), Convert.ToDouble(r["AverageQty"])));
+                Assert.Equal(new[] { ("Soap SJ", 18.0, 19.0), ("Rice SJ", 8.0, 6.0) }, counted.ToArray());
                 Journal("StSE", "805", store, (batch[0], 1, 3));
                 Journal("StSS", "806", store, (batch[1], 2, 30));
                 Assert.Equal((19.0, 6.0), (Stock(batch[0], store), Stock(batch[1], store)));

@@ -20,3 +20,29 @@ BEGIN
     ORDER BY D.RowNumber, D.InvTransDetailID
 END
 GO
+-- InventoryTransactionMaster.LoadInvTransDetailsByVoucherNumber_StockCount_Adjustment, for frmStockAdjusters' loading of
+-- a stock count voucher: each counted line with the book stock of its batch in the warehouse (GrossTotalBC, also
+-- Stock) beside the counted quantity (AverageQty); the screen turns their difference into the shortage or excess.
+CREATE PROCEDURE SP_GET_INVTRANSMASTER_DETAILS_BY_VOUCHERNUMBER_STOCKCOUNTADJ @BRANCHID BIGINT, @FinancialYearID INT,
+    @VoucherNumber NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @VoucherType NVARCHAR(50), @VOUCHERFORM NVARCHAR(50), @WAREHOUSEID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.PartyName AS LedgerName, B.AutoBarcode, M.VoucherPrefix, M.VoucherNumber, P.ProductCode AS Code, D.ProductID,
+        D.ProductBatchID, P.ProductName, D.UnitPrice AS Rate, D.Quantity AS AverageQty,
+        ISNULL((SELECT SUM(S.StockIn - S.StockOut) FROM tb_InvTransactionDetails S
+                WHERE S.ProductBatchID = D.ProductBatchID AND S.ProductID = D.ProductID AND S.BranchID = @BRANCHID
+                    AND S.WareHouseID = @WAREHOUSEID), 0) AS GrossTotalBC,
+        ISNULL((SELECT SUM(S.StockIn - S.StockOut) FROM tb_InvTransactionDetails S
+                WHERE S.ProductBatchID = D.ProductBatchID AND S.ProductID = D.ProductID AND S.BranchID = @BRANCHID
+                    AND S.WareHouseID = @WAREHOUSEID), 0) AS Stock
+    FROM tb_InvTransactionMaster M
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+    WHERE M.BranchID = @BRANCHID AND M.FinancialYearID = @FinancialYearID AND M.VoucherType = @VoucherType
+        AND M.VoucherNumber = @VoucherNumber AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VoucherPrefix, '')
+        AND (ISNULL(@VOUCHERFORM, '') = '' OR M.VoucherForm = @VOUCHERFORM) AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY D.RowNumber, D.InvTransDetailID
+END
+GO
