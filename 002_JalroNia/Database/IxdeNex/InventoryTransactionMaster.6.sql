@@ -46,3 +46,15 @@ BEGIN
     ORDER BY D.RowNumber, D.InvTransDetailID
 END
 GO
+-- InventoryTransactionMaster.GetBTIMaterID: the receiving branch's voucher (@BRANCHID) made from the transfer out
+-- @BTOMASTERID of branch @BTOBRANCHID (it keeps the transfer in RefInvTransactionMasterID), with its number; the
+-- transfer screens read that number as VrNumber (frmStockTransferToBranch) and as PartyName (frmBranchTransfer).
+CREATE PROCEDURE SP_SELECT_BRANCHTRANSFER_BY_BTOMASTERID @BRANCHID BIGINT, @BTOMASTERID BIGINT, @BTOBRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT InvTransactionMasterID, VoucherNumber AS VrNumber, VoucherNumber AS PartyName, VoucherType
+    FROM tb_InvTransactionMaster
+    WHERE BranchID = @BRANCHID AND RefInvTransactionMasterID = @BTOMASTERID AND RefBranchID = @BTOBRANCHID AND ISNULL(Status, '') <> 'D'
+END
+GO

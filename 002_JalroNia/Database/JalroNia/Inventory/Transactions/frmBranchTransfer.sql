@@ -41,3 +41,14 @@ BEGIN
         WHERE InvTransactionMasterID = @InvTransMasterID AND ISNULL(Status, '') <> 'D'), -1)
 END
 GO
+-- frmStockTransferToBranch: after a save, as PProcInventoryMaster_Update_VoucherNo (frmPurchaseOrdersGlobal.sql), a
+-- transfer whose number another user took meanwhile moves to the next free one; returns its number.
+CREATE PROCEDURE SP_Inv_GetVoucherNumber @BranchID BIGINT, @InvTransMasterID BIGINT, @VoucherType NVARCHAR(50),
+    @FormName NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @FinancialYearId INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC PProcInventoryMaster_Update_VoucherNo @BranchID = @BranchID, @InvMasterId = @InvTransMasterID, @VoucherType = @VoucherType,
+        @FormType = @FormName, @VoucherPrefix = @VoucherPrefix, @FinancialYr = @FinancialYearId
+END
+GO

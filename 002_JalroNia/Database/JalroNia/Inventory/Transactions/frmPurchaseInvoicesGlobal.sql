@@ -14,3 +14,13 @@ BEGIN
     EXEC SP_SetAvgPurchaseCost @BranchID = @BRANCHID, @ID = @IngTransactionID, @LedgerID = 0
 END
 GO
+-- frmPurchaseInvoicesGlobal's product information panel: as prcProductListViewInfo (frmPurchaseReturn.sql), the
+-- product's purchases (of the bill's supplier, @_BillPossessorID, or of all when 0) and its sales.
+CREATE PROCEDURE SP_GET_LISTOFPRODUCTLEDGERACCOUNTSETTINGS @_BranchID BIGINT, @_ProductID BIGINT,
+    @_TakingOtherVatCodeSettingsFromConfig INT = 0, @_BillPossessorID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC prcProductListViewInfo @BranchID = @_BranchID, @ProductID = @_ProductID, @WarehouseID = 0, @PartyLedgerID = @_BillPossessorID
+END
+GO
