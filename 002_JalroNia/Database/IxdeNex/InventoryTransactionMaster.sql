@@ -322,3 +322,107 @@ BEGIN
     ORDER BY InvTransDetailID
 END
 GO
+-- The sales summary search (frmSalesSummarySearch): the sales invoices of a period with what was paid on them.
+CREATE PROCEDURE Sp_SelectInvTransactionForSearch @PBranchID BIGINT, @PFromDate DATETIME, @PToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS [Voucher No],
+        M.TransactionDate AS [Date], M.PartyName AS [Party], M.GrandTotal AS [Grand Total],
+        ISNULL(M.CashAmt, 0) + ISNULL(M.BankAmt, 0) AS [Paid],
+        M.GrandTotal - ISNULL(M.CashAmt, 0) - ISNULL(M.BankAmt, 0) AS [Balance]
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @PBranchID AND M.VoucherType = 'SAL' AND ISNULL(M.Status, '') <> 'D'
+      AND M.TransactionDate >= @PFromDate AND M.TransactionDate <= @PToDate
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+-- The sales orders of a period not yet invoiced (frmNonInvoicedSalesOrder); warehouse 0 lists every warehouse.
+CREATE PROCEDURE CD_SP_SelectNonInvoicedSalesOrder @Branch_Id BIGINT, @FromDate DATETIME, @ToDate DATETIME, @WarehouseID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS [VOUCHER NO], M.TransactionDate AS [DATE],
+        M.PartyName AS [PARTY], M.Address4 AS [MOBILE], M.GrandTotal AS [AMOUNT], ISNULL(M.AdvanceAmt, 0) AS [ADVANCE],
+        M.GrandTotal - ISNULL(M.AdvanceAmt, 0) AS [BALANCE]
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @Branch_Id AND M.VoucherType = 'SOR' AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND M.TransactionDate >= @FromDate AND M.TransactionDate <= @ToDate
+      AND (ISNULL(@WarehouseID, 0) = 0 OR M.FromWarehouseID = @WarehouseID)
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+-- A voucher still open for change: its id while it stands and is not invoiced, else 0.
+CREATE PROCEDURE Sp_SelectINVTransactionMasterIsInovoicedByINVID @PBranchID BIGINT, @PInvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(InvTransactionMasterID), 0) FROM tb_InvTransactionMaster
+    WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+      AND ISNULL(IsInvoiced, 0) = 0 AND ISNULL(Status, '') <> 'D'
+END
+GO
+-- A gate pass goes with an invoice whose lines take goods out of stock: the number of such lines.
+CREATE PROCEDURE InventoryTransactionMasterCheckForGatePassRequired @InvTransactionMasterID BIGINT, @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM tb_InvTransactionDetails
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID AND ISNULL(StockOut, 0) > 0
+END
+GO
+-- The header's status ('D' deleted, or what the caller passes): the lines, serials and account rows of a deleted
+-- voucher go with it, as in CD_SP_DeleteInvTransmasterAndAcctransByMasterID.
+CREATE PROCEDURE CD_SP_DeleteInvTransmasterAndAcctransByMasterID_New @InvTransactionMasterID BIGINT, @UserID BIGINT,
+    @Branch_ID BIGINT, @Status NVARCHAR(10) = 'D'
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF ISNULL(@Status, 'D') = 'D'
+    BEGIN
+        EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransactionMasterID, @UserID, @Branch_ID
+        RETURN
+    END
+    UPDATE tb_InvTransactionMaster SET Status = @Status, ModifiedDate = GETDATE(), UserID = @UserID
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE CD_SP_UpdateInvTransactionMaster_Status @InvTransactionMasterID BIGINT, @UserID BIGINT, @Branch_ID BIGINT, @Status NVARCHAR(10)
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET Status = @Status, ModifiedDate = GETDATE(), UserID = @UserID
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE p_UpdateInvTransactionMasterLocked @Branch_ID BIGINT, @InvTransactionMaster_ID BIGINT, @IsLocked BIT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsLocked = @IsLocked WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
+-- A sales order approved from its form (btnSetApproved): 1 when the order was found.
+CREATE PROCEDURE SetSalesOrderApproved @BranchID BIGINT, @ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET ApprovalStatus = 'APPROVED' WHERE InvTransactionMasterID = @ID AND BranchID = @BranchID
+    SELECT @@ROWCOUNT
+END
+GO
+-- The card and UPI settlements saved with a voucher (tblSettlementDetails), as the invoice form lists them again.
+CREATE PROCEDURE Proc_LoadSettlementDetails @InvTransactionMasterID BIGINT, @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT S.SettlementDetailID, S.InvTransactionMasterID, CASE WHEN S.Description = 'UPI' THEN 'UPI' ELSE 'BANK/CARD' END AS SettlementType,
+        S.LedgerID AS AccountID, '' AS AccountName, S.Description AS SettlementMode, S.Amount, '' AS ReferenceNo, S.PaymentTypeID
+    FROM tblSettlementDetails S
+    WHERE S.InvTransactionMasterID = @InvTransactionMasterID AND S.BranchID = @BranchID AND ISNULL(S.Description, '') <> 'Cash'
+    ORDER BY S.SettlementDetailID
+END
+GO
