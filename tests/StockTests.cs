@@ -87,7 +87,7 @@ namespace JalroNia.Tests
                     Convert.ToInt64(row["BranchID"]), Convert.ToDouble(row["Amount"])));
                 Assert.True(((Control)Field(main, "btnPendingBTO")).Visible);
                 // The global main window lists it too, tagged as its double-click reads it.
-                var global = new JalroNia.frmMainGlobal("admin", false);
+                var global = new JalroNia.frmMainGlobal("admin", true);
                 global.Show();
                 FormTests.Pump();
                 ((Control)Field(global, "pnlBTO")).Visible = true;

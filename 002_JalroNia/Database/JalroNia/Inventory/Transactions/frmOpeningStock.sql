@@ -19,10 +19,12 @@ BEGIN
     SET NOCOUNT ON
     UPDATE Master_ProductBatch SET StdPurchasePrice =
         (SELECT SUM(D.StockIn * D.UnitPrice) / SUM(D.StockIn) FROM tb_InvTransactionDetails D
-         WHERE D.ProductBatchID = Master_ProductBatch.ProductBatchID AND D.BranchID = @BranchID AND D.StockIn > 0)
+         WHERE D.ProductBatchID = Master_ProductBatch.ProductBatchID AND D.ProductID = Master_ProductBatch.ProductID
+             AND D.BranchID = @BranchID AND D.StockIn > 0)
     WHERE ProductBatchID IN (SELECT ProductBatchID FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @ID)
         AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D
-                    WHERE D.ProductBatchID = Master_ProductBatch.ProductBatchID AND D.BranchID = @BranchID AND D.StockIn > 0)
+                    WHERE D.ProductBatchID = Master_ProductBatch.ProductBatchID AND D.ProductID = Master_ProductBatch.ProductID
+             AND D.BranchID = @BranchID AND D.StockIn > 0)
     SELECT @@ROWCOUNT
 END
 GO
