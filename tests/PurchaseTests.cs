@@ -120,6 +120,9 @@ namespace JalroNia.Tests
                 FormTests.Pump();
                 var status = (ComboBox)StockTests.Field(form, "cbStatus");
                 Assert.Equal(2, status.Items.Count);
+                // The global twin and the transit screen list the same states.
+                Assert.Equal(2, ZenbeVia.DB.ExecuteQuery("Select ExpenseTypeID, Expense from MasterExepenseType ").Tables[0].Rows.Count);
+                Assert.Equal("In Transit", ZenbeVia.DB.ExecuteQuery("SELECT StatusID, Code FROM StatusMaster WHERE FormType='PO' ORDER BY Code").Tables[0].Rows[0]["Code"]);
                 ((Control)StockTests.Field(form, "txtVrNumber")).Text = "301";
                 status.SelectedValue = 2;
                 StockTests.Call(form, "btnChangeStatus_Click", null, EventArgs.Empty);

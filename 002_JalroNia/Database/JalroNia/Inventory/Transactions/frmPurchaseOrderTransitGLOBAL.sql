@@ -20,3 +20,7 @@ BEGIN
         AND ISNULL(OrderStatus, '') <> '' AND ISNULL(Status, '') <> 'D'
 END
 GO
+-- frmPurchaseOrderTransitGLOBAL's status list reads the purchase order states of POStatus under these names.
+CREATE VIEW StatusMaster AS
+SELECT StatusIndex AS StatusID, StatusName AS Code, 'PO' AS FormType FROM POStatus
+GO

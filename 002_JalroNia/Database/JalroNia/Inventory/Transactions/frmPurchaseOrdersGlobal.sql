@@ -32,3 +32,7 @@ BEGIN
     SELECT CAST(@No AS BIGINT)
 END
 GO
+-- frmPurchaseOrdersGlobal's status list (LoadTransitStatus) reads the purchase order states of POStatus under these names.
+CREATE VIEW MasterExepenseType AS
+SELECT StatusIndex AS ExpenseTypeID, StatusName AS Expense FROM POStatus
+GO
