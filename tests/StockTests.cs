@@ -247,5 +247,50 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { ("Soap SJ", 1.0, 0.0, 3.0), ("Rice SJ", 0.0, 2.0, -60.0) }, report.ToArray());
             }
         }
+
+        [Fact]
+        public void ItemsUnderTheirMinimumAtAShelfAreListedForTheShowroomThenVerifiedWithTheQuantityChanged()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                string userType = ZenbeVia.General.USERTYPECODE;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Showroom SA', 1)");
+                long showroom = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                var batch = new long[2];
+                foreach (var (i, name) in new[] { (0, "Milk SA"), (1, "Salt SA") })
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, StockMin, StockMax) VALUES (1, '" + name + "', '" + name + "', 10, 30)");
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, Location) SELECT MAX(ProductID), 1, 1, 'Shelf SA' FROM Master_Products");
+                    batch[i] = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductBatchID) FROM Master_ProductBatch"));
+                }
+                Journal("OAS", "811", showroom, (batch[0], 4, 1), (batch[1], 12, 1));   // milk is under its minimum, salt is not
+                Func<DataRow[]> listed = null;
+                Func<string, JalroNia.Inventory.Transactions.frmStockAlertItemDetails> open = type =>
+                {
+                    ZenbeVia.General.USERTYPECODE = type;
+                    var form = new JalroNia.Inventory.Transactions.frmStockAlertItemDetails("Shelf SA", (int)showroom, new JalroNia.Inventory.Transactions.frmStockAlert_Group());
+                    listed = () => (((DataGridView)Field(form, "dgvAlertItems")).DataSource as DataTable)?.Rows.Cast<DataRow>().ToArray() ?? new DataRow[0];
+                    return form;
+                };
+                // The stock clerk's list: milk, 26 to bring it to its maximum; added to the alert list it leaves the list.
+                var clerk = open("3");
+                DataRow milk = listed().Single();
+                Assert.Equal(("Milk SA", 26.0, 4.0), (milk["ProductName"].ToString(), Convert.ToDouble(milk["Qty"]), Convert.ToDouble(milk["ShowroomStock"])));
+                Call(clerk, "btnAddToAlertList_Click", null, EventArgs.Empty);
+                open("3");
+                Assert.Empty(listed());
+                // The verifier sees it, sends 20 instead, and it is verified.
+                var verifier = open("5");
+                listed().Single()["Qty"] = 20;
+                Call(verifier, "btnVerified_Click", null, EventArgs.Empty);
+                open("5");
+                Assert.Empty(listed());
+                Assert.Equal(20.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT A.Qty FROM StockAlertDetails A INNER JOIN StockAlertMaster M ON M.AlertMasterID = A.MasterID WHERE M.VerifiedDate IS NOT NULL AND A.ProductBatchID = " + batch[0])));
+                ZenbeVia.General.USERTYPECODE = userType;
+            });
+        }
 }
 }
