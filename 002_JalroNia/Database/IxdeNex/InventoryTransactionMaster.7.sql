@@ -28,3 +28,22 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- InventoryTransactionMaster.SelectConsolidatedOtherBranchPurchaseOrders: as POL_SP_SelITransMasterConsolidatePurchaseOrders,
+-- the pending purchase orders of the other branches (their orders to the head office), with the branch that placed them.
+CREATE PROCEDURE POL_SP_SelITransMasterConsolidateOtherBranchPurchaseOrders @BranchID BIGINT, @VoucherType NVARCHAR(50),
+    @LedgerID BIGINT, @StartDate DATETIME, @EndDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, M.BranchID, B.BranchName, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VoucherNo,
+        M.VoucherNumber, M.TransactionDate, M.LedgerID, M.PartyName, M.GrandTotal,
+        (SELECT SUM(D.Quantity - ISNULL(D.AdjQty, 0)) FROM tb_InvTransactionDetails D
+         WHERE D.InvTransactionMasterID = M.InvTransactionMasterID) AS PendingQty
+    FROM tb_InvTransactionMaster M LEFT JOIN Branch B ON B.BranchID = M.BranchID
+    WHERE M.BranchID <> @BranchID AND M.VoucherType = @VoucherType AND (ISNULL(@LedgerID, 0) = 0 OR M.LedgerID = @LedgerID)
+        AND M.TransactionDate >= @StartDate AND M.TransactionDate <= @EndDate AND ISNULL(M.Status, '') <> 'D'
+        AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D
+                    WHERE D.InvTransactionMasterID = M.InvTransactionMasterID AND D.Quantity - ISNULL(D.AdjQty, 0) > 0)
+    ORDER BY M.BranchID, M.TransactionDate, M.InvTransactionMasterID
+END
+GO
