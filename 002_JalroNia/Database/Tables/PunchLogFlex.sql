@@ -1,0 +1,20 @@
+-- The employees' punches imported by frmImportEmployeePunches, one row an employee (EMPNO, the employee code) a day:
+-- the rig in/out and mid-rig punches, the shift's times and the minutes and hours worked.
+CREATE TABLE PunchLogFlex (
+    FLEXID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BRANCHID INT NOT NULL,
+    EMPNO NVARCHAR(50) NOT NULL,
+    PUNCHDATE DATETIME NOT NULL,
+    RIGIN1 DATETIME NULL,
+    RIGOUT1 DATETIME NULL,
+    MIDRIGIN1 DATETIME NULL,
+    MIDRIGOUT1 DATETIME NULL,
+    SHIFTIN1 DATETIME NULL,
+    FLEXIN DATETIME NULL,
+    FLEXTO DATETIME NULL,
+    SHIFTTO DATETIME NULL,
+    TIMEMIN DECIMAL(18,4) NOT NULL DEFAULT 0,
+    TIMEHRS DECIMAL(18,4) NOT NULL DEFAULT 0,
+    PHASED INT NOT NULL DEFAULT 0
+)
+GO
