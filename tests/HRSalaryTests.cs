@@ -32,8 +32,9 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = Branch;
                 ZenbeVia.General.USERID = 1;
 
-                // Employees: the next code follows the numeric codes; a second employee of the same name is refused.
-                Assert.Equal(1, new ValraTo.Masters.Employees().getNextEmployeeCode());
+                // Employees: the next code follows the numeric codes, past the template ledgers' codes (1, 2); a second employee of
+                // the same name is refused.
+                Assert.Equal(3, new ValraTo.Masters.Employees().getNextEmployeeCode());
                 int anu = Employee("1", "Anu", 30000, 1).Save();
                 var edit = Employee("2", "Ben", 15000, 0);
                 int ben = edit.Save();

@@ -18,3 +18,8 @@ INSERT INTO acc_groups (AccountGroupID, BranchID, AccountGroupCode, AccountGroup
 (14, 1, '600114', 'Duties and Taxes', 3, 'Duties and Taxes', 'Liabilities', 1, 0, 1, 1, 140),
 (15, 1, '900', 'Suspense Account', 0, 'Suspense Account', 'Liabilities', 1, 0, 1, 1, 150)
 GO
+-- The group of the employees' own ledgers (salaries payable): frmEmployee's ledger combo lists the type 'Salaries'
+-- (AccLedgerCombo.LedgerType.Salaries) and BriterelERP5_SelectAccGroupForEmployeeID puts a new employee's ledger in it.
+INSERT INTO acc_groups (AccountGroupID, BranchID, AccountGroupCode, AccountGroupName, ParentGroupID, GroupType, Nature, Editable, Deletable, IsProtected, IsCommon, DisplayOrder) VALUES
+(16, 1, '600115', 'Salaries', 3, 'Salaries', 'Liabilities', 1, 0, 1, 1, 160)
+GO

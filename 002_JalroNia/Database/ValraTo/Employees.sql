@@ -238,14 +238,20 @@ BEGIN
     SELECT EmployeeID, EmployeeName FROM Employees WHERE BranchID = @IN_BranchID AND IsResign = 0 ORDER BY EmployeeName
 END
 GO
--- The next employee code: one more than the highest numeric code of the branch.
+-- The next employee code: one more than the highest numeric code of the branch, passing over codes that ledgers the
+-- branch sees already have (frmEmployee gives the employee's new ledger the employee's code and refuses a taken one).
 CREATE PROCEDURE spGetEmployeeCode
     @IN_BranchID INT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(MAX(CAST(EmployeeCode AS BIGINT)), 0) + 1 FROM Employees
+    DECLARE @code BIGINT
+    SELECT @code = ISNULL(MAX(CAST(EmployeeCode AS BIGINT)), 0) + 1 FROM Employees
     WHERE BranchID = @IN_BranchID AND ISNUMERIC(EmployeeCode) = 1
+    WHILE EXISTS (SELECT 1 FROM Ledgers WHERE LedgerCode = CAST(@code AS NVARCHAR(50))
+                  AND (BranchID = @IN_BranchID OR IsCommon = 1))
+        SET @code = @code + 1
+    SELECT @code
 END
 GO
 CREATE PROCEDURE spGetEmployeeLedgerID
