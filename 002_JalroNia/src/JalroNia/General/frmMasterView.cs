@@ -399,7 +399,6 @@ namespace JalroNia.General
                         // Modal entry forms block until they are closed. RefreshForm then reloads
                         // the list so the new or changed record appears.
                         frmUsers objfrmUsers = new frmUsers();
-                        objfrmUsers.MdiParent = GeneralClass.frmMdi;
                         objfrmUsers.ShowDialog();
                         RefreshForm();
                     }
@@ -415,7 +414,6 @@ namespace JalroNia.General
                         objUsers.Passwd = dgvMaster.SelectedRows[0].Cells[10].Value.ToString();
                         objUsers.PassKey = dgvMaster.SelectedRows[0].Cells[13].Value.ToString();
                         frmUsers objfrmUsers = new frmUsers(objUsers);
-                        objfrmUsers.MdiParent = GeneralClass.frmMdi;
                         objfrmUsers.ShowDialog();
                         RefreshForm();
                     }
@@ -431,7 +429,6 @@ namespace JalroNia.General
                     if (Action == 0)
                     {
                         General.frmCounter objfrmUsers = new General.frmCounter();
-                        objfrmUsers.MdiParent = GeneralClass.frmMdi;
                         objfrmUsers.ShowDialog();
                         RefreshForm();
                     }
@@ -440,7 +437,6 @@ namespace JalroNia.General
                         ZenbeVia.Counter objCounter = new ZenbeVia.Counter();
                         long counterid = Convert.ToInt64(dgvMaster.SelectedRows[0].Cells[0].Value.ToString());
                         General.frmCounter objFrmCounter = new frmCounter(counterid);
-                        objFrmCounter.MdiParent = GeneralClass.frmMdi;
                         objFrmCounter.ShowDialog();
                         RefreshForm();
                     }
@@ -465,7 +461,6 @@ namespace JalroNia.General
                         if (Action == 0)
                         {
                             JalroNia.General.frmUserTypes objFrmUserTypes = new frmUserTypes();
-                            objFrmUserTypes.MdiParent = GeneralClass.frmMdi;
                             objFrmUserTypes.ShowDialog();
                             RefreshForm();
                         }
@@ -486,7 +481,6 @@ namespace JalroNia.General
                                 // the entry form receives the same flag the delete path checks.
                                 objUserTypes.isDeletable = Convert.ToBoolean(dgvMaster.SelectedRows[0].Cells[12].Value.ToString());
                                 JalroNia.General.frmUserTypes objFrmUserTypes = new JalroNia.General.frmUserTypes(objUserTypes);
-                                objFrmUserTypes.MdiParent = GeneralClass.frmMdi;
                                 objFrmUserTypes.ShowDialog();
                                 RefreshForm();
                             }
@@ -524,7 +518,6 @@ namespace JalroNia.General
                         if (Action == 0)
                         {
                             JalroNia.General.frmRemainders objfrmRemainders = new frmRemainders();
-                            objfrmRemainders.MdiParent = GeneralClass.frmMdi;
                             objfrmRemainders.ShowDialog();
                             RefreshForm();
                         }
@@ -545,7 +538,6 @@ namespace JalroNia.General
                                 objUserTypes.RemaindingDate = Convert.ToDateTime( dgvMaster.SelectedRows[0].Cells[5].Value);
                                 objUserTypes.Numberofdays = Convert.ToInt32("0" + dgvMaster.SelectedRows[0].Cells[8].Value?.ToString());
                                 JalroNia.General.frmRemainders objFrmUserTypes = new JalroNia.General.frmRemainders(objUserTypes);
-                                objFrmUserTypes.MdiParent = GeneralClass.frmMdi;
                                 objFrmUserTypes.ShowDialog();
                                 RefreshForm();
                             }

@@ -191,7 +191,6 @@ namespace JalroNia.General
                         if (Edit() != 0)//Edit Mode
                         {
                             ZenbeVia.General.SaveUserActions("Edit number " + previousName + " to " + txtName.Text, "", FormCode, "");
-                            Dispose();
                             this.Close();
                         }
                         else
