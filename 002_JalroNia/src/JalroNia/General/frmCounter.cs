@@ -159,7 +159,6 @@ namespace JalroNia.General
                         ZenbeVia.General.SaveUserActions("EDIT|" + previousName + "  to  " + txtName.Text, "Y", FormCode, "");
                         // A successful edit ends the form. A successful new save instead clears it
                         // for the next counter.
-                        this.Dispose();
                         this.Close();
                     }
                     else
@@ -204,7 +203,6 @@ namespace JalroNia.General
         private void btnClose_Click(object sender, EventArgs e)
         {
             ZenbeVia.General.SaveUserActions("CLOSE", "Y", FormCode, "");
-            this.Dispose();
             this.Close();
         }
 
