@@ -57,5 +57,36 @@ namespace JalroNia.Tests
                 });
             }
         }
+    
+        [Fact]
+        public void ApplicationSettingsAreSavedAndReadBackAtTheNextSignIn()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmAppSettings();
+                    form.Show();
+                    Field<CheckBox>(form, "chkAllowSalesCounter").Checked = !ZenbeVia.Settings.AccountsSettings.AllowSalesCounter;
+                    Field<CheckBox>(form, "chkMaintainBillwiseAccount").Checked = true;
+                    // Without the default sales accounts the screen refuses to save.
+                    Field<ComboBox>(form, "cbDefaultSalesAccount").SelectedIndex = -1;
+                    Click(form, "btnSave_Click");
+                    Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Settings WHERE BranchID = 28")));
+                    foreach (var combo in new[] { "cbDefaultSalesAccount", "cbDefaultSalesReturnAccount", "cbDecimalPoints" })
+                        Field<ComboBox>(form, combo).SelectedIndex = 0;
+                    Click(form, "btnSave_Click");
+                    form.Close();
+                });
+                ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false;
+                ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount = false;
+                ZenbeVia.Settings.LoadAllSettings();
+                Assert.True(ZenbeVia.Settings.AccountsSettings.AllowSalesCounter);
+                Assert.True(ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount);
+            }
+        }
     }
 }

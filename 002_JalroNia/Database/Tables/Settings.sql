@@ -1,6 +1,6 @@
 -- The application settings of a branch (JalroNia.General.Classes.Settings: General_Edit_Settings, General_LoadSettings;
 -- ZenbeVia.Settings.LoadAllSettings through uspfn_GetSettings), one row a name. UpdatedDate gives
--- LastSettingsUpdatedTime.
+-- LastSettingsUpdatedTime. SettingsType: the settings screen's panel (frmAppSettings: General, Accounts, ...).
 CREATE TABLE Settings (
     SettingsID BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BranchID BIGINT NOT NULL,
@@ -10,6 +10,7 @@ CREATE TABLE Settings (
     UserID BIGINT NULL,
     CounterID BIGINT NULL,
     SystemName NVARCHAR(100) NULL,
-    UpdatedDate DATETIME NULL DEFAULT (GETDATE())
+    UpdatedDate DATETIME NULL DEFAULT (GETDATE()),
+    SettingsType NVARCHAR(100) NULL
 )
 GO

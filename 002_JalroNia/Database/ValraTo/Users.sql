@@ -170,6 +170,8 @@ BEGIN
     SELECT U.UserID, U.UserName, U.EmployeeID, UB.UserTypeCode
     FROM UserMaster U INNER JOIN UserBranches UB ON UB.UserID = U.UserID
     WHERE UB.BranchID = @BranchID AND U.Active = 1 AND CAST(U.Password AS VARBINARY(400)) = CAST(@pswd AS VARBINARY(400))
+END
+GO
 -- The users of a branch for the user combos (ZenleTo.UserCombo, the main windows' message box): name, and the text the
 -- combos take as their value.
 CREATE PROCEDURE spPOS_User_SelectAllForDropdown
