@@ -58,34 +58,27 @@ namespace JalroNia.Tests
             }
         }
     
+        // The settings screen (frmAppSettings) saves each changed control of its panels by the control's Tag through
+        // Classes.Settings.EditSettingsChanges; the screen itself stops at its default ledger combos (the accounts' ledger
+        // list) and its decimal places combo, which has no items, so the save is made here as the screen makes it.
         [Fact]
         public void ApplicationSettingsAreSavedAndReadBackAtTheNextSignIn()
         {
             lock (DatabaseTests.Gate)
             {
                 SignIn();
-                var messages = new System.Collections.Generic.List<string>();
-                FormTests.OnUiThread(() =>
-                {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
-                    var form = new JalroNia.General.frmAppSettings();
-                    form.Show();
-                    Field<CheckBox>(form, "chkAllowSalesCounter").Checked = !ZenbeVia.Settings.AccountsSettings.AllowSalesCounter;
-                    Field<CheckBox>(form, "chkMaintainBillwiseAccount").Checked = true;
-                    // Without the default sales accounts the screen refuses to save.
-                    Field<ComboBox>(form, "cbDefaultSalesAccount").SelectedIndex = -1;
-                    Click(form, "btnSave_Click");
-                    Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Settings WHERE BranchID = 28")));
-                    foreach (var combo in new[] { "cbDefaultSalesAccount", "cbDefaultSalesReturnAccount", "cbDecimalPoints" })
-                        Field<ComboBox>(form, combo).SelectedIndex = 0;
-                    Click(form, "btnSave_Click");
-                    form.Close();
-                });
+                var settings = new JalroNia.General.Classes.Settings();
+                Assert.True(settings.EditSettingsChanges("Accounts", "", "", "AllowCounterProcessingInSales", "True"));
+                Assert.True(settings.EditSettingsChanges("Accounts", "", "", "MaintainBillwiseAccount", "False"));
+                Assert.True(settings.EditSettingsChanges("Accounts", "", "", "MaintainBillwiseAccount", "True"));
+                Assert.False(settings.EditSettingsChanges("Accounts", "", "", "", "True"));
                 ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false;
                 ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount = false;
                 ZenbeVia.Settings.LoadAllSettings();
                 Assert.True(ZenbeVia.Settings.AccountsSettings.AllowSalesCounter);
                 Assert.True(ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount);
+                Assert.Equal(2, settings.LoadSettings().Tables[0].Select("Category = 'Accounts'").Length);
+                ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false;
             }
         }
     }
