@@ -28,7 +28,8 @@ BEGIN
     ORDER BY UserID DESC
 END
 GO
--- The rights of a user type on a form of the branch (ZenbeVia.UserRights.Save): replaced; returns 1.
+-- The rights screens (frmUserRights reads FORM_CODE/RIGHT_FLAG, frmUserRightsGlobal FormCode/RightCode): a user type's rights in the branch are deleted and saved again
+-- form by form; @USERID of the save is the user making it.
 CREATE PROCEDURE SP_INSERT_USER_RIGHTS
     @BRANCHID BIGINT,
     @USERTYPECODE NVARCHAR(20),
@@ -39,9 +40,44 @@ CREATE PROCEDURE SP_INSERT_USER_RIGHTS
 AS
 BEGIN
     SET NOCOUNT ON
-    DELETE FROM UserRights WHERE BranchID = @BRANCHID AND UserID = 0 AND UserTypeCode = @USERTYPECODE AND FormCode = @FORMCODE
-    INSERT INTO UserRights (BranchID, UserTypeCode, UserID, FormCode, Rights, TreeNodeID, CreatedUserID)
-    VALUES (@BRANCHID, @USERTYPECODE, 0, @FORMCODE, @RIGHTS, ISNULL(@TREENODEID, 0), @USERID)
+    DELETE FROM UserRights WHERE BranchID = @BRANCHID AND UserTypeCode = @USERTYPECODE AND UserID = 0 AND FormCode = @FORMCODE
+    INSERT INTO UserRights (BranchID, UserTypeCode, UserID, FormCode, Rights, TreeNodeID, CreatedUserID, CreatedDate)
+    VALUES (@BRANCHID, @USERTYPECODE, 0, @FORMCODE, @RIGHTS, ISNULL(@TREENODEID, 0), @USERID, GETDATE())
     SELECT 1
+END
+GO
+CREATE PROCEDURE SP_DELETE_USER_RIGHTS
+    @BRANCHID BIGINT,
+    @USERID BIGINT = 0,
+    @USERTYPECODE NVARCHAR(20) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @USERTYPECODE IS NOT NULL
+        DELETE FROM UserRights WHERE BranchID = @BRANCHID AND UserTypeCode = @USERTYPECODE AND UserID = 0
+    ELSE
+        DELETE FROM UserRights WHERE BranchID = @BRANCHID AND UserID = @USERID AND @USERID > 0
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE SP_GET_USER_RIGHTS_USERTYPE_CODE
+    @USERTYPECODE NVARCHAR(20),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT FormCode AS FORM_CODE, Rights AS RIGHT_FLAG, FormCode, Rights AS RightCode, TreeNodeID AS TREENODEID FROM UserRights
+    WHERE BranchID = @BRANCHID AND UserTypeCode = @USERTYPECODE AND UserID = 0
+    ORDER BY TreeNodeID, FormCode
+END
+GO
+CREATE PROCEDURE SP_GET_USER_RIGHTS_USERID
+    @USERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT BranchID, FormCode AS FORM_CODE, Rights AS RIGHT_FLAG, FormCode, Rights AS RightCode, TreeNodeID AS TREENODEID FROM UserRights
+    WHERE UserID = @USERID AND @USERID > 0
+    ORDER BY BranchID, FormCode
 END
 GO
