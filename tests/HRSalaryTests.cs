@@ -80,6 +80,14 @@ namespace JalroNia.Tests
                 DataRow loan = Query("EmpLoanTransactionView", new object[,] { { "@BranchID", Branch } }).Rows[0];
                 Assert.Equal(1000.0, Convert.ToDouble(loan["Instalment"]));
 
+                // The loan process (frmLoanTransaction) recovers March's instalment once.
+                DataRow due = Query("sp_getLossOfPayDetails", new object[,] { { "BranchID", Branch }, { "ForDate", new DateTime(2026, 3, 31) } }).Rows[0];
+                Assert.Equal(1000.0, Convert.ToDouble(due["LopAmount"]));
+                object[,] recover = { { "LopRegisterID", due["LedgerMasterID"] }, { "Amount", 1000.0 }, { "BranchID", Branch }, { "ForDate", new DateTime(2026, 3, 31) }, { "UserID", 1 }, { "Narration", "" }, { "VoucherNumber", 1L } };
+                Assert.True(Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("sp_insertLossOfPayTransaction", recover)) > 0);
+                Assert.Equal(0L, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("sp_insertLossOfPayTransaction", recover)));
+                Assert.Empty(Query("sp_getLossOfPayDetails", new object[,] { { "BranchID", Branch }, { "ForDate", new DateTime(2026, 3, 31) } }).Rows);
+
                 // March's salary as frmSalaryProcessing loads it.
                 var salary = new ValraTo.Transactions.SalaryProcessing();
                 DateTime from = new DateTime(2026, 3, 1), to = new DateTime(2026, 3, 31);
