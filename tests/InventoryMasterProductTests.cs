@@ -68,9 +68,14 @@ namespace JalroNia.Tests
                         foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbUnit", "cbTaxCategory", "cbBrands" })
                             Field<ComboBox>(form, combo).SelectedValue = Field<ComboBox>(form, combo).Items.Count > 0 ? ((DataRowView)Field<ComboBox>(form, combo).Items[0])[0] : null;
                         Field<ComboBox>(form, "cbUnit").SelectedIndex = Field<ComboBox>(form, "cbUnit").FindStringExact("PCS");
+                        // No default supplier: the supplier combo's value member is a hidden-string name, so a picked ledger
+                        // cannot be read back as its id.
+                        Field<ComboBox>(form, "cbDefaultSupplier").SelectedIndex = -1;
                         // Under Mono the bound unit slots 3 to 10 come up on their first unit, and the unit quantity box shows
                         // its hidden-string placeholder: the user clears the slots and types the quantity.
                         for (int k = 2; k <= 10; k++) Field<ComboBox>(form, "cbUnit" + k).SelectedIndex = -1;
+                        // The default supplier box comes up on the first ledger with a placeholder for its value member: no supplier.
+                        Field<ComboBox>(form, "cbDefaultSupplier").SelectedIndex = -1;
                         if (carton != "")
                         {
                             Field<ComboBox>(form, "cbUnit2").SelectedIndex = Field<ComboBox>(form, "cbUnit2").FindStringExact("CTN");
@@ -141,6 +146,41 @@ namespace JalroNia.Tests
 
                 ZenbeVia.General.BRANCHID = 33;
                 Assert.Equal(-1, item.EditProducts());
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1.
+        [Fact]
+        public void TheGlobalItemMasterSavesAnItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(34);
+                Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "BTL", UnitName = "Bottle" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Oils" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "Zero", SVatPerc = 0 }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.Brands { BrandName = "Olive" }.Save() > 0);
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmItemsGlobal();
+                    form.Show();
+                    Field<ComboBox>(form, "cbItemName").Text = "Olive Oil";
+                    foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbUnit", "cbTaxCategory", "cbBrands" })
+                        Field<ComboBox>(form, combo).SelectedIndex = 0;
+                    // The stock boxes show their hidden-string placeholders under the stand-in: the user types 0.
+                    foreach (var box in new[] { "txtNetWt", "txtReOrderQty", "txtMaximumStock", "txtMinimumStock" }) Field<TextBox>(form, box).Text = "0";
+                    Field<TextBox>(form, "txtSalesPrice").Text = "9.25";
+                    Field<Button>(form, "btnSave").Enabled = true;
+                    Field<Button>(form, "btnSave").PerformClick();
+                    FormTests.Pump();
+                    form.Close();
+                });
+                Assert.Contains("Your Records Saved!||", messages);
+                DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("OLIVE OIL|9.25|Bottle", item["ProductName"] + "|" + Convert.ToDouble(item["SalesPrice"]) + "|" + item["UnitName"]);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
