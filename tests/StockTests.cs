@@ -32,7 +32,7 @@ namespace JalroNia.Tests
         {
             var m = new InventoryTransactionMaster
             {
-                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, BranchID = 1,
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, BranchID = ZenbeVia.General.BRANCHID,
                 RefBranchID = (int)toBranch, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
                 TransactionDate = DateTime.Today, GrandTotal = total, StockUpdate = true
             };
@@ -54,6 +54,23 @@ namespace JalroNia.Tests
                 string from = ZenbeVia.DB.ExecuteScalar("SELECT BranchName FROM Branch WHERE BranchID = 1").ToString();
                 long bto = SaveMaster("BTO", "7101", town, 250);
                 Assert.True(bto > 0);
+                // Its line takes the stock out of the sending branch; the transfer in that the receiving branch saves
+                // brings it in there. A branch that keeps the main branch's stock is refused as either end.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'BT', 'Oil BT')");
+                long oil = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                var line = new InventoryTransactionsDetails { InvTransactionMasterID = bto, VoucherType = "BTO", StockUpdate = true, ProductID = oil, ProductBatchID = oil, Quantity = 5, UnitPrice = 50, UnitID = 1 };
+                Assert.True(line.SaveDetails() > 0);
+                ZenbeVia.General.BRANCHID = town;
+                line.InvTransactionMasterID = SaveMaster("BTI", "7101", 1, 250);
+                line.VoucherType = "BTI"; line.BranchID = town;
+                Assert.True(line.SaveDetails() > 0);
+                ZenbeVia.General.BRANCHID = 1;
+                Func<long, double> stock = branch => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
+                    "SELECT SUM(StockIn - StockOut) FROM tb_InvTransactionDetails WHERE ProductID = " + oil + " AND BranchID = " + branch));
+                Assert.Equal((-5.0, 5.0), (stock(1), stock(town)));
+                Func<long, string> common = branch => ZenbeVia.DB.ExecuteQuery_SP("BranchChkCommonInventory", new object[,] { { "@BranchId", branch } }).Tables[0].Rows[0]["IsCommonInventory"].ToString();
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Branch SET UseMainBranchInventory = 1 WHERE BranchID = " + town);
+                Assert.Equal(("False", "True"), (common(1), common(town)));
 
                 var main = new JalroNia.frmMain("admin");
                 main.Show();
@@ -69,6 +86,17 @@ namespace JalroNia.Tests
                 Assert.Equal((1L, from, town, 250.0), (Convert.ToInt64(row["Ho Branch ID"]), row["Ho Branch Name"].ToString(),
                     Convert.ToInt64(row["BranchID"]), Convert.ToDouble(row["Amount"])));
                 Assert.True(((Control)Field(main, "btnPendingBTO")).Visible);
+                // The global main window lists it too, tagged as its double-click reads it.
+                var global = new JalroNia.frmMainGlobal("admin", true);
+                global.Show();
+                FormTests.Pump();
+                ((Control)Field(global, "pnlBTO")).Visible = true;
+                Call(global, "ShowPendingBTOAndOtherTrans");
+                var grid = (DataGridView)Field(global, "dgvPendingBTO");
+                DataRow shown = ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Single(r => r["VchNo"].ToString() == "7101");
+                Assert.Equal(("BTO", from, "Stock Town"), (grid.Tag.ToString(), shown["From_Branch"].ToString(), shown["Branch"].ToString()));
+                global.Hide();
+                GC.SuppressFinalize(global);
 
                 // Accepted in the receiving branch (frmBranchTransfer's approve menu): it leaves the panel, and the
                 // approval label names who accepted it.
@@ -170,7 +198,8 @@ namespace JalroNia.Tests
         }
 
         static double Stock(long batch, long warehouse) => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
-            "SELECT ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductBatchID = " + batch + " AND WareHouseID = " + warehouse));
+            "SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D INNER JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID" +
+            " AND B.ProductID = D.ProductID WHERE D.ProductBatchID = " + batch + " AND D.WareHouseID = " + warehouse));
 
         [Fact]
         public void OpeningStockDamageExcessShortageAndACountsAdjustmentMoveTheWarehousesStock()
@@ -201,7 +230,14 @@ namespace JalroNia.Tests
                 Journal("312", "804", store, (batch[1], 3, 30));    // shortage
                 Assert.Equal((18.0, 8.0), (Stock(batch[0], store), Stock(batch[1], store)));
 
-                // A stock count: one soap more than the book, two rice fewer; the variance report shows both.
+                // A stock count entered: one soap more than the book, two rice fewer. It moves no stock; the stock
+                // adjustment screen loads it beside the book stock, and saves the differences as excess and shortage.
+                Journal(ZenbeVia.ProgramControl.SALE_STOCKCOUNT_VOUCHERTYPE, "807", store, (batch[0], 19, 3), (batch[1], 6, 30));
+                Assert.Equal((18.0, 8.0), (Stock(batch[0], store), Stock(batch[1], store)));
+                var count = new InventoryTransactionMaster { VoucherNumber = "807", VoucherPrefix = "", VoucherForm = "", VoucherType = ZenbeVia.ProgramControl.SALE_STOCKCOUNT_VOUCHERTYPE };
+                var counted = count.LoadInvTransDetailsByVoucherNumber_StockCount_Adjustment((int)store).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (r["ProductName"].ToString(), Convert.ToDouble(r["GrossTotalBC"]), Convert.ToDouble(r["AverageQty"])));
+                Assert.Equal(new[] { ("Soap SJ", 18.0, 19.0), ("Rice SJ", 8.0, 6.0) }, counted.ToArray());
                 Journal("StSE", "805", store, (batch[0], 1, 3));
                 Journal("StSS", "806", store, (batch[1], 2, 30));
                 Assert.Equal((19.0, 6.0), (Stock(batch[0], store), Stock(batch[1], store)));
@@ -210,6 +246,51 @@ namespace JalroNia.Tests
                     .Select(r => (r["Product"].ToString(), Convert.ToDouble(r["Excess"]), Convert.ToDouble(r["Shortage"]), Convert.ToDouble(r["Value"])));
                 Assert.Equal(new[] { ("Soap SJ", 1.0, 0.0, 3.0), ("Rice SJ", 0.0, 2.0, -60.0) }, report.ToArray());
             }
+        }
+
+        [Fact]
+        public void ItemsUnderTheirMinimumAtAShelfAreListedForTheShowroomThenVerifiedWithTheQuantityChanged()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                string userType = ZenbeVia.General.USERTYPECODE;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Showroom SA', 1)");
+                long showroom = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                var batch = new long[2];
+                foreach (var (i, name) in new[] { (0, "Milk SA"), (1, "Salt SA") })
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, StockMin, StockMax) VALUES (1, '" + name + "', '" + name + "', 10, 30)");
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, Location) SELECT MAX(ProductID), 1, 1, 'Shelf SA' FROM Master_Products");
+                    batch[i] = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductBatchID) FROM Master_ProductBatch"));
+                }
+                Journal("OAS", "811", showroom, (batch[0], 4, 1), (batch[1], 12, 1));   // milk is under its minimum, salt is not
+                Func<DataRow[]> listed = null;
+                Func<string, JalroNia.Inventory.Transactions.frmStockAlertItemDetails> open = type =>
+                {
+                    ZenbeVia.General.USERTYPECODE = type;
+                    var form = new JalroNia.Inventory.Transactions.frmStockAlertItemDetails("Shelf SA", (int)showroom, new JalroNia.Inventory.Transactions.frmStockAlert_Group());
+                    listed = () => (((DataGridView)Field(form, "dgvAlertItems")).DataSource as DataTable)?.Rows.Cast<DataRow>().ToArray() ?? new DataRow[0];
+                    return form;
+                };
+                // The stock clerk's list: milk, 26 to bring it to its maximum; added to the alert list it leaves the list.
+                var clerk = open("3");
+                DataRow milk = listed().Single();
+                Assert.Equal(("Milk SA", 26.0, 4.0), (milk["ProductName"].ToString(), Convert.ToDouble(milk["Qty"]), Convert.ToDouble(milk["ShowroomStock"])));
+                Call(clerk, "btnAddToAlertList_Click", null, EventArgs.Empty);
+                open("3");
+                Assert.Empty(listed());
+                // The verifier sees it, sends 20 instead, and it is verified.
+                var verifier = open("5");
+                listed().Single()["Qty"] = 20;
+                Call(verifier, "btnVerified_Click", null, EventArgs.Empty);
+                open("5");
+                Assert.Empty(listed());
+                Assert.Equal(20.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT A.Qty FROM StockAlertDetails A INNER JOIN StockAlertMaster M ON M.AlertMasterID = A.MasterID WHERE M.VerifiedDate IS NOT NULL AND A.ProductBatchID = " + batch[0])));
+                ZenbeVia.General.USERTYPECODE = userType;
+            });
         }
 }
 }

@@ -1,4 +1,4 @@
--- The user types for the user types combos (ValraTo.Masters.UserTypes; frmUsers picks a user's type from the second).
+-- The user types for the users master's and the rights screen's combos (ValraTo.Masters.UserTypes).
 CREATE PROCEDURE spPOS_UserType_SelectUserTypesForDropdown
 AS
 BEGIN

@@ -1,50 +1,70 @@
--- The user types (JalroNia.General.Classes.UserTypes): saved (@USERTYPE_EDIT 0 a new code, refused with 0 when the code
--- exists; 1 an edit of an editable type), deleted when deletable and in use by no user, and listed in the master
--- view's layout (code 2, name 3, remarks 7, editable 10, deletable 12; 9 and 11: the users and rights rows of the type). Save and delete return 1, else 0.
+-- The user types master (JalroNia.General.Classes.UserTypes through frmMasterView and frmUserTypes).
+-- Save: USERTYPE_EDIT updates the type, else a new type is added (a code already there is refused: 0).
 CREATE PROCEDURE USERTYPES_SAVE
     @USERTYPE_CODE NVARCHAR(20),
     @USERTYPE_DESC NVARCHAR(100),
-    @USERTYPE_REMARKS NVARCHAR(500),
-    @USERTYPE_EDIT BIT,
-    @USERTYPE_EDITABLE BIT,
-    @USERTYPE_DELETABLE BIT,
-    @USERTYPE_USERID BIGINT
+    @USERTYPE_REMARKS NVARCHAR(500) = '',
+    @USERTYPE_EDIT BIT = 0,
+    @USERTYPE_EDITABLE BIT = 1,
+    @USERTYPE_DELETABLE BIT = 1,
+    @USERTYPE_USERID BIGINT = 0
 AS
 BEGIN
     SET NOCOUNT ON
-    IF @USERTYPE_EDIT = 0
+    IF LTRIM(RTRIM(ISNULL(@USERTYPE_CODE, ''))) = ''
     BEGIN
-        IF EXISTS (SELECT 1 FROM UserTypes WHERE UserTypeCode = @USERTYPE_CODE)
-        BEGIN
-            SELECT 0
-            RETURN
-        END
-        INSERT INTO UserTypes (UserTypeCode, UserTypeName, Remarks, IsEditable, IsDeletable, CreatedUserID)
-        VALUES (@USERTYPE_CODE, @USERTYPE_DESC, @USERTYPE_REMARKS, @USERTYPE_EDITABLE, @USERTYPE_DELETABLE, @USERTYPE_USERID)
-        SELECT 1
+        SELECT 0
         RETURN
     END
-    UPDATE UserTypes SET UserTypeName = @USERTYPE_DESC, Remarks = @USERTYPE_REMARKS WHERE UserTypeCode = @USERTYPE_CODE AND IsEditable = 1
-    SELECT CASE WHEN @@ROWCOUNT > 0 THEN 1 ELSE 0 END
+    IF @USERTYPE_EDIT = 1
+    BEGIN
+        UPDATE UserTypes SET UserTypeName = @USERTYPE_DESC, Remarks = @USERTYPE_REMARKS, IsDeletable = @USERTYPE_DELETABLE
+        WHERE UserTypeCode = @USERTYPE_CODE AND IsEditable = 1
+        SELECT @@ROWCOUNT
+        RETURN
+    END
+    IF EXISTS (SELECT 1 FROM UserTypes WHERE UserTypeCode = @USERTYPE_CODE)
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    INSERT INTO UserTypes (UserTypeCode, UserTypeName, Remarks, IsEditable, IsDeletable, CreatedUserID, CreatedDate)
+    VALUES (@USERTYPE_CODE, @USERTYPE_DESC, @USERTYPE_REMARKS, @USERTYPE_EDITABLE, @USERTYPE_DELETABLE, @USERTYPE_USERID, GETDATE())
+    SELECT 1
 END
 GO
+-- A deletable type that no user has is deleted with its rights; otherwise 0.
 CREATE PROCEDURE USERTYPES_DELETE
     @USERTYPE_CODE NVARCHAR(20)
 AS
 BEGIN
     SET NOCOUNT ON
+    IF EXISTS (SELECT 1 FROM UserBranches UB INNER JOIN UserMaster U ON U.UserID = UB.UserID WHERE UB.UserTypeCode = @USERTYPE_CODE AND U.Active = 1)
+    BEGIN
+        SELECT 0
+        RETURN
+    END
     DELETE FROM UserTypes WHERE UserTypeCode = @USERTYPE_CODE AND IsDeletable = 1
-        AND NOT EXISTS (SELECT 1 FROM UserBranches WHERE UserTypeCode = @USERTYPE_CODE)
-    SELECT CASE WHEN @@ROWCOUNT > 0 THEN 1 ELSE 0 END
+    DECLARE @n INT
+    SET @n = @@ROWCOUNT
+    IF @n > 0
+        DELETE FROM UserRights WHERE UserTypeCode = @USERTYPE_CODE AND UserID = 0
+    SELECT @n
 END
 GO
+-- The user types list of frmMasterView, read by position: 2 and 4 the code, 3 the name, 7 Remarks, 10 IsEditable,
+-- 12 IsDeletable.
 CREATE PROCEDURE GET_USERTYPE
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT 0 AS SlNo, 0 AS BranchID, UserTypeCode, UserTypeName, UserTypeCode AS Code, UserTypeName AS Name, CreatedDate, Remarks,
-        CreatedUserID, (SELECT COUNT(*) FROM UserBranches UB WHERE UB.UserTypeCode = T.UserTypeCode) AS Users, IsEditable,
-        (SELECT COUNT(*) FROM UserRights R WHERE R.UserTypeCode = T.UserTypeCode AND R.UserID = 0) AS Rights, IsDeletable
-    FROM UserTypes T ORDER BY UserTypeCode
+    SELECT (SELECT COUNT(*) FROM UserTypes X WHERE X.UserTypeCode <= T.UserTypeCode) AS SlNo, ISNULL(T.CreatedUserID, 0) AS CreatedUserID,
+        T.UserTypeCode, T.UserTypeName, T.UserTypeCode AS TypeCode, ISNULL(CU.UserName, '') AS CreatedBy, T.CreatedDate,
+        ISNULL(T.Remarks, '') AS Remarks,
+        (SELECT COUNT(*) FROM UserBranches UB INNER JOIN UserMaster U ON U.UserID = UB.UserID WHERE UB.UserTypeCode = T.UserTypeCode AND U.Active = 1) AS Users,
+        (SELECT COUNT(*) FROM UserRights R WHERE R.UserTypeCode = T.UserTypeCode AND R.UserID = 0) AS Forms,
+        T.IsEditable, CASE WHEN T.IsEditable = 1 THEN 'User' ELSE 'System' END AS RecordType, T.IsDeletable
+    FROM UserTypes T LEFT JOIN UserMaster CU ON CU.UserID = T.CreatedUserID
+    ORDER BY T.UserTypeCode
 END
 GO
