@@ -69,6 +69,7 @@ BEGIN
             CUSTOMER_TYPE = @CUSTOMER_TYPE, TaxOnDiscount = @TaxOnDiscount,
             DraftTransactionMasterID = @DraftTransactionMasterID, RandomKey = @RandomKey, ModifiedDate = GETDATE()
         WHERE InvTransactionMasterID = @InvTransactionMasterID
+        EXEC InvReleaseSourceAdjQty @InvTransactionMasterID
         DELETE FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID
         DELETE FROM tb_InvTransSerials WHERE InvTransactionMasterID = @InvTransactionMasterID
         DELETE FROM tb_InvTaxableDetails WHERE InvTransactionMasterID = @InvTransactionMasterID
@@ -262,6 +263,7 @@ CREATE PROCEDURE CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransaction
 AS
 BEGIN
     SET NOCOUNT ON
+    EXEC InvReleaseSourceAdjQty @InvTransactionMasterID
     DELETE FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     DELETE FROM tb_InvTransSerials WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     DELETE FROM InvTransactionsAccounts WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID

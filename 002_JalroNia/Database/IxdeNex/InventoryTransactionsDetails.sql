@@ -114,52 +114,91 @@ BEGIN
 END
 GO
 -- A line taken over from an order, delivery, purchase order, goods receipt or invoice adds its quantity to the
--- source line's AdjQty (FreeAdjQty for the free quantity), so the source shows what is still pending.
+-- source line's AdjQty (FreeAdjQty for the free quantity), so the source shows what is still pending. The line just
+-- saved (the caller adjusts right after saving it) keeps which source it took and how much, so that editing or
+-- deleting its voucher gives the quantity back (InvReleaseSourceAdjQty).
 CREATE PROCEDURE UpdateOrderAdjQty @BranchID BIGINT, @OrderTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @OrderTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @OrderTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateOrderFreeAdjQty @BranchID BIGINT, @OrderTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET FreeAdjQty = ISNULL(FreeAdjQty, 0) + @AdjQty WHERE InvTransDetailID = @OrderTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @OrderTransDetailID, SourceFreeAdjQty = ISNULL(SourceFreeAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateGDAdjQty @BranchID BIGINT, @GDTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @GDTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @GDTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdatePurchaseOrderAdjQty @BranchID BIGINT, @POTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @POTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @POTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateGoodsReceiptAdjQty @BranchID BIGINT, @GRTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @GRTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @GRTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateSalesInvoiceAdjQty @BranchID BIGINT, @SITransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @SITransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @SITransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
+END
+GO
+CREATE PROCEDURE InvReleaseSourceAdjQty @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails
+    SET AdjQty = ISNULL(AdjQty, 0) - ISNULL((SELECT SUM(ISNULL(L.SourceAdjQty, 0)) FROM tb_InvTransactionDetails L
+            WHERE L.InvTransactionMasterID = @InvTransactionMasterID AND L.SourceTransDetailID = tb_InvTransactionDetails.InvTransDetailID), 0),
+        FreeAdjQty = ISNULL(FreeAdjQty, 0) - ISNULL((SELECT SUM(ISNULL(L.SourceFreeAdjQty, 0)) FROM tb_InvTransactionDetails L
+            WHERE L.InvTransactionMasterID = @InvTransactionMasterID AND L.SourceTransDetailID = tb_InvTransactionDetails.InvTransDetailID), 0)
+    WHERE InvTransDetailID IN (SELECT SourceTransDetailID FROM tb_InvTransactionDetails
+        WHERE InvTransactionMasterID = @InvTransactionMasterID AND ISNULL(SourceTransDetailID, 0) > 0)
 END
 GO

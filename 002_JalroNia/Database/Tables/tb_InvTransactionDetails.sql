@@ -67,6 +67,9 @@ CREATE TABLE tb_InvTransactionDetails (
     AdditionalCess FLOAT NULL DEFAULT 0,
     SchemeDiscountPerc FLOAT NULL DEFAULT 0,
     SchemeDiscount FLOAT NULL DEFAULT 0,
-    Memo NVARCHAR(500) NULL
+    Memo NVARCHAR(500) NULL,
+    SourceTransDetailID BIGINT NULL DEFAULT 0,
+    SourceAdjQty FLOAT NULL DEFAULT 0,
+    SourceFreeAdjQty FLOAT NULL DEFAULT 0
 )
 GO
