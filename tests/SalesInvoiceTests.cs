@@ -82,8 +82,15 @@ namespace JalroNia.Tests
 
                 Assert.Equal(id, Save(id, "SAL", "901", 31, (pen, 4, 10)));   // edited: the lines are saved again
                 Assert.Equal((-4.0, 0.0), (Stock(pen), Stock(ink)));
+
+                // Its accounts voucher, as the form posts it (SaveAccMaster), goes when the invoice is deleted.
+                DateTime today = DateTime.Today;
+                Assert.True(new CydaVo.Transactions.AccTransactionMaster { BranchID = 1, InvTransactionID = id, VoucherType = "SAL", VoucherNumber = 901,
+                    VoucherPrefix = "", TotalDebit = 40, DrCr = "Dr", IsPosted = true, Particulars = "Party 31", TransactionDate = today,
+                    BankDate = today, ReferenceDate = today, DueDate = today, CheckBouncedDate = today, CurrencyID = 1, CurrencyRate = 1 }.Save() > 0);
                 Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = id }.Delete());
                 Assert.Equal(0.0, Stock(pen));
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tAccTransactionMaster WHERE InvTransactionID = " + id)));
                 Assert.Empty(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
             }
         }
