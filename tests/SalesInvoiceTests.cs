@@ -65,6 +65,9 @@ namespace JalroNia.Tests
                 var open = new InventoryTransactionMaster { VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "901" };
                 DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
                 Assert.Equal(id, Convert.ToInt64(head["InventoryTransactionMasterID"]));
+                ZenbeVia.General.IS_APP_GLOBAL = true;   // the global edition's lookup finds it too
+                try { Assert.Equal(id, Convert.ToInt64(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0]["InvTransactionMasterID"])); }
+                finally { ZenbeVia.General.IS_APP_GLOBAL = false; }
                 Assert.Equal(("31", "Party 31", 35.0), (head["LedgerID"].ToString(), head["LedgerName"].ToString(), Convert.ToDouble(head["NetAmount"])));
                 open.InvTransactionMasterID = id;
                 var lines = open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().ToArray();

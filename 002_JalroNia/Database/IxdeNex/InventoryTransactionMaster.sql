@@ -472,3 +472,15 @@ BEGIN
     EXEC SP_GET_INVTRANSDETAILS_BY_INVTRANSACTIONID @PInvTransactionMasterID, @PBranchID
 END
 GO
+-- The global edition's lookup of a voucher by number (LoadInvTransactionMasterByVouchNo with IS_APP_GLOBAL): the same
+-- header as CD_SP_InvTransMasterSelectByVoucher.
+CREATE PROCEDURE CD_SP_InvTransMasterSelectByVoucherGlobal @BranchID BIGINT, @FinancialYearID INT, @VoucherNumber NVARCHAR(50),
+    @VoucherPrefix NVARCHAR(20), @VoucherType NVARCHAR(50), @VoucherForm NVARCHAR(50),
+    @SearchWithMannualInvoiceNumber BIT = 0, @MannualInvoiceNumber NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC CD_SP_InvTransMasterSelectByVoucher @BranchID, @FinancialYearID, @VoucherNumber, @VoucherPrefix, @VoucherType,
+        @VoucherForm, @SearchWithMannualInvoiceNumber, @MannualInvoiceNumber
+END
+GO
