@@ -45,6 +45,30 @@ namespace JalroNia.Tests
             }
         }
 
+        // A quotation taken into an invoice by its number, as the invoice form's quotation box reads it: its party and
+        // lines come over; the quotation itself moves no stock.
+        [Fact]
+        public void AQuotationIsTakenIntoAnInvoiceByItsNumber()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                long mug = SalesInvoiceTests.Product("Mug SQ"), cap = SalesInvoiceTests.Product("Cap SQ");
+                SalesInvoiceTests.Save(0, "SQ", "908", 71, (mug, 4, 6), (cap, 2, 9));
+                var quote = new InventoryTransactionMaster { VoucherPrefix = "" };
+                Assert.Equal("Party 71", quote.LoadQuatationMasterByQuoteNumber("", "908").Tables[0].Rows[0]["PartyName"]);
+                var lines = quote.LoadQuatationDetailsByQuoteNumber("", "908").Tables[0].Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { "Mug SQ", "Cap SQ" }, lines.Select(r => r["ItemName"].ToString()));
+                Assert.Empty(quote.LoadQuatationDetailsByQuoteNumber("", "909").Tables[0].Rows);
+                Assert.Equal(0.0, SalesInvoiceTests.Stock(mug));
+
+                SalesInvoiceTests.Save(0, "SAL", "909", 71, lines.Select(r => (Convert.ToInt64(r["ItemMId"]), Convert.ToDouble(r["Quantity"]),
+                    Convert.ToDouble(r["Rate"]), 0L)).ToArray());
+                Assert.Equal((-4.0, -2.0), (SalesInvoiceTests.Stock(mug), SalesInvoiceTests.Stock(cap)));
+            }
+        }
+
         // The non-invoiced sales order report as the POS opens it (for the software date).
         static string[] PendingOrders(string party)
         {

@@ -484,3 +484,46 @@ BEGIN
         @VoucherForm, @SearchWithMannualInvoiceNumber, @MannualInvoiceNumber
 END
 GO
+-- A sales quotation (SQ) taken into an invoice by its prefix and number (LoadQuatationMasterByQuoteNumber and
+-- LoadQuatationDetailsByQuoteNumber): its header and its lines under the names the invoice forms read.
+CREATE PROCEDURE SP_GET_QUOTATIONMASTER_BY_VRPRRANDQUATENO @BRANCHID BIGINT, @QUATENO NVARCHAR(50), @VOUCHERPREFIX NVARCHAR(20)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, M.VoucherPrefix, M.VoucherNumber, M.TransactionDate AS VoucherDate, M.LedgerID,
+        M.PartyName, M.Address1 AS PartyAddress, M.Address4 AS MobileNumber, M.EmployeeID, M.Remarks, M.BillDiscount,
+        M.AdjustmentAmount AS AdditionalAmount, M.VatAmount AS TotalTaxAmt, M.DueDate, M.DeliveryDate,
+        M.DeliveryNoteNumber AS DeliveryNumber, M.DeliveryDate AS ReferenceDate, M.DespatchDate,
+        M.DespatchDocumentNumber AS DespatchNumber, M.DriverID, M.DeliveryManID AS DeliveryMan, M.GatePassNo AS GatepassNo,
+        M.MannualInvoiceNumber AS ManualInvoiceNumber, M.PurchaseInvoiceNumber AS PINumber,
+        M.PurchaseInvoiceDate AS PurchaseIndentDate, M.OrderDate AS PurchaseOrderDate, M.VoucherNumber AS QuotationNumber,
+        M.TransactionDate AS QuotationDate, M.IsLocked, M.StockUpdate AS StockPosted, M.SalesManIncentive AS SalesmanInc,
+        M.SalesManIncentive AS SMIncentive, M.FromWarehouseID AS FromLocationID, M.ToWarehouseID AS ToLocationID,
+        CAST(0 AS FLOAT) AS FreightAmt, CAST(0 AS FLOAT) AS ManufactureRateAmt, CAST(0 AS BIGINT) AS ClubID,
+        M.PriceCategoryID AS StdPriceListMID, CAST(0 AS BIT) AS StoreClosed
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.VoucherType = 'SQ' AND M.VoucherNumber = @QUATENO
+      AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VOUCHERPREFIX, '') AND ISNULL(M.Status, '') <> 'D'
+END
+GO
+CREATE PROCEDURE SP_GET_QUOTATIONDETAILS_BY_VRPRANDQUATENO @BRANCHID BIGINT, @QUATENO NVARCHAR(50), @VOUCHERPREFIX NVARCHAR(20)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransDetailID, D.ProductID AS ItemMId, D.ProductBatchID, ISNULL(P.ProductCode, '') AS ItemCode,
+        ISNULL(P.ProductName, D.ProductDescription) AS ItemName, ISNULL(B.BatchNo, '') AS ItemBatchCode,
+        ISNULL(P.HSNCode, '') AS HSNCode, D.UnitID, '' AS UQC, D.Quantity, D.UnitPrice AS Rate,
+        D.DiscountPer1 AS DiscountPer, D.DiscountAmt1 AS DiscountAmt, CAST(0 AS FLOAT) AS DiscountPer2,
+        CAST(0 AS FLOAT) AS DiscountAmt2, D.NetValue AS TaxableAmt, D.NetAmount AS Amount, D.VatPercentage,
+        D.TotalVatAmount, D.SalesManID AS EmployeeID, B.ExpiryDate, B.MfgDate AS ManufactureDate, '' AS SerialNumber,
+        '' AS PartyBatchNumber, '' AS LotCodeNumber, '' AS CardNumber, '' AS MachineNumber, CAST(0 AS FLOAT) AS SystemRunHours,
+        CAST(0 AS BIGINT) AS ItemTrackingMID
+    FROM tb_InvTransactionDetails D
+    INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+    LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+    WHERE M.BranchID = @BRANCHID AND M.VoucherType = 'SQ' AND M.VoucherNumber = @QUATENO
+      AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VOUCHERPREFIX, '') AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY D.InvTransDetailID
+END
+GO
