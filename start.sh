@@ -12,6 +12,8 @@ if [ ! -f "$data/$catalog.sqlite" ]; then
     dotnet "$server" --data "$data" --create "$catalog" $db/Tables/*.sql \
         $(find $db -name '*.sql' -not -path "$db/Tables/*" -not -path "$db/Data/*" | sort) $db/Data/*.sql || exit 1
 fi
+# The master catalog's own views (the database list of SylaTia.frmSqlConfig).
+[ -f "$data/master.sqlite" ] || dotnet "$server" --data "$data" --create master 002_JalroNia/MasterDatabase/*/*.sql || exit 1
 if ! (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; then
     setsid dotnet "$server" $port --data "$data" > "$data/server.log" 2>&1 < /dev/null &
     for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
@@ -22,5 +24,7 @@ printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT
 printf 'USERNAME:sa\nPASSWORD:%s\n' "${SQLSERVER_PASSWORD:-sa}" > C:/Temp/DB.BT
 # The branch this system signs in to (Users.loginUser reads it from the local system folder).
 [ -f "Setup/$(hostname)/botinfo.dat" ] || echo 1 > "Setup/$(hostname)/botinfo.dat"
-export MONO_IOMAP=all
+# frmSqlConfig's and the backups' Windows login (Integrated Security): GSSAPI's NTLM (gss-ntlmssp) takes the account here.
+printf 'JALRO:%s:%s\n' "$(id -un)" "${SQLSERVER_PASSWORD:-sa}" > "$data/windows-account"
+export NTLM_USER_FILE=$data/windows-account MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then exec mono JalroNia.exe "$@"; else exec xvfb-run -a mono JalroNia.exe "$@"; fi
