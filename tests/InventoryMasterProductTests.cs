@@ -109,7 +109,7 @@ namespace JalroNia.Tests
         }
 
         // The edit path of the item master (frmItems.Edit): the item and its batch updated, its units and category prices
-        // written again; an item that is not in the branch is refused.
+        // written again and read by the transaction forms' unit lookups; an item that is not in the branch is refused.
         [Fact]
         public void AnItemIsEditedWithItsUnitsAndPrices()
         {
@@ -140,6 +140,12 @@ namespace JalroNia.Tests
                     .Select(r => r["UnitName"] + "|" + Convert.ToDouble(r["UnitCount"]) + "|" + Convert.ToDouble(r["Price"])));
                 DataRow price = prices.LoadProductPrices().Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal("Wholesale|Bag|60", price["PriceCategoryName"] + "|" + price["UnitName"] + "|" + Convert.ToDouble(price["SalesPrice"]));
+
+                // What the transaction forms read for a line in another unit: its factor and its prices.
+                Assert.Equal(25, item.GetProductUnitQty(item.ProductBatchID, bag));
+                Assert.Equal(60, Convert.ToDouble(item.getUnitPrices(item.ProductBatchID, bag, wholesale).Rows[0]["SPrice"]));
+                Assert.Equal(new[] { 2.75, 65 }, units.SelectProductUnitPriceDetailsForTransactions(item.ProductBatchID).Tables[0].Rows
+                    .Cast<DataRow>().Select(r => Convert.ToDouble(r["SalesPrice"])));
 
                 ZenbeVia.General.BRANCHID = 33;
                 Assert.Equal(-1, item.EditProducts());

@@ -45,3 +45,69 @@ BEGIN
     ORDER BY PU.ProductUnitID
 END
 GO
+-- How many basic units one @nUnitID of the batch holds (1 for a unit the batch does not have).
+CREATE PROCEDURE sp_GetProductUnitQty
+    @nBranchID INT = 1, @nProductBatchID INT = 0, @nUnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 MultiFactor FROM Master_ProductUnits WHERE ProductBatchID = @nProductBatchID AND UnitID = @nUnitID
+        ORDER BY ProductUnitID), 1)
+END
+GO
+-- A batch's units with their prices for the transaction forms (the item search's unit panel, the invoice's unit list):
+-- the basic unit first, a unit's price its own or the batch's sales price times its factor.
+CREATE PROCEDURE SpProductUnitsPriceDetailsSelectForTransaction
+    @ProductBatchID INT = 0, @BranchID INT = 1, @DecimalPoints INT = 2
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT PU.ProductUnitID AS ID, B.ProductID AS PID, 0 AS JVID, B.BranchID AS SysID, B.AutoBarcode,
+        ISNULL(NULLIF(PU.BarCode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode, 0 AS PrintBarcode, U.UnitName,
+        PU.MultiFactor AS UnitConversion, ROUND(ISNULL(B.StdPurchasePrice, 0) * PU.MultiFactor, @DecimalPoints) AS Cost,
+        ROUND(CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * PU.MultiFactor END, @DecimalPoints) AS SalesPrice,
+        B.ExpiryDate AS PriceDateTo,
+        B.ProductBatchID AS nProductBatchID, PU.UnitID AS nUnitID, PU.MultiFactor AS unitconversionfactor,
+        ROUND(CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * PU.MultiFactor END, @DecimalPoints) AS fSalesPrice,
+        ROUND(ISNULL(B.StdPurchasePrice, 0) * PU.MultiFactor, @DecimalPoints) AS fPurPrice, ROUND(ISNULL(B.MRP, 0) * PU.MultiFactor, @DecimalPoints) AS fMRP,
+        CASE WHEN PU.UnitID = P.BasicUnitID THEN 1 ELSE 0 END AS bIsDefaultUnit,
+        U.UnitName + ' = ' + CAST(PU.MultiFactor AS NVARCHAR(20)) + ' ' + ISNULL(BU.UnitName, '') AS cConversionDisplay
+    FROM Master_ProductUnits PU
+        JOIN Master_ProductBatch B ON B.ProductBatchID = PU.ProductBatchID
+        JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = PU.UnitID
+        LEFT JOIN Master_Units BU ON BU.UnitID = P.BasicUnitID
+    WHERE PU.ProductBatchID = @ProductBatchID AND PU.BranchID = @BranchID
+    ORDER BY PU.ProductUnitID
+END
+GO
+-- The price of one unit of a batch in a price category: the category's price for the unit, else the unit's own
+-- price, else the batch's sales price times the unit's factor.
+CREATE PROCEDURE SpProductsGetPriceByUnitID
+    @BatchID INT = 0, @BranchID INT = 1, @UnitId INT = 0, @PriceCategoryID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 SalesPrice FROM Master_ProductPrices WHERE ProductBatchID = @BatchID AND UnitID = @UnitId
+            AND PriceCategoryID = @PriceCategoryID AND SalesPrice > 0),
+        CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * ISNULL(PU.MultiFactor, 1) END) AS SPrice,
+        ISNULL(PU.MultiFactor, 1) AS MultiFactor, U.UnitName
+    FROM Master_ProductBatch B
+        LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND PU.UnitID = @UnitId
+        LEFT JOIN Master_Units U ON U.UnitID = @UnitId
+    WHERE B.ProductBatchID = @BatchID
+END
+GO
+-- The price of one unit of a batch for the sales line (its quoted price before any discount).
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesUnitPrice
+    @BranchID INT = 1, @ProductBatchID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * ISNULL(PU.MultiFactor, 1) END
+        AS QuotePriceWithoutDiscount
+    FROM Master_ProductBatch B
+        LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND PU.UnitID = @UnitID
+    WHERE B.ProductBatchID = @ProductBatchID
+END
+GO

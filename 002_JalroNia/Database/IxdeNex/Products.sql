@@ -441,3 +441,17 @@ BEGIN
     ORDER BY P.ProductName
 END
 GO
+-- A batch's stock in each warehouse of the branch (the inventory lines' stock in less out).
+CREATE PROCEDURE Sp_P_T_POS_GetProductStockWarehouseWise
+    @BranchID INT = 1, @ProductBatchID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT W.WarehouseID, W.WarehouseName, B.ProductID, B.ProductID AS PRODUCTID, '' AS warehouseinternalcode, 0 AS WarehouseLocationID,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND D.WareHouseID = W.WarehouseID), 0) AS Stock
+    FROM WareHouses W JOIN Master_ProductBatch B ON B.ProductBatchID = @ProductBatchID
+    WHERE W.BranchID = @BranchID OR W.isCommon = 1
+    ORDER BY W.WarehouseID
+END
+GO
