@@ -187,5 +187,48 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // Extra barcodes of an item (frmProductBarcodes from the item master): one added, the same one again and another
+        // item's barcode refused; the sales lookup finds the item by it in its unit.
+        [Fact]
+        public void AnItemTakesExtraBarcodesForItsUnits()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(35);
+                int box = new IxdeNex.Masters.UnitofMeasures { UnitCode = "BX", UnitName = "Box of ten" }.Save();
+                var items = new List<IxdeNex.Masters.Products>();
+                foreach (string name in new[] { "PENCIL", "ERASER" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", StdSalesPrice = 1,
+                        MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    items.Add(item);
+                }
+                Assert.True(new IxdeNex.Masters.ProductUnits { ProductBatchID = items[0].ProductBatchID, UnitID = box, MultiFactor = 10, SPrice = 9 }.Save() > 0);
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmProductBarcodes(items[0].ProductBatchID, "PENCIL", box.ToString());
+                    form.Show();
+                    Field<ComboBox>(form, "cbUnit").SelectedIndex = 0;
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (string barcode in new[] { "P-10", "P-10", items[1].AutoBarcode.ToString() })
+                    {
+                        Field<TextBox>(form, "txtBarcode").Text = barcode;
+                        add.Invoke(form, new object[] { null, EventArgs.Empty });
+                        FormTests.Pump();
+                    }
+                    form.GetType().GetMethod("saveButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                });
+                Assert.Equal(new[] { "This Barcode Exists!", "Same Barcode Already Defined for -ERASER", "Saved" },
+                    messages.Select(m => m.Split(new[] { "Please", "Two", "||" }, StringSplitOptions.None)[0].Trim()));
+                DataRow line = new IxdeNex.Masters.Products().GetProductsUnitsByMultiBarcode("P-10", "1").Rows.Cast<DataRow>().Single();
+                Assert.Equal("PENCIL|Box of ten|9", line["ProductName"] + "|" + line["UnitName"] + "|" + Convert.ToDouble(line["UnitPrice"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

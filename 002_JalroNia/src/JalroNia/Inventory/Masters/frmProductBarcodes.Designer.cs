@@ -127,7 +127,8 @@ namespace JalroNia.Inventory.Masters
             this.BarCode,
             this.UnitCode,
             this.UnitID,
-            this.RemoveCol});
+            this.RemoveCol,
+            new System.Windows.Forms.DataGridViewTextBoxColumn { Name = "ID" }});
             this.dgvProducts.ControlCode = null;
             this.dgvProducts.CustomeErrorText = "";
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
