@@ -146,6 +146,7 @@ namespace JalroNia.Tests
                 Assert.Equal(60, Convert.ToDouble(item.getUnitPrices(item.ProductBatchID, bag, wholesale).Rows[0]["SPrice"]));
                 Assert.Equal(new[] { 2.75, 65 }, units.SelectProductUnitPriceDetailsForTransactions(item.ProductBatchID).Tables[0].Rows
                     .Cast<DataRow>().Select(r => Convert.ToDouble(r["SalesPrice"])));
+                Assert.Equal(item.ProductBatchID, Convert.ToInt64(item.GetProductBatches(item.ProductID, 0).Tables[0].Rows.Cast<DataRow>().Single()["ProductBatchID"]));
 
                 ZenbeVia.General.BRANCHID = 33;
                 Assert.Equal(-1, item.EditProducts());

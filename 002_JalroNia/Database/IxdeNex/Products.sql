@@ -455,3 +455,30 @@ BEGIN
     ORDER BY W.WarehouseID
 END
 GO
+-- An item's batches for the sales line's batch choice: price, expiry, the basic unit and the stock in @WarehouseID
+-- (0: every warehouse); an item is no fixed asset here.
+CREATE PROCEDURE Sp_P_T_POS_GetProductsBatches
+    @ProductID INT = 0, @BranchID INT = 1, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.ProductBatchID, B.ProductID, ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNo, B.AutoBarcode,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.ExpiryDate,
+        ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.MRP, 0) AS MRP,
+        P.BasicUnitID AS FirstUnitID, CAST(0 AS BIT) AS IsFixedAsset,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
+    ORDER BY B.ExpiryDate, B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductBatchSearchDetails
+    @ProductID INT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Sp_P_T_POS_GetProductsBatches @ProductID, @BranchID, 0
+END
+GO
