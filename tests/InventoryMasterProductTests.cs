@@ -12,8 +12,14 @@ namespace JalroNia.Tests
     // 002_JalroNia/Database: items saved with their units, read back, and found by the transaction forms' item search.
     public class InventoryMasterProductTests
     {
-        internal static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        internal static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(form);
+            }
+        }
 
         // Message boxes are closed as they appear; their texts are kept.
         internal static List<string> CloseMessageBoxes()

@@ -224,5 +224,35 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // Schemes on an item (frmSchemes): the form numbers each new scheme; a second scheme of the same name is refused.
+        [Fact]
+        public void SchemesAreSavedOnAnItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(57);
+                Assert.True(new IxdeNex.Masters.Products { ProductName = "BISCUIT", BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+            }
+            Check(57, () => new JalroNia.Inventory.Masters.frmSchemes(), "txtSchemeName", new[] { "Diwali", "Eid", "Diwali" },
+                () => new IxdeNex.Masters.Schems().LoadScheme(), "SchemeName", "Insertion Failed!!!",
+                f =>
+                {
+                    InventoryMasterProductTests.Field<ComboBox>(f, "cbProduct").SelectedIndex = 0;
+                    // The form reads its dd/MM/yyyy pickers back through the en-US culture that Program sets: a period
+                    // within the first twelve days of a month is read (day and month swapped) where a later day fails.
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpFromDate").Value = new DateTime(2026, 1, 1);
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpToDate").Value = new DateTime(2026, 12, 12);
+                });
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 57;
+                DataTable schemes = new IxdeNex.Masters.Schems().LoadScheme().Tables[0];
+                Assert.Equal(new[] { "BISCUIT", "BISCUIT" }, schemes.Rows.Cast<DataRow>().Select(r => r["ItemName"].ToString()));
+                Assert.Equal(2, schemes.Rows.Cast<DataRow>().Select(r => r["SchemeCode"]).Distinct().Count());
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

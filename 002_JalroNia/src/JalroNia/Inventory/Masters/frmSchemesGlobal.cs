@@ -465,7 +465,7 @@ namespace JalroNia.Inventory.Masters
                     // This expects at least one row. An empty table throws, and that is reported
                     // through the catch below.
                     ds = obj2.SetSchemeCode();
-                    PC = ds.Tables[0].Rows[0]["SchemeCode"].ToString();
+                    PC = ds.Tables[0].Rows[0][0].ToString();
 
                     if (PC == null || PC == "")
                     {
