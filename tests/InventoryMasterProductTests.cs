@@ -21,7 +21,21 @@ namespace JalroNia.Tests
             }
         }
 
-        // Message boxes are closed as they appear; their texts are kept.
+        // Runs the action on a UI thread, closing message boxes as they appear; returns their texts.
+        internal static List<string> OnUiThreadClosingMessageBoxes(Action action)
+        {
+            var texts = new List<string>();
+            FormTests.OnUiThread(() =>
+            {
+                texts = CloseMessageBoxes();
+                action();
+                FormTests.Pump();
+            });
+            return texts;
+        }
+
+        // Message boxes are closed as they appear on the calling UI thread; their texts are kept. The timer stops once
+        // that thread has no form open.
         internal static List<string> CloseMessageBoxes()
         {
             var texts = new List<string>();
@@ -34,6 +48,7 @@ namespace JalroNia.Tests
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                     f.Close();
                 }
+                if (Application.OpenForms.Count == 0) { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
             return texts;
@@ -62,10 +77,8 @@ namespace JalroNia.Tests
                 Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Cold drinks" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "VAT 15", SVatPerc = 15, PVatPerc = 15 }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.Brands { BrandName = "Fresh" }.Save() > 0);
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmItems();
                     form.Show();
                     foreach (var (name, price, carton) in new[] { ("Mango Juice", "4.5", "24"), ("", "1", ""), ("Apple Juice", "5", "") })
@@ -174,10 +187,8 @@ namespace JalroNia.Tests
                 Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Oils" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "Zero", SVatPerc = 0 }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.Brands { BrandName = "Olive" }.Save() > 0);
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmItemsGlobal();
                     form.Show();
                     Field<ComboBox>(form, "cbItemName").Text = "Olive Oil";
@@ -216,10 +227,8 @@ namespace JalroNia.Tests
                     items.Add(item);
                 }
                 Assert.True(new IxdeNex.Masters.ProductUnits { ProductBatchID = items[0].ProductBatchID, UnitID = box, MultiFactor = 10, SPrice = 9 }.Save() > 0);
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmProductBarcodes(items[0].ProductBatchID, "PENCIL", box.ToString());
                     form.Show();
                     Field<ComboBox>(form, "cbUnit").SelectedIndex = 0;

@@ -15,10 +15,8 @@ namespace JalroNia.Tests
     {
         static List<string> SaveThree(Func<Form> open, string nameBox, string[] names, Action<Form> fill = null)
         {
-            var messages = new List<string>();
-            FormTests.OnUiThread(() =>
+            var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
             {
-                messages = InventoryMasterProductTests.CloseMessageBoxes();
                 foreach (string name in names)
                 {
                     Form form = open();
@@ -157,10 +155,8 @@ namespace JalroNia.Tests
                 }
                 string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
                     .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmHoldItems();
                     form.Show();
                     var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
@@ -203,10 +199,8 @@ namespace JalroNia.Tests
                     Assert.True(item.SaveProducts() > 0);
                     barcodes.Add(item.AutoBarcode.ToString());
                 }
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
                     form.Show();
                     foreach (var (barcode, order) in new[] { (barcodes[1], "2"), ("no such", "3"), (barcodes[0], "1") })
