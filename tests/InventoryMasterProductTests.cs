@@ -12,10 +12,30 @@ namespace JalroNia.Tests
     // 002_JalroNia/Database: items saved with their units, read back, and found by the transaction forms' item search.
     public class InventoryMasterProductTests
     {
-        internal static T Field<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        internal static T Field<T>(object form, string name)
+        {
+            for (Type type = form.GetType(); ; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (field != null) return (T)field.GetValue(form);
+            }
+        }
 
-        // Message boxes are closed as they appear; their texts are kept.
+        // Runs the action on a UI thread, closing message boxes as they appear; returns their texts.
+        internal static List<string> OnUiThreadClosingMessageBoxes(Action action)
+        {
+            var texts = new List<string>();
+            FormTests.OnUiThread(() =>
+            {
+                texts = CloseMessageBoxes();
+                action();
+                FormTests.Pump();
+            });
+            return texts;
+        }
+
+        // Message boxes are closed as they appear on the calling UI thread; their texts are kept. The timer stops once
+        // that thread has no form open.
         internal static List<string> CloseMessageBoxes()
         {
             var texts = new List<string>();
@@ -28,6 +48,7 @@ namespace JalroNia.Tests
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                     f.Close();
                 }
+                if (Application.OpenForms.Count == 0) { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
             return texts;
@@ -56,10 +77,8 @@ namespace JalroNia.Tests
                 Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Cold drinks" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "VAT 15", SVatPerc = 15, PVatPerc = 15 }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.Brands { BrandName = "Fresh" }.Save() > 0);
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmItems();
                     form.Show();
                     foreach (var (name, price, carton) in new[] { ("Mango Juice", "4.5", "24"), ("", "1", ""), ("Apple Juice", "5", "") })
@@ -112,7 +131,7 @@ namespace JalroNia.Tests
         }
 
         // The edit path of the item master (frmItems.Edit): the item and its batch updated, its units and category prices
-        // written again; an item that is not in the branch is refused.
+        // written again and read by the transaction forms' unit lookups; an item that is not in the branch is refused.
         [Fact]
         public void AnItemIsEditedWithItsUnitsAndPrices()
         {
@@ -144,6 +163,13 @@ namespace JalroNia.Tests
                 DataRow price = prices.LoadProductPrices().Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal("Wholesale|Bag|60", price["PriceCategoryName"] + "|" + price["UnitName"] + "|" + Convert.ToDouble(price["SalesPrice"]));
 
+                // What the transaction forms read for a line in another unit: its factor and its prices.
+                Assert.Equal(25, item.GetProductUnitQty(item.ProductBatchID, bag));
+                Assert.Equal(60, Convert.ToDouble(item.getUnitPrices(item.ProductBatchID, bag, wholesale).Rows[0]["SPrice"]));
+                Assert.Equal(new[] { 2.75, 65 }, units.SelectProductUnitPriceDetailsForTransactions(item.ProductBatchID).Tables[0].Rows
+                    .Cast<DataRow>().Select(r => Convert.ToDouble(r["SalesPrice"])));
+                Assert.Equal(item.ProductBatchID, Convert.ToInt64(item.GetProductBatches(item.ProductID, 0).Tables[0].Rows.Cast<DataRow>().Single()["ProductBatchID"]));
+
                 ZenbeVia.General.BRANCHID = 33;
                 Assert.Equal(-1, item.EditProducts());
                 ZenbeVia.General.BRANCHID = 1;
@@ -161,10 +187,8 @@ namespace JalroNia.Tests
                 Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Oils" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "Zero", SVatPerc = 0 }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.Brands { BrandName = "Olive" }.Save() > 0);
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmItemsGlobal();
                     form.Show();
                     Field<ComboBox>(form, "cbItemName").Text = "Olive Oil";
@@ -181,6 +205,47 @@ namespace JalroNia.Tests
                 Assert.Contains("Your Records Saved!||", messages);
                 DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal("OLIVE OIL|9.25|Bottle", item["ProductName"] + "|" + Convert.ToDouble(item["SalesPrice"]) + "|" + item["UnitName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Extra barcodes of an item (frmProductBarcodes from the item master): one added, the same one again and another
+        // item's barcode refused; the sales lookup finds the item by it in its unit.
+        [Fact]
+        public void AnItemTakesExtraBarcodesForItsUnits()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(35);
+                int box = new IxdeNex.Masters.UnitofMeasures { UnitCode = "BX", UnitName = "Box of ten" }.Save();
+                var items = new List<IxdeNex.Masters.Products>();
+                foreach (string name in new[] { "PENCIL", "ERASER" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", StdSalesPrice = 1,
+                        MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    items.Add(item);
+                }
+                Assert.True(new IxdeNex.Masters.ProductUnits { ProductBatchID = items[0].ProductBatchID, UnitID = box, MultiFactor = 10, SPrice = 9 }.Save() > 0);
+                var messages = OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmProductBarcodes(items[0].ProductBatchID, "PENCIL", box.ToString());
+                    form.Show();
+                    Field<ComboBox>(form, "cbUnit").SelectedIndex = 0;
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    foreach (string barcode in new[] { "P-10", "P-10", items[1].AutoBarcode.ToString() })
+                    {
+                        Field<TextBox>(form, "txtBarcode").Text = barcode;
+                        add.Invoke(form, new object[] { null, EventArgs.Empty });
+                        FormTests.Pump();
+                    }
+                    form.GetType().GetMethod("saveButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                });
+                Assert.Equal(new[] { "This Barcode Exists!", "Same Barcode Already Defined for -ERASER", "Saved" },
+                    messages.Select(m => m.Split(new[] { "Please", "Two", "||" }, StringSplitOptions.None)[0].Trim()));
+                DataRow line = new IxdeNex.Masters.Products().GetProductsUnitsByMultiBarcode("P-10", "1").Rows.Cast<DataRow>().Single();
+                Assert.Equal("PENCIL|Box of ten|9", line["ProductName"] + "|" + line["UnitName"] + "|" + Convert.ToDouble(line["UnitPrice"]));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
