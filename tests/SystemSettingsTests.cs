@@ -81,5 +81,53 @@ namespace JalroNia.Tests
                 ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false;
             }
         }
+    
+        // Branch Settings' new branch (frmBranch) with its administrator, the same administrator's name again refused;
+        // then Branch Info (frmBranchInfo) signed in to the new branch: its details shown, changed and read back.
+        [Fact]
+        public void ABranchIsAddedWithItsAdministratorAndItsInfoEdited()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmBranch();
+                    form.Show();
+                    Field<DateTimePicker>(form, "dtpFinancialYearFrom").Value = new DateTime(DateTime.Today.Year, 1, 1);
+                    Field<DateTimePicker>(form, "dtpFinancialYearTo").Value = new DateTime(DateTime.Today.Year, 12, 31);
+                    foreach (var (code, name) in new[] { ("B28", "Harbour 28"), ("B29", "Hill 28") })
+                    {
+                        Field<TextBox>(form, "txtCode").Text = code;
+                        Field<TextBox>(form, "txtName").Text = name;
+                        Field<TextBox>(form, "txtCity").Text = "Kochi";
+                        Field<TextBox>(form, "txtUserName").Text = "harbour28";
+                        Field<TextBox>(form, "txtPassword").Text = Field<TextBox>(form, "txtConfirmPassword").Text = "h28";
+                        Click(form, "btnSave_Click");
+                    }
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Username Already Taken"));
+                var branch = ZenbeVia.DB.ExecuteQuery("SELECT BranchID, City FROM Branch WHERE BranchName LIKE '%28'").Tables[0];
+                Assert.Equal(1, branch.Rows.Count);
+                ZenbeVia.General.BRANCHID = Convert.ToInt64(branch.Rows[0]["BranchID"]);
+                Assert.True(new JalroNia.General.Classes.Branch().CheckLoginFinancialYearStatus(DateTime.Today));
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var info = new JalroNia.General.frmBranchInfo();
+                    info.Show();
+                    Assert.Equal("Harbour 28", Field<TextBox>(info, "txtName").Text);
+                    Assert.Equal("Kochi", Field<TextBox>(info, "txtCity").Text);
+                    Field<TextBox>(info, "txtCity").Text = "Kollam";
+                    Click(info, "btnSave_Click");
+                    info.Close();
+                });
+                Assert.Equal("Kollam", new JalroNia.General.Classes.Branch().LoadBranchByID(ZenbeVia.General.BRANCHID).Tables[0].Rows[0]["City"]);
+                ZenbeVia.General.BRANCHID = 28;
+            }
+        }
     }
 }

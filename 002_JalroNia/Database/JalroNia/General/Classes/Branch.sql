@@ -29,7 +29,7 @@ BEGIN
     VALUES (@CompanyID, @BranchCode, @BranchName, @BranchManager, @Address1, @Address2, @City, @District, @State, @Country, @PINCode,
         @Phone, @Mobile, @Fax, @Email, @TIN, @RegistrationNumber, @Remarks, ISNULL(@UseMainBranchInventory, 0), @UserID, GETDATE())
     SET @BranchID = SCOPE_IDENTITY()
-    INSERT INTO FinancialYear (BranchID, DateFrom, DateTo, Status, CreatedUserID) VALUES (@BranchID, @FinancialYearFrom, @FinancialYearTo, 'OPEN', @UserID)
+    INSERT INTO FinancialYear (BranchID, DateFrom, DateTo, Status, CreatedUserID) VALUES (@BranchID, CAST(@FinancialYearFrom AS DATE), CAST(@FinancialYearTo AS DATE), 'OPEN', @UserID)
     IF ISNULL(@UserName, '') <> ''
     BEGIN
         SELECT @NewUser = UserID FROM UserMaster WHERE UserName = @UserName AND Active = 1
@@ -87,7 +87,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     SELECT FinancialYearID, DateFrom, DateTo, Status FROM FinancialYear
-    WHERE BranchID = @BranchID AND Status = 'OPEN' AND @TransDate >= DateFrom AND @TransDate < DATEADD(day, 1, DateTo)
+    WHERE BranchID = @BranchID AND Status = 'OPEN' AND @TransDate >= CAST(DateFrom AS DATE) AND @TransDate < DATEADD(day, 1, CAST(DateTo AS DATE))
 END
 GO
 -- A branch without transactions or users is deleted with its financial years.
