@@ -129,5 +129,52 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 28;
             }
         }
+    
+        // System > Reminders: the list (frmMasterView) adds through frmRemainders as a dialog, edits and deletes.
+        [Fact]
+        public void RemindersAreAddedEditedAndDeletedFromTheList()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                FormTests.OnUiThread(() =>
+                {
+                    AnswerYes();
+                    var view = new JalroNia.General.frmMasterView(JalroNia.MasterGrids.RemaindersList, "Reminders");
+                    view.Show();
+                    OnDialog<JalroNia.General.frmRemainders>(f =>
+                    {
+                        // A reminder without a name is not saved.
+                        foreach (var (name, days) in new[] { ("Licence renewal", "10"), ("", "1"), ("Stock count", "2") })
+                        {
+                            Field<TextBox>(f, "txtRemainderName").Text = name;
+                            Field<TextBox>(f, "txtNumberofdays").Text = days;
+                            Field<DateTimePicker>(f, "dtpRemaindingDate").Value = DateTime.Today.AddDays(5);
+                            Click(f, "btnSave_Click");
+                        }
+                        f.Close();
+                    });
+                    Click(view, "btnAdd_Click");
+                    Assert.Equal(new[] { "Licence renewal", "Stock count" }, Grid(view).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+                    OnDialog<JalroNia.General.frmRemainders>(f =>
+                    {
+                        Assert.Equal("2", Field<TextBox>(f, "txtNumberofdays").Text);
+                        Field<TextBox>(f, "txtNumberofdays").Text = "7";
+                        Click(f, "btnSave_Click");
+                    });
+                    Grid(view).ClearSelection();
+                    Grid(view).Rows[1].Selected = true;
+                    Click(view, "btnEdit_Click");
+                    Assert.Equal(7, Convert.ToInt32(Grid(view).Rows[1].Cells[8].Value));
+                    Grid(view).ClearSelection();
+                    Grid(view).Rows[0].Selected = true;
+                    Click(view, "btnDelete_Click");
+                    Assert.Equal(new[] { "Stock count" }, Grid(view).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value));
+                    view.Close();
+                });
+                // Shown from 7 days before its day, so it shows now.
+                Assert.Equal("Stock count", new JalroNia.General.Classes.Remainders().LoadRemaindersForPopUp().Tables[0].Rows[0]["RemainderName"]);
+            }
+        }
     }
 }

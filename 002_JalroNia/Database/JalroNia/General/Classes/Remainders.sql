@@ -38,8 +38,13 @@ CREATE PROCEDURE General_LoadRemaindingsForGrid
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT RemainderID, RemainderName, Descriptions, RemaindingDate, Numberofdays FROM Remainders
-    WHERE BranchID = @BranchID ORDER BY RemaindingDate
+    -- frmMasterView reads the list by position: 1 and 9 the ID, 2 the name, 4 the text, 5 the day, 8 the days before it.
+    SELECT (SELECT COUNT(*) FROM Remainders X WHERE X.BranchID = R.BranchID AND X.RemainderID <= R.RemainderID) AS SlNo, RemainderID,
+        RemainderName, BranchID, Descriptions, RemaindingDate, DATENAME(weekday, RemaindingDate) AS [Day],
+        DATEADD(day, -Numberofdays, RemaindingDate) AS ShowFrom, Numberofdays, RemainderID AS ID,
+        CASE WHEN DATEADD(day, -Numberofdays, RemaindingDate) <= GETDATE() THEN 1 ELSE 0 END AS Showing
+    FROM Remainders R
+    WHERE BranchID = @BranchID ORDER BY RemainderID
 END
 GO
 CREATE PROCEDURE General_LoadRemaindingsForPopUp
