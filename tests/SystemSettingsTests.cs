@@ -176,5 +176,34 @@ namespace JalroNia.Tests
                 Assert.Equal("Stock count", new JalroNia.General.Classes.Remainders().LoadRemaindersForPopUp().Tables[0].Rows[0]["RemainderName"]);
             }
         }
+    
+        // System > User Actions Report: the actions the forms record (ZenbeVia.General.SaveUserActions) for two users,
+        // listed for a form and an action's text through the report's dialog.
+        [Fact]
+        public void TheUserActionsReportListsWhatAUserDid()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.General.SaveUserActions("NEW|Front 28", "Y", "frmCounter28");
+                ZenbeVia.General.SaveUserActions("EDIT|Front 28", "Y", "frmCounter28");
+                ZenbeVia.General.USERID = 2;
+                ZenbeVia.General.SaveUserActions("NEW|Back 28", "Y", "frmCounter28");
+                ZenbeVia.General.USERID = 1;
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmUserActionDlg();
+                    dialog.Show();
+                    Field<TextBox>(dialog, "txtTransactionType").Text = "frmCounter28";
+                    Field<TextBox>(dialog, "txtAction").Text = "Front";
+                    Click(dialog, "btnShow_Click");
+                    var report = Application.OpenForms.OfType<JalroNia.Accounts.GridviewReports.frmUserActionReport>().Single();
+                    var grid = Field<DataGridView>(report, "dgvReport");
+                    Assert.Equal(new[] { "NEW|Front 28", "EDIT|Front 28" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Action"].Value));
+                    Assert.Equal("admin", grid.Rows[1].Cells["UserName"].Value);
+                    report.Close();
+                });
+            }
+        }
     }
 }

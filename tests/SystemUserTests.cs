@@ -30,9 +30,11 @@ namespace JalroNia.Tests
             var timer = new Timer { Interval = 150 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                // A dialog already handled may still be listed while it closes.
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !"seen".Equals(f.Tag));
                 if (dialog == null) return;
                 timer.Stop();
+                dialog.Tag = "seen";
                 step(dialog);
             };
             timer.Start();
