@@ -192,6 +192,8 @@ namespace JalroNia.Tests
                 ZenbeVia.General.USERID = 1;
                 FormTests.OnUiThread(() =>
                 {
+                    // The report opens inside the main window; none is open here.
+                    ZenbeVia.General.objFrmMain = null;
                     var dialog = new JalroNia.Accounts.GridviewReports.frmUserActionDlg();
                     dialog.Show();
                     Field<TextBox>(dialog, "txtTransactionType").Text = "frmCounter28";
