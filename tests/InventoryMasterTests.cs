@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -88,5 +89,140 @@ namespace JalroNia.Tests
         [Fact]
         public void PriceCategoriesAreSaved() => Check(47, () => new JalroNia.Inventory.Masters.frmPriceCategory(), "txtName",
             new[] { "Retail", "Dealer", "Retail" }, () => new IxdeNex.Masters.PriceCategory().LoadPriceCategory(), "PriceCategoryName", "TechInfo");
+
+        [Fact]
+        public void VehiclesAreSaved() => Check(48, () => new JalroNia.Inventory.Masters.frmVehicle(), "txtVName",
+            new[] { "Van 1", "Truck", "Van 1" }, () => new IxdeNex.Masters.Vehicles().LoadVehicle(), "VehicleName", "TechInfo");
+
+        [Fact]
+        public void ShelvesAreSavedInAWarehouse()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(49);
+                Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = "Back store" }.Save() > 0);
+            }
+            Check(49, () => new JalroNia.Inventory.Masters.frmShelf(), "txtName", new[] { "Rack A", "Rack B", "Rack A" },
+                () => new IxdeNex.Masters.Shelf().LoadShelf(), "ShelfName", "TechInfo",
+                f => InventoryMasterProductTests.Field<ComboBox>(f, "cmb_Warehouse").SelectedIndex = 0);
+        }
+
+        [Fact]
+        public void GroupCategoriesAreSaved() => Check(50, () => new JalroNia.Inventory.Masters.frmGroupCategory(), "txtGroupCategoryName",
+            new[] { "Food", "Non food", "Food" }, () => new IxdeNex.Masters.GroupCategory().LoadGroupCategory(), "GroupCategoryName", "Not saved");
+
+        [Fact]
+        public void SalesRoutesAreSaved() => Check(51, () => new JalroNia.Inventory.Masters.frmSalesRoute(), "txtRouteName",
+            new[] { "North", "South", "North" }, () => new IxdeNex.Masters.SalesRoutes().LoadSalesRoutes(), "RouteName", "Not saved");
+
+        [Fact]
+        public void RestaurantTablesAreSaved() => Check(52, () => new JalroNia.Inventory.Masters.frmSittingTables(), "txtTableNo",
+            new[] { "T1", "T2", "T1" }, () => new IxdeNex.Masters.SittingTables().LoadTablesToGrid(), "TableNo", "Not saved",
+            f => InventoryMasterProductTests.Field<Control>(f, "cbLocation").Text = "Hall");
+
+        [Fact]
+        public void GstCategoriesAreSavedWithTheirRates()
+        {
+            Check(53, () => new JalroNia.Inventory.Masters.frmGSTCategory(), "txtTaxCategoryName", new[] { "GST 18", "GST 28", "GST 18" },
+                () => new IxdeNex.Masters.GSTCategory().LoadGrid(), "TaxCategoryName", "Not saved",
+                f => InventoryMasterProductTests.Field<Control>(f, "txtSIGSTPerc").Text = InventoryMasterProductTests.Field<Control>(f, "txtTaxCategoryName").Text.Substring(4));
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 53;
+                Assert.Equal(new[] { 18.0, 28.0 }, new IxdeNex.Masters.GSTCategory().LoadGrid().Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["SIGSTPercentage"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void TcsCategoriesAreSaved() => Check(54, () => new JalroNia.Inventory.Masters.frmTCSCategory(), "txtTCSCategoryName",
+            new[] { "Scrap", "Timber", "Scrap" }, () => new IxdeNex.Masters.TCSCategory().LoadTCSToGrid(), "vTCSCategoryName", "Not saved");
+
+        // A group's items put on hold all at once, then an item by its barcode (once only); the sales forms' check
+        // then finds them on hold.
+        [Fact]
+        public void ItemsArePutOnHold()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(55);
+                int group = new IxdeNex.Masters.ProductGroup { GroupName = "Seasonal" }.Save();
+                var batches = new List<long>();
+                foreach (string name in new[] { "MANGO", "LYCHEE", "PLUM" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, ProductGroupID = name == "PLUM" ? 0 : group, BatchCriteria = "FIFO",
+                        MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    batches.Add(item.ProductBatchID);
+                }
+                string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
+                    .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmHoldItems();
+                    form.Show();
+                    var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
+                    MethodInfo enter = form.GetType().GetMethod("txtBarcode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup").Checked = true;
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGroup").SelectedValue = group;
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup").Checked = false;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        barcode.Text = plumBarcode;
+                        enter.Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Return) });
+                        add.Invoke(form, new object[] { null, EventArgs.Empty });
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains("Item Already added!||", messages);
+                Assert.All(batches, b => Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("InvCheckHoldItems",
+                    new object[,] { { "@BranchID", 55 }, { "@ProductBatchID", b } }).Tables[0].Rows[0]["ItemsOnHold"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Two items put on buttons of the POS fast-moving group A by their barcodes, one unknown barcode refused; the POS
+        // screens' load of the group lists them in button order.
+        [Fact]
+        public void FastMovingItemsArePutOnPosButtons()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(56);
+                var barcodes = new List<string>();
+                foreach (string name in new[] { "COLA", "SODA" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                        ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    barcodes.Add(item.AutoBarcode.ToString());
+                }
+                var messages = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
+                    form.Show();
+                    foreach (var (barcode, order) in new[] { (barcodes[1], "2"), ("no such", "3"), (barcodes[0], "1") })
+                    {
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode").Text = barcode;
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtDisplayOrder").Text = order;
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains("The product could not be saved||", messages);
+                Assert.Equal(new[] { "1 COLA", "2 SODA" }, new IxdeNex.Masters.Products().SelectFastMoovingKeyboardProducts("A").Tables[0].Rows
+                    .Cast<DataRow>().Select(r => r["ButtonSlot"] + " " + r["ButtonText"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -85,6 +85,11 @@ namespace JalroNia.Tests
                 object[,] rate = { { "ProductId", pen }, { "Date", DateTime.Today }, { "BranchID", 1 }, { "warehouseID", 1 } };
                 Assert.Equal(2.5, Convert.ToDouble(ZenbeVia.DB.ExecuteQuery_SP("SP_GetProductRateForGivenDate", rate).Tables[0].Rows[0]["Cost"]));
 
+                // The return screen's product panel shows the supplier's purchase of it.
+                object[,] info = { { "@BranchID", 1 }, { "@ProductID", pen }, { "@WarehouseID", 0 }, { "@PartyLedgerID", 41 } };
+                DataRow bought = ZenbeVia.DB.ExecuteQuery_SP("prcProductListViewInfo", info).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(("B-77", 12.0), (bought["Bill No"].ToString(), Convert.ToDouble(bought["Qty"])));
+
                 // A return of part of it, made from a goods return note, takes that much out; the note is then used.
                 Assert.True(Save(0, "PRN", "61", 41, "", "R-9", (pen, 4, 2.5)) > 0);
                 Assert.Equal(8.0, Stock(pen));
@@ -115,6 +120,9 @@ namespace JalroNia.Tests
                 FormTests.Pump();
                 var status = (ComboBox)StockTests.Field(form, "cbStatus");
                 Assert.Equal(2, status.Items.Count);
+                // The global twin and the transit screen list the same states.
+                Assert.Equal(2, ZenbeVia.DB.ExecuteQuery("Select ExpenseTypeID, Expense from MasterExepenseType ").Tables[0].Rows.Count);
+                Assert.Equal("In Transit", ZenbeVia.DB.ExecuteQuery("SELECT StatusID, Code FROM StatusMaster WHERE FormType='PO' ORDER BY Code").Tables[0].Rows[0]["Code"]);
                 ((Control)StockTests.Field(form, "txtVrNumber")).Text = "301";
                 status.SelectedValue = 2;
                 StockTests.Call(form, "btnChangeStatus_Click", null, EventArgs.Empty);
@@ -128,8 +136,9 @@ namespace JalroNia.Tests
                 long penLine = Convert.ToInt64(lines.Single(r => Convert.ToInt64(r["ProductID"]) == pen)["InvTransDetailID"]);
                 Assert.True(Save(0, "PUR", "502", 43, "B-78", "", new[] { (pen, 8.0, 2.0, penLine) }) > 0);
                 Assert.Equal(8.0, Stock(pen));
-                var pending = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(order).Tables[0].Rows.Cast<DataRow>()
-                    .Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["PendingQty"])));
+                // The order transit screen lists what is still to come.
+                var pending = new InventoryTransactionMaster().LoadPendingTransitPurchaseOrderProducts(order).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"])));
                 Assert.Equal(new[] { (pen, 2.0), (ink, 4.0) }, pending.ToArray());
             });
         }

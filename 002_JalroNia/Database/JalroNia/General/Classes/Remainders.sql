@@ -33,6 +33,8 @@ BEGIN
     IF @@ROWCOUNT > 0 SELECT @RemainderID ELSE SELECT 0
 END
 GO
+-- The list gives the columns the master view reads by position: RemainderID 1, RemainderName 2, Descriptions 4,
+-- RemaindingDate 5, Numberofdays 8 (3: the day the reminder starts showing, 6: days left, 7: due now).
 CREATE PROCEDURE General_LoadRemaindingsForGrid
     @BranchID BIGINT
 AS
