@@ -5,12 +5,14 @@
 -- ShtStockJournal) and a stock count's shortage (StSS, SHORTAGE) go out, as a branch transfer out (BTO) does from the
 -- sending branch; opening stock (OAS, OpSt, OPENINGSTOCK), excess (2016, ExsStockJournal) and a count's excess (StSE,
 -- EXCESS) come in, as a branch transfer in (BTI) does in the receiving branch.
+-- The POS and KOT bills (Sales POS, POS, Sales Invoice) go out, their returns (Sales Return) come in.
 CREATE FUNCTION fn_InvStockDirection (@VoucherType NVARCHAR(50))
 RETURNS INT
 AS
 BEGIN
-    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN', '205', 'DmgStockJournal', '312', 'ShtStockJournal', 'StSS', 'SHORTAGE', 'BTO') THEN -1
-        WHEN @VoucherType IN ('SLR', 'PUR', 'OAS', 'OpSt', 'OPENINGSTOCK', '2016', 'ExsStockJournal', 'StSE', 'EXCESS', 'BTI') THEN 1
+    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN', '205', 'DmgStockJournal', '312', 'ShtStockJournal', 'StSS', 'SHORTAGE', 'BTO',
+        'Sales POS', 'POS', 'Sales Invoice') THEN -1
+        WHEN @VoucherType IN ('SLR', 'PUR', 'OAS', 'OpSt', 'OPENINGSTOCK', '2016', 'ExsStockJournal', 'StSE', 'EXCESS', 'BTI', 'Sales Return') THEN 1
         ELSE 0 END
 END
 GO

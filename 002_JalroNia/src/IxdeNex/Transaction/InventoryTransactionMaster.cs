@@ -174,12 +174,7 @@ namespace IxdeNex.Transaction
                 // queries again.
                 if (dtbl.Rows.Count > 0)
                 {
-                    // The shift ID is built by putting the text "-2147483" in front of the stored
-                    // CounterShiftID and parsing the result. For example, a CounterShiftID of 12
-                    // becomes -214748312. A non-numeric ID throws a FormatException, and an ID
-                    // long enough to leave the Int64 range throws an OverflowException, so either
-                    // one fails the constructor.
-                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("-2147483" + dtbl.Rows[0]["CounterShiftID"].ToString());
+                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("0" + dtbl.Rows[0]["CounterShiftID"].ToString());
                 }
             }
         }

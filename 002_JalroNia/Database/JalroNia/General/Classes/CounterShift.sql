@@ -6,9 +6,98 @@ CREATE PROCEDURE Sp_Counters_SelectAll
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT S.CounterShiftID, S.ShiftID, S.DateBs, S.CounterID, C.CounterName, S.EmployeeID, S.UserID, S.OpenedOn, S.Remarks
+    SELECT S.CounterShiftID, S.ShiftID, S.DateBs, S.CounterID, C.CounterName, S.EmployeeID, S.UserID, S.OpenedOn, S.Remarks,
+        S.OpeningCash
     FROM CounterShift S LEFT JOIN Counters C ON C.CounterID = S.CounterID
     WHERE S.BranchID = @BranchID AND S.CounterID = @CounterID AND S.IsClosed = 0
     ORDER BY S.CounterShiftID DESC
+END
+GO
+-- frmCounterShift's open (@isOpenCounter 1, a new shift numbered after the counter's last, dated today or the day
+-- before) and close (the shift @CounterShiftID with its closing cash); the shift's id, which the form tests > 0.
+CREATE PROCEDURE Sp_Counters_InsertUpdate
+    @CounterShiftID BIGINT, @BranchID BIGINT, @UserID BIGINT, @CounterID BIGINT, @isOpenCounter BIT,
+    @OpeningCash FLOAT, @OpeningCashBySystem FLOAT, @ClosingCash FLOAT, @ClosingCashBySystem FLOAT,
+    @EmployeeID BIGINT, @Remarks NVARCHAR(500), @IsAccSettled BIT, @IsOpenOnPreviousDate BIT
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @isOpenCounter = 1
+    BEGIN
+        IF EXISTS (SELECT 1 FROM CounterShift WHERE BranchID = @BranchID AND CounterID = @CounterID AND IsClosed = 0)
+        BEGIN
+            SELECT 0
+            RETURN
+        END
+        DECLARE @ShiftID BIGINT, @DateBs DATETIME
+        SELECT @ShiftID = ISNULL(MAX(ShiftID), 0) + 1 FROM CounterShift WHERE BranchID = @BranchID AND CounterID = @CounterID
+        SET @DateBs = CAST(CONVERT(VARCHAR(10), GETDATE(), 120) AS DATETIME)
+        IF @IsOpenOnPreviousDate = 1 SET @DateBs = DATEADD(DAY, -1, @DateBs)
+        INSERT INTO CounterShift (BranchID, CounterID, ShiftID, DateBs, EmployeeID, UserID, Remarks, OpenedOn, IsClosed,
+            OpeningCash, OpeningCashBySystem)
+        VALUES (@BranchID, @CounterID, @ShiftID, @DateBs, ISNULL(@EmployeeID, 0), @UserID, @Remarks, GETDATE(), 0,
+            @OpeningCash, @OpeningCashBySystem)
+        SELECT SCOPE_IDENTITY()
+        RETURN
+    END
+    UPDATE CounterShift SET ClosingCash = @ClosingCash, ClosingCashBySystem = @ClosingCashBySystem, ClosedOn = GETDATE(),
+        IsClosed = 1, IsAccSettled = @IsAccSettled, Remarks = @Remarks
+    WHERE CounterShiftID = @CounterShiftID AND BranchID = @BranchID AND IsClosed = 0
+    IF @@ROWCOUNT = 0 SELECT 0 ELSE SELECT @CounterShiftID
+END
+GO
+-- The open shifts of a branch (frmCounterShift's grid for the administrator).
+CREATE PROCEDURE Sp_Counters_SelectOpenedShifts
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT C.CounterName, S.ShiftID, S.DateBs, S.OpenedOn, S.OpeningCash, S.CounterShiftID, S.CounterID
+    FROM CounterShift S LEFT JOIN Counters C ON C.CounterID = S.CounterID
+    WHERE S.BranchID = @BranchID AND S.IsClosed = 0
+    ORDER BY S.CounterShiftID
+END
+GO
+-- The last closed shift of a counter (its closing time shown when no shift is open).
+CREATE PROCEDURE Sp_Counters_LoadLastClosedShift
+    @BranchID BIGINT,
+    @CounterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 CounterShiftID, ShiftID, DateBs, OpenedOn, ClosedOn, OpeningCash, ClosingCash, ClosingCashBySystem
+    FROM CounterShift WHERE BranchID = @BranchID AND CounterID = @CounterID AND IsClosed = 1
+    ORDER BY ClosedOn DESC, CounterShiftID DESC
+END
+GO
+-- The cash the system counts in a counter: the balance of its cash ledger (@ReferenceType) in the vouchers of the shift
+-- (of the counter up to the date while no shift is given).
+CREATE PROCEDURE Sp_Counters_GetCounterBalance
+    @BranchID BIGINT, @ReferenceType BIGINT, @CounterID BIGINT, @CounterShiftID BIGINT, @UpToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(SUM(D.Debit - D.Credit), 0)
+    FROM tAccTransactionDetails D INNER JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
+    WHERE M.BranchID = @BranchID AND D.LedgerID = @ReferenceType AND M.IsDeleted = 0 AND M.TransactionDate <= @UpToDate
+      AND ((@CounterShiftID > 0 AND M.CounterShiftID = @CounterShiftID) OR (@CounterShiftID = 0 AND M.CounterID = @CounterID))
+END
+GO
+-- The shift dates of the POS screens' save: the open shift's business date (frmPOSGlobal: ShiftStartDate, frmPOS:
+-- FROMDATE).
+CREATE PROCEDURE spGetCounterShiftDate
+    @FirmID BIGINT, @CounterID BIGINT, @CounterShiftID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DateBs AS ShiftStartDate, OpenedOn, IsClosed FROM CounterShift WHERE CounterShiftID = @CounterShiftID AND BranchID = @FirmID
+END
+GO
+CREATE PROCEDURE POS_GET_COUNTERDATE
+    @BRANCHID BIGINT, @COUNTERID BIGINT, @SHIFTID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DateBs AS FROMDATE, ClosedOn AS TODATE FROM CounterShift WHERE CounterShiftID = @SHIFTID AND BranchID = @BRANCHID
 END
 GO

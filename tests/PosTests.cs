@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.Linq;
+using CydaVo.Transactions;
+using IxdeNex.Transaction;
+using JalroNia.General.Classes;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The POS app's data as frmPOSGlobal and frmCounterShift join it (Mono cannot load the sale screen, so its models are
+    // driven with the values the screen passes): the counter shift, the bill's Save (master, lines, accounts).
+    public class PosTests
+    {
+        internal static long Ledger(string name, int group)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, BranchID, LedgerCode, LedgerName, AccGroupID) SELECT MAX(LedgerID) + 1, 1, '" + name + "', '" + name + "', " + group + " FROM Ledgers");
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(LedgerID) FROM Ledgers"));
+        }
+
+        // frmPOSGlobal.Save: SaveInvTranMaster, SaveInvTransDetails, then (not for an order) SaveAccMaster and the
+        // single entries of SavePartyAccountDetails_Single_Entry (sales credited, the cash party debited).
+        internal static long Bill(string type, string number, long party, long sales, double cash, params (long product, double qty, double rate)[] lines)
+        {
+            double total = lines.Sum(l => l.qty * l.rate);
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = ZenbeVia.General.SoftwareDate,
+                LedgerID = party, PartyName = "Cash", InventoryLedgerID = sales, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
+                GrandTotal = total, CashAmt = cash, CashReceived = cash, CashReturned = cash - total, DeviceCode = "POS", AdjustMentType = "Sales",
+                ActiveStatus = true, StockUpdate = true, IsInvoiced = type != "SO"
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = m.TransactionDate;
+            if (m.CashReturned > 0) m.CashAmt -= m.CashReturned;
+            long master = m.SaveMaster();
+            if (master <= 0) return master;
+            var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
+            foreach (var l in lines)
+            {
+                d.ProductID = d.ProductBatchID = l.product; d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                Assert.True(d.SaveDetails() > 0);
+            }
+            if (type == "SO") return master;
+            var acc = new AccTransactionMaster
+            {
+                InvTransactionID = master, VoucherType = type, FormType = "", VoucherPrefix = "", VoucherNumber = long.Parse(number),
+                TransactionDate = m.TransactionDate, BankDate = DateTime.Today, CheckBouncedDate = DateTime.Today, DueDate = DateTime.Today,
+                ReferenceDate = DateTime.Today, ReferenceNumber = "", Particulars = "Cash", DrCr = "Dr", TotalDebit = total, CurrencyID = 1,
+                CurrencyRate = 1, DepartmentID = 1, IsPosted = true, CommonNarration = "", Remarks = "", OnlineTrans = "", UUID = Guid.NewGuid().ToString()
+            };
+            long accId = acc.Save();
+            Assert.True(accId > 0);
+            var td = new AccTransactionDetails { AccTransactionMasterID = accId, CurrencyID = 1, ExchangeRate = 1, isDisplay = true, Narration = "" };
+            Assert.True(td.Save_SingleEntry(sales, party, 0, total) > 0);
+            Assert.True(td.Save_SingleEntry(party, sales, total, 0) > 0);
+            return master;
+        }
+
+        [Fact]
+        public void ACounterShiftOpensTakesACashBillOfTwoProductsAndClosesWithTheSystemsCash()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long cash = Ledger("POS Cash T", 10), sales = Ledger("POS Sales T", 5);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Counters (BranchID, CounterName, CashLedgerID) VALUES (1, 'POS T1', " + cash + ")");
+                long counter = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterID) FROM Counters"));
+                ZenbeVia.General.COUNTERID = counter; ZenbeVia.General.COUNTERSHIFTID = 0;
+
+                var open = new CounterShift { CounterID = counter, OpeningCash = 500, isOpenCounter = true, Remarks = "" };
+                long shift = open.Save();
+                Assert.True(shift > 0);
+                Assert.Equal(0, open.Save());   // this counter's shift is open already
+                Assert.Equal(shift, Convert.ToInt64(open.LoadCounterShift().Rows[0]["CounterShiftID"]));
+
+                // The bill takes the open shift as the models find it (COUNTERSHIFTID 0 at the login).
+                long soap = SalesInvoiceTests.Product("Soap POS"), rice = SalesInvoiceTests.Product("Rice POS");
+                long bill = Bill("Sales POS", "7001", cash, sales, 100, (soap, 2, 12.5), (rice, 1, 60));
+                Assert.True(bill > 0);
+                DataRow head = ZenbeVia.DB.ExecuteQuery("SELECT CounterShiftID, GrandTotal, CashAmt, CashReturned FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + bill).Tables[0].Rows[0];
+                Assert.Equal((shift, 85.0, 85.0, 15.0), (Convert.ToInt64(head[0]), Convert.ToDouble(head[1]), Convert.ToDouble(head[2]), Convert.ToDouble(head[3])));
+                Assert.Equal((-2.0, -1.0), (SalesInvoiceTests.Stock(soap), SalesInvoiceTests.Stock(rice)));
+
+                var close = new CounterShift { CounterID = counter, CounterShiftID = shift, ClosingCash = 580, isOpenCounter = false, IsAccSettled = true, Remarks = "" };
+                close.ClosingCashBySystem = close.GetCounterBalance();
+                Assert.Equal(85.0, close.ClosingCashBySystem);
+                Assert.Equal(shift, close.Save());
+                Assert.Empty(close.LoadCounterShift().Rows);
+                Assert.Equal(shift, Convert.ToInt64(close.LoadLastClosedShift().Rows[0]["CounterShiftID"]));
+                Assert.True(open.Save() > shift);   // the next shift of the counter
+                ZenbeVia.General.COUNTERID = 0; ZenbeVia.General.COUNTERSHIFTID = 0;
+            }
+        }
+    }
+}
