@@ -122,6 +122,10 @@ CREATE TABLE tb_InvTransactionMaster (
     TimeStampTracker DATETIME NULL,
     CreatedDate DATETIME NULL DEFAULT GETDATE(),
     ModifiedDate DATETIME NULL,
-    OrderStatus NVARCHAR(50) NULL
+    OrderStatus NVARCHAR(50) NULL,
+    PrintMode NVARCHAR(20) NULL,
+    PrintServiceStatus INT NOT NULL DEFAULT 0
 )
 GO
+-- (core) PrintMode and PrintServiceStatus: a voucher whose kitchen ticket the print service prints (KOTPrintServer):
+-- 1 waiting for it, 2 printed (KitchenPrint marks it); 0 for every other voucher.

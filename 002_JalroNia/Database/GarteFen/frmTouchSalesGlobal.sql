@@ -1,0 +1,127 @@
+-- The KOT touch screen (GarteFen.Transactions.frmTouchSalesGlobal): its tables, its product groups and group
+-- categories, its product lists (the names its buttons and add path read), and the kitchen tickets of a saved order
+-- or bill.
+
+-- The restaurant tables of the branch, filtered by the screen on the price category.
+CREATE PROCEDURE spGetSittingTableList
+    @In_BranchId BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TableID AS PK_BS_TableID, TableNo AS TableName, ISNULL(PriceCategoryID, 0) AS PriceCategoryId,
+        ISNULL(NoofSeats, 0) AS NoofSeats, Location
+    FROM SittingTables WHERE BranchID = @In_BranchId ORDER BY TableID
+END
+GO
+-- The product groups (first result) and the group categories (second) of the branch's group buttons.
+CREATE PROCEDURE pos_GetProductGroupsAndCategory
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT G.ProductGroupID AS GroupID, G.GroupName, G.GroupName AS GroupImage, ISNULL(G.GroupCategoryID, 0) AS GroupCategoryID,
+        ISNULL(C.GroupCategoryName, '') AS GroupCategoryName, ISNULL(G.KitchenID, 0) AS KitchenID
+    FROM Master_ProductGroups G LEFT JOIN tblProductGroupCategory C ON C.GroupCategoryID = G.GroupCategoryID
+    WHERE G.BranchID = @BRANCHID ORDER BY G.GroupName
+    SELECT GroupCategoryID, GroupCategoryName, GroupCategoryName AS GroupCategoryImage FROM tblProductGroupCategory
+    WHERE BranchID = @BRANCHID OR isCommon = 1 ORDER BY GroupCategoryName
+END
+GO
+-- The saleable items of the branch, one row a batch, with its closing stock and the names the screen reads.
+CREATE VIEW vw_POSProductList AS
+SELECT B.BranchID, B.ProductBatchID, P.ProductID, P.ProductID AS ProductCode, P.ProductCode AS Code,
+    P.ProductName AS Product, ISNULL(B.BarCode, '') AS BarCode, ISNULL(B.BarCode, P.ProductCode) AS PkCode,
+    ISNULL(B.UnitID, P.BasicUnitID) AS UOMUnitID, ISNULL(B.StdSalesPrice, 0) AS SalePrice, ISNULL(B.MRP, 0) AS MRP,
+    ISNULL(B.ExpiryDate, '2099-12-31') AS BestBefore, ISNULL(P.ProductGroupID, 0) AS ProductGroupID,
+    ISNULL(B.BatchNo, '') AS HUF_Batch, B.MfgDate AS HUF_MFG, CAST(0 AS FLOAT) AS HUF_Qty, CAST(0 AS FLOAT) AS HUF_Rate,
+    'Goods' AS [Product Type], P.ProductName AS [Product Name], P.ProductCode AS [Product Code], P.ProductID AS [Product ID],
+    B.ProductBatchID AS [ProductBatch ID], ISNULL(B.UnitID, P.BasicUnitID) AS [Unit ID],
+    ISNULL(P.ProductGroupID, 0) AS [Product Group ID], '' AS Godown,
+    (SELECT COUNT(*) FROM Master_ProductBatch X WHERE X.ProductID = P.ProductID) AS [Batch Count],
+    (SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D WHERE D.ProductBatchID = B.ProductBatchID) AS [Closing Balance]
+FROM Master_ProductBatch B INNER JOIN Master_Products P ON P.ProductID = B.ProductID
+WHERE ISNULL(P.IsActive, 1) = 1 AND ISNULL(B.IsActive, 1) = 1 AND ISNULL(P.CanSale, 1) = 1
+GO
+CREATE PROCEDURE spGetPOSAllProductsList
+    @BranchId BIGINT, @SearchName NVARCHAR(200) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_POSProductList WHERE BranchID = @BranchId
+      AND (ISNULL(@SearchName, '') = '' OR Product LIKE '%' + @SearchName + '%' OR Code LIKE @SearchName + '%')
+    ORDER BY Product
+END
+GO
+-- A group's items (a group button), or the items whose name holds the search text.
+CREATE PROCEDURE spGetPOSProductList
+    @BranchId BIGINT, @SearchName NVARCHAR(200) = '', @ProductGroupId BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_POSProductList WHERE BranchID = @BranchId
+      AND (ISNULL(@ProductGroupId, 0) = 0 OR ProductGroupID = @ProductGroupId)
+      AND (ISNULL(@SearchName, '') = '' OR Product LIKE '%' + @SearchName + '%' OR Code LIKE @SearchName + '%')
+    ORDER BY Product
+END
+GO
+CREATE PROCEDURE spGetPOSProductListByProCode
+    @BranchId BIGINT, @P_BarCode NVARCHAR(100)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT * FROM vw_POSProductList WHERE BranchID = @BranchId AND (PkCode = @P_BarCode OR Code = @P_BarCode OR BarCode = @P_BarCode)
+END
+GO
+-- A saved order or bill queued for the kitchen print service of its branch (KOTPrintServer polls PrintServiceStatus 1):
+-- the touch screen's InsertKitchenPrint, the edit screen's and the order lookup's.
+CREATE PROCEDURE InsertKitchenPrint
+    @BranchId BIGINT, @InvTransMasterID BIGINT, @VoucherType NVARCHAR(50) = '', @FormType NVARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET PrintServiceStatus = 1, PrintMode = @FormType
+    WHERE BranchID = @BranchId AND InvTransactionMasterID = @InvTransMasterID
+END
+GO
+CREATE PROCEDURE PROC_INVTRANSACTIONMASTER_KITCHEN_INSERT
+    @BRANCHID BIGINT, @InvTransactionMasterID BIGINT, @VoucherType NVARCHAR(50) = '', @OrderNo NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC InsertKitchenPrint @BranchId = @BRANCHID, @InvTransMasterID = @InvTransactionMasterID, @VoucherType = @VoucherType, @FormType = ''
+END
+GO
+CREATE PROCEDURE pInventoryTransactionMaster_InsertKitchenDetails
+    @BranchID BIGINT, @InvTransactionMasterID BIGINT, @VType NVARCHAR(50) = '', @Inserted NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC InsertKitchenPrint @BranchId = @BranchID, @InvTransMasterID = @InvTransactionMasterID, @VoucherType = @VType, @FormType = ''
+END
+GO
+-- The kitchens an order's (INVTRANSSIKITCHEN) or a bill's (SITRANSKITCHEN) items go to, by their groups' kitchens: one
+-- ticket each, the kitchen as LedgerID, its printer and name (Tag).
+CREATE PROCEDURE INVTRANSSIKITCHEN
+    @BranchID BIGINT, @InvTransMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT K.KitchenID AS LedgerID, K.KitchenName AS Tag, ISNULL(K.PrinterName, '') AS PrinterName, 1 AS NumberOfCopies,
+        COUNT(*) AS Items
+    FROM tb_InvTransactionDetails D
+    INNER JOIN Master_Products P ON P.ProductID = D.ProductID
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+    INNER JOIN INVKitchens K ON K.KitchenID = G.KitchenID
+    WHERE D.InvTransactionMasterID = @InvTransMasterID AND D.BranchID = @BranchID
+    GROUP BY K.KitchenID, K.KitchenName, K.PrinterName
+    ORDER BY K.KitchenID
+END
+GO
+CREATE PROCEDURE SITRANSKITCHEN
+    @BranchID BIGINT, @InvTransMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC INVTRANSSIKITCHEN @BranchID = @BranchID, @InvTransMasterID = @InvTransMasterID
+END
+GO

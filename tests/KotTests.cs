@@ -1,0 +1,96 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GarteFen.Transactions;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The KOT app's data as frmTouchSalesGlobal joins it (Mono cannot load the touch screen: its procedures and models are
+    // driven with the values it passes) and its waiter dialog as the screen opens it. Branch 2601 is the tests' own.
+    public class KotTests
+    {
+        const int Branch = 2601;
+
+        static long Insert(string sql, string table, string id)
+        {
+            ZenbeVia.DB.ExecuteNonQuery(sql);
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(" + id + ") FROM " + table));
+        }
+
+        static long Item(string name, long group, double price)
+        {
+            long product = Insert("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ProductGroupID) VALUES (" + Branch + ", '" + name.Substring(0, 4) + "', '" + name + "', " + group + ")", "Master_Products", "ProductID");
+            return Insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, BarCode, UnitID, StdSalesPrice, MRP) VALUES (" + product + ", " + Branch + ", 'K" + product + "', 1, " + price + ", " + price + ")", "Master_ProductBatch", "ProductBatchID");
+        }
+
+        static DataTable Sp(string name, params object[] args)
+        {
+            var p = new object[args.Length / 2, 2];
+            for (int i = 0; i < args.Length / 2; i++) { p[i, 0] = args[2 * i]; p[i, 1] = args[2 * i + 1]; }
+            return ZenbeVia.DB.ExecuteQuery_SP(name, p).Tables[0];
+        }
+
+        [Fact]
+        public void AWaiterTakesATableAndAKotOfTwoGroupsIsSavedAndQueuedForItsKitchens()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = Branch;
+                foreach (var name in new[] { "Anu", "Biju" })
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (" + Branch + ", '" + name + "', '" + name + "')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName, IsResign) VALUES (" + Branch + ", 'Old', 'Old', 1)");
+                FormTests.OnUiThread(() =>
+                {
+                    var list = new frmWaiterList();
+                    var buttons = list.Controls.Find("pnlWaiters", true)[0].Controls.OfType<TouchSittingTables>().ToArray();
+                    Assert.Equal(new[] { "Anu", "Biju" }, buttons.Select(b => b.Text));
+                    list.Dispose();
+                });
+                long waiter = Convert.ToInt64(Sp("pos_GetWaiter", "@BRANCHID", Branch).Rows[1]["employeeid"]);
+
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SittingTables (BranchID, TableNo, PriceCategoryID, NoofSeats) VALUES (" + Branch + ", 'T1', 1, 4)");
+                DataTable tables = Sp("spGetSittingTableList", "@In_BranchId", Branch);
+                Assert.Equal("T1", tables.Rows[0]["TableName"]);
+                long grillK = Insert("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Grill K', " + Branch + ", 'P1')", "INVKitchens", "KitchenID");
+                long barK = Insert("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Bar K', " + Branch + ", 'P2')", "INVKitchens", "KitchenID");
+                long grill = Insert("INSERT INTO Master_ProductGroups (BranchID, GroupName, KitchenID) VALUES (" + Branch + ", 'Grill', " + grillK + ")", "Master_ProductGroups", "ProductGroupID");
+                long drinks = Insert("INSERT INTO Master_ProductGroups (BranchID, GroupName, KitchenID) VALUES (" + Branch + ", 'Drinks', " + barK + ")", "Master_ProductGroups", "ProductGroupID");
+                long kebab = Item("Kebab", grill, 120), tikka = Item("Tikka", grill, 150), lime = Item("Lime Soda", drinks, 40);
+                Assert.Equal(new[] { "Drinks", "Grill" }, Sp("pos_GetProductGroupsAndCategory", "@BRANCHID", Branch).Rows.Cast<DataRow>().Select(r => r["GroupName"]));
+                DataTable items = Sp("spGetPOSProductList", "@BranchId", Branch, "@ProductGroupId", grill, "@SearchName", "");
+                Assert.Equal(new[] { "Kebab", "Tikka" }, items.Rows.Cast<DataRow>().Select(r => r["Product Name"]));
+                Assert.Equal(120.0, Convert.ToDouble(items.Rows[0]["SalePrice"]));
+                Assert.Empty(Sp("spGetPOSProductListByProCode", "@BranchId", Branch, "@P_BarCode", "NOSUCH").Rows);   // a wrong code
+
+                // frmTouchSalesGlobal.SaveInvTranMaster / SaveInvTransDetails of an order for table T1, seat 1.
+                var m = new InventoryTransactionMaster
+                {
+                    VoucherType = "Sales Order", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "1", TransactionDate = DateTime.Today,
+                    TableID = Convert.ToInt32(tables.Rows[0]["PK_BS_TableID"]), SeatNumber = "1", InOut = "Dine In", EmployeeID = waiter,
+                    SalesManID = waiter, LedgerID = 1, PartyName = "Cash", GrandTotal = 430, IsInvoiced = false, ActiveStatus = true,
+                    FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, DeviceCode = "KOT1"
+                };
+                m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+                long order = m.SaveMaster();
+                Assert.True(order > 0);
+                var d = new InventoryTransactionsDetails { InvTransactionMasterID = order, VoucherType = m.VoucherType, BranchID = Branch };
+                foreach (var (batch, qty, rate) in new[] { (kebab, 2.0, 120.0), (tikka, 1.0, 150.0), (lime, 1.0, 40.0) })
+                {
+                    d.ProductBatchID = batch; d.ProductID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT ProductID FROM Master_ProductBatch WHERE ProductBatchID = " + batch));
+                    d.Quantity = qty; d.UnitPrice = rate; d.UnitID = 1; d.GrossValue = d.NetValue = d.NetAmount = qty * rate;
+                    Assert.True(d.SaveDetails() > 0);
+                }
+                // Saved with PrintKOTFromOrder: queued for the print service, one ticket a kitchen.
+                Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("InsertKitchenPrint", new object[,] { { "BranchId", Branch }, { "InvTransMasterID", order }, { "VoucherType", "KOT" }, { "FormType", "" } }));
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT PrintServiceStatus FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + order)));
+                DataTable tickets = Sp("INVTRANSSIKITCHEN", "BranchID", Branch, "InvTransMasterID", order);
+                Assert.Equal(new[] { ("P1", 2), ("P2", 1) }, tickets.Rows.Cast<DataRow>().Select(r => (r["PrinterName"].ToString(), Convert.ToInt32(r["Items"]))));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
