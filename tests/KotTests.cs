@@ -89,8 +89,28 @@ namespace JalroNia.Tests
                 Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT PrintServiceStatus FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + order)));
                 DataTable tickets = Sp("INVTRANSSIKITCHEN", "BranchID", Branch, "InvTransMasterID", order);
                 Assert.Equal(new[] { ("P1", 2), ("P2", 1) }, tickets.Rows.Cast<DataRow>().Select(r => (r["PrinterName"].ToString(), Convert.ToInt32(r["Items"]))));
+
+                // The settlement (F9): the order waits in frmSettlement's list; choosing it hands its number to the screen.
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var screen = new Screen();
+                FormTests.OnUiThread(() =>
+                {
+                    var settle = new frmSettlement(screen);
+                    var grid = (DataGridView)settle.Controls.Find("dgvBills", true)[0];
+                    settle.Show();
+                    FormTests.Pump();
+                    Assert.Equal(new[] { "1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNumber"].FormattedValue.ToString()));
+                    ((Button)settle.Controls.Find("btnSettle", true)[0]).PerformClick();
+                });
+                Assert.Equal(("1", "Sales Order"), (screen.SI_VoucherNuber, screen.SI_VoucherType));
                 ZenbeVia.General.BRANCHID = 1;
             }
+        }
+
+        // What frmSettlement sets on the touch screen that opens it.
+        public class Screen : Form
+        {
+            public string SI_VoucherNuber = "", SI_VoucherType = "";
         }
     }
 }

@@ -28,7 +28,7 @@ namespace JalroNia.Tests
                 VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = ZenbeVia.General.SoftwareDate,
                 LedgerID = party, PartyName = "Cash", InventoryLedgerID = sales, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
                 GrandTotal = total, CashAmt = cash, CashReceived = cash, CashReturned = cash - total, DeviceCode = "POS", AdjustMentType = "Sales",
-                ActiveStatus = true, StockUpdate = true, IsInvoiced = type != "SO"
+                ActiveStatus = true, StockUpdate = true, IsInvoiced = type != "INVOICE-ORDER"
             };
             m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = m.TransactionDate;
             if (m.CashReturned > 0) m.CashAmt -= m.CashReturned;
@@ -41,7 +41,7 @@ namespace JalroNia.Tests
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
                 Assert.True(d.SaveDetails() > 0);
             }
-            if (type == "SO") return master;
+            if (type == "INVOICE-ORDER") return master;
             var acc = new AccTransactionMaster
             {
                 InvTransactionID = master, VoucherType = type, FormType = "", VoucherPrefix = "", VoucherNumber = long.Parse(number),
@@ -91,6 +91,38 @@ namespace JalroNia.Tests
                 Assert.Equal(shift, Convert.ToInt64(close.LoadLastClosedShift().Rows[0]["CounterShiftID"]));
                 Assert.True(open.Save() > shift);   // the next shift of the counter
                 ZenbeVia.General.COUNTERID = 0; ZenbeVia.General.COUNTERSHIFTID = 0;
+            }
+        }
+
+        // The order panel: the cart saved as an order (frmPOSGlobal.Save with IsSalesOrder), loaded back by number
+        // (SalesOrderLoad), billed and marked invoiced (SpSetSalesOrderInvoiced), so a second load finds it settled; the
+        // bill then browsed as a previous voucher (LoadInvTransMaster by number, the names the screen reads).
+        [Fact]
+        public void ASalesOrderIsSavedLoadedBilledOnceAndTheBillBrowsedBack()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long cash = Ledger("POS Cash SO", 10), sales = Ledger("POS Sales SO", 5);
+                long oil = SalesInvoiceTests.Product("Oil POS"), salt = SalesInvoiceTests.Product("Salt POS");
+                long order = Bill("INVOICE-ORDER", "7101", cash, sales, 0, (oil, 1, 90), (salt, 3, 10));
+                Assert.Equal(0.0, SalesInvoiceTests.Stock(oil));   // an order moves no stock
+
+                var load = new InventoryTransactionMaster { VoucherType = "INVOICE-ORDER", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7101" };
+                DataRow head = load.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
+                Assert.Equal((order, false, "7101"), (Convert.ToInt64(head["INVTRANSACTIONMASTERID"]), Convert.ToBoolean(head["ISMASTERSETTLED"]), head["REFNO"].ToString()));
+                load.InvTransactionMasterID = order;
+                Assert.Equal(new[] { "Oil POS", "Salt POS" }, load.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().Select(r => r["ProductName"].ToString()));
+
+                long bill = Bill("Sales POS", "7102", cash, sales, 120, (oil, 1, 90), (salt, 3, 10));
+                ZenbeVia.DB.ExecuteQuery_SP("SpSetSalesOrderInvoiced", new object[,] { { "@InvTransactionMasterID", ZenbeVia.General.BRANCHID }, { "@InvDestinationTransactionMasterId", order } });
+                Assert.True(Convert.ToBoolean(load.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0]["ISMASTERSETTLED"]));
+
+                var prev = new InventoryTransactionMaster { VoucherType = "Sales POS", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7102" };
+                head = prev.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
+                Assert.Equal((bill, "7102", 120.0), (Convert.ToInt64(head["INVTRANSACTIONMASTERID"]), head["SERIALNUMBER"].ToString(), Convert.ToDouble(head["GRANDTOTAL"])));
+                Assert.Empty(new InventoryTransactionMaster { VoucherType = "Sales POS", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7199" }.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
             }
         }
     }

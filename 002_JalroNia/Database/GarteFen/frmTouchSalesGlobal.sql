@@ -125,3 +125,18 @@ BEGIN
     EXEC INVTRANSSIKITCHEN @BranchID = @BranchID, @InvTransMasterID = @InvTransMasterID
 END
 GO
+-- The settlement list (GarteFen.Transactions.frmSettlement, through InventoryTransactionMaster): the branch's orders
+-- and bills of the day not yet invoiced, the choice handing its number and type to the touch screen.
+CREATE PROCEDURE g_SelectInvoiceForSettlementAndPendingOrder
+    @Branch_ID BIGINT, @TransactionDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherNumber, M.VoucherType, M.VoucherPrefix, ISNULL(T.TableNo, '') AS TableName, M.SeatNumber,
+        M.TokenNumber, M.PartyName, M.GrandTotal, M.InvTransactionMasterID
+    FROM tb_InvTransactionMaster M LEFT JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND ISNULL(M.Status, '') <> 'D' AND ISNULL(M.IsInvoiced, 0) = 0
+      AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @TransactionDate, 120)
+    ORDER BY M.InvTransactionMasterID
+END
+GO

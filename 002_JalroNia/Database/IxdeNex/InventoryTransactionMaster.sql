@@ -190,6 +190,7 @@ BEGIN
 END
 GO
 -- The header as the voucher forms read it back (frmSalesInvoices.LoadInvoice and its siblings).
+-- The POS screens read the same header under their names (frmPOSGlobal.LoadInvTransMaster: ISMASTERSETTLED, SERIALNUMBER, ...).
 CREATE VIEW vw_InvTransactionMasterLoad AS
 SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactionMasterID, M.BranchID, M.FinancialYearID,
     M.VoucherType, M.VoucherForm, M.VoucherPrefix, M.VoucherNumber, M.TransactionDate AS VoucherDate, M.TransactionDate,
@@ -205,6 +206,12 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.DriverID AS DriverCode, M.MannualInvoiceNumber, M.QuotationNumber, M.QuotationDate,
     M.PurchaseInvoiceNumber AS PurchaseNumber, M.PurchaseInvoiceDate AS PurchaseDate, M.DeliveryManID AS DeliverymanCode,
     M.GatePassNo AS GatePassNumber, M.DueDate, M.VehicelID AS VehicleCode, M.SalesManIncentive AS SalesManIncharge,
+    M.IsInvoiced AS ISMASTERSETTLED, M.EmployeeID AS EMPLOYEEa_MASTERID, M.PriceCategoryID AS P_CATEGORYID,
+    M.VoucherNumber AS REFNO, M.VoucherNumber AS SERIALNUMBER, M.OrderDate AS REFDATE, M.OrderNumber AS INVENTORYBILLNUMBER,
+    ISNULL(M.ModifiedDate, M.CreatedDate) AS MODIFIEDDATETIME, M.Address4 AS PARTYMOBILENO, M.Address1 AS PartyAddress,
+    M.CashReceived AS ROUNDEDOFFAMOUNT, M.SRAmount AS LOYALTYPOINTS, M.GatePassNo AS PrivilageCardDetails,
+    M.BankAmt AS REMVCARDOTPPTS, M.PrivilageCardId AS REMVCARDMASTERID, M.PrivilageAddAMount AS ADDOTPPTS,
+    M.PrivilageRedeem AS REMVOTPPTS, M.PrivilageRedeem AS TOTALREMVOTPPTS, M.CouponAmt AS TOTALCOUPONDISCOUNT, M.CUSTOMER_TYPE,
     M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
     M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,

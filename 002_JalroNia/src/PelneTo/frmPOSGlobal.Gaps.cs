@@ -1,5 +1,6 @@
 // Names frmPOSGlobal reads and the first commit does not hold. Values: the literal frmPOSGlobal itself compares
-// the same voucher with ("SALES", "SO", "Sales Return"); the sales order is the model's (IxdeNex.SalesGlobals);
+// the same voucher with ("SALES", "Sales Return"; the POS order as its order panel loads it back, "INVOICE-ORDER");
+// the sales order is the model's (IxdeNex.SalesGlobals);
 // the retail sales-return prefix is the POS sales-return prefix setting; else a string constant holds its own
 // name. The grid-column names of the bill checks (frmPOSGlobal.17) point at the designer's columns: quantity, price,
 // serial numbers. The sales-order and gift loaders (.23, .28) name the bill grid's columns under another design's
@@ -11,7 +12,7 @@ namespace PelneTo
     public partial class frmPOSGlobal
     {
         const string VOUCHER_TYPE_SALES = "SALES";
-        const string VOUCHER_TYPE_SO = "SO";
+        const string VOUCHER_TYPE_SO = "INVOICE-ORDER";
         const string VOUCHER_TYPE_SALESORDER = IxdeNex.SalesGlobals.STR_SALESORDER;
         const string VOUCHER_TYPE_CREDITNOTE = "VOUCHER_TYPE_CREDITNOTE";
         const string VOUCHER_TYPE_PURCHASE = "VOUCHER_TYPE_PURCHASE";
