@@ -32,8 +32,9 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = Branch;
                 ZenbeVia.General.USERID = 1;
 
-                // Employees: the next code follows the numeric codes; a second employee of the same name is refused.
-                Assert.Equal(1, new ValraTo.Masters.Employees().getNextEmployeeCode());
+                // Employees: the next code follows the numeric codes, past the template ledgers' codes (1, 2); a second employee of
+                // the same name is refused.
+                Assert.Equal(3, new ValraTo.Masters.Employees().getNextEmployeeCode());
                 int anu = Employee("1", "Anu", 30000, 1).Save();
                 var edit = Employee("2", "Ben", 15000, 0);
                 int ben = edit.Save();
@@ -78,6 +79,14 @@ namespace JalroNia.Tests
                 Assert.True(Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("HRspSaveMiscBenefitsEmp", new object[,] { { "@Branch_ID", Branch }, { "@Employee_ID", ben }, { "@Amount", 250.0 }, { "@Type", "Deduction" }, { "@UserID", 1 }, { "@Benefits_Status", true }, { "@OffCycle", -1 } })) > 0);
                 DataRow loan = Query("EmpLoanTransactionView", new object[,] { { "@BranchID", Branch } }).Rows[0];
                 Assert.Equal(1000.0, Convert.ToDouble(loan["Instalment"]));
+
+                // The loan process (frmLoanTransaction) recovers March's instalment once.
+                DataRow due = Query("sp_getLossOfPayDetails", new object[,] { { "BranchID", Branch }, { "ForDate", new DateTime(2026, 3, 31) } }).Rows[0];
+                Assert.Equal(1000.0, Convert.ToDouble(due["LopAmount"]));
+                object[,] recover = { { "LopRegisterID", due["LedgerMasterID"] }, { "Amount", 1000.0 }, { "BranchID", Branch }, { "ForDate", new DateTime(2026, 3, 31) }, { "UserID", 1 }, { "Narration", "" }, { "VoucherNumber", 1L } };
+                Assert.True(Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("sp_insertLossOfPayTransaction", recover)) > 0);
+                Assert.Equal(0L, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("sp_insertLossOfPayTransaction", recover)));
+                Assert.Empty(Query("sp_getLossOfPayDetails", new object[,] { { "BranchID", Branch }, { "ForDate", new DateTime(2026, 3, 31) } }).Rows);
 
                 // March's salary as frmSalaryProcessing loads it.
                 var salary = new ValraTo.Transactions.SalaryProcessing();
