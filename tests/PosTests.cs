@@ -125,5 +125,41 @@ namespace JalroNia.Tests
                 Assert.Empty(new InventoryTransactionMaster { VoucherType = "Sales POS", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7199" }.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
             }
         }
+
+        // The barcode box (frmPOSGlobal.LoadProductDetailsByAutoBarcode): the item looked up by its code through
+        // Products.GetProductsForSalesTransactionsByCode and picked by the screen's filters, in their order; a wrong
+        // code runs through every filter and finds nothing.
+        [Fact]
+        public void ScannedBarcodesFindTheirItemsAndAWrongOneNothing()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                foreach (var (name, code, price) in new[] { ("Milk POS", "890001", 30.0), ("Bread POS", "890002", 45.0) })
+                {
+                    long product = SalesInvoiceTests.Product(name);
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, MannualBarcode, BarCode, UnitID, StdSalesPrice, MRP) VALUES (" + product + ", 1, '" + code + "', '" + code + "', 1, " + price + ", " + price + ")");
+                }
+                Func<string, DataTable> scan = code =>
+                {
+                    DataView dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(code, code, 1, "Sales POS", false).DefaultView;
+                    DataTable found = null;
+                    foreach (string filter in new[] { "BarCode=" + ZenbeVia.General.Val(code), "BatchNo='" + code + "'", "ProductId='" + code + "'", "newbarcode='" + code + "'",
+                        "BatchNoNonBarCoded='" + code + "'", "BatchCode='" + code + "'", "SalesProductId='" + code + "'", "ProductCode='" + code + "'" })
+                    {
+                        dv.RowFilter = filter;
+                        found = dv.ToTable();
+                        if (found.Rows.Count > 0) break;
+                    }
+                    return found;
+                };
+                DataTable milk = scan("890001"), bread = scan("890002");
+                Assert.Equal(("Milk POS", 30.0), (milk.Rows[0]["ProductName"].ToString(), ZenbeVia.General.Val(milk.Rows[0]["Rate"].ToString())));
+                Assert.Equal(("Bread POS", 45.0), (bread.Rows[0]["ProductName"].ToString(), ZenbeVia.General.Val(bread.Rows[0]["Rate"].ToString())));
+                Assert.True(Convert.ToDateTime(milk.Rows[0]["ExpDate"].ToString()) > DateTime.Today);
+                Assert.Empty(scan("899999").Rows);
+            }
+        }
     }
 }

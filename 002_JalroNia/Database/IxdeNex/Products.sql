@@ -364,6 +364,7 @@ GO
 -- The item lookups of the transaction forms (by name or code, by barcode or item code, by warehouse): one row a batch
 -- (a unit of a batch when the lookup is by a unit's barcode) with what the forms put on the line. A lookup without a
 -- search text lists every item of the branch.
+-- The POS scan (frmPOSGlobal.LoadProductDetailsByAutoBarcode) filters the same rows under its names (BatchId, newbarcode, ...).
 CREATE PROCEDURE SP_ERP_Products_SEL
     @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
     @IncludeSearchItemAlias_ItemName2 BIT = 0, @Barcode NVARCHAR(100) = NULL, @PCode NVARCHAR(100) = NULL,
@@ -386,6 +387,9 @@ BEGIN
         ISNULL(B.MRP, 0) AS MRP, ISNULL(B.MinSalePrice, 0) AS MinSalePrice, B.Location, ISNULL(P.IsWeighingScale, 0) AS IsWhiging,
         P.TaxCategoryID, T.TaxCategoryName AS TaxCategory, T.TaxCategoryName AS GSTCategory, ISNULL(T.SVatPerc, 0) AS GSTPercentage,
         ISNULL(T.SVatPerc, 0) AS SVatPerc, ISNULL(T.PVatPerc, 0) AS PVatPerc, B.Specification AS Features, B.BrandID,
+        B.ProductBatchID AS BatchId, P.ProductID AS SalesProductId, ISNULL(B.MannualBarcode, '') AS newbarcode,
+        ISNULL(B.BatchNo, '') AS BatchNoNonBarCoded, ISNULL(B.ExpiryDate, '2099-12-31') AS ExpDate,
+        ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale,
         CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty
