@@ -4,6 +4,7 @@ using System.Linq;
 using CydaVo.Transactions;
 using IxdeNex.Transaction;
 using JalroNia.General.Classes;
+using System.Windows.Forms;
 using Xunit;
 
 namespace JalroNia.Tests
@@ -160,6 +161,44 @@ namespace JalroNia.Tests
                 Assert.True(Convert.ToDateTime(milk.Rows[0]["ExpDate"].ToString()) > DateTime.Today);
                 Assert.Empty(scan("899999").Rows);
             }
+        }
+
+        // The supervisor's password (frmAuthorisations, as the void, discount and previous-voucher buttons open it):
+        // a password of a user of the branch allows the action on the screen that asked and logs it; another finds no one.
+        [Fact]
+        public void ASupervisorsPasswordAuthorisesTheActionAndLogsIt()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.COUNTERID = 0;
+                long user = Insert("INSERT INTO UserMaster (UserName, Password) VALUES ('SupPOS', '" + ZenbeVia.General.Encrypt("sup9") + "')", "UserMaster", "UserID");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault) VALUES (" + user + ", 1, '002', 1)");
+                var screen = new AskingScreen();
+                FormTests.OnUiThread(() =>
+                {
+                    var auth = new PelneTo.frmAuthorisations(screen, "VOID ITEM");
+                    auth.Show();
+                    auth.Controls.Find("txtDiscAuthenticationPswd", true)[0].Text = "sup9";
+                    ((Button)auth.Controls.Find("btnDiscPnlApply", true)[0]).PerformClick();
+                    FormTests.Pump();
+                });
+                Assert.True(screen.IsAuthorised);
+                Assert.Equal("SupPOS-VOID ITEM", ZenbeVia.DB.ExecuteScalar("SELECT Computer FROM ActivityLog WHERE ActivityLogID = (SELECT MAX(ActivityLogID) FROM ActivityLog)"));
+                Assert.Empty(ZenbeVia.DB.ExecuteQuery_SP("spPOSAuthorisation", new object[,] { { "BRANCHID", 1 }, { "USERPASSWORD", ZenbeVia.General.Encrypt("sup8") } }).Tables[0].Rows);
+            }
+        }
+
+        static long Insert(string sql, string table, string id)
+        {
+            ZenbeVia.DB.ExecuteNonQuery(sql);
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(" + id + ") FROM " + table));
+        }
+
+        // The screen that opens frmAuthorisations and reads its answer.
+        public class AskingScreen
+        {
+            public bool IsAuthorised;
         }
     }
 }
