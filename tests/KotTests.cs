@@ -90,6 +90,11 @@ namespace JalroNia.Tests
                 DataTable tickets = Sp("INVTRANSSIKITCHEN", "BranchID", Branch, "InvTransMasterID", order);
                 Assert.Equal(new[] { ("P1", 2), ("P2", 1) }, tickets.Rows.Cast<DataRow>().Select(r => (r["PrinterName"].ToString(), Convert.ToInt32(r["Items"]))));
 
+                // The table's pending orders (the pending-order panel): the order and its three items.
+                var table = new object[] { "BranchID", Branch, "TableID", tables.Rows[0]["PK_BS_TableID"], "Seat", "1", "ItemName", "", "TransMasterID", "" };
+                Assert.Equal(order, Convert.ToInt64(Sp("SPInvTransactionMasterSelectByTableAndSeat", table).Rows[0]["InvTransMasterID"]));
+                Assert.Equal(new[] { 240.0, 150.0, 40.0 }, Sp("SPInvTransactionDetailsSelectByTableAndSeat", table).Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Amount"])));
+
                 // The settlement (F9): the order waits in frmSettlement's list; choosing it hands its number to the screen.
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var screen = new Screen();

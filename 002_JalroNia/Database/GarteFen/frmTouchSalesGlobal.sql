@@ -140,3 +140,38 @@ BEGIN
     ORDER BY M.InvTransactionMasterID
 END
 GO
+-- The pending orders of a table and seat (the touch screen's pending-order panel): the orders not yet billed
+-- (MasterID, InvTransMasterID: the ones the bill later makes inactive) and their items.
+CREATE PROCEDURE SPInvTransactionMasterSelectByTableAndSeat
+    @BranchID BIGINT, @TableID BIGINT, @Seat NVARCHAR(50) = '', @ItemName NVARCHAR(200) = '', @TransMasterID NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID AS MasterID, M.InvTransactionMasterID AS InvTransMasterID, M.VoucherNumber, M.VoucherType,
+        M.TableID, M.SeatNumber, M.EmployeeID AS WaiterID, M.GrandTotal, M.TransactionDate
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.TableID = @TableID AND (ISNULL(@Seat, '') = '' OR M.SeatNumber = @Seat)
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND (ISNULL(@TransMasterID, '') = '' OR CAST(M.InvTransactionMasterID AS NVARCHAR(50)) = @TransMasterID)
+    ORDER BY M.InvTransactionMasterID
+END
+GO
+CREATE PROCEDURE SPInvTransactionDetailsSelectByTableAndSeat
+    @BranchID BIGINT, @TableID BIGINT, @Seat NVARCHAR(50) = '', @ItemName NVARCHAR(200) = '', @TransMasterID NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransactionMasterID AS MasterID, ISNULL(P.ProductName, D.ProductDescription) AS itemname,
+        ISNULL(P.ProductCode, '') AS ICODE, D.UnitPrice AS Price, ISNULL(U.UnitName, '') AS UOMName, D.Quantity,
+        CAST(0 AS FLOAT) AS CanEat, D.UnitPrice AS Rate, D.NetAmount AS Amount, D.ProductBatchID, D.ProductID
+    FROM tb_InvTransactionDetails D
+    INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+    LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE M.BranchID = @BranchID AND M.TableID = @TableID AND (ISNULL(@Seat, '') = '' OR M.SeatNumber = @Seat)
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND (ISNULL(@TransMasterID, '') = '' OR CAST(M.InvTransactionMasterID AS NVARCHAR(50)) = @TransMasterID)
+      AND (ISNULL(@ItemName, '') = '' OR P.ProductName LIKE '%' + @ItemName + '%')
+    ORDER BY D.InvTransDetailID
+END
+GO
