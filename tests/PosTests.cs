@@ -75,6 +75,9 @@ namespace JalroNia.Tests
                 Assert.True(shift > 0);
                 Assert.Equal(0, open.Save());   // this counter's shift is open already
                 Assert.Equal(shift, Convert.ToInt64(open.LoadCounterShift().Rows[0]["CounterShiftID"]));
+                // The bill's shift check (frmPOSGlobal's save) dates the bill with the shift.
+                object[,] check = { { "@FirmID", 1 }, { "@CounterID", counter }, { "@CounterShiftID", shift } };
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(ZenbeVia.DB.ExecuteQuery_SP("spGetCounterShiftDate", check).Tables[0].Rows[0]["ShiftStartDate"]));
 
                 // The bill takes the open shift as the models find it (COUNTERSHIFTID 0 at the login).
                 long soap = SalesInvoiceTests.Product("Soap POS"), rice = SalesInvoiceTests.Product("Rice POS");

@@ -175,3 +175,20 @@ BEGIN
     ORDER BY D.InvTransDetailID
 END
 GO
+-- The price categories of the touch screens' combo (frmTouchSalesGlobal, frmTouchSales).
+CREATE PROCEDURE pos_GetPriceCategory
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT PriceCategoryID AS PriceCategoryId, PriceCategoryName FROM Master_PriceCategories WHERE BranchID = @BRANCHID ORDER BY PriceCategoryID
+END
+GO
+CREATE PROCEDURE sp_Load_TouchSalesPriceCategory
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT PriceCategoryID AS PRICECATEGORYID, PriceCategoryName AS PRICECATEGORYNAME FROM Master_PriceCategories WHERE BranchID = @BRANCHID ORDER BY PriceCategoryID
+END
+GO

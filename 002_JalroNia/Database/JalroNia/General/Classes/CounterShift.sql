@@ -101,3 +101,36 @@ BEGIN
     SELECT DateBs AS FROMDATE, ClosedOn AS TODATE FROM CounterShift WHERE CounterShiftID = @SHIFTID AND BranchID = @BRANCHID
 END
 GO
+-- The KOT screens' shift checks before a bill or a settlement: the shift's business date and opening (its user).
+CREATE PROCEDURE spgetcountershift
+    @BRANCHID BIGINT, @COUNTERID BIGINT, @SHIFTID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DateBs AS SHIFTDATE, OpenedOn, IsClosed FROM CounterShift WHERE CounterShiftID = @SHIFTID AND BranchID = @BRANCHID
+END
+GO
+CREATE PROCEDURE Inv_GetCounterShift
+    @BranchId BIGINT, @CounterId BIGINT, @CounterShiftId BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DateBs AS StartDateTime, OpenedOn, IsClosed FROM CounterShift WHERE CounterShiftID = @CounterShiftId AND BranchID = @BranchId
+END
+GO
+CREATE PROCEDURE S_GetCounterShiftLoginStatus
+    @BranchID BIGINT, @CounterID BIGINT, @CounterShiftID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DateBs AS openingdate, UserID AS userid, IsClosed FROM CounterShift WHERE CounterShiftID = @CounterShiftID AND BranchID = @BranchID
+END
+GO
+CREATE PROCEDURE spGetLastIncomeDate
+    @BranchID BIGINT, @CounterID BIGINT, @CounterShiftID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DateBs AS INCOME_DATE FROM CounterShift WHERE CounterShiftID = @CounterShiftID AND BranchID = @BranchID
+END
+GO
