@@ -167,7 +167,8 @@ namespace JalroNia.Tests
         }
 
         // The supervisor's password (frmAuthorisations, as the void, discount and previous-voucher buttons open it):
-        // a password of a user of the branch allows the action on the screen that asked and logs it; another finds no one.
+        // a password of a user of the branch allows the action on the screen that asked and logs it; another finds no one;
+        // the discount panels take only a user allowed a discount.
         [Fact]
         public void ASupervisorsPasswordAuthorisesTheActionAndLogsIt()
         {
@@ -189,6 +190,11 @@ namespace JalroNia.Tests
                 Assert.True(screen.IsAuthorised);
                 Assert.Equal("SupPOS-VOID ITEM", ZenbeVia.DB.ExecuteScalar("SELECT Computer FROM ActivityLog WHERE ActivityLogID = (SELECT MAX(ActivityLogID) FROM ActivityLog)"));
                 Assert.Empty(ZenbeVia.DB.ExecuteQuery_SP("spPOSAuthorisation", new object[,] { { "BRANCHID", 1 }, { "USERPASSWORD", ZenbeVia.General.Encrypt("sup8") } }).Tables[0].Rows);
+                // The discount panel's password: only a user allowed a discount.
+                object[,] discount = { { "@BranchID", 1 }, { "@Password", ZenbeVia.General.Encrypt("sup9") } };
+                Assert.Empty(ZenbeVia.DB.ExecuteQuery_SP("POS_AuthenticateDiscountAuthorizePassword", discount).Tables[0].Rows);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE UserMaster SET MaxDiscPercAllowed = 10 WHERE UserID = " + user);
+                Assert.Single(ZenbeVia.DB.ExecuteQuery_SP("POS_AuthenticateDiscountAuthorizePassword", discount).Tables[0].Rows);
             }
         }
 

@@ -21,3 +21,49 @@ BEGIN
     SELECT SCOPE_IDENTITY()
 END
 GO
+-- The discount password of the POS screens' discount panels (frmPOSGlobal, frmPOS): a user of the branch by password
+-- who may give a discount (MaxDiscPercAllowed above 0, or the administrator's type).
+CREATE VIEW vw_POSDiscountAuthorisers AS
+SELECT B.BranchID, U.UserID, U.EmployeeID, U.UserName, U.Password, U.MaxDiscPercAllowed,
+    CASE WHEN U.MaxDiscPercAllowed > 0 OR B.UserTypeCode = '001' THEN 1 ELSE 0 END AS POSDiscount
+FROM UserMaster U INNER JOIN UserBranches B ON B.UserID = U.UserID
+WHERE U.Active = 1
+GO
+CREATE PROCEDURE POS_AuthenticateDiscountAuthorizePassword
+    @BranchID BIGINT, @Password NVARCHAR(200)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT EmployeeID, UserID, UserName, MaxDiscPercAllowed FROM vw_POSDiscountAuthorisers
+    WHERE BranchID = @BranchID AND Password = @Password AND POSDiscount = 1
+END
+GO
+CREATE PROCEDURE POSI_Get_DualDiscountAuthenticationByBranchIDPassword
+    @BranchID BIGINT, @AuthPassword NVARCHAR(200)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT EmployeeID, UserID, UserName, MaxDiscPercAllowed FROM vw_POSDiscountAuthorisers
+    WHERE BranchID = @BranchID AND Password = @AuthPassword AND POSDiscount = 1
+END
+GO
+CREATE PROCEDURE spCheckPasswordExists
+    @BranchID BIGINT, @Password NVARCHAR(200)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT EmployeeID, UserID, UserName, POSDiscount FROM vw_POSDiscountAuthorisers WHERE BranchID = @BranchID AND Password = @Password
+END
+GO
+-- frmPOS logs the authorisation it got (the authoriser, the voucher in Remarks) in the same log.
+CREATE PROCEDURE PosAuthenticationEntrySave
+    @Param_BranchID BIGINT, @Param_UserID BIGINT, @Param_CounterID BIGINT, @Param_Remarks NVARCHAR(300),
+    @Param_ActionID NVARCHAR(100), @Param_TransitApp NVARCHAR(100), @Param_Machine NVARCHAR(100)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO ActivityLog (BranchID, EmpID, CounterID, Computer, Form, FormCode, MachineName)
+    VALUES (@Param_BranchID, @Param_UserID, @Param_CounterID, @Param_Remarks, @Param_ActionID, @Param_TransitApp, @Param_Machine)
+    SELECT SCOPE_IDENTITY()
+END
+GO

@@ -42,3 +42,13 @@ BEGIN
     EXEC SET_SO_INVOICED @BranchId = @FLG_BRANCH_ID, @TransType = @FLG_PURTRANSMASTERID
 END
 GO
+-- The party code box (frmPOSGlobal.txtLedCode): the party of the branch by its code, with its address and mobile.
+CREATE PROCEDURE POSI_GetPartyDetailsFromPartyCode
+    @BranchID BIGINT, @LedCode NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.LedgerID AS LedID, P.PartyName AS LedName, ISNULL(P.Address1, '') AS Address, ISNULL(P.MobilePhone, '') AS MobileNo
+    FROM Parties P WHERE (P.BranchID = @BranchID OR P.IsCommon = 1) AND P.PartyCode = @LedCode AND ISNULL(P.IsActive, 1) = 1
+END
+GO
