@@ -66,6 +66,14 @@ namespace JalroNia.Tests
                 Assert.Equal(120.0, Convert.ToDouble(items.Rows[0]["SalePrice"]));
                 Assert.Empty(Sp("spGetPOSProductListByProCode", "@BranchId", Branch, "@P_BarCode", "NOSUCH").Rows);   // a wrong code
 
+                // An item note added to the grill group once (a repeat is refused), offered with its items; the happy-hour price.
+                object[,] note = { { "BRANCH", Branch }, { "GROUP", grill }, { "DESCRIPTION", "Less spicy" } };
+                Assert.True(Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_PosAddNewDescription", note)) > 0);
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_PosAddNewDescription", note)));
+                Assert.Equal(grill, Convert.ToInt64(Sp("spGetPOSProductDescription", "@BranchId", Branch).Rows[0]["ProductGroupID"]));
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductPrices (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice) VALUES (" + Branch + ", " + lime + ", 2, 1, 35)");
+                Assert.Equal(35.0, Convert.ToDouble(Sp("spGetProductPkPriceSalesPrice", "@BranchId", Branch, "@ProductBatchId", lime, "@PriceCategoryID", 2, "@UnitId", 1).Rows[0]["SalesPrice"]));
+
                 // frmTouchSalesGlobal.SaveInvTranMaster / SaveInvTransDetails of an order for table T1, seat 1.
                 var m = new InventoryTransactionMaster
                 {

@@ -192,3 +192,38 @@ BEGIN
     SELECT PriceCategoryID AS PRICECATEGORYID, PriceCategoryName AS PRICECATEGORYNAME FROM Master_PriceCategories WHERE BranchID = @BRANCHID ORDER BY PriceCategoryID
 END
 GO
+-- The item notes of the branch's product groups, and a new note of a group (its id; 0 for an empty or repeated note).
+CREATE PROCEDURE spGetPOSProductDescription
+    @BranchId BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DescriptionID, ProductGroupID, Description FROM POSProductDescriptions WHERE BranchID = @BranchId ORDER BY Description
+END
+GO
+CREATE PROCEDURE sp_PosAddNewDescription
+    @BRANCH BIGINT, @GROUP BIGINT, @DESCRIPTION NVARCHAR(300)
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF LTRIM(RTRIM(ISNULL(@DESCRIPTION, ''))) = '' OR EXISTS (SELECT 1 FROM POSProductDescriptions
+        WHERE BranchID = @BRANCH AND ProductGroupID = @GROUP AND Description = LTRIM(RTRIM(@DESCRIPTION)))
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    INSERT INTO POSProductDescriptions (BranchID, ProductGroupID, Description) VALUES (@BRANCH, @GROUP, LTRIM(RTRIM(@DESCRIPTION)))
+    SELECT SCOPE_IDENTITY()
+END
+GO
+-- A batch's price in a price category and unit (the touch screen's add path; no row: the item's own price stays).
+CREATE PROCEDURE spGetProductPkPriceSalesPrice
+    @BranchId BIGINT, @ProductBatchId BIGINT, @PriceCategoryID BIGINT, @UnitId BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT SalesPrice, MRP, DiscountPerc FROM Master_ProductPrices
+    WHERE ProductBatchID = @ProductBatchId AND PriceCategoryID = @PriceCategoryID AND (ISNULL(@UnitId, 0) = 0 OR UnitID = @UnitId)
+      AND BranchID = @BranchId
+END
+GO
