@@ -98,6 +98,11 @@ namespace JalroNia.Tests
                 DataTable tickets = Sp("INVTRANSSIKITCHEN", "BranchID", Branch, "InvTransMasterID", order);
                 Assert.Equal(new[] { ("P1", 2), ("P2", 1) }, tickets.Rows.Cast<DataRow>().Select(r => (r["PrinterName"].ToString(), Convert.ToInt32(r["Items"]))));
 
+                // A reprint of the KOT (btnPrint with a reason) is logged and counted.
+                ZenbeVia.DB.ExecuteNonQuery_SP("SPRePrintLogInsert", new object[,] { { "TransmasterID", order }, { "Branchid", Branch }, { "UserID", 1 }, { "HostName", "T" }, { "Remarks", "torn" } });
+                Assert.Equal("torn", Sp("SPRptRePrintSelectByID", "TransMasterID", order, "BranchId", Branch).Rows[0]["Remarks"]);
+                Assert.Equal(1, Convert.ToInt32(Sp("CheckPrintCountinOrder", "@InvTransactionMasterID", order, "@BranchID", Branch).Rows[0][0]));
+
                 // The table's pending orders (the pending-order panel): the order and its three items.
                 var table = new object[] { "BranchID", Branch, "TableID", tables.Rows[0]["PK_BS_TableID"], "Seat", "1", "ItemName", "", "TransMasterID", "" };
                 Assert.Equal(order, Convert.ToInt64(Sp("SPInvTransactionMasterSelectByTableAndSeat", table).Rows[0]["InvTransMasterID"]));
