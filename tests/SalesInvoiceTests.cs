@@ -65,6 +65,9 @@ namespace JalroNia.Tests
                 var open = new InventoryTransactionMaster { VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "901" };
                 DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
                 Assert.Equal(id, Convert.ToInt64(head["InventoryTransactionMasterID"]));
+                ZenbeVia.General.IS_APP_GLOBAL = true;   // the global edition's lookup finds it too
+                try { Assert.Equal(id, Convert.ToInt64(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0]["InvTransactionMasterID"])); }
+                finally { ZenbeVia.General.IS_APP_GLOBAL = false; }
                 Assert.Equal(("31", "Party 31", 35.0), (head["LedgerID"].ToString(), head["LedgerName"].ToString(), Convert.ToDouble(head["NetAmount"])));
                 open.InvTransactionMasterID = id;
                 var lines = open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<DataRow>().ToArray();
@@ -82,8 +85,15 @@ namespace JalroNia.Tests
 
                 Assert.Equal(id, Save(id, "SAL", "901", 31, (pen, 4, 10)));   // edited: the lines are saved again
                 Assert.Equal((-4.0, 0.0), (Stock(pen), Stock(ink)));
+
+                // Its accounts voucher, as the form posts it (SaveAccMaster), goes when the invoice is deleted.
+                DateTime today = DateTime.Today;
+                Assert.True(new CydaVo.Transactions.AccTransactionMaster { BranchID = 1, InvTransactionID = id, VoucherType = "SAL", VoucherNumber = 901,
+                    VoucherPrefix = "", TotalDebit = 40, DrCr = "Dr", IsPosted = true, Particulars = "Party 31", TransactionDate = today,
+                    BankDate = today, ReferenceDate = today, DueDate = today, CheckBouncedDate = today, CurrencyID = 1, CurrencyRate = 1 }.Save() > 0);
                 Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = id }.Delete());
                 Assert.Equal(0.0, Stock(pen));
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tAccTransactionMaster WHERE InvTransactionID = " + id)));
                 Assert.Empty(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
             }
         }
