@@ -227,3 +227,12 @@ BEGIN
       AND BranchID = @BranchId
 END
 GO
+-- The full list again once another screen has changed the products (frmTouchSalesGlobal's activation).
+CREATE PROCEDURE sp_getAllProducts
+    @BranchID BIGINT, @Description NVARCHAR(200) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC spGetPOSAllProductsList @BranchId = @BranchID, @SearchName = @Description
+END
+GO
