@@ -94,7 +94,11 @@ namespace JalroNia.Tests
                 }
                 // Saved with PrintKOTFromOrder: queued for the print service, one ticket a kitchen.
                 Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("InsertKitchenPrint", new object[,] { { "BranchId", Branch }, { "InvTransMasterID", order }, { "VoucherType", "KOT" }, { "FormType", "" } }));
-                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT PrintServiceStatus FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + order)));
+                // The print service of the branch finds it once: KitchenPrint marks it printed.
+                Func<bool> waiting = () => Sp("spr_TransactionMaster_GetPrintServiceKitchenMessage", "@prm_BranchId", Branch).Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["InvTransactionMasterId"]) == order);
+                Assert.True(waiting());
+                ZenbeVia.DB.ExecuteNonQuery_SP("SP_UPDATEVOUCHERONLINE", new object[,] { { "@BRANCHID", Branch }, { "@VOUCHERTYPEMASTERID", order } });
+                Assert.False(waiting());
                 DataTable tickets = Sp("INVTRANSSIKITCHEN", "BranchID", Branch, "InvTransMasterID", order);
                 Assert.Equal(new[] { ("P1", 2), ("P2", 1) }, tickets.Rows.Cast<DataRow>().Select(r => (r["PrinterName"].ToString(), Convert.ToInt32(r["Items"]))));
 
