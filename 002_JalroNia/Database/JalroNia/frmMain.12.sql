@@ -63,3 +63,19 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- (core) A central retail head office's list (HO_CENTRAL.BAT): the branches' sales orders to it (SOR, the head office
+-- in RefBranchID) that wait for its acceptance; SORD_INVOICE_NO is the prefix and SORD_LOCATION_CODE the number that
+-- its double-click opens frmSalesOrder with.
+CREATE PROCEDURE _sps_PendingSOForNotification @HOID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(M.VoucherPrefix, '') AS SORD_INVOICE_NO, M.VoucherNumber AS SORD_LOCATION_CODE,
+        B.BranchName AS [From Branch], M.PartyName AS Party, M.GrandTotal AS Amount,
+        M.TransactionDate AS [Date], M.CounterID AS TermID, M.BranchID AS BranchID
+    FROM tb_InvTransactionMaster M LEFT JOIN Branch B ON B.BranchID = M.BranchID
+    WHERE M.VoucherType = 'SOR' AND M.RefBranchID = @HOID AND M.BranchID <> @HOID
+        AND ISNULL(M.ApprovalStatus, '') = '' AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
