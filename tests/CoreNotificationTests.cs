@@ -71,5 +71,29 @@ namespace JalroNia.Tests
                 }
             });
         }
+    
+        // The automatic backup's check (DoAutoMaticBackup of both windows): the hours since the last backup, which a
+        // backup just made brings to 0 (-1, a failed check, would start another backup at once).
+        [Fact]
+        public void TheMainWindowsBackupCheckCountsFromTheLastBackup()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                string folder = Path.Combine(Path.GetTempPath(), "core2-backup-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                ZenbeVia.Settings.MainSettings.backUpPath = folder;
+                var main = new JalroNia.frmMain("admin");
+                Func<string, object[], object> call = (name, args) => main.GetType()
+                    .GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, args);
+                call("DoDBBackups", new object[] { false });
+                Assert.Single(Directory.GetFiles(folder));
+                // frmMainGlobal's LastBackupElapsedTime makes the same call with its procedure.
+                Assert.Equal((0L, 0L), ((long)call("LastBackupElapsedTime", null), Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("Admin_CalcLastBackupTime"))));
+                GC.SuppressFinalize(main);
+                Directory.Delete(folder, true);
+            });
+        }
     }
 }

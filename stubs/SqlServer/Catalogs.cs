@@ -108,12 +108,23 @@ namespace SqlServerStandIn
                 new Dictionary<string, object> { ["database_id"] = e.Id, ["file_id"] = 1, ["type"] = 0, ["type_desc"] = "ROWS", ["name"] = e.Logical, ["physical_name"] = e.Path, ["state_desc"] = e.State },
                 new Dictionary<string, object> { ["database_id"] = e.Id, ["file_id"] = 2, ["type"] = 1, ["type_desc"] = "LOG", ["name"] = e.LogLogical, ["physical_name"] = e.LogPath, ["state_desc"] = e.State },
             })), false);
+            c.CreateFunction("__backupset", () => JsonSerializer.Serialize((File.Exists(BackupsFile(s)) ? File.ReadAllLines(BackupsFile(s)) : new string[0])
+                .Select(l => l.Split('\t')).Select(f => new Dictionary<string, object> { ["database_name"] = f[0], ["type"] = "D", ["backup_finish_date"] = f[1] })), false);
+        }
+
+        // The backup history (msdb.dbo.backupset): one line a BACKUP DATABASE, the catalog and when it finished.
+        static string BackupsFile(Server s) => Path.Combine(s.DataDir, "backups.tsv");
+
+        public static void Backed(Server s, CatalogEntry e)
+        {
+            lock (gate) File.AppendAllLines(BackupsFile(s), new[] { e.Name + "\t" + DateTime.Now.ToString(Values.DateFormat) });
         }
 
         static readonly Dictionary<string, (string Function, string[] Columns)> SystemViews = new Dictionary<string, (string, string[])>(StringComparer.OrdinalIgnoreCase)
         {
             ["sys.databases"] = ("__databases", new[] { "database_id", "name", "state_desc", "user_access_desc" }),
             ["sys.master_files"] = ("__master_files", new[] { "database_id", "file_id", "type", "type_desc", "name", "physical_name", "state_desc" }),
+            ["msdb.dbo.backupset"] = ("__backupset", new[] { "database_name", "type", "backup_finish_date" }),
         };
 
         /// <summary>The SQLite subquery that stands for a server-wide system view (null for other names): a view may name it.</summary>

@@ -65,6 +65,7 @@ namespace SqlServerStandIn
             if (b.Devices[0].DeviceType != DeviceType.Disk || !Directory.Exists(Path.GetDirectoryName(file)))
                 Fail(what, 3201, "Cannot open backup device '" + device + "'. Operating system error 3(The system cannot find the path specified.).");
             long pages = Catalogs.WriteBackup(e, file);
+            Catalogs.Backed(server, e);
             Info(3014, "BACKUP DATABASE successfully processed " + pages + " pages.");
         }
 

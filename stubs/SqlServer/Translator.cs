@@ -172,6 +172,7 @@ namespace SqlServerStandIn
         public static string ObjectName(SchemaObjectName n)
         {
             string baseName = n.BaseIdentifier.Value;
+            if (n.DatabaseIdentifier?.Value.Equals("msdb", StringComparison.OrdinalIgnoreCase) == true) return "msdb.dbo." + baseName.ToLowerInvariant();
             string schema = n.SchemaIdentifier?.Value;
             if (schema != null && !schema.Equals("dbo", StringComparison.OrdinalIgnoreCase)) baseName = schema + "." + baseName;
             if (schema != null && schema.Equals("sys", StringComparison.OrdinalIgnoreCase)) baseName = "sys." + n.BaseIdentifier.Value.ToLowerInvariant();
