@@ -74,7 +74,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             string query = "SELECT ProductBatchID FROM Master_ProductBatch WHERE ProductID = @ProductID AND BranchID = @BranchID";
             if (ShowBatchwise && !string.IsNullOrEmpty(Autobarcode))
                 query += " AND AutoBarcode = @AutoBarcode";
-            using (SqlConnection con = new SqlConnection(DB.GetConnectionString()))
+            using (SqlConnection con = new SqlConnection(DB.DB_Connectionstring))   // the open connection's own string no longer holds the password
             using (SqlCommand cmd = new SqlCommand(query, con))
             {
                 cmd.Parameters.AddWithValue("@ProductID", ProductID);

@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using IxdeNex.Transaction;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Inventory > Reports: purchases and sales of two items saved as the transaction screens save them
+    // (InventoryTransactionMaster.SaveMaster, InventoryTransactionsDetails.SaveDetails), then the report opened as the
+    // menu opens it and its figures read off its grid.
+    public class InventoryReportStockTests
+    {
+        // An item with one batch (the batch the lines name), its purchase and sales prices.
+        internal static (long product, long batch) Item(string name, double purchase, double sales)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, '" + name + "', '" + name + "')");
+            long product = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, BatchNo, StdPurchasePrice, StdSalesPrice) VALUES ("
+                + product + ", 1, 'B" + product + "', " + purchase + ", " + sales + ")");
+            return (product, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductBatchID) FROM Master_ProductBatch")));
+        }
+
+        internal static long Save(string type, string number, long party, DateTime day, params ((long product, long batch) item, double qty, double rate)[] lines)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = day,
+                LedgerID = party, PartyName = "Party " + party, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
+                CashOrCredit = "CREDIT", GrandTotal = lines.Sum(l => l.qty * l.rate), IsInvoiced = true, StockUpdate = true
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = day;
+            long master = m.SaveMaster();
+            Assert.True(master > 0);
+            var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
+            foreach (var l in lines)
+            {
+                d.ProductID = l.item.product; d.ProductBatchID = l.item.batch;
+                d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                Assert.True(d.SaveDetails() > 0);
+            }
+            return master;
+        }
+
+        [Fact]
+        public void TheStockReportAndStockLedgerFollowThePurchasesAndSales()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                var pen = Item("Pen RS", 6, 10);
+                var ink = Item("Ink RS", 2, 3);
+                Save("PUR", "7101", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
+                Save("PUR", "7102", 41, DateTime.Today, (pen, 10, 8));
+                Save("SAL", "7101", 42, DateTime.Today, (pen, 4, 10), (ink, 5, 3));
+                FormTests.OnUiThread(() =>
+                {
+                    using (var dialog = new frmStockReportDialogue())
+                    {
+                        dialog.Show();
+                        string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                        Assert.True(shown == "", shown);
+                        var report = Application.OpenForms.OfType<frmStockReports>().Single();
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        Func<string, string> row = name => grid.Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells["PRODUCT"].Value == name)
+                            .Select(r => string.Join("|", new[] { "RECEIPTQTY", "ISSUEQTY", "CLOSEQTY", "CLOSEVAL" }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value)))).Single();
+                        Assert.Equal("20|4|16|112", row("Pen RS"));   // 16 at the mean cost of 7
+                        Assert.Equal("20|5|15|30", row("Ink RS"));
+                        report.Close();
+                    }
+                    using (var dialog = new frmStockLedgerDialog())
+                    {
+                        dialog.Show();
+                        dialog.cbProduct.SelectedValue = (int)pen.product;   // as the user picks it (the list holds int ids)
+                        dialog.dtpFromDate.Value = DateTime.Today;
+                        string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                        Assert.True(shown == "", shown);
+                        var ledger = Application.OpenForms.OfType<frmStockLedgerReport>().Single();
+                        var grid = AccountsMasterTests.Get<DataGridView>(ledger, "dgvReport");
+                        Assert.Equal(new[] { "Opening|10|0", "PUR|10|0", "SAL|0|4" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["VoucherType"].Value + "|" + r.Cells["Inwards"].Value + "|" + r.Cells["Outwards"].Value));
+                        ledger.Close();
+                    }
+                    // A product not chosen: the dialog stays, no ledger opens.
+                    using (var dialog = new frmStockLedgerDialog())
+                    {
+                        dialog.Show();
+                        dialog.cbProduct.SelectedIndex = -1;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        Assert.Empty(Application.OpenForms.OfType<frmStockLedgerReport>());
+                        dialog.Close();
+                    }
+                });
+            }
+        }
+    }
+}
