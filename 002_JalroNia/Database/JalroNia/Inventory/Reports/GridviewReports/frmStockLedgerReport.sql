@@ -6,12 +6,13 @@ CREATE PROCEDURE S_Rpt_StockBook
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Open FLOAT
+    DECLARE @Open FLOAT, @ProductID BIGINT
+    SELECT @ProductID = ProductID FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
     CREATE TABLE #R ([Sl No] INT IDENTITY(1,1), [Voucher No] NVARCHAR(80), VoucherType NVARCHAR(50), [Date] NVARCHAR(10),
         [Time] NVARCHAR(8), Inwards FLOAT, Outwards FLOAT, ClosingStock FLOAT, BatchCode NVARCHAR(100), UOM NVARCHAR(100), Len FLOAT)
     SELECT @Open = ISNULL(SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)), 0)
     FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
-    WHERE M.BranchID = @BranchID AND D.ProductBatchID = @ProductBatchID AND M.TransactionDate < @FromDate
+    WHERE M.BranchID = @BranchID AND D.ProductBatchID = @ProductBatchID AND D.ProductID = @ProductID AND M.TransactionDate < @FromDate
         AND (ISNULL(@WarehouseID, 0) <= 0 OR D.WareHouseID = @WarehouseID)
     INSERT INTO #R ([Voucher No], VoucherType, [Date], [Time], Inwards, Outwards, ClosingStock, BatchCode, UOM, Len)
     SELECT '', 'Opening', CONVERT(NVARCHAR(10), @FromDate, 103), '', CASE WHEN @Open > 0 THEN @Open ELSE 0 END,
@@ -24,7 +25,7 @@ BEGIN
     FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
         LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
         LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
-    WHERE M.BranchID = @BranchID AND D.ProductBatchID = @ProductBatchID AND M.TransactionDate >= @FromDate
+    WHERE M.BranchID = @BranchID AND D.ProductBatchID = @ProductBatchID AND D.ProductID = @ProductID AND M.TransactionDate >= @FromDate
         AND M.TransactionDate <= @ToDate AND (ISNULL(@WarehouseID, 0) <= 0 OR D.WareHouseID = @WarehouseID)
         AND (ISNULL(D.StockIn, 0) <> 0 OR ISNULL(D.StockOut, 0) <> 0)
     ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.RowNumber

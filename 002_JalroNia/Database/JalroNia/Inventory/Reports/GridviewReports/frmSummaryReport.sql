@@ -6,7 +6,7 @@ CREATE PROCEDURE spSummaryReport_V2
     @BranchID BIGINT, @VoucherType NVARCHAR(50), @FromDate DATETIME, @ToDate DATETIME, @SalesRouteID BIGINT = -1,
     @CounterID BIGINT = -1, @SalemanID BIGINT = -1, @ProductID BIGINT = -1, @PartyID BIGINT = -1,
     @VoucherForm NVARCHAR(50) = '', @WarehouseID BIGINT = -1, @PartyCategoryID BIGINT = -1, @IsTimeBased BIT = 0,
-    @FromTime NVARCHAR(20) = '', @ToTime NVARCHAR(20) = ''
+    @FromTime NVARCHAR(20) = '', @ToTime NVARCHAR(20) = '', @MultiPayments BIT = 0
 AS
 BEGIN
     SET NOCOUNT ON
@@ -50,11 +50,35 @@ BEGIN
         AND (ISNULL(@WarehouseID, -1) <= 0 OR EXISTS (SELECT 1 FROM tb_InvTransactionDetails X
             WHERE X.InvTransactionMasterID = M.InvTransactionMasterID AND X.WareHouseID = @WarehouseID))
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
+    IF ISNULL(@MultiPayments, 0) = 0
     SELECT TMasterID, FinYearID, VoucherType, VoucherNo, VCH, Name, Particulars, FinancialYear, Gross AS [Gross Amount],
         Disc AS [Discount (Amt)], NetWo AS [Net Amount (W/o Tax)], Vat AS [VAT Acc. ID], NetW AS [Net Amount (W Tax)],
         Other AS [Other Charges], Rounded, Fraction, Due AS [Total Due], Paid AS [Total Paid], Due - Paid AS Balance,
         (SELECT SUM(X.Due) FROM #R X WHERE X.Seq <= R.Seq) AS [Running Balance], Pieces AS [Total Pieces], CostCenter,
         AccID AS [Acc.ID], AccRefID, PartyID AS [Party ID], CashPrint, CancelStatus AS [Cancel Status], Address, SalesExecutive
     FROM #R R ORDER BY Seq
+    ELSE
+    SELECT TMasterID, FinYearID, VoucherType, VoucherNo, VCH, Name, Particulars, FinancialYear,
+        CASE CashPrint WHEN 'N' THEN 'Credit' WHEN 'Card' THEN 'Bank' ELSE 'Cash' END AS [Cash / Bank], Due AS [Voucher Amount],
+        Gross AS [Gross Amount], Disc AS [Discount (Amt)], NetWo AS [Net Amount (W/o Tax)], Vat AS [VAT Acc. ID],
+        NetW AS [Net Amount (W Tax)], Other AS [Other Charges], Rounded, Fraction, Due AS [Total Due], Paid AS [Total Paid],
+        Due - Paid AS Balance, (SELECT SUM(X.Due) FROM #R X WHERE X.Seq <= R.Seq) AS [Running Balance], Pieces AS [Total Pieces],
+        CostCenter, AccID AS [Acc.ID], AccRefID, PartyID AS [Party ID], CashPrint, CancelStatus AS [Cancel Status], Address,
+        SalesExecutive
+    FROM #R R ORDER BY Seq
+END
+GO
+-- The same summary where the company takes several payments a voucher (AllowMultiPayments): with the account paid
+-- into and the voucher's amount.
+CREATE PROCEDURE spSummaryReport_V2_FrgAmt
+    @BranchID BIGINT, @VoucherType NVARCHAR(50), @FromDate DATETIME, @ToDate DATETIME, @SalesRouteID BIGINT = -1,
+    @CounterID BIGINT = -1, @SalemanID BIGINT = -1, @ProductID BIGINT = -1, @PartyID BIGINT = -1,
+    @VoucherForm NVARCHAR(50) = '', @WarehouseID BIGINT = -1, @PartyCategoryID BIGINT = -1, @IsTimeBased BIT = 0,
+    @FromTime NVARCHAR(20) = '', @ToTime NVARCHAR(20) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC spSummaryReport_V2 @BranchID, @VoucherType, @FromDate, @ToDate, @SalesRouteID, @CounterID, @SalemanID, @ProductID,
+        @PartyID, @VoucherForm, @WarehouseID, @PartyCategoryID, @IsTimeBased, @FromTime, @ToTime, 1
 END
 GO
