@@ -25,7 +25,7 @@ namespace JalroNia.Tests
                 InventoryReportStockTests.Save("SAL", "7201", 52, day, (pen, 4, 10), (ink, 5, 3));
                 InventoryReportStockTests.Save("SAL", "7202", 53, day.AddDays(1), (pen, 1, 10));
                 InventoryReportStockTests.Save("SAL", "7203", 52, day.AddDays(5), (ink, 1, 3));   // after the period
-                FormTests.OnUiThread(() =>
+                InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     Func<string, string[]> summary = type =>
                     {
@@ -37,7 +37,7 @@ namespace JalroNia.Tests
                             string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
                             Assert.True(shown == "", shown);
                         }
-                        var report = Application.OpenForms.OfType<frmSummaryReport>().Single();
+                        var report = InventoryReportStockTests.Opened<frmSummaryReport>();
                         var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
                         var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["VoucherNo"].Value + "|" + r.Cells["Name"].Value
                             + "|" + ZenbeVia.General.Val(r.Cells["Gross Amount"].Value) + "|" + ZenbeVia.General.Val(r.Cells["Total Pieces"].Value)).ToArray();

@@ -44,6 +44,17 @@ namespace JalroNia.Tests
             return master;
         }
 
+        internal static T Opened<T>() => Application.OpenForms.OfType<T>().Single();
+
+        // The reports open as children of the main window when one is there (General.objFrmMain); a main window that
+        // another test left unshown would keep them from loading, so they open on their own here.
+        internal static void WithoutMainWindow(Action action)
+        {
+            var main = ZenbeVia.General.objFrmMain;
+            ZenbeVia.General.objFrmMain = null;
+            try { FormTests.OnUiThread(action); } finally { ZenbeVia.General.objFrmMain = main; }
+        }
+
         [Fact]
         public void TheStockReportAndStockLedgerFollowThePurchasesAndSales()
         {
@@ -57,14 +68,14 @@ namespace JalroNia.Tests
                 Save("PUR", "7101", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
                 Save("PUR", "7102", 41, DateTime.Today, (pen, 10, 8));
                 Save("SAL", "7101", 42, DateTime.Today, (pen, 4, 10), (ink, 5, 3));
-                FormTests.OnUiThread(() =>
+                WithoutMainWindow(() =>
                 {
                     using (var dialog = new frmStockReportDialogue())
                     {
                         dialog.Show();
                         string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
                         Assert.True(shown == "", shown);
-                        var report = Application.OpenForms.OfType<frmStockReports>().Single();
+                        var report = Opened<frmStockReports>();
                         var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
                         Func<string, string> row = name => grid.Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells["PRODUCT"].Value == name)
                             .Select(r => string.Join("|", new[] { "RECEIPTQTY", "ISSUEQTY", "CLOSEQTY", "CLOSEVAL" }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value)))).Single();
@@ -79,7 +90,7 @@ namespace JalroNia.Tests
                         dialog.dtpFromDate.Value = DateTime.Today;
                         string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
                         Assert.True(shown == "", shown);
-                        var ledger = Application.OpenForms.OfType<frmStockLedgerReport>().Single();
+                        var ledger = Opened<frmStockLedgerReport>();
                         var grid = AccountsMasterTests.Get<DataGridView>(ledger, "dgvReport");
                         Assert.Equal(new[] { "Opening|10|0", "PUR|10|0", "SAL|0|4" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                             .Select(r => r.Cells["VoucherType"].Value + "|" + r.Cells["Inwards"].Value + "|" + r.Cells["Outwards"].Value));
@@ -91,7 +102,7 @@ namespace JalroNia.Tests
                         dialog.Show();
                         dialog.cbProduct.SelectedIndex = -1;
                         AccountsMasterTests.Click(dialog, "btnShow_Click");
-                        Assert.Empty(Application.OpenForms.OfType<frmStockLedgerReport>());
+                        Assert.Throws<InvalidOperationException>(() => Opened<frmStockLedgerReport>());
                         dialog.Close();
                     }
                 });
