@@ -207,5 +207,30 @@ namespace JalroNia.Tests
                 });
             }
         }
+    
+        // Company Details (frmCompanyDetails): the company shown, a save with its name cleared refused. (A save with a name
+        // asks for the state, whose list, GeneralStates, the template does not hold.)
+        [Fact]
+        public void TheCompanyDetailsAreShownAndAnEmptyNameRefused()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmCompanyDetails();
+                    form.Show();
+                    Assert.Equal("My Company", Field<TextBox>(form, "txtCompanyName").Text);
+                    Field<TextBox>(form, "txtCompanyName").Text = "";
+                    Click(form, "btnSave_Click");
+                    FormTests.Pump();
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Cannot update"));
+                Assert.Equal("My Company", ZenbeVia.DB.ExecuteScalar("SELECT CompanyName FROM Company WHERE id = 1"));
+            }
+        }
     }
 }

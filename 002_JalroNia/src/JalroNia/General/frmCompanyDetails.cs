@@ -168,10 +168,7 @@ namespace JalroNia.General
             // isnull turns an empty table into 0, so 0 means no profile exists yet and the form
             // starts in save mode.
             ds = DB.ExecuteQuery("select isnull(max(id),0) from company where ParentID is null");
-            // The query gives its column no alias, yet the value is read by the name "id"; the
-            // lookup and the query must agree on that name or this line throws before the try
-            // block below.
-            id= Convert.ToInt32(ds.Tables[0].Rows[0]["id"].ToString()); //fetching value of id field from table
+            id= Convert.ToInt32(ds.Tables[0].Rows[0][0].ToString()); //fetching value of id field from table
 
             // isEdit is only ever switched on here, never back off, so an edit-mode form stays in
             // edit mode even when no row is found.
@@ -242,7 +239,7 @@ namespace JalroNia.General
             // created since the form opened is updated instead of duplicated.
             DataSet ds = new DataSet();
             ds = DB.ExecuteQuery("select isnull(max(id),0) from company where ParentID is null"); //fetching value of id field
-            id = Convert.ToInt32(ds.Tables[0].Rows[0]["id"].ToString());
+            id = Convert.ToInt32(ds.Tables[0].Rows[0][0].ToString());
 
             if (id > 0)
                 isEdit = true;
