@@ -232,5 +232,38 @@ namespace JalroNia.Tests
                 Assert.Equal("My Company", ZenbeVia.DB.ExecuteScalar("SELECT CompanyName FROM Company WHERE id = 1"));
             }
         }
+    
+        // System > Message Template > SMS Template: two templates saved (a name used twice refused), one changed.
+        [Fact]
+        public void SmsTemplatesAreSavedAndChanged()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmSMSTemplate();
+                    form.Show();
+                    foreach (var (name, text) in new[] { ("Bill 28", "Bill [@BILL_NO] of [@BILL_AMT]"), ("Points 28", "[@PREV_POINTBAL] points"), ("Bill 28", "again") })
+                    {
+                        Click(form, "btnNew_Click");
+                        Field<TextBox>(form, "txtTemplateName").Text = name;
+                        Field<TextBox>(form, "txtTemplateMessage").Text = text;
+                        Click(form, "btnSave_Click");
+                    }
+                    var grid = Field<DataGridView>(form, "dgvTemplates");
+                    Assert.Equal(new[] { "Bill 28", "Points 28" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TemplateName"].Value));
+                    grid.CurrentCell = grid.Rows[1].Cells["TemplateName"];
+                    Assert.Equal("[@PREV_POINTBAL] points", Field<TextBox>(form, "txtTemplateMessage").Text);
+                    Field<TextBox>(form, "txtTemplateMessage").Text = "You have [@PREV_POINTBAL] points";
+                    Click(form, "btnSave_Click");
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.StartsWith("Not saved"));
+                Assert.Equal("You have [@PREV_POINTBAL] points", new JalroNia.General.Classes.SMSTemplate().LoadMesseges("Points 28").Tables[0].Rows[0]["TemplateMessage"]);
+            }
+        }
     }
 }
