@@ -265,5 +265,40 @@ namespace JalroNia.Tests
                 Assert.Equal("You have [@PREV_POINTBAL] points", new JalroNia.General.Classes.SMSTemplate().LoadMesseges("Points 28").Tables[0].Rows[0]["TemplateMessage"]);
             }
         }
+    
+        // System > Counter Setting: this system, signed in to the branch, set to a counter (the counter the login's
+        // counter step finds for it); a save with no system chosen refused.
+        [Fact]
+        public void ASystemIsSetToACounter()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.General.SYSTEMCODE = "SYS-28";
+                ZenbeVia.General.SaveSystemLoggedDetails();
+                Assert.True(new JalroNia.General.Classes.Counter { CounterName = "Till 28" }.Save() > 0);
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmCounterSetting();
+                    form.Show();
+                    var grid = Field<DataGridView>(form, "dgvNodeDetails");
+                    Assert.Equal("SYS-28", grid.Rows[0].Cells["SystemCode"].Value);
+                    Click(form, "clearButton1_Click");
+                    Click(form, "btnSave_Click");
+                    grid.CurrentCell = grid.Rows[0].Cells["PCName"];
+                    form.GetType().GetMethod("dgvNodeDetails_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    var counter = Field<ComboBox>(form, "cbCounter");
+                    counter.SelectedIndex = counter.FindStringExact("Till 28");
+                    Click(form, "btnSave_Click");
+                    Assert.Equal("Till 28", Field<DataGridView>(form, "dgvNodeDetails").Rows[0].Cells["Counter"].Value);
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.StartsWith("Error"));
+                Assert.Equal("Till 28", ZenbeVia.DB.ExecuteScalar("SELECT CounterName FROM Counters WHERE SystemCode = 'SYS-28'"));
+            }
+        }
     }
 }
