@@ -101,9 +101,22 @@ namespace JalroNia.Tests
                 Assert.True(new ValraTo.Masters.Users { UserName = "Sarah28", Passwd = "s1" }.loginUser());
                 Assert.False(new ValraTo.Masters.Users { UserName = "Sara28", Passwd = "s1" }.loginUser());
                 Assert.Equal(28, ZenbeVia.General.BRANCHID);
+                // Window > Change Password, signed in as her: the wrong current password refused, then changed.
                 ZenbeVia.General.LOGGED_USERNAME = "Sarah28";
-                Assert.Equal(0, new ValraTo.Masters.Users().UpdatePassword("wrong", "s2"));
-                Assert.Equal(1, new ValraTo.Masters.Users().UpdatePassword("s1", "s2"));
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmChangePassword();
+                    form.Show();
+                    foreach (var current in new[] { "wrong", "s1" })
+                    {
+                        Field<TextBox>(form, "txtCurrentPassword").Text = current;
+                        Field<TextBox>(form, "txtNewPassword").Text = Field<TextBox>(form, "txtConfirmPassword").Text = "s2";
+                        Click(form, "btnUpdatePassword_Click");
+                    }
+                    form.Close();
+                });
+                Assert.Equal(new[] { "Old Password Not Match||", "Password Update Successfully||" }, messages);
                 Assert.True(new ValraTo.Masters.Users { UserName = "Sarah28", Passwd = "s2" }.loginUser());
             }
         }
