@@ -300,5 +300,34 @@ namespace JalroNia.Tests
                 Assert.Equal("Till 28", ZenbeVia.DB.ExecuteScalar("SELECT CounterName FROM Counters WHERE SystemCode = 'SYS-28'"));
             }
         }
+    
+        // System > Page Setup (frmHeaderFooter): the branch's report headers and footers saved, shown again when the screen
+        // opens, and read by the reports (ZenbeVia.HeaderFooter).
+        [Fact]
+        public void PageHeadersAndFootersAreSavedAndShownAgain()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                FormTests.OnUiThread(() =>
+                {
+                    InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmHeaderFooter();
+                    form.Show();
+                    Field<TextBox>(form, "txtHeader1").Text = "Harbour Stores";
+                    Field<TextBox>(form, "txtHeader2").Text = "Kochi";
+                    Field<TextBox>(form, "txtFooter1").Text = "Thank you";
+                    Click(form, "btnSave_Click");
+                    form.Close();
+                    ZenbeVia.HeaderFooter.Header1 = "";
+                    var again = new JalroNia.General.frmHeaderFooter();
+                    again.Show();
+                    Assert.Equal(new[] { "Harbour Stores", "Kochi", "Thank you" },
+                        new[] { "txtHeader1", "txtHeader2", "txtFooter1" }.Select(n => Field<TextBox>(again, n).Text));
+                    again.Close();
+                });
+                Assert.Equal("Thank you", ZenbeVia.HeaderFooter.Footer1);
+            }
+        }
     }
 }
