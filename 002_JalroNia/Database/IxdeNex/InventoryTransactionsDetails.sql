@@ -5,12 +5,14 @@
 -- ShtStockJournal) and a stock count's shortage (StSS, SHORTAGE) go out, as a branch transfer out (BTO) does from the
 -- sending branch; opening stock (OAS, OpSt, OPENINGSTOCK), excess (2016, ExsStockJournal) and a count's excess (StSE,
 -- EXCESS) come in, as a branch transfer in (BTI) does in the receiving branch.
+-- The POS and KOT bills (Sales POS, POS, Sales Invoice) go out, their returns (Sales Return) come in.
 CREATE FUNCTION fn_InvStockDirection (@VoucherType NVARCHAR(50))
 RETURNS INT
 AS
 BEGIN
-    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN', '205', 'DmgStockJournal', '312', 'ShtStockJournal', 'StSS', 'SHORTAGE', 'BTO') THEN -1
-        WHEN @VoucherType IN ('SLR', 'PUR', 'OAS', 'OpSt', 'OPENINGSTOCK', '2016', 'ExsStockJournal', 'StSE', 'EXCESS', 'BTI') THEN 1
+    RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN', '205', 'DmgStockJournal', '312', 'ShtStockJournal', 'StSS', 'SHORTAGE', 'BTO',
+        'Sales POS', 'POS', 'Sales Invoice') THEN -1
+        WHEN @VoucherType IN ('SLR', 'PUR', 'OAS', 'OpSt', 'OPENINGSTOCK', '2016', 'ExsStockJournal', 'StSE', 'EXCESS', 'BTI', 'Sales Return') THEN 1
         ELSE 0 END
 END
 GO
@@ -114,52 +116,91 @@ BEGIN
 END
 GO
 -- A line taken over from an order, delivery, purchase order, goods receipt or invoice adds its quantity to the
--- source line's AdjQty (FreeAdjQty for the free quantity), so the source shows what is still pending.
+-- source line's AdjQty (FreeAdjQty for the free quantity), so the source shows what is still pending. The line just
+-- saved (the caller adjusts right after saving it) keeps which source it took and how much, so that editing or
+-- deleting its voucher gives the quantity back (InvReleaseSourceAdjQty).
 CREATE PROCEDURE UpdateOrderAdjQty @BranchID BIGINT, @OrderTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @OrderTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @OrderTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateOrderFreeAdjQty @BranchID BIGINT, @OrderTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET FreeAdjQty = ISNULL(FreeAdjQty, 0) + @AdjQty WHERE InvTransDetailID = @OrderTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @OrderTransDetailID, SourceFreeAdjQty = ISNULL(SourceFreeAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateGDAdjQty @BranchID BIGINT, @GDTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @GDTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @GDTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdatePurchaseOrderAdjQty @BranchID BIGINT, @POTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @POTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @POTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateGoodsReceiptAdjQty @BranchID BIGINT, @GRTransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @GRTransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @GRTransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
 END
 GO
 CREATE PROCEDURE UpdateSalesInvoiceAdjQty @BranchID BIGINT, @SITransDetailID BIGINT, @AdjQty FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @n INT
     UPDATE tb_InvTransactionDetails SET AdjQty = ISNULL(AdjQty, 0) + @AdjQty WHERE InvTransDetailID = @SITransDetailID
-    SELECT @@ROWCOUNT
+    SET @n = @@ROWCOUNT
+    UPDATE tb_InvTransactionDetails SET SourceTransDetailID = @SITransDetailID, SourceAdjQty = ISNULL(SourceAdjQty, 0) + @AdjQty
+    WHERE InvTransDetailID = (SELECT MAX(InvTransDetailID) FROM tb_InvTransactionDetails)
+    SELECT @n
+END
+GO
+CREATE PROCEDURE InvReleaseSourceAdjQty @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionDetails
+    SET AdjQty = ISNULL(AdjQty, 0) - ISNULL((SELECT SUM(ISNULL(L.SourceAdjQty, 0)) FROM tb_InvTransactionDetails L
+            WHERE L.InvTransactionMasterID = @InvTransactionMasterID AND L.SourceTransDetailID = tb_InvTransactionDetails.InvTransDetailID), 0),
+        FreeAdjQty = ISNULL(FreeAdjQty, 0) - ISNULL((SELECT SUM(ISNULL(L.SourceFreeAdjQty, 0)) FROM tb_InvTransactionDetails L
+            WHERE L.InvTransactionMasterID = @InvTransactionMasterID AND L.SourceTransDetailID = tb_InvTransactionDetails.InvTransDetailID), 0)
+    WHERE InvTransDetailID IN (SELECT SourceTransDetailID FROM tb_InvTransactionDetails
+        WHERE InvTransactionMasterID = @InvTransactionMasterID AND ISNULL(SourceTransDetailID, 0) > 0)
 END
 GO
