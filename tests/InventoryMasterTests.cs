@@ -248,5 +248,36 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // A route given to a salesman (an employee) on a day (frmSalesManRoute); the same route again is refused.
+        [Fact]
+        public void SalesmenAreGivenRoutes()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(58);
+                Assert.True(new IxdeNex.Masters.SalesRoutes { RouteName = "Harbour", isActive = true }.save() > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (58, 'S58', 'Ravi')");
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmSalesManRoute();
+                        form.Show();
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbSalesRoute").SelectedIndex = 0;
+                        InventoryMasterProductTests.Field<CheckedListBox>(form, "chlSDay").SetItemChecked(1, true);
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").Enabled = true;
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                        if (!form.IsDisposed) form.Close();
+                    }
+                });
+                Assert.Contains(messages, m => m.Contains("Same Sales Route Can Not Be Added Again"));
+                DataRow route = new IxdeNex.Masters.SalesmanRote().LoadSalesManRoutes().Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Ravi|Harbour", route["SalesMan"] + "|" + route["RouteName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
