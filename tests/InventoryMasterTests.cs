@@ -279,5 +279,32 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // An employee put at a warehouse (frmWarehousesAndEmployees) once; the same pair again is not added; Load lists it.
+        [Fact]
+        public void EmployeesArePutAtWarehouses()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(59);
+                Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = "Cold room" }.Save() > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (59, 'S59', 'Meena')");
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmWarehousesAndEmployees();
+                    form.Show();
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbEmployees").SelectedIndex = 0;
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbWarehouses").SelectedIndex = 0;
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.GetType().GetMethod("btnLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvWarehousesAndEmployees");
+                    Assert.Equal("Meena|Cold room|", grid.Rows[0].Cells[0].Value + "|" + grid.Rows[0].Cells[1].Value + "|" + grid.Rows[1].Cells[0].Value);
+                    form.Close();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
