@@ -294,7 +294,8 @@ namespace JalroNia.Tests
                     var form = new JalroNia.Inventory.Masters.frmWarehousesAndEmployees();
                     form.Show();
                     InventoryMasterProductTests.Field<ComboBox>(form, "cbEmployees").SelectedIndex = 0;
-                    InventoryMasterProductTests.Field<ComboBox>(form, "cbWarehouses").SelectedIndex = 0;
+                    var warehouses = InventoryMasterProductTests.Field<ComboBox>(form, "cbWarehouses");
+                    warehouses.SelectedIndex = warehouses.FindStringExact("Cold room");
                     MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
                     add.Invoke(form, new object[] { null, EventArgs.Empty });
                     add.Invoke(form, new object[] { null, EventArgs.Empty });
