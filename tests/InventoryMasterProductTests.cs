@@ -42,13 +42,14 @@ namespace JalroNia.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                // Application.OpenForms holds the forms of every thread: only this thread's message boxes are closed here.
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                     f.Close();
                 }
-                if (Application.OpenForms.Count == 0) { timer.Stop(); timer.Dispose(); }
+                if (Application.OpenForms.Cast<Form>().All(f => f.InvokeRequired)) { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
             return texts;
