@@ -132,7 +132,7 @@ namespace JalroNia.Tests
 
         // The barcode box (frmPOSGlobal.LoadProductDetailsByAutoBarcode): the item looked up by its code through
         // Products.GetProductsForSalesTransactionsByCode and picked by the screen's filters, in their order; a wrong
-        // code runs through every filter and finds nothing.
+        // code runs through every filter and finds nothing; the item lookup panel's batch hands its code to the box.
         [Fact]
         public void ScannedBarcodesFindTheirItemsAndAWrongOneNothing()
         {
@@ -163,6 +163,11 @@ namespace JalroNia.Tests
                 Assert.Equal(("Bread POS", 45.0), (bread.Rows[0]["ProductName"].ToString(), ZenbeVia.General.Val(bread.Rows[0]["Rate"].ToString())));
                 Assert.True(Convert.ToDateTime(milk.Rows[0]["ExpDate"].ToString()) > DateTime.Today);
                 Assert.Empty(scan("899999").Rows);
+                // The item lookup panel lists the items; an item's batch row gives the code the barcode box then takes.
+                DataTable items = ZenbeVia.DB.ExecuteQuery_SP("POS_LoadProductsForbilling", new object[,] { { "@BranchID", 1 } }).Tables[0];
+                DataRow bread2 = items.Rows.Cast<DataRow>().Single(r => r["ProductName"].ToString() == "Bread POS");
+                object[,] batches = { { "@BRANCHID", 1 }, { "@PRODUCTID", bread2[0] }, { "@WAREHOUSEID", 0 }, { "@PARAM", "" } };
+                Assert.Equal("Bread POS", scan(ZenbeVia.DB.ExecuteQuery_SP("CSP_RPT_ITEMWISESTOCKBATCH", batches).Tables[0].Rows[0][0].ToString()).Rows[0]["ProductName"]);
             }
         }
 

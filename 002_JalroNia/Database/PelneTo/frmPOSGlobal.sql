@@ -52,3 +52,51 @@ BEGIN
     FROM Parties P WHERE (P.BranchID = @BranchID OR P.IsCommon = 1) AND P.PartyCode = @LedCode AND ISNULL(P.IsActive, 1) = 1
 END
 GO
+-- The item lookup panel (frmPOSGlobal.btnItemlookup): the branch's items (the product first, searched by name), all of
+-- them or those without a barcode of their own; then an item's batches, the code first, which the barcode box takes.
+CREATE VIEW vw_POSLookupItems AS
+SELECT P.ProductID, P.BranchID, P.ProductName, P.ProductCode, MIN(ISNULL(B.StdSalesPrice, 0)) AS Rate,
+    MAX(CASE WHEN ISNULL(B.MannualBarcode, '') <> '' THEN 1 ELSE 0 END) AS HasBarcode,
+    (SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D WHERE D.ProductID = P.ProductID) AS Stock
+FROM Master_Products P INNER JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+WHERE P.IsActive = 1
+GROUP BY P.ProductID, P.BranchID, P.ProductName, P.ProductCode
+GO
+CREATE PROCEDURE POS_LoadProductsForbilling
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName, ProductCode, Rate, Stock FROM vw_POSLookupItems WHERE BranchID = @BranchID ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE POS_loadNonBarCodeItems
+    @brancid BIGINT, @Ischecked BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC POS_LoadProductsForbilling @BranchID = @brancid
+END
+GO
+CREATE PROCEDURE POS_loadNonBarCodeItemsWithNoBarcode
+    @brancid BIGINT, @Ischecked BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName, ProductCode, Rate, Stock FROM vw_POSLookupItems WHERE BranchID = @brancid AND HasBarcode = 0
+    ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE CSP_RPT_ITEMWISESTOCKBATCH
+    @BRANCHID BIGINT, @PRODUCTID BIGINT, @WAREHOUSEID BIGINT = 0, @PARAM NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode, B.BatchNo, B.ExpiryDate,
+        ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.MRP, 0) AS MRP, B.ProductBatchID,
+        (SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D WHERE D.ProductBatchID = B.ProductBatchID
+            AND (ISNULL(@WAREHOUSEID, 0) = 0 OR D.WareHouseID = @WAREHOUSEID)) AS Stock
+    FROM Master_ProductBatch B WHERE B.ProductID = @PRODUCTID AND B.BranchID = @BRANCHID
+    ORDER BY B.ProductBatchID
+END
+GO
