@@ -107,6 +107,11 @@ namespace JalroNia.Tests
                 Assert.Equal("torn", Sp("SPRptRePrintSelectByID", "TransMasterID", order, "BranchId", Branch).Rows[0]["Remarks"]);
                 Assert.Equal(1, Convert.ToInt32(Sp("CheckPrintCountinOrder", "@InvTransactionMasterID", order, "@BranchID", Branch).Rows[0][0]));
 
+                // The table view draws T1 occupied; the split and merge screens find it by its number.
+                var tableModel = new InventoryTransactionMaster();
+                Assert.Equal(tables.Rows[0]["PK_BS_TableID"].ToString(), tableModel.LoadTablesToMerge().Tables[0].Rows[0]["PK_BS_Vouchers_BT_VoucherNumber"].ToString());
+                Assert.Equal(Convert.ToInt32(tables.Rows[0]["PK_BS_TableID"]), tableModel.SelectTableIdByTableNo("T1"));
+
                 // The table's pending orders (the pending-order panel): the order and its three items.
                 var table = new object[] { "BranchID", Branch, "TableID", tables.Rows[0]["PK_BS_TableID"], "Seat", "1", "ItemName", "", "TransMasterID", "" };
                 Assert.Equal(order, Convert.ToInt64(Sp("SPInvTransactionMasterSelectByTableAndSeat", table).Rows[0]["InvTransMasterID"]));

@@ -236,3 +236,25 @@ BEGIN
     EXEC spGetPOSAllProductsList @BranchId = @BranchID, @SearchName = @Description
 END
 GO
+-- The occupied tables (InventoryTransactionMaster.LoadTablesToMerge: the table view draws them occupied, the split
+-- and merge panels list them): the tables with an order not yet billed, the table's ID as the code compares it.
+CREATE PROCEDURE CD_SP_SelectTablesToMerge
+    @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT M.TableID AS PK_BS_Vouchers_BT_VoucherNumber, T.TableNo AS TableName, M.SeatNumber
+    FROM tb_InvTransactionMaster M INNER JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TableID
+END
+GO
+-- A table's ID by its number (InventoryTransactionMaster.SelectTableIdByTableNo).
+CREATE PROCEDURE USP_INV_TRANS_SELECT_TABLEID_BY_TABLENO
+    @BRANCHID BIGINT, @TABLENO NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TableID AS TABLEID FROM SittingTables WHERE BranchID = @BRANCHID AND TableNo = @TABLENO
+END
+GO

@@ -124,9 +124,8 @@ namespace IxdeNex.Transaction
 
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                // The stored TABLEID is prefixed with the digit "1" before parsing, so a stored 25
-                // comes back as 125. Zero is returned when no table or row comes back.
-                TABLEID = Convert.ToInt32("1" + ds.Tables[0].Rows[0]["TABLEID"]);
+                // Zero is returned when no table or row comes back.
+                TABLEID = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["TABLEID"]);
             }
 
             return TABLEID;
