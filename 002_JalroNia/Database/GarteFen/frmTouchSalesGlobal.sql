@@ -258,3 +258,24 @@ BEGIN
     SELECT TableID AS TABLEID FROM SittingTables WHERE BranchID = @BRANCHID AND TableNo = @TABLENO
 END
 GO
+-- The description builder (frmDescriptionBuilder): the item notes' heads (the groups that have notes) and a head's notes.
+CREATE PROCEDURE Select_Description_Head
+    @branchid BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT G.GroupName AS HEAD, G.ProductGroupID FROM POSProductDescriptions D
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
+    WHERE D.BranchID = @branchid ORDER BY G.GroupName
+END
+GO
+CREATE PROCEDURE Select_Description_Head_and_Description
+    @branchid BIGINT, @Head NVARCHAR(150)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.DescriptionID, G.GroupName AS HEAD, D.Description FROM POSProductDescriptions D
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
+    WHERE D.BranchID = @branchid AND G.GroupName = @Head ORDER BY D.Description
+END
+GO
