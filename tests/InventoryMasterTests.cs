@@ -15,10 +15,8 @@ namespace JalroNia.Tests
     {
         static List<string> SaveThree(Func<Form> open, string nameBox, string[] names, Action<Form> fill = null)
         {
-            var messages = new List<string>();
-            FormTests.OnUiThread(() =>
+            var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
             {
-                messages = InventoryMasterProductTests.CloseMessageBoxes();
                 foreach (string name in names)
                 {
                     Form form = open();
@@ -157,10 +155,8 @@ namespace JalroNia.Tests
                 }
                 string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
                     .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmHoldItems();
                     form.Show();
                     var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
@@ -203,10 +199,8 @@ namespace JalroNia.Tests
                     Assert.True(item.SaveProducts() > 0);
                     barcodes.Add(item.AutoBarcode.ToString());
                 }
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
                     form.Show();
                     foreach (var (barcode, order) in new[] { (barcodes[1], "2"), ("no such", "3"), (barcodes[0], "1") })
@@ -221,6 +215,36 @@ namespace JalroNia.Tests
                 Assert.Contains("The product could not be saved||", messages);
                 Assert.Equal(new[] { "1 COLA", "2 SODA" }, new IxdeNex.Masters.Products().SelectFastMoovingKeyboardProducts("A").Tables[0].Rows
                     .Cast<DataRow>().Select(r => r["ButtonSlot"] + " " + r["ButtonText"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Schemes on an item (frmSchemes): the form numbers each new scheme; a second scheme of the same name is refused.
+        [Fact]
+        public void SchemesAreSavedOnAnItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(57);
+                Assert.True(new IxdeNex.Masters.Products { ProductName = "BISCUIT", BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+            }
+            Check(57, () => new JalroNia.Inventory.Masters.frmSchemes(), "txtSchemeName", new[] { "Diwali", "Eid", "Diwali" },
+                () => new IxdeNex.Masters.Schems().LoadScheme(), "SchemeName", "Insertion Failed!!!",
+                f =>
+                {
+                    InventoryMasterProductTests.Field<ComboBox>(f, "cbProduct").SelectedIndex = 0;
+                    // The form reads its dd/MM/yyyy pickers back through the en-US culture that Program sets: a period
+                    // within the first twelve days of a month is read (day and month swapped) where a later day fails.
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpFromDate").Value = new DateTime(2026, 1, 1);
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpToDate").Value = new DateTime(2026, 12, 12);
+                });
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 57;
+                DataTable schemes = new IxdeNex.Masters.Schems().LoadScheme().Tables[0];
+                Assert.Equal(new[] { "BISCUIT", "BISCUIT" }, schemes.Rows.Cast<DataRow>().Select(r => r["ItemName"].ToString()));
+                Assert.Equal(2, schemes.Rows.Cast<DataRow>().Select(r => r["SchemeCode"]).Distinct().Count());
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
