@@ -118,6 +118,17 @@ namespace JalroNia.Tests
                 Assert.Equal(order, Convert.ToInt64(Sp("SPInvTransactionMasterSelectByTableAndSeat", table).Rows[0]["InvTransMasterID"]));
                 Assert.Equal(new[] { 240.0, 150.0, 40.0 }, Sp("SPInvTransactionDetailsSelectByTableAndSeat", table).Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Amount"])));
 
+                // A delivery order to a customer's mobile with its charge: the next delivery to that number takes the charge again.
+                var delivery = new InventoryTransactionMaster
+                {
+                    VoucherType = "Sales Order", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "2", TransactionDate = DateTime.Today,
+                    InOut = "Home Delivery", Address4 = "9990001", AdjustmentAmount = 15, LedgerID = 1, PartyName = "Ravi", GrandTotal = 55, IsInvoiced = false,
+                    FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID
+                };
+                delivery.OrderDate = delivery.QuotationDate = delivery.DueDate = delivery.DeliveryDate = delivery.PurchaseInvoiceDate = delivery.DespatchDate = DateTime.Today;
+                Assert.True(delivery.SaveMaster() > 0);
+                Assert.Equal((15.0, 0.0), (ZenbeVia.General.GetLastChargedDeliveryCharge("9990001"), ZenbeVia.General.GetLastChargedDeliveryCharge("9990002")));
+
                 // The settlement (F9): the order waits in frmSettlement's list; choosing it hands its number to the screen.
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var screen = new Screen();
@@ -127,7 +138,7 @@ namespace JalroNia.Tests
                     var grid = (DataGridView)settle.Controls.Find("dgvBills", true)[0];
                     settle.Show();
                     FormTests.Pump();
-                    Assert.Equal(new[] { "1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNumber"].FormattedValue.ToString()));
+                    Assert.Equal(new[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNumber"].FormattedValue.ToString()));
                     ((Button)settle.Controls.Find("btnSettle", true)[0]).PerformClick();
                 });
                 Assert.Equal(("1", "Sales Order"), (screen.SI_VoucherNuber, screen.SI_VoucherType));

@@ -80,3 +80,15 @@ BEGIN
     SELECT ISNULL(MAX(LastVoucherNumber), 0) + 1 FROM #Last
 END
 GO
+-- (poskot) The delivery charge last billed to a mobile number in the branch (General.GetLastChargedDeliveryCharge: the
+-- KOT delivery order takes it again): the charge is the bill's AdjustmentAmount, the number its Address4.
+CREATE PROCEDURE spLast_Charged_DeliveryCharges
+    @BranchID BIGINT, @MobileNumber NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 AdjustmentAmount AS DeliveryCharge FROM tb_InvTransactionMaster
+    WHERE BranchID = @BranchID AND Address4 = @MobileNumber AND ISNULL(AdjustmentAmount, 0) > 0 AND ISNULL(Status, '') <> 'D'
+    ORDER BY InvTransactionMasterID DESC
+END
+GO
