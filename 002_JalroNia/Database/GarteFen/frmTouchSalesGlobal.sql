@@ -236,3 +236,46 @@ BEGIN
     EXEC spGetPOSAllProductsList @BranchId = @BranchID, @SearchName = @Description
 END
 GO
+-- The occupied tables (InventoryTransactionMaster.LoadTablesToMerge: the table view draws them occupied, the split
+-- and merge panels list them): the tables with an order not yet billed, the table's ID as the code compares it.
+CREATE PROCEDURE CD_SP_SelectTablesToMerge
+    @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT M.TableID AS PK_BS_Vouchers_BT_VoucherNumber, T.TableNo AS TableName, M.SeatNumber
+    FROM tb_InvTransactionMaster M INNER JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TableID
+END
+GO
+-- A table's ID by its number (InventoryTransactionMaster.SelectTableIdByTableNo).
+CREATE PROCEDURE USP_INV_TRANS_SELECT_TABLEID_BY_TABLENO
+    @BRANCHID BIGINT, @TABLENO NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TableID AS TABLEID FROM SittingTables WHERE BranchID = @BRANCHID AND TableNo = @TABLENO
+END
+GO
+-- The description builder (frmDescriptionBuilder): the item notes' heads (the groups that have notes) and a head's notes.
+CREATE PROCEDURE Select_Description_Head
+    @branchid BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT G.GroupName AS HEAD, G.ProductGroupID FROM POSProductDescriptions D
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
+    WHERE D.BranchID = @branchid ORDER BY G.GroupName
+END
+GO
+CREATE PROCEDURE Select_Description_Head_and_Description
+    @branchid BIGINT, @Head NVARCHAR(150)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.DescriptionID, G.GroupName AS HEAD, D.Description FROM POSProductDescriptions D
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
+    WHERE D.BranchID = @branchid AND G.GroupName = @Head ORDER BY D.Description
+END
+GO
