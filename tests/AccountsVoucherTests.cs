@@ -34,6 +34,7 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 ZenbeVia.General.BRANCHID = 3;
+                long year = ZenbeVia.General.FINANCIALYEARID;
                 ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null; // the reports open as children of the main window, none here
@@ -97,6 +98,32 @@ namespace JalroNia.Tests
                 // A deleted voucher leaves the figures.
                 Assert.Equal(1, new AccTransactionMaster { AccTransactionMasterID = receipt }.Delete());
                 Assert.Equal(-50, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(bank));
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.FINANCIALYEARID = year;
+            }
+        }
+
+        [Fact]
+        public void ABillIsSettledBillWiseUpToWhatItHasPending()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 10;
+                long party = Ledger("Acc B Party", 12);
+                DateTime day = new DateTime(2026, 5, 2);
+                long bill = Voucher("Journal", 1, day);
+                long billLine = new AccTransactionDetails { AccTransactionMasterID = bill, voucherType = "Journal", Narration = "", isDisplay = true }.Save_SingleEntry(party, 2, 800, 0);
+                long receipt = Voucher("Receipt", 1, day.AddDays(1));
+                long receiptLine = new AccTransactionDetails { AccTransactionMasterID = receipt, voucherType = "Receipt", LedgerID = 1, RelatedLedgerID = party, Amount = 900, Narration = "", isDisplay = true }.Save();
+
+                var master = new AccTransactionMaster();
+                Assert.True(master.SaveBillwiseDetails(receiptLine, billLine, 300) > 0);
+                Assert.Equal(-2, master.SaveBillwiseDetails(receiptLine, billLine, 600));
+                Assert.True(master.SaveBillwiseDetails(receiptLine, billLine, 500) > 0);
+                Assert.Equal(-15, master.SaveBillwiseDetails(receiptLine, receiptLine + 1000, 10));
+                Assert.Equal(2, master.RollBackOldBillwiseMasterForAdjustment(receiptLine));
+                Assert.True(master.SaveBillwiseDetails(receiptLine, billLine, 800) > 0);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
