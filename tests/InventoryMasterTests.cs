@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -14,10 +15,8 @@ namespace JalroNia.Tests
     {
         static List<string> SaveThree(Func<Form> open, string nameBox, string[] names, Action<Form> fill = null)
         {
-            var messages = new List<string>();
-            FormTests.OnUiThread(() =>
+            var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
             {
-                messages = InventoryMasterProductTests.CloseMessageBoxes();
                 foreach (string name in names)
                 {
                     Form form = open();
@@ -88,5 +87,225 @@ namespace JalroNia.Tests
         [Fact]
         public void PriceCategoriesAreSaved() => Check(47, () => new JalroNia.Inventory.Masters.frmPriceCategory(), "txtName",
             new[] { "Retail", "Dealer", "Retail" }, () => new IxdeNex.Masters.PriceCategory().LoadPriceCategory(), "PriceCategoryName", "TechInfo");
+
+        [Fact]
+        public void VehiclesAreSaved() => Check(48, () => new JalroNia.Inventory.Masters.frmVehicle(), "txtVName",
+            new[] { "Van 1", "Truck", "Van 1" }, () => new IxdeNex.Masters.Vehicles().LoadVehicle(), "VehicleName", "TechInfo");
+
+        [Fact]
+        public void ShelvesAreSavedInAWarehouse()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(49);
+                Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = "Back store" }.Save() > 0);
+            }
+            Check(49, () => new JalroNia.Inventory.Masters.frmShelf(), "txtName", new[] { "Rack A", "Rack B", "Rack A" },
+                () => new IxdeNex.Masters.Shelf().LoadShelf(), "ShelfName", "TechInfo",
+                f => InventoryMasterProductTests.Field<ComboBox>(f, "cmb_Warehouse").SelectedIndex = 0);
+        }
+
+        [Fact]
+        public void GroupCategoriesAreSaved() => Check(50, () => new JalroNia.Inventory.Masters.frmGroupCategory(), "txtGroupCategoryName",
+            new[] { "Food", "Non food", "Food" }, () => new IxdeNex.Masters.GroupCategory().LoadGroupCategory(), "GroupCategoryName", "Not saved");
+
+        [Fact]
+        public void SalesRoutesAreSaved() => Check(51, () => new JalroNia.Inventory.Masters.frmSalesRoute(), "txtRouteName",
+            new[] { "North", "South", "North" }, () => new IxdeNex.Masters.SalesRoutes().LoadSalesRoutes(), "RouteName", "Not saved");
+
+        [Fact]
+        public void RestaurantTablesAreSaved() => Check(52, () => new JalroNia.Inventory.Masters.frmSittingTables(), "txtTableNo",
+            new[] { "T1", "T2", "T1" }, () => new IxdeNex.Masters.SittingTables().LoadTablesToGrid(), "TableNo", "Not saved",
+            f => InventoryMasterProductTests.Field<Control>(f, "cbLocation").Text = "Hall");
+
+        [Fact]
+        public void GstCategoriesAreSavedWithTheirRates()
+        {
+            Check(53, () => new JalroNia.Inventory.Masters.frmGSTCategory(), "txtTaxCategoryName", new[] { "GST 18", "GST 28", "GST 18" },
+                () => new IxdeNex.Masters.GSTCategory().LoadGrid(), "TaxCategoryName", "Not saved",
+                f => InventoryMasterProductTests.Field<Control>(f, "txtSIGSTPerc").Text = InventoryMasterProductTests.Field<Control>(f, "txtTaxCategoryName").Text.Substring(4));
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 53;
+                Assert.Equal(new[] { 18.0, 28.0 }, new IxdeNex.Masters.GSTCategory().LoadGrid().Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["SIGSTPercentage"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void TcsCategoriesAreSaved() => Check(54, () => new JalroNia.Inventory.Masters.frmTCSCategory(), "txtTCSCategoryName",
+            new[] { "Scrap", "Timber", "Scrap" }, () => new IxdeNex.Masters.TCSCategory().LoadTCSToGrid(), "vTCSCategoryName", "Not saved");
+
+        // A group's items put on hold all at once, then an item by its barcode (once only); the sales forms' check
+        // then finds them on hold.
+        [Fact]
+        public void ItemsArePutOnHold()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(55);
+                int group = new IxdeNex.Masters.ProductGroup { GroupName = "Seasonal" }.Save();
+                var batches = new List<long>();
+                foreach (string name in new[] { "MANGO", "LYCHEE", "PLUM" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, ProductGroupID = name == "PLUM" ? 0 : group, BatchCriteria = "FIFO",
+                        MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    batches.Add(item.ProductBatchID);
+                }
+                string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
+                    .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmHoldItems();
+                    form.Show();
+                    var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
+                    MethodInfo enter = form.GetType().GetMethod("txtBarcode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup").Checked = true;
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGroup").SelectedValue = group;
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup").Checked = false;
+                    for (int i = 0; i < 2; i++)
+                    {
+                        barcode.Text = plumBarcode;
+                        enter.Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Return) });
+                        add.Invoke(form, new object[] { null, EventArgs.Empty });
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains("Item Already added!||", messages);
+                Assert.All(batches, b => Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("InvCheckHoldItems",
+                    new object[,] { { "@BranchID", 55 }, { "@ProductBatchID", b } }).Tables[0].Rows[0]["ItemsOnHold"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Two items put on buttons of the POS fast-moving group A by their barcodes, one unknown barcode refused; the POS
+        // screens' load of the group lists them in button order.
+        [Fact]
+        public void FastMovingItemsArePutOnPosButtons()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(56);
+                var barcodes = new List<string>();
+                foreach (string name in new[] { "COLA", "SODA" })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                        ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    barcodes.Add(item.AutoBarcode.ToString());
+                }
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
+                    form.Show();
+                    foreach (var (barcode, order) in new[] { (barcodes[1], "2"), ("no such", "3"), (barcodes[0], "1") })
+                    {
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode").Text = barcode;
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtDisplayOrder").Text = order;
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                    }
+                    form.Close();
+                });
+                Assert.Contains("The product could not be saved||", messages);
+                Assert.Equal(new[] { "1 COLA", "2 SODA" }, new IxdeNex.Masters.Products().SelectFastMoovingKeyboardProducts("A").Tables[0].Rows
+                    .Cast<DataRow>().Select(r => r["ButtonSlot"] + " " + r["ButtonText"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Schemes on an item (frmSchemes): the form numbers each new scheme; a second scheme of the same name is refused.
+        [Fact]
+        public void SchemesAreSavedOnAnItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(57);
+                Assert.True(new IxdeNex.Masters.Products { ProductName = "BISCUIT", BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+            }
+            Check(57, () => new JalroNia.Inventory.Masters.frmSchemes(), "txtSchemeName", new[] { "Diwali", "Eid", "Diwali" },
+                () => new IxdeNex.Masters.Schems().LoadScheme(), "SchemeName", "Insertion Failed!!!",
+                f =>
+                {
+                    InventoryMasterProductTests.Field<ComboBox>(f, "cbProduct").SelectedIndex = 0;
+                    // The form reads its dd/MM/yyyy pickers back through the en-US culture that Program sets: a period
+                    // within the first twelve days of a month is read (day and month swapped) where a later day fails.
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpFromDate").Value = new DateTime(2026, 1, 1);
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpToDate").Value = new DateTime(2026, 12, 12);
+                });
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 57;
+                DataTable schemes = new IxdeNex.Masters.Schems().LoadScheme().Tables[0];
+                Assert.Equal(new[] { "BISCUIT", "BISCUIT" }, schemes.Rows.Cast<DataRow>().Select(r => r["ItemName"].ToString()));
+                Assert.Equal(2, schemes.Rows.Cast<DataRow>().Select(r => r["SchemeCode"]).Distinct().Count());
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // A route given to a salesman (an employee) on a day (frmSalesManRoute); the same route again is refused.
+        [Fact]
+        public void SalesmenAreGivenRoutes()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(58);
+                Assert.True(new IxdeNex.Masters.SalesRoutes { RouteName = "Harbour", isActive = true }.save() > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (58, 'S58', 'Ravi')");
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmSalesManRoute();
+                        form.Show();
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbSalesRoute").SelectedIndex = 0;
+                        InventoryMasterProductTests.Field<CheckedListBox>(form, "chlSDay").SetItemChecked(1, true);
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").Enabled = true;
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                        if (!form.IsDisposed) form.Close();
+                    }
+                });
+                Assert.Contains(messages, m => m.Contains("Same Sales Route Can Not Be Added Again"));
+                DataRow route = new IxdeNex.Masters.SalesmanRote().LoadSalesManRoutes().Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Ravi|Harbour", route["SalesMan"] + "|" + route["RouteName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // An employee put at a warehouse (frmWarehousesAndEmployees) once; the same pair again is not added; Load lists it.
+        [Fact]
+        public void EmployeesArePutAtWarehouses()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(59);
+                Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = "Cold room" }.Save() > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (59, 'S59', 'Meena')");
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmWarehousesAndEmployees();
+                    form.Show();
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbEmployees").SelectedIndex = 0;
+                    var warehouses = InventoryMasterProductTests.Field<ComboBox>(form, "cbWarehouses");
+                    warehouses.SelectedIndex = warehouses.FindStringExact("Cold room");
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.GetType().GetMethod("btnLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvWarehousesAndEmployees");
+                    Assert.Equal("Meena|Cold room|", grid.Rows[0].Cells[0].Value + "|" + grid.Rows[0].Cells[1].Value + "|" + grid.Rows[1].Cells[0].Value);
+                    form.Close();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ BEGIN
     FROM Counters WHERE BranchID = @BranchID AND SystemCode = @SystemCode
 END
 GO
--- The branch's open financial year that covers today, else its latest.
+-- The branch's financial year that covers today, else its latest.
 CREATE PROCEDURE spGetGeneralValues
     @BranchID BIGINT
 AS
@@ -32,7 +32,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT TOP 1 FinancialYearID, DateFrom AS FinancialPeriodFrom, DateTo AS FinancialPeriodTo, Status
     FROM FinancialYear WHERE BranchID = @BranchID
-    ORDER BY CASE WHEN Status = 'OPEN' AND GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
+    ORDER BY CASE WHEN GETDATE() >= DateFrom AND GETDATE() < DATEADD(day, 1, DateTo) THEN 0 ELSE 1 END, DateFrom DESC
 END
 GO
 -- The branch's last inventory transaction's ID (ZenbeVia.General.IsSyncServerDatabase: a sync server's IDs are the big
@@ -78,5 +78,17 @@ BEGIN
     CREATE TABLE #Last (VoucherPrefix NVARCHAR(20), LastVoucherNumber BIGINT)
     INSERT INTO #Last EXEC spGetLastVoucherNumberByBranchIDNew @Branch_ID, @VoucherType, @VoucherForm, @VoucherPrefix, 1, @Year
     SELECT ISNULL(MAX(LastVoucherNumber), 0) + 1 FROM #Last
+END
+GO
+-- (poskot) The delivery charge last billed to a mobile number in the branch (General.GetLastChargedDeliveryCharge: the
+-- KOT delivery order takes it again): the charge is the bill's AdjustmentAmount, the number its Address4.
+CREATE PROCEDURE spLast_Charged_DeliveryCharges
+    @BranchID BIGINT, @MobileNumber NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 AdjustmentAmount AS DeliveryCharge FROM tb_InvTransactionMaster
+    WHERE BranchID = @BranchID AND Address4 = @MobileNumber AND ISNULL(AdjustmentAmount, 0) > 0 AND ISNULL(Status, '') <> 'D'
+    ORDER BY InvTransactionMasterID DESC
 END
 GO

@@ -33,13 +33,20 @@ BEGIN
     IF @@ROWCOUNT > 0 SELECT @RemainderID ELSE SELECT 0
 END
 GO
+-- The list gives the columns the master view reads by position: RemainderID 1, RemainderName 2, Descriptions 4,
+-- RemaindingDate 5, Numberofdays 8 (3: the day the reminder starts showing, 6: days left, 7: due now).
 CREATE PROCEDURE General_LoadRemaindingsForGrid
     @BranchID BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT RemainderID, RemainderName, Descriptions, RemaindingDate, Numberofdays FROM Remainders
-    WHERE BranchID = @BranchID ORDER BY RemaindingDate
+    -- frmMasterView reads the list by position: 1 and 9 the ID, 2 the name, 4 the text, 5 the day, 8 the days before it.
+    SELECT (SELECT COUNT(*) FROM Remainders X WHERE X.BranchID = R.BranchID AND X.RemainderID <= R.RemainderID) AS SlNo, RemainderID,
+        RemainderName, BranchID, Descriptions, RemaindingDate, DATENAME(weekday, RemaindingDate) AS [Day],
+        DATEADD(day, -Numberofdays, RemaindingDate) AS ShowFrom, Numberofdays, RemainderID AS ID,
+        CASE WHEN DATEADD(day, -Numberofdays, RemaindingDate) <= GETDATE() THEN 1 ELSE 0 END AS Showing
+    FROM Remainders R
+    WHERE BranchID = @BranchID ORDER BY RemainderID
 END
 GO
 CREATE PROCEDURE General_LoadRemaindingsForPopUp
