@@ -17,7 +17,7 @@ namespace JalroNia.Tests
         internal static void Click(object form, string handler) =>
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
 
-        // Closes the message boxes a form shows while the test drives it and keeps their text.
+        // Closes the message boxes a form shows on this thread while the test drives it and keeps their text.
         internal static string Answering(Action action)
         {
             string shown = "";
@@ -25,7 +25,7 @@ namespace JalroNia.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.GetType().Name.Contains("MessageBox")) { shown += f.Text + "|" + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) + ";"; f.Close(); }
+                    if (f.GetType().Name.Contains("MessageBox") && !f.InvokeRequired) { shown += f.Text + "|" + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) + ";"; f.Close(); }
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); }
