@@ -34,15 +34,17 @@ namespace JalroNia.Tests
             return texts;
         }
 
-        // Message boxes are closed as they appear on the calling UI thread; their texts are kept. The timer stops once
-        // that thread has no form open.
+        // Message boxes are closed as they appear on the calling UI thread; their texts are kept. Mono fires a form timer
+        // on whichever thread pumps messages, so the timer stops as soon as it fires anywhere but on the thread that made
+        // it, or once that thread has no form open: a later test's boxes are not taken.
         internal static List<string> CloseMessageBoxes()
         {
             var texts = new List<string>();
+            var owner = System.Threading.Thread.CurrentThread;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                // Application.OpenForms holds the forms of every thread: only this thread's message boxes are closed here.
+                if (System.Threading.Thread.CurrentThread != owner) { timer.Stop(); timer.Dispose(); return; }
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
