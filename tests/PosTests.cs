@@ -53,8 +53,9 @@ namespace JalroNia.Tests
             long accId = acc.Save();
             Assert.True(accId > 0);
             var td = new AccTransactionDetails { AccTransactionMasterID = accId, CurrencyID = 1, ExchangeRate = 1, isDisplay = true, Narration = "" };
-            Assert.True(td.Save_SingleEntry(sales, party, 0, total) > 0);
-            Assert.True(td.Save_SingleEntry(party, sales, total, 0) > 0);
+            double sign = type == "Sales Return" ? -1 : 1;   // a return mirrors every side
+            Assert.True(td.Save_SingleEntry(sales, party, Math.Max(0, -sign * total), Math.Max(0, sign * total)) > 0);
+            Assert.True(td.Save_SingleEntry(party, sales, Math.Max(0, sign * total), Math.Max(0, -sign * total)) > 0);
             return master;
         }
 
@@ -127,6 +128,13 @@ namespace JalroNia.Tests
                 head = prev.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
                 Assert.Equal((bill, "7102", 120.0), (Convert.ToInt64(head["INVTRANSACTIONMASTERID"]), head["SERIALNUMBER"].ToString(), Convert.ToDouble(head["GRANDTOTAL"])));
                 Assert.Empty(new InventoryTransactionMaster { VoucherType = "Sales POS", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7199" }.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
+
+                // A return inside POS brings its item back and is found as a credit note by its number (btnLoadSRAmount).
+                long ret = Bill("Sales Return", "7103", cash, sales, 0, (salt, 1, 10));
+                Assert.Equal(-2.0, SalesInvoiceTests.Stock(salt));   // 3 sold, 1 back
+                DataRow note = new InventoryTransactionMaster { VoucherType = "Sales Return", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7103" }
+                    .LoadInvTransactionMasterByVouchNo(false, 0).Tables[0].Rows[0];
+                Assert.Equal((ret, false, 10.0), (Convert.ToInt64(note["InvTransMasterID"]), Convert.ToBoolean(note["IsCancel"]), Convert.ToDouble(note["NetAmount"])));
             }
         }
 

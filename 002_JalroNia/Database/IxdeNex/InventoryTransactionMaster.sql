@@ -213,6 +213,7 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.CashReceived AS ROUNDEDOFFAMOUNT, M.SRAmount AS LOYALTYPOINTS, M.GatePassNo AS PrivilageCardDetails,
     M.BankAmt AS REMVCARDOTPPTS, M.PrivilageCardId AS REMVCARDMASTERID, M.PrivilageAddAMount AS ADDOTPPTS,
     M.PrivilageRedeem AS REMVOTPPTS, M.PrivilageRedeem AS TOTALREMVOTPPTS, M.CouponAmt AS TOTALCOUPONDISCOUNT, M.CUSTOMER_TYPE,
+    M.InvTransactionMasterID AS InvTransMasterID, CAST(CASE WHEN ISNULL(M.Status, '') = 'D' THEN 1 ELSE 0 END AS BIT) AS IsCancel,
     M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
     M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
