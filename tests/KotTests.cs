@@ -122,12 +122,16 @@ namespace JalroNia.Tests
                 var delivery = new InventoryTransactionMaster
                 {
                     VoucherType = "Sales Order", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "2", TransactionDate = DateTime.Today,
-                    InOut = "Home Delivery", Address4 = "9990001", AdjustmentAmount = 15, LedgerID = 1, PartyName = "Ravi", GrandTotal = 55, IsInvoiced = false,
+                    InOut = "Home Delivery", TableID = 0, SeatNumber = "1", Address4 = "9990001", AdjustmentAmount = 15, LedgerID = 1, PartyName = "Ravi", GrandTotal = 55, IsInvoiced = false,
                     FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID
                 };
                 delivery.OrderDate = delivery.QuotationDate = delivery.DueDate = delivery.DeliveryDate = delivery.PurchaseInvoiceDate = delivery.DespatchDate = DateTime.Today;
                 Assert.True(delivery.SaveMaster() > 0);
                 Assert.Equal((15.0, 0.0), (ZenbeVia.General.GetLastChargedDeliveryCharge("9990001"), ZenbeVia.General.GetLastChargedDeliveryCharge("9990002")));
+
+                // The order lookup lists both with their table, waiter and service.
+                var looked = new InventoryTransactionMaster().SelectOrderedAndPrintedTables(DateTime.Today).Tables[0].Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "T1|Biju|Dine In", "||Home Delivery" }, looked.Select(r => r["Table_Number"] + "|" + r["Waiter_Name"] + "|" + r["In_Out"]));
 
                 // The settlement (F9): the order waits in frmSettlement's list; choosing it hands its number to the screen.
                 ZenbeVia.General.SoftwareDate = DateTime.Today;

@@ -279,3 +279,23 @@ BEGIN
     WHERE D.BranchID = @branchid AND G.GroupName = @Head ORDER BY D.Description
 END
 GO
+-- The order lookup's list (frmOrderLookup2 through InventoryTransactionMaster.SelectOrderedAndPrintedTables): the day's
+-- orders not yet billed, with their table, seat, token, waiter, service type and counter.
+CREATE PROCEDURE Sp_SelectOrderedAndPrintedTablesByTransactionDate
+    @PBranchID BIGINT, @PTransactionDate DATETIME, @PRoom NVARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, M.VoucherNumber AS Bill_Number, M.VoucherType AS Voucher_Type, M.GrandTotal AS Grand_Total,
+        ISNULL(M.InOut, '') AS In_Out, ISNULL(M.Address4, '') AS Mobile_Number, M.PartyName AS Party_Name,
+        ISNULL(M.TableID, 0) AS Table_ID, ISNULL(T.TableNo, '') AS Table_Number, ISNULL(M.SeatNumber, '') AS SEat,
+        ISNULL(M.TokenNumber, '') AS Token_Number, ISNULL(E.EmployeeName, '') AS Waiter_Name, ISNULL(M.CounterID, 0) AS Counter_ID
+    FROM tb_InvTransactionMaster M
+    LEFT JOIN SittingTables T ON T.TableID = M.TableID
+    LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
+    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
+      AND (ISNULL(@PRoom, '') = '' OR T.Location = @PRoom)
+    ORDER BY M.InvTransactionMasterID
+END
+GO
