@@ -19,6 +19,14 @@ namespace JalroNia.Tests
             return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(LedgerID) FROM Ledgers"));
         }
 
+        // The item's own batch (the line names both).
+        static long Batch(long product)
+        {
+            object batch = ZenbeVia.DB.ExecuteScalar("SELECT MIN(ProductBatchID) FROM Master_ProductBatch WHERE ProductID = " + product);
+            if (batch != null && batch != DBNull.Value) return Convert.ToInt64(batch);
+            return Insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID) VALUES (" + product + ", 1, 1)", "Master_ProductBatch", "ProductBatchID");
+        }
+
         // frmPOSGlobal.Save: SaveInvTranMaster, SaveInvTransDetails, then (not for an order) SaveAccMaster and the
         // single entries of SavePartyAccountDetails_Single_Entry (sales credited, the cash party debited).
         internal static long Bill(string type, string number, long party, long sales, double cash, params (long product, double qty, double rate)[] lines)
@@ -38,7 +46,7 @@ namespace JalroNia.Tests
             var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
             foreach (var l in lines)
             {
-                d.ProductID = d.ProductBatchID = l.product; d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.ProductID = l.product; d.ProductBatchID = Batch(l.product); d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
                 Assert.True(d.SaveDetails() > 0);
             }
