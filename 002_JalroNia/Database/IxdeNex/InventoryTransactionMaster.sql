@@ -534,3 +534,25 @@ BEGIN
     ORDER BY D.InvTransDetailID
 END
 GO
+-- frmNonInvoicedGoodsDelivery: the branch's goods deliveries of the period with a line not yet taken into an invoice.
+-- The form writes its total row's text into [Vch Prefix] and a currency text into [AMOUNT], so both are text columns
+-- (of a table, so that they are text even when no delivery is listed).
+CREATE PROCEDURE POS_SelectNonInvoicedGoodsDelivery @BRANCHID BIGINT, @FROMDATE DATETIME, @TODATE DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #GD (MASTERID BIGINT, FINANCIALYEARID INT, [Vch Type] NVARCHAR(50), VoucherForm NVARCHAR(50),
+        [Vch Prefix] NVARCHAR(20), [Vch No] NVARCHAR(50), [DATE] DATETIME, [PARTY] NVARCHAR(200), [AMOUNT] NVARCHAR(30))
+    INSERT INTO #GD (MASTERID, FINANCIALYEARID, [Vch Type], VoucherForm, [Vch Prefix], [Vch No], [DATE], [PARTY], [AMOUNT])
+    SELECT M.InvTransactionMasterID, M.FinancialYearID, M.VoucherType, M.VoucherForm, ISNULL(M.VoucherPrefix, ''),
+        M.VoucherNumber, M.TransactionDate, M.PartyName, CONVERT(NVARCHAR(30), M.GrandTotal)
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.VoucherType = 'GoodsDelivery' AND ISNULL(M.IsInvoiced, 0) = 0
+      AND ISNULL(M.Status, '') <> 'D' AND M.TransactionDate >= @FROMDATE AND M.TransactionDate <= @TODATE
+      AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID
+                  AND ISNULL(D.AdjQty, 0) < D.Quantity)
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+    SELECT MASTERID, FINANCIALYEARID, [Vch Type], VoucherForm, [Vch Prefix], [Vch No], [DATE], [PARTY], [AMOUNT] FROM #GD
+    DROP TABLE #GD
+END
+GO
