@@ -2,3 +2,7 @@
 -- "Auto" and "Local Backup" when they open, and stop their opening where it is missing).
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'BackupOption', '')
 GO
+-- The cash ledger of the template's ledgers (Ledgers 1), which Settings.LoadAllSettings reads into
+-- AccountsSettings.DefaultCashLedgerID (the cash book and the cash voucher screens take it).
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'DEFAULT_CASH_ACC_LEDGER_ID', '1')
+GO

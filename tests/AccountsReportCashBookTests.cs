@@ -1,0 +1,56 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The cash book, from its options dialog as the report's Options button opens it: the default cash ledger's vouchers
+    // in each branch, one row a voucher with the running balance (credits less debits) after the opening row.
+    public class AccountsReportCashBookTests
+    {
+        [Fact]
+        public void TheCashBookListsTheCashVouchersWithTheirRunningBalance()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 0;
+                ZenbeVia.Settings.LoadAllSettings(); // the template names the cash ledger
+                Assert.Equal(1, ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);
+                long rent = AccountsReportPaymentTests.Ledger("Acc CB Rent", 8), customer = AccountsReportPaymentTests.Ledger("Acc CB Customer", 12);
+                DateTime day = new DateTime(2024, 2, 10);
+                AccountsReportPaymentTests.Voucher("Receipt", 901, day, 1, customer, 800);
+                AccountsReportPaymentTests.Voucher("Payment", 901, day.AddDays(1), rent, 1, 250);
+                AccountsReportPaymentTests.Voucher("Payment", 902, day.AddDays(40), rent, 1, 60); // after the period
+
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmCashBookSummaryDlg();
+                    dialog.Show();
+                    dialog.dtpFrom.Value = day.AddDays(-5);
+                    dialog.dtpTo.Value = day.AddDays(5);
+                    AccountsMasterTests.Get<CheckBox>(dialog, "chkIncludeOB").Checked = true;
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var book = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var rows = ((DataTable)AccountsMasterTests.Get<DataGridView>(book, "dgvReport").DataSource).Rows.Cast<DataRow>()
+                            .Where(r => "" + r["Branch"] == "" + ZenbeVia.DB.ExecuteScalar("SELECT BranchName FROM Branch WHERE BranchID = 1")).ToList();
+                        double opening = ZenbeVia.General.Val(rows[0]["Balance"]);
+                        Assert.Equal("Opening Balance", rows[0]["Narration"]);
+                        Assert.Equal(new[] { "Acc CB Customer|800|0|-800", "Acc CB Rent|0|250|-550" }, rows.Skip(1).Select(r => r["Reference"] + "|" + ZenbeVia.General.Val(r["Debit"])
+                            + "|" + ZenbeVia.General.Val(r["Credit"]) + "|" + (ZenbeVia.General.Val(r["Balance"]) - opening)));
+                        book.Close();
+                    }
+                });
+            }
+        }
+    }
+}
