@@ -259,6 +259,7 @@ namespace JalroNia.Accounts.GridviewReports
             dgvReport.Columns[6].Visible = false;
 
             dgvReport.Columns[4].HeaderText = "";
+            dgvReport.Columns[4].MinimumWidth = 2;
             dgvReport.Columns[4].Width = 2;
 
             dgvReport.Columns[2].HeaderText = "Particulars";
