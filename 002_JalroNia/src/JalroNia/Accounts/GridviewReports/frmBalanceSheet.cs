@@ -205,6 +205,7 @@ namespace JalroNia.Accounts.GridviewReports
             dgvReport.Columns[6].Visible = false;
             // Column 4 is a 2 px blank separator between the two sides.
             dgvReport.Columns[4].HeaderText = "";
+            dgvReport.Columns[4].MinimumWidth = 2;
             dgvReport.Columns[4].Width = 2;
            
             
