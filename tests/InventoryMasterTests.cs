@@ -15,10 +15,8 @@ namespace JalroNia.Tests
     {
         static List<string> SaveThree(Func<Form> open, string nameBox, string[] names, Action<Form> fill = null)
         {
-            var messages = new List<string>();
-            FormTests.OnUiThread(() =>
+            var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
             {
-                messages = InventoryMasterProductTests.CloseMessageBoxes();
                 foreach (string name in names)
                 {
                     Form form = open();
@@ -157,10 +155,8 @@ namespace JalroNia.Tests
                 }
                 string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
                     .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmHoldItems();
                     form.Show();
                     var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
@@ -203,10 +199,8 @@ namespace JalroNia.Tests
                     Assert.True(item.SaveProducts() > 0);
                     barcodes.Add(item.AutoBarcode.ToString());
                 }
-                var messages = new List<string>();
-                FormTests.OnUiThread(() =>
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.Inventory.Masters.frmPOSFastMovingItems();
                     form.Show();
                     foreach (var (barcode, order) in new[] { (barcodes[1], "2"), ("no such", "3"), (barcodes[0], "1") })
@@ -221,6 +215,95 @@ namespace JalroNia.Tests
                 Assert.Contains("The product could not be saved||", messages);
                 Assert.Equal(new[] { "1 COLA", "2 SODA" }, new IxdeNex.Masters.Products().SelectFastMoovingKeyboardProducts("A").Tables[0].Rows
                     .Cast<DataRow>().Select(r => r["ButtonSlot"] + " " + r["ButtonText"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Schemes on an item (frmSchemes): the form numbers each new scheme; a second scheme of the same name is refused.
+        [Fact]
+        public void SchemesAreSavedOnAnItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(57);
+                Assert.True(new IxdeNex.Masters.Products { ProductName = "BISCUIT", BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+            }
+            Check(57, () => new JalroNia.Inventory.Masters.frmSchemes(), "txtSchemeName", new[] { "Diwali", "Eid", "Diwali" },
+                () => new IxdeNex.Masters.Schems().LoadScheme(), "SchemeName", "Insertion Failed!!!",
+                f =>
+                {
+                    InventoryMasterProductTests.Field<ComboBox>(f, "cbProduct").SelectedIndex = 0;
+                    // The form reads its dd/MM/yyyy pickers back through the en-US culture that Program sets: a period
+                    // within the first twelve days of a month is read (day and month swapped) where a later day fails.
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpFromDate").Value = new DateTime(2026, 1, 1);
+                    InventoryMasterProductTests.Field<DateTimePicker>(f, "dtpToDate").Value = new DateTime(2026, 12, 12);
+                });
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.General.BRANCHID = 57;
+                DataTable schemes = new IxdeNex.Masters.Schems().LoadScheme().Tables[0];
+                Assert.Equal(new[] { "BISCUIT", "BISCUIT" }, schemes.Rows.Cast<DataRow>().Select(r => r["ItemName"].ToString()));
+                Assert.Equal(2, schemes.Rows.Cast<DataRow>().Select(r => r["SchemeCode"]).Distinct().Count());
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // A route given to a salesman (an employee) on a day (frmSalesManRoute); the same route again is refused.
+        [Fact]
+        public void SalesmenAreGivenRoutes()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(58);
+                Assert.True(new IxdeNex.Masters.SalesRoutes { RouteName = "Harbour", isActive = true }.save() > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (58, 'S58', 'Ravi')");
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmSalesManRoute();
+                        form.Show();
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbSalesMan").SelectedIndex = 0;
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbSalesRoute").SelectedIndex = 0;
+                        InventoryMasterProductTests.Field<CheckedListBox>(form, "chlSDay").SetItemChecked(1, true);
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").Enabled = true;
+                        InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                        FormTests.Pump();
+                        if (!form.IsDisposed) form.Close();
+                    }
+                });
+                Assert.Contains(messages, m => m.Contains("Same Sales Route Can Not Be Added Again"));
+                DataRow route = new IxdeNex.Masters.SalesmanRote().LoadSalesManRoutes().Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Ravi|Harbour", route["SalesMan"] + "|" + route["RouteName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // An employee put at a warehouse (frmWarehousesAndEmployees) once; the same pair again is not added; Load lists it.
+        [Fact]
+        public void EmployeesArePutAtWarehouses()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(59);
+                Assert.True(new IxdeNex.Masters.Warehouse { WarehouseName = "Cold room" }.Save() > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (59, 'S59', 'Meena')");
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmWarehousesAndEmployees();
+                    form.Show();
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbEmployees").SelectedIndex = 0;
+                    var warehouses = InventoryMasterProductTests.Field<ComboBox>(form, "cbWarehouses");
+                    warehouses.SelectedIndex = warehouses.FindStringExact("Cold room");
+                    MethodInfo add = form.GetType().GetMethod("btnAdd_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    add.Invoke(form, new object[] { null, EventArgs.Empty });
+                    form.GetType().GetMethod("btnLoad_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvWarehousesAndEmployees");
+                    Assert.Equal("Meena|Cold room|", grid.Rows[0].Cells[0].Value + "|" + grid.Rows[0].Cells[1].Value + "|" + grid.Rows[1].Cells[0].Value);
+                    form.Close();
+                });
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -364,6 +364,7 @@ GO
 -- The item lookups of the transaction forms (by name or code, by barcode or item code, by warehouse): one row a batch
 -- (a unit of a batch when the lookup is by a unit's barcode) with what the forms put on the line. A lookup without a
 -- search text lists every item of the branch.
+-- The POS scan (frmPOSGlobal.LoadProductDetailsByAutoBarcode) filters the same rows under its names (BatchId, newbarcode, ...).
 CREATE PROCEDURE SP_ERP_Products_SEL
     @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
     @IncludeSearchItemAlias_ItemName2 BIT = 0, @Barcode NVARCHAR(100) = NULL, @PCode NVARCHAR(100) = NULL,
@@ -386,6 +387,9 @@ BEGIN
         ISNULL(B.MRP, 0) AS MRP, ISNULL(B.MinSalePrice, 0) AS MinSalePrice, B.Location, ISNULL(P.IsWeighingScale, 0) AS IsWhiging,
         P.TaxCategoryID, T.TaxCategoryName AS TaxCategory, T.TaxCategoryName AS GSTCategory, ISNULL(T.SVatPerc, 0) AS GSTPercentage,
         ISNULL(T.SVatPerc, 0) AS SVatPerc, ISNULL(T.PVatPerc, 0) AS PVatPerc, B.Specification AS Features, B.BrandID,
+        B.ProductBatchID AS BatchId, P.ProductID AS SalesProductId, ISNULL(B.MannualBarcode, '') AS newbarcode,
+        ISNULL(B.BatchNo, '') AS BatchNoNonBarCoded, ISNULL(B.ExpiryDate, '2099-12-31') AS ExpDate,
+        ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale,
         CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty
@@ -439,5 +443,46 @@ BEGIN
         LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
     WHERE P.BranchID = @BranchID
     ORDER BY P.ProductName
+END
+GO
+-- A batch's stock in each warehouse of the branch (the inventory lines' stock in less out).
+CREATE PROCEDURE Sp_P_T_POS_GetProductStockWarehouseWise
+    @BranchID INT = 1, @ProductBatchID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT W.WarehouseID, W.WarehouseName, B.ProductID, B.ProductID AS PRODUCTID, '' AS warehouseinternalcode, 0 AS WarehouseLocationID,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND D.WareHouseID = W.WarehouseID), 0) AS Stock
+    FROM WareHouses W JOIN Master_ProductBatch B ON B.ProductBatchID = @ProductBatchID
+    WHERE W.BranchID = @BranchID OR W.isCommon = 1
+    ORDER BY W.WarehouseID
+END
+GO
+-- An item's batches for the sales line's batch choice: price, expiry, the basic unit and the stock in @WarehouseID
+-- (0: every warehouse); an item is no fixed asset here.
+CREATE PROCEDURE Sp_P_T_POS_GetProductsBatches
+    @ProductID INT = 0, @BranchID INT = 1, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.ProductBatchID, B.ProductID, ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNo, B.AutoBarcode,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.ExpiryDate,
+        ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.MRP, 0) AS MRP,
+        P.BasicUnitID AS FirstUnitID, CAST(0 AS BIT) AS IsFixedAsset,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
+    ORDER BY B.ExpiryDate, B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductBatchSearchDetails
+    @ProductID INT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Sp_P_T_POS_GetProductsBatches @ProductID, @BranchID, 0
 END
 GO

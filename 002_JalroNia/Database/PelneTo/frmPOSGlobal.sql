@@ -1,0 +1,102 @@
+-- The POS screens (PelneTo.frmPOSGlobal, frmPOS, frmPOSInventory): a sales order, or a credit note redeemed in the
+-- bill, marked invoiced once the bill that takes it is saved (its number is then refused as already settled).
+CREATE PROCEDURE SpSetSalesOrderInvoiced
+    @InvTransactionMasterID BIGINT, @InvDestinationTransactionMasterId BIGINT
+AS
+BEGIN
+    -- frmPOSGlobal.Save passes the branch as @InvTransactionMasterID and the order as the destination.
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = 1
+    WHERE BranchID = @InvTransactionMasterID AND InvTransactionMasterID = @InvDestinationTransactionMasterId
+END
+GO
+CREATE PROCEDURE SET_SO_INVOICED
+    @BranchId BIGINT, @TransType BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = 1 WHERE BranchID = @BranchId AND InvTransactionMasterID = @TransType
+END
+GO
+CREATE PROCEDURE spSALES_ORDER_SET_SO_INVOICED
+    @BRANCHID BIGINT, @TRANSMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SET_SO_INVOICED @BranchId = @BRANCHID, @TransType = @TRANSMASTERID
+END
+GO
+CREATE PROCEDURE PROC_SetFlagSOInvoiced
+    @FLG_BRANCH_ID BIGINT, @FLG_INVTRANSMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SET_SO_INVOICED @BranchId = @FLG_BRANCH_ID, @TransType = @FLG_INVTRANSMASTERID
+END
+GO
+CREATE PROCEDURE PROC_SetFlagCreditNoteInvoiced
+    @FLG_BRANCH_ID BIGINT, @FLG_PURTRANSMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SET_SO_INVOICED @BranchId = @FLG_BRANCH_ID, @TransType = @FLG_PURTRANSMASTERID
+END
+GO
+-- The party code box (frmPOSGlobal.txtLedCode): the party of the branch by its code, with its address and mobile.
+CREATE PROCEDURE POSI_GetPartyDetailsFromPartyCode
+    @BranchID BIGINT, @LedCode NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.LedgerID AS LedID, P.PartyName AS LedName, ISNULL(P.Address1, '') AS Address, ISNULL(P.MobilePhone, '') AS MobileNo
+    FROM Parties P WHERE (P.BranchID = @BranchID OR P.IsCommon = 1) AND P.PartyCode = @LedCode AND ISNULL(P.IsActive, 1) = 1
+END
+GO
+-- The item lookup panel (frmPOSGlobal.btnItemlookup): the branch's items (the product first, searched by name), all of
+-- them or those without a barcode of their own; then an item's batches, the code first, which the barcode box takes.
+CREATE VIEW vw_POSLookupItems AS
+SELECT P.ProductID, P.BranchID, P.ProductName, P.ProductCode, MIN(ISNULL(B.StdSalesPrice, 0)) AS Rate,
+    MAX(CASE WHEN ISNULL(B.MannualBarcode, '') <> '' THEN 1 ELSE 0 END) AS HasBarcode,
+    (SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D WHERE D.ProductID = P.ProductID) AS Stock
+FROM Master_Products P INNER JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+WHERE P.IsActive = 1
+GROUP BY P.ProductID, P.BranchID, P.ProductName, P.ProductCode
+GO
+CREATE PROCEDURE POS_LoadProductsForbilling
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName, ProductCode, Rate, Stock FROM vw_POSLookupItems WHERE BranchID = @BranchID ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE POS_loadNonBarCodeItems
+    @brancid BIGINT, @Ischecked BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC POS_LoadProductsForbilling @BranchID = @brancid
+END
+GO
+CREATE PROCEDURE POS_loadNonBarCodeItemsWithNoBarcode
+    @brancid BIGINT, @Ischecked BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName, ProductCode, Rate, Stock FROM vw_POSLookupItems WHERE BranchID = @brancid AND HasBarcode = 0
+    ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE CSP_RPT_ITEMWISESTOCKBATCH
+    @BRANCHID BIGINT, @PRODUCTID BIGINT, @WAREHOUSEID BIGINT = 0, @PARAM NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode, B.BatchNo, B.ExpiryDate,
+        ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.MRP, 0) AS MRP, B.ProductBatchID,
+        (SELECT ISNULL(SUM(D.StockIn - D.StockOut), 0) FROM tb_InvTransactionDetails D WHERE D.ProductBatchID = B.ProductBatchID
+            AND (ISNULL(@WAREHOUSEID, 0) = 0 OR D.WareHouseID = @WAREHOUSEID)) AS Stock
+    FROM Master_ProductBatch B WHERE B.ProductID = @PRODUCTID AND B.BranchID = @BRANCHID
+    ORDER BY B.ProductBatchID
+END
+GO
