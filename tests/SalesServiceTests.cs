@@ -1,0 +1,59 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // A service job card entered in frmServiceTransaction (menu Service): refused without the mandatory fields, saved with
+    // the next job number, then loaded back by its number on the service tab.
+    public class SalesServiceTests
+    {
+        [Fact]
+        public void AServiceJobIsSavedUnderItsNumberAndLoadedBack()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var (from, to, type) = (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE);
+                ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddDays(-1);
+                ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddDays(1);
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.USERTYPECODE = "001";   // the administrator, whom the rights checks grant everything
+                foreach (var (name, price) in new[] { ("Screen fix SVC", 250.0), ("Battery SVC", 90.0) })
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ItemType) VALUES (1, '" + name + "', '" + name + "', 'SERVICE')");
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice) SELECT MAX(ProductID), 1, 1, " + price + " FROM Master_Products");
+                }
+                var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                form.Show();
+                FormTests.Pump();
+                T C<T>(string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+                string job = C<TextBox>("txtJobNo").Text;
+                Assert.True(long.Parse(job) > 0);
+                C<CheckBox>("chkOrderPrint").Checked = false;
+                C<ComboBox>("cbService").Text = "Screen fix SVC";
+                C<TextBox>("txtCustomerName").Text = "Asha SVC";
+                C<TextBox>("txtSerialNo").Text = "SN-77";
+                C<TextBox>("txtComplaints").Text = "Cracked screen";
+                StockTests.Answered(C<Button>("btnSaveOrder").PerformClick);   // no mobile: refused
+                Assert.Equal(job, C<TextBox>("txtJobNo").Text);
+
+                C<TextBox>("txtMobile").Text = "5550177";
+                StockTests.Answered(C<Button>("btnSaveOrder").PerformClick);
+                Assert.Equal((long.Parse(job) + 1).ToString(), C<TextBox>("txtJobNo").Text);
+
+                // Read back on the service tab (the job card tab's own load sets its date pickers' Text, which Mono's
+                // DateTimePicker parses only in its display format).
+                C<TextBox>("txtJobNoService").Text = job;
+                typeof(JalroNia.Inventory.Transactions.frmServiceTransaction).GetMethod("LoadServiceDetails",
+                    System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null);
+                Assert.Equal(("SN-77", "Cracked screen", "Screen fix SVC"), (C<TextBox>("txtSerialNoServices").Text,
+                    C<TextBox>("txtComplaintsServices").Text, C<ComboBox>("cbServiceServices").Text));
+                form.Close();
+                (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE) = (from, to, type);
+            });
+        }
+    }
+}
