@@ -213,7 +213,7 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.CashReceived AS ROUNDEDOFFAMOUNT, M.SRAmount AS LOYALTYPOINTS, M.GatePassNo AS PrivilageCardDetails,
     M.BankAmt AS REMVCARDOTPPTS, M.PrivilageCardId AS REMVCARDMASTERID, M.PrivilageAddAMount AS ADDOTPPTS,
     M.PrivilageRedeem AS REMVOTPPTS, M.PrivilageRedeem AS TOTALREMVOTPPTS, M.CouponAmt AS TOTALCOUPONDISCOUNT, M.CUSTOMER_TYPE,
-    M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
+    M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.FromWarehouseID AS FromGoDownID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
     M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
     M.AdvanceAmt AS SOAdvanceAmount, CAST(0 AS FLOAT) AS SOOnlineCardAmount, M.GrandTotal AS TotalAmount,
@@ -554,5 +554,17 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
     SELECT MASTERID, FINANCIALYEARID, [Vch Type], VoucherForm, [Vch Prefix], [Vch No], [DATE], [PARTY], [AMOUNT] FROM #GD
     DROP TABLE #GD
+END
+GO
+-- frmsSalesToDamage: the vouchers already made against an item load request, which they name by its number
+-- (DeliveryNoteNumber); the request itself is not one of them.
+CREATE PROCEDURE SELECTINVTRANSMASTERSBYVOUCHERNO_SP @VOUCHERNO NVARCHAR(50), @BRANCHID BIGINT, @VOUCHERTYPE NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, M.VoucherType, M.VoucherPrefix, M.VoucherNumber, M.TransactionDate
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.DeliveryNoteNumber = @VOUCHERNO AND M.VoucherType <> @VOUCHERTYPE
+      AND ISNULL(M.Status, '') <> 'D'
 END
 GO

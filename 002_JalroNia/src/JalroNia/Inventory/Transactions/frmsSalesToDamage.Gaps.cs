@@ -31,7 +31,8 @@ namespace JalroNia.Inventory.Transactions
         }
 
         private const string DamageOut = "DamageOut";
-        private const string VOUCHERITEMLOADREQUESTS = "VOUCHERITEMLOADREQUESTS";
+        /// <summary>The item load requests, as frmVANItemLoadRequest saves them.</summary>
+        private const string VOUCHERITEMLOADREQUESTS = "StockTransferIn";
         /// <summary>Start value of the imported stock and purchase price.</summary>
         private const string DefaultNOLora = "0";
         /// <summary>Status of an accepted transaction (the status this form saves through AcceptOrRejectTransactions).</summary>
