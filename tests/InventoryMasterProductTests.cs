@@ -34,21 +34,24 @@ namespace JalroNia.Tests
             return texts;
         }
 
-        // Message boxes are closed as they appear on the calling UI thread; their texts are kept. The timer stops once
-        // that thread has no form open.
+        // Message boxes are closed as they appear on the calling UI thread; their texts are kept. Mono fires a form timer
+        // on whichever thread pumps messages, so the timer stops as soon as it fires anywhere but on the thread that made
+        // it, or once that thread has no form open: a later test's boxes are not taken.
         internal static List<string> CloseMessageBoxes()
         {
             var texts = new List<string>();
+            var owner = System.Threading.Thread.CurrentThread;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                if (System.Threading.Thread.CurrentThread != owner) { timer.Stop(); timer.Dispose(); return; }
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name.Contains("MessageBox")).ToList())
                 {
                     texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
                     f.Close();
                 }
-                if (Application.OpenForms.Count == 0) { timer.Stop(); timer.Dispose(); }
+                if (Application.OpenForms.Cast<Form>().All(f => f.InvokeRequired)) { timer.Stop(); timer.Dispose(); }
             };
             timer.Start();
             return texts;

@@ -19,6 +19,14 @@ namespace JalroNia.Tests
             return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(LedgerID) FROM Ledgers"));
         }
 
+        // The item's own batch (the line names both).
+        static long Batch(long product)
+        {
+            object batch = ZenbeVia.DB.ExecuteScalar("SELECT MIN(ProductBatchID) FROM Master_ProductBatch WHERE ProductID = " + product);
+            if (batch != null && batch != DBNull.Value) return Convert.ToInt64(batch);
+            return Insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID) VALUES (" + product + ", 1, 1)", "Master_ProductBatch", "ProductBatchID");
+        }
+
         // frmPOSGlobal.Save: SaveInvTranMaster, SaveInvTransDetails, then (not for an order) SaveAccMaster and the
         // single entries of SavePartyAccountDetails_Single_Entry (sales credited, the cash party debited).
         internal static long Bill(string type, string number, long party, long sales, double cash, params (long product, double qty, double rate)[] lines)
@@ -38,7 +46,7 @@ namespace JalroNia.Tests
             var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
             foreach (var l in lines)
             {
-                d.ProductID = d.ProductBatchID = l.product; d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.ProductID = l.product; d.ProductBatchID = Batch(l.product); d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
                 Assert.True(d.SaveDetails() > 0);
             }
@@ -53,8 +61,9 @@ namespace JalroNia.Tests
             long accId = acc.Save();
             Assert.True(accId > 0);
             var td = new AccTransactionDetails { AccTransactionMasterID = accId, CurrencyID = 1, ExchangeRate = 1, isDisplay = true, Narration = "" };
-            Assert.True(td.Save_SingleEntry(sales, party, 0, total) > 0);
-            Assert.True(td.Save_SingleEntry(party, sales, total, 0) > 0);
+            double sign = type == "Sales Return" ? -1 : 1;   // a return mirrors every side
+            Assert.True(td.Save_SingleEntry(sales, party, Math.Max(0, -sign * total), Math.Max(0, sign * total)) > 0);
+            Assert.True(td.Save_SingleEntry(party, sales, Math.Max(0, sign * total), Math.Max(0, -sign * total)) > 0);
             return master;
         }
 
@@ -127,12 +136,19 @@ namespace JalroNia.Tests
                 head = prev.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
                 Assert.Equal((bill, "7102", 120.0), (Convert.ToInt64(head["INVTRANSACTIONMASTERID"]), head["SERIALNUMBER"].ToString(), Convert.ToDouble(head["GRANDTOTAL"])));
                 Assert.Empty(new InventoryTransactionMaster { VoucherType = "Sales POS", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7199" }.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
+
+                // A return inside POS brings its item back and is found as a credit note by its number (btnLoadSRAmount).
+                long ret = Bill("Sales Return", "7103", cash, sales, 0, (salt, 1, 10));
+                Assert.Equal(-2.0, SalesInvoiceTests.Stock(salt));   // 3 sold, 1 back
+                DataRow note = new InventoryTransactionMaster { VoucherType = "Sales Return", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7103" }
+                    .LoadInvTransactionMasterByVouchNo(false, 0).Tables[0].Rows[0];
+                Assert.Equal((ret, false, 10.0), (Convert.ToInt64(note["InvTransMasterID"]), Convert.ToBoolean(note["IsCancel"]), Convert.ToDouble(note["NetAmount"])));
             }
         }
 
         // The barcode box (frmPOSGlobal.LoadProductDetailsByAutoBarcode): the item looked up by its code through
         // Products.GetProductsForSalesTransactionsByCode and picked by the screen's filters, in their order; a wrong
-        // code runs through every filter and finds nothing.
+        // code runs through every filter and finds nothing; the item lookup panel's batch hands its code to the box.
         [Fact]
         public void ScannedBarcodesFindTheirItemsAndAWrongOneNothing()
         {
@@ -163,6 +179,11 @@ namespace JalroNia.Tests
                 Assert.Equal(("Bread POS", 45.0), (bread.Rows[0]["ProductName"].ToString(), ZenbeVia.General.Val(bread.Rows[0]["Rate"].ToString())));
                 Assert.True(Convert.ToDateTime(milk.Rows[0]["ExpDate"].ToString()) > DateTime.Today);
                 Assert.Empty(scan("899999").Rows);
+                // The item lookup panel lists the items; an item's batch row gives the code the barcode box then takes.
+                DataTable items = ZenbeVia.DB.ExecuteQuery_SP("POS_LoadProductsForbilling", new object[,] { { "@BranchID", 1 } }).Tables[0];
+                DataRow bread2 = items.Rows.Cast<DataRow>().Single(r => r["ProductName"].ToString() == "Bread POS");
+                object[,] batches = { { "@BRANCHID", 1 }, { "@PRODUCTID", bread2[0] }, { "@WAREHOUSEID", 0 }, { "@PARAM", "" } };
+                Assert.Equal("Bread POS", scan(ZenbeVia.DB.ExecuteQuery_SP("CSP_RPT_ITEMWISESTOCKBATCH", batches).Tables[0].Rows[0][0].ToString()).Rows[0]["ProductName"]);
             }
         }
 

@@ -207,5 +207,127 @@ namespace JalroNia.Tests
                 });
             }
         }
+    
+        // Company Details (frmCompanyDetails): the company shown, a save with its name cleared refused. (A save with a name
+        // asks for the state, whose list, GeneralStates, the template does not hold.)
+        [Fact]
+        public void TheCompanyDetailsAreShownAndAnEmptyNameRefused()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmCompanyDetails();
+                    form.Show();
+                    Assert.Equal("My Company", Field<TextBox>(form, "txtCompanyName").Text);
+                    Field<TextBox>(form, "txtCompanyName").Text = "";
+                    Click(form, "btnSave_Click");
+                    FormTests.Pump();
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Cannot update"));
+                Assert.Equal("My Company", ZenbeVia.DB.ExecuteScalar("SELECT CompanyName FROM Company WHERE id = 1"));
+            }
+        }
+    
+        // System > Message Template > SMS Template: two templates saved (a name used twice refused), one changed.
+        [Fact]
+        public void SmsTemplatesAreSavedAndChanged()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmSMSTemplate();
+                    form.Show();
+                    foreach (var (name, text) in new[] { ("Bill 28", "Bill [@BILL_NO] of [@BILL_AMT]"), ("Points 28", "[@PREV_POINTBAL] points"), ("Bill 28", "again") })
+                    {
+                        Click(form, "btnNew_Click");
+                        Field<TextBox>(form, "txtTemplateName").Text = name;
+                        Field<TextBox>(form, "txtTemplateMessage").Text = text;
+                        Click(form, "btnSave_Click");
+                    }
+                    var grid = Field<DataGridView>(form, "dgvTemplates");
+                    Assert.Equal(new[] { "Bill 28", "Points 28" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["TemplateName"].Value));
+                    grid.CurrentCell = grid.Rows[1].Cells["TemplateName"];
+                    Assert.Equal("[@PREV_POINTBAL] points", Field<TextBox>(form, "txtTemplateMessage").Text);
+                    Field<TextBox>(form, "txtTemplateMessage").Text = "You have [@PREV_POINTBAL] points";
+                    Click(form, "btnSave_Click");
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.StartsWith("Not saved"));
+                Assert.Equal("You have [@PREV_POINTBAL] points", new JalroNia.General.Classes.SMSTemplate().LoadMesseges("Points 28").Tables[0].Rows[0]["TemplateMessage"]);
+            }
+        }
+    
+        // System > Counter Setting: this system, signed in to the branch, set to a counter (the counter the login's
+        // counter step finds for it); a save with no system chosen refused.
+        [Fact]
+        public void ASystemIsSetToACounter()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.General.SYSTEMCODE = "SYS-28";
+                ZenbeVia.General.SaveSystemLoggedDetails();
+                Assert.True(new JalroNia.General.Classes.Counter { CounterName = "Till 28" }.Save() > 0);
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmCounterSetting();
+                    form.Show();
+                    var grid = Field<DataGridView>(form, "dgvNodeDetails");
+                    Assert.Equal("SYS-28", grid.Rows[0].Cells["SystemCode"].Value);
+                    Click(form, "clearButton1_Click");
+                    Click(form, "btnSave_Click");
+                    grid.CurrentCell = grid.Rows[0].Cells["PCName"];
+                    form.GetType().GetMethod("dgvNodeDetails_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, 0) });
+                    var counter = Field<ComboBox>(form, "cbCounter");
+                    counter.SelectedIndex = counter.FindStringExact("Till 28");
+                    Click(form, "btnSave_Click");
+                    Assert.Equal("Till 28", Field<DataGridView>(form, "dgvNodeDetails").Rows[0].Cells["Counter"].Value);
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.StartsWith("Error"));
+                Assert.Equal("Till 28", ZenbeVia.DB.ExecuteScalar("SELECT CounterName FROM Counters WHERE SystemCode = 'SYS-28'"));
+            }
+        }
+    
+        // System > Page Setup (frmHeaderFooter): the branch's report headers and footers saved, shown again when the screen
+        // opens, and read by the reports (ZenbeVia.HeaderFooter).
+        [Fact]
+        public void PageHeadersAndFootersAreSavedAndShownAgain()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                FormTests.OnUiThread(() =>
+                {
+                    InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.frmHeaderFooter();
+                    form.Show();
+                    Field<TextBox>(form, "txtHeader1").Text = "Harbour Stores";
+                    Field<TextBox>(form, "txtHeader2").Text = "Kochi";
+                    Field<TextBox>(form, "txtFooter1").Text = "Thank you";
+                    Click(form, "btnSave_Click");
+                    form.Close();
+                    ZenbeVia.HeaderFooter.Header1 = "";
+                    var again = new JalroNia.General.frmHeaderFooter();
+                    again.Show();
+                    Assert.Equal(new[] { "Harbour Stores", "Kochi", "Thank you" },
+                        new[] { "txtHeader1", "txtHeader2", "txtFooter1" }.Select(n => Field<TextBox>(again, n).Text));
+                    again.Close();
+                });
+                Assert.Equal("Thank you", ZenbeVia.HeaderFooter.Footer1);
+            }
+        }
     }
 }

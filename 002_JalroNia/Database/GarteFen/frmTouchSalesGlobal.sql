@@ -236,3 +236,66 @@ BEGIN
     EXEC spGetPOSAllProductsList @BranchId = @BranchID, @SearchName = @Description
 END
 GO
+-- The occupied tables (InventoryTransactionMaster.LoadTablesToMerge: the table view draws them occupied, the split
+-- and merge panels list them): the tables with an order not yet billed, the table's ID as the code compares it.
+CREATE PROCEDURE CD_SP_SelectTablesToMerge
+    @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT M.TableID AS PK_BS_Vouchers_BT_VoucherNumber, T.TableNo AS TableName, M.SeatNumber
+    FROM tb_InvTransactionMaster M INNER JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TableID
+END
+GO
+-- A table's ID by its number (InventoryTransactionMaster.SelectTableIdByTableNo).
+CREATE PROCEDURE USP_INV_TRANS_SELECT_TABLEID_BY_TABLENO
+    @BRANCHID BIGINT, @TABLENO NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TableID AS TABLEID FROM SittingTables WHERE BranchID = @BRANCHID AND TableNo = @TABLENO
+END
+GO
+-- The description builder (frmDescriptionBuilder): the item notes' heads (the groups that have notes) and a head's notes.
+CREATE PROCEDURE Select_Description_Head
+    @branchid BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT G.GroupName AS HEAD, G.ProductGroupID FROM POSProductDescriptions D
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
+    WHERE D.BranchID = @branchid ORDER BY G.GroupName
+END
+GO
+CREATE PROCEDURE Select_Description_Head_and_Description
+    @branchid BIGINT, @Head NVARCHAR(150)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.DescriptionID, G.GroupName AS HEAD, D.Description FROM POSProductDescriptions D
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
+    WHERE D.BranchID = @branchid AND G.GroupName = @Head ORDER BY D.Description
+END
+GO
+-- The order lookup's list (frmOrderLookup2 through InventoryTransactionMaster.SelectOrderedAndPrintedTables): the day's
+-- orders not yet billed, with their table, seat, token, waiter, service type and counter.
+CREATE PROCEDURE Sp_SelectOrderedAndPrintedTablesByTransactionDate
+    @PBranchID BIGINT, @PTransactionDate DATETIME, @PRoom NVARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, M.VoucherNumber AS Bill_Number, M.VoucherType AS Voucher_Type, M.GrandTotal AS Grand_Total,
+        ISNULL(M.InOut, '') AS In_Out, ISNULL(M.Address4, '') AS Mobile_Number, M.PartyName AS Party_Name,
+        ISNULL(M.TableID, 0) AS Table_ID, ISNULL(T.TableNo, '') AS Table_Number, ISNULL(M.SeatNumber, '') AS SEat,
+        ISNULL(M.TokenNumber, '') AS Token_Number, ISNULL(E.EmployeeName, '') AS Waiter_Name, ISNULL(M.CounterID, 0) AS Counter_ID
+    FROM tb_InvTransactionMaster M
+    LEFT JOIN SittingTables T ON T.TableID = M.TableID
+    LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
+    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
+      AND (ISNULL(@PRoom, '') = '' OR T.Location = @PRoom)
+    ORDER BY M.InvTransactionMasterID
+END
+GO
