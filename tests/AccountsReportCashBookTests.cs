@@ -20,8 +20,10 @@ namespace JalroNia.Tests
                 ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
-                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 0;
-                ZenbeVia.Settings.LoadAllSettings(); // the template names the cash ledger
+                // The cash ledger the template's settings name, as the login's settings load takes it (the whole load
+                // would change other tests' settings).
+                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar(
+                    "SELECT SettingsValue FROM Settings WHERE BranchID = 1 AND SettingsName = 'DEFAULT_CASH_ACC_LEDGER_ID'"));
                 Assert.Equal(1, ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);
                 long rent = AccountsReportPaymentTests.Ledger("Acc CB Rent", 8), customer = AccountsReportPaymentTests.Ledger("Acc CB Customer", 12);
                 DateTime day = new DateTime(2024, 2, 10);

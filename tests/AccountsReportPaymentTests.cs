@@ -34,6 +34,7 @@ namespace JalroNia.Tests
             var before = Application.OpenForms.Cast<Form>().ToList();
             AccountsMasterTests.Click(dialog, "btnShow_Click");
             FormTests.Pump();
+            dialog.Close();
             return Application.OpenForms.Cast<Form>().Except(before).Single();
         }
 

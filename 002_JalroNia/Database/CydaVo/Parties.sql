@@ -307,7 +307,8 @@ CREATE PROCEDURE Usp_PartiesGetDetailsByLedgerID
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT * FROM PartiesList WHERE LedgerID = @LedgerID
+    -- Display Name and Printing Name: the party summary's information grid (frmPartySummaryReport) names them.
+    SELECT *, DisplayName AS [Display Name], PartyName AS [Printing Name] FROM PartiesList WHERE LedgerID = @LedgerID
 END
 GO
 CREATE PROCEDURE Usp_GetPartyCode

@@ -255,8 +255,6 @@ namespace JalroNia.Accounts.GridviewReports
                 }
                 ds.Tables[0].Rows[0]["Drmnts"] = "";
                 ds.Tables[0].Rows[0]["Crmnts"] = "";
-                // Row 0 is relabelled as the opening row after its figures are blanked.
-                ds.Tables[0].Rows[0]["CloseBalAmt"] = "Opening";
 
                 for (int i = 1; i < ds.Tables[0].Rows.Count; i++)
                 {

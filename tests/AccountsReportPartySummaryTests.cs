@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The party summary of a customer's ledger: its account tab (opening row, postings, running balance) and its
+    // collections tab (the receipts that credit it).
+    public class AccountsReportPartySummaryTests
+    {
+        [Fact]
+        public void ThePartySummaryShowsTheLedgerAndTheCollectionsOfTheParty()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2104;
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                long sales = AccountsReportPaymentTests.Ledger("Acc PS Sales", 5), customer = AccountsReportPaymentTests.Ledger("Acc PS Customer", 12);
+                Assert.True(new CydaVo.Masters.Parties { PartyName = "Acc PS Customer", DisplayName = "Acc PS Customer", LedgerID = customer, PartyType = "Customer", PartyCategoryID = 1,
+                    PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New" }.Save() > 0);
+                DateTime day = DateTime.Today.AddDays(-10);
+                long journal = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "Journal", VoucherNumber = 1, VoucherPrefix = "", TransactionDate = day.AddDays(-60), BankDate = day,
+                    ReferenceDate = day, DueDate = day, ReferenceNumber = "", Particulars = "", CommonNarration = "", Remarks = "", FormType = "", OnlineTrans = "", DrCr = "", UUID = Guid.NewGuid().ToString() }.Save();
+                new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = journal, voucherType = "Journal", Narration = "", isDisplay = true }.Save_SingleEntry(sales, customer, 0, 900); // a sale before the period
+                AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, customer, 400);
+                AccountsReportPaymentTests.Voucher("Receipt", 2, day.AddDays(1), 1, customer, 100);
+
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.Accounts.GridviewReports.frmPartySummaryReport(customer))
+                    {
+                        form.Show();
+                        var tabs = AccountsMasterTests.Get<TabControl>(form, "tabParty");
+                        tabs.SelectedTab = AccountsMasterTests.Get<TabPage>(form, "tbAccLedger");
+                        FormTests.Pump();
+                        var ledger = AccountsMasterTests.Get<DataGridView>(form, "dgvAccledger");
+                        Assert.Equal(new[] { "Opening Balance|900.00 Dr", "Cash|500.00 Dr", "Cash|400.00 Dr" },
+                            ledger.Rows.Cast<DataGridViewRow>().Take(3).Select(r => r.Cells["Ledger Name"].Value + "|" + r.Cells["CloseBalAmt"].Value));
+                        tabs.SelectedTab = AccountsMasterTests.Get<TabPage>(form, "tbCollection");
+                        FormTests.Pump();
+                        var collections = AccountsMasterTests.Get<DataGridView>(form, "dgvCollections");
+                        Assert.Equal(500, ZenbeVia.General.Val(collections.Rows[collections.Rows.Count - 1].Cells["NetAmount"].Value));
+                        form.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
