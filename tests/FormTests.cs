@@ -30,6 +30,9 @@ namespace JalroNia.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the form did not finish in time");
+            // A main window opened on that thread (kept hidden) would stay the MDI parent of later tests' reports, which
+            // then never show (an MDI child of a hidden parent waits): it ends with its thread.
+            ZenbeVia.General.objFrmMain = null;
             if (failure != null) throw new Exception("on the form's thread", failure);
         }
 

@@ -38,7 +38,7 @@ namespace JalroNia.Tests
             var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
             foreach (var l in lines)
             {
-                d.ProductID = d.ProductBatchID = l.product; d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.ProductID = l.product; d.ProductBatchID = SalesInvoiceTests.Batch(l.product); d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
                 Assert.True(d.SaveDetails() > 0);
             }

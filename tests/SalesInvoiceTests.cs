@@ -37,13 +37,21 @@ namespace JalroNia.Tests
             var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };
             foreach (var l in lines)
             {
-                d.ProductID = d.ProductBatchID = l.product;
+                d.ProductID = l.product; d.ProductBatchID = Batch(l.product);
                 d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
                 d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
                 if (type == "SLR") d.SITransDetailID = l.from; else d.OrderTransDetailID = l.from;
                 Assert.True(d.SaveDetails() > 0);
             }
             return master;
+        }
+
+        // The item's batch (made as the item master makes one): a line names a real batch, never another item's.
+        internal static long Batch(long product)
+        {
+            if (Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Master_ProductBatch WHERE ProductID = " + product)) == 0)
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID) VALUES (" + product + ", 1)");
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MIN(ProductBatchID) FROM Master_ProductBatch WHERE ProductID = " + product));
         }
 
         internal static double Stock(long product) =>

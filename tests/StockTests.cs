@@ -58,7 +58,7 @@ namespace JalroNia.Tests
                 // brings it in there. A branch that keeps the main branch's stock is refused as either end.
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'BT', 'Oil BT')");
                 long oil = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
-                var line = new InventoryTransactionsDetails { InvTransactionMasterID = bto, VoucherType = "BTO", StockUpdate = true, ProductID = oil, ProductBatchID = oil, Quantity = 5, UnitPrice = 50, UnitID = 1 };
+                var line = new InventoryTransactionsDetails { InvTransactionMasterID = bto, VoucherType = "BTO", StockUpdate = true, ProductID = oil, ProductBatchID = SalesInvoiceTests.Batch(oil), Quantity = 5, UnitPrice = 50, UnitID = 1 };
                 Assert.True(line.SaveDetails() > 0);
                 ZenbeVia.General.BRANCHID = town;
                 line.InvTransactionMasterID = SaveMaster("BTI", "7101", 1, 250);
