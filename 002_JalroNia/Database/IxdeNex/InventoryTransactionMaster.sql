@@ -213,6 +213,7 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.CashReceived AS ROUNDEDOFFAMOUNT, M.SRAmount AS LOYALTYPOINTS, M.GatePassNo AS PrivilageCardDetails,
     M.BankAmt AS REMVCARDOTPPTS, M.PrivilageCardId AS REMVCARDMASTERID, M.PrivilageAddAMount AS ADDOTPPTS,
     M.PrivilageRedeem AS REMVOTPPTS, M.PrivilageRedeem AS TOTALREMVOTPPTS, M.CouponAmt AS TOTALCOUPONDISCOUNT, M.CUSTOMER_TYPE,
+    M.InvTransactionMasterID AS InvTransMasterID, CAST(CASE WHEN ISNULL(M.Status, '') = 'D' THEN 1 ELSE 0 END AS BIT) AS IsCancel,
     M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
     M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
@@ -532,5 +533,27 @@ BEGIN
     WHERE M.BranchID = @BRANCHID AND M.VoucherType = 'SQ' AND M.VoucherNumber = @QUATENO
       AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VOUCHERPREFIX, '') AND ISNULL(M.Status, '') <> 'D'
     ORDER BY D.InvTransDetailID
+END
+GO
+-- frmNonInvoicedGoodsDelivery: the branch's goods deliveries of the period with a line not yet taken into an invoice.
+-- The form writes its total row's text into [Vch Prefix] and a currency text into [AMOUNT], so both are text columns
+-- (of a table, so that they are text even when no delivery is listed).
+CREATE PROCEDURE POS_SelectNonInvoicedGoodsDelivery @BRANCHID BIGINT, @FROMDATE DATETIME, @TODATE DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #GD (MASTERID BIGINT, FINANCIALYEARID INT, [Vch Type] NVARCHAR(50), VoucherForm NVARCHAR(50),
+        [Vch Prefix] NVARCHAR(20), [Vch No] NVARCHAR(50), [DATE] DATETIME, [PARTY] NVARCHAR(200), [AMOUNT] NVARCHAR(30))
+    INSERT INTO #GD (MASTERID, FINANCIALYEARID, [Vch Type], VoucherForm, [Vch Prefix], [Vch No], [DATE], [PARTY], [AMOUNT])
+    SELECT M.InvTransactionMasterID, M.FinancialYearID, M.VoucherType, M.VoucherForm, ISNULL(M.VoucherPrefix, ''),
+        M.VoucherNumber, M.TransactionDate, M.PartyName, CONVERT(NVARCHAR(30), M.GrandTotal)
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.VoucherType = 'GoodsDelivery' AND ISNULL(M.IsInvoiced, 0) = 0
+      AND ISNULL(M.Status, '') <> 'D' AND M.TransactionDate >= @FROMDATE AND M.TransactionDate <= @TODATE
+      AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID
+                  AND ISNULL(D.AdjQty, 0) < D.Quantity)
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+    SELECT MASTERID, FINANCIALYEARID, [Vch Type], VoucherForm, [Vch Prefix], [Vch No], [DATE], [PARTY], [AMOUNT] FROM #GD
+    DROP TABLE #GD
 END
 GO
