@@ -31,7 +31,10 @@ namespace JalroNia.Tests
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the form did not finish in time");
             // A main window opened on that thread (kept hidden) would stay the MDI parent of later tests' reports, which
-            // then never show (an MDI child of a hidden parent waits): it ends with its thread.
+            // then never show (an MDI child of a hidden parent waits): it ends with its thread. Its Load started a thread
+            // that reads the language dictionary a second later over the program's one connection: the test (holding the
+            // catalog) waits it out, so it cannot run into the next test's queries.
+            if (ZenbeVia.General.objFrmMain != null) Thread.Sleep(3000);
             ZenbeVia.General.objFrmMain = null;
             if (failure != null) throw new Exception("on the form's thread", failure);
         }
