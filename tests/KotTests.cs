@@ -71,6 +71,7 @@ namespace JalroNia.Tests
                 Assert.True(Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_PosAddNewDescription", note)) > 0);
                 Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_PosAddNewDescription", note)));
                 Assert.Equal(grill, Convert.ToInt64(Sp("spGetPOSProductDescription", "@BranchId", Branch).Rows[0]["ProductGroupID"]));
+                Assert.Equal("Less spicy", Sp("Select_Description_Head_and_Description", "@branchid", Branch, "@Head", Sp("Select_Description_Head", "@branchid", Branch).Rows[0]["HEAD"]).Rows[0]["Description"]);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductPrices (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice) VALUES (" + Branch + ", " + lime + ", 2, 1, 35)");
                 Assert.Equal(35.0, Convert.ToDouble(Sp("spGetProductPkPriceSalesPrice", "@BranchId", Branch, "@ProductBatchId", lime, "@PriceCategoryID", 2, "@UnitId", 1).Rows[0]["SalesPrice"]));
 
@@ -107,10 +108,30 @@ namespace JalroNia.Tests
                 Assert.Equal("torn", Sp("SPRptRePrintSelectByID", "TransMasterID", order, "BranchId", Branch).Rows[0]["Remarks"]);
                 Assert.Equal(1, Convert.ToInt32(Sp("CheckPrintCountinOrder", "@InvTransactionMasterID", order, "@BranchID", Branch).Rows[0][0]));
 
+                // The table view draws T1 occupied; the split and merge screens find it by its number.
+                var tableModel = new InventoryTransactionMaster();
+                Assert.Equal(tables.Rows[0]["PK_BS_TableID"].ToString(), tableModel.LoadTablesToMerge().Tables[0].Rows[0]["PK_BS_Vouchers_BT_VoucherNumber"].ToString());
+                Assert.Equal(Convert.ToInt32(tables.Rows[0]["PK_BS_TableID"]), tableModel.SelectTableIdByTableNo("T1"));
+
                 // The table's pending orders (the pending-order panel): the order and its three items.
                 var table = new object[] { "BranchID", Branch, "TableID", tables.Rows[0]["PK_BS_TableID"], "Seat", "1", "ItemName", "", "TransMasterID", "" };
                 Assert.Equal(order, Convert.ToInt64(Sp("SPInvTransactionMasterSelectByTableAndSeat", table).Rows[0]["InvTransMasterID"]));
                 Assert.Equal(new[] { 240.0, 150.0, 40.0 }, Sp("SPInvTransactionDetailsSelectByTableAndSeat", table).Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["Amount"])));
+
+                // A delivery order to a customer's mobile with its charge: the next delivery to that number takes the charge again.
+                var delivery = new InventoryTransactionMaster
+                {
+                    VoucherType = "Sales Order", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "2", TransactionDate = DateTime.Today,
+                    InOut = "Home Delivery", TableID = 0, SeatNumber = "1", Address4 = "9990001", AdjustmentAmount = 15, LedgerID = 1, PartyName = "Ravi", GrandTotal = 55, IsInvoiced = false,
+                    FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID
+                };
+                delivery.OrderDate = delivery.QuotationDate = delivery.DueDate = delivery.DeliveryDate = delivery.PurchaseInvoiceDate = delivery.DespatchDate = DateTime.Today;
+                Assert.True(delivery.SaveMaster() > 0);
+                Assert.Equal((15.0, 0.0), (ZenbeVia.General.GetLastChargedDeliveryCharge("9990001"), ZenbeVia.General.GetLastChargedDeliveryCharge("9990002")));
+
+                // The order lookup lists both with their table, waiter and service.
+                var looked = new InventoryTransactionMaster().SelectOrderedAndPrintedTables(DateTime.Today).Tables[0].Rows.Cast<DataRow>();
+                Assert.Equal(new[] { "T1|Biju|Dine In", "||Home Delivery" }, looked.Select(r => r["Table_Number"] + "|" + r["Waiter_Name"] + "|" + r["In_Out"]));
 
                 // The settlement (F9): the order waits in frmSettlement's list; choosing it hands its number to the screen.
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
@@ -121,7 +142,7 @@ namespace JalroNia.Tests
                     var grid = (DataGridView)settle.Controls.Find("dgvBills", true)[0];
                     settle.Show();
                     FormTests.Pump();
-                    Assert.Equal(new[] { "1" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNumber"].FormattedValue.ToString()));
+                    Assert.Equal(new[] { "1", "2" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNumber"].FormattedValue.ToString()));
                     ((Button)settle.Controls.Find("btnSettle", true)[0]).PerformClick();
                 });
                 Assert.Equal(("1", "Sales Order"), (screen.SI_VoucherNuber, screen.SI_VoucherType));
