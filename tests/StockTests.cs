@@ -141,7 +141,8 @@ namespace JalroNia.Tests
                 form.Show();
                 FormTests.Pump();
                 ((ComboBox)Field(form, "cbWarehouse")).SelectedValue = (int)van;
-                string number = ((Control)Field(form, "txtVrNumber")).Text;
+                // A number of its own: the form proposes the last number saved for the type, which another test's request may have.
+                string number = ((Control)Field(form, "txtVrNumber")).Text = "7103";
                 Call(form, "btnLoad_Click", null, EventArgs.Empty);
                 var items = (DataTable)((DataGridView)Field(form, "dgvItems")).DataSource;
                 Func<string, DataRow> item = name => items.Rows.Cast<DataRow>().Single(r => r["Product"].ToString() == name);

@@ -31,7 +31,7 @@ namespace JalroNia.Tests
             timer.Tick += (s, e) =>
             {
                 // A dialog already handled may still be listed while it closes.
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && !"seen".Equals(f.Tag));
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.InvokeRequired && f.Visible && !"seen".Equals(f.Tag));
                 if (dialog == null) return;
                 timer.Stop();
                 dialog.Tag = "seen";
@@ -46,7 +46,7 @@ namespace JalroNia.Tests
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name.Contains("MessageBox")).ToList())
                     f.DialogResult = DialogResult.Yes;
             };
             timer.Start();
