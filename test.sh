@@ -24,7 +24,10 @@ trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
 log=$(mktemp)
-xvfb-run -a dotnet test JalroNia.sln --no-build 2>&1 | tee "$log"
+# A home of its own: Mono's file dialogs hang opening the last folder that a former run left in ~/.mono/mwf_config once
+# that folder is gone.
+mkdir "$data/home"
+HOME="$data/home" DOTNET_CLI_HOME="$HOME" xvfb-run -a dotnet test JalroNia.sln --no-build 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 passed=$(grep -oP 'Passed:\s+\K\d+' "$log" | awk '{s+=$1} END {print s+0}')
 failed=$(grep -oP 'Failed:\s+\K\d+' "$log" | awk '{s+=$1} END {print s+0}')

@@ -569,3 +569,189 @@ BEGIN
       AND ISNULL(M.Status, '') <> 'D'
 END
 GO
+
+-- IxdeNex.Transaction.InventoryTransactionMaster (InventoryTransactionMaster.3.cs): the approval of a voucher that
+-- another branch or user must accept (branch transfers, stock transactions and transfers to branches). A voucher waits
+-- while ApprovalStatus is empty; accepting or rejecting it keeps the status, the user (WaiterID), the time
+-- (ModifiedDate) and the reason, and turns on the notification that the main windows' panels show.
+-- The rows changed are the result (the model tests it for 0), so row counting stays on.
+CREATE PROCEDURE p_AcceptOrRejectTransactions @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @Status NVARCHAR(20),
+    @WaiterID BIGINT, @RejectionReason NVARCHAR(500) = ''
+AS
+BEGIN
+    UPDATE tb_InvTransactionMaster SET ApprovalStatus = @Status, WaiterID = @WaiterID, RejectionReason = @RejectionReason,
+        ShowNotification = 1, ModifiedDate = GETDATE()
+    WHERE InvTransactionMasterID = @InvTransactionMaster_ID AND ISNULL(Status, '') <> 'D'
+END
+GO
+-- Who accepted or rejected the voucher, when, and why (frmBranchTransfer's approval label); no row while it waits.
+CREATE PROCEDURE g_SelectApproveRejectTransactionUsers @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT U.UserName, M.ModifiedDate AS ApproveRejectDate,
+        M.ApprovalStatus AS StatusText, M.RejectionReason AS RejectComment
+    FROM tb_InvTransactionMaster M LEFT JOIN UserMaster U ON U.UserID = M.WaiterID
+    WHERE M.InvTransactionMasterID = @InvTransactionMaster_ID AND ISNULL(M.ApprovalStatus, '') <> ''
+END
+GO
+CREATE PROCEDURE p_UpdateAcceptRejectNotification @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @ShowNotification BIT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET ShowNotification = @ShowNotification WHERE InvTransactionMasterID = @InvTransactionMaster_ID
+    SELECT @@ROWCOUNT
+END
+GO
+
+-- InventoryTransactionMaster.GetVoucherPrefix (InventoryTransactionMaster.4.cs): the prefixes the branch's vouchers of
+-- a type and form carry in the financial year, for the prefix combo (its value, VoucherSeriesTypeID, is the first
+-- voucher saved under the prefix).
+CREATE PROCEDURE SP_SelectVoucherWisePurchasePrefix @PBranchID BIGINT, @PFinancialYearID INT, @PVoucherType NVARCHAR(50),
+    @PFormType NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(VoucherPrefix, '') AS Prefix, MIN(InvTransactionMasterID) AS VoucherSeriesTypeID
+    FROM tb_InvTransactionMaster
+    WHERE BranchID = @PBranchID AND FinancialYearID = @PFinancialYearID AND VoucherType = @PVoucherType
+        AND (ISNULL(@PFormType, '') = '' OR VoucherForm = @PFormType) AND ISNULL(Status, '') <> 'D'
+    GROUP BY ISNULL(VoucherPrefix, '')
+    ORDER BY ISNULL(VoucherPrefix, '')
+END
+GO
+
+-- IxdeNex.Transaction.InventoryTransactionMaster.LoadItemLoadRequestDetails (InventoryTransactionMaster.5.cs): the lines
+-- of an item load request (or any voucher) with its products, under the names its readers use
+-- (frmVANItemLoadRequestGlobal shows them, frmStockTransaction and frmsSalesToDamage copy them into their grids).
+CREATE PROCEDURE POS_SP_SelectTransferAcceptItemwise @Branch_ID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransactionMasterID, D.ProductID, D.ProductBatchID, P.ProductCode, P.ProductName AS Product,
+        P.ProductName AS ProductName, B.AutoBarcode AS AutoBarCode, B.BarCode AS Barcode, B.BatchNo AS BatchNo,
+        B.BatchNo AS ProductBatchNo, B.ExpiryDate, D.Quantity, D.Free AS FreeQty, D.Free AS Bonus, D.UnitID,
+        U.UnitCode AS UnitShortName, U.UnitName AS Unit, D.UnitPrice AS ItemRate, D.UnitPrice AS Rate,
+        D.UnitPrice AS BasicPrice, D.GrossValue AS GrossAmount, D.TotalDiscount AS Discount, 0 AS FreightAmount,
+        1 AS ConversionRate, '' AS AlternateStockUnit, '' AS WHBIN, 0 AS NoOfPkts, 0 AS ItemWeight,
+        M.Remarks, M.FromWarehouseID AS FromGoDownID
+    FROM tb_InvTransactionDetails D
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+        LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE D.InvTransactionMasterID = @InvTransactionMasterID AND D.BranchID = @Branch_ID
+    ORDER BY D.RowNumber, D.InvTransDetailID
+END
+GO
+
+-- IxdeNex.Transaction.InventoryTransactionMaster.LoadPendingTransitPurchaseOrderProducts (InventoryTransactionMaster.6.cs)
+-- for the purchase order transit screens (frmPurchaseOrderTransit and its global twin): the order's lines still to be
+-- received (ordered less what purchases made from it took, AdjQty), under the names the screens read.
+CREATE PROCEDURE SP_GET_PENDINGTRANSITPURCHASEORDERPRODUCTS @INVTRANSACTIONMASTERID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransDetailID, D.ProductID, D.ProductBatchID AS ProdStockID, P.ProductCode,
+        ISNULL(P.ProductName, D.ProductDescription) AS ProductDescription,
+        D.Quantity - ISNULL(D.AdjQty, 0) AS Quantity, U.UnitCode AS sUnitName, D.UnitPrice AS nRate,
+        (D.Quantity - ISNULL(D.AdjQty, 0)) * D.UnitPrice AS nBasicValue, D.DiscountPer1 AS nDiscountPerc,
+        D.TotalDiscount AS nDiscount, D.NetValue AS nNetValue, D.TotalVatAmount AS nTaxValue,
+        D.NetAmount AS nItemNetAmount, D.CostPerItem AS nCostPrice, D.MRP AS nIDTypeMfgPrice,
+        D.ProductDescription AS sRemarks
+    FROM tb_InvTransactionDetails D
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE D.InvTransactionMasterID = @INVTRANSACTIONMASTERID AND D.BranchID = @BRANCHID
+        AND D.Quantity - ISNULL(D.AdjQty, 0) > 0
+    ORDER BY D.RowNumber, D.InvTransDetailID
+END
+GO
+-- InventoryTransactionMaster.LoadInvTransDetailsByVoucherNumber_StockCount_Adjustment, for frmStockAdjusters' loading of
+-- a stock count voucher: each counted line with the book stock of its batch in the warehouse (GrossTotalBC, also
+-- Stock) beside the counted quantity (AverageQty); the screen turns their difference into the shortage or excess.
+CREATE PROCEDURE SP_GET_INVTRANSMASTER_DETAILS_BY_VOUCHERNUMBER_STOCKCOUNTADJ @BRANCHID BIGINT, @FinancialYearID INT,
+    @VoucherNumber NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @VoucherType NVARCHAR(50), @VOUCHERFORM NVARCHAR(50), @WAREHOUSEID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.PartyName AS LedgerName, B.AutoBarcode, M.VoucherPrefix, M.VoucherNumber, P.ProductCode AS Code, D.ProductID,
+        D.ProductBatchID, P.ProductName, D.UnitPrice AS Rate, D.Quantity AS AverageQty,
+        ISNULL((SELECT SUM(S.StockIn - S.StockOut) FROM tb_InvTransactionDetails S
+                WHERE S.ProductBatchID = D.ProductBatchID AND S.ProductID = D.ProductID AND S.BranchID = @BRANCHID
+                    AND S.WareHouseID = @WAREHOUSEID), 0) AS GrossTotalBC,
+        ISNULL((SELECT SUM(S.StockIn - S.StockOut) FROM tb_InvTransactionDetails S
+                WHERE S.ProductBatchID = D.ProductBatchID AND S.ProductID = D.ProductID AND S.BranchID = @BRANCHID
+                    AND S.WareHouseID = @WAREHOUSEID), 0) AS Stock
+    FROM tb_InvTransactionMaster M
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+    WHERE M.BranchID = @BRANCHID AND M.FinancialYearID = @FinancialYearID AND M.VoucherType = @VoucherType
+        AND M.VoucherNumber = @VoucherNumber AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VoucherPrefix, '')
+        AND (ISNULL(@VOUCHERFORM, '') = '' OR M.VoucherForm = @VOUCHERFORM) AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY D.RowNumber, D.InvTransDetailID
+END
+GO
+-- InventoryTransactionMaster.GetBTIMaterID: the receiving branch's voucher (@BRANCHID) made from the transfer out
+-- @BTOMASTERID of branch @BTOBRANCHID (it keeps the transfer in RefInvTransactionMasterID), with its number; the
+-- transfer screens read that number as VrNumber (frmStockTransferToBranch) and as PartyName (frmBranchTransfer).
+CREATE PROCEDURE SP_SELECT_BRANCHTRANSFER_BY_BTOMASTERID @BRANCHID BIGINT, @BTOMASTERID BIGINT, @BTOBRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT InvTransactionMasterID, VoucherNumber AS VrNumber, VoucherNumber AS PartyName, VoucherType
+    FROM tb_InvTransactionMaster
+    WHERE BranchID = @BRANCHID AND RefInvTransactionMasterID = @BTOMASTERID AND RefBranchID = @BTOBRANCHID AND ISNULL(Status, '') <> 'D'
+END
+GO
+
+-- IxdeNex.Transaction.InventoryTransactionMaster.InsertConvertedILRSTTransactions (InventoryTransactionMaster.7.cs):
+-- the stock transfer made against an item load request (frmStockTransaction, frmsSalesToDamage) keeps the request it
+-- issued in RefInvTransactionMasterID; spGETILRINFO then reports the request as issued.
+CREATE PROCEDURE POL_SP_Sel_InsertConvertedILRSTTransactions @BranchID BIGINT, @MaterialIssueToStockInvTransMasterID BIGINT,
+    @ProductionRetGDInvTransMasterID BIGINT, @ProductionRetGDBranchID BIGINT
+AS
+BEGIN
+    UPDATE tb_InvTransactionMaster SET RefInvTransactionMasterID = @ProductionRetGDInvTransMasterID, RefBranchID = @ProductionRetGDBranchID
+    WHERE InvTransactionMasterID = @MaterialIssueToStockInvTransMasterID AND BranchID = @BranchID
+END
+GO
+-- InventoryTransactionMaster.SelectPendingPurchaseOrders: the purchase orders of a type (of one supplier, or of all
+-- when @LedgerID is 0) dated in the period that still have lines to receive (@PendingPO), with what is left on them.
+CREATE PROCEDURE POL_SP_SelITransMasterConsolidatePurchaseOrders @BranchID BIGINT, @VoucherType NVARCHAR(50), @LedgerID BIGINT,
+    @StartDate DATETIME, @EndDate DATETIME, @PendingPO BIT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VoucherNo, M.VoucherNumber,
+        M.TransactionDate, M.LedgerID, M.PartyName, M.GrandTotal,
+        (SELECT SUM(D.Quantity - ISNULL(D.AdjQty, 0)) FROM tb_InvTransactionDetails D
+         WHERE D.InvTransactionMasterID = M.InvTransactionMasterID) AS PendingQty
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.VoucherType = @VoucherType AND (ISNULL(@LedgerID, 0) = 0 OR M.LedgerID = @LedgerID)
+        AND M.TransactionDate >= @StartDate AND M.TransactionDate <= @EndDate AND ISNULL(M.Status, '') <> 'D'
+        AND (ISNULL(@PendingPO, 0) = 0 OR EXISTS (SELECT 1 FROM tb_InvTransactionDetails D
+             WHERE D.InvTransactionMasterID = M.InvTransactionMasterID AND D.Quantity - ISNULL(D.AdjQty, 0) > 0))
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+-- InventoryTransactionMaster.SelectConsolidatedOtherBranchPurchaseOrders: as POL_SP_SelITransMasterConsolidatePurchaseOrders,
+-- the pending purchase orders of the other branches (their orders to the head office), with the branch that placed them.
+CREATE PROCEDURE POL_SP_SelITransMasterConsolidateOtherBranchPurchaseOrders @BranchID BIGINT, @VoucherType NVARCHAR(50),
+    @LedgerID BIGINT, @StartDate DATETIME, @EndDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID, M.BranchID, B.BranchName, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VoucherNo,
+        M.VoucherNumber, M.TransactionDate, M.LedgerID, M.PartyName, M.GrandTotal,
+        (SELECT SUM(D.Quantity - ISNULL(D.AdjQty, 0)) FROM tb_InvTransactionDetails D
+         WHERE D.InvTransactionMasterID = M.InvTransactionMasterID) AS PendingQty
+    FROM tb_InvTransactionMaster M LEFT JOIN Branch B ON B.BranchID = M.BranchID
+    WHERE M.BranchID <> @BranchID AND M.VoucherType = @VoucherType AND (ISNULL(@LedgerID, 0) = 0 OR M.LedgerID = @LedgerID)
+        AND M.TransactionDate >= @StartDate AND M.TransactionDate <= @EndDate AND ISNULL(M.Status, '') <> 'D'
+        AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D
+                    WHERE D.InvTransactionMasterID = M.InvTransactionMasterID AND D.Quantity - ISNULL(D.AdjQty, 0) > 0)
+    ORDER BY M.BranchID, M.TransactionDate, M.InvTransactionMasterID
+END
+GO

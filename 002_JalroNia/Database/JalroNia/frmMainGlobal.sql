@@ -113,3 +113,55 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+
+-- frmMainGlobal's automatic backup (DoAutoMaticBackup, setting BackupMethods 'Local Backup'): as
+-- PRC_CLOUDSHAREBACKUPELAPSEDTIME (frmMain.sql), the hours since the last full backup, -1 when there is none.
+CREATE PROCEDURE Admin_CalcLastBackupTime
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(DATEDIFF(hour, MAX(backup_finish_date), GETDATE()), -1)
+    FROM msdb.dbo.backupset WHERE database_name = DB_NAME() AND type = 'D'
+END
+GO
+
+-- frmMainGlobal's transfer poll (SelectBTOBTINotification, frmMainGlobal.13.cs; nothing starts it): every branch
+-- transfer out that waits (no synchronisation), or those that wait for the branch.
+CREATE PROCEDURE SP_BTI_OTIPENDINGNOTIFICATIONS_S
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherType, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VoucherNo, M.TransactionDate AS [Date],
+        M.BranchID, M.RefBranchID, M.GrandTotal AS Amount
+    FROM tb_InvTransactionMaster M
+    WHERE M.VoucherType = 'BTO' AND ISNULL(M.ApprovalStatus, '') = ''
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+CREATE PROCEDURE SP_BTI_BTO_NOTIFICATIONS_Select @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherType, ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VoucherNo, M.TransactionDate AS [Date],
+        M.BranchID, M.RefBranchID, M.GrandTotal AS Amount
+    FROM tb_InvTransactionMaster M
+    WHERE ISNULL(M.ApprovalStatus, '') = '' AND ((M.VoucherType = 'BTO' AND M.RefBranchID = @BRANCHID)
+        OR (M.VoucherType = 'BTI' AND M.BranchID = @BRANCHID))
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+
+-- frmMainGlobal's in-transit panel (frmMainGlobal.15.cs): as spr_GetStockTransferTransitlist (frmMain.sql), under
+-- the names its double-click reads.
+CREATE PROCEDURE Sales_BookingsFetchForTransitModeStockTransfer @BRANCHID BIGINT, @EMPLOYEEID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherNumber AS [Voucher#], M.InvTransactionMasterID AS voucherID,
+        CONVERT(VARCHAR(10), M.TransactionDate, 103) AS [Date], M.GrandTotal AS Amount
+    FROM tb_InvTransactionMaster M
+    WHERE M.VoucherType IN ('TempStockTransfer', '700') AND M.BranchID = @BRANCHID AND ISNULL(M.ApprovalStatus, '') = ''
+        AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
