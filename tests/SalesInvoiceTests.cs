@@ -28,7 +28,7 @@ namespace JalroNia.Tests
                 InvTransactionMasterID = id, VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number,
                 TransactionDate = DateTime.Today, LedgerID = party, PartyName = "Party " + party, InventoryLedgerID = 4,
                 FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, CashOrCredit = "CREDIT",
-                GrandTotal = lines.Sum(l => l.qty * l.rate), IsInvoiced = type != "SOR" && type != "GoodsDelivery", StockUpdate = true
+                GrandTotal = lines.Sum(l => l.qty * l.rate), IsInvoiced = type != "SOR" && type != "GoodsDelivery" && type != "SalesBooking", StockUpdate = true
             };
             // The form's date pickers give every date of the header.
             m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
