@@ -254,7 +254,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbCreditAccount.AutoFoucsToNextControl = true;
             this.cbCreditAccount.ControlCode = null;
             this.cbCreditAccount.ControlValue = null;
-            this.cbCreditAccount.DisplayMember = "Name";
+            this.cbCreditAccount.DisplayMember = "LedgerName";
             this.cbCreditAccount.Enabled = false;
             this.cbCreditAccount.FormattingEnabled = true;
             this.cbCreditAccount.HasControlKeyPressed = false;
@@ -265,7 +265,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbCreditAccount.RefreshOnFocus = true;
             this.cbCreditAccount.Size = new System.Drawing.Size(351, 21);
             this.cbCreditAccount.TabIndex = 168;
-            this.cbCreditAccount.ValueMember = "AccountLedgerID";
+            this.cbCreditAccount.ValueMember = "LedgerID";
             // 
             // txtMobileNo
             // 
@@ -445,7 +445,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbParty.AutoFoucsToNextControl = true;
             this.cbParty.ControlCode = null;
             this.cbParty.ControlValue = null;
-            this.cbParty.DisplayMember = "Name";
+            this.cbParty.DisplayMember = "LedgerName";
             this.cbParty.FormattingEnabled = true;
             this.cbParty.HasControlKeyPressed = false;
             this.cbParty.IsValueChanged = false;
@@ -455,7 +455,7 @@ namespace JalroNia.Inventory.Transactions
             this.cbParty.RefreshOnFocus = true;
             this.cbParty.Size = new System.Drawing.Size(350, 21);
             this.cbParty.TabIndex = 3;
-            this.cbParty.ValueMember = "AccountLedgerID";
+            this.cbParty.ValueMember = "LedgerID";
             this.cbParty.SelectedIndexChanged += new System.EventHandler(this.cbParty_SelectedIndexChanged);
             // 
             // lblParty
