@@ -69,6 +69,35 @@ namespace JalroNia.Tests
             }
         }
 
+        // The product information panel of both sales order screens (frmMain's frmSalesOrder, frmMainGlobal's
+        // frmSalesOrderGlobal) lists the line's product's purchases and sales.
+        [Fact]
+        public void BothOrderScreensShowTheProductsPurchasesAndSales()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.LoadAllSettings();
+                long rope = SalesInvoiceTests.Product("Rope SO");
+                SalesInvoiceTests.Save(0, "PUR", "9951", 97, (rope, 8, 3));
+                SalesInvoiceTests.Save(0, "SAL", "9952", 98, (rope, 2, 6));
+                var screens = new System.Windows.Forms.Form[] { new JalroNia.Inventory.Transactions.frmSalesOrder("SOR", "", "", "New", "InSOrder"),
+                    new JalroNia.Inventory.Transactions.frmSalesOrderGlobal("SOR", "", "", "10012", "20017") };
+                foreach (var screen in screens)
+                    using (screen)
+                    {
+                        screen.GetType().GetMethod("RefreshProductInfo").Invoke(screen, new object[] { rope.ToString() });
+                        DataTable Grid(string name) => (DataTable)((System.Windows.Forms.DataGridView)screen.GetType().GetField(name,
+                            System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen)).DataSource;
+                        Assert.Equal(("9951", 8.0), (Grid("dgvPurchaseDetails").Rows[0]["Voucher No"].ToString(), Convert.ToDouble(Grid("dgvPurchaseDetails").Rows[0]["Qty"])));
+                        Assert.Equal(new[] { "Party 98" }, Grid("dgvSalesDetails").Rows.Cast<DataRow>().Select(r => r["Party"].ToString()));
+                    }
+            });
+        }
+
         // The non-invoiced sales order report as the POS opens it (for the software date).
         static string[] PendingOrders(string party)
         {
