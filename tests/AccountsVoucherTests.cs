@@ -46,6 +46,10 @@ namespace JalroNia.Tests
                 long payment = Voucher("Payment", 1, day);
                 Line(payment, "Payment", rent, 1, 300);
                 Assert.Equal(-100, Voucher("Payment", 1, day));
+                // The voucher screens number their new voucher one above the last saved (General.getLastVoucherNumber).
+                string prefix = ""; long next = 0;
+                ZenbeVia.General.getLastVoucherNumber("", "Payment", "", false, ref prefix, ref next);
+                Assert.Equal(2, next);
                 long receipt = Voucher("Receipt", 1, day.AddDays(1));
                 Line(receipt, "Receipt", bank, customer, 1000);
                 long journal = Voucher("Journal", 1, day.AddDays(2));

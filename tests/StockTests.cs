@@ -141,7 +141,7 @@ namespace JalroNia.Tests
                 form.Show();
                 FormTests.Pump();
                 ((ComboBox)Field(form, "cbWarehouse")).SelectedValue = (int)van;
-                // A number of its own: the form proposes the last number saved for the type, which another test's request may have.
+                // A number of its own, to find the request by.
                 string number = ((Control)Field(form, "txtVrNumber")).Text = "7103";
                 Call(form, "btnLoad_Click", null, EventArgs.Empty);
                 var items = (DataTable)((DataGridView)Field(form, "dgvItems")).DataSource;

@@ -46,9 +46,10 @@ BEGIN
 END
 GO
 
--- ZenbeVia.General: the voucher numbering the voucher forms read (getLastVoucherNumber, getNextVoucherNumber,
--- GetNextActiveVoucherNumber): the highest number saved for the voucher type, form and prefix in the branch and year,
--- among the inventory vouchers and, where that table exists, the accounts vouchers.
+-- ZenbeVia.General: the voucher numbering the voucher forms read (getLastVoucherNumber, getLastVrPrefix,
+-- GetNextActiveVoucherNumber): the number the form's new voucher takes (its callers put it in the voucher-number box
+-- and save under it), one above the highest saved for the voucher type, form and prefix in the branch and year, among
+-- the inventory vouchers and, where that table exists, the accounts vouchers.
 CREATE PROCEDURE spGetLastVoucherNumberByBranchIDNew @BranchID BIGINT, @voucherType NVARCHAR(50), @VoucherForm NVARCHAR(100),
     @VoucherPrefix NVARCHAR(20), @IsVoucherPrefix BIT, @FinancialYearID INT
 AS
@@ -66,7 +67,7 @@ BEGIN
           AND ISNULL(FormType, '') = ISNULL(@VoucherForm, '') AND ISNULL(VoucherPrefix, '') = ISNULL(@VoucherPrefix, '')
         IF ISNULL(@Acc, 0) > ISNULL(@Last, 0) SET @Last = @Acc
     END
-    SELECT ISNULL(@VoucherPrefix, '') AS VoucherPrefix, ISNULL(@Last, 0) AS LastVoucherNumber
+    SELECT ISNULL(@VoucherPrefix, '') AS VoucherPrefix, ISNULL(@Last, 0) + 1 AS LastVoucherNumber
 END
 GO
 CREATE PROCEDURE spGetNextActiveVoucherNumber @VoucherType NVARCHAR(50), @Branch_ID BIGINT, @VoucherPrefix NVARCHAR(20), @VoucherForm NVARCHAR(100)
@@ -77,7 +78,7 @@ BEGIN
     SELECT @Year = MAX(FinancialYearID) FROM tb_InvTransactionMaster WHERE BranchID = @Branch_ID
     CREATE TABLE #Last (VoucherPrefix NVARCHAR(20), LastVoucherNumber BIGINT)
     INSERT INTO #Last EXEC spGetLastVoucherNumberByBranchIDNew @Branch_ID, @VoucherType, @VoucherForm, @VoucherPrefix, 1, @Year
-    SELECT ISNULL(MAX(LastVoucherNumber), 0) + 1 FROM #Last
+    SELECT ISNULL(MAX(LastVoucherNumber), 1) FROM #Last
 END
 GO
 -- (poskot) The delivery charge last billed to a mobile number in the branch (General.GetLastChargedDeliveryCharge: the
