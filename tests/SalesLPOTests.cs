@@ -25,8 +25,8 @@ namespace JalroNia.Tests
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7301, 'Supplier LPO', 600113)");
                 long tea = SalesInvoiceTests.Product("Tea LPO"), rice = SalesInvoiceTests.Product("Rice LPO");
-                SalesInvoiceTests.Save(0, "PUR", "LPO1", 7301, (tea, 5, 4), (rice, 5, 2));
-                SalesInvoiceTests.Save(0, "SAL", "LPO2", 31, (tea, 8, 6), (rice, 3, 3));
+                SalesInvoiceTests.Save(0, "PUR", "7311", 7301, (tea, 5, 4), (rice, 5, 2));
+                SalesInvoiceTests.Save(0, "SAL", "7312", 31, (tea, 8, 6), (rice, 3, 3));
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET StdPurchasePrice = CASE WHEN ProductID = " + tea + " THEN 4 ELSE 2 END, UnitID = 1 WHERE ProductID IN (" + tea + ", " + rice + ")");
                 using (var form = new JalroNia.Inventory.Transactions.frmGenerateLPO())
                 {

@@ -806,6 +806,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // VoucherNumber
             // 
+            this.VoucherNumber.DataPropertyName = "VoucherNumber";
             this.VoucherNumber.Name = "VoucherNumber";
             this.VoucherNumber.Width = 90;
             // 
@@ -824,11 +825,13 @@ namespace JalroNia.Inventory.Transactions
             // 
             // JobPrint
             // 
+            this.JobPrint.DataPropertyName = "JobPrint";
             this.JobPrint.Name = "JobPrint";
             this.JobPrint.Width = 80;
             // 
             // ReceiptPrint
             // 
+            this.ReceiptPrint.DataPropertyName = "ReceiptPrint";
             this.ReceiptPrint.Name = "ReceiptPrint";
             this.ReceiptPrint.Width = 70;
             // 

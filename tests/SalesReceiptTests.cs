@@ -1,0 +1,67 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The cash counter's tender (frmCashCounterTender): an invoice number entered lists the party's invoices still to be
+    // collected; the ticked ones make the received amount, Save posts the receipt to the party and prints it (the
+    // default), and the tendered invoices are no longer listed.
+    public class SalesReceiptTests
+    {
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        static void Call(Form f, string method, params object[] args) =>
+            f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
+
+        static void Enter(Form form, string number)
+        {
+            Get<TextBox>(form, "txtInvoiceNumber").Text = number;
+            Call(form, "txtVoucherNumber_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        [Fact]
+        public void ATenderReceivesThePartysInvoicesAndTheyLeaveTheList()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                // The template's financial year (the calendar year), as the login sets it.
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
+                ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
+                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 1;   // the template's Cash, as its settings name it
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7401, 'Customer CT', 400102)");
+                long soap = SalesInvoiceTests.Product("Soap CT");
+                SalesInvoiceTests.Save(0, "SAL", "7411", 7401, (soap, 2, 15));
+                SalesInvoiceTests.Save(0, "SAL", "7412", 7401, (soap, 1, 15));
+                SalesInvoiceTests.Save(0, "SAL", "7413", 31, (soap, 1, 15));   // another party's
+                double before = new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7401);
+                using (var form = new JalroNia.Inventory.Transactions.frmCashCounterTender())
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    Enter(form, "7411");
+                    var grid = Get<DataGridView>(form, "dgvInvoices");
+                    Assert.Equal(new[] { ("7411", 30.0), ("7412", 15.0) }, grid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => (r.Cells["VoucherNumber"].Value.ToString(), Convert.ToDouble(r.Cells["TRANSAMOUNT"].Value))).OrderBy(x => x.Item1));
+                    foreach (DataGridViewRow r in grid.Rows) r.Cells[0].Value = true;   // a tick adds the row's amount
+                    Assert.Equal(45.0, Convert.ToDouble(Get<TextBox>(form, "txtCashReceived").Text));
+                    string saved = AccountsMasterTests.Answering(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                    Assert.Equal("", saved);
+
+                    Assert.Equal(45.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
+                        "SELECT MAX(TotalCredit) FROM tAccTransactionMaster WHERE VoucherType = 'VT_CASHCOUNTER_TENDER'")));
+                    Assert.Equal(before - 45, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7401), 3);
+                    // Tendered: the number finds nothing more to collect.
+                    string shown = AccountsMasterTests.Answering(() => Enter(form, "7411"));
+                    Assert.Contains("Invalid Invoice Number", shown);
+                }
+            });
+        }
+    }
+}
