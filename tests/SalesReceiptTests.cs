@@ -63,5 +63,33 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // The sales receipt (frmSalesReceipt) shows the day's bills still to collect (sales) and to pay back (returns)
+        // as buttons; a bill paid at the sale is not among them.
+        [Fact]
+        public void TheSalesReceiptListsTheDaysBillsToCollect()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long tea = SalesInvoiceTests.Product("Tea SR");
+                long due = SalesInvoiceTests.Save(0, "SAL", "7421", 31, (tea, 2, 15));
+                long paid = SalesInvoiceTests.Save(0, "SAL", "7422", 31, (tea, 1, 15));
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET CashReceived = 15 WHERE InvTransactionMasterID = " + paid);
+                SalesInvoiceTests.Save(0, "SLR", "7423", 31, (tea, 1, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceipt())
+                {
+                    // Read as Load leaves it: on the first message loop one of the form's grids throws in Mono's paint
+                    // (DataGridView.RefreshScrollBars), and Mono's exit on that closes the window.
+                    form.Show();
+                    var sales = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().ToDictionary(b => b.Tag.ToString(), b => b.Text);
+                    Assert.Equal(Environment.NewLine + "30.00", sales[due.ToString()]);   // no counter named, its amount
+                    Assert.False(sales.ContainsKey(paid.ToString()));
+                    Assert.Contains(Get<Panel>(form, "pnlReturn").Controls.Cast<Control>(), b => b.Text == "7423" + Environment.NewLine + "15.00");
+                }
+            });
+        }
     }
 }
