@@ -91,5 +91,33 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // The warehouse's delivery confirmation (frmWarehouseDeliveryConfirmation) lists the day's invoices going out of
+        // its warehouse as not delivered; a number that is not among them is refused with the form's message.
+        [Fact]
+        public void TheWarehouseListsTheInvoicesToDeliver()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.Settings.InventorySettings.defaultWareHouse = 1;   // the warehouse the settings name
+                long rice = SalesInvoiceTests.Product("Rice WD");
+                SalesInvoiceTests.Save(0, "SAL", "7431", 31, (rice, 2, 15));
+                SalesInvoiceTests.Save(0, "SAL", "7432", 32, (rice, 1, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmWarehouseDeliveryConfirmation())
+                {
+                    form.Show();
+                    Call(form, "btnRefresh_Click", null, EventArgs.Empty);
+                    var pending = ((System.Data.DataTable)Get<DataGridView>(form, "dgvNonDelivered").DataSource).Rows.Cast<System.Data.DataRow>()
+                        .Select(r => r["ReferenceNo"].ToString()).ToList();
+                    Assert.Contains("7431", pending);
+                    Assert.Contains("7432", pending);
+                    Get<TextBox>(form, "txtInvoiceNumber").Text = "7499";
+                    Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
+                    Assert.Contains("invoice number does not exists", AccountsMasterTests.Answering(() => Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                }
+            });
+        }
     }
 }
