@@ -129,11 +129,22 @@ BEGIN
         AND MasterID IN (SELECT AlertMasterID FROM StockAlertMaster WHERE IsPurchase = 1)
 END
 GO
--- The order's totals from its saved lines.
+-- The order's totals from its saved lines; an order saved under the placeholder number INITIAL (frmGenerateLPO) takes
+-- the next number of its type, prefix, branch and year here, after its lines.
 CREATE PROCEDURE spInventoryUpdateInvTransactionMasterAmountColumns @BranchID BIGINT, @InvTransactionMasterID BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
+    DECLARE @Type NVARCHAR(50), @Form NVARCHAR(100), @Prefix NVARCHAR(20), @Year INT, @Next BIGINT
+    SELECT @Type = VoucherType, @Form = ISNULL(VoucherForm, ''), @Prefix = ISNULL(VoucherPrefix, ''), @Year = FinancialYearID
+    FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @InvTransactionMasterID AND VoucherNumber = 'INITIAL'
+    IF @Type IS NOT NULL
+    BEGIN
+        SELECT @Next = ISNULL(MAX(CAST(VoucherNumber AS BIGINT)), 0) + 1 FROM tb_InvTransactionMaster
+        WHERE BranchID = @BranchID AND FinancialYearID = @Year AND VoucherType = @Type AND ISNULL(VoucherForm, '') = @Form
+            AND ISNULL(VoucherPrefix, '') = @Prefix AND VoucherNumber <> 'INITIAL'
+        UPDATE tb_InvTransactionMaster SET VoucherNumber = CAST(@Next AS NVARCHAR(50)) WHERE InvTransactionMasterID = @InvTransactionMasterID
+    END
     UPDATE tb_InvTransactionMaster SET
         TotalGross = ISNULL((SELECT SUM(GrossValue) FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID), 0),
         TotalDiscount = ISNULL((SELECT SUM(ISNULL(DiscountAmt1, 0) + ISNULL(TotalDiscount, 0)) FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = @InvTransactionMasterID), 0),
