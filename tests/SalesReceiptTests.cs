@@ -119,5 +119,26 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // The main window's Cash Tender screen (frmSalesReceiptsGarrirel) opens on the day's credit invoices, one button
+        // each with what is still to collect.
+        [Fact]
+        public void TheCashTenderScreenListsTheDaysCreditInvoices()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long oil = SalesInvoiceTests.Product("Oil GT");
+                long credit = SalesInvoiceTests.Save(0, "SAL", "7441", 31, (oil, 2, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceiptsGarrirel())
+                {
+                    var button = Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == credit.ToString());
+                    Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button.Text);
+                    Assert.Contains("Ref Amt: 30", button.Text);
+                }
+            });
+        }
     }
 }
