@@ -142,5 +142,77 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { (pen, 2.0), (ink, 4.0) }, pending.ToArray());
             });
         }
+        // Runs a step of a form and answers each message box it shows with its first button (OK, Yes); returns their texts.
+        static string[] Said(Action step)
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired && f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                    shown.Add((string)f.GetType().GetField("msgbox_text", flags).GetValue(f));
+                    ((Button[])f.GetType().GetField("buttons", flags).GetValue(f))[0].PerformClick();
+                }
+            };
+            timer.Start();
+            step();
+            timer.Stop();
+            return shown.ToArray();
+        }
+
+        [Fact]
+        public void TheGlobalPurchaseInvoiceRefusesASuppliersBillTwiceAndADateInAClosedYearAndHoldsAVoucherUnderEdit()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                ZenbeVia.UserRights.LoadUserRightsByUserType();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long supplier = PosTests.Ledger("Supplier PG", 13);
+                ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount = PosTests.Ledger("Purchases PG", 6);
+                ZenbeVia.Settings.InventorySettings.purchaseTaxAccount = PosTests.Ledger("Input Tax PG", 6);
+                long id = Save(0, "PUR", "711", supplier, "B-91", "", (Product("Pen PG"), 3, 2));
+
+                // The Global purchase screen as the menu's voucher opens it: its Load runs through (the supply type combo
+                // has its types), the next number is proposed.
+                var form = new JalroNia.Inventory.Transactions.frmPurchaseInvoicesGlobal("PurchaseInvoices", "", "Purchase Invoices", "Purchase Invoices", "Purchase Invoices");
+                form.Show();
+                FormTests.Pump();
+                Assert.False(form.IsDisposed);
+                Assert.NotEqual(-1, ((ComboBox)StockTests.Field(form, "CbSupplyType")).SelectedIndex);
+                ((ComboBox)StockTests.Field(form, "cbParty")).SelectedValue = supplier;
+                ((Control)StockTests.Field(form, "txtRefNo")).Text = "B-91";
+                Action save = () => StockTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Contains("This Invoice Number is already Available in Transaction Number no : 711", Said(save));
+
+                // The year closed up to today (Year Close): today's date is refused.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO FinancialYear (BranchID, DateFrom, DateTo, Status) VALUES (1, '" +
+                    DateTime.Today.AddMonths(-1).ToString("yyyy-MM-dd") + "', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', 'C')");
+                try
+                {
+                    ((Control)StockTests.Field(form, "txtRefNo")).Text = "B-92";
+                    Assert.Contains("Closing Date is : " + DateTime.Today.ToString("dd-MMM-yyyy") + ", Unable to enter new Transactions", Said(save));
+                }
+                finally { ZenbeVia.DB.ExecuteNonQuery("DELETE FROM FinancialYear WHERE Status = 'C'"); }
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier)));
+                form.Close();
+
+                // A voucher opened for editing on one machine is held: the purchase screens name who holds it, and it is
+                // free again once that screen leaves edit mode.
+                var held = new InventoryTransactionMaster { TType = "PUR", InvTransactionMasterID = id, EditRemarks = "TILL2/admin/09:30" };
+                Assert.Equal(1, held.UpdateTransactionEditMode());
+                Assert.Equal("TILL2;admin;09:30", new InventoryTransactionMaster { TType = "PUR", InvTransactionMasterID = id }.SelectTransactionEditMode());
+                held.TType = "RLSTRY"; held.EditRemarks = "";
+                held.UpdateTransactionEditMode();
+                Assert.Equal("", new InventoryTransactionMaster { TType = "PUR", InvTransactionMasterID = id }.SelectTransactionEditMode());
+            });
+        }
 }
 }

@@ -43,3 +43,13 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+-- The books' closing date of the branch (InvAccTransactions.GetClosedDate; every voucher screen refuses a date on or
+-- before it): the end of its last financial year closed (frmFinacialYearClosing's Year Close sets Status C). No row
+-- while no year is closed. The closing is the branch's, whatever voucher category asks.
+CREATE PROCEDURE FIN_ClosedDate_SEARCH @BranchID BIGINT, @Category NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 DateTo AS ClosedDate FROM FinancialYear WHERE BranchID = @BranchID AND Status = 'C' ORDER BY DateTo DESC
+END
+GO

@@ -755,3 +755,25 @@ BEGIN
     ORDER BY M.BranchID, M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- A voucher opened for editing is held (InventoryTransactionMaster.UpdateTransactionEditMode): its EditRemarks keep
+-- who holds it (machine/user/time, as the screens' Edit sends it); RLSTRY (the screen left edit mode) and EXTTRY (the
+-- screen closed) release it. Returns the number of vouchers changed.
+CREATE PROCEDURE USP_INV_UPDATE_TMASTER_EDIT_Modes @BRANCHID BIGINT, @TTYPE NVARCHAR(20), @TMASTERID BIGINT, @EDITREMARK NVARCHAR(500) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster
+    SET EditRemarks = CASE WHEN @TTYPE IN ('RLSTRY', 'EXTTRY') THEN '' ELSE ISNULL(@EDITREMARK, '') END
+    WHERE InvTransactionMasterID = @TMASTERID
+    SELECT @@ROWCOUNT
+END
+GO
+-- Who holds the voucher (SelectTransactionEditMode): empty when no one does, else machine;user;time, which the
+-- screens split on ';' for their warning.
+CREATE PROCEDURE USP_INV_SELECT_TMASTER_EDIT_Modes @BRANCHID BIGINT, @TTYPE NVARCHAR(20), @TMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT REPLACE(ISNULL(EditRemarks, ''), '/', ';') AS EditMode FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @TMASTERID
+END
+GO

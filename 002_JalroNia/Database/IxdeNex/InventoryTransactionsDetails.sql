@@ -208,3 +208,30 @@ BEGIN
         WHERE InvTransactionMasterID = @InvTransactionMasterID AND ISNULL(SourceTransDetailID, 0) > 0)
 END
 GO
+-- A purchase that updates the selling prices (setting AllowUpdateSalesPriceFromPurchase): the batch's sales price, MRP
+-- and minimum sale price, and its price in the price category for the unit. Returns 1, or 0 when there is no such batch.
+CREATE PROCEDURE SP_Update_ProductPrices @BranchID BIGINT, @SalesPrice FLOAT, @MRP FLOAT, @MinSaleSprice FLOAT,
+    @M_PriceCategoryID BIGINT = 0, @ProductBatchID BIGINT, @UnitID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF NOT EXISTS (SELECT 1 FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID)
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    UPDATE Master_ProductBatch SET StdSalesPrice = @SalesPrice, MRP = @MRP, MinSalePrice = @MinSaleSprice
+    WHERE ProductBatchID = @ProductBatchID
+    IF ISNULL(@M_PriceCategoryID, 0) > 0
+    BEGIN
+        IF EXISTS (SELECT 1 FROM Master_ProductPrices WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @M_PriceCategoryID
+                   AND ISNULL(UnitID, 0) = ISNULL(@UnitID, 0))
+            UPDATE Master_ProductPrices SET SalesPrice = @SalesPrice, MRP = @MRP, MSP = @MinSaleSprice
+            WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @M_PriceCategoryID AND ISNULL(UnitID, 0) = ISNULL(@UnitID, 0)
+        ELSE
+            INSERT INTO Master_ProductPrices (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice, MRP, MSP)
+            VALUES (@BranchID, @ProductBatchID, @M_PriceCategoryID, @UnitID, @SalesPrice, @MRP, @MinSaleSprice)
+    END
+    SELECT 1
+END
+GO

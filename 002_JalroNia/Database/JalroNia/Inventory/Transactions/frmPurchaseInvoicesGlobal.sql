@@ -24,3 +24,15 @@ BEGIN
     EXEC prcProductListViewInfo @BranchID = @_BranchID, @ProductID = @_ProductID, @WarehouseID = 0, @PartyLedgerID = @_BillPossessorID
 END
 GO
+-- The purchase made from a stock transfer of another branch (opened from frmMainGlobal's PI list, setting
+-- autoSyncSIandPI_BT): the transfer @INTRANSIDS is taken in, so it leaves the list of transfers waiting for a purchase
+-- (SP_PI_SEL_GET_PEND_BT_TRANSFERID_1). Returns the number of transfers taken in (0 when it was already).
+CREATE PROCEDURE SP_InventoryChangeAndDespatchSynchronise_BT @BranchID BIGINT, @INTRANSIDS BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET ApprovalStatus = 'Accept', ShowNotification = 1, ModifiedDate = GETDATE()
+    WHERE InvTransactionMasterID = @INTRANSIDS AND ISNULL(ApprovalStatus, '') = '' AND ISNULL(Status, '') <> 'D'
+    SELECT @@ROWCOUNT
+END
+GO

@@ -32,3 +32,23 @@ BEGIN
                                  WHERE S.ProductID = L.ProductID AND S.BranchID = @BRANCHID), 0)
 END
 GO
+-- After the receiving branch accepted the transfer: how many of its lines were sent against a goods request (an order
+-- line, SourceTransDetailID; their quantity was added to the order line's AdjQty when the transfer was saved). 0 tells
+-- the screen that no order quantity was pending.
+CREATE PROCEDURE SP_UPDATE_TOTALORDERQTY_AFTERSTOCKTRANSFERTOBRANCH @BRANCHID BIGINT, @INVTRANSMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM tb_InvTransactionDetails L INNER JOIN tb_InvTransactionDetails O ON O.InvTransDetailID = L.SourceTransDetailID
+    WHERE L.InvTransactionMasterID = @INVTRANSMASTERID AND ISNULL(L.SourceTransDetailID, 0) > 0
+END
+GO
+-- IssetToPI: 1 when a purchase was made from the transfer @SalesID (a voucher that names it as its source), else 0.
+CREATE PROCEDURE USP_HOSalesMaster_SelectExists @BranchID BIGINT, @SalesID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CASE WHEN EXISTS (SELECT 1 FROM tb_InvTransactionMaster WHERE RefInvTransactionMasterID = @SalesID
+        AND InvTransactionMasterID <> @SalesID AND ISNULL(Status, '') <> 'D') THEN 1 ELSE 0 END
+END
+GO

@@ -35,3 +35,27 @@ BEGIN
     DELETE FROM StockAlertTransferItems WHERE ProductBatchID = @_BatchId AND BranchID = @_BranchID
 END
 GO
+-- After an item of the stock alert was sent (frmTempStockTransfer's save): when the branch's stock of its batch is now
+-- under the item's re-order level (else its minimum), it goes on a purchaser's alert list (as uspPur_Ord_GetPurchaseOrderProductList
+-- finds such items) with the re-order quantity (else what brings it to its maximum), unless it is on one not yet verified.
+CREATE PROCEDURE spGetStockAlertTypeForPurchase @_BranchID BIGINT, @_ProductCategoryID INT = 0, @_BatchId BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @level FLOAT, @reorder FLOAT, @max FLOAT, @stock FLOAT, @unit INT, @master BIGINT
+    SELECT @level = CASE WHEN ISNULL(P.ReOrderLevel, 0) > 0 THEN P.ReOrderLevel ELSE ISNULL(P.StockMin, 0) END,
+        @reorder = ISNULL(P.ReOrderQty, 0), @max = ISNULL(P.StockMax, 0), @unit = ISNULL(B.UnitID, ISNULL(P.BasicUnitID, 0))
+    FROM Master_ProductBatch B INNER JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE B.ProductBatchID = @_BatchId
+    SELECT @stock = ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductBatchID = @_BatchId AND BranchID = @_BranchID
+    IF ISNULL(@level, 0) <= 0 OR @stock >= @level
+        OR EXISTS (SELECT 1 FROM StockAlertDetails A INNER JOIN StockAlertMaster M ON M.AlertMasterID = A.MasterID
+                   WHERE A.ProductBatchID = @_BatchId AND A.BranchID = @_BranchID AND A.Deleted = 0 AND M.IsPurchase = 1 AND M.VerifiedDate IS NULL)
+        RETURN
+    INSERT INTO StockAlertMaster (BranchID, Location, IsPurchase, CreatedBy, CreatedDate) VALUES (@_BranchID, '', 1, 0, GETDATE())
+    SET @master = SCOPE_IDENTITY()
+    INSERT INTO StockAlertDetails (BranchID, MasterID, ProductBatchID, BasicUnitID, Qty, ProductCategoryID)
+    VALUES (@_BranchID, @master, @_BatchId, @unit,
+        CASE WHEN @reorder > 0 THEN @reorder WHEN @max > @stock THEN @max - @stock ELSE @level - @stock END, @_ProductCategoryID)
+END
+GO
