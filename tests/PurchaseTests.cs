@@ -179,6 +179,11 @@ namespace JalroNia.Tests
                 ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount = PosTests.Ledger("Purchases PG", 6);
                 ZenbeVia.Settings.InventorySettings.purchaseTaxAccount = PosTests.Ledger("Input Tax PG", 6);
                 long id = Save(0, "PUR", "711", supplier, "B-91", "", (Product("Pen PG"), 3, 2));
+                // Its freight, an extra account row, comes back with it; the screens log it under number, branch and year.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO InvTransactionsAccounts (BranchID, InvTransactionMasterID, LedgerID, Debit, Remarks) VALUES (1, " + id + ", " + supplier + ", 25, 'Freight')");
+                DataRow freight = new InventoryTransactionMaster { InvTransactionMasterID = id }.LoadInvAccTransaction().Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(("Supplier PG", 25.0, "Freight"), (freight[2].ToString(), Convert.ToDouble(freight["DebitAmount"]), freight["Remarks"].ToString()));
+                Assert.Equal("7111" + ZenbeVia.General.FINANCIALYEARID + "0", new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(id));
 
                 // The Global purchase screen as the menu's voucher opens it: its Load runs through (the supply type combo
                 // has its types), the next number is proposed.

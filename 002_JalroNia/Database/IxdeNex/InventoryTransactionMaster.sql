@@ -777,3 +777,68 @@ BEGIN
     SELECT REPLACE(ISNULL(EditRemarks, ''), '/', ';') AS EditMode FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @TMASTERID
 END
 GO
+-- The pending lines of an order as SelectPendingTransDeatilsByMasterID reads them for the database ID ME: the same lines.
+CREATE PROCEDURE POL_SP_SelTransMaster_SelectPendingTransDeatilsByMasterID_ME @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC POL_SP_SelTransMasterSelectPendingTransDeatilsByMasterID @BranchID = @BranchID, @InvTransactionMasterID = @InvTransactionMasterID
+END
+GO
+-- The saved voucher's number, eat type and year (SelectVoucherDetailsByInvMasterID: the screens log the voucher saved
+-- under them); a voucher has no number series of its own here (0).
+CREATE PROCEDURE Sp_SelectINVSalesMasterByInvMasterIDANDBranchID @PBranchID BIGINT, @PInvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT VoucherNumber, ISNULL(InOut, '') AS InOut, FinancialYearID, CAST(0 AS INT) AS VoucherSeriesTypeID, VoucherPrefix, VoucherType
+    FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+END
+GO
+-- A voucher's ship-to party and its TCS (LoadInvTransactionMaster3: the purchase and transfer screens' e-invoice boxes).
+CREATE PROCEDURE CD_SP_InvTransMasterSelectByID3 @InvTransactionMasterID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT InvTransactionMasterID, ship_legalName AS ShipToPartyName, ship_tradeName AS ShipToTradeName, ship_GstIn AS ShipToGSTIN,
+        ship_address1 AS Address1, ship_address2 AS Address2, ship_location AS City, ship_pinCode AS PinCode,
+        ship_stateCode AS StateCode, ISNULL(Tot_TCS, 0) AS TCS, ISNULL(Tot_TCS, 0) AS Tot_TCS
+    FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+END
+GO
+-- A voucher's extra account rows (additional charges, InvTransactionsAccounts) as the purchase screens load them back:
+-- the ledger, its code third, the amounts.
+CREATE PROCEDURE CD_SP_LoadInvAccTran @Branch_ID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT A.InvTransAccountsID, A.LedgerID, L.LedgerCode, L.LedgerName, ISNULL(A.Debit, 0) AS DebitAmount,
+        ISNULL(A.Credit, 0) AS CreditAmount, A.Remarks, '' AS ReferenceNo, A.isIncome
+    FROM InvTransactionsAccounts A LEFT JOIN Ledgers L ON L.LedgerID = A.LedgerID
+    WHERE A.BranchID = @Branch_ID AND A.InvTransactionMasterID = @InvTransactionMasterID
+    ORDER BY A.InvTransAccountsID
+END
+GO
+-- The delivery man who takes a home-delivery order (UpdateDeliveryManofOrder).
+CREATE PROCEDURE SP_UpdateDeliveryManForOrder @PBranchID BIGINT, @PInvTransactionMasterID BIGINT, @PDeliveryManID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET DeliveryManID = @PDeliveryManID WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+    SELECT @@ROWCOUNT
+END
+GO
+-- An order moved to another eat type (dine-in, take-away, delivery: InOut) with its customer, table and seat
+-- (UpdateTransacationEatType); returns the order's id, 0 when there is no such order.
+CREATE PROCEDURE SP_UpdateTransactionEatType @PBranchID BIGINT, @PInvTransactionMasterID BIGINT, @PTransacationDate DATETIME,
+    @PInOut NVARCHAR(20), @PPartyName NVARCHAR(200), @PAddress1 NVARCHAR(250), @PAddress2 NVARCHAR(250), @PAddress3 NVARCHAR(250),
+    @PAddress4 NVARCHAR(250), @PTableID INT, @PSeatNumber NVARCHAR(50), @PAdjustmentAmount FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET InOut = @PInOut, PartyName = @PPartyName, Address1 = @PAddress1, Address2 = @PAddress2,
+        Address3 = @PAddress3, Address4 = @PAddress4, TableID = @PTableID, SeatNumber = @PSeatNumber, AdjustmentAmount = @PAdjustmentAmount
+    WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @PInvTransactionMasterID ELSE 0 END
+END
+GO
