@@ -219,5 +219,45 @@ namespace JalroNia.Tests
                 Assert.Equal("", new InventoryTransactionMaster { TType = "PUR", InvTransactionMasterID = id }.SelectTransactionEditMode());
             });
         }
+        [Fact]
+        public void ASuppliersPurchaseOrdersWithLinesStillToComeArePickedForAnInvoiceWithTheirQuantitiesLeft()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.DBID_VALUE = "";
+                long pen = Product("Pen PK"), ink = Product("Ink PK");
+                long order = Save(0, "PO", "321", 47, "", "", (pen, 10, 2), (ink, 4, 3));
+                Save(0, "PO", "322", 48, "", "", (pen, 1, 2));
+                long done = Save(0, "PO", "323", 47, "", "", (ink, 2, 3));
+                // Six pens and both inks of the other order were received.
+                var lines = new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(order).Tables[0].Rows.Cast<DataRow>();
+                long penLine = Convert.ToInt64(lines.Single(r => Convert.ToInt64(r["ProductID"]) == pen)["InvTransDetailID"]);
+                long inkLine = Convert.ToInt64(new InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(done).Tables[0].Rows[0]["InvTransDetailID"]);
+                Save(0, "PUR", "531", 47, "B-PK", "", new[] { (pen, 6.0, 2.0, penLine), (ink, 2.0, 3.0, inkLine) });
+
+                // The purchase invoice's order picker for the supplier (as frmPurchaseInvoice opens it): only the order
+                // with something still to come.
+                dynamic invoice = new System.Dynamic.ExpandoObject();
+                var picker = new JalroNia.Inventory.Transactions.frmPendingOrderList((object)invoice, 47, "PO", "PI");
+                picker.Show();
+                FormTests.Pump();
+                var orders = (DataGridView)StockTests.Field(picker, "dgvPendingOrderList");
+                Assert.Equal(new[] { "321" }, orders.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VOUCHER_NUMBER"].Value.ToString()).ToArray());
+                orders.CurrentCell = orders.Rows[0].Cells["VOUCHER_NUMBER"];
+                StockTests.Call(picker, "ShowDetails");
+                var left = ((DataTable)((DataGridView)StockTests.Field(picker, "dgvOrderLstDet")).DataSource).Rows.Cast<DataRow>()
+                    .Select(r => (r["PRODUCT_NAME"].ToString(), Convert.ToDouble(r["ORDER_QUANTITY"])));
+                Assert.Equal(new[] { ("Pen PK", 4.0), ("Ink PK", 4.0) }, left.ToArray());
+                // Ticked and processed: the invoice takes the order.
+                orders.Rows[0].Cells["Select"].Value = true;
+                StockTests.Call(picker, "btnProcessSelected_Click", null, EventArgs.Empty);
+                Assert.Equal(order + ",", (string)invoice.StrPendingOrdListMasterIDs);
+                Assert.Equal("VOUCHER_NUMBER321,", (string)invoice.StrPendingOrdListVoucherNumbers);
+                picker.Close();
+            });
+        }
 }
 }

@@ -842,3 +842,40 @@ BEGIN
     SELECT CASE WHEN @@ROWCOUNT > 0 THEN @PInvTransactionMasterID ELSE 0 END
 END
 GO
+-- The pending order picker (frmPendingOrderList: a goods receipt or purchase from purchase orders, an invoice from
+-- sales orders): the branch's vouchers of the type dated in the period (of the party, when one is given) with a line
+-- not yet fully taken over (Quantity above AdjQty).
+CREATE PROCEDURE POL_SP_SelITransMaster_SelectPendingTransDeatils @BranchID BIGINT, @VoucherType NVARCHAR(50),
+    @PartyLedgerID BIGINT = 0, @StartDate DATETIME, @EndDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID AS TRANS_MASTER_ID, M.BranchID AS BRANCH_ID, M.RefBranchID AS REF_BRANCH_ID,
+        ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VOUCHER_NUMBER, M.TransactionDate AS VOUCHER_DATE,
+        M.PartyName AS PARTY_NAME, M.LedgerID AS PARTY_LEDGER_ID, M.FromWarehouseID AS LOCATION_ID, M.GrandTotal AS AMOUNT
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.VoucherType = @VoucherType AND ISNULL(M.Status, '') <> 'D'
+        AND CAST(M.TransactionDate AS DATE) BETWEEN CAST(@StartDate AS DATE) AND CAST(@EndDate AS DATE)
+        AND (ISNULL(@PartyLedgerID, 0) = 0 OR M.LedgerID = @PartyLedgerID)
+        AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID
+                    AND ISNULL(D.Quantity, 0) > ISNULL(D.AdjQty, 0))
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+-- The picked voucher's lines still pending, with the quantity left (the picker's lower grid).
+CREATE PROCEDURE POL_SP_SelTransMasterProductDeatils_SelectPendingTransProductDeatils @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransactionMasterID AS TRANS_MASTER_ID, D.InvTransDetailID AS TRANS_DETAIL_ID, D.ProductID AS PRODUCT_ID,
+        P.ProductCode AS PRODUCT_CODE, ISNULL(P.ProductName, D.ProductDescription) AS PRODUCT_NAME,
+        ISNULL(D.Quantity, 0) - ISNULL(D.AdjQty, 0) AS ORDER_QUANTITY, M.TransactionDate AS VOUCHER_DATE,
+        D.UnitID AS ORDER_UNIT_ID, U.UnitName AS ORDER_UNIT_NAME, D.ProductBatchID, D.UnitPrice
+    FROM tb_InvTransactionDetails D
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE D.InvTransactionMasterID = @InvTransactionMasterID AND D.BranchID = @BranchID AND ISNULL(D.Quantity, 0) > ISNULL(D.AdjQty, 0)
+    ORDER BY D.InvTransDetailID
+END
+GO
