@@ -879,3 +879,40 @@ BEGIN
     ORDER BY D.InvTransDetailID
 END
 GO
+-- A voucher's supply type (GetSupplyType; Proc_UpdateSupplyType keeps it): no row while it has none.
+CREATE PROCEDURE SP_SELECT_MASTERSUPPLYTYPE @INVTRANSACTIONMASTERID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT SupplyType AS INVTRANSMASTER_SUPPLYTYPE FROM tb_InvTransactionMaster
+    WHERE InvTransactionMasterID = @INVTRANSACTIONMASTERID AND BranchID = @BRANCHID AND ISNULL(SupplyType, '') <> ''
+END
+GO
+-- A purchase (or return) found by the supplier's bill number (LoadInvTransactionMasterByReferenceNumber): the purchase
+-- screens read its first columns by position (number, prefix, id, employee, price category, party, date, name,
+-- address, bill number and date, remarks, discounts, incentive, cash paid, additional amount, despatch, driver,
+-- warehouse) and the rest by name.
+CREATE PROCEDURE SP_GET_INVTRANSMASTER_DETAILS_BY_VOUCHERREFERENCENO @BRANCHID BIGINT, @FinancialYearID INT,
+    @SEARCHINGREFERENCENUUMBER NVARCHAR(50), @VoucherType NVARCHAR(50), @VOUCHERFORM NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherType AS VrType, M.VoucherNumber AS VrNumber, ISNULL(M.VoucherPrefix, '') AS VrPrefix,
+        M.InvTransactionMasterID AS invtransmasterid, M.BranchID, M.FinancialYearID, M.EmployeeID AS employeeid,
+        M.PriceCategoryID AS pricecategoryid, M.LedgerID AS ledgerid, M.TransactionDate, M.PartyName, M.Address1,
+        M.PurchaseInvoiceNumber AS ReferenceNo, ISNULL(M.PurchaseInvoiceDate, M.TransactionDate) AS ReferenceDate,
+        M.VoucherForm, M.CounterID, M.UserID, M.Remarks, M.TotalDiscount, M.BillDiscount, M.GrandTotal,
+        M.SalesManIncentive, M.CashReceived AS CashPaid, M.RoundAmount, M.AdjustmentAmount AS AdditionalAmount,
+        ISNULL(M.DespatchDate, M.TransactionDate) AS DespatchDate, M.GatePassNo, M.DespatchDocumentNumber, M.DriverID,
+        M.VehicelID, M.FromWarehouseID AS WarehouseID,
+        M.OrderNumber, ISNULL(M.OrderDate, M.TransactionDate) AS OrderDate, M.QuotationNumber AS QuotationNo,
+        ISNULL(M.QuotationDate, M.TransactionDate) AS QuotationDate, M.StockUpdate AS AllowStockUpdate,
+        M.DeliveryManID AS DeliveryBy, ISNULL(M.DeliveryDate, M.TransactionDate) AS DeliveryDate, M.DeliveryNoteNumber AS DeliveryNo,
+        ISNULL(M.DueDate, M.TransactionDate) AS DueDate, M.IsPosted, M.OrderNumber AS PurchaseOrderNo,
+        ISNULL(M.OrderDate, M.TransactionDate) AS PurchaseOrderDate, M.CurrencyID AS TransCurrency,
+        M.ExchangeRate AS TransExchangeRate, M.InventoryLedgerID AS debitledgerid
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.FinancialYearID = @FinancialYearID AND M.PurchaseInvoiceNumber = @SEARCHINGREFERENCENUUMBER
+        AND M.VoucherType = @VoucherType AND (ISNULL(@VOUCHERFORM, '') = '' OR M.VoucherForm = @VOUCHERFORM) AND ISNULL(M.Status, '') <> 'D'
+END
+GO
