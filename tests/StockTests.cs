@@ -293,5 +293,41 @@ namespace JalroNia.Tests
                 ZenbeVia.General.USERTYPECODE = userType;
             });
         }
+        [Fact]
+        public void AStockTransferToABranchWaitsForItsPurchaseThereAndIsDeletedWithTheVoucherMadeFromIt()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.USERID = 1;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST3', 'Transfer Town')");
+                long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                long sent = SaveMaster("SAL", "7201", town, 90);
+                Func<object[,]> ids = () => new object[,] { { "@BranchID", town }, { "@InvTransMasterID", sent } };
+                Func<bool> listed = () => ZenbeVia.DB.ExecuteQuery_SP("SP_PI_SEL_GET_PEND_BT_TRANSFERID_1", new object[,] { { "@BranchID", town } })
+                    .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["UKeycode"]) == sent);
+                // Waiting in the receiving branch's purchase list (frmMainGlobal's PI tab), still free to set to a purchase.
+                Assert.True(listed());
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_Pur_CheckConvertPendingPI", ids())));
+                // The purchase made there takes it in (frmPurchaseInvoicesGlobal.SetChange): it leaves the list, once.
+                object[,] taken = { { "BranchID", town }, { "INTRANSIDS", sent } };
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_InventoryChangeAndDespatchSynchronise_BT", taken)));
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_InventoryChangeAndDespatchSynchronise_BT", taken)));
+                Assert.False(listed());
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_Pur_CheckConvertPendingPI", ids())));
+
+                // Another transfer, with the receiving branch's voucher made from it: deleting the transfer deletes both.
+                long other = SaveMaster("SAL", "7202", town, 40);
+                ZenbeVia.General.BRANCHID = town;
+                var made = new InventoryTransactionMaster { VoucherType = "BTI", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7202", BranchID = town,
+                    RefInvTransactionMasterID = other, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, TransactionDate = DateTime.Today, StockUpdate = true };
+                made.OrderDate = made.QuotationDate = made.DueDate = made.DeliveryDate = made.PurchaseInvoiceDate = made.DespatchDate = DateTime.Today;
+                long mirror = made.SaveMaster();
+                ZenbeVia.General.BRANCHID = 1;
+                Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = other }.DeleteForSI_BT());
+                Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE Status = 'D' AND InvTransactionMasterID IN (" + other + ", " + mirror + ")")));
+            }
+        }
 }
 }

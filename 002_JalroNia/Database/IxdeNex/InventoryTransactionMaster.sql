@@ -916,3 +916,21 @@ BEGIN
         AND M.VoucherType = @VoucherType AND (ISNULL(@VOUCHERFORM, '') = '' OR M.VoucherForm = @VOUCHERFORM) AND ISNULL(M.Status, '') <> 'D'
 END
 GO
+-- Deleting a stock transfer to a branch (frmStockTransferToBranch, frmStockTransferToBranchSE: DeleteForSI_BT): the
+-- transfer goes as any voucher does (CD_SP_DeleteInvTransmasterAndAcctransByMasterID), and with it the receiving
+-- branch's voucher made from it (the one that names it in RefInvTransactionMasterID).
+CREATE PROCEDURE CD_SP_DeleteInvTransmasterAndAcctransSI_BT @InvTransactionMasterID BIGINT, @UserID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @ref BIGINT, @refBranch BIGINT
+    SELECT @ref = MIN(InvTransactionMasterID) FROM tb_InvTransactionMaster
+    WHERE RefInvTransactionMasterID = @InvTransactionMasterID AND InvTransactionMasterID <> @InvTransactionMasterID AND ISNULL(Status, '') <> 'D'
+    IF @ref IS NOT NULL
+    BEGIN
+        SELECT @refBranch = BranchID FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @ref
+        EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @ref, @UserID, @refBranch
+    END
+    EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransactionMasterID, @UserID, @Branch_ID
+END
+GO
