@@ -303,7 +303,7 @@ namespace JalroNia.Tests
                 ZenbeVia.General.USERID = 1;
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST3', 'Transfer Town')");
                 long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
-                long sent = SaveMaster("SAL", "7201", town, 90);
+                long sent = SaveMaster("SAL", "8601", town, 90);
                 Func<object[,]> ids = () => new object[,] { { "@BranchID", town }, { "@InvTransMasterID", sent } };
                 Func<bool> listed = () => ZenbeVia.DB.ExecuteQuery_SP("SP_PI_SEL_GET_PEND_BT_TRANSFERID_1", new object[,] { { "@BranchID", town } })
                     .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["UKeycode"]) == sent);
@@ -318,9 +318,9 @@ namespace JalroNia.Tests
                 Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_Pur_CheckConvertPendingPI", ids())));
 
                 // Another transfer, with the receiving branch's voucher made from it: deleting the transfer deletes both.
-                long other = SaveMaster("SAL", "7202", town, 40);
+                long other = SaveMaster("SAL", "8602", town, 40);
                 ZenbeVia.General.BRANCHID = town;
-                var made = new InventoryTransactionMaster { VoucherType = "BTI", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "7202", BranchID = town,
+                var made = new InventoryTransactionMaster { VoucherType = "BTI", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "8602", BranchID = town,
                     RefInvTransactionMasterID = other, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, TransactionDate = DateTime.Today, StockUpdate = true };
                 made.OrderDate = made.QuotationDate = made.DueDate = made.DeliveryDate = made.PurchaseInvoiceDate = made.DespatchDate = DateTime.Today;
                 long mirror = made.SaveMaster();
