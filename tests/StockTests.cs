@@ -329,5 +329,55 @@ namespace JalroNia.Tests
                 Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE Status = 'D' AND InvTransactionMasterID IN (" + other + ", " + mirror + ")")));
             }
         }
+        [Fact]
+        public void AGodownTransferInTransitIsRefusedBetweenOneGodownAndSavedWithItsItemsBetweenTwo()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Godown GT1', 1)");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Godown GT2', 1)");
+                int second = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                // As frmMainGlobal opens it (Godown Stock Transfer Transit).
+                var form = new JalroNia.Inventory.Transactions.frmTempStockTransfer("700", "", "7305", "STOCK TRANSFER TO BRANCH");
+                form.Show();
+                FormTests.Pump();
+                var from = (ComboBox)Field(form, "cbFromGoDown");
+                var to = (ComboBox)Field(form, "cbToGoDown");
+                from.SelectedValue = second - 1;
+                to.SelectedValue = second - 1;
+                var grid = (DataGridView)Field(form, "dgvInventory");
+                var items = new[] { ("Bolt GT", 30.0), ("Nut GT", 12.0) };
+                for (int i = 0; i < items.Length; i++)
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'GT" + i + "', '" + items[i].Item1 + "')");
+                    long item = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    var row = grid.Rows[i];
+                    row.Cells["ProductID"].Value = item;
+                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(item);
+                    row.Cells["BarCode"].Value = "GT" + i;
+                    row.Cells["ProductDescription"].Value = items[i].Item1;
+                    row.Cells["UnitID"].Value = 1;
+                    row.Cells["Qty"].Value = items[i].Item2;
+                    row.Cells["UnitPrice"].Value = 4;
+                }
+                Func<int> saved = () => Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = '700' AND ToWarehouseID = " + second));
+                Answered(() => Call(form, "btnSave_Click", null, EventArgs.Empty));   // one godown as both ends: refused
+                Assert.Equal(0, saved());
+                to.SelectedValue = second;
+                Answered(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Equal(1, saved());
+                var lines = ZenbeVia.DB.ExecuteQuery("SELECT D.ProductDescription, D.Quantity, M.FromWarehouseID FROM tb_InvTransactionDetails D JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID WHERE M.VoucherType = '700' AND M.ToWarehouseID = " + second + " ORDER BY D.InvTransDetailID")
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => (r[0].ToString(), Convert.ToDouble(r[1]), Convert.ToInt32(r[2])));
+                Assert.Equal(new[] { ("Bolt GT", 30.0, second - 1), ("Nut GT", 12.0, second - 1) }, lines.ToArray());
+                form.Close();
+            });
+        }
 }
 }

@@ -1,8 +1,8 @@
 // Column names frmTempStockTransfer reads through constants the first commit does not declare. A constant that
 // indexes dgvInventory takes the Name of its designer column; PBBarcode/PBItemCode take the batch list's columns
 // (BarCode, PCode, as frmStockAdjusters reads the same GetProductBatches list); a constant that also names a
-// DataView column or has no designer column takes its own name (PRODUCTCODE as the form's own "PRODUCTCODE"
-// filter, PurchaseRate as its Cells["PurchaseRate"]).
+// DataView column takes its own name (PRODUCTCODE as the form's own "PRODUCTCODE" filter). The line's numbers, cost
+// and model are the designer's NosQty, Cost and Size columns (as the purchase screens save QtyInNumbers, CostPerItem).
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmTempStockTransfer
@@ -50,12 +50,12 @@ namespace JalroNia.Inventory.Transactions
             public const string UnitPrice = "UnitPrice";
             public const string UnitID = "UnitID";
             public const string StockQty = "Stock";
-            public const string TotalQty = "TotalQty";
-            public const string PurchaseRate = "PurchaseRate";
+            public const string TotalQty = "NosQty";
+            public const string PurchaseRate = "Cost";
             public const string GrossValue = "Gross";
             public const string Rate = "SalesPrice";
             public const string ProductDescription = "ProductDescription";
-            public const string ModelNumber = "ModelNumber";
+            public const string ModelNumber = "Size";
         }
     }
 }
