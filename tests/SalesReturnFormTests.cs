@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The service return (frmServiceReturn) and the goods delivery return (frmDeliveryReturn) open as the main windows'
+    // menus open them, on the template's price category 1 and the next voucher number; the delivery return refuses a
+    // save without a party. Their lines stop on their grids (README).
+    public class SalesReturnFormTests
+    {
+        static void Open(Func<Form> make, Action<Form, Func<string, object>> job)
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
+                ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
+                Exception failed = null;
+                System.Threading.ThreadExceptionEventHandler onError = (s, e) => failed = e.Exception;
+                Application.ThreadException += onError;
+                try
+                {
+                    using (var form = make())
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        Assert.Null(failed);
+                        job(form, name => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                        form.Close();
+                    }
+                }
+                finally { Application.ThreadException -= onError; }
+            });
+        }
+
+        [Fact]
+        public void TheServiceReturnOpensOnPriceCategoryOne() =>
+            Open(() => new JalroNia.Inventory.Transactions.frmServiceReturn("InServiceRet", "", "", "New", "SRN"), (form, field) =>
+            {
+                Assert.Equal(1, Convert.ToInt32(((ComboBox)field("cbPriceCategory")).SelectedValue));
+                Assert.True(ZenbeVia.General.Val(((Control)field("txtVrNumber")).Text) >= 1);
+            });
+
+        [Fact]
+        public void TheDeliveryReturnOpensOnPriceCategoryOneAndRefusesASaveWithoutParty() =>
+            Open(() => new JalroNia.Inventory.Transactions.frmDeliveryReturn("GoodsDeliveryReturn", "", "", "New", "NormalSave"), (form, field) =>
+            {
+                Assert.Equal(1, Convert.ToInt32(((ComboBox)field("cbPriceCategory")).SelectedValue));
+                Assert.True(ZenbeVia.General.Val(((Control)field("txtVrNumber")).Text) >= 1);
+                object before = ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn'");
+                ((ComboBox)field("cbParty")).SelectedIndex = -1;
+                Assert.Equal(new[] { "Enter a Valid Party" }, Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
+                Assert.Equal(before, ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn'"));
+            });
+
+        // Runs a step that may show message boxes: each is read and answered with its first button.
+        static List<string> Answering(Action step)
+        {
+            var shown = new List<string>();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                    ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))[0].PerformClick();
+                }
+            };
+            timer.Start();
+            try { step(); } finally { timer.Stop(); }
+            return shown;
+        }
+    }
+}
