@@ -1,0 +1,109 @@
+-- frmInventoryRegisterReport (Inventory > Reports > Sales/Purchase/... Register): one row a saved voucher line of the type
+-- between two dates. The menus pass SI, PI, SR, PR, SO for the codes the vouchers are saved under (SAL, PUR, SLR, PRN,
+-- SOR); any other code is the voucher type itself. -1 (or 0) is no filter. VNO is "prefix number" and CARRY
+-- "type form", as the report splits them to open the voucher. VALUE is the line's value before tax, TAX its tax,
+-- NET and Amount the line's amount with tax, BASIC its gross, NAVCOST what the quantity cost (the line's cost a unit,
+-- else its batch's purchase price), COSTPRICE that cost a unit (the below-cost mode compares it with SALES_RATE).
+CREATE PROCEDURE Sp_RptSalesIntegratedRegisterTemp
+    @p_BranchID BIGINT, @p_FromDate DATETIME, @p_ToDate DATETIME, @p_VoucherType NVARCHAR(50), @p_ProductGroupID BIGINT = -1,
+    @p_BrandID BIGINT = -1, @p_ProductID BIGINT = -1, @p_VATPerc FLOAT = -1, @p_SalesRouteID BIGINT = -1,
+    @p_SalesmanID BIGINT = -1, @p_WarehouseID BIGINT = -1, @p_VoucherForm NVARCHAR(50) = '', @p_GroupCategoryID BIGINT = -1,
+    @p_SectionID BIGINT = -1, @p_ProductCode NVARCHAR(50) = '', @p_Party_Ledger_ID BIGINT = -1,
+    @p_Cost_Center_ID BIGINT = -1, @p_SupplierID BIGINT = -1, @p_ProductCategoryID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Type NVARCHAR(50)
+    SET @Type = CASE @p_VoucherType WHEN 'SI' THEN 'SAL' WHEN 'PI' THEN 'PUR' WHEN 'SR' THEN 'SLR' WHEN 'SO' THEN 'SOR'
+        WHEN 'PR' THEN 'PRN' ELSE @p_VoucherType END
+    SELECT M.InvTransactionMasterID AS DBID, M.FinancialYearID, M.FinancialYearID AS FinYear,
+        CONVERT(NVARCHAR(10), M.TransactionDate, 103) AS ODATE,
+        ISNULL(M.VoucherPrefix, '') + ' ' + ISNULL(M.VoucherNumber, '') AS VNO,
+        ISNULL(L.LedgerName, ISNULL(M.PartyName, '')) AS PARTY, ISNULL(P.ProductName, '') AS DESCRIPTION,
+        ISNULL(P.ProductCode, '') AS [PRODUCT MINOR], ISNULL(BR.BranchName, '') AS LOCATION, ISNULL(U.UserName, '') AS [USER],
+        ISNULL(G.GroupName, '') AS FG, ISNULL(W.WarehouseName, '') AS WAREHOUSE,
+        ISNULL(D.Quantity, 0) AS QUANTITY, ISNULL(D.Free, 0) AS FREE, ISNULL(D.UnitPrice, 0) AS SALES_RATE,
+        ISNULL(D.NetValue, 0) AS VALUE,
+        ISNULL(D.Quantity, 0) * ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS NAVCOST,
+        ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS COSTPRICE,
+        ISNULL(D.GrossValue, 0) AS BASIC, ISNULL(D.ProductDescription, '') AS [PRODUCT INFORMATION], '' AS ALT_QTY_INFO,
+        ISNULL(S.LedgerName, '') AS SUPPLIER, ISNULL(M.Remarks, '') AS NARRATION, ISNULL(E.EmployeeName, '') AS SALESMAN,
+        0.0 AS WEIGHT, ISNULL(D.Memo, '') AS REMARKS, ISNULL(D.NetAmount, 0) AS Amount,
+        ISNULL(D.AdditionalExpense, 0) AS Extra, 0.0 AS GODOWN, '' AS RESULT, ISNULL(E.ShortName, '') AS SALESMAN_MINOR,
+        M.VoucherType + ' ' + ISNULL(M.VoucherForm, '') AS CARRY, ISNULL(M.VoucherForm, '') AS VCH_FORM,
+        ISNULL(D.TotalVatAmount, 0) AS TAX, ISNULL(D.NetAmount, 0) AS NET, ISNULL(D.GrossValue, 0) AS GROSS_VALUE,
+        ISNULL(B.Barcode, '') AS SRBARCODE, M.TransactionDate AS EDATE, ISNULL(M.PriceCategoryID, 0) AS PRICE_CATEGORY_NUMBER,
+        '' AS OFLTY
+    FROM tb_InvTransactionDetails D
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
+        LEFT JOIN Ledgers S ON S.LedgerID = P.SupplierID
+        LEFT JOIN WareHouses W ON W.WarehouseID = D.WareHouseID
+        LEFT JOIN UserMaster U ON U.UserID = M.UserID
+        LEFT JOIN Employees E ON E.EmployeeID = M.SalesManID
+        LEFT JOIN Branch BR ON BR.BranchID = M.BranchID
+    WHERE M.BranchID = @p_BranchID AND M.VoucherType = @Type AND M.TransactionDate >= @p_FromDate AND M.TransactionDate <= @p_ToDate
+        AND (ISNULL(@p_VoucherForm, '') = '' OR M.VoucherForm = @p_VoucherForm)
+        AND (ISNULL(@p_ProductGroupID, -1) <= 0 OR P.ProductGroupID = @p_ProductGroupID)
+        AND (ISNULL(@p_BrandID, -1) <= 0 OR B.BrandID = @p_BrandID)
+        AND (ISNULL(@p_ProductID, -1) <= 0 OR D.ProductID = @p_ProductID)
+        AND (ISNULL(@p_VATPerc, -1) < 0 OR D.VatPercentage = @p_VATPerc)
+        AND (ISNULL(@p_SalesmanID, -1) <= 0 OR M.SalesManID = @p_SalesmanID)
+        AND (ISNULL(@p_WarehouseID, -1) <= 0 OR D.WareHouseID = @p_WarehouseID)
+        AND (ISNULL(@p_GroupCategoryID, -1) <= 0 OR G.GroupCategoryID = @p_GroupCategoryID)
+        AND (ISNULL(@p_SectionID, -1) <= 0 OR G.SectionID = @p_SectionID)
+        AND (ISNULL(@p_ProductCode, '') = '' OR P.ProductCode = @p_ProductCode)
+        AND (ISNULL(@p_Party_Ledger_ID, -1) <= 0 OR M.LedgerID = @p_Party_Ledger_ID)
+        AND (ISNULL(@p_Cost_Center_ID, -1) <= 0 OR M.CostCentreID = @p_Cost_Center_ID)
+        AND (ISNULL(@p_SupplierID, -1) <= 0 OR P.SupplierID = @p_SupplierID)
+        AND (ISNULL(@p_ProductCategoryID, -1) <= 0 OR P.ProductCategoryID = @p_ProductCategoryID)
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.InvTransDetailID
+END
+GO
+-- The same register for the companies whose database id is 2 or 8 (General.DBID_VALUE), and (with the product
+-- category) for the global main window.
+CREATE PROCEDURE Sp_RptSalesIntegratedRegisterTemp1
+    @p_BranchID BIGINT, @p_FromDate DATETIME, @p_ToDate DATETIME, @p_VoucherType NVARCHAR(50), @p_ProductGroupID BIGINT = -1,
+    @p_BrandID BIGINT = -1, @p_ProductID BIGINT = -1, @p_VATPerc FLOAT = -1, @p_SalesRouteID BIGINT = -1,
+    @p_SalesmanID BIGINT = -1, @p_WarehouseID BIGINT = -1, @p_VoucherForm NVARCHAR(50) = '', @p_GroupCategoryID BIGINT = -1,
+    @p_SectionID BIGINT = -1, @p_ProductCode NVARCHAR(50) = '', @p_Party_Ledger_ID BIGINT = -1,
+    @p_Cost_Center_ID BIGINT = -1, @p_SupplierID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Sp_RptSalesIntegratedRegisterTemp @p_BranchID, @p_FromDate, @p_ToDate, @p_VoucherType, @p_ProductGroupID, @p_BrandID,
+        @p_ProductID, @p_VATPerc, @p_SalesRouteID, @p_SalesmanID, @p_WarehouseID, @p_VoucherForm, @p_GroupCategoryID,
+        @p_SectionID, @p_ProductCode, @p_Party_Ledger_ID, @p_Cost_Center_ID, @p_SupplierID, -1
+END
+GO
+CREATE PROCEDURE Sp_RptSalesIntegratedRegisterTemp2
+    @p_BranchID BIGINT, @p_FromDate DATETIME, @p_ToDate DATETIME, @p_VoucherType NVARCHAR(50), @p_ProductGroupID BIGINT = -1,
+    @p_BrandID BIGINT = -1, @p_ProductID BIGINT = -1, @p_VATPerc FLOAT = -1, @p_SalesRouteID BIGINT = -1,
+    @p_SalesmanID BIGINT = -1, @p_WarehouseID BIGINT = -1, @p_VoucherForm NVARCHAR(50) = '', @p_GroupCategoryID BIGINT = -1,
+    @p_SectionID BIGINT = -1, @p_ProductCode NVARCHAR(50) = '', @p_Party_Ledger_ID BIGINT = -1,
+    @p_Cost_Center_ID BIGINT = -1, @p_SupplierID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Sp_RptSalesIntegratedRegisterTemp @p_BranchID, @p_FromDate, @p_ToDate, @p_VoucherType, @p_ProductGroupID, @p_BrandID,
+        @p_ProductID, @p_VATPerc, @p_SalesRouteID, @p_SalesmanID, @p_WarehouseID, @p_VoucherForm, @p_GroupCategoryID,
+        @p_SectionID, @p_ProductCode, @p_Party_Ledger_ID, @p_Cost_Center_ID, @p_SupplierID, -1
+END
+GO
+CREATE PROCEDURE sp_rptsalessummaryintegratedregistertempnew
+    @p_BranchID BIGINT, @p_FromDate DATETIME, @p_ToDate DATETIME, @p_VoucherType NVARCHAR(50), @p_ProductGroupID BIGINT = -1,
+    @p_BrandID BIGINT = -1, @p_ProductID BIGINT = -1, @p_VATPerc FLOAT = -1, @p_SalesRouteID BIGINT = -1,
+    @p_SalesmanID BIGINT = -1, @p_WarehouseID BIGINT = -1, @p_VoucherForm NVARCHAR(50) = '', @p_GroupCategoryID BIGINT = -1,
+    @p_SectionID BIGINT = -1, @p_ProductCode NVARCHAR(50) = '', @p_Party_Ledger_ID BIGINT = -1,
+    @p_Cost_Center_ID BIGINT = -1, @p_SupplierID BIGINT = -1, @p_ProductCategoryID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Sp_RptSalesIntegratedRegisterTemp @p_BranchID, @p_FromDate, @p_ToDate, @p_VoucherType, @p_ProductGroupID, @p_BrandID,
+        @p_ProductID, @p_VATPerc, @p_SalesRouteID, @p_SalesmanID, @p_WarehouseID, @p_VoucherForm, @p_GroupCategoryID,
+        @p_SectionID, @p_ProductCode, @p_Party_Ledger_ID, @p_Cost_Center_ID, @p_SupplierID, @p_ProductCategoryID
+END
+GO

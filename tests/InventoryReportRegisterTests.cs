@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Inventory > Reports > Sales Register and Party Wise Sales: the lines and vouchers of the period read off the grids
+    // the dialogs open, figures from the saved lines, with their totals rows.
+    public class InventoryReportRegisterTests
+    {
+        static string[] Rows(Form report, params string[] columns)
+        {
+            var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", columns.Select(c => "" + r.Cells[c].Value))).ToArray();
+        }
+
+        [Fact]
+        public void TheSalesRegisterAndPartyWiseSalesFollowTheSales()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = InventoryReportStockTests.Item("Pen RG", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink RG", 2, 3);
+                DateTime day = new DateTime(2000, 4, 1);   // a period of its own
+                InventoryReportStockTests.Save("PUR", "7301", 61, day, (pen, 10, 6), (ink, 20, 2));
+                InventoryReportStockTests.Save("SAL", "7301", 63, day, (pen, 4, 10), (ink, 5, 3));
+                InventoryReportStockTests.Save("SAL", "7302", 62, day.AddDays(1), (pen, 1, 5));   // under cost
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    Func<Action<frmInventoryRegisterReportDialog>, string[]> register = set =>
+                    {
+                        var dialog = new frmInventoryRegisterReportDialog { VoucherType = "SI" };
+                        dialog.Show();
+                        dialog.dtpFromDate.Value = day;
+                        dialog.dtpToDate.Value = day.AddDays(2);
+                        set(dialog);
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        dialog.Close();
+                        var report = InventoryReportStockTests.Opened<frmInventoryRegisterReport>();
+                        var rows = Rows(report, "VNO", "DESCRIPTION", "QUANTITY", "SALES_RATE", "VALUE", "NAVCOST");
+                        report.Close();
+                        return rows;
+                    };
+                    Assert.Equal(new[] { " 7301|Pen RG|4.00|10.00|40.00|24.00", " 7301|Ink RG|5.00|3.00|15.00|10.00", " 7302|Pen RG|1.00|5.00|5.00|6.00",
+                        "Total : ||10||60|40" },
+                        register(d => { }));
+                    Assert.Equal(" 7302|Pen RG|1.00|5.00|5.00|6.00", register(d => d.cbReportofMode.Text = "Below Cost")[0]);   // sold under cost
+                    Func<long, string[]> partyWise = product =>
+                    {
+                        var dialog = new frmPartyWiseSummaryReportDialog { VoucherType = "SI" };
+                        dialog.Show();
+                        AccountsMasterTests.Get<CheckBox>(dialog, "ckbProducts").Checked = product > 0;
+                        AccountsMasterTests.Get<ComboBox>(dialog, "cbProducts").SelectedValue = (int)product;   // as the user picks it
+                        dialog.dtpFromDate.Value = day;
+                        dialog.dtpToDate.Value = day.AddDays(2);
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        var report = InventoryReportStockTests.Opened<frmPartyWiseSummaryReport>();
+                        var rows = Rows(report, "VOUCHER NO", "PARTY", "CASH / CREDIT", "TAX AMOUNT", "NET AMOUNT");
+                        report.Close();
+                        return rows;
+                    };
+                    // Party 62 before Party 63, then the totals row.
+                    Assert.Equal(new[] { " 7302|Party 62|CREDIT|0.00|5.00", " 7301|Party 63|CREDIT|0.00|55.00", "||SUM :=|0|60" }, partyWise(-1));
+                    Assert.Equal(" 7301|Party 63|CREDIT|0.00|40.00", partyWise(pen.product)[1]);   // only the pen's lines
+                });
+            }
+        }
+    }
+}
