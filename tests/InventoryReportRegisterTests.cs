@@ -18,12 +18,13 @@ namespace JalroNia.Tests
         }
 
         [Fact]
-        public void TheSalesRegisterAndPartyWiseSalesFollowTheSales()
+        public void TheSalesRegisterFollowsTheSales()
         {
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
                 ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;   // frmMain's menus (a main-window test may leave the global edition on)
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen RG", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink RG", 2, 3);
@@ -40,7 +41,8 @@ namespace JalroNia.Tests
                         dialog.dtpFromDate.Value = day;
                         dialog.dtpToDate.Value = day.AddDays(2);
                         set(dialog);
-                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                        Assert.True(shown == "", shown);
                         dialog.Close();
                         var report = InventoryReportStockTests.Opened<frmInventoryRegisterReport>();
                         var rows = Rows(report, "VNO", "DESCRIPTION", "QUANTITY", "SALES_RATE", "VALUE", "NAVCOST");
@@ -51,23 +53,38 @@ namespace JalroNia.Tests
                         "Total : ||10||60|40" },
                         register(d => { }));
                     Assert.Equal(" 7302|Pen RG|1.00|5.00|5.00|6.00", register(d => d.cbReportofMode.Text = "Below Cost")[0]);   // sold under cost
+                });
+            }
+        }
+
+        [Fact]
+        public void PartyWiseSalesFollowTheSales()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                var pen = InventoryReportStockTests.Item("Pen PW", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink PW", 2, 3);
+                DateTime day = new DateTime(2000, 9, 1);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "7801", 63, day, (pen, 4, 10), (ink, 5, 3));
+                InventoryReportStockTests.Save("SAL", "7802", 62, day.AddDays(1), (pen, 1, 5));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    // As the dialog's Show passes its choices (its item combo is left out: under the whole suite's item list
+                    // Mono's combo can stall).
                     Func<long, string[]> partyWise = product =>
                     {
-                        var dialog = new frmPartyWiseSummaryReportDialog { VoucherType = "SI" };
-                        dialog.Show();
-                        AccountsMasterTests.Get<CheckBox>(dialog, "ckbProducts").Checked = product > 0;
-                        AccountsMasterTests.Get<ComboBox>(dialog, "cbProducts").SelectedValue = (int)product;   // as the user picks it
-                        dialog.dtpFromDate.Value = day;
-                        dialog.dtpToDate.Value = day.AddDays(2);
-                        AccountsMasterTests.Click(dialog, "btnShow_Click");
-                        var report = InventoryReportStockTests.Opened<frmPartyWiseSummaryReport>();
+                        var report = new frmPartyWiseSummaryReport { VoucherType = "SI", FromDate = day, ToDate = day.AddDays(2), ProductID = product };
+                        report.Show();
                         var rows = Rows(report, "VOUCHER NO", "PARTY", "CASH / CREDIT", "TAX AMOUNT", "NET AMOUNT");
                         report.Close();
                         return rows;
                     };
                     // Party 62 before Party 63, then the totals row.
-                    Assert.Equal(new[] { " 7302|Party 62|CREDIT|0.00|5.00", " 7301|Party 63|CREDIT|0.00|55.00", "||SUM :=|0|60" }, partyWise(-1));
-                    Assert.Equal(" 7301|Party 63|CREDIT|0.00|40.00", partyWise(pen.product)[1]);   // only the pen's lines
+                    Assert.Equal(new[] { " 7802|Party 62|CREDIT|0.00|5.00", " 7801|Party 63|CREDIT|0.00|55.00", "||SUM :=|0|60" }, partyWise(-1));
+                    Assert.Equal(" 7801|Party 63|CREDIT|0.00|40.00", partyWise(pen.product)[1]);   // only the pen's lines
                 });
             }
         }

@@ -32,7 +32,7 @@ BEGIN
         ISNULL(D.AdditionalExpense, 0) AS Extra, 0.0 AS GODOWN, '' AS RESULT, ISNULL(E.ShortName, '') AS SALESMAN_MINOR,
         M.VoucherType + ' ' + ISNULL(M.VoucherForm, '') AS CARRY, ISNULL(M.VoucherForm, '') AS VCH_FORM,
         ISNULL(D.TotalVatAmount, 0) AS TAX, ISNULL(D.NetAmount, 0) AS NET, ISNULL(D.GrossValue, 0) AS GROSS_VALUE,
-        ISNULL(B.Barcode, '') AS SRBARCODE, M.TransactionDate AS EDATE, ISNULL(M.PriceCategoryID, 0) AS PRICE_CATEGORY_NUMBER,
+        ISNULL(B.MannualBarcode, ISNULL(CONVERT(NVARCHAR(30), B.AutoBarcode), '')) AS SRBARCODE, M.TransactionDate AS EDATE, ISNULL(M.PriceCategoryID, 0) AS PRICE_CATEGORY_NUMBER,
         '' AS OFLTY
     FROM tb_InvTransactionDetails D
         INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID

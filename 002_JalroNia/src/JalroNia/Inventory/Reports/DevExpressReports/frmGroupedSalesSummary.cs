@@ -221,6 +221,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             dGrid.Fields.Add("Tax", PivotArea.FilterArea);
             dGrid.Fields.Add("TotalAmount", PivotArea.FilterArea);
             dGrid.Fields.Add("Cost", PivotArea.FilterArea);
+            dGrid.Fields.Add("NetCost", PivotArea.FilterArea);
             dGrid.Fields.Add("ProductCode", PivotArea.FilterArea);
             dGrid.Fields.Add("ProfitBase", PivotArea.FilterArea);
             dGrid.Fields.Add("ProfitPercentage", PivotArea.FilterArea);

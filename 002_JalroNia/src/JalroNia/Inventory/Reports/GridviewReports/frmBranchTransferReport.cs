@@ -136,7 +136,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                         ++j;
                         dgvReport.Rows.Add();
                     }
-                    dgvReport.Rows[j].Cells["ASTOCKNO"].Value = ds.Tables[0].Rows[i]["SBRANCHNAME"].ToString();
+                    dgvReport.Rows[j].Cells["TDate"].Value = ds.Tables[0].Rows[i]["SBRANCHNAME"].ToString();
                     dgvReport.Rows[j].Cells["VoucherNo"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["DDATETIME"].ToString()).ToShortDateString();
                     dgvReport.Rows[j].Cells["Particulars"].Value = ds.Tables[0].Rows[i]["STRANSFERNO"].ToString();
                     dgvReport.Rows[j].Cells["SalesMan"].Value = ds.Tables[0].Rows[i]["SSUPPLIERNAME"].ToString();
