@@ -22,13 +22,16 @@ namespace JalroNia.Tests
             return (product, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductBatchID) FROM Master_ProductBatch")));
         }
 
+        // The tax rate (%) that Save puts on its lines, as the screens compute it: the tax on the value, added to the amount.
+        internal static double Vat;
+
         internal static long Save(string type, string number, long party, DateTime day, params ((long product, long batch) item, double qty, double rate)[] lines)
         {
             var m = new InventoryTransactionMaster
             {
                 VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = day,
                 LedgerID = party, PartyName = "Party " + party, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
-                CashOrCredit = "CREDIT", GrandTotal = lines.Sum(l => l.qty * l.rate), IsInvoiced = true, StockUpdate = true
+                CashOrCredit = "CREDIT", GrandTotal = lines.Sum(l => l.qty * l.rate) * (1 + Vat / 100), IsInvoiced = true, StockUpdate = true
             };
             m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = day;
             long master = m.SaveMaster();
@@ -38,7 +41,8 @@ namespace JalroNia.Tests
             {
                 d.ProductID = l.item.product; d.ProductBatchID = l.item.batch;
                 d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
-                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                d.GrossValue = d.NetValue = l.qty * l.rate;
+                d.VatPercentage = Vat; d.TotalVatAmount = d.NetValue * Vat / 100; d.NetAmount = d.NetValue + d.TotalVatAmount;
                 Assert.True(d.SaveDetails() > 0);
             }
             return master;

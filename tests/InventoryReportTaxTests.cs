@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Inventory > Reports > Tax Reports > VAT Transaction Summary: the taxed sales (output) or purchases (input) of the
+    // period, one row a voucher with its value and tax, and their totals; untaxed lines left out.
+    public class InventoryReportTaxTests
+    {
+        [Fact]
+        public void TheVatTransactionSummaryAddsUpTheTaxOfTheSalesAndPurchases()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                var pen = InventoryReportStockTests.Item("Pen TX", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink TX", 2, 3);
+                DateTime day = new DateTime(2000, 10, 1);   // a period of its own
+                try
+                {
+                    InventoryReportStockTests.Vat = 10;
+                    InventoryReportStockTests.Save("PUR", "7901", 95, day, (pen, 10, 6), (ink, 20, 2));
+                    InventoryReportStockTests.Save("SAL", "7901", 96, day, (pen, 4, 10));
+                    InventoryReportStockTests.Save("SAL", "7902", 97, day.AddDays(1), (pen, 2, 10), (ink, 5, 4));
+                    InventoryReportStockTests.Vat = 0;
+                    InventoryReportStockTests.Save("SAL", "7903", 97, day.AddDays(1), (ink, 1, 3));   // no tax
+                }
+                finally { InventoryReportStockTests.Vat = 0; }
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    Func<bool, string[]> summary = input =>
+                    {
+                        var dialog = new frmVATTransactionSummaryReportDialog { IsInput = input };
+                        dialog.Show();
+                        dialog.dtpDateFrom.Value = day;
+                        dialog.dtpDateTo.Value = day.AddDays(2);
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        var report = InventoryReportStockTests.Opened<frmVATTransactionSummaryReport>();
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Number"].Value + "|"
+                            + r.Cells["Customer Ledger"].Value + "|" + ZenbeVia.General.Val(r.Cells["Amount"].Value) + "|" + ZenbeVia.General.Val(r.Cells["TaxAmount"].Value)).ToArray();
+                        report.Close();
+                        return rows;
+                    };
+                    Assert.Equal(new[] { "7901|Party 96|40|4", "7902|Party 97|40|4", "Total||80|8" }, summary(false));
+                    Assert.Equal(new[] { "7901|Party 95|100|10", "Total||100|10" }, summary(true));
+                });
+            }
+        }
+    }
+}
