@@ -7,7 +7,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // Inventory > Reports > Sales (Purchase) Invoice Summary: the vouchers saved in the period, one row each, figures
-    // from their lines; the menu's SI/PI pick the sales and purchase vouchers.
+    // from their lines; the menu's SI/PI pick the sales and purchase vouchers. Net Sales: the sales less the returns,
+    // by voucher or by party.
     public class InventoryReportSalesTests
     {
         [Fact]
@@ -46,6 +47,44 @@ namespace JalroNia.Tests
                     };
                     Assert.Equal(new[] { "7201|Party 52|55|9", "7202|Party 53|10|1", "||65|10" }, summary("SI"));   // and the total row
                     Assert.Equal("7201|Party 51|100|30", summary("PI")[0]);
+                });
+            }
+        }
+
+        [Fact]
+        public void NetSalesAreTheSalesLessTheReturnsByVoucherOrParty()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                var pen = InventoryReportStockTests.Item("Pen NS", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink NS", 2, 3);
+                DateTime day = new DateTime(2000, 11, 1);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "8001", 98, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "8002", 99, day, (ink, 5, 3));
+                InventoryReportStockTests.Save("SLR", "8001", 98, day.AddDays(1), (pen, 1, 10));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    Func<bool, string[]> netSales = byParty =>
+                    {
+                        var dialog = new frmNetSaleRptDialog { VoucherType = "NETSALES_SUMMARY" };
+                        dialog.Show();
+                        dialog.dtpFromDate.Value = day;
+                        dialog.dtpToDate.Value = day.AddDays(2);
+                        dialog.chkGroupByParty.Checked = byParty;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        var report = InventoryReportStockTests.Opened<frmNetSalesReport>();
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Party"].Value + "|"
+                            + ZenbeVia.General.Val(r.Cells["Total"].Value) + "|" + ZenbeVia.General.Val(r.Cells["Credit"].Value)).ToArray();
+                        report.Close();
+                        return rows;
+                    };
+                    Assert.Equal(new[] { "Party 98|40|40", "Party 99|15|15", "Party 98|-10|-10", "Summary|45|45" }, netSales(false));
+                    Assert.Equal(new[] { "Party 98|30|30", "Party 99|15|15", "Summary|45|45" }, netSales(true));
                 });
             }
         }
