@@ -112,5 +112,45 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Inventory > Reports > Expiry Report: the batches expiring in the period that still hold stock.
+        [Fact]
+        public void TheExpiryReportListsTheBatchesExpiringWithStock()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = Item("Pen EX", 6, 10);
+                var ink = Item("Ink EX", 2, 3);
+                var cap = Item("Cap EX", 1, 2);
+                DateTime day = new DateTime(1998, 6, 1);   // expiries of their own
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tblBrands (BranchID, BrandName) VALUES (1, 'Brand EX')");   // the report groups by brand
+                object brand = ZenbeVia.DB.ExecuteScalar("SELECT MAX(BrandID) FROM tblBrands");
+                foreach (var (batch, expiry) in new[] { (pen.batch, day.AddDays(10)), (ink.batch, day.AddDays(100)), (cap.batch, day.AddDays(20)) })
+                    ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET BrandID = " + brand + ", ExpiryDate = '" + expiry.ToString("yyyy-MM-dd")
+                        + "' WHERE ProductBatchID = " + batch);
+                Save("PUR", "8101", 41, day, (pen, 10, 6), (ink, 20, 2), (cap, 3, 1));
+                Save("SAL", "8101", 42, day, (pen, 4, 10), (cap, 3, 2));   // the caps all sold
+                WithoutMainWindow(() =>
+                {
+                    using (var dialog = new frmExpiryReportDialog())
+                    {
+                        dialog.Show();
+                        dialog.dtpFromDate.Value = day;
+                        dialog.dtpToDate.Value = day.AddDays(30);
+                        string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                        Assert.True(shown == "", shown);
+                    }
+                    var report = Opened<frmExpiryReport>();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Assert.Equal(new[] { "Pen EX|6|36|11/06/1998" }, grid.Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells["ExpDate"].Value != "")
+                        .Select(r => r.Cells["ProductName"].Value + "|" + ZenbeVia.General.Val(r.Cells["CurrStock"].Value) + "|"
+                            + ZenbeVia.General.Val(r.Cells["CurrStockValue"].Value) + "|" + r.Cells["ExpDate"].Value));
+                    report.Close();
+                });
+            }
+        }
     }
 }
