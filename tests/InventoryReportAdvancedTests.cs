@@ -52,5 +52,46 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Inventory > Reports > Product List: each item's batch with its prices, for a demo with days left; without a
+        // valid licence (a demo whose days are over) the list does not open.
+        [Fact]
+        public void TheProductListShowsTheItemsPricesWhileTheLicenceIsValid()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                InventoryReportStockTests.Item("Pen PL", 6, 10);
+                InventoryReportStockTests.Item("Ink PL", 2, 3);
+                bool demo = ZenbeVia.General.IsDemoVersion; int days = ZenbeVia.General.DemoReminingDays;
+                try
+                {
+                    InventoryReportStockTests.WithoutMainWindow(() =>
+                    {
+                        Func<Form> open = () =>
+                        {
+                            using (var dialog = new frmPriceListDialog())
+                            {
+                                dialog.Show();
+                                AccountsMasterTests.Click(dialog, "btnShow_Click");
+                            }
+                            return InventoryReportStockTests.Opened<frmPriceList>();
+                        };
+                        ZenbeVia.General.IsDemoVersion = true;   // as the login's registration check leaves a demo
+                        ZenbeVia.General.DemoReminingDays = 0;
+                        Assert.IsType<UnauthorizedAccessException>(Assert.ThrowsAny<Exception>(() => open()).GetBaseException());
+                        ZenbeVia.General.DemoReminingDays = 30;
+                        var report = open();
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        Assert.Equal(new[] { "Ink PL|2|3", "Pen PL|6|10" }, grid.Rows.Cast<DataGridViewRow>().Where(r => ("" + r.Cells["Item Name"].Value).EndsWith(" PL"))
+                            .Select(r => r.Cells["Item Name"].Value + "|" + ZenbeVia.General.Val(r.Cells["Purchase Price"].Value) + "|" + ZenbeVia.General.Val(r.Cells["Sales Price"].Value)));
+                        report.Close();
+                    });
+                }
+                finally { ZenbeVia.General.IsDemoVersion = demo; ZenbeVia.General.DemoReminingDays = days; }
+            }
+        }
     }
 }
