@@ -8,7 +8,7 @@ namespace JalroNia.Tests
 {
     // Inventory > Reports > Sales (Purchase) Invoice Summary: the vouchers saved in the period, one row each, figures
     // from their lines; the menu's SI/PI pick the sales and purchase vouchers. Net Sales: the sales less the returns,
-    // by voucher or by party.
+    // by voucher or by party. Sales / Return Report: the day's sales and returns, then each voucher.
     public class InventoryReportSalesTests
     {
         [Fact]
@@ -85,6 +85,33 @@ namespace JalroNia.Tests
                     };
                     Assert.Equal(new[] { "Party 98|40|40", "Party 99|15|15", "Party 98|-10|-10", "Summary|45|45" }, netSales(false));
                     Assert.Equal(new[] { "Party 98|30|30", "Party 99|15|15", "Summary|45|45" }, netSales(true));
+                });
+            }
+        }
+
+        [Fact]
+        public void TheSalesReturnReportGivesEachDaysSalesAndReturns()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen SR", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink SR", 2, 3);
+                DateTime day = new DateTime(2000, 12, 1);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "8201", 93, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "8202", 94, day, (ink, 5, 3));
+                InventoryReportStockTests.Save("SLR", "8201", 93, day.AddDays(1), (pen, 1, 10));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    var report = new frmSalesSalesReturnRpt { FromDate = day, ToDate = day.AddDays(2) };   // as the menu opens it
+                    report.Show();
+                    Func<string, string[], string[]> rows = (grid, columns) => AccountsMasterTests.Get<DataGridView>(report, grid).Rows.Cast<DataGridViewRow>()
+                        .Where(r => !r.IsNewRow).Select(r => string.Join("|", columns.Select(c => ZenbeVia.General.Val(r.Cells[c].Value) is double v && c.EndsWith("Date") ? "" + r.Cells[c].Value : "" + v))).ToArray();
+                    Assert.Equal(new[] { "01/12/2000|55|55|0|0|55", "02/12/2000|0|0|0|10|-10", "|0|0|0|0|0", "Total|55|55|0|10|45" },
+                        rows("dgvRptMaster", new[] { "MDate", "MSalesAmt", "MCreditAmt", "MCashAmt", "MReturnAmt", "MBalance" }));
+                    Assert.Equal(new[] { "8201|40|0", "8202|15|0", "8201|0|10", "0|0|0", "0|55|10" }, rows("dgvRptDetails", new[] { "Vno", "DSalesAmt", "DReturnAmt" }));
+                    report.Close();
                 });
             }
         }
