@@ -8,7 +8,8 @@ namespace JalroNia.Tests
 {
     // Inventory > Reports > Sales (Purchase) Invoice Summary: the vouchers saved in the period, one row each, figures
     // from their lines; the menu's SI/PI pick the sales and purchase vouchers. Net Sales: the sales less the returns,
-    // by voucher or by party. Sales / Return Report: the day's sales and returns, then each voucher.
+    // by voucher or by party. Sales / Return Report: the day's sales and returns, then each voucher. SI month-wise summary:
+    // a month's sales a row.
     public class InventoryReportSalesTests
     {
         [Fact]
@@ -112,6 +113,37 @@ namespace JalroNia.Tests
                         rows("dgvRptMaster", new[] { "MDate", "MSalesAmt", "MCreditAmt", "MCashAmt", "MReturnAmt", "MBalance" }));
                     Assert.Equal(new[] { "8201|40|0", "8202|15|0", "8201|0|10", "0|0|0", "0|55|10" }, rows("dgvRptDetails", new[] { "Vno", "DSalesAmt", "DReturnAmt" }));
                     report.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void TheMonthWiseSummaryAddsUpEachMonthsSales()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = InventoryReportStockTests.Item("Pen MW", 6, 10);
+                DateTime day = new DateTime(1999, 1, 20);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "8301", 93, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "8302", 93, day.AddDays(5), (pen, 1, 10));
+                InventoryReportStockTests.Save("SAL", "8303", 94, day.AddDays(15), (pen, 2, 10));   // in February
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    var dialog = new frmMonthWiseSummaryDialouge(false) { VoucherType = ZenbeVia.Invoices.CREDIT_SALES_INVOICE };   // as the menu opens it
+                    dialog.Show();
+                    dialog.dtpFromDate.Value = day.AddDays(-19);
+                    dialog.dtpToDate.Value = day.AddDays(30);
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    var report = InventoryReportStockTests.Opened<frmMonthWiseSummaryReport>();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Assert.Equal(new[] { "Jan 1999|2 vouchers|50", "Feb 1999|1 vouchers|20", "||70" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["MonthYear"].Value + "|" + r.Cells["Decsription"].Value + "|" + ZenbeVia.General.Val(r.Cells["NET_AMOUNT"].Value)));
+                    report.Close();
+                    dialog.Close();
                 });
             }
         }

@@ -164,7 +164,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 {"PARTY", PartyID },
                 {"VOUCHER_FORM", VoucherForm },
                 {"WAREHOUSEID", WarehouseID },
-                {"CompanyGroupID ", General.CompanyGroupID}
+                {"CompanyGroupID", General.CompanyGroupID}
 
 
             };
