@@ -8,7 +8,7 @@ namespace JalroNia
 
         private const string AM_MEMBER_CARDS_MASTER = "PriviledgeCard";
         private const string AM_COST_CENTER = "CostCentre";
-        private const string AM_BANK_PAYMENT = "Bank";
+        private const string AM_BANK_PAYMENT = "BankFlow";
         private const string AM_SUNDRY_DEBTORS = "A/c Receivable";
         private const string AM_SUNDRY_CREDITORS = "A/c Payable";
 

@@ -441,8 +441,8 @@ namespace JalroNia
         {
             JalroNia.Accounts.GridviewReports.frmCashFlowMonthWiseViewRpt objfrmCashFlowMonthWiseViewRpt = new JalroNia.Accounts.GridviewReports.frmCashFlowMonthWiseViewRpt();
             objfrmCashFlowMonthWiseViewRpt.MdiParent = this;
-            // "Bank" sets the month-wise cash flow report to show bank flow.
-            objfrmCashFlowMonthWiseViewRpt.Type = "Bank";
+            // "BankFlow" sets the month-wise cash flow report to show bank flow.
+            objfrmCashFlowMonthWiseViewRpt.Type = "BankFlow";
             objfrmCashFlowMonthWiseViewRpt.Show();
         }
 

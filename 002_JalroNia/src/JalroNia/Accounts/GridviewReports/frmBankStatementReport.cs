@@ -248,7 +248,6 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Columns["BRANCHNAME"].Visible = false;
                 dgvReport.Columns["VOUCHERDATE"].Width = 70;
                 dgvReport.Columns["CHEQUENO"].Width = 100;
-                dgvReport.Columns["ACC_LEDGERSTMT_019"].Width = 0;
                 lastDataRowOffset = 6;
                 // The column sums run before the Total, Opening and Closing rows are filled in, so
                 // those rows are not counted in the totals.

@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using V = JalroNia.Tests.AccountsReportPaymentTests;
+
+namespace JalroNia.Tests
+{
+    // The day's cash reports of the Accounts > Report menu (daily closing, cash summary, bank statement), opened as the
+    // menu opens them, over POS bills and vouchers of a branch of their own.
+    public class AccountsReportDailyTests
+    {
+        static readonly DateTime Day = new DateTime(2023, 3, 15);
+
+        static void Setup(int branch)
+        {
+            DatabaseTests.Connect();
+            ZenbeVia.General.BRANCHID = branch;
+            ZenbeVia.General.FINANCIALYEARID = 1;
+            ZenbeVia.General.IS_APP_GLOBAL = false;
+            ZenbeVia.General.objFrmMain = null;
+        }
+
+        static string[] Cells(DataGridView grid, params string[] columns) => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            .Select(r => string.Join("|", columns.Select(c => "" + r.Cells[c].Value))).ToArray();
+
+        [Fact]
+        public void TheDailyClosingAddsUpTheDaysSalesRefundsAndVouchers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2131);
+                DateTime today = ZenbeVia.General.SoftwareDate;
+                ZenbeVia.General.SoftwareDate = Day;
+                long customer = V.Ledger("Acc DC Customer", 12), sales = V.Ledger("Acc DC Sales", 5), rent = V.Ledger("Acc DC Rent", 8);
+                var pen = InventoryReportStockTests.Item("Acc DC Pen", 5, 100);
+                Assert.True(PosTests.Bill("Sales POS", "1", customer, sales, 300, (pen.product, 3, 100)) > 0);   // in cash
+                Assert.True(PosTests.Bill("Sales POS", "2", customer, sales, 200, (pen.product, 5, 100)) > 0);   // 300 of it by card
+                Assert.True(PosTests.Bill("Sales Return", "1", customer, sales, 50, (pen.product, 1, 50)) > 0);
+                V.Voucher("Payment", 1, Day, rent, 1, 40);
+                V.Voucher("Receipt", 1, Day, 1, customer, 120);
+                V.Voucher("Receipt", 2, Day.AddDays(1), 1, customer, 999); // another day
+                ZenbeVia.General.SoftwareDate = today;
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new JalroNia.Accounts.GridviewReports.frmDailyClosingReport())
+                    {
+                        report.Show();
+                        AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = Day;
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        Assert.Equal(new[] { "COLLECTIONS : Opening Balance|", "Cash Sales|500", "Card / Credit Sales|300", "Voucher|120",
+                            "Total Collections|920", "Cash Refunds|50", "Paid in|40", "Expected Closing Balance|450", "Actual Closing Balance|410", "|",
+                            "SALES : Total Collections|920", "Voucher|120", "Collection  ( Exclude Voucher)|800" },
+                            Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "Head", "Amount").Take(13));
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void TheCashSummaryGivesTheCashOpeningMovementsAndClosingOfThePeriod()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2132);
+                long customer = V.Ledger("Acc CS Customer", 12), rent = V.Ledger("Acc CS Rent", 8), bank = V.Ledger("Acc CS Bank", 11);
+                V.Voucher("Receipt", 1, Day.AddDays(-1), 1, customer, 1000);
+                V.Voucher("Receipt", 2, Day, 1, customer, 120);
+                V.Voucher("Payment", 1, Day, rent, 1, 40);
+                V.Voucher("Payment", 2, Day, rent, bank, 70);   // not cash
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (bool ledgerWise in new[] { false, true })
+                    {
+                        var dialog = new JalroNia.Accounts.GridviewReports.frmCashSummaryDlg();
+                        dialog.Show();
+                        dialog.dtpFrom.Value = dialog.dtpTo.Value = Day;
+                        AccountsMasterTests.Get<CheckBox>(dialog, "chkLedgerWise").Checked = ledgerWise;
+                        var before = Application.OpenForms.Cast<Form>().ToList();
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        FormTests.Pump();
+                        using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                        {
+                            var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                            if (!ledgerWise)
+                                Assert.Equal(new[] { "Opening Balance|1000", "Payment|40", "Receipt|120", "Closing Balance|1080" },
+                                    Cells(grid, "Particulars", "Amount").Select(s => s.Replace(".00", "").Replace(",", "")));
+                            else
+                                Assert.Equal(new[] { "Opening Balance|1000|", "Acc CS Customer|120|0", "Acc CS Rent|0|40" },
+                                    Cells(grid, "LedgerName", "Cred", "Deb").Take(3).Select(s => s.Replace(".00", "").Replace(",", "")));
+                            report.Close();
+                        }
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void TheBankStatementRunsTheBanksBalanceFromItsOpening()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2133);
+                ZenbeVia.Settings.AccountsSettings.AllowPostPDC = false;
+                long customer = V.Ledger("Acc BS Customer", 12), rent = V.Ledger("Acc BS Rent", 8), bank = V.Ledger("Acc BS Bank", 11);
+                V.Voucher("Receipt", 1, Day.AddDays(-1), bank, customer, 700);
+                V.Voucher("Payment", 1, Day, rent, bank, 250);
+                V.Voucher("Receipt", 2, Day.AddDays(1), bank, customer, 100);
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmBankStatmentDlg();
+                    dialog.Show();
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    dialog.cbBankLedger.SelectedIndex = -1;
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");   // no bank chosen: stays
+                    Assert.Empty(Application.OpenForms.Cast<Form>().Except(before));
+                    dialog.cbBankLedger.SelectedValue = bank;
+                    dialog.dtpFrom.Value = Day;
+                    dialog.dtpTo.Value = Day.AddDays(1);
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var rows = Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "PARTICULARS", "DRAMOUNT", "CRAMOUNT", "AMOUNT")
+                            .Select(s => s.Replace(".0000", "").Replace(".00", "").Replace(",", "")).ToArray();
+                        Assert.Equal(new[] { "Opening Balance||700|700 Dr", "Acc BS Rent||250|450 Dr", "Acc BS Customer|100||550 Dr" }, rows.Take(3));
+                        Assert.Equal(new[] { "Total|100|950|550 Dr", "|||", "Opening Balance||700 Dr|", "Closing Balance||550 Dr|" }, rows.Skip(3).Take(4));
+                        report.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void TheCashAndBankFlowsGiveEachMonthsMoneyInAndOut()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2134);
+                DateTime first = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).AddMonths(-1), from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
+                ZenbeVia.General.FINANCIALPERIODFROM = first;
+                ZenbeVia.General.FINANCIALPERIODTO = first.AddYears(1).AddDays(-1);
+                long customer = V.Ledger("Acc CF Customer", 12), rent = V.Ledger("Acc CF Rent", 8), bank = V.Ledger("Acc CF Bank", 11);
+                V.Voucher("Receipt", 1, first.AddDays(2), 1, customer, 500);
+                V.Voucher("Payment", 1, first.AddMonths(1), rent, 1, 200);
+                V.Voucher("Receipt", 2, first.AddDays(3), bank, customer, 300);
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (string type in new[] { "", "BankFlow" })
+                        using (var report = new JalroNia.Accounts.GridviewReports.frmCashFlowMonthWiseViewRpt { Type = type })
+                        {
+                            report.Show();
+                            // Month and year as numbers: the month's name is read back through the en-US culture as day and month swapped.
+                            var rows = Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "Year", "MM", "Debit", "Credit")
+                                .Select(s => s.Replace(".00", "").Replace(",", "")).ToArray();
+                            string m1 = first.Year + "|" + first.Month, m2 = first.AddMonths(1).Year + "|" + first.AddMonths(1).Month;
+                            Assert.Equal(type == "" ? new[] { m1 + "|500|0", m2 + "|0|200", "|||", "||500|200" } : new[] { m1 + "|300|0", m2 + "||", "|||", "||300|0" }, rows);
+                        }
+                });
+                ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
