@@ -44,7 +44,7 @@ namespace JalroNia.Accounts.GridviewReports
             {
                 // Puts 1000 in front of the counter value as text, so 5 becomes 10005. A value
                 // longer than six digits exceeds Int32 and throws OverflowException.
-                check.CounterID = Convert.ToInt32("1000" + cbCounter.SelectedValue);
+                check.CounterID = Convert.ToInt32(cbCounter.SelectedValue);
                 check.CounterName = cbCounter.Text;
             }
             if (chkUser.Checked)
