@@ -165,5 +165,34 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        [Fact]
+        public void TheMonthWiseLedgerSummaryRunsEachExpenseLedgersMonths()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2136);
+                long customer = V.Ledger("Acc MW Customer", 12), rent = V.Ledger("Acc MW Rent", 8);
+                DateTime jan = new DateTime(2022, 1, 10);
+                V.Voucher("Payment", 1, jan, rent, 1, 100);
+                V.Voucher("Payment", 2, jan.AddDays(26), rent, 1, 40);
+                V.Voucher("Receipt", 1, jan.AddDays(27), 1, customer, 70);
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new JalroNia.Accounts.GridviewReports.frmMonthWiseLedgerSummary())
+                    {
+                        report.Show();
+                        AccountsMasterTests.Get<DateTimePicker>(report, "dtpDateFrom").Value = jan.AddDays(-9);
+                        AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = jan.AddDays(40);
+                        report.chkExpence.Checked = true;   // the expense ledgers alone
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        Assert.Equal(new[] { "Acc MW Rent|2022-01|0|100|100|1", "Acc MW Rent|2022-02|100|40|140|1", "|||||", "||100|140|240|2" },
+                            Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "LEDGERNAME", "MONTH", "OPENINGDEBIT", "EXPENCEDEBIT", "CLOSINGDEBIT", "QTY")
+                                .Select(s => string.Join("|", s.Split('|').Select(v => v.EndsWith(".0000") || v.EndsWith(".00") ? v.Substring(0, v.IndexOf('.')) : v))));
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
