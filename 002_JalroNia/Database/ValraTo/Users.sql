@@ -173,14 +173,14 @@ BEGIN
 END
 GO
 -- The users of a branch for the user combos (ZenleTo.UserCombo, the main windows' message box): name, and the text the
--- combos take as their value.
+-- combos take as their value, the user's id (their callers read it back as a number).
 CREATE PROCEDURE spPOS_User_SelectAllForDropdown
     @BranchID BIGINT,
     @UserTypeCode NVARCHAR(20) = ''
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT U.UserID, U.UserName, U.UserName AS DropDownText, UB.UserTypeCode
+    SELECT U.UserID, U.UserName, CAST(U.UserID AS NVARCHAR(20)) AS DropDownText, UB.UserTypeCode
     FROM UserMaster U INNER JOIN UserBranches UB ON UB.UserID = U.UserID
     WHERE UB.BranchID = @BranchID AND U.Active = 1
     ORDER BY U.UserName

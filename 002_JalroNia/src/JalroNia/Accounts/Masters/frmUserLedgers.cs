@@ -29,8 +29,8 @@ namespace JalroNia.Accounts.Masters
 
         private void ShowRecord()
         {
-            cbUser.SelectedValue = m.UserID;
-            cbLedger.SelectedValue = m.LedgerID;
+            cbUser.SelectedValue = m.UserID.ToString();
+            cbLedger.SelectedValue = (long)m.LedgerID;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
