@@ -194,5 +194,40 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        [Fact]
+        public void ThePeriodwiseOutstandingAgesEachCustomersPostings()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2139);
+                long a = V.Ledger("Acc PW Anil", 12), b = V.Ledger("Acc PW Bina", 12), supplier = V.Ledger("Acc PW Supplier", 13), sales = V.Ledger("Acc PW Sales", 5);
+                DateTime to = new DateTime(2022, 6, 30);
+                V.Voucher("Sales", 1, to.AddDays(-46), a, sales, 500);
+                V.Voucher("Sales", 2, to.AddDays(-76), a, sales, 40);
+                V.Voucher("Receipt", 1, to.AddDays(-10), 1, a, 200);
+                V.Voucher("Sales", 3, to.AddDays(-107), b, sales, 80);
+                V.Voucher("Receipt", 2, to.AddDays(-29), 1, b, 80);   // settled
+                V.Voucher("Sales", 4, to.AddDays(-5), sales, supplier, 60);
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (bool zero in new[] { false, true })
+                        using (var report = new JalroNia.Accounts.GridviewReports.frmPeriodwiseARReport())
+                        {
+                            report.Show();
+                            report.dtpFrom.Value = new DateTime(2022, 6, 1);
+                            report.dtpTo.Value = to;
+                            report.chkShowZeroBalance.Checked = zero;
+                            AccountsMasterTests.Click(report, "btnShow_Click");
+                            var rows = Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "LEDGERNAME", "29 Days - 60 days", "31 Days - 60 days",
+                                "61 Days - 90 days", "91 Days - 120 days", "Periodwise Balance", "BALANCE").Select(s => s.Replace(".0000", "")).ToArray();
+                            Assert.Equal(zero ? new[] { "Acc PW Anil|500|500|40|0|-200|340", "Acc PW Bina|-80|0|0|80|-80|0" } : new[] { "Acc PW Anil|500|500|40|0|-200|340" },
+                                rows.Take(zero ? 2 : 1));
+                            Assert.Equal(zero ? "TOTAL|420|500|40|80||" : "TOTAL|500|500|40|0||", rows.Last());
+                        }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -76,7 +76,7 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["LEDGERNAME"].Value = "TOTAL";
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["31 Days - 60 days"].Value = dgvReport.CalculateColumnSum("31 Days - 60 days").ToString("g29");
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["29 Days - 60 days"].Value = dgvReport.CalculateColumnSum("29 Days - 60 days").ToString("g29");
-                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["61-90"].Value = dgvReport.CalculateColumnSum("61 Days - 90 days").ToString("g29");
+                dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["61 Days - 90 days"].Value = dgvReport.CalculateColumnSum("61 Days - 90 days").ToString("g29");
                 dgvReport.Rows[dgvReport.Rows.Count - 1].Cells["91 Days - 120 days"].Value = dgvReport.CalculateColumnSum("91 Days - 120 days").ToString("g29");
 
                 //To hide the first column .This column is added to the report for identifying the ledgerid. instead of this I need
