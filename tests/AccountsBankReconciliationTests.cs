@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using V = JalroNia.Tests.AccountsReportPaymentTests;
+
+namespace JalroNia.Tests
+{
+    // Bank reconciliation through frmBankReconciliation: a bank's receipt and payment listed as the bank sees them with
+    // the balance as per book and as per bank; the receipt given the bank's date (a ticked line with no date is not
+    // saved) leaves the pending list for the reconciled one.
+    public class AccountsBankReconciliationTests
+    {
+        [Fact]
+        public void ALineGivenItsBankDateMovesToTheReconciledList()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2140;
+                long bank = V.Ledger("Acc BR Bank", 11), customer = V.Ledger("Acc BR Customer", 12), rent = V.Ledger("Acc BR Rent", 8);
+                DateTime day = new DateTime(2023, 3, 10);
+                V.Voucher("Receipt", 1, day, bank, customer, 700);
+                V.Voucher("Payment", 1, day.AddDays(1), rent, bank, 250);
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.Accounts.Transactions.frmBankReconciliation())
+                    {
+                        form.Show();
+                        AccountsMasterTests.Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                        var grid = AccountsMasterTests.Get<DataGridView>(form, "dgvTransaction");
+                        Func<string[]> rows = () => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join("|",
+                            new[] { "dgvtxtParticulars", "dgvtxtDebit", "dgvtxtCredit", "Date" }.Select(c => ("" + r.Cells[c].Value).Replace(".00", "").Replace(",", "")))).ToArray();
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        Assert.Equal(new[] { "Acc BR Customer|0|700|", "Acc BR Rent|250|0|", "|||", "Balance As Per Bank||0|", "Total|250|700|", "Balance As Per Book|450||" }, rows());
+                        grid.Rows[0].Cells["dgvtxtCheck"].Value = true;
+                        grid.Rows[1].Cells["dgvtxtCheck"].Value = true;   // no bank date: not saved
+                        grid.Rows[0].Cells["Date"].Value = "2023-03-16";
+                        AccountsMasterTests.Click(form, "btnSave_Click");
+                        Assert.Equal(new[] { "Acc BR Rent|250|0|", "|||", "Balance As Per Bank|700||", "Total|250|0|", "Balance As Per Book|450||" }, rows());
+                        AccountsMasterTests.Get<CheckBox>(form, "chkReconciled").Checked = true;
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        Assert.Equal("Acc BR Customer|0|700|16/03/2023", rows()[0]);
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
