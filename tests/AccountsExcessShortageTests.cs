@@ -1,0 +1,72 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using V = JalroNia.Tests.AccountsReportPaymentTests;
+
+namespace JalroNia.Tests
+{
+    // A cash shortage entered on frmExcessOrShortageTransactions (refused with no amount and with no employee), posted
+    // from the cash ledger to the default shortage ledger, then found by its number on the excess/shortage report and
+    // opened again on the entry screen.
+    public class AccountsExcessShortageTests
+    {
+        [Fact]
+        public void AShortageIsPostedAndFoundAgainByItsNumber()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                DateTime today = ZenbeVia.General.SoftwareDate, from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
+                ZenbeVia.General.BRANCHID = 2141; ZenbeVia.General.FINANCIALYEARID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddMonths(-1); ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddMonths(1);
+                long cash = V.Ledger("Acc ES Cash", 10), shortage = V.Ledger("Acc ES Shortage", 8), excess = V.Ledger("Acc ES Excess", 9);
+                ZenbeVia.Settings.AccountsSettings.DefaultShortageAccount = shortage; ZenbeVia.Settings.AccountsSettings.DefaultExcessAccount = excess;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (2141, 'ES1', 'Acc ES Cashier')");
+                int employee = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));
+                var shown = new System.Collections.Generic.List<string>();
+                string number = "";
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.Accounts.Transactions.frmExcessOrShortageTransactions())
+                    {
+                        form.Show();
+                        number = AccountsMasterTests.Get<TextBox>(form, "txtVrNumber").Text;
+                        AccountsMasterTests.Get<ComboBox>(form, "cbAccountLedger").SelectedValue = cash;
+                        AccountsMasterTests.Get<RadioButton>(form, "rbShortage").Checked = true;
+                        foreach (var (emp, amount) in new[] { (employee, "0"), (-1, "30"), (employee, "30") })
+                        {
+                            var employees = AccountsMasterTests.Get<ComboBox>(form, "cbEmployee");
+                            if (emp < 0) employees.SelectedIndex = -1; else employees.SelectedValue = emp;
+                            AccountsMasterTests.Get<TextBox>(form, "txtAmount").Text = amount;
+                            shown.Add(AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click")));
+                        }
+                    }
+                });
+                Assert.Contains("Amount can't be 0", shown[0]);
+                Assert.Contains("Employee should not be empty", shown[1]);
+                Assert.Equal("", shown[2]);
+                Assert.Equal("0|30", ZenbeVia.DB.ExecuteQuery("SELECT SUM(Dr), SUM(Cr) FROM AccPostings WHERE BranchID = 2141 AND LedgerID = " + cash).Tables[0].Rows[0]
+                    .ItemArray.Select(v => ZenbeVia.General.Val(v).ToString()).Aggregate((a, b) => a + "|" + b));
+                FormTests.OnUiThread(() =>
+                {
+                    using (var dialog = new JalroNia.Accounts.GridviewReports.frmExcessOrShortageReportDialog())
+                    {
+                        dialog.Show();
+                        AccountsMasterTests.Get<TextBox>(dialog, "txtVoucherNo").Text = number;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        DataRow found = ((DataTable)AccountsMasterTests.Get<DataGridView>(dialog, "dgvReport").DataSource).Rows.Cast<DataRow>().Single();
+                        Assert.Equal("Acc ES Cash|30|ExcessOrShortage_Shortage", found["LedgerName"] + "|" + ZenbeVia.General.Val(found["VCH_Amount"]) + "|" + found["STR_EXCESSORSHORTAGE"]);
+                        var before = Application.OpenForms.Cast<Form>().ToList();
+                        AccountsMasterTests.Click(dialog, "btnOpen_Click");
+                        using (var entry = Application.OpenForms.Cast<Form>().Except(before).Single())
+                            Assert.Equal(30, ZenbeVia.General.Val(AccountsMasterTests.Get<TextBox>(entry, "txtAmount").Text));
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.SoftwareDate = today;
+                ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
+            }
+        }
+    }
+}
