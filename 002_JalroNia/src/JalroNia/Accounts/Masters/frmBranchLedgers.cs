@@ -32,9 +32,9 @@ namespace JalroNia.Accounts.Masters
         private void ShowRecord()
         {
             cbRefBranch.SelectedValue = m.RefBranchID;
-            cbPurchaseLedger.SelectedValue = m.PurchaseLedgerID;
-            cbReceivableLedger.SelectedValue = m.ReceivableLedgerID;
-            cbBranchPayableLedger.SelectedValue = m.BranchPayableLedgerID;
+            cbPurchaseLedger.SelectedValue = (long)m.PurchaseLedgerID;
+            cbReceivableLedger.SelectedValue = (long)m.ReceivableLedgerID;
+            cbBranchPayableLedger.SelectedValue = (long)m.BranchPayableLedgerID;
             btnDelete.Enabled = !(m.BranchLedgerID <= 0);
         }
 
