@@ -1,0 +1,47 @@
+using System;
+using System.Data;
+using System.Linq;
+using CydaVo.Masters;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // A party's projects as the party masters' projects tab saves them (a name taken twice refused), offered by the voucher
+    // screens' project combo for the party's ledger, and deleted unless a voucher line names the project.
+    public class AccountsProjectTests
+    {
+        [Fact]
+        public void APartysProjectsAreSavedOfferedForItsLedgerAndDeleted()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2144;
+                long ledger = AccountsReportPaymentTests.Ledger("Acc PJ Client", 12);
+                long party = new Parties { PartyName = "Acc PJ Client", DisplayName = "Acc PJ Client", LedgerID = ledger, PartyType = "Customer", PartyCategoryID = 1,
+                    PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New" }.Save();
+                Func<string, int> save = name => new Projects { PartyID = party, ProjectName = name, Address1 = "Site road", Address2 = "", Address3 = "" }.Upsert();
+                int tower = save("Acc PJ Tower"), mall = save("Acc PJ Mall");
+                Assert.True(tower > 0 && mall > tower);
+                Assert.Equal(0, save("Acc PJ Tower"));
+                string[] offered = null;
+                FormTests.OnUiThread(() =>
+                {
+                    var combo = new ZenleTo.ProjectCombo();
+                    combo.LoadProjectsByLedgerID(ledger);
+                    offered = ((DataTable)combo.DataSource).Rows.Cast<DataRow>().Select(r => r["ProjectID"] + "|" + r["ProjectName"]).ToArray();
+                });
+                Assert.Equal(new[] { mall + "|Acc PJ Mall", tower + "|Acc PJ Tower" }, offered);
+                long master = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "Receipt", VoucherNumber = 1, VoucherPrefix = "", TransactionDate = DateTime.Today,
+                    BankDate = DateTime.Today, ReferenceDate = DateTime.Today, DueDate = DateTime.Today, ReferenceNumber = "", Particulars = "", CommonNarration = "",
+                    Remarks = "", FormType = "", OnlineTrans = "", DrCr = "", UUID = Guid.NewGuid().ToString() }.Save();
+                new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = master, voucherType = "Receipt", LedgerID = 1, RelatedLedgerID = ledger, Amount = 10,
+                    Narration = "", isDisplay = true, ProjectID = tower }.Save();
+                Assert.Equal(0, new Projects { ProjectID = tower }.Delete());   // a voucher names it
+                Assert.True(new Projects { ProjectID = mall }.Delete() > 0);
+                Assert.Equal(new[] { "Acc PJ Tower" }, new Projects().LoadProjects(party).Tables[0].Rows.Cast<DataRow>().Select(r => r["ProjectName"].ToString()));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
