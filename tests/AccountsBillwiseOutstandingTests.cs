@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using V = JalroNia.Tests.AccountsReportPaymentTests;
+
+namespace JalroNia.Tests
+{
+    // The bill-wise outstanding, from its options dialog as the Out Standing Report menu opens it: a customer's two bills,
+    // one partly settled by a receipt adjusted against it, another customer's settled bill left out.
+    public class AccountsBillwiseOutstandingTests
+    {
+        static long Line(string type, long number) => Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MIN(D.AccTransactionDetailsID) FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON "
+            + "M.AccTransactionMasterID = D.AccTransactionMasterID WHERE M.BranchID = 2145 AND M.VoucherType = '" + type + "' AND M.VoucherNumber = " + number));
+
+        [Fact]
+        public void TheOpenBillsShowWhatIsLeftAfterTheReceiptsAdjustedAgainstThem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2145; ZenbeVia.General.objFrmMain = null;
+                long anil = V.Ledger("Acc BW Anil", 12), bina = V.Ledger("Acc BW Bina", 12), sales = V.Ledger("Acc BW Sales", 5);
+                DateTime day = new DateTime(2022, 8, 1);
+                V.Voucher("Sales", 1, day, anil, sales, 500);
+                V.Voucher("Sales", 2, day.AddDays(5), anil, sales, 300);
+                V.Voucher("Sales", 3, day.AddDays(6), bina, sales, 90);
+                V.Voucher("Receipt", 1, day.AddDays(10), 1, anil, 200);
+                V.Voucher("Receipt", 2, day.AddDays(11), 1, bina, 90);
+                var acc = new CydaVo.Transactions.AccTransactionMaster();
+                Assert.True(acc.SaveBillwiseDetails(Line("Receipt", 1), Line("Sales", 1), 200) > 0);
+                Assert.True(acc.SaveBillwiseDetails(Line("Receipt", 2), Line("Sales", 3), 90) > 0);
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmBillwiseOutStandingDlg();
+                    dialog.Show();
+                    dialog.dtpFrom.Value = day.AddDays(-1);
+                    dialog.dtpTo.Value = day.AddDays(30);
+                    dialog.rdAR.Checked = true;
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var rows = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => string.Join("|", new[] { "PartyName", "Particulars", "VoucherNumber", "BillAmount", "BalanceAmount" }.Select(c => ("" + r.Cells[c].Value).Replace(".00", "")))).ToArray();
+                        Assert.Equal(new[] { "Acc BW Anil||||", "||1|500|300", "||2|300|300", "|Total Balance : |||600 Cr", "|Sales Route Total : |||600 Cr",
+                            "|Grand Total Balance : |||600 Cr" }, rows);
+                        report.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
