@@ -8,7 +8,8 @@ using V = JalroNia.Tests.AccountsReportPaymentTests;
 namespace JalroNia.Tests
 {
     // The counter shift report, from its options dialog as the Accounts > Report menu opens it: a shift of POS bills, a
-    // return and cash vouchers, closed with the cash counted, beside another counter's shift that the counter filter leaves out.
+    // return and cash vouchers, closed with the cash counted, beside another counter's shift that the counter filter leaves out;
+    // the same shift in the DailySummary Master (frmDailyReports_CylaTec).
     public class AccountsReportCounterShiftTests
     {
         static long Counter(string name, long cash)
@@ -56,6 +57,24 @@ namespace JalroNia.Tests
                                 "CLOS_BAL", "CLOS_CASH", "DIFF_CASH" }.Select(c => ("" + r.Cells[c].Value).Replace(".00", "").Replace(",", "")))).ToArray();
                         Assert.Equal(new[] { "Acc CSR Counter||||||||||",
                             "|1admin (admin - Acc CSR Counter)|500|150|150|30|10|20|650|600|-50", "|SubTotal|500|150|150|30|10|20|650|600|-50", "|Total|500|150|150|30|10||650|600|-50" }, rows.Take(4));
+                        report.Close();
+                    }
+                });
+                FormTests.OnUiThread(() =>   // the DailySummary Master: the same shift's sales by how they were paid
+                {
+                    var dialog = new JalroNia.Inventory.Reports.GridviewReports.frmDailyReports_CylaTec();
+                    dialog.Show();
+                    dialog.dtpFrom.Value = dialog.dtpTo.Value = DateTime.Today;
+                    dialog.chkCounter.Checked = true;
+                    dialog.cbCounter.SelectedValue = (int)counter;
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var row = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().First(r => ("" + r.Cells["SHIFTID"].Value) == "" + shift);
+                        Assert.Equal("300|280|150|150|0|20|130", string.Join("|", new[] { "INVOICEAMOUNT", "SALESAMOUNT", "CASHAMOUNT", "CARDAMOUNT", "CREDITAMOUNT",
+                            "RETURNCASHAMOUNT", "BALANCE" }.Select(c => ("" + row.Cells[c].Value).Replace(".00", "").Replace(",", ""))));
                         report.Close();
                     }
                 });

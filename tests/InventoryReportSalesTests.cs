@@ -21,10 +21,10 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen SS", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SS", 2, 3);
                 DateTime day = new DateTime(2000, 3, 1);   // a period of its own
-                InventoryReportStockTests.Save("PUR", "7201", 51, day, (pen, 10, 6), (ink, 20, 2));
-                InventoryReportStockTests.Save("SAL", "7201", 52, day, (pen, 4, 10), (ink, 5, 3));
-                InventoryReportStockTests.Save("SAL", "7202", 53, day.AddDays(1), (pen, 1, 10));
-                InventoryReportStockTests.Save("SAL", "7203", 52, day.AddDays(5), (ink, 1, 3));   // after the period
+                InventoryReportStockTests.Save("PUR", "7201", 9051, day, (pen, 10, 6), (ink, 20, 2));
+                InventoryReportStockTests.Save("SAL", "7201", 9052, day, (pen, 4, 10), (ink, 5, 3));
+                InventoryReportStockTests.Save("SAL", "7202", 9053, day.AddDays(1), (pen, 1, 10));
+                InventoryReportStockTests.Save("SAL", "7203", 9052, day.AddDays(5), (ink, 1, 3));   // after the period
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     Func<string, string[]> summary = type =>
@@ -44,8 +44,8 @@ namespace JalroNia.Tests
                         report.Close();
                         return rows;
                     };
-                    Assert.Equal(new[] { "7201|Party 52|55|9", "7202|Party 53|10|1", "||65|10" }, summary("SI"));   // and the total row
-                    Assert.Equal("7201|Party 51|100|30", summary("PI")[0]);
+                    Assert.Equal(new[] { "7201|Party 9052|55|9", "7202|Party 9053|10|1", "||65|10" }, summary("SI"));   // and the total row
+                    Assert.Equal("7201|Party 9051|100|30", summary("PI")[0]);
                 });
             }
         }

@@ -424,6 +424,8 @@ namespace JalroNia.Accounts.GridviewReports
             this.ClientSize = new System.Drawing.Size(790, 457);
             this.Name = "frmCounterShiftReport";
             this.Text = "Counter Shift Report";
+            this.Load += new System.EventHandler(this.frmCounterShiftReport_Load);
+            this.Shown += new System.EventHandler(this.frmCounterShiftReport_Shown);
             this.ResumeLayout(false);
         }
     }
