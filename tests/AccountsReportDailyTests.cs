@@ -229,5 +229,39 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        [Fact]
+        public void TheIncomeAndExpenseStatementGroupsTheLedgersAndGivesTheGrossProfit()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2146);
+                long customer = V.Ledger("Acc IE Customer", 12), supplier = V.Ledger("Acc IE Supplier", 13), sales = V.Ledger("Acc IE Sales", 5),
+                    purchase = V.Ledger("Acc IE Purchase", 6), rent = V.Ledger("Acc IE Rent", 8), commission = V.Ledger("Acc IE Commission", 9);
+                V.Voucher("Sales", 1, Day, customer, sales, 1000);
+                V.Voucher("Purchase", 1, Day, purchase, supplier, 600);
+                V.Voucher("Payment", 1, Day, rent, 1, 150);
+                V.Voucher("Receipt", 1, Day, 1, commission, 50);
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmIncomeExpenseStatementDlg();
+                    dialog.Show();
+                    dialog.dtpFromDate.Value = dialog.dtpToDate.Value = Day;
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var rows = Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "LedgerTitle", "LedgerName", "DrMonth", "DrMonthAlign")
+                            .Select(s => s.Replace(".00", "").Replace(",", "")).ToArray();
+                        Assert.Equal(new[] { "Sales Account|||1000", "Sales Account|||1000", "|Acc IE Sales||1000", "|||", "Purchase Account||600|",
+                            "Purchase Account||600|", "|Acc IE Purchase|600|", "|||" }, rows.Take(8));
+                        Assert.Equal(new[] { "In Direct Income|||50", "In Direct Income|||50", "|Acc IE Commission||50", "|||", "Gross Profit||400|" }, rows.Skip(12).Take(5));
+                        report.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
