@@ -7,7 +7,7 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // A party's projects as the party masters' projects tab saves them (a name taken twice refused), offered by the voucher
-    // screens' project combo for the party's ledger, and deleted unless a voucher line names the project.
+    // screens' project combo for the party's ledger, and deleted unless a voucher line names the project; a party's TCS rate.
     public class AccountsProjectTests
     {
         [Fact]
@@ -40,6 +40,14 @@ namespace JalroNia.Tests
                 Assert.Equal(0, new Projects { ProjectID = tower }.Delete());   // a voucher names it
                 Assert.True(new Projects { ProjectID = mall }.Delete() > 0);
                 Assert.Equal(new[] { "Acc PJ Tower" }, new Projects().LoadProjects(party).Tables[0].Rows.Cast<DataRow>().Select(r => r["ProjectName"].ToString()));
+
+                // The party's TCS rate as the sale and purchase screens take it for its ledger (none for a ledger of no party).
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO TCSCategories (vBranchId, vTCSCategoryName, dTCSCategoryPerc) VALUES (2144, 'Acc PJ TCS', 0.75)");
+                var client = new Parties { PartyName = "Acc PJ Dealer", DisplayName = "Acc PJ Dealer", LedgerID = AccountsReportPaymentTests.Ledger("Acc PJ Dealer", 12), PartyType = "Customer",
+                    PartyCategoryID = 1, PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New",
+                    TCSCategoryID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(iTCSCategoryID) FROM TCSCategories")) };
+                Assert.True(client.Save() > 0);
+                Assert.Equal((0.75, 0.0), (new Parties().LoadTCSPercentage(client.LedgerID), new Parties().LoadTCSPercentage(ledger)));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -329,3 +329,16 @@ BEGIN
     SELECT ISNULL((SELECT TOP 1 ArabicName FROM Parties WHERE LedgerID = @LedgerID), '')
 END
 GO
+-- The TCS rate of the party whose ledger a sale or purchase names (its TCS category's percentage); no row for a ledger
+-- that is no party's or a party without a category.
+CREATE PROCEDURE USP_GetTCSPercentageForPartyLedgerID
+    @BranchID INT,
+    @LedgerID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 T.dTCSCategoryPerc
+    FROM Parties P JOIN TCSCategories T ON T.iTCSCategoryID = P.TCSCategoryID
+    WHERE P.LedgerID = @LedgerID
+END
+GO
