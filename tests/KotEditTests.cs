@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GarteFen.Transactions;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The KOT order lookup's edit window (frmEditVoucherGlobal, opened on a table and seat) and its bill print data, on
+    // orders saved as frmTouchSalesGlobal saves them. Branch 2602 is this file's own.
+    public class KotEditTests
+    {
+        const int Branch = 2602;
+
+        static long Insert(string sql, string table, string id)
+        {
+            ZenbeVia.DB.ExecuteNonQuery(sql);
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(" + id + ") FROM " + table));
+        }
+
+        static long Order(int table, string number, params (long product, double qty, double rate)[] lines)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = "Sales Order", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = DateTime.Today,
+                TableID = table, SeatNumber = "1", InOut = "Dine In", LedgerID = 1, PartyName = "Cash", GrandTotal = lines.Sum(l => l.qty * l.rate),
+                IsInvoiced = false, ActiveStatus = true, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+            long order = m.SaveMaster();
+            var d = new InventoryTransactionsDetails { InvTransactionMasterID = order, VoucherType = m.VoucherType, BranchID = Branch };
+            foreach (var l in lines)
+            {
+                d.ProductID = l.product; d.ProductBatchID = 0; d.Quantity = l.qty; d.UnitPrice = l.rate; d.UnitID = 1;
+                d.GrossValue = d.NetValue = d.NetAmount = l.qty * l.rate;
+                Assert.True(d.SaveDetails() > 0);
+            }
+            return order;
+        }
+
+        [Fact]
+        public void TheEditWindowListsTheTablesOpenOrdersAndTheirKitchensAndTheBillCountsItsReprints()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = Branch; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                int table = (int)Insert("INSERT INTO SittingTables (BranchID, TableNo, PriceCategoryID, NoofSeats) VALUES (" + Branch + ", 'E1', 1, 4)", "SittingTables", "TableID");
+                long hot = Insert("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Hot E', " + Branch + ", 'P1')", "INVKitchens", "KitchenID");
+                long cold = Insert("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Cold E', " + Branch + ", 'P2')", "INVKitchens", "KitchenID");
+                long soups = Insert("INSERT INTO Master_ProductGroups (BranchID, GroupName, KitchenID) VALUES (" + Branch + ", 'Soups E', " + hot + ")", "Master_ProductGroups", "ProductGroupID");
+                long salads = Insert("INSERT INTO Master_ProductGroups (BranchID, GroupName, KitchenID) VALUES (" + Branch + ", 'Salads E', " + cold + ")", "Master_ProductGroups", "ProductGroupID");
+                Func<string, long, long> item = (name, group) => Insert("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ProductGroupID) VALUES (" + Branch + ", '" + name + "', '" + name + "', " + group + ")", "Master_Products", "ProductID");
+                long soup = item("Tomato Soup", soups), greek = item("Greek Salad", salads);
+                long first = Order(table, "31", (soup, 2, 90), (greek, 1, 150));
+                long second = Order(table, "32", (soup, 1, 90));
+
+                FormTests.OnUiThread(() =>
+                {
+                    var button = new TouchSittingTables { TableID = table, TokenNumber = "", EatType = "Dine In" };
+                    var edit = new frmEditVoucherGlobal(button, "1");
+                    var masters = (DataGridView)edit.Controls.Find("dgvMasters", true)[0];
+                    Func<string[]> listed = () => masters.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["VoucherNumber"].FormattedValue.ToString()).Where(v => v != "").ToArray();
+                    Assert.Equal(new[] { "31", "32" }, listed());
+                    Assert.Equal(("E1", "330", "Dine In"), (masters.Rows[0].Cells["TableNo"].FormattedValue.ToString(), masters.Rows[0].Cells["Total"].FormattedValue.ToString(), masters.Rows[0].Cells["Inout"].FormattedValue.ToString()));
+                    // The search box keeps the orders that hold an item of that name; a name on none leaves the list empty.
+                    var search = edit.Controls.Find("txtSearch", true)[0];
+                    search.Text = "Greek";
+                    Assert.Equal(new[] { "31" }, listed());
+                    search.Text = "Pizza";
+                    Assert.Empty(listed());
+                    edit.Dispose();
+                });
+
+                // Its kitchen-wise KOT print: one print a kitchen of the order (id, then name).
+                DataTable kitchens = ZenbeVia.DB.ExecuteQuery_SP("PROC_KOT_ORDER_DISTINCT_GET", new object[,] { { "BRANCHID", Branch }, { "InvTransactionMasterID", first } }).Tables[0];
+                Assert.Equal(new[] { (hot, "Hot E"), (cold, "Cold E") }, kitchens.Rows.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), r[1].ToString())));
+
+                // The bill's print data: its lines, and no reprint until one is logged (the window asks a supervisor past one).
+                object[,] bill = { { "InvTransactionMasterID", first }, { "BranchID", Branch } };
+                DataTable rows = ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", bill).Tables[0];
+                Assert.Equal(new[] { "Tomato Soup", "Greek Salad" }, rows.Rows.Cast<DataRow>().Select(r => r["ProductName"].ToString()));
+                Assert.Equal(0, Convert.ToInt32(rows.Rows[0]["BillCount"]));
+                for (int i = 0; i < 2; i++)
+                    ZenbeVia.DB.ExecuteNonQuery_SP("F_NEW_RePrint_Authorisation", new object[,] { { "InvTransactionMasterID", first }, { "BranchID", Branch }, { "CreatedUserID", 1 }, { "CreatedMachine", "T" }, { "ReasonForModification", "copy" } });
+                Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", bill).Tables[0].Rows[0]["BillCount"]));
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", new object[,] { { "InvTransactionMasterID", second }, { "BranchID", Branch } }).Tables[0].Rows[0]["BillCount"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
