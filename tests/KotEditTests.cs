@@ -41,7 +41,7 @@ namespace JalroNia.Tests
         }
 
         [Fact]
-        public void TheEditWindowListsTheTablesOpenOrdersAndTheirKitchensAndTheBillCountsItsReprints()
+        public void TheEditAndSplitPanelsListTheTablesOpenOrdersTheirKitchensAndTheBillCountsItsReprints()
         {
             lock (DatabaseTests.Gate)
             {
@@ -73,6 +73,12 @@ namespace JalroNia.Tests
                     Assert.Empty(listed());
                     edit.Dispose();
                 });
+
+                // The older touch screen's split panel (btnShowItemToSplit): the table's open orders and their lines, by seat.
+                Func<string, object[,]> split = seat => new object[,] { { "@BranchID", Branch }, { "@MargedTableNo", table }, { "@SeatNo", seat }, { "@Dummy", "" }, { "@Dummay1", "" } };
+                Assert.Equal(new[] { first, second }, ZenbeVia.DB.ExecuteQuery_SP("KOT_SelMasterTables", split("1")).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["InvTransactionMasterID"])));
+                Assert.Equal(new[] { "Tomato Soup|2", "Greek Salad|1", "Tomato Soup|1" }, ZenbeVia.DB.ExecuteQuery_SP("ITE_SelInventoryTransMaster", split("1")).Tables[0].Rows.Cast<DataRow>().Select(r => r["ProductName"] + "|" + Convert.ToDouble(r["Qty"])));
+                Assert.Empty(ZenbeVia.DB.ExecuteQuery_SP("ITE_SelInventoryTransMaster", split("2")).Tables[0].Rows);
 
                 // Its kitchen-wise KOT print: one print a kitchen of the order (id, then name).
                 DataTable kitchens = ZenbeVia.DB.ExecuteQuery_SP("PROC_KOT_ORDER_DISTINCT_GET", new object[,] { { "BRANCHID", Branch }, { "InvTransactionMasterID", first } }).Tables[0];
