@@ -124,8 +124,11 @@ CREATE TABLE tb_InvTransactionMaster (
     ModifiedDate DATETIME NULL,
     OrderStatus NVARCHAR(50) NULL,
     PrintMode NVARCHAR(20) NULL,
-    PrintServiceStatus INT NOT NULL DEFAULT 0
+    PrintServiceStatus INT NOT NULL DEFAULT 0,
+    KOTInvoiced INT NULL
 )
 GO
 -- (core) PrintMode and PrintServiceStatus: a voucher whose kitchen ticket the print service prints (KOTPrintServer):
 -- 1 waiting for it, 2 printed (KitchenPrint marks it); 0 for every other voucher.
+-- (pos) KOTInvoiced: a delivery or take-away bill settled through its delivery man (1, SP_UPD_KOTINVOICED_BY_INVTRANMASTERID);
+-- the delivery lists hide settled bills.

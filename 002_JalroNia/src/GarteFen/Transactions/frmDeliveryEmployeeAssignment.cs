@@ -164,11 +164,11 @@ namespace GarteFen.Transactions
             int EmpId = 0;
             for (int i = 0; i < dgvNonAssigned.Rows.Count; i++)
             {
-                if (Convert.ToBoolean(dgvNonAssigned.Rows[i].Cells["Select1"].Value) == true)
+                if (Convert.ToBoolean(dgvNonAssigned.Rows[i].Cells["Select"].Value) == true)
                 {
                     try
                     {
-                        TSIInvTransactionMasterId = Convert.ToInt64(dgvNonAssigned.Rows[i].Cells["InvTransactionMasterID1"].Value);
+                        TSIInvTransactionMasterId = Convert.ToInt64(dgvNonAssigned.Rows[i].Cells["InvTransactionMasterID"].Value);
                         EmpId = Convert.ToInt32(cbDeliveryMan.SelectedValue);
                         new InventoryTransactionMaster().UpdateDeliveryManofOrder(TSIInvTransactionMasterId, EmpId);
 

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GarteFen.Transactions;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The KOT app's delivery list (frmDeliveryEmployeeAssignment: assign a delivery man, take him back) and take-away list
+    // (frmTakeAwaySettlement), on the day's orders and bills saved as frmTouchSalesGlobal saves them. Branch 2605 is this
+    // file's own.
+    public class KotDeliveryTests
+    {
+        const int Branch = 2605;
+
+        static long Order(string type, string number, string service, string party, double total)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = DateTime.Today,
+                InOut = service, SeatNumber = "", LedgerID = 1, PartyName = party, GrandTotal = total, IsInvoiced = type == "SI",
+                ActiveStatus = true, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID
+            };
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+            return m.SaveMaster();
+        }
+
+        static string[] Listed(DataGridView grid, string column) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue.ToString()).Where(v => v != "").ToArray();
+
+        [Fact]
+        public void DeliveryOrdersAreAssignedToADeliveryManAndTakenBackAndTakeAwaysListedApart()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = Branch; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (" + Branch + ", 'DR', 'Rider Ravi')");
+                long rider = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));
+                long d1 = Order("SO", "D1", "DELIVERY", "Anil", 240), d2 = Order("SI", "D2", "DELIVERY", "Bina", 130);
+                Order("SO", "D3", "IN", "Table", 90);
+                long t1 = Order("SO", "T1", "OUT", "Chitra", 75);
+
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new frmDeliveryEmployeeAssignment();
+                    form.Show();
+                    FormTests.Pump();
+                    var free = (DataGridView)form.Controls.Find("dgvNonAssigned", true)[0];
+                    var taken = (DataGridView)form.Controls.Find("dgvAssigned", true)[0];
+                    Assert.Equal(new[] { "D1", "D2" }, Listed(free, "Bill No."));
+                    var man = (ComboBox)form.Controls.Find("cbDeliveryMan", true)[0];
+                    man.SelectedValue = (int)rider;
+                    FormTests.Pump();
+                    Assert.True(man.SelectedIndex >= 0, "the rider is not in the combo: " + man.Items.Count);
+                    free.Rows[0].Cells["Select"].Value = true;
+                    ((Button)form.Controls.Find("btnSetAssigned", true)[0]).PerformClick();
+                    Assert.Equal(new[] { "D2" }, Listed(free, "Bill No."));
+                    Assert.Equal(new[] { "D1" }, Listed(taken, "Bill No"));
+                    Assert.Equal(rider, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT DeliveryManID FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + d1)));
+                    taken.Rows[0].Cells["Select1"].Value = true;
+                    ((Button)form.Controls.Find("btnResetAssigned", true)[0]).PerformClick();
+                    Assert.Equal(new[] { "D1", "D2" }, Listed(free, "Bill No."));
+                    Assert.Empty(Listed(taken, "Bill No"));
+                    form.Dispose();
+                });
+
+                // The take-away list: the take-away order alone; with a delivery man it moves to the second list, and a bill
+                // settled through him (KOTInvoiced) leaves both.
+                var model = new InventoryTransactionMaster();
+                Func<int, long[]> takeAway = n => model.SelectTakeAwayOrderList().Tables[n].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["invtransactionmasterid"])).ToArray();
+                Assert.Equal(new[] { t1 }, takeAway(0));
+                Assert.Empty(takeAway(1));
+                Assert.True(model.UpdateDeliveryManofOrder(t1, (int)rider));
+                Assert.Empty(takeAway(0));
+                Assert.Equal(new[] { t1 }, takeAway(1));
+                Assert.True(model.UpdateKOTInvoiced(t1));
+                Assert.Empty(takeAway(1));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
