@@ -81,5 +81,47 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+    
+
+        // The pending delivery and take-away orders (frmPendingOrder, opened by the touch screen with its order-number,
+        // remarks, service and token boxes): Apply hands the chosen order's number back; a customer's open orders by mobile.
+        [Fact]
+        public void PendingDeliveryAndTakeAwayOrdersAreListedAndTheChosenOneHandedBack()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2606; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long p1 = Order("SO", "P1", "DELIVERY", "Dev", 180);
+                Order("SO", "P2", "OUT", "Esha", 60);
+                Order("SO", "P3", "IN", "Table", 90);
+                Order("SI", "P4", "DELIVERY", "Billed", 50);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET Address4 = '9812300001' WHERE InvTransactionMasterID = " + p1);
+                FormTests.OnUiThread(() =>
+                {
+                    var pending = new frmPendingOrder();
+                    string[] listed = null;
+                    pending.Shown += (s, e) =>
+                    {
+                        var grid = (DataGridView)pending.Controls.Find("dgvItems", true)[0];
+                        listed = Listed(grid, "Order No");
+                        grid.CurrentCell = grid.Rows[1].Cells["Order No"];
+                        ((Button)pending.Controls.Find("btnApply", true)[0]).PerformClick();
+                    };
+                    ZenbeVia.Windows.Forms.TouchTextBox order = new ZenbeVia.Windows.Forms.TouchTextBox(), remarks = new ZenbeVia.Windows.Forms.TouchTextBox(), token = new ZenbeVia.Windows.Forms.TouchTextBox();
+                    var service = new ZenbeVia.Windows.Forms.ComboBox();
+                    pending.LoadMe(ref order, ref remarks, ref service, ref token);
+                    Assert.Equal(new[] { "P1", "P2" }, listed);
+                    Assert.Equal("P2", order.Text);
+                    var previous = new frmPreviousOrders(null, "9812300001");
+                    var orders = (DataGridView)previous.Controls.Find("dgvOrders", true)[0];
+                    previous.Show();
+                    FormTests.Pump();
+                    Assert.Equal(new[] { "P1" }, Listed(orders, "Order No"));
+                    previous.Dispose();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
