@@ -43,5 +43,55 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.SoftwareDate = today;
             }
         }
+    
+
+        // The reservation report (other menus -> frmReservationReport) for the day the reservations are to be delivered:
+        // the items' totals (summary) and the reservations' lines; another day lists none.
+        [Fact]
+        public void TheReservationReportListsTheDaysReservationsByItemAndByLine()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2608; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long cake = SalesInvoiceTests.Product("Cake Resv"), bun = SalesInvoiceTests.Product("Bun Resv");
+                DateTime party = DateTime.Today.AddDays(3);
+                foreach (var (number, name, lines) in new[] { ("R1", "Asha", new[] { (cake, 2.0), (bun, 10.0) }), ("R2", "Babu", new[] { (cake, 1.0) }) })
+                {
+                    var m = new IxdeNex.Transaction.InventoryTransactionMaster
+                    {
+                        VoucherType = "PRS", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = DateTime.Today, LedgerID = 1,
+                        PartyName = name, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, ActiveStatus = true
+                    };
+                    m.OrderDate = m.QuotationDate = m.DueDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
+                    m.DeliveryDate = party;
+                    var d = new IxdeNex.Transaction.InventoryTransactionsDetails { InvTransactionMasterID = m.SaveMaster(), VoucherType = "PRS" };
+                    foreach (var (item, qty) in lines)
+                    {
+                        d.ProductID = item; d.Quantity = qty; d.UnitPrice = 50; d.UnitID = 1; d.GrossValue = d.NetValue = d.NetAmount = qty * 50;
+                        Assert.True(d.SaveDetails() > 0);
+                    }
+                }
+                FormTests.OnUiThread(() =>
+                {
+                    var report = new GarteFen.Report.frmReservationReport();
+                    var grid = (DataGridView)report.Controls.Find("dgvReport", true)[0];
+                    var date = (DateTimePicker)report.Controls.Find("dtpDate", true)[0];
+                    var summary = (CheckBox)report.Controls.Find("chkSummaryOnly", true)[0];
+                    report.Show();
+                    FormTests.Pump();
+                    Func<string, string[]> rows = c => grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[c].FormattedValue + "|" + Convert.ToDouble(r.Cells["Quantity"].Value)).ToArray();
+                    summary.Checked = true;
+                    date.Value = party;
+                    Assert.Equal(new[] { "Bun Resv|10", "Cake Resv|3" }, rows("Item"));
+                    summary.Checked = false;
+                    Assert.Equal(new[] { "R1|10", "R1|2", "R2|1" }, rows("Reservation No"));
+                    date.Value = party.AddDays(1);
+                    Assert.Empty(rows("Reservation No"));
+                    report.Dispose();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
