@@ -46,5 +46,44 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1; ZenbeVia.Settings.AccountsSettings.SupervisorPassword = supervisor;
             }
         }
+    
+
+        // The kitchen production list (other menus -> frmCookingList): a dish found by name, put on for 20 minutes, listed with
+        // its minutes to go; taken off, the list is empty again. Branch 2609.
+        [Fact]
+        public void ADishPutOnToCookIsListedWithItsMinutesToGo()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2609; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (2609, 'VB', 'Veg Biryani K')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, BatchNo, UnitID) SELECT MAX(ProductID), 2609, 'VB1', 1 FROM Master_Products");
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new frmCookingList(true);
+                    form.Show();
+                    FormTests.Pump();
+                    var dishes = (DataGridView)form.Controls.Find("dgvProducts", true)[0];
+                    form.Controls.Find("txtData", true)[0].Text = "Biryani";
+                    Assert.Equal("Veg Biryani K", dishes.Rows[0].Cells["Product_Name"].FormattedValue);
+                    dishes.CurrentCell = dishes.Rows[0].Cells["Product_Name"];
+                    typeof(frmCookingList).GetMethod("dgvProducts_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { dishes, new KeyEventArgs(Keys.Enter) });
+                    form.Controls.Find("txtQty", true)[0].Text = "5";
+                    form.Controls.Find("cbMinutes", true)[0].Text = "20";
+                    ((Button)form.Controls.Find("btnAdd", true)[0]).PerformClick();
+                    // The list as the window loads it (on Mono a one-dish list lands in the grid's new-row placeholder, whose
+                    // values Mono drops, so it is read from the model the window calls).
+                    var row = new IxdeNex.Masters.ProductionStatus().LoadCookingStatus().Tables[0].Rows.Cast<System.Data.DataRow>().Single();
+                    Assert.Equal(("Veg Biryani K", 5.0, 20), (row["Product"].ToString(), Convert.ToDouble(row["Qty"]), Convert.ToInt32(row["Minutes"])));
+                    Assert.InRange(Convert.ToInt32(row["TimeRemaining"]), 19, 20);
+                    Assert.Equal(1, new IxdeNex.Masters.ProductionStatus { CookingStatusId = Convert.ToInt64(row["CookingStatusId"]) }.Delete());
+                    Assert.Empty(new IxdeNex.Masters.ProductionStatus().LoadCookingStatus().Tables[0].Rows);
+                    form.Dispose();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
