@@ -120,6 +120,14 @@ namespace JalroNia.Tests
                     Assert.Equal(new[] { "P1" }, Listed(orders, "Order No"));
                     previous.Dispose();
                 });
+                // An order of an earlier day stays pending until the window's reset closes the earlier days' orders.
+                long old = Order("SO", "P0", "DELIVERY", "Old", 40);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET TransactionDate = '" + DateTime.Today.AddDays(-2).ToString("yyyy-MM-dd") + "' WHERE InvTransactionMasterID = " + old);
+                var model = new InventoryTransactionMaster();
+                Func<string[]> pendingNow = () => model.LoadPendingOrderDeliveryAndOUt().Tables[0].Rows.Cast<DataRow>().Select(r => r["Order No"].ToString()).ToArray();
+                Assert.Equal(new[] { "P0", "P1", "P2" }, pendingNow());
+                Assert.True(model.UpdateTableToAutoInvoiceOfPreviousDateOrder(DateTime.Today));
+                Assert.Equal(new[] { "P1", "P2" }, pendingNow());
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

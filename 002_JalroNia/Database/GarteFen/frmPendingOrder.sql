@@ -31,3 +31,15 @@ BEGIN
     ORDER BY M.InvTransactionMasterID
 END
 GO
+-- The window's reset of earlier days' orders: the branch's orders dated before the date and not yet billed are closed
+-- (marked invoiced), so they leave the pending and table lists.
+CREATE PROCEDURE z_z_UpdateTableToAutoInvoiceOfPreviousDateOrder
+    @Branch_ID BIGINT, @TransactionDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = 1
+    WHERE BranchID = @Branch_ID AND VoucherType = 'SO' AND ISNULL(IsInvoiced, 0) = 0 AND TransactionDate < CAST(@TransactionDate AS DATE)
+    SELECT @@ROWCOUNT
+END
+GO

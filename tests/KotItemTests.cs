@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GarteFen.Transactions;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The KOT touch screens' item dialogs, opened as the screens open them. Branch 2610 is this file's own.
+    public class KotItemTests
+    {
+        // What the unit choice sets on the touch screen that opens it.
+        public class Screen
+        {
+            public int SelectedUnit;
+            public string SelectedUnitName = "";
+            public double SelectedUnitPrice;
+        }
+
+        // An item sold by the piece and by the box of 6 (frmProductUnitSelector): one button a unit with its price in the
+        // screen's price category (the box has a category price, the piece falls back to the batch's price); the chosen
+        // unit is handed back.
+        [Fact]
+        public void TheUnitChoiceOffersEachUnitAtItsPriceAndHandsTheChosenOneBack()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2610;
+                Func<string, long> insert = sql => { ZenbeVia.DB.ExecuteNonQuery(sql); return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT @@IDENTITY")); };
+                long piece = insert("INSERT INTO Master_Units (BranchID, UnitCode, UnitName) VALUES (2610, 'PCU', 'Piece U')");
+                long box = insert("INSERT INTO Master_Units (BranchID, UnitCode, UnitName) VALUES (2610, 'BXU', 'Box U')");
+                long product = insert("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (2610, 'SMU', 'Samosa U')");
+                long batch = insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice) VALUES (" + product + ", 2610, " + piece + ", 15)");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductUnits (BranchID, ProductBatchID, UnitID, MultiFactor) VALUES (2610, " + batch + ", " + piece + ", 1)");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductUnits (BranchID, ProductBatchID, UnitID, MultiFactor) VALUES (2610, " + batch + ", " + box + ", 6)");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductPrices (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice) VALUES (2610, " + batch + ", 3, " + box + ", 80)");
+                var screen = new Screen();
+                FormTests.OnUiThread(() =>
+                {
+                    var choice = new frmProductUnitSelector(screen, batch, 3);
+                    choice.Show();
+                    FormTests.Pump();
+                    var units = choice.Controls.Find("pnlUnits", true)[0].Controls.OfType<ProductUnitButton>().ToArray();
+                    Assert.Equal(new[] { ("Piece U", 15.0), ("Box U", 80.0) }, units.Select(u => (u.UnitName, Convert.ToDouble(u.SPrice))));
+                    units[1].PerformClick();
+                    choice.Dispose();
+                });
+                Assert.Equal(((int)box, "Box U", 80.0), (screen.SelectedUnit, screen.SelectedUnitName, screen.SelectedUnitPrice));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
