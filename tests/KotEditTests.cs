@@ -8,8 +8,8 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The KOT order lookup's edit window (frmEditVoucherGlobal, opened on a table and seat) and its bill print data, on
-    // orders saved as frmTouchSalesGlobal saves them. Branch 2602 is this file's own.
+    // The KOT order lookup's edit window (frmEditVoucherGlobal, opened on a table and seat), its bill print data and the
+    // touch screens' split and merge panels, on orders saved as frmTouchSalesGlobal saves them. Branch 2602 is this file's own.
     public class KotEditTests
     {
         const int Branch = 2602;
@@ -20,12 +20,14 @@ namespace JalroNia.Tests
             return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(" + id + ") FROM " + table));
         }
 
-        static long Order(int table, string number, params (long product, double qty, double rate)[] lines)
+        static long Order(int table, string number, params (long product, double qty, double rate)[] lines) => Order(table, "1", number, lines);
+
+        static long Order(int table, string seat, string number, params (long product, double qty, double rate)[] lines)
         {
             var m = new InventoryTransactionMaster
             {
                 VoucherType = "Sales Order", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = DateTime.Today,
-                TableID = table, SeatNumber = "1", InOut = "Dine In", LedgerID = 1, PartyName = "Cash", GrandTotal = lines.Sum(l => l.qty * l.rate),
+                TableID = table, SeatNumber = seat, InOut = "Dine In", LedgerID = 1, PartyName = "Cash", GrandTotal = lines.Sum(l => l.qty * l.rate),
                 IsInvoiced = false, ActiveStatus = true, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID
             };
             m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = DateTime.Today;
@@ -93,6 +95,17 @@ namespace JalroNia.Tests
                     ZenbeVia.DB.ExecuteNonQuery_SP("F_NEW_RePrint_Authorisation", new object[,] { { "InvTransactionMasterID", first }, { "BranchID", Branch }, { "CreatedUserID", 1 }, { "CreatedMachine", "T" }, { "ReasonForModification", "copy" } });
                 Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", bill).Tables[0].Rows[0]["BillCount"]));
                 Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", new object[,] { { "InvTransactionMasterID", second }, { "BranchID", Branch } }).Tables[0].Rows[0]["BillCount"]));
+
+                // The merge panel of the table's seats 1 and 2: their orders (MType) and lines; the merge closes the orders it
+                // replaces, so the table has none open after it.
+                long third = Order(table, "2", "33", (greek, 2, 150));
+                object[,] merge = { { "BRANCHID", Branch }, { "TABLEID", table }, { "SEATFROM", "1" }, { "SEATTO", "2" }, { "PARAMETER", "" } };
+                var sources = ZenbeVia.DB.ExecuteQuery_SP("Billing_SPU_SelectTablesMergeMasterIDs", merge).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["MType"])).ToArray();
+                Assert.Equal(new[] { first, second, third }, sources);
+                Assert.Equal(new[] { "Tomato Soup|2", "Greek Salad|1", "Tomato Soup|1", "Greek Salad|2" }, ZenbeVia.DB.ExecuteQuery_SP("Billing_SPU_MergedItemDetails", merge).Tables[0].Rows.Cast<DataRow>().Select(r => r["Particulars"] + "|" + Convert.ToDouble(r["Qty"])));
+                foreach (long source in sources) Assert.True(new InventoryTransactionMaster().InActivateSplit_Merge(source, 1));
+                Assert.Empty(ZenbeVia.DB.ExecuteQuery_SP("Billing_SPU_SelectTablesMergeMasterIDs", merge).Tables[0].Rows);
+                Assert.Empty(ZenbeVia.DB.ExecuteQuery_SP("KOT_SelMasterTables", split("1")).Tables[0].Rows);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -299,3 +299,45 @@ BEGIN
     ORDER BY M.InvTransactionMasterID
 END
 GO
+-- The merge panel (btnShowItemToMerge): the open orders of the table's two seats (MType, the orders the merge closes)
+-- and their lines with their tax and cess; a merged or split order's source orders closed (CD_SP_InActivateSplit_Merge_Tables,
+-- through InventoryTransactionMaster.InActivateSplit_Merge: marked 'D', their lines live on in the new order).
+CREATE PROCEDURE Billing_SPU_SelectTablesMergeMasterIDs
+    @BRANCHID BIGINT, @TABLEID BIGINT, @SEATFROM NVARCHAR(50) = '', @SEATTO NVARCHAR(50) = '', @PARAMETER NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID AS MType, M.InvTransactionMasterID, M.SeatNumber
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.TableID = @TABLEID AND M.SeatNumber IN (@SEATFROM, @SEATTO)
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+    ORDER BY M.InvTransactionMasterID
+END
+GO
+CREATE PROCEDURE Billing_SPU_MergedItemDetails
+    @BRANCHID BIGINT, @TABLEID BIGINT, @SEATFROM NVARCHAR(50) = '', @SEATTO NVARCHAR(50) = '', @PARAMETER NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(P.ProductName, '') AS Particulars, M.TableID, D.Quantity AS Qty, D.UnitPrice AS Rate,
+        ISNULL(D.TotalVatAmount, 0) + ISNULL(D.CGST, 0) + ISNULL(D.SGST, 0) + ISNULL(D.IGST, 0) AS TaxAmt,
+        ISNULL(D.Cess, 0) AS SurchargeAmt, ISNULL(D.VatPercentage, 0) + ISNULL(D.CGSTPerc, 0) + ISNULL(D.SGSTPerc, 0) + ISNULL(D.IGSTPerc, 0) AS Taxper,
+        ISNULL(D.CessPerc, 0) AS Surchargeper, D.ProductID AS ItemID, D.ProductBatchID, D.UnitID, M.SeatNumber
+    FROM tb_InvTransactionMaster M
+    INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+    LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    WHERE M.BranchID = @BRANCHID AND M.TableID = @TABLEID AND M.SeatNumber IN (@SEATFROM, @SEATTO)
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+    ORDER BY M.InvTransactionMasterID, D.InvTransDetailID
+END
+GO
+CREATE PROCEDURE CD_SP_InActivateSplit_Merge_Tables
+    @InvTransactionMasterID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET Status = 'D', ModifiedDate = GETDATE()
+    WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+    SELECT @@ROWCOUNT
+END
+GO
