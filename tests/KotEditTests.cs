@@ -96,6 +96,28 @@ namespace JalroNia.Tests
                 Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", bill).Tables[0].Rows[0]["BillCount"]));
                 Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("RPT_KOT_GENERIC_DATA_BILL", new object[,] { { "InvTransactionMasterID", second }, { "BranchID", Branch } }).Tables[0].Rows[0]["BillCount"]));
 
+                // The order lookup (F3): the table's tile, then its seat 1: the seat's orders; their lines as the window loads them
+                // (its item grid, written new, lacks the dgvtxt* columns that loader fills, so they are read from the model).
+                FormTests.OnUiThread(() =>
+                {
+                    var lookup = new frmOrderLookupGlobal();
+                    lookup.Show();
+                    FormTests.Pump();
+                    var tile = lookup.Controls.Find("pnlTables", true)[0].Controls.OfType<TouchSittingTables>().First(t => t.TableNumber == "E1");
+                    // The tiles and seat buttons take no PerformClick here (not selectable in this layout): their handlers, as a click runs them.
+                    Action<string, object> click = (handler, sender) => typeof(frmOrderLookupGlobal).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lookup, new object[] { sender, EventArgs.Empty });
+                    click("btnTable1_Click", tile);
+                    var seat = (Button)lookup.Controls.Find("btnSeatA", true)[0];
+                    Assert.True(seat.Enabled && !((Button)lookup.Controls.Find("btnSeatB", true)[0]).Enabled);   // seat 1 occupied, seat 2 free
+                    click("btnSeatF_Click", seat);
+                    Assert.Equal("31 / 32", lookup.Controls.Find("lblOrderNo", true)[0].Text);
+                    lookup.Dispose();
+                });
+
+                var seatLines = new InventoryTransactionMaster { TableNumber = "E1", SeatNumber = "1", TransactionDate = DateTime.Today }.LoadInvTransactionDetailsByTableAndSeatGlobal();
+                Assert.Equal(new[] { "Tomato Soup|2|180", "Greek Salad|1|150", "Tomato Soup|1|90" }, seatLines.Tables[1].Rows.Cast<DataRow>().Select(r => r["ProductName"] + "|" + Convert.ToDouble(r["Qty"]) + "|" + Convert.ToDouble(r["Amount"])));
+                Assert.Equal(0L, Convert.ToInt64(seatLines.Tables[2].Rows[0]["InvTransactionMasterID"]));   // no bill saved for the table yet
+
                 // The merge panel of the table's seats 1 and 2: their orders (MType) and lines; the merge closes the orders it
                 // replaces, so the table has none open after it.
                 long third = Order(table, "2", "33", (greek, 2, 150));

@@ -281,6 +281,7 @@ END
 GO
 -- The order lookup's list (frmOrderLookup2 through InventoryTransactionMaster.SelectOrderedAndPrintedTables): the day's
 -- orders not yet billed, with their table, seat, token, waiter, service type and counter.
+-- The same rows under the names frmOrderLookupGlobal reads (TABLENO, WAITER, ...).
 CREATE PROCEDURE Sp_SelectOrderedAndPrintedTablesByTransactionDate
     @PBranchID BIGINT, @PTransactionDate DATETIME, @PRoom NVARCHAR(100) = ''
 AS
@@ -289,7 +290,11 @@ BEGIN
     SELECT M.InvTransactionMasterID, M.VoucherNumber AS Bill_Number, M.VoucherType AS Voucher_Type, M.GrandTotal AS Grand_Total,
         ISNULL(M.InOut, '') AS In_Out, ISNULL(M.Address4, '') AS Mobile_Number, M.PartyName AS Party_Name,
         ISNULL(M.TableID, 0) AS Table_ID, ISNULL(T.TableNo, '') AS Table_Number, ISNULL(M.SeatNumber, '') AS SEat,
-        ISNULL(M.TokenNumber, '') AS Token_Number, ISNULL(E.EmployeeName, '') AS Waiter_Name, ISNULL(M.CounterID, 0) AS Counter_ID
+        ISNULL(M.TokenNumber, '') AS Token_Number, ISNULL(E.EmployeeName, '') AS Waiter_Name, ISNULL(M.CounterID, 0) AS Counter_ID,
+        ISNULL(T.TableNo, '') AS TABLENO, ISNULL(M.TableID, 0) AS TABLEID, ISNULL(T.Location, '') AS TABLELOCATION,
+        ISNULL(E.EmployeeName, '') AS WAITER, M.VoucherType AS VOUCHERTYPE, M.VoucherNumber AS ORDERNUMBER,
+        ISNULL(M.PartyName, '') AS PARTYNAME, ISNULL(M.Address4, '') AS MOBILE, ISNULL(M.CounterID, 0) AS ARV_COUNTER,
+        ISNULL(M.TokenNumber, '') AS TOKENNUMBER
     FROM tb_InvTransactionMaster M
     LEFT JOIN SittingTables T ON T.TableID = M.TableID
     LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
@@ -339,5 +344,80 @@ BEGIN
     UPDATE tb_InvTransactionMaster SET Status = 'D', ModifiedDate = GETDATE()
     WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
     SELECT @@ROWCOUNT
+END
+GO
+-- The order lookup's table and seat (GarteFen.Transactions.frmOrderLookupGlobal, through InventoryTransactionMaster): the
+-- table's occupied seats as the seat letters the window switches on (seat 1 is A), the open orders of a table number
+-- and seat (their head, then their ids), and their lines (the lines twice: the count, then the lines; then the table's
+-- saved bill not yet settled, 0 when there is none).
+CREATE PROCEDURE Sp_SelectOccupiedSeatsByTableID
+    @PBranchID BIGINT, @PTableID BIGINT, @PTransactionDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT CASE M.SeatNumber WHEN '1' THEN 'A' WHEN '2' THEN 'B' WHEN '3' THEN 'C' WHEN '4' THEN 'D' WHEN '5' THEN 'E'
+        WHEN '6' THEN 'F' WHEN '7' THEN 'G' WHEN '8' THEN 'H' ELSE M.SeatNumber END AS TABLENO
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @PBranchID AND M.TableID = @PTableID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+      AND M.VoucherType <> 'CANCELLED' AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
+END
+GO
+CREATE PROCEDURE POS_SP_InvTransMasterSelectByTable
+    @Branch_ID BIGINT, @FinancialYearID BIGINT = 0, @TableNumber NVARCHAR(50), @SeatNumber NVARCHAR(50) = '',
+    @VoucherType NVARCHAR(50) = '', @VoucherForm NVARCHAR(50) = '', @TransactionDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #Open (InvTransactionMasterID BIGINT)
+    INSERT INTO #Open (InvTransactionMasterID)
+    SELECT M.InvTransactionMasterID FROM tb_InvTransactionMaster M INNER JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND T.TableNo = @TableNumber AND (ISNULL(@SeatNumber, '') = '' OR M.SeatNumber = @SeatNumber)
+      AND (ISNULL(@VoucherType, '') = '' OR M.VoucherType = @VoucherType) AND ISNULL(M.IsInvoiced, 0) = 0
+      AND ISNULL(M.Status, '') <> 'D' AND ISNULL(M.KOTInvoiced, 0) <> 1
+      AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @TransactionDate, 120)
+    SELECT M.InvTransactionMasterID AS MasterID, ISNULL(M.DeliveryManID, 0) AS DeliveryManID, ISNULL(M.PartyName, '') AS PartyName,
+        ISNULL(M.Address1, '') AS Address1, ISNULL(M.Address2, '') AS Address2, ISNULL(M.Address3, '') AS Address3,
+        ISNULL(M.Address4, '') AS Address4, ISNULL(M.LedgerID, 0) AS PartyLedgerID, ISNULL(T.TableNo, '') AS OldTableNumber,
+        ISNULL(M.VoucherForm, '') AS VoucherForm, ISNULL(M.TokenNumber, '') AS TokenNumber, ISNULL(M.NoofGuest, 0) AS NoOfCover,
+        ISNULL(M.BillDiscount, 0) AS Discount, ISNULL(M.AdjustmentAmount, 0) AS AdditionalAmount, M.GrandTotal AS TotalBillAmount,
+        ISNULL(M.TransactionTime, M.TransactionDate) AS VoucherDate, ISNULL(M.CreatedDate, M.TransactionDate) AS MasterEntryTime,
+        ISNULL(M.ModifiedDate, ISNULL(M.CreatedDate, M.TransactionDate)) AS LastActivityTime, M.VoucherNumber,
+        ISNULL(T.TableNo, '') AS TableNumber, M.SeatNumber, ISNULL(M.EmployeeID, 0) AS EmployeeID
+    FROM tb_InvTransactionMaster M INNER JOIN #Open O ON O.InvTransactionMasterID = M.InvTransactionMasterID
+    LEFT JOIN SittingTables T ON T.TableID = M.TableID
+    ORDER BY M.InvTransactionMasterID
+    SELECT InvTransactionMasterID FROM #Open ORDER BY InvTransactionMasterID
+END
+GO
+CREATE PROCEDURE CD_SP_InvtransdetailSelectBytable
+    @Branch_ID BIGINT, @TableNumber NVARCHAR(50), @SeatNumber NVARCHAR(50) = '', @DeviceCode NVARCHAR(50) = '', @VoucherDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #Line (InvTransRowID BIGINT)
+    INSERT INTO #Line (InvTransRowID)
+    SELECT D.InvTransDetailID FROM tb_InvTransactionDetails D
+    INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+    INNER JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND T.TableNo = @TableNumber AND (ISNULL(@SeatNumber, '') = '' OR M.SeatNumber = @SeatNumber)
+      AND M.VoucherType <> 'KOT' AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND ISNULL(M.KOTInvoiced, 0) <> 1
+      AND M.VoucherType <> 'CANCELLED' AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @VoucherDate, 120)
+    SELECT InvTransRowID FROM #Line
+    SELECT ISNULL(P.ProductName, '') AS ProductName, D.Quantity AS Qty, D.UnitPrice AS Rate, D.NetAmount AS Amount,
+        '' AS ComboFlag, 0 AS ComboMasterID, ISNULL(D.Specification, '') AS Remarks, D.ProductID, D.InvTransDetailID AS InvTransRowID,
+        D.InvTransactionMasterID, 0 AS TaxRecID, ISNULL(D.WareHouseID, 0) AS LocationID, ISNULL(D.RowNumber, 0) AS SortNumber,
+        0 AS IsReturnable, D.NetAmount AS BilledAmount, ISNULL(D.MRP, 0) AS MRP, ISNULL(D.MRP, 0) AS MRP2, D.InvTransDetailID AS OrderInvRowID,
+        ISNULL(W.WarehouseName, '') AS GodownName, ISNULL(D.CGSTPerc, 0) AS CGSTRate, ISNULL(D.SGSTPerc, 0) AS SGSTRate,
+        ISNULL(D.CGST, 0) AS CGSTAmt, ISNULL(D.SGST, 0) AS SGSTAmt, ISNULL(D.ProductDescription, '') AS ItemComments,
+        D.ProductBatchID, D.UnitID
+    FROM tb_InvTransactionDetails D INNER JOIN #Line L ON L.InvTransRowID = D.InvTransDetailID
+    LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    LEFT JOIN WareHouses W ON W.WarehouseID = D.WareHouseID
+    ORDER BY D.InvTransactionMasterID, D.InvTransDetailID
+    SELECT ISNULL(MAX(M.InvTransactionMasterID), 0) AS InvTransactionMasterID
+    FROM tb_InvTransactionMaster M INNER JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @Branch_ID AND T.TableNo = @TableNumber AND (ISNULL(@SeatNumber, '') = '' OR M.SeatNumber = @SeatNumber)
+      AND M.VoucherType = 'KOT' AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D'
+      AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @VoucherDate, 120)
 END
 GO
