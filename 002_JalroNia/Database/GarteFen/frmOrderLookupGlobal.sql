@@ -19,3 +19,28 @@ BEGIN
     ORDER BY D.InvTransDetailID
 END
 GO
+-- Its kitchen prints: an order or bill queued for the print service (SP_KitchenPrint_Main_SD_KOT, as InsertKitchenPrint
+-- queues one), and the kitchens of an order's items, one print each (SP_GetPrinterAssigning: PrintCounter is the kitchen
+-- the print goes to).
+CREATE PROCEDURE SP_KitchenPrint_Main_SD_KOT
+    @BranchID BIGINT, @InvTransactionMasterID BIGINT, @VoucherType NVARCHAR(50) = '', @Login NVARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC InsertKitchenPrint @BranchId = @BranchID, @InvTransMasterID = @InvTransactionMasterID, @VoucherType = @VoucherType, @FormType = ''
+END
+GO
+CREATE PROCEDURE SP_GetPrinterAssigning
+    @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT K.KitchenID AS PrintCounter, K.KitchenName, ISNULL(K.PrinterName, '') AS PrinterName
+    FROM tb_InvTransactionDetails D
+    INNER JOIN Master_Products P ON P.ProductID = D.ProductID
+    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+    INNER JOIN INVKitchens K ON K.KitchenID = G.KitchenID
+    WHERE D.InvTransactionMasterID = @InvTransactionMasterID AND D.BranchID = @BranchID
+    ORDER BY K.KitchenID
+END
+GO
