@@ -85,10 +85,12 @@ namespace JalroNia.Tests
                 // Its kitchen-wise KOT print: one print a kitchen of the order (id, then name).
                 DataTable kitchens = ZenbeVia.DB.ExecuteQuery_SP("PROC_KOT_ORDER_DISTINCT_GET", new object[,] { { "BRANCHID", Branch }, { "InvTransactionMasterID", first } }).Tables[0];
                 Assert.Equal(new[] { (hot, "Hot E"), (cold, "Cold E") }, kitchens.Rows.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), r[1].ToString())));
-                // The order lookup's kitchen-wise print (one print a kitchen) and its KOT queued for the print service.
+                // The order lookups' kitchen-wise print (one print a kitchen) and a KOT queued for the print service or the touch
+                // screen's own kitchen printing.
                 Assert.Equal(new[] { hot, cold }, ZenbeVia.DB.ExecuteQuery_SP("SP_GetPrinterAssigning", new object[,] { { "BranchID", Branch }, { "InvTransactionMasterID", first } }).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["PrintCounter"])));
                 Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("SP_KitchenPrint_Main_SD_KOT", new object[,] { { "BranchID", Branch }, { "InvTransactionMasterID", second }, { "VoucherType", "SOKOT" }, { "Login", "" } }));
-                Assert.Contains(ZenbeVia.DB.ExecuteQuery_SP("spr_TransactionMaster_GetPrintServiceKitchenMessage", new object[,] { { "@prm_BranchId", Branch } }).Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["InvTransactionMasterId"]) == second);
+                Assert.Contains(ZenbeVia.DB.ExecuteQuery_SP("USP_FoodKitchenPrint", new object[,] { { "@BranchID", Branch } }).Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["InvTransactionMasterID"]) == second);
+                Assert.Equal(new[] { hot, cold }, ZenbeVia.DB.ExecuteQuery_SP("PrintKitchenKOT", new object[,] { { "@Branch_Id", Branch }, { "@InventoryTransaction_Id", first } }).Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r["Terminal_Id"])));
 
                 // The bill's print data: its lines, and no reprint until one is logged (the window asks a supervisor past one).
                 object[,] bill = { { "InvTransactionMasterID", first }, { "BranchID", Branch } };

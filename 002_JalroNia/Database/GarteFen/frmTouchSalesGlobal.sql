@@ -421,3 +421,15 @@ BEGIN
       AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @VoucherDate, 120)
 END
 GO
+-- The touch screen's own kitchen printing on the KOT printing PC (DoKitchenPrint): the branch's vouchers waiting for their
+-- kitchen print, as the print service finds them (KitchenPrint marks each printed).
+CREATE PROCEDURE USP_FoodKitchenPrint
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT InvTransactionMasterID, VoucherType AS PrintType, ISNULL(PrintMode, '') AS FormType
+    FROM tb_InvTransactionMaster WHERE BranchID = @BranchID AND PrintServiceStatus = 1
+    ORDER BY InvTransactionMasterID
+END
+GO
