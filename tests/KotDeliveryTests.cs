@@ -131,5 +131,36 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+    
+
+        // The order lookup's take-away and delivery buttons (frmOrderLookupGlobal): one tile an open order of the service.
+        [Fact]
+        public void TheOrderLookupListsTheOpenTakeAwayAndDeliveryOrdersApart()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2611; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                Order("SO", "L1", "DELIVERY", "Gita", 120);
+                Order("SO", "L2", "OUT", "Hari", 60);
+                Order("SO", "L3", "PARCEL", "Indu", 45);
+                Order("SO", "L4", "IN", "Table", 90);
+                FormTests.OnUiThread(() =>
+                {
+                    var lookup = new frmOrderLookupGlobal();
+                    lookup.Show();
+                    FormTests.Pump();
+                    Func<string, string[]> tiles = handler =>
+                    {
+                        typeof(frmOrderLookupGlobal).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lookup, new object[] { null, EventArgs.Empty });
+                        return lookup.Controls.Find("pnlTables", true)[0].Controls.OfType<TouchSittingTables>().Select(t => t.OrderNumber + "|" + t.PartyName).ToArray();
+                    };
+                    Assert.Equal(new[] { "L2|Hari", "L3|Indu" }, tiles("btnTakeway_Click"));
+                    Assert.Equal(new[] { "L1|Gita" }, tiles("btnDelivery_Click"));
+                    lookup.Dispose();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

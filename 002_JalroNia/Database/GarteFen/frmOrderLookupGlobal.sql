@@ -44,3 +44,38 @@ BEGIN
     ORDER BY K.KitchenID
 END
 GO
+-- The order lookups' list of open orders (InventoryTransactionMaster.LoadNonInvoicedOrders; the take-away and delivery
+-- buttons of frmOrderLookupGlobal, frmOrderLookup2 and frmOrderLookup): the orders not yet billed of the date (and of
+-- earlier dates with the previous-list box), under each window's names; the service as the windows filter it
+-- (TAKEAWAY for a take-away or parcel, DELIVERY for a delivery, else as saved); not printed ('N') while its kitchen
+-- ticket waits for the print service.
+CREATE PROCEDURE Sp_SelectInvTransactionMasterOrderList
+    @PBranchID BIGINT, @PTransactionDate DATETIME, @PShowPrevList BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #Order (InvTransactionMasterID BIGINT, Service NVARCHAR(50))
+    INSERT INTO #Order (InvTransactionMasterID, Service)
+    SELECT M.InvTransactionMasterID,
+        CASE WHEN UPPER(ISNULL(M.InOut, '')) IN ('OUT', 'PARCEL', 'TAKEAWAY', 'TAKE-AWAY') THEN 'TAKEAWAY'
+             WHEN UPPER(ISNULL(M.InOut, '')) LIKE '%DELIVERY%' THEN 'DELIVERY' ELSE ISNULL(M.InOut, '') END
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND ISNULL(M.KOTInvoiced, 0) <> 1
+      AND M.VoucherType NOT IN ('CANCELLED', 'KOT')
+      AND (CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
+        OR (ISNULL(@PShowPrevList, 0) = 1 AND M.TransactionDate < CAST(@PTransactionDate AS DATE)))
+    SELECT M.InvTransactionMasterID, ISNULL(E.EmployeeName, '') AS WAITER, M.VoucherNumber AS ORDERNUMBER, M.VoucherType AS VOUCHERTYPE,
+        ISNULL(M.PartyName, '') AS PARTYNAME, ISNULL(M.Address4, '') AS MOBILE, ISNULL(M.TokenNumber, '') AS TOKENNUMBER,
+        ISNULL(M.TableID, 0) AS TABLEID,
+        CASE WHEN UPPER(ISNULL(M.InOut, '')) = 'PARCEL' THEN 'Parcel' WHEN O.Service = 'DELIVERY' THEN 'Delivery' ELSE ISNULL(T.Location, '') END AS TABLELOCATION,
+        O.Service AS EAT_TYPE, CASE WHEN M.PrintServiceStatus = 1 THEN 'N' ELSE 'Y' END AS IS_PRINTED, ISNULL(M.CounterID, 0) AS ARV_COUNTER,
+        O.Service AS In_Out, ISNULL(M.Address4, '') AS Mobile_Number, ISNULL(M.PartyName, '') AS Party_Name,
+        ISNULL(M.TokenNumber, '') AS Token_Number, M.VoucherNumber AS Bill_Number, M.GrandTotal AS Grand_Total,
+        M.VoucherType AS Voucher_Type, ISNULL(E.EmployeeName, '') AS Waiter_Name, ISNULL(E.EmployeeName, '') AS WaiterName,
+        M.VoucherNumber, O.Service AS eattype, ISNULL(M.CounterID, 0) AS counterid, ISNULL(M.CounterID, 0) AS COUNTER_ID
+    FROM tb_InvTransactionMaster M INNER JOIN #Order O ON O.InvTransactionMasterID = M.InvTransactionMasterID
+    LEFT JOIN SittingTables T ON T.TableID = M.TableID
+    LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
+    ORDER BY M.InvTransactionMasterID
+END
+GO
