@@ -755,3 +755,182 @@ BEGIN
     ORDER BY M.BranchID, M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- A voucher opened for editing is held (InventoryTransactionMaster.UpdateTransactionEditMode): its EditRemarks keep
+-- who holds it (machine/user/time, as the screens' Edit sends it); RLSTRY (the screen left edit mode) and EXTTRY (the
+-- screen closed) release it. Returns the number of vouchers changed.
+CREATE PROCEDURE USP_INV_UPDATE_TMASTER_EDIT_Modes @BRANCHID BIGINT, @TTYPE NVARCHAR(20), @TMASTERID BIGINT, @EDITREMARK NVARCHAR(500) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster
+    SET EditRemarks = CASE WHEN @TTYPE IN ('RLSTRY', 'EXTTRY') THEN '' ELSE ISNULL(@EDITREMARK, '') END
+    WHERE InvTransactionMasterID = @TMASTERID
+    SELECT @@ROWCOUNT
+END
+GO
+-- Who holds the voucher (SelectTransactionEditMode): empty when no one does, else machine;user;time, which the
+-- screens split on ';' for their warning.
+CREATE PROCEDURE USP_INV_SELECT_TMASTER_EDIT_Modes @BRANCHID BIGINT, @TTYPE NVARCHAR(20), @TMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT REPLACE(ISNULL(EditRemarks, ''), '/', ';') AS EditMode FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @TMASTERID
+END
+GO
+-- The pending lines of an order as SelectPendingTransDeatilsByMasterID reads them for the database ID ME: the same lines.
+CREATE PROCEDURE POL_SP_SelTransMaster_SelectPendingTransDeatilsByMasterID_ME @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC POL_SP_SelTransMasterSelectPendingTransDeatilsByMasterID @BranchID = @BranchID, @InvTransactionMasterID = @InvTransactionMasterID
+END
+GO
+-- The saved voucher's number, eat type and year (SelectVoucherDetailsByInvMasterID: the screens log the voucher saved
+-- under them); a voucher has no number series of its own here (0).
+CREATE PROCEDURE Sp_SelectINVSalesMasterByInvMasterIDANDBranchID @PBranchID BIGINT, @PInvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT VoucherNumber, ISNULL(InOut, '') AS InOut, FinancialYearID, CAST(0 AS INT) AS VoucherSeriesTypeID, VoucherPrefix, VoucherType
+    FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+END
+GO
+-- A voucher's ship-to party and its TCS (LoadInvTransactionMaster3: the purchase and transfer screens' e-invoice boxes).
+CREATE PROCEDURE CD_SP_InvTransMasterSelectByID3 @InvTransactionMasterID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT InvTransactionMasterID, ship_legalName AS ShipToPartyName, ship_tradeName AS ShipToTradeName, ship_GstIn AS ShipToGSTIN,
+        ship_address1 AS Address1, ship_address2 AS Address2, ship_location AS City, ship_pinCode AS PinCode,
+        ship_stateCode AS StateCode, ISNULL(Tot_TCS, 0) AS TCS, ISNULL(Tot_TCS, 0) AS Tot_TCS
+    FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @Branch_ID
+END
+GO
+-- A voucher's extra account rows (additional charges, InvTransactionsAccounts) as the purchase screens load them back:
+-- the ledger, its code third, the amounts.
+CREATE PROCEDURE CD_SP_LoadInvAccTran @Branch_ID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT A.InvTransAccountsID, A.LedgerID, L.LedgerCode, L.LedgerName, ISNULL(A.Debit, 0) AS DebitAmount,
+        ISNULL(A.Credit, 0) AS CreditAmount, A.Remarks, '' AS ReferenceNo, A.isIncome
+    FROM InvTransactionsAccounts A LEFT JOIN Ledgers L ON L.LedgerID = A.LedgerID
+    WHERE A.BranchID = @Branch_ID AND A.InvTransactionMasterID = @InvTransactionMasterID
+    ORDER BY A.InvTransAccountsID
+END
+GO
+-- The delivery man who takes a home-delivery order (UpdateDeliveryManofOrder).
+CREATE PROCEDURE SP_UpdateDeliveryManForOrder @PBranchID BIGINT, @PInvTransactionMasterID BIGINT, @PDeliveryManID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET DeliveryManID = @PDeliveryManID WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+    SELECT @@ROWCOUNT
+END
+GO
+-- An order moved to another eat type (dine-in, take-away, delivery: InOut) with its customer, table and seat
+-- (UpdateTransacationEatType); returns the order's id, 0 when there is no such order.
+CREATE PROCEDURE SP_UpdateTransactionEatType @PBranchID BIGINT, @PInvTransactionMasterID BIGINT, @PTransacationDate DATETIME,
+    @PInOut NVARCHAR(20), @PPartyName NVARCHAR(200), @PAddress1 NVARCHAR(250), @PAddress2 NVARCHAR(250), @PAddress3 NVARCHAR(250),
+    @PAddress4 NVARCHAR(250), @PTableID INT, @PSeatNumber NVARCHAR(50), @PAdjustmentAmount FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET InOut = @PInOut, PartyName = @PPartyName, Address1 = @PAddress1, Address2 = @PAddress2,
+        Address3 = @PAddress3, Address4 = @PAddress4, TableID = @PTableID, SeatNumber = @PSeatNumber, AdjustmentAmount = @PAdjustmentAmount
+    WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
+    SELECT CASE WHEN @@ROWCOUNT > 0 THEN @PInvTransactionMasterID ELSE 0 END
+END
+GO
+-- The pending order picker (frmPendingOrderList: a goods receipt or purchase from purchase orders, an invoice from
+-- sales orders): the branch's vouchers of the type dated in the period (of the party, when one is given) with a line
+-- not yet fully taken over (Quantity above AdjQty).
+CREATE PROCEDURE POL_SP_SelITransMaster_SelectPendingTransDeatils @BranchID BIGINT, @VoucherType NVARCHAR(50),
+    @PartyLedgerID BIGINT = 0, @StartDate DATETIME, @EndDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.InvTransactionMasterID AS TRANS_MASTER_ID, M.BranchID AS BRANCH_ID, M.RefBranchID AS REF_BRANCH_ID,
+        ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS VOUCHER_NUMBER, M.TransactionDate AS VOUCHER_DATE,
+        M.PartyName AS PARTY_NAME, M.LedgerID AS PARTY_LEDGER_ID, M.FromWarehouseID AS LOCATION_ID, M.GrandTotal AS AMOUNT
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.VoucherType = @VoucherType AND ISNULL(M.Status, '') <> 'D'
+        AND CAST(M.TransactionDate AS DATE) BETWEEN CAST(@StartDate AS DATE) AND CAST(@EndDate AS DATE)
+        AND (ISNULL(@PartyLedgerID, 0) = 0 OR M.LedgerID = @PartyLedgerID)
+        AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID
+                    AND ISNULL(D.Quantity, 0) > ISNULL(D.AdjQty, 0))
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+-- The picked voucher's lines still pending, with the quantity left (the picker's lower grid).
+CREATE PROCEDURE POL_SP_SelTransMasterProductDeatils_SelectPendingTransProductDeatils @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.InvTransactionMasterID AS TRANS_MASTER_ID, D.InvTransDetailID AS TRANS_DETAIL_ID, D.ProductID AS PRODUCT_ID,
+        P.ProductCode AS PRODUCT_CODE, ISNULL(P.ProductName, D.ProductDescription) AS PRODUCT_NAME,
+        ISNULL(D.Quantity, 0) - ISNULL(D.AdjQty, 0) AS ORDER_QUANTITY, M.TransactionDate AS VOUCHER_DATE,
+        D.UnitID AS ORDER_UNIT_ID, U.UnitName AS ORDER_UNIT_NAME, D.ProductBatchID, D.UnitPrice
+    FROM tb_InvTransactionDetails D
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE D.InvTransactionMasterID = @InvTransactionMasterID AND D.BranchID = @BranchID AND ISNULL(D.Quantity, 0) > ISNULL(D.AdjQty, 0)
+    ORDER BY D.InvTransDetailID
+END
+GO
+-- A voucher's supply type (GetSupplyType; Proc_UpdateSupplyType keeps it): no row while it has none.
+CREATE PROCEDURE SP_SELECT_MASTERSUPPLYTYPE @INVTRANSACTIONMASTERID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT SupplyType AS INVTRANSMASTER_SUPPLYTYPE FROM tb_InvTransactionMaster
+    WHERE InvTransactionMasterID = @INVTRANSACTIONMASTERID AND BranchID = @BRANCHID AND ISNULL(SupplyType, '') <> ''
+END
+GO
+-- A purchase (or return) found by the supplier's bill number (LoadInvTransactionMasterByReferenceNumber): the purchase
+-- screens read its first columns by position (number, prefix, id, employee, price category, party, date, name,
+-- address, bill number and date, remarks, discounts, incentive, cash paid, additional amount, despatch, driver,
+-- warehouse) and the rest by name.
+CREATE PROCEDURE SP_GET_INVTRANSMASTER_DETAILS_BY_VOUCHERREFERENCENO @BRANCHID BIGINT, @FinancialYearID INT,
+    @SEARCHINGREFERENCENUUMBER NVARCHAR(50), @VoucherType NVARCHAR(50), @VOUCHERFORM NVARCHAR(50) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherType AS VrType, M.VoucherNumber AS VrNumber, ISNULL(M.VoucherPrefix, '') AS VrPrefix,
+        M.InvTransactionMasterID AS invtransmasterid, M.BranchID, M.FinancialYearID, M.EmployeeID AS employeeid,
+        M.PriceCategoryID AS pricecategoryid, M.LedgerID AS ledgerid, M.TransactionDate, M.PartyName, M.Address1,
+        M.PurchaseInvoiceNumber AS ReferenceNo, ISNULL(M.PurchaseInvoiceDate, M.TransactionDate) AS ReferenceDate,
+        M.VoucherForm, M.CounterID, M.UserID, M.Remarks, M.TotalDiscount, M.BillDiscount, M.GrandTotal,
+        M.SalesManIncentive, M.CashReceived AS CashPaid, M.RoundAmount, M.AdjustmentAmount AS AdditionalAmount,
+        ISNULL(M.DespatchDate, M.TransactionDate) AS DespatchDate, M.GatePassNo, M.DespatchDocumentNumber, M.DriverID,
+        M.VehicelID, M.FromWarehouseID AS WarehouseID,
+        M.OrderNumber, ISNULL(M.OrderDate, M.TransactionDate) AS OrderDate, M.QuotationNumber AS QuotationNo,
+        ISNULL(M.QuotationDate, M.TransactionDate) AS QuotationDate, M.StockUpdate AS AllowStockUpdate,
+        M.DeliveryManID AS DeliveryBy, ISNULL(M.DeliveryDate, M.TransactionDate) AS DeliveryDate, M.DeliveryNoteNumber AS DeliveryNo,
+        ISNULL(M.DueDate, M.TransactionDate) AS DueDate, M.IsPosted, M.OrderNumber AS PurchaseOrderNo,
+        ISNULL(M.OrderDate, M.TransactionDate) AS PurchaseOrderDate, M.CurrencyID AS TransCurrency,
+        M.ExchangeRate AS TransExchangeRate, M.InventoryLedgerID AS debitledgerid
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BRANCHID AND M.FinancialYearID = @FinancialYearID AND M.PurchaseInvoiceNumber = @SEARCHINGREFERENCENUUMBER
+        AND M.VoucherType = @VoucherType AND (ISNULL(@VOUCHERFORM, '') = '' OR M.VoucherForm = @VOUCHERFORM) AND ISNULL(M.Status, '') <> 'D'
+END
+GO
+-- Deleting a stock transfer to a branch (frmStockTransferToBranch, frmStockTransferToBranchSE: DeleteForSI_BT): the
+-- transfer goes as any voucher does (CD_SP_DeleteInvTransmasterAndAcctransByMasterID), and with it the receiving
+-- branch's voucher made from it (the one that names it in RefInvTransactionMasterID).
+CREATE PROCEDURE CD_SP_DeleteInvTransmasterAndAcctransSI_BT @InvTransactionMasterID BIGINT, @UserID BIGINT, @Branch_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @ref BIGINT, @refBranch BIGINT
+    SELECT @ref = MIN(InvTransactionMasterID) FROM tb_InvTransactionMaster
+    WHERE RefInvTransactionMasterID = @InvTransactionMasterID AND InvTransactionMasterID <> @InvTransactionMasterID AND ISNULL(Status, '') <> 'D'
+    IF @ref IS NOT NULL
+    BEGIN
+        SELECT @refBranch = BranchID FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @ref
+        EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @ref, @UserID, @refBranch
+    END
+    EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransactionMasterID, @UserID, @Branch_ID
+END
+GO
