@@ -1,7 +1,7 @@
 -- The KOT app's delivery and take-away lists (GarteFen.Transactions.frmDeliveryEmployeeAssignment,
 -- frmTakeAwaySettlement, through InventoryTransactionMaster): the day's orders and bills of the service, not yet billed
--- or settled, first those with no delivery man, then those with one (the windows narrow them to the chosen man); the
--- delivery man set on an order or taken back (0), and a bill marked settled.
+-- or settled, first those with no delivery man, then those with one (the windows narrow them to the chosen man); and a
+-- bill marked settled (the delivery man is set by SP_UpdateDeliveryManForOrder, IxdeNex/InventoryTransactionMaster.sql).
 CREATE PROCEDURE Sp_SelectDeliveryOrdersList
     @PBranchID BIGINT, @PTransactionDate DATETIME
 AS
@@ -46,16 +46,6 @@ BEGIN
     FROM tb_InvTransactionMaster M INNER JOIN #Open O ON O.InvTransactionMasterID = M.InvTransactionMasterID
     WHERE ISNULL(M.DeliveryManID, 0) <> 0
     ORDER BY M.InvTransactionMasterID
-END
-GO
-CREATE PROCEDURE SP_UpdateDeliveryManForOrder
-    @PBranchID BIGINT, @PInvTransactionMasterID BIGINT, @PDeliveryManID BIGINT
-AS
-BEGIN
-    SET NOCOUNT ON
-    UPDATE tb_InvTransactionMaster SET DeliveryManID = @PDeliveryManID
-    WHERE InvTransactionMasterID = @PInvTransactionMasterID AND BranchID = @PBranchID
-    SELECT @PInvTransactionMasterID
 END
 GO
 CREATE PROCEDURE SP_UPD_KOTINVOICED_BY_INVTRANMASTERID
