@@ -22,7 +22,7 @@ BEGIN
     FROM tb_InvTransactionMaster M
     LEFT JOIN SittingTables T ON T.TableID = M.TableID
     LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
-    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D'
       AND M.VoucherType <> 'CANCELLED'
       AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
       AND (ISNULL(@PTableID, 0) = 0 OR M.TableID = @PTableID)

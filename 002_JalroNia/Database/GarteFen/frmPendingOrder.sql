@@ -12,7 +12,7 @@ BEGIN
         ISNULL(M.CardOrderNo, 0) AS [Outlet Order], ISNULL(M.InOut, '') AS EatType, ISNULL(M.TokenNumber, '') AS TokenNo,
         ISNULL(M.EmployeeID, 0) AS EmployeeId, ISNULL(M.PartyName, '') AS PartyName, M.GrandTotal AS Total, M.TransactionDate
     FROM tb_InvTransactionMaster M LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
-    WHERE M.BranchID = @Branch_ID AND M.VoucherType = 'SO' AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    WHERE M.BranchID = @Branch_ID AND M.VoucherType = 'SO' AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D'
       AND (UPPER(ISNULL(M.InOut, '')) LIKE '%DELIVERY%' OR UPPER(ISNULL(M.InOut, '')) IN ('OUT', 'PARCEL', 'TAKEAWAY', 'TAKE-AWAY'))
       AND M.TransactionDate < DATEADD(day, 1, CAST(@TransactionDate AS DATE))
     ORDER BY M.TransactionDate, M.InvTransactionMasterID

@@ -40,7 +40,7 @@ BEGIN
     SELECT M.InvTransactionMasterID, M.VoucherType, M.VoucherNumber
     FROM tb_InvTransactionMaster M
     WHERE M.BranchID = @BranchID AND M.TableID = @MargedTableNo AND (ISNULL(@SeatNo, '') = '' OR M.SeatNumber = @SeatNo)
-      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
     ORDER BY M.InvTransactionMasterID
 END
 GO
@@ -57,7 +57,7 @@ BEGIN
     LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
     LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
     WHERE M.BranchID = @BranchID AND M.TableID = @MargedTableNo AND (ISNULL(@SeatNo, '') = '' OR M.SeatNumber = @SeatNo)
-      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
     ORDER BY M.InvTransactionMasterID, D.InvTransDetailID
 END
 GO

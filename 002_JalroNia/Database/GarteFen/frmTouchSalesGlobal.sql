@@ -298,7 +298,7 @@ BEGIN
     FROM tb_InvTransactionMaster M
     LEFT JOIN SittingTables T ON T.TableID = M.TableID
     LEFT JOIN Employees E ON E.EmployeeID = M.EmployeeID
-    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    WHERE M.BranchID = @PBranchID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D'
       AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
       AND (ISNULL(@PRoom, '') = '' OR T.Location = @PRoom)
     ORDER BY M.InvTransactionMasterID
@@ -315,7 +315,7 @@ BEGIN
     SELECT M.InvTransactionMasterID AS MType, M.InvTransactionMasterID, M.SeatNumber
     FROM tb_InvTransactionMaster M
     WHERE M.BranchID = @BRANCHID AND M.TableID = @TABLEID AND M.SeatNumber IN (@SEATFROM, @SEATTO)
-      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
     ORDER BY M.InvTransactionMasterID
 END
 GO
@@ -332,7 +332,7 @@ BEGIN
     INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
     LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
     WHERE M.BranchID = @BRANCHID AND M.TableID = @TABLEID AND M.SeatNumber IN (@SEATFROM, @SEATTO)
-      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
     ORDER BY M.InvTransactionMasterID, D.InvTransDetailID
 END
 GO
@@ -358,7 +358,7 @@ BEGIN
     SELECT DISTINCT CASE M.SeatNumber WHEN '1' THEN 'A' WHEN '2' THEN 'B' WHEN '3' THEN 'C' WHEN '4' THEN 'D' WHEN '5' THEN 'E'
         WHEN '6' THEN 'F' WHEN '7' THEN 'G' WHEN '8' THEN 'H' ELSE M.SeatNumber END AS TABLENO
     FROM tb_InvTransactionMaster M
-    WHERE M.BranchID = @PBranchID AND M.TableID = @PTableID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.Status, '') <> 'D'
+    WHERE M.BranchID = @PBranchID AND M.TableID = @PTableID AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D'
       AND M.VoucherType <> 'CANCELLED' AND CONVERT(VARCHAR(10), M.TransactionDate, 120) = CONVERT(VARCHAR(10), @PTransactionDate, 120)
 END
 GO

@@ -130,5 +130,5 @@ CREATE TABLE tb_InvTransactionMaster (
 GO
 -- (core) PrintMode and PrintServiceStatus: a voucher whose kitchen ticket the print service prints (KOTPrintServer):
 -- 1 waiting for it, 2 printed (KitchenPrint marks it); 0 for every other voucher.
--- (pos) KOTInvoiced: a delivery or take-away bill settled through its delivery man (1, SP_UPD_KOTINVOICED_BY_INVTRANMASTERID);
--- the delivery lists hide settled bills.
+-- (pos) KOTInvoiced: 1 (SP_UPD_KOTINVOICED_BY_INVTRANMASTERID) for a KOT order billed by the order lookup and for a delivery
+-- or take-away bill settled through its delivery man; the KOT app's open-order lists leave them out.
