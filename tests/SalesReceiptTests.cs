@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The cash counter's tender (frmCashCounterTender): an invoice number entered lists the party's invoices still to be
+    // collected; the ticked ones make the received amount, Save posts the receipt to the party and prints it (the
+    // default), and the tendered invoices are no longer listed.
+    public class SalesReceiptTests
+    {
+        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        static void Call(Form f, string method, params object[] args) =>
+            f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
+
+        static void Enter(Form form, string number)
+        {
+            Get<TextBox>(form, "txtInvoiceNumber").Text = number;
+            Call(form, "txtVoucherNumber_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        [Fact]
+        public void ATenderReceivesThePartysInvoicesAndTheyLeaveTheList()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                // The template's financial year (the calendar year), as the login sets it.
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
+                ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
+                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 1;   // the template's Cash, as its settings name it
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7401, 'Customer CT', 400102)");
+                long soap = SalesInvoiceTests.Product("Soap CT");
+                SalesInvoiceTests.Save(0, "SAL", "7411", 7401, (soap, 2, 15));
+                SalesInvoiceTests.Save(0, "SAL", "7412", 7401, (soap, 1, 15));
+                SalesInvoiceTests.Save(0, "SAL", "7413", 31, (soap, 1, 15));   // another party's
+                double before = new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7401);
+                using (var form = new JalroNia.Inventory.Transactions.frmCashCounterTender())
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    Enter(form, "7411");
+                    var grid = Get<DataGridView>(form, "dgvInvoices");
+                    Assert.Equal(new[] { ("7411", 30.0), ("7412", 15.0) }, grid.Rows.Cast<DataGridViewRow>()
+                        .Select(r => (r.Cells["VoucherNumber"].Value.ToString(), Convert.ToDouble(r.Cells["TRANSAMOUNT"].Value))).OrderBy(x => x.Item1));
+                    foreach (DataGridViewRow r in grid.Rows) r.Cells[0].Value = true;   // a tick adds the row's amount
+                    Assert.Equal(45.0, Convert.ToDouble(Get<TextBox>(form, "txtCashReceived").Text));
+                    string saved = AccountsMasterTests.Answering(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                    Assert.Equal("", saved);
+
+                    Assert.Equal(45.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
+                        "SELECT MAX(TotalCredit) FROM tAccTransactionMaster WHERE VoucherType = 'VT_CASHCOUNTER_TENDER'")));
+                    Assert.Equal(before - 45, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7401), 3);
+                    // Tendered: the number finds nothing more to collect.
+                    string shown = AccountsMasterTests.Answering(() => Enter(form, "7411"));
+                    Assert.Contains("Invalid Invoice Number", shown);
+                }
+            });
+        }
+        // The sales receipt (frmSalesReceipt) shows the day's bills still to collect (sales) and to pay back (returns)
+        // as buttons; a bill paid at the sale is not among them.
+        [Fact]
+        public void TheSalesReceiptListsTheDaysBillsToCollect()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long tea = SalesInvoiceTests.Product("Tea SR");
+                long due = SalesInvoiceTests.Save(0, "SAL", "7421", 31, (tea, 2, 15));
+                long paid = SalesInvoiceTests.Save(0, "SAL", "7422", 31, (tea, 1, 15));
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET CashReceived = 15 WHERE InvTransactionMasterID = " + paid);
+                SalesInvoiceTests.Save(0, "SLR", "7423", 31, (tea, 1, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceipt())
+                {
+                    // Read as Load leaves it: on the first message loop one of the form's grids throws in Mono's paint
+                    // (DataGridView.RefreshScrollBars), and Mono's exit on that closes the window.
+                    form.Show();
+                    var sales = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().ToDictionary(b => b.Tag.ToString(), b => b.Text);
+                    Assert.Equal(Environment.NewLine + "30.00", sales[due.ToString()]);   // no counter named, its amount
+                    Assert.False(sales.ContainsKey(paid.ToString()));
+                    Assert.Contains(Get<Panel>(form, "pnlReturn").Controls.Cast<Control>(), b => b.Text == "7423" + Environment.NewLine + "15.00");
+                }
+            });
+        }
+        // The warehouse's delivery confirmation (frmWarehouseDeliveryConfirmation) lists the day's invoices going out of
+        // its warehouse as not delivered; a number that is not among them is refused with the form's message.
+        [Fact]
+        public void TheWarehouseListsTheInvoicesToDeliver()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.Settings.InventorySettings.defaultWareHouse = 1;   // the warehouse the settings name
+                long rice = SalesInvoiceTests.Product("Rice WD");
+                SalesInvoiceTests.Save(0, "SAL", "7431", 31, (rice, 2, 15));
+                SalesInvoiceTests.Save(0, "SAL", "7432", 32, (rice, 1, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmWarehouseDeliveryConfirmation())
+                {
+                    form.Show();
+                    Call(form, "btnRefresh_Click", null, EventArgs.Empty);
+                    var pending = ((System.Data.DataTable)Get<DataGridView>(form, "dgvNonDelivered").DataSource).Rows.Cast<System.Data.DataRow>()
+                        .Select(r => r["ReferenceNo"].ToString()).ToList();
+                    Assert.Contains("7431", pending);
+                    Assert.Contains("7432", pending);
+                    Get<TextBox>(form, "txtInvoiceNumber").Text = "7499";
+                    Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
+                    Assert.Contains("invoice number does not exists", AccountsMasterTests.Answering(() => Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                }
+            });
+        }
+        // The main window's Cash Tender screen (frmSalesReceiptsGarrirel) opens on the day's credit invoices, one button
+        // each with what is still to collect.
+        [Fact]
+        public void TheCashTenderScreenListsTheDaysCreditInvoices()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long oil = SalesInvoiceTests.Product("Oil GT");
+                long credit = SalesInvoiceTests.Save(0, "SAL", "7441", 31, (oil, 2, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceiptsGarrirel())
+                {
+                    var button = Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == credit.ToString());
+                    Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button.Text);
+                    Assert.Contains("Ref Amt: 30", button.Text);
+                }
+            });
+        }
+    }
+}
