@@ -375,7 +375,7 @@ BEGIN
     SET NOCOUNT ON
     DECLARE @wh INT
     SET @wh = CAST(ISNULL(NULLIF(@WarehouseID, ''), '0') AS INT)
-    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName, P.ItemAlias,
+    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductCode AS Code, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName, P.ItemAlias,
         ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchCode, B.BatchNo,
         ISNULL(PU.BarCode, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50)))) AS Barcode, B.AutoBarcode,
         P.HSNCode AS HSN, ISNULL(PU.UnitID, P.BasicUnitID) AS UnitID, U.UnitName, U.UnitCode,
@@ -478,12 +478,24 @@ BEGIN
     ORDER BY B.ExpiryDate, B.ProductBatchID
 END
 GO
+-- An item's batches for the masters' batch choice lists (Products.GetProductBatchSearchDetails): the batch's id under
+-- each name those lists read it by (BATCH, BatchID, Product_BatchID, ItemBatchID, PrExtBatchID).
 CREATE PROCEDURE Sp_P_T_POS_GetProductBatchSearchDetails
     @ProductID INT = 0, @BranchID INT = 1
 AS
 BEGIN
     SET NOCOUNT ON
-    EXEC Sp_P_T_POS_GetProductsBatches @ProductID, @BranchID, 0
+    SELECT B.ProductBatchID, B.ProductBatchID AS BATCH, B.ProductBatchID AS BatchID, B.ProductBatchID AS Product_BatchID,
+        B.ProductBatchID AS ItemBatchID, B.ProductBatchID AS PrExtBatchID, B.ProductID, B.ProductID AS PrMasterID,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNo, B.AutoBarcode,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.ExpiryDate,
+        ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(B.StdSalesPrice, 0) AS StdSalesPrice,
+        ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.MRP, 0) AS MRP,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID), 0) AS StockQuantity
+    FROM Master_ProductBatch B
+    WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
+    ORDER BY B.ExpiryDate, B.ProductBatchID
 END
 GO
 

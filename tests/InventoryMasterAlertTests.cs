@@ -1,0 +1,103 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Inventory > Masters > Products (alert masters) and Restaurant Tables: the item notes of a group and the substitute
+    // items, through their forms as the menus open them.
+    public class InventoryMasterAlertTests
+    {
+        static void Call(Form form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+        static long NewItem(string name)
+        {
+            var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+            Assert.True(item.SaveProducts() > 0);
+            return item.ProductBatchID;
+        }
+
+        // Two notes of a group saved (a blank line between them skipped), then replaced by one: the group reloads what
+        // was saved last, with its heads.
+        [Fact]
+        public void ProductDescriptionsAreSavedForAGroup()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(61);
+                int group = new IxdeNex.Masters.ProductGroup { GroupName = "Curries" }.Save();
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmProductDescription();
+                    form.Show();
+                    var groups = InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGroup");
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvProductDescriptions");
+                    foreach (string[] notes in new[] { new[] { "Less spicy", "", "Extra gravy" }, new[] { "No onion" } })
+                    {
+                        groups.SelectedValue = group;
+                        for (int i = 0; i < notes.Length; i++)
+                        {
+                            grid.Rows[i].Cells["Description"].Value = notes[i];
+                            grid.Rows[i].Cells["DescriptionHead"].Value = "Taste";
+                        }
+                        for (int i = notes.Length; i < 3; i++) grid.Rows[i].Cells["Description"].Value = null;
+                        Call(form, "btnAdd_Click", null, EventArgs.Empty);
+                        Assert.Equal(-1, groups.SelectedIndex);
+                    }
+                    groups.SelectedValue = group;
+                    Assert.Equal("1|No onion|Taste|", grid.Rows[0].Cells["SI"].Value + "|" + grid.Rows[0].Cells["Description"].Value + "|"
+                        + grid.Rows[0].Cells["DescriptionHead"].Value + "|" + grid.Rows[1].Cells["Description"].Value);
+                    form.Close();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Two substitutes of a master item chosen through the item and batch search; an Add before a substitute is chosen
+        // is refused, the same one twice is added once; a substitute removed; the master reloads the rest.
+        [Fact]
+        public void SubstituteItemsAreLinkedToAMasterItem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(62);
+                long master = NewItem("SUGAR");
+                NewItem("JAGGERY");
+                NewItem("HONEY");
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmSubstituteItems();
+                    form.Show();
+                    var masters = InventoryMasterProductTests.Field<DataGridView>(form, "dgvMasterItems");
+                    int row = masters.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PRODUCTNAME"].Value == "SUGAR").Index;
+                    Call(form, "dgvMasterItems_CellClick", null, new DataGridViewCellEventArgs(0, row));
+                    Call(form, "btnAddd_Click", null, EventArgs.Empty);
+                    foreach (string name in new[] { "JAGGERY", "HONEY", "HONEY" })
+                    {
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtsearchNameOrCode").Text = name;
+                        var products = InventoryMasterProductTests.Field<DataGridView>(form, "dgvProduct");
+                        products.CurrentCell = products.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ProductName"].Value == name).Cells["Code"];
+                        Call(form, "dgvProduct_KeyDown", null, new KeyEventArgs(Keys.Return));
+                        Call(form, "dgvProductBatch_KeyDown", null, new KeyEventArgs(Keys.Return));
+                        Call(form, "btnAddd_Click", null, EventArgs.Empty);
+                    }
+                    var subs = InventoryMasterProductTests.Field<DataGridView>(form, "dgvSubstituteItems");
+                    Assert.Equal("JAGGERY|HONEY|", subs.Rows[0].Cells["SubProduct"].Value + "|" + subs.Rows[1].Cells["SubProduct"].Value + "|"
+                        + subs.Rows[2].Cells["SubProduct"].Value);
+                    Call(form, "dgvSubstituteItems_CellContentClick", null, new DataGridViewCellEventArgs(subs.Columns["dgvDelete"].Index, 0));
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("First select Sub Item"));
+                Assert.Equal(new[] { "HONEY" }, ZenbeVia.DB.ExecuteQuery_SP("SUB_PRODUCT_SELECT_BY_MAINID", new object[,] { { "@BranchID", 62 },
+                    { "@MAINPRODUCTBATCHID", master } }).Tables[0].Rows.Cast<DataRow>().Select(r => r["ProductName"].ToString()));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
