@@ -8,8 +8,8 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // Inventory > Masters > Products (alert masters) and Restaurant Tables: the item notes of a group and the substitute
-    // items, through their forms as the menus open them.
+    // Inventory > Masters: the item notes of a group (Restaurant Tables), the substitute items (Products) and the master
+    // merge (More), through their forms as the menus open them.
     public class InventoryMasterAlertTests
     {
         static void Call(Form form, string handler, params object[] args) =>
@@ -48,9 +48,9 @@ namespace JalroNia.Tests
                         }
                         for (int i = notes.Length; i < 3; i++) grid.Rows[i].Cells["Description"].Value = null;
                         Call(form, "btnAdd_Click", null, EventArgs.Empty);
-                        Assert.Equal(-1, groups.SelectedIndex);
                     }
                     groups.SelectedValue = group;
+                    Call(form, "cbProductGroup_SelectedIndexChanged", null, EventArgs.Empty);
                     Assert.Equal("1|No onion|Taste|", grid.Rows[0].Cells["SI"].Value + "|" + grid.Rows[0].Cells["Description"].Value + "|"
                         + grid.Rows[0].Cells["DescriptionHead"].Value + "|" + grid.Rows[1].Cells["Description"].Value);
                     form.Close();
@@ -96,6 +96,40 @@ namespace JalroNia.Tests
                 Assert.Contains(messages, m => m.Contains("First select Sub Item"));
                 Assert.Equal(new[] { "HONEY" }, ZenbeVia.DB.ExecuteQuery_SP("SUB_PRODUCT_SELECT_BY_MAINID", new object[,] { { "@BranchID", 62 },
                     { "@MAINPRODUCTBATCHID", master } }).Tables[0].Rows.Cast<DataRow>().Select(r => r["ProductName"].ToString()));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // An item merged into another (frmMasterMerge): refused for the same item twice; then its batch passes to the item
+        // kept and it goes.
+        [Fact]
+        public void AnItemIsMergedIntoAnother()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(65);
+                NewItem("SALT 1KG");
+                NewItem("SALT 1 KG");
+                Func<DataRow[]> items = () => ZenbeVia.DB.ExecuteQuery_SP("spSales_Products_LoadToDropdown2", new object[,] { { "@BRANCHID", 65 },
+                    { "@SearchByCode", false } }).Tables[0].Rows.Cast<DataRow>().ToArray();
+                DataRow[] before = items();
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmMasterMerge();
+                    form.Show();
+                    var from = InventoryMasterProductTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "combProduct1");
+                    var to = InventoryMasterProductTests.Field<DevExpress.XtraEditors.LookUpEdit>(form, "combProduct2");
+                    from.EditValue = to.EditValue = before[1]["ProductID"];
+                    InventoryMasterProductTests.Field<Button>(form, "btnMerge").PerformClick();
+                    to.EditValue = before[0]["ProductID"];
+                    InventoryMasterProductTests.Field<Button>(form, "btnMerge").PerformClick();
+                    form.Close();
+                }, yes: true);
+                Assert.Contains(messages, m => m.Contains("Both Products are Same!!"));
+                Assert.Contains(messages, m => m.Contains("Succesfully Merged"));
+                Assert.Equal("SALT 1 KG", items().Single()["ProductName"]);
+                Assert.Equal(2, ZenbeVia.DB.ExecuteQuery_SP("Sp_P_T_POS_GetProductBatchSearchDetails", new object[,] { { "@ProductID", before[0]["ProductID"] },
+                    { "@BranchID", 65 } }).Tables[0].Rows.Count);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

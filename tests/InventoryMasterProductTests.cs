@@ -21,13 +21,14 @@ namespace JalroNia.Tests
             }
         }
 
-        // Runs the action on a UI thread, closing message boxes as they appear; returns their texts.
-        internal static List<string> OnUiThreadClosingMessageBoxes(Action action)
+        // Runs the action on a UI thread, closing message boxes as they appear (yes: by their first button); returns their
+        // texts.
+        internal static List<string> OnUiThreadClosingMessageBoxes(Action action, bool yes = false)
         {
             var texts = new List<string>();
             FormTests.OnUiThread(() =>
             {
-                texts = CloseMessageBoxes();
+                texts = CloseMessageBoxes(yes);
                 action();
                 FormTests.Pump();
             });
@@ -37,7 +38,7 @@ namespace JalroNia.Tests
         // Message boxes are closed as they appear on the calling UI thread; their texts are kept. Mono fires a form timer
         // on whichever thread pumps messages, so the timer stops as soon as it fires anywhere but on the thread that made
         // it, or once that thread has no form open: a later test's boxes are not taken.
-        internal static List<string> CloseMessageBoxes()
+        internal static List<string> CloseMessageBoxes(bool yes = false)
         {
             var texts = new List<string>();
             var owner = System.Threading.Thread.CurrentThread;
@@ -49,7 +50,8 @@ namespace JalroNia.Tests
                 {
                     texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-                    f.Close();
+                    if (yes) ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))[0].PerformClick();
+                    else f.Close();
                 }
                 if (Application.OpenForms.Cast<Form>().All(f => f.InvokeRequired)) { timer.Stop(); timer.Dispose(); }
             };

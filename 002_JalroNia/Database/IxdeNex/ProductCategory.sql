@@ -92,11 +92,13 @@ CREATE PROCEDURE ProductCategoryMerge
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @n INT
+    IF @MergeFromProductCategoryID = @MergeToProductCategoryID
+    BEGIN
+        SELECT 1
+        RETURN
+    END
     UPDATE Master_Products SET ProductCategoryID = @MergeToProductCategoryID WHERE ProductCategoryID = @MergeFromProductCategoryID
-    SET @n = @@ROWCOUNT
     DELETE FROM Master_ProductCategories WHERE ProductCategoryID = @MergeFromProductCategoryID
-        AND ProductCategoryID <> @MergeToProductCategoryID
-    SELECT @n
+    SELECT 0
 END
 GO

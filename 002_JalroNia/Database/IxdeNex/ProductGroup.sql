@@ -83,17 +83,21 @@ BEGIN
     FROM Master_ProductGroups WHERE ProductGroupID = @ProductGroupID
 END
 GO
--- The items of one group moved to another; the first group goes. Returns the number of items moved.
+-- The items of one group moved to another; the first group goes. 0: merged (frmMasterMerge reads 0 as success); 1: the
+-- same group twice.
 CREATE PROCEDURE Prod_ProductGroup_ProducGroupMerge
     @BranchID INT = 1, @MergeFromPID INT = 0, @MergeToPID INT = 0
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @n INT
+    IF @MergeFromPID = @MergeToPID
+    BEGIN
+        SELECT 1
+        RETURN
+    END
     UPDATE Master_Products SET ProductGroupID = @MergeToPID WHERE ProductGroupID = @MergeFromPID
-    SET @n = @@ROWCOUNT
     UPDATE Master_ProductGroups SET ParentGroupID = @MergeToPID WHERE ParentGroupID = @MergeFromPID
-    DELETE FROM Master_ProductGroups WHERE ProductGroupID = @MergeFromPID AND ProductGroupID <> @MergeToPID
-    SELECT @n
+    DELETE FROM Master_ProductGroups WHERE ProductGroupID = @MergeFromPID
+    SELECT 0
 END
 GO

@@ -479,7 +479,8 @@ BEGIN
 END
 GO
 -- An item's batches for the masters' batch choice lists (Products.GetProductBatchSearchDetails): the batch's id under
--- each name those lists read it by (BATCH, BatchID, Product_BatchID, ItemBatchID, PrExtBatchID).
+-- each name those lists read it by (BATCH, BatchID, Product_BatchID, ItemBatchID, PrExtBatchID), its barcode as No and
+-- the item's basic unit.
 CREATE PROCEDURE Sp_P_T_POS_GetProductBatchSearchDetails
     @ProductID INT = 0, @BranchID INT = 1
 AS
@@ -490,10 +491,12 @@ BEGIN
         ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNo, B.AutoBarcode,
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.ExpiryDate,
         ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(B.StdSalesPrice, 0) AS StdSalesPrice,
-        ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.MRP, 0) AS MRP,
+        ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.StdPurchasePrice, 0) AS StdPurchasePrice, ISNULL(B.MRP, 0) AS MRP,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS No, ISNULL(P.BasicUnitID, 0) AS UnitID,
+        ISNULL(U.UnitName, '') AS Unit,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID), 0) AS StockQuantity
-    FROM Master_ProductBatch B
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
     WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
     ORDER BY B.ExpiryDate, B.ProductBatchID
 END
@@ -525,5 +528,44 @@ BEGIN
         LEFT JOIN Master_Units U ON U.UnitID = B.UnitID
     WHERE P.BranchID = @BRANCHID AND ISNULL(P.IsActive, 1) = 1 AND ISNULL(B.IsActive, 1) = 1
     ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+
+-- The master merge's item list (frmMasterMerge's DevProductCombo through Products.LoadProductsToDropdown2): one row an
+-- item of the branch.
+CREATE PROCEDURE spSales_Products_LoadToDropdown2
+    @BRANCHID INT = 1, @SearchByCode BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CAST(ProductID AS BIGINT) AS ProductID, ProductName, ISNULL(ProductCode, '') AS ProductCode
+    FROM Master_Products WHERE BranchID = @BRANCHID AND IsActive = 1 ORDER BY ProductName
+END
+GO
+-- An item merged into another (frmMasterMerge, Products.ProductMerge): its batches with their stock and vouchers, its
+-- notes, bills of materials, assets and schemes pass to the item kept, and it goes. 0: merged; 1: not (the same item,
+-- or either not an item of the branch).
+CREATE PROCEDURE spProductMerge
+    @ProductID INT = 0, @BRANCHID INT = 1, @ParentProductID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @ProductID = @ParentProductID
+        OR NOT EXISTS (SELECT 1 FROM Master_Products WHERE ProductID = @ProductID AND BranchID = @BRANCHID)
+        OR NOT EXISTS (SELECT 1 FROM Master_Products WHERE ProductID = @ParentProductID AND BranchID = @BRANCHID)
+    BEGIN
+        SELECT 1
+        RETURN
+    END
+    UPDATE Master_ProductBatch SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE tb_InvTransactionDetails SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE Master_ProductNotes SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE BillofMaterialsMaster SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE BillofMaterialsDetails SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE Master_Assets SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE Scheme SET ItemProductID = @ParentProductID WHERE ItemProductID = @ProductID
+    UPDATE Scheme SET FreeItemProductID = @ParentProductID WHERE FreeItemProductID = @ProductID
+    DELETE FROM Master_Products WHERE ProductID = @ProductID AND BranchID = @BRANCHID
+    SELECT 0
 END
 GO

@@ -61,14 +61,14 @@ BEGIN
     WHERE S.BranchID = @BranchID ORDER BY S.SchemeID
 END
 GO
--- The branch's schemes of one type ('All': every type).
+-- The branch's schemes of one type ('All' or '': every type).
 CREATE PROCEDURE Scheme_Select_Type
     @BranchID INT = 1, @SchemeType NVARCHAR(50) = 'All'
 AS
 BEGIN
     SET NOCOUNT ON
     SELECT SchemeID, SchemeCode, SchemeName, SchemeType, DateFrom, DateTo, DateTo AS ExpiryDate
-    FROM Scheme WHERE BranchID = @BranchID AND (ISNULL(@SchemeType, 'All') = 'All' OR SchemeType = @SchemeType) ORDER BY SchemeName
+    FROM Scheme WHERE BranchID = @BranchID AND (ISNULL(@SchemeType, '') IN ('', 'All') OR SchemeType = @SchemeType) ORDER BY SchemeName
 END
 GO
 -- The schemes with a quantity limit.
@@ -99,7 +99,7 @@ BEGIN
     EXEC Scheme_Select_Price @BranchID
 END
 GO
--- The schemes running today on an item (or one of its batches).
+-- The schemes running today on an item (or one of its batches), and the one the item is put under (frmSchemeSettings).
 CREATE PROCEDURE Scheme_Select_ProductID
     @BranchID INT = 1, @ItemBachNo INT = 0, @ItemProductID INT = 0
 AS
@@ -108,7 +108,8 @@ BEGIN
     SELECT SchemeID, SchemeCode, SchemeName, SchemeType, QtyLimit, SchemeRate, FreeQty, FreeItemProductID, DiscPerc, DateFrom, DateTo,
         SchemeStatus
     FROM Scheme
-    WHERE BranchID = @BranchID AND ItemProductID = @ItemProductID AND (ISNULL(ItemBachNo, 0) = 0 OR ItemBachNo = @ItemBachNo)
+    WHERE BranchID = @BranchID AND (ItemProductID = @ItemProductID AND (ISNULL(ItemBachNo, 0) = 0 OR ItemBachNo = @ItemBachNo)
+        OR SchemeID IN (SELECT P.SchemeID FROM Master_Products P WHERE P.ProductID = @ItemProductID))
         AND (DateFrom IS NULL OR DateFrom <= GETDATE()) AND (DateTo IS NULL OR DateTo >= CAST(GETDATE() AS DATE))
 END
 GO

@@ -1,5 +1,5 @@
 -- The items (products) of a branch: one row an item; its batches, units and prices are in Master_ProductBatch,
--- Master_ProductUnits and Master_ProductPrices.
+-- Master_ProductUnits and Master_ProductPrices. SchemeID: the discount scheme the item is put under (frmSchemeSettings).
 CREATE TABLE Master_Products (
     ProductID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BranchID INT NOT NULL,
@@ -37,6 +37,7 @@ CREATE TABLE Master_Products (
     PackingSlip BIT NULL,
     RestrictSalePOS INT NOT NULL DEFAULT 0,
     RestirctPurchasePOS INT NOT NULL DEFAULT 0,
-    CreatedDate DATETIME NULL
+    CreatedDate DATETIME NULL,
+    SchemeID INT NULL
 )
 GO

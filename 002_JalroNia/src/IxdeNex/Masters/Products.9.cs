@@ -434,7 +434,7 @@ namespace IxdeNex.Masters
                     cbProducts.Properties.ForceInitialize();
                     cbProducts.Properties.PopulateColumns();
                     cbProducts.Properties.DisplayMember = "ProductName";
-                    cbProducts.Properties.ValueMember = "ProductBatchID";
+                    cbProducts.Properties.ValueMember = "ProductID";
                     cbProducts.Properties.DataSource = ds.Tables[0];
                 }
             }

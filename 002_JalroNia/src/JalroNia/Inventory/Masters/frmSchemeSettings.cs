@@ -98,11 +98,10 @@ namespace JalroNia.Inventory.Masters
                 // does not matter for the strings.
                 if (Convert.ToBoolean(dgvSchemeRemove.Rows[i].Cells["Remove"].Value))
                 {
-                    // The product id is the text "10" put in front of the Product cell text, then
-                    // parsed. For example, a cell of "2345" gives 102345. The cell must hold
-                    // digits only, or Convert.ToInt64 throws. Any rows already written before that
-                    // row stay written.
-                    long Product_Id = Convert.ToInt64("10" + dgvSchemeRemove.Rows[i].Cells["Product"].Value.ToString());
+                    // The product id is the Product cell's text parsed ("0" in front: an empty cell
+                    // gives 0). The cell must hold digits only, or Convert.ToInt64 throws. Any rows
+                    // already written before that row stay written.
+                    long Product_Id = Convert.ToInt64("0" + dgvSchemeRemove.Rows[i].Cells["Product"].Value.ToString());
 
                     object[,] _Args = { { "BRANCHID", General.BRANCHID }, 
                                         { "PRODUCTGROUPID", Convert.ToInt64(cbProductGroup.SelectedValue)},
@@ -116,7 +115,7 @@ namespace JalroNia.Inventory.Masters
             {
                 if (Convert.ToBoolean(dgvSchemeAdd.Rows[i].Cells["Add"].Value))
                 {
-                    long Product_Id =  Convert.ToInt64("10" + dgvSchemeAdd.Rows[i].Cells["Product"].Value.ToString());
+                    long Product_Id =  Convert.ToInt64("0" + dgvSchemeAdd.Rows[i].Cells["Product"].Value.ToString());
 
                     object[,] _Args = { { "BRANCHID", General.BRANCHID }, 
                                         { "PRODUCTGROUPID", Convert.ToInt64(cbProductGroup.SelectedValue)},

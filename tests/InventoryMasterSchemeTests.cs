@@ -1,0 +1,132 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Inventory > Masters > Promotion: the discount scheme settings and the special price schemes, through their forms as
+    // the menus open them.
+    public class InventoryMasterSchemeTests
+    {
+        static void Call(Form form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
+        static int NewItem(string name, int group)
+        {
+            var item = new IxdeNex.Masters.Products { ProductName = name, ProductGroupID = group, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+            Assert.True(item.SaveProducts() > 0);
+            return (int)item.ProductID;
+        }
+
+        // Two of a group's three items put under a discount scheme (frmSchemeSettings), one taken out again through the global
+        // edition's form (frmSchemeSettingsGlobal), whose save with no item listed is refused; the item's schemes are
+        // what the sales lookup finds.
+        [Fact]
+        public void DiscountSchemesAreGivenToAGroupsItems()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(63);
+                int group = new IxdeNex.Masters.ProductGroup { GroupName = "Soaps" }.Save();
+                int[] items = { NewItem("LUX", group), NewItem("DOVE", group) };
+                int other = NewItem("PEARS", group);
+                long scheme = new IxdeNex.Masters.Schems { SchemeCode = "S1", SchemeName = "Summer", DateFrom = "2026-01-01", DateTo = "2099-12-31",
+                    DiscPerc = 5 }.Save();
+                Assert.True(scheme > 0);
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmSchemeSettings();
+                    form.Show();
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGroup").SelectedValue = group;
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbSchemes").SelectedValue = (int)scheme;
+                    var add = InventoryMasterProductTests.Field<DataGridView>(form, "dgvSchemeAdd");
+                    Assert.Equal(new[] { "DOVE", "LUX", "PEARS" }, add.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProductName"].Value.ToString()));
+                    add.Rows[0].Cells["Add"].Value = add.Rows[1].Cells["Add"].Value = true;
+                    InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                    form.Close();
+
+                    var global = new JalroNia.Inventory.Masters.frmSchemeSettingsGlobal();
+                    global.Show();
+                    Call(global, "btnSave_Click", null, EventArgs.Empty);
+                    InventoryMasterProductTests.Field<ComboBox>(global, "cbProductGroup").SelectedValue = group;
+                    InventoryMasterProductTests.Field<ComboBox>(global, "cbSchemes").SelectedValue = (int)scheme;
+                    var remove = InventoryMasterProductTests.Field<DataGridView>(global, "dgvSchemeRemove");
+                    Assert.Equal(new[] { "DOVE", "LUX" }, remove.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name1"].Value.ToString()));
+                    remove.Rows[0].Cells["Remove"].Value = true;
+                    Call(global, "btnSave_Click", null, EventArgs.Empty);
+                    global.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Select Atleast One Item"));
+                Func<int, int> schemes = id => ZenbeVia.DB.ExecuteQuery_SP("Scheme_Select_ProductID", new object[,] { { "@BranchID", 63 },
+                    { "@ItemBachNo", 0 }, { "@ItemProductID", id } }).Tables[0].Rows.Count;
+                Assert.Equal(new[] { 1, 0, 0 }, new[] { items[0], items[1], other }.Select(schemes));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Special prices under a price scheme: one item by its barcode (refused before a scheme is chosen, and a second time
+        // under the same scheme), then its group at a group price (the item already priced keeps its price); a buy-two-
+        // get-one line of a quantity scheme by barcode. Both lists reload from the scheme.
+        [Fact]
+        public void SpecialPricesAndFreeQuantitiesAreSetUnderSchemes()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(64);
+                int beverages = new IxdeNex.Masters.ProductGroup { GroupName = "Beverages" }.Save();
+                NewItem("TEA", beverages);
+                NewItem("COFFEE", beverages);
+                NewItem("MILO", 0);
+                Func<string, string> barcode = name => new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows
+                    .Cast<DataRow>().Single(r => (string)r["ProductName"] == name)["BarCode"].ToString();
+                long festive = new IxdeNex.Masters.Schems { SchemeCode = "F1", SchemeName = "Festive", DateFrom = "2026-01-01", DateTo = "2099-12-31" }.Save();
+                long buyTwo = new IxdeNex.Masters.Schems { SchemeCode = "B2", SchemeName = "Buy 2 get 1", DateFrom = "2026-01-01", DateTo = "2099-12-31",
+                    QtyLimit = 2, FreeQty = 1 }.Save();
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmSpecialPriceScheme();
+                    form.Show();
+                    var code = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
+                    var schemes = InventoryMasterProductTests.Field<ComboBox>(form, "cbScheme");
+                    var group = InventoryMasterProductTests.Field<CheckBox>(form, "chkGroup");
+                    foreach (int step in new[] { 0, 1, 2, 1 })
+                    {
+                        if (step == 1) schemes.SelectedValue = (int)festive;
+                        group.Checked = step == 2;
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGroup").SelectedValue = beverages;
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtGroupPrice").Text = "40";
+                        code.Text = barcode("TEA");
+                        if (step < 2) Call(form, "txtBarcode_KeyDown", code, new KeyEventArgs(Keys.Return));
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtSpecialPrice").Text = "45";
+                        Call(form, "btnAdd_Click", null, EventArgs.Empty);
+                    }
+                    group.Checked = false;
+                    Call(form, "btnLoadPriceScheme_Click", null, EventArgs.Empty);
+                    var prices = InventoryMasterProductTests.Field<DataGridView>(form, "dgvPriceScheme");
+                    Assert.Equal("TEA 45|COFFEE 40|", string.Join("|", prices.Rows.Cast<DataGridViewRow>().Take(3)
+                        .Select(r => (r.Cells["ProductName"].Value + " " + r.Cells["Price"].Value).Trim())));
+
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbQtyScheme").SelectedValue = (int)buyTwo;
+                    var qtyCode = InventoryMasterProductTests.Field<TextBox>(form, "txtQtyBarcode");
+                    qtyCode.Text = barcode("MILO");
+                    Call(form, "txtQtyBarcode_KeyDown", qtyCode, new KeyEventArgs(Keys.Return));
+                    Call(form, "btnBuyOneGetFree_Click", null, EventArgs.Empty);
+                    InventoryMasterProductTests.Field<DataGridView>(form, "dgvBuyOneGet").Rows.Clear();
+                    InventoryMasterProductTests.Field<DataGridView>(form, "dgvBuyOneGet").Rows.Add(5);
+                    Call(form, "btnLoadQtyScheme_Click", null, EventArgs.Empty);
+                    DataGridViewRow line = InventoryMasterProductTests.Field<DataGridView>(form, "dgvBuyOneGet").Rows[0];
+                    Assert.Equal("MILO 2 1", line.Cells["QPName"].Value + " " + line.Cells["Quantity"].Value + " " + line.Cells["FreeQty"].Value);
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Please select Scheme"));
+                Assert.Contains(messages, m => m.Contains("Item with scheme already exists"));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
