@@ -128,5 +128,76 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // Product price settings (frmProductPriceSettings): two items listed at the standard rate and in a price category;
+        // the category's rates entered and saved, saved again changed (the price replaced, not added), and read back.
+        [Fact]
+        public void CategoryPricesAreSetForItems()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(66);
+                int unit = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KG", UnitName = "Kilogram" }.Save();
+                int wholesale = new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Wholesale" }.Save();
+                foreach (string name in new[] { "RICE", "DAL" })
+                    Assert.True(new IxdeNex.Masters.Products { ProductName = name, BasicUnitID = unit, StdSalesPrice = name.Length * 10, BatchCriteria = "FIFO",
+                        MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+                string rates = null;
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (string rate in new[] { "33", "35", null })
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmProductPriceSettings();
+                        form.Show();
+                        InventoryMasterProductTests.Field<CheckedListBox>(form, "chkListBox").SetItemChecked(1, true);
+                        Call(form, "btnLoadItems_Click", null, EventArgs.Empty);
+                        var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvPriceSettings");
+                        rates = string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Product"].Value + " " + r.Cells["PriceCategory"].Value
+                            + " " + ZenbeVia.General.Val(r.Cells["SalesRate"].Value)));
+                        if (rate != null)
+                        {
+                            foreach (DataGridViewRow row in grid.Rows)
+                                if (row.Cells["PriceCategoryID"].Value.ToString() == wholesale.ToString()) row.Cells["SalesRate"].Value = rate;
+                            InventoryMasterProductTests.Field<ToolStripButton>(form, "btnSave").PerformClick();
+                        }
+                        form.Close();
+                    }
+                });
+                Assert.Equal("DAL Standard Rate 30|DAL Wholesale 35|RICE Standard Rate 40|RICE Wholesale 35", rates);
+                Assert.Equal(2, ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM Master_ProductPrices WHERE BranchID = 66").Tables[0].Rows[0][0]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // The item master's price editor (frmProductPriceUpdator): Update without an item does nothing; an item's sales
+        // price and colour changed for its batches (the minimum price left empty keeps its value), read back in its list.
+        [Fact]
+        public void ThePriceEditorChangesAnItemsPrices()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(67);
+                NewItem("PEN", 0);
+                int pencil = NewItem("PENCIL", 0);
+                string prices = null;
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmProductPriceUpdator();
+                    form.Show();
+                    InventoryMasterProductTests.Field<TextBox>(form, "txtSalesPrice").Text = "12.5";
+                    InventoryMasterProductTests.Field<TextBox>(form, "txtColour").Text = "Red";
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProduct").SelectedIndex = -1;
+                    Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProduct").SelectedValue = pencil;
+                    Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+                    prices = string.Join("|", InventoryMasterProductTests.Field<DataGridView>(form, "dgvPrices").Rows.Cast<DataGridViewRow>()
+                        .Select(r => r.Cells["ProductName"].Value + " " + r.Cells["SalesPrice"].Value + " " + r.Cells["Colour"].Value));
+                    form.Close();
+                });
+                Assert.Equal(new[] { "Updated||" }, messages);
+                Assert.Equal("PENCIL 12.50 Red", prices);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -49,12 +49,17 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+-- The price categories (PriceCategory.LoadPriceCategory), also under the names its readers take the name and id by:
+-- Category/ID (frmProductPriceSettings), Description/Sno (frmProductPriceSettingsGlobal), LedgerName/LedgerID (the item
+-- master's multi-rate grid), PriceCategory (frmMultiRate).
 CREATE PROCEDURE PriceCategoryView
     @BranchID INT = 1
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT PriceCategoryID, PriceCategoryName, ShortName, DiscountPerc, MarginPerc, Remarks
+    SELECT PriceCategoryID, PriceCategoryName, ShortName, DiscountPerc, MarginPerc, Remarks, PriceCategoryName AS Category,
+        PriceCategoryID AS ID, PriceCategoryName AS Description, PriceCategoryID AS Sno, PriceCategoryName AS LedgerName,
+        PriceCategoryID AS LedgerID, PriceCategoryName AS PriceCategory
     FROM Master_PriceCategories WHERE BranchID = @BranchID ORDER BY PriceCategoryID
 END
 GO
@@ -63,7 +68,9 @@ CREATE PROCEDURE PriceCategoryViewGlobal
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT PriceCategoryID, PriceCategoryName, ShortName, DiscountPerc, MarginPerc, Remarks, BranchID
+    SELECT PriceCategoryID, PriceCategoryName, ShortName, DiscountPerc, MarginPerc, Remarks, BranchID, PriceCategoryName AS Category,
+        PriceCategoryID AS ID, PriceCategoryName AS Description, PriceCategoryID AS Sno, PriceCategoryName AS LedgerName,
+        PriceCategoryID AS LedgerID, PriceCategoryName AS PriceCategory
     FROM Master_PriceCategories ORDER BY PriceCategoryID
 END
 GO

@@ -1,10 +1,14 @@
--- The procedures IxdeNex.Masters.ProductPrices calls: an item batch's prices by price category and unit.
+-- The procedures IxdeNex.Masters.ProductPrices calls: an item batch's prices by price category and unit (one row each:
+-- a new price for a batch, category and unit already priced replaces that price).
 CREATE PROCEDURE Prod_ProductMultiPrice_Insert
     @ProductMultiPriceID INT = 0, @BranchID INT = 1, @ProductBatchID INT = 0, @PriceCategoryID INT = 0, @SalesPrice FLOAT = 0,
     @PurchasePrice FLOAT = 0, @DiscountPerc FLOAT = 0, @UnitID INT = 0, @ProfitAmt FLOAT = 0, @MRP FLOAT = 0, @MSP FLOAT = 0
 AS
 BEGIN
     SET NOCOUNT ON
+    IF ISNULL(@ProductMultiPriceID, 0) = 0
+        SELECT @ProductMultiPriceID = ProductMultiPriceID FROM Master_ProductPrices WHERE BranchID = @BranchID
+            AND ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID AND ISNULL(UnitID, 0) = ISNULL(@UnitID, 0)
     IF ISNULL(@ProductMultiPriceID, 0) = 0
     BEGIN
         INSERT INTO Master_ProductPrices (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice, PurchasePrice, DiscountPerc,

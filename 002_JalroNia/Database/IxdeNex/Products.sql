@@ -569,3 +569,42 @@ BEGIN
     SELECT 0
 END
 GO
+
+-- The item master's price editor (frmProductPriceUpdator): an item's batches with their prices, and a new sales price,
+-- minimum sales price, colour or code for all of them (a field left empty or 0 keeps its value). The item's id when it
+-- is an item of the branch, else 0.
+CREATE PROCEDURE spGetListedProductPrices
+    @ProductID INT = 0, @BRANCHID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(P.ProductCode, '') AS ProductCode, P.ProductName,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, ISNULL(B.StdSalesPrice, 0) AS SalesPrice,
+        ISNULL(B.MinSalePrice, 0) AS MSP, ISNULL(B.MRP, 0) AS MRP, ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice,
+        ISNULL(P.Colour, '') AS Colour, B.ProductBatchID
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE B.ProductID = @ProductID AND B.BranchID = @BRANCHID ORDER BY B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Product_UpdateProductPrice
+    @ProductID INT = 0, @BRANCHID INT = 1, @Colour NVARCHAR(100) = NULL, @ProductCode NVARCHAR(50) = NULL, @SPRice FLOAT = 0,
+    @MSP FLOAT = 0, @USERID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF NOT EXISTS (SELECT 1 FROM Master_Products WHERE ProductID = @ProductID AND BranchID = @BRANCHID)
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    IF ISNULL(@SPRice, 0) > 0
+        UPDATE Master_ProductBatch SET StdSalesPrice = @SPRice WHERE ProductID = @ProductID AND BranchID = @BRANCHID
+    IF ISNULL(@MSP, 0) > 0
+        UPDATE Master_ProductBatch SET MinSalePrice = @MSP WHERE ProductID = @ProductID AND BranchID = @BRANCHID
+    IF ISNULL(@Colour, '') <> ''
+        UPDATE Master_Products SET Colour = @Colour WHERE ProductID = @ProductID
+    IF ISNULL(@ProductCode, '') <> ''
+        UPDATE Master_Products SET ProductCode = @ProductCode WHERE ProductID = @ProductID
+    SELECT @ProductID
+END
+GO

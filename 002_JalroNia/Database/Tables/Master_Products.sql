@@ -1,5 +1,6 @@
 -- The items (products) of a branch: one row an item; its batches, units and prices are in Master_ProductBatch,
--- Master_ProductUnits and Master_ProductPrices. SchemeID: the discount scheme the item is put under (frmSchemeSettings).
+-- Master_ProductUnits and Master_ProductPrices. SchemeID: the discount scheme the item is put under (frmSchemeSettings);
+-- Colour: set by the price editor (frmProductPriceUpdator).
 CREATE TABLE Master_Products (
     ProductID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BranchID INT NOT NULL,
@@ -38,6 +39,7 @@ CREATE TABLE Master_Products (
     RestrictSalePOS INT NOT NULL DEFAULT 0,
     RestirctPurchasePOS INT NOT NULL DEFAULT 0,
     CreatedDate DATETIME NULL,
-    SchemeID INT NULL
+    SchemeID INT NULL,
+    Colour NVARCHAR(100) NULL
 )
 GO

@@ -67,9 +67,9 @@ namespace JalroNia.Inventory.Masters
             // Checking item 0 requires the data source to be bound first, which the three lines
             // above do.
             chkListBox.SetItemCheckState(0,CheckState.Checked);
-            dgvPriceSettings.AddUserEntryColumns("PRODUCT");
-            dgvPriceSettings.AddUserEntryColumns("SALESRATE");
-            dgvPriceSettings.AddUserEntryColumns("SALESDISCPERC");
+            dgvPriceSettings.AddUserEntryColumns("Product");
+            dgvPriceSettings.AddUserEntryColumns("SalesRate");
+            dgvPriceSettings.AddUserEntryColumns("SalesDiscPerc");
             dgvPriceSettings.SortDisplayOrderColumns();
         }
 
