@@ -133,5 +133,37 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // An item's auto barcode changed (frmChangeBarcode, from the item master): refused when the new one is another
+        // item's; then the item is found by the new one.
+        [Fact]
+        public void AnItemsBarcodeIsChanged()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(68);
+                NewItem("INK");
+                NewItem("NIB");
+                string[] codes = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
+                    .OrderBy(r => r["ProductName"]).Select(r => r["BarCode"].ToString()).ToArray();
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmChangeBarcode();
+                    form.Show();
+                    foreach (string code in new[] { codes[1], "880001" })
+                    {
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtPrevBarcode").Text = codes[0];
+                        InventoryMasterProductTests.Field<TextBox>(form, "txtNewBarcode").Text = code;
+                        Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+                    }
+                    form.Close();
+                }, yes: true);
+                Assert.Contains(messages, m => m.Contains("Barcode Updation Failed"));
+                Assert.Contains(messages, m => m.Contains("Barcode Updation Successfully"));
+                Assert.Equal("INK", ZenbeVia.DB.ExecuteQuery_SP("POS_Get_ProductName_by_Barcode", new object[,] { { "@P_BranchID", 68 },
+                    { "@P_Barcode", "880001" } }).Tables[0].Rows[0]["ProductName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
