@@ -608,3 +608,26 @@ BEGIN
     SELECT @ProductID
 END
 GO
+
+-- The manufacturing lists (bills of materials, kit items): the branch's finished goods (@isFinishedGood) or raw
+-- materials (@isRawMateial), and every item.
+CREATE PROCEDURE Isp__Products_LoadProductComboForManufacture
+    @BranchID INT = 1, @isRawMateial BIT = 0, @isFinishedGood BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName, ISNULL(ProductCode, '') AS ProductCode, BasicUnitID AS UnitID
+    FROM Master_Products
+    WHERE BranchID = @BranchID AND IsActive = 1 AND (ISNULL(@isRawMateial, 0) = 0 OR ISNULL(isRawMaterial, 0) = 1)
+        AND (ISNULL(@isFinishedGood, 0) = 0 OR ISNULL(IsFinishedGood, 0) = 1)
+    ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE Isp__Products_LoadAllProductToComboForManufacture
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_LoadProductComboForManufacture @BranchID, 0, 0
+END
+GO

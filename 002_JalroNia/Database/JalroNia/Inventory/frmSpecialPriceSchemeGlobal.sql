@@ -1,0 +1,54 @@
+-- The global edition's special price tab (frmSpecialPriceSchemeGlobal): the same special prices as frmSpecialPriceScheme
+-- (SchemeSpecialPrices), under the names this form passes and reads.
+CREATE PROCEDURE Select_ProductBatchesByGroup
+    @ProductGroupID INT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.ProductBatchID, P.ProductName, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode,
+        ISNULL(P.BasicUnitID, 0) AS UnitID
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE P.ProductGroupID = @ProductGroupID AND B.BranchID = @BranchID AND B.IsActive = 1
+    ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+-- A special price saved (its id; 0 when the batch is already priced under the scheme in that unit).
+CREATE PROCEDURE Insert_SpecialProductPrice
+    @BranchID INT = 1, @SchemeID INT = 0, @ProductBatchID INT = 0, @Price FLOAT = 0, @ProductGroupID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Sp_ProductBatchSetSplPrice @BranchID, @SchemeID, @ProductBatchID, @Price, @ProductGroupID, @UnitID
+END
+GO
+-- A scheme's special prices (those set for a group only, when a group is given).
+CREATE PROCEDURE Select_SpecialPriceSchemes
+    @BranchID INT = 1, @SchemeID INT = 0, @ProductGroupID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT S.ID AS SpecialPriceID, P.ProductName, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode,
+        ISNULL(U.UnitName, '') AS Unit, S.SellingPrice AS Price, ISNULL(B.StdSalesPrice, 0) AS SalesPrice
+    FROM SchemeSpecialPrices S JOIN Master_ProductBatch B ON B.ProductBatchID = S.ProductBatchID
+        JOIN Master_Products P ON P.ProductID = B.ProductID LEFT JOIN Master_Units U ON U.UnitID = S.UnitID
+    WHERE S.BranchID = @BranchID AND S.SchemeID = @SchemeID AND (ISNULL(@ProductGroupID, 0) = 0 OR S.ProductGroupID = @ProductGroupID)
+    ORDER BY S.ID
+END
+GO
+-- A special price changed in the list (the grid's unit cell arrives too; the price's unit stays).
+CREATE PROCEDURE Update_SpecialProductPrice
+    @BranchID INT = 1, @SchemeID INT = 0, @SpecialPriceID INT = 0, @Price FLOAT = 0, @UnitID NVARCHAR(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE SchemeSpecialPrices SET SellingPrice = @Price WHERE ID = @SpecialPriceID AND BranchID = @BranchID AND SchemeID = @SchemeID
+END
+GO
+CREATE PROCEDURE spl_SPG_DeleteSpecialPrice
+    @BranchID INT = 1, @SPProductBatchID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM SchemeSpecialPrices WHERE ID = @SPProductBatchID AND BranchID = @BranchID
+END
+GO
