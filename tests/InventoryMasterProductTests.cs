@@ -181,13 +181,17 @@ namespace JalroNia.Tests
             }
         }
 
-        // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1.
+        // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1,
+        // and its picture in the database (setting UseProductImages, no image folder), which the master reads back.
         [Fact]
         public void TheGlobalItemMasterSavesAnItem()
         {
             lock (DatabaseTests.Gate)
             {
                 SignIn(34);
+                ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.Settings.InventorySettings.ProductImagePath = "";
+                byte[] picture = null;
                 Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "BTL", UnitName = "Bottle" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Oils" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "Zero", SVatPerc = 0 }.Save() > 0);
@@ -202,14 +206,21 @@ namespace JalroNia.Tests
                     // The stock boxes show their hidden-string placeholders under the stand-in: the user types 0.
                     foreach (var box in new[] { "txtNetWt", "txtReOrderQty", "txtMaximumStock", "txtMinimumStock" }) Field<TextBox>(form, box).Text = "0";
                     Field<TextBox>(form, "txtSalesPrice").Text = "9.25";
+                    Field<PictureBox>(form, "itemimage").Image = new System.Drawing.Bitmap(8, 8);
                     Field<Button>(form, "btnSave").Enabled = true;
                     Field<Button>(form, "btnSave").PerformClick();
                     FormTests.Pump();
                     form.Close();
+                    var again = new JalroNia.Inventory.Masters.frmItemsGlobal();
+                    picture = (byte[])again.GetType().GetMethod("FetchImage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(again,
+                        new object[] { Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductID FROM Master_Products WHERE BranchID = 34").Tables[0].Rows[0][0]) });
+                    again.Dispose();
                 });
+                ZenbeVia.Settings.InventorySettings.UseProductImages = false;
                 Assert.Contains("Your Records Saved!||", messages);
                 DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal("OLIVE OIL|9.25|Bottle", item["ProductName"] + "|" + Convert.ToDouble(item["SalesPrice"]) + "|" + item["UnitName"]);
+                Assert.True(picture != null && picture.Length > 0);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
