@@ -101,15 +101,18 @@ namespace JalroNia.Tests
         }
 
         // An item merged into another (frmMasterMerge): refused for the same item twice; then its batch passes to the item
-        // kept and it goes.
+        // kept and it goes. Two categories merged: the first one's item passes to the second, and the first goes.
         [Fact]
         public void AnItemIsMergedIntoAnother()
         {
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(65);
+                int[] categories = { new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Salts" }.Save(),
+                    new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Salt" }.Save() };
                 NewItem("SALT 1KG");
                 NewItem("SALT 1 KG");
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ProductCategoryID = " + categories[0] + " WHERE BranchID = 65");
                 Func<DataRow[]> items = () => ZenbeVia.DB.ExecuteQuery_SP("spSales_Products_LoadToDropdown2", new object[,] { { "@BRANCHID", 65 },
                     { "@SearchByCode", false } }).Tables[0].Rows.Cast<DataRow>().ToArray();
                 DataRow[] before = items();
@@ -123,11 +126,18 @@ namespace JalroNia.Tests
                     InventoryMasterProductTests.Field<Button>(form, "btnMerge").PerformClick();
                     to.EditValue = before[0]["ProductID"];
                     InventoryMasterProductTests.Field<Button>(form, "btnMerge").PerformClick();
+                    InventoryMasterProductTests.Field<Button>(form, "btnCategory").PerformClick();
+                    InventoryMasterProductTests.Field<ComboBox>(form, "combCategory1").SelectedValue = categories[0];
+                    InventoryMasterProductTests.Field<ComboBox>(form, "combCategory2").SelectedValue = categories[1];
+                    InventoryMasterProductTests.Field<Button>(form, "btnMerge").PerformClick();
                     form.Close();
                 }, yes: true);
                 Assert.Contains(messages, m => m.Contains("Both Products are Same!!"));
-                Assert.Contains(messages, m => m.Contains("Succesfully Merged"));
+                Assert.Equal(2, messages.Count(m => m.Contains("Succesfully Merged")));
                 Assert.Equal("SALT 1 KG", items().Single()["ProductName"]);
+                Assert.Equal(categories[1], Convert.ToInt32(ZenbeVia.DB.ExecuteQuery("SELECT ProductCategoryID FROM Master_Products WHERE BranchID = 65").Tables[0].Rows[0][0]));
+                Assert.DoesNotContain(new IxdeNex.Masters.ProductCategory().LoadProductCategory().Tables[0].Rows.Cast<DataRow>(),
+                    r => r["ProductCategoryName"].ToString() == "Salts");
                 Assert.Equal(2, ZenbeVia.DB.ExecuteQuery_SP("Sp_P_T_POS_GetProductBatchSearchDetails", new object[,] { { "@ProductID", before[0]["ProductID"] },
                     { "@BranchID", 65 } }).Tables[0].Rows.Count);
                 ZenbeVia.General.BRANCHID = 1;
