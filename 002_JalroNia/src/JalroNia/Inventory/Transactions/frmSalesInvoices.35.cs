@@ -42,8 +42,9 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Lays out the invoice-number boxes, the item grid and the header panel. Column order in
         /// AddRange sets each column's index, so RequiredColumnIndex 0 is PCode and
-        /// FirstVisibleWritableColumnIndex 1 is BarCode; reordering the list changes which columns
-        /// these name. The Stock and Stock+ buttons share btnStockList_Click and differ only by
+        /// FirstVisibleWritableColumnIndex 1 is BarCode, and the save's checks read 3 as the
+        /// quantity, 4 the rate, 5 the amount and 6 the discount; reordering the list changes
+        /// which columns these name. The Stock and Stock+ buttons share btnStockList_Click and differ only by
         /// Tag. Both payment radios start hidden, with rbCredit checked.
         /// </summary>
         private void InitializeComponentPart5()
@@ -99,19 +100,19 @@ namespace JalroNia.Inventory.Transactions
             this.PCode,
             this.BarCode,
             this.ProductBatchID,
+            this.Qty,
+            this.UnitPrice,
+            this.NetValue,
+            this.Discount,
             this.Product,
             this.ProductID,
             this.Brand,
             this.BrandID,
-            this.Qty,
             this.Unit,
             this.UnitID,
             this.RatePlusTax,
-            this.UnitPrice,
             this.Gross,
             this.DiscPerc,
-            this.Discount,
-            this.NetValue,
             this.Total,
             this.StockDetails,
             this.MBarcode,
@@ -163,7 +164,254 @@ namespace JalroNia.Inventory.Transactions
             this.Memo,
             this.MemoEditor,
             this.UnitDiscount,
-            this.NetConvert});
+            this.NetConvert,
+            this.AmountCol,
+            this.AmountPlus,
+            this.BarcodeID,
+            this.BarCodeNo,
+            this.BarcodeQtyCol,
+            this.Basic_MRP,
+            this.Basic_Rate,
+            this.BasicAmount,
+            this.BasicRate,
+            this.BasicTaxAmount,
+            this.BasicTaxExchRate,
+            this.BasicTaxRate,
+            this.BasicTaxUnitID,
+            this.BatchCol,
+            this.Batch_No,
+            this.BatchCode,
+            this.BatchRef,
+            this.Bill_Barcode,
+            this.BILL_BARCODE_ID,
+            this.BranchCol,
+            this.BranchIDCol,
+            this.CategoryCode,
+            this.cBarcode,
+            this.cBaseAmount,
+            this.cBaseQty,
+            this.cBaseRate,
+            this.cBaseUnit,
+            this.cBatch,
+            this.cBatchID,
+            this.cClosingBalance,
+            this.cConv,
+            this.cConversionDisplay,
+            this.CessPercentage,
+            this.CGST_Perc,
+            this.CGST_Amount,
+            this.Check_QTY,
+            this.Check_Taxd,
+            this.cIP_PAUSE,
+            this.cItem,
+            this.cItemGstPer,
+            this.cItemID,
+            this.clmAttribute,
+            this.clmFlavorID,
+            this.clmFPSID,
+            this.clmMemoText,
+            this.clmProductCode,
+            this.clmQty,
+            this.clmRowNum,
+            this.clmTaxPerc,
+            this.clmVoucherTrackingID,
+            this.cMinRate,
+            this.cMSP,
+            this.colAltProRateWithTax,
+            this.colbarcode,
+            this.colBillQty,
+            this.colCGST,
+            this.colDesc,
+            this.colDiscount1Amt,
+            this.colDiscount1Per,
+            this.colDiscount2Amt,
+            this.colDiscount2Per,
+            this.colExpiryDate,
+            this.colFinalTax,
+            this.colFRate,
+            this.colFree,
+            this.colGrossAmt,
+            this.colHiddenArrangedID,
+            this.colHSNCode,
+            this.colIGST,
+            this.colItemCode,
+            this.colItemID,
+            this.colItemName,
+            this.colJobOrderNo,
+            this.colLotCodeNo,
+            this.colMachineNo,
+            this.colManufactureBatchNo,
+            this.colManufactureDate,
+            this.colNetAmt,
+            this.ColorCol,
+            this.colOrgRate,
+            this.colPartyBatchCode,
+            this.colPrefix,
+            this.colProCost,
+            this.colProductCode,
+            this.colProductID,
+            this.colProMinMRPWithTax,
+            this.colProRateWithTax,
+            this.colQty,
+            this.colRate,
+            this.colSGST,
+            this.colSINo,
+            this.colSlNumber,
+            this.colSpecification,
+            this.colTaxableAmt,
+            this.colTaxID,
+            this.colTaxName,
+            this.colTrackingMID,
+            this.colUnitRate,
+            this.colUOM,
+            this.colUQC,
+            this.CostIncludingTax,
+            this.CostPrice,
+            this.cPRate,
+            this.cProductCode,
+            this.cProductRate,
+            this.cPurchaseRate,
+            this.cSalesMan,
+            this.cUnit,
+            this.cUnitName,
+            this.cVALUE,
+            this.DescriptionCol,
+            this.Dis,
+            this.Dis1,
+            this.DiscAmountCol,
+            this.DiscountApplied,
+            this.DiscountPercentage,
+            this.DiscPercent,
+            this.Employee_Discount,
+            this.ewb1,
+            this.ExchangeRateCol,
+            this.ExpDateCol,
+            this.ExpDaysCol,
+            this.ExpiryDate,
+            this.ExTaxRate,
+            this.fDiscPer,
+            this.fLineTotal,
+            this.Free_Qty,
+            this.fToDiscAmt,
+            this.GDTransDetailIDCol,
+            this.GodownID,
+            this.GodownName,
+            this.Group_sales_Rate,
+            this.HSN_SAC_ID,
+            this.IGST_Perc,
+            this.IGST_Amount,
+            this.InvQtyCol,
+            this.Item_Code,
+            this.ITEM_LONG_DESCRIPTION,
+            this.ItemCode,
+            this.ItemID,
+            this.KFCP,
+            this.ledger_IGST,
+            this.Ledger_RateType,
+            this.Malath,
+            this.MarginPercent,
+            this.MarkupType,
+            this.MemberPrice,
+            this.MfdDateCol,
+            this.Mfg,
+            this.MFG_Date,
+            this.MRPCol,
+            this.MSPCol,
+            this.NetAmountCol,
+            this.NetRate,
+            this.NLA,
+            this.NLa_Qty,
+            this.nProductBatchID,
+            this.nProductID,
+            this.nSlNo,
+            this.nUnitID,
+            this.OrderTransDetailIDCol,
+            this.Packing,
+            this.Packing2,
+            this.PackQty2,
+            this.PCodeStatus,
+            this.PermanentID,
+            this.PPriceCol,
+            this.PRate,
+            this.priceCol,
+            this.PrintBarCodes,
+            this.PROD_DESCN,
+            this.ProductCodeCol,
+            this.ProductID1,
+            this.ProductNameCol,
+            this.prQty,
+            this.PurchaseRate,
+            this.QtyConversion,
+            this.QtyConversion2,
+            this.QuantityCol,
+            this.RateCol,
+            this.RatePlus,
+            this.RateTypeCol,
+            this.ReforderQty,
+            this.RefPrice,
+            this.ReorderLevel,
+            this.Resource_Code,
+            this.RowNumberCol,
+            this.SalesExecutiveID,
+            this.SalesExecutiveName,
+            this.SalesManIDCol,
+            this.SchemeItemType,
+            this.Sec_QTY,
+            this.Sec_sales_rate,
+            this.Sec_StockPosition,
+            this.SENo,
+            this.Serial_No,
+            this.SerialNos,
+            this.SGST_Perc,
+            this.SGST_Amount,
+            this.SI_Amount,
+            this.SI_DiscountAmount,
+            this.SI_DiscountPercentage,
+            this.SI_ProductCode,
+            this.SI_Quantity,
+            this.SI_Rate,
+            this.SNo,
+            this.SpecificationCol,
+            this.SPRate,
+            this.SPriceCol,
+            this.STAFF_NAME,
+            this.StdCost,
+            this.StdMRP,
+            this.Stdsalesprice,
+            this.Stdsalesrate,
+            this.StdTax,
+            this.Stock_Location,
+            this.StockPosition,
+            this.StockQty,
+            this.StockRate,
+            this.StockUnitID,
+            this.StockUnitName,
+            this.StockUpdation,
+            this.t_Inventory_Code,
+            this.t_Inventory_Inv_cod,
+            this.Tax,
+            this.TaxableAmount,
+            this.TAXAmount,
+            this.Taxd,
+            this.TaxPercent,
+            this.ToDiscAmt,
+            this.UIQtyCol,
+            this.Unit_Rate,
+            this.Unit2,
+            this.Unit2BarcodeCol,
+            this.UnitNameCol,
+            this.UnitQtyCol,
+            this.VatPercentageCol,
+            this.VehicleSerialNo,
+            this.VendorProductID,
+            this.Warehouse,
+            this.WAREHOUSE_ID,
+            this.WarehouseNameCol,
+            this.WarrantyTerms,
+            this.WCost,
+            this.Weight,
+            this.Weight_QTY,
+            this.WIght_Price});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -703,6 +951,500 @@ namespace JalroNia.Inventory.Transactions
             this.NetConvert.Name = "NetConvert";
             this.NetConvert.ReadOnly = true;
             this.NetConvert.Visible = false;
+            this.AmountCol.HeaderText = "Amount";
+            this.AmountCol.Name = "Amount";
+            this.AmountPlus.HeaderText = "Amount+";
+            this.AmountPlus.Name = "Amount+";
+            this.BarcodeID.HeaderText = "BarcodeID";
+            this.BarcodeID.Name = "BarcodeID";
+            this.BarCodeNo.HeaderText = "BarCodeNo";
+            this.BarCodeNo.Name = "BarCodeNo";
+            this.BarcodeQtyCol.HeaderText = "BarcodeQty";
+            this.BarcodeQtyCol.Name = "BarcodeQty";
+            this.Basic_MRP.HeaderText = "Basic_MRP";
+            this.Basic_MRP.Name = "Basic_MRP";
+            this.Basic_Rate.HeaderText = "Basic_Rate";
+            this.Basic_Rate.Name = "Basic_Rate";
+            this.BasicAmount.HeaderText = "BasicAmount";
+            this.BasicAmount.Name = "BasicAmount";
+            this.BasicRate.HeaderText = "BasicRate";
+            this.BasicRate.Name = "BasicRate";
+            this.BasicTaxAmount.HeaderText = "BasicTaxAmount";
+            this.BasicTaxAmount.Name = "BasicTaxAmount";
+            this.BasicTaxExchRate.HeaderText = "BasicTaxExchRate";
+            this.BasicTaxExchRate.Name = "BasicTaxExchRate";
+            this.BasicTaxRate.HeaderText = "BasicTaxRate";
+            this.BasicTaxRate.Name = "BasicTaxRate";
+            this.BasicTaxUnitID.HeaderText = "BasicTaxUnitID";
+            this.BasicTaxUnitID.Name = "BasicTaxUnitID";
+            this.BatchCol.HeaderText = "Batch";
+            this.BatchCol.Name = "Batch";
+            this.Batch_No.HeaderText = "Batch No";
+            this.Batch_No.Name = "Batch No";
+            this.BatchCode.HeaderText = "BatchCode";
+            this.BatchCode.Name = "BatchCode";
+            this.BatchRef.HeaderText = "BatchRef";
+            this.BatchRef.Name = "BatchRef";
+            this.Bill_Barcode.HeaderText = "Bill Barcode";
+            this.Bill_Barcode.Name = "Bill Barcode";
+            this.BILL_BARCODE_ID.HeaderText = "BILL_BARCODE_ID";
+            this.BILL_BARCODE_ID.Name = "BILL_BARCODE_ID";
+            this.BranchCol.HeaderText = "Branch";
+            this.BranchCol.Name = "Branch";
+            this.BranchIDCol.HeaderText = "BranchID";
+            this.BranchIDCol.Name = "BranchID";
+            this.CategoryCode.HeaderText = "CategoryCode";
+            this.CategoryCode.Name = "CategoryCode";
+            this.cBarcode.HeaderText = "cBarcode";
+            this.cBarcode.Name = "cBarcode";
+            this.cBaseAmount.HeaderText = "cBaseAmount";
+            this.cBaseAmount.Name = "cBaseAmount";
+            this.cBaseQty.HeaderText = "cBaseQty";
+            this.cBaseQty.Name = "cBaseQty";
+            this.cBaseRate.HeaderText = "cBaseRate";
+            this.cBaseRate.Name = "cBaseRate";
+            this.cBaseUnit.HeaderText = "cBaseUnit";
+            this.cBaseUnit.Name = "cBaseUnit";
+            this.cBatch.HeaderText = "cBatch";
+            this.cBatch.Name = "cBatch";
+            this.cBatchID.HeaderText = "cBatchID";
+            this.cBatchID.Name = "cBatchID";
+            this.cClosingBalance.HeaderText = "cClosingBalance";
+            this.cClosingBalance.Name = "cClosingBalance";
+            this.cConv.HeaderText = "cConv";
+            this.cConv.Name = "cConv";
+            this.cConversionDisplay.HeaderText = "cConversionDisplay";
+            this.cConversionDisplay.Name = "cConversionDisplay";
+            this.CessPercentage.HeaderText = "CessPercentage";
+            this.CessPercentage.Name = "CessPercentage";
+            this.CGST_Perc.HeaderText = "CGST %";
+            this.CGST_Perc.Name = "CGST %";
+            this.CGST_Amount.HeaderText = "CGST Amount";
+            this.CGST_Amount.Name = "CGST Amount";
+            this.Check_QTY.HeaderText = "Check_QTY";
+            this.Check_QTY.Name = "Check_QTY";
+            this.Check_Taxd.HeaderText = "Check_Taxd";
+            this.Check_Taxd.Name = "Check_Taxd";
+            this.cIP_PAUSE.HeaderText = "cIP_PAUSE";
+            this.cIP_PAUSE.Name = "cIP_PAUSE";
+            this.cItem.HeaderText = "cItem";
+            this.cItem.Name = "cItem";
+            this.cItemGstPer.HeaderText = "cItemGstPer";
+            this.cItemGstPer.Name = "cItemGstPer";
+            this.cItemID.HeaderText = "cItemId";
+            this.cItemID.Name = "cItemId";
+            this.clmAttribute.HeaderText = "clmAttribute";
+            this.clmAttribute.Name = "clmAttribute";
+            this.clmFlavorID.HeaderText = "clmFlavorID";
+            this.clmFlavorID.Name = "clmFlavorID";
+            this.clmFPSID.HeaderText = "clmFPSID";
+            this.clmFPSID.Name = "clmFPSID";
+            this.clmMemoText.HeaderText = "clmMemoText";
+            this.clmMemoText.Name = "clmMemoText";
+            this.clmProductCode.HeaderText = "clmProductCode";
+            this.clmProductCode.Name = "clmProductCode";
+            this.clmQty.HeaderText = "clmQty";
+            this.clmQty.Name = "clmQty";
+            this.clmRowNum.HeaderText = "clmRowNum";
+            this.clmRowNum.Name = "clmRowNum";
+            this.clmTaxPerc.HeaderText = "clmTaxPerc";
+            this.clmTaxPerc.Name = "clmTaxPerc";
+            this.clmVoucherTrackingID.HeaderText = "clmVoucherTrackingID";
+            this.clmVoucherTrackingID.Name = "clmVoucherTrackingID";
+            this.cMinRate.HeaderText = "cMinRate";
+            this.cMinRate.Name = "cMinRate";
+            this.cMSP.HeaderText = "cMSP";
+            this.cMSP.Name = "cMSP";
+            this.colAltProRateWithTax.HeaderText = "colAltProRateWithTax";
+            this.colAltProRateWithTax.Name = "colAltProRateWithTax";
+            this.colbarcode.HeaderText = "colbarcode";
+            this.colbarcode.Name = "colbarcode";
+            this.colBillQty.HeaderText = "colBillQty";
+            this.colBillQty.Name = "colBillQty";
+            this.colCGST.HeaderText = "colCGST";
+            this.colCGST.Name = "colCGST";
+            this.colDesc.HeaderText = "colDesc";
+            this.colDesc.Name = "colDesc";
+            this.colDiscount1Amt.HeaderText = "colDiscount1Amt";
+            this.colDiscount1Amt.Name = "colDiscount1Amt";
+            this.colDiscount1Per.HeaderText = "colDiscount1Per";
+            this.colDiscount1Per.Name = "colDiscount1Per";
+            this.colDiscount2Amt.HeaderText = "colDiscount2Amt";
+            this.colDiscount2Amt.Name = "colDiscount2Amt";
+            this.colDiscount2Per.HeaderText = "colDiscount2Per";
+            this.colDiscount2Per.Name = "colDiscount2Per";
+            this.colExpiryDate.HeaderText = "colExpiryDate";
+            this.colExpiryDate.Name = "colExpiryDate";
+            this.colFinalTax.HeaderText = "colFinalTax";
+            this.colFinalTax.Name = "colFinalTax";
+            this.colFRate.HeaderText = "colFRate";
+            this.colFRate.Name = "colFRate";
+            this.colFree.HeaderText = "colFree";
+            this.colFree.Name = "colFree";
+            this.colGrossAmt.HeaderText = "colGrossAmt";
+            this.colGrossAmt.Name = "colGrossAmt";
+            this.colHiddenArrangedID.HeaderText = "colHiddenArrangedID";
+            this.colHiddenArrangedID.Name = "colHiddenArrangedID";
+            this.colHSNCode.HeaderText = "colHSNCode";
+            this.colHSNCode.Name = "colHSNCode";
+            this.colIGST.HeaderText = "colIGST";
+            this.colIGST.Name = "colIGST";
+            this.colItemCode.HeaderText = "colItemCode";
+            this.colItemCode.Name = "colItemCode";
+            this.colItemID.HeaderText = "colItemID";
+            this.colItemID.Name = "colItemID";
+            this.colItemName.HeaderText = "colItemName";
+            this.colItemName.Name = "colItemName";
+            this.colJobOrderNo.HeaderText = "colJobOrderNo";
+            this.colJobOrderNo.Name = "colJobOrderNo";
+            this.colLotCodeNo.HeaderText = "colLotCodeNo";
+            this.colLotCodeNo.Name = "colLotCodeNo";
+            this.colMachineNo.HeaderText = "colMachineNo";
+            this.colMachineNo.Name = "colMachineNo";
+            this.colManufactureBatchNo.HeaderText = "colManufactureBatchNo";
+            this.colManufactureBatchNo.Name = "colManufactureBatchNo";
+            this.colManufactureDate.HeaderText = "colManufactureDate";
+            this.colManufactureDate.Name = "colManufactureDate";
+            this.colNetAmt.HeaderText = "colNetAmt";
+            this.colNetAmt.Name = "colNetAmt";
+            this.ColorCol.HeaderText = "Color";
+            this.ColorCol.Name = "Color";
+            this.colOrgRate.HeaderText = "colOrgRate";
+            this.colOrgRate.Name = "colOrgRate";
+            this.colPartyBatchCode.HeaderText = "colPartyBatchCode";
+            this.colPartyBatchCode.Name = "colPartyBatchCode";
+            this.colPrefix.HeaderText = "colPrefix";
+            this.colPrefix.Name = "colPrefix";
+            this.colProCost.HeaderText = "colProCost";
+            this.colProCost.Name = "colProCost";
+            this.colProductCode.HeaderText = "colProductCode";
+            this.colProductCode.Name = "colProductCode";
+            this.colProductID.HeaderText = "colProductID";
+            this.colProductID.Name = "colProductID";
+            this.colProMinMRPWithTax.HeaderText = "colProMinMRPWithTax";
+            this.colProMinMRPWithTax.Name = "colProMinMRPWithTax";
+            this.colProRateWithTax.HeaderText = "colProRateWithTax";
+            this.colProRateWithTax.Name = "colProRateWithTax";
+            this.colQty.HeaderText = "colQty";
+            this.colQty.Name = "colQty";
+            this.colRate.HeaderText = "colRate";
+            this.colRate.Name = "colRate";
+            this.colSGST.HeaderText = "colSGST";
+            this.colSGST.Name = "colSGST";
+            this.colSINo.HeaderText = "colSINo";
+            this.colSINo.Name = "colSINo";
+            this.colSlNumber.HeaderText = "colSlNumber";
+            this.colSlNumber.Name = "colSlNumber";
+            this.colSpecification.HeaderText = "colSpecification";
+            this.colSpecification.Name = "colSpecification";
+            this.colTaxableAmt.HeaderText = "colTaxableAmt";
+            this.colTaxableAmt.Name = "colTaxableAmt";
+            this.colTaxID.HeaderText = "colTaxID";
+            this.colTaxID.Name = "colTaxID";
+            this.colTaxName.HeaderText = "colTaxName";
+            this.colTaxName.Name = "colTaxName";
+            this.colTrackingMID.HeaderText = "colTrackingMID";
+            this.colTrackingMID.Name = "colTrackingMID";
+            this.colUnitRate.HeaderText = "colUnitRate";
+            this.colUnitRate.Name = "colUnitRate";
+            this.colUOM.HeaderText = "colUOM";
+            this.colUOM.Name = "colUOM";
+            this.colUQC.HeaderText = "colUQC";
+            this.colUQC.Name = "colUQC";
+            this.CostIncludingTax.HeaderText = "CostIncludingTax";
+            this.CostIncludingTax.Name = "CostIncludingTax";
+            this.CostPrice.HeaderText = "CostPrice";
+            this.CostPrice.Name = "CostPrice";
+            this.cPRate.HeaderText = "cPRate";
+            this.cPRate.Name = "cPRate";
+            this.cProductCode.HeaderText = "cProductCode";
+            this.cProductCode.Name = "cProductCode";
+            this.cProductRate.HeaderText = "cProductRate";
+            this.cProductRate.Name = "cProductRate";
+            this.cPurchaseRate.HeaderText = "cPurchaseRate";
+            this.cPurchaseRate.Name = "cPurchaseRate";
+            this.cSalesMan.HeaderText = "cSalesMan";
+            this.cSalesMan.Name = "cSalesMan";
+            this.cUnit.HeaderText = "cUnit";
+            this.cUnit.Name = "cUnit";
+            this.cUnitName.HeaderText = "cUnitName";
+            this.cUnitName.Name = "cUnitName";
+            this.cVALUE.HeaderText = "cVALUE";
+            this.cVALUE.Name = "cVALUE";
+            this.DescriptionCol.HeaderText = "Description";
+            this.DescriptionCol.Name = "Description";
+            this.Dis.HeaderText = "Dis";
+            this.Dis.Name = "Dis";
+            this.Dis1.HeaderText = "Dis1";
+            this.Dis1.Name = "Dis1";
+            this.DiscAmountCol.HeaderText = "DiscAmount";
+            this.DiscAmountCol.Name = "DiscAmount";
+            this.DiscountApplied.HeaderText = "DiscountApplied";
+            this.DiscountApplied.Name = "DiscountApplied";
+            this.DiscountPercentage.HeaderText = "DiscountPercentage";
+            this.DiscountPercentage.Name = "DiscountPercentage";
+            this.DiscPercent.HeaderText = "DiscPercent";
+            this.DiscPercent.Name = "DiscPercent";
+            this.Employee_Discount.HeaderText = "Employee_Discount";
+            this.Employee_Discount.Name = "Employee_Discount";
+            this.ewb1.HeaderText = "ewb1";
+            this.ewb1.Name = "ewb1";
+            this.ExchangeRateCol.HeaderText = "ExchangeRate";
+            this.ExchangeRateCol.Name = "ExchangeRate";
+            this.ExpDateCol.HeaderText = "ExpDate";
+            this.ExpDateCol.Name = "ExpDate";
+            this.ExpDaysCol.HeaderText = "ExpDays";
+            this.ExpDaysCol.Name = "ExpDays";
+            this.ExpiryDate.HeaderText = "ExpiryDate";
+            this.ExpiryDate.Name = "ExpiryDate";
+            this.ExTaxRate.HeaderText = "ExTaxRate";
+            this.ExTaxRate.Name = "ExTaxRate";
+            this.fDiscPer.HeaderText = "fDiscPer";
+            this.fDiscPer.Name = "fDiscPer";
+            this.fLineTotal.HeaderText = "fLineTotal";
+            this.fLineTotal.Name = "fLineTotal";
+            this.Free_Qty.HeaderText = "Free Qty";
+            this.Free_Qty.Name = "Free Qty";
+            this.fToDiscAmt.HeaderText = "fToDiscAmt";
+            this.fToDiscAmt.Name = "fToDiscAmt";
+            this.GDTransDetailIDCol.HeaderText = "GDTransDetailID";
+            this.GDTransDetailIDCol.Name = "GDTransDetailID";
+            this.GodownID.HeaderText = "GodownID";
+            this.GodownID.Name = "GodownID";
+            this.GodownName.HeaderText = "GodownName";
+            this.GodownName.Name = "GodownName";
+            this.Group_sales_Rate.HeaderText = "Group_sales_Rate";
+            this.Group_sales_Rate.Name = "Group_sales_Rate";
+            this.HSN_SAC_ID.HeaderText = "HSN_SAC_ID";
+            this.HSN_SAC_ID.Name = "HSN_SAC_ID";
+            this.IGST_Perc.HeaderText = "IGST %";
+            this.IGST_Perc.Name = "IGST %";
+            this.IGST_Amount.HeaderText = "IGST Amount";
+            this.IGST_Amount.Name = "IGST Amount";
+            this.InvQtyCol.HeaderText = "InvQty";
+            this.InvQtyCol.Name = "InvQty";
+            this.Item_Code.HeaderText = "Item Code";
+            this.Item_Code.Name = "Item Code";
+            this.ITEM_LONG_DESCRIPTION.HeaderText = "ITEM_LONG_DESCRIPTION";
+            this.ITEM_LONG_DESCRIPTION.Name = "ITEM_LONG_DESCRIPTION";
+            this.ItemCode.HeaderText = "ItemCode";
+            this.ItemCode.Name = "ItemCode";
+            this.ItemID.HeaderText = "ItemID";
+            this.ItemID.Name = "ItemID";
+            this.KFCP.HeaderText = "KFCP";
+            this.KFCP.Name = "KFCP";
+            this.ledger_IGST.HeaderText = "ledger_IGST";
+            this.ledger_IGST.Name = "ledger_IGST";
+            this.Ledger_RateType.HeaderText = "Ledger_RateType";
+            this.Ledger_RateType.Name = "Ledger_RateType";
+            this.Malath.HeaderText = "Malath";
+            this.Malath.Name = "Malath";
+            this.MarginPercent.HeaderText = "MarginPercent";
+            this.MarginPercent.Name = "MarginPercent";
+            this.MarkupType.HeaderText = "MarkupType";
+            this.MarkupType.Name = "MarkupType";
+            this.MemberPrice.HeaderText = "MemberPrice";
+            this.MemberPrice.Name = "MemberPrice";
+            this.MfdDateCol.HeaderText = "MfdDate";
+            this.MfdDateCol.Name = "MfdDate";
+            this.Mfg.HeaderText = "Mfg";
+            this.Mfg.Name = "Mfg";
+            this.MFG_Date.HeaderText = "MFG_Date";
+            this.MFG_Date.Name = "MFG_Date";
+            this.MRPCol.HeaderText = "MRP";
+            this.MRPCol.Name = "MRP";
+            this.MSPCol.HeaderText = "MSP";
+            this.MSPCol.Name = "MSP";
+            this.NetAmountCol.HeaderText = "NetAmount";
+            this.NetAmountCol.Name = "NetAmount";
+            this.NetRate.HeaderText = "NetRate";
+            this.NetRate.Name = "NetRate";
+            this.NLA.HeaderText = "NLA";
+            this.NLA.Name = "NLA";
+            this.NLa_Qty.HeaderText = "NLa_Qty";
+            this.NLa_Qty.Name = "NLa_Qty";
+            this.nProductBatchID.HeaderText = "nProductBatchID";
+            this.nProductBatchID.Name = "nProductBatchID";
+            this.nProductID.HeaderText = "nProductID";
+            this.nProductID.Name = "nProductID";
+            this.nSlNo.HeaderText = "nSlNo";
+            this.nSlNo.Name = "nSlNo";
+            this.nUnitID.HeaderText = "nUnitID";
+            this.nUnitID.Name = "nUnitID";
+            this.OrderTransDetailIDCol.HeaderText = "OrderTransDetailID";
+            this.OrderTransDetailIDCol.Name = "OrderTransDetailID";
+            this.Packing.HeaderText = "Packing";
+            this.Packing.Name = "Packing";
+            this.Packing2.HeaderText = "Packing2";
+            this.Packing2.Name = "Packing2";
+            this.PackQty2.HeaderText = "PackQty2";
+            this.PackQty2.Name = "PackQty2";
+            this.PCodeStatus.HeaderText = "PCodeStatus";
+            this.PCodeStatus.Name = "PCodeStatus";
+            this.PermanentID.HeaderText = "PermanentID";
+            this.PermanentID.Name = "PermanentID";
+            this.PPriceCol.HeaderText = "PPrice";
+            this.PPriceCol.Name = "PPrice";
+            this.PRate.HeaderText = "PRate";
+            this.PRate.Name = "PRate";
+            this.priceCol.HeaderText = "price";
+            this.priceCol.Name = "price";
+            this.PrintBarCodes.HeaderText = "PrintBarCodes";
+            this.PrintBarCodes.Name = "PrintBarCodes";
+            this.PROD_DESCN.HeaderText = "PROD_DESCN";
+            this.PROD_DESCN.Name = "PROD_DESCN";
+            this.ProductCodeCol.HeaderText = "ProductCode";
+            this.ProductCodeCol.Name = "ProductCode";
+            this.ProductID1.HeaderText = "ProductID1";
+            this.ProductID1.Name = "ProductID1";
+            this.ProductNameCol.HeaderText = "ProductName";
+            this.ProductNameCol.Name = "ProductName";
+            this.prQty.HeaderText = "prQty";
+            this.prQty.Name = "prQty";
+            this.PurchaseRate.HeaderText = "PurchaseRate";
+            this.PurchaseRate.Name = "PurchaseRate";
+            this.QtyConversion.HeaderText = "QtyConversion";
+            this.QtyConversion.Name = "QtyConversion";
+            this.QtyConversion2.HeaderText = "QtyConversion2";
+            this.QtyConversion2.Name = "QtyConversion2";
+            this.QuantityCol.HeaderText = "Quantity";
+            this.QuantityCol.Name = "Quantity";
+            this.RateCol.HeaderText = "Rate";
+            this.RateCol.Name = "Rate";
+            this.RatePlus.HeaderText = "Rate+";
+            this.RatePlus.Name = "Rate+";
+            this.RateTypeCol.HeaderText = "RateType";
+            this.RateTypeCol.Name = "RateType";
+            this.ReforderQty.HeaderText = "ReforderQty";
+            this.ReforderQty.Name = "ReforderQty";
+            this.RefPrice.HeaderText = "RefPrice";
+            this.RefPrice.Name = "RefPrice";
+            this.ReorderLevel.HeaderText = "ReorderLevel";
+            this.ReorderLevel.Name = "ReorderLevel";
+            this.Resource_Code.HeaderText = "Resource Code";
+            this.Resource_Code.Name = "Resource Code";
+            this.RowNumberCol.HeaderText = "RowNumber";
+            this.RowNumberCol.Name = "RowNumber";
+            this.SalesExecutiveID.HeaderText = "SalesExecutiveID";
+            this.SalesExecutiveID.Name = "SalesExecutiveID";
+            this.SalesExecutiveName.HeaderText = "SalesExecutiveName";
+            this.SalesExecutiveName.Name = "SalesExecutiveName";
+            this.SalesManIDCol.HeaderText = "SalesManID";
+            this.SalesManIDCol.Name = "SalesManID";
+            this.SchemeItemType.HeaderText = "SchemeItemType";
+            this.SchemeItemType.Name = "SchemeItemType";
+            this.Sec_QTY.HeaderText = "Sec_QTY";
+            this.Sec_QTY.Name = "Sec_QTY";
+            this.Sec_sales_rate.HeaderText = "Sec_sales_rate";
+            this.Sec_sales_rate.Name = "Sec_sales_rate";
+            this.Sec_StockPosition.HeaderText = "Sec_StockPosition";
+            this.Sec_StockPosition.Name = "Sec_StockPosition";
+            this.SENo.HeaderText = "SENo";
+            this.SENo.Name = "SENo";
+            this.Serial_No.HeaderText = "Serial No";
+            this.Serial_No.Name = "Serial No";
+            this.SerialNos.HeaderText = "SerialNos";
+            this.SerialNos.Name = "SerialNos";
+            this.SGST_Perc.HeaderText = "SGST %";
+            this.SGST_Perc.Name = "SGST %";
+            this.SGST_Amount.HeaderText = "SGST Amount";
+            this.SGST_Amount.Name = "SGST Amount";
+            this.SI_Amount.HeaderText = "SI_Amount";
+            this.SI_Amount.Name = "SI_Amount";
+            this.SI_DiscountAmount.HeaderText = "SI_DiscountAmount";
+            this.SI_DiscountAmount.Name = "SI_DiscountAmount";
+            this.SI_DiscountPercentage.HeaderText = "SI_DiscountPercentage";
+            this.SI_DiscountPercentage.Name = "SI_DiscountPercentage";
+            this.SI_ProductCode.HeaderText = "SI_ProductCode";
+            this.SI_ProductCode.Name = "SI_ProductCode";
+            this.SI_Quantity.HeaderText = "SI_Quantity";
+            this.SI_Quantity.Name = "SI_Quantity";
+            this.SI_Rate.HeaderText = "SI_Rate";
+            this.SI_Rate.Name = "SI_Rate";
+            this.SNo.HeaderText = "SNo";
+            this.SNo.Name = "SNo";
+            this.SpecificationCol.HeaderText = "Specification";
+            this.SpecificationCol.Name = "Specification";
+            this.SPRate.HeaderText = "SPRate";
+            this.SPRate.Name = "SPRate";
+            this.SPriceCol.HeaderText = "SPrice";
+            this.SPriceCol.Name = "SPrice";
+            this.STAFF_NAME.HeaderText = "STAFF NAME";
+            this.STAFF_NAME.Name = "STAFF NAME";
+            this.StdCost.HeaderText = "StdCost";
+            this.StdCost.Name = "StdCost";
+            this.StdMRP.HeaderText = "StdMRP";
+            this.StdMRP.Name = "StdMRP";
+            this.Stdsalesprice.HeaderText = "Stdsalesprice";
+            this.Stdsalesprice.Name = "Stdsalesprice";
+            this.Stdsalesrate.HeaderText = "Stdsalesrate";
+            this.Stdsalesrate.Name = "Stdsalesrate";
+            this.StdTax.HeaderText = "StdTax";
+            this.StdTax.Name = "StdTax";
+            this.Stock_Location.HeaderText = "Stock Location";
+            this.Stock_Location.Name = "Stock Location";
+            this.StockPosition.HeaderText = "StockPosition";
+            this.StockPosition.Name = "StockPosition";
+            this.StockQty.HeaderText = "StockQty";
+            this.StockQty.Name = "StockQty";
+            this.StockRate.HeaderText = "StockRate";
+            this.StockRate.Name = "StockRate";
+            this.StockUnitID.HeaderText = "StockUnitID";
+            this.StockUnitID.Name = "StockUnitID";
+            this.StockUnitName.HeaderText = "StockUnitName";
+            this.StockUnitName.Name = "StockUnitName";
+            this.StockUpdation.HeaderText = "StockUpdation";
+            this.StockUpdation.Name = "StockUpdation";
+            this.t_Inventory_Code.HeaderText = "t_Inventory.Code";
+            this.t_Inventory_Code.Name = "t_Inventory.Code";
+            this.t_Inventory_Inv_cod.HeaderText = "t_Inventory.Inv_cod";
+            this.t_Inventory_Inv_cod.Name = "t_Inventory.Inv_cod";
+            this.Tax.HeaderText = "Tax";
+            this.Tax.Name = "Tax";
+            this.TaxableAmount.HeaderText = "TaxableAmount";
+            this.TaxableAmount.Name = "TaxableAmount";
+            this.TAXAmount.HeaderText = "TaxAmount";
+            this.TAXAmount.Name = "TaxAmount";
+            this.Taxd.HeaderText = "Taxd";
+            this.Taxd.Name = "Taxd";
+            this.TaxPercent.HeaderText = "TaxPercent";
+            this.TaxPercent.Name = "TaxPercent";
+            this.ToDiscAmt.HeaderText = "ToDiscAmt";
+            this.ToDiscAmt.Name = "ToDiscAmt";
+            this.UIQtyCol.HeaderText = "UIQty";
+            this.UIQtyCol.Name = "UIQty";
+            this.Unit_Rate.HeaderText = "Unit Rate";
+            this.Unit_Rate.Name = "Unit Rate";
+            this.Unit2.HeaderText = "Unit2";
+            this.Unit2.Name = "Unit2";
+            this.Unit2BarcodeCol.HeaderText = "Unit2Barcode";
+            this.Unit2BarcodeCol.Name = "Unit2Barcode";
+            this.UnitNameCol.HeaderText = "UnitName";
+            this.UnitNameCol.Name = "UnitName";
+            this.UnitQtyCol.HeaderText = "UnitQty";
+            this.UnitQtyCol.Name = "UnitQty";
+            this.VatPercentageCol.HeaderText = "VatPercentage";
+            this.VatPercentageCol.Name = "VatPercentage";
+            this.VehicleSerialNo.HeaderText = "VehicleSerialNo";
+            this.VehicleSerialNo.Name = "VehicleSerialNo";
+            this.VendorProductID.HeaderText = "VendorProductID";
+            this.VendorProductID.Name = "VendorProductID";
+            this.Warehouse.HeaderText = "Warehouse";
+            this.Warehouse.Name = "Warehouse";
+            this.WAREHOUSE_ID.HeaderText = "WAREHOUSE_ID";
+            this.WAREHOUSE_ID.Name = "WAREHOUSE_ID";
+            this.WarehouseNameCol.HeaderText = "WarehouseName";
+            this.WarehouseNameCol.Name = "WarehouseName";
+            this.WarrantyTerms.HeaderText = "WarrantyTerms";
+            this.WarrantyTerms.Name = "WarrantyTerms";
+            this.WCost.HeaderText = "WCost";
+            this.WCost.Name = "WCost";
+            this.Weight.HeaderText = "Weight";
+            this.Weight.Name = "Weight";
+            this.Weight_QTY.HeaderText = "Weight_QTY";
+            this.Weight_QTY.Name = "Weight_QTY";
+            this.WIght_Price.HeaderText = "WIght_Price";
+            this.WIght_Price.Name = "WIght_Price";
             //
             // txtVrNumber
             //

@@ -453,7 +453,13 @@ namespace JalroNia.Inventory.Transactions
             this.CardTypeID,
             this.bankAmount,
             this.CardType,
-            this.remove2});
+            this.remove2,
+            this.AccountName,
+            this.AmountCol2,
+            this.BAccountID,
+            this.Mode,
+            this.ReferenceNo,
+            this.SettlementType});
             this.dgvBankcard.ControlCode = null;
             this.dgvBankcard.CustomeErrorText = "";
             dataGridViewCellStyle15.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -502,6 +508,18 @@ namespace JalroNia.Inventory.Transactions
             this.remove2.Name = "remove2";
             this.remove2.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.remove2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.AccountName.HeaderText = "AccountName";
+            this.AccountName.Name = "AccountName";
+            this.AmountCol2.HeaderText = "Amount";
+            this.AmountCol2.Name = "Amount";
+            this.BAccountID.HeaderText = "BAccountID";
+            this.BAccountID.Name = "BAccountID";
+            this.Mode.HeaderText = "Mode";
+            this.Mode.Name = "Mode";
+            this.ReferenceNo.HeaderText = "ReferenceNo";
+            this.ReferenceNo.Name = "ReferenceNo";
+            this.SettlementType.HeaderText = "SettlementType";
+            this.SettlementType.Name = "SettlementType";
             this.dgvUPI.AllowUserToAddRows = false;
             dataGridViewCellStyle17.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(228)))), ((int)(((byte)(228)))), ((int)(((byte)(228)))));
             this.dgvUPI.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle17;
@@ -520,7 +538,13 @@ namespace JalroNia.Inventory.Transactions
             this.UPITypeID,
             this.Amount2,
             this.UPItype,
-            this.remove});
+            this.remove,
+            this.UPIAccountID,
+            this.UPIAccountName,
+            this.UPIAmount,
+            this.UPIMode,
+            this.UPIReferenceNo,
+            this.UPISettlementType});
             this.dgvUPI.ControlCode = null;
             this.dgvUPI.CustomeErrorText = "";
             dataGridViewCellStyle19.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -569,6 +593,18 @@ namespace JalroNia.Inventory.Transactions
             this.remove.Name = "remove";
             this.remove.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.remove.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.UPIAccountID.HeaderText = "UPIAccountID";
+            this.UPIAccountID.Name = "UPIAccountID";
+            this.UPIAccountName.HeaderText = "UPIAccountName";
+            this.UPIAccountName.Name = "UPIAccountName";
+            this.UPIAmount.HeaderText = "UPIAmount";
+            this.UPIAmount.Name = "UPIAmount";
+            this.UPIMode.HeaderText = "UPIMode";
+            this.UPIMode.Name = "UPIMode";
+            this.UPIReferenceNo.HeaderText = "UPIReferenceNo";
+            this.UPIReferenceNo.Name = "UPIReferenceNo";
+            this.UPISettlementType.HeaderText = "UPISettlementType";
+            this.UPISettlementType.Name = "UPISettlementType";
             this.chkTemporaryVATNumber.AutoFoucsToNextControl = true;
             this.chkTemporaryVATNumber.AutoSize = true;
             this.chkTemporaryVATNumber.ControlCode = null;

@@ -13,6 +13,13 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.dgvWarehouseStock);
             this.Controls.Add(this.pnlPrivilage);
             this.Controls.Add(this.pnlLoadVoucher);
+            this.Controls.Add(this.dgvInventory);
+            this.Controls.Add(this.pnlBatchUnitDetails);
+            this.Controls.Add(this.pnlCashCredit);
+            this.Controls.Add(this.chkVouhcerPrefixNo);
+            this.Controls.Add(this.pnlProductInfo);
+            this.Controls.Add(this.button1);
+            this.Controls.Add(this.updnGridScroll);
             this.Controls.Add(this.btnHide);
             this.Controls.Add(this.btnLoadDeliveryQuot);
             this.Controls.Add(this.txtDeliveryQuotePref);
@@ -28,6 +35,14 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.lblPosted);
             this.Controls.Add(this.tsButtons);
             this.Controls.Add(this.upDownButton1);
+            this.Controls.Add(this.txtVrPrefix);
+            this.Controls.Add(this.txtVrNumber);
+            this.Controls.Add(this.pnlMasters);
+            this.Controls.Add(this.pnlProductBatches);
+            this.Controls.Add(this.pnlAmountSummary);
+            this.Controls.Add(this.pnlSearch);
+            this.Controls.Add(this.pnlSettings);
+            this.Controls.Add(this.pnlMore);
             this.Controls.Add(this.pnlloadSalesRT);
             this.Controls.Add(this.btncloseSr);
             this.Controls.Add(this.cmbPrefix);

@@ -326,7 +326,8 @@ namespace ZenbeVia.Windows.Forms
         }
         public void AddUserEntryColumns(String ColumnName)
         {
-            AddUserEntryColumns(Columns[ColumnName].Index);
+            // The name is matched regardless of case, as .NET's column lookup matches it (Mono's matches case).
+            AddUserEntryColumns(Columns.Cast<DataGridViewColumn>().First(c => string.Equals(c.Name, ColumnName, StringComparison.OrdinalIgnoreCase)).Index);
         }
         /// <summary>
         /// The result is true when the current column is registered as a user entry column or an
