@@ -79,6 +79,7 @@ namespace JalroNia.Dashboard
             this.dgvSummary2.GridViewCode = null;
             this.dgvSummary2.LastKey = System.Windows.Forms.Keys.None;
             this.dgvSummary2.Location = new System.Drawing.Point(487, 114);
+            this.dgvSummary2.AllowUserToAddRows = false;
             this.dgvSummary2.Name = "dgvSummary2";
             this.dgvSummary2.RequiredColumnIndex = 0;
             this.dgvSummary2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -99,6 +100,7 @@ namespace JalroNia.Dashboard
             this.dgvSummary1.GridViewCode = null;
             this.dgvSummary1.LastKey = System.Windows.Forms.Keys.None;
             this.dgvSummary1.Location = new System.Drawing.Point(9, 114);
+            this.dgvSummary1.AllowUserToAddRows = false;
             this.dgvSummary1.Name = "dgvSummary1";
             this.dgvSummary1.RequiredColumnIndex = 0;
             this.dgvSummary1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;

@@ -148,8 +148,8 @@ namespace JalroNia.Dashboard
 
         private void frmDashboardItemWiseReport_Load(object sender, EventArgs e)
         {
-            cbBranch1.RefreshBranch(2);
-            cbBranch2.RefreshBranch(2);
+            cbBranch1.RefreshBranch(ZenbeVia.General.COMPANYID);
+            cbBranch2.RefreshBranch(ZenbeVia.General.COMPANYID);
         }
 
         private void frmDashboardItemWiseReport_Resize(object sender, EventArgs e)

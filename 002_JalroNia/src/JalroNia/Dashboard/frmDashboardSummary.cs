@@ -269,8 +269,8 @@ namespace JalroNia.Dashboard
         /// </summary>
         private void frmDashboardSummary_Load(object sender, EventArgs e)
         {
-            cbBranch1.RefreshBranch(2);
-            cbBranch2.RefreshBranch(2);
+            cbBranch1.RefreshBranch(ZenbeVia.General.COMPANYID);
+            cbBranch2.RefreshBranch(ZenbeVia.General.COMPANYID);
         }
 
         private void dgvSummary1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -392,6 +392,7 @@ namespace JalroNia.Dashboard
             this.dgvSummary1.GridViewCode = null;
             this.dgvSummary1.LastKey = Keys.None;
             this.dgvSummary1.Location = new Point(9, 109);
+            this.dgvSummary1.AllowUserToAddRows = false;
             this.dgvSummary1.Name = "dgvSummary1";
             this.dgvSummary1.RequiredColumnIndex = 0;
             this.dgvSummary1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -440,6 +441,7 @@ namespace JalroNia.Dashboard
             this.dgvSummary2.GridViewCode = null;
             this.dgvSummary2.LastKey = Keys.None;
             this.dgvSummary2.Location = new Point(487, 109);
+            this.dgvSummary2.AllowUserToAddRows = false;
             this.dgvSummary2.Name = "dgvSummary2";
             this.dgvSummary2.RequiredColumnIndex = 0;
             this.dgvSummary2.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
