@@ -69,10 +69,11 @@ namespace ZenbeVia
 
             public static partial class AccountGroupMasterSetting
             {
+                // The template's codes of the two groups, as frmNewParties looks them up.
                 public static partial class AccGroupPredefinedCode
                 {
-                    public const string SundryCreditors = "SundryCreditors";
-                    public const string SundryDebtors = "SundryDebtors";
+                    public const string SundryCreditors = "600113";
+                    public const string SundryDebtors = "400102";
                 }
             }
 
