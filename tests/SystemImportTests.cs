@@ -13,12 +13,14 @@ namespace JalroNia.Tests
         // A sheet with the 27 columns the product import reads by position, one row a product.
         static string Sheet(params string[][] rows) => Sheet(27, rows);
 
-        static string Sheet(int columns, params string[][] rows)
+        static string Sheet(int columns, params string[][] rows) => Sheet("Products", columns, rows);
+
+        static string Sheet(string name, int columns, params string[][] rows)
         {
             string path = Path.Combine(Path.GetTempPath(), "import28-" + Guid.NewGuid() + ".xlsx");
             using (var book = new ClosedXML.Excel.XLWorkbook())
             {
-                var sheet = book.AddWorksheet("Products");
+                var sheet = book.AddWorksheet(name);
                 for (int c = 1; c <= columns; c++) sheet.Cell(1, c).Value = "Col" + c;
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < rows[r].Length; c++) sheet.Cell(r + 2, c + 1).Value = rows[r][c];
@@ -98,6 +100,44 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { "Import Buyer 28|400102", "Import Seller 28|600113" }, ledgers.Select(r => r["LedgerName"] + "|" + r["AccountGroupCode"]));
                 Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Parties WHERE PartyName LIKE 'Import % 28'")));
                 Assert.Equal(500.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT SUM(Amount) FROM tAccTransactionDetails WHERE LedgerID = " + ledgers[0]["LedgerID"])));
+            }
+        }
+    
+        // frmMainGlobal's import (ImportExcelGlobal, sheet "Sheet1"): two items, then the edit sheet renames one and
+        // regroups it, and lists the other whose manual barcode another item already has.
+        [Fact]
+        public void TheGlobalImportAddsItemsAndItsEditSheetChangesThem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                string[] Item(string code, string barcode, string manual, string name, string group) =>
+                    new[] { "1", code, barcode, manual, name, group, "Dry 28G", "KG28G", "5", "Farm 28G", "40", "30", "45", "2", "0", "", "", "", "", "", "", "", "", "", "", "", "", "0402", "" };
+                var add = Sheet("Sheet1", 29, Item("GLB281", "9381", "M281", "Global rice 28", "Grains 28G"), Item("GLB282", "9382", "M282", "Global dal 28", "Grains 28G"));
+                var edit = Sheet("Sheet1", 29, Item("GLB281", "9381", "M281", "Global basmati 28", "Primary"), Item("GLB282", "9382", "M281", "Global moong 28", "Grains 28G"));
+                var messages = new System.Collections.Generic.List<string>();
+                bool errors = false;
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.ImportExcelGlobal();
+                    form.Show();
+                    Field<CheckBox>(form, "chkProducts").Checked = true;
+                    Field<TextBox>(form, "txtFilePath").Text = add;
+                    Click(form, "btnimport_Click");
+                    Field<CheckBox>(form, "chkeditProduct").Checked = true;
+                    Field<TextBox>(form, "txtFilePath").Text = edit;
+                    Click(form, "btnimport_Click");
+                    errors = Field<Button>(form, "btnError").Visible;
+                    FormTests.Pump();
+                    form.Close();
+                });
+                File.Delete(add); File.Delete(edit);
+                Assert.Single(messages);
+                Assert.True(errors);
+                var items = ZenbeVia.DB.ExecuteQuery("SELECT P.ProductName, G.GroupName, P.HSNCode FROM Master_Products P JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID " +
+                    "WHERE P.ProductCode LIKE 'GLB28%' ORDER BY P.ProductCode").Tables[0].Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "Global basmati 28|Primary|0402", "Global dal 28|Grains 28G|0402" }, items.Select(r => r[0] + "|" + r[1] + "|" + r[2]));
             }
         }
     }

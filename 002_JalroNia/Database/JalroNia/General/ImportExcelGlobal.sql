@@ -1,0 +1,234 @@
+-- System > Export Import of frmMainGlobal (JalroNia.General.ImportExcelGlobal): the look-ups of a sheet's names, as
+-- ImportExcel's (Database/JalroNia/General/ImportExcel.sql) under the global form's names, each the branch's id of
+-- that name or 0; and the product edit sheet's update of an item found by its code.
+CREATE PROCEDURE spProductCode
+    @PRODUCTCODE NVARCHAR(100),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 ProductID FROM Master_Products WHERE ProductCode = @PRODUCTCODE AND BranchID = @BRANCHID ORDER BY ProductID), 0)
+END
+GO
+CREATE PROCEDURE spProductsByCodeEdit
+    @CODE NVARCHAR(100),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 ProductID FROM Master_Products WHERE ProductCode = @CODE AND BranchID = @BRANCHID ORDER BY ProductID), 0)
+END
+GO
+-- The first batch of the item of that code.
+CREATE PROCEDURE spFetchProductBatchID
+    @PRODUCTCODE NVARCHAR(100),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 B.ProductBatchID FROM Master_ProductBatch B INNER JOIN Master_Products P ON P.ProductID = B.ProductID
+        WHERE P.ProductCode = @PRODUCTCODE AND P.BranchID = @BRANCHID ORDER BY B.ProductBatchID), 0) AS ProductBatchID
+END
+GO
+-- How many other batches carry the manual barcode (@PRODUCTCODE): the edit refuses a barcode another item has.
+CREATE PROCEDURE spProductMBarcode
+    @PRODUCTCODE NVARCHAR(100),
+    @BATCHIDS BIGINT,
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) AS BarcodeCount FROM Master_ProductBatch
+    WHERE ISNULL(@PRODUCTCODE, '') <> '' AND MannualBarcode = @PRODUCTCODE AND ProductBatchID <> @BATCHIDS AND BranchID = @BRANCHID
+END
+GO
+CREATE PROCEDURE spProductNameEditImport
+    @PRODUCTNAME NVARCHAR(200),
+    @BRANCHID BIGINT,
+    @HSNCODE NVARCHAR(50),
+    @CATEOGRY BIGINT,
+    @PRODUCTID BIGINT,
+    @PRODUCTGROUPNAMEID BIGINT,
+    @TAXCATEGORYID BIGINT,
+    @BRANDID BIGINT,
+    @MCODE NVARCHAR(100),
+    @BATCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE Master_Products SET ProductName = @PRODUCTNAME, HSNCode = @HSNCODE, ProductCategoryID = @CATEOGRY,
+        ProductGroupID = @PRODUCTGROUPNAMEID, TaxCategoryID = @TAXCATEGORYID
+    WHERE ProductID = @PRODUCTID AND BranchID = @BRANCHID
+    DECLARE @Done INT = @@ROWCOUNT
+    UPDATE Master_ProductBatch SET BrandID = @BRANDID, MannualBarcode = @MCODE WHERE ProductBatchID = @BATCHID AND ProductID = @PRODUCTID
+    SELECT @Done
+END
+GO
+CREATE PROCEDURE spProductGroupByName
+    @GROUPNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 ProductGroupID FROM Master_ProductGroups WHERE GroupName = @GROUPNAME
+        AND (BranchID = @BRANCHID OR (ParentGroupID = 0 AND IsEditable = 0 AND IsDeletable = 0)) ORDER BY ProductGroupID), 0) AS ProductGroupID
+END
+GO
+CREATE PROCEDURE spProductGroupByNameEdit
+    @GROUPNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC spProductGroupByName @GROUPNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spProductCategoryByName
+    @PRODUCTCATEGORYNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 ProductCategoryID FROM Master_ProductCategories WHERE ProductCategoryName = @PRODUCTCATEGORYNAME
+        AND (BranchID = @BRANCHID OR isCommon = 1) ORDER BY ProductCategoryID), 0) AS ProductCategoryID
+END
+GO
+CREATE PROCEDURE spProductCategoryByNameEdit
+    @PRODUCTCATEGORYNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC spProductCategoryByName @PRODUCTCATEGORYNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spUnitofMeasuresByName
+    @UNITQOFMESURE NVARCHAR(100),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 UnitID FROM Master_Units WHERE (UnitName = @UNITQOFMESURE OR UnitCode = @UNITQOFMESURE) AND BranchID = @BRANCHID ORDER BY UnitID), 0) AS UnitID
+END
+GO
+CREATE PROCEDURE spWarehouseByName
+    @WAREHOUSENAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetWarehouseCheck @WAREHOUSENAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spShelfByName
+    @SHELFNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetShelfCheck @SHELFNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spBrandsByName
+    @BRANDNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetBrandCheck @BRANDNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spBrandsByNameEdit
+    @BRANDNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetBrandCheck @BRANDNAME, @BRANCHID
+END
+GO
+-- The new-product sheet names the tax category by its percentage, the edit sheet by its name.
+CREATE PROCEDURE spGSTTaxCategoryByName
+    @TAXCATEGORYNAME FLOAT,
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetTaxCategoryCheck @TAXCATEGORYNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spTaxCategoryByName
+    @TAXCATEGORYNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 TaxCategoryID FROM InvTaxCategory WHERE TaxCategoryName = @TAXCATEGORYNAME AND BranchID = @BRANCHID ORDER BY TaxCategoryID), 0) AS TaxCategoryID
+END
+GO
+-- The two names the form passes stand for the template's Sundry Creditors (600113) and Sundry Debtors (400102).
+CREATE PROCEDURE spAccGroupIDs
+    @BRANCHID BIGINT,
+    @GROUPNAME NVARCHAR(200)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Code NVARCHAR(20) = CASE @GROUPNAME WHEN 'SUNDARY CREDITOR' THEN '600113' WHEN 'SUNDARY DEBTORS' THEN '400102' ELSE '' END
+    SELECT ISNULL((SELECT TOP 1 AccountGroupID FROM acc_groups WHERE (AccountGroupCode = @Code OR AccountGroupName = @GROUPNAME)
+        AND (BranchID = @BRANCHID OR IsCommon = 1) ORDER BY AccountGroupID), 0) AS AccountGroupID
+END
+GO
+CREATE PROCEDURE spAccLedgerByName
+    @LEDGERNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetAccLedgerCheck @LEDGERNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spAccLedgerByCode
+    @LEDGERCODE NVARCHAR(50),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetAccLedgerCodeCheck @LEDGERCODE, @BRANCHID
+END
+GO
+CREATE PROCEDURE spSalerouteByName
+    @SALEROUTENAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC SelectSalesroutes @SALEROUTENAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spPriceCategoryByName
+    @PRICECATEGORYNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetPriceCategoryCheck @PRICECATEGORYNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spPartyCategoryByName
+    @PARTYCATEGORYNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetPartyCategoryCheck @PARTYCATEGORYNAME, @BRANCHID
+END
+GO
+CREATE PROCEDURE spDesignationByName
+    @DESIGNATIONNAME NVARCHAR(200),
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC GetEmpDesignationCheck @DESIGNATIONNAME, @BRANCHID
+END
+GO
