@@ -85,7 +85,7 @@ namespace ZenbeVia
         public const string VoucherTypeSalesEstimate = "SE";
         public const string AccountMasterDepartment = AccountTypes.Departments;
         public const string AccountMasterDepartmentShowCaption = "AccountMasterDepartmentShowCaption";
-        public const string AccountMasterVouchers = "AccountMasterVouchers";
+        public const string AccountMasterVouchers = "FRM_VOUCHER";                  // Acc.frmMasterViewAdvanced's case
         public const string AccountMasterVouchersShowCaption = "AccountMasterVouchersShowCaption";
         public const string BtnLedgerReport = "BtnLedgerReport";
         public const string VoucherTypeOpeningBalance = "VoucherTypeOpeningBalance";
