@@ -27,6 +27,8 @@ CREATE TABLE Branch (
     EWBPLAPILoginDetails NVARCHAR(MAX) NULL,
     Active BIT NOT NULL DEFAULT 1,
     CreatedUserID BIGINT NULL,
-    CreatedDate DATETIME NULL DEFAULT (GETDATE())
+    CreatedDate DATETIME NULL DEFAULT (GETDATE()),
+    -- (system) the branch's price location that frmBranchPriceSettings sets ("Default"), empty until set
+    Location NVARCHAR(50) NULL
 )
 GO
