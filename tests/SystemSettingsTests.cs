@@ -96,6 +96,7 @@ namespace JalroNia.Tests
                     messages = InventoryMasterProductTests.CloseMessageBoxes();
                     var form = new JalroNia.General.frmBranch();
                     form.Show();
+                    Assert.Equal("My Company", Field<ComboBox>(form, "cbCompany").Text);
                     Field<DateTimePicker>(form, "dtpFinancialYearFrom").Value = new DateTime(DateTime.Today.Year, 1, 1);
                     Field<DateTimePicker>(form, "dtpFinancialYearTo").Value = new DateTime(DateTime.Today.Year, 12, 31);
                     foreach (var (code, name) in new[] { ("B28", "Harbour 28"), ("B29", "Hill 28") })

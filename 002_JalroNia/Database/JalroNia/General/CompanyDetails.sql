@@ -88,3 +88,11 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+-- The company combos (ZenbeVia.CompanyDetails.LoadCompanyDetailsToDropdown: frmBranch, ZenleTo.CompanyCombo).
+CREATE PROCEDURE spAccEntryCompanySelectCB
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT id AS COMPANYID, CompanyName AS COMPANYNAME FROM Company ORDER BY id
+END
+GO
