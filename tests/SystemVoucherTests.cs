@@ -57,5 +57,45 @@ namespace JalroNia.Tests
                 Assert.Equal(25L, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT LastVoucherNumber FROM Vouchers WHERE BranchID = 28 AND FormType = 'B2B 28'")));
             }
         }
+    
+        // The list's grid layout (Save Layout, Reset Layout of the master view), kept for the branch and restored when the
+        // list opens again; a user type the layout menu does not name is refused.
+        [Fact]
+        public void AMasterListKeepsTheLayoutSavedForIt()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    int Open(Action<JalroNia.Accounts.Masters.frmMasterViewAdvanced, DevExpress.XtraGrid.Columns.GridColumn> act)
+                    {
+                        var view = new JalroNia.Accounts.Masters.frmMasterViewAdvanced(ZenbeVia.FrameworkParams.AccountMasterVouchers, "Vouchers", 0, 0);
+                        view.Show();
+                        var column = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "dgvMaster").Columns["VType"];
+                        int width = column.Width;
+                        act(view, column);
+                        view.Close();
+                        return width;
+                    }
+                    void Menu(object view, string handler) => typeof(ZenbeVia.Windows.Forms.frmMasterViewAdvanced)
+                        .GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+                    // The administrator's type (001) is refused; the type the menu names (0001) saves.
+                    int first = Open((view, column) =>
+                    {
+                        column.Width += 123;
+                        Menu(view, "MnuSaveLayout_Click");
+                        ZenbeVia.General.USERTYPECODE = "0001";
+                        Menu(view, "MnuSaveLayout_Click");
+                    });
+                    Assert.Equal(first + 123, Open((view, column) => Menu(view, "MnuResetLayout_Click")));
+                    Assert.Equal(first, Open((view, column) => { }));
+                });
+                ZenbeVia.General.USERTYPECODE = "001";
+                Assert.Contains("No Authorization to Change Design", messages[0]);
+            }
+        }
     }
 }
