@@ -99,7 +99,8 @@ namespace JalroNia.Tests
                     "WHERE L.LedgerCode LIKE 'IMPP28%' ORDER BY L.LedgerCode").Tables[0].Rows.Cast<System.Data.DataRow>().ToList();
                 Assert.Equal(new[] { "Import Buyer 28|400102", "Import Seller 28|600113" }, ledgers.Select(r => r["LedgerName"] + "|" + r["AccountGroupCode"]));
                 Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Parties WHERE PartyName LIKE 'Import % 28'")));
-                Assert.Equal(500.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT SUM(Amount) FROM tAccTransactionDetails WHERE LedgerID = " + ledgers[0]["LedgerID"])));
+                Assert.Equal(500.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT SUM(D.Amount) FROM tAccTransactionDetails D JOIN tAccTransactionMaster M " +
+                    "ON M.AccTransactionMasterID = D.AccTransactionMasterID WHERE M.VoucherType = 'OpenBal' AND D.LedgerID = " + ledgers[0]["LedgerID"])));
             }
         }
     
