@@ -141,7 +141,7 @@ namespace JalroNia.Tests
                 form.Show();
                 FormTests.Pump();
                 ((ComboBox)Field(form, "cbWarehouse")).SelectedValue = (int)van;
-                // A number of its own: the form proposes the last number saved for the type, which another test's request may have.
+                // A number of its own, to find the request by.
                 string number = ((Control)Field(form, "txtVrNumber")).Text = "7103";
                 Call(form, "btnLoad_Click", null, EventArgs.Empty);
                 var items = (DataTable)((DataGridView)Field(form, "dgvItems")).DataSource;
@@ -291,6 +291,92 @@ namespace JalroNia.Tests
                 Assert.Empty(listed());
                 Assert.Equal(20.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT A.Qty FROM StockAlertDetails A INNER JOIN StockAlertMaster M ON M.AlertMasterID = A.MasterID WHERE M.VerifiedDate IS NOT NULL AND A.ProductBatchID = " + batch[0])));
                 ZenbeVia.General.USERTYPECODE = userType;
+            });
+        }
+        [Fact]
+        public void AStockTransferToABranchWaitsForItsPurchaseThereAndIsDeletedWithTheVoucherMadeFromIt()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.USERID = 1;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST3', 'Transfer Town')");
+                long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                long sent = SaveMaster("SAL", "8601", town, 90);
+                Func<object[,]> ids = () => new object[,] { { "@BranchID", town }, { "@InvTransMasterID", sent } };
+                Func<bool> listed = () => ZenbeVia.DB.ExecuteQuery_SP("SP_PI_SEL_GET_PEND_BT_TRANSFERID_1", new object[,] { { "@BranchID", town } })
+                    .Tables[0].Rows.Cast<DataRow>().Any(r => Convert.ToInt64(r["UKeycode"]) == sent);
+                // Waiting in the receiving branch's purchase list (frmMainGlobal's PI tab), still free to set to a purchase.
+                Assert.True(listed());
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_Pur_CheckConvertPendingPI", ids())));
+                // The purchase made there takes it in (frmPurchaseInvoicesGlobal.SetChange): it leaves the list, once.
+                object[,] taken = { { "BranchID", town }, { "INTRANSIDS", sent } };
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_InventoryChangeAndDespatchSynchronise_BT", taken)));
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_InventoryChangeAndDespatchSynchronise_BT", taken)));
+                Assert.False(listed());
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("SP_Pur_CheckConvertPendingPI", ids())));
+
+                // Another transfer, with the receiving branch's voucher made from it: deleting the transfer deletes both.
+                long other = SaveMaster("SAL", "8602", town, 40);
+                ZenbeVia.General.BRANCHID = town;
+                var made = new InventoryTransactionMaster { VoucherType = "BTI", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "8602", BranchID = town,
+                    RefInvTransactionMasterID = other, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, TransactionDate = DateTime.Today, StockUpdate = true };
+                made.OrderDate = made.QuotationDate = made.DueDate = made.DeliveryDate = made.PurchaseInvoiceDate = made.DespatchDate = DateTime.Today;
+                long mirror = made.SaveMaster();
+                ZenbeVia.General.BRANCHID = 1;
+                Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = other }.DeleteForSI_BT());
+                Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE Status = 'D' AND InvTransactionMasterID IN (" + other + ", " + mirror + ")")));
+            }
+        }
+        [Fact]
+        public void AGodownTransferInTransitIsRefusedBetweenOneGodownAndSavedWithItsItemsBetweenTwo()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Godown GT1', 1)");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Godown GT2', 1)");
+                int second = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                // As frmMainGlobal opens it (Godown Stock Transfer Transit).
+                var form = new JalroNia.Inventory.Transactions.frmTempStockTransfer("700", "", "7305", "STOCK TRANSFER TO BRANCH");
+                form.Show();
+                FormTests.Pump();
+                var from = (ComboBox)Field(form, "cbFromGoDown");
+                var to = (ComboBox)Field(form, "cbToGoDown");
+                from.SelectedValue = second - 1;
+                to.SelectedValue = second - 1;
+                var grid = (DataGridView)Field(form, "dgvInventory");
+                var items = new[] { ("Bolt GT", 30.0), ("Nut GT", 12.0) };
+                for (int i = 0; i < items.Length; i++)
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'GT" + i + "', '" + items[i].Item1 + "')");
+                    long item = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    var row = grid.Rows[i];
+                    row.Cells["ProductID"].Value = item;
+                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(item);
+                    row.Cells["BarCode"].Value = "GT" + i;
+                    row.Cells["ProductDescription"].Value = items[i].Item1;
+                    row.Cells["UnitID"].Value = 1;
+                    row.Cells["Qty"].Value = items[i].Item2;
+                    row.Cells["UnitPrice"].Value = 4;
+                }
+                Func<int> saved = () => Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = '700' AND ToWarehouseID = " + second));
+                Answered(() => Call(form, "btnSave_Click", null, EventArgs.Empty));   // one godown as both ends: refused
+                Assert.Equal(0, saved());
+                to.SelectedValue = second;
+                Answered(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                Assert.Equal(1, saved());
+                var lines = ZenbeVia.DB.ExecuteQuery("SELECT D.ProductDescription, D.Quantity, M.FromWarehouseID FROM tb_InvTransactionDetails D JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID WHERE M.VoucherType = '700' AND M.ToWarehouseID = " + second + " ORDER BY D.InvTransDetailID")
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => (r[0].ToString(), Convert.ToDouble(r[1]), Convert.ToInt32(r[2])));
+                Assert.Equal(new[] { ("Bolt GT", 30.0, second - 1), ("Nut GT", 12.0, second - 1) }, lines.ToArray());
+                form.Close();
             });
         }
 }
