@@ -93,3 +93,13 @@ BEGIN
     ORDER BY InvTransactionMasterID DESC
 END
 GO
+-- A counter of the branch as the counter change (frmCounterChange) takes it on: name, shift keeping and voucher prefix.
+CREATE PROCEDURE spGetSystemCounterDetailsByID @BranchID BIGINT, @CounterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CounterID, CounterName AS COUNTERNAME, IsMaintainShift AS ISMaintainshift, ISNULL(CounterVRPrefix, '') AS Counter_VrPrefix,
+        CashLedgerID, WarehouseID
+    FROM Counters WHERE BranchID = @BranchID AND CounterID = @CounterID
+END
+GO

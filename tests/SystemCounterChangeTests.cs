@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using static JalroNia.Tests.SystemUserTests;
+
+namespace JalroNia.Tests
+{
+    // Counter change (frmCounterChange): the session moves to another counter of the branch with its name and prefix.
+    public class SystemCounterChangeTests
+    {
+        [Fact]
+        public void TheSessionMovesToTheCounterChosen()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var session = (ZenbeVia.General.COUNTERID, ZenbeVia.General.COUNTERNAME, ZenbeVia.General.COUNTER_VR_PREFIX, ZenbeVia.General.IsMaintainshift, ZenbeVia.General.COUNTERSHIFTID);
+                ZenbeVia.General.BRANCHID = 2802;   // a branch of its own: its counters only
+                foreach (var (name, prefix) in new[] { ("Till A", "TA"), ("Till B", "TB") })
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Counters (BranchID, CounterName, CounterVRPrefix, IsMaintainShift) VALUES (2802, '" + name + "', '" + prefix + "', 1)");
+                var ids = ZenbeVia.DB.ExecuteQuery("SELECT CounterID FROM Counters WHERE BranchID = 2802 ORDER BY CounterID").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray();
+                ZenbeVia.General.COUNTERID = ids[0];
+                FormTests.OnUiThread(() =>
+                {
+                    AnswerYes();
+                    var form = new JalroNia.General.frmCounterChange();
+                    form.Show();
+                    var counters = Field<ComboBox>(form, "cbCounter");
+                    counters.SelectedIndex = counters.FindStringExact("Till B");
+                    Click(form, "btnSet_Click");
+                    form.Close();
+                });
+                Assert.Equal((ids[1], "Till B", "TB", true), (ZenbeVia.General.COUNTERID, ZenbeVia.General.COUNTERNAME, ZenbeVia.General.COUNTER_VR_PREFIX, ZenbeVia.General.IsMaintainshift));
+                (ZenbeVia.General.COUNTERID, ZenbeVia.General.COUNTERNAME, ZenbeVia.General.COUNTER_VR_PREFIX, ZenbeVia.General.IsMaintainshift, ZenbeVia.General.COUNTERSHIFTID) = session;
+                SignIn();
+            }
+        }
+    }
+}
