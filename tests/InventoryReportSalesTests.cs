@@ -7,7 +7,9 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // Inventory > Reports > Sales (Purchase) Invoice Summary: the vouchers saved in the period, one row each, figures
-    // from their lines; the menu's SI/PI pick the sales and purchase vouchers.
+    // from their lines; the menu's SI/PI pick the sales and purchase vouchers. Net Sales: the sales less the returns,
+    // by voucher or by party. Sales / Return Report: the day's sales and returns, then each voucher. SI month-wise summary:
+    // a month's sales a row.
     public class InventoryReportSalesTests
     {
         [Fact]
@@ -21,10 +23,10 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen SS", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SS", 2, 3);
                 DateTime day = new DateTime(2000, 3, 1);   // a period of its own
-                InventoryReportStockTests.Save("PUR", "7201", 51, day, (pen, 10, 6), (ink, 20, 2));
-                InventoryReportStockTests.Save("SAL", "7201", 52, day, (pen, 4, 10), (ink, 5, 3));
-                InventoryReportStockTests.Save("SAL", "7202", 53, day.AddDays(1), (pen, 1, 10));
-                InventoryReportStockTests.Save("SAL", "7203", 52, day.AddDays(5), (ink, 1, 3));   // after the period
+                InventoryReportStockTests.Save("PUR", "7201", 9051, day, (pen, 10, 6), (ink, 20, 2));
+                InventoryReportStockTests.Save("SAL", "7201", 9052, day, (pen, 4, 10), (ink, 5, 3));
+                InventoryReportStockTests.Save("SAL", "7202", 9053, day.AddDays(1), (pen, 1, 10));
+                InventoryReportStockTests.Save("SAL", "7203", 9052, day.AddDays(5), (ink, 1, 3));   // after the period
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     Func<string, string[]> summary = type =>
@@ -44,8 +46,104 @@ namespace JalroNia.Tests
                         report.Close();
                         return rows;
                     };
-                    Assert.Equal(new[] { "7201|Party 52|55|9", "7202|Party 53|10|1", "||65|10" }, summary("SI"));   // and the total row
-                    Assert.Equal("7201|Party 51|100|30", summary("PI")[0]);
+                    Assert.Equal(new[] { "7201|Party 9052|55|9", "7202|Party 9053|10|1", "||65|10" }, summary("SI"));   // and the total row
+                    Assert.Equal("7201|Party 9051|100|30", summary("PI")[0]);
+                });
+            }
+        }
+
+        [Fact]
+        public void NetSalesAreTheSalesLessTheReturnsByVoucherOrParty()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                var pen = InventoryReportStockTests.Item("Pen NS", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink NS", 2, 3);
+                DateTime day = new DateTime(2000, 11, 1);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "8001", 98, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "8002", 99, day, (ink, 5, 3));
+                InventoryReportStockTests.Save("SLR", "8001", 98, day.AddDays(1), (pen, 1, 10));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    Func<bool, string[]> netSales = byParty =>
+                    {
+                        var dialog = new frmNetSaleRptDialog { VoucherType = "NETSALES_SUMMARY" };
+                        dialog.Show();
+                        dialog.dtpFromDate.Value = day;
+                        dialog.dtpToDate.Value = day.AddDays(2);
+                        dialog.chkGroupByParty.Checked = byParty;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        var report = InventoryReportStockTests.Opened<frmNetSalesReport>();
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Party"].Value + "|"
+                            + ZenbeVia.General.Val(r.Cells["Total"].Value) + "|" + ZenbeVia.General.Val(r.Cells["Credit"].Value)).ToArray();
+                        report.Close();
+                        return rows;
+                    };
+                    Assert.Equal(new[] { "Party 98|40|40", "Party 99|15|15", "Party 98|-10|-10", "Summary|45|45" }, netSales(false));
+                    Assert.Equal(new[] { "Party 98|30|30", "Party 99|15|15", "Summary|45|45" }, netSales(true));
+                });
+            }
+        }
+
+        [Fact]
+        public void TheSalesReturnReportGivesEachDaysSalesAndReturns()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen SR", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink SR", 2, 3);
+                DateTime day = new DateTime(2000, 12, 1);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "8201", 93, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "8202", 94, day, (ink, 5, 3));
+                InventoryReportStockTests.Save("SLR", "8201", 93, day.AddDays(1), (pen, 1, 10));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    var report = new frmSalesSalesReturnRpt { FromDate = day, ToDate = day.AddDays(2) };   // as the menu opens it
+                    report.Show();
+                    Func<string, string[], string[]> rows = (grid, columns) => AccountsMasterTests.Get<DataGridView>(report, grid).Rows.Cast<DataGridViewRow>()
+                        .Where(r => !r.IsNewRow).Select(r => string.Join("|", columns.Select(c => ZenbeVia.General.Val(r.Cells[c].Value) is double v && c.EndsWith("Date") ? "" + r.Cells[c].Value : "" + v))).ToArray();
+                    Assert.Equal(new[] { "01/12/2000|55|55|0|0|55", "02/12/2000|0|0|0|10|-10", "|0|0|0|0|0", "Total|55|55|0|10|45" },
+                        rows("dgvRptMaster", new[] { "MDate", "MSalesAmt", "MCreditAmt", "MCashAmt", "MReturnAmt", "MBalance" }));
+                    Assert.Equal(new[] { "8201|40|0", "8202|15|0", "8201|0|10", "0|0|0", "0|55|10" }, rows("dgvRptDetails", new[] { "Vno", "DSalesAmt", "DReturnAmt" }));
+                    report.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void TheMonthWiseSummaryAddsUpEachMonthsSales()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = InventoryReportStockTests.Item("Pen MW", 6, 10);
+                DateTime day = new DateTime(1999, 1, 20);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "8301", 93, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "8302", 93, day.AddDays(5), (pen, 1, 10));
+                InventoryReportStockTests.Save("SAL", "8303", 94, day.AddDays(15), (pen, 2, 10));   // in February
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    var dialog = new frmMonthWiseSummaryDialouge(false) { VoucherType = ZenbeVia.Invoices.CREDIT_SALES_INVOICE };   // as the menu opens it
+                    dialog.Show();
+                    dialog.dtpFromDate.Value = day.AddDays(-19);
+                    dialog.dtpToDate.Value = day.AddDays(30);
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    var report = InventoryReportStockTests.Opened<frmMonthWiseSummaryReport>();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Assert.Equal(new[] { "Jan 1999|2 vouchers|50", "Feb 1999|1 vouchers|20", "||70" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["MonthYear"].Value + "|" + r.Cells["Decsription"].Value + "|" + ZenbeVia.General.Val(r.Cells["NET_AMOUNT"].Value)));
+                    report.Close();
+                    dialog.Close();
                 });
             }
         }

@@ -375,7 +375,7 @@ BEGIN
     SET NOCOUNT ON
     DECLARE @wh INT
     SET @wh = CAST(ISNULL(NULLIF(@WarehouseID, ''), '0') AS INT)
-    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName, P.ItemAlias,
+    SELECT P.ProductID, B.ProductBatchID, P.ProductCode, P.ProductCode AS Code, P.ProductName, P.ItemNameinSecondLanguage AS ArabicName, P.ItemAlias,
         ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchCode, B.BatchNo,
         ISNULL(PU.BarCode, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50)))) AS Barcode, B.AutoBarcode,
         P.HSNCode AS HSN, ISNULL(PU.UnitID, P.BasicUnitID) AS UnitID, U.UnitName, U.UnitCode,
@@ -478,12 +478,27 @@ BEGIN
     ORDER BY B.ExpiryDate, B.ProductBatchID
 END
 GO
+-- An item's batches for the masters' batch choice lists (Products.GetProductBatchSearchDetails): the batch's id under
+-- each name those lists read it by (BATCH, BatchID, Product_BatchID, ItemBatchID, PrExtBatchID), its barcode as No and
+-- the item's basic unit.
 CREATE PROCEDURE Sp_P_T_POS_GetProductBatchSearchDetails
     @ProductID INT = 0, @BranchID INT = 1
 AS
 BEGIN
     SET NOCOUNT ON
-    EXEC Sp_P_T_POS_GetProductsBatches @ProductID, @BranchID, 0
+    SELECT B.ProductBatchID, B.ProductBatchID AS BATCH, B.ProductBatchID AS BatchID, B.ProductBatchID AS Product_BatchID,
+        B.ProductBatchID AS ItemBatchID, B.ProductBatchID AS PrExtBatchID, B.ProductID, B.ProductID AS PrMasterID,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNo, B.AutoBarcode,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.ExpiryDate,
+        ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(B.StdSalesPrice, 0) AS StdSalesPrice,
+        ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.StdPurchasePrice, 0) AS StdPurchasePrice, ISNULL(B.MRP, 0) AS MRP,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS No, ISNULL(P.BasicUnitID, 0) AS UnitID,
+        ISNULL(U.UnitName, '') AS Unit,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID), 0) AS StockQuantity
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+    WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
+    ORDER BY B.ExpiryDate, B.ProductBatchID
 END
 GO
 
@@ -513,5 +528,106 @@ BEGIN
         LEFT JOIN Master_Units U ON U.UnitID = B.UnitID
     WHERE P.BranchID = @BRANCHID AND ISNULL(P.IsActive, 1) = 1 AND ISNULL(B.IsActive, 1) = 1
     ORDER BY P.ProductName, B.ProductBatchID
+END
+GO
+
+-- The master merge's item list (frmMasterMerge's DevProductCombo through Products.LoadProductsToDropdown2): one row an
+-- item of the branch.
+CREATE PROCEDURE spSales_Products_LoadToDropdown2
+    @BRANCHID INT = 1, @SearchByCode BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CAST(ProductID AS BIGINT) AS ProductID, ProductName, ISNULL(ProductCode, '') AS ProductCode
+    FROM Master_Products WHERE BranchID = @BRANCHID AND IsActive = 1 ORDER BY ProductName
+END
+GO
+-- An item merged into another (frmMasterMerge, Products.ProductMerge): its batches with their stock and vouchers, its
+-- notes, bills of materials, assets and schemes pass to the item kept, and it goes. 0: merged; 1: not (the same item,
+-- or either not an item of the branch).
+CREATE PROCEDURE spProductMerge
+    @ProductID INT = 0, @BRANCHID INT = 1, @ParentProductID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @ProductID = @ParentProductID
+        OR NOT EXISTS (SELECT 1 FROM Master_Products WHERE ProductID = @ProductID AND BranchID = @BRANCHID)
+        OR NOT EXISTS (SELECT 1 FROM Master_Products WHERE ProductID = @ParentProductID AND BranchID = @BRANCHID)
+    BEGIN
+        SELECT 1
+        RETURN
+    END
+    UPDATE Master_ProductBatch SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE tb_InvTransactionDetails SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE Master_ProductNotes SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE BillofMaterialsMaster SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE BillofMaterialsDetails SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE Master_Assets SET ProductID = @ParentProductID WHERE ProductID = @ProductID
+    UPDATE Scheme SET ItemProductID = @ParentProductID WHERE ItemProductID = @ProductID
+    UPDATE Scheme SET FreeItemProductID = @ParentProductID WHERE FreeItemProductID = @ProductID
+    DELETE FROM Master_Products WHERE ProductID = @ProductID AND BranchID = @BRANCHID
+    SELECT 0
+END
+GO
+
+-- The item master's price editor (frmProductPriceUpdator): an item's batches with their prices, and a new sales price,
+-- minimum sales price, colour or code for all of them (a field left empty or 0 keeps its value). The item's id when it
+-- is an item of the branch, else 0.
+CREATE PROCEDURE spGetListedProductPrices
+    @ProductID INT = 0, @BRANCHID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(P.ProductCode, '') AS ProductCode, P.ProductName,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, ISNULL(B.StdSalesPrice, 0) AS SalesPrice,
+        ISNULL(B.MinSalePrice, 0) AS MSP, ISNULL(B.MRP, 0) AS MRP, ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice,
+        ISNULL(P.Colour, '') AS Colour, B.ProductBatchID
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE B.ProductID = @ProductID AND B.BranchID = @BRANCHID ORDER BY B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Product_UpdateProductPrice
+    @ProductID INT = 0, @BRANCHID INT = 1, @Colour NVARCHAR(100) = NULL, @ProductCode NVARCHAR(50) = NULL, @SPRice FLOAT = 0,
+    @MSP FLOAT = 0, @USERID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF NOT EXISTS (SELECT 1 FROM Master_Products WHERE ProductID = @ProductID AND BranchID = @BRANCHID)
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    IF ISNULL(@SPRice, 0) > 0
+        UPDATE Master_ProductBatch SET StdSalesPrice = @SPRice WHERE ProductID = @ProductID AND BranchID = @BRANCHID
+    IF ISNULL(@MSP, 0) > 0
+        UPDATE Master_ProductBatch SET MinSalePrice = @MSP WHERE ProductID = @ProductID AND BranchID = @BRANCHID
+    IF ISNULL(@Colour, '') <> ''
+        UPDATE Master_Products SET Colour = @Colour WHERE ProductID = @ProductID
+    IF ISNULL(@ProductCode, '') <> ''
+        UPDATE Master_Products SET ProductCode = @ProductCode WHERE ProductID = @ProductID
+    SELECT @ProductID
+END
+GO
+
+-- The manufacturing lists (bills of materials, kit items): the branch's finished goods (@isFinishedGood) or raw
+-- materials (@isRawMateial), and every item.
+CREATE PROCEDURE Isp__Products_LoadProductComboForManufacture
+    @BranchID INT = 1, @isRawMateial BIT = 0, @isFinishedGood BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ProductID, ProductName, ISNULL(ProductCode, '') AS ProductCode, BasicUnitID AS UnitID
+    FROM Master_Products
+    WHERE BranchID = @BranchID AND IsActive = 1 AND (ISNULL(@isRawMateial, 0) = 0 OR ISNULL(isRawMaterial, 0) = 1)
+        AND (ISNULL(@isFinishedGood, 0) = 0 OR ISNULL(IsFinishedGood, 0) = 1)
+    ORDER BY ProductName
+END
+GO
+CREATE PROCEDURE Isp__Products_LoadAllProductToComboForManufacture
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_LoadProductComboForManufacture @BranchID, 0, 0
 END
 GO
