@@ -19,6 +19,9 @@ namespace JalroNia.Tests
                 long branch = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault) VALUES (1, " + branch + ", '001', 0)");
                 ZenbeVia.General.BRANCHID = branch;
+                // Other tests save vouchers under fixed branch numbers without adding the branch: those are not this branch's.
+                foreach (var table in new[] { "tAccTransactionMaster", "tb_InvTransactionMaster" })
+                    ZenbeVia.DB.ExecuteNonQuery("UPDATE " + table + " SET BranchID = -BranchID WHERE BranchID = " + branch);
                 long tea = SalesInvoiceTests.Product("Reset tea");
                 long today = SalesInvoiceTests.Save(0, "SAL", "1", 5, (tea, 2, 10));
                 long earlier = SalesInvoiceTests.Save(0, "SAL", "2", 5, (tea, 3, 10));
