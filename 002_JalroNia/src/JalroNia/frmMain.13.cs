@@ -442,7 +442,7 @@ namespace JalroNia
                 // A label text of "0" means there are no items to list, so the click does nothing.
                 if (lblMinStock.Text != "0")
                 {
-                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList minAndMaxStk = new Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MIN");
+                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList minAndMaxStk = new Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MinStock");
                     // When the purchaser box is checked, the list is limited to the purchaser
                     // chosen in the combo. Otherwise -1 is passed in its place.
                     if (this.chkPurchaser.Checked)
@@ -457,7 +457,7 @@ namespace JalroNia
                     // minimum/maximum stock list is shown at a time.
                     if (ActivateIfOpened(minAndMaxStk.Name, ""))
                     {
-                        minAndMaxStk.stockType = "MINIMUMSTOCK";
+                        minAndMaxStk.stockType = "MinStock";
                         minAndMaxStk.getReport();
                     }
                     else
@@ -481,7 +481,7 @@ namespace JalroNia
                 // open-form check, so every click opens another window.
                 if (lblMaxStock.Text != "0")
                 {
-                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList minAndMaxStk = new Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MAX");
+                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList minAndMaxStk = new Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MaxStock");
                     minAndMaxStk.MdiParent = this;
                     minAndMaxStk.Show();
                 }

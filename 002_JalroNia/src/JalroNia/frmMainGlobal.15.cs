@@ -280,7 +280,7 @@ namespace JalroNia
                 // opened.
                 if (this.lblMinStock.Text != "0")
                 {
-                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList dialog = new JalroNia.Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MINIMUM_STOCK");
+                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList dialog = new JalroNia.Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MinStock");
                     // PurchaserID -1 means no purchaser filter. A purchaser id is passed only
                     // while the purchaser check box is ticked.
                     if (chkPurchaser.Checked)
@@ -290,7 +290,7 @@ namespace JalroNia
                     else { dialog.PurchaserID = -1; }
                     if (ActivateIfOpened(dialog.Name, ""))
                     {
-                        dialog.stockType = "MINIMUM_STOCK";
+                        dialog.stockType = "MinStock";
                         dialog.getReport();
                     }
                     else
@@ -311,7 +311,7 @@ namespace JalroNia
                 // Same rule as the minimum stock label: a count of "0" opens nothing.
                 if (this.lblMaxStock.Text != "0")
                 {
-                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList dialog = new JalroNia.Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MAXIMUM_STOCK");
+                    Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList dialog = new JalroNia.Inventory.Reports.GridviewReports.frmMinimumAndMaximumStockList("MaxStock");
                     dialog.MdiParent = this;
                     dialog.Show();
                 }

@@ -59,3 +59,17 @@ BEGIN
     ORDER BY RemaindingDate
 END
 GO
+-- The main windows' stock alert panel: how many of the branch's items are below their minimum (first result) and above
+-- their maximum (second), as the stock alert list (uspStockPosition) lists them.
+CREATE PROCEDURE Special_Load_Stock_Remainders_For_PurchaseOrder @BranchID BIGINT, @Purchaser_ID INT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) AS [count] FROM Master_Products P
+    WHERE P.BranchID = @BranchID AND P.IsActive = 1 AND ISNULL(P.StockMin, 0) > 0 AND ISNULL((SELECT SUM(ISNULL(D.StockIn, 0)
+        - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D WHERE D.ProductID = P.ProductID AND D.BranchID = @BranchID), 0) < P.StockMin
+    SELECT COUNT(*) AS [count] FROM Master_Products P
+    WHERE P.BranchID = @BranchID AND P.IsActive = 1 AND ISNULL(P.StockMax, 0) > 0 AND ISNULL((SELECT SUM(ISNULL(D.StockIn, 0)
+        - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D WHERE D.ProductID = P.ProductID AND D.BranchID = @BranchID), 0) > P.StockMax
+END
+GO

@@ -52,7 +52,6 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             try
             {
-                Dock=DockStyle.Fill;
                 dgvReport.GridViewCode = "634";
                 // Binding an empty table first means each refresh clears the old rows, even when
                 // the new result is empty.
