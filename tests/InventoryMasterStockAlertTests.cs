@@ -7,13 +7,15 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // Inventory > Masters > Products: the stock alerts, through the main window that opens them.
+    // Inventory > Masters > Products: the stock alerts, through the main window that opens them, and a kit's items, through
+    // the window that the item master opens for a kit.
     public class InventoryMasterStockAlertTests
     {
-        internal static long Item(string name, double min, double max)
+        internal static long Item(string name, double min, double max, bool raw = false, bool finished = false)
         {
             var item = new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
-                ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true, StockMin = min, StockMax = max };
+                ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true, StockMin = min, StockMax = max,
+                isRawMaterial = raw, IsFinishedGood = finished };
             Assert.True(item.SaveProducts() > 0);
             return item.ProductID;
         }
@@ -59,6 +61,58 @@ namespace JalroNia.Tests
                     ZenbeVia.General.BRANCHID = 1;
                 }
             });
+        }
+
+        // A kit (frmKitBillofMaterials, as frmItems.showkitRawMaterials opens it for a saved kit): refused with no
+        // quantity; two raw materials picked by name and batch are saved, and the kit reopens with them.
+        [Fact]
+        public void AKitIsSavedWithItsItemsAndReopensWithThem()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2202);
+                int unit = new IxdeNex.Masters.UnitofMeasures { UnitCode = "SET", UnitName = "Set" }.Save();
+                long kit = Item("TEA KIT", 0, 0, finished: true);
+                Item("TEA LEAVES", 0, 0, raw: true);
+                Item("SUGAR CUBES", 0, 0, raw: true);
+                string lines = "";
+                Func<DataGridView> open = () =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmKitBillofMaterials(kit, "", unit, false);
+                    form.Show();
+                    // Mono's combos do not select the ids the window passes (longs): the item and unit picked as a user would.
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProducts").SelectedValue = (int)kit;
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbUnit").SelectedValue = unit;
+                    return InventoryMasterProductTests.Field<DataGridView>(form, "dgvRM");
+                };
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    DataGridView grid = open();
+                    var form = grid.FindForm();
+                    var text = InventoryMasterProductTests.Field<TextBox>(form, "txtRmData");
+                    InventoryMasterProductTests.Field<TextBox>(form, "txtQty").Text = "0";
+                    StockTests.Call(form, "BtnSave_Click", null, EventArgs.Empty);
+                    InventoryMasterProductTests.Field<TextBox>(form, "txtQty").Text = "1";
+                    foreach (var (row, name) in new[] { (0, "TEA LEAVES"), (1, "SUGAR CUBES") })
+                    {
+                        grid.CurrentCell = grid.Rows[row].Cells["RmItemName"];
+                        text.Text = name;
+                        StockTests.Call(form, "TxtRmData_KeyDown", null, new KeyEventArgs(Keys.Return));
+                        var batches = InventoryMasterProductTests.Field<DataGridView>(form, "dgvRMPBatch");
+                        batches.CurrentCell = batches.Rows[0].Cells["PBID"];
+                        StockTests.Call(form, "DgvRMPBatch_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    }
+                    StockTests.Call(form, "BtnSave_Click", null, EventArgs.Empty);
+                    grid = open();
+                    lines = string.Join("|", Enumerable.Range(0, 3).Select(i =>
+                        grid.Rows[i].Cells["RmItemName"].Value + ":" + ZenbeVia.General.Val(grid.Rows[i].Cells["RmQty"].Value)
+                        + (ZenbeVia.General.Val(grid.Rows[i].Cells["RmBatchID"].Value) > 0 ? ":batch" : "")));
+                    grid.FindForm().Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Enter Valid Quantity"));
+                Assert.Equal("TEA LEAVES:1:batch|SUGAR CUBES:1:batch|:0", lines);
+                ZenbeVia.General.BRANCHID = 1;
+            }
         }
     }
 }

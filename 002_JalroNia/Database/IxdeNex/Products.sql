@@ -365,6 +365,7 @@ GO
 -- (a unit of a batch when the lookup is by a unit's barcode) with what the forms put on the line. A lookup without a
 -- search text lists every item of the branch.
 -- The POS scan (frmPOSGlobal.LoadProductDetailsByAutoBarcode) filters the same rows under its names (BatchId, newbarcode, ...).
+-- The kit window keeps the batches without a batch number (BatchNumber NOBATCH) with their purchase rate and unit.
 CREATE PROCEDURE SP_ERP_Products_SEL
     @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
     @IncludeSearchItemAlias_ItemName2 BIT = 0, @Barcode NVARCHAR(100) = NULL, @PCode NVARCHAR(100) = NULL,
@@ -391,6 +392,7 @@ BEGIN
         ISNULL(B.BatchNo, '') AS BatchNoNonBarCoded, ISNULL(B.ExpiryDate, '2099-12-31') AS ExpDate,
         ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale,
         CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
+        ISNULL(NULLIF(B.BatchNo, ''), 'NOBATCH') AS BatchNumber, ISNULL(B.StdPurchasePrice, 0) AS PURate, U.UnitName AS Unit,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty
     FROM Master_Products P
@@ -460,7 +462,8 @@ BEGIN
 END
 GO
 -- An item's batches for the sales line's batch choice: price, expiry, the basic unit and the stock in @WarehouseID
--- (0: every warehouse); an item is no fixed asset here.
+-- (0: every warehouse); an item is no fixed asset here. The kit window (frmKitBillofMaterials) takes a batch's barcode
+-- as PBID and Code to look the line up by.
 CREATE PROCEDURE Sp_P_T_POS_GetProductsBatches
     @ProductID INT = 0, @BranchID INT = 1, @WarehouseID INT = 0
 AS
@@ -469,7 +472,9 @@ BEGIN
     SELECT B.ProductBatchID, B.ProductID, ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNo, B.AutoBarcode,
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, B.ExpiryDate,
         ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(B.StdPurchasePrice, 0) AS PurchasePrice, ISNULL(B.MRP, 0) AS MRP,
-        P.BasicUnitID AS FirstUnitID, CAST(0 AS BIT) AS IsFixedAsset,
+        P.BasicUnitID AS FirstUnitID, CAST(0 AS BIT) AS IsFixedAsset, B.ProductBatchID AS BPUId,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS PBID,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Code,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
             AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock

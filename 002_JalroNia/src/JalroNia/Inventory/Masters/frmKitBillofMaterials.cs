@@ -23,7 +23,7 @@ namespace JalroNia.Inventory.Masters
             InitializeComponent();
 
             //-----------------Initialising grid
-            dgvRM.GridViewCode = FormCode.ToString() + "RM";
+            dgvRM.GridViewCode = FormCode + "RM";
             // The grid starts with 100 empty rows; loading and deleting rows depend on rows
             // already existing.
             dgvRM.Rows.Add(100);
@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Masters
             //-----------------Initialising grid
             ClearControls();
             isEdit = IsEdit;
-            dgvRM.GridViewCode = FormCode.ToString() + "RM";
+            dgvRM.GridViewCode = FormCode + "RM";
             dgvRM.Rows.Add(100);
             cbWarehouse.RefreshWarehouse(true);
             cbUnit.RefreshUnits();
@@ -296,7 +296,7 @@ namespace JalroNia.Inventory.Masters
             if (dt.Rows.Count >= 1)
             {
                 dgvRM.CurrentRow.Cells["RmBarcode"].Value = dt.Rows[0]["Code"].ToString();
-                dgvRM.CurrentRow.Cells["RmPId"].Value = dt.Rows[0]["ProductName"].ToString();
+                dgvRM.CurrentRow.Cells["RmItemName"].Value = dt.Rows[0]["ProductName"].ToString();
                 dgvRM.CurrentRow.Cells["RmProductID"].Value = dt.Rows[0]["ProductID"].ToString();
                 dgvRM.CurrentRow.Cells["RmBatchID"].Value = dt.Rows[0]["ProductBatchID"].ToString();
                 dgvRM.CurrentRow.Cells["RmPURate"].Value = dt.Rows[0]["PURate"].ToString();
@@ -323,7 +323,7 @@ namespace JalroNia.Inventory.Masters
             else if (dt.Rows.Count == 0)
             {
                 dgvRM.CurrentRow.Cells["RmBarcode"].Value = "";
-                dgvRM.CurrentCell = dgvRM["RmPId", dgvRM.CurrentCell.RowIndex];
+                dgvRM.CurrentCell = dgvRM["RmItemName", dgvRM.CurrentCell.RowIndex];
             }
         }
 
