@@ -143,7 +143,7 @@ namespace JalroNia.Tests
             });
         }
         // Runs a step of a form and answers each message box it shows with its first button (OK, Yes); returns their texts.
-        static string[] Said(Action step)
+        internal static string[] Said(Action step)
         {
             var shown = new System.Collections.Generic.List<string>();
             var timer = new Timer { Interval = 50 };

@@ -220,7 +220,10 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.AdvanceAmt AS SOAdvanceAmount, CAST(0 AS FLOAT) AS SOOnlineCardAmount, M.GrandTotal AS TotalAmount,
     M.CashOrCredit, M.IsInvoiced, M.Status, M.RefInvTransactionMasterID, M.RefBranchID, M.CounterID, M.UserID,
     M.PartyName AS SubLedgerName, M.Address1 AS DeliveryAddress, M.TaxOnDiscount,
-    M.VoucherType AS VoucherTypeName, M.PartyName AS Particulars, M.DeliveryNoteNumber AS Reference, M.BillDiscount AS DiscountAmount
+    M.VoucherType AS VoucherTypeName, M.PartyName AS Particulars, M.DeliveryNoteNumber AS Reference, M.BillDiscount AS DiscountAmount,
+    -- (po) frmPurchaseOrders' load: its date, bill discount, additional amount, approval and round-off box.
+    M.TransactionDate AS TransDate, M.BillDiscount AS Discount, M.AdjustmentAmount AS AdditionalAmount,
+    CASE WHEN M.ApprovalStatus = 'Accept' THEN 1 ELSE 0 END AS POApproved, CASE WHEN ISNULL(M.RoundAmount, 0) <> 0 THEN 1 ELSE 0 END AS IsRound
 FROM tb_InvTransactionMaster M
 WHERE ISNULL(M.Status, '') <> 'D'
 GO

@@ -93,3 +93,20 @@ BEGIN
     ORDER BY InvTransactionMasterID DESC
 END
 GO
+-- (po) The check every inventory screen makes after saving a voucher and its lines, before it commits
+-- (General.CheckTransactionValuesCorrect: RetVal 1, else "Fatal:Inappropriate Transaction" and a rollback): the
+-- voucher is there in the branch, not deleted, with its lines saved under it.
+CREATE PROCEDURE spTPoS_INV_TRANSACTION_MASTER_VERIFY_TOTAL
+    @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @RetVal INT
+    SET @RetVal = 0
+    IF EXISTS (SELECT 1 FROM tb_InvTransactionMaster M
+               WHERE M.InvTransactionMasterID = @InvTransactionMasterID AND M.BranchID = @BranchID AND ISNULL(M.Status, '') <> 'D'
+                 AND EXISTS (SELECT 1 FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID))
+        SET @RetVal = 1
+    SELECT @RetVal AS RetVal
+END
+GO

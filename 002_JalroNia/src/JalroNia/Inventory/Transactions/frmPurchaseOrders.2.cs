@@ -118,10 +118,10 @@ namespace JalroNia.Inventory.Transactions
                 InvTransMaster.VoucherPrefix = txtVrPrefix.Text;
                 InvTransMaster.VoucherForm = FORMTYPE;
                 InvTransMaster.VoucherType = VOUCHERTYPE;
-                InvTransMaster.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
+                InvTransMaster.TotalGross = dgvInventory.CalculateColumnSum("Gross");
                 InvTransMaster.TotalDiscount = dgvInventory.CalculateColumnSum("Discount");
                 InvTransMaster.VatAmount = General.Val(lblTotTax.Text);
-                // This overwrites the GrossValue sum set above, so TotalGross is stored as the sum
+                // This overwrites the Gross sum set above, so TotalGross is stored as the sum
                 // of the NetValue column.
                 InvTransMaster.TotalGross = dgvInventory.CalculateColumnSum("NetValue");
                 InvTransMaster.GrandTotal = General.Val(lblGrandTotal.Text);
@@ -156,7 +156,7 @@ namespace JalroNia.Inventory.Transactions
             // ProductName. Any lines below a blank row are never saved.
             for (int i = 0, loopTo = dgvInventory.FirstFreeRow; i < loopTo; i++)
             {
-                if (dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
                 {
                     break;
                 }
@@ -165,29 +165,29 @@ namespace JalroNia.Inventory.Transactions
                 // caught here.
                 InvTransDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 InvTransDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
-                InvTransDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                InvTransDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
                 InvTransDetails.Free = General.Val(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString());
                 InvTransDetails.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 // This is overwritten by the row's UnitID a few lines below.
                 InvTransDetails.UnitID = 1;
-                InvTransDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
-                InvTransDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["DiscountAmt"].FormattedValue.ToString());
+                InvTransDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
+                InvTransDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
                 // CostPerItem is assigned twice. The CostPerItem column wins over NetPrice.
-                InvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["NetPrice"].FormattedValue.ToString());
+                InvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 InvTransDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
-                InvTransDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["TaxPer"].FormattedValue.ToString());
-                InvTransDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["TotalVatAmount"].FormattedValue.ToString());
-                InvTransDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["GrossValue"].FormattedValue.ToString());
+                InvTransDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
+                InvTransDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
+                InvTransDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
                 InvTransDetails.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
-                InvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
-                InvTransDetails.Color = dgvInventory.Rows[i].Cells["Color"].FormattedValue.ToString();
+                InvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
+                InvTransDetails.Color = dgvInventory.Rows[i].Cells["Colour"].FormattedValue.ToString();
                 InvTransDetails.InvStatus = "";
                 InvTransDetails.MarginPer = General.Val(dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
-                InvTransDetails.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["StdPrice"].FormattedValue.ToString());
-                InvTransDetails.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
-                InvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPerItem"].FormattedValue.ToString());
+                InvTransDetails.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["SalesPrice"].FormattedValue.ToString());
+                InvTransDetails.Specification = dgvInventory.Rows[i].Cells["Size"].FormattedValue.ToString();
+                InvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 InvTransDetails.TotalProfit = General.Val(dgvInventory.Rows[i].Cells["Profit"].FormattedValue.ToString());
-                InvTransDetails.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["BarcodeQty"].FormattedValue.ToString());
+                InvTransDetails.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["StickerQty"].FormattedValue.ToString());
                 InvTransDetails.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
                 // Without warehouse tracking, every line goes to warehouse 1. With it, every line
                 // uses the header's selected warehouse.
@@ -198,14 +198,14 @@ namespace JalroNia.Inventory.Transactions
                 else
                     InvTransDetails.WareHouseID = 1;
                 // The "0" prefix turns an empty ProductBranch cell into 0.
-                InvTransDetails.RefBranchID = Convert.ToInt32("0" + dgvInventory.Rows[i].Cells["ProductBranch"].FormattedValue.ToString());
-                InvTransDetails.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["TransDetailIDs"].FormattedValue.ToString();
+                InvTransDetails.RefBranchID = Convert.ToInt32("0" + dgvInventory.Rows[i].Cells["RefBranchID"].FormattedValue.ToString());
+                InvTransDetails.PO_PITransDetailIDs = dgvInventory.Rows[i].Cells["POTransDetailsID"].FormattedValue.ToString();
                 try
                 {
                     // The quantities of the linked transaction lines are kept in the cell's Tag.
                     // When the Tag is null, the exception is swallowed, and the value left from
                     // the previous row, if any, stays in place.
-                    InvTransDetails.PO_PITransDetailQtys = dgvInventory.Rows[i].Cells["TransDetailIDs"].Tag.ToString();
+                    InvTransDetails.PO_PITransDetailQtys = dgvInventory.Rows[i].Cells["POTransDetailsID"].Tag.ToString();
                 }
                 catch (Exception)
                 {

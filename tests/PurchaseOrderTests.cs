@@ -1,0 +1,67 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The purchase order screen as frmMain's Purchase Order menu opens it.
+    public class PurchaseOrderTests
+    {
+        [Fact]
+        public void APurchaseOrderOfTwoItemsIsRefusedWithoutASupplierThenSavedReadBackAndPending()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                ZenbeVia.UserRights.LoadUserRightsByUserType();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                long supplier = PosTests.Ledger("Supplier PX", 13);
+                var form = new JalroNia.Inventory.Transactions.frmPurchaseOrders("InInsert", "", "", "New", "InPOrder");
+                form.Show();
+                FormTests.Pump();
+                var grid = (DataGridView)StockTests.Field(form, "dgvInventory");
+                var items = new[] { ("Paper PX", 20.0, 3.0), ("Glue PX", 5.0, 7.0) };
+                for (int i = 0; i < items.Length; i++)
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'PX" + i + "', '" + items[i].Item1 + "')");
+                    long item = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    var row = grid.Rows[i];
+                    row.Cells["ProductID"].Value = item;
+                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(item);
+                    row.Cells["Product"].Value = items[i].Item1;
+                    row.Cells["UnitID"].Value = 1;
+                    row.Cells["Qty"].Value = items[i].Item2;
+                    row.Cells["UnitPrice"].Value = items[i].Item3;
+                }
+                var party = (ComboBox)StockTests.Field(form, "cbParty");
+                var number = (Control)StockTests.Field(form, "txtVrNumber");
+                string vno = number.Text;
+                Action save = () => StockTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
+                party.SelectedIndex = -1;
+                Assert.Contains("Please Select Your Party", PurchaseTests.Said(save));
+                party.SelectedValue = supplier;
+                Assert.Empty(PurchaseTests.Said(save));
+                long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT InvTransactionMasterID FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier));
+                Assert.NotEqual(vno, number.Text);   // the next number is proposed
+
+                // Read back by its number as the screen loads it, and pending, line by line, for a purchase invoice.
+                number.Text = vno;
+                Assert.True((bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { false }));
+                // The header is loaded (Mono's combo does not select the party by the text of its id, so the test reads the
+                // loaded voucher); its lines stay off the grid: the load writes cells (ProductCode, Quantity, ...) the grid lacks.
+                Assert.Equal(id, (long)StockTests.Field(form, "InvTransMasterID"));
+                var pending = new IxdeNex.Transaction.InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(id).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => (r["ProductName"].ToString(), Convert.ToDouble(r["Quantity"]))).OrderBy(r => r.Item2);
+                Assert.Equal(new[] { ("Glue PX", 5.0), ("Paper PX", 20.0) }, pending.ToArray());
+                form.Close();
+            });
+        }
+    }
+}
