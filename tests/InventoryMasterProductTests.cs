@@ -21,13 +21,14 @@ namespace JalroNia.Tests
             }
         }
 
-        // Runs the action on a UI thread, closing message boxes as they appear; returns their texts.
-        internal static List<string> OnUiThreadClosingMessageBoxes(Action action)
+        // Runs the action on a UI thread, closing message boxes as they appear (yes: by their first button); returns their
+        // texts.
+        internal static List<string> OnUiThreadClosingMessageBoxes(Action action, bool yes = false)
         {
             var texts = new List<string>();
             FormTests.OnUiThread(() =>
             {
-                texts = CloseMessageBoxes();
+                texts = CloseMessageBoxes(yes);
                 action();
                 FormTests.Pump();
             });
@@ -37,7 +38,7 @@ namespace JalroNia.Tests
         // Message boxes are closed as they appear on the calling UI thread; their texts are kept. Mono fires a form timer
         // on whichever thread pumps messages, so the timer stops as soon as it fires anywhere but on the thread that made
         // it, or once that thread has no form open: a later test's boxes are not taken.
-        internal static List<string> CloseMessageBoxes()
+        internal static List<string> CloseMessageBoxes(bool yes = false)
         {
             var texts = new List<string>();
             var owner = System.Threading.Thread.CurrentThread;
@@ -49,7 +50,8 @@ namespace JalroNia.Tests
                 {
                     texts.Add(string.Join("|", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
                         .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))));
-                    f.Close();
+                    if (yes) ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))[0].PerformClick();
+                    else f.Close();
                 }
                 if (Application.OpenForms.Cast<Form>().All(f => f.InvokeRequired)) { timer.Stop(); timer.Dispose(); }
             };
@@ -179,13 +181,17 @@ namespace JalroNia.Tests
             }
         }
 
-        // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1.
+        // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1,
+        // and its picture in the database (setting UseProductImages, no image folder), which the master reads back.
         [Fact]
         public void TheGlobalItemMasterSavesAnItem()
         {
             lock (DatabaseTests.Gate)
             {
                 SignIn(34);
+                ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.Settings.InventorySettings.ProductImagePath = "";
+                byte[] picture = null;
                 Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "BTL", UnitName = "Bottle" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Oils" }.Save() > 0);
                 Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "Zero", SVatPerc = 0 }.Save() > 0);
@@ -200,14 +206,21 @@ namespace JalroNia.Tests
                     // The stock boxes show their hidden-string placeholders under the stand-in: the user types 0.
                     foreach (var box in new[] { "txtNetWt", "txtReOrderQty", "txtMaximumStock", "txtMinimumStock" }) Field<TextBox>(form, box).Text = "0";
                     Field<TextBox>(form, "txtSalesPrice").Text = "9.25";
+                    Field<PictureBox>(form, "itemimage").Image = new System.Drawing.Bitmap(8, 8);
                     Field<Button>(form, "btnSave").Enabled = true;
                     Field<Button>(form, "btnSave").PerformClick();
                     FormTests.Pump();
                     form.Close();
+                    var again = new JalroNia.Inventory.Masters.frmItemsGlobal();
+                    picture = (byte[])again.GetType().GetMethod("FetchImage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(again,
+                        new object[] { Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ProductID FROM Master_Products WHERE BranchID = 34").Tables[0].Rows[0][0]) });
+                    again.Dispose();
                 });
+                ZenbeVia.Settings.InventorySettings.UseProductImages = false;
                 Assert.Contains("Your Records Saved!||", messages);
                 DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal("OLIVE OIL|9.25|Bottle", item["ProductName"] + "|" + Convert.ToDouble(item["SalesPrice"]) + "|" + item["UnitName"]);
+                Assert.True(picture != null && picture.Length > 0);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
