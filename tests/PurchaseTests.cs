@@ -187,6 +187,7 @@ namespace JalroNia.Tests
 
                 // The Global purchase screen as the menu's voucher opens it: its Load runs through (the supply type combo
                 // has its types), the next number is proposed.
+                int saved = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier));   // other tests' vouchers may name a party id that this ledger took
                 var form = new JalroNia.Inventory.Transactions.frmPurchaseInvoicesGlobal("PurchaseInvoices", "", "Purchase Invoices", "Purchase Invoices", "Purchase Invoices");
                 form.Show();
                 FormTests.Pump();
@@ -206,7 +207,7 @@ namespace JalroNia.Tests
                     Assert.Contains("Closing Date is : " + DateTime.Today.ToString("dd-MMM-yyyy") + ", Unable to enter new Transactions", Said(save));
                 }
                 finally { ZenbeVia.DB.ExecuteNonQuery("DELETE FROM FinancialYear WHERE Status = 'C'"); }
-                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier)));
+                Assert.Equal(saved, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier)));
                 form.Close();
 
                 // A voucher opened for editing on one machine is held: the purchase screens name who holds it, and it is

@@ -15,13 +15,8 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 SignIn();
-                // Other tests keep vouchers under branch ids of their own without a branch row: a new branch free of them.
-                long branch;
-                do
-                {
-                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'RS1', 'Reset Town')");
-                    branch = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
-                } while (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT (SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE BranchID = " + branch + ") + (SELECT COUNT(*) FROM tAccTransactionMaster WHERE BranchID = " + branch + ")")) > 0);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'RS1', 'Reset Town')");
+                long branch = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault) VALUES (1, " + branch + ", '001', 0)");
                 ZenbeVia.General.BRANCHID = branch;
                 // Other tests save vouchers under fixed branch numbers without adding the branch: those are not this branch's.
