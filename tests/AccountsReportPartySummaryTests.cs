@@ -25,7 +25,8 @@ namespace JalroNia.Tests
                 DateTime day = DateTime.Today.AddDays(-10);
                 long journal = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "Journal", VoucherNumber = 1, VoucherPrefix = "", TransactionDate = day.AddDays(-60), BankDate = day,
                     ReferenceDate = day, DueDate = day, ReferenceNumber = "", Particulars = "", CommonNarration = "", Remarks = "", FormType = "", OnlineTrans = "", DrCr = "", UUID = Guid.NewGuid().ToString() }.Save();
-                new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = journal, voucherType = "Journal", Narration = "", isDisplay = true }.Save_SingleEntry(sales, customer, 0, 900); // a sale before the period
+                var jv = new CydaVo.Transactions.AccTransactionDetails { AccTransactionMasterID = journal, voucherType = "Journal", Narration = "", isDisplay = true };
+                jv.Save_SingleEntry(sales, customer, 0, 900); jv.Save_SingleEntry(customer, sales, 900, 0); // a sale before the period
                 AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, customer, 400);
                 AccountsReportPaymentTests.Voucher("Receipt", 2, day.AddDays(1), 1, customer, 100);
 

@@ -53,7 +53,8 @@ namespace JalroNia.Tests
                 long receipt = Voucher("Receipt", 1, day.AddDays(1));
                 Line(receipt, "Receipt", bank, customer, 1000);
                 long journal = Voucher("Journal", 1, day.AddDays(2));
-                Assert.True(new AccTransactionDetails { AccTransactionMasterID = journal, voucherType = "Journal", Narration = "", isDisplay = true }.Save_SingleEntry(bank, rent, 0, 50) > 0);
+                var jv = new AccTransactionDetails { AccTransactionMasterID = journal, voucherType = "Journal", Narration = "", isDisplay = true };
+                Assert.True(jv.Save_SingleEntry(rent, bank, 50, 0) > 0 && jv.Save_SingleEntry(bank, rent, 0, 50) > 0); // one line a ledger
 
                 // Read back as the voucher screens load them.
                 DataRow head = new AccTransactionMaster { VoucherType = "Payment", VoucherNumber = 1, VoucherPrefix = "" }.LoadAccTransactionMasterByVouchNo().Tables[0].Rows[0];

@@ -160,10 +160,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT G.Nature, P.AccountGroupName AS ParentGroup, G.AccountGroupName AS AccountGroup, L.LedgerCode, L.LedgerName,
            CASE WHEN @ShowBalances = 1 THEN
-               ISNULL((SELECT SUM(D.Amount) FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-                       WHERE D.DebitLedgerID = L.LedgerID AND M.IsDeleted = 0 AND M.BranchID = @BRANCHID), 0)
-             - ISNULL((SELECT SUM(D.Amount) FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-                       WHERE D.CreditLedgerID = L.LedgerID AND M.IsDeleted = 0 AND M.BranchID = @BRANCHID), 0)
+               ISNULL((SELECT SUM(P.Dr - P.Cr) FROM AccPostings P WHERE P.Source = 'A' AND P.LedgerID = L.LedgerID AND P.BranchID = @BRANCHID), 0)
            ELSE NULL END AS Balance
     FROM acc_groups G
     LEFT JOIN acc_groups P ON P.AccountGroupID = G.ParentGroupID

@@ -440,16 +440,16 @@ BEGIN
     SELECT ISNULL((SELECT PriceCategoryID FROM Ledgers WHERE LedgerID = @pLedgerID), 0)
 END
 GO
--- Balances: debits less credits of the ledger in the saved vouchers of the branch.
+-- Balances: debits less credits of the ledger in the saved vouchers of the branch (their postings in AccPostings).
 CREATE PROCEDURE AccountLedgers_GetLedgerBalance
     @pLedgerID INT,
     @pBranchCode INT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(SUM(CASE WHEN D.DebitLedgerID = @pLedgerID THEN D.Amount ELSE -D.Amount END), 0)
-    FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-    WHERE (D.DebitLedgerID = @pLedgerID OR D.CreditLedgerID = @pLedgerID) AND M.IsDeleted = 0 AND M.BranchID = @pBranchCode
+    SELECT ISNULL(SUM(P.Dr - P.Cr), 0)
+    FROM AccPostings P
+    WHERE P.Source = 'A' AND P.LedgerID = @pLedgerID AND P.BranchID = @pBranchCode
 END
 GO
 CREATE PROCEDURE AccountLedgers_GetLedgerBalanceAsOnDate
@@ -460,10 +460,10 @@ CREATE PROCEDURE AccountLedgers_GetLedgerBalanceAsOnDate
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(SUM(CASE WHEN D.DebitLedgerID = @pLedgerID THEN D.Amount ELSE -D.Amount END), 0)
-    FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-    WHERE (D.DebitLedgerID = @pLedgerID OR D.CreditLedgerID = @pLedgerID) AND M.IsDeleted = 0 AND M.BranchID = @pBranchCode
-      AND M.TransactionDate <= @pAsOnDate
+    SELECT ISNULL(SUM(P.Dr - P.Cr), 0)
+    FROM AccPostings P
+    WHERE P.Source = 'A' AND P.LedgerID = @pLedgerID AND P.BranchID = @pBranchCode
+      AND P.TransDate <= @pAsOnDate
 END
 GO
 CREATE PROCEDURE Acc_Ledger_GetPrevoiusDayLedgerBalance
@@ -473,10 +473,10 @@ CREATE PROCEDURE Acc_Ledger_GetPrevoiusDayLedgerBalance
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(SUM(CASE WHEN D.DebitLedgerID = @pLedgerID THEN D.Amount ELSE -D.Amount END), 0)
-    FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-    WHERE (D.DebitLedgerID = @pLedgerID OR D.CreditLedgerID = @pLedgerID) AND M.IsDeleted = 0 AND M.BranchID = @pBranchCode
-      AND M.TransactionDate < CAST(@pTDate AS DATE)
+    SELECT ISNULL(SUM(P.Dr - P.Cr), 0)
+    FROM AccPostings P
+    WHERE P.Source = 'A' AND P.LedgerID = @pLedgerID AND P.BranchID = @pBranchCode
+      AND P.TransDate < CAST(@pTDate AS DATE)
 END
 GO
 CREATE PROCEDURE Acc_Ledger_GetPartiesDueByCreditDays
@@ -485,10 +485,10 @@ CREATE PROCEDURE Acc_Ledger_GetPartiesDueByCreditDays
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(SUM(CASE WHEN D.DebitLedgerID = @pLedgerID THEN D.Amount ELSE -D.Amount END), 0)
-    FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-    WHERE (D.DebitLedgerID = @pLedgerID OR D.CreditLedgerID = @pLedgerID) AND M.IsDeleted = 0 AND M.BranchID = @pBranchCode
-      AND DATEADD(day, ISNULL((SELECT CreditDays FROM Ledgers WHERE LedgerID = @pLedgerID), 0), M.TransactionDate) <= GETDATE()
+    SELECT ISNULL(SUM(P.Dr - P.Cr), 0)
+    FROM AccPostings P
+    WHERE P.Source = 'A' AND P.LedgerID = @pLedgerID AND P.BranchID = @pBranchCode
+      AND DATEADD(day, ISNULL((SELECT CreditDays FROM Ledgers WHERE LedgerID = @pLedgerID), 0), P.TransDate) <= GETDATE()
 END
 GO
 CREATE PROCEDURE LedgerBalanceWithoutAVouNo
@@ -501,9 +501,9 @@ CREATE PROCEDURE LedgerBalanceWithoutAVouNo
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(SUM(CASE WHEN D.DebitLedgerID = @pLedgerID THEN D.Amount ELSE -D.Amount END), 0)
-    FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-    WHERE (D.DebitLedgerID = @pLedgerID OR D.CreditLedgerID = @pLedgerID) AND M.IsDeleted = 0 AND M.BranchID = @pBranchCode
-      AND NOT (M.VoucherType = @pVoucherType AND M.VoucherNumber = @pVoucherNumber AND M.VoucherPrefix = ISNULL(@pVoucherPrefix, ''))
+    SELECT ISNULL(SUM(P.Dr - P.Cr), 0)
+    FROM AccPostings P
+    WHERE P.Source = 'A' AND P.LedgerID = @pLedgerID AND P.BranchID = @pBranchCode
+      AND NOT (P.VoucherType = @pVoucherType AND P.VoucherNumber = CAST(@pVoucherNumber AS NVARCHAR(50)) AND ISNULL(P.VoucherPrefix, '') = ISNULL(@pVoucherPrefix, ''))
 END
 GO

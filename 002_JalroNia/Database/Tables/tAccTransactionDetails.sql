@@ -1,6 +1,7 @@
 -- The lines of the accounts vouchers (CydaVo.Transactions.AccTransactionDetails). A line moves Amount from
 -- CreditLedgerID to DebitLedgerID: the caller's LedgerID is debited and RelatedLedgerID credited, except a journal
--- line sent with a Credit, where LedgerID is the credited one.
+-- line sent with a Credit, where LedgerID is the credited one. A line sent with a Debit or Credit (Save_SingleEntry) is a
+-- single entry: it posts to LedgerID alone (AccPostings).
 CREATE TABLE tAccTransactionDetails (
     AccTransactionDetailsID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     AccTransactionMasterID INT NOT NULL,
