@@ -73,7 +73,7 @@ namespace JalroNia.Accounts.Transactions
             {
                 for (int Row = 0; Row < dgvAccounts.Rows.Count; Row++)
                 {
-                    if (Convert.ToInt64("Dr" + cbMasterAccount.SelectedValue?.ToString()).ToString() == dgvAccounts.Rows[Row].Cells["Column1"].FormattedValue.ToString())
+                    if (Convert.ToInt64("0" + cbMasterAccount.SelectedValue?.ToString()).ToString() == dgvAccounts.Rows[Row].Cells[LEDGERID].FormattedValue.ToString())
                     {
                         ZenbeVia.General.ShowMessageBox("In Detail Grid in Row Number  " + (Row + 1), "Changing Accounts", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                         return false;

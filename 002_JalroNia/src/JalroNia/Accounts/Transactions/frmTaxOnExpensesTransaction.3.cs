@@ -30,28 +30,28 @@ namespace JalroNia.Accounts.Transactions
 
                 // Rows are filled from the top, so the first row without a ledger ends the loop;
                 // any rows after a gap are never saved.
-                if (dgvAccounts.Rows[Ctr].Cells["LedgerID"].FormattedValue.ToString() == "")
+                if (dgvAccounts.Rows[Ctr].Cells[LEDGERID].FormattedValue.ToString() == "")
                 {
                     break;
                 }
                 // One details object is reused for every row and every entry, so each field that
                 // differs per entry has to be reset here.
                 ATD.AdjAmount = 0;
-                ATD.Amount = ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["Amount"].Value);
-                ATD.CheckBouncedDate = Convert.ToDateTime(dgvAccounts.Rows[Ctr].Cells["ChequeDate"].Value.ToString());
+                ATD.Amount = ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells[AMOUNT].Value);
+                ATD.CheckBouncedDate = Convert.ToDateTime(dgvAccounts.Rows[Ctr].Cells["ChqDateCol"].Value.ToString());
                 ATD.CheckStatus = "Normal";
-                ATD.ChequeNumber = dgvAccounts.Rows[Ctr].Cells["ChequeNumber"].FormattedValue.ToString();
+                ATD.ChequeNumber = dgvAccounts.Rows[Ctr].Cells["ChqNoCol"].FormattedValue.ToString();
                 ATD.CurrencyID = 1;
                 ATD.Discount = ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["Discount"].Value);
                 ATD.ExchangeRate = 1;
                 ATD.Incentives = 0;
                 ATD.isDisplay = true;
                 ATD.isDr = true;
-                ATD.Narration = dgvAccounts.Rows[Ctr].Cells["LedgerName"].Value.ToString().Trim();
+                ATD.Narration = dgvAccounts.Rows[Ctr].Cells[LEDGERNAME].Value.ToString().Trim();
                 // Prefixing "0" makes an empty cell convert to 0 instead of throwing.
-                ATD.CostCentreID = Convert.ToInt32("0" + dgvAccounts.Rows[Ctr].Cells["Dimension1"].FormattedValue.ToString());
+                ATD.CostCentreID = Convert.ToInt32("0" + dgvAccounts.Rows[Ctr].Cells["CostCentreID"].FormattedValue.ToString());
                 ATD.ProjectID = Convert.ToInt32("0" + dgvAccounts.Rows[Ctr].Cells["ProjectID"].FormattedValue.ToString());
-                ATD.BillwiseDetails = dgvAccounts.Rows[Ctr].Cells["BillDetails"].Value.ToString().Trim();
+                ATD.BillwiseDetails = dgvAccounts.Rows[Ctr].Cells["BillwiseDetailsCol"].Value.ToString().Trim();
 
                 switch (VOUCHERTYPE)
                 {
@@ -63,24 +63,24 @@ namespace JalroNia.Accounts.Transactions
                     case "PETTY CASH PAYMENT":
                         // For payment-type vouchers the row ledger is the debit side and the
                         // master account the counter side; receipts swap them.
-                        ATD.LedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["LedgerID"].Value);
+                        ATD.LedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
                         ATD.RelatedLedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
                         break;
                     case "RECEIPT":
                     case "SALES ENTRY":
-                        ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["LedgerID"].Value);
+                        ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
                         ATD.LedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
                         break;
 
                     case "JOURNAL VOUCHER":
                         if (cbJVDebitCredit.Text == "DR")
                         {
-                            ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["LedgerID"].Value);
+                            ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
                             ATD.LedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
                         }
                         else
                         {
-                            ATD.LedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["LedgerID"].Value);
+                            ATD.LedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
                             ATD.RelatedLedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
                         }
                         break;
@@ -89,15 +89,15 @@ namespace JalroNia.Accounts.Transactions
                         // Petty cash receipts pair each row ledger with the default suspense
                         // ledger rather than the master account, the row's Dr cell deciding the
                         // direction.
-                        if (dgvAccounts.Rows[Ctr].Cells["Dr"].FormattedValue.ToString() == "CASH")
+                        if (dgvAccounts.Rows[Ctr].Cells["DrCrCol"].FormattedValue.ToString() == "CASH")
                         {
                             ATD.RelatedLedgerID = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
-                            ATD.LedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["Ledgerid"].Value);
+                            ATD.LedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
                         }
                         else
                         {
                             ATD.LedgerID = ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID;
-                            ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["ledgerid"].Value);
+                            ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
                         }
                         break;
 
@@ -117,7 +117,7 @@ namespace JalroNia.Accounts.Transactions
                 // The credit entry is net of tax: with Amount 1150 and VatAmount 150 the first
                 // entry credits 1000 and the second debits the full 1150, so the 150 gap is filled
                 // by the tax posting below.
-                CrAmt = ATD.Amount - ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["VatAmount"].Value);
+                CrAmt = ATD.Amount - ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["TaxAmt"].Value);
                 result = ATD.Save_SingleEntry(ATD.LedgerID, ATD.RelatedLedgerID, CrAmt, 0);
                 // Only the first entry of each pair is marked for display; the mirror entry and
                 // the tax entry are saved hidden.
@@ -127,11 +127,11 @@ namespace JalroNia.Accounts.Transactions
                 // Tax is posted only for purchase-side voucher types with a positive VatAmount;
                 // the tax account is debited against the row's own ledger rather than the master
                 // account.
-                if (ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["VatAmount"].Value) > 0 && (VOUCHERTYPE == "PURCHASE ENTRY" || VOUCHERTYPE == "EXPENSES" || VOUCHERTYPE == "PETTY CASH PAYMENT" || VOUCHERTYPE == "PAYMENT" || VOUCHERTYPE == "PURCHASE RETURN"))
+                if (ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["TaxAmt"].Value) > 0 && (VOUCHERTYPE == "PURCHASE ENTRY" || VOUCHERTYPE == "EXPENSES" || VOUCHERTYPE == "PETTY CASH PAYMENT" || VOUCHERTYPE == "PAYMENT" || VOUCHERTYPE == "PURCHASE RETURN"))
                 {
                     ATD.LedgerID = ZenbeVia.Settings.InventorySettings.purchaseTaxAccount;
-                    ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["LedgerID"].Value);
-                    ATD.Amount = ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["VatAmount"].Value);
+                    ATD.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells[LEDGERID].Value);
+                    ATD.Amount = ZenbeVia.General.Val(dgvAccounts.Rows[Ctr].Cells["TaxAmt"].Value);
                     ATD.Discount = 0;
                     ATD.ParticularsLedgerID = ATD.RelatedLedgerID;
                     ATD.isDisplay = false;
@@ -162,7 +162,7 @@ namespace JalroNia.Accounts.Transactions
                     }
                     // The row's ID cell is what SaveBillwiseDetails later reads, so this method
                     // must run before it.
-                    dgvAccounts.Rows[Ctr].Cells["ID"].Value = result.ToString();
+                    dgvAccounts.Rows[Ctr].Cells["AccTransactionDetailsID"].Value = result.ToString();
                 }
                 try
                 {
@@ -174,9 +174,9 @@ namespace JalroNia.Accounts.Transactions
                         { "ACCTRANSACTIONDETAILID", result },
                         { "TAXID", dgvAccounts.Rows[Ctr].Cells["TaxID"].FormattedValue.ToString() },
                         { "TAXCODE", dgvAccounts.Rows[Ctr].Cells["TaxCode"].FormattedValue.ToString() },
-                        { "TAXABLEAMOUNT", Convert.ToDouble("0" + dgvAccounts.Rows[Ctr].Cells["TaxableAmount"].Value.ToString()) },
-                        { "TAXPERCENTAGE", Convert.ToDouble("0" + dgvAccounts.Rows[Ctr].Cells["TaxPercentage"].Value.ToString()) },
-                        { "TAXAMOUNT", Convert.ToDouble("0" + dgvAccounts.Rows[Ctr].Cells["VatAmount"].Value.ToString()) },
+                        { "TAXABLEAMOUNT", Convert.ToDouble("0" + dgvAccounts.Rows[Ctr].Cells["TaxableAmt"].Value.ToString()) },
+                        { "TAXPERCENTAGE", Convert.ToDouble("0" + dgvAccounts.Rows[Ctr].Cells["TaxPerc"].Value.ToString()) },
+                        { "TAXAMOUNT", Convert.ToDouble("0" + dgvAccounts.Rows[Ctr].Cells["TaxAmt"].Value.ToString()) },
                         { "TAXTYPE", dgvAccounts.Rows[Ctr].Cells["TaxType"].FormattedValue.ToString() },
                         { "REMARKS", dgvAccounts.Rows[Ctr].Cells["Remarks"].FormattedValue.ToString() },
                         { "USERID", ZenbeVia.General.USERID } };
@@ -204,7 +204,7 @@ namespace JalroNia.Accounts.Transactions
             long result = 0;
             for (int Ctr = 0; Ctr < dgvAccounts.FirstFreeRow; Ctr++)
             {
-                s = dgvAccounts.Rows[Ctr].Cells["BillDetails"].Value.ToString();
+                s = dgvAccounts.Rows[Ctr].Cells["BillwiseDetailsCol"].Value.ToString();
                 // The string ends with "|", so the last piece is empty; its conversion fails and
                 // is skipped by the catch.
                 String[] BillDetails = s.Split('|');
@@ -214,7 +214,7 @@ namespace JalroNia.Accounts.Transactions
                     {
                         string[] d = BillDetails[i].Split('^');
 
-                        long AccTransactionDetailID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["ID"].FormattedValue.ToString());
+                        long AccTransactionDetailID = Convert.ToInt64(dgvAccounts.Rows[Ctr].Cells["AccTransactionDetailsID"].FormattedValue.ToString());
                         long AccTransactionBillwiseDetailID = Convert.ToInt64(d[0].ToString());
                         double AmtToSettle = ZenbeVia.General.Val(d[1].ToString());
 

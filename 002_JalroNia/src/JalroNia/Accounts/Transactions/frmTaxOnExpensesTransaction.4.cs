@@ -299,7 +299,7 @@ namespace JalroNia.Accounts.Transactions
 
                     // "SLNo." is the 1-based display number; "SLNo" on the next lines is a
                     // separate cell that is always set to "0" here.
-                    this.dgvAccounts.Rows[RI].Cells["SLNo."].Value = (RI + 1).ToString();
+                    this.dgvAccounts.Rows[RI].Cells["SlNoCol"].Value = (RI + 1).ToString();
                     this.dgvAccounts.Rows[RI].Cells[LEDGERCODE].Value = this.txtLedgerCode.Text;
                     this.dgvAccounts.Rows[RI].Cells[LEDGERNAME].Value = this.cbLedger.Text;
                     // SelectedValue is read without a null check. If no ledger is chosen, this
@@ -310,23 +310,23 @@ namespace JalroNia.Accounts.Transactions
 
                     this.dgvAccounts.Rows[RI].Cells["DISCOUNT"].Value = this.txtDiscount.Text;
 
-                    this.dgvAccounts.Rows[RI].Cells["CHEQUE NO"].Value = this.txtChequeNo.Text;
+                    this.dgvAccounts.Rows[RI].Cells["ChqNoCol"].Value = this.txtChequeNo.Text;
                     // When the cheque date picker is hidden, a fixed time string is stored instead
                     // of a date.
                     if (dtpChequeDate.Visible)
-                        this.dgvAccounts.Rows[RI].Cells["CHEQUE DATE"].Value = this.dtpChequeDate.Value.ToShortDateString();
-                    else this.dgvAccounts.Rows[RI].Cells["CHEQUE DATE"].Value = "00:00:00.0000";
-                    this.dgvAccounts.Rows[RI].Cells["SLNo"].Value = "0";
-                    this.dgvAccounts.Rows[RI].Cells["CR/DR"].Value = this.cbDebitCredit.Text;
-                    this.dgvAccounts.Rows[RI].Cells["LEDGERWISE DETAILS"].Value = this.txtBillWiseDetails.Text;
-                    this.dgvAccounts.Rows[RI].Cells["BILLWISEDETAILSAVEMODE"].Value = this.txtNarration.Tag;
+                        this.dgvAccounts.Rows[RI].Cells["ChqDateCol"].Value = this.dtpChequeDate.Value.ToShortDateString();
+                    else this.dgvAccounts.Rows[RI].Cells["ChqDateCol"].Value = "00:00:00.0000";
+                    this.dgvAccounts.Rows[RI].Cells["AccTransactionDetailsID"].Value = "0";
+                    this.dgvAccounts.Rows[RI].Cells["DrCrCol"].Value = this.cbDebitCredit.Text;
+                    this.dgvAccounts.Rows[RI].Cells["BillwiseDetailsCol"].Value = this.txtBillWiseDetails.Text;
+                    this.dgvAccounts.Rows[RI].Cells["Billwise"].Value = this.txtNarration.Tag;
 
-                    this.dgvAccounts.Rows[RI].Cells["Party"].Value = this.txtPartyName.Text;
-                    this.dgvAccounts.Rows[RI].Cells["PartyTax"].Value = this.txtTaxNo.Text;
-                    this.dgvAccounts.Rows[RI].Cells["SupplierInvNo"].Value = this.txtTAXInvoiceNo.Text;
+                    this.dgvAccounts.Rows[RI].Cells["PartyName"].Value = this.txtPartyName.Text;
+                    this.dgvAccounts.Rows[RI].Cells["TaxNo"].Value = this.txtTaxNo.Text;
+                    this.dgvAccounts.Rows[RI].Cells["TaxInvoiceNo"].Value = this.txtTAXInvoiceNo.Text;
                     // The invoice date is stored as "yyyy-MM-dd" text, independent of the user's
                     // culture.
-                    this.dgvAccounts.Rows[RI].Cells["SupplierInvDate"].Value = this.dtpInvoiceDate.Value.Date.ToString("yyyy-MM-dd");
+                    this.dgvAccounts.Rows[RI].Cells["InvoiceDate"].Value = this.dtpInvoiceDate.Value.Date.ToString("yyyy-MM-dd");
                     this.dgvAccounts.Rows[RI].Cells["TaxPerc"].Value = this.txtTaxPerc.Text;
                     this.dgvAccounts.Rows[RI].Cells["TaxAmt"].Value = this.txtTaxAmt.Text;
                     this.dgvAccounts.Rows[RI].Cells["TaxableAmt"].Value = this.txtTaxableAmt.Text;
@@ -339,7 +339,7 @@ namespace JalroNia.Accounts.Transactions
                     if (cbProject.Visible)
                     {
                         this.dgvAccounts.Rows[RI].Cells["PROJECTID"].Value = Convert.ToInt64("0" + cbProject.SelectedValue?.ToString()).ToString();
-                        this.dgvAccounts.Rows[RI].Cells["PROJECT"].Value = this.cbProject.Text;
+                        this.dgvAccounts.Rows[RI].Cells["ProjectName"].Value = this.cbProject.Text;
                     }
                     ClearEntryControls();
                     cbLedger.Select();

@@ -1595,8 +1595,6 @@ namespace JalroNia.Accounts.Transactions
             this.Billwise.HeaderText = "Billwise";
             this.Billwise.Name = "Billwise";
             this.Billwise.ReadOnly = true;
-            this.Billwise.Text = "...";
-            this.Billwise.UseColumnTextForButtonValue = true;
             // 
             // PartyName
             // 
