@@ -30,8 +30,8 @@ namespace JalroNia.Tests
                 var ink = InventoryReportStockTests.Item("Ink RG", 2, 3);
                 DateTime day = new DateTime(2000, 4, 1);   // a period of its own
                 InventoryReportStockTests.Save("PUR", "7301", 61, day, (pen, 10, 6), (ink, 20, 2));
-                InventoryReportStockTests.Save("SAL", "7301", 63, day, (pen, 4, 10), (ink, 5, 3));
-                InventoryReportStockTests.Save("SAL", "7302", 62, day.AddDays(1), (pen, 1, 5));   // under cost
+                InventoryReportStockTests.Save("SAL", "7301", 9063, day, (pen, 4, 10), (ink, 5, 3));
+                InventoryReportStockTests.Save("SAL", "7302", 9062, day.AddDays(1), (pen, 1, 5));   // under cost
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     Func<Action<frmInventoryRegisterReportDialog>, string[]> register = set =>
@@ -68,8 +68,8 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen PW", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PW", 2, 3);
                 DateTime day = new DateTime(2000, 9, 1);   // a period of its own
-                InventoryReportStockTests.Save("SAL", "7801", 63, day, (pen, 4, 10), (ink, 5, 3));
-                InventoryReportStockTests.Save("SAL", "7802", 62, day.AddDays(1), (pen, 1, 5));
+                InventoryReportStockTests.Save("SAL", "7801", 9063, day, (pen, 4, 10), (ink, 5, 3));
+                InventoryReportStockTests.Save("SAL", "7802", 9062, day.AddDays(1), (pen, 1, 5));
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     // As the dialog's Show passes its choices (its item combo is left out: under the whole suite's item list
@@ -82,9 +82,9 @@ namespace JalroNia.Tests
                         report.Close();
                         return rows;
                     };
-                    // Party 62 before Party 63, then the totals row.
-                    Assert.Equal(new[] { " 7802|Party 62|CREDIT|0.00|5.00", " 7801|Party 63|CREDIT|0.00|55.00", "||SUM :=|0|60" }, partyWise(-1));
-                    Assert.Equal(" 7801|Party 63|CREDIT|0.00|40.00", partyWise(pen.product)[1]);   // only the pen's lines
+                    // Party 9062 before Party 9063, then the totals row.
+                    Assert.Equal(new[] { " 7802|Party 9062|CREDIT|0.00|5.00", " 7801|Party 9063|CREDIT|0.00|55.00", "||SUM :=|0|60" }, partyWise(-1));
+                    Assert.Equal(" 7801|Party 9063|CREDIT|0.00|40.00", partyWise(pen.product)[1]);   // only the pen's lines
                 });
             }
         }
