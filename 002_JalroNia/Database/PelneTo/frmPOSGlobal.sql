@@ -100,3 +100,38 @@ BEGIN
     ORDER BY B.ProductBatchID
 END
 GO
+-- The scheme price of a batch in a unit on a date (frmPOSGlobal.LoadSpecialSchemePrice): its special price in a price
+-- scheme running that day (frmSpecialPriceScheme), the latest scheme first; 0 when none.
+CREATE FUNCTION GetSpecialSchemePrice (@BranchID INT, @ProductBatchID BIGINT, @UnitID INT, @EffectiveDate DATETIME)
+RETURNS FLOAT
+AS
+BEGIN
+    DECLARE @Rate FLOAT
+    SELECT TOP 1 @Rate = P.SellingPrice FROM SchemeSpecialPrices P JOIN Scheme S ON S.SchemeID = P.SchemeID
+    WHERE P.BranchID = @BranchID AND P.ProductBatchID = @ProductBatchID AND (ISNULL(P.UnitID, 0) = 0 OR P.UnitID = @UnitID)
+        AND (S.DateFrom IS NULL OR CAST(S.DateFrom AS DATE) <= CAST(@EffectiveDate AS DATE))
+        AND (S.DateTo IS NULL OR CAST(S.DateTo AS DATE) >= CAST(@EffectiveDate AS DATE))
+    ORDER BY S.SchemeID DESC
+    RETURN ISNULL(@Rate, 0)
+END
+GO
+-- The buy-and-get-free line of a batch in a unit in a quantity scheme running on the date (frmPOSGlobal
+-- .LoadQtyDiscountScheme): the quantity to buy, the free quantity and the free batch (the same batch when none is named).
+CREATE PROCEDURE SPGetQtyDiscountScheme
+    @TransactionBranchID INT = 1, @ptProductBatchID BIGINT = 0, @ptUnitID INT = 0, @ptEffectiveDate DATETIME = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    -- Both batch ids as bigint: the screen unboxes them as long.
+    DECLARE @Line TABLE (FreeQtyLimit INT, FreeQty INT, FREEBATCHID BIGINT, ProductID BIGINT, SchemeID INT)
+    INSERT INTO @Line (FreeQtyLimit, FreeQty, FREEBATCHID, ProductID, SchemeID)
+    SELECT TOP 1 CAST(Q.Quantity AS INT), CAST(Q.FreeQuantity AS INT),
+        CASE WHEN ISNULL(Q.FreeItemBatchID, 0) = 0 THEN Q.ProductBatchID ELSE Q.FreeItemBatchID END, Q.ProductBatchID, Q.SchemeID
+    FROM SchemeQtyDiscounts Q JOIN Scheme S ON S.SchemeID = Q.SchemeID
+    WHERE Q.BranchID = @TransactionBranchID AND Q.ProductBatchID = @ptProductBatchID AND (ISNULL(Q.UnitID, 0) = 0 OR Q.UnitID = @ptUnitID)
+        AND (S.DateFrom IS NULL OR CAST(S.DateFrom AS DATE) <= CAST(ISNULL(@ptEffectiveDate, GETDATE()) AS DATE))
+        AND (S.DateTo IS NULL OR CAST(S.DateTo AS DATE) >= CAST(ISNULL(@ptEffectiveDate, GETDATE()) AS DATE))
+    ORDER BY S.SchemeID DESC
+    SELECT FreeQtyLimit, FreeQty, FREEBATCHID, ProductID, SchemeID FROM @Line
+END
+GO

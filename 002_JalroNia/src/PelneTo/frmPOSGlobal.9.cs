@@ -26,13 +26,7 @@ namespace PelneTo
                     { "ptEffectiveDate", General.SoftwareDate }
                 };
 
-                DataSet dttemp = new DataSet();
-                dttemp = DB.ExecuteQuery_SP("select dbo.GetSpecialSchemePrice(@TransactionBranchID,@ptProductBatchID,@ptUnitID,@ptEffectiveDate) as Rate", parameters);
-
-                if (dttemp.Tables[0].Rows.Count > 0)
-                {
-                    Rate = Convert.ToDouble(dttemp.Tables[0].Rows[0]["Rate"].ToString());
-                }
+                Rate = Convert.ToDouble(DB.ExecuteScalar("select dbo.GetSpecialSchemePrice(@TransactionBranchID,@ptProductBatchID,@ptUnitID,@ptEffectiveDate) as Rate", parameters).ToString());
             }
             catch (Exception)
             {

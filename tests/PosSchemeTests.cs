@@ -1,0 +1,47 @@
+using System;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The schemes frmPOSGlobal applies as an item is added (LoadSpecialSchemePrice, LoadQtyDiscountScheme), with the
+    // values the screen passes, on schemes saved through the scheme master's model and its price and quantity lines.
+    public class PosSchemeTests
+    {
+        [Fact]
+        public void AnItemTakesTheSpecialPriceAndFreeQuantityOfARunningSchemeAndNoneOfAnEndedOne()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                DateTime day = DateTime.Today;   // the software date the login sets
+                long Scheme(string name, DateTime to) => new IxdeNex.Masters.Schems
+                {
+                    SchemeCode = name, SchemeName = name, SchemeType = "Price", DateFrom = day.AddDays(-3).ToString("yyyy-MM-dd"),
+                    DateTo = to.ToString("yyyy-MM-dd")
+                }.Save();
+                long running = Scheme("POSSchemeT run", day.AddDays(3)), ended = Scheme("POSSchemeT end", day.AddDays(-1));
+                long soap = SalesInvoiceTests.Product("Soap POSSchemeT"), rice = SalesInvoiceTests.Product("Rice POSSchemeT");
+                long Batch(long product) => Convert.ToInt64(ZenbeVia.DB.ExecuteScalar(
+                    "INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice) VALUES (" + product + ", 1, 1, 20); SELECT MAX(ProductBatchID) FROM Master_ProductBatch"));
+                long soapB = Batch(soap), riceB = Batch(rice);
+                object[,] P(long scheme, long batch, double price) => new object[,] { { "@BranchID", 1 }, { "@SchemeID", scheme }, { "@ProductBatchID", batch }, { "@SellingPrice", price }, { "@UnitID", 1 } };
+                ZenbeVia.DB.ExecuteQuery_SP("Sp_ProductBatchSetSplPrice", P(running, soapB, 15));
+                ZenbeVia.DB.ExecuteQuery_SP("Sp_ProductBatchSetSplPrice", P(ended, riceB, 9));
+                ZenbeVia.DB.ExecuteQuery_SP("Sp_QtyDiscountSet", new object[,] { { "@BranchID", 1 }, { "@SchemeID", running }, { "@ProductBatchID", riceB }, { "@Quantity", 3 }, { "@FreeQuantity", 1 }, { "@FreeItemBatchID", soapB }, { "@UnitID", 1 } });
+
+                double Price(long batch) => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("select dbo.GetSpecialSchemePrice(@TransactionBranchID,@ptProductBatchID,@ptUnitID,@ptEffectiveDate) as Rate",
+                    new object[,] { { "TransactionBranchID", 1 }, { "ptProductBatchID", batch }, { "ptUnitID", 1 }, { "ptEffectiveDate", day } }).ToString());
+                Assert.Equal(15, Price(soapB));
+                Assert.Equal(0, Price(riceB));
+
+                System.Data.DataTable Free(long batch) => ZenbeVia.DB.ExecuteQuery_SP("SPGetQtyDiscountScheme",
+                    new object[,] { { "TransactionBranchID", 1 }, { "ptProductBatchID", batch }, { "ptUnitID", 1 }, { "ptEffectiveDate", day } }).Tables[0];
+                var row = Free(riceB).Rows[0];
+                Assert.Equal("3 1", row["FreeQtyLimit"] + " " + row["FreeQty"]);
+                Assert.Equal(soapB, (long)row["FREEBATCHID"]);   // the screen unboxes both as long
+                Assert.Equal(riceB, (long)row["ProductID"]);
+                Assert.Empty(Free(soapB).Rows);
+            }
+        }
+    }
+}
