@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace JalroNia.Tests
@@ -41,6 +42,42 @@ namespace JalroNia.Tests
                 Assert.Equal(soapB, (long)row["FREEBATCHID"]);   // the screen unboxes both as long
                 Assert.Equal(riceB, (long)row["ProductID"]);
                 Assert.Empty(Free(soapB).Rows);
+            }
+        }
+
+        // frmPOSGlobal.checkGiftOnBilling: the gift slab that holds the bill's total, with the values the screen passes, on
+        // slabs as the gift tab of frmSpecialPriceSchemeGlobal saves them; a total outside every slab earns none.
+        [Fact]
+        public void ABillEarnsTheGiftOfTheSlabThatHoldsItsTotal()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                const int branch = 926;   // a branch of this test's own
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO GiftOnBillData (BranchID, RangeFrom, RangeTo, ProductBatchID, Qty, Price) VALUES (926, 500, 999, 71, 1, 0)");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO GiftOnBillData (BranchID, RangeFrom, RangeTo, ProductBatchID, Qty, Price) VALUES (926, 1000, 5000, 72, 2, 5)");
+                System.Data.DataTable Gift(double total) => ZenbeVia.DB.ExecuteQuery_SP("usp_GetGiftOnBilling",
+                    new object[,] { { "@BranchID", branch }, { "@BillAmt", total } }).Tables[0];
+                var row = Gift(1200).Rows[0];
+                Assert.Equal("2 5 72", row["Qty"] + " " + row["Rate"] + " " + row["GiftProductID"]);
+                Assert.Equal("71", Gift(500).Rows[0]["GiftProductID"].ToString());
+                Assert.Empty(Gift(499.5).Rows);
+                // btnGift_Click: the offers the total may take, one picked in the offer dialog.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO GiftOnBillData (BranchID, RangeFrom, RangeTo, ProductBatchID, Qty, Price) VALUES (926, 800, 1500, 73, 1, 0)");
+                var offers = ZenbeVia.DB.ExecuteQuery_SP("hp_sp_get_MultipleOfferCheck", new object[,] { { "@BranchID", branch }, { "@BillAmount", 1200.0 } });
+                Assert.Equal(new object[] { 73, 72 }, offers.Tables[0].Select().Select(r => r["ProductBatchID"]).ToArray());
+                FormTests.OnUiThread(() =>
+                {
+                    using (var dialog = new PelneTo.frmMultiOfferShowDialog(offers))
+                    {
+                        dialog.Show();
+                        FormTests.Pump();
+                        var grid = (System.Windows.Forms.DataGridView)typeof(PelneTo.frmMultiOfferShowDialog).GetField("dgvOffers", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog);
+                        grid.CurrentCell = grid.Rows[1].Cells[0];
+                        ((System.Windows.Forms.Button)typeof(PelneTo.frmMultiOfferShowDialog).GetField("btnSelect", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                        Assert.Equal(72, dialog.SelectedProductCard.ProductBatchID);
+                    }
+                });
             }
         }
     }

@@ -135,3 +135,31 @@ BEGIN
     SELECT FreeQtyLimit, FreeQty, FREEBATCHID, ProductID, SchemeID FROM @Line
 END
 GO
+-- The gift a bill of BillAmt earns (frmPOSGlobal.checkGiftOnBilling): the gift slab of the branch whose range holds the
+-- amount, the narrowest first; GiftProductID is the gift's batch (the screen looks its free line up by batch).
+CREATE PROCEDURE usp_GetGiftOnBilling
+    @BranchID INT = 1, @BillAmt FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 GiftBillingID, Qty, Price AS Rate, ISNULL(ProductBatchID, 0) AS GiftProductID, CashCouponValue
+    FROM GiftOnBillData
+    WHERE BranchID = @BranchID AND @BillAmt >= RangeFrom AND @BillAmt <= RangeTo
+    ORDER BY RangeTo - RangeFrom, GiftBillingID
+END
+GO
+-- The gift offers a bill of BillAmount may take (frmPOSGlobal.btnGift_Click, shown in frmMultiOfferShowDialog, which
+-- hands back the chosen row's ProductBatchID): every gift slab of the branch whose range holds the amount.
+CREATE PROCEDURE hp_sp_get_MultipleOfferCheck
+    @BranchID INT = 1, @BillAmount FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT G.GiftBillingID, G.ProductBatchID, ISNULL(P.ProductName, '') AS ProductName, G.Qty, G.Price, G.CashCouponValue,
+        G.RangeFrom, G.RangeTo
+    FROM GiftOnBillData G LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = G.ProductBatchID
+        LEFT JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE G.BranchID = @BranchID AND @BillAmount >= G.RangeFrom AND @BillAmount <= G.RangeTo
+    ORDER BY G.RangeFrom, G.GiftBillingID
+END
+GO
