@@ -18,7 +18,7 @@ namespace JalroNia.Tests
                 long Scheme(string name, DateTime to) => new IxdeNex.Masters.Schems
                 {
                     SchemeCode = name, SchemeName = name, SchemeType = "Price", DateFrom = day.AddDays(-3).ToString("yyyy-MM-dd"),
-                    DateTo = to.ToString("yyyy-MM-dd")
+                    DateTo = to.ToString("yyyy-MM-dd"), DiscPerc = 10
                 }.Save();
                 long running = Scheme("POSSchemeT run", day.AddDays(3)), ended = Scheme("POSSchemeT end", day.AddDays(-1));
                 long soap = SalesInvoiceTests.Product("Soap POSSchemeT"), rice = SalesInvoiceTests.Product("Rice POSSchemeT");
@@ -42,6 +42,18 @@ namespace JalroNia.Tests
                 Assert.Equal(soapB, (long)row["FREEBATCHID"]);   // the screen unboxes both as long
                 Assert.Equal(riceB, (long)row["ProductID"]);
                 Assert.Empty(Free(soapB).Rows);
+
+                // The scheme an item is put under (frmSchemeSettings): the scanned row's SchemeHeaderId gives its discount
+                // while the scheme runs (LoadSchemeDiscount), none once it has ended.
+                double Discount(long product, long scheme)
+                {
+                    ZenbeVia.DB.ExecuteQuery_SP("PRO_SCHEMEINSERT_FORPRODUCTS", new object[,] { { "@BRANCHID", 1 }, { "@SCHEMEID", scheme }, { "@PRODUCTID", product } });
+                    var dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode("", "", 1, "Sales POS", false).DefaultView;
+                    dv.RowFilter = "ProductId=" + product;
+                    return ZenbeVia.General.Val(ZenbeVia.DB.ExecuteScalar("select dbo.GetSaleSchemeDiscount(@TransactionBranchID,@ptProductBatchID,@ptDate) as Discount",
+                        new object[,] { { "TransactionBranchID", 1 }, { "ptProductBatchID", Convert.ToInt64(dv.ToTable().Rows[0]["SchemeHeaderId"]) }, { "ptDate", day } }).ToString());
+                }
+                Assert.Equal((10.0, 0.0), (Discount(soap, running), Discount(rice, ended)));
             }
         }
 

@@ -389,7 +389,7 @@ BEGIN
         ISNULL(T.SVatPerc, 0) AS SVatPerc, ISNULL(T.PVatPerc, 0) AS PVatPerc, B.Specification AS Features, B.BrandID,
         B.ProductBatchID AS BatchId, P.ProductID AS SalesProductId, ISNULL(B.MannualBarcode, '') AS newbarcode,
         ISNULL(B.BatchNo, '') AS BatchNoNonBarCoded, ISNULL(B.ExpiryDate, '2099-12-31') AS ExpDate,
-        ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale,
+        ISNULL(P.IsWeighingScale, 0) AS IsWeighingScale, ISNULL(P.SchemeID, 0) AS SchemeHeaderId,
         CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty

@@ -163,3 +163,17 @@ BEGIN
     ORDER BY G.RangeFrom, G.GiftBillingID
 END
 GO
+-- The discount of the scheme an item is put under (frmPOSGlobal.LoadSchemeDiscount, given the item lookup's
+-- SchemeHeaderId, the item's scheme of frmSchemeSettings): its percentage while the scheme runs on the date, else 0.
+CREATE FUNCTION GetSaleSchemeDiscount (@BranchID INT, @SchemeID BIGINT, @Date DATETIME)
+RETURNS FLOAT
+AS
+BEGIN
+    DECLARE @Disc FLOAT
+    SELECT @Disc = DiscPerc FROM Scheme
+    WHERE SchemeID = @SchemeID AND BranchID = @BranchID
+        AND (DateFrom IS NULL OR CAST(DateFrom AS DATE) <= CAST(@Date AS DATE))
+        AND (DateTo IS NULL OR CAST(DateTo AS DATE) >= CAST(@Date AS DATE))
+    RETURN ISNULL(@Disc, 0)
+END
+GO

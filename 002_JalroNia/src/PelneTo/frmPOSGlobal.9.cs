@@ -83,15 +83,7 @@ namespace PelneTo
                     { "ptDate", DateTime.Today }
                 };
 
-                DataSet dttemp = new DataSet();
-                dttemp = DB.ExecuteQuery_SP("select dbo.GetSaleSchemeDiscount(@TransactionBranchID,@ptProductBatchID,@ptDate) as Discount", parameters);
-
-                // If no row comes back, SchemeDiscount keeps its previous value; only an exception
-                // resets it to 0.
-                if (dttemp.Tables[0].Rows.Count > 0)
-                {
-                    SchemeDiscount = General.Val(dttemp.Tables[0].Rows[0]["Discount"].ToString());
-                }
+                SchemeDiscount = General.Val(DB.ExecuteScalar("select dbo.GetSaleSchemeDiscount(@TransactionBranchID,@ptProductBatchID,@ptDate) as Discount", parameters).ToString());
             }
             catch (Exception)
             {
