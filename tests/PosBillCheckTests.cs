@@ -39,5 +39,20 @@ namespace JalroNia.Tests
                 Assert.Equal((-3.0, 0.0), (SalesInvoiceTests.Stock(tea), SalesInvoiceTests.Stock(jam)));
             }
         }
+
+        // After a bill's commit with a supervisor's discount (SetAuthorizationinSales), frmPOSGlobal logs who allowed it.
+        [Fact]
+        public void ABillsAllowedDiscountIsLoggedWithItsSupervisorAndBill()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                object[,] objLog = { { "V_BRANCHID", 1 }, { "V_AUTHORISEDID", 9261 }, { "V_COUNTERID", 3 }, { "V_REMARKS", "Sales POS - POS 7401" },
+                    { "V_FORMCODE", "SALES" }, { "V_INVOICEID", "frmPOSGlobal" }, { "V_HOSTNAME", Environment.MachineName } };
+                Assert.True(Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP("[SP_InvoiceDiscountApprovals]", objLog)) > 0);
+                var row = ZenbeVia.DB.ExecuteQuery("SELECT CounterID, Form, Remarks FROM ActivityLog WHERE EmpID = 9261").Tables[0].Rows[0];
+                Assert.Equal("3 SALES Sales POS - POS 7401", row[0] + " " + row[1] + " " + row[2]);
+            }
+        }
     }
 }

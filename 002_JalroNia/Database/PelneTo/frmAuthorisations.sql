@@ -67,3 +67,16 @@ BEGIN
     SELECT SCOPE_IDENTITY()
 END
 GO
+-- A bill saved with a discount or on credit that a supervisor allowed (frmPOSGlobal, after the bill's commit): who
+-- allowed it, at which counter and machine, and the bill (its voucher type, form and number in the remarks).
+CREATE PROCEDURE SP_InvoiceDiscountApprovals
+    @V_BRANCHID BIGINT, @V_AUTHORISEDID BIGINT = 0, @V_COUNTERID BIGINT = 0, @V_REMARKS NVARCHAR(500) = NULL,
+    @V_FORMCODE NVARCHAR(100) = NULL, @V_INVOICEID NVARCHAR(100) = NULL, @V_HOSTNAME NVARCHAR(100) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO ActivityLog (BranchID, EmpID, CounterID, Computer, Form, FormCode, MachineName, Remarks)
+    VALUES (@V_BRANCHID, ISNULL(@V_AUTHORISEDID, 0), ISNULL(@V_COUNTERID, 0), @V_HOSTNAME, @V_FORMCODE, @V_INVOICEID, @V_HOSTNAME, @V_REMARKS)
+    SELECT SCOPE_IDENTITY()
+END
+GO

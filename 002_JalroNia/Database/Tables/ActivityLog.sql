@@ -1,5 +1,6 @@
--- The supervisor authorisations the POS screens log (PelneTo.frmAuthorisations, spInsertActivityLog): who allowed
--- which action, at which counter and machine.
+-- The supervisor authorisations the POS screens log (PelneTo.frmAuthorisations, spInsertActivityLog; a bill's allowed
+-- discount or credit, SP_InvoiceDiscountApprovals, with the bill in Remarks): who allowed which action, at which counter
+-- and machine.
 CREATE TABLE ActivityLog (
     ActivityLogID BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     BranchID BIGINT NOT NULL,
@@ -9,6 +10,7 @@ CREATE TABLE ActivityLog (
     Form NVARCHAR(100) NULL,
     FormCode NVARCHAR(100) NULL,
     MachineName NVARCHAR(100) NULL,
-    LoggedOn DATETIME NULL DEFAULT (GETDATE())
+    LoggedOn DATETIME NULL DEFAULT (GETDATE()),
+    Remarks NVARCHAR(500) NULL
 )
 GO
