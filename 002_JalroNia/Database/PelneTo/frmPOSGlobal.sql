@@ -100,3 +100,80 @@ BEGIN
     ORDER BY B.ProductBatchID
 END
 GO
+-- The scheme price of a batch in a unit on a date (frmPOSGlobal.LoadSpecialSchemePrice): its special price in a price
+-- scheme running that day (frmSpecialPriceScheme), the latest scheme first; 0 when none.
+CREATE FUNCTION GetSpecialSchemePrice (@BranchID INT, @ProductBatchID BIGINT, @UnitID INT, @EffectiveDate DATETIME)
+RETURNS FLOAT
+AS
+BEGIN
+    DECLARE @Rate FLOAT
+    SELECT TOP 1 @Rate = P.SellingPrice FROM SchemeSpecialPrices P JOIN Scheme S ON S.SchemeID = P.SchemeID
+    WHERE P.BranchID = @BranchID AND P.ProductBatchID = @ProductBatchID AND (ISNULL(P.UnitID, 0) = 0 OR P.UnitID = @UnitID)
+        AND (S.DateFrom IS NULL OR CAST(S.DateFrom AS DATE) <= CAST(@EffectiveDate AS DATE))
+        AND (S.DateTo IS NULL OR CAST(S.DateTo AS DATE) >= CAST(@EffectiveDate AS DATE))
+    ORDER BY S.SchemeID DESC
+    RETURN ISNULL(@Rate, 0)
+END
+GO
+-- The buy-and-get-free line of a batch in a unit in a quantity scheme running on the date (frmPOSGlobal
+-- .LoadQtyDiscountScheme): the quantity to buy, the free quantity and the free batch (the same batch when none is named).
+CREATE PROCEDURE SPGetQtyDiscountScheme
+    @TransactionBranchID INT = 1, @ptProductBatchID BIGINT = 0, @ptUnitID INT = 0, @ptEffectiveDate DATETIME = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    -- Both batch ids as bigint: the screen unboxes them as long.
+    DECLARE @Line TABLE (FreeQtyLimit INT, FreeQty INT, FREEBATCHID BIGINT, ProductID BIGINT, SchemeID INT)
+    INSERT INTO @Line (FreeQtyLimit, FreeQty, FREEBATCHID, ProductID, SchemeID)
+    SELECT TOP 1 CAST(Q.Quantity AS INT), CAST(Q.FreeQuantity AS INT),
+        CASE WHEN ISNULL(Q.FreeItemBatchID, 0) = 0 THEN Q.ProductBatchID ELSE Q.FreeItemBatchID END, Q.ProductBatchID, Q.SchemeID
+    FROM SchemeQtyDiscounts Q JOIN Scheme S ON S.SchemeID = Q.SchemeID
+    WHERE Q.BranchID = @TransactionBranchID AND Q.ProductBatchID = @ptProductBatchID AND (ISNULL(Q.UnitID, 0) = 0 OR Q.UnitID = @ptUnitID)
+        AND (S.DateFrom IS NULL OR CAST(S.DateFrom AS DATE) <= CAST(ISNULL(@ptEffectiveDate, GETDATE()) AS DATE))
+        AND (S.DateTo IS NULL OR CAST(S.DateTo AS DATE) >= CAST(ISNULL(@ptEffectiveDate, GETDATE()) AS DATE))
+    ORDER BY S.SchemeID DESC
+    SELECT FreeQtyLimit, FreeQty, FREEBATCHID, ProductID, SchemeID FROM @Line
+END
+GO
+-- The gift a bill of BillAmt earns (frmPOSGlobal.checkGiftOnBilling): the gift slab of the branch whose range holds the
+-- amount, the narrowest first; GiftProductID is the gift's batch (the screen looks its free line up by batch).
+CREATE PROCEDURE usp_GetGiftOnBilling
+    @BranchID INT = 1, @BillAmt FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 GiftBillingID, Qty, Price AS Rate, ISNULL(ProductBatchID, 0) AS GiftProductID, CashCouponValue
+    FROM GiftOnBillData
+    WHERE BranchID = @BranchID AND @BillAmt >= RangeFrom AND @BillAmt <= RangeTo
+    ORDER BY RangeTo - RangeFrom, GiftBillingID
+END
+GO
+-- The gift offers a bill of BillAmount may take (frmPOSGlobal.btnGift_Click, shown in frmMultiOfferShowDialog, which
+-- hands back the chosen row's ProductBatchID): every gift slab of the branch whose range holds the amount.
+CREATE PROCEDURE hp_sp_get_MultipleOfferCheck
+    @BranchID INT = 1, @BillAmount FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT G.GiftBillingID, G.ProductBatchID, ISNULL(P.ProductName, '') AS ProductName, G.Qty, G.Price, G.CashCouponValue,
+        G.RangeFrom, G.RangeTo
+    FROM GiftOnBillData G LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = G.ProductBatchID
+        LEFT JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE G.BranchID = @BranchID AND @BillAmount >= G.RangeFrom AND @BillAmount <= G.RangeTo
+    ORDER BY G.RangeFrom, G.GiftBillingID
+END
+GO
+-- The discount of the scheme an item is put under (frmPOSGlobal.LoadSchemeDiscount, given the item lookup's
+-- SchemeHeaderId, the item's scheme of frmSchemeSettings): its percentage while the scheme runs on the date, else 0.
+CREATE FUNCTION GetSaleSchemeDiscount (@BranchID INT, @SchemeID BIGINT, @Date DATETIME)
+RETURNS FLOAT
+AS
+BEGIN
+    DECLARE @Disc FLOAT
+    SELECT @Disc = DiscPerc FROM Scheme
+    WHERE SchemeID = @SchemeID AND BranchID = @BranchID
+        AND (DateFrom IS NULL OR CAST(DateFrom AS DATE) <= CAST(@Date AS DATE))
+        AND (DateTo IS NULL OR CAST(DateTo AS DATE) >= CAST(@Date AS DATE))
+    RETURN ISNULL(@Disc, 0)
+END
+GO

@@ -26,13 +26,7 @@ namespace PelneTo
                     { "ptEffectiveDate", General.SoftwareDate }
                 };
 
-                DataSet dttemp = new DataSet();
-                dttemp = DB.ExecuteQuery_SP("select dbo.GetSpecialSchemePrice(@TransactionBranchID,@ptProductBatchID,@ptUnitID,@ptEffectiveDate) as Rate", parameters);
-
-                if (dttemp.Tables[0].Rows.Count > 0)
-                {
-                    Rate = Convert.ToDouble(dttemp.Tables[0].Rows[0]["Rate"].ToString());
-                }
+                Rate = Convert.ToDouble(DB.ExecuteScalar("select dbo.GetSpecialSchemePrice(@TransactionBranchID,@ptProductBatchID,@ptUnitID,@ptEffectiveDate) as Rate", parameters).ToString());
             }
             catch (Exception)
             {
@@ -89,15 +83,7 @@ namespace PelneTo
                     { "ptDate", DateTime.Today }
                 };
 
-                DataSet dttemp = new DataSet();
-                dttemp = DB.ExecuteQuery_SP("select dbo.GetSaleSchemeDiscount(@TransactionBranchID,@ptProductBatchID,@ptDate) as Discount", parameters);
-
-                // If no row comes back, SchemeDiscount keeps its previous value; only an exception
-                // resets it to 0.
-                if (dttemp.Tables[0].Rows.Count > 0)
-                {
-                    SchemeDiscount = General.Val(dttemp.Tables[0].Rows[0]["Discount"].ToString());
-                }
+                SchemeDiscount = General.Val(DB.ExecuteScalar("select dbo.GetSaleSchemeDiscount(@TransactionBranchID,@ptProductBatchID,@ptDate) as Discount", parameters).ToString());
             }
             catch (Exception)
             {
