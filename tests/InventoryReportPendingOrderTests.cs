@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using IxdeNex.Transaction;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Inventory > Reports > Sales > pending order report: the period's sales orders with what is still to invoice, the
+    // part of it the stock holds, and the totals row; a line the invoice took over in full is left out.
+    public class InventoryReportPendingOrderTests
+    {
+        [Fact]
+        public void ThePendingOrderReportListsWhatTheInvoicesLeft()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen PO", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink PO", 2, 3);
+                DateTime day = new DateTime(2000, 10, 3);   // a period of its own
+                InventoryReportStockTests.Save("PUR", "8301", 0, day, (pen, 2, 6), (ink, 9, 2));
+                long order = InventoryReportStockTests.Save("SOR", "8302", 0, day, (pen, 5, 10), (ink, 3, 3));
+                long sale = InventoryReportStockTests.Save("SAL", "8303", 0, day);
+                foreach (var line in ZenbeVia.DB.ExecuteQuery("SELECT InvTransDetailID, ProductID, ProductBatchID, Quantity FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = "
+                    + order + " AND ProductID = " + ink.product).Tables[0].Rows.Cast<System.Data.DataRow>())
+                    Assert.True(new InventoryTransactionsDetails { InvTransactionMasterID = sale, VoucherType = "SAL", StockUpdate = true, UnitID = 1,
+                        ProductID = ink.product, ProductBatchID = ink.batch, Quantity = 3, UnitPrice = 3, OrderTransDetailID = Convert.ToInt64(line["InvTransDetailID"]) }.SaveDetails() > 0);
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    using (var dialog = new frmPendingSalesOrderReportDialog())
+                    {
+                        dialog.Show();
+                        dialog.dtpFrom.Value = dialog.dtpTo.Value = day;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");   // no order type chosen: nothing opens
+                        Assert.Empty(Application.OpenForms.OfType<frmPendingSOReport>());
+                        AccountsMasterTests.Get<ComboBox>(dialog, "cbVoucherType").SelectedIndex = 0;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    }
+                    var report = InventoryReportStockTests.Opened<frmPendingSOReport>();
+                    report.Show();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Assert.Equal(new[] { "8302|Pen PO|5|50|2|20", "TOTAL||5|50|2|20" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["SONo"].Value + "|" + r.Cells["ItemName"].Value + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInOrderWT"].Value)
+                            + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInOrderINR"].Value) + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInClosingStockWT"].Value)
+                            + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInClosingStockINR"].Value)));
+                    report.Close();
+                });
+            }
+        }
+    }
+}
