@@ -21,9 +21,9 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen SJ", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SJ", 2, 3);
                 DateTime day = new DateTime(2000, 8, 14);   // a period of its own
-                InventoryReportStockTests.Save("STJ", "8101", 0, day, (pen, 4, 6), (ink, 5, 2));
-                InventoryReportStockTests.Save("STJ", "8102", 0, day.AddDays(1), (pen, 1, 6));
-                InventoryReportStockTests.Save("205", "8103", 0, day.AddDays(1), (ink, 3, 2));
+                InventoryReportStockTests.Save("STJ", "9421", 0, day, (pen, 4, 6), (ink, 5, 2));
+                InventoryReportStockTests.Save("STJ", "9422", 0, day.AddDays(1), (pen, 1, 6));
+                InventoryReportStockTests.Save("205", "9423", 0, day.AddDays(1), (ink, 3, 2));
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     using (var dialog = new frmStockJournalDialog("STJ"))

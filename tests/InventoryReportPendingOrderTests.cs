@@ -21,9 +21,9 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen PO", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PO", 2, 3);
                 DateTime day = new DateTime(2000, 10, 3);   // a period of its own
-                InventoryReportStockTests.Save("PUR", "8301", 0, day, (pen, 2, 6), (ink, 9, 2));
-                long order = InventoryReportStockTests.Save("SOR", "8302", 0, day, (pen, 5, 10), (ink, 3, 3));
-                long sale = InventoryReportStockTests.Save("SAL", "8303", 0, day);
+                InventoryReportStockTests.Save("PUR", "9401", 0, day, (pen, 2, 6), (ink, 9, 2));
+                long order = InventoryReportStockTests.Save("SOR", "9402", 0, day, (pen, 5, 10), (ink, 3, 3));
+                long sale = InventoryReportStockTests.Save("SAL", "9403", 0, day);
                 foreach (var line in ZenbeVia.DB.ExecuteQuery("SELECT InvTransDetailID, ProductID, ProductBatchID, Quantity FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = "
                     + order + " AND ProductID = " + ink.product).Tables[0].Rows.Cast<System.Data.DataRow>())
                     Assert.True(new InventoryTransactionsDetails { InvTransactionMasterID = sale, VoucherType = "SAL", StockUpdate = true, UnitID = 1,
@@ -42,7 +42,7 @@ namespace JalroNia.Tests
                     var report = InventoryReportStockTests.Opened<frmPendingSOReport>();
                     report.Show();
                     var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
-                    Assert.Equal(new[] { "8302|Pen PO|5|50|2|20", "TOTAL||5|50|2|20" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                    Assert.Equal(new[] { "9402|Pen PO|5|50|2|20", "TOTAL||5|50|2|20" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells["SONo"].Value + "|" + r.Cells["ItemName"].Value + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInOrderWT"].Value)
                             + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInOrderINR"].Value) + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInClosingStockWT"].Value)
                             + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInClosingStockINR"].Value)));

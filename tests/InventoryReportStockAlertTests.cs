@@ -20,7 +20,7 @@ namespace JalroNia.Tests
                 var low = InventoryReportStockTests.Item("Glue SA", 3, 5);
                 var full = InventoryReportStockTests.Item("Tape SA", 1, 2);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET StockMin = 5 WHERE ProductID IN (" + low.product + ", " + full.product + ")");
-                InventoryReportStockTests.Save("PUR", "8201", 0, new DateTime(2000, 9, 1), (low, 2, 3), (full, 8, 1));
+                InventoryReportStockTests.Save("PUR", "9411", 0, new DateTime(2000, 9, 1), (low, 2, 3), (full, 8, 1));
                 FormTests.OnUiThread(() =>
                 {
                     using (var form = new frmWarehouseStockAlert())

@@ -40,3 +40,26 @@ BEGIN
     ORDER BY D.Day
 END
 GO
+
+-- The DSR's "ProductWise Sales Summary" (frmRestaurantDailySummaryReport): each item sold on the branch's sales bills of
+-- the period (the POS and KOT bills and sales invoices, not cancelled ones): its quantity, mean rate and net value. The
+-- report writes its totals row by position: the label in the third column, quantity and value in the fourth and sixth.
+CREATE PROCEDURE SP_Hotel_GetProductWiseSalesSummary
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(P.ProductCode, '') AS ITEM_CODE, ISNULL(G.GroupName, '') AS GROUP_NAME, ISNULL(P.ProductName, '') AS ITEM_NAME,
+        SUM(ISNULL(D.Quantity, 0)) AS QTY,
+        CASE WHEN SUM(ISNULL(D.Quantity, 0)) = 0 THEN 0 ELSE SUM(ISNULL(D.NetAmount, 0)) / SUM(ISNULL(D.Quantity, 0)) END AS RATE,
+        SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
+    FROM tb_InvTransactionMaster M
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('SAL', 'Sales POS', 'POS', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
+        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY P.ProductCode, G.GroupName, P.ProductName
+    ORDER BY P.ProductName
+END
+GO
