@@ -6,7 +6,7 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The toolbar's hotel report (DSR, frmRestaurantDailySummaryReport, also opened by the POS and KOT menus), its
-    // product-wise sales summary: each item sold on the period's POS bills with its quantity and value, and the totals
+    // product-wise sales summary, the payments by counter and the orders by item: each item sold on the period's POS bills with its quantity and value, and the totals
     // row (after the blank row that both the report and its base form append); a return is not a sale.
     public class InventoryReportHotelTests
     {
@@ -17,13 +17,14 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
-                long cash = PosTests.Ledger("DSR Cash", 10), sales = PosTests.Ledger("DSR Sales", 5);
+                long cash = 1, sales = 2;   // the template's Cash and Suspense ledgers
                 long chai = SalesInvoiceTests.Product("Chai HR"), vada = SalesInvoiceTests.Product("Vada HR");
                 DateTime day = new DateTime(2000, 11, 20);   // a day of its own
                 ZenbeVia.General.SoftwareDate = day;
                 PosTests.Bill("Sales POS", "9431", cash, sales, 44, (chai, 2, 12), (vada, 1, 20));
                 PosTests.Bill("Sales POS", "9432", cash, sales, 12, (chai, 1, 12));
                 PosTests.Bill("Sales Return", "9433", cash, sales, 0, (vada, 1, 20));
+                PosTests.Bill("INVOICE-ORDER", "9434", cash, sales, 0, (chai, 4, 12));   // an order, not yet a sale
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 FormTests.OnUiThread(() =>
                 {
@@ -35,6 +36,17 @@ namespace JalroNia.Tests
                     AccountsMasterTests.Click(report, "btnShow_Click");
                     var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
                     Assert.Equal(new[] { "Chai HR|3|36", "Vada HR|1|20", "|0|0", "Total|4|56" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["ITEM_NAME"].Value + "|" + ZenbeVia.General.Val(r.Cells["QTY"].Value) + "|" + ZenbeVia.General.Val(r.Cells["NET_VALUE"].Value)));
+                    AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = "Mode Of Payment Summary Vs ADV";   // the bills by counter and payment
+                    Assert.Equal(new[] { "|2|56|56|0", "|0|0|0|0", "Total|0|0|56|0" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["COUNTER_NAME"].Value + "|" + ZenbeVia.General.Val(r.Cells["BILLS"].Value) + "|" + ZenbeVia.General.Val(r.Cells["NET_SALES"].Value)
+                            + "|" + ZenbeVia.General.Val(r.Cells["CASH"].Value) + "|" + ZenbeVia.General.Val(r.Cells["CARD"].Value)));
+                    AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = "Mode Of Payment Details Vs ADV";   // bill by bill
+                    Assert.Equal(new[] { "9431|Cash|44|44", "9432|Cash|12|12", "||0|0", "|Total|0|56" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["BILL_NO"].Value + "|" + r.Cells["PAY_MODE"].Value + "|" + ZenbeVia.General.Val(r.Cells["NET_SALES"].Value)
+                            + "|" + ZenbeVia.General.Val(r.Cells["CASH"].Value)));
+                    AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = "ProductWise Order Summary";
+                    Assert.Equal(new[] { "Chai HR|4|48", "|0|0", "Total|4|48" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells["ITEM_NAME"].Value + "|" + ZenbeVia.General.Val(r.Cells["QTY"].Value) + "|" + ZenbeVia.General.Val(r.Cells["NET_VALUE"].Value)));
                     report.Dispose();
                 });

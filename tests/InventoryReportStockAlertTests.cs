@@ -17,8 +17,8 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 ZenbeVia.General.BRANCHID = 1;
-                var low = InventoryReportStockTests.Item("Glue SA", 3, 5);
-                var full = InventoryReportStockTests.Item("Tape SA", 1, 2);
+                var low = InventoryReportStockTests.Item("Glue WSA", 3, 5);
+                var full = InventoryReportStockTests.Item("Tape WSA", 1, 2);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET StockMin = 5 WHERE ProductID IN (" + low.product + ", " + full.product + ")");
                 InventoryReportStockTests.Save("PUR", "9411", 0, new DateTime(2000, 9, 1), (low, 2, 3), (full, 8, 1));
                 FormTests.OnUiThread(() =>
@@ -27,8 +27,8 @@ namespace JalroNia.Tests
                     {
                         form.Show();
                         var grid = AccountsMasterTests.Get<DataGridView>(form, "dgvProductList");
-                        Assert.Equal(new[] { "TRUE|Glue SA|2|5", "|Tape SA|8|5" }, grid.Rows.Cast<DataGridViewRow>()
-                            .Where(r => !r.IsNewRow && ("" + r.Cells["ProductName"].Value).EndsWith(" SA"))
+                        Assert.Equal(new[] { "TRUE|Glue WSA|2|5", "|Tape WSA|8|5" }, grid.Rows.Cast<DataGridViewRow>()
+                            .Where(r => !r.IsNewRow && ("" + r.Cells["ProductName"].Value).EndsWith(" WSA"))
                             .Select(r => r.Cells["Select"].Value + "|" + r.Cells["ProductName"].Value + "|" + ZenbeVia.General.Val(r.Cells["Stock"].Value)
                                 + "|" + ZenbeVia.General.Val(r.Cells["MinStockLevel"].Value)));
                         AccountsMasterTests.Click(form, "btnSave_Click");

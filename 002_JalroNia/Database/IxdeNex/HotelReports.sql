@@ -63,3 +63,120 @@ BEGIN
     ORDER BY P.ProductName
 END
 GO
+
+-- The DSR's payment reports read the branch's sales bills (the POS and KOT bills and sales invoices, not cancelled ones)
+-- and reservations (PRS, whose cash is an advance received) one row a voucher: net sales and how they were paid: CASH,
+-- CARD (the bank part less its UPI settlements), UPI (settlements under a payment type that is not a card), CREDIT;
+-- ADVANCE the advance a bill took off, ADV_CASH the advance received on a reservation; BILL_HOUR its date and the hour it was made.
+CREATE VIEW vw_HotelBillPayments AS
+    SELECT M.BranchID, ISNULL(M.CounterID, 0) AS CounterID, ISNULL(C.CounterName, '') AS COUNTER_NAME, M.InvTransactionMasterID,
+        M.TransactionDate, ISNULL(M.CreatedDate, M.TransactionDate) AS CreatedDate,
+        CONVERT(NVARCHAR(10), M.TransactionDate, 120) + ' '
+            + SUBSTRING(CONVERT(NVARCHAR(19), ISNULL(M.CreatedDate, M.TransactionDate), 120), 12, 2) + ':00' AS BILL_HOUR,
+        ISNULL(M.VoucherPrefix, '') + ISNULL(M.VoucherNumber, '') AS BILL_NO, M.VoucherType AS VOUCHER_TYPE,
+        ISNULL(M.PartyName, '') AS PARTY, CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE 1 END AS IsBill,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.GrandTotal, 0) END AS FLOAT) AS NET_SALES,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.CashAmt, 0) END AS FLOAT) AS CASH,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.BankAmt, 0) - ISNULL(U.Upi, 0) END AS FLOAT) AS CARD,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(U.Upi, 0) END AS FLOAT) AS UPI,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.CreditAmt, 0) END AS FLOAT) AS CREDIT,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.AdvanceAmt, 0) END AS FLOAT) AS ADVANCE,
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN ISNULL(M.CashAmt, 0) ELSE 0 END AS FLOAT) AS ADV_CASH
+    FROM tb_InvTransactionMaster M
+        LEFT JOIN Counters C ON C.CounterID = M.CounterID
+        LEFT JOIN (SELECT S.InvTransactionMasterID, SUM(S.Amount) AS Upi FROM tblSettlementDetails S
+            INNER JOIN PaymentTypes T ON T.PaymentTypeID = S.PaymentTypeID WHERE T.CommunicationMode <> 'Card'
+            GROUP BY S.InvTransactionMasterID) U ON U.InvTransactionMasterID = M.InvTransactionMasterID
+    WHERE M.VoucherType IN ('SAL', 'Sales POS', 'POS', 'Sales Invoice', 'PRS') AND ISNULL(M.Status, '') <> 'D'
+GO
+
+-- "Mode Of Payment Summary Vs ADV": one row a counter (with @CreatedTimeWise, only the bills made between @FromTime and
+-- @ToTime). The report totals by position: the label in the second column, CASH to UPI in the fifth to seventh,
+-- ADV_CASH in the tenth.
+CREATE PROCEDURE SP_Hotel_GetCounterWiseCollectionSummary
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME, @CreatedTimeWise BIT = 0, @FromTime DATETIME = NULL, @ToTime DATETIME = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.CounterID AS COUNTER_ID, B.COUNTER_NAME, SUM(B.IsBill) AS BILLS, SUM(B.NET_SALES) AS NET_SALES, SUM(B.CASH) AS CASH,
+        SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, SUM(B.CREDIT) AS CREDIT, SUM(B.ADVANCE) AS ADVANCE, SUM(B.ADV_CASH) AS ADV_CASH
+    FROM vw_HotelBillPayments B
+    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+        AND (ISNULL(@CreatedTimeWise, 0) = 0 OR (B.CreatedDate >= @FromTime AND B.CreatedDate <= @ToTime))
+    GROUP BY B.CounterID, B.COUNTER_NAME
+    ORDER BY B.CounterID
+END
+GO
+
+-- "Mode Of Payment Details Vs ADV": one row a bill or reservation, as above. Totals: the label in the ninth column (the
+-- payment mode), CASH to UPI in the tenth to twelfth, ADV_CASH in the sixteenth.
+CREATE PROCEDURE SP_Hotel_GetCounterWiseCollectionDetails
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME, @CreatedTimeWise BIT = 0, @FromTime DATETIME = NULL, @ToTime DATETIME = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.COUNTER_NAME, CONVERT(NVARCHAR(10), B.TransactionDate, 103) AS BILL_DATE, B.BILL_HOUR, B.BILL_NO, B.VOUCHER_TYPE,
+        B.PARTY, B.IsBill AS BILLS, B.NET_SALES,
+        CASE WHEN B.IsBill = 0 THEN 'Advance' WHEN B.CREDIT > 0 THEN 'Credit' WHEN B.CARD + B.UPI > 0 AND B.CASH > 0 THEN 'Mixed'
+            WHEN B.UPI > 0 THEN 'UPI' WHEN B.CARD > 0 THEN 'Card' ELSE 'Cash' END AS PAY_MODE,
+        B.CASH, B.CARD, B.UPI, B.CREDIT, B.ADVANCE, B.InvTransactionMasterID AS VOUCHER_ID, B.ADV_CASH
+    FROM vw_HotelBillPayments B
+    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+        AND (ISNULL(@CreatedTimeWise, 0) = 0 OR (B.CreatedDate >= @FromTime AND B.CreatedDate <= @ToTime))
+    ORDER BY B.CreatedDate, B.InvTransactionMasterID
+END
+GO
+
+-- "Mode of Payment Summary Hourwise": one row an hour of the period. Totals: the label in BILL_MONTH_HOUR, CASH, CARD,
+-- UPI and ADV_CASH in the fifth to eighth columns.
+CREATE PROCEDURE SP_Hotel_GetCounterWiseCollectionSummaryHourWise
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.BILL_HOUR AS BILL_MONTH_HOUR, SUM(B.IsBill) AS BILLS, SUM(B.NET_SALES) AS NET_SALES, SUM(B.CREDIT) AS CREDIT,
+        SUM(B.CASH) AS CASH, SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, SUM(B.ADV_CASH) AS ADV_CASH
+    FROM vw_HotelBillPayments B
+    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY B.BILL_HOUR
+    ORDER BY B.BILL_HOUR
+END
+GO
+
+-- "Mode of Payment Details Hourwise": one row a counter in each hour. Totals: the label in BILL_MONTH_HOUR, CASH, CARD and
+-- UPI in the eighth to tenth columns, ADV_CASH in the fourteenth.
+CREATE PROCEDURE SP_Hotel_GetCounterWiseCollectionDetailsHourwise
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.BILL_HOUR AS BILL_MONTH_HOUR, B.CounterID AS COUNTER_ID, B.COUNTER_NAME, SUM(B.IsBill) AS BILLS,
+        SUM(B.NET_SALES) AS NET_SALES, SUM(B.CREDIT) AS CREDIT, SUM(B.ADVANCE) AS ADVANCE, SUM(B.CASH) AS CASH,
+        SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, MIN(B.BILL_NO) AS FIRST_BILL, MAX(B.BILL_NO) AS LAST_BILL,
+        COUNT(*) - SUM(B.IsBill) AS RESERVATIONS, SUM(B.ADV_CASH) AS ADV_CASH
+    FROM vw_HotelBillPayments B
+    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY B.BILL_HOUR, B.CounterID, B.COUNTER_NAME
+    ORDER BY B.BILL_HOUR, B.CounterID
+END
+GO
+
+-- The DSR's "ProductWise Order Summary": each item ordered on the branch's KOT and POS orders of the period (Sales
+-- Order, INVOICE-ORDER; not cancelled ones): the orders it is on, its quantity and value. The label of the report's
+-- totals row goes in the first column.
+CREATE PROCEDURE SP_Hotel_GetProductwiseOrderSummary
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(P.ProductName, '') AS ITEM_NAME, ISNULL(P.ProductCode, '') AS ITEM_CODE,
+        COUNT(DISTINCT M.InvTransactionMasterID) AS ORDERS, SUM(ISNULL(D.Quantity, 0)) AS QTY, SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
+    FROM tb_InvTransactionMaster M
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('Sales Order', 'INVOICE-ORDER') AND ISNULL(M.Status, '') <> 'D'
+        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY P.ProductName, P.ProductCode
+    ORDER BY P.ProductName
+END
+GO
