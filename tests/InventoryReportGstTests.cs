@@ -1,0 +1,70 @@
+using System;
+using System.Data;
+using System.Linq;
+using IxdeNex.Transaction;
+using JalroNia.Inventory.Reports.DevExpressReports;
+using JalroNia.Inventory.Reports.GridviewReports;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // Tax Reports > Sales Transactions Report (GSTR1): a registered party's invoice in B2B, one row a tax rate, and an
+    // unregistered sale in B2CS by place of supply and rate.
+    public class InventoryReportGstTests
+    {
+        static void Sale(string number, string gstin, DateTime day, params ((long product, long batch) item, double qty, double rate, double gst)[] lines)
+        {
+            var m = new InventoryTransactionMaster
+            {
+                VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = day, PartyName = gstin == "" ? "Cash" : "GST Party",
+                FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, CashOrCredit = "CASH", IsInvoiced = true, StockUpdate = true, ship_GstIn = gstin,
+                GrandTotal = lines.Sum(l => l.qty * l.rate * (1 + l.gst / 100)), Tot_SGST = lines.Sum(l => l.qty * l.rate * l.gst / 200)
+            };
+            m.Tot_CGST = m.Tot_SGST;
+            m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = day;
+            long master = m.SaveMaster();
+            Assert.True(master > 0);
+            foreach (var l in lines)
+            {
+                var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = "SAL", StockUpdate = true, ProductID = l.item.product,
+                    ProductBatchID = l.item.batch, Quantity = l.qty, UnitPrice = l.rate, UnitID = 1, GrossValue = l.qty * l.rate, NetValue = l.qty * l.rate,
+                    SGSTPerc = l.gst / 2, CGSTPerc = l.gst / 2, SGST = l.qty * l.rate * l.gst / 200, CGST = l.qty * l.rate * l.gst / 200 };
+                d.NetAmount = d.NetValue + d.SGST + d.CGST;
+                Assert.True(d.SaveDetails() > 0);
+            }
+        }
+
+        [Fact]
+        public void TheGstr1ListsTheRegisteredInvoicesByRateAndTheOtherSalesBySupply()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen GST", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink GST", 2, 3);
+                DateTime day = new DateTime(2000, 12, 5);   // a period of its own
+                Sale("9441", "32ABCDE1234F1Z5", day, (pen, 4, 10, 18), (ink, 5, 3, 12));
+                Sale("9442", "", day, (pen, 1, 10, 18));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    using (var dialog = new frmGSTR1Dialog())
+                    {
+                        dialog.Show();
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(dialog, "dtpDateFrom").Value = day;
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(dialog, "dtpDateTo").Value = day;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    }
+                    var report = InventoryReportStockTests.Opened<frmGSTR1Report>();
+                    Assert.Equal(new[] { "32ABCDE1234F1Z5|9441|12|15|0.9", "32ABCDE1234F1Z5|9441|18|40|3.6" }, report.ds.Tables[0].Rows.Cast<DataRow>()
+                        .Select(r => r["GSTIN"] + "|" + r["InvoiceNumber"] + "|" + r["Rate"] + "|" + ZenbeVia.General.Val(r["TaxableValue"]) + "|" + ZenbeVia.General.Val(r["SGST"])));
+                    report.B2B = false; report.B2Cs = true;
+                    AccountsMasterTests.Click(report, "BtnRefresh_Click");
+                    Assert.Equal(new[] { "18|10|0.9" }, report.ds.Tables[0].Rows.Cast<DataRow>()
+                        .Select(r => r["Rate"] + "|" + ZenbeVia.General.Val(r["TaxableValue"]) + "|" + ZenbeVia.General.Val(r["CGST"])));
+                    report.Close();
+                });
+            }
+        }
+    }
+}
