@@ -12,11 +12,11 @@ namespace JalroNia.Tests
     // unregistered sale in B2CS by place of supply and rate.
     public class InventoryReportGstTests
     {
-        static void Sale(string number, string gstin, DateTime day, params ((long product, long batch) item, double qty, double rate, double gst)[] lines)
+        static void Save(string type, string number, string gstin, DateTime day, params ((long product, long batch) item, double qty, double rate, double gst)[] lines)
         {
             var m = new InventoryTransactionMaster
             {
-                VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = day, PartyName = gstin == "" ? "Cash" : "GST Party",
+                VoucherType = type, VoucherForm = "", VoucherPrefix = "", VoucherNumber = number, TransactionDate = day, PartyName = gstin == "" ? "Cash" : "GST Party",
                 FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID, CashOrCredit = "CASH", IsInvoiced = true, StockUpdate = true, ship_GstIn = gstin,
                 GrandTotal = lines.Sum(l => l.qty * l.rate * (1 + l.gst / 100)), Tot_SGST = lines.Sum(l => l.qty * l.rate * l.gst / 200)
             };
@@ -26,7 +26,7 @@ namespace JalroNia.Tests
             Assert.True(master > 0);
             foreach (var l in lines)
             {
-                var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = "SAL", StockUpdate = true, ProductID = l.item.product,
+                var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true, ProductID = l.item.product,
                     ProductBatchID = l.item.batch, Quantity = l.qty, UnitPrice = l.rate, UnitID = 1, GrossValue = l.qty * l.rate, NetValue = l.qty * l.rate,
                     SGSTPerc = l.gst / 2, CGSTPerc = l.gst / 2, SGST = l.qty * l.rate * l.gst / 200, CGST = l.qty * l.rate * l.gst / 200 };
                 d.NetAmount = d.NetValue + d.SGST + d.CGST;
@@ -44,8 +44,8 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen GST", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink GST", 2, 3);
                 DateTime day = new DateTime(2000, 12, 5);   // a period of its own
-                Sale("9441", "32ABCDE1234F1Z5", day, (pen, 4, 10, 18), (ink, 5, 3, 12));
-                Sale("9442", "", day, (pen, 1, 10, 18));
+                Save("SAL", "9441", "32ABCDE1234F1Z5", day, (pen, 4, 10, 18), (ink, 5, 3, 12));
+                Save("SAL", "9442", "", day, (pen, 1, 10, 18));
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     using (var dialog = new frmGSTR1Dialog())
@@ -62,6 +62,39 @@ namespace JalroNia.Tests
                     AccountsMasterTests.Click(report, "BtnRefresh_Click");
                     Assert.Equal(new[] { "18|10|0.9" }, report.ds.Tables[0].Rows.Cast<DataRow>()
                         .Select(r => r["Rate"] + "|" + ZenbeVia.General.Val(r["TaxableValue"]) + "|" + ZenbeVia.General.Val(r["CGST"])));
+                    report.Close();
+                });
+            }
+        }
+
+        // Summary Returns Report (GSTR3B): the outward taxed and nil-rated supplies (3.1) and the purchases' input tax (4).
+        [Fact]
+        public void TheGstr3bAddsUpTheOutwardSuppliesAndTheInputTax()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var tea = InventoryReportStockTests.Item("Tea 3B", 6, 10);
+                var rice = InventoryReportStockTests.Item("Rice 3B", 2, 3);
+                DateTime day = new DateTime(2000, 12, 19);   // a period of its own
+                Save("PUR", "9451", "", day, (tea, 10, 6, 12));
+                Save("SAL", "9452", "", day, (tea, 4, 10, 18), (rice, 5, 3, 0));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    using (var dialog = new frmGSTR3BReportDialog())
+                    {
+                        dialog.Show();
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(dialog, "dtpDateFrom").Value = day;
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(dialog, "dtpDateTo").Value = day;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    }
+                    var report = InventoryReportStockTests.Opened<frmGSTR3BReport>();
+                    Assert.Equal(new[] { "40|3.6", "0|0", "15|0", "0|0", "0|0" }, report.ds.Tables[0].Rows.Cast<DataRow>()
+                        .Select(r => ZenbeVia.General.Val(r["TotalTaxableValue"]) + "|" + ZenbeVia.General.Val(r["StateTax"])));
+                    report.InOutSuppliesToReverseCharge = false; report.EligibleITC = true;
+                    AccountsMasterTests.Click(report, "BtnRefresh_Click");
+                    Assert.Equal(3.6, ZenbeVia.General.Val(report.ds.Tables[0].Rows[4]["CentralTax"]));   // all other ITC: 12% of 60, half
                     report.Close();
                 });
             }
