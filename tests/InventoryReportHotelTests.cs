@@ -45,6 +45,9 @@ namespace JalroNia.Tests
                     Assert.Equal(new[] { "9431|Cash|44|44", "9432|Cash|12|12", "||0|0", "|Total|0|56" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells["BILL_NO"].Value + "|" + r.Cells["PAY_MODE"].Value + "|" + ZenbeVia.General.Val(r.Cells["NET_SALES"].Value)
                             + "|" + ZenbeVia.General.Val(r.Cells["CASH"].Value)));
+                    AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = "PayType Summary";
+                    Assert.Equal("Cash|56,Card|0,UPI|0,Credit|0,|0,|56", string.Join(",", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .Select(r => r.Cells["PAY_TYPE"].Value + "|" + ZenbeVia.General.Val(r.Cells["BILL_AMOUNT"].Value))));
                     AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = "ProductWise Order Summary";
                     Assert.Equal(new[] { "Chai HR|4|48", "|0|0", "Total|4|48" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells["ITEM_NAME"].Value + "|" + ZenbeVia.General.Val(r.Cells["QTY"].Value) + "|" + ZenbeVia.General.Val(r.Cells["NET_VALUE"].Value)));

@@ -67,7 +67,7 @@ GO
 -- The DSR's payment reports read the branch's sales bills (the POS and KOT bills and sales invoices, not cancelled ones)
 -- and reservations (PRS, whose cash is an advance received) one row a voucher: net sales and how they were paid: CASH,
 -- CARD (the bank part less its UPI settlements), UPI (settlements under a payment type that is not a card), CREDIT;
--- ADVANCE the advance a bill took off, ADV_CASH the advance received on a reservation; BILL_HOUR its date and the hour it was made.
+-- ADVANCE the advance a bill took off, ADV_CASH the advance received on a reservation; the tips taken in cash and by card; BILL_HOUR its date and the hour it was made.
 CREATE VIEW vw_HotelBillPayments AS
     SELECT M.BranchID, ISNULL(M.CounterID, 0) AS CounterID, ISNULL(C.CounterName, '') AS COUNTER_NAME, M.InvTransactionMasterID,
         M.TransactionDate, ISNULL(M.CreatedDate, M.TransactionDate) AS CreatedDate,
@@ -81,7 +81,8 @@ CREATE VIEW vw_HotelBillPayments AS
         CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(U.Upi, 0) END AS FLOAT) AS UPI,
         CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.CreditAmt, 0) END AS FLOAT) AS CREDIT,
         CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.AdvanceAmt, 0) END AS FLOAT) AS ADVANCE,
-        CAST(CASE WHEN M.VoucherType = 'PRS' THEN ISNULL(M.CashAmt, 0) ELSE 0 END AS FLOAT) AS ADV_CASH
+        CAST(CASE WHEN M.VoucherType = 'PRS' THEN ISNULL(M.CashAmt, 0) ELSE 0 END AS FLOAT) AS ADV_CASH,
+        CAST(ISNULL(M.Cash_Tip, 0) AS FLOAT) AS CASH_TIP, CAST(ISNULL(M.Card_Tip, 0) AS FLOAT) AS CARD_TIP
     FROM tb_InvTransactionMaster M
         LEFT JOIN Counters C ON C.CounterID = M.CounterID
         LEFT JOIN (SELECT S.InvTransactionMasterID, SUM(S.Amount) AS Upi FROM tblSettlementDetails S
@@ -178,5 +179,47 @@ BEGIN
         AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
     GROUP BY P.ProductName, P.ProductCode
     ORDER BY P.ProductName
+END
+GO
+
+-- The DSR's "PayType Summary": the period's bills by how they were paid (cash, card, UPI, credit) with the tips taken
+-- that way. The report totals the amounts in the second and third columns.
+CREATE PROCEDURE SP_Hotel_GetPaytypeSummaryReport
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT T.PAY_TYPE, T.BILL_AMOUNT, T.TIP_AMOUNT
+    FROM (SELECT 1 AS N, 'Cash' AS PAY_TYPE, CAST(ISNULL(SUM(CASH), 0) AS FLOAT) AS BILL_AMOUNT, CAST(ISNULL(SUM(CASH_TIP), 0) AS FLOAT) AS TIP_AMOUNT
+            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
+            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+        UNION ALL SELECT 2, 'Card', CAST(ISNULL(SUM(CARD), 0) AS FLOAT), CAST(ISNULL(SUM(CARD_TIP), 0) AS FLOAT)
+            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
+            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+        UNION ALL SELECT 3, 'UPI', CAST(ISNULL(SUM(UPI), 0) AS FLOAT), CAST(0 AS FLOAT)
+            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
+            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+        UNION ALL SELECT 4, 'Credit', CAST(ISNULL(SUM(CREDIT), 0) AS FLOAT), CAST(0 AS FLOAT)
+            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
+            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))) T
+    ORDER BY T.N
+END
+GO
+
+-- The DSR's "ProductWise Sales Summary Hourwise": each item sold on the period's bills (as the product-wise summary) in
+-- each hour. The report totals by position: the label in the second column, quantity and value in the third and fourth.
+CREATE PROCEDURE SP_Hotel_GetProductWiseSalesSummaryHourwise
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.BILL_HOUR, ISNULL(P.ProductName, '') AS ITEM_NAME, SUM(ISNULL(D.Quantity, 0)) AS QTY, SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
+    FROM vw_HotelBillPayments B
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = B.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    WHERE B.BranchID = @BranchID AND B.IsBill = 1
+        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY B.BILL_HOUR, P.ProductName
+    ORDER BY B.BILL_HOUR, P.ProductName
 END
 GO
