@@ -22,6 +22,9 @@ namespace JalroNia.Tests
             File.WriteAllLines("C:/Temp/DB.BT", new[] { "USERNAME:sa", "PASSWORD:pw" });
             ZenbeVia.DB.OPenDBConnection();
             Assert.True(ZenbeVia.DB.IsDBConnected());
+            // Tests name parties by fixed ids below 10000 without making their ledgers; a ledger made by a test (highest
+            // id + 1) starts above them, whatever order the tests run in.
+            ZenbeVia.DB.ExecuteNonQuery("IF NOT EXISTS (SELECT 1 FROM Ledgers WHERE LedgerID = 10000) INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (10000, 'Tests: ledger ids above the fixed ones', 0)");
         }
 
         [Fact]

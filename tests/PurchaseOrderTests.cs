@@ -48,7 +48,7 @@ namespace JalroNia.Tests
                 Assert.Contains("Please Select Your Party", PurchaseTests.Said(save));
                 party.SelectedValue = supplier;
                 Assert.Empty(PurchaseTests.Said(save));
-                long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT InvTransactionMasterID FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier));
+                long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(InvTransactionMasterID) FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier));
                 Assert.NotEqual(vno, number.Text);   // the next number is proposed
 
                 // Read back by its number as the screen loads it, and pending, line by line, for a purchase invoice.
