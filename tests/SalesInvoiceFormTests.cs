@@ -9,11 +9,14 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The sales invoice as frmMain's Sales menu opens it (frmSalesInvoices "SAL"): it opens with its item grid and its
-    // party list on the form, takes two item lines in the grid's named cells and refuses to save them without a party.
+    // party list on the form, takes two item lines in the grid's named cells (the line figures and the grand total worked
+    // out as the quantity and rate are entered), refuses to save them without a party, and saves them as a cash sale
+    // (the cash sales posted to accounts apart, DoNotPostAccountsForEachCashSales) with its salesman: the voucher with
+    // its total and lines, the stock going out.
     public class SalesInvoiceFormTests
     {
         [Fact]
-        public void TheInvoiceOpensTakesItemLinesAndRefusesASaveWithoutAParty()
+        public void TheInvoiceTakesItemLinesRefusesASaveWithoutAPartyAndSavesACashSale()
         {
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
@@ -27,6 +30,8 @@ namespace JalroNia.Tests
                 // The form selects the first price category as it opens: the user has made one in the master.
                 if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Master_PriceCategories WHERE BranchID = 1")) == 0)
                     new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Retail", ShortName = "R", Remarks = "" }.Save();
+                new ValraTo.Masters.Employees { EmployeeCode = "SIF1", EmployeeName = "Salesman SIF", IsActive = true, DOJ = DateTime.Today,
+                    DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
                 var shown = new List<string>();
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
@@ -34,7 +39,7 @@ namespace JalroNia.Tests
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
                         shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                        box.Close();
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
                     }
                 };
                 using (var form = new JalroNia.Inventory.Transactions.frmSalesInvoices("SAL", "", "", "New", "SI"))
@@ -58,15 +63,32 @@ namespace JalroNia.Tests
                             var cells = grid.Rows[row].Cells;
                             cells["PCode"].Value = cells["BarCode"].Value = cells["ProductCode"].Value = product.ToString();
                             cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product); cells["UnitID"].Value = 1;
-                            cells["Qty"].Value = qty; cells["UnitPrice"].Value = rate;
-                            cells["Total"].Value = cells["NetValue"].Value = qty * rate;
+                            cells["DiscPerc"].Value = 0; cells["Qty"].Value = qty; cells["UnitPrice"].Value = rate;
+                            grid.CurrentCell = cells["Qty"];
+                            form.CalculateRowAmount(row);
                         }
+                        Assert.Equal((20.0, 35.0), (Convert.ToDouble(grid.Rows[0].Cells["Total"].Value), Convert.ToDouble(Field<Label>("lblGrandTotal").Text)));
                         Click("btnSave_Click");
                         Assert.Equal(new[] { "Party is not Assigned." }, shown);
                         var open = new InventoryTransactionMaster { VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number };
                         Assert.Equal(0, open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows.Count);
+
+                        var party = Field<ComboBox>("cbParty");
+                        party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Cash");   // the template's cash ledger
+                        string cash = party.Text;
+                        var salesman = Field<ComboBox>("cbSalesMan");
+                        salesman.SelectedIndex = Enumerable.Range(0, salesman.Items.Count).First(i => salesman.GetItemText(salesman.Items[i]).Contains("Salesman SIF"));
+                        ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = true;
+                        shown.Clear();
+                        Click("btnSave_Click");   // the lines name no warehouse: the user goes on
+                        Assert.All(shown, m => Assert.StartsWith("Warehouse not selected", m));
+                        System.Data.DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
+                        Assert.Equal((cash, 35.0), (head["LedgerName"].ToString(), Convert.ToDouble(head["GrandTotal"])));
+                        open.InvTransactionMasterID = Convert.ToInt64(head["InventoryTransactionMasterID"]);
+                        Assert.Equal(new[] { 2.0, 3.0 }, open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
+                        Assert.Equal((-2.0, -3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
                     }
-                    finally { timer.Stop(); form.Close(); }
+                    finally { form.Close(); timer.Stop(); ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = false; }
                 }
             });
         }

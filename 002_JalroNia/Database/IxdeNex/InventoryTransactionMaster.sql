@@ -937,3 +937,26 @@ BEGIN
     EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @InvTransactionMasterID, @UserID, @Branch_ID
 END
 GO
+-- A gift coupon taken against an invoice as its save passes it (SaveGiftCouponsTransactions, true above 0): its new id.
+CREATE PROCEDURE p_SaveGiftCouponsTransactions
+    @InvTransactionMaster_ID BIGINT, @Branch_ID BIGINT, @CardType NVARCHAR(100), @CouponID NVARCHAR(100), @Amount NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tb_InvGiftCouponTransactions (InvTransactionMasterID, BranchID, CardType, CouponID, Amount)
+    VALUES (@InvTransactionMaster_ID, @Branch_ID, @CardType, @CouponID, CAST(ISNULL(NULLIF(@Amount, ''), '0') AS FLOAT))
+    SELECT CAST(SCOPE_IDENTITY() AS BIGINT)
+END
+GO
+-- The coupons of an invoice as the invoice screens reload them (LoadCouponTransactionDetails): each coupon and its
+-- amount; no coupon save keeps an advance or a cheque, so those stay empty.
+CREATE PROCEDURE SP_GET_COUPON_TRANSACTION_BY_INV_TRANS_MASTER_ID @INVTRANSMASTERID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT C.CouponID AS CouponNo, C.Amount AS OfferAmount, NULL AS AdvanceAmount, NULL AS ChequeNo, NULL AS ChequeDate
+    FROM tb_InvGiftCouponTransactions C
+    WHERE C.InvTransactionMasterID = @INVTRANSMASTERID AND C.BranchID = @BRANCHID
+    ORDER BY C.GiftCouponTransactionID
+END
+GO

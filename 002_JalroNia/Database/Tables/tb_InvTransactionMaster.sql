@@ -1,5 +1,6 @@
+-- The voucher screens count a save only above voucher id 1 (1 is their "nothing posted" result), so ids start at 2.
 CREATE TABLE tb_InvTransactionMaster (
-    InvTransactionMasterID BIGINT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    InvTransactionMasterID BIGINT IDENTITY(2,1) NOT NULL PRIMARY KEY,
     BranchID BIGINT NOT NULL DEFAULT 1,
     FinancialYearID INT NOT NULL DEFAULT 0,
     CounterID BIGINT NULL DEFAULT 0,

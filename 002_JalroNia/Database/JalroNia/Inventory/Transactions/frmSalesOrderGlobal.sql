@@ -7,3 +7,14 @@ BEGIN
     EXEC spGetProductDetailsWrtVch @BranchID, @ProductID, @PartyID, 0
 END
 GO
+-- A sales order accepted in the global order screen's accept mode (btnSetApproved, SetISOAcceptMode: "set SO as
+-- accepted"): the order leaves the main windows' list of orders waiting for approval. 1 when the order was found.
+CREATE PROCEDURE Inventory_SalesOrder_Approved @BranchID BIGINT, @InvtransMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET ApprovalStatus = 'APPROVED'
+    WHERE InvTransactionMasterID = @InvtransMasterID AND BranchID = @BranchID AND ISNULL(Status, '') <> 'D'
+    SELECT @@ROWCOUNT
+END
+GO

@@ -468,6 +468,11 @@ namespace JalroNia.Inventory.Transactions
             this.Packing = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Packing2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PackQty2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PackCalc = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PackPercentage = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PackAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BalanceQty = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SurplusAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PCodeStatus = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PermanentID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PPriceCol = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1449,6 +1454,11 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn Packing;
         private System.Windows.Forms.DataGridViewTextBoxColumn Packing2;
         private System.Windows.Forms.DataGridViewTextBoxColumn PackQty2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PackCalc;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PackPercentage;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PackAmount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BalanceQty;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SurplusAmount;
         private System.Windows.Forms.DataGridViewTextBoxColumn PCodeStatus;
         private System.Windows.Forms.DataGridViewTextBoxColumn PermanentID;
         private System.Windows.Forms.DataGridViewTextBoxColumn PPriceCol;

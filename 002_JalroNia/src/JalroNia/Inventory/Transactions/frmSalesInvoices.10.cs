@@ -90,9 +90,9 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 #region calculate total
-                GrossAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("clmGross"));
-                TaxAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("clmTaxAmount"));
-                TotalAmount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("clmTaxable"));
+                GrossAmount = dgvInventory.CalculateColumnSum(dgvInventory.ColumnTotal);
+                TaxAmount = dgvInventory.CalculateColumnSum(dgvInventory.ColumnVATAmount);
+                TotalAmount = dgvInventory.CalculateColumnSum(dgvInventory.ColumnTaxableAmount);
                 // Gross should equal taxable plus tax. Under the KSA e-invoice validation rules,
                 // gross is rebuilt from those two figures so that the totals stay consistent.
                 if ((TotalAmount + TaxAmount) != GrossAmount)

@@ -329,6 +329,11 @@ namespace JalroNia.Inventory.Transactions
             this.Packing,
             this.Packing2,
             this.PackQty2,
+            this.PackCalc,
+            this.PackPercentage,
+            this.PackAmount,
+            this.BalanceQty,
+            this.SurplusAmount,
             this.PCodeStatus,
             this.PermanentID,
             this.PPriceCol,
@@ -1279,6 +1284,16 @@ namespace JalroNia.Inventory.Transactions
             this.Packing2.Name = "Packing2";
             this.PackQty2.HeaderText = "PackQty2";
             this.PackQty2.Name = "PackQty2";
+            this.PackCalc.HeaderText = "PackCalc";
+            this.PackCalc.Name = "PackCalc";
+            this.PackPercentage.HeaderText = "PackPercentage";
+            this.PackPercentage.Name = "PackPercentage";
+            this.PackAmount.HeaderText = "PackAmount";
+            this.PackAmount.Name = "PackAmount";
+            this.BalanceQty.HeaderText = "BalanceQty";
+            this.BalanceQty.Name = "BalanceQty";
+            this.SurplusAmount.HeaderText = "SurplusAmount";
+            this.SurplusAmount.Name = "SurplusAmount";
             this.PCodeStatus.HeaderText = "PCodeStatus";
             this.PCodeStatus.Name = "PCodeStatus";
             this.PermanentID.HeaderText = "PermanentID";

@@ -648,7 +648,7 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.ShowMessageBox("Do you want to convert this Order to Estimate?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
                 object[,] nvp ={
-                                    {"InvTransMasterID",ZenbeVia.General.BRANCHID},
+                                    {"BranchID",ZenbeVia.General.BRANCHID},
                                     {"InvtransMasterID", InvTransMasterID }
                               };
                 int result = Convert.ToInt32(DB.ExecuteScalar_SP("Inventory_SalesOrder_Approved", nvp));

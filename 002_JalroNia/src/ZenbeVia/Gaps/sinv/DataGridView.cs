@@ -24,8 +24,9 @@ namespace ZenbeVia.Windows.Forms
 
         /// <summary>
         /// Names of the columns the sales invoice's line calculation reads and writes, as the
-        /// invoice designer names them (the pack and bonus columns under their own names); a form
-        /// whose columns are named otherwise sets them.
+        /// invoice designer names them (the pack and bonus columns under their own names; the pack
+        /// size is the quantity the rate is multiplied by); a form whose columns are named
+        /// otherwise sets them.
         /// </summary>
         public string ColumnQty { get; set; } = "Qty";
         public string ColumnBonus { get; set; } = "Free";
@@ -38,9 +39,9 @@ namespace ZenbeVia.Windows.Forms
         public string ColumnVATAmount { get; set; } = "VatAmount";
         public string ColumnTaxableAmount { get; set; } = "Gross";
         public string ColumnNetAmount { get; set; } = "NetValue";
-        public string ColumnAmount { get; set; } = "ColumnAmount";
+        public string ColumnAmount { get; set; } = "NetRate";
         public string ColumnTotal { get; set; } = "Total";
-        public string ColumnPackSize { get; set; } = "PackSize";
+        public string ColumnPackSize { get; set; } = "Qty";
         public string ColumnPackCalc { get; set; } = "PackCalc";
         public string ColumnPackAmount { get; set; } = "PackAmount";
         public string ColumnPackPercentage { get; set; } = "PackPercentage";
