@@ -49,5 +49,47 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+            // The same balance sheet in its vertical layout (Vertical ticked): the liabilities by head, the profit and loss
+        // account, then the assets, each ledger with its balance and side, each head's sub-group net.
+        [Fact]
+        public void TheVerticalBalanceSheetListsTheHeadsWithTheirLedgers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2152;
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                long capital = AccountsReportPaymentTests.Ledger("Acc BV Capital", 4), rent = AccountsReportPaymentTests.Ledger("Acc BV Rent", 8),
+                    debtor = AccountsReportPaymentTests.Ledger("Acc BV Debtor", 12);
+                DateTime day = new DateTime(2025, 4, 1);
+                AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, capital, 5000);
+                AccountsReportPaymentTests.Voucher("Payment", 1, day, rent, 1, 300);
+                AccountsReportPaymentTests.Voucher("Payment", 2, day, debtor, 1, 1200);
+
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmBalanceSheetDlg("BalanceSheet", "Company");
+                    dialog.Show();
+                    dialog.dtpAsOn.Value = day;
+                    dialog.chkShowVertical.Checked = true;
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        Assert.Equal("Capital Account=;Capital Account=;Acc BV Capital=5,000 Cr.;=5,000 Cr.;Profit & Loss account=5,000 Cr.;Profit & Loss account=;"
+                            + "Current Assets=;Cash In Hand=;Cash=3,500 Dr.;=3,500 Dr.;Sundry Debtors=;Acc BV Debtor=1,200 Dr.;=1,200 Dr.",
+                            string.Join(";", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && ("" + r.Cells[2].Value + r.Cells[4].Value + r.Cells[8].Value) != "")
+                            .Select(r => (r.Cells[2].Value + " " + r.Cells[4].Value).Trim() + "=" + r.Cells[8].Value).Take(13)));
+                        Assert.Equal(300, ZenbeVia.General.Val(grid.Rows.Cast<DataGridViewRow>().First(r => "" + r.Cells[2].Value == "Profit & Loss account" && "" + r.Cells[8].Value == "").Cells[6].Value));
+                        report.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
