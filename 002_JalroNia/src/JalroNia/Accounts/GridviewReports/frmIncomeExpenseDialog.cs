@@ -68,12 +68,14 @@ namespace JalroNia.Accounts.GridviewReports
                 frm1.Salesman = cbSalesman.Text;
                 // Only the date part is kept, so a period such as 1 to 31 runs from midnight to
                 // midnight whatever time the pickers hold.
-                frm1.FromDate = this.dtpFrom.Value.Date;
-                frm1.ToDate = this.dtpTo.Value.Date;
+                frm1.dtpDateFrom.Value = frm1.FromDate = this.dtpFrom.Value.Date;
+                frm1.dtpTo.Value = frm1.ToDate = this.dtpTo.Value.Date;
                 frm1.MdiParent = this.MdiParent;
                 frm1.ShowSummary = chkShowSummary.Checked;
 
                 frm1.Show();
+                // The report reads its period from its own date boxes, loaded first with today's.
+                frm1.btnShow.PerformClick();
 
                 this.Close();
             }

@@ -1,0 +1,91 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The accounts reports in their standard format, the pivots that the menus open unless the report mode is GRIDVIEW
+    // (a new company's): payments, collections and expenses of the period, from the vouchers entered.
+    public class AccountsReportStandardTests
+    {
+        static string Rows(ZenbeVia.Windows.Forms.ReportFormDevExp report, params string[] columns) =>
+            string.Join(";", ((DataTable)report.dGrid.DataSource).Rows.Cast<DataRow>().Select(r => string.Join("|", columns.Select(c => "" + r[c]))));
+
+        static void Vouchers(int branch, Action<long, long, DateTime> test)
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = branch;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                long rent = AccountsReportPaymentTests.Ledger("Acc SR Rent " + branch, 8), customer = AccountsReportPaymentTests.Ledger("Acc SR Customer " + branch, 12);
+                DateTime day = new DateTime(2025, 7, 10);
+                AccountsReportPaymentTests.Voucher("Payment", 1, day, rent, 1, 200);
+                AccountsReportPaymentTests.Voucher("Payment", 2, day.AddMonths(1), rent, 1, 70); // after the period
+                AccountsReportPaymentTests.Voucher("Receipt", 1, day.AddDays(1), 1, customer, 300);
+                AccountsReportPaymentTests.Voucher("Receipt", 2, day.AddDays(2), 1, customer, 50);
+                FormTests.OnUiThread(() => test(rent, customer, day));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        static void Show(ZenbeVia.Windows.Forms.ReportFormDevExp report, DateTime day)
+        {
+            report.Show();
+            report.dtpDateFrom.Value = day.AddDays(-9);
+            report.dtpTo.Value = day.AddDays(20);
+            report.btnShow.PerformClick();
+        }
+
+        [Fact]
+        public void ThePaymentPivotListsThePaymentsOfThePeriod()
+        {
+            Vouchers(2161, (rent, customer, day) =>
+            {
+                JalroNia.Accounts.DevExpressReports.frmPaymentReport report = null;
+                // Its field setup formats a field ChequeDate that it does not add, and shows the error once.
+                Assert.Contains("Object reference", AccountsMasterTests.Answering(() => report = new JalroNia.Accounts.DevExpressReports.frmPaymentReport()));
+                using (report)
+                {
+                    Show(report, day);
+                    Assert.Equal("Acc SR Rent 2161|In Direct Expenses|July|2025|1|200", Rows(report, "AccountName", "AccountGroupNameString", "RvPyMonth", "RvPyYear", "InvoiceNumber", "Amount").Replace(".0000", ""));
+                }
+            });
+        }
+
+        [Fact]
+        public void TheCollectionPivotListsTheReceiptsByDayAndKind()
+        {
+            Vouchers(2162, (rent, customer, day) =>
+            {
+                using (var report = new JalroNia.Accounts.DevExpressReports.frmCollectionReport())
+                {
+                    Show(report, day);
+                    Assert.Equal("Acc SR Customer 2162|Cash Receipt|11|Friday|300;Acc SR Customer 2162|Cash Receipt|12|Saturday|50",
+                        Rows(report, "DISPLAYHEAD", "INVOICEPAYMENTTYPE", "DAY", "DAYNAME", "CRAMOUNT").Replace(".0000", ""));
+                }
+            });
+        }
+
+        [Fact]
+        public void TheExpenseReportFromItsDialogAddsUpTheExpensesOfThePeriod()
+        {
+            Vouchers(2163, (rent, customer, day) =>
+            {
+                var dialog = new JalroNia.Accounts.GridviewReports.frmIncomeExpenseDialog { IsIncome = false };
+                dialog.Show();
+                AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpFrom").Value = day.AddDays(-9);
+                AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpTo").Value = day.AddDays(20);
+                Assert.True(AccountsMasterTests.Get<CheckBox>(dialog, "chkStdFormat").Checked);
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                AccountsMasterTests.Click(dialog, "btnShow_Click");
+                FormTests.Pump();
+                using (var report = (ZenbeVia.Windows.Forms.ReportFormDevExp)Application.OpenForms.Cast<Form>().Except(before).Single())
+                    Assert.Equal("Acc SR Rent 2163|In Direct Expenses|July|200", Rows(report, "AccLedgerName", "DISPLAYHEAD", "MonthName", "SUMTOTAL").Replace(".0000", ""));
+            });
+        }
+    }
+}
