@@ -74,8 +74,7 @@ namespace JalroNia.Accounts.GridviewReports
             if (Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["LedgerID"].Value) > 0)
             {
                 frmAccGroupMonthwiseRpt objFrmMWRpt = new frmAccGroupMonthwiseRpt();
-                // The monthwise report receives the row's AccGroupID in its ledgerID field.
-                objFrmMWRpt.ledgerID = Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["AccGroupID"].Value);
+                objFrmMWRpt.ledgerID = Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["LedgerID"].Value);
                 objFrmMWRpt.LedgerName = dgvReport.Rows[e.RowIndex].Cells["Ledger Description"].Value.ToString();
                 // Both drill-down reports run from the start of the financial period up to ToDate,
                 // whatever AsOnDate is.
