@@ -159,6 +159,21 @@ namespace JalroNia.Tests
                                 .Select(s => s.Replace(".00", "").Replace(",", "")).ToArray();
                             string m1 = first.Year + "|" + first.Month, m2 = first.AddMonths(1).Year + "|" + first.AddMonths(1).Month;
                             Assert.Equal(type == "" ? new[] { m1 + "|500|0", m2 + "|0|200", "|||", "||500|200" } : new[] { m1 + "|300|0", m2 + "||", "|||", "||300|0" }, rows);
+                            // The first month opened: its postings by date (Show Details, as the report opens), and unticked its
+                            // money in by the ledger it came from and the surplus.
+                            foreach (bool details in new[] { true, false })
+                            {
+                                AccountsMasterTests.Get<CheckBox>(report, "chkShowDetails").Checked = details;
+                                var before = Application.OpenForms.Cast<Form>().ToList();
+                                report.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                    .Invoke(report, new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+                                FormTests.Pump();
+                                string amount = type == "" ? "500" : "300", column = details ? "COLDEBIT" : "Value Main", name = details ? "COLLEDGERNAME" : "AccGroupName";
+                                using (var month = Application.OpenForms.Cast<Form>().Except(before).Single())
+                                    Assert.Equal(details ? "Acc CF Customer=" + amount + ";Grand Total=" + amount : "Sundry Debtors=" + amount + ";Acc CF Customer=" + amount + ";=" + amount + ";Trial Surplus : =" + amount,
+                                        string.Join(";", AccountsMasterTests.Get<DataGridView>(month, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells[column].Value != "")
+                                        .Select(r => r.Cells[name].Value + "=" + ("" + r.Cells[column].Value).Replace(".00", "").Replace(",", ""))));
+                            }
                         }
                 });
                 ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
