@@ -18,6 +18,7 @@ BEGIN
     ELSE IF @t = 'Customer and Supplier' SET @t = 'Customer,Supplier'
     ELSE IF @t = 'Sales_Account' SET @t = 'Sales Account'
     ELSE IF @t = 'Purchase_Account' SET @t = 'Purchase Account'
+    ELSE IF @t = 'Job_Works' SET @t = 'Job Work'
     ELSE IF @t = 'Indirect_Expenses' SET @t = 'In Direct Expenses'
     ELSE IF @t = 'Indirect_Income' OR @t = 'In Direct Incomes' SET @t = 'In Direct Income'
     ELSE IF @t = 'Liabilities and Expenses' SET @t = 'Current Liabilities,Supplier,Duties and Taxes,Direct Expenses,In Direct Expenses'

@@ -23,3 +23,8 @@ GO
 INSERT INTO acc_groups (AccountGroupID, BranchID, AccountGroupCode, AccountGroupName, ParentGroupID, GroupType, Nature, Editable, Deletable, IsProtected, IsCommon, DisplayOrder) VALUES
 (16, 1, '600115', 'Salaries', 3, 'Salaries', 'Liabilities', 1, 0, 1, 1, 160)
 GO
+-- The group of the job works ledgers that the employee project log (frmJobWorkEntry) charges its jobs to: its ledger
+-- combo lists the type 'Job_Works', the ledgers whose type is 'Job Work' (ZenleTo.AccLedgerCombo).
+INSERT INTO acc_groups (AccountGroupID, BranchID, AccountGroupCode, AccountGroupName, ParentGroupID, GroupType, Nature, Editable, Deletable, IsProtected, IsCommon, DisplayOrder) VALUES
+(17, 1, '815', 'Job Works', 7, 'Job Work', 'Expenses', 1, 0, 1, 1, 170)
+GO
