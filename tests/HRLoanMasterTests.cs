@@ -1,0 +1,53 @@
+using System;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The employee loan master (menu HR > Masters > More > Employee Loan Master) through its form, frmLoanMaster, under
+    // Xvfb: a loan is entered with Enter in the amount box and listed in the form's grid.
+    public class HRLoanMasterTests
+    {
+        const int Branch = 2716;
+
+        [Fact]
+        public void TwoEmployeesLoansAreListedAndOneWithoutAnAmountIsNot()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(Branch);
+                foreach (string name in new[] { "Lena", "Omar" })
+                    new ValraTo.Masters.Employees { EmployeeCode = "LM" + name, EmployeeName = name, IsActive = true, DOJ = DateTime.Today, DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.HR.Masters.frmLoanMaster())
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        T Field<T>(string name) => InventoryMasterProductTests.Field<T>(form, name);
+                        var employee = Field<ComboBox>("cbEmployee");
+                        void Enter(string name, string amount, string months)
+                        {
+                            Field<ComboBox>("cbMonths").SelectedIndex = Field<ComboBox>("cbMonths").FindStringExact(months);
+                            employee.SelectedIndex = employee.FindStringExact("LM" + name + " - " + name);
+                            Field<TextBox>("txtAmount").Text = amount;
+                            form.GetType().GetMethod("txtAmount_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                        }
+                        Enter("Lena", "0", "4");
+                        Enter("Lena", "4000", "4");
+                        Enter("Omar", "1500", "3");
+
+                        DataGridView grid = Field<DataGridView>("dgvEmployeeLoanList");
+                        Assert.Equal(new object[] { "Lena", "4000", "4" }, new[] { grid.Rows[0].Cells["LEmployee"].Value, Convert.ToDouble(grid.Rows[0].Cells["LAmount"].Value).ToString(), grid.Rows[0].Cells["Months"].Value });
+                        Assert.Equal(new object[] { "Omar", "1500", "3" }, new[] { grid.Rows[1].Cells["LEmployee"].Value, Convert.ToDouble(grid.Rows[1].Cells["LAmount"].Value).ToString(), grid.Rows[1].Cells["Months"].Value });
+                        Assert.Equal("", grid.Rows[2].Cells["LEmployee"].Value ?? "");
+                        form.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
