@@ -51,10 +51,10 @@ namespace JalroNia.HR.Masters
             // Set required Colums
             dgvEmployeeList.RequiredColumnIndex = dgvEmployeeList.Columns["Employee_Name"].Index;
 
-            // Any BType other than "Benefit" selects "Deduction". cbType.Text is later sent as
-            // @Type by Save and Delete All, so the item texts must match the type values the
-            // procedures expect.
-            if (BType == "Benefit")
+            // The menus pass "BENEFIT" or "Benefits" for benefits; anything else selects "Deduction".
+            // cbType.Text is later sent as @Type by Save and Delete All, so the item texts must match
+            // the type values the procedures expect.
+            if (BType.StartsWith("Benefit", StringComparison.OrdinalIgnoreCase))
             {
                 cbType.SelectedIndex = 0;
             }
@@ -64,6 +64,8 @@ namespace JalroNia.HR.Masters
             }
             // Locked so every save and delete stays on the type this form was opened for.
             cbType.Enabled = false;
+            // The list is of the type the rows are saved under.
+            BType = cbType.Text;
 
             LoadDetails(BType);
 
