@@ -5,13 +5,13 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The employee loan master (menu HR > Masters > More > Employee Loan Master) through its form, frmLoanMaster, under
-    // Xvfb: a loan is entered with Enter in the amount box and listed in the form's grid.
+    // Xvfb: a loan is entered with Enter in the amount box and listed in the form's grid; then the loan report.
     public class HRLoanMasterTests
     {
         const int Branch = 2716;
 
         [Fact]
-        public void TwoEmployeesLoansAreListedAndOneWithoutAnAmountIsNot()
+        public void TwoEmployeesLoansAreListedAndReportedAndOneWithoutAnAmountIsNot()
         {
             lock (DatabaseTests.Gate)
             {
@@ -44,6 +44,20 @@ namespace JalroNia.Tests
                         Assert.Equal(new object[] { "Omar", "1500", "3" }, new[] { grid.Rows[1].Cells["LEmployee"].Value, Convert.ToDouble(grid.Rows[1].Cells["LAmount"].Value).ToString(), grid.Rows[1].Cells["Months"].Value });
                         Assert.Equal("", grid.Rows[2].Cells["LEmployee"].Value ?? "");
                         form.Close();
+                    }
+                    // The loan report (HR > Reports > Loan Report) for one of them.
+                    using (var report = new JalroNia.HR.GridViewReports.frmLoanProcessedReportDialog())
+                    {
+                        report.Show();
+                        FormTests.Pump();
+                        InventoryMasterProductTests.Field<CheckBox>(report, "chkEmployee").Checked = true;
+                        var employee = InventoryMasterProductTests.Field<ComboBox>(report, "cbEmployee");
+                        employee.SelectedIndex = employee.FindStringExact("LMOmar - Omar");
+                        InventoryMasterProductTests.Field<Button>(report, "btnShow").PerformClick();
+                        var loans = (System.Data.DataTable)InventoryMasterProductTests.Field<DataGridView>(report, "dgvReport").DataSource;
+                        Assert.Single(loans.Rows);
+                        Assert.Equal(new object[] { "Omar", 1500.0, 500.0 }, new object[] { loans.Rows[0]["EmployeeName"], Convert.ToDouble(loans.Rows[0]["LoanAmount"]), Convert.ToDouble(loans.Rows[0]["Instalment"]) });
+                        report.Close();
                     }
                 });
                 ZenbeVia.General.BRANCHID = 1;
