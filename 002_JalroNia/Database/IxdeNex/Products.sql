@@ -636,3 +636,168 @@ BEGIN
     EXEC Isp__Products_LoadProductComboForManufacture @BranchID, 0, 0
 END
 GO
+
+-- The free (gift) item of an offer (Products.GetFreeProductsForSalesTransactionsByCode): the batch @ProductBatchID of
+-- the branch with what the sales and POS screens put on its free line, under the names they read it by, and its stock
+-- in @WarehouseID.
+CREATE PROCEDURE SpGetFreeProducts
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @WarehouseID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, B.ProductBatchID, B.ProductBatchID AS BatchID, P.ProductCode, P.ProductCode AS ITEMCODE,
+        P.ProductName, P.ProductName AS ITEMNAME,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchCode, P.BasicUnitID AS UnitID,
+        ISNULL(U.UnitName, '') AS UnitName, ISNULL(U.UnitName, '') AS UQCSHORTNAME, P.ProductCategoryID,
+        ISNULL(C.ProductCategoryName, '') AS ProductCategoryName, ISNULL(B.StdSalesPrice, 0) AS ProductPrice,
+        ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.MRP, 0) AS MRP, ISNULL(B.StdPurchasePrice, 0) AS CostPrice,
+        P.HSNCode, P.TaxCategoryID, 0 AS TRANSACTIONID, 0 AS TRANSDETAILID,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+    WHERE B.ProductBatchID = @ProductBatchID AND B.BranchID = @BranchID
+END
+GO
+
+-- The price lookups of the transaction lines (Products.7.cs, Products.6.cs, Products.10.cs, ZenleTo.ProductUnitCombo).
+-- A batch's price in a price category and unit (GetProductPriceCategorySalesPrice / ...SalesDiscount): the first table
+-- holds the category's price of the item when one is kept (SalesMargin the price itself, no percentage), else the
+-- category's margin on the unit's price when the category has one (SalesMargin the amount, SalesMarginPerc the
+-- percentage, which the caller adds to the unit's price); the second the unit's own sales price.
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesMargin
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Price FLOAT, @ItemPrice FLOAT, @Perc FLOAT
+    SELECT @Price = CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * ISNULL(PU.MultiFactor, 1) END
+    FROM Master_ProductBatch B LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND PU.UnitID = @UnitID
+    WHERE B.ProductBatchID = @ProductBatchID
+    SELECT TOP 1 @ItemPrice = SalesPrice FROM Master_ProductPrices
+    WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID AND BranchID = @BranchID
+        AND ISNULL(SalesPrice, 0) > 0 AND (ISNULL(UnitID, 0) = 0 OR UnitID = @UnitID)
+    ORDER BY CASE WHEN UnitID = @UnitID THEN 0 ELSE 1 END
+    SELECT @Perc = ISNULL(MarginPerc, 0) FROM Master_PriceCategories WHERE PriceCategoryID = @PriceCategoryID
+    IF @ItemPrice IS NOT NULL
+        SELECT @ItemPrice AS SalesMargin, 0 AS SalesMarginPerc
+    ELSE IF ISNULL(@Perc, 0) > 0
+        SELECT ROUND(ISNULL(@Price, 0) * @Perc / 100, 2) AS SalesMargin, @Perc AS SalesMarginPerc
+    ELSE
+        SELECT 0 AS SalesMargin, 0 AS SalesMarginPerc WHERE 1 = 0
+    SELECT ISNULL(@Price, 0) AS SalesPrice
+END
+GO
+-- The MRP (Sp_P_T_POS_GetProductSalesMRP, Isp__ProductPriceCategory_GetRate) and minimum sales price
+-- (Sp_P_T_POS_GetProductMSpSalesPrice) a price category keeps for a batch and unit; 0 when it keeps none.
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesMRP
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 MRP FROM Master_ProductPrices WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID
+        AND BranchID = @BranchID AND (ISNULL(UnitID, 0) = 0 OR UnitID = @UnitID) ORDER BY CASE WHEN UnitID = @UnitID THEN 0 ELSE 1 END), 0)
+        AS MRP,
+        ISNULL((SELECT TOP 1 MSP FROM Master_ProductPrices WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID
+        AND BranchID = @BranchID AND (ISNULL(UnitID, 0) = 0 OR UnitID = @UnitID) ORDER BY CASE WHEN UnitID = @UnitID THEN 0 ELSE 1 END), 0)
+        AS MSP
+END
+GO
+CREATE PROCEDURE Isp__ProductPriceCategory_GetRate
+    @BranchID INT = 1, @ProductBatchId BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #P (MRP FLOAT, MSP FLOAT)
+    INSERT INTO #P EXEC Sp_P_T_POS_GetProductSalesMRP @BranchID, @ProductBatchId, @PriceCategoryID, @UnitID
+    SELECT MRP AS Rate FROM #P
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductMSpSalesPrice
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #P (MRP FLOAT, MSP FLOAT)
+    INSERT INTO #P EXEC Sp_P_T_POS_GetProductSalesMRP @BranchID, @ProductBatchID, @PriceCategoryID, @UnitID
+    SELECT MSP AS SalesPrice FROM #P
+END
+GO
+-- A batch's own prices (its basic unit): MRP, purchase and sales price.
+CREATE PROCEDURE Sp_P_T_POS_GetProductMRP
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MRP, 0) AS MRP FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductPurchasePrice
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(StdPurchasePrice, 0) AS PurchasePrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesRate
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(StdSalesPrice, 0) AS SalesPrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+CREATE PROCEDURE SpProductsGetStdMRP
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MRP, 0) AS SPrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+-- How many basic units one @UnitID of the batch holds (1 for its basic unit or a unit it does not keep).
+CREATE PROCEDURE Usp_T_POS_MultiFactorValue
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 MultiFactor FROM Master_ProductUnits WHERE ProductBatchID = @ProductBatchID AND UnitID = @UnitID), 1)
+        AS MultiFactor
+END
+GO
+-- A batch's stock in a warehouse (the inventory lines' stock in less out): as a number, and as the text the lines show.
+CREATE PROCEDURE Sp_P_T_POS_GetProductWarehouseStock
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(SUM(ISNULL(StockIn, 0) - ISNULL(StockOut, 0)), 0) FROM tb_InvTransactionDetails
+    WHERE ProductBatchID = @ProductBatchID AND BranchID = @BranchID AND (ISNULL(@WarehouseID, 0) = 0 OR WareHouseID = @WarehouseID)
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductWarehousestockDetails
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CAST(ISNULL(SUM(ISNULL(StockIn, 0) - ISNULL(StockOut, 0)), 0) AS NVARCHAR(50)) FROM tb_InvTransactionDetails
+    WHERE ProductBatchID = @ProductBatchID AND BranchID = @BranchID AND (ISNULL(@WarehouseID, 0) = 0 OR WareHouseID = @WarehouseID)
+END
+GO
+-- The rate of a batch in @UnitID on the party's last sales invoice (0 when the party never bought it).
+CREATE PROCEDURE Isp__ProductPriceCategory_GetProductLastSalesRate
+    @BranchID INT = 1, @ProductBatchId BIGINT = 0, @UnitID INT = 0, @PartyLedgerID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 D.UnitPrice FROM tb_InvTransactionDetails D
+        JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        WHERE M.BranchID = @BranchID AND M.LedgerID = @PartyLedgerID AND M.VoucherType IN ('SAL', 'Sales Invoice')
+            AND D.ProductBatchID = @ProductBatchId AND (ISNULL(@UnitID, 0) = 0 OR D.UnitID = @UnitID)
+        ORDER BY M.TransactionDate DESC, M.InvTransactionMasterID DESC), 0)
+END
+GO

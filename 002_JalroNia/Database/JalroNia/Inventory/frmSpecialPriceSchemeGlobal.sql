@@ -52,3 +52,48 @@ BEGIN
     DELETE FROM SchemeSpecialPrices WHERE ID = @SPProductBatchID AND BranchID = @BranchID
 END
 GO
+
+-- The gift on billing tab: a gift slab saved (a new one when @GiftBillingID is 0 or unknown, else the one it names);
+-- returns its id, which the form keeps in the row.
+CREATE PROCEDURE Save_GiftOnBillData
+    @BranchID INT = 1, @GiftBillingID BIGINT = 0, @RangeFrom FLOAT = 0, @RangeTo FLOAT = 0, @ProductBatchID BIGINT = NULL,
+    @Qty FLOAT = 0, @CashCouponValue FLOAT = 0, @Price FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF EXISTS (SELECT 1 FROM GiftOnBillData WHERE GiftBillingID = ISNULL(@GiftBillingID, 0) AND BranchID = @BranchID)
+        UPDATE GiftOnBillData SET RangeFrom = ISNULL(@RangeFrom, 0), RangeTo = ISNULL(@RangeTo, 0), ProductBatchID = @ProductBatchID,
+            Qty = ISNULL(@Qty, 0), CashCouponValue = ISNULL(@CashCouponValue, 0), Price = ISNULL(@Price, 0)
+        WHERE GiftBillingID = @GiftBillingID
+    ELSE
+    BEGIN
+        INSERT INTO GiftOnBillData (BranchID, RangeFrom, RangeTo, ProductBatchID, Qty, CashCouponValue, Price)
+        VALUES (@BranchID, ISNULL(@RangeFrom, 0), ISNULL(@RangeTo, 0), @ProductBatchID, ISNULL(@Qty, 0), ISNULL(@CashCouponValue, 0),
+            ISNULL(@Price, 0))
+        SET @GiftBillingID = SCOPE_IDENTITY()
+    END
+    SELECT @GiftBillingID
+END
+GO
+-- The branch's gift slabs (GiftonBilling.GetDetails, the tab's Load All) with the gift item's name and barcode.
+CREATE PROCEDURE Select_GiftOnBillData
+    @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT G.GiftBillingID, G.RangeFrom, G.RangeTo, G.ProductBatchID, ISNULL(P.ProductName, '') AS ProductName,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode, G.Qty, G.CashCouponValue, G.Price
+    FROM GiftOnBillData G LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = G.ProductBatchID
+        LEFT JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE G.BranchID = @BranchID
+    ORDER BY G.RangeFrom, G.GiftBillingID
+END
+GO
+CREATE PROCEDURE Delete_GiftOnBillData
+    @BranchID INT = 1, @GiftBillingID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM GiftOnBillData WHERE GiftBillingID = @GiftBillingID AND BranchID = @BranchID
+END
+GO
