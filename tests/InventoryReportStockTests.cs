@@ -113,6 +113,84 @@ namespace JalroNia.Tests
             }
         }
 
+        // Inventory > Reports > Stock Report with Standard Format ticked: the formatted report (DevExpress frmStockReports),
+        // each item's stock at its mean cost and at its sales price, today and as on an earlier day.
+        [Fact]
+        public void TheStandardFormatStockReportValuesTheStock()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = Item("Pen SF", 6, 10);
+                var ink = Item("Ink SF", 2, 3);
+                Save("PUR", "7951", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
+                Save("PUR", "7952", 41, DateTime.Today, (pen, 10, 8));
+                Save("SAL", "7951", 42, DateTime.Today, (pen, 4, 10), (ink, 5, 3));
+                WithoutMainWindow(() =>
+                {
+                    foreach (var (day, expected) in new[] { (DateTime.Today, "Ink SF|15|30|45,Pen SF|16|112|160"),
+                        (DateTime.Today.AddDays(-1), "Ink SF|20|40|60,Pen SF|10|60|100") })
+                    {
+                        using (var dialog = new frmStockReportDialogue())
+                        {
+                            dialog.Show();
+                            dialog.chkStdFormat.Checked = true;   // kept in StockReport_Format.txt: unticked again below
+                            dialog.dtpAsOnDate.Value = day;
+                            try { AccountsMasterTests.Click(dialog, "btnShow_Click"); } finally { dialog.chkStdFormat.Checked = false; }
+                        }
+                        var report = Opened<JalroNia.Inventory.Reports.DevExpressReports.frmStockReports>();
+                        var rows = ((System.Data.DataTable)report.gdMaster.DataSource).Rows.Cast<System.Data.DataRow>();
+                        Assert.Equal(expected, string.Join(",", rows.Where(r => ("" + r["PRODUCTNAME"]).EndsWith(" SF")).OrderBy(r => r["PRODUCTNAME"])
+                            .Select(r => r["PRODUCTNAME"] + "|" + string.Join("|", new[] { "STOCK", "StockValueCost", "StockValueRetail" }.Select(c => ZenbeVia.General.Val(r[c]))))));
+                        report.Close();
+                    }
+                });
+            }
+        }
+
+        // Inventory > Reports > Stock Flow: each item's opening, purchases, sales, returns and transfers of the period and its
+        // closing stock; an item asked for before it moved opens no report.
+        [Fact]
+        public void TheStockFlowFollowsEachKindOfMovement()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = Item("Pen FL", 6, 10);
+                var ink = Item("Ink FL", 2, 3);
+                DateTime day = new DateTime(1997, 3, 1);   // a period of its own
+                Save("PUR", "7971", 41, day.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
+                Save("PUR", "7972", 41, day, (pen, 10, 8));
+                Save("SAL", "7971", 42, day, (pen, 4, 10), (ink, 5, 3));
+                Save("SLR", "7971", 42, day.AddDays(1), (pen, 1, 10));
+                Save("BTO", "7971", 0, day.AddDays(1), (ink, 3, 2));
+                WithoutMainWindow(() =>
+                {
+                    foreach (var from in new[] { day.AddDays(-30), day })   // the pen asked for before it moved: no report
+                        using (var dialog = new frmStockFlowDialoge())
+                        {
+                            dialog.Show();
+                            dialog.dtpDateFrom.Value = from;
+                            dialog.dtpDateTo.Value = from.AddDays(1);
+                            dialog.chkProducts.Checked = from < day;
+                            dialog.cbProduct.SelectedValue = (int)pen.product;
+                            string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                            if (from == day) Assert.True(shown == "", shown); else Assert.Contains("No Records", shown);
+                        }
+                    var report = Opened<frmStockFlowReport>();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Assert.Equal(new[] { "Pen FL|10|10|80|1|4|40|0|0|17|119", "Ink FL|20|0|0|0|5|15|0|3|12|24" }, new[] { "Pen FL", "Ink FL" }.Select(n =>
+                        grid.Rows.Cast<DataGridViewRow>().Single(r => "" + r.Cells["Code No"].Value == n)).Select(r => r.Cells["Code No"].Value + "|"
+                        + string.Join("|", new[] { "OPStk", "PIStk", "PIAmt", "SRStk", "SIStk", "SIAmt", "PRStk", "STOutStk", "CLStk", "CLAmt" }
+                        .Select(c => ZenbeVia.General.Val(r.Cells[c].Value)))));
+                    report.Close();
+                });
+            }
+        }
+
         // Inventory > Reports > Expiry Report: the batches expiring in the period that still hold stock.
         [Fact]
         public void TheExpiryReportListsTheBatchesExpiringWithStock()

@@ -636,3 +636,87 @@ BEGIN
     EXEC Isp__Products_LoadProductComboForManufacture @BranchID, 0, 0
 END
 GO
+
+-- The Product Summary report (frmProductSummaryRpt): the item's details (first result) and its batches (second; only
+-- @ProductBatchID when given), each with its stock in the branch (in @WarehouseID when one is given).
+CREATE PROCEDURE Isp__Products_GetProductInformationFromID
+    @ProductID BIGINT, @BranchID BIGINT, @WarehouseID BIGINT = -1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.ProductBatchID AS BID, SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) AS Qty
+    INTO #S
+    FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+    WHERE M.BranchID = @BranchID AND D.ProductID = @ProductID AND (ISNULL(@WarehouseID, -1) <= 0 OR D.WareHouseID = @WarehouseID)
+    GROUP BY D.ProductBatchID
+    SELECT P.ProductID, ISNULL(P.ProductCode, '') AS [Code], P.ProductName AS [Item Name], ISNULL(G.GroupName, '') AS [Group],
+        ISNULL(C.ProductCategoryName, '') AS [Category], ISNULL(U.UnitName, '') AS [Unit], ISNULL(T.TaxCategoryName, '') AS [Tax Category],
+        ISNULL(P.StockMin, 0) AS [Min Stock], ISNULL(P.StockMax, 0) AS [Max Stock], ISNULL(P.ReOrderLevel, 0) AS [Reorder Level],
+        ISNULL((SELECT SUM(S.Qty) FROM #S S), 0) AS [Stock]
+    FROM Master_Products P
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+    WHERE P.ProductID = @ProductID AND P.BranchID = @BranchID
+    SELECT B.ProductBatchID, ISNULL(B.BatchNo, '') AS [Batch], ISNULL(B.BarCode, ISNULL(B.MannualBarcode, '')) AS [Barcode],
+        ISNULL(B.StdPurchasePrice, 0) AS [Purchase Price], ISNULL(B.StdSalesPrice, 0) AS [Sales Price], ISNULL(B.MRP, 0) AS [MRP],
+        CONVERT(NVARCHAR(10), B.ExpiryDate, 103) AS [Expiry], ISNULL(S.Qty, 0) AS [Stock]
+    FROM Master_ProductBatch B LEFT JOIN #S S ON S.BID = B.ProductBatchID
+    WHERE B.ProductID = @ProductID AND (ISNULL(@ProductBatchID, 0) <= 0 OR B.ProductBatchID = @ProductBatchID)
+    ORDER BY B.ProductBatchID
+END
+GO
+
+-- The Product Summary report's tabs: the item's (or, batch-wise, the batch's) lines of the vouchers of the tab's kind
+-- in the period, one row a line with its voucher, party, batch, quantity, rate, value, tax and amount.
+CREATE PROCEDURE S_ProductSummaryReport
+    @ProductID BIGINT = 0, @ProductBatchID BIGINT = 0, @BranchID BIGINT, @VoucherType NVARCHAR(50), @FinancialYearID BIGINT = 0,
+    @FromDate DATETIME, @ToDate DATETIME, @WarehouseID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #T (Code NVARCHAR(50))
+    INSERT INTO #T (Code) SELECT 'PUR' WHERE @VoucherType = 'Purchase'
+    INSERT INTO #T (Code) SELECT 'Purchase Invoice' WHERE @VoucherType = 'Purchase'
+    INSERT INTO #T (Code) SELECT 'SAL' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'Sales POS' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'POS' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'Sales Invoice' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'PRN' WHERE @VoucherType = 'Purchase Return'
+    INSERT INTO #T (Code) SELECT 'Purchase Return' WHERE @VoucherType = 'Purchase Return'
+    INSERT INTO #T (Code) SELECT 'SLR' WHERE @VoucherType = 'Sales Return'
+    INSERT INTO #T (Code) SELECT 'Sales Return' WHERE @VoucherType = 'Sales Return'
+    INSERT INTO #T (Code) SELECT 'PurchaseOrder' WHERE @VoucherType = 'Purchase Order'
+    INSERT INTO #T (Code) SELECT 'SOR' WHERE @VoucherType = 'Sales Order'
+    INSERT INTO #T (Code) SELECT 'Sales Order' WHERE @VoucherType = 'Sales Order'
+    INSERT INTO #T (Code) SELECT 'OPENINGSTOCK' WHERE @VoucherType = 'OpeningStock'
+    INSERT INTO #T (Code) SELECT 'OpSt' WHERE @VoucherType = 'OpeningStock'
+    INSERT INTO #T (Code) SELECT 'OAS' WHERE @VoucherType = 'OpeningStock'
+    INSERT INTO #T (Code) SELECT '205' WHERE @VoucherType = 'Direct_Damage'
+    INSERT INTO #T (Code) SELECT 'DmgStockJournal' WHERE @VoucherType = 'Direct_Damage'
+    INSERT INTO #T (Code) SELECT '2016' WHERE @VoucherType = 'Stock_Adjustment'
+    INSERT INTO #T (Code) SELECT 'ExsStockJournal' WHERE @VoucherType = 'Stock_Adjustment'
+    INSERT INTO #T (Code) SELECT 'STJ' WHERE @VoucherType = 'Stock_Transfer'
+    INSERT INTO #T (Code) SELECT @VoucherType WHERE NOT EXISTS (SELECT 1 FROM #T)
+    CREATE TABLE #R (SlNo INT IDENTITY(1,1), VchNo NVARCHAR(80), VchDate NVARCHAR(10), [Time] NVARCHAR(8), Name NVARCHAR(200),
+        BatchCode NVARCHAR(100), Quantity FLOAT, Uom NVARCHAR(100), Len FLOAT, Rate FLOAT, Amount FLOAT, NetAmount FLOAT, TaxAmt FLOAT)
+    INSERT INTO #R (VchNo, VchDate, [Time], Name, BatchCode, Quantity, Uom, Len, Rate, Amount, NetAmount, TaxAmt)
+    SELECT ISNULL(M.VoucherPrefix, '') + ISNULL(M.VoucherNumber, ''), CONVERT(NVARCHAR(10), M.TransactionDate, 103),
+        CONVERT(NVARCHAR(8), M.TransactionTime, 108), ISNULL(M.PartyName, ''), ISNULL(B.BatchNo, ''), ISNULL(D.Quantity, 0),
+        ISNULL(U.UnitName, ''), ISNULL(D.QtyInNumbers, 0), ISNULL(D.UnitPrice, 0), ISNULL(D.NetValue, 0), ISNULL(D.NetAmount, 0),
+        ISNULL(D.TotalVatAmount, 0)
+    FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+        LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN (SELECT Code FROM #T)
+        AND (ISNULL(@ProductID, 0) <= 0 OR D.ProductID = @ProductID)
+        AND (ISNULL(@ProductBatchID, 0) <= 0 OR D.ProductBatchID = @ProductBatchID)
+        AND (ISNULL(@ProductID, 0) > 0 OR ISNULL(@ProductBatchID, 0) > 0)
+        AND M.TransactionDate >= @FromDate AND M.TransactionDate < DATEADD(DAY, 1, @ToDate)
+        AND (ISNULL(@WarehouseID, -1) <= 0 OR D.WareHouseID = @WarehouseID)
+        AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.RowNumber
+    SELECT SlNo, VchNo, VchDate, [Time], Name, BatchCode, Quantity, Uom, Len, Rate, Amount, NetAmount, TaxAmt FROM #R ORDER BY SlNo
+END
+GO
