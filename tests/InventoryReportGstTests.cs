@@ -99,5 +99,44 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Sales > Sales Tax Report (G: frmGSTReportDialog, the classic layout): the summary register, one row an invoice with
+        // its taxable value and GST, and the tax-wise register by rate; a sales return is left to its own report.
+        [Fact]
+        public void TheGstRegistersAddUpTheSalesTaxByInvoiceAndRate()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen GR", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink GR", 2, 3);
+                DateTime day = new DateTime(2001, 1, 15);   // a period of its own
+                Save("SAL", "9471", "32ABCDE1234F1Z5", day, (pen, 4, 10, 18), (ink, 5, 3, 12));
+                Save("SAL", "9472", "", day, (pen, 1, 10, 18));
+                Save("SLR", "9473", "", day, (pen, 1, 10, 18));
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    foreach (var (kind, taxwise, expected) in new[] { ("SALES", false, "9471|32ABCDE1234F1Z5|55|4.5|4.5,9472||10|0.9|0.9"),
+                        ("SALES", true, "|12|15|0.9|0.9,|18|50|4.5|4.5"), ("SALERTN", false, "9473||10|0.9|0.9") })
+                    {
+                        using (var dialog = new frmGSTReportDialog { VoucherType = kind })
+                        {
+                            dialog.Show();
+                            dialog.dtpDateFrom.Value = day; dialog.dtpDateTo.Value = day;
+                            dialog.rbTaxwise.Checked = taxwise;
+                            string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnshow_Click"));
+                            Assert.True(shown == "", shown);
+                        }
+                        var report = InventoryReportStockTests.Opened<frmGSTReportClassic>();
+                        Func<DataRow, string, string> cell = (r, c) => r.Table.Columns.Contains(c) ? "" + r[c] : "";
+                        Assert.Equal(expected, string.Join(",", ((DataTable)report.dGrid.DataSource).Rows.Cast<DataRow>().Select(r => cell(r, taxwise ? "HSN" : "Voucher No")
+                            + "|" + (taxwise ? "" + ZenbeVia.General.Val(r["GST %"]) : cell(r, "GSTIN")) + "|" + ZenbeVia.General.Val(r["Taxable Value"]) + "|"
+                            + ZenbeVia.General.Val(r["CGST"]) + "|" + ZenbeVia.General.Val(r["SGST"]))));
+                        report.Close();
+                    }
+                });
+            }
+        }
     }
 }
