@@ -9,7 +9,7 @@ namespace JalroNia.Tests
 {
     // Sales > Brandwise Sales Report and Itemwise Summary > Brand Wise Sales Report (the grouping pivots): the period's
     // sales and returns line by line under the item's group, brand and month, a return's figures negative; Party MonthWise
-    // Summary: the sales or the returns, one row a voucher.
+    // Summary and Routewise Sales and Collections: the sales (or the returns), one row a voucher.
     public class InventoryReportGroupingTests
     {
         [Fact]
@@ -27,7 +27,10 @@ namespace JalroNia.Tests
                     + pen.product + ", " + ink.product + ")");
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET BrandID = (SELECT MAX(BrandID) FROM tblBrands) WHERE ProductBatchID = " + pen.batch);
                 DateTime day = new DateTime(1996, 4, 10);   // a period of its own
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SalesRoutes (BranchID, RouteName) VALUES (1, 'Route GP')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Parties (LedgerID, PartyName, StateName, SalesRouteID) SELECT 9071, 'Party GP', 'Kerala', MAX(SalesRouteID) FROM SalesRoutes");
                 Save("SAL", "7981", 42, day, (pen, 4, 10), (ink, 5, 3));
+                Save("SAL", "7982", 9071, day.AddDays(1), (ink, 2, 3));   // a customer on a route
                 Save("SLR", "7981", 42, day.AddDays(1), (pen, 1, 10));
                 Save("PUR", "7981", 41, day, (pen, 10, 6));   // a purchase: not a sale
                 FormTests.OnUiThread(() =>
@@ -36,7 +39,8 @@ namespace JalroNia.Tests
                     {
                         report.dtpDateFrom.Value = day; report.dtpTo.Value = day.AddDays(1);
                         AccountsMasterTests.Click(report, "BtnShow_Click");
-                        Assert.Equal(new[] { "Stationery GP|Brand GP|Pen GP|April|40", "Stationery GP||Ink GP|April|15", "Stationery GP|Brand GP|Pen GP|April|-10" },
+                        Assert.Equal(new[] { "Stationery GP|Brand GP|Pen GP|April|40", "Stationery GP||Ink GP|April|15", "Stationery GP||Ink GP|April|6",
+                            "Stationery GP|Brand GP|Pen GP|April|-10" },
                             ((DataTable)report.dGrid.DataSource).Rows.Cast<DataRow>().Select(r => r["GROUPNAME"] + "|" + r["BRANDNAME"] + "|" + r["ITEMNAME"]
                                 + "|" + r["Month"] + "|" + ZenbeVia.General.Val(r["SalesValue"])));
                     }
@@ -47,7 +51,14 @@ namespace JalroNia.Tests
                         Assert.Equal(new[] { "Sales|Pen GP|Brand GP|4|40", "Sales|Ink GP||5|15" }, ((DataTable)report.dGrid.DataSource).Rows.Cast<DataRow>()
                             .Select(r => r["TransType"] + "|" + r["ItemName"] + "|" + r["BrandName"] + "|" + ZenbeVia.General.Val(r["Qty"]) + "|" + ZenbeVia.General.Val(r["SalesValue"])));
                     }
-                    foreach (var (kind, expected) in new[] { ("SALES INVOICE", "Party 42|7981|April|55"), ("SALES RETURN", "Party 42|7981|April|10") })
+                    using (var report = new frmRoutewiseSalesAndCollectionsReport())   // Routewise Sales and Collections
+                    {
+                        report.dtpDateFrom.Value = day; report.dtpTo.Value = day.AddDays(1);
+                        AccountsMasterTests.Click(report, "BtnShow_Click");
+                        Assert.Equal("|||55,Route GP|Main|Kerala|6", string.Join(",", ((DataTable)report.dGrid.DataSource).Rows.Cast<DataRow>()
+                            .Select(r => r["Route"] + "|" + r["RouteType"] + "|" + r["Region"] + "|" + ZenbeVia.General.Val(r["NetAmt"]))));
+                    }
+                    foreach (var (kind, expected) in new[] { ("SALES INVOICE", "Party 42|7981|April|55,Party 9071|7982|April|6"), ("SALES RETURN", "Party 42|7981|April|10") })
                         using (var report = new frmGroupingPartySalesSummaryReportValueBased(kind))   // Party MonthWise Summary
                         {
                             report.dtpDateFrom.Value = day; report.dtpTo.Value = day.AddDays(1);

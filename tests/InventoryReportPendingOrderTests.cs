@@ -50,5 +50,42 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Advanced Reports > Branch Inventory Request Pending: another branch's order to this branch, a line still to send
+        // with its balance; with Show Pending Only, a line sent in full is left out.
+        [Fact]
+        public void TheBranchRequestReportListsWhatIsLeftToSend()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen BR", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink BR", 2, 3);
+                DateTime day = new DateTime(2000, 10, 9);   // a period of its own
+                long order = InventoryReportStockTests.Save("SOR", "9481", 0, day, (pen, 5, 10), (ink, 3, 3));
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET BranchID = 2171, RefBranchID = 1 WHERE InvTransactionMasterID = " + order);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionDetails SET AdjQty = CASE WHEN ProductID = " + pen.product + " THEN 5 ELSE 1 END"
+                    + " WHERE InvTransactionMasterID = " + order);   // the pens sent, one ink of three
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    foreach (var (pendingOnly, expected) in new[] { (false, "Pen BR|5|5|0,Ink BR|3|1|2"), (true, "Ink BR|3|1|2") })
+                    {
+                        using (var dialog = new frmBranchInventoryPendingOrderRequest())
+                        {
+                            dialog.Show();
+                            dialog.dtpDateFrom.Value = day; dialog.dtpDateTo.Value = day;
+                            dialog.chkShowPendingOnly.Checked = pendingOnly;
+                            AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        }
+                        var report = InventoryReportStockTests.Opened<frmBranchInventoryPendingOrderRequestReport>();
+                        report.Show();
+                        Assert.Equal(expected, string.Join(",", AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["Item Name"].Value + "|" + string.Join("|", new[] { "Ordered", "Issued", "BALANCE" }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value))))));
+                        report.Close();
+                    }
+                });
+            }
+        }
     }
 }
