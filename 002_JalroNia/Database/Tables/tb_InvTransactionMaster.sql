@@ -125,10 +125,13 @@ CREATE TABLE tb_InvTransactionMaster (
     OrderStatus NVARCHAR(50) NULL,
     PrintMode NVARCHAR(20) NULL,
     PrintServiceStatus INT NOT NULL DEFAULT 0,
-    KOTInvoiced INT NULL
+    KOTInvoiced INT NULL,
+    IsVerified BIT NULL DEFAULT 0
 )
 GO
 -- (core) PrintMode and PrintServiceStatus: a voucher whose kitchen ticket the print service prints (KOTPrintServer):
 -- 1 waiting for it, 2 printed (KitchenPrint marks it); 0 for every other voucher.
 -- (pos) KOTInvoiced: 1 (SP_UPD_KOTINVOICED_BY_INVTRANMASTERID) for a KOT order billed by the order lookup and for a delivery
 -- or take-away bill settled through its delivery man; the KOT app's open-order lists leave them out.
+-- (pos) IsVerified: 1 once the POS counter took the bill's receipt (frmRecieptSalesAmount, p_UpdateInvTransactionMasterVerified);
+-- the receipt screen finds only bills not yet verified.
