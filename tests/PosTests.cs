@@ -27,6 +27,8 @@ namespace JalroNia.Tests
             return Insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID) VALUES (" + product + ", 1, 1)", "Master_ProductBatch", "ProductBatchID");
         }
 
+        internal static Action<InventoryTransactionMaster> Card;
+
         // frmPOSGlobal.Save: SaveInvTranMaster, SaveInvTransDetails, then (not for an order) SaveAccMaster and the
         // single entries of SavePartyAccountDetails_Single_Entry (sales credited, the cash party debited).
         internal static long Bill(string type, string number, long party, long sales, double cash, params (long product, double qty, double rate)[] lines)
@@ -41,6 +43,7 @@ namespace JalroNia.Tests
             };
             m.OrderDate = m.QuotationDate = m.DueDate = m.DeliveryDate = m.PurchaseInvoiceDate = m.DespatchDate = m.TransactionDate;
             if (m.CashReturned > 0) m.CashAmt -= m.CashReturned;
+            Card?.Invoke(m);   // the loyalty card panel's values, as the screen's save sets them
             long master = m.SaveMaster();
             if (master <= 0) return master;
             var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true };

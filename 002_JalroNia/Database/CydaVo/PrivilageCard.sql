@@ -62,7 +62,9 @@ BEGIN
 END
 GO
 -- A card by number or id, under the names the sale screens read it by (the coupon panels take CouponCardNo, a card whose
--- type names a coupon).
+-- type names a coupon). (pos) The POS screen's card panel and its all-in-one payment: the card's number, holder, mobile
+-- and id, an expired card blocked, the master's percentage (no 6- or 10-month cards), the balance under CurrentBalance;
+-- the panel adds Points to OldBalance (the whole balance), so Points is 0.
 CREATE PROCEDURE SP_SELECT_LOYALTYCARD_BY_CARDID
     @BranchID INT, @PrivilageCardsID INT = 0, @CardNo NVARCHAR(100) = NULL, @AllBranches BIT = 0, @OnlyActive BIT = 0
 AS
@@ -74,7 +76,11 @@ BEGIN
            Address1, Address2, Phone, Mobile, Mobile AS cCardHolderMobileNo, Mobile AS MobileNumber, Email, CardType, PriceCategoryID,
            ActivateDate, ExpiryDate, CASE WHEN ExpiryDate IS NULL OR ExpiryDate >= CAST(GETDATE() AS DATE) THEN 1 ELSE 0 END AS cIsActive,
            OPBalance, OPBalance AS fOpeningBalance, Balance, Balance AS fBalance, Balance AS BALANCEAMOUNT, Balance AS PointsBal,
-           Balance AS OldBalance, Balance AS CurrentBalanceDue, 0 AS ChargesBalance, 0 AS SalesPersonID
+           Balance AS OldBalance, Balance AS CurrentBalanceDue, 0 AS ChargesBalance, 0 AS SalesPersonID,
+           CardNumber AS CardNo, PrivilageCardsID AS PrivilageCardID, CardHolderName AS PartyName, CardHolderName AS CustomerName,
+           '' AS Title, ISNULL(Address1, '') + ' ' + ISNULL(Address2, '') AS Address, Mobile AS MobileNo, Balance AS CurrentBalance,
+           CASE WHEN ExpiryDate IS NULL OR ExpiryDate >= CAST(GETDATE() AS DATE) THEN 0 ELSE 1 END AS IsBlocked,
+           0 AS Is6Months, 0 AS Is10Months, CAST(0 AS FLOAT) AS Points
     FROM vw_PrivilageCardBalances
     WHERE (@AllBranches = 1 OR BranchID = @BranchID) AND (PrivilageCardsID = @PrivilageCardsID OR CardNumber = @CardNo)
       AND (@OnlyActive = 0 OR ExpiryDate IS NULL OR ExpiryDate >= CAST(GETDATE() AS DATE))
