@@ -1,0 +1,60 @@
+using System;
+using System.Windows.Forms;
+using GarteFen.Transactions;
+using Xunit;
+using static JalroNia.Tests.AccountsMasterTests;
+
+namespace JalroNia.Tests
+{
+    // The KOT screen's staff login (btnLoginLogout_Click -> frmLoginLogout): a waiter signs in by pass key, the screen then
+    // takes the signed-in user's employee as its waiter; a wrong key is refused.
+    public class KotLoginTests
+    {
+        static long Waiter(string name, string key)
+        {
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (1, '" + name + "', '" + name + "')");
+            long employee = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO UserMaster (UserName, EmployeeID, PassKey) VALUES ('" + name + "', " + employee + ", '" + key + "')");
+            ZenbeVia.DB.ExecuteNonQuery("INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault) SELECT MAX(UserID), 1, '002', 1 FROM UserMaster");
+            return employee;
+        }
+
+        [Fact]
+        public void AWaiterSignsInByPassKeyAndAWrongKeyIsRefused()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                long user = ZenbeVia.General.USERID; int employee = ZenbeVia.General.EMPLOYEEID;
+                string name = ZenbeVia.General.LOGGED_USERNAME, type = ZenbeVia.General.USERTYPECODE;
+                long meera = Waiter("Meera KOTLOG", "47110"), arun = Waiter("Arun KOTLOG", "47120");
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        Func<string, string> login = key =>
+                        {
+                            var form = new frmLoginLogout();
+                            form.Show();
+                            Get<Control>(form, "txtPassKey").Text = key;
+                            string shown = Answering(() => Click(form, "BtnLogin_Click"));
+                            form.Close();
+                            return shown;
+                        };
+                        Assert.Contains("Invalid pass key", login("99999"));
+                        Assert.Equal("", login("47110"));
+                        Assert.Equal((meera, "Meera KOTLOG", "47110"), ((long)ZenbeVia.General.EMPLOYEEID, ZenbeVia.General.LOGGED_USERNAME, ZenbeVia.General.LOGGED_BY_KEY));
+                        Assert.Equal("", login("47120"));
+                        Assert.Equal((arun, "Arun KOTLOG"), ((long)ZenbeVia.General.EMPLOYEEID, ZenbeVia.General.LOGGED_USERNAME));
+                    });
+                }
+                finally
+                {
+                    ZenbeVia.General.USERID = user; ZenbeVia.General.EMPLOYEEID = employee; ZenbeVia.General.BRANCHID = 1;
+                    ZenbeVia.General.LOGGED_USERNAME = name; ZenbeVia.General.USERTYPECODE = type; ZenbeVia.General.LOGGED_BY_KEY = "";
+                }
+            }
+        }
+    }
+}
