@@ -14,19 +14,19 @@ namespace JalroNia.Tests
     {
         const int Branch = 2601;
 
-        static long Insert(string sql, string table, string id)
+        internal static long Insert(string sql, string table, string id)
         {
             ZenbeVia.DB.ExecuteNonQuery(sql);
             return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(" + id + ") FROM " + table));
         }
 
-        static long Item(string name, long group, double price)
+        internal static long Item(string name, long group, double price, int branch = Branch)
         {
-            long product = Insert("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ProductGroupID) VALUES (" + Branch + ", '" + name.Substring(0, 4) + "', '" + name + "', " + group + ")", "Master_Products", "ProductID");
-            return Insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, BarCode, UnitID, StdSalesPrice, MRP) VALUES (" + product + ", " + Branch + ", 'K" + product + "', 1, " + price + ", " + price + ")", "Master_ProductBatch", "ProductBatchID");
+            long product = Insert("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ProductGroupID) VALUES (" + branch + ", '" + name.Substring(0, 4) + "', '" + name + "', " + group + ")", "Master_Products", "ProductID");
+            return Insert("INSERT INTO Master_ProductBatch (ProductID, BranchID, BarCode, UnitID, StdSalesPrice, MRP) VALUES (" + product + ", " + branch + ", 'K" + product + "', 1, " + price + ", " + price + ")", "Master_ProductBatch", "ProductBatchID");
         }
 
-        static DataTable Sp(string name, params object[] args)
+        internal static DataTable Sp(string name, params object[] args)
         {
             var p = new object[args.Length / 2, 2];
             for (int i = 0; i < args.Length / 2; i++) { p[i, 0] = args[2 * i]; p[i, 1] = args[2 * i + 1]; }

@@ -433,3 +433,23 @@ BEGIN
     ORDER BY InvTransactionMasterID
 END
 GO
+-- The schemes frmTouchSalesGlobal applies to an item it adds (LoadSchemeDiscount, LoadSpecialSchemePrice), as the POS
+-- screen does: the discount of the scheme the item is put under (Master_Products.SchemeID) while it runs on the date,
+-- and a batch's special price in a running price scheme in the unit (@PRICAGID carries the unit).
+CREATE PROCEDURE sp_GetProductSchemeDis
+    @BRANCHID BIGINT, @PPRODUCTID BIGINT, @PDATE DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT dbo.GetSaleSchemeDiscount(@BRANCHID, ISNULL(P.SchemeID, 0), @PDATE) AS PDISPERC
+    FROM Master_Products P WHERE P.ProductID = @PPRODUCTID AND ISNULL(P.SchemeID, 0) > 0
+END
+GO
+CREATE PROCEDURE sp_GetSpecialSchemePrice
+    @BRANCHID BIGINT, @PPRODUCTBATCHID BIGINT, @PRICAGID INT, @PDATE DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT dbo.GetSpecialSchemePrice(@BRANCHID, @PPRODUCTBATCHID, @PRICAGID, @PDATE) AS PPRICE
+END
+GO
