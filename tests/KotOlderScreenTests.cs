@@ -72,6 +72,15 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { "Clear Soup|160", "Corn Soup|90" }, Sp("SP_ITMNM_SelectItemsForKOT", Pending("A")).Rows.Cast<DataRow>()
                     .Select(r => r["ItemShortDescription"] + "|" + Convert.ToDouble(r["ITMNM_SalesTotal"])));
                 Assert.Empty(Sp("SP_ITMNM_SelectItemsForKOT", Pending("B")).Rows);
+                // The split panel's seats of the table, the order's numbers read back, the day's next order number.
+                ZenbeVia.General.BRANCHID = Branch;
+                var model = new IxdeNex.Transaction.InventoryTransactionMaster();
+                Assert.Equal("A", model.SelectSeatsForSplitMerge(table).Tables[0].Rows.Cast<DataRow>().Single()["FK_BS_SeatNo"]);
+                Assert.Equal("1", model.SelectVoucherDetailsUsingInvMasterID(order).Tables[0].Rows[0]["OrderNo"]);
+                long daily = 0;
+                ZenbeVia.General.GetLastDailyVoucherNumber("", "Sales Order", DateTime.Today, ref daily);
+                Assert.Equal(2, daily);
+                ZenbeVia.General.BRANCHID = 1;
             }
         }
     

@@ -453,3 +453,30 @@ BEGIN
     SELECT dbo.GetSpecialSchemePrice(@BRANCHID, @PPRODUCTBATCHID, @PRICAGID, @PDATE) AS PPRICE
 END
 GO
+-- The split and merge panels' seat lists (SelectSeatsForSplitMerge): the seats of the table's open orders.
+CREATE PROCEDURE CD_SP_SelectSeatsForSplitMerge
+    @Branch_ID BIGINT, @TableID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT DISTINCT ISNULL(M.SeatNumber, '') AS FK_BS_SeatNo
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @Branch_ID AND M.TableID = @TableID
+      AND ISNULL(M.IsInvoiced, 0) = 0 AND ISNULL(M.KOTInvoiced, 0) <> 1 AND ISNULL(M.Status, '') <> 'D' AND M.VoucherType <> 'CANCELLED'
+    ORDER BY ISNULL(M.SeatNumber, '')
+END
+GO
+-- A saved order's numbers read back (SelectVoucherDetailsUsingInvMasterID: a take-away or delivery KOT's order and
+-- token number, the order lookup's bill number and status).
+CREATE PROCEDURE g_SelectVoucherDetailsUsingInvMasterID
+    @Branch_ID BIGINT, @InvTransactionMaster_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT M.VoucherNumber AS OrderNo, ISNULL(M.TokenNumber, '') AS TokenNo,
+        ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS FullVoucherNumber, ISNULL(M.OrderStatus, '') AS ToStatus,
+        M.VoucherType, M.InvTransactionMasterID
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @Branch_ID AND M.InvTransactionMasterID = @InvTransactionMaster_ID
+END
+GO

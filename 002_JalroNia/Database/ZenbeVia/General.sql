@@ -120,3 +120,16 @@ BEGIN
     FROM Counters WHERE BranchID = @BranchID AND CounterID = @CounterID
 END
 GO
+-- (pos) The day's next number of a voucher type (General.GetLastDailyVoucherNumber: the KOT screens show it on a new
+-- order): one more than the vouchers of the type and form saved on that date in the year.
+CREATE PROCEDURE spGetLastDailyVoucherNumberByBranchID @BranchID BIGINT, @voucherType NVARCHAR(50), @VoucherForm NVARCHAR(100),
+    @transactionDate DATETIME, @FinancialYearID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) + 1 AS DailyVoucherNumber FROM tb_InvTransactionMaster
+    WHERE BranchID = @BranchID AND FinancialYearID = @FinancialYearID AND VoucherType = @voucherType
+      AND ISNULL(VoucherForm, '') = ISNULL(@VoucherForm, '') AND ISNULL(Status, '') <> 'D'
+      AND CONVERT(VARCHAR(10), TransactionDate, 120) = CONVERT(VARCHAR(10), @transactionDate, 120)
+END
+GO
