@@ -23,7 +23,7 @@ namespace JalroNia.Tests
                 ZenbeVia.UserRights.LoadUserRightsByUserType();
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long supplier = PosTests.Ledger("Supplier PX", 13);
-                var form = new JalroNia.Inventory.Transactions.frmPurchaseOrders("InInsert", "", "", "New", "InPOrder");
+                var form = new JalroNia.Inventory.Transactions.frmPurchaseOrders("PO", "", "", "New", "InPOrder");
                 form.Show();
                 FormTests.Pump();
                 var grid = (DataGridView)StockTests.Field(form, "dgvInventory");
@@ -60,6 +60,9 @@ namespace JalroNia.Tests
                 var pending = new IxdeNex.Transaction.InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(id).Tables[0].Rows.Cast<DataRow>()
                     .Select(r => (r["ProductName"].ToString(), Convert.ToDouble(r["Quantity"]))).OrderBy(r => r.Item2);
                 Assert.Equal(new[] { ("Glue PX", 5.0), ("Paper PX", 20.0) }, pending.ToArray());
+                // The purchase invoice's order picker (frmPendingOrderList, "PO") offers it for the supplier.
+                var offered = new IxdeNex.Transaction.InventoryTransactionMaster().SelectPendingTransDeatils("PO", DateTime.Today.AddDays(-1), DateTime.Today, supplier);
+                Assert.Contains(offered.Tables[0].Rows.Cast<DataRow>(), r => Convert.ToInt64(r["TRANS_MASTER_ID"]) == id);
                 form.Close();
             });
         }

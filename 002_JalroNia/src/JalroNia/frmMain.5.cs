@@ -64,7 +64,7 @@ namespace JalroNia
             if (UserRights.HasShowRight("Menu_Inv_Trans_PurOrder_Vouchers") || (ZenbeVia.General.USERTYPECODE == "E")
                 || ZenbeVia.General.USERTYPECODE == "A")
             {
-                var frm = new Inventory.Transactions.frmPurchaseOrders("InInsert", "", "", "New", "InPOrder");
+                var frm = new Inventory.Transactions.frmPurchaseOrders("PO", "", "", "New", "InPOrder");
                 frm.MdiParent = this;
                 frm.Show();
             }
