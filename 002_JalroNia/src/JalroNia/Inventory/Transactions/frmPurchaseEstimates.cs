@@ -166,42 +166,36 @@ namespace JalroNia.Inventory.Transactions
                 Tm.RoundAmount = 0;
                 Tm.SalesManID = Tm.EmployeeID;
                 Tm.EmployeeIncentive = 0;
-                // The digits "90" are joined in front of the selected value as text before
-                // parsing, so a value of 5 is stored as 905. With no selection the result is "90",
-                // which parses to 90.
-                if (cbWarehouse.Text != "") Tm.FromWarehouseID = Convert.ToInt64("90" + cbWarehouse.SelectedValue?.ToString());
+                if (cbWarehouse.Text != "") Tm.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                 else Tm.FromWarehouseID = 0;
                 Tm.DespatchDate = dtpDespatch.Value;
                 Tm.DespatchDocumentNumber = txtDespatchNo.Text;
-                // This uses the same text-prefix scheme with "20": driver value 7 becomes 207.
-                // With no driver selected the result is 20, never 0.
-                Tm.DriverID = Convert.ToInt64("20" + cbDriver.SelectedValue?.ToString());
-                // An empty order number still parses, as 30. Any non-digit text in the box makes
-                // Convert.ToInt64 throw, and the catch below turns that into a MasterID of 0.
-                Tm.OrderNumber = Convert.ToInt64("30" + txtOrderNo.Text);
+                Tm.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue?.ToString());
+                // Any non-digit text in the box makes Convert.ToInt64 throw, and the catch below
+                // turns that into a MasterID of 0.
+                Tm.OrderNumber = Convert.ToInt64("0" + txtOrderNo.Text);
                 Tm.OrderDate = dtpOrder.Value.Date;
-                // The quotation number gets the same "10" prefix: an entry of 44 is saved as 1044.
-                Tm.QuotationNumber = Convert.ToInt64("10" + txtQuotationNo.Text);
+                Tm.QuotationNumber = Convert.ToInt64("0" + txtQuotationNo.Text);
                 Tm.QuotationDate = dtpQuotation.Value.Date;
                 Tm.PurchaseInvoiceNumber = txtPINo.Text;
                 Tm.PurchaseInvoiceDate = dtpPurchase.Value.Date;
                 Tm.DeliveryNoteNumber = txtDeliveryNo.Text;
                 Tm.DeliveryDate = dtpDelivery.Value.Date;
-                Tm.DeliveryManID = Convert.ToInt64("50" + cbDeliveryman.SelectedValue?.ToString());
+                Tm.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue?.ToString());
                 Tm.GatePassNo = txtGatePassNo.Text;
                 Tm.DueDays = General.Val(txtDueDays.Text);
                 Tm.DueDate = dtpDueDate.Value.Date;
-                Tm.VehicelID = Convert.ToInt64("60" + cbVehicle.SelectedValue?.ToString());
+                Tm.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue?.ToString());
                 Tm.SalesManIncentive = General.Val(txtSalesmanInc.Text);
                 Tm.VoucherNumber = txtVrNumber.Text;
                 Tm.VoucherPrefix = txtVrPrefix.Text;
                 Tm.VoucherForm = FORMTYPE;
                 Tm.VoucherType = VOUCHERTYPE;
-                Tm.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
-                Tm.TotalDiscount = dgvInventory.CalculateColumnSum("DiscountAmt1");
+                Tm.TotalGross = dgvInventory.CalculateColumnSum("Gross");
+                Tm.TotalDiscount = dgvInventory.CalculateColumnSum("Discount");
                 Tm.VatAmount = General.Val(lblTotTax.Text);
                 // TotalGross is assigned a second time here, so the value passed to SaveMaster is
-                // the NetValue column sum, not the GrossValue sum.
+                // the NetValue column sum, not the Gross sum.
                 Tm.TotalGross = dgvInventory.CalculateColumnSum("NetValue");
                 Tm.GrandTotal = General.Val(lblGrandTotal.Text);
                 Tm.FinancialYearID = Convert.ToInt32(General.FINANCIALYEARID);
@@ -236,32 +230,32 @@ namespace JalroNia.Inventory.Transactions
                 TD.Quantity = General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
                 TD.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 TD.UnitID = 1;
-                TD.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
-                TD.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["DiscountAmt"].FormattedValue.ToString());
-                TD.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPerItem"].FormattedValue.ToString());
+                TD.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
+                TD.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
+                TD.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 TD.CSTPerc = General.Val(dgvInventory.Rows[i].Cells["CSTPerc"].FormattedValue.ToString());
-                TD.CSTAmt = General.Val(dgvInventory.Rows[i].Cells["CSTAmount"].FormattedValue.ToString());
+                TD.CSTAmt = General.Val(dgvInventory.Rows[i].Cells["CST"].FormattedValue.ToString());
                 TD.SupplierLedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
-                TD.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["Unit"].Value.ToString());
-                TD.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["VAT"].FormattedValue.ToString());
+                TD.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
+                TD.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
                 TD.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
-                TD.GrossValue = General.Val(dgvInventory.Rows[i].Cells["GrossValue"].FormattedValue.ToString());
+                TD.GrossValue = General.Val(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
                 TD.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
-                TD.NetAmount = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
+                TD.NetAmount = General.Val(dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
                 TD.ProductDescription = "";
                 TD.InvStatus = "";
-                TD.MarginPer = General.Val(dgvInventory.Rows[i].Cells["MarginPercentage"].FormattedValue.ToString());
-                TD.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["StandardSalesPrice"].FormattedValue.ToString());
-                TD.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
-                TD.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPerItem"].FormattedValue.ToString());
-                TD.TotalProfit = General.Val(dgvInventory.Rows[i].Cells["TotalProfit"].FormattedValue.ToString());
-                TD.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["BillDisplay"].FormattedValue.ToString());
+                TD.MarginPer = General.Val(dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
+                TD.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["SalesPrice"].FormattedValue.ToString());
+                TD.Specification = dgvInventory.Rows[i].Cells["Size"].FormattedValue.ToString();
+                TD.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
+                TD.TotalProfit = General.Val(dgvInventory.Rows[i].Cells["Profit"].FormattedValue.ToString());
+                TD.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["StickerQty"].FormattedValue.ToString());
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    // When warehouses are maintained, each line gets the "90"-prefixed warehouse
-                    // id, the same value used for the master's FromWarehouseID. Otherwise every
-                    // line goes to warehouse 1.
-                    TD.WareHouseID = Convert.ToInt64("90" + cbWarehouse.SelectedValue?.ToString());
+                    // When warehouses are maintained, each line gets the header's warehouse, the
+                    // same value used for the master's FromWarehouseID. Otherwise every line goes
+                    // to warehouse 1.
+                    TD.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                 }
                 else
                     TD.WareHouseID = 1;
