@@ -223,7 +223,13 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.VoucherType AS VoucherTypeName, M.PartyName AS Particulars, M.DeliveryNoteNumber AS Reference, M.BillDiscount AS DiscountAmount,
     -- (po) frmPurchaseOrders' load: its date, bill discount, additional amount, approval and round-off box.
     M.TransactionDate AS TransDate, M.BillDiscount AS Discount, M.AdjustmentAmount AS AdditionalAmount,
-    CASE WHEN M.ApprovalStatus = 'Accept' THEN 1 ELSE 0 END AS POApproved, CASE WHEN ISNULL(M.RoundAmount, 0) <> 0 THEN 1 ELSE 0 END AS IsRound
+    CASE WHEN M.ApprovalStatus = 'Accept' THEN 1 ELSE 0 END AS POApproved, CASE WHEN ISNULL(M.RoundAmount, 0) <> 0 THEN 1 ELSE 0 END AS IsRound,
+    -- (pe) frmPurchaseEstimates' load: the combos take ids (salesman, driver, delivery man, warehouse), the boxes the numbers.
+    M.SalesManID AS SalesmanName, M.PartyName AS LedgerNameAlias, M.Address1 AS LedgerAddress, M.DeliveryNoteNumber AS ReferenceNo,
+    M.DespatchDate AS InvoiceDate, M.DespatchDocumentNumber AS InvoiceNo, M.DriverID, M.OrderNumber AS OrderNo,
+    M.QuotationNumber AS QuotationNo, M.PurchaseInvoiceNumber AS PINo, M.PurchaseInvoiceDate AS PIDate,
+    M.DeliveryNoteNumber AS DeliveryNo, M.DeliveryManID AS DeliveryMan, M.GatePassNo, M.SalesManIncentive AS SalesmanIncentive,
+    M.FromWarehouseID AS WarehouseName, M.IsPosted AS PostingStatus
 FROM tb_InvTransactionMaster M
 WHERE ISNULL(M.Status, '') <> 'D'
 GO

@@ -358,7 +358,7 @@ namespace JalroNia.Inventory.Transactions
                     dtpDespatch.Value = Convert.ToDateTime(DsData.Tables[0].Rows[0]["InvoiceDate"].ToString());
                     txtDespatchNo.Text = DsData.Tables[0].Rows[0]["InvoiceNo"].ToString();
 
-                    cbDriver.SelectedValue = Convert.ToInt32("-1" + DsData.Tables[0].Rows[0]["DriverID"].ToString());
+                    cbDriver.SelectedValue = Convert.ToInt32("0" + DsData.Tables[0].Rows[0]["DriverID"].ToString());
 
                     txtOrderNo.Text = DsData.Tables[0].Rows[0]["OrderNo"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(DsData.Tables[0].Rows[0]["OrderDate"].ToString());
@@ -372,7 +372,7 @@ namespace JalroNia.Inventory.Transactions
                     txtDeliveryNo.Text = DsData.Tables[0].Rows[0]["DeliveryNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(DsData.Tables[0].Rows[0]["DeliveryDate"].ToString());
 
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("-1" + DsData.Tables[0].Rows[0]["DeliveryMan"].ToString());
+                    cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsData.Tables[0].Rows[0]["DeliveryMan"].ToString());
 
                     txtGatePassNo.Text = DsData.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsData.Tables[0].Rows[0]["DueDate"].ToString());
