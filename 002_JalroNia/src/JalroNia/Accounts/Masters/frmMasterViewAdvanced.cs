@@ -812,7 +812,6 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmFinancialYear frm = new frmFinancialYear();
-                        frm.MdiParent = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 

@@ -613,7 +613,6 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmFinancialYear frm = new frmFinancialYear();
-                        frm.MdiParent = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
