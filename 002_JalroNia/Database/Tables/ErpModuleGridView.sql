@@ -11,6 +11,8 @@ CREATE TABLE ErpModuleGridView (
     HeaderFontName NVARCHAR(100) NULL, HeaderFontSize REAL NOT NULL DEFAULT 0, IsHeaderFontBold BIT NOT NULL DEFAULT 0,
     FontName NVARCHAR(100) NULL, FontSize REAL NOT NULL DEFAULT 0, IsFontBold BIT NOT NULL DEFAULT 0,
     GridLineColor INT NOT NULL DEFAULT 0,
-    RowHeigh INT NOT NULL DEFAULT 0
+    RowHeigh INT NOT NULL DEFAULT 0,
+    -- (system) the id ZenbeVia.GridDesign's master save returns, which its column rows (ErpModuleGridViewColumns) carry.
+    GridDesignMasterID BIGINT IDENTITY(1,1) NOT NULL
 )
 GO

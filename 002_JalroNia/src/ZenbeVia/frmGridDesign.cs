@@ -614,31 +614,35 @@ namespace ZenbeVia
                 int columnIndex;
                 for (int rowIndex = 0; rowIndex < dgvGridDesign.Rows.Count; rowIndex++)
                 {
-                    // Passes the row's position in the preview, which reflects Up and Down moves,
-                    // alongside the stored ColumnIndex and DisplayOrder.
+                    // The row's position in the preview, which reflects Up and Down moves, is saved as
+                    // the column's display index.
                     columnIndex = rowIndex;
                     // Empty cells are set to 0 before parsing, so int.Parse does not fail on null.
                     dgvGridDesign.Rows[rowIndex].Cells["ColumnIndex"].Value = dgvGridDesign.Rows[rowIndex].Cells["ColumnIndex"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["ColumnIndex"].Value;
                     dgvGridDesign.Rows[rowIndex].Cells["DisplayOrder"].Value = dgvGridDesign.Rows[rowIndex].Cells["DisplayOrder"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["DisplayOrder"].Value;
                     dgvGridDesign.Rows[rowIndex].Cells["Width"].Value = dgvGridDesign.Rows[rowIndex].Cells["Width"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["Width"].Value;
                     dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value = dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value;
+                    dgvGridDesign.Rows[rowIndex].Cells["Align"].Value = dgvGridDesign.Rows[rowIndex].Cells["Align"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["Align"].Value;
                     dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value = dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value == null ? false : false;
                     GridDesign gridDesign = new GridDesign();
                     
 
-                    int updated = gridDesign.SaveDetails(gridMasterID, int.Parse(dgvGridDesign.Rows[rowIndex].Cells["Align"].Value.ToString()),
-                                            dgvGridDesign.Rows[rowIndex].Cells["ColumnText"].Value.ToString(),
-                                dgvGridDesign.Rows[rowIndex].Cells["ColumnName"].Value.ToString(),
-                                    float.Parse(dgvGridDesign.Rows[rowIndex].Cells["FontSize"].Value.ToString()),
-                                        columnIndex,
-                                        int.Parse(dgvGridDesign.Rows[rowIndex].Cells["ColumnIndex"].Value.ToString()),
+                    // Named as SaveDetails declares them: the call passed them in another order (the alignment
+                    // as the column index, the width as the font size, ...) and the display order where the
+                    // font colour goes.
+                    int updated = gridDesign.SaveDetails(gridMasterID, Alignment: int.Parse(dgvGridDesign.Rows[rowIndex].Cells["Align"].Value.ToString()),
+                                            ColumnText: dgvGridDesign.Rows[rowIndex].Cells["ColumnText"].Value.ToString(),
+                                ColumnName: dgvGridDesign.Rows[rowIndex].Cells["ColumnName"].Value.ToString(),
+                                    FontSize: float.Parse(dgvGridDesign.Rows[rowIndex].Cells["FontSize"].Value.ToString()),
+                                        DisplayIndex: columnIndex,
+                                        ColumnIndex: int.Parse(dgvGridDesign.Rows[rowIndex].Cells["ColumnIndex"].Value.ToString()),
 
-                                        bool.Parse(dgvGridDesign.Rows[rowIndex].Cells["Visible"].Value.ToString()),
-                                        int.Parse(dgvGridDesign.Rows[rowIndex].Cells["DisplayOrder"].Value.ToString())
+                                        IsVisible: bool.Parse(dgvGridDesign.Rows[rowIndex].Cells["Visible"].Value.ToString()),
+                                        FontColour: int.Parse(dgvGridDesign.Rows[rowIndex].Cells["FontColour"].Value.ToString())
 
-                        , float.Parse(dgvGridDesign.Rows[rowIndex].Cells["Width"].FormattedValue.ToString()),
-                        Convert.ToBoolean(dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value),
-                        Convert.ToBoolean(dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value));
+                        , ColumnWidth: float.Parse(dgvGridDesign.Rows[rowIndex].Cells["Width"].FormattedValue.ToString()),
+                        FontBold: Convert.ToBoolean(dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value),
+                        isReadOnly: Convert.ToBoolean(dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value));
                                         
                     if (updated == 0)
                         return false;
