@@ -799,6 +799,9 @@ BEGIN
         WHERE M.BranchID = @BranchID AND M.LedgerID = @PartyLedgerID AND M.VoucherType IN ('SAL', 'Sales Invoice')
             AND D.ProductBatchID = @ProductBatchId AND (ISNULL(@UnitID, 0) = 0 OR D.UnitID = @UnitID)
         ORDER BY M.TransactionDate DESC, M.InvTransactionMasterID DESC), 0)
+END
+GO
+
 -- The Product Summary report (frmProductSummaryRpt): the item's details (first result) and its batches (second; only
 -- @ProductBatchID when given), each with its stock in the branch (in @WarehouseID when one is given).
 CREATE PROCEDURE Isp__Products_GetProductInformationFromID
