@@ -61,6 +61,30 @@ namespace JalroNia.Tests
                 Assert.Equal(before, ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn'"));
             });
 
+        // The sales return of frmMain's Sales menu (frmSalesReturns "SLR") opens on its next number and price category 1 (its
+        // opening stopped on the salesman box's empty value) and takes an item line in its grid's cells, which it refuses
+        // to save without an amount.
+        [Fact]
+        public void TheSalesReturnOpensAndRefusesALineWithoutAmount() =>
+            Open(() =>
+            {
+                new ValraTo.Masters.Employees { EmployeeCode = "SRF1", EmployeeName = "Salesman SRF", IsActive = true, DOJ = DateTime.Today,
+                    DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                return new JalroNia.Inventory.Transactions.frmSalesReturns("SLR", "", "", "New", "SR");
+            }, (form, field) =>
+            {
+                Assert.Equal(1, Convert.ToInt32(((ComboBox)field("cbPriceCategory")).SelectedValue));
+                Assert.True(ZenbeVia.General.Val(((Control)field("txtVrNumber")).Text) >= 1);
+                long pen = SalesInvoiceTests.Product("Pen SRF");
+                var salesman = (ComboBox)field("cbEmployee");
+                salesman.SelectedIndex = salesman.Items.Count - 1;   // a salesman made in the employee master (else it returns without a word)
+                var cells = ((DataGridView)field("dgvInventory")).Rows[0].Cells;
+                cells["ProductCode"].Value = cells["ProductID"].Value = pen; cells["Product"].Value = "Pen SRF"; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(pen);
+                cells["UnitID"].Value = 1; cells["Quantity"].Value = cells["qty"].Value = 2;
+                Assert.Contains("Amount and Product Field Should Not Be Empty  At Line 1", Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
+                Assert.Equal(0.0, SalesInvoiceTests.Stock(pen));
+            });
+
         // Runs a step that may show message boxes: each is read and answered with its first button.
         static List<string> Answering(Action step)
         {

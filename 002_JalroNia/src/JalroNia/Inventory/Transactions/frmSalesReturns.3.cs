@@ -371,7 +371,7 @@ namespace JalroNia.Inventory.Transactions
                 // The selected employee is read before RefreshEmployees reloads the list and put
                 // back afterwards, so the reload does not lose the choice. The empty string is
                 // prefixed so that a null selection becomes 0.
-                int SelecdEmpID = Convert.ToInt32("" + cbEmployee.SelectedValue);
+                int SelecdEmpID = Convert.ToInt32("0" + cbEmployee.SelectedValue);
                 cbEmployee.RefreshEmployees();
                 cbEmployee.SelectedValue = SelecdEmpID;
 

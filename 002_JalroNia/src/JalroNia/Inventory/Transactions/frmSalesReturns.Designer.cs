@@ -147,6 +147,23 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.SelectionChanged += new System.EventHandler(dgvInventory_SelectionChanged);
             this.dgvInventory.KeyUp += new System.Windows.Forms.KeyEventHandler(dgvInventory_KeyUp);
             this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown);
+            // The cells the return's code reads and writes by name, one column a name as the code spells it.
+            foreach (string column in new string[] {
+                "AcceptedQuantity", "Amount", "Amt", "BarCode", "BatchColumn2", "BatchColumn3", "BatchName",
+                "CSTAmt", "CSTPerc", "CessAmount", "CessPerc", "ColumnName1", "ColumnName2", "ColumnName3",
+                "CostPerItem", "CostPrice", "DISCPER_SalesPriceCategorySales", "DefectiveQuantity", "DetailsID",
+                "DetailsRemark", "DiscAmount", "DiscPerc", "Discount", "DiscountAmt", "Free", "FreightAmount",
+                "GodownBin", "GoldWeight", "Gross", "GrossAmount", "HSNCode", "IMEI", "IsFree", "IsNonSales",
+                "ItemId", "MRP", "MarkUpPercentage", "NetAmount", "NetValue", "PARTICULARS", "PARTICULARSID",
+                "PRODUCTBATCHID", "PendingQty", "PendingQtyStrip", "ProdItemID", "Product", "ProductBatchID",
+                "ProductCode", "ProductDescription", "ProductID", "ProductId", "ProductName", "QtyInNumbers",
+                "Quantity", "Quantity_Strip", "RATE2", "Rate", "RateWithTax", "RefMasterID", "RefVoucherNo",
+                "RejectedQuantity", "SITransDetailID", "SPRICE", "SalesRate", "SchDiscAmount", "SchDiscPerc", "TAX",
+                "TotAmt", "Total", "TotalVAT", "TransactionMasterID", "UM1_PerUMRatio", "UNIT", "UNITID", "UnitID",
+                "UnitPrice", "VATAmount", "VatAmount", "WarehouseName", "_cMargin", "addcost", "cQty", "cRate",
+                "cSalesRate", "code", "colAdditionalCost", "colTOTAssessable", "colVatDisc", "discAmt", "discRate",
+                "qty", "tax", "taxAmt", "taxPer", "totaltax" })
+                this.dgvInventory.Columns.Add(column, column);
             // 
             // txtData
             // 
