@@ -12,7 +12,7 @@ namespace JalroNia.Tests
     // party list on the form, takes two item lines in the grid's named cells (the line figures and the grand total worked
     // out as the quantity and rate are entered), refuses to save them without a party, and saves them as a cash sale
     // (the cash sales posted to accounts apart, DoNotPostAccountsForEachCashSales) with its salesman: the voucher with
-    // its total and lines, the stock going out.
+    // its total and lines, the stock going out; a sales return's amount taken into it is kept against it.
     public class SalesInvoiceFormTests
     {
         [Fact]
@@ -85,6 +85,12 @@ namespace JalroNia.Tests
                         System.Data.DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
                         Assert.Equal((cash, 35.0), (head["LedgerName"].ToString(), Convert.ToDouble(head["GrandTotal"])));
                         open.InvTransactionMasterID = Convert.ToInt64(head["InventoryTransactionMasterID"]);
+                        // A sales return's amount taken into the sale, as the screen records it after its commit (its SR box).
+                        long nib = SalesInvoiceTests.Product("Nib SIF"), ret = SalesInvoiceTests.Save(0, "SLR", "962", 1, (nib, 1, 5));
+                        open.UpdateInvTransactionMasterIsInvoiced("SLR", 962, true, "", "");
+                        open.InsertSRAmountDetails("SLR", 962, "", "", open.InvTransactionMasterID);
+                        Assert.Equal("5", open.GetSRAmountDetails(open.InvTransactionMasterID).Tables[0].Rows[0]["SRAmountWords"].ToString());
+                        Assert.True(Convert.ToBoolean(ZenbeVia.DB.ExecuteScalar("SELECT IsInvoiced FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + ret)));
                         Assert.Equal(new[] { 2.0, 3.0 }, open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
                         Assert.Equal((-2.0, -3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
                     }

@@ -214,6 +214,7 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.BankAmt AS REMVCARDOTPPTS, M.PrivilageCardId AS REMVCARDMASTERID, M.PrivilageAddAMount AS ADDOTPPTS,
     M.PrivilageRedeem AS REMVOTPPTS, M.PrivilageRedeem AS TOTALREMVOTPPTS, M.CouponAmt AS TOTALCOUPONDISCOUNT, M.CUSTOMER_TYPE,
     M.InvTransactionMasterID AS InvTransMasterID, CAST(CASE WHEN ISNULL(M.Status, '') = 'D' THEN 1 ELSE 0 END AS BIT) AS IsCancel,
+    CAST(CASE WHEN ISNULL(M.Status, '') = 'D' THEN 1 ELSE 0 END AS BIT) AS Cancelled,
     M.FromWarehouseID AS WarehouseID, M.FromWarehouseID, M.FromWarehouseID AS FromGoDownID, M.ToWarehouseID, M.CostCentreID, M.ProjectID,
     M.BankAmt AS OnlineCardAmount, M.CashAmt, M.BankAmt, M.CreditAmt, M.IsPosted, M.PrivilageCardId AS PrivilageCardID,
     M.PrivilageAddAMount AS AdditionalPrivilageAmount, M.PrivilageRedeem AS RedeemAmount,
@@ -964,5 +965,37 @@ BEGIN
     FROM tb_InvGiftCouponTransactions C
     WHERE C.InvTransactionMasterID = @INVTRANSMASTERID AND C.BranchID = @BRANCHID
     ORDER BY C.GiftCouponTransactionID
+END
+GO
+-- The sales return whose amount an invoice took (InsertSRAmountDetails, after the invoice's save): the return and its
+-- amount kept against the invoice.
+CREATE PROCEDURE Proc_InsertSRAmountDetails
+    @BranchID BIGINT, @VoucherType NVARCHAR(50), @VoucherNumber BIGINT, @FinancialYearID BIGINT,
+    @VoucherForm NVARCHAR(100) = '', @VoucherPrefix NVARCHAR(50) = '', @InvTransactionMasterId BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO tb_InvSRAmountDetails (BranchID, InvTransactionMasterID, SRInvTransactionMasterID, Amount)
+    SELECT @BranchID, @InvTransactionMasterId, M.InvTransactionMasterID, ISNULL(M.GrandTotal, 0)
+    FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.VoucherType = @VoucherType AND M.VoucherNumber = CAST(@VoucherNumber AS NVARCHAR(50))
+        AND M.FinancialYearID = @FinancialYearID AND ISNULL(M.VoucherForm, '') = ISNULL(@VoucherForm, '')
+        AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VoucherPrefix, '') AND ISNULL(M.Status, '') <> 'D'
+END
+GO
+-- What an invoice was settled with besides cash, as its screen shows it again (LoadSR_AmountDetails): the sales
+-- returns' amount it took, its UPI and its bank/card settlements; no row when it took none of them.
+CREATE PROCEDURE Proc_GetSRAmountDetails @BranchID BIGINT, @InvTransactionMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @sr FLOAT, @upi FLOAT, @card FLOAT
+    SELECT @sr = SUM(Amount) FROM tb_InvSRAmountDetails WHERE BranchID = @BranchID AND InvTransactionMasterID = @InvTransactionMasterID
+    SELECT @upi = SUM(CASE WHEN Description = 'UPI' THEN Amount ELSE 0 END),
+        @card = SUM(CASE WHEN Description = 'UPI' THEN 0 ELSE Amount END)
+    FROM tblSettlementDetails
+    WHERE BranchID = @BranchID AND InvTransactionMasterID = @InvTransactionMasterID AND ISNULL(Description, '') <> 'Cash'
+    IF @sr IS NOT NULL OR @upi IS NOT NULL OR @card IS NOT NULL
+        SELECT CAST(ISNULL(@sr, 0) AS NVARCHAR(50)) AS SRAmountWords, ISNULL(@upi, 0) AS UPI, ISNULL(@card, 0) AS BankCard
 END
 GO

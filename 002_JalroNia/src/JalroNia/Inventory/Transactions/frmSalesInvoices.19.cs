@@ -334,8 +334,8 @@ namespace JalroNia.Inventory.Transactions
                                         var objINVTransactionMaster = new IxdeNex.Transaction.InventoryTransactionMaster();
                                         // SRvouxhernumber has to be numeric, or Convert.ToInt64
                                         // throws, which is caught below.
-                                        objINVTransactionMaster.UpdateInvTransactionMasterIsInvoiced("SR", Convert.ToInt64(SRvouxhernumber), true, Srformtype, SRvouxherprifix);
-                                        objINVTransactionMaster.InsertSRAmountDetails("SR", Convert.ToInt64(SRvouxhernumber), Srformtype, SRvouxherprifix, MID);
+                                        objINVTransactionMaster.UpdateInvTransactionMasterIsInvoiced("SLR", Convert.ToInt64(SRvouxhernumber), true, Srformtype, SRvouxherprifix);
+                                        objINVTransactionMaster.InsertSRAmountDetails("SLR", Convert.ToInt64(SRvouxhernumber), Srformtype, SRvouxherprifix, MID);
                                     }
                                 }
                                 catch (Exception exSR)

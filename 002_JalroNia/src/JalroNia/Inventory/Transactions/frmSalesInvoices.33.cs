@@ -468,7 +468,7 @@ namespace JalroNia.Inventory.Transactions
 					// lookup, even if the voucher is not found.
 					transactionMaster.VoucherNumber = (SRvouxhernumber = this.txtVuchnum.Text);
 					transactionMaster.VoucherPrefix = (SRvouxherprifix = this.cmbPrefix.Text);
-					transactionMaster.VoucherType = "SR";
+					transactionMaster.VoucherType = "SLR";
 					transactionMaster.VoucherForm = (Srformtype = this.cbSRformtype.Text);
 					dataSet = transactionMaster.LoadInvTransactionMasterByVouchNo(false, 0);
 					// Only the first returned row is used.
