@@ -10,7 +10,8 @@ namespace JalroNia.Tests
 {
     // The sales invoice as frmMain's Sales menu opens it (frmSalesInvoices "SAL"): it opens with its item grid and its
     // party list on the form, takes two item lines in the grid's named cells (the line figures and the grand total worked
-    // out as the quantity and rate are entered), refuses to save them without a party, and saves them as a cash sale
+    // out as the quantity and rate are entered), refuses to save them without a party, fills a customer's address, mobile
+    // and credit days as the customer is chosen, and saves the lines as a cash sale
     // (the cash sales posted to accounts apart, DoNotPostAccountsForEachCashSales) with its salesman: the voucher with
     // its total and lines, the stock going out; a sales return's amount taken into it is kept against it.
     public class SalesInvoiceFormTests
@@ -32,6 +33,11 @@ namespace JalroNia.Tests
                     new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Retail", ShortName = "R", Remarks = "" }.Save();
                 new ValraTo.Masters.Employees { EmployeeCode = "SIF1", EmployeeName = "Salesman SIF", IsActive = true, DOJ = DateTime.Today,
                     DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                var ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Buyer SIF", AccGroupID = 12, AliasName = "Buyer SIF", remarks = "", IsActive = true };
+                ledger.LedgerCode = ledger.GetNextLedgerCode().ToString();
+                new CydaVo.Masters.Parties { PartyName = "Buyer SIF", DisplayName = "Buyer SIF", LedgerID = ledger.Save(), PartyType = "Customer", PartyCategoryID = 1,
+                    PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New",
+                    Address1 = "5 Mill Road", MobilePhone = "5550101", CreditDays = 30 }.Save();
                 var shown = new List<string>();
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
@@ -74,6 +80,8 @@ namespace JalroNia.Tests
                         Assert.Equal(0, open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows.Count);
 
                         var party = Field<ComboBox>("cbParty");
+                        party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Buyer SIF");   // a customer: its details come in
+                        Assert.Equal(("5 Mill Road", "5550101", "30"), (Field<TextBox>("txtAddress").Text, Field<TextBox>("txtMobileNo").Text, Field<TextBox>("txtDueDays").Text));
                         party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Cash");   // the template's cash ledger
                         string cash = party.Text;
                         var salesman = Field<ComboBox>("cbSalesMan");

@@ -236,8 +236,12 @@ BEGIN
     SELECT @n
 END
 GO
+-- (sales) The sales invoice finds the chosen party by its ledger (ACode) and takes its name, address, mobile, tax number
+-- and credit days (LedAdditional, Address, Mobile1, SalesTaxNo, Credit).
 CREATE VIEW PartiesList AS
-SELECT P.*, P.TaxNumber AS TINNumber, P.CostCentreId AS CostCenterId, L.AccGroupID AS AGID, G.AccountGroupName, L.LedgerCode, L.LedgerName
+SELECT P.*, P.TaxNumber AS TINNumber, P.CostCentreId AS CostCenterId, L.AccGroupID AS AGID, G.AccountGroupName, L.LedgerCode, L.LedgerName,
+    P.LedgerID AS ACode, P.PartyName AS LedAdditional, P.Address1 AS Address, P.MobilePhone AS Mobile1, P.TaxNumber AS SalesTaxNo,
+    CAST(ISNULL(P.CreditDays, 0) AS INT) AS Credit
 FROM Parties P LEFT JOIN Ledgers L ON L.LedgerID = P.LedgerID LEFT JOIN acc_groups G ON G.AccountGroupID = L.AccGroupID
 GO
 CREATE PROCEDURE Usp_LoadPartiesByType
