@@ -101,8 +101,8 @@ namespace ZenbeVia
             if (filepath == "")
                 return;
             StreamWriter tw = new StreamWriter(filepath);
-            // OpenLabelDesign skips every line beginning with "1", so these ten lines must keep
-            // starting with "1" or "0" to stay out of the settings and field parsing.
+            // OpenLabelDesign skips these ten one-character lines (it skipped only lines beginning
+            // with "1", so the "0" lines, and every field whose top begins with 1, stopped it).
             tw.WriteLine("1");
             tw.WriteLine("0");
             tw.WriteLine("0");
@@ -814,8 +814,8 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Reads a design file line by line: lines starting with "1" are skipped, BEGI... lines are
-        /// the settings, and everything else goes to ReadControls.
+        /// Reads a design file line by line: the one-character lines the save writes first are
+        /// skipped, BEGI... lines are the settings, and everything else goes to ReadControls.
         /// </summary>
         private  void OpenLabelDesign()
         {
@@ -833,7 +833,7 @@ namespace ZenbeVia
                 while (!Fl.EndOfStream)
                 {
                     line = Fl.ReadLine();
-                    if (line.Substring(0, 1) != "1")
+                    if (line.Length > 1)
                         if (line.Substring(0, 4) == "BEGI")
                             ReadCommonSettings(line);
                         else
