@@ -10,7 +10,7 @@ namespace JalroNia.Tests
     public class PurchaseEstimateTests
     {
         [Fact]
-        public void APurchaseEstimateOfTwoItemsIsSavedWithItsLinesWarehouseAndTheNumbersAsEntered()
+        public void APurchaseEstimateOfTwoItemsIsSavedWithItsWarehouseAndNumbersReadBackAndDeleted()
         {
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
@@ -66,6 +66,12 @@ namespace JalroNia.Tests
                 ((Control)StockTests.Field(form, "txtVrNumber")).Text = m["VoucherNumber"].ToString();
                 Assert.True((bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null));
                 Assert.Equal(("44", "0"), (((Control)StockTests.Field(form, "txtQuotationNo")).Text, ((Control)StockTests.Field(form, "txtOrderNo")).Text));
+                // Deleted from the screen (answered Yes): the voucher is marked deleted, its lines and postings go.
+                PurchaseTests.Said(() => StockTests.Call(form, "btnDelete_Click", null, EventArgs.Empty));
+                string id = m["InvTransactionMasterID"].ToString();
+                Assert.Equal(("D", 0, 0), (ZenbeVia.DB.ExecuteScalar("SELECT Status FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + id).ToString(),
+                    Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + id)),
+                    Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tAccTransactionMaster WHERE InvTransactionID = " + id))));
                 form.Close();
             });
         }
