@@ -36,15 +36,15 @@ namespace JalroNia.Inventory.Transactions
 
                 InvTransDtls.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 InvTransDtls.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
-                InvTransDtls.Quantity = General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                InvTransDtls.Quantity = General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
                 InvTransDtls.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 InvTransDtls.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
                 // Prefixing 0 makes an empty cell parse as 0 instead of throwing; a value like
                 // "12" becomes "012" and still converts to 12.
-                InvTransDtls.QtyInNumbers = Convert.ToInt64(0 + dgvInventory.Rows[i].Cells["QtyInNumbers"].FormattedValue.ToString());
+                InvTransDtls.QtyInNumbers = Convert.ToInt64(0 + dgvInventory.Rows[i].Cells["NosQty"].FormattedValue.ToString());
                 InvTransDtls.DiscountPer1 = 0;
                 InvTransDtls.DiscountAmt1 = 0;
-                InvTransDtls.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPerItem"].FormattedValue.ToString());
+                InvTransDtls.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
                 InvTransDtls.VatPercentage = 0;
                 InvTransDtls.TotalVatAmount = 0;
                 InvTransDtls.GrossValue = InvTransDtls.NetAmount = InvTransDtls.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
@@ -52,7 +52,7 @@ namespace JalroNia.Inventory.Transactions
                 InvTransDtls.InvStatus = "";
                 InvTransDtls.MarginPer = 0;
                 InvTransDtls.MarginAmt = 0;
-                InvTransDtls.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["StdSalesPrice"].FormattedValue.ToString());
+                InvTransDtls.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["SalesPrice"].FormattedValue.ToString());
                 InvTransDtls.Specification = "";
                 InvTransDtls.TotalProfit = 0;
                 InvTransDtls.BarcodeQty = 0;

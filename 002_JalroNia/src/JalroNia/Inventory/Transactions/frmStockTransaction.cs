@@ -318,23 +318,23 @@ namespace JalroNia.Inventory.Transactions
 
         private void InitializeSummaryColumns()
         {
-            // Columns is looked up by name. If "CProduct" is renamed in the designer, this lookup
+            // Columns is looked up by name. If "Product" is renamed in the designer, this lookup
             // returns null and .Index throws.
-            this.dgvInventory.RequiredColumnIndex = this.dgvInventory.Columns["CProduct"].Index;
+            this.dgvInventory.RequiredColumnIndex = this.dgvInventory.Columns["Product"].Index;
             this.dgvInventory.ShowAutoSummary = true;
-            this.dgvInventory.AddSummaryColumns("CNosQty");
-            this.dgvInventory.AddSummaryColumns("CQty");
-            this.dgvInventory.AddSummaryColumns("CTotal");
+            this.dgvInventory.AddSummaryColumns("NosQty");
+            this.dgvInventory.AddSummaryColumns("Qty");
+            this.dgvInventory.AddSummaryColumns("Total");
             this.dgvInventory.AddSummaryColumns("CItemDisc");
             this.dgvInventory.ShowSummaryRow = true;
             // Only the columns registered here count as user entry columns. All other grid columns
             // are left for the code to fill.
             this.dgvInventory.AddUserEntryColumns("Serial");
-            this.dgvInventory.AddUserEntryColumns("CBarCode");
-            this.dgvInventory.AddUserEntryColumns("CProduct");
-            this.dgvInventory.AddUserEntryColumns("CNosQty");
-            this.dgvInventory.AddUserEntryColumns("CMRP");
-            this.dgvInventory.AddUserEntryColumns("CQty");
+            this.dgvInventory.AddUserEntryColumns("BarCode");
+            this.dgvInventory.AddUserEntryColumns("Product");
+            this.dgvInventory.AddUserEntryColumns("NosQty");
+            this.dgvInventory.AddUserEntryColumns("MRP");
+            this.dgvInventory.AddUserEntryColumns("Qty");
             // SortDisplayOrderColumns is called after every user entry column has been registered.
             this.dgvInventory.SortDisplayOrderColumns();
             // Header-click sorting is turned off for every column, so clicking a header never

@@ -35,14 +35,14 @@ namespace ZenbeVia
         public const string WAREHOUSETRANSFER = "WAREHOUSETRANSFER";
     }
 
-    /// <summary>Columns of the stock transaction item grid: the cell names frmStockTransaction's own code reads for the
-    /// same data (it saves "Quantity", checks a quantity against "hidden_QuantityAvailable").</summary>
+    /// <summary>Columns of the stock transaction item grid: its designer's columns (the product code in "PCode", the
+    /// quantity in "Qty"); a quantity is checked against "hidden_QuantityAvailable", as the form's own code reads it.</summary>
     public static partial class ClsInventoryDataGridView
     {
-        public const string ItemCodeCol = "ProductCode";
+        public const string ItemCodeCol = "PCode";
         public const string ItemIDCol = "ProductID";
         public const string UnitIDCol = "UnitID";
-        public const string TransQtyCol = "Quantity";
+        public const string TransQtyCol = "Qty";
         /// <summary>The available stock the entered quantity is checked against.</summary>
         public const string QuantityCol = "hidden_QuantityAvailable";
     }
