@@ -6,11 +6,11 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The stock transfer screen as frmMain's Stock Transfer menu opens it (frmStockTransaction, "STJ").
+    // The stock journal screen (frmStockTransaction) as frmMain's Stock Transfer ("STJ") and Damage Entry ("205") menus open it.
     public class StockTransferTests
     {
         [Fact]
-        public void AStockTransferOfTwoItemsIsRefusedBetweenOneWarehouseThenSavedWithItsLines()
+        public void AStockTransferOfTwoItemsIsRefusedWithinOneWarehouseThenSavedAndADamageEntryTakesStockOut()
         {
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
@@ -60,6 +60,23 @@ namespace JalroNia.Tests
                     .Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1]), Convert.ToInt64(r[2]), Convert.ToInt64(r[3])));
                 Assert.Equal(new[] { (ids[0], 20.0, stores[0], stores[1]), (ids[1], 5.0, stores[0], stores[1]) }, lines.ToArray());
                 form.Close();
+
+                // The damage entry (205) on the same screen takes the damaged items out of stock.
+                var damage = new JalroNia.Inventory.Transactions.frmStockTransaction("205", "", "61270", "41323");
+                damage.Show();
+                FormTests.Pump();
+                var dgrid = (DataGridView)StockTests.Field(damage, "dgvInventory");
+                dgrid.Rows[0].Cells["ProductID"].Value = ids[0];
+                dgrid.Rows[0].Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(ids[0]);
+                dgrid.Rows[0].Cells["Product"].Value = items[0].Item1;
+                dgrid.Rows[0].Cells["UnitID"].Value = 1;
+                dgrid.Rows[0].Cells["Qty"].Value = 2;
+                ((ComboBox)StockTests.Field(damage, "cbFromGoDown")).SelectedValue = (int)stores[0];
+                ((ComboBox)StockTests.Field(damage, "cbToGoDown")).SelectedValue = (int)stores[1];
+                Assert.Empty(PurchaseTests.Said(() => StockTests.Call(damage, "btnSave_Click", null, EventArgs.Empty)));
+                DataRow dl = ZenbeVia.DB.ExecuteQuery("SELECT D.Quantity, D.WareHouseID, D.StockIn, D.StockOut FROM tb_InvTransactionDetails D JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID WHERE M.VoucherType = '205' AND D.ProductID = " + ids[0]).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal((2.0, stores[0], 0.0, 2.0), (Convert.ToDouble(dl[0]), Convert.ToInt64(dl[1]), Convert.ToDouble(dl[2]), Convert.ToDouble(dl[3])));
+                damage.Close();
             });
         }
     }
