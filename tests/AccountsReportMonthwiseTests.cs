@@ -6,7 +6,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // A ledger of the trial balance opened month by month (frmAccGroupMonthwiseRpt): each month's net and the running
-    // balance, for the ledger of the row (not the ledger that has its group's number).
+    // balance, for the ledger of the row (not the ledger that has its group's number); a month opened from it
+    // (frmAccGroupMonthTransRpt): its postings day by day.
     public class AccountsReportMonthwiseTests
     {
         [Fact]
@@ -44,6 +45,15 @@ namespace JalroNia.Tests
                             var lines = AccountsMasterTests.Get<DataGridView>(months, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                                 .Select(r => r.Cells[2].Value + " " + r.Cells[3].Value + "|" + r.Cells[6].Value + "|" + r.Cells[7].Value);
                             Assert.Equal(new[] { "August 2025|500 Dr|500 Dr", "September 2025|50 Cr|450 Dr" }, lines);
+                            // August opened: its payments day by day with the running balance.
+                            before = Application.OpenForms.Cast<Form>().ToList();
+                            months.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                                .Invoke(months, new object[] { null, new DataGridViewCellEventArgs(2, 0) });
+                            FormTests.Pump();
+                            using (var month = Application.OpenForms.Cast<Form>().Except(before).Single())
+                                Assert.Equal(new[] { "05-Aug-2025|Cash|300|300 Dr", "08-Aug-2025|Cash|200|500 Dr", "|Closing Balance||500 Dr" },
+                                    AccountsMasterTests.Get<DataGridView>(month, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells["Column4"].Value != "" && "" + r.Cells["Column2"].Value != "Balance b/f"
+                                        && "" + r.Cells["Column2"].Value != "Opening Balance").Select(r => string.Join("|", new[] { "Column10", "Column2", "Column3", "Column4" }.Select(c => "" + r.Cells[c].Value))));
                         }
                     }
                 });

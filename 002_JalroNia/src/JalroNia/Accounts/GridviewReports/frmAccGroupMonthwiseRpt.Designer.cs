@@ -36,8 +36,8 @@ namespace JalroNia.Accounts.GridviewReports
                 if (BranchID==0) BranchID = General.BRANCHID;
                 objMonthleRpt.BranchID = BranchID;
                 objMonthleRpt.LedgerName = LedgerName;
-                objMonthleRpt.Year = Convert.ToInt32("20"+dgvReport.Rows[e.RowIndex].Cells[2].Value?.ToString());
-                objMonthleRpt.Month = Convert.ToInt32("20" + dgvReport.Rows[e.RowIndex].Cells[8].Value?.ToString());
+                objMonthleRpt.Year = Convert.ToInt32("0" + dgvReport.Rows[e.RowIndex].Cells[3].Value?.ToString());
+                objMonthleRpt.Month = Convert.ToInt32("0" + dgvReport.Rows[e.RowIndex].Cells[8].Value?.ToString());
                 objMonthleRpt.FromDate = FromDate;
                 objMonthleRpt.asonDate = asonDate;
                 objMonthleRpt.ShowOpeningBal = ShowOpeningBal;
