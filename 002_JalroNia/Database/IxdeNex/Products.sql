@@ -636,3 +636,252 @@ BEGIN
     EXEC Isp__Products_LoadProductComboForManufacture @BranchID, 0, 0
 END
 GO
+
+-- The free (gift) item of an offer (Products.GetFreeProductsForSalesTransactionsByCode): the batch @ProductBatchID of
+-- the branch with what the sales and POS screens put on its free line, under the names they read it by, and its stock
+-- in @WarehouseID.
+CREATE PROCEDURE SpGetFreeProducts
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @WarehouseID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, B.ProductBatchID, B.ProductBatchID AS BatchID, P.ProductCode, P.ProductCode AS ITEMCODE,
+        P.ProductName, P.ProductName AS ITEMNAME,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BarCode,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchCode, P.BasicUnitID AS UnitID,
+        ISNULL(U.UnitName, '') AS UnitName, ISNULL(U.UnitName, '') AS UQCSHORTNAME, P.ProductCategoryID,
+        ISNULL(C.ProductCategoryName, '') AS ProductCategoryName, ISNULL(B.StdSalesPrice, 0) AS ProductPrice,
+        ISNULL(B.StdSalesPrice, 0) AS Rate, ISNULL(B.MRP, 0) AS MRP, ISNULL(B.StdPurchasePrice, 0) AS CostPrice,
+        P.HSNCode, P.TaxCategoryID, 0 AS TRANSACTIONID, 0 AS TRANSDETAILID,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+    WHERE B.ProductBatchID = @ProductBatchID AND B.BranchID = @BranchID
+END
+GO
+
+-- The price lookups of the transaction lines (Products.7.cs, Products.6.cs, Products.10.cs, ZenleTo.ProductUnitCombo).
+-- A batch's price in a price category and unit (GetProductPriceCategorySalesPrice / ...SalesDiscount): the first table
+-- holds the category's price of the item when one is kept (SalesMargin the price itself, no percentage), else the
+-- category's margin on the unit's price when the category has one (SalesMargin the amount, SalesMarginPerc the
+-- percentage, which the caller adds to the unit's price); the second the unit's own sales price.
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesMargin
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Price FLOAT, @ItemPrice FLOAT, @Perc FLOAT
+    SELECT @Price = CASE WHEN ISNULL(PU.SPrice, 0) > 0 THEN PU.SPrice ELSE ISNULL(B.StdSalesPrice, 0) * ISNULL(PU.MultiFactor, 1) END
+    FROM Master_ProductBatch B LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND PU.UnitID = @UnitID
+    WHERE B.ProductBatchID = @ProductBatchID
+    SELECT TOP 1 @ItemPrice = SalesPrice FROM Master_ProductPrices
+    WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID AND BranchID = @BranchID
+        AND ISNULL(SalesPrice, 0) > 0 AND (ISNULL(UnitID, 0) = 0 OR UnitID = @UnitID)
+    ORDER BY CASE WHEN UnitID = @UnitID THEN 0 ELSE 1 END
+    SELECT @Perc = ISNULL(MarginPerc, 0) FROM Master_PriceCategories WHERE PriceCategoryID = @PriceCategoryID
+    IF @ItemPrice IS NOT NULL
+        SELECT @ItemPrice AS SalesMargin, 0 AS SalesMarginPerc
+    ELSE IF ISNULL(@Perc, 0) > 0
+        SELECT ROUND(ISNULL(@Price, 0) * @Perc / 100, 2) AS SalesMargin, @Perc AS SalesMarginPerc
+    ELSE
+        SELECT 0 AS SalesMargin, 0 AS SalesMarginPerc WHERE 1 = 0
+    SELECT ISNULL(@Price, 0) AS SalesPrice
+END
+GO
+-- The MRP (Sp_P_T_POS_GetProductSalesMRP, Isp__ProductPriceCategory_GetRate) and minimum sales price
+-- (Sp_P_T_POS_GetProductMSpSalesPrice) a price category keeps for a batch and unit; 0 when it keeps none.
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesMRP
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 MRP FROM Master_ProductPrices WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID
+        AND BranchID = @BranchID AND (ISNULL(UnitID, 0) = 0 OR UnitID = @UnitID) ORDER BY CASE WHEN UnitID = @UnitID THEN 0 ELSE 1 END), 0)
+        AS MRP,
+        ISNULL((SELECT TOP 1 MSP FROM Master_ProductPrices WHERE ProductBatchID = @ProductBatchID AND PriceCategoryID = @PriceCategoryID
+        AND BranchID = @BranchID AND (ISNULL(UnitID, 0) = 0 OR UnitID = @UnitID) ORDER BY CASE WHEN UnitID = @UnitID THEN 0 ELSE 1 END), 0)
+        AS MSP
+END
+GO
+CREATE PROCEDURE Isp__ProductPriceCategory_GetRate
+    @BranchID INT = 1, @ProductBatchId BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #P (MRP FLOAT, MSP FLOAT)
+    INSERT INTO #P EXEC Sp_P_T_POS_GetProductSalesMRP @BranchID, @ProductBatchId, @PriceCategoryID, @UnitID
+    SELECT MRP AS Rate FROM #P
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductMSpSalesPrice
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @PriceCategoryID INT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #P (MRP FLOAT, MSP FLOAT)
+    INSERT INTO #P EXEC Sp_P_T_POS_GetProductSalesMRP @BranchID, @ProductBatchID, @PriceCategoryID, @UnitID
+    SELECT MSP AS SalesPrice FROM #P
+END
+GO
+-- A batch's own prices (its basic unit): MRP, purchase and sales price.
+CREATE PROCEDURE Sp_P_T_POS_GetProductMRP
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MRP, 0) AS MRP FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductPurchasePrice
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(StdPurchasePrice, 0) AS PurchasePrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductSalesRate
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(StdSalesPrice, 0) AS SalesPrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+CREATE PROCEDURE SpProductsGetStdMRP
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MRP, 0) AS SPrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+END
+GO
+-- How many basic units one @UnitID of the batch holds (1 for its basic unit or a unit it does not keep).
+CREATE PROCEDURE Usp_T_POS_MultiFactorValue
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @UnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 MultiFactor FROM Master_ProductUnits WHERE ProductBatchID = @ProductBatchID AND UnitID = @UnitID), 1)
+        AS MultiFactor
+END
+GO
+-- A batch's stock in a warehouse (the inventory lines' stock in less out): as a number, and as the text the lines show.
+CREATE PROCEDURE Sp_P_T_POS_GetProductWarehouseStock
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(SUM(ISNULL(StockIn, 0) - ISNULL(StockOut, 0)), 0) FROM tb_InvTransactionDetails
+    WHERE ProductBatchID = @ProductBatchID AND BranchID = @BranchID AND (ISNULL(@WarehouseID, 0) = 0 OR WareHouseID = @WarehouseID)
+END
+GO
+CREATE PROCEDURE Sp_P_T_POS_GetProductWarehousestockDetails
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @WarehouseID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CAST(ISNULL(SUM(ISNULL(StockIn, 0) - ISNULL(StockOut, 0)), 0) AS NVARCHAR(50)) FROM tb_InvTransactionDetails
+    WHERE ProductBatchID = @ProductBatchID AND BranchID = @BranchID AND (ISNULL(@WarehouseID, 0) = 0 OR WareHouseID = @WarehouseID)
+END
+GO
+-- The rate of a batch in @UnitID on the party's last sales invoice (0 when the party never bought it).
+CREATE PROCEDURE Isp__ProductPriceCategory_GetProductLastSalesRate
+    @BranchID INT = 1, @ProductBatchId BIGINT = 0, @UnitID INT = 0, @PartyLedgerID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 D.UnitPrice FROM tb_InvTransactionDetails D
+        JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        WHERE M.BranchID = @BranchID AND M.LedgerID = @PartyLedgerID AND M.VoucherType IN ('SAL', 'Sales Invoice')
+            AND D.ProductBatchID = @ProductBatchId AND (ISNULL(@UnitID, 0) = 0 OR D.UnitID = @UnitID)
+        ORDER BY M.TransactionDate DESC, M.InvTransactionMasterID DESC), 0)
+END
+GO
+
+-- The Product Summary report (frmProductSummaryRpt): the item's details (first result) and its batches (second; only
+-- @ProductBatchID when given), each with its stock in the branch (in @WarehouseID when one is given).
+CREATE PROCEDURE Isp__Products_GetProductInformationFromID
+    @ProductID BIGINT, @BranchID BIGINT, @WarehouseID BIGINT = -1, @ProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.ProductBatchID AS BID, SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) AS Qty
+    INTO #S
+    FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+    WHERE M.BranchID = @BranchID AND D.ProductID = @ProductID AND (ISNULL(@WarehouseID, -1) <= 0 OR D.WareHouseID = @WarehouseID)
+    GROUP BY D.ProductBatchID
+    SELECT P.ProductID, ISNULL(P.ProductCode, '') AS [Code], P.ProductName AS [Item Name], ISNULL(G.GroupName, '') AS [Group],
+        ISNULL(C.ProductCategoryName, '') AS [Category], ISNULL(U.UnitName, '') AS [Unit], ISNULL(T.TaxCategoryName, '') AS [Tax Category],
+        ISNULL(P.StockMin, 0) AS [Min Stock], ISNULL(P.StockMax, 0) AS [Max Stock], ISNULL(P.ReOrderLevel, 0) AS [Reorder Level],
+        ISNULL((SELECT SUM(S.Qty) FROM #S S), 0) AS [Stock]
+    FROM Master_Products P
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+        LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
+    WHERE P.ProductID = @ProductID AND P.BranchID = @BranchID
+    SELECT B.ProductBatchID, ISNULL(B.BatchNo, '') AS [Batch], ISNULL(B.BarCode, ISNULL(B.MannualBarcode, '')) AS [Barcode],
+        ISNULL(B.StdPurchasePrice, 0) AS [Purchase Price], ISNULL(B.StdSalesPrice, 0) AS [Sales Price], ISNULL(B.MRP, 0) AS [MRP],
+        CONVERT(NVARCHAR(10), B.ExpiryDate, 103) AS [Expiry], ISNULL(S.Qty, 0) AS [Stock]
+    FROM Master_ProductBatch B LEFT JOIN #S S ON S.BID = B.ProductBatchID
+    WHERE B.ProductID = @ProductID AND (ISNULL(@ProductBatchID, 0) <= 0 OR B.ProductBatchID = @ProductBatchID)
+    ORDER BY B.ProductBatchID
+END
+GO
+
+-- The Product Summary report's tabs: the item's (or, batch-wise, the batch's) lines of the vouchers of the tab's kind
+-- in the period, one row a line with its voucher, party, batch, quantity, rate, value, tax and amount.
+CREATE PROCEDURE S_ProductSummaryReport
+    @ProductID BIGINT = 0, @ProductBatchID BIGINT = 0, @BranchID BIGINT, @VoucherType NVARCHAR(50), @FinancialYearID BIGINT = 0,
+    @FromDate DATETIME, @ToDate DATETIME, @WarehouseID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #T (Code NVARCHAR(50))
+    INSERT INTO #T (Code) SELECT 'PUR' WHERE @VoucherType = 'Purchase'
+    INSERT INTO #T (Code) SELECT 'Purchase Invoice' WHERE @VoucherType = 'Purchase'
+    INSERT INTO #T (Code) SELECT 'SAL' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'Sales POS' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'POS' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'Sales Invoice' WHERE @VoucherType = 'Sales'
+    INSERT INTO #T (Code) SELECT 'PRN' WHERE @VoucherType = 'Purchase Return'
+    INSERT INTO #T (Code) SELECT 'Purchase Return' WHERE @VoucherType = 'Purchase Return'
+    INSERT INTO #T (Code) SELECT 'SLR' WHERE @VoucherType = 'Sales Return'
+    INSERT INTO #T (Code) SELECT 'Sales Return' WHERE @VoucherType = 'Sales Return'
+    INSERT INTO #T (Code) SELECT 'PurchaseOrder' WHERE @VoucherType = 'Purchase Order'
+    INSERT INTO #T (Code) SELECT 'SOR' WHERE @VoucherType = 'Sales Order'
+    INSERT INTO #T (Code) SELECT 'Sales Order' WHERE @VoucherType = 'Sales Order'
+    INSERT INTO #T (Code) SELECT 'OPENINGSTOCK' WHERE @VoucherType = 'OpeningStock'
+    INSERT INTO #T (Code) SELECT 'OpSt' WHERE @VoucherType = 'OpeningStock'
+    INSERT INTO #T (Code) SELECT 'OAS' WHERE @VoucherType = 'OpeningStock'
+    INSERT INTO #T (Code) SELECT '205' WHERE @VoucherType = 'Direct_Damage'
+    INSERT INTO #T (Code) SELECT 'DmgStockJournal' WHERE @VoucherType = 'Direct_Damage'
+    INSERT INTO #T (Code) SELECT '2016' WHERE @VoucherType = 'Stock_Adjustment'
+    INSERT INTO #T (Code) SELECT 'ExsStockJournal' WHERE @VoucherType = 'Stock_Adjustment'
+    INSERT INTO #T (Code) SELECT 'STJ' WHERE @VoucherType = 'Stock_Transfer'
+    INSERT INTO #T (Code) SELECT @VoucherType WHERE NOT EXISTS (SELECT 1 FROM #T)
+    CREATE TABLE #R (SlNo INT IDENTITY(1,1), VchNo NVARCHAR(80), VchDate NVARCHAR(10), [Time] NVARCHAR(8), Name NVARCHAR(200),
+        BatchCode NVARCHAR(100), Quantity FLOAT, Uom NVARCHAR(100), Len FLOAT, Rate FLOAT, Amount FLOAT, NetAmount FLOAT, TaxAmt FLOAT)
+    INSERT INTO #R (VchNo, VchDate, [Time], Name, BatchCode, Quantity, Uom, Len, Rate, Amount, NetAmount, TaxAmt)
+    SELECT ISNULL(M.VoucherPrefix, '') + ISNULL(M.VoucherNumber, ''), CONVERT(NVARCHAR(10), M.TransactionDate, 103),
+        CONVERT(NVARCHAR(8), M.TransactionTime, 108), ISNULL(M.PartyName, ''), ISNULL(B.BatchNo, ''), ISNULL(D.Quantity, 0),
+        ISNULL(U.UnitName, ''), ISNULL(D.QtyInNumbers, 0), ISNULL(D.UnitPrice, 0), ISNULL(D.NetValue, 0), ISNULL(D.NetAmount, 0),
+        ISNULL(D.TotalVatAmount, 0)
+    FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+        LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN (SELECT Code FROM #T)
+        AND (ISNULL(@ProductID, 0) <= 0 OR D.ProductID = @ProductID)
+        AND (ISNULL(@ProductBatchID, 0) <= 0 OR D.ProductBatchID = @ProductBatchID)
+        AND (ISNULL(@ProductID, 0) > 0 OR ISNULL(@ProductBatchID, 0) > 0)
+        AND M.TransactionDate >= @FromDate AND M.TransactionDate < DATEADD(DAY, 1, @ToDate)
+        AND (ISNULL(@WarehouseID, -1) <= 0 OR D.WareHouseID = @WarehouseID)
+        AND ISNULL(M.Status, '') <> 'D'
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.RowNumber
+    SELECT SlNo, VchNo, VchDate, [Time], Name, BatchCode, Quantity, Uom, Len, Rate, Amount, NetAmount, TaxAmt FROM #R ORDER BY SlNo
+END
+GO
