@@ -7,7 +7,8 @@ using static JalroNia.Tests.SystemUserTests;
 namespace JalroNia.Tests
 {
     // System > Financial Year: the branch's years listed by the accounts master view (the list code it compares; the
-    // menu's is hidden), added, edited and deleted through frmFinancialYear; branch 28, years 2041 on.
+    // menu's is hidden), added, edited and deleted through frmFinancialYear; branch 2899, years 2041 on (a closed year
+    // refuses every voucher dated before its end, so the branch is this test's own).
     public class SystemFinancialYearTests
     {
         [Fact]
@@ -16,6 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 SignIn();
+                ZenbeVia.General.BRANCHID = 2899;
                 var messages = new System.Collections.Generic.List<string>();
                 FormTests.OnUiThread(() =>
                 {
@@ -61,8 +63,8 @@ namespace JalroNia.Tests
                     view.Close();
                 });
                 Assert.Equal(new[] { "Saved", "Saved", "Not saved", "Saved" }, messages.Where(m => m.Contains("aved")).Select(m => m.Contains("Not saved") ? "Not saved" : "Saved"));
-                Assert.Equal("C Closed 2041", ZenbeVia.DB.ExecuteScalar("SELECT Status + ' ' + Remarks FROM FinancialYear WHERE BranchID = 28 AND YEAR(DateFrom) = 2041"));
-                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM FinancialYear WHERE BranchID = 28 AND YEAR(DateFrom) = 2042")));
+                Assert.Equal("C Closed 2041", ZenbeVia.DB.ExecuteScalar("SELECT Status + ' ' + Remarks FROM FinancialYear WHERE BranchID = 2899 AND YEAR(DateFrom) = 2041"));
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM FinancialYear WHERE BranchID = 2899 AND YEAR(DateFrom) = 2042")));
             }
         }
     }
