@@ -9,7 +9,8 @@ namespace JalroNia.Tests
 {
     // The service return (frmServiceReturn) and the goods delivery return (frmDeliveryReturn) open as the main windows'
     // menus open them, on the template's price category 1 and the next voucher number; the delivery return refuses a
-    // save without a party. Their lines stop on their grids (README).
+    // save without a party and saves two lines with their goods back in stock. The service return's lines stop on its
+    // grid (README).
     public class SalesReturnFormTests
     {
         static void Open(Func<Form> make, Action<Form, Func<string, object>> job)
@@ -50,8 +51,13 @@ namespace JalroNia.Tests
             });
 
         [Fact]
-        public void TheDeliveryReturnOpensOnPriceCategoryOneAndRefusesASaveWithoutParty() =>
-            Open(() => new JalroNia.Inventory.Transactions.frmDeliveryReturn("GoodsDeliveryReturn", "", "", "New", "NormalSave"), (form, field) =>
+        public void TheDeliveryReturnRefusesASaveWithoutPartyAndBringsBackTheGoodsOfTwoLines() =>
+            Open(() =>
+            {
+                new ValraTo.Masters.Employees { EmployeeCode = "DRF1", EmployeeName = "Salesman DRF", IsActive = true, DOJ = DateTime.Today,
+                    DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                return new JalroNia.Inventory.Transactions.frmDeliveryReturn("GoodsDeliveryReturn", "", "", "New", "NormalSave");
+            }, (form, field) =>
             {
                 Assert.Equal(1, Convert.ToInt32(((ComboBox)field("cbPriceCategory")).SelectedValue));
                 Assert.True(ZenbeVia.General.Val(((Control)field("txtVrNumber")).Text) >= 1);
@@ -59,6 +65,25 @@ namespace JalroNia.Tests
                 ((ComboBox)field("cbParty")).SelectedIndex = -1;
                 Assert.Equal(new[] { "Enter a Valid Party" }, Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
                 Assert.Equal(before, ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn'"));
+                // With the party and a salesman (made in the employee master) two lines are saved and their goods come back.
+                var party = (ComboBox)field("cbParty");
+                party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Cash");
+                var salesman = (ComboBox)field("cbSalesMan");
+                salesman.SelectedIndex = salesman.Items.Count - 1;
+                string number = ((Control)field("txtVrNumber")).Text;
+                long pen = SalesInvoiceTests.Product("Pen DRF"), ink = SalesInvoiceTests.Product("Ink DRF");
+                var grid = (DataGridView)field("dgvInventory");
+                foreach (var (row, product, qty, rate) in new[] { (0, pen, 2.0, 10.0), (1, ink, 3.0, 5.0) })
+                {
+                    var cells = grid.Rows[row].Cells;
+                    cells["ItemCode"].Value = cells["PCode"].Value = product.ToString();
+                    cells["colProductID"].Value = cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
+                    cells["colunitid"].Value = 1; cells["colQuantity"].Value = qty; cells["colRate"].Value = rate;
+                    cells["colGrossValue"].Value = cells["colNetvalue"].Value = cells["colNetAmount"].Value = qty * rate;
+                }
+                Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn' AND VoucherNumber = '" + number + "'")));
+                Assert.Equal((2.0, 3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
             });
 
         // The sales return of frmMain's Sales menu (frmSalesReturns "SLR") opens on its next number and price category 1 (its

@@ -386,6 +386,21 @@ namespace JalroNia.Inventory.Transactions
             this.WarehouseID,
             this.ArabicName,
             this.RefTransDtailId});
+            // The cells the return's code reads and writes by name that the columns above do not name, one column a name.
+            foreach (string column in new string[] {
+                "ActualStock", "Amount", "AutoBarCode", "AutoBarcode", "AvaQty", "Balq", "BatchName", "CESSTax",
+                "Code", "CustomTariffNo", "Disc %", "Disc Amt", "DiscountPerc", "FixedAsset", "FreeQty", "HSNCode",
+                "ITCAmount", "ITCTypeID", "Item Code", "ItemCode", "ItemDescription", "ItemName", "Net Amount",
+                "PriceMargin", "PriceMarginPercent", "ProductBatch", "ProductCode", "ProductGroupID", "Productname",
+                "Quantity", "Rate", "SellingPrice", "SoldToEmployee", "SurchargeTax", "Tax Amount", "Tax Rate",
+                "TaxPerc", "Total Amt", "TotalAmount", "TransportDate", "TransportationMode", "Unit Rate",
+                "UnitCode", "VATTax", "WarehouseName", "colCSTAmt", "colCSTPer", "colCostPriceperitem",
+                "colDescription", "colDiscAmt1", "colDiscPercentage", "colFree", "colGRTransDetailID",
+                "colGrossValue", "colNetAmount", "colNetvalue", "colProductID", "colQuantity", "colRate",
+                "colRateWithTax", "colSalesmanID", "colTotalVatAmount", "colVatper", "colunitid", "cstRate",
+                "dgvcmbProductCode", "dgvlblProductID", "gAutoBarcode", "gProductUnitMasterID", "gQty", "gTotalAmt",
+                "gTrueUnitPrice", "gUnitPrice", "scAmount", "taxCategory" })
+                this.dgvInventory.Columns.Add(column, column);
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
