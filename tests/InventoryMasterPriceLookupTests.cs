@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace JalroNia.Tests
@@ -9,6 +11,9 @@ namespace JalroNia.Tests
     // call it): an item's prices by price category and unit, and the gift a bill earns under the gift on billing slabs.
     public class InventoryMasterPriceLookupTests
     {
+        static void Call(Form form, string handler, params object[] args) =>
+            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, args);
+
         static long NewBatch(string name, double price)
         {
             var item = new IxdeNex.Masters.Products { ProductName = name, StdSalesPrice = price, StdPurchasePrice = price * 0.7, MRP = price * 1.2,
@@ -43,6 +48,57 @@ namespace JalroNia.Tests
                 Assert.Equal("11 8 0 12 12 7", string.Join(" ", products.GetProductPriceCategoryMRP(soap, wholesale, pcs),
                     products.GetProductPriceCategoryMSPSalePrice(soap, wholesale, pcs), products.GetProductPriceCategoryMRP(oil, wholesale, pcs),
                     products.GetMultiFactorValue(soap, box), products.GetProductStdMSP(soap), products.GetProductStdPurchasePrice(soap)));
+                ZenbeVia.Settings.InventorySettings.AllowMultiRate = multiRate;
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // The global edition's product price settings (frmProductPriceSettingsGlobal): a load without criteria refused; a
+        // group's two items listed in a price category and one priced, which the sales line then takes; the standard rate
+        // (category 1) saved for the other becomes its own sales price.
+        [Fact]
+        public void TheGlobalPriceSettingsPriceAGroupsItems()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2205);
+                bool global = ZenbeVia.General.IS_APP_GLOBAL, multiRate = ZenbeVia.Settings.InventorySettings.AllowMultiRate;
+                ZenbeVia.General.IS_APP_GLOBAL = true;
+                int litre = new IxdeNex.Masters.UnitofMeasures { UnitCode = "LT", UnitName = "Litre" }.Save();
+                int oils = new IxdeNex.Masters.ProductGroup { GroupName = "Oils" }.Save();
+                var batches = new[] { ("SUNFLOWER", 100.0), ("OLIVE", 300.0) }.Select(i => new IxdeNex.Masters.Products { ProductName = i.Item1,
+                    ProductGroupID = oils, BasicUnitID = litre, StdSalesPrice = i.Item2, StdPurchasePrice = i.Item2 / 2, MRP = i.Item2 * 2,
+                    BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true })
+                    .Select(p => { Assert.True(p.SaveProducts() > 0); return p.ProductBatchID; }).ToArray();
+                int hotel = new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Hotel" }.Save();
+                var lists = new System.Collections.Generic.List<string>();
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    foreach (var (category, item, rate) in new[] { (hotel, "", ""), (hotel, "SUNFLOWER", "90"), (1, "OLIVE", "280"), (hotel, null, null) })
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmProductPriceSettingsGlobal();
+                        form.Show();
+                        var group = InventoryMasterProductTests.Field<CheckBox>(form, "chkProductGp");
+                        group.Checked = item != "";
+                        InventoryMasterProductTests.Field<ComboBox>(form, "cbProductGp").SelectedValue = oils;
+                        var categories = InventoryMasterProductTests.Field<CheckedListBox>(form, "chkListBox");
+                        categories.SetItemChecked(Enumerable.Range(0, categories.Items.Count).Single(k => (int)((DataRowView)categories.Items[k])["Sno"] == category), true);
+                        Call(form, "btnLoadItems_Click", null, EventArgs.Empty);
+                        var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvPriceSettings");
+                        lists.Add(string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Product"].Value + " " + r.Cells["SalesRate"].Value)));
+                        foreach (DataGridViewRow row in grid.Rows)
+                            if ((string)row.Cells["Product"].Value == item) row.Cells["SalesRate"].Value = rate;
+                        if (item != null) InventoryMasterProductTests.Field<ToolStripButton>(form, "btnSave").PerformClick();
+                        form.Close();
+                    }
+                }, yes: true);
+                Assert.Contains(messages, m => m.Contains("Please choose any one of the criteria"));
+                Assert.Equal(new[] { "", "OLIVE 300|SUNFLOWER 100", "OLIVE 300|SUNFLOWER 100", "OLIVE 300|SUNFLOWER 90" }, lists);
+                ZenbeVia.Settings.InventorySettings.AllowMultiRate = true;
+                Assert.Equal(new[] { 90.0, 280 }, new[] { (batches[0], hotel), (batches[1], 1) }.Select(l =>
+                    new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(l.Item1, l.Item2, litre)));
+                Assert.Equal(280.0, new IxdeNex.Masters.Products().GetProductStdSalesPrice(batches[1]));
+                ZenbeVia.General.IS_APP_GLOBAL = global;
                 ZenbeVia.Settings.InventorySettings.AllowMultiRate = multiRate;
                 ZenbeVia.General.BRANCHID = 1;
             }

@@ -265,5 +265,96 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The item master's search (Item Name, Code) opens the one item it finds, as do its code and barcode boxes (an
+        // unknown barcode opens none); its stock summary shows the batch's stock in each warehouse of the branch: what came
+        // in by purchase, what went out, the balance (then the totals row).
+        [Fact]
+        public void TheItemMasterFindsAnItemAndShowsItsStock()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2206);
+                long[] ids = new[] { "BOLT", "NUT", "BOLT CUTTER" }.Select(name => new IxdeNex.Masters.Products { ProductName = name, ProductCode = name.Substring(0, 3) + name.Length,
+                    BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true })
+                    .Select(p => { Assert.True(p.SaveProducts() > 0); return p.ProductBatchID; }).ToArray();
+                long[] stores = new[] { "Yard", "Shop" }.Select(w => (long)new IxdeNex.Masters.Warehouse { WarehouseName = w }.Save()).ToArray();
+                foreach (var (type, store, qtyIn, qtyOut) in new[] { ("PUR", stores[0], 10, 0), ("SAL", stores[0], 0, 3), ("PUR", stores[1], 4, 0) })
+                    ZenbeVia.DB.ExecuteQuery("INSERT INTO tb_InvTransactionMaster (BranchID, VoucherType, VoucherNumber, TransactionDate) VALUES (2206, '" + type
+                        + "', '1', GETDATE()); INSERT INTO tb_InvTransactionDetails (BranchID, InvTransactionMasterID, ProductBatchID, StockIn, StockOut, WareHouseID) "
+                        + "SELECT 2206, MAX(InvTransactionMasterID), " + ids[1] + ", " + qtyIn + ", " + qtyOut + ", " + store + " FROM tb_InvTransactionMaster");
+                var found = new List<string>();
+                string stock = null, barcode = ZenbeVia.DB.ExecuteQuery("SELECT AutoBarcode FROM Master_ProductBatch WHERE ProductBatchID = " + ids[1]).Tables[0].Rows[0][0].ToString();
+                OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmItems();
+                    form.Show();
+                    var search = Field<TextBox>(form, "txtSearch");
+                    foreach (var (type, text) in new[] { ("Item Name", "BOLT"), ("Item Code", "NUT3") })
+                    {
+                        Field<ComboBox>(form, "cbSearchItem").Text = type;
+                        search.Text = text;
+                        form.GetType().GetMethod("txtSearch_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { search, new KeyEventArgs(Keys.Return) });
+                        found.Add(Field<ComboBox>(form, "cbItemName").Text + ":" + string.Join(",", Field<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>()
+                            .Select(r => r.Cells["ProductName"].Value)));
+                    }
+                    // The edit lookups: by a barcode no item has, by an item code, by a batch's barcode.
+                    foreach (var (box, text) in new[] { ("txtBarcodeForEdit", "999999"), ("txtCode", "BOL4"), ("txtBarcodeForEdit", barcode) })
+                    {
+                        Field<TextBox>(form, box).Text = text;
+                        form.GetType().GetMethod(box + "_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                        found.Add(Field<ComboBox>(form, "cbItemName").Text);
+                    }
+                    Field<TabControl>(form, "tabItems").SelectedTab = Field<TabPage>(form, "tabStock");
+                    Field<Button>(form, "btnShowStock").PerformClick();
+                    stock = string.Join("|", Field<DataGridView>(form, "dgvStock").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["WarehouseName"].Value + " "
+                        + ZenbeVia.General.Val(r.Cells["Purchased"].Value) + " " + ZenbeVia.General.Val(r.Cells["Issued"].Value) + " " + ZenbeVia.General.Val(r.Cells["Balance"].Value)));
+                    form.Close();
+                });
+                Assert.Equal(new[] { ":BOLT,BOLT CUTTER", "NUT:", "", "BOLT", "NUT" }, found);
+                Assert.StartsWith("Yard 10 3 7|Shop 4 0 4|", stock);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // An item's flavours (frmProductFlavor, as the item master's Flavour button opens it): one entered and saved (the
+        // grid's blank new line skipped), a second added and saved (the list written again, not doubled); the sales screens'
+        // choice lists them. (Under Mono a bound grid keeps only the first line typed before a save.)
+        [Fact]
+        public void AnItemsFlavoursAreKept()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2207);
+                var shake = new IxdeNex.Masters.Products { ProductName = "SHAKE", BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today,
+                    OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(shake.SaveProducts() > 0);
+                var lists = new List<string>();
+                var messages = OnUiThreadClosingMessageBoxes(() =>
+                {
+                    foreach (string flavour in new[] { "Mango", "Vanilla", null })
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmProductFlavor(shake.ProductID, "SHAKE");
+                        form.Show();
+                        var grid = Field<DataGridView>(form, "dgvFlavor");
+                        lists.Add(string.Join(",", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Flavours"])));
+                        if (flavour != null)
+                        {
+                            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells["Flavours"];
+                            grid.BeginEdit(true);
+                            grid.EditingControl.Text = flavour;
+                            grid.EndEdit();
+                            Field<Button>(form, "saveButton1").PerformClick();
+                        }
+                        form.Close();
+                    }
+                });
+                Assert.Equal(new[] { "", "Mango", "Mango,Vanilla" }, lists);
+                Assert.Equal(2, messages.Count(m => m.StartsWith("Data Saved Successfully")));
+                Assert.Equal("Mango,Vanilla", string.Join(",", new IxdeNex.Masters.Products().LoadFlavors(shake.ProductID).Tables[0].Rows
+                    .Cast<DataRow>().Select(r => r["Description"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

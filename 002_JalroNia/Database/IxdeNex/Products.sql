@@ -801,3 +801,110 @@ BEGIN
         ORDER BY M.TransactionDate DESC, M.InvTransactionMasterID DESC), 0)
 END
 GO
+
+-- The item master's search (Products.LoadSeachedProducts; frmItems and frmItemsGlobal): the branch's items whose name,
+-- code, display name (alias or second name), category, group or maker (a batch's brand) holds @SearchText, as
+-- @SearchType names it (the name for any other type), with what the form opens an item with; inactive items only
+-- when asked for. The flags are the item's own columns (the item saves set them), which the form reads as booleans.
+CREATE PROCEDURE VFastPro_SearchProducts
+    @BranchID INT = 1, @SearchType NVARCHAR(50) = 'Item Name', @SearchText NVARCHAR(250) = '', @ItemType NVARCHAR(50) = NULL,
+    @IsInactiveItemSearch BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @t NVARCHAR(252)
+    SET @t = '%' + ISNULL(@SearchText, '') + '%'
+    SELECT P.ProductID, ISNULL(P.ProductCode, '') AS ProductCode, P.ProductName, ISNULL(P.ProductGroupID, 0) AS ProductGroupID,
+        ISNULL(P.ProductCategoryID, 0) AS ProductCategoryID, ISNULL(P.BasicUnitID, 0) AS BasicUnitID, ISNULL(P.StockMin, 0) AS StockMin,
+        ISNULL(P.StockMax, 0) AS StockMax, P.IsActive, ISNULL(P.ReOrderLevel, 0) AS ReOrderLevel, ISNULL(P.ReOrderQty, 0) AS ReOrderQty,
+        P.CanSale, P.CanPurchase, P.CanManufacture,
+        ISNULL(P.ItemAlias, '') AS ItemAlias, ISNULL(P.CommodityCode, '') AS CommodityCode, ISNULL(P.TaxCategoryID, 0) AS TaxCategoryID,
+        ISNULL(P.ItemType, '') AS ItemType, ISNULL(P.BatchCriteria, '') AS BatchCriteria, ISNULL(P.HSNCode, '') AS HSNCode,
+        ISNULL(P.ItemNameinSecondLanguage, '') AS SecondName, P.isRawMaterial,
+        P.IsFinishedGood, P.IsWeighingScale, ISNULL(P.UnitQty, 0) AS UnitQty,
+        ISNULL(P.MargingPerc, 0) AS MargingPerc, P.PackingSlip, ISNULL(P.SupplyMethod, '') AS SupplyMethod,
+        ISNULL(G.GroupName, '') AS GroupName, ISNULL(C.ProductCategoryName, '') AS CategoryName
+    FROM Master_Products P
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductCategories C ON C.ProductCategoryID = P.ProductCategoryID
+    WHERE P.BranchID = @BranchID AND (P.IsActive = 1 OR ISNULL(@IsInactiveItemSearch, 0) = 1)
+        AND CASE WHEN @SearchType IN ('Item Code', 'Code') THEN CASE WHEN ISNULL(P.ProductCode, '') LIKE @t THEN 1 ELSE 0 END
+            WHEN @SearchType = 'Display Name' THEN CASE WHEN ISNULL(P.ItemAlias, '') LIKE @t OR ISNULL(P.ItemNameinSecondLanguage, '') LIKE @t
+                THEN 1 ELSE 0 END
+            WHEN @SearchType = 'Category' THEN CASE WHEN ISNULL(C.ProductCategoryName, '') LIKE @t THEN 1 ELSE 0 END
+            WHEN @SearchType = 'Product Group' THEN CASE WHEN ISNULL(G.GroupName, '') LIKE @t THEN 1 ELSE 0 END
+            WHEN @SearchType = 'Manufacture' THEN CASE WHEN EXISTS (SELECT 1 FROM Master_ProductBatch B JOIN tblBrands R ON R.BrandID = B.BrandID
+                WHERE B.ProductID = P.ProductID AND R.BrandName LIKE @t) THEN 1 ELSE 0 END
+            ELSE CASE WHEN P.ProductName LIKE @t THEN 1 ELSE 0 END END = 1
+    ORDER BY P.ProductName
+END
+GO
+
+-- An item's flavours (Products.LoadFlavors / DeleteFlavors / SaveFlavors): the list the flavour window keeps as
+-- Flavours and the sales screens choose from (PFlavor with a quantity to enter, Description); the save writes the
+-- whole list again after the delete.
+CREATE PROCEDURE VFastPro_SelectFlavor
+    @ProductID BIGINT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT Flavor AS Flavours, Flavor AS PFlavor, Flavor AS Description, 0 AS Qty
+    FROM ProductFlavors WHERE ProductID = @ProductID AND BranchID = @BranchID ORDER BY ProductFlavorID
+END
+GO
+CREATE PROCEDURE Pos_DeleteFlavors
+    @ProductID BIGINT = 0, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM ProductFlavors WHERE ProductID = @ProductID AND BranchID = @BranchID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE Pos_SaveFlavor
+    @ProductID BIGINT = 0, @BranchID INT = 1, @Flavor NVARCHAR(200) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO ProductFlavors (BranchID, ProductID, Flavor) VALUES (@BranchID, @ProductID, @Flavor)
+    SELECT CAST(SCOPE_IDENTITY() AS INT)
+END
+GO
+
+-- The item masters' edit lookups (frmItems, frmItemsGlobal): the branch's item of a barcode (the batch's auto or manual
+-- barcode, a unit's or an extra barcode; @ProductID holds the barcode typed) or of an item code, one row a batch, with
+-- the item's fields under each name the forms read them by.
+CREATE PROCEDURE Isp__Products_GetAutobarcodeDetails
+    @BranchID INT = 1, @ProductID NVARCHAR(100) = NULL, @ProductCode NVARCHAR(50) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT P.ProductID, B.ProductBatchID, B.AutoBarcode, P.ProductCode, P.ProductCode AS Code, P.ProductName, P.ProductName AS Name,
+        P.ProductName AS ItemName, ISNULL(P.ProductGroupID, 0) AS ProductGroupID, ISNULL(P.ProductGroupID, 0) AS [Group],
+        ISNULL(P.ProductCategoryID, 0) AS ProductCategoryID, ISNULL(P.ProductCategoryID, 0) AS CategoryID,
+        ISNULL(P.BasicUnitID, 0) AS BasicUnit, ISNULL(P.BasicUnitID, 0) AS BasicUnitId, ISNULL(P.BasicUnitID, 0) AS UnitID,
+        ISNULL(P.StockMin, 0) AS StockMin, ISNULL(P.StockMin, 0) AS MinimumStock, ISNULL(P.StockMax, 0) AS StockMax,
+        ISNULL(P.StockMax, 0) AS MaximumStock, P.IsActive, P.IsActive AS Active, ISNULL(P.ReOrderLevel, 0) AS ReOrderLevel,
+        ISNULL(P.ReOrderQty, 0) AS ReOrderQty, P.CanSale, P.CanPurchase, P.CanManufacture, ISNULL(P.ItemAlias, '') AS ItemAlias,
+        ISNULL(P.CommodityCode, '') AS CommodityCode, ISNULL(P.TaxCategoryID, 0) AS TaxCategoryID, ISNULL(P.ItemType, '') AS ItemType,
+        ISNULL(P.BatchCriteria, '') AS BatchCriteria, ISNULL(P.HSNCode, '') AS HSNCode,
+        ISNULL(P.ItemNameinSecondLanguage, '') AS ItemSecondLanguage, ISNULL(P.ItemNameinSecondLanguage, '') AS ItemSecondName,
+        ISNULL(P.ItemNameinSecondLanguage, '') AS ItemNameArb, P.isRawMaterial, P.IsFinishedGood, P.IsWeighingScale,
+        ISNULL(P.MargingPerc, 0) AS MarginPerc, P.PackingSlip, ISNULL(P.SupplyMethod, '') AS SupplyMethod, ISNULL(P.Remarks, '') AS Memo
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+    WHERE B.BranchID = @BranchID
+        AND ((ISNULL(@ProductID, '') <> '' AND (CAST(B.AutoBarcode AS NVARCHAR(50)) = @ProductID OR B.MannualBarcode = @ProductID
+            OR EXISTS (SELECT 1 FROM Master_ProductUnits U WHERE U.ProductBatchID = B.ProductBatchID AND U.BarCode = @ProductID)
+            OR EXISTS (SELECT 1 FROM ProductMultiBarcodes M WHERE M.ProductBatchID = B.ProductBatchID AND M.Barcode = @ProductID)))
+        OR (ISNULL(@ProductCode, '') <> '' AND P.ProductCode = @ProductCode))
+    ORDER BY B.ProductBatchID
+END
+GO
+CREATE PROCEDURE Isp__Products_GetProductUsingProductCode
+    @BranchID INT = 1, @ProductCode NVARCHAR(50) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Isp__Products_GetAutobarcodeDetails @BranchID = @BranchID, @ProductCode = @ProductCode
+END
+GO
