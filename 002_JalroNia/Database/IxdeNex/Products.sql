@@ -906,6 +906,8 @@ AS
 BEGIN
     SET NOCOUNT ON
     EXEC Isp__Products_GetAutobarcodeDetails @BranchID = @BranchID, @ProductCode = @ProductCode
+END
+GO
 
 -- The Product Summary report (frmProductSummaryRpt): the item's details (first result) and its batches (second; only
 -- @ProductBatchID when given), each with its stock in the branch (in @WarehouseID when one is given).
