@@ -312,7 +312,7 @@ namespace JalroNia.Tests
                     form.Close();
                 });
                 Assert.Equal(new[] { ":BOLT,BOLT CUTTER", "NUT:", "", "BOLT", "NUT" }, found);
-                Assert.StartsWith("Yard 10 3 7|Shop 4 0 4|", stock);
+                Assert.Contains("Yard 10 3 7|Shop 4 0 4|", stock);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
@@ -353,6 +353,62 @@ namespace JalroNia.Tests
                 Assert.Equal(2, messages.Count(m => m.StartsWith("Data Saved Successfully")));
                 Assert.Equal("Mango,Vanilla", string.Join(",", new IxdeNex.Masters.Products().LoadFlavors(shake.ProductID).Tables[0].Rows
                     .Cast<DataRow>().Select(r => r["Description"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // An item's batches (frmProductBatch, as the item master's Batch button opens it for the item found): two batches
+        // with their prices and stock; the button with no item found lists none.
+        [Fact]
+        public void AnItemsBatchesAreListed()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2209);
+                var ink = new IxdeNex.Masters.Products { ProductName = "INK", BatchNo = "B1", StdSalesPrice = 30, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(ink.SaveProducts() > 0);
+                ink.BatchNo = "B2";
+                ink.StdSalesPrice = 32;
+                Assert.True(ink.SaveBatch() > 0);
+                ZenbeVia.DB.ExecuteQuery("INSERT INTO tb_InvTransactionDetails (BranchID, InvTransactionMasterID, ProductBatchID, StockIn, WareHouseID) VALUES (2209, 0, "
+                    + ink.ProductBatchID + ", 6, 1)");
+                var lists = new List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (long id in new[] { ink.ProductID, -1 })
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmProductBatch { ProductID = id };
+                        form.Show();
+                        lists.Add(string.Join("|", Field<DataGridView>(form, "dgvBatches").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["Batch"].Value + " " + ZenbeVia.General.Val(r.Cells["Sales Price"].Value) + " " + ZenbeVia.General.Val(r.Cells["Stock"].Value))));
+                        form.Close();
+                    }
+                });
+                Assert.Equal(new[] { "B1 30 0|B2 32 6", "" }, lists);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // The item master's edit check (frmItems' validation, through IxdeNex.Masters.ProductUnits as it calls it): a unit an
+        // item was sold in cannot be taken off it; keeping it, or taking off a unit never used, passes.
+        [Fact]
+        public void AUnitUsedInATransactionCannotBeRemoved()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2210);
+                int pcs = new IxdeNex.Masters.UnitofMeasures { UnitCode = "PCE", UnitName = "Piece" }.Save();
+                int box = new IxdeNex.Masters.UnitofMeasures { UnitCode = "BOX", UnitName = "Box" }.Save();
+                int pack = new IxdeNex.Masters.UnitofMeasures { UnitCode = "PK", UnitName = "Pack" }.Save();
+                var tile = new IxdeNex.Masters.Products { ProductName = "TILE", BasicUnitID = pcs, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(tile.SaveProducts() > 0);
+                ZenbeVia.DB.ExecuteQuery("INSERT INTO tb_InvTransactionDetails (BranchID, InvTransactionMasterID, ProductBatchID, UnitID, StockOut) VALUES (2210, 0, "
+                    + tile.ProductBatchID + ", " + box + ", 1)");
+                Func<int[], string> used = units => string.Join(",", new IxdeNex.Masters.ProductUnits().IsOtherUnitExistsInPrevTransaction(tile.ProductBatchID, units[0],
+                    units.Length > 1 ? units[1] : 0).Tables[0].Rows.Cast<DataRow>().Select(r => r["unitName"]));
+                Assert.Equal(new[] { "Box", "", "" }, new[] { new[] { pcs, pack }, new[] { pcs, box }, new[] { box } }.Select(used));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -111,3 +111,18 @@ BEGIN
     WHERE B.ProductBatchID = @ProductBatchID
 END
 GO
+-- The item master's edit check (ProductUnits.IsOtherUnitExistsInPrevTransaction): the units the batch's inventory lines
+-- were entered in that are none of the units the item keeps now (@Unit1..@Unit10; 0: none), which cannot be removed.
+CREATE PROCEDURE SpMultiUnitConversionIsPreviousTransacationofUnit
+    @BranchID INT = 1, @ProductBatchID BIGINT = 0, @Unit1 INT = 0, @Unit2 INT = 0, @Unit3 INT = 0, @Unit4 INT = 0, @Unit5 INT = 0,
+    @Unit6 INT = 0, @Unit7 INT = 0, @Unit8 INT = 0, @Unit9 INT = 0, @Unit10 INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT U.UnitID, U.UnitName AS unitName
+    FROM Master_Units U
+    WHERE U.UnitID IN (SELECT D.UnitID FROM tb_InvTransactionDetails D WHERE D.ProductBatchID = @ProductBatchID AND D.BranchID = @BranchID)
+        AND U.UnitID NOT IN (@Unit1, @Unit2, @Unit3, @Unit4, @Unit5, @Unit6, @Unit7, @Unit8, @Unit9, @Unit10)
+    ORDER BY U.UnitName
+END
+GO
