@@ -25,7 +25,7 @@ namespace JalroNia.Tests
 
         // A category that prices the item gives its price (and its MRP and minimum price); a category with a margin adds it
         // to the unit's price; a category with neither, or one that does not price the item, gives the unit's price (a box
-        // of twelve at twelve times the piece).
+        // of twelve at twelve times the piece). The line also takes the party's last rate and the stock left in a store.
         [Fact]
         public void TheSalesLineTakesTheItemsPriceOfItsCategoryAndUnit()
         {
@@ -48,6 +48,12 @@ namespace JalroNia.Tests
                 Assert.Equal("11 8 0 12 12 7", string.Join(" ", products.GetProductPriceCategoryMRP(soap, wholesale, pcs),
                     products.GetProductPriceCategoryMSPSalePrice(soap, wholesale, pcs), products.GetProductPriceCategoryMRP(oil, wholesale, pcs),
                     products.GetMultiFactorValue(soap, box), products.GetProductStdMSP(soap), products.GetProductStdPurchasePrice(soap)));
+                // A sale of three pieces to a party at 9.5: the party's last rate, and the stock left in the store.
+                ZenbeVia.DB.ExecuteQuery("INSERT INTO tb_InvTransactionMaster (BranchID, VoucherType, VoucherNumber, TransactionDate, LedgerID) VALUES (2203, 'SAL', '1', "
+                    + "GETDATE(), 77); INSERT INTO tb_InvTransactionDetails (BranchID, InvTransactionMasterID, ProductBatchID, UnitID, UnitPrice, StockOut, WareHouseID) "
+                    + "SELECT 2203, MAX(InvTransactionMasterID), " + soap + ", " + pcs + ", 9.5, 3, 1 FROM tb_InvTransactionMaster");
+                Assert.Equal("9.5 0 -3", products.GetPartyLastSalesRate(soap.ToString(), "77", pcs.ToString()) + " "
+                    + products.GetPartyLastSalesRate(soap.ToString(), "78", pcs.ToString()) + " " + products.GetProductWarehouseStockdetails(soap.ToString(), "1"));
                 ZenbeVia.Settings.InventorySettings.AllowMultiRate = multiRate;
                 ZenbeVia.General.BRANCHID = 1;
             }
