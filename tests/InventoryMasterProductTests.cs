@@ -412,5 +412,36 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The global item master refuses a unit barcode that another item has (its manual barcode), clearing the box; a new
+        // barcode stays.
+        [Fact]
+        public void TheGlobalItemMasterRefusesABarcodeAnotherItemHas()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2211);
+                Assert.True(new IxdeNex.Masters.Products { ProductName = "CHALK", MannualBarcode = "55501", BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                    ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+                var kept = new List<string>();
+                var messages = OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmItemsGlobal();
+                    form.Show();
+                    var box = Field<TextBox>(form, "txtBarcode2");
+                    foreach (string code in new[] { "55501", "55502" })
+                    {
+                        box.Text = code;
+                        form.GetType().GetMethod("txtBarcode2_Validating", BindingFlags.Instance | BindingFlags.NonPublic)
+                            .Invoke(form, new object[] { box, new System.ComponentModel.CancelEventArgs() });
+                        kept.Add(box.Text);
+                    }
+                    form.Close();
+                });
+                Assert.Equal(new[] { "", "55502" }, kept);
+                Assert.Contains(messages, m => m.Contains("Barcode Already Exists for Another Product"));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

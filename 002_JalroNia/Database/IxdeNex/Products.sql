@@ -992,3 +992,19 @@ BEGIN
     SELECT SlNo, VchNo, VchDate, [Time], Name, BatchCode, Quantity, Uom, Len, Rate, Amount, NetAmount, TaxAmt FROM #R ORDER BY SlNo
 END
 GO
+
+-- The global item master's barcode check (Products.CheckMannualBarcodeExistsOrnot): how many batches of the branch's
+-- other items (@ProductID: the item being edited, 0 for a new one) have the barcode as their auto or manual barcode, a
+-- unit's or an extra barcode.
+CREATE PROCEDURE spProductBatch_CheckMannualBarcodeExistsOrnot
+    @BRANCHID INT = 1, @ProductID BIGINT = 0, @MannualBarcode NVARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM Master_ProductBatch B
+    WHERE B.BranchID = @BRANCHID AND B.ProductID <> ISNULL(@ProductID, 0) AND ISNULL(@MannualBarcode, '') <> ''
+        AND (CAST(B.AutoBarcode AS NVARCHAR(50)) = @MannualBarcode OR B.MannualBarcode = @MannualBarcode
+            OR EXISTS (SELECT 1 FROM Master_ProductUnits U WHERE U.ProductBatchID = B.ProductBatchID AND U.BarCode = @MannualBarcode)
+            OR EXISTS (SELECT 1 FROM ProductMultiBarcodes M WHERE M.ProductBatchID = B.ProductBatchID AND M.Barcode = @MannualBarcode))
+END
+GO
