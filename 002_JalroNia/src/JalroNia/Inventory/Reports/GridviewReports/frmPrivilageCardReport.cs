@@ -118,8 +118,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     // Cells are set by column name, so the names here must match those given in
                     // InitializeReportView.
                     dgvReport.Rows.Add();
-                    dgvReport.Rows[i].Cells["Date"].Value = ds.Tables[0].Rows[i]["Date"].ToString();
-                    dgvReport.Rows[i].Cells["Rcpt.No"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["Rcpt.No"].ToString()).ToString("dd-MM-yyyy");
+                    dgvReport.Rows[i].Cells["Date"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["Date"].ToString()).ToString("dd-MM-yyyy");
+                    dgvReport.Rows[i].Cells["Rcpt.No"].Value = ds.Tables[0].Rows[i]["Rcpt.No"].ToString();
                     dgvReport.Rows[i].Cells["Card No"].Value = ds.Tables[0].Rows[i]["Card No"].ToString();
                     dgvReport.Rows[i].Cells["Party Name"].Value = ds.Tables[0].Rows[i]["Party Name"].ToString();
 
