@@ -7,7 +7,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // Inventory > Reports > Branch Transfer Out: the branch's transfers out of the period, each headed by the receiving
-    // branch and totalled, then the grand total; a transfer in is not listed with them.
+    // branch and totalled, then the grand total; a transfer in is not listed with them. The transfer summaries: the
+    // transfers out (in) by the other branch.
     public class InventoryReportTransferTests
     {
         [Fact]
@@ -45,6 +46,16 @@ namespace JalroNia.Tests
                         .Select(r => r.Cells["TDate"].Value + "|" + r.Cells["Particulars"].Value + r.Cells["ItemName"].Value + "|" + (("" + r.Cells["UOM"].Value).Contains("Total") ? r.Cells["UOM"].Value : "")   // the totals' labels
                             + "|" + ZenbeVia.General.Val(r.Cells["Qty"].Value) + "|" + ZenbeVia.General.Val(r.Cells["NetAmount"].Value)));
                     report.Close();
+                    foreach (var (kind, expected) in new[] { ("SALES INVOICE", "Transfer Town|2|40,Grand Total:|0|40"), ("CREDIT_PURCHASE_INVOICE", "Transfer Town|1|6,Grand Total:|0|6") })
+                        using (var summary = new frmBranchTransferSummaryReport(kind))   // Branch Transfer (In) Summary, from the first of this month
+                        {
+                            AccountsMasterTests.Get<DateTimePicker>(summary, "dtpDateFrom").Value = day;
+                            AccountsMasterTests.Get<DateTimePicker>(summary, "dtpTo").Value = day.AddDays(2);
+                            AccountsMasterTests.Click(summary, "btnShow_Click");
+                            Assert.Equal(expected, string.Join(",", AccountsMasterTests.Get<DataGridView>(summary, "dgvReport").Rows.Cast<DataGridViewRow>()
+                                .Where(r => !r.IsNewRow && "" + r.Cells["BRANCH_NAME"].Value != "").Select(r => r.Cells["BRANCH_NAME"].Value + "|"
+                                    + ZenbeVia.General.Val(r.Cells["TRANSFERS"].Value) + "|" + ZenbeVia.General.Val(r.Cells["TOTAL"].Value))));
+                        }
                 });
             }
         }
