@@ -55,5 +55,50 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The DSR's order history (the period's orders with their guests and items), the bills taken in another currency by
+        // counter, and the reprints of the day.
+        [Fact]
+        public void TheDailySummaryListsTheOrdersForeignCurrencyBillsAndReprints()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                long chai = SalesInvoiceTests.Product("Chai OH");
+                DateTime day = new DateTime(2000, 11, 27);   // a day of its own
+                ZenbeVia.General.SoftwareDate = day;
+                long order = PosTests.Bill("INVOICE-ORDER", "9436", 1, 2, 0, (chai, 4, 12));
+                long bill = PosTests.Bill("Sales POS", "9437", 1, 2, 12, (chai, 1, 12));
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET NoofGuest = 3 WHERE InvTransactionMasterID = " + order);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Currencies (CurrencyName) VALUES ('Riyal OH')");
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET ExchangeRate = 4, CurrencyID = (SELECT MAX(CurrencyID) FROM Currencies) WHERE InvTransactionMasterID = " + bill);
+                ZenbeVia.DB.ExecuteNonQuery_SP("SPRePrintLogInsert", new object[,] { { "@TransmasterID", bill }, { "@Branchid", 1 }, { "@UserID", 1 },
+                    { "@HostName", "TILL-OH" }, { "@Remarks", "Paper jam OH" } });   // as the KOT screen logs a reprint
+                FormTests.OnUiThread(() =>
+                {
+                    var report = new JalroNia.Inventory.Reports.GridviewReports.frmRestaurantDailySummaryReport();
+                    report.Show();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    // The rows whose key cell holds the value, their cells (a number as its value).
+                    Func<string, string, string, string[], string> show = (type, key, value, cells) =>
+                    {
+                        AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = type;
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        return string.Join(",", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && "" + r.Cells[key].Value == value)
+                            .Select(r => string.Join("|", cells.Select(c => c.StartsWith("#") ? "" + ZenbeVia.General.Val(r.Cells[c.Substring(1)].Value) : "" + r.Cells[c].Value))));
+                    };
+                    AccountsMasterTests.Get<DateTimePicker>(report, "dtpDateFrom").Value = day;
+                    AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = day;
+                    Assert.Equal("9436|3|4", show("Order History", "ORDER_NO", "9436", new[] { "ORDER_NO", "pax", "#QTY" }));
+                    Assert.Equal("1|3", show("CounterWise AmountFC Summary", "CURRENCY", "Riyal OH", new[] { "BILLS", "#AMOUNT_FC" }));
+                    AccountsMasterTests.Get<DateTimePicker>(report, "dtpDateFrom").Value = DateTime.Today;   // the reprint is logged today
+                    AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = DateTime.Today;
+                    Assert.Equal("9437|TILL-OH", show("Reprint Details", "REMARKS", "Paper jam OH", new[] { "BILL_NO", "MACHINE" }));
+                    report.Dispose();
+                });
+            }
+        }
     }
 }

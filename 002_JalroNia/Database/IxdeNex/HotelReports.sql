@@ -223,3 +223,77 @@ BEGIN
     ORDER BY B.BILL_HOUR, P.ProductName
 END
 GO
+
+-- The DSR's "Order History": one row an order of the period (Sales Order, INVOICE-ORDER; not cancelled ones): its date,
+-- number, table, guests (pax), items ordered (QTY), value and whether a bill took it over.
+CREATE PROCEDURE SP_Hotel_GetOrderHistory
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CONVERT(NVARCHAR(10), M.TransactionDate, 103) AS ORDER_DATE, ISNULL(M.VoucherPrefix, '') + ISNULL(M.VoucherNumber, '') AS ORDER_NO,
+        ISNULL(T.TableNo, '') AS TABLE_NO, ISNULL(M.NoofGuest, 0) AS pax,
+        ISNULL((SELECT SUM(D.Quantity) FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID), 0) AS QTY,
+        CAST(ISNULL(M.GrandTotal, 0) AS FLOAT) AS NET_VALUE,
+        CASE WHEN ISNULL(M.KOTInvoiced, 0) = 1 OR ISNULL(M.IsInvoiced, 0) = 1 THEN 'Billed' ELSE 'Open' END AS ORDER_STATUS
+    FROM tb_InvTransactionMaster M
+        LEFT JOIN SittingTables T ON T.TableID = M.TableID
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('Sales Order', 'INVOICE-ORDER') AND ISNULL(M.Status, '') <> 'D'
+        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
+
+-- The DSR's "Reprint Details": one row a reprint of a bill or order of the period (RePrintLog): when, the voucher, who
+-- reprinted it on which machine and why.
+CREATE PROCEDURE SP_Hotel_GetReprintDetails
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CONVERT(NVARCHAR(16), R.PrintedOn, 120) AS PRINTED_ON, ISNULL(M.VoucherType, '') AS VOUCHER_TYPE,
+        ISNULL(M.VoucherPrefix, '') + ISNULL(M.VoucherNumber, '') AS BILL_NO, CAST(ISNULL(M.GrandTotal, 0) AS FLOAT) AS BILL_AMOUNT,
+        ISNULL(U.UserName, '') AS USER_NAME, ISNULL(R.HostName, '') AS MACHINE, ISNULL(R.Remarks, '') AS REMARKS
+    FROM RePrintLog R
+        LEFT JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = R.InvTransactionMasterID
+        LEFT JOIN UserMaster U ON U.UserID = R.UserID
+    WHERE R.BranchID = @BranchID AND R.PrintedOn >= CAST(@FromDate AS DATE) AND R.PrintedOn < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    ORDER BY R.PrintedOn, R.RePrintLogID
+END
+GO
+
+-- The DSR's "CounterWise AmountFC Summary" / "Detail": the period's bills taken in another currency than the branch's
+-- (an exchange rate other than 1), by counter and currency / one row a bill: the amount in that currency (AMOUNT_FC,
+-- the bill's total at its rate) and in the branch's.
+CREATE PROCEDURE SP_Hotel_GetCounterWiseFCAmountSummary
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.COUNTER_NAME, ISNULL(C.CurrencyName, '') AS CURRENCY, COUNT(*) AS BILLS,
+        SUM(CAST(ISNULL(M.GrandTotal, 0) / M.ExchangeRate AS FLOAT)) AS AMOUNT_FC, SUM(B.NET_SALES) AS AMOUNT
+    FROM vw_HotelBillPayments B
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = B.InvTransactionMasterID
+        LEFT JOIN Currencies C ON C.CurrencyID = M.CurrencyID
+    WHERE B.BranchID = @BranchID AND B.IsBill = 1 AND ISNULL(M.ExchangeRate, 0) NOT IN (0, 1)
+        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY B.CounterID, B.COUNTER_NAME, C.CurrencyName
+    ORDER BY B.CounterID, C.CurrencyName
+END
+GO
+CREATE PROCEDURE SP_Hotel_GetCounterWiseFCAmountDetails
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.COUNTER_NAME, B.BILL_NO, CONVERT(NVARCHAR(10), B.TransactionDate, 103) AS BILL_DATE, ISNULL(C.CurrencyName, '') AS CURRENCY,
+        CAST(M.ExchangeRate AS FLOAT) AS EXCHANGE_RATE, CAST(ISNULL(M.GrandTotal, 0) / M.ExchangeRate AS FLOAT) AS AMOUNT_FC,
+        B.NET_SALES AS AMOUNT
+    FROM vw_HotelBillPayments B
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = B.InvTransactionMasterID
+        LEFT JOIN Currencies C ON C.CurrencyID = M.CurrencyID
+    WHERE B.BranchID = @BranchID AND B.IsBill = 1 AND ISNULL(M.ExchangeRate, 0) NOT IN (0, 1)
+        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    ORDER BY B.CounterID, B.TransactionDate, B.InvTransactionMasterID
+END
+GO
