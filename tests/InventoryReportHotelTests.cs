@@ -100,5 +100,34 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The DSR's food menu classification: each item's food cost, profit, share of the items sold and class.
+        [Fact]
+        public void TheMenuClassificationRanksTheItemsByShareAndProfit()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                var pen = InventoryReportStockTests.Item("Pen ME", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink ME", 2, 3);
+                DateTime day = new DateTime(1994, 3, 8);   // a day of its own
+                InventoryReportStockTests.Save("SAL", "9438", 42, day, (pen, 4, 10), (ink, 1, 3));
+                FormTests.OnUiThread(() =>
+                {
+                    var report = new JalroNia.Inventory.Reports.GridviewReports.frmRestaurantDailySummaryReport();
+                    report.Show();
+                    AccountsMasterTests.Get<DateTimePicker>(report, "dtpDateFrom").Value = day;
+                    AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = day;
+                    AccountsMasterTests.Get<ComboBox>(report, "cbReportType").Text = "Food Menu Classification";
+                    AccountsMasterTests.Click(report, "btnShow_Click");
+                    Assert.Equal("Ink ME|2|1|20|Dog,Pen ME|24|16|80|Star", string.Join(",", AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows
+                        .Cast<DataGridViewRow>().Where(r => ("" + r.Cells["ITEM_NAME"].Value).EndsWith(" ME")).Select(r => r.Cells["ITEM_NAME"].Value + "|"
+                        + string.Join("|", new[] { "FOOD_COST", "GROSS_PROFIT", "RPRECENTAGE" }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value))) + "|" + r.Cells["CLASS"].Value)));
+                    report.Dispose();
+                });
+            }
+        }
     }
 }

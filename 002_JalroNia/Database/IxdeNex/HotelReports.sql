@@ -297,3 +297,41 @@ BEGIN
     ORDER BY B.CounterID, B.TransactionDate, B.InvTransactionMasterID
 END
 GO
+
+-- The DSR's "Food Menu Classification" (menu engineering): each item sold on the period's bills (as the product-wise
+-- summary) with its quantity, sales, food cost (the line's cost, else the batch's purchase price), gross profit, profit a
+-- unit, its share of the items sold (RPRECENTAGE) and its class: popular when its share reaches 70% of an even share,
+-- profitable when its profit a unit reaches the mean of all items sold (Star both, Plowhorse popular only, Puzzle
+-- profitable only, Dog neither). The report totals by position: quantity in the fifth column, food cost, gross profit in
+-- the seventh and eighth, the share in the tenth.
+CREATE PROCEDURE SP_HTL_GetMenuEngineeringReport
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT D.ProductID AS PID, SUM(CAST(ISNULL(D.Quantity, 0) AS FLOAT)) AS Qty, SUM(CAST(ISNULL(D.NetValue, 0) AS FLOAT)) AS Sales,
+        SUM(CAST(ISNULL(D.Quantity, 0) * CASE WHEN ISNULL(D.CostPerItem, 0) > 0 THEN D.CostPerItem ELSE ISNULL(B.StdPurchasePrice, 0) END AS FLOAT)) AS Cost
+    INTO #I
+    FROM tb_InvTransactionMaster M
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('SAL', 'Sales POS', 'POS', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
+        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY D.ProductID
+    DECLARE @Items FLOAT, @AllQty FLOAT, @MeanProfit FLOAT
+    SELECT @Items = COUNT(*), @AllQty = SUM(Qty) FROM #I WHERE Qty > 0
+    SELECT @MeanProfit = CASE WHEN ISNULL(@AllQty, 0) = 0 THEN 0 ELSE SUM(Sales - Cost) / @AllQty END FROM #I WHERE Qty > 0
+    SELECT ISNULL(P.ProductCode, '') AS ITEM_CODE, ISNULL(P.ProductName, '') AS ITEM_NAME, ISNULL(G.GroupName, '') AS GROUP_NAME,
+        CASE WHEN I.Qty = 0 THEN 0 ELSE I.Sales / I.Qty END AS RATE, I.Qty AS QTY, I.Sales AS SALES, I.Cost AS FOOD_COST,
+        I.Sales - I.Cost AS GROSS_PROFIT, CASE WHEN I.Qty = 0 THEN 0 ELSE (I.Sales - I.Cost) / I.Qty END AS UNIT_PROFIT,
+        CASE WHEN ISNULL(@AllQty, 0) = 0 THEN 0 ELSE I.Qty * 100 / @AllQty END AS RPRECENTAGE,
+        CASE WHEN I.Qty * @Items >= 0.7 * @AllQty
+            THEN CASE WHEN (I.Sales - I.Cost) / I.Qty >= @MeanProfit THEN 'Star' ELSE 'Plowhorse' END
+            ELSE CASE WHEN (I.Sales - I.Cost) / I.Qty >= @MeanProfit THEN 'Puzzle' ELSE 'Dog' END END AS CLASS
+    FROM #I I
+        LEFT JOIN Master_Products P ON P.ProductID = I.PID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+    WHERE I.Qty > 0
+    ORDER BY P.ProductName
+END
+GO
