@@ -52,5 +52,43 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Tax Reports > VAT Return Form: the standard-rated and zero-rated sales less their returns, the standard-rated
+        // purchases with their VAT, and the VAT due for the period (output less input).
+        [Fact]
+        public void TheVatReturnFormFillsItsBoxesFromTheVouchers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen VR", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink VR", 2, 3);
+                DateTime day = new DateTime(1993, 9, 14);   // a period of its own
+                try
+                {
+                    InventoryReportStockTests.Vat = 10;
+                    InventoryReportStockTests.Save("PUR", "9501", 41, day, (pen, 10, 6));
+                    InventoryReportStockTests.Save("SAL", "9501", 42, day, (pen, 4, 10));
+                    InventoryReportStockTests.Save("SLR", "9501", 42, day, (pen, 1, 10));
+                    InventoryReportStockTests.Vat = 0;
+                    InventoryReportStockTests.Save("SAL", "9502", 42, day, (ink, 5, 3));   // zero-rated
+                }
+                finally { InventoryReportStockTests.Vat = 0; }
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new VATReturnForm())
+                    {
+                        form.Show();
+                        AccountsMasterTests.Get<DateTimePicker>(form, "dtpDateFrom").Value = day;
+                        AccountsMasterTests.Get<DateTimePicker>(form, "dtpTo").Value = day;
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        var rows = AccountsMasterTests.Get<DataGridView>(form, "dgvReport").Rows;
+                        Func<int, int, double> box = (row, cell) => ZenbeVia.General.Val(rows[row].Cells[cell].Value);
+                        Assert.Equal(new[] { 30.0, 3, 15, 60, 6, -3 }, new[] { box(1, 1), box(1, 3), box(3, 1), box(8, 1), box(8, 3), box(14, 3) });
+                    }
+                });
+            }
+        }
     }
 }
