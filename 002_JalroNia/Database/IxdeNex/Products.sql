@@ -852,6 +852,7 @@ BEGIN
     INSERT INTO #T (Code) SELECT 'Purchase Return' WHERE @VoucherType = 'Purchase Return'
     INSERT INTO #T (Code) SELECT 'SLR' WHERE @VoucherType = 'Sales Return'
     INSERT INTO #T (Code) SELECT 'Sales Return' WHERE @VoucherType = 'Sales Return'
+    INSERT INTO #T (Code) SELECT 'PO' WHERE @VoucherType = 'Purchase Order'
     INSERT INTO #T (Code) SELECT 'PurchaseOrder' WHERE @VoucherType = 'Purchase Order'
     INSERT INTO #T (Code) SELECT 'SOR' WHERE @VoucherType = 'Sales Order'
     INSERT INTO #T (Code) SELECT 'Sales Order' WHERE @VoucherType = 'Sales Order'

@@ -1,7 +1,8 @@
--- Advanced Reports > LPO Report (frmLPOReportDialog -> frmLPOReport): the branch's purchase orders (local purchase orders)
--- line by line, of the supplier, item, group, category and section chosen (-1: any): the order's number (PONumber;
--- with its prefix in LPO Number / LPONumber, the report names both), the supplier's reference of the item (EnquiryCode),
--- the order's narration and date, quantity, rate, discount, rate after the discount, tax and amount, and the item.
+-- Advanced Reports > LPO Report (frmLPOReportDialog -> frmLPOReport): the branch's purchase orders (local purchase orders:
+-- PO as the purchase order screen saves them, Purchase Order as Generate LPO does) line by line, of the supplier, item,
+-- group, category and section chosen (-1: any): the order's number (PONumber; with its prefix in LPO Number / LPONumber,
+-- the report names both), the supplier's reference of the item (EnquiryCode), the order's narration and date, quantity,
+-- rate, discount, rate after the discount, tax and amount, and the item.
 CREATE PROCEDURE SP_LPOReport
     @nBranchId BIGINT, @nSupplierLedgerID BIGINT = -1, @nProductID BIGINT = -1, @nProductGroupID BIGINT = -1,
     @nProductCategoryID BIGINT = -1, @nSectionID BIGINT = -1
@@ -21,7 +22,7 @@ BEGIN
         INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
         LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
         LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
-    WHERE M.BranchID = @nBranchId AND M.VoucherType IN ('Purchase Order', 'PurchaseOrder') AND ISNULL(M.Status, '') <> 'D'
+    WHERE M.BranchID = @nBranchId AND M.VoucherType IN ('PO', 'Purchase Order', 'PurchaseOrder') AND ISNULL(M.Status, '') <> 'D'
         AND (ISNULL(@nSupplierLedgerID, -1) <= 0 OR M.LedgerID = @nSupplierLedgerID)
         AND (ISNULL(@nProductID, -1) <= 0 OR D.ProductID = @nProductID)
         AND (ISNULL(@nProductGroupID, -1) <= 0 OR P.ProductGroupID = @nProductGroupID)
