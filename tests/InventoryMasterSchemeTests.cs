@@ -195,7 +195,7 @@ namespace JalroNia.Tests
                     form.Close();
                 });
                 Assert.Equal(new[] { "Updated||" }, messages);
-                Assert.Equal("PENCIL 12.50 Red", prices);
+                Assert.Equal("PENCIL 12.5 Red", prices);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

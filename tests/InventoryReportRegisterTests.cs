@@ -49,10 +49,10 @@ namespace JalroNia.Tests
                         report.Close();
                         return rows;
                     };
-                    Assert.Equal(new[] { " 7301|Pen RG|4.00|10.00|40.00|24.00", " 7301|Ink RG|5.00|3.00|15.00|10.00", " 7302|Pen RG|1.00|5.00|5.00|6.00",
+                    Assert.Equal(new[] { " 7301|Pen RG|4|10|40|24.00", " 7301|Ink RG|5|3|15|10.00", " 7302|Pen RG|1|5|5|6.00",
                         "Total : ||10||60|40" },
                         register(d => { }));
-                    Assert.Equal(" 7302|Pen RG|1.00|5.00|5.00|6.00", register(d => d.cbReportofMode.Text = "Below Cost")[0]);   // sold under cost
+                    Assert.Equal(" 7302|Pen RG|1|5|5|6.00", register(d => d.cbReportofMode.Text = "Below Cost")[0]);   // sold under cost
                 });
             }
         }

@@ -30,7 +30,7 @@ namespace JalroNia.Tests
                 using (var info = new JalroNia.Inventory.Transactions.frmProductInfo(batch, box, "Box PI", 0))
                 {
                     string Shown(string label) => ((Label)info.GetType().GetField(label, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(info)).Text;
-                    Assert.Equal(("Soap PI", "Pc PI", "4.00", "12.00"), (Shown("lbldspProductName"), Shown("lbldspBasicUnit"), Shown("lbldspStock"), Shown("lblDspSalesPrice")));
+                    Assert.Equal(("Soap PI", "Pc PI", "4.00", "12"), (Shown("lbldspProductName"), Shown("lbldspBasicUnit"), Shown("lbldspStock"), Shown("lblDspSalesPrice")));
                     Assert.Equal("Box PI x 10 Pc PI", Shown("lblMultiFactorDetails"));
                     Assert.Equal(("120", "80"), (Shown("lblOtherUnitSPrice"), Shown("lblOtherUnitPPrice")));
                 }

@@ -43,8 +43,8 @@ namespace JalroNia.Tests
                     var one = Field<DataGridView>(summary, "dgvSummary1");
                     Assert.Equal(new object[] { "SAL ", "SAL ", "Total:" }, one.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Voucher No"].Value));
                     Assert.Equal(" 2", one.Rows[1].Cells["Prefix"].Value);
-                    Assert.Equal("80.00", one.Rows[2].Cells["Amount"].Value.ToString());
-                    Assert.Equal("120.00", Field<DataGridView>(summary, "dgvSummary2").Rows[1].Cells["Amount"].Value.ToString());
+                    Assert.Equal("80", one.Rows[2].Cells["Amount"].Value.ToString());
+                    Assert.Equal("120", Field<DataGridView>(summary, "dgvSummary2").Rows[1].Cells["Amount"].Value.ToString());
                     summary.Close();
 
                     var items = new JalroNia.Dashboard.frmDashboardItemWiseReport { VoucherType = "SAL" };

@@ -28,6 +28,8 @@ namespace SqlServerStandIn
         public string Proc = "";
         public object ReturnValue;
         public readonly List<string> TempTables = new List<string>();
+        /// <summary>Callers' #temp tables that this scope's own of the same name hide while it runs (hidden name, name).</summary>
+        public readonly List<(string Hidden, string Name)> Shadowed = new List<(string, string)>();
         public int TryDepth;
     }
 
@@ -230,7 +232,105 @@ namespace SqlServerStandIn
             throw new SqlError(137, 15, "Must declare the scalar variable \"" + name + "\".", true);
         };
 
-        Translator Tr(TSqlFragment root) => new Translator(root, n => tableVars.Contains(n)) { InlineFunction = InlineFunction, DateColumns = IsDateColumn };
+        Translator Tr(TSqlFragment root)
+        {
+            var sc = current;
+            return new Translator(root, n => tableVars.Contains(n))
+            {
+                InlineFunction = InlineFunction, DateColumns = IsDateColumn,
+                VariableType = n => sc != null && sc.Vars.TryGetValue(n, out var v) ? v.Type : null,
+            };
+        }
+
+        /// <summary>A query's columns and declared types, from SQLite's prepared statement (not run); none if it does not prepare.</summary>
+        Result Shape(string sql)
+        {
+            var res = new Result();
+            if (raw.sqlite3_prepare_v2(db, sql, out sqlite3_stmt stmt, out string _) != raw.SQLITE_OK || stmt == null || stmt.IsInvalid) return res;
+            using (stmt)
+                for (int i = 0; i < raw.sqlite3_column_count(stmt); i++)
+                    res.Cols.Add((raw.sqlite3_column_name(stmt, i).utf8_to_string() ?? "", raw.sqlite3_column_decltype(stmt, i).utf8_to_string()));
+            return res;
+        }
+
+        const string ViewTypesMark = "/*__types";
+
+        /// <summary>A view's computed columns typed as SQL Server types them: kept as a comment in the view's text (CREATE VIEW).</summary>
+        string ViewTypesComment(string view, QueryExpression q, Translator tr)
+        {
+            var shape = Shape("SELECT * FROM " + view);
+            var plain = shape.Cols.Select(c => c.Decl).ToList();
+            TypeColumns(shape, q, tr);
+            var typed = shape.Cols.Where((c, i) => plain[i] == null && c.Decl != null).Select(c => "\n" + c.Name + "\t" + c.Decl).ToList();
+            return typed.Count == 0 ? null : ViewTypesMark + string.Concat(typed) + "*/ ";
+        }
+
+        sealed class NamedTables : TSqlFragmentVisitor
+        {
+            public readonly List<string> Names = new List<string>();
+            public override void Visit(NamedTableReference n) => Names.Add(Translator.ObjectName(n.SchemaObject));
+        }
+
+        /// <summary>The type of a column of a view that the query's FROM names, where the view's text keeps one (unique among them).</summary>
+        string ViewColumnType(QuerySpecification spec, string col)
+        {
+            if (spec.FromClause == null || col == null) return null;
+            var v = new NamedTables();
+            spec.FromClause.Accept(v);
+            string type = null;
+            foreach (var name in v.Names.Distinct(StringComparer.OrdinalIgnoreCase))
+            {
+                var r = Query("SELECT sql FROM main.sqlite_master WHERE type = 'view' AND name = @n COLLATE NOCASE", n => name);
+                string sql = r.Rows.Count > 0 ? r.Rows[0][0] as string : null;
+                int a = sql?.IndexOf(ViewTypesMark, StringComparison.Ordinal) ?? -1;
+                if (a < 0) continue;
+                foreach (var line in sql.Substring(a, sql.IndexOf("*/", a, StringComparison.Ordinal) - a).Split('\n').Skip(1))
+                {
+                    var p = line.Split('\t');
+                    if (!p[0].Equals(col, StringComparison.OrdinalIgnoreCase)) continue;
+                    if (type != null && !type.Equals(p[1], StringComparison.OrdinalIgnoreCase)) return null;
+                    type = p[1];
+                }
+            }
+            return type;
+        }
+
+        /// <summary>Result columns that SQLite leaves untyped (expressions) take the type SQL Server gives them where it is fixed
+        /// (Translator.StaticType); in a UNION only where every part agrees.</summary>
+        void TypeColumns(Result res, QueryExpression q, Translator tr)
+        {
+            var specs = new List<QuerySpecification>();
+            void Walk(QueryExpression x)
+            {
+                if (x is QuerySpecification qs) specs.Add(qs);
+                else if (x is BinaryQueryExpression b) { Walk(b.FirstQueryExpression); Walk(b.SecondQueryExpression); }
+                else if (x is QueryParenthesisExpression p) Walk(p.QueryExpression);
+                else specs.Add(null);
+            }
+            Walk(q);
+            if (specs.Contains(null)) return;
+            for (int i = 0; i < res.Cols.Count; i++)
+            {
+                if (res.Cols[i].Decl != null) continue;
+                string type = null;
+                foreach (var spec in specs)
+                {
+                    // the element that gives column i: counted from the start before a *, from the end after it; else the *'s
+                    var els = spec.SelectElements.ToList();
+                    int first = els.FindIndex(x => !(x is SelectScalarExpression)), k = first < 0 || i < first ? i : els.Count - (res.Cols.Count - i);
+                    bool star = first >= 0 && i >= first && k <= els.FindLastIndex(x => !(x is SelectScalarExpression));
+                    if (!star && k >= els.Count) { type = null; break; }
+                    var e = star ? null : ((SelectScalarExpression)els[k]).Expression;
+                    if (e is NullLiteral) continue;
+                    string t = e == null ? ViewColumnType(spec, res.Cols[i].Name) : tr.StaticType(e, cr =>
+                        Shape("SELECT " + tr.Render(cr) + " " + tr.QueryTail(spec)).Cols.Select(c => c.Decl).FirstOrDefault() ??
+                        ViewColumnType(spec, cr.MultiPartIdentifier?.Identifiers.Last().Value));
+                    if (t == null || type != null && !type.Equals(t, StringComparison.OrdinalIgnoreCase)) { type = null; break; }
+                    type = t;
+                }
+                if (type != null) res.Cols[i] = (res.Cols[i].Name, type);
+            }
+        }
 
         HashSet<string> dateColumns;
 
@@ -481,6 +581,19 @@ namespace SqlServerStandIn
                 try { Raw("DROP TABLE IF EXISTS temp." + Translator.Quote(t)); } catch (SqlError) { }
                 tableVars.Remove(t);
             }
+            foreach (var (hidden, name) in Enumerable.Reverse(sc.Shadowed))
+                try { Raw("ALTER TABLE temp." + Translator.Quote(hidden) + " RENAME TO " + Translator.Quote(name)); } catch (SqlError) { }
+        }
+
+        /// <summary>A procedure makes a #temp table that its caller also has: as in SQL Server it gets its own, and the
+        /// caller's is set aside under another name until the procedure ends. False when the name is this scope's own.</summary>
+        bool Shadow(string name, Scope sc)
+        {
+            if (sc.Depth == 0 || sc.TempTables.Contains(name, StringComparer.OrdinalIgnoreCase)) return false;
+            string hidden = name + "~" + sc.Depth + "~" + sc.Shadowed.Count;
+            Raw("ALTER TABLE temp." + Translator.Quote(name) + " RENAME TO " + Translator.Quote(hidden));
+            sc.Shadowed.Add((hidden, name));
+            return true;
         }
 
         void RegisterFunction(string name)
@@ -542,7 +655,17 @@ namespace SqlServerStandIn
             return Flow.Next;
         }
 
+        Scope current;
+
         Flow Exec(TSqlStatement st, Scope sc)
+        {
+            var saved = current;
+            current = sc;
+            try { return ExecStatement(st, sc); }
+            finally { current = saved; }
+        }
+
+        Flow ExecStatement(TSqlStatement st, Scope sc)
         {
             switch (st)
             {
@@ -607,6 +730,8 @@ namespace SqlServerStandIn
                         if (vs is not CreateViewStatement) Raw("DROP VIEW IF EXISTS " + n);
                         string cols = vs.Columns.Count > 0 ? " (" + string.Join(", ", vs.Columns.Select(c => Translator.Quote(c.Value))) + ")" : "";
                         Raw("CREATE VIEW " + n + cols + " AS " + tr.Render(vs.SelectStatement));
+                        string types = ViewTypesComment(n, vs.SelectStatement.QueryExpression, tr);
+                        if (types != null) { Raw("DROP VIEW " + n); Raw("CREATE VIEW " + n + cols + " AS " + types + tr.Render(vs.SelectStatement)); }
                         return Flow.Next;
                     }
                 case DropViewStatement dv:
@@ -822,7 +947,7 @@ namespace SqlServerStandIn
         {
             string name = Translator.ObjectName(son);
             bool temp = name.StartsWith("#");
-            if (temp && Exists(name, "table")) throw new SqlError(2714, 16, "There is already an object named '" + name + "' in the database.", true);
+            if (temp && Exists(name, "table") && !Shadow(name, sc)) throw new SqlError(2714, 16, "There is already an object named '" + name + "' in the database.", true);
             Raw(tr.CreateTable(def, temp, name));
             DateTriggers(name, temp, def.ColumnDefinitions.Where(c => c.DataType != null && c.IdentityOptions == null).Select(c => (c.ColumnIdentifier.Value, tr.TypeText(c.DataType))));
             int seed = Translator.IdentitySeed(def);
@@ -906,7 +1031,9 @@ namespace SqlServerStandIn
                 string query = tr.Render(sel.QueryExpression);
                 if (sel.WithCtesAndXmlNamespaces != null) query = tr.Render(sel.WithCtesAndXmlNamespaces) + " " + query;
                 var shape = Query("SELECT * FROM (" + query + ") LIMIT 0", Binder(sc));
+                TypeColumns(shape, sel.QueryExpression, tr);
                 var cols = shape.Cols.Select(c => Translator.Quote(c.Name) + " " + (c.Decl ?? "")).ToList();
+                if (temp && Exists(name, "table")) Shadow(name, sc);
                 Raw("CREATE " + (temp ? "TEMP " : "") + "TABLE " + Translator.Quote(name) + " (" + string.Join(", ", cols) + ")");
                 if (temp && sc.Depth > 0) sc.TempTables.Add(name);
                 var r = Query("INSERT INTO " + (temp ? "temp." : "") + Translator.Quote(name) + " " + query, Binder(sc));
@@ -915,6 +1042,7 @@ namespace SqlServerStandIn
                 return;
             }
             var res = Query(tr.Render(sel), Binder(sc));
+            TypeColumns(res, sel.QueryExpression, tr);
             Send(res, sc);
         }
 

@@ -259,9 +259,48 @@ namespace SqlServerStandIn
         /// <summary>Whether a column name is declared with a date type in some table (set by the session).</summary>
         public Func<string, bool> DateColumns;
 
+        /// <summary>The declared T-SQL type of a variable of the running scope (set by the session).</summary>
+        public Func<string, string> VariableType;
+
         bool IsDateColumn(ScalarExpression e) =>
             DateColumns != null && e is ColumnReferenceExpression cr && cr.MultiPartIdentifier != null && cr.MultiPartIdentifier.Count > 0 &&
-            DateColumns(cr.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant());
+            DateColumns(cr.MultiPartIdentifier.Identifiers.Last().Value.ToLowerInvariant()) ||
+            e is VariableReference vr && VariableType != null && Values.ParseType(VariableType(vr.Name.ToLowerInvariant())).Name is "date" or "datetime" or "datetime2" or "smalldatetime";
+
+        /// <summary>The T-SQL type SQL Server gives a select-list expression: CAST/CONVERT's type, a variable's, ISNULL's first
+        /// argument's (a column's through colType), CASE/IIF/COALESCE branches that agree; null where it is not fixed so.</summary>
+        public string StaticType(ScalarExpression e, Func<ColumnReferenceExpression, string> colType)
+        {
+            string Same(IEnumerable<ScalarExpression> list)
+            {
+                string t = null;
+                foreach (var x in list)
+                {
+                    if (x == null || x is NullLiteral) continue;
+                    string y = StaticType(x, colType);
+                    if (y == null || t != null && !t.Equals(y, StringComparison.OrdinalIgnoreCase)) return null;
+                    t = y;
+                }
+                return t;
+            }
+            switch (e)
+            {
+                case CastCall c: return TypeText(c.DataType);
+                case ConvertCall c: return TypeText(c.DataType);
+                case TryCastCall c: return TypeText(c.DataType);
+                case TryConvertCall c: return TypeText(c.DataType);
+                case ParenthesisExpression p: return StaticType(p.Expression, colType);
+                case VariableReference v: return VariableType?.Invoke(v.Name.ToLowerInvariant());
+                case ColumnReferenceExpression cr: return colType?.Invoke(cr);
+                case FunctionCall f when f.FunctionName.Value.Equals("ISNULL", StringComparison.OrdinalIgnoreCase) && f.Parameters.Count == 2:
+                    return StaticType(f.Parameters[0], colType);
+                case CoalesceExpression ce: return Same(ce.Expressions);
+                case SearchedCaseExpression sce: return Same(sce.WhenClauses.Select(w => w.ThenExpression).Append(sce.ElseExpression));
+                case SimpleCaseExpression sie: return Same(sie.WhenClauses.Select(w => w.ThenExpression).Append(sie.ElseExpression));
+                case IIfCall iif: return Same(new[] { iif.ThenExpression, iif.ElseExpression });
+            }
+            return null;
+        }
 
         static bool DateLike(ScalarExpression e) => e is StringLiteral || e is VariableReference;
 

@@ -195,7 +195,12 @@ namespace SqlServerStandIn
                 case "smallint": return Int(2);
                 case "tinyint": return Int(1);
                 case "bit": case "boolean": return new TdsType { Code = 0x68, Size = 1 };
-                case "decimal": case "numeric": return Dec(a == 0 ? 18 : Math.Min(a, 38), a == 0 ? 0 : b);
+                case "decimal": case "numeric":
+                    {
+                        int p = a == 0 ? 18 : Math.Min(a, 38), sc = a == 0 ? 0 : b;   // a value past the precision (SQLite does not check it) is sent whole
+                        foreach (var r in rows) if (r[col] is long or double && Math.Abs(ToDouble(r[col])) >= Math.Pow(10, p - sc)) p = 38;
+                        return Dec(p, sc);
+                    }
                 case "money": return new TdsType { Code = 0x6E, Size = 8 };
                 case "smallmoney": return new TdsType { Code = 0x6E, Size = 4 };
                 case "float": case "double": case "double precision": return new TdsType { Code = 0x6D, Size = 8 };
