@@ -268,7 +268,7 @@ namespace JalroNia.Tests
 
         // The item master's search (Item Name, Code) opens the one item it finds, as do its code and barcode boxes (an
         // unknown barcode opens none); its stock summary shows the batch's stock in each warehouse of the branch: what came
-        // in by purchase, what went out, the balance (then the totals row).
+        // in by purchase, what went out, the balance (then the totals row); its warehouse-wise panel the balances.
         [Fact]
         public void TheItemMasterFindsAnItemAndShowsItsStock()
         {
@@ -309,10 +309,14 @@ namespace JalroNia.Tests
                     Field<Button>(form, "btnShowStock").PerformClick();
                     stock = string.Join("|", Field<DataGridView>(form, "dgvStock").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["WarehouseName"].Value + " "
                         + ZenbeVia.General.Val(r.Cells["Purchased"].Value) + " " + ZenbeVia.General.Val(r.Cells["Issued"].Value) + " " + ZenbeVia.General.Val(r.Cells["Balance"].Value)));
+                    Field<Button>(form, "btnWarehouseSingleShort").PerformClick();
+                    stock += "/" + string.Join("|", Field<DataGridView>(form, "dgvWarehouseWiseStock").Rows.Cast<DataGridViewRow>()
+                        .Where(r => ZenbeVia.General.Val(r.Cells["Stock"].Value) != 0).Select(r => r.Cells["WarehouseName"].Value + " " + ZenbeVia.General.Val(r.Cells["Stock"].Value)));
                     form.Close();
                 });
                 Assert.Equal(new[] { ":BOLT,BOLT CUTTER", "NUT:", "", "BOLT", "NUT" }, found);
                 Assert.Contains("Yard 10 3 7|Shop 4 0 4|", stock);
+                Assert.EndsWith("/Yard 7|Shop 4", stock);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -461,6 +461,23 @@ BEGIN
     ORDER BY W.WarehouseID
 END
 GO
+-- The stock of the batch with @Autobarcode in each warehouse of the branch: the warehouse-wise stock panels of the item
+-- masters, the item popup, the stock reports and the LPO screen (each hides its own key column: ProductID, WarehouseID,
+-- PID, PRODID or AutoBarcode).
+CREATE PROCEDURE Sp_P_T_POS_GetProductStockWarehouseWiseUsingAutobarcodee
+    @BranchID INT = 1, @Autobarcode BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT W.WarehouseID, W.WarehouseName,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND D.WareHouseID = W.WarehouseID), 0) AS Stock,
+        B.ProductID, B.ProductID AS PID, B.ProductID AS PRODID, B.AutoBarcode
+    FROM WareHouses W JOIN Master_ProductBatch B ON B.AutoBarcode = @Autobarcode AND B.BranchID = @BranchID
+    WHERE W.BranchID = @BranchID OR W.isCommon = 1
+    ORDER BY W.WarehouseID
+END
+GO
 -- An item's batches for the sales line's batch choice: price, expiry, the basic unit and the stock in @WarehouseID
 -- (0: every warehouse); an item is no fixed asset here. The kit window (frmKitBillofMaterials) takes a batch's barcode
 -- as PBID and Code to look the line up by.

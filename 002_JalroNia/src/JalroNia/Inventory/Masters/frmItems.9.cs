@@ -404,9 +404,9 @@ namespace JalroNia.Inventory.Masters
                 {
                     DataSet ds = new DataSet();
                     Int64 Product = 0;
-                    // The product key comes from the clmBatch cell of the current batch row. With
+                    // The auto barcode comes from the Alpha Barcode cell of the current batch row. With
                     // no current row this throws, and the grid keeps its old contents.
-                    Product = Convert.ToInt64(dgvBatches.CurrentRow.Cells["clmBatch"].Value.ToString());
+                    Product = Convert.ToInt64(dgvBatches.CurrentRow.Cells["Alpha Barcode"].Value.ToString());
                     ds = new IxdeNex.Masters.Products().GetAllProductStockWarehouseWiseUsingAutobarcode(Product);
                    
                     // The grid is replaced only when rows come back. An empty result leaves the

@@ -523,7 +523,7 @@ namespace JalroNia.Inventory.Masters
         }
 
         /// <summary>
-        /// Loads stock only while the panel is visible, keyed on the BatchID of the selected batch
+        /// Loads stock only while the panel is visible, keyed on the Alpha Barcode of the selected batch
         /// row. With no current row or an empty result, the grid keeps its old contents and any
         /// error is ignored.
         /// </summary>
@@ -535,7 +535,7 @@ namespace JalroNia.Inventory.Masters
                 {
                     DataSet ds = new DataSet();
                     long productID = 0;
-                    productID = Convert.ToInt64(dgvBatches.CurrentRow.Cells["BatchID"].Value.ToString());
+                    productID = Convert.ToInt64(dgvBatches.CurrentRow.Cells["Alpha Barcode"].Value.ToString());
                     ds = new IxdeNex.Masters.Products().GetAllProductStockWarehouseWiseUsingAutobarcode(productID);
                     if (ds.Tables.Count > 0)
                         if (ds.Tables[0].Rows.Count > 0)
