@@ -9,7 +9,7 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // Inventory > Masters: the item notes of a group (Restaurant Tables), the substitute items (Products) and the master
-    // merge (More), through their forms as the menus open them.
+    // merge (More) and a customer's eye-test readings (the shortcut box), through their forms as the menus open them.
     public class InventoryMasterAlertTests
     {
         static void Call(Form form, string handler, params object[] args) =>
@@ -172,6 +172,42 @@ namespace JalroNia.Tests
                 Assert.Contains(messages, m => m.Contains("Barcode Updation Successfully"));
                 Assert.Equal("INK", ZenbeVia.DB.ExecuteQuery_SP("POS_Get_ProductName_by_Barcode", new object[,] { { "@P_BranchID", 68 },
                     { "@P_Barcode", "880001" } }).Tables[0].Rows[0]["ProductName"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    
+
+        // A customer's eye-test readings (frmOptics_details, as the ledger list opens it for a party): two readings and the
+        // remarks saved, reopened, one changed and saved again (written over, not added); another customer's stay apart.
+        [Fact]
+        public void ACustomersEyeTestReadingsAreKept()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2212);
+                var seen = new List<string>();
+                Action<int, Action<DataGridView>> open = (party, edit) => InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmOptics_details(party, "Ann");
+                    form.Show();
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvGridDetails");
+                    seen.Add(string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["CType"].Value + " " + r.Cells["RE_SPH"].Value
+                        + " " + r.Cells["LE_SPH"].Value)) + " " + InventoryMasterProductTests.Field<TextBox>(form, "txtRemarks").Text);
+                    if (edit != null) { edit(grid); Call(form, "btnSave_Click", null, EventArgs.Empty); }
+                    form.Close();
+                });
+                open(22121, grid =>
+                {
+                    grid.Rows[0].Cells["RE_SPH"].Value = "-1.25"; grid.Rows[0].Cells["LE_SPH"].Value = "-1.00";
+                    grid.Rows[2].Cells["RE_SPH"].Value = "+2.00";
+                    InventoryMasterProductTests.Field<TextBox>(grid.FindForm(), "txtRemarks").Text = "Reading glasses";
+                });
+                open(22121, grid => grid.Rows[2].Cells["RE_SPH"].Value = "+2.25");
+                open(22121, null);
+                open(22122, null);
+                Assert.Equal(new[] { "SGL  |DIS  |NEA   ", "SGL -1.25 -1.00|DIS  |NEA +2.00  Reading glasses", "SGL -1.25 -1.00|DIS  |NEA +2.25  Reading glasses",
+                    "SGL  |DIS  |NEA   " }, seen);
+                Assert.Equal(3, ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM INVOptic_Details WHERE PartyID = 22121").Tables[0].Rows[0][0]);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
