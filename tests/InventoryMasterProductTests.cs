@@ -447,5 +447,39 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The item search popup's Save Layout keeps the grid's column widths for the branch, the next popup opens with them,
+        // and Reset Layout drops them.
+        [Fact]
+        public void TheItemPopupKeepsItsSavedLayoutUntilReset()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2213);
+                var (all, sales) = (ZenbeVia.General.DT_Active_Items, ZenbeVia.General.DT_Active_Items_Sales);
+                var items = new DataTable();
+                foreach (var column in new[] { "ID", "ProductBatchID", "ProductName", "ArabicName", "UnitName", "Cost", "HSN_Code", "ManufacturerID",
+                    "PrefixUnitwithQty", "Sales_LedgerID", "UnitConversion", "WarehouseID", "WarehouseName", "systemID" }) items.Columns.Add(column);
+                items.Rows.Add("1", "11", "Tea", "", "Nos", "10", "0901", "0", "", "0", "1", "1", "Main", "1");
+                ZenbeVia.General.DT_Active_Items = ZenbeVia.General.DT_Active_Items_Sales = items;
+                ZenbeVia.General.LastSelectedWarehouseIDOfItemPopupsSearch = 0;
+                var widths = new List<int>();
+                foreach (string step in new[] { "saveLayoutToolStripMenuItem_Click", "resetLayoutToolStripMenuItem_Click", null })
+                    FormTests.OnUiThread(() =>
+                    {
+                        var popup = new JalroNia.Inventory.Masters.frmItemPopupSelection();
+                        popup.Show();
+                        var name = popup.dgvMaster.Columns["ProductName"];
+                        widths.Add(name.Width);
+                        if (step == "saveLayoutToolStripMenuItem_Click") name.Width = 333;
+                        if (step != null) popup.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, new object[] { null, EventArgs.Empty });
+                        popup.Close();
+                    });
+                Assert.NotEqual(333, widths[0]);
+                Assert.Equal(new[] { 333, widths[0] }, widths.Skip(1));
+                (ZenbeVia.General.DT_Active_Items, ZenbeVia.General.DT_Active_Items_Sales) = (all, sales);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
