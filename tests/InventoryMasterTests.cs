@@ -137,7 +137,7 @@ namespace JalroNia.Tests
             new[] { "Scrap", "Timber", "Scrap" }, () => new IxdeNex.Masters.TCSCategory().LoadTCSToGrid(), "vTCSCategoryName", "Not saved");
 
         // A group's items put on hold all at once, then an item by its barcode (once only); the sales forms' check
-        // then finds them on hold.
+        // then finds them on hold, as does the global sales screen's (a batch never held is not).
         [Fact]
         public void ItemsArePutOnHold()
         {
@@ -179,6 +179,11 @@ namespace JalroNia.Tests
                 Assert.Contains("Item Already added!||", messages);
                 Assert.All(batches, b => Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("InvCheckHoldItems",
                     new object[,] { { "@BranchID", 55 }, { "@ProductBatchID", b } }).Tables[0].Rows[0]["ItemsOnHold"])));
+                // The global sales screen's check: a held batch, one never held.
+                var sales = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(JalroNia.Inventory.Transactions.frmSalesinvoicesGlobal));
+                GC.SuppressFinalize(sales);
+                Assert.Equal(new[] { 1, 0 }, new[] { batches[2], -1 }.Select(b => (int)sales.GetType().GetMethod("CheckHoldItems",
+                    BindingFlags.Instance | BindingFlags.NonPublic).Invoke(sales, new object[] { b })));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -79,3 +79,13 @@ BEGIN
     SELECT COUNT(*) AS ItemsOnHold FROM HoldInventoryItems WHERE BranchID = @BranchID AND ProductBatchID = @ProductBatchID
 END
 GO
+-- The global sales screen's check of a batch on hold (frmSalesinvoicesGlobal.CheckHoldItems): above 0 while the batch is
+-- held in the branch.
+CREATE PROCEDURE check_HoldItem
+    @BranchID INT = 1, @ProductBatchID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) AS IsHold FROM HoldInventoryItems WHERE BranchID = @BranchID AND ProductBatchID = @ProductBatchID
+END
+GO
