@@ -6,7 +6,7 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The party summary of a customer's ledger: its account tab (opening row, postings, running balance) and its
-    // collections tab (the receipts that credit it).
+    // collections tab (the receipts that credit it), its sales and purchase tabs (its inventory vouchers of each kind).
     public class AccountsReportPartySummaryTests
     {
         [Fact]
@@ -29,6 +29,10 @@ namespace JalroNia.Tests
                 jv.Save_SingleEntry(sales, customer, 0, 900); jv.Save_SingleEntry(customer, sales, 900, 0); // a sale before the period
                 AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, customer, 400);
                 AccountsReportPaymentTests.Voucher("Receipt", 2, day.AddDays(1), 1, customer, 100);
+                var pen = InventoryReportStockTests.Item("Acc PS Pen", 6, 10);
+                InventoryReportStockTests.Save("SAL", "9701", customer, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("Sales Invoice", "9702", customer, day, (pen, 2, 10), (pen, 1, 5));
+                InventoryReportStockTests.Save("PUR", "9701", customer, day, (pen, 3, 6));
 
                 FormTests.OnUiThread(() =>
                 {
@@ -45,6 +49,14 @@ namespace JalroNia.Tests
                         FormTests.Pump();
                         var collections = AccountsMasterTests.Get<DataGridView>(form, "dgvCollections");
                         Assert.Equal(500, ZenbeVia.General.Val(collections.Rows[collections.Rows.Count - 1].Cells["NetAmount"].Value));
+                        foreach (var (tab, grid, bills) in new[] { ("tbSales", "dgvSales", "9701|40.00 9702|25.00 Total|65.00"), ("tbPurchase", "dgvPurchase", "9701|18.00 Total|18.00") })
+                        {
+                            tabs.SelectedTab = AccountsMasterTests.Get<TabPage>(form, tab);
+                            FormTests.Pump();
+                            var rows = AccountsMasterTests.Get<DataGridView>(form, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                            Assert.Equal(bills, string.Join(" ", rows.Select(r => (r.Cells["VoucherNo"].Value is string n && n != "" ? n : r.Cells["LedgerName"].Value)
+                                + "|" + ZenbeVia.General.Val(r.Cells["NetAmount"].Value).ToString("0.00"))));
+                        }
                         form.Close();
                     }
                 });

@@ -63,3 +63,54 @@ BEGIN
     ORDER BY Part, TransDate, MasterID, DetailID
 END
 GO
+-- PRptDbfPartyInTrnsListByLedgerID: the party's inventory vouchers of one kind between the dates, one row a voucher, for
+-- the tabs of the party summary: PR purchases, SA sales, PY purchase returns, SY sales returns, PO purchase orders, SO
+-- sales orders (each under the names the screens save it with). Bill Amount the lines' gross, TaxableAmount their value
+-- after discount, TaxAmount and CessAmount their taxes, Total Amount the lines' amounts, NetAmount the voucher's total.
+CREATE PROCEDURE PRptDbfPartyInTrnsListByLedgerID
+    @LedgerID BIGINT,
+    @BranchID INT,
+    @VoucherType NVARCHAR(10),
+    @CompanyID INT = -1,
+    @FromDate DATETIME,
+    @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @From DATETIME = CAST(@FromDate AS DATE)
+    DECLARE @To DATETIME = DATEADD(day, 1, CAST(@ToDate AS DATE))
+    CREATE TABLE #T (Code NVARCHAR(50))
+    INSERT INTO #T (Code) SELECT 'PUR' WHERE @VoucherType = 'PR'
+    INSERT INTO #T (Code) SELECT 'Purchase Invoice' WHERE @VoucherType = 'PR'
+    INSERT INTO #T (Code) SELECT 'SAL' WHERE @VoucherType = 'SA'
+    INSERT INTO #T (Code) SELECT 'Sales POS' WHERE @VoucherType = 'SA'
+    INSERT INTO #T (Code) SELECT 'POS' WHERE @VoucherType = 'SA'
+    INSERT INTO #T (Code) SELECT 'Sales Invoice' WHERE @VoucherType = 'SA'
+    INSERT INTO #T (Code) SELECT 'PRN' WHERE @VoucherType = 'PY'
+    INSERT INTO #T (Code) SELECT 'Purchase Return' WHERE @VoucherType = 'PY'
+    INSERT INTO #T (Code) SELECT 'SLR' WHERE @VoucherType = 'SY'
+    INSERT INTO #T (Code) SELECT 'Sales Return' WHERE @VoucherType = 'SY'
+    INSERT INTO #T (Code) SELECT 'PO' WHERE @VoucherType = 'PO'
+    INSERT INTO #T (Code) SELECT 'Purchase Order' WHERE @VoucherType = 'PO'
+    INSERT INTO #T (Code) SELECT 'PurchaseOrder' WHERE @VoucherType = 'PO'
+    INSERT INTO #T (Code) SELECT 'SOR' WHERE @VoucherType = 'SO'
+    INSERT INTO #T (Code) SELECT 'Sales Order' WHERE @VoucherType = 'SO'
+    SELECT M.InvTransactionMasterID AS ID, ISNULL(M.VoucherPrefix, '') + ISNULL(M.VoucherNumber, '') AS VoucherNo,
+           CONVERT(NVARCHAR(10), M.TransactionDate, 103) AS TrnDate, ISNULL(L.LedgerName, M.PartyName) AS LedgerName,
+           ISNULL(NULLIF(M.PurchaseInvoiceNumber, ''), ISNULL(M.MannualInvoiceNumber, '')) AS Reference,
+           CAST(SUM(ISNULL(D.Quantity, 0)) AS DECIMAL(18,4)) AS Qty, CAST(SUM(ISNULL(D.GrossValue, 0)) AS DECIMAL(18,4)) AS [Bill Amount],
+           CAST(ISNULL(M.BillDiscount, 0) AS DECIMAL(18,4)) AS CashDiscount, CAST(SUM(ISNULL(D.NetValue, 0)) AS DECIMAL(18,4)) AS TaxableAmount,
+           CAST(SUM(ISNULL(D.TotalVatAmount, 0)) AS DECIMAL(18,4)) AS TaxAmount, CAST(SUM(ISNULL(D.Cess, 0)) AS DECIMAL(18,4)) AS CessAmount,
+           CAST(SUM(ISNULL(D.NetAmount, 0)) AS DECIMAL(18,4)) AS [Total Amount], CAST(ISNULL(M.GrandTotal, 0) AS DECIMAL(18,4)) AS NetAmount,
+           ISNULL(M.Remarks, '') AS Remarks
+    FROM tb_InvTransactionMaster M
+    LEFT JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
+    LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
+    WHERE M.LedgerID = @LedgerID AND M.BranchID = @BranchID AND M.TransactionDate >= @From AND M.TransactionDate < @To
+      AND (@CompanyID < 0 OR M.FinancialYearID = @CompanyID) AND ISNULL(M.Status, '') <> 'D'
+      AND M.VoucherType IN (SELECT Code FROM #T)
+    GROUP BY M.InvTransactionMasterID, M.VoucherPrefix, M.VoucherNumber, M.TransactionDate, L.LedgerName, M.PartyName,
+             M.PurchaseInvoiceNumber, M.MannualInvoiceNumber, M.BillDiscount, M.GrandTotal, M.Remarks
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+END
+GO
