@@ -9,7 +9,7 @@ namespace JalroNia.Tests
 {
     // The counter shift report, from its options dialog as the Accounts > Report menu opens it: a shift of POS bills, a
     // return and cash vouchers, closed with the cash counted, beside another counter's shift that the counter filter leaves out;
-    // the same shift in the DailySummary Master (frmDailyReports_CylaTec).
+    // the same shift in the DailySummary Master (frmDailyReports_CylaTec) and its vouchers one by one (frmInvCounterShiftReport).
     public class AccountsReportCounterShiftTests
     {
         static long Counter(string name, long cash)
@@ -76,6 +76,18 @@ namespace JalroNia.Tests
                         Assert.Equal("300|280|150|150|0|20|130", string.Join("|", new[] { "INVOICEAMOUNT", "SALESAMOUNT", "CASHAMOUNT", "CARDAMOUNT", "CREDITAMOUNT",
                             "RETURNCASHAMOUNT", "BALANCE" }.Select(c => ("" + row.Cells[c].Value).Replace(".00", "").Replace(",", ""))));
                         report.Close();
+                    }
+                });
+                FormTests.OnUiThread(() =>   // a shift row's drill-down: the shift's bills and cash vouchers
+                {
+                    using (var report = new JalroNia.Accounts.GridviewReports.frmInvCounterShiftReport { CounterID = counter, ShiftID = shift, CounterName = "Acc CSR Counter" })
+                    {
+                        report.Show();
+                        FormTests.Pump();
+                        var rows = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && "" + r.Cells["VoucherNo"].Value != "")
+                            .Select(r => r.Cells["TransactionMode"].Value + "|" + ZenbeVia.General.Val(r.Cells["AmountReceived"].Value) + "|" + ZenbeVia.General.Val(r.Cells["AmountPaid"].Value)).ToList();
+                        Assert.Equal("0|330|30", rows.Last());   // the total row
+                        Assert.Equal(new[] { "Cash/Card|200|0", "Cash|0|10", "Cash|0|20", "Cash|100|0", "Cash|30|0" }, rows.Take(5).OrderBy(r => r, StringComparer.Ordinal));
                     }
                 });
                 ZenbeVia.General.COUNTERID = 0; ZenbeVia.General.COUNTERSHIFTID = 0;
