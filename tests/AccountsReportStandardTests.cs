@@ -87,5 +87,32 @@ namespace JalroNia.Tests
                     Assert.Equal("Acc SR Rent 2163|In Direct Expenses|July|200", Rows(report, "AccLedgerName", "DISPLAYHEAD", "MonthName", "SUMTOTAL").Replace(".0000", ""));
             });
         }
+
+        // The same dialog without Standard Format: the grid report, in its summary (the dialog's default) the expense ledgers
+        // with their running total.
+        [Fact]
+        public void TheExpenseReportInItsGridFormatRunsTheExpenseLedgersUp()
+        {
+            Vouchers(2164, (rent, customer, day) =>
+            {
+                AccountsReportPaymentTests.Voucher("Payment", 3, day.AddDays(3), AccountsReportPaymentTests.Ledger("Acc SR Light 2164", 8), 1, 30);
+                var dialog = new JalroNia.Accounts.GridviewReports.frmIncomeExpenseDialog { IsIncome = false };
+                dialog.Show();
+                AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpFrom").Value = day.AddDays(-9);
+                AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpTo").Value = day.AddDays(20);
+                AccountsMasterTests.Get<CheckBox>(dialog, "chkStdFormat").Checked = false;
+                var before = Application.OpenForms.Cast<Form>().ToList();
+                AccountsMasterTests.Click(dialog, "btnShow_Click");
+                FormTests.Pump();
+                using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                {
+                    string f = ZenbeVia.General.GetNumericFormat();
+                    var rows = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                    Assert.Equal(new[] { "Acc SR Light 2164|" + 30.0.ToString(f) + " (D.R.)", "Acc SR Rent 2164|" + 230.0.ToString(f) + " (D.R.)" },
+                        rows.Take(rows.Count - 2).Select(r => r.Cells["Ac/Type Code"].Value + "|" + r.Cells["Balance"].Value));
+                    Assert.Equal("Total|" + 230.0.ToString(f) + " (D.R.)", rows.Last().Cells["Position"].Value + "|" + rows.Last().Cells["DQ"].Value);
+                }
+            });
+        }
     }
 }
