@@ -114,5 +114,22 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        [Fact]   // Account Receivable Project Wise: the customers' postings up to the date, by month and age in years
+        public void TheReceivablesPivotListsTheCustomersPostingsUpToTheDate()
+        {
+            Vouchers(2165, (rent, customer, day) =>
+            {
+                AccountsReportPaymentTests.Voucher("Payment", 9, day.AddDays(-400), customer, 1, 500);
+                using (var report = new JalroNia.Accounts.DevExpressReports.frmOutstandingReport())
+                {
+                    report.Show();
+                    report.dtpDateFrom.Value = day.AddDays(1);
+                    report.btnShow.PerformClick();
+                    Assert.Equal("Acc SR Customer 2165|June|2024|500|1;Acc SR Customer 2165|July|2025|-300|0",
+                        Rows(report, "AccountGroupName", "InvoiceMonth", "InvoiceYear", "Amount", "OTYear").Replace(".00", ""));
+                }
+            });
+        }
     }
 }

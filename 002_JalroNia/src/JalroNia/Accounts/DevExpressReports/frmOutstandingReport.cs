@@ -80,8 +80,8 @@ namespace JalroNia.Accounts.DevExpressReports
             dGrid.Fields.Add("Amount", DevExpress.XtraPivotGrid.PivotArea.DataArea);
             dGrid.Fields.Add("OTYear", DevExpress.XtraPivotGrid.PivotArea.ColumnArea);
 
-            // The indexer looks the field up by name, so InvoiceDate has to be a field in the grid
-            // at this point.
+            // The indexer looks the field up by name, so InvoiceDate is added as a field first.
+            dGrid.Fields.Add("InvoiceDate", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
             dGrid.Fields["InvoiceDate"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 
             // Amounts follow the installation's decimal setting: "0.0##" shows at least one and at
