@@ -175,6 +175,13 @@ namespace JalroNia.Tests
                                         .Select(r => r.Cells[name].Value + "=" + ("" + r.Cells[column].Value).Replace(".00", "").Replace(",", ""))));
                             }
                         }
+                    // A group's row of the month opened: its ledgers' money in by the cash ledger it came through, their total, the net.
+                    using (var group = new JalroNia.Accounts.GridviewReports.frmCashBankFlowSummaryReport_DetailsView { AccGroupID = 12, _year = first.Year, _month = first.Month, ReportTYpe = "CashFlow" })
+                    {
+                        group.Show();
+                        Assert.Equal("Cash=500;=500;=500;  Net Balance =500", string.Join(";", AccountsMasterTests.Get<DataGridView>(group, "dgvReport").Rows.Cast<DataGridViewRow>()
+                            .Where(r => "" + r.Cells["PaymentAmount"].Value != "").Select(r => r.Cells["PayAmt"].Value + "=" + ("" + r.Cells["PaymentAmount"].Value).Replace(".00", "").Replace(",", ""))));
+                    }
                 });
                 ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
                 ZenbeVia.General.BRANCHID = 1;

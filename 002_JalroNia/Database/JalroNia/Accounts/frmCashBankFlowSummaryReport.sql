@@ -30,3 +30,30 @@ BEGIN
     GROUP BY [TYPE], GROUPID, GROUPID_2, ACCGROUPNAME ORDER BY [TYPE], ACCGROUPNAME
 END
 GO
+-- A group of that month's flow (frmCashBankFlowSummaryReport_DetailsView, opened from a group's row): the postings in
+-- YEAR/MONTH to the branch's cash-in-hand ledgers (CASH_BANK 'BankFlow': its bank ledgers) whose other side is a ledger
+-- of ACC_GROUP_ID, one row a ledger of the group and cash or bank ledger: table 0 the money in (PAYAMT, the debits),
+-- table 1 the money out (RECIEVABLEAMT, the credits); GRPDisplay the group's ledger, which the view totals, the mode
+-- (PAYMENTMODE, RECIEVABLEMODE) the cash or bank ledger; PAYLEDGERID the group's ledger, RECLEDGERID the cash or bank's.
+CREATE PROCEDURE RP_CASH_FLOW_SUMMARY_PHASEIV
+    @BRANCH_ID INT,
+    @YEAR INT,
+    @MONTH INT,
+    @CASH_BANK NVARCHAR(50) = 'CashFlow',
+    @ACC_GROUP_ID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @GroupType NVARCHAR(50) = CASE WHEN @CASH_BANK = 'BankFlow' THEN 'Bank Account' ELSE 'Cash In Hand' END
+    SELECT O.LedgerID AS PAYLEDGERID, L.LedgerID AS RECLEDGERID, O.LedgerName AS GRPDisplay, L.LedgerName AS Mode, P.Dr, P.Cr
+    INTO #F
+    FROM AccPostings P JOIN Ledgers L ON L.LedgerID = P.LedgerID JOIN acc_groups G ON G.AccountGroupID = L.AccGroupID
+         JOIN Ledgers O ON O.LedgerID = P.OtherLedgerID
+    WHERE P.BranchID = @BRANCH_ID AND YEAR(P.TransDate) = @YEAR AND MONTH(P.TransDate) = @MONTH AND G.GroupType = @GroupType
+      AND O.AccGroupID = @ACC_GROUP_ID
+    SELECT PAYLEDGERID, RECLEDGERID, GRPDisplay, Mode AS PAYMENTMODE, SUM(Dr) AS PAYAMT FROM #F WHERE Dr <> 0
+    GROUP BY PAYLEDGERID, RECLEDGERID, GRPDisplay, Mode ORDER BY GRPDisplay, Mode
+    SELECT PAYLEDGERID, RECLEDGERID, GRPDisplay, Mode AS RECIEVABLEMODE, SUM(Cr) AS RECIEVABLEAMT FROM #F WHERE Cr <> 0
+    GROUP BY PAYLEDGERID, RECLEDGERID, GRPDisplay, Mode ORDER BY GRPDisplay, Mode
+END
+GO

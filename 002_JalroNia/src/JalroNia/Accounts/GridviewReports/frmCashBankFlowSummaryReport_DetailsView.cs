@@ -205,7 +205,7 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows[rowCount].Cells["PAYLEDGERID"].Value = ds.Tables[0].Rows[i]["PAYLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["RECLEDGERID"].Value = ds.Tables[0].Rows[i]["RECLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["Re4"].Value = "<==";
-                    dgvReport.Rows[rowCount].Cells["RecAmt"].Value = ds.Tables[0].Rows[i]["PAYMENTMODE"].ToString();
+                    dgvReport.Rows[rowCount].Cells["PayAmt"].Value = ds.Tables[0].Rows[i]["PAYMENTMODE"].ToString();
 
 
                     dgvReport.Rows[rowCount].Cells["PaymentAmount"].Value =
@@ -258,6 +258,9 @@ namespace JalroNia.Accounts.GridviewReports
                 }
 
 
+                // The final total takes a row of its own, as on the receipt side.
+                if (dgvReport.Rows.Count <= rowCount)
+                    dgvReport.Rows.Add();
                 dgvReport.Rows[rowCount].Cells["PAYLEDGERID"].Value = "   Total of  " + LedName;
                 dgvReport.Rows[rowCount].Cells["PaymentAmount"].Value = PayamtTot.ToString(General.GetNumericFormat());
                 dgvReport.Rows[rowCount].Cells["PAYLEDGERID"].Style.ForeColor = Color.Green;
@@ -298,7 +301,7 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows[rowCount].Cells["RECLEDGERID"].Value = ds.Tables[1].Rows[i]["PAYLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["PAYLEDGERID"].Value = ds.Tables[1].Rows[i]["RECLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["Column1"].Value = "<==";
-                    dgvReport.Rows[rowCount].Cells["PayAmt"].Value = ds.Tables[1].Rows[i]["RECIEVABLEMODE"].ToString();
+                    dgvReport.Rows[rowCount].Cells["RecAmt"].Value = ds.Tables[1].Rows[i]["RECIEVABLEMODE"].ToString();
 
 
                     dgvReport.Rows[rowCount].Cells["ReceivableAmount"].Value =
