@@ -90,5 +90,49 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Tax Reports (Sales Reports > Tax Reports, the menu passes SI): the taxed sales of the period by voucher and
+        // rate, then by rate alone, and the totals row; the untaxed sale left out.
+        [Fact]
+        public void TheTaxReportListsTheTaxedSalesByVoucherAndRate()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen TR", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink TR", 2, 3);
+                DateTime day = new DateTime(1996, 5, 1);   // a period of its own
+                try
+                {
+                    InventoryReportStockTests.Vat = 5;
+                    InventoryReportStockTests.Save("SAL", "8601", 93, day, (pen, 4, 10), (ink, 20, 3));
+                    InventoryReportStockTests.Vat = 10;
+                    InventoryReportStockTests.Save("SAL", "8602", 94, day.AddDays(1), (pen, 2, 10));
+                    InventoryReportStockTests.Vat = 0;
+                    InventoryReportStockTests.Save("SAL", "8603", 94, day.AddDays(1), (ink, 1, 3));
+                }
+                finally { InventoryReportStockTests.Vat = 0; }
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    foreach (bool summary in new[] { false, true })
+                    {
+                        var dialog = new frmTaxReportDialog { VoucherType = "SI" };   // as the menu opens it
+                        dialog.Show();
+                        dialog.dtpDateFrom.Value = day;
+                        dialog.dtpDateTo.Value = day.AddDays(1);
+                        AccountsMasterTests.Get<RadioButton>(dialog, summary ? "rbtnSummary" : "rbtnDetailed").Checked = true;
+                        AccountsMasterTests.Click(dialog, "btnShow_Click");
+                        var report = InventoryReportStockTests.Opened<frmTaxReport>();
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (summary ? "" : r.Cells["Voucher No"].Value + "|")
+                            + string.Join("|", new[] { "Taxable Amount", "LST %", "LST Amount" }.Select(c => "" + ZenbeVia.General.Val(r.Cells[c].Value)))).ToArray();
+                        Assert.Equal(summary ? new[] { "100|5|5", "20|10|2", "120|0|7" }
+                            : new[] { "SAL 8601|100|5|5", "SAL 8602|20|10|2", "|120|15|7" }, rows);
+                        report.Close();
+                    }
+                });
+            }
+        }
     }
 }

@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports {
             // The report opens modeless and has no owner, so closing this dialog right after does
             // not close it.
             frmTaxReport FRM = new frmTaxReport();
-            FRM.VoucherType = VoucherType;
+            FRM.VoucherType = VoucherType == "SI" ? "SALES" : VoucherType == "PI" ? "PURCHASE" : VoucherType;   // the menus pass SI / PI
             FRM.FromDate = dtpDateFrom.Value;
             FRM.ToDate = dtpDateTo.Value;
             // Only the report gets the choice; the IsSummarized field is not updated.
