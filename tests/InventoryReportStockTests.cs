@@ -230,5 +230,68 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Stock Report with images (global main window, "with image" ticked, which ticks Standard Format too): each item's
+        // row carries the picture kept for it in the database when the image folder has none; also in the grid report,
+        // Standard Format unticked again.
+        [Fact]
+        public void TheStockReportWithImagesShowsTheItemsPictures()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = Item("Pen IM", 6, 10);
+                var ink = Item("Ink IM", 2, 3);
+                Save("PUR", "8701", 41, DateTime.Today, (pen, 10, 6), (ink, 20, 2));
+                byte[] png;
+                using (var bitmap = new System.Drawing.Bitmap(3, 2))
+                using (var stream = new System.IO.MemoryStream()) { bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png); png = stream.ToArray(); }
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO ProductImages (BranchID, ProductID, ProductImage) VALUES (1, " + pen.product + ", 0x"
+                    + BitConverter.ToString(png).Replace("-", "") + ")");
+                bool global = ZenbeVia.General.IS_APP_GLOBAL, images = ZenbeVia.Settings.InventorySettings.UseProductImages;
+                string folder = ZenbeVia.Settings.InventorySettings.ProductImagePath;
+                ZenbeVia.General.IS_APP_GLOBAL = ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.Settings.InventorySettings.ProductImagePath = System.IO.Path.GetTempPath();   // no file of these items
+                try
+                {
+                    WithoutMainWindow(() =>
+                    {
+                        foreach (bool standard in new[] { true, false })
+                            using (var dialog = new frmStockReportDialogue())
+                            {
+                                dialog.Show();
+                                dialog.chkReportwithImage.Checked = true;   // kept in StockReport_Format.txt: unticked again below
+                                dialog.chkStdFormat.Checked = standard;
+                                try { AccountsMasterTests.Click(dialog, "btnShow_Click"); }
+                                finally { dialog.chkReportwithImage.Checked = false; }
+                                string[] rows;
+                                if (standard)
+                                {
+                                    var report = Opened<JalroNia.Inventory.Reports.DevExpressReports.frmStockReports>();
+                                    rows = ((System.Data.DataTable)report.gdMaster.DataSource).Rows.Cast<System.Data.DataRow>().Where(r => ("" + r["PRODUCTNAME"]).EndsWith(" IM"))
+                                        .Select(r => r["PRODUCTNAME"] + "|" + ZenbeVia.General.Val(r["STOCK"]) + "|" + ((r["Image"] as byte[])?.Length ?? 0)).ToArray();
+                                    report.Close();
+                                }
+                                else
+                                {
+                                    var report = Opened<frmStockReports>();
+                                    rows = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => ("" + r.Cells["PRODUCT"].Value).EndsWith(" IM"))
+                                        .Select(r => r.Cells["PRODUCT"].Value + "|" + ZenbeVia.General.Val(r.Cells["CLOSEQTY"].Value) + "|"
+                                            + (r.Cells["PRODIMG"].Value is System.Drawing.Image i ? i.Width * i.Height * png.Length : 0)).ToArray();
+                                    report.Close();
+                                }
+                                Assert.Equal(new[] { "Ink IM|20|0", "Pen IM|10|" + (standard ? 1 : 6) * png.Length }, rows.OrderBy(x => x));
+                            }
+                    });
+                }
+                finally
+                {
+                    ZenbeVia.General.IS_APP_GLOBAL = global; ZenbeVia.Settings.InventorySettings.UseProductImages = images;
+                    ZenbeVia.Settings.InventorySettings.ProductImagePath = folder;
+                }
+            }
+        }
     }
 }

@@ -106,11 +106,11 @@ namespace JalroNia.Tests
                 try
                 {
                     InventoryReportStockTests.Vat = 5;
-                    InventoryReportStockTests.Save("SAL", "8601", 93, day, (pen, 4, 10), (ink, 20, 3));
+                    InventoryReportStockTests.Save("SAL", "8801", 93, day, (pen, 4, 10), (ink, 20, 3));
                     InventoryReportStockTests.Vat = 10;
-                    InventoryReportStockTests.Save("SAL", "8602", 94, day.AddDays(1), (pen, 2, 10));
+                    InventoryReportStockTests.Save("SAL", "8802", 94, day.AddDays(1), (pen, 2, 10));
                     InventoryReportStockTests.Vat = 0;
-                    InventoryReportStockTests.Save("SAL", "8603", 94, day.AddDays(1), (ink, 1, 3));
+                    InventoryReportStockTests.Save("SAL", "8803", 94, day.AddDays(1), (ink, 1, 3));
                 }
                 finally { InventoryReportStockTests.Vat = 0; }
                 InventoryReportStockTests.WithoutMainWindow(() =>
@@ -128,7 +128,7 @@ namespace JalroNia.Tests
                         var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (summary ? "" : r.Cells["Voucher No"].Value + "|")
                             + string.Join("|", new[] { "Taxable Amount", "LST %", "LST Amount" }.Select(c => "" + ZenbeVia.General.Val(r.Cells[c].Value)))).ToArray();
                         Assert.Equal(summary ? new[] { "100|5|5", "20|10|2", "120|0|7" }
-                            : new[] { "SAL 8601|100|5|5", "SAL 8602|20|10|2", "|120|15|7" }, rows);
+                            : new[] { "SAL 8801|100|5|5", "SAL 8802|20|10|2", "|120|15|7" }, rows);
                         report.Close();
                     }
                 });
