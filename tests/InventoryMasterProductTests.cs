@@ -268,7 +268,7 @@ namespace JalroNia.Tests
 
         // The item master's search (Item Name, Code) opens the one item it finds, as do its code and barcode boxes (an
         // unknown barcode opens none); its stock summary shows the batch's stock in each warehouse of the branch: what came
-        // in by purchase, what went out, the balance (then the totals row).
+        // in by purchase, what went out, the balance (then the totals row); its warehouse-wise panel the balances.
         [Fact]
         public void TheItemMasterFindsAnItemAndShowsItsStock()
         {
@@ -309,10 +309,14 @@ namespace JalroNia.Tests
                     Field<Button>(form, "btnShowStock").PerformClick();
                     stock = string.Join("|", Field<DataGridView>(form, "dgvStock").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["WarehouseName"].Value + " "
                         + ZenbeVia.General.Val(r.Cells["Purchased"].Value) + " " + ZenbeVia.General.Val(r.Cells["Issued"].Value) + " " + ZenbeVia.General.Val(r.Cells["Balance"].Value)));
+                    Field<Button>(form, "btnWarehouseSingleShort").PerformClick();
+                    stock += "/" + string.Join("|", Field<DataGridView>(form, "dgvWarehouseWiseStock").Rows.Cast<DataGridViewRow>()
+                        .Where(r => ZenbeVia.General.Val(r.Cells["Stock"].Value) != 0).Select(r => r.Cells["WarehouseName"].Value + " " + ZenbeVia.General.Val(r.Cells["Stock"].Value)));
                     form.Close();
                 });
                 Assert.Equal(new[] { ":BOLT,BOLT CUTTER", "NUT:", "", "BOLT", "NUT" }, found);
                 Assert.Contains("Yard 10 3 7|Shop 4 0 4|", stock);
+                Assert.EndsWith("/Yard 7|Shop 4", stock);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
@@ -440,6 +444,40 @@ namespace JalroNia.Tests
                 });
                 Assert.Equal(new[] { "", "55502" }, kept);
                 Assert.Contains(messages, m => m.Contains("Barcode Already Exists for Another Product"));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // The item search popup's Save Layout keeps the grid's column widths for the branch, the next popup opens with them,
+        // and Reset Layout drops them.
+        [Fact]
+        public void TheItemPopupKeepsItsSavedLayoutUntilReset()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2213);
+                var (all, sales) = (ZenbeVia.General.DT_Active_Items, ZenbeVia.General.DT_Active_Items_Sales);
+                var items = new DataTable();
+                foreach (var column in new[] { "ID", "ProductBatchID", "ProductName", "ArabicName", "UnitName", "Cost", "HSN_Code", "ManufacturerID",
+                    "PrefixUnitwithQty", "Sales_LedgerID", "UnitConversion", "WarehouseID", "WarehouseName", "systemID" }) items.Columns.Add(column);
+                items.Rows.Add("1", "11", "Tea", "", "Nos", "10", "0901", "0", "", "0", "1", "1", "Main", "1");
+                ZenbeVia.General.DT_Active_Items = ZenbeVia.General.DT_Active_Items_Sales = items;
+                ZenbeVia.General.LastSelectedWarehouseIDOfItemPopupsSearch = 0;
+                var widths = new List<int>();
+                foreach (string step in new[] { "saveLayoutToolStripMenuItem_Click", "resetLayoutToolStripMenuItem_Click", null })
+                    FormTests.OnUiThread(() =>
+                    {
+                        var popup = new JalroNia.Inventory.Masters.frmItemPopupSelection();
+                        popup.Show();
+                        var name = popup.dgvMaster.Columns["ProductName"];
+                        widths.Add(name.Width);
+                        if (step == "saveLayoutToolStripMenuItem_Click") name.Width = 333;
+                        if (step != null) popup.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(popup, new object[] { null, EventArgs.Empty });
+                        popup.Close();
+                    });
+                Assert.NotEqual(333, widths[0]);
+                Assert.Equal(new[] { 333, widths[0] }, widths.Skip(1));
+                (ZenbeVia.General.DT_Active_Items, ZenbeVia.General.DT_Active_Items_Sales) = (all, sales);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
