@@ -127,7 +127,7 @@ namespace JalroNia.Tests
                     report.dtpDateFrom.Value = day.AddDays(1);
                     report.btnShow.PerformClick();
                     Assert.Equal("Acc SR Customer 2165|June|2024|500|1;Acc SR Customer 2165|July|2025|-300|0",
-                        Rows(report, "AccountGroupName", "InvoiceMonth", "InvoiceYear", "Amount", "OTYear").Replace(".00", ""));
+                        Rows(report, "AccountGroupName", "InvoiceMonth", "InvoiceYear", "Amount", "OTYear").Replace(".0000", ""));
                 }
             });
         }
