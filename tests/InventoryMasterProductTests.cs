@@ -181,6 +181,57 @@ namespace JalroNia.Tests
             }
         }
 
+        // With branch-wise sales prices and no master entry, the item master's Edit offers only Update Price: the batch's
+        // sales and minimum prices and its unit's price are written for the branch.
+        [Fact]
+        public void TheItemMasterUpdatesTheBranchsPrices()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(36);
+                int piece = new IxdeNex.Masters.UnitofMeasures { UnitCode = "PC", UnitName = "Piece" }.Save();
+                var item = new IxdeNex.Masters.Products { ProductName = "GREEN TEA", BasicUnitID = piece, BatchCriteria = "FIFO", StdSalesPrice = 5,
+                    MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(item.SaveProducts() > 0);
+                long batchID = item.ProductBatchID; // the form clears the item it was given once it has updated
+                ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = true;
+                ZenbeVia.Settings.MainSettings.MaintainMasterEntry = false;
+                ZenbeVia.General.USERTYPECODE = "001"; // the administrator, who has the edit right
+                ZenbeVia.Settings.MainSettings.ShowRateWarnings = ZenbeVia.Settings.MainSettings.ShowRateWarnings ?? ""; // read as the price is left
+                bool offered = false;
+                try
+                {
+                    OnUiThreadClosingMessageBoxes(() =>
+                    {
+                        var form = new JalroNia.Inventory.Masters.frmItems(item, true);
+                        form.Show();
+                        FormTests.Pump();
+                        var unit = Field<ComboBox>(form, "cbUnit");
+                        unit.SelectedIndex = unit.Items.Cast<object>().Select(unit.GetItemText).ToList().IndexOf("PC"); // Mono's combo takes no int id
+                        for (int slot = 2; slot <= 10; slot++) Field<ComboBox>(form, "cbUnit" + slot).SelectedIndex = -1; // Mono fills them all
+                        form.GetType().GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        offered = Field<Control>(form, "btnUpdatePrice").Visible && !Field<Control>(form, "btnSave").Visible;
+                        Field<Control>(form, "txtSalesPrice").Text = "6.5";
+                        Field<Control>(form, "txtMinSalesPrice").Text = "6";
+                        form.GetType().GetMethod("btnUpdatePrice_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                        form.Close();
+                    });
+                }
+                finally
+                {
+                    ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = false;
+                    ZenbeVia.Settings.MainSettings.MaintainMasterEntry = true;
+                    ZenbeVia.General.USERTYPECODE = "";
+                }
+                Assert.True(offered);
+                DataRow batch = ZenbeVia.DB.ExecuteQuery("SELECT StdSalesPrice, MinSalePrice FROM Master_ProductBatch WHERE ProductBatchID = "
+                    + batchID).Tables[0].Rows[0];
+                Assert.Equal("6.5|6", Convert.ToDouble(batch[0]) + "|" + Convert.ToDouble(batch[1]));
+                Assert.Equal(6.5, Convert.ToDouble(new IxdeNex.Masters.ProductUnits().GetProductUnits(batchID).Tables[0].Rows[0]["Price"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1,
         // and its picture in the database (setting UseProductImages, no image folder), which the master reads back.
         [Fact]
@@ -245,6 +296,8 @@ namespace JalroNia.Tests
                 Assert.True(new IxdeNex.Masters.ProductUnits { ProductBatchID = items[0].ProductBatchID, UnitID = box, MultiFactor = 10, SPrice = 9 }.Save() > 0);
                 var messages = OnUiThreadClosingMessageBoxes(() =>
                 {
+                    var keep = new Form(); // message boxes are closed while the thread has a form open
+                    keep.Show();
                     var form = new JalroNia.Inventory.Masters.frmProductBarcodes(items[0].ProductBatchID, "PENCIL", box.ToString());
                     form.Show();
                     Field<ComboBox>(form, "cbUnit").SelectedIndex = 0;
@@ -257,8 +310,14 @@ namespace JalroNia.Tests
                     }
                     form.GetType().GetMethod("saveButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                     FormTests.Pump();
+                    // Opened again with the barcode saved and saved again: the barcodes are written over, not added twice.
+                    form = new JalroNia.Inventory.Masters.frmProductBarcodes(items[0].ProductBatchID, "PENCIL", box.ToString());
+                    form.Show();
+                    form.GetType().GetMethod("saveButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    keep.Close();
                 });
-                Assert.Equal(new[] { "This Barcode Exists!", "Same Barcode Already Defined for -ERASER", "Saved" },
+                Assert.Equal(new[] { "This Barcode Exists!", "Same Barcode Already Defined for -ERASER", "Saved", "Saved" },
                     messages.Select(m => m.Split(new[] { "Please", "Two", "||" }, StringSplitOptions.None)[0].Trim()));
                 DataRow line = new IxdeNex.Masters.Products().GetProductsUnitsByMultiBarcode("P-10", "1").Rows.Cast<DataRow>().Single();
                 Assert.Equal("PENCIL|Box of ten|9", line["ProductName"] + "|" + line["UnitName"] + "|" + Convert.ToDouble(line["UnitPrice"]));

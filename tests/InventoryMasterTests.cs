@@ -146,12 +146,15 @@ namespace JalroNia.Tests
                 InventoryMasterProductTests.SignIn(55);
                 int group = new IxdeNex.Masters.ProductGroup { GroupName = "Seasonal" }.Save();
                 var batches = new List<long>();
+                long plum = 0;
+                bool held = false;
                 foreach (string name in new[] { "MANGO", "LYCHEE", "PLUM" })
                 {
                     var item = new IxdeNex.Masters.Products { ProductName = name, ProductGroupID = name == "PLUM" ? 0 : group, BatchCriteria = "FIFO",
                         MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
                     Assert.True(item.SaveProducts() > 0);
                     batches.Add(item.ProductBatchID);
+                    plum = item.ProductID;
                 }
                 string plumBarcode = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>()
                     .Single(r => (string)r["ProductName"] == "PLUM")["BarCode"].ToString();
@@ -175,7 +178,16 @@ namespace JalroNia.Tests
                         FormTests.Pump();
                     }
                     form.Close();
+                    // The item master's hold box on the held item's batch.
+                    var items = new JalroNia.Inventory.Masters.frmItems();
+                    items.Show();
+                    InventoryMasterProductTests.Field<IxdeNex.Masters.Products>(items, "obj").ProductID = plum;
+                    foreach (string step in new[] { "LoadProductBatches", "GetHoldSatusofSelectedItem" })
+                        items.GetType().GetMethod(step, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(items, null);
+                    held = InventoryMasterProductTests.Field<CheckBox>(items, "chkHold").Checked;
+                    items.Close();
                 });
+                Assert.True(held);
                 Assert.Contains("Item Already added!||", messages);
                 Assert.All(batches, b => Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("InvCheckHoldItems",
                     new object[,] { { "@BranchID", 55 }, { "@ProductBatchID", b } }).Tables[0].Rows[0]["ItemsOnHold"])));

@@ -1,6 +1,6 @@
 -- The procedures IxdeNex.Masters.GSTCategory calls: GST categories, kept in the tax categories' table with their GST
 -- rates (the tax rate of the category is the sales IGST rate). A second category of the same name in the branch is
--- refused (0).
+-- refused (0). The list gives its rates also under the names the master view's edit reads (taxprofileID, SSGSTPerc, ...).
 CREATE PROCEDURE SP_INVTaxCategory_Insert
     @TaxCategoryName NVARCHAR(150) = NULL, @SSGSTPercentage FLOAT = 0, @SCGSTPercentage FLOAT = 0, @SIGSTPercentage FLOAT = 0,
     @SCessPercentage FLOAT = 0, @SAddCessPercentage FLOAT = 0, @SCCessPercentage FLOAT = 0, @BranchID INT = 1,
@@ -64,7 +64,12 @@ BEGIN
         ISNULL(SAddCessPercentage, 0) AS SAddCessPercentage, ISNULL(SCCessPercentage, 0) AS SCCessPercentage,
         ISNULL(PSGSTPercentage, 0) AS PSGSTPercentage, ISNULL(PCGSTPercentage, 0) AS PCGSTPercentage,
         ISNULL(PIGSTPercentage, 0) AS PIGSTPercentage, ISNULL(PCessPercentage, 0) AS PCessPercentage,
-        ISNULL(PAddCessPercentage, 0) AS PAddCessPercentage, ISNULL(PCCessPercentage, 0) AS PCCessPercentage, SVatPerc, PVatPerc
+        ISNULL(PAddCessPercentage, 0) AS PAddCessPercentage, ISNULL(PCCessPercentage, 0) AS PCCessPercentage, SVatPerc, PVatPerc,
+        TaxCategoryID AS taxprofileID, TaxCategoryName AS taxprofileName, ISNULL(SSGSTPercentage, 0) AS SSGSTPerc,
+        ISNULL(SCGSTPercentage, 0) AS SCGSTPerc, ISNULL(SIGSTPercentage, 0) AS SIGSTPerc, ISNULL(SCessPercentage, 0) AS SCessPerc,
+        ISNULL(SAddCessPercentage, 0) AS SAddCessPerc, ISNULL(SCCessPercentage, 0) AS SCCessPerc,
+        ISNULL(PSGSTPercentage, 0) AS PSGSTPerc, ISNULL(PCGSTPercentage, 0) AS PCGSTPerc, ISNULL(PIGSTPercentage, 0) AS PIGSTPerc,
+        ISNULL(PCessPercentage, 0) AS PCessPerc, ISNULL(PAddCessPercentage, 0) AS PAddCessPerc, ISNULL(PCCessPercentage, 0) AS PCCessPerc
     FROM InvTaxCategory WHERE BranchID = @BranchID ORDER BY TaxCategoryID
 END
 GO

@@ -20,6 +20,17 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+-- The barcode window's save clears the batch's barcodes before it writes its grid back (the grid is the whole set; an
+-- empty grid writes the placeholder "0" with unit -1). The one caller passes @BaseUnitID 0.
+CREATE PROCEDURE Product_DeleteBarcode
+    @ProductBatchID INT = 0, @BRANCHID INT = 1, @BaseUnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DELETE FROM ProductMultiBarcodes WHERE ProductBatchID = @ProductBatchID AND BranchID = @BRANCHID
+    SELECT @@ROWCOUNT
+END
+GO
 CREATE PROCEDURE VFastPro_SaveBarcode
     @ProductBatchID INT = 0, @BranchID INT = 1, @Barcode NVARCHAR(100) = NULL, @UnitID INT = 0
 AS

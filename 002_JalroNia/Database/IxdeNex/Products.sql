@@ -1026,3 +1026,29 @@ BEGIN
             OR EXISTS (SELECT 1 FROM ProductMultiBarcodes M WHERE M.ProductBatchID = B.ProductBatchID AND M.Barcode = @MannualBarcode))
 END
 GO
+
+-- The item master's Update Price (branch-wise sales prices without master entry: frmItems, frmItemsGlobal): a unit's
+-- sales price and remarks in the batch, and the batch's sales and minimum sales price. Both give the rows changed,
+-- which the master tests for > 0 before it writes the category prices again. The second and third prices it passes
+-- (@SPRice2, @SPRice3: its second and third units' prices) are written by the unit update; no batch column keeps them.
+CREATE PROCEDURE Product_UpdateUnitSPrice
+    @BRANCHID INT = 1, @ProductBatchID INT = 0, @ProductUnitID INT = 0, @SPRice FLOAT = 0, @UnitRemarks NVARCHAR(200) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE Master_ProductUnits SET SPrice = @SPRice, UnitRemarks = @UnitRemarks
+    WHERE ProductBatchID = @ProductBatchID AND BranchID = @BRANCHID AND UnitID = @ProductUnitID
+    SELECT @@ROWCOUNT
+END
+GO
+CREATE PROCEDURE Product_UpdateProductBatchPrice
+    @BRANCHID INT = 1, @ProductBatchID INT = 0, @SPRice FLOAT = 0, @MSP FLOAT = 0, @SPRice2 FLOAT = 0, @MSP2 FLOAT = 0,
+    @SPRice3 FLOAT = 0, @MSP3 FLOAT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE Master_ProductBatch SET StdSalesPrice = @SPRice, MinSalePrice = @MSP
+    WHERE ProductBatchID = @ProductBatchID AND BranchID = @BRANCHID
+    SELECT @@ROWCOUNT
+END
+GO

@@ -1,6 +1,7 @@
 -- The TCS category procedures IxdeNex.Masters.TCSCategory (PaymentTypes.cs) calls. One procedure adds (no category
 -- number) and edits (the edit passes its number as @vTCSCategoryID); a second category of the same name in the branch
--- is refused (0).
+-- is refused (0). The list gives the columns under the combo's names and under the names the master view's edit
+-- reads (TCSCategoryID, ...).
 CREATE PROCEDURE _TCSCategoryIU
     @iTCSCategoryID INT = 0, @vTCSCategoryID INT = 0, @vBranchId INT = 1, @vTCSCategoryName NVARCHAR(150) = NULL,
     @dTCSCategoryPerc FLOAT = 0
@@ -33,7 +34,9 @@ CREATE PROCEDURE _TCSCategorySelect
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT iTCSCategoryID, vTCSCategoryName, dTCSCategoryPerc FROM TCSCategories WHERE vBranchId = @vBranchId ORDER BY vTCSCategoryName
+    SELECT iTCSCategoryID, vTCSCategoryName, dTCSCategoryPerc, iTCSCategoryID AS TCSCategoryID,
+        vTCSCategoryName AS TCSCategoryName, dTCSCategoryPerc AS TCSCategoryPerc
+    FROM TCSCategories WHERE vBranchId = @vBranchId ORDER BY vTCSCategoryName
 END
 GO
 CREATE PROCEDURE _TCSCategoryDelete

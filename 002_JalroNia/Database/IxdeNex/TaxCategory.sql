@@ -1,5 +1,6 @@
 -- The procedures IxdeNex.Masters.TaxCategory calls: tax categories of a branch (sales/purchase VAT and CST rates). A
--- second category of the same name in the branch is refused (0).
+-- second category of the same name in the branch is refused (0). The list gives its columns also under the names the
+-- master view's edit reads (taxprofileID, taxprofileName, SCSTPerc, PCSTPerc).
 CREATE PROCEDURE Inventory_SaveTaxCategory
     @TaxCategoryName NVARCHAR(150) = NULL, @SVatPerc FLOAT = 0, @BranchID INT = 1, @PVatPerc FLOAT = 0, @UserID INT = NULL,
     @SCST FLOAT = 0, @PCST FLOAT = 0
@@ -52,7 +53,8 @@ CREATE PROCEDURE Inventory_LoadTaxCategory
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT TaxCategoryID, TaxCategoryName, SVatPerc, PVatPerc, SCST, PCST FROM InvTaxCategory WHERE BranchID = @BranchID
-    ORDER BY TaxCategoryID
+    SELECT TaxCategoryID, TaxCategoryName, SVatPerc, PVatPerc, SCST, PCST, TaxCategoryID AS taxprofileID,
+        TaxCategoryName AS taxprofileName, SCST AS SCSTPerc, PCST AS PCSTPerc
+    FROM InvTaxCategory WHERE BranchID = @BranchID ORDER BY TaxCategoryID
 END
 GO

@@ -92,7 +92,7 @@ namespace JalroNia
 
         private void schemesToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowInventoryMaster("Scheme", "Schemes", 700);
+            ShowInventoryMaster("Schemes", "Schemes", 700);
         }
 
         private void schemeSettingsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -376,12 +376,12 @@ namespace JalroNia
 
         private void MnuGroupCategory_Click(object sender, EventArgs e)
         {
-            ShowInventoryMaster("Group Category", "Group Category",800);
+            ShowInventoryMaster("Grouping Categories", "Group Category",800);
         }
 
         private void MnuSections_Click(object sender, EventArgs e)
         {
-            ShowInventoryMaster("Mall Section", "Mall Sections", 800);
+            ShowInventoryMaster("Sections", "Mall Sections", 800);
         }
 
         private void mnuNetSalesReport_Click(object sender, EventArgs e)

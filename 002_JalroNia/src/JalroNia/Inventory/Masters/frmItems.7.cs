@@ -24,7 +24,7 @@ namespace JalroNia.Inventory.Masters
                     dgvBatches.Rows[0].Selected = true;
                 }
                 DataSet ds = new DataSet();
-                object[,] param2 = { { LangCnf.Inventory.ProductBatchID, dgvBatches.SelectedRows[0].Cells[LangCnf.Inventory.ProductBatchID].Value }, { LangCnf.Inventory.BranchId, General.BRANCHID } };
+                object[,] param2 = { { "@ProductBatchID", dgvBatches.SelectedRows[0].Cells[LangCnf.Inventory.ProductBatchID].Value }, { LangCnf.Inventory.BranchId, General.BRANCHID } };
                 ds = DB.ExecuteQuery_SP(LangCnf.Inventory.ProductBatchHoldStatus, param2);
                 // If the procedure returns no rows, chkHold keeps its previous visibility and
                 // state.

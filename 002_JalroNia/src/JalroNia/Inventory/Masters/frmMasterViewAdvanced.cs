@@ -1802,34 +1802,33 @@ namespace JalroNia.Inventory.Masters
     }
 
     /// <summary>
-    /// The master codes the inventory master views switch on (frmMasterView names the same
-    /// masters with these codes).
+    /// The master codes the inventory master views switch on: the codes the main windows' menus
+    /// open each master with (frmMainGlobal's where the two differ; UNIT_OF_MEASURE, which no
+    /// caller names apart from UNIT_OF_MEASURE_GLOBAL, holds its own name).
     /// </summary>
     internal static class ScreenNames
     {
-        public const string PRODUCT = "MASTER025";
-        public const string PRODUCT_GROUP = "MASTER149";
-        public const string SCHEMES = "MASTER118";
-        public const string BRANDS = "MASTER112";
-        public const string PRICE_CATEGORY = "MASTER053";
-        public const string PRODUCT_CATEGORY = "MASTER151";
-        public const string GROUP_CATEGORY = "MASTER149B";
-        public const string SECTIONS = "MASTER153D";
-        public const string SALESMAN_ROUTE = "MASTER161";
-        public const string SALES_ROUTE = "MASTER106";
-        public const string SHELF = "MASTER156U";
-        public const string UNIT_OF_MEASURE = "MASTER154D";
-        public const string VEHICLE = "MASTER163U";
-        public const string WAREHOUSE = "MASTER181";
-        public const string TAX_CATEGORY = "MASTER130";
-        public const string KITCHEN = "FORM116";
-        public const string SITTING_TABLES = "FORM121";
-        // The codes frmMainGlobal opens these masters with ("Product", "UnitofMeasure", "GST");
-        // the last two, which no caller names, hold their own names.
+        public const string PRODUCT = "Product";
+        public const string PRODUCT_GROUP = "ProductGroup";
+        public const string SCHEMES = "Schemes";
+        public const string BRANDS = "Brand";
+        public const string PRICE_CATEGORY = "PriceCategory";
+        public const string PRODUCT_CATEGORY = "ProductCategory";
+        public const string GROUP_CATEGORY = "Grouping Categories";
+        public const string SECTIONS = "Sections";
+        public const string SALESMAN_ROUTE = "Route";
+        public const string SALES_ROUTE = "SalesRoute";
+        public const string SHELF = "InShelf";
+        public const string UNIT_OF_MEASURE = "UNIT_OF_MEASURE";
+        public const string VEHICLE = "Vehicle";
+        public const string WAREHOUSE = "WareHouse";
+        public const string TAX_CATEGORY = "TaxCategory";
+        public const string KITCHEN = "KTL_INVENTORY";
+        public const string SITTING_TABLES = "TBL_INVENTORY";
         public const string PRODUCT_GLOBAL = "Product";
         public const string UNIT_OF_MEASURE_GLOBAL = "UnitofMeasure";
         public const string GST_CATEGORY = "GST";
-        public const string TAX_CONFIG = "TAX_CONFIG";
-        public const string TCS_CATEGORY = "TCS_CATEGORY";
+        public const string TAX_CONFIG = "TaxType";
+        public const string TCS_CATEGORY = "COVIDCHARGES";
     }
 }

@@ -276,8 +276,8 @@ namespace ZenbeVia
         public const string AssetMaster = "AssetMaster";
         public const string AssetType = "AssetType";
         public const string BranchTransferOrderTransaction = "BranchTransferOrderTransaction";
-        public const string GroupMaster = "GroupMaster";
-        public const string StoreMaster = "StoreMaster";
+        public const string GroupMaster = "TBL_INVENTORY"; // frmMain's tables menu
+        public const string StoreMaster = "KTL_INVENTORY"; // frmMain's kitchens menu
     }
 
     public static partial class KeyHelper
@@ -438,7 +438,7 @@ namespace ZenbeVia
     {
         public static partial class Inventory
         {
-            public const string Frm_Product_Route = "Frm_Product_Route";
+            public const string Frm_Product_Route = "Route"; // frmMain's salesman route menu
         }
     }
 }
