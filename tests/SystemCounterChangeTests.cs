@@ -36,5 +36,36 @@ namespace JalroNia.Tests
                 SignIn();
             }
         }
+
+        // The counter shift report's options list the branch's shifts of the date chosen (Sp_Counters_SelectAll_ForCombo).
+        [Fact]
+        public void TheShiftReportOptionsListTheShiftsOfTheDate()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.General.BRANCHID = 2803;
+                foreach (var name in new[] { "Till C", "Till D" })
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Counters (BranchID, CounterName) VALUES (2803, '" + name + "')");
+                    long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterID) FROM Counters"));
+                    Assert.True(new JalroNia.General.Classes.CounterShift { CounterID = id, isOpenCounter = true, Remarks = "" }.Save() > 0);
+                }
+                string[] today = null, before = null;
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.Accounts.GridviewReports.frmInvCounterShiftDlg();
+                    form.Show();
+                    form.dtpFrom.Value = DateTime.Today.AddDays(-1);
+                    before = form.cbShift.Items.Cast<object>().Select(i => form.cbShift.GetItemText(i)).ToArray();
+                    form.dtpFrom.Value = DateTime.Today;
+                    today = form.cbShift.Items.Cast<object>().Select(i => form.cbShift.GetItemText(i)).ToArray();
+                    form.Close();
+                });
+                Assert.Equal(new[] { "Till C - Shift 1", "Till D - Shift 1" }, today);
+                Assert.Empty(before);
+                SignIn();
+            }
+        }
     }
 }

@@ -134,3 +134,17 @@ BEGIN
     SELECT DateBs AS INCOME_DATE FROM CounterShift WHERE CounterShiftID = @CounterShiftID AND BranchID = @BranchID
 END
 GO
+-- The shift combo of the counter shift report's options (frmInvCounterShiftDlg): the branch's shifts of the date, the
+-- id (CounterShiftID, what the report takes as its shift) first and the text shown second.
+CREATE PROCEDURE Sp_Counters_SelectAll_ForCombo
+    @BranchID BIGINT, @UpToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT S.CounterShiftID, ISNULL(C.CounterName, '') + ' - Shift ' + CAST(S.ShiftID AS NVARCHAR(20)) AS ShiftName
+    FROM CounterShift S LEFT JOIN Counters C ON C.CounterID = S.CounterID
+    WHERE S.BranchID = @BranchID AND S.DateBs >= CAST(CONVERT(VARCHAR(10), @UpToDate, 120) AS DATETIME)
+      AND S.DateBs < DATEADD(DAY, 1, CAST(CONVERT(VARCHAR(10), @UpToDate, 120) AS DATETIME))
+    ORDER BY S.CounterShiftID
+END
+GO
