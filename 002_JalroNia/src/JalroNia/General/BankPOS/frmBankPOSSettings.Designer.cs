@@ -38,7 +38,7 @@ namespace JalroNia.General.BankPOS
             var json = Newtonsoft.Json.JsonConvert.SerializeObject(model);
             try
             {
-                System.IO.StreamWriter bankPOSSettings = new System.IO.StreamWriter("bankPOSSettings.json");
+                System.IO.StreamWriter bankPOSSettings = new System.IO.StreamWriter(Application.StartupPath + "\\BankPOSSettings.txt");
                 bankPOSSettings.Write(json);
                 bankPOSSettings.Close();
                 ZenbeVia.General.ShowMessageBox("Bank POS settings - Saved.!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -67,7 +67,7 @@ namespace JalroNia.General.BankPOS
             string settingsData = "";
             try
             {
-                System.IO.StreamReader bankPOSSettings = new System.IO.StreamReader("bankPOSSettings.json");
+                System.IO.StreamReader bankPOSSettings = new System.IO.StreamReader(Application.StartupPath + "\\BankPOSSettings.txt");
                 settingsData = bankPOSSettings.ReadToEnd();
                 bankPOSSettings.Close();
                 
