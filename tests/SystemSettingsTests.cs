@@ -131,6 +131,39 @@ namespace JalroNia.Tests
             }
         }
     
+        // System > Company Profile > Branch Settings (frmMain: the list view with the code "MASTER"): the branches listed,
+        // Edit opening the chosen branch in frmBranch and Add a new one.
+        [Fact]
+        public void BranchSettingsListsTheBranchesAndOpensOneToEdit()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                string[] names = null;
+                string edited = null, added = null;
+                FormTests.OnUiThread(() =>
+                {
+                    var view = new JalroNia.General.frmMasterView("MASTER", "BRANCHES", 600, 450);
+                    view.Show();
+                    var rows = Grid(view).Rows.Cast<DataGridViewRow>().ToList();
+                    names = rows.Select(r => r.Cells[4].Value.ToString()).ToArray();
+                    Grid(view).ClearSelection();
+                    rows.First(r => Convert.ToInt64(r.Cells[0].Value) == 1).Selected = true;
+                    Click(view, "btnEdit_Click");
+                    var branch = Application.OpenForms.OfType<JalroNia.General.frmBranch>().Last();
+                    edited = Field<TextBox>(branch, "txtName").Text;
+                    branch.Close();
+                    Click(view, "btnAdd_Click");
+                    branch = Application.OpenForms.OfType<JalroNia.General.frmBranch>().Last();
+                    added = Field<TextBox>(branch, "txtName").Text;
+                    branch.Close();
+                    view.Close();
+                });
+                Assert.Contains("Main Branch", names);
+                Assert.Equal(("Main Branch", ""), (edited, added));
+            }
+        }
+
         // System > Reminders: the list (frmMasterView) adds through frmRemainders as a dialog, edits and deletes.
         [Fact]
         public void RemindersAreAddedEditedAndDeletedFromTheList()

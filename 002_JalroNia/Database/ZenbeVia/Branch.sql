@@ -10,13 +10,16 @@ BEGIN
     FROM Branch WHERE BranchID = @BranchID
 END
 GO
+-- The branch list; Branch Settings' list view (frmMasterView) reads it by position: the id first (delete) and third
+-- (edit), 24 columns sized.
 CREATE PROCEDURE spBranch_SelectAll
     @CompanyID BIGINT = 0
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT BranchID, BRANCHID AS BRANCHID, CompanyID, BranchCode, BranchName, BranchManager, Address1, Address2, City, District,
-        State, ISNULL(CountryName, '') AS CountryName, PINCode, Phone, Mobile, Fax, Email, TIN, RegistrationNumber, Remarks, DBFNAME
+    SELECT BranchID, CompanyID, BranchID AS BRANCHID, BranchCode, BranchName, BranchManager, Address1, Address2, City, District,
+        State, ISNULL(CountryName, '') AS CountryName, PINCode, Phone, Mobile, Fax, Email, TIN, RegistrationNumber, Remarks, DBFNAME,
+        UseMainBranchInventory, IsSettingsDone, Location
     FROM Branch WHERE Active = 1 AND (@CompanyID = 0 OR CompanyID = @CompanyID)
     ORDER BY BranchID
 END
