@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using static JalroNia.Tests.SystemUserTests;
+using V = JalroNia.Tests.AccountsReportPaymentTests;
 
 namespace JalroNia.Tests
 {
@@ -58,6 +59,45 @@ namespace JalroNia.Tests
                     Assert.Equal(80.0, Convert.ToDouble(lines[2].Cells["NetAmount"].Value));
                     items.Close();
                 });
+            }
+        }
+
+        // The toolbar's dashboard chart (frmChartView) with its selector's kinds: the sales of each month of the period
+        // (a return not among them), the income and expenses, and the ledgers' debit balances at each month's end. Mono's
+        // chart control is not implemented (the form cannot be made), so its loaders run on a form left unmade and the
+        // income and expenses query is passed what loadIEChart passes.
+        [Fact]
+        public void TheDashboardChartGivesEachMonthsSalesIncomeExpensesAndBalances()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.General.BRANCHID = 2806;
+                DateTime jan = new DateTime(2026, 1, 10), feb = new DateTime(2026, 2, 3), from = new DateTime(2026, 1, 1), to = new DateTime(2026, 2, 28);
+                long pen = SalesInvoiceTests.Product("Chart pen");
+                foreach (var (type, number, rate, date) in new[] { ("SAL", "1", 50.0, jan), ("SAL", "2", 30.0, feb), ("SLR", "1", 10.0, jan) })
+                {
+                    long id = SalesInvoiceTests.Save(0, type, number, 5, (pen, 1, rate));
+                    ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET TransactionDate = '" + date.ToString("yyyy-MM-dd") + "' WHERE InvTransactionMasterID = " + id);
+                }
+                long cash = V.Ledger("Chart cash", 10), rent = V.Ledger("Chart rent", 8), fees = V.Ledger("Chart fees", 9);
+                V.Voucher("Payment", 1, jan, rent, cash, 70);
+                V.Voucher("Receipt", 1, feb, cash, fees, 120);
+                Func<string, string, System.Data.DataTable> load = (kind, loader) =>
+                {
+                    var chart = (JalroNia.Inventory.Reports.Charts.frmChartView)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(JalroNia.Inventory.Reports.Charts.frmChartView));
+                    GC.SuppressFinalize(chart);
+                    chart.VoucherType = kind; chart.BranchID = 2806; chart.FromDate = from; chart.ToDate = to;
+                    chart.GetType().GetMethod(loader).Invoke(chart, null);
+                    return Field<System.Data.DataTable>(chart, "dsReport");
+                };
+                Func<System.Data.DataTable, string[]> rows = t => t.Rows.Cast<System.Data.DataRow>()
+                    .Select(r => r["__group2"] + "-" + r["__group1"] + ":" + string.Join("/", t.Columns.Cast<System.Data.DataColumn>().Skip(2).Select(c => Convert.ToDouble(r[c])))).ToArray();
+                Assert.Equal(new[] { "01/January-2026:50", "02/February-2026:30" }, rows(load("SLI", "LoadData")));
+                Assert.Equal(new[] { "01/January-2026:70", "02/February-2026:120" }, rows(load("Debit-------Value", "LoadCData")));
+                var ie = ZenbeVia.DB.ExecuteQuery_SP("[dbo].[spRptMonthlySaleSinglevalue]", new object[,] { { "@BranchID", 2806L }, { "@DateFrom", from }, { "@DateTo", to } }).Tables[0];
+                Assert.Equal(new[] { "01/January-2026:70/70/0", "02/February-2026:0/0/120" }, rows(ie));
+                SignIn();
             }
         }
     }

@@ -139,6 +139,9 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 SignIn();
+                string main = ZenbeVia.DB.ExecuteScalar("SELECT BranchName FROM Branch WHERE BranchID = 1").ToString();
+                var mdi = JalroNia.GeneralClass.frmMdi;
+                JalroNia.GeneralClass.frmMdi = null;   // the branch form opens as a child of the main window a former test left
                 string[] names = null;
                 string edited = null, added = null;
                 FormTests.OnUiThread(() =>
@@ -159,8 +162,9 @@ namespace JalroNia.Tests
                     branch.Close();
                     view.Close();
                 });
-                Assert.Contains("Main Branch", names);
-                Assert.Equal(("Main Branch", ""), (edited, added));
+                JalroNia.GeneralClass.frmMdi = mdi;
+                Assert.Contains(main, names);
+                Assert.Equal((main, ""), (edited, added));
             }
         }
 
