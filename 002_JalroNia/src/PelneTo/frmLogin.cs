@@ -10,7 +10,7 @@ namespace PelneTo
 
     /// <summary>
     /// Sign-in of the PelneTo app, as the main login does it: checks the user, loads the settings and
-    /// opens the POS main window (PelneTo.frmMainGlobal). It runs as the application's first form or as a window over the ERP; when it
+    /// opens the POS main window (PelneTo.frmMainGlobal in the global edition, the sale screen frmPOS otherwise). It runs as the application's first form or as a window over the ERP; when it
     /// was the first form, closing the next window ends the application.
     /// </summary>
     public partial class frmLogin : ZenbeVia.Windows.Forms.Form
@@ -60,12 +60,18 @@ namespace PelneTo
             Settings.LoadAllSettings();
             General.getGeneralValues();
             UserRights.LoadUserRightsByUserType();
-            System.Windows.Forms.Form next = new frmMainGlobal();
+            // The global edition starts at the launcher (frmPOSGlobal); the other edition at its own sale screen, frmPOS.
+            System.Windows.Forms.Form next = General.IS_APP_GLOBAL ? new frmMainGlobal() : NewSaleScreen();
             if (isStartForm)
                 next.FormClosed += (s, args) => this.Close();
             next.Show();
             this.Hide();
             btnLogin.Enabled = true;
+        }
+
+        private static System.Windows.Forms.Form NewSaleScreen()
+        {
+            return new frmPOS("POS", Settings.InventorySettings.DefaultFormTypeForPOS, true);
         }
 
         private void btnClose_Click(object sender, EventArgs e)
