@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The KOT touch screens' item dialogs, opened as the screens open them. Branch 2610 is this file's own.
+    // The KOT touch screens' item dialogs, opened as the screens open them. Branches 2610 and 2612 are this file's own.
     public class KotItemTests
     {
         // What the unit choice sets on the touch screen that opens it.
@@ -15,6 +15,47 @@ namespace JalroNia.Tests
             public int SelectedUnit;
             public string SelectedUnitName = "";
             public double SelectedUnitPrice;
+            public string DescriptionBuilder = "";
+        }
+
+        // Item notes (btnSelectDescription -> frmDescriptionBuilder): the heads the description master (frmProductDescription)
+        // gives the notes, a head's notes, phrases built with With / Without and handed to the screen.
+        [Fact]
+        public void TheDescriptionBuilderJoinsPhrasesOfTheMastersHeadsAndNotes()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2612;
+                foreach (var (note, head) in new[] { ("Onion", "Veg"), ("Tomato", "Veg"), ("Cheese", "Extras") })
+                    ZenbeVia.DB.ExecuteScalar_SP("spInsertProductDescription", new object[,] { { "@BranchID", 2612 }, { "@ProductGroupID", 1 }, { "@DescriptionID", note }, { "@GroupDescriptionID", head } });
+                var screen = new Screen();
+                string[] heads = null, vegNotes = null;
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        var builder = new frmDescriptionBuilder(screen, "Burger", "1", "90");
+                        builder.Show();
+                        FormTests.Pump();
+                        Button[] In(string panel) => builder.Controls.Find(panel, true)[0].Controls.OfType<Button>().ToArray();
+                        void Click(string name) => ((Button)builder.Controls.Find(name, true)[0]).PerformClick();
+                        heads = In("pnlDescriptionHead").Select(b => b.Text).ToArray();
+                        In("pnlDescriptionHead").Single(b => b.Text == "Veg").PerformClick();
+                        vegNotes = In("pnlDescription").Select(b => b.Text).ToArray();
+                        Click("btnWithout");
+                        In("pnlDescription").Single(b => b.Text == "Onion").PerformClick();
+                        Click("btnWith");
+                        In("pnlDescriptionHead").Single(b => b.Text == "Extras").PerformClick();
+                        In("pnlDescription")[0].PerformClick();
+                        Click("btnSelect");
+                    });
+                }
+                finally { ZenbeVia.General.BRANCHID = 1; }
+                Assert.Equal(new[] { "Extras", "Veg" }, heads);
+                Assert.Equal(new[] { "Onion", "Tomato" }, vegNotes);
+                Assert.Equal("Without Onion, With Cheese", screen.DescriptionBuilder);
+            }
         }
 
         // An item sold by the piece and by the box of 6 (frmProductUnitSelector): one button a unit with its price in the

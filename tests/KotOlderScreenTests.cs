@@ -8,10 +8,10 @@ namespace JalroNia.Tests
 {
     // The older KOT touch screen (GarteFen.Transactions.frmTouchSales, opened by the KOT login outside the global
     // version; Mono cannot load it): its lists as its loaders ask for them (LoadAllProductList, LoadProductList by group,
-    // LoadProductListByCode, LoadSittingTableList, the price category's price and discount) and read them. Branch 2606.
+    // LoadProductListByCode, LoadSittingTableList, the price category's price and discount) and read them. Branch 2616.
     public class KotOlderScreenTests
     {
-        const int Branch = 2606;
+        const int Branch = 2616;
 
         [Fact]
         public void TheOlderScreenListsItsItemsByGroupAndCodeItsTablesAndACategorysPrice()

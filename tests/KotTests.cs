@@ -71,7 +71,6 @@ namespace JalroNia.Tests
                 Assert.True(Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_PosAddNewDescription", note)) > 0);
                 Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("sp_PosAddNewDescription", note)));
                 Assert.Equal(grill, Convert.ToInt64(Sp("spGetPOSProductDescription", "@BranchId", Branch).Rows[0]["ProductGroupID"]));
-                Assert.Equal("Less spicy", Sp("Select_Description_Head_and_Description", "@branchid", Branch, "@Head", Sp("Select_Description_Head", "@branchid", Branch).Rows[0]["HEAD"]).Rows[0]["Description"]);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductPrices (BranchID, ProductBatchID, PriceCategoryID, UnitID, SalesPrice) VALUES (" + Branch + ", " + lime + ", 2, 1, 35)");
                 Assert.Equal(35.0, Convert.ToDouble(Sp("spGetProductPkPriceSalesPrice", "@BranchId", Branch, "@ProductBatchId", lime, "@PriceCategoryID", 2, "@UnitId", 1).Rows[0]["SalesPrice"]));
 

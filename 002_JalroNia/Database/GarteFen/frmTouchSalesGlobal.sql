@@ -258,15 +258,15 @@ BEGIN
     SELECT TableID AS TABLEID FROM SittingTables WHERE BranchID = @BRANCHID AND TableNo = @TABLENO
 END
 GO
--- The description builder (frmDescriptionBuilder): the item notes' heads (the groups that have notes) and a head's notes.
+-- The description builder (frmDescriptionBuilder): the heads the product description master (frmProductDescription)
+-- gives the branch's item notes, and a head's notes.
 CREATE PROCEDURE Select_Description_Head
     @branchid BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT DISTINCT G.GroupName AS HEAD, G.ProductGroupID FROM POSProductDescriptions D
-    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
-    WHERE D.BranchID = @branchid ORDER BY G.GroupName
+    SELECT DISTINCT DescriptionHead AS HEAD FROM POSProductDescriptions
+    WHERE BranchID = @branchid AND ISNULL(DescriptionHead, '') <> '' ORDER BY HEAD
 END
 GO
 CREATE PROCEDURE Select_Description_Head_and_Description
@@ -274,9 +274,8 @@ CREATE PROCEDURE Select_Description_Head_and_Description
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT D.DescriptionID, G.GroupName AS HEAD, D.Description FROM POSProductDescriptions D
-    INNER JOIN Master_ProductGroups G ON G.ProductGroupID = D.ProductGroupID
-    WHERE D.BranchID = @branchid AND G.GroupName = @Head ORDER BY D.Description
+    SELECT DescriptionID, DescriptionHead AS HEAD, Description FROM POSProductDescriptions
+    WHERE BranchID = @branchid AND DescriptionHead = @Head ORDER BY Description
 END
 GO
 -- The order lookup's list (frmOrderLookup2 through InventoryTransactionMaster.SelectOrderedAndPrintedTables): the day's
