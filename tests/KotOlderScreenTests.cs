@@ -108,6 +108,13 @@ namespace JalroNia.Tests
                 double Price(long batch) => Convert.ToDouble(Sp("sp_GetSpecialSchemePrice", "BRANCHID", 1, "PPRODUCTBATCHID", batch, "PRICAGID", 1, "PDATE", day).Rows[0]["PPRICE"]);
                 Assert.Equal((12.0, 60.0), (Disc(kulfi), Price(kulfi)));
                 Assert.Equal((0.0, 0.0), (Disc(halwa), Price(halwa)));
+                // The older screen's own (frmTouchSales): the running scheme of the item's group, a batch's special price,
+                // a new note of the group (a repeat refused).
+                Assert.Equal(12.0, Convert.ToDouble(Sp("pspOSAKNdOKSG", "@BranchID", 1, "@PID", group, "@Date", day).Rows[0]["DiscPer"]));
+                double Older(long batch) => Convert.ToDouble(Sp("pspDxpfqJpxKlwJrfJojnEWRhBb", "@BranchID", 1, "@ProductBatchID", batch, "@UnitID", 1, "@Date", day).Rows[0]["SchemePrice"]);
+                Assert.Equal((60.0, 0.0), (Older(kulfi), Older(halwa)));
+                object[,] note = { { "@BranchID", 1 }, { "@ProductGroupID", group }, { "@Description", "No nuts" } };
+                Assert.Equal((true, 0), (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("pspBLEtYjPPONY", note)) > 0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("pspBLEtYjPPONY", note))));
             }
         }
     }

@@ -274,3 +274,33 @@ BEGIN
     SELECT COUNT(*) AS MaxPrintNo FROM RePrintLog WHERE InvTransactionMasterID = @M_ID AND BranchID = @BranchID
 END
 GO
+-- The schemes the older screen applies to an item it adds (LoadSchemeDiscount, given the item's group, and
+-- LoadSpecialSchemePrice) and the item note it adds to a group (AddNewDescriptions), as the global screen's do: the
+-- discount of the running scheme the group's items are put under (frmSchemeSettings), a batch's special price in a
+-- running price scheme, a new note of the group (0 for an empty or repeated one).
+CREATE PROCEDURE pspOSAKNdOKSG
+    @BranchID BIGINT, @PID BIGINT, @Date DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT TOP 1 dbo.GetSaleSchemeDiscount(@BranchID, P.SchemeID, @Date) AS DiscPer FROM Master_Products P
+    WHERE P.ProductGroupID = @PID AND ISNULL(P.SchemeID, 0) > 0 AND dbo.GetSaleSchemeDiscount(@BranchID, P.SchemeID, @Date) > 0
+    ORDER BY P.ProductID
+END
+GO
+CREATE PROCEDURE pspDxpfqJpxKlwJrfJojnEWRhBb
+    @BranchID BIGINT, @ProductBatchID BIGINT, @UnitID INT, @Date DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT dbo.GetSpecialSchemePrice(@BranchID, @ProductBatchID, @UnitID, @Date) AS SchemePrice
+END
+GO
+CREATE PROCEDURE pspBLEtYjPPONY
+    @BranchID BIGINT, @ProductGroupID BIGINT, @Description NVARCHAR(300)
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC sp_PosAddNewDescription @BRANCH = @BranchID, @GROUP = @ProductGroupID, @DESCRIPTION = @Description
+END
+GO
