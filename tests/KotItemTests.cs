@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GarteFen.Transactions;
@@ -16,6 +17,45 @@ namespace JalroNia.Tests
             public string SelectedUnitName = "";
             public double SelectedUnitPrice;
             public string DescriptionBuilder = "";
+        }
+
+        // A kitchen message (the order lookups' BtnKitchenMessage -> frmKitchenMessage): sent to a kitchen for the order,
+        // printed once by the print service's poll (PrintKitchenMsges) and not taken again.
+        [Fact]
+        public void AKitchenMessageIsSentForTheOrderAndPrintedOnceByThePrintService()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2612;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Grill KM', 2612, 'P9')");
+                object kitchen = ZenbeVia.DB.ExecuteScalar("SELECT MAX(KitchenID) FROM INVKitchens");
+                Func<DataTable> waiting = () => ZenbeVia.DB.ExecuteQuery_SP("spr_TransactionMaster_GetPrintServiceMessages", new object[,] { { "@prm_BranchId", 2612 } }).Tables[0];
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        var message = new frmKitchenMessage();
+                        message.lblOrderNo.Text = "K12"; message.lblTableNo.Text = "T5"; message.lblWaiter.Text = "Ravi";
+                        message.Show();
+                        ((ComboBox)message.Controls.Find("cbKitchen", true)[0]).SelectedValue = Convert.ToInt32(kitchen);
+                        message.Controls.Find("txtMessage", true)[0].Text = "No onion";
+                        ((Button)message.Controls.Find("btnSend", true)[0]).PerformClick();
+                    });
+                    DataRow row = waiting().Rows.Cast<DataRow>().Single();
+                    Assert.Equal("No onion K12 T5 Ravi Grill KM", string.Join(" ", new[] { "KM_KitchenRemarks", "KM_OrderNumber", "KM_TableNo", "KM_Waiter", "KitchenName" }.Select(c => row[c])));
+                    FormTests.OnUiThread(() =>
+                    {
+                        using (var service = new KOTPrintServer.frmPrintingService())
+                        {
+                            ZenbeVia.General.BRANCHID = 2612;   // the branch its settings file names
+                            service.GetType().GetMethod("PrintKitchenMsges", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(service, null);
+                        }
+                    });
+                    Assert.Empty(waiting().Rows);
+                }
+                finally { ZenbeVia.General.BRANCHID = 1; }
+            }
         }
 
         // Item notes (btnSelectDescription -> frmDescriptionBuilder): the heads the description master (frmProductDescription)

@@ -128,6 +128,8 @@ namespace KOTPrintServer
                     }
 
 
+                    // The kitchen messages (frmKitchenMessage) go out on the same poll.
+                    PrintKitchenMsges();
                     // Polls are three seconds apart. An exception skips this wait, so the next
                     // pass starts at once.
                     System.Threading.Thread.Sleep(3000);
