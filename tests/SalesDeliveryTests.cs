@@ -54,7 +54,7 @@ namespace JalroNia.Tests
             var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = "SAL", StockUpdate = false };
             foreach (var l in lines)
             {
-                d.ProductID = d.ProductBatchID = l.product; d.Quantity = l.qty; d.UnitID = 1; d.GDTransDetailID = l.gdLine;
+                d.ProductID = l.product; d.ProductBatchID = SalesInvoiceTests.Batch(l.product); d.Quantity = l.qty; d.UnitID = 1; d.GDTransDetailID = l.gdLine;
                 Assert.True(d.SaveDetails() > 0);
             }
             return master;
