@@ -7,12 +7,12 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // A product's bill of materials through IxdeNex.Transaction.BillofMaterials as frmBillofMaterials saves and loads it,
-    // what the production's "Load From BOM" reads, and the BOM report (spRptBOM).
+    // what the production's "Load From BOM" reads, and the BOM report (frmBOMReport from its dialog).
     public class HRBillOfMaterialsTests
     {
-        static int Item(string code, string name, int unit)
+        static int Item(string code, string name, int unit, string type = "")
         {
-            var item = new IxdeNex.Masters.Products { ProductCode = code, ProductName = name, BasicUnitID = unit, BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+            var item = new IxdeNex.Masters.Products { ProductCode = code, ProductName = name, BasicUnitID = unit, ItemType = type, BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
             Assert.True(item.SaveProducts() > 0);
             return (int)item.ProductID;
         }
@@ -49,13 +49,49 @@ namespace JalroNia.Tests
                 Assert.Equal(9.0, Convert.ToDouble(lines.Rows[0]["inv_StockProduct_Qty"]));
                 Assert.Equal(20.0, Convert.ToDouble(bom.SelectFinishedProductQuantity(bread).Tables[0].Rows[0]["ManufactureQty"]));
 
-                DataTable report = ZenbeVia.DB.ExecuteQuery_SP("spRptBOM", new object[,] { { "BranchID", 2705 }, { "IsKit", false }, { "ProductID", 0 } }).Tables[0];
-                Assert.Equal("BREAD", report.Rows.Cast<DataRow>().Single()["ProductName"]);
-                Assert.Equal("FLOUR", report.Rows[0]["IngredientName"]);
-                Assert.Equal("Kg", report.Rows[0]["UOM"]);
 
                 Assert.Equal(1, bom.Delete());
                 Assert.Empty(bom.LoadBillofMaster().Tables[0].Rows);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Manufacture > Report > BOM Report: the bills of the branch's products (not kits) with their materials, all of them
+        // or one product's, as its dialog opens it; a kit's bill only with Kit Product ticked.
+        [Fact]
+        public void TheBomReportListsEachProductsMaterials()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2722);
+                int kg = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KGR", UnitName = "Kgr" }.Save();
+                int bun = Item("BNR", "BUN R", kg), cake = Item("CKR", "CAKE R", kg), box = Item("BXR", "BOX R", kg, "KIT / COMBO");
+                int flour = Item("FLR", "FLOUR R", kg), sugar = Item("SGR", "SUGAR R", kg);
+                Assert.True(Save(0, bun, 10, kg, (flour, 5), (sugar, 1)));
+                Assert.True(Save(0, cake, 2, kg, (flour, 1.5)));
+                Assert.True(Save(0, box, 1, kg, (bun, 4), (cake, 1)));
+                string[] Report(bool kit, string product)
+                {
+                    string[] rows = null;
+                    InventoryReportStockTests.WithoutMainWindow(() =>
+                    {
+                        var dialog = new JalroNia.Production.Reports.frmBOMReportDialog();
+                        dialog.Show();
+                        dialog.ckbKitProduct.Checked = kit;
+                        dialog.ckbProducts.Checked = product != null;
+                        if (product != null)
+                            dialog.cbProducts.SelectedIndex = dialog.cbProducts.FindStringExact(product);
+                        InventoryMasterProductTests.Field<System.Windows.Forms.Button>(dialog, "btnShow").PerformClick();
+                        var report = InventoryReportStockTests.Opened<JalroNia.Production.Reports.frmBOMReport>();
+                        rows = ((DataTable)InventoryMasterProductTests.Field<System.Windows.Forms.DataGridView>(report, "dgvReport").DataSource).Rows
+                            .Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)).ToArray();
+                        report.Close();
+                    });
+                    return rows;
+                }
+                Assert.Equal(new[] { "BNR - BUN R - F1||||", "|FLOUR R|5.0000|Kgr|", "|SUGAR R|1.0000|Kgr|", "CKR - CAKE R - F1||||", "|FLOUR R|1.5000|Kgr|" }, Report(false, null));
+                Assert.Equal(new[] { "CKR - CAKE R - F1||||", "|FLOUR R|1.5000|Kgr|" }, Report(false, "CAKE R"));
+                Assert.Equal(new[] { "BXR - BOX R - F1||||", "|BUN R|4.0000|Kgr|", "|CAKE R|1.0000|Kgr|" }, Report(true, null));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

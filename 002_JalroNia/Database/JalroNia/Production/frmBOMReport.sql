@@ -1,5 +1,6 @@
--- The BOM report (frmBOMReport): each bill's product (one product, or all with @ProductID 0) and its materials. The
--- bills of kits and of production are kept alike, so @IsKit does not narrow them.
+-- The BOM report (frmBOMReport, from its menu or its dialog frmBOMReportDialog): each bill's product (one product, or
+-- all with the @ProductID -1 that both pass for no product) and its materials; with @IsKit the bills of kits (items
+-- whose type the item masters save as "KIT / COMBO" or "KIT"), else the other bills (production).
 CREATE PROCEDURE spRptBOM
     @BranchID INT, @IsKit BIT = 0, @ProductID INT = 0
 AS
@@ -12,7 +13,8 @@ BEGIN
     LEFT JOIN Master_Products p ON p.ProductID = m.ProductID
     LEFT JOIN Master_Products mp ON mp.ProductID = d.ProductID
     LEFT JOIN Master_Units u ON u.UnitID = d.UnitID
-    WHERE m.BranchID = @BranchID AND (ISNULL(@ProductID, 0) = 0 OR m.ProductID = @ProductID)
+    WHERE m.BranchID = @BranchID AND (ISNULL(@ProductID, 0) <= 0 OR m.ProductID = @ProductID)
+        AND (CASE WHEN ISNULL(p.ItemType, '') LIKE 'KIT%' THEN 1 ELSE 0 END) = ISNULL(@IsKit, 0)
     ORDER BY p.ProductName, d.BomDetailID
 END
 GO
