@@ -231,7 +231,6 @@ namespace JalroNia.FAM.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmFixedAssets frm = new frmFixedAssets();
-                        frm.MdiParent = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         // ShowDialog blocks until the add form closes, so the refresh picks up the
                         // new record.
@@ -284,8 +283,7 @@ namespace JalroNia.FAM.Masters
                             r.DepreciationStartsDate = Convert.ToDateTime(dRow["DepreciationStartsDate"].ToString());
                             r.DepreciationEndDate = Convert.ToDateTime(dRow["DepreciationEndDate"].ToString());
                             r.IsActive = Convert.ToBoolean(dRow["IsActive"].ToString());
-                            // The edit form is opened without MdiParent, unlike the add form, and
-                            // the grid reloads once it closes.
+                            // The grid reloads once the edit form closes.
                             new frmFixedAssets(r).ShowDialog();
 						    RefreshForm();
                         }
@@ -320,7 +318,6 @@ namespace JalroNia.FAM.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAssetTypes frm = new frmAssetTypes();
-                        frm.MdiParent = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -364,7 +361,6 @@ namespace JalroNia.FAM.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAssetDepartment frm = new frmAssetDepartment();
-                        frm.MdiParent = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
