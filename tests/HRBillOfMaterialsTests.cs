@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using IxdeNex.Transaction;
 using Xunit;
 
@@ -92,6 +93,57 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { "BNR - BUN R - F1||||", "|FLOUR R|5.0000|Kgr|", "|SUGAR R|1.0000|Kgr|", "CKR - CAKE R - F1||||", "|FLOUR R|1.5000|Kgr|" }, Report(false, null));
                 Assert.Equal(new[] { "CKR - CAKE R - F1||||", "|FLOUR R|1.5000|Kgr|" }, Report(false, "CAKE R"));
                 Assert.Equal(new[] { "BXR - BOX R - F1||||", "|BUN R|4.0000|Kgr|", "|CAKE R|1.0000|Kgr|" }, Report(true, null));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // Manufacture > Bill of Materials through its window: a product without materials is not saved; two products' bills
+        // are saved with their materials and shown again when the product is chosen.
+        [Fact]
+        public void BillsAreSavedAndReloadedThroughTheWindow()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2725);
+                new IxdeNex.Masters.UnitofMeasures { UnitCode = "KGW", UnitName = "Kgw" }.Save();
+                foreach (var (name, raw) in new[] { ("ROLL W", false), ("PIE W", false), ("MAIDA W", true), ("SALT W", true) })
+                    InventoryMasterStockAlertTests.Item(name, 0, 0, raw, !raw);
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    using (var form = new JalroNia.Production.frmBillofMaterials())
+                    {
+                        form.Show();
+                        T Field<T>(string name) => InventoryMasterProductTests.Field<T>(form, name);
+                        void Pick(string combo, string text) => Field<ComboBox>(combo).SelectedIndex = Field<ComboBox>(combo).FindStringExact(text);
+                        void Bill(string product, params (string material, string qty)[] lines)
+                        {
+                            Pick("cbProduct", product);
+                            SystemUserTests.Click(form, "cbProduct_SelectionChangeCommitted");
+                            Field<TextBox>("txtBomName").Text = "F " + product;
+                            Field<TextBox>("txtQty").Text = "10";
+                            foreach (var (material, qty) in lines)
+                            {
+                                Pick("cbMaterial", material);
+                                Pick("cbMaterialUnit", "Kgw");
+                                Field<TextBox>("txtMaterialQty").Text = qty;
+                                SystemUserTests.Click(form, "btnAddMaterial_Click");
+                            }
+                            SystemUserTests.Click(form, "btnSave_Click");
+                            FormTests.Pump();
+                        }
+                        Bill("PIE W");   // no materials: not saved
+                        Bill("ROLL W", ("MAIDA W", "5"), ("SALT W", "0.5"));
+                        Bill("PIE W", ("MAIDA W", "2"));
+                        Pick("cbProduct", "ROLL W");
+                        SystemUserTests.Click(form, "cbProduct_SelectionChangeCommitted");
+                        Assert.Equal("F ROLL W", Field<TextBox>("txtBomName").Text);
+                        Assert.Equal(new[] { "MAIDA W|5|Kgw", "SALT W|0.5|Kgw" }, Field<DataGridView>("dgvMaterials").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["ProductName"].Value + "|" + ZenbeVia.General.Val(r.Cells["Qty"].Value) + "|" + r.Cells["Unit"].Value));
+                        form.Close();
+                    }
+                });
+                Assert.Equal(new[] { "Saved", "Saved" }, messages.Select(m => m.Split('|')[0]));
+                Assert.Equal(2, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM BillofMaterialsMaster WHERE BranchID = 2725")));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
