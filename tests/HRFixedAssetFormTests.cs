@@ -18,39 +18,42 @@ namespace JalroNia.Tests
             {
                 SignIn();
                 ZenbeVia.General.BRANCHID = 2724;
-                int hall = new JalroNia.FAM.Classes.AssetDepartment { AssetDepartmentCode = "HL", AssetDepartmentName = "Hall FA", Remarks = "" }.Save();
+                Assert.True(new JalroNia.FAM.Classes.AssetDepartment { AssetDepartmentCode = "HL", AssetDepartmentName = "Hall FA", Remarks = "" }.Save() > 0);
                 Form mdi = GeneralClass.frmMdi;
                 var messages = new System.Collections.Generic.List<string>();
-                FormTests.OnUiThread(() =>
+                try
                 {
-                    GeneralClass.frmMdi = new Form { IsMdiContainer = true };
-                    messages = InventoryMasterProductTests.CloseMessageBoxes();
-                    var view = new JalroNia.FAM.Masters.frmMasterViewAdvanced("FAM_ASSET_REGISTER_NO", "Fixed Assets", 0, 0);
-                    view.Show();
-                    OnDialog<JalroNia.FAM.Masters.frmFixedAssets>(f =>
+                    FormTests.OnUiThread(() =>
                     {
-                        foreach (var (code, name, cost) in new[] { ("FA1", "Sofa", "900"), ("FA2", "", "10"), ("FA3", "Table", "400") })
+                        GeneralClass.frmMdi = new Form { IsMdiContainer = true };
+                        messages = InventoryMasterProductTests.CloseMessageBoxes();
+                        var view = new JalroNia.FAM.Masters.frmMasterViewAdvanced("FAM_ASSET_REGISTER_NO", "Fixed Assets", 0, 0);
+                        view.Show();
+                        OnDialog<JalroNia.FAM.Masters.frmFixedAssets>(f =>
                         {
-                            Field<TextBox>(f, "txtAssetCode").Text = code;
-                            Field<TextBox>(f, "txtAssetName").Text = name;
-                            var department = Field<ComboBox>(f, "cbDepartment");
-                            department.SelectedIndex = department.FindStringExact("Hall FA");
-                            Field<TextBox>(f, "txtQty").Text = "1";
-                            Field<TextBox>(f, "txtPurchaseCost").Text = cost;
-                            Click(f, "btnSave_Click");
-                            FormTests.Pump();
-                        }
-                        f.Close();
+                            foreach (var (code, name, cost) in new[] { ("FA1", "Sofa", "900"), ("FA2", "", "10"), ("FA3", "Table", "400") })
+                            {
+                                Field<TextBox>(f, "txtAssetCode").Text = code;
+                                Field<TextBox>(f, "txtAssetName").Text = name;
+                                var department = Field<ComboBox>(f, "cbDepartment");
+                                department.SelectedIndex = department.FindStringExact("Hall FA");
+                                Field<TextBox>(f, "txtQty").Text = "1";
+                                Field<TextBox>(f, "txtPurchaseCost").Text = cost;
+                                Click(f, "btnSave_Click");
+                                FormTests.Pump();
+                            }
+                            f.Close();
+                        });
+                        Click(view, "BtnAdd_Click");
+                        FormTests.Pump();
+                        var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "dgvMaster");
+                        Assert.Equal(new[] { "Sofa|Hall FA|900", "Table|Hall FA|400" }, Enumerable.Range(0, grid.RowCount).Select(r => grid.GetRowCellValue(r, "AssetName") + "|"
+                            + grid.GetRowCellValue(r, "DepartmentName") + "|" + ZenbeVia.General.Val(grid.GetRowCellValue(r, "EstimatedValue"))));
+                        view.Close();
+                        GeneralClass.frmMdi.Dispose();
                     });
-                    Click(view, "BtnAdd_Click");
-                    FormTests.Pump();
-                    var grid = Field<DevExpress.XtraGrid.Views.Grid.GridView>(view, "dgvMaster");
-                    Assert.Equal(new[] { "Sofa|Hall FA|900", "Table|Hall FA|400" }, Enumerable.Range(0, grid.RowCount).Select(r => grid.GetRowCellValue(r, "AssetName") + "|"
-                        + grid.GetRowCellValue(r, "DepartmentName") + "|" + ZenbeVia.General.Val(grid.GetRowCellValue(r, "EstimatedValue"))));
-                    view.Close();
-                    GeneralClass.frmMdi.Dispose();
-                });
-                GeneralClass.frmMdi = mdi;
+                }
+                finally { GeneralClass.frmMdi = mdi; }
                 Assert.Equal(new[] { "Please enter required fields!" }, messages.Select(m => m.Split('|')[0]));
                 ZenbeVia.General.BRANCHID = 1;
             }
