@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GarteFen.Transactions;
@@ -6,7 +7,7 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The KOT touch screens' item dialogs, opened as the screens open them. Branch 2610 is this file's own.
+    // The KOT touch screens' item dialogs, opened as the screens open them. Branches 2610 and 2612 are this file's own.
     public class KotItemTests
     {
         // What the unit choice sets on the touch screen that opens it.
@@ -15,6 +16,86 @@ namespace JalroNia.Tests
             public int SelectedUnit;
             public string SelectedUnitName = "";
             public double SelectedUnitPrice;
+            public string DescriptionBuilder = "";
+        }
+
+        // A kitchen message (the order lookups' BtnKitchenMessage -> frmKitchenMessage): sent to a kitchen for the order,
+        // printed once by the print service's poll (PrintKitchenMsges) and not taken again.
+        [Fact]
+        public void AKitchenMessageIsSentForTheOrderAndPrintedOnceByThePrintService()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2612;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Grill KM', 2612, 'P9')");
+                object kitchen = ZenbeVia.DB.ExecuteScalar("SELECT MAX(KitchenID) FROM INVKitchens");
+                Func<DataTable> waiting = () => ZenbeVia.DB.ExecuteQuery_SP("spr_TransactionMaster_GetPrintServiceMessages", new object[,] { { "@prm_BranchId", 2612 } }).Tables[0];
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        var message = new frmKitchenMessage();
+                        message.lblOrderNo.Text = "K12"; message.lblTableNo.Text = "T5"; message.lblWaiter.Text = "Ravi";
+                        message.Show();
+                        ((ComboBox)message.Controls.Find("cbKitchen", true)[0]).SelectedValue = Convert.ToInt32(kitchen);
+                        message.Controls.Find("txtMessage", true)[0].Text = "No onion";
+                        ((Button)message.Controls.Find("btnSend", true)[0]).PerformClick();
+                    });
+                    DataRow row = waiting().Rows.Cast<DataRow>().Single();
+                    Assert.Equal("No onion K12 T5 Ravi Grill KM", string.Join(" ", new[] { "KM_KitchenRemarks", "KM_OrderNumber", "KM_TableNo", "KM_Waiter", "KitchenName" }.Select(c => row[c])));
+                    FormTests.OnUiThread(() =>
+                    {
+                        using (var service = new KOTPrintServer.frmPrintingService())
+                        {
+                            ZenbeVia.General.BRANCHID = 2612;   // the branch its settings file names
+                            service.GetType().GetMethod("PrintKitchenMsges", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(service, null);
+                        }
+                    });
+                    Assert.Empty(waiting().Rows);
+                }
+                finally { ZenbeVia.General.BRANCHID = 1; }
+            }
+        }
+
+        // Item notes (btnSelectDescription -> frmDescriptionBuilder): the heads the description master (frmProductDescription)
+        // gives the notes, a head's notes, phrases built with With / Without and handed to the screen.
+        [Fact]
+        public void TheDescriptionBuilderJoinsPhrasesOfTheMastersHeadsAndNotes()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2612;
+                foreach (var (note, head) in new[] { ("Onion", "Veg"), ("Tomato", "Veg"), ("Cheese", "Extras") })
+                    ZenbeVia.DB.ExecuteScalar_SP("spInsertProductDescription", new object[,] { { "@BranchID", 2612 }, { "@ProductGroupID", 1 }, { "@DescriptionID", note }, { "@GroupDescriptionID", head } });
+                var screen = new Screen();
+                string[] heads = null, vegNotes = null;
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        var builder = new frmDescriptionBuilder(screen, "Burger", "1", "90");
+                        builder.Show();
+                        FormTests.Pump();
+                        Button[] In(string panel) => builder.Controls.Find(panel, true)[0].Controls.OfType<Button>().ToArray();
+                        void Click(string name) => ((Button)builder.Controls.Find(name, true)[0]).PerformClick();
+                        heads = In("pnlDescriptionHead").Select(b => b.Text).ToArray();
+                        In("pnlDescriptionHead").Single(b => b.Text == "Veg").PerformClick();
+                        vegNotes = In("pnlDescription").Select(b => b.Text).ToArray();
+                        Click("btnWithout");
+                        In("pnlDescription").Single(b => b.Text == "Onion").PerformClick();
+                        Click("btnWith");
+                        In("pnlDescriptionHead").Single(b => b.Text == "Extras").PerformClick();
+                        In("pnlDescription")[0].PerformClick();
+                        Click("btnSelect");
+                    });
+                }
+                finally { ZenbeVia.General.BRANCHID = 1; }
+                Assert.Equal(new[] { "Extras", "Veg" }, heads);
+                Assert.Equal(new[] { "Onion", "Tomato" }, vegNotes);
+                Assert.Equal("Without Onion, With Cheese", screen.DescriptionBuilder);
+            }
         }
 
         // An item sold by the piece and by the box of 6 (frmProductUnitSelector): one button a unit with its price in the
