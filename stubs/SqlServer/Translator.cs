@@ -216,11 +216,11 @@ namespace SqlServerStandIn
                 case RightFunctionCall rf:
                     return "__right(" + string.Join(", ", rf.Parameters.Select(Render)) + ")";
                 case CastCall cc:
-                    return "__convert(" + TypeLiteral(cc.DataType) + ", " + Render(cc.Parameter) + ")";
+                    return "__convert(" + TypeLiteral(cc.DataType) + ", " + Scaled(cc.DataType, cc.Parameter) + ")";
                 case TryCastCall tc:
                     return "__tryconvert(" + TypeLiteral(tc.DataType) + ", " + Render(tc.Parameter) + ")";
                 case ConvertCall cv:
-                    return "__convert(" + TypeLiteral(cv.DataType) + ", " + Render(cv.Parameter) + (cv.Style != null ? ", " + Render(cv.Style) : "") + ")";
+                    return "__convert(" + TypeLiteral(cv.DataType) + ", " + Scaled(cv.DataType, cv.Parameter) + (cv.Style != null ? ", " + Render(cv.Style) : "") + ")";
                 case TryConvertCall tcv:
                     return "__tryconvert(" + TypeLiteral(tcv.DataType) + ", " + Render(tcv.Parameter) + (tcv.Style != null ? ", " + Render(tcv.Style) : "") + ")";
                 case IIfCall iif:
@@ -300,6 +300,14 @@ namespace SqlServerStandIn
                 case IIfCall iif: return Same(new[] { iif.ThenExpression, iif.ElseExpression });
             }
             return null;
+        }
+
+        /// <summary>A decimal made text keeps its scale's digits, as SQL Server writes it (CAST(2.5 AS DECIMAL(9,2)) gives '2.50').</summary>
+        string Scaled(DataTypeReference target, ScalarExpression e)
+        {
+            var inner = Values.IsText(Values.ParseType(TypeText(target)).Name) ? StaticType(e, null) : null;
+            var (name, _, scale) = inner == null ? default : Values.ParseType(inner);
+            return name is "decimal" or "numeric" && scale > 0 ? "__fixed(" + Render(e) + ", " + scale + ")" : Render(e);
         }
 
         static bool DateLike(ScalarExpression e) => e is StringLiteral || e is VariableReference;

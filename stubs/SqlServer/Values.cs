@@ -315,6 +315,7 @@ namespace SqlServerStandIn
                 if (a[0] is long x && a[1] is long y) return x / y;
                 return Values.ToDouble(a[0]) / Values.ToDouble(a[1]);
             });
+            F("__fixed", a => a[0] == null ? null : Values.ToDouble(a[0]).ToString("F" + Values.ToLong(a[1]), Inv));
             F("__convert", a => Convert((string)a[0], a[1], A(a, 2)));
             F("__tryconvert", a => { try { return Convert((string)a[0], a[1], A(a, 2)); } catch (SqlError) { s.PendingError = null; return null; } });
             F("__dateadd", a => a[1] == null || a[2] == null ? null : DateAdd((string)a[0], Values.ToDouble(a[1]), Values.ToDate(a[2])).ToString(Values.DateFormat, Inv));
