@@ -110,6 +110,62 @@ namespace JalroNia.Tests
             });
         }
     
+        [Fact]
+        public void ABranchTransferInWaitingInThePanelIsOpenedFromItAndApproved()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.MainSettings.ShowBTINotification = true;
+                var main = new JalroNia.frmMain("admin");
+                main.Show();
+                FormTests.Pump();
+                // The receiving branch's transfer in, from the main branch.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST3', 'Intake Town')");
+                long town = ZenbeVia.General.BRANCHID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                long bti = SaveMaster("BTI", "7104", 1, 300);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET PartyName = 'Main Branch', Remarks = 'two cartons' WHERE InvTransactionMasterID = " + bti);
+                ((Control)Field(main, "pnlBTO")).Visible = true;
+                ((TabControl)Field(main, "tabNotificationForApproval")).SelectedTab = (TabPage)Field(main, "tabNonApprovedBTI");
+                Call(main, "ShowPendingBTOAndOtherTrans");
+                FormTests.Pump();
+                var grid = (DataGridView)Field(main, "dgvPendingBTI");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colBTid"].Value.ToString() == "7104").Cells["colBTid"];
+
+                // Its double-click shows the voucher (frmBranchTransfer in accept mode); Approve, confirmed, accepts it.
+                string shown = "";
+                var messages = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (a, b) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))[0].PerformClick();
+                        }
+                        else if (f is JalroNia.Inventory.Transactions.frmBranchTransfer t && t.Visible && shown == "")
+                        {
+                            shown = ((Control)Field(t, "txtVrNumber")).Text + " " + ((Control)Field(t, "txtPartyName")).Text + ", " + ((Control)Field(t, "txtRemarks")).Text;
+                            t.BeginInvoke((Action)(() => Call(t, "mnuApprove_Click", null, EventArgs.Empty)));
+                        }
+                };
+                timer.Start();
+                Call(main, "dgvPendingBTI_CellDoubleClick", null, null);
+                timer.Stop();
+                Assert.Equal("7104 Main Branch, two cartons", shown);
+                Assert.Equal("Voucher Approved Successfully !", messages.Last());
+                Assert.Equal("Accept", ZenbeVia.DB.ExecuteScalar("SELECT ApprovalStatus FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + bti));
+                Assert.Empty(((DataTable)grid.DataSource).Rows);
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.Settings.MainSettings.ShowBTINotification = false;
+                main.Hide();
+                GC.SuppressFinalize(main);
+            });
+        }
+
         // Runs a step that ends in a message box (General.ShowMessageBox) and closes the box as its OK would.
         internal static void Answered(Action step)
         {

@@ -230,7 +230,12 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.DespatchDate AS InvoiceDate, M.DespatchDocumentNumber AS InvoiceNo, M.DriverID, M.OrderNumber AS OrderNo,
     M.QuotationNumber AS QuotationNo, M.PurchaseInvoiceNumber AS PINo, M.PurchaseInvoiceDate AS PIDate,
     M.DeliveryNoteNumber AS DeliveryNo, M.DeliveryManID AS DeliveryMan, M.GatePassNo, M.SalesManIncentive AS SalesmanIncentive,
-    M.FromWarehouseID AS WarehouseName, M.IsPosted AS PostingStatus
+    M.FromWarehouseID AS WarehouseName, M.IsPosted AS PostingStatus,
+    -- (bt) frmBranchTransfer's load: the party and address boxes, challan numbers, driver and delivery man, the approval; no
+    -- voucher keeps a PDT (hand terminal) verification, so none is recorded.
+    M.PartyName AS AcName, M.Address1 AS Address, M.CashReceived AS CashRcvd, M.SRAmount, M.DespatchDocumentNumber AS OfficialDespNo,
+    M.DriverID AS DriverEmployeeID, M.PurchaseInvoiceNumber AS PINumber, M.DeliveryNoteNumber AS DeliveryChallanNo,
+    M.DeliveryDate AS DeliveryChallanDate, M.DeliveryManID, M.ApprovalStatus, 0 AS PDTVerified
 FROM tb_InvTransactionMaster M
 WHERE ISNULL(M.Status, '') <> 'D'
 GO

@@ -119,11 +119,13 @@ BEGIN
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
+-- Its double-click (dgvPendingBTI_CellDoubleClick) opens the transfer in with colDocNo as the voucher prefix and colBTid
+-- as the number.
 CREATE PROCEDURE _sps_PendingBTIView @BranchID BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(M.VoucherPrefix, '') + M.VoucherNumber AS colDocNo, M.VoucherNumber AS colBTid,
+    SELECT ISNULL(M.VoucherPrefix, '') AS colDocNo, M.VoucherNumber AS colBTid,
         B.BranchName AS [From Branch], M.TransactionDate AS [Date], M.GrandTotal AS Amount,
         M.CounterID AS TermID, M.BranchID AS BranchID
     FROM tb_InvTransactionMaster M LEFT JOIN Branch B ON B.BranchID = M.RefBranchID

@@ -21,11 +21,9 @@ namespace JalroNia {
 
         private void dgvPendingBTI_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
 
-            // The "1" prefixed to colBTid makes the id passed on a 64-bit number that always
-            // begins with 1, and the cell must hold digits only or Convert.ToInt64 throws.
-            // Example: colBTid "2045" is passed as 12045.
+            // The cell must hold digits only or Convert.ToInt64 throws.
             frmBranchTransfer objBTI = new frmBranchTransfer("BTI", dgvPendingBTI.CurrentRow.Cells["colDocNo"].FormattedValue.ToString(), "",
-                "BTI", FormModifyStatus.View, Convert.ToInt64("1" + dgvPendingBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString()));
+                "BTI", FormModifyStatus.View, Convert.ToInt64(dgvPendingBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString()));
             objBTI.SetIBTIAcceptMode();
             ZenbeVia.General.SaveUserActions("Pending BT-IN View, BTI NO: " + dgvPendingBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString(), "", "BTI", "");
             objBTI.ShowDialog();

@@ -52,3 +52,16 @@ BEGIN
         @FormType = @FormName, @VoucherPrefix = @VoucherPrefix, @FinancialYr = @FinancialYearId
 END
 GO
+-- The schema of frmBranchTransfer's approval check (the code names the procedure with it).
+CREATE SCHEMA BriterelERPss
+GO
+-- frmBranchTransfer's Approve (a transfer opened from the main window's pending panel): -1 when the branch has no such
+-- voucher (nothing is approved), else the number of accept or reject records it has (0 while it waits, 1 once done).
+CREATE PROCEDURE BriterelERPss.CheckIfAcceptRejectRecordExists @BranchID BIGINT, @InvTransMasterID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT CASE WHEN ISNULL(ApprovalStatus, '') = '' THEN 0 ELSE 1 END FROM tb_InvTransactionMaster
+        WHERE InvTransactionMasterID = @InvTransMasterID AND BranchID = @BranchID AND ISNULL(Status, '') <> 'D'), -1)
+END
+GO

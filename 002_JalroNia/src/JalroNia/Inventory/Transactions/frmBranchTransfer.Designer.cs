@@ -171,6 +171,7 @@ namespace JalroNia.Inventory.Transactions
             this.FromBrStock = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Free = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ArabicName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Rate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlMore = new ZenbeVia.Windows.Forms.Panel();
             this.txtDueDays = new ZenbeVia.Windows.Forms.NumericTextBox();
             this.lblpnlClose = new ZenbeVia.Windows.Forms.Label();
@@ -1777,7 +1778,7 @@ namespace JalroNia.Inventory.Transactions
             DataGridViewCellStyle6.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.dgvInventory.ColumnHeadersDefaultCellStyle = DataGridViewCellStyle6;
             this.dgvInventory.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.PCode, this.BarCode, this.ProductBatchID, this.Product, this.ProductID, this.Brand, this.BrandID, this.Qty, this.Unit, this.UnitID, this.RatePlusTax, this.UnitPrice, this.Gross, this.DiscPerc, this.Discount, this.NetValue, this.VatPerc, this.VatAmount, this.Total, this.Margin, this.SalesPrice, this.Size, this.StickerQty, this.Cost, this.BatchCreated, this.BarcodePrinted, this.RemoveCol, this.PurchasePrice, this.Stock, this.ProductDescription, this.Serial, this.ToBranchStock, this.FromBrStock, this.Free, this.ArabicName });
+            this.dgvInventory.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.PCode, this.BarCode, this.ProductBatchID, this.Product, this.ProductID, this.Brand, this.BrandID, this.Qty, this.Unit, this.UnitID, this.RatePlusTax, this.UnitPrice, this.Gross, this.DiscPerc, this.Discount, this.NetValue, this.VatPerc, this.VatAmount, this.Total, this.Margin, this.SalesPrice, this.Size, this.StickerQty, this.Cost, this.BatchCreated, this.BarcodePrinted, this.RemoveCol, this.PurchasePrice, this.Stock, this.ProductDescription, this.Serial, this.ToBranchStock, this.FromBrStock, this.Free, this.ArabicName, this.Rate });
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             DataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -2086,6 +2087,12 @@ namespace JalroNia.Inventory.Transactions
             this.ArabicName.HeaderText = "ArabicName";
             this.ArabicName.Name = "ArabicName";
             this.ArabicName.Visible = false;
+            //
+            //Rate
+            //
+            this.Rate.HeaderText = "Rate";
+            this.Rate.Name = "Rate";
+            this.Rate.Visible = false;
             //
             //pnlMore
             //

@@ -261,6 +261,7 @@ namespace JalroNia.Inventory.Transactions
         private System.Windows.Forms.DataGridViewTextBoxColumn FromBrStock;
         private System.Windows.Forms.DataGridViewTextBoxColumn Free;
         private System.Windows.Forms.DataGridViewTextBoxColumn ArabicName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Rate;
         private ZenbeVia.Windows.Forms.Button btnLoadPOItems;
         private ZenbeVia.Windows.Forms.Button btnLoadBranchRequest;
         private ZenbeVia.Windows.Forms.CheckBox chkUserSalesPriceForTransfer;
