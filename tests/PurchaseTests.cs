@@ -95,9 +95,43 @@ namespace JalroNia.Tests
                 Assert.Equal(8.0, Stock(pen));
                 object[,] grr = { { "@SRETURN_INVENTORY_NO", "R-9" }, { "@nCompanyID", 1 }, { "@FINAL", "RET" } };
                 Assert.Equal("Purchase Return 61", ZenbeVia.DB.ExecuteQuery_SP("GetGRRnDetails", grr).Tables[0].Rows[0]["NarrationID"].ToString());
+
+                // Cancelled with a reason (frmCancelReason): its stock goes, the return's stays; the voucher keeps the reason.
+                Assert.True(new InventoryTransactionMaster { InvTransactionMasterID = id, Remarks = "wrong supplier" }.Cancel());
+                Assert.Equal(-4.0, Stock(pen));
+                DataRow cancelled = ZenbeVia.DB.ExecuteQuery("SELECT Status, Remarks FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + id).Tables[0].Rows[0];
+                Assert.Equal(("D", "wrong supplier"), (cancelled["Status"].ToString(), cancelled["Remarks"].ToString()));
             }
         }
     
+        [Fact]
+        public void ThePurchasedSerialsAreInStockUntilSoldReturnableByTheirBuyerAndFoundUnderTheirVoucher()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                long phone = Product("Phone SN");
+                // A line's serials are its description, comma-separated (InventoryTransactionsDetails.SaveInvTransSerials).
+                Func<string, string, long, long> save = (type, number, party) =>
+                {
+                    long master = Save(0, type, number, party, "", "");
+                    var d = new InventoryTransactionsDetails { InvTransactionMasterID = master, VoucherType = type, StockUpdate = true, BranchID = 1, ProductID = phone,
+                        ProductBatchID = SalesInvoiceTests.Batch(phone), Quantity = type == "PUR" ? 2 : 1, UnitPrice = 90, UnitID = 1,
+                        ProductDescription = type == "PUR" ? "SN-7701,SN-7702" : "SN-7701" };
+                    Assert.True(d.SaveDetails() > 0);
+                    return master;
+                };
+                long bought = save("PUR", "7601", 44);
+                save("SAL", "7602", 45);
+                var m = new InventoryTransactionMaster();
+                Assert.Equal((0, 1), (m.SelectCountofIMEI("SN-7701", 0), m.SelectCountofIMEI("SN-7702", 0)));
+                Assert.Equal((1, 0), (m.SelectCountofIMEIByPartyId("SN-7701", 0, 45), m.SelectCountofIMEIByPartyId("SN-7701", 0, 46)));
+                // The serial dialog warns of the other purchases that have it, not of the one being edited.
+                Assert.Equal(("7601\n", ""), (m.GetDuplicateSerialVoucher("SN-7702", "PUR", 0), m.GetDuplicateSerialVoucher("SN-7702", "PUR", bought)));
+            }
+        }
+
         [Fact]
         public void APurchaseOrderIsPutInTransitOnItsScreenAndThePurchaseMadeFromItLeavesTheRestPending()
         {

@@ -111,7 +111,7 @@ namespace JalroNia.Tests
         }
     
         [Fact]
-        public void ABranchTransferInWaitingInThePanelIsOpenedFromItAndApproved()
+        public void ABranchTransferInWaitingInThePanelIsApprovedFromItOrRejectedWithAReason()
         {
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
@@ -159,6 +159,17 @@ namespace JalroNia.Tests
                 Assert.Equal("Voucher Approved Successfully !", messages.Last());
                 Assert.Equal("Accept", ZenbeVia.DB.ExecuteScalar("SELECT ApprovalStatus FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + bti));
                 Assert.Empty(((DataTable)grid.DataSource).Rows);
+
+                // Rejected instead (frmRejectTransactions, which its Reject shows): refused without a reason, then kept with
+                // it among the branch's rejected transfers.
+                long other = SaveMaster("BTI", "7105", 1, 90);
+                var reject = new JalroNia.Inventory.Transactions.frmRejectTransactions(other, "BTI");
+                reject.Show();
+                Assert.Contains("Please enter the reason for rejection", PurchaseTests.Said(() => Call(reject, "btnReject_Click", null, EventArgs.Empty)));
+                ((Control)Field(reject, "txtReason")).Text = "two cartons short";
+                Call(reject, "btnReject_Click", null, EventArgs.Empty);
+                DataRow rejected = ZenbeVia.DB.ExecuteQuery_SP("_sps_RejectedBTIForNotification", new object[,] { { "@BranchID", town } }).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(("7105", "two cartons short"), (rejected["colBTid"].ToString(), rejected["Reason"].ToString()));
                 ZenbeVia.General.BRANCHID = 1;
                 ZenbeVia.Settings.MainSettings.ShowBTINotification = false;
                 main.Hide();

@@ -388,6 +388,79 @@ BEGIN
       AND ISNULL(IsInvoiced, 0) = 0 AND ISNULL(Status, '') <> 'D'
 END
 GO
+-- A hand-terminal (PDT) transaction taken into a voucher (UpdatePDTInvoiced, after the stock, branch transfer, purchase
+-- return and goods receipt screens save one made from it): marked invoiced, so the check above no longer offers it.
+CREATE PROCEDURE SP_UPD_PDTINVOICED_BY_INVTRANMASTERID @INVTRANSACTIONMASTERID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    UPDATE tb_InvTransactionMaster SET IsInvoiced = 1, ModifiedDate = GETDATE()
+    WHERE InvTransactionMasterID = @INVTRANSACTIONMASTERID AND BranchID = @BRANCHID
+    SELECT @@ROWCOUNT
+END
+GO
+-- Item serials (IMEI) kept with the lines (tb_InvTransSerials). The serial entry dialog (frmProductSerials) warns of the
+-- other vouchers of its type that have a serial typed: their numbers, one a line ('' when none).
+CREATE PROCEDURE SP_SELECT_DUPLIICATESERIAL @BRANCHID BIGINT, @SERIAL NVARCHAR(100), @VoucherType NVARCHAR(50),
+    @OLDINVTRANSACTIONMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @s NVARCHAR(4000), @id BIGINT
+    SET @s = ''
+    SELECT @id = MIN(S.InvTransactionMasterID) FROM tb_InvTransSerials S
+        JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = S.InvTransactionMasterID
+    WHERE S.BranchID = @BRANCHID AND S.SerialNo = @SERIAL AND M.VoucherType = @VoucherType
+        AND S.InvTransactionMasterID <> ISNULL(@OLDINVTRANSACTIONMASTERID, 0) AND ISNULL(M.Status, '') <> 'D'
+    WHILE @id IS NOT NULL
+    BEGIN
+        SELECT @s = @s + ISNULL(VoucherPrefix, '') + VoucherNumber + CHAR(10) FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = @id
+        SELECT @id = MIN(S.InvTransactionMasterID) FROM tb_InvTransSerials S
+            JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = S.InvTransactionMasterID
+        WHERE S.BranchID = @BRANCHID AND S.SerialNo = @SERIAL AND M.VoucherType = @VoucherType
+            AND S.InvTransactionMasterID <> ISNULL(@OLDINVTRANSACTIONMASTERID, 0) AND ISNULL(M.Status, '') <> 'D'
+            AND S.InvTransactionMasterID > @id
+    END
+    SELECT @s
+END
+GO
+-- A serial in stock (the sales screens refuse one that is not): the times it came in less the times it went out, by
+-- the vouchers' stock direction, leaving out the voucher being edited.
+CREATE PROCEDURE SP_GET_NOOFIMESINOTHERENTRIES @BRANCHID BIGINT, @SERIAL NVARCHAR(100), @OLDINVTRANSACTIONMASTERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(SUM(dbo.fn_InvStockDirection(M.VoucherType)), 0) FROM tb_InvTransSerials S
+        JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = S.InvTransactionMasterID
+    WHERE S.BranchID = @BRANCHID AND S.SerialNo = @SERIAL AND ISNULL(M.Status, '') <> 'D'
+        AND S.InvTransactionMasterID <> ISNULL(@OLDINVTRANSACTIONMASTERID, 0)
+END
+GO
+-- A serial the party may return (frmSalesReturns): the times it went out to the party less the times it came back.
+CREATE PROCEDURE SP_GET_NOOFIMEIORDERS @BRANCHID BIGINT, @SERIAL NVARCHAR(100), @OLDINVTRANSACTIONMASTERID BIGINT,
+    @PARTY_LEDGER_ID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(-SUM(dbo.fn_InvStockDirection(M.VoucherType)), 0) FROM tb_InvTransSerials S
+        JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = S.InvTransactionMasterID
+    WHERE S.BranchID = @BRANCHID AND S.SerialNo = @SERIAL AND M.LedgerID = @PARTY_LEDGER_ID AND ISNULL(M.Status, '') <> 'D'
+        AND S.InvTransactionMasterID <> ISNULL(@OLDINVTRANSACTIONMASTERID, 0)
+END
+GO
+-- A voucher cancelled with its reason (InventoryTransactionMaster.Cancel, frmCancelReason): deleted as
+-- CD_SP_DeleteInvTransmasterAndAcctransByMasterID deletes it (its lines, stock and postings go, the header stays marked
+-- 'D', which the voucher lookups pass over), the reason kept in its remarks.
+CREATE PROCEDURE USP_INV_DELETE_TRANSACTION @MASTERID BIGINT, @U_ID BIGINT, @BRANCHID BIGINT, @REMARKS NVARCHAR(1000)
+AS
+BEGIN
+    SET NOCOUNT ON
+    CREATE TABLE #r (N INT)
+    INSERT INTO #r EXEC CD_SP_DeleteInvTransmasterAndAcctransByMasterID @MASTERID, @U_ID, @BRANCHID
+    UPDATE tb_InvTransactionMaster SET Remarks = @REMARKS WHERE InvTransactionMasterID = @MASTERID AND BranchID = @BRANCHID
+    SELECT ISNULL(MAX(N), 0) FROM #r
+END
+GO
 -- A gate pass goes with an invoice whose lines take goods out of stock: the number of such lines.
 CREATE PROCEDURE InventoryTransactionMasterCheckForGatePassRequired @InvTransactionMasterID BIGINT, @BranchID BIGINT
 AS

@@ -32,7 +32,7 @@ namespace JalroNia.Inventory.Transactions
                 txtReason.Focus();
                 return;
             }
-            General.TRANSACTION_SUCCESS = new IxdeNex.Transaction.InventoryTransactionMaster().AcceptOrRejectTransactions(InvTransMasterID, "Rejected", txtReason.Text.Trim());
+            General.TRANSACTION_SUCCESS = new IxdeNex.Transaction.InventoryTransactionMaster().AcceptOrRejectTransactions(InvTransMasterID, "Reject", txtReason.Text.Trim());
             this.Close();
         }
 
