@@ -111,6 +111,65 @@ namespace JalroNia.Tests
         }
     
         [Fact]
+        public void ABranchTransferOutIsRefusedWithoutABranchThenSavedOnItsScreenWithItsItemsLeavingStock()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST4', 'Outlet Town')");
+                long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (1, 'BTE', 'Transfer Clerk BT')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Store BT', 1)");
+                // As the menus open it for a transfer out; its lines filled in the grid's own cells, as its product pick would.
+                var form = new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "Branch Transfer Out");
+                form.Show();
+                FormTests.Pump();
+                var grid = (DataGridView)Field(form, "dgvInventory");
+                var items = new long[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'BT" + i + "', 'Tile BT" + i + "')");
+                    items[i] = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    var row = grid.Rows[i];
+                    row.Cells["ProductID"].Value = items[i];
+                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(items[i]);
+                    row.Cells["Product"].Value = "Tile BT" + i;
+                    row.Cells["UnitID"].Value = 1;
+                    row.Cells["Qty"].Value = 3 + i;
+                    row.Cells["UnitPrice"].Value = 10;
+                    row.Cells["Gross"].Value = row.Cells["NetValue"].Value = row.Cells["Total"].Value = (3 + i) * 10;
+                }
+                var salesman = (ComboBox)Field(form, "cbSalesMan");
+                salesman.SelectedIndex = salesman.Items.Count - 1;
+                var number = (Control)Field(form, "txtVrNumber");
+                string vno = number.Text;
+                Func<DataRow[]> saved = () => ZenbeVia.DB.ExecuteQuery("SELECT * FROM tb_InvTransactionMaster WHERE VoucherType = 'BTO' AND RefBranchID = " + town).Tables[0].Rows.Cast<DataRow>().ToArray();
+                Action save = () => Call(form, "btnSave_Click", null, EventArgs.Empty);
+                Assert.NotEmpty(PurchaseTests.Said(save));   // no branch to send to
+                Assert.Empty(saved());
+                ((ComboBox)Field(form, "cbBranch")).SelectedValue = (int)town;
+                PurchaseTests.Said(save);
+                DataRow head = saved().Single();
+                // Saved in the signed-in year (it joined "51" before the year's id) under the number shown; the next is
+                // proposed (its postings' voucher joined "1" before the number, which the numbering then went on from).
+                Assert.Equal((vno, ZenbeVia.General.FINANCIALYEARID), (head["VoucherNumber"].ToString(), Convert.ToInt64(head["FinancialYearID"])));
+                Assert.Equal((Convert.ToInt64(vno) + 1).ToString(), number.Text);
+                var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, StockOut FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head["InvTransactionMasterID"] + " ORDER BY InvTransDetailID")
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1])));
+                Assert.Equal(new[] { (items[0], 3.0), (items[1], 4.0) }, lines.ToArray());
+                var byNumber = new InventoryTransactionMaster { VoucherNumber = vno, VoucherPrefix = "", VoucherType = "BTO", VoucherForm = "" };
+                Assert.Equal(head["InvTransactionMasterID"], byNumber.LoadInvTransactionMasterByVouchNo(false, 0).Tables[0].Rows[0]["InvTransactionMasterID"]);
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void ABranchTransferInWaitingInThePanelIsApprovedFromItOrRejectedWithAReason()
         {
             lock (DatabaseTests.Gate)

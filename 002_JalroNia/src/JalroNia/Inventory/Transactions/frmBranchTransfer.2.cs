@@ -408,10 +408,10 @@ namespace JalroNia.Inventory.Transactions
 
 
             // Only rows before FirstFreeRow are treated as entered lines. Each must have a nonzero
-            // MRP.
+            // rate.
             for (int Y = 0; Y < firstFreeRow; Y++)
             {
-                if (General.Val(dgvInventory.Rows[Y].Cells["MRP"].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[Y].Cells[UnitPrice.Name].FormattedValue.ToString()) == 0)
                 {
                     General.ShowMessageBox(dpl.MessageRateMandatoryForRowNo + " " + (Y + 1).ToString() + ".",
                                       "",
@@ -435,15 +435,15 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (int Y = 0; Y < firstFreeRow; Y++)
                 {
-                    // Quantity check: the PKQty cell's Tag holds a quantity that is subtracted
+                    // Quantity check: the Qty cell's Tag holds a quantity that is subtracted
                     // before the check, so only the difference is tested. It is then scaled by the
                     // unit's quantity. Example: 5 entered, Tag 2, 12 per unit gives (5 - 2) * 12 =
-                    // 36, compared against AvailableStock.
-                    double pKQty = General.Val(dgvInventory.Rows[Y].Cells["PKQty"].FormattedValue);
-                    double tempQty = General.Val(dgvInventory.Rows[Y].Cells["PKQty"].Tag);
+                    // 36, compared against the Stock cell.
+                    double pKQty = General.Val(dgvInventory.Rows[Y].Cells[Qty.Name].FormattedValue);
+                    double tempQty = General.Val(dgvInventory.Rows[Y].Cells[Qty.Name].Tag);
                     pKQty = pKQty - tempQty;
 
-                    double AvailStock = General.Val(dgvInventory.Rows[Y].Cells["AvailableStock"].FormattedValue);
+                    double AvailStock = General.Val(dgvInventory.Rows[Y].Cells[Stock.Name].FormattedValue);
                     double productUnitQty =
                         (new Products()).GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[Y].Cells["UnitID"].Value.ToString()),
                                       Convert.ToInt32(dgvInventory.Rows[Y].Cells["ProductID"].Value.ToString()));
@@ -462,13 +462,13 @@ namespace JalroNia.Inventory.Transactions
             // save.
             for (int X = 0; X < firstFreeRow; X++)
             {
-                if (General.Val(dgvInventory.Rows[X].Cells["PKQty"].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[X].Cells[Qty.Name].FormattedValue.ToString()) == 0)
                 {
                     if (General.ShowMessageBox(dpl.MessagePKQtyMandatoryForRowNo + " " + (X + 1).ToString() + " Do you want to continue?", "",
                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2,
                                   MessageBoxOptions.DefaultDesktopOnly) == DialogResult.No)
                     {
-                        dgvInventory.CurrentCell = dgvInventory["PKQty", X];
+                        dgvInventory.CurrentCell = dgvInventory[Qty.Name, X];
                         return false;
                     }
                 }
@@ -478,7 +478,7 @@ namespace JalroNia.Inventory.Transactions
             // the save is refused.
             for (int X = firstFreeRow; X < dgvInventory.Rows.Count; X++)
             {
-                if (dgvInventory.Rows[X].Cells["ProductName"].FormattedValue.ToString() != "")
+                if (dgvInventory.Rows[X].Cells[Product.Name].FormattedValue.ToString() != "")
                 {
                     General.ShowMessageBox(dpl.MessageProductNameRelatedMsg + " " + (firstFreeRow + 1).ToString(), "",
                      MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -489,11 +489,11 @@ namespace JalroNia.Inventory.Transactions
 
             for (int X = 0; X < firstFreeRow; X++)
             {
-                if (dgvInventory.Rows[X].Cells["IMEI"].FormattedValue.ToString() != "")
+                if (dgvInventory.Rows[X].Cells[Serial.Name].FormattedValue.ToString() != "")
                 {
                     string dupVRno = "";
-                    // The IMEI cell holds comma-separated serials. Blank entries are skipped.
-                    string[] IMEI = dgvInventory.Rows[X].Cells["IMEI"].FormattedValue.ToString().Split(new char[] { ',' });
+                    // The serial cell holds comma-separated serials. Blank entries are skipped.
+                    string[] IMEI = dgvInventory.Rows[X].Cells[Serial.Name].FormattedValue.ToString().Split(new char[] { ',' });
                     foreach (string serialno in IMEI)
                     {
                         if (serialno.Trim() != "")

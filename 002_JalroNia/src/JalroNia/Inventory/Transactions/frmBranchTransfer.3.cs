@@ -237,7 +237,7 @@ namespace JalroNia.Inventory.Transactions
                     oMaster.TokenNumber = General.SESSIONID;
                 }
 
-                oMaster.FinancialYearID = Convert.ToInt32("51" + ZenbeVia.General.FINANCIALYEARID.ToString());
+                oMaster.FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID);
                 oMaster.StockUpdate = AllowStockUpdate;
                 oMaster.RandomKey = RandomKey;
                 retVal = oMaster.SaveMaster();    //Call Save Here.

@@ -38,21 +38,21 @@ namespace JalroNia.Inventory.Transactions
 
                 aInvTransDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value.ToString());
                 aInvTransDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductID.Name].Value.ToString());
-                aInvTransDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                aInvTransDetails.Quantity = General.Val(dgvInventory.Rows[i].Cells[Qty.Name].FormattedValue.ToString());
                 aInvTransDetails.UnitPrice = General.Val(dgvInventory.Rows[i].Cells[UnitPrice.Name].FormattedValue.ToString());
                 aInvTransDetails.RateWithTax = General.Val(dgvInventory.Rows[i].Cells[ZenleTo.InventoryClass.DataGridViewCellRateIncTax.ColumnName].FormattedValue.ToString());
                 // A rate including tax of zero means none was entered, so the plain unit price is
                 // stored in its place.
                 if (aInvTransDetails.RateWithTax == 0)  aInvTransDetails.RateWithTax = aInvTransDetails.UnitPrice;
-                aInvTransDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["P1"].FormattedValue.ToString());
-                aInvTransDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["A1"].FormattedValue.ToString());
+                aInvTransDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells[DiscPerc.Name].FormattedValue.ToString());
+                aInvTransDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells[Discount.Name].FormattedValue.ToString());
               
                 aInvTransDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
-                aInvTransDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["Vat"].FormattedValue.ToString());
-                aInvTransDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["TotVat"].FormattedValue.ToString());
+                aInvTransDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells[VatPerc.Name].FormattedValue.ToString());
+                aInvTransDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells[VatAmount.Name].FormattedValue.ToString());
                 aInvTransDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
                 aInvTransDetails.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
-                aInvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
+                aInvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells[Total.Name].FormattedValue.ToString());
                 aInvTransDetails.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
                 aInvTransDetails.InvStatus = "";
                 // With warehouses on, the ID is built as text by putting "1" in front of the
@@ -63,7 +63,7 @@ namespace JalroNia.Inventory.Transactions
                 aInvTransDetails.Free = General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString()); ;
                 aInvTransDetails.InvTransactionMasterID = MasterID;
                 aInvTransDetails.StockUpdate = AllowStockUpdate;
-                aInvTransDetails.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells["StdSalesPrice"].FormattedValue.ToString());
+                aInvTransDetails.StdSalesPrice = General.Val(dgvInventory.Rows[i].Cells[SalesPrice.Name].FormattedValue.ToString());
                 aInvTransDetails.RandomKey = RandomKey;
 
                 rtn = aInvTransDetails.SaveDetails();
@@ -79,10 +79,8 @@ namespace JalroNia.Inventory.Transactions
             }
             //if branch sync process write only inv details dont write acc trans  return 
             if (Settings.MainSettings.MaintainSynchronization == true && General.BRANCHID > 1 && !General.IsSyncServerDB) return rtn;
-            // The voucher number gets the same "1" text prefix, so voucher text "42" becomes
-            // 1042... no: it becomes 142. The account master is written only after every item line
-            // has saved.
-            AccMasterID = SaveAccMaster(aInvTransDetails.InvTransactionMasterID, aInvTransDetails.BranchID, VOUCHERTYPE, Convert.ToInt64("1"+txtVrNumber.Text));
+            // The account master is written only after every item line has saved.
+            AccMasterID = SaveAccMaster(aInvTransDetails.InvTransactionMasterID, aInvTransDetails.BranchID, VOUCHERTYPE, Convert.ToInt64(txtVrNumber.Text));
             if (AccMasterID == 0) return 0;
 
             DataSet dsLedgerRefBranch;
