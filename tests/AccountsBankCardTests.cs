@@ -41,5 +41,40 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The sale screens' card and UPI combos (ZenleTo.BankCard, UPICombo) list the branch's cards and UPI accounts,
+        // and the pair a cashier picks finds the ledger its payment posts to.
+        [Fact]
+        public void TheSaleScreensCardComboListsTheCardsAndFindsTheirLedgers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2341;
+                long bank = new CydaVo.Masters.AccountLedgers { LedgerName = "Acc POS Card Bank", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+                long wallet = new CydaVo.Masters.AccountLedgers { LedgerName = "Acc POS UPI Bank", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+                new CydaVo.Masters.BankCards { CardName = "Acc Rupay", LedgerID = (int)bank }.Save();
+                new CydaVo.Masters.BankCards { CardName = "Acc Amex", LedgerID = (int)bank }.Save();
+                new CydaVo.Masters.UPI { UPIName = "Acc GPay", PaymentType = "UPI", LedgerID = (int)wallet }.Save();
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new Form())
+                    {
+                        var cards = new ZenleTo.BankCard();
+                        var upi = new ZenleTo.UPICombo();
+                        form.Controls.Add(cards);
+                        form.Controls.Add(upi);
+                        form.Show();
+                        Assert.Equal(new[] { "Acc Amex", "Acc GPay", "Acc Rupay" }, ((DataTable)cards.DataSource).Rows.Cast<DataRow>().Select(r => "" + r["Name"]));
+                        cards.Text = "Acc Rupay";
+                        upi.Text = "Acc GPay";
+                        Assert.Equal(bank, Convert.ToInt64(new CydaVo.Masters.BankCards().LoadCardLedgerID("" + cards.SelectedValue, cards.Text).Tables[0].Rows[0]["EDepLedger"]));
+                        Assert.Equal(wallet, Convert.ToInt64(new CydaVo.Masters.UPI().LoadUPILedger("" + upi.SelectedValue, upi.Text).Tables[0].Rows[0]["LEDGER_ID"]));
+                        Assert.Empty(new CydaVo.Masters.BankCards().LoadCardLedgerID("" + upi.SelectedValue, upi.Text).Tables[0].Rows);
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -91,5 +91,48 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The branch-wise balance sheet (ReportOf AllBranch, as a login to branch 0 opens it by its shortcut) adds up the
+        // postings of every branch: a ledger used in two branches shows both amounts together.
+        [Fact]
+        public void TheBranchWiseBalanceSheetAddsUpEveryBranch()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                long capital = AccountsReportPaymentTests.Ledger("Acc MB Capital", 4), debtor = AccountsReportPaymentTests.Ledger("Acc MB Debtor", 12);
+                DateTime day = new DateTime(2025, 4, 1);
+                ZenbeVia.General.BRANCHID = 2361;
+                AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, capital, 4000);
+                AccountsReportPaymentTests.Voucher("Payment", 1, day, debtor, 1, 700);
+                ZenbeVia.General.BRANCHID = 2362;
+                AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, capital, 1000);
+                AccountsReportPaymentTests.Voucher("Payment", 1, day.AddDays(9), debtor, 1, 50); // after the date
+                ZenbeVia.General.BRANCHID = 0;
+
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmBalanceSheetDlg("BalanceSheet", "AllBranch");
+                    dialog.Show();
+                    dialog.dtpAsOn.Value = day.AddDays(5);
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    FormTests.Pump();
+                    using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
+                    {
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        Func<int, int, string, double> amount = (name, column, ledger) => ZenbeVia.General.Val(("" + grid.Rows.Cast<DataGridViewRow>()
+                            .Single(r => "" + r.Cells[name].Value == ledger).Cells[column].Value).Replace(",", ""));
+                        Assert.Equal(5000, amount(2, 3, "Acc MB Capital"));
+                        Assert.Equal(700, amount(7, 8, "Acc MB Debtor"));
+                        report.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -1,6 +1,7 @@
 -- The procedures of CydaVo.Masters.BankCards and UPI (table PaymentTypes). Save returns the new id (0 for an empty
 -- name or one the branch has among its cards, or its UPI accounts), Edit the rows changed; the lists give the names the
--- master views and the sale screens read; a card's or UPI account's ledger is looked up by its id and name.
+-- master views and the sale screens read; a card's or UPI account's ledger is looked up by its id and name (LEDGER_ID
+-- for frmPOS and the KOT screens, EDepLedger for frmPOSGlobal).
 CREATE PROCEDURE Sp_Save_BankCards
     @BranchID BIGINT,
     @CardName NVARCHAR(100),
@@ -61,7 +62,7 @@ CREATE PROCEDURE Sp_Card_Type_Ledger_ID
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT LedgerID AS LEDGER_ID FROM PaymentTypes
+    SELECT LedgerID AS LEDGER_ID, LedgerID AS EDepLedger FROM PaymentTypes
     WHERE BranchID = @BranchID AND CommunicationMode = 'Card' AND CAST(PaymentTypeID AS NVARCHAR(20)) = @CARDID AND Name = @CARDNAME
 END
 GO
@@ -127,7 +128,18 @@ CREATE PROCEDURE Sp_UPI_Type_Ledger_ID
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT LedgerID AS LEDGER_ID, LedgerID AS LEDGERID FROM PaymentTypes
+    SELECT LedgerID AS LEDGER_ID, LedgerID AS LEDGERID, LedgerID AS EDepLedger FROM PaymentTypes
     WHERE BranchID = @BranchID AND CommunicationMode <> 'Card' AND CAST(PaymentTypeID AS NVARCHAR(20)) = @UNPID AND Name = @UPINAME
+END
+GO
+-- The sale screens' card and UPI combos (ZenleTo.BankCard, ZenleTo.UPICombo: LoadBankCardtypeCombo, LoadUPItypeCombo)
+-- list the branch's cards and UPI accounts, Id and Name, the pair they then look the ledger up by (Sp_Card_Type_Ledger_ID,
+-- Sp_UPI_Type_Ledger_ID); both combos call this one procedure with the branch alone, so both list both kinds.
+CREATE PROCEDURE Sp_Select_Payment_Type
+    @BranchID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT PaymentTypeID AS Id, Name, CommunicationMode FROM PaymentTypes WHERE BranchID = @BranchID ORDER BY Name
 END
 GO

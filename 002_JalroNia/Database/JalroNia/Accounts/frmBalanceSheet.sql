@@ -3,14 +3,16 @@
 -- (the right side) the assets, debits less credits, with the closing stock the dialog gives; table 1 (the left side)
 -- the liabilities, with the profit and loss account (income less expenses to DATEEND, and the closing stock). Each
 -- group's row (dgvt8 'TOTAL', its id, which the view opens; a liability's total as credits less debits) is followed by
--- its ledgers' rows (debits less credits on both sides, as the view turns a liability round).
+-- its ledgers' rows (debits less credits on both sides, as the view turns a liability round). Acc_MultiBranch_BALANCESHEET
+-- (the branch-wise balance sheet, ReportOf AllBranch: shortcut AL9 of a login to branch 0) adds up every branch.
 CREATE PROCEDURE Acc_BALANCESHEET
     @BRANCHID INT,
     @FINANCIALPERIODFROM DATETIME = NULL,
     @DATEEND DATETIME,
     @BALSHEETVALUATION NVARCHAR(50) = '',
     @STOCKVALUELedgerID BIGINT = 0,
-    @CLOSINGSTOCKVALUE DECIMAL(18,4) = 0
+    @CLOSINGSTOCKVALUE DECIMAL(18,4) = 0,
+    @ALLBRANCHES BIT = 0
 AS
 BEGIN
     SET NOCOUNT ON
@@ -22,7 +24,7 @@ BEGIN
     FROM AccPostings A JOIN Ledgers L ON L.LedgerID = A.LedgerID JOIN acc_groups G ON G.AccountGroupID = L.AccGroupID
     LEFT JOIN acc_groups P ON P.AccountGroupID = G.ParentGroupID
     LEFT JOIN acc_groups PP ON PP.AccountGroupID = P.ParentGroupID
-    WHERE A.BranchID = @BRANCHID AND A.TransDate < @To
+    WHERE (A.BranchID = @BRANCHID OR @ALLBRANCHES = 1) AND A.TransDate < @To
     GROUP BY L.LedgerID, L.LedgerName, ISNULL(PP.AccountGroupID, ISNULL(P.AccountGroupID, G.AccountGroupID)), ISNULL(PP.Nature, ISNULL(P.Nature, G.Nature))
     DECLARE @Profit DECIMAL(18,4) = ISNULL(@CLOSINGSTOCKVALUE, 0) - ISNULL((SELECT SUM(Amount) FROM #Led WHERE Nature IN ('Income', 'Expenses')), 0)
     DELETE FROM #Led WHERE Nature NOT IN ('Assets', 'Liabilities') OR Amount = 0
@@ -50,5 +52,18 @@ BEGIN
         UNION ALL
         SELECT 100000, 0, 0, 0, 0, 'Profit & Loss A/c', 'TOTAL', @Profit WHERE @Profit <> 0
     ) R ORDER BY Ord, GroupID, Kind, dgvt2
+END
+GO
+CREATE PROCEDURE Acc_MultiBranch_BALANCESHEET
+    @BRANCHID INT = 0,
+    @FINANCIALPERIODFROM DATETIME = NULL,
+    @DATEEND DATETIME,
+    @BALSHEETVALUATION NVARCHAR(50) = '',
+    @STOCKVALUELedgerID BIGINT = 0,
+    @CLOSINGSTOCKVALUE DECIMAL(18,4) = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Acc_BALANCESHEET @BRANCHID, @FINANCIALPERIODFROM, @DATEEND, @BALSHEETVALUATION, @STOCKVALUELedgerID, @CLOSINGSTOCKVALUE, 1
 END
 GO
