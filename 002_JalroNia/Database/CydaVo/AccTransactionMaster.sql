@@ -2,7 +2,8 @@
 -- (tAccTransactionMaster) and their lines (tAccTransactionDetails). A new voucher whose number its type and prefix
 -- already hold in the branch and year is refused with -100 (frmAccTransaction then takes the next number); saving an
 -- existing voucher rewrites its header and drops its old lines, which the caller saves again. Deleting marks the voucher
--- deleted, so no report counts it.
+-- deleted, so no report counts it. Before an edit or a delete the voucher as it stands is kept (AccTransactionHst_Keep:
+-- tAccTransactionHst, its postings in tAccTransactionHstDetails) for the transaction history report.
 CREATE PROCEDURE AccTransactionMaster_Save
     @AccTransactionMasterID INT = 0,
     @BranchID INT,
@@ -51,6 +52,7 @@ BEGIN
     END
     IF ISNULL(@AccTransactionMasterID, 0) > 0
     BEGIN
+        EXEC AccTransactionHst_Keep @AccTransactionMasterID, @BranchID, 'Edited', @LocationID
         UPDATE tAccTransactionMaster SET EmployeeID = @EmployeeID, CounterID = @CounterID, InvTransactionID = @InvTransactionID,
                TransactionDate = @TransactionDate, BankDate = @BankDate, VoucherPrefix = ISNULL(@VoucherPrefix, ''),
                VoucherNumber = @VoucherNumber, ReferenceNumber = @ReferenceNumber, ReferenceDate = @ReferenceDate, DueDate = @DueDate,
@@ -134,6 +136,9 @@ CREATE PROCEDURE AccTransactionMaster_Delete
 AS
 BEGIN
     SET NOCOUNT ON
+    IF EXISTS (SELECT 1 FROM tAccTransactionMaster WHERE AccTransactionMasterID = @AccTransactionMasterID AND BranchID = @BranchID
+               AND IsDeleted = 0 AND IsLocked = 0)
+        EXEC AccTransactionHst_Keep @AccTransactionMasterID, @BranchID, 'Deleted', @LastUpdatedUSERID
     UPDATE tAccTransactionMaster SET IsDeleted = 1, LastUpdatedUserID = @LastUpdatedUSERID
     WHERE AccTransactionMasterID = @AccTransactionMasterID AND BranchID = @BranchID AND IsDeleted = 0 AND IsLocked = 0
     SELECT @@ROWCOUNT
@@ -309,5 +314,29 @@ BEGIN
     UPDATE tAccTransactionDetails SET PaymentType = @PaymentType, BankCharge = ISNULL(@BankCharge, 0)
     WHERE AccTransactionDetailsID = @AccTransactionDetailsID AND AccTransactionMasterID = @AccTransactionMasterID
     SELECT @@ROWCOUNT
+END
+GO
+-- Keeps a voucher as it stands (header and postings) before AccTransactionMaster_Save edits it or _Delete deletes it.
+CREATE PROCEDURE AccTransactionHst_Keep
+    @AccTransactionMasterID INT,
+    @BranchID INT,
+    @Action NVARCHAR(10),
+    @UserID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF NOT EXISTS (SELECT 1 FROM tAccTransactionMaster WHERE AccTransactionMasterID = @AccTransactionMasterID AND BranchID = @BranchID
+                   AND IsDeleted = 0)
+        RETURN
+    INSERT INTO tAccTransactionHst (AccTransactionMasterID, BranchID, Action, ChangedOn, ChangedUserID, TransactionDate, VoucherType,
+           FormType, VoucherPrefix, VoucherNumber, TotalAmount, CommonNarration, UserID)
+    SELECT AccTransactionMasterID, BranchID, @Action, GETDATE(), ISNULL(@UserID, 0), TransactionDate, VoucherType, FormType, VoucherPrefix,
+           VoucherNumber, ISNULL((SELECT SUM(P.Dr) FROM AccPostings P WHERE P.Source = 'A' AND P.MasterID = @AccTransactionMasterID), 0),
+           CommonNarration, UserID
+    FROM tAccTransactionMaster WHERE AccTransactionMasterID = @AccTransactionMasterID
+    DECLARE @TransHstID INT = SCOPE_IDENTITY()
+    INSERT INTO tAccTransactionHstDetails (TransHstID, LedgerID, Dr, Cr, Narration)
+    SELECT @TransHstID, LedgerID, Dr, Cr, Narration FROM AccPostings
+    WHERE Source = 'A' AND MasterID = @AccTransactionMasterID ORDER BY DetailID, Cr
 END
 GO
