@@ -80,5 +80,40 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The global main window's customer master (frmNewParties) as a new user meets it: a customer needs a sales route
+        // and a sales voucher form to choose (the save reads both); two saved with their ledgers under Sundry Debtors,
+        // listed as customers, a name already taken refused.
+        [Fact]
+        public void TheCustomerMasterSavesCustomersWithTheirLedgers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2372;
+                ZenbeVia.General.FINANCIALYEARID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = true;
+                ZenbeVia.DB.ExecuteQuery("INSERT INTO Vouchers (BranchID, FinancialYearID, FormType, VoucherType) VALUES (2372, 1, 'Retail', 'Sales')");
+                Assert.True(new IxdeNex.Masters.SalesRoutes { RouteName = "Acc NP Route", ShortName = "", Remarks = "", isActive = true }.save() > 0);
+                var shown = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (var name in new[] { "Acc NP Zeta Traders", "Acc NP Eta Stores", "Acc NP Zeta Traders" })
+                        using (var form = new JalroNia.Accounts.Masters.frmNewParties("Customer", false))
+                        {
+                            form.Show();
+                            AccountsMasterTests.Get<System.Windows.Forms.ComboBox>(form, "cbGroups").SelectedValue = 12L;
+                            AccountsMasterTests.Get<System.Windows.Forms.ComboBox>(form, "cbformType1").SelectedIndex = 0;
+                            AccountsMasterTests.Get<System.Windows.Forms.TextBox>(form, "txtName").Text = name;
+                            shown.Add(AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click")));
+                        }
+                });
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                Assert.Contains("TechInfo", shown[2]); // the name taken: refused with the error box
+                Assert.Equal(new[] { "Acc NP Eta Stores|12|Retail", "Acc NP Zeta Traders|12|Retail" }, new CydaVo.Masters.Parties().LoadPartiesByPartyType("CUSTOMERS").Tables[0]
+                    .Rows.Cast<DataRow>().Where(r => r["PartyName"].ToString().StartsWith("Acc NP ")).Select(r => r["PartyName"] + "|" + r["AGID"] + "|" + r["CitySub"]).OrderBy(x => x));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
