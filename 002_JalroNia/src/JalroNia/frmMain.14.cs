@@ -596,7 +596,7 @@ namespace JalroNia
 
         private void mnuUsersAndLedgers_Click(object sender, EventArgs e)
         {
-            showAccountMaster("Users", "", 500, 500);
+            showAccountMaster("FRM_USER_Accounts", "", 500, 500);
         }
     }
 }

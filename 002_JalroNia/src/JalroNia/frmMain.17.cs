@@ -248,12 +248,12 @@ namespace JalroNia
 
 		private void qRPayToolStripMenuItem_Click_1(object sender, EventArgs e)
 		{
-			showAccountMaster("MenuManageQRPay", "UPI - Account Configuration");
+			showAccountMaster("FRM_UPI", "UPI - Account Configuration");
 		}
 
 		private void bankCardsToolStripMenuItem_Click_1(object sender, EventArgs e)
 		{
-			showAccountMaster("MenuManageBankCard", "Card Account Configuration");
+			showAccountMaster("FRM_BANK_CARDS", "Card Account Configuration");
 		}
 
 		private void multiPaymentReportToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,13 +1,14 @@
 // The master and voucher codes that frmMain's menu handlers (frmMain.11) read and the first commit does not hold.
-// Value rule: the literal that frmMainGlobal's handler of the same name passes in the same place.
+// Value rule: the literal that frmMainGlobal's handler of the same name passes in the same place; the account masters'
+// codes are the cases of Acc.frmMasterViewAdvanced, the list frmMain opens them in (its own codes differ from the global one's).
 namespace JalroNia
 {
     public partial class frmMain
     {
         private const string FormCodeMain = "DSR";
 
-        private const string AM_MEMBER_CARDS_MASTER = "PriviledgeCard";
-        private const string AM_COST_CENTER = "CostCentre";
+        private const string AM_MEMBER_CARDS_MASTER = "FRM_PRIVILAGE_CARD";
+        private const string AM_COST_CENTER = "FRM_COST_CENTER";
         private const string AM_BANK_PAYMENT = "BankFlow";
         private const string AM_SUNDRY_DEBTORS = "A/c Receivable";
         private const string AM_SUNDRY_CREDITORS = "A/c Payable";

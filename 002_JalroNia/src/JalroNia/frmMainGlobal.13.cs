@@ -43,7 +43,7 @@ namespace JalroNia
         }
         private void MnuPrivilageCards_Click(object sender, EventArgs e)
         {
-            showAccountMaster("PriviledgeCard", "Code", 0, 0);
+            showAccountMaster("FMUPI", "Code", 0, 0);
         }
 
         /// <summary>
@@ -476,7 +476,7 @@ namespace JalroNia
 
         private void MnuCostCenter_Click(object sender, EventArgs e)
         {
-            showAccountMaster("CostCentre", "Name", 500, 500);
+            showAccountMaster("FMCST", "Name", 500, 500);
         }
 
         private void itemsUsedForServiceToolStripMenuItem_Click(object sender, EventArgs e)

@@ -486,7 +486,7 @@ namespace JalroNia
 
         private void mnuUsersAndLedgers_Click(object sender, EventArgs e)
         {
-            showAccountMaster("0", "0", 500, 500);
+            showAccountMaster("FMULG", "0", 500, 500);
         }
         private void mnuVATReturnFormArabic_Click(object sender, EventArgs e)
         {

@@ -135,12 +135,12 @@ namespace JalroNia
 
         private void uPIToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            showAccountMaster("BA", "8", 0, 0); //UPIS
+            showAccountMaster("FMUPIK", "8", 0, 0); //UPIS
         }
 
         private void bankCardsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            showAccountMaster("BA", "7", 0, 0); //BANK CARDS
+            showAccountMaster("FMBC", "7", 0, 0); //BANK CARDS
         }
 
         private void uPIBankCardsReportToolStripMenuItem_Click(object sender, EventArgs e)

@@ -83,7 +83,7 @@ namespace ZenbeVia
         public const string VoucherTypePurchaseInvoice = "PI";
         public const string VoucherTypePurchaseReturn = "PR";
         public const string VoucherTypeSalesEstimate = "SE";
-        public const string AccountMasterDepartment = AccountTypes.Departments;
+        public const string AccountMasterDepartment = "FRM_DEPARTMENTS";              // Acc.frmMasterViewAdvanced's case
         public const string AccountMasterDepartmentShowCaption = "AccountMasterDepartmentShowCaption";
         public const string AccountMasterVouchers = "FRM_VOUCHER";                  // Acc.frmMasterViewAdvanced's case
         public const string AccountMasterVouchersShowCaption = "AccountMasterVouchersShowCaption";
@@ -110,8 +110,8 @@ namespace ZenbeVia
 
     public static partial class AccountTypes
     {
-        // frmMainGlobal's other account masters open with codes named like this ("CostCentre", "PriviledgeCard").
-        public const string Departments = "Departments";
+        // frmMainGlobal's department list: the case of frmMasterViewAdvancedGlobal that lists the departments.
+        public const string Departments = "FMDEPT";
     }
 
     public static partial class BEHAVIOUR
