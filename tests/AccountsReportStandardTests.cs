@@ -70,6 +70,35 @@ namespace JalroNia.Tests
             });
         }
 
+        // The same pivots of the global main window (multi-currency: the voucher's currency added): its Payment Report
+        // opens frmPaymentReport without a type, for which the report runs the receipt procedure (only PAYMENT takes the
+        // payments), and the collection pivot its split list.
+        [Fact]
+        public void TheGlobalWindowsPivotsListTheVouchersWithTheirCurrency()
+        {
+            Vouchers(2163, (rent, customer, day) =>
+            {
+                ZenbeVia.General.IS_APP_GLOBAL = true;
+                try
+                {
+                    JalroNia.Accounts.DevExpressReports.frmPaymentReport payments = null;
+                    AccountsMasterTests.Answering(() => payments = new JalroNia.Accounts.DevExpressReports.frmPaymentReport());
+                    using (payments)
+                    {
+                        Show(payments, day);
+                        Assert.Equal("Acc SR Customer 2163|1|300|;Acc SR Customer 2163|2|50|", Rows(payments, "AccountName", "InvoiceNumber", "Amount", "CurrencyName").Replace(".0000", ""));
+                    }
+                    using (var collections = new JalroNia.Accounts.DevExpressReports.frmCollectionReport())
+                    {
+                        Show(collections, day);
+                        Assert.Equal("Acc SR Customer 2163|Cash Receipt|300|;Acc SR Customer 2163|Cash Receipt|50|",
+                            Rows(collections, "DISPLAYHEAD", "INVOICEPAYMENTTYPE", "CRAMOUNT", "CurrencyName").Replace(".0000", ""));
+                    }
+                }
+                finally { ZenbeVia.General.IS_APP_GLOBAL = false; }
+            });
+        }
+
         [Fact]
         public void TheExpenseReportFromItsDialogAddsUpTheExpensesOfThePeriod()
         {
