@@ -48,5 +48,33 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             });
         }
+
+        // The global window's list keeps the layout saved for its code (Save Layout) and restores it as it opens again.
+        [Fact]
+        public void TheGlobalMasterListRestoresItsSavedLayout()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(2393);
+                Func<JalroNia.Accounts.Masters.frmMasterViewAdvancedGlobal> open = () =>
+                {
+                    var list = new JalroNia.Accounts.Masters.frmMasterViewAdvancedGlobal("FMCST", "Name", 500, 500);
+                    list.Show();
+                    FormTests.Pump();
+                    return list;
+                };
+                using (var list = open())
+                {
+                    var grid = (DevExpress.XtraGrid.Views.Grid.GridView)StockTests.Field(list, "dgvMaster");
+                    Assert.True(grid.Columns.Count > 1 && grid.Columns[1].Visible);
+                    grid.Columns[1].Visible = false;
+                    list.SaveLayout();
+                }
+                using (var list = open())
+                    Assert.False(((DevExpress.XtraGrid.Views.Grid.GridView)StockTests.Field(list, "dgvMaster")).Columns[1].Visible);
+                ZenbeVia.General.BRANCHID = 1;
+            });
+        }
     }
 }
