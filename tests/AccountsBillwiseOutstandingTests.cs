@@ -52,5 +52,42 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The bill-wise window as the tax on expenses screen opens it for a payment to a supplier: the supplier's open
+        // transactions, a bill partly settled by an earlier payment showing what is left, a settled one and the payment
+        // that settled them left out, a payment on account on the other side.
+        [Fact]
+        public void TheBillwiseWindowListsTheLedgersOpenTransactions()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2394; ZenbeVia.General.objFrmMain = null;
+                long supplier = V.Ledger("Acc BW Supplier", 13), purchase = V.Ledger("Acc BW Purchase", 6);
+                DateTime day = new DateTime(2022, 9, 1);
+                V.Voucher("Purchase", 1, day, purchase, supplier, 500);
+                V.Voucher("Purchase", 2, day.AddDays(2), purchase, supplier, 80);
+                V.Voucher("Payment", 1, day.AddDays(5), supplier, 1, 380); // 300 of it against bill 1, 80 against bill 2
+                V.Voucher("Payment", 2, day.AddDays(6), supplier, 1, 40);  // on account
+                long Detail(string type, int number) => Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MIN(D.AccTransactionDetailsID) FROM tAccTransactionDetails D JOIN "
+                    + "tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID WHERE M.BranchID = 2394 AND M.VoucherType = '" + type + "' AND M.VoucherNumber = " + number));
+                var acc = new CydaVo.Transactions.AccTransactionMaster();
+                Assert.True(acc.SaveBillwiseDetails(Detail("Payment", 1), Detail("Purchase", 1), 300) > 0);
+                Assert.True(acc.SaveBillwiseDetails(Detail("Payment", 1), Detail("Purchase", 2), 80) > 0);
+                FormTests.OnUiThread(() =>
+                {
+                    var screen = new JalroNia.Accounts.Transactions.frmTaxOnExpensesTransaction(JalroNia.Accounts.Transactions.frmTaxOnExpensesTransaction.TOE_CASH_PAYMENT_VOUCHER_TYPE,
+                        "", "ACC_TOE_TYPE", "ACC_TOE_NO", "ACC_PAYMENT_TYPE", "ACC_MAIN_LEDGER_CODE");
+                    using (var window = new JalroNia.Accounts.Transactions.frmBillwise(screen, "", 150, supplier.ToString(), "AGAINST REF", "Acc BW Supplier", 0))
+                    {
+                        var rows = AccountsMasterTests.Get<DataGridView>(window, "dgvBillwise").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => string.Join("|", new[] { "VrType", "BillNo", "Amount", "AdjustAmt", "Balance", "DrCrCol" }.Select(c => ("" + r.Cells[c].Value).Replace(".00", ""))));
+                        Assert.Equal(new[] { "Purchase|1|500|300|200|CR", "Payment|2|40|0|40|DR" }, rows);
+                    }
+                    screen.Dispose();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }
