@@ -13,11 +13,11 @@ namespace JalroNia.Tests
     // out as the quantity and rate are entered), refuses to save them without a party, fills a customer's address, mobile
     // and credit days as the customer is chosen, and saves the lines as a cash sale
     // (the cash sales posted to accounts apart, DoNotPostAccountsForEachCashSales) with its salesman: the voucher with
-    // its total and lines, the stock going out; a sales return's amount taken into it is kept against it.
+    // its total and lines, the stock going out; a sales return's amount taken into it is kept against it; reopened by its number, edited and saved again.
     public class SalesInvoiceFormTests
     {
         [Fact]
-        public void TheInvoiceTakesItemLinesRefusesASaveWithoutAPartyAndSavesACashSale()
+        public void TheInvoiceTakesItemLinesRefusesASaveWithoutAPartySavesACashSaleAndIsReopenedAndEdited()
         {
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
@@ -101,6 +101,27 @@ namespace JalroNia.Tests
                         Assert.True(Convert.ToBoolean(ZenbeVia.DB.ExecuteScalar("SELECT IsInvoiced FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + ret)));
                         Assert.Equal(new[] { 2.0, 3.0 }, open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
                         Assert.Equal((-2.0, -3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
+
+                        // Reopened by its number (Enter in the number box; the item master gives each batch an auto barcode): its
+                        // lines and total come back; edited, the ink's quantity raised to 4, it is saved again with its stock.
+                        ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET AutoBarcode = ProductBatchID + 9600 WHERE ProductID IN (" + pen + ", " + ink + ")");
+                        Click("btnNew_Click");
+                        Field<TextBox>("txtVrNumber").Text = number;
+                        form.GetType().GetMethod("txtVrNumber_KeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
+                        Assert.Equal(("Ink SIF", 15.0, 35.0), (grid.Rows[1].Cells["Product"].Value, Convert.ToDouble(grid.Rows[1].Cells["Total"].Value), Convert.ToDouble(Field<Label>("lblGrandTotal").Text)));
+                        Click("btnEdit_Click");
+                        // Mono raises CellValueChanged on every value set, unchanged or not, and the grid's handler recalculates
+                        // the line while the summary is on: a user's typing is stood in for with the summary off.
+                        ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
+                        grid.Rows[1].Cells["Qty"].Value = 4.0;
+                        grid.CurrentCell = grid.Rows[1].Cells["Qty"];
+                        form.CalculateRowAmount(1);
+                        // Mono's combo finds no item by a value given as text, as the load gives the party and salesman: chosen again.
+                        party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Cash");
+                        salesman.SelectedIndex = Enumerable.Range(0, salesman.Items.Count).First(i => salesman.GetItemText(salesman.Items[i]).Contains("Salesman SIF"));
+                        Click("btnSave_Click");
+                        Assert.Equal(new[] { 2.0, 4.0 }, open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
+                        Assert.Equal((-2.0, -4.0, 40.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink), Convert.ToDouble(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0]["GrandTotal"])));
                     }
                     finally { form.Close(); timer.Stop(); ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = false; }
                 }

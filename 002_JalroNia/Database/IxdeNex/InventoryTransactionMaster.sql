@@ -260,9 +260,10 @@ AS
 BEGIN
     SET NOCOUNT ON
     SELECT D.InvTransDetailID, D.InvTransactionMasterID, D.RowNumber, D.ProductBatchID, D.ProductID,
-        CAST(0 AS BIGINT) AS VendorProductID, ISNULL(B.BarCode, '') AS BarCodeNo, ISNULL(P.ProductCode, '') AS ProductCode,
+        CAST(0 AS BIGINT) AS VendorProductID,
+        ISNULL(NULLIF(B.BarCode, ''), ISNULL(CAST(B.AutoBarcode AS NVARCHAR(50)), '')) AS BarCodeNo, ISNULL(P.ProductCode, '') AS ProductCode,
         ISNULL(P.ProductName, D.ProductDescription) AS ProductName, D.ProductDescription AS Description,
-        D.Quantity AS Qty, D.Free, D.UnitID, CAST(1 AS FLOAT) AS Unit, CAST(1 AS FLOAT) AS QtyConversion,
+        D.Quantity AS Qty, D.Free, D.UnitID, ISNULL(P.BasicUnitID, D.UnitID) AS StockUnitID, CAST(1 AS FLOAT) AS Unit, CAST(1 AS FLOAT) AS QtyConversion,
         D.UnitPrice AS BasicRate, D.UnitPrice AS Rate, D.GrossValue AS BasicAmount, D.DiscountPer1 AS DiscPercent,
         D.DiscountAmt1 AS DiscAmount, D.VatPercentage AS TaxPercent, D.TotalVatAmount AS TaxAmount,
         D.RateWithTax AS NetRate, D.NetValue, D.NetAmount, D.NetAmount AS Amount, D.MRP, D.CostPerItem,

@@ -55,9 +55,9 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["ProductBatchID"].Value = ds.Tables[0].Rows[i]["ProductBatchID"].ToString();
                     dgvInventory.Rows[i].Cells["ProductID"].Value = ds.Tables[0].Rows[i]["ProductID"].ToString();
                     dgvInventory.Rows[i].Cells["VendorProductID"].Value = ds.Tables[0].Rows[i]["VendorProductID"].ToString();
-                    dgvInventory.Rows[i].Cells["BarCodeNo"].Value = ds.Tables[0].Rows[i]["BarCodeNo"].ToString();
-                    dgvInventory.Rows[i].Cells["ProductCode"].Value = ds.Tables[0].Rows[i]["ProductCode"].ToString();
-                    dgvInventory.Rows[i].Cells["ProductName"].Value = ds.Tables[0].Rows[i]["ProductName"].ToString();
+                    dgvInventory.Rows[i].Cells["BarCode"].Value = dgvInventory.Rows[i].Cells["BarCodeNo"].Value = ds.Tables[0].Rows[i]["BarCodeNo"].ToString();
+                    dgvInventory.Rows[i].Cells["PCode"].Value = dgvInventory.Rows[i].Cells["ProductCode"].Value = ds.Tables[0].Rows[i]["ProductCode"].ToString();
+                    dgvInventory.Rows[i].Cells["Product"].Value = dgvInventory.Rows[i].Cells["ProductName"].Value = ds.Tables[0].Rows[i]["ProductName"].ToString();
                     dgvInventory.Rows[i].Cells["Description"].Value = ds.Tables[0].Rows[i]["Description"].ToString();
 
                     dgvInventory.Rows[i].Cells["Qty"].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[i]["Qty"].ToString()), 4).ToString();
@@ -75,7 +75,7 @@ namespace JalroNia.Inventory.Transactions
 
                     dgvInventory.Rows[i].Cells["DiscPercent"].Value = ds.Tables[0].Rows[i]["DiscPercent"].ToString();
                     dgvInventory.Rows[i].Cells["UnitID"].Value = ds.Tables[0].Rows[i]["UnitID"].ToString();
-                    dgvInventory.Rows[i].Cells["TaxPercent"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["TaxPercent"].ToString()));
+                    dgvInventory.Rows[i].Cells["VatPerc"].Value = dgvInventory.Rows[i].Cells["TaxPercent"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["TaxPercent"].ToString()));
                     dgvInventory.Rows[i].Cells["TaxAmount"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["TaxAmount"].ToString()));
 
                     dgvInventory.Rows[i].Cells["MRP"].Value = ds.Tables[0].Rows[i]["MRP"].ToString();
@@ -89,11 +89,10 @@ namespace JalroNia.Inventory.Transactions
                     }
                     catch (Exception exp){
                     }
+                    dgvInventory.Rows[i].Cells["StockUnitID"].Value = ds.Tables[0].Rows[i]["StockUnitID"].ToString();
                     if (VrType != "")
                     {
-                        // Converts between the line's unit and the item's stock unit. StockUnitID
-                        // is not filled here, so it must already hold a number or this line
-                        // throws.
+                        // Converts between the line's unit and the item's stock unit.
                         double dPQty = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[i].Cells["StockUnitID"].Value.ToString()));
 
                         // Stock quantity is the conversion factor times the saved quantity. For
@@ -114,7 +113,7 @@ namespace JalroNia.Inventory.Transactions
                     // format.
                     dgvInventory.Rows[i].Cells["BasicRate"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["BasicRate"].ToString()));
                     dgvInventory.Rows[i].Cells["BasicAmount"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["BasicAmount"].ToString()));
-                    dgvInventory.Rows[i].Cells["DiscPercent"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["DiscPercent"].ToString()));
+                    dgvInventory.Rows[i].Cells["DiscPerc"].Value = dgvInventory.Rows[i].Cells["DiscPercent"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["DiscPercent"].ToString()));
 
                     try
                     {
@@ -137,7 +136,7 @@ namespace JalroNia.Inventory.Transactions
 
                     dgvInventory.Rows[i].Cells["NetAmount"].Value = ds.Tables[0].Rows[i]["NetAmount"].ToString();
                     dgvInventory.Rows[i].Cells["WarrantyTerms"].Value = ds.Tables[0].Rows[i]["WarrantyTerms"].ToString();
-                    dgvInventory.Rows[i].Cells["Rate"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["Rate"].ToString()));
+                    dgvInventory.Rows[i].Cells["UnitPrice"].Value = dgvInventory.Rows[i].Cells["Rate"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["Rate"].ToString()));
                     dgvInventory.Rows[i].Cells["Amount"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["Amount"].ToString()));
                     dgvInventory.Rows[i].Cells["ExchangeRate"].Value = ds.Tables[0].Rows[i]["ExchangeRate"].ToString();
 
@@ -207,6 +206,7 @@ namespace JalroNia.Inventory.Transactions
                     catch (Exception exp)
                     {
                     }
+                    CalculateRowAmount(i);
                 }
                 dgvInventory.ShowAutoSummary = true;
                 // Recalculates the summary row before CalculateTotal so both reflect the loaded
