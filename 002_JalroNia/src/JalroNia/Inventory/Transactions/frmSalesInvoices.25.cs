@@ -486,7 +486,7 @@ namespace JalroNia.Inventory.Transactions
             // An order is loaded as a template for a new invoice. The loaded ID is cleared and a
             // fresh voucher number is taken, so that saving creates a new invoice and does not
             // overwrite the order.
-            LoadInvTransMaster(false, true, 0, "ORDER", txtOrderPrefix.Text, txtOrderVNO.Text);
+            LoadInvTransMaster(false, true, 0, "SOR", txtOrderPrefix.Text, txtOrderVNO.Text);
             if (InvTransMasterID > 0)
             {
                 if (!ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = false; else btnSave.Enabled = true;
@@ -500,7 +500,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnLoadQuot_Click(object sender, EventArgs e)
         {
-            LoadInvTransMaster(false, true, 0, "QUOTATION", txtQuotPrefix.Text, txtQuotVNO.Text);
+            LoadInvTransMaster(false, true, 0, "SQ", txtQuotPrefix.Text, txtQuotVNO.Text);
             pnlLoadVoucher.Visible = false;
             if (InvTransMasterID > 0)
             {
@@ -538,7 +538,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 txtDeliveryQuotVNO.Text = "";
-                LoadInvTransMaster(false, true, 0, "DELIVERY", txtDeliveryPrefix.Text, txtDeliveryVNO.Text);
+                LoadInvTransMaster(false, true, 0, "GoodsDelivery", txtDeliveryPrefix.Text, txtDeliveryVNO.Text);
                 // Once delivery rows are loaded, the stock update is turned off because the
                 // delivery note has already moved the stock.
                 if (dgvInventory.FirstFreeRow > 0)
