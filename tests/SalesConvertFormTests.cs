@@ -11,7 +11,7 @@ namespace JalroNia.Tests
     // A quotation and a goods delivery taken into a sales invoice by their numbers (frmSalesInvoices' Load Quotation and
     // Load Delivery, looking them up under the codes their screens save them with, SQ and GoodsDelivery): their lines
     // come in, the invoice is saved under its own number (the delivered goods not taken out of stock again), and a
-    // delivery already invoiced is refused.
+    // delivery already invoiced is refused; at a sales counter that keeps shifts, the shift's business date is the invoice's.
     public class SalesConvertFormTests
     {
         [Fact]
@@ -78,7 +78,15 @@ namespace JalroNia.Tests
                         Assert.Equal(new[] { 2.0, 1.0 }, lines.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
                         Assert.Equal((-7.0, -1.0), (SalesInvoiceTests.Stock(cup), SalesInvoiceTests.Stock(jug)));   // the delivery's 5 and the invoice's 2
 
+                        // At a sales counter that keeps shifts the invoice takes the open shift's business date (spCounterShiftInfo).
+                        ZenbeVia.DB.ExecuteNonQuery("INSERT INTO CounterShift (BranchID, CounterID, ShiftID, DateBs) VALUES (1, 1, 1, '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
+                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterShiftID) FROM CounterShift"));
+                        ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
+                        ZenbeVia.General.SoftwareDate = DateTime.Today.AddHours(7);
                         long fromDelivery = Take("txtDeliveryVNO", "btnLoadDelivery_Click", "982").Item1;
+                        Assert.Equal(DateTime.Today, ZenbeVia.General.SoftwareDate);
+                        ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false;
+                        ZenbeVia.General.COUNTERSHIFTID = 0;
                         Assert.NotEqual(fromQuote, fromDelivery);
                         Assert.Equal(5.0, Convert.ToDouble(new InventoryTransactionMaster { InvTransactionMasterID = fromDelivery }.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows[0]["Qty"]));
                         Assert.Equal(-7.0, SalesInvoiceTests.Stock(cup));   // the delivered five not again
@@ -88,7 +96,7 @@ namespace JalroNia.Tests
                         Click("btnLoadDelivery_Click");
                         Assert.Contains(shown, m => m.StartsWith("This Receipt Note already invoiced"));
                     }
-                    finally { form.Close(); timer.Stop(); ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = false; }
+                    finally { form.Close(); timer.Stop(); ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false; ZenbeVia.General.COUNTERSHIFTID = 0; }
                 }
             });
         }

@@ -10,3 +10,13 @@ BEGIN
       AND ISNULL(Status, '') <> 'D'
 END
 GO
+-- The sales invoice's check before a save at a sales counter (AllowSalesCounter, a shift kept): the counter's current
+-- shift with its business date (CounterShiftDate), which the invoice's date follows.
+CREATE PROCEDURE spCounterShiftInfo @BranchID BIGINT, @CounterID BIGINT, @CounterShiftID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CounterShiftID, CounterID, ShiftID, DateBs AS CounterShiftDate, OpenedOn, ClosedOn, IsClosed, EmployeeID, UserID
+    FROM CounterShift WHERE CounterShiftID = @CounterShiftID AND BranchID = @BranchID
+END
+GO
