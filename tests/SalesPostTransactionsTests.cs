@@ -57,6 +57,8 @@ namespace JalroNia.Tests
                     Assert.True(Convert.ToBoolean(ZenbeVia.DB.ExecuteScalar("SELECT IsPosted FROM tAccTransactionMaster WHERE AccTransactionMasterID = " + acc[0])));
                     form.Close();
                 }
+                // The Vouchers master's forms fill the voucher screens' form combos: the row made here goes.
+                ZenbeVia.DB.ExecuteNonQuery("DELETE FROM Vouchers WHERE VoucherType = 'SPT'");
             });
         }
     }
