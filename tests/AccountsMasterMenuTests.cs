@@ -6,7 +6,7 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The Accounts masters that both main windows open in their master list (cost centres, privilege cards, departments,
-    // UPI accounts, bank cards, users and their ledgers): each menu opens the list of its own kind.
+    // UPI accounts, bank cards, users and their ledgers, vouchers): each menu opens the list of its own kind.
     public class AccountsMasterMenuTests
     {
         [Fact]
@@ -25,7 +25,7 @@ namespace JalroNia.Tests
                         bool global = main is JalroNia.frmMainGlobal;
                         var menus = new[] { "MnuCostCenter_Click", "MnuPrivilageCards_Click", "MnuDepartmentsEditAndDelete_Click",
                             global ? "uPIToolStripMenuItem_Click" : "qRPayToolStripMenuItem_Click_1",
-                            global ? "bankCardsToolStripMenuItem_Click" : "bankCardsToolStripMenuItem_Click_1", "mnuUsersAndLedgers_Click" };
+                            global ? "bankCardsToolStripMenuItem_Click" : "bankCardsToolStripMenuItem_Click_1", "mnuUsersAndLedgers_Click", "MnuVouchers_Click" };
                         var titles = menus.Select(menu =>
                         {
                             StockTests.Call(main, menu, null, EventArgs.Empty);
@@ -36,8 +36,8 @@ namespace JalroNia.Tests
                             return title;
                         }).ToArray();
                         Assert.Equal(global
-                            ? new[] { "Cost Centers", "Privilage Cards", "Departments", "Cash Drawers", "Card Departments", "User Ledgers" }
-                            : new[] { "ProjectorCost Centre(s)", "Privilege Card(s)", "Department(s)", "UPI(s)", "Bank Card(s)", "User Accounts" }, titles);
+                            ? new[] { "Cost Centers", "Privilage Cards", "Departments", "Cash Drawers", "Card Departments", "User Ledgers", "Vouchers" }
+                            : new[] { "ProjectorCost Centre(s)", "Privilege Card(s)", "Department(s)", "UPI(s)", "Bank Card(s)", "User Accounts", "Voucher(s)" }, titles);
                     }
                     finally
                     {

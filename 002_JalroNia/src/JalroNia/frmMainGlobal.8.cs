@@ -419,7 +419,7 @@ namespace JalroNia
 
         private void MnuVouchers_Click(object sender, EventArgs e)
         {
-            showAccountMaster("Account Master", "", 0, 0);
+            showAccountMaster("FMVOUCH", "", 0, 0);
         }
 
         private void stockLedgerReportToolStripMenuItem_Click(object sender, EventArgs e)
