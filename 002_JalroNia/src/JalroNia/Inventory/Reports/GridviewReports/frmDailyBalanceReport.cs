@@ -109,7 +109,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // 12.5.
                 dgvReport.Rows[gridRow].Cells[2].Value = Convert.ToDouble("0" + ds.Tables[0].Rows[i]["DEBIT"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[gridRow].Cells[3].Value = Convert.ToDouble("0" + ds.Tables[0].Rows[i]["CREDIT"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
-                clsBal = Convert.ToDouble("0" + ds.Tables[0].Rows[i]["CLOSINGBALANCE"].ToString());
+                // A credit balance is negative: "0" + "-25" would not parse, so the value is read as it is.
+                clsBal = ZenbeVia.General.Val(ds.Tables[0].Rows[i]["CLOSINGBALANCE"]);
                 // Only a positive opening balance is added; a zero or negative opening leaves the
                 // closing value as the procedure returned it. For example, a closing of 300 with
                 // an opening of 200 shows 500.
@@ -146,7 +147,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                         dt = dv.ToTable();
                         // Only the first matching row is used if table 1 holds duplicates for a
                         // ledger.
-                        dbl = Convert.ToDouble("0" + dt.Rows[0]["OPENINGBALANCE"]?.ToString());
+                        dbl = ZenbeVia.General.Val(dt.Rows[0]["OPENINGBALANCE"]);
                     }
                     return dbl;
                 }
