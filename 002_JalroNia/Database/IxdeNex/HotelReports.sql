@@ -67,7 +67,8 @@ GO
 -- The DSR's payment reports read the branch's sales bills (the POS and KOT bills and sales invoices, not cancelled ones)
 -- and reservations (PRS, whose cash is an advance received) one row a voucher: net sales and how they were paid: CASH,
 -- CARD (the bank part less its UPI settlements), UPI (settlements under a payment type that is not a card), CREDIT;
--- ADVANCE the advance a bill took off, ADV_CASH the advance received on a reservation; the tips taken in cash and by card; BILL_HOUR its date and the hour it was made.
+-- ADVANCE the advance a bill took off, ADV_CASH the advance received on a reservation; the tips taken in cash and by card; BILL_HOUR its date and the hour it was made;
+-- SERVICE_TYPE the way the KOT screen served it (its InOut: dine-in, take-away, delivery, parcel), TableID its table.
 CREATE VIEW vw_HotelBillPayments AS
     SELECT M.BranchID, ISNULL(M.CounterID, 0) AS CounterID, ISNULL(C.CounterName, '') AS COUNTER_NAME, M.InvTransactionMasterID,
         M.TransactionDate, ISNULL(M.CreatedDate, M.TransactionDate) AS CreatedDate,
@@ -82,7 +83,8 @@ CREATE VIEW vw_HotelBillPayments AS
         CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.CreditAmt, 0) END AS FLOAT) AS CREDIT,
         CAST(CASE WHEN M.VoucherType = 'PRS' THEN 0 ELSE ISNULL(M.AdvanceAmt, 0) END AS FLOAT) AS ADVANCE,
         CAST(CASE WHEN M.VoucherType = 'PRS' THEN ISNULL(M.CashAmt, 0) ELSE 0 END AS FLOAT) AS ADV_CASH,
-        CAST(ISNULL(M.Cash_Tip, 0) AS FLOAT) AS CASH_TIP, CAST(ISNULL(M.Card_Tip, 0) AS FLOAT) AS CARD_TIP
+        CAST(ISNULL(M.Cash_Tip, 0) AS FLOAT) AS CASH_TIP, CAST(ISNULL(M.Card_Tip, 0) AS FLOAT) AS CARD_TIP,
+        ISNULL(M.InOut, '') AS SERVICE_TYPE, ISNULL(M.TableID, 0) AS TableID
     FROM tb_InvTransactionMaster M
         LEFT JOIN Counters C ON C.CounterID = M.CounterID
         LEFT JOIN (SELECT S.InvTransactionMasterID, SUM(S.Amount) AS Upi FROM tblSettlementDetails S
@@ -333,5 +335,64 @@ BEGIN
         LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
     WHERE I.Qty > 0
     ORDER BY P.ProductName
+END
+GO
+
+-- The DSR's "TypeWise Sales Summary": the period's bills and reservations by service type (as the payment reports, one
+-- row a type): bills, first and last bill, net sales, credit, advances taken off, then CASH, the tips, CARD, UPI and the
+-- advances received (ADV_CASH), where the report writes its totals (the eighth, tenth to twelfth columns).
+CREATE PROCEDURE SP_Hotel_GetTypeWiseCollectionSummary
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.SERVICE_TYPE, SUM(B.IsBill) AS BILLS, MIN(B.BILL_NO) AS FIRST_BILL, MAX(B.BILL_NO) AS LAST_BILL,
+        SUM(B.NET_SALES) AS NET_SALES, SUM(B.CREDIT) AS CREDIT, SUM(B.ADVANCE) AS ADVANCE, SUM(B.CASH) AS CASH,
+        SUM(B.CASH_TIP + B.CARD_TIP) AS TIPS, SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, SUM(B.ADV_CASH) AS ADV_CASH
+    FROM vw_HotelBillPayments B
+    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY B.SERVICE_TYPE
+    ORDER BY B.SERVICE_TYPE
+END
+GO
+
+-- The DSR's "TypeWise And ProductWise Sales Summary Hourwise": each item sold on the period's bills (as the product-wise
+-- summary) by service type and hour: the bills it is on, its quantity, mean rate and net value. Totals: the label in the
+-- first column, quantity and value in the sixth and eighth.
+CREATE PROCEDURE SP_Hotel_GetTypeAndProductWiseSalesSummaryHourwise
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.SERVICE_TYPE, B.BILL_HOUR, ISNULL(P.ProductCode, '') AS ITEM_CODE, ISNULL(P.ProductName, '') AS ITEM_NAME,
+        COUNT(DISTINCT B.InvTransactionMasterID) AS BILLS, SUM(ISNULL(D.Quantity, 0)) AS QTY,
+        CASE WHEN SUM(ISNULL(D.Quantity, 0)) = 0 THEN 0 ELSE SUM(ISNULL(D.NetAmount, 0)) / SUM(ISNULL(D.Quantity, 0)) END AS RATE,
+        SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
+    FROM vw_HotelBillPayments B
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = B.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+    WHERE B.BranchID = @BranchID AND B.IsBill = 1
+        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    GROUP BY B.SERVICE_TYPE, B.BILL_HOUR, P.ProductCode, P.ProductName
+    ORDER BY B.SERVICE_TYPE, B.BILL_HOUR, P.ProductName
+END
+GO
+
+-- The DSR's "Order And Tip": one row a bill of the period (as the payment reports): its table, the items' quantity,
+-- counter and party, the bill's amount and the tips taken on it in cash and by card. No bill keeps a service charge, so
+-- Service_charge is 0. The report totals quantity, amount, tip and charge in the fourth and seventh to ninth columns.
+CREATE PROCEDURE SP_Hotel_GetTipReport
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT CONVERT(NVARCHAR(10), B.TransactionDate, 103) AS BILL_DATE, B.BILL_NO, ISNULL(T.TableNo, '') AS TABLE_NO,
+        ISNULL((SELECT SUM(D.Quantity) FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = B.InvTransactionMasterID), 0) AS QTY,
+        B.COUNTER_NAME, B.PARTY, B.NET_SALES AS bill_amount, B.CASH_TIP + B.CARD_TIP AS tip_amount, CAST(0 AS FLOAT) AS Service_charge
+    FROM vw_HotelBillPayments B
+        LEFT JOIN SittingTables T ON T.TableID = B.TableID
+    WHERE B.BranchID = @BranchID AND B.IsBill = 1
+        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    ORDER BY B.CreatedDate, B.InvTransactionMasterID
 END
 GO
