@@ -80,8 +80,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             #endregion
             #region Warranty
+            // "B" (both), the report's own default; "true" here was the warranty choice's code.
             if(optWarrantyBoth.Checked==true)
-                f.IsWarrantyService = "true";
+                f.IsWarrantyService = "B";
             if(optWarrantyNo.Checked==true)
                 f.IsWarrantyService = "false";
             if(optWarrantyYes.Checked==true)
