@@ -69,5 +69,36 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The grid format of the Brandwise Sales Report (ReportMode STL): one row an item with its sales less its returns.
+        [Fact]
+        public void TheGridFormatAddsUpEachItemsSalesLessReturns()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = Item("Pen GV", 6, 10);
+                var ink = Item("Ink GV", 2, 3);
+                DateTime day = new DateTime(1996, 5, 13);   // a period of its own
+                Save("SAL", "7991", 42, day, (pen, 4, 10), (ink, 5, 3));
+                Save("SAL", "7992", 42, day, (ink, 2, 3));
+                Save("SLR", "7991", 42, day, (pen, 1, 10));
+                Save("PUR", "7991", 41, day, (pen, 10, 6));   // a purchase: not a sale
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new JalroNia.Inventory.Reports.GridviewReports.frmGroupingSalesSummaryReportValueBased())
+                    {
+                        report.Show();
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(report, "dtpDateFrom").Value = day;
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(report, "dtpTo").Value = day;
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        Assert.Equal("Ink GV|21,Pen GV|30", string.Join(",", AccountsMasterTests.Get<System.Windows.Forms.DataGridView>(report, "dgvReport").Rows
+                            .Cast<System.Windows.Forms.DataGridViewRow>().Where(r => ("" + r.Cells["ItemName"].Value).EndsWith(" GV"))
+                            .Select(r => r.Cells["ItemName"].Value + "|" + ZenbeVia.General.Val(r.Cells["Total"].Value))));
+                    }
+                });
+            }
+        }
     }
 }
