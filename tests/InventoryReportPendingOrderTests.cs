@@ -87,5 +87,36 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Statistical Pending Order Report, purchase orders: the period's purchase orders line by line with what the bills
+        // have not yet taken over; a line taken over in full is left out.
+        [Fact]
+        public void ThePendingPurchaseOrderReportListsWhatIsStillToCome()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                var pen = InventoryReportStockTests.Item("Pen PP", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink PP", 2, 3);
+                DateTime day = new DateTime(2000, 10, 9);   // a period of its own
+                long order = InventoryReportStockTests.Save("PO", "9411", 41, day, (pen, 5, 6), (ink, 3, 2));
+                InventoryReportStockTests.Save("PO", "9412", 41, day.AddDays(1), (ink, 4, 2));   // after the period
+                foreach (var (line, qty) in new[] { (0, 2.0), (1, 3.0) })   // a bill takes over 2 pens and all the ink
+                    ZenbeVia.DB.ExecuteScalar_SP("UpdateOrderAdjQty", new object[,] { { "@BranchID", 1 }, { "@OrderTransDetailID",
+                        ZenbeVia.DB.ExecuteScalar("SELECT MIN(InvTransDetailID) + " + line + " FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + order) }, { "@AdjQty", qty } });
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    // Opened as the dialog's Show opens it: in the whole suite Mono's supplier combo of the dialog (every
+                    // ledger) can stall.
+                    new frmPendingPOReport { dtFrom = day, dtTo = day }.Show();
+                    using (var report = InventoryReportStockTests.Opened<frmPendingPOReport>())
+                        Assert.Equal("9411|Pen PP|5|2|3|18", string.Join(",", AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
+                            .Where(r => ("" + r.Cells["ItemName"].Value).EndsWith(" PP")).Select(r => r.Cells["InternalVoucherNo"].Value + "|" + r.Cells["ItemName"].Value
+                                + "|" + string.Join("|", new[] { "OrderedQty", "ReceivedQty", "PendingQty", "PendingValue" }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value))))));
+                });
+            }
+        }
     }
 }
