@@ -100,5 +100,33 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The month-wise sales pivot (shortcut O20, frmMonthwiseReport): the period's sales lines with their party and month.
+        [Fact]
+        public void TheMonthwisePivotListsTheSalesLinesByPartyAndMonth()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = Item("Pen MW", 6, 10);
+                DateTime day = new DateTime(1996, 6, 17);   // a period of its own
+                Save("SAL", "7995", 42, day, (pen, 4, 10));
+                Save("SAL", "7996", 42, day.AddDays(20), (pen, 1, 10));
+                Save("SLR", "7995", 42, day, (pen, 1, 10));   // a return: not a sale
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new frmMonthwiseReport())
+                    {
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(report, "dtpDateFrom").Value = day;
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(report, "dtpTo").Value = day.AddDays(20);
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        Assert.Equal("Party 42|7995|June|40,Party 42|7996|July|10", string.Join(",", ((DataTable)AccountsMasterTests.Get<DevExpress.XtraPivotGrid.PivotGridControl>(
+                            report, "pdgvMonthSummary").DataSource).Rows.Cast<DataRow>().Select(r => r["PartyName"] + "|" + r["VoucherNumber"] + "|" + r["Month"]
+                            + "|" + ZenbeVia.General.Val(r["Total"]))));
+                    }
+                });
+            }
+        }
     }
 }
