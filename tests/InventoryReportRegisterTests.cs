@@ -88,5 +88,42 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The register's Standard Format (the dialog's tick, frmRegisterDevReport): the lines with their rate and cost, and
+        // in the below-cost mode the lines sold at or under cost.
+        [Fact]
+        public void TheStandardFormatRegisterSetsTheRatesAgainstTheCost()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                var pen = InventoryReportStockTests.Item("Pen RD", 6, 10);
+                DateTime day = new DateTime(2000, 4, 11);   // a period of its own
+                InventoryReportStockTests.Save("SAL", "9711", 9063, day, (pen, 4, 10));
+                InventoryReportStockTests.Save("SAL", "9712", 9062, day, (pen, 1, 5));   // under cost
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    Func<string, string> register = mode =>
+                    {
+                        var dialog = new frmInventoryRegisterReportDialog { VoucherType = "SI" };
+                        dialog.Show();
+                        dialog.dtpFromDate.Value = day; dialog.dtpToDate.Value = day;
+                        AccountsMasterTests.Get<CheckBox>(dialog, "chkStdFormat").Checked = true;
+                        dialog.cbReportofMode.Text = mode;
+                        string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                        Assert.True(shown == "", shown);
+                        dialog.Close();
+                        using (var report = InventoryReportStockTests.Opened<frmRegisterDevReport>())
+                            return string.Join(",", ((System.Data.DataTable)report.gdMaster.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["VoucherNo"]
+                                + "|" + r["ItemName"] + "|" + ZenbeVia.General.Val(r["Rate"]) + "|" + ZenbeVia.General.Val(r["CostPrice"]) + "|" + ZenbeVia.General.Val(r["Amount"])));
+                    };
+                    Assert.Equal(" 9711|Pen RD|10|6|16, 9712|Pen RD|5|6|-1", register(""));
+                    Assert.Equal(" 9712|Pen RD|5|6|-1", register("Below Cost"));
+                });
+            }
+        }
     }
 }

@@ -107,3 +107,55 @@ BEGIN
         @p_SectionID, @p_ProductCode, @p_Party_Ledger_ID, @p_Cost_Center_ID, @p_SupplierID, @p_ProductCategoryID
 END
 GO
+-- The register's Standard Format (the dialog's tick: frmRegisterDevReport, "Rate Register"): one row a saved voucher line
+-- of the type (as the grid register: SI, PI, SR, SO, PR for SAL, PUR, SLR, SOR, PRN) with its rate beside what it cost
+-- (the line's cost a unit, else its batch's purchase price); Amount is the line's value less that cost, so the
+-- below-cost mode (Amount <= 0) keeps the lines sold at or under it. VoucherPrefix is "type form" and VoucherNo "prefix
+-- number", as its double-click opens the voucher. The global main window names the branch @pCompanyID and adds the
+-- product category.
+CREATE PROCEDURE spGetStockJournalConsumptionRegister
+    @pBranchID BIGINT = NULL, @pCompanyID BIGINT = NULL, @pFromDate DATETIME, @pToDate DATETIME, @pVoucherType NVARCHAR(50),
+    @pProductGroupID BIGINT = -1, @pBrandID BIGINT = -1, @pProductID BIGINT = -1, @pVATPerc FLOAT = -1, @pSalesRouteID BIGINT = -1,
+    @pSalesmanID BIGINT = -1, @pWarehouseID BIGINT = -1, @pVoucherForm NVARCHAR(50) = '', @pGroupCategoryID BIGINT = -1,
+    @pSectionID BIGINT = -1, @pProductCode NVARCHAR(50) = '', @pPartyLedgerID BIGINT = -1, @pCostCenterID BIGINT = -1,
+    @pSupplierID BIGINT = -1, @pProductCategoryID BIGINT = -1
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Branch BIGINT, @Type NVARCHAR(50)
+    SET @Branch = ISNULL(@pBranchID, @pCompanyID)
+    SET @Type = CASE @pVoucherType WHEN 'SI' THEN 'SAL' WHEN 'PI' THEN 'PUR' WHEN 'SR' THEN 'SLR' WHEN 'SO' THEN 'SOR'
+        WHEN 'PR' THEN 'PRN' ELSE @pVoucherType END
+    SELECT CONVERT(NVARCHAR(10), M.TransactionDate, 103) AS [Date], M.VoucherType + ' ' + ISNULL(M.VoucherForm, '') AS VoucherPrefix,
+        ISNULL(M.VoucherPrefix, '') + ' ' + ISNULL(M.VoucherNumber, '') AS VoucherNo, ISNULL(L.LedgerName, ISNULL(M.PartyName, '')) AS Party,
+        ISNULL(P.ProductCode, '') AS ItemCode, ISNULL(P.ProductName, '') AS ItemName, CAST(ISNULL(D.Quantity, 0) AS FLOAT) AS Quantity,
+        CAST(ISNULL(D.UnitPrice, 0) AS FLOAT) AS Rate, CAST(ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS FLOAT) AS CostPrice,
+        CAST(ISNULL(D.NetValue, 0) AS FLOAT) AS [Value], CAST(ISNULL(D.TotalVatAmount, 0) AS FLOAT) AS Tax,
+        CAST(ISNULL(D.NetAmount, 0) AS FLOAT) AS NetAmount,
+        CAST(ISNULL(D.NetValue, 0) - ISNULL(D.Quantity, 0) * ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS FLOAT) AS Amount,
+        ISNULL(D.Memo, '') AS Memo, D.ProductBatchID, CAST(ISNULL(M.PriceCategoryID, 0) AS INT) AS PriceCategoryID
+    FROM tb_InvTransactionDetails D
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
+    WHERE M.BranchID = @Branch AND M.VoucherType = @Type AND M.TransactionDate >= CAST(@pFromDate AS DATE)
+        AND M.TransactionDate < DATEADD(DAY, 1, CAST(@pToDate AS DATE))
+        AND (ISNULL(@pVoucherForm, '') = '' OR M.VoucherForm = @pVoucherForm)
+        AND (ISNULL(@pProductGroupID, -1) <= 0 OR P.ProductGroupID = @pProductGroupID)
+        AND (ISNULL(@pBrandID, -1) <= 0 OR B.BrandID = @pBrandID)
+        AND (ISNULL(@pProductID, -1) <= 0 OR D.ProductID = @pProductID)
+        AND (ISNULL(@pVATPerc, -1) < 0 OR D.VatPercentage = @pVATPerc)
+        AND (ISNULL(@pSalesmanID, -1) <= 0 OR M.SalesManID = @pSalesmanID)
+        AND (ISNULL(@pWarehouseID, -1) <= 0 OR D.WareHouseID = @pWarehouseID)
+        AND (ISNULL(@pGroupCategoryID, -1) <= 0 OR G.GroupCategoryID = @pGroupCategoryID)
+        AND (ISNULL(@pSectionID, -1) <= 0 OR G.SectionID = @pSectionID)
+        AND (ISNULL(@pProductCode, '') = '' OR P.ProductCode = @pProductCode)
+        AND (ISNULL(@pPartyLedgerID, -1) <= 0 OR M.LedgerID = @pPartyLedgerID)
+        AND (ISNULL(@pCostCenterID, -1) <= 0 OR M.CostCentreID = @pCostCenterID)
+        AND (ISNULL(@pSupplierID, -1) <= 0 OR P.SupplierID = @pSupplierID)
+        AND (ISNULL(@pProductCategoryID, -1) <= 0 OR P.ProductCategoryID = @pProductCategoryID)
+    ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.InvTransDetailID
+END
+GO
