@@ -110,6 +110,132 @@ namespace JalroNia.Tests
             });
         }
     
+        [Fact]
+        public void ABranchTransferOutIsRefusedWithoutABranchThenSavedOnItsScreenWithItsItemsLeavingStock()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                CoreLoginTests.SetUpLocalFolder();
+                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST4', 'Outlet Town')");
+                long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (1, 'BTE', 'Transfer Clerk BT')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Store BT', 1)");
+                // As the menus open it for a transfer out; its lines filled in the grid's own cells, as its product pick would.
+                var form = new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "Branch Transfer Out");
+                form.Show();
+                FormTests.Pump();
+                var grid = (DataGridView)Field(form, "dgvInventory");
+                var items = new long[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'BT" + i + "', 'Tile BT" + i + "')");
+                    items[i] = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    var row = grid.Rows[i];
+                    row.Cells["ProductID"].Value = items[i];
+                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(items[i]);
+                    row.Cells["Product"].Value = "Tile BT" + i;
+                    row.Cells["UnitID"].Value = 1;
+                    row.Cells["Qty"].Value = 3 + i;
+                    row.Cells["UnitPrice"].Value = 10;
+                    row.Cells["Gross"].Value = row.Cells["NetValue"].Value = row.Cells["Total"].Value = (3 + i) * 10;
+                }
+                var salesman = (ComboBox)Field(form, "cbSalesMan");
+                salesman.SelectedIndex = salesman.Items.Count - 1;
+                var number = (Control)Field(form, "txtVrNumber");
+                string vno = number.Text;
+                Func<DataRow[]> saved = () => ZenbeVia.DB.ExecuteQuery("SELECT * FROM tb_InvTransactionMaster WHERE VoucherType = 'BTO' AND RefBranchID = " + town).Tables[0].Rows.Cast<DataRow>().ToArray();
+                Action save = () => Call(form, "btnSave_Click", null, EventArgs.Empty);
+                Assert.NotEmpty(PurchaseTests.Said(save));   // no branch to send to
+                Assert.Empty(saved());
+                ((ComboBox)Field(form, "cbBranch")).SelectedValue = (int)town;
+                PurchaseTests.Said(save);
+                DataRow head = saved().Single();
+                // Saved in the signed-in year (it joined "51" before the year's id) under the number shown; the next is
+                // proposed (its postings' voucher joined "1" before the number, which the numbering then went on from).
+                Assert.Equal((vno, ZenbeVia.General.FINANCIALYEARID), (head["VoucherNumber"].ToString(), Convert.ToInt64(head["FinancialYearID"])));
+                Assert.Equal((Convert.ToInt64(vno) + 1).ToString(), number.Text);
+                var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, StockOut FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head["InvTransactionMasterID"] + " ORDER BY InvTransDetailID")
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1])));
+                Assert.Equal(new[] { (items[0], 3.0), (items[1], 4.0) }, lines.ToArray());
+                var byNumber = new InventoryTransactionMaster { VoucherNumber = vno, VoucherPrefix = "", VoucherType = "BTO", VoucherForm = "" };
+                Assert.Equal(head["InvTransactionMasterID"], byNumber.LoadInvTransactionMasterByVouchNo(false, 0).Tables[0].Rows[0]["InvTransactionMasterID"]);
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void ABranchTransferInWaitingInThePanelIsApprovedFromItOrRejectedWithAReason()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.MainSettings.ShowBTINotification = true;
+                var main = new JalroNia.frmMain("admin");
+                main.Show();
+                FormTests.Pump();
+                // The receiving branch's transfer in, from the main branch.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'ST3', 'Intake Town')");
+                long town = ZenbeVia.General.BRANCHID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                long bti = SaveMaster("BTI", "7104", 1, 300);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET PartyName = 'Main Branch', Remarks = 'two cartons' WHERE InvTransactionMasterID = " + bti);
+                ((Control)Field(main, "pnlBTO")).Visible = true;
+                ((TabControl)Field(main, "tabNotificationForApproval")).SelectedTab = (TabPage)Field(main, "tabNonApprovedBTI");
+                Call(main, "ShowPendingBTOAndOtherTrans");
+                FormTests.Pump();
+                var grid = (DataGridView)Field(main, "dgvPendingBTI");
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["colBTid"].Value.ToString() == "7104").Cells["colBTid"];
+
+                // Its double-click shows the voucher (frmBranchTransfer in accept mode); Approve, confirmed, accepts it.
+                string shown = "";
+                var messages = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (a, b) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                        if (f.GetType().Name == "MessageBoxForm")
+                        {
+                            messages.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                            ((Button[])f.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f))[0].PerformClick();
+                        }
+                        else if (f is JalroNia.Inventory.Transactions.frmBranchTransfer t && t.Visible && shown == "")
+                        {
+                            shown = ((Control)Field(t, "txtVrNumber")).Text + " " + ((Control)Field(t, "txtPartyName")).Text + ", " + ((Control)Field(t, "txtRemarks")).Text;
+                            t.BeginInvoke((Action)(() => Call(t, "mnuApprove_Click", null, EventArgs.Empty)));
+                        }
+                };
+                timer.Start();
+                Call(main, "dgvPendingBTI_CellDoubleClick", null, null);
+                timer.Stop();
+                Assert.Equal("7104 Main Branch, two cartons", shown);
+                Assert.Equal("Voucher Approved Successfully !", messages.Last());
+                Assert.Equal("Accept", ZenbeVia.DB.ExecuteScalar("SELECT ApprovalStatus FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + bti));
+                Assert.Empty(((DataTable)grid.DataSource).Rows);
+
+                // Rejected instead (frmRejectTransactions, which its Reject shows): refused without a reason, then kept with
+                // it among the branch's rejected transfers.
+                long other = SaveMaster("BTI", "7105", 1, 90);
+                var reject = new JalroNia.Inventory.Transactions.frmRejectTransactions(other, "BTI");
+                reject.Show();
+                Assert.Contains("Please enter the reason for rejection", PurchaseTests.Said(() => Call(reject, "btnReject_Click", null, EventArgs.Empty)));
+                ((Control)Field(reject, "txtReason")).Text = "two cartons short";
+                Call(reject, "btnReject_Click", null, EventArgs.Empty);
+                DataRow rejected = ZenbeVia.DB.ExecuteQuery_SP("_sps_RejectedBTIForNotification", new object[,] { { "@BranchID", town } }).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(("7105", "two cartons short"), (rejected["colBTid"].ToString(), rejected["Reason"].ToString()));
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.Settings.MainSettings.ShowBTINotification = false;
+                main.Hide();
+                GC.SuppressFinalize(main);
+            });
+        }
+
         // Runs a step that ends in a message box (General.ShowMessageBox) and closes the box as its OK would.
         internal static void Answered(Action step)
         {
