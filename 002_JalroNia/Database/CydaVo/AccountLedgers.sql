@@ -159,7 +159,9 @@ BEGIN
            L.AccGroupID, G.AccountGroupName, G.GroupType, G.GroupType AS Ledger_Type, L.AliasName, L.ArabicName, L.Remarks,
            L.Editable AS IsEditable, L.Deletable AS IsDeletable, L.Editable, L.Deletable, L.IsBillwiseApplicable,
            L.IsActive, L.IsCommon, L.IsProtected AS Isprotected, L.IsCostCentreApplicable AS IsCCApplicable,
-           L.IsCostCentreApplicable, L.IsIncomeLedger, L.AccTransactionID
+           L.IsCostCentreApplicable, L.IsIncomeLedger, L.AccTransactionID,
+           L.LedgerID AS PK_SLNO, G.AccountGroupName AS GroupName, L.LedgerCode AS AliasCode,
+           L.LedgerID AS LEDGER_ID, L.LedgerCode AS LEDGER_CODE, G.AccountGroupName AS ACC_GROUP
     FROM Ledgers L LEFT JOIN acc_groups G ON G.AccountGroupID = L.AccGroupID
     WHERE L.BranchID = @pBranchCode OR L.IsCommon = 1
     ORDER BY L.LedgerName

@@ -1,0 +1,73 @@
+using System;
+using System.Windows.Forms;
+using CydaVo.Transactions;
+using JalroNia.Accounts.Transactions;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The voucher screens of the Accounts menus (FrmAccTransactionBank as TransactionInvoker opens it for frmMainGlobal,
+    // frmAccTransaction for frmMain): Create New Voucher takes the prefix of the last voucher of its type and the number
+    // above it; a voucher line opened again brings back the bills it settled, and a ledger's open bills are found by side.
+    public class AccountsVoucherScreenTests
+    {
+        static long Voucher(string type, string prefix, long number, DateTime day) => new AccTransactionMaster
+        {
+            VoucherType = type, VoucherNumber = number, VoucherPrefix = prefix, TransactionDate = day, BankDate = day, ReferenceDate = day, DueDate = day,
+            ReferenceNumber = "", Particulars = "", CommonNarration = "", Remarks = "", FormType = "", OnlineTrans = "", DrCr = "", UUID = Guid.NewGuid().ToString()
+        }.Save();
+
+        static object Call(object form, string method, params object[] args) =>
+            form.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, args);
+
+        [Fact]
+        public void ANewVoucherTakesTheLastPrefixAndALineBringsBackItsBills()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2191; ZenbeVia.General.USERID = 1; ZenbeVia.General.objFrmMain = null;
+                DateTime day = new DateTime(2026, 2, 10), soft = ZenbeVia.General.SoftwareDate;
+                ZenbeVia.General.SoftwareDate = day;
+                Voucher("PaymentBank", "BP/", 4, day); Voucher("PaymentBank", "BQ/", 1, day); Voucher("Journal", "J", 7, day);
+                long party = AccountsReportPaymentTests.Ledger("Acc VS Party", 12), other = AccountsReportPaymentTests.Ledger("Acc VS Other", 12);
+                long bill = new AccTransactionDetails { AccTransactionMasterID = Voucher("Journal", "J", 8, day), voucherType = "Journal", Narration = "", isDisplay = true }
+                    .Save_SingleEntry(party, 2, 800, 0);
+                long receipt = new AccTransactionDetails { AccTransactionMasterID = Voucher("ReceiptBank", "", 1, day), voucherType = "ReceiptBank", LedgerID = 1,
+                    RelatedLedgerID = party, Amount = 300, Narration = "", isDisplay = true }.Save();
+                Assert.True(new AccTransactionMaster().SaveBillwiseDetails(receipt, bill, 300) > 0);
+                string shown = "";
+                FormTests.OnUiThread(() =>
+                {
+                    FrmAccTransactionBank bank = null; frmAccTransaction acc = null;
+                    shown += AccountsMasterTests.Answering(() =>
+                    {
+                        bank = new FrmAccTransactionBank("PaymentBank", "", "", "PaymentBank", "InterBranchPaymentBankToPaymentBank", "Bank", 0);
+                        bank.Show();
+                        AccountsMasterTests.Click(bank, "btnCreateNewVoucher_Click");
+                    });
+                    Assert.Equal("BQ/ 2", AccountsMasterTests.Get<TextBox>(bank, "txtVrPrefix").Text + " " + AccountsMasterTests.Get<TextBox>(bank, "txtVrNumber").Text);
+                    Assert.Equal(bill + ",300.0000|", Call(bank, "LoadBillwiseTransactions", receipt));
+                    bank.Close();
+                    // frmAccTransaction's grid has no column grdChequeNo, which its cheque check reads as it shows (messages).
+                    AccountsMasterTests.Answering(() =>
+                    {
+                        acc = new frmAccTransaction("Journal", "", "", "Journal", "Favourite2", "Bank", 0);
+                        acc.Show();
+                        AccountsMasterTests.Click(acc, "btnCreateNewVoucher_Click");
+                    });
+                    Assert.Equal("J 9", AccountsMasterTests.Get<TextBox>(acc, "txtVrPrefix").Text + " " + AccountsMasterTests.Get<TextBox>(acc, "txtVrNumber").Text);
+                    Assert.Equal(bill + "^300.0000|", Call(acc, "LoadBillwiseTransactions", receipt));
+                    acc.Close();
+                    // The bank screen's receipt type asks for the ledger's bills still to be received.
+                    var receiptScreen = new FrmAccTransactionBank("VRRCT", "", "", "", "", "");
+                    Assert.Equal(new object[] { true, false }, new[] { Call(receiptScreen, "IsBillwiseTransAdjustmentExists", party.ToString()), Call(receiptScreen, "IsBillwiseTransAdjustmentExists", other.ToString()) });
+                    receiptScreen.Dispose();
+                });
+                ZenbeVia.General.SoftwareDate = soft;
+                Assert.True(shown == "", shown);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
