@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using CydaVo.Transactions;
 using JalroNia.Accounts.Transactions;
@@ -47,6 +48,8 @@ namespace JalroNia.Tests
                         AccountsMasterTests.Click(bank, "btnCreateNewVoucher_Click");
                     });
                     Assert.Equal("BQ/ 2", AccountsMasterTests.Get<TextBox>(bank, "txtVrPrefix").Text + " " + AccountsMasterTests.Get<TextBox>(bank, "txtVrNumber").Text);
+                    AccountsMasterTests.Get<ComboBox>(bank, "cbLedger").SelectedValue = party; // its group shown from the ledger details
+                    Assert.Equal("Sundry Debtors", AccountsMasterTests.Get<Control>(bank, "lblGroupName").Text);
                     Assert.Equal(bill + ",300.0000|", Call(bank, "LoadBillwiseTransactions", receipt));
                     bank.Close();
                     // frmAccTransaction's grid has no column grdChequeNo, which its cheque check reads as it shows (messages).
@@ -66,6 +69,41 @@ namespace JalroNia.Tests
                 });
                 ZenbeVia.General.SoftwareDate = soft;
                 Assert.True(shown == "", shown);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        // The ledger master posts each new ledger's opening balance as a voucher numbered one above the last of its type
+        // (it asked the number for a type other than the one it saves, so the second ledger's voucher repeated it and
+        // the ledger was refused).
+        [Fact]
+        public void EachNewLedgerPostsItsOpeningBalance()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 2192; ZenbeVia.General.USERID = 1; ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID = 2;
+                string shown = "";
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.Accounts.Masters.frmAccLedgers())
+                    {
+                        form.Show();
+                        foreach (var (name, amount) in new[] { ("Acc VS Van", "2500"), ("Acc VS Truck", "700") })
+                        {
+                            AccountsMasterTests.Get<TextBox>(form, "txtName").Text = name;
+                            form.cbGroup.SelectedValue = 8L;
+                            AccountsMasterTests.Get<TextBox>(form, "txtAmount").Text = amount;
+                            shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click"));
+                        }
+                    }
+                });
+                Assert.True(shown == "", shown);
+                var ledgers = new CydaVo.Masters.AccountLedgers();
+                var all = ledgers.LoadAccLedgers().Tables[0].Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { 2500.0, 700 }, new[] { "Acc VS Van", "Acc VS Truck" }
+                    .Select(n => ledgers.GetLedgerBalance(Convert.ToInt64(all.Single(r => (string)r["ALName"] == n)["ALID"]))));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -154,3 +154,45 @@ BEGIN
     EXEC GetVoucherCheck @FORMTYPE, @BRANCHID
 END
 GO
+-- The next number of a voucher type in the branch (the ledger and party masters' opening balance vouchers): one above
+-- the last kept under its prefix, none deleted; the prefix is the one asked for, or without @isVoucherPrefix the type's
+-- voucher form's last prefix when it has one.
+CREATE PROCEDURE Vouchers_Numbers_SEL
+    @BRANCHID BIGINT,
+    @VoucherType NVARCHAR(100),
+    @FormType NVARCHAR(100) = '',
+    @VoucherPrefix NVARCHAR(20) = '',
+    @isVoucherPrefix BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @Prefix NVARCHAR(20) = ISNULL(@VoucherPrefix, '')
+    IF ISNULL(@isVoucherPrefix, 0) = 0
+        SET @Prefix = ISNULL((SELECT TOP 1 LastVoucherPrefix FROM Vouchers WHERE BranchID = @BRANCHID AND VoucherType = @VoucherType
+                                AND FormType = ISNULL(@FormType, '') AND ISNULL(LastVoucherPrefix, '') <> '' ORDER BY isDefault DESC, ID DESC), @Prefix)
+    SELECT @Prefix AS LastVoucherPrefix1,
+           ISNULL((SELECT MAX(VoucherNumber) FROM tAccTransactionMaster WHERE BranchID = @BRANCHID AND VoucherType = @VoucherType
+                   AND VoucherPrefix = @Prefix AND IsDeleted = 0), 0) + 1 AS LastVoucherNumber
+END
+GO
+CREATE PROCEDURE Vouchers_Numbers_DT
+    @BRANCHID BIGINT,
+    @VoucherType NVARCHAR(100),
+    @FormType NVARCHAR(100) = '',
+    @VoucherPrefix NVARCHAR(20) = '',
+    @isVoucherPrefix BIT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Vouchers_Numbers_SEL @BRANCHID, @VoucherType, @FormType, @VoucherPrefix, @isVoucherPrefix
+END
+GO
+-- The branch's voucher forms for a drop-down list.
+CREATE PROCEDURE Vouchers_DDL_DT
+    @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ID, VoucherType, FormType FROM Vouchers WHERE BranchID = @BRANCHID ORDER BY VoucherType, FormType
+END
+GO

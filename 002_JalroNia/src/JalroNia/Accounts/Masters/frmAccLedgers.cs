@@ -484,7 +484,7 @@ namespace JalroNia.Accounts.Masters
                 // A new voucher number is fetched only for a new voucher; an existing one keeps
                 // its stored prefix and number.
                 if (AccTransMasterID == 0)
-                    new Vouchers().getLastVoucherNumber(FormType, "Jan 1 2017", "", false, ref vprifix, ref vNum);
+                    new Vouchers().getLastVoucherNumber(FormType, "PReceipt", "", false, ref vprifix, ref vNum);
 
                 AccTransactionMaster objTransactionMaster = new AccTransactionMaster();
                 objTransactionMaster.AccTransactionMasterID = this.AccTransMasterID;

@@ -766,7 +766,7 @@ namespace JalroNia.Accounts.Masters
                 // A new voucher number is fetched only when no master exists yet. A reused
                 // AccTransMasterID keeps vprifix and vNum from the earlier call.
                 if (AccTransMasterID == 0)
-                new CydaVo.Masters.Vouchers().getLastVoucherNumber("", "Accounts Opening", "", false, ref vprifix, ref vNum);
+                new CydaVo.Masters.Vouchers().getLastVoucherNumber("", "Opening", "", false, ref vprifix, ref vNum);
                 AccTransactionMaster objAccTransMast = new AccTransactionMaster();
                 objAccTransMast.AccTransactionMasterID = this.AccTransMasterID;
                 objAccTransMast.DepartmentID = 1L;
