@@ -8,7 +8,7 @@ namespace JalroNia.Tests
 {
     // Bank reconciliation through frmBankReconciliation: a bank's receipt and payment listed as the bank sees them with
     // the balance as per book and as per bank; the receipt given the bank's date (a ticked line with no date is not
-    // saved) leaves the pending list for the reconciled one.
+    // saved) leaves the pending list for the reconciled one; a line's receipt deleted from the list leaves the book balance.
     public class AccountsBankReconciliationTests
     {
         [Fact]
@@ -41,6 +41,19 @@ namespace JalroNia.Tests
                         AccountsMasterTests.Get<CheckBox>(form, "chkReconciled").Checked = true;
                         AccountsMasterTests.Click(form, "btnShow_Click");
                         Assert.Equal("Acc BR Customer|0|700|16/03/2023", rows()[0]);
+                        // The rent payment's receipt deleted from the pending list (its Status clicked, the question answered Yes).
+                        AccountsMasterTests.Get<CheckBox>(form, "chkReconciled").Checked = false;
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        grid.Rows[0].Cells["Date"].Value = "2023-03-17";
+                        var yes = new Timer { Interval = 50 };
+                        yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                            ((Button[])f.GetType().GetField("buttons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f))[0].PerformClick(); };
+                        yes.Start();
+                        form.GetType().GetMethod("dgvTransaction_CellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["Status"].Index, 0) });
+                        yes.Stop();
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        Assert.Equal("Balance As Per Book|700||", rows().Last());
                     }
                 });
                 ZenbeVia.General.BRANCHID = 1;

@@ -51,3 +51,19 @@ BEGIN
     SELECT 1
 END
 GO
+-- A listed line's receipt deleted from the reconciliation (its Status clicked): the voucher that holds the line
+-- (@TransMasterID, the line's id), or the voucher @ActTransMasterID when given, deleted as the voucher screens delete.
+CREATE PROCEDURE usp_AccTransactionMasterDelete
+    @BranchID INT,
+    @ActTransMastDate DATETIME = NULL,
+    @ActTransMasterID INT = 0,
+    @TransMasterID INT = 0,
+    @ActUserName NVARCHAR(100) = ''
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @MasterID INT = ISNULL(NULLIF(@ActTransMasterID, 0),
+        (SELECT AccTransactionMasterID FROM tAccTransactionDetails WHERE AccTransactionDetailsID = @TransMasterID))
+    EXEC AccTransactionMaster_Delete @MasterID, @BranchID, 0
+END
+GO
