@@ -9,7 +9,8 @@ namespace JalroNia.Tests
 {
     // The voucher screens of the Accounts menus (FrmAccTransactionBank as TransactionInvoker opens it for frmMainGlobal,
     // frmAccTransaction for frmMain): Create New Voucher takes the prefix of the last voucher of its type and the number
-    // above it; a voucher line opened again brings back the bills it settled, and a ledger's open bills are found by side.
+    // above it; a voucher line opened again brings back the bills it settled, and a ledger's open bills are found by side
+    // and offered in the bill-wise window.
     public class AccountsVoucherScreenTests
     {
         static long Voucher(string type, string prefix, long number, DateTime day) => new AccTransactionMaster
@@ -37,6 +38,8 @@ namespace JalroNia.Tests
                 long receipt = new AccTransactionDetails { AccTransactionMasterID = Voucher("ReceiptBank", "", 1, day), voucherType = "ReceiptBank", LedgerID = 1,
                     RelatedLedgerID = party, Amount = 300, Narration = "", isDisplay = true }.Save();
                 Assert.True(new AccTransactionMaster().SaveBillwiseDetails(receipt, bill, 300) > 0);
+                long bill2 = new AccTransactionDetails { AccTransactionMasterID = Voucher("Journal", "J", 9, day.AddDays(1)), voucherType = "Journal", Narration = "", isDisplay = true }
+                    .Save_SingleEntry(party, 2, 200, 0);
                 string shown = "";
                 FormTests.OnUiThread(() =>
                 {
@@ -59,13 +62,21 @@ namespace JalroNia.Tests
                         acc.Show();
                         AccountsMasterTests.Click(acc, "btnCreateNewVoucher_Click");
                     });
-                    Assert.Equal("J 9", AccountsMasterTests.Get<TextBox>(acc, "txtVrPrefix").Text + " " + AccountsMasterTests.Get<TextBox>(acc, "txtVrNumber").Text);
+                    Assert.Equal("J 10", AccountsMasterTests.Get<TextBox>(acc, "txtVrPrefix").Text + " " + AccountsMasterTests.Get<TextBox>(acc, "txtVrNumber").Text);
                     Assert.Equal(bill + "^300.0000|", Call(acc, "LoadBillwiseTransactions", receipt));
                     acc.Close();
                     // The bank screen's receipt type asks for the ledger's bills still to be received.
                     var receiptScreen = new FrmAccTransactionBank("VRRCT", "", "", "", "", "");
                     Assert.Equal(new object[] { true, false }, new[] { Call(receiptScreen, "IsBillwiseTransAdjustmentExists", party.ToString()), Call(receiptScreen, "IsBillwiseTransAdjustmentExists", other.ToString()) });
                     receiptScreen.Dispose();
+                    // The bill-wise window of a new receipt of 600 from the party: its two open bills (the receipt of 300 used up),
+                    // auto-posted oldest first (the question to save answered No).
+                    var billwise = new frmBillwise("", 600, party.ToString(), "CR", "Acc VS Party", 0);
+                    var rows = AccountsMasterTests.Get<DataGridView>(billwise, "dgvBillwise").Rows.Cast<DataGridViewRow>();
+                    Assert.Equal(new[] { "DR 500", "DR 200" }, rows.Select(r => r.Cells["DrCrCol"].Value + " " + ZenbeVia.General.Val(r.Cells["Balance"].Value)));
+                    shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(billwise, "btnAutoPost_Click")).Contains("adjusted") ? "" : "no question";
+                    Assert.Equal(bill + "^500|" + bill2 + "^100|", ((string)Call(billwise, "GetBillwiseString", new object[] { null })).Replace(".00", ""));
+                    billwise.Dispose();
                 });
                 ZenbeVia.General.SoftwareDate = soft;
                 Assert.True(shown == "", shown);

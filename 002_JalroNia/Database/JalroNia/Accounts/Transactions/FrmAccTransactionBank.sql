@@ -13,7 +13,8 @@ BEGIN
 END
 GO
 -- A ledger's bills still open in the branch (of a project, or of all with 0): the lines that debited it are settled by
--- a receipt, those that credited it by a payment (typeAgainstRef), each with what is left after the lines that settled it.
+-- a receipt, those that credited it by a payment (typeAgainstRef), each with what is left after the lines that settled it (and
+-- what it settled itself).
 CREATE PROCEDURE stp_AccTransPostedChck
     @ledgerID BIGINT,
     @BranchID BIGINT,
@@ -26,7 +27,8 @@ BEGIN
            P.VoucherNumber, CASE WHEN P.Dr > 0 THEN 'Receipt' ELSE 'Payment' END AS typeAgainstRef, P.Dr + P.Cr AS BillAmount,
            P.Dr + P.Cr - ISNULL((SELECT SUM(B.Amount) FROM AccTransactionBillwise B JOIN tAccTransactionDetails D ON D.AccTransactionDetailsID = B.TransDetailID
                                  JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-                                 WHERE B.AdjustedTransDetailID = P.DetailID AND M.IsDeleted = 0), 0) AS PendingAmount
+                                 WHERE B.AdjustedTransDetailID = P.DetailID AND M.IsDeleted = 0), 0)
+                      - ISNULL((SELECT SUM(B.Amount) FROM AccTransactionBillwise B WHERE B.TransDetailID = P.DetailID), 0) AS PendingAmount
     INTO #Bills
     FROM AccPostings P
     WHERE P.Source = 'A' AND P.LedgerID = @ledgerID AND P.BranchID = @BranchID AND (ISNULL(@projRefID, 0) <= 0 OR P.ProjectID = @projRefID)

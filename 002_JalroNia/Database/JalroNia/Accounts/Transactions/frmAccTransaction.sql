@@ -24,7 +24,7 @@ BEGIN
 END
 GO
 -- A ledger's bills still open in the branch: DEBIT the lines that debited it, CREDIT those that credited it (of the side
--- asked for, or both with ''), each with what is left after the lines that settled it.
+-- asked for, or both with ''), each with what is left after the lines that settled it (and what it settled itself).
 CREATE PROCEDURE General_LedgerBillwiseAdjustment
     @LEDGERID BIGINT,
     @BRANCHID BIGINT,
@@ -37,7 +37,8 @@ BEGIN
            CASE WHEN P.Dr > 0 THEN 'DEBIT' ELSE 'CREDIT' END AS DrCr, P.Dr + P.Cr AS BillAmount,
            P.Dr + P.Cr - ISNULL((SELECT SUM(B.Amount) FROM AccTransactionBillwise B JOIN tAccTransactionDetails D ON D.AccTransactionDetailsID = B.TransDetailID
                                  JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
-                                 WHERE B.AdjustedTransDetailID = P.DetailID AND M.IsDeleted = 0), 0) AS PendingAmount
+                                 WHERE B.AdjustedTransDetailID = P.DetailID AND M.IsDeleted = 0), 0)
+                      - ISNULL((SELECT SUM(B.Amount) FROM AccTransactionBillwise B WHERE B.TransDetailID = P.DetailID), 0) AS PendingAmount
     INTO #Bills
     FROM AccPostings P
     WHERE P.Source = 'A' AND P.LedgerID = @LEDGERID AND P.BranchID = @BRANCHID
