@@ -472,6 +472,8 @@ namespace JalroNia.Tests
                 Func<int[], string> used = units => string.Join(",", new IxdeNex.Masters.ProductUnits().IsOtherUnitExistsInPrevTransaction(tile.ProductBatchID, units[0],
                     units.Length > 1 ? units[1] : 0).Tables[0].Rows.Cast<DataRow>().Select(r => r["unitName"]));
                 Assert.Equal(new[] { "Box", "", "" }, new[] { new[] { pcs, pack }, new[] { pcs, box }, new[] { box } }.Select(used));
+                // The global item master's check of one unit (an item being added has none used).
+                Assert.Equal(new[] { true, false, false }, new[] { (box, true), (pack, true), (box, false) }.Select(u => tile.CheckUnitUsedOrNot(u.Item1, u.Item2)));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

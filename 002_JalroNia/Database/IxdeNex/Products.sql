@@ -1052,3 +1052,14 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+
+-- The global item master's check before it takes a unit off the item (Products.CheckUnitUsedOrNot): the inventory lines
+-- of the batch in that unit (a new item passes batch 0: none).
+CREATE PROCEDURE Master_ProductBatch_ValidateUnitUsedForProductOrNot
+    @UnitID INT = 0, @ProductBatchID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM tb_InvTransactionDetails WHERE ProductBatchID = @ProductBatchID AND UnitID = @UnitID
+END
+GO
