@@ -170,6 +170,7 @@ namespace JalroNia.Tests
 
                 // What the transaction forms read for a line in another unit: its factor and its prices.
                 Assert.Equal(25, item.GetProductUnitQty(item.ProductBatchID, bag));
+                Assert.Equal(25, item.LoadMultiFactor(bag)); // the purchase screens' multi-rate window
                 Assert.Equal(60, Convert.ToDouble(item.getUnitPrices(item.ProductBatchID, bag, wholesale).Rows[0]["SPrice"]));
                 Assert.Equal(new[] { 2.75, 65 }, units.SelectProductUnitPriceDetailsForTransactions(item.ProductBatchID).Tables[0].Rows
                     .Cast<DataRow>().Select(r => Convert.ToDouble(r["SalesPrice"])));

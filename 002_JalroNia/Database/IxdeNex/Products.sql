@@ -1063,3 +1063,15 @@ BEGIN
     SELECT COUNT(*) FROM tb_InvTransactionDetails WHERE ProductBatchID = @ProductBatchID AND UnitID = @UnitID
 END
 GO
+
+-- The multi-rate window's factor of a unit of the batch (Products.LoadMultiFactor), as sp_GetProductUnitQty gives it:
+-- the unit's factor, 1 for a unit the batch does not have.
+CREATE PROCEDURE S_LoadMultiFactor
+    @BranchID INT = 1, @ProductBatchID INT = 0, @PUnitID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL((SELECT TOP 1 MultiFactor FROM Master_ProductUnits WHERE ProductBatchID = @ProductBatchID AND UnitID = @PUnitID
+        ORDER BY ProductUnitID), 1)
+END
+GO
