@@ -6,3 +6,7 @@ GO
 -- AccountsSettings.DefaultCashLedgerID (the cash book and the cash voucher screens take it).
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'DEFAULT_CASH_ACC_LEDGER_ID', '1')
 GO
+-- No rate warning chosen yet: the item masters compare WARNINGS_FOR_RATES_MARGINLESS_THAN (MainSettings.ShowRateWarnings)
+-- with their warning kinds as a price box is left, and throw where the setting is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'WARNINGS_FOR_RATES_MARGINLESS_THAN', '')
+GO
