@@ -543,5 +543,25 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The colour, location and warranty combos list the entries of their own key for the branch.
+        [Fact]
+        public void TheItemDetailCombosListTheirOwnKeysEntries()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                SignIn(2231);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO ProductKeys (BranchID, KeyType, KeyName) VALUES (2231, 'Colour', 'Red'), (2231, 'Colour', 'Blue'), "
+                    + "(2231, 'Locations', 'Rack A'), (2232, 'Colour', 'Green')");
+                using (var colours = new ZenleTo.ColourCombo())
+                using (var locations = new ZenleTo.LocationCombo())
+                {
+                    Func<System.Windows.Forms.ComboBox, string> names = c => string.Join(",", ((System.Data.DataTable)c.DataSource).Rows.Cast<System.Data.DataRow>().Select(r => r["KeyName"]));
+                    Assert.Equal(("Blue,Red", "Rack A"), (names(colours), names(locations)));
+                }
+                ZenbeVia.General.BRANCHID = 1;
+            });
+        }
     }
 }

@@ -857,6 +857,23 @@ BEGIN
 END
 GO
 
+-- The list of one key (ProductKeys) for the item detail combos: colours, locations, warranty, other details, pay types.
+CREATE PROCEDURE VFastPro_SelectKeys
+    @BranchID INT = 1, @Key NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT KeyID, KeyName FROM ProductKeys WHERE BranchID = @BranchID AND KeyType = @Key ORDER BY KeyName
+END
+GO
+CREATE PROCEDURE VFastPro_SelectPaytype
+    @BranchID INT = 1, @Key NVARCHAR(50)
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC VFastPro_SelectKeys @BranchID = @BranchID, @Key = @Key
+END
+GO
 -- An item's flavours (Products.LoadFlavors / DeleteFlavors / SaveFlavors): the list the flavour window keeps as
 -- Flavours and the sales screens choose from (PFlavor with a quantity to enter, Description); the save writes the
 -- whole list again after the delete.
