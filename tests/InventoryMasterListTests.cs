@@ -66,8 +66,8 @@ namespace JalroNia.Tests
                 foreach (var (code, column, name, form) in lists)
                 {
                     var opened = new List<string>();
-                    // (A shelf is kept while a batch names it, and other tests' batches name shelf numbers of their own.)
-                    bool deletable = code != "Product" && code != "Schemes" && code != "InShelf", deleted = false;
+                    // (A shelf or a warehouse is kept while a batch names it, and other tests' batches name such numbers of their own.)
+                    bool deletable = code != "Product" && code != "Schemes" && code != "InShelf" && code != "WareHouse", deleted = false;
                     var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                     {
                         var list = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(code, "", 1000, 650);

@@ -33,7 +33,7 @@ namespace JalroNia.Tests
                     {
                         var dialog = new frmDaywiseSummaryProfitDialog();
                         dialog.Show();
-                        dialog.dtpFromDate.Value = day;
+                        dialog.dtpFromDate.Value = day.AddHours(9);   // a picker keeps the time of day it was opened at
                         dialog.dtpToDate.Value = day.AddDays(2);
                         dialog.chkShowSalesreturn.Checked = returnsApart;
                         string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));

@@ -61,7 +61,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.BRANCHID = 2451;   // a branch of its own: the sales screens number their next voucher after the largest
                 var pen = InventoryReportStockTests.Item("Pen VR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink VR", 2, 3);
                 DateTime day = new DateTime(1993, 9, 14);   // a period of its own

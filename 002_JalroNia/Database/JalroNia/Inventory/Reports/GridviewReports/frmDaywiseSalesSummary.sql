@@ -22,8 +22,8 @@ BEGIN
         INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
         LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
         LEFT JOIN Parties P ON P.LedgerID = M.LedgerID AND M.LedgerID > 0
-    WHERE M.BranchID = @_Branch AND M.VoucherType IN ('SAL', 'SLR') AND M.TransactionDate >= @_FromDate
-        AND M.TransactionDate <= @_ToDate
+    WHERE M.BranchID = @_Branch AND M.VoucherType IN ('SAL', 'SLR') AND M.TransactionDate >= CAST(@_FromDate AS DATE)
+        AND M.TransactionDate < DATEADD(day, 1, CAST(@_ToDate AS DATE))
         AND (ISNULL(@_RouteID, -1) <= -1 OR P.SalesRouteID = @_RouteID)
         AND (ISNULL(@_CostCenter, -1) <= -1 OR M.CostCentreID = @_CostCenter)
     CREATE TABLE #D (Sales INT, [Date] NVARCHAR(10), Qty FLOAT, RQty FLOAT, Amount FLOAT, RAmount FLOAT, CostPrice FLOAT)

@@ -21,7 +21,7 @@ BEGIN
         INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
         LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
         LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
-    WHERE M.BranchID = @BranchId AND M.VoucherType = @Type AND M.TransactionDate >= @FromDate AND M.TransactionDate <= @ToDate
+    WHERE M.BranchID = @BranchId AND M.VoucherType = @Type AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(day, 1, CAST(@ToDate AS DATE))
         AND ISNULL(D.TotalVatAmount, 0) <> 0
         AND (ISNULL(@VATPerc, -1) < 0 OR D.VatPercentage = @VATPerc)
         AND (ISNULL(@TaxCategoryId, -1) <= 0 OR P.TaxCategoryID = @TaxCategoryId)
@@ -43,7 +43,7 @@ BEGIN
     FROM tb_InvTransactionMaster M
         INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
     WHERE M.BranchID = @BranchId AND M.VoucherType = CASE WHEN @IsInput = 1 THEN 'PUR' ELSE 'SAL' END
-        AND M.TransactionDate >= @FromDate AND M.TransactionDate <= @ToDate AND ISNULL(D.TotalVatAmount, 0) <> 0
+        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(day, 1, CAST(@ToDate AS DATE)) AND ISNULL(D.TotalVatAmount, 0) <> 0
         AND (ISNULL(@VATPerc, -1) < 0 OR D.VatPercentage = @VATPerc)
     GROUP BY M.InvTransactionMasterID, D.VatPercentage
 END
