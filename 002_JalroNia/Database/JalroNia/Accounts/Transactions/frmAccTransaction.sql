@@ -23,8 +23,8 @@ BEGIN
     WHERE M.BranchID = @BranchID AND M.IsDeleted = 0 AND ISNULL(@PDCNo, '') <> '' AND D.ChequeNumber = @PDCNo
 END
 GO
--- A ledger's bills still open in the branch (stp_AccTransPostedChck, the bank screen's list of them): DEBIT the lines that
--- debited it, CREDIT those that credited it (of the side asked for, or both with '').
+-- A ledger's bills still open in the branch: DEBIT the lines that debited it, CREDIT those that credited it (of the side
+-- asked for, or both with ''), each with what is left after the lines that settled it (and what it settled itself).
 CREATE PROCEDURE General_LedgerBillwiseAdjustment
     @LEDGERID BIGINT,
     @BRANCHID BIGINT,
@@ -33,13 +33,16 @@ CREATE PROCEDURE General_LedgerBillwiseAdjustment
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #Open (AccTransactionDetailsID BIGINT, AccTransactionMasterID BIGINT, TransDate DATETIME, VoucherType NVARCHAR(50),
-        VoucherPrefix NVARCHAR(20), VoucherNumber NVARCHAR(50), typeAgainstRef NVARCHAR(20), BillAmount DECIMAL(18,4), PendingAmount DECIMAL(18,4))
-    INSERT INTO #Open EXEC stp_AccTransPostedChck @LEDGERID, @BRANCHID, '', 0
-    SELECT AccTransactionDetailsID, TransDate, VoucherType, VoucherPrefix, VoucherNumber,
-           CASE WHEN typeAgainstRef = 'Receipt' THEN 'DEBIT' ELSE 'CREDIT' END AS DrCr, BillAmount, PendingAmount
-    FROM #Open WHERE ISNULL(@DRCR, '') = '' OR CASE WHEN typeAgainstRef = 'Receipt' THEN 'DEBIT' ELSE 'CREDIT' END = @DRCR
-    ORDER BY TransDate, AccTransactionDetailsID
+    SELECT P.DetailID AS AccTransactionDetailsID, P.TransDate, P.VoucherType, P.VoucherPrefix, P.VoucherNumber,
+           CASE WHEN P.Dr > 0 THEN 'DEBIT' ELSE 'CREDIT' END AS DrCr, P.Dr + P.Cr AS BillAmount,
+           P.Dr + P.Cr - ISNULL((SELECT SUM(B.Amount) FROM AccTransactionBillwise B JOIN tAccTransactionDetails D ON D.AccTransactionDetailsID = B.TransDetailID
+                                 JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID
+                                 WHERE B.AdjustedTransDetailID = P.DetailID AND M.IsDeleted = 0), 0)
+                      - ISNULL((SELECT SUM(B.Amount) FROM AccTransactionBillwise B WHERE B.TransDetailID = P.DetailID), 0) AS PendingAmount
+    INTO #Bills
+    FROM AccPostings P
+    WHERE P.Source = 'A' AND P.LedgerID = @LEDGERID AND P.BranchID = @BRANCHID
+    SELECT * FROM #Bills WHERE PendingAmount > 0 AND (ISNULL(@DRCR, '') = '' OR DrCr = @DRCR) ORDER BY TransDate, AccTransactionDetailsID
 END
 GO
 -- A voucher line opened again: the bills it settled and by how much ("bill^amount|", as the screen saves them).
