@@ -80,9 +80,10 @@ namespace JalroNia.Accounts.GridviewReports
         private void setDefualtPeriods()
         {
             string defaultStr = txtP1.Text + "," + txtP2.Text + "," + txtP3.Text + "," + txtP4.Text + "," + txtP5.Text + "," + txtP6.Text;
-            // There is one file per AgingType in the application folder, e.g. "AR". Each save
-            // replaces it with the six box texts joined by commas.
-            StreamWriter sw = new StreamWriter(General.APPLICATIONFOLDER + "\\" + AgingType);
+            // There is one file per AgingType in the application folder, e.g. "AR" ("Ac Receivable"
+            // for "A/c Receivable": a "/" would name a folder). Each save replaces it with the six
+            // box texts joined by commas.
+            StreamWriter sw = new StreamWriter(General.APPLICATIONFOLDER + "\\" + AgingType.Replace("/", ""));
             sw.Write(defaultStr);
             sw.Close();
 
@@ -97,7 +98,7 @@ namespace JalroNia.Accounts.GridviewReports
             try
             {
                 string textitem = "";
-                StreamReader sr = new StreamReader(General.APPLICATIONFOLDER + "\\" + AgingType);
+                StreamReader sr = new StreamReader(General.APPLICATIONFOLDER + "\\" + AgingType.Replace("/", ""));
                 textitem = sr.ReadLine();
                 sr.Close();
                 string[] daysStr = textitem.Split(',');

@@ -106,48 +106,49 @@ namespace JalroNia.Accounts.GridviewReports
                 {
                     frmobj = new frmProfitReportGlobal();
                 }
-                frmobj.chkconsiderSE = this.chkconsiderSE.Checked;
+                frmobj.IsconsiderSE = this.chkconsiderSE.Checked;
                 // Only the date part is passed, so the time held by the pickers never narrows the
                 // range.
-                frmobj.FromDate = dtpFrom.Value.Date;
-                frmobj.ToDate = dtpTo.Value.Date;
-                frmobj.IS_SHOW_AVERAGE = chkAvgPrice.Checked;
-                frmobj.IS_SHOW_FIFO_AVERAGE = chkFiFoAverage.Checked;
-                frmobj.IS_SHOW_FIFO_PERIOD_AVERAGE = chkFifoPeriodAvg.Checked;
+                frmobj.dtFrom = dtpFrom.Value.Date;
+                frmobj.dtTo = dtpTo.Value.Date;
+                frmobj.ShowAvgPrice = chkAvgPrice.Checked;
+                frmobj.ShowFifoRate = chkFiFoAverage.Checked;
+                frmobj.ShowFifoPeriodRate = chkFifoPeriodAvg.Checked;
                 frmobj.ShowFast = chkShowFast.Checked;
                 if (chkProductGp.Checked == true)
-                    frmobj.PRODUCT_GP_ID = Convert.ToInt64("000000" + cbProductGp.SelectedValue?.ToString());
+                    frmobj.ProductGroupID = Convert.ToInt64("000000" + cbProductGp.SelectedValue?.ToString());
                 if (chkProduct.Checked == true)
-                    frmobj.PRODUCT_ID = Convert.ToInt64("000000" + cbProducts.SelectedValue?.ToString());
+                    frmobj.ProductID = Convert.ToInt64("000000" + cbProducts.SelectedValue?.ToString());
                 if (chkCustomers.Checked == true)
-                    frmobj.CUST_ID = Convert.ToInt64("000000" + cbCustomers.SelectedValue?.ToString());
+                    frmobj.PartyID = Convert.ToInt64("000000" + cbCustomers.SelectedValue?.ToString());
                 if (chkSalesMan.Checked == true)
-                    frmobj.EMP_ID = Convert.ToInt64("000000" + cbSalesMan.SelectedValue?.ToString());
+                    frmobj.SalesmanID = Convert.ToInt64("000000" + cbSalesMan.SelectedValue?.ToString());
                 if (chkWarehouse.Checked == true)
-                    frmobj.WAREHOUSE_ID = Convert.ToInt64("000000" + cbWarehouse.SelectedValue?.ToString());
+                    frmobj.WarehouseID = Convert.ToInt64("000000" + cbWarehouse.SelectedValue?.ToString());
                 if (chkGroupCategory.Checked == true)
-                    frmobj.GROUP_CATEGORY_ID = Convert.ToInt64("000000" + cbGroupCategory.SelectedValue?.ToString());
+                    frmobj.GroupCategoryID = Convert.ToInt64("000000" + cbGroupCategory.SelectedValue?.ToString());
                 if (chkSection.Checked == true)
-                    frmobj.SECTION_ID = Convert.ToInt64("000000" + cbSections.SelectedValue?.ToString());
+                    frmobj.SectionID = Convert.ToInt64("000000" + cbSections.SelectedValue?.ToString());
                 if (chkSalesRoute.Checked == true)
                 {
                      // Convert.ToInt64(null) returns 0, so an empty route selection is sent as id
                      // 0 rather than throwing.
-                     frmobj.SALES_ROUTE_ID = Convert.ToInt64(cbSalesRoute.SelectedValue);
-                    frmobj.SALES_ROUTE_NAME = cbSalesRoute.Text;
+                     frmobj.SalesRouteID = Convert.ToInt64(cbSalesRoute.SelectedValue);
+                    frmobj.SalesRoute = cbSalesRoute.Text;
                 }
                 if (chkBrand.Checked == true)
                 {
-                    frmobj.BRAND_ID = Convert.ToInt64(cbBrand.SelectedValue);
-                    frmobj.BRAND_NAME = cbBrand.Text;
+                    frmobj.BrandID = Convert.ToInt64(cbBrand.SelectedValue);
+                    frmobj.BrandName = cbBrand.Text;
                 }
                 if (chkColour.Checked == true)
-                    frmobj.COLOUR_NAME = cbColour.Text;
+                    frmobj.Colour = cbColour.Text;
                 // cbFormType is hidden and starts with the text "Charts", so that text is what
                 // gets passed unless code elsewhere changes it.
-                frmobj.FORM_TYPE = cbFormType.Text;
-                frmobj.IS_INCLUDE_VAT = chkIncludeVATinProfit.Checked;
-                frmobj.GenerateReport();
+                frmobj.FormType = cbFormType.Text;
+                frmobj.IncludeVATinProfit = chkIncludeVATinProfit.Checked;
+                // The report builds itself as it is shown (its Shown handler).
+                frmobj.Show();
             }
             catch (Exception)
             {
