@@ -33,7 +33,7 @@ namespace JalroNia.Tests
                     () => new IxdeNex.Masters.ProductGroup { GroupName = "Listed group", IsEditable = true, IsDeletable = true }.Save(),
                     () => new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Listed category" }.Save(),
                     () => new IxdeNex.Masters.Brands { BrandName = "Listed brand" }.Save(),
-                    () => new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Wholesale" }.Save(),
+                    () => new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Listed price level" }.Save(),
                     () => new IxdeNex.Masters.UnitofMeasures { UnitCode = "BOX", UnitName = "Box" }.Save(),
                     () => new IxdeNex.Masters.Vehicles { VehicleName = "Van", VehicleNumber = "KL 71" }.Save(),
                     () => new IxdeNex.Masters.TaxCategory { TaxCategoryName = "VAT 7", SVatPerc = 7 }.Save(),
@@ -52,7 +52,7 @@ namespace JalroNia.Tests
                 var lists = new[] {
                     ("Product", "ProductName", "LISTED ITEM", "frmItems"), ("ProductGroup", "GroupName", "Listed group", "frmProductGroup"),
                     ("ProductCategory", "ProductCategoryName", "Listed category", "frmProductCategory"),
-                    ("Brand", "BrandName", "Listed brand", "frmBrands"), ("PriceCategory", "PriceCategoryName", "Wholesale", "frmPriceCategory"),
+                    ("Brand", "BrandName", "Listed brand", "frmBrands"), ("PriceCategory", "PriceCategoryName", "Listed price level", "frmPriceCategory"),
                     ("UnitofMeasure", "UnitName", "Box", "frmUnitofMeasureGlobal"), ("Vehicle", "VehicleNumber", "KL 71", "frmVehicle"),
                     ("WareHouse", "WarehouseName", "Back store", "frmWarehouse"), ("TaxCategory", "TaxCategoryName", "VAT 7", "TaxCategory"),
                     ("TaxType", "TaxName", "Cess", "frmTaxConfig"), ("Route", "RouteName", "Hill road", "frmSalesManRoute"),
