@@ -104,11 +104,19 @@ namespace JalroNia.Tests
                 // Net: wage + earnings - deductions - loan instalment - leave beyond CL at wage/31 a day.
                 int id = salary.SaveMaster(0, "", 1, to, 0, from, 31, from, to, "Monthly", 0, "", false);
                 Assert.True(id > 0);
-                Assert.True(salary.SaveDetails(id, anu, 3, 1, 30000, 0, 5000, 0, 0, 1000 + 2 * 30000 / 31.0, 30000 + 5000 - 1000 - 2 * 30000 / 31.0, "", "", "", 0, 0, 0, 0) > 0);
-                Assert.True(salary.SaveDetails(id, ben, 1.5, 0, 15000, 0, 2000, 0, 0, 1250 + 1.5 * 15000 / 31.0, 15000 + 2000 - 1250 - 1.5 * 15000 / 31.0, "", "", "", 0, 0, 1000, 0) > 0);
+                void Lines()
+                {
+                    Assert.True(salary.SaveDetails(id, anu, 3, 1, 30000, 0, 5000, 0, 0, 1000 + 2 * 30000 / 31.0, 30000 + 5000 - 1000 - 2 * 30000 / 31.0, "", "", "", 0, 0, 0, 0) > 0);
+                    Assert.True(salary.SaveDetails(id, ben, 1.5, 0, 15000, 0, 2000, 0, 0, 1250 + 1.5 * 15000 / 31.0, 15000 + 2000 - 1250 - 1.5 * 15000 / 31.0, "", "", "", 0, 0, 1000, 0) > 0);
+                }
+                Lines();
                 Assert.True(salary.IsProcessedMonth(from, to, "", "SP"));
                 Assert.Equal(0, salary.SaveMaster(0, "", 1, to, 0, from, 31, from, to, "Monthly", 0, "", false));
                 Assert.Equal(id, Convert.ToInt32(salary.LoadSalaryMaster("", 1, "NORMAL").Tables[0].Rows[0]["ID"]));
+                Assert.Equal(2, salary.LoadSalaryDetails(id).Tables[0].Rows.Count);
+                // Edited as the screen's Edit does (the master rewritten, its employees saved again), the lines are replaced.
+                Assert.True(salary.EditMaster(id, "", 1, to, 0, from, 31, from, to, "Monthly"));
+                Lines();
                 Assert.Equal(2, salary.LoadSalaryDetails(id).Tables[0].Rows.Count);
                 Assert.Equal(0, new ValraTo.Masters.Employees { EmployeeID = anu }.delete());
 
@@ -124,6 +132,15 @@ namespace JalroNia.Tests
 
                 Assert.True(salary.Delete(1, "", id, ""));
                 Assert.False(salary.IsProcessedMonth(from, to, "", "SP"));
+
+                // Hourly Wage Transaction (the salary screen with its hourly option): the hourly employees load under the
+                // Daily period and the voucher keeps the option.
+                var cyd = Employee("4", "Cyd", 90, 0);
+                cyd.WageType = "HOURLY WAGE";
+                Assert.True(cyd.Save() > 0);
+                Assert.Equal("Cyd", salary.LoadEmployeesToGrid("Daily", to).Tables[0].Rows.Cast<DataRow>().Single()["EmployeeName"]);
+                Assert.True(salary.SaveMaster(0, "", 2, to, 0, from, 31, from, to, "Daily", 0, "", true) > 0);
+                Assert.True(Convert.ToBoolean(salary.LoadSalaryMaster("", 2, "NORMAL").Tables[0].Rows[0]["LoadHourlyEmployee"]));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
