@@ -36,15 +36,17 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(Branch);
                 DateTime from = new DateTime(2026, 5, 1), to = new DateTime(2026, 5, 31);
-                // The report groups its employees by designation (frmEmployee gives each the first designation there is).
+                // The report groups its employees by designation (frmEmployee gives each the first designation there is; one made
+                // while there was none has none).
                 long designation = new ValraTo.Masters.Designations { DesignationName = "Tailor 2719", ShortName = "TLR", Remarks = "", IsEditable = true, IsDeletable = true }.Save();
-                foreach (var (name, wage) in new[] { ("Uma", 20000.0), ("Vik", 12000.0) })
-                    new ValraTo.Masters.Employees { EmployeeCode = "SR" + name, EmployeeName = name, DesignationID = designation, WageType = "FIXED SALARY", WageAmt = wage, IsActive = true, DOJ = from, DOB = from, ResignDate = from, PassportExpDate = from, VisaExpDate = from }.Save();
+                foreach (var (name, wage, group) in new[] { ("Uma", 20000.0, designation), ("Vik", 12000.0, designation), ("Wes", 9000.0, 0L) })
+                    new ValraTo.Masters.Employees { EmployeeCode = "SR" + name, EmployeeName = name, DesignationID = group, WageType = "FIXED SALARY", WageAmt = wage, IsActive = true, DOJ = from, DOB = from, ResignDate = from, PassportExpDate = from, VisaExpDate = from }.Save();
                 var ids = ZenbeVia.DB.ExecuteQuery("SELECT EmployeeID FROM Employees WHERE BranchID = " + Branch + " ORDER BY EmployeeName").Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToInt64(r[0])).ToArray();
                 var salary = new ValraTo.Transactions.SalaryProcessing();
                 int id = salary.SaveMaster(0, "", 1, to, 0, from, 31, from, to, "Monthly", 0, "", false);
                 salary.SaveDetails(id, ids[0], 0, 0, 20000, 0, 0, 0, 0, 500, 19500, "", "", "", 0, 0, 0, 0);
                 salary.SaveDetails(id, ids[1], 0, 0, 12000, 0, 0, 0, 0, 0, 12000, "", "", "", 0, 0, 0, 0);
+                salary.SaveDetails(id, ids[2], 0, 0, 9000, 0, 0, 0, 0, 0, 9000, "", "", "", 0, 0, 0, 0);
 
                 var slip = Open<JalroNia.HR.GridViewReports.frmSalarySlip>(new JalroNia.HR.GridViewReports.frmSalarySlipDialog(), dialog =>
                 {
@@ -65,9 +67,11 @@ namespace JalroNia.Tests
                     InventoryMasterProductTests.Field<DateTimePicker>(dialog, "dtpToDate").Value = to;
                 });
                 var grid = InventoryMasterProductTests.Field<DataGridView>(report, "dgvReport");
-                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => new[] { "Uma", "Vik" }.Contains(Convert.ToString(r.Cells["Name"].Value))).ToList();
-                Assert.Equal(new[] { 20000.0, 12000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["BasicPay"].Value)));
-                Assert.Equal(32000.0, grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Category"].Value) == "GRAND TOTAL").Sum(r => Convert.ToDouble(r.Cells["BasicPay"].Value)));
+                var rows = grid.Rows.Cast<DataGridViewRow>().Where(r => new[] { "Uma", "Vik", "Wes" }.Contains(Convert.ToString(r.Cells["Name"].Value))).ToList();
+                Assert.Equal(new[] { 20000.0, 12000.0, 9000.0 }, rows.Select(r => Convert.ToDouble(r.Cells["BasicPay"].Value)));
+                // Each designation's total, the employees without one after them under their own.
+                Assert.Equal(new[] { 32000.0, 9000.0 }, grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Category"].Value) == "Total").Select(r => Convert.ToDouble(r.Cells["BasicPay"].Value)));
+                Assert.Equal(41000.0, grid.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells["Category"].Value) == "GRAND TOTAL").Sum(r => Convert.ToDouble(r.Cells["BasicPay"].Value)));
                 FormTests.OnUiThread(() => report.Close());
                 ZenbeVia.General.BRANCHID = 1;
             }

@@ -213,7 +213,8 @@ BEGIN
 END
 GO
 -- The salary report (frmSalaryReport): each employee's saved salaries in the period, grouped by designation (GPName),
--- for one employee or, with @EMPID -1, all.
+-- for one employee or, with @EMPID -1, all. The report opens a group where GPName changes and adds a group's total
+-- only once a named group was opened, so the employees without a designation come after the others.
 CREATE PROCEDURE PROC_RPT_SALARY
     @BRANCHID INT, @FROMDATE DATETIME, @TODATE DATETIME, @EMPID INT = -1
 AS
@@ -233,6 +234,6 @@ BEGIN
     WHERE d.BranchID = @BRANCHID AND m.Fromdate >= @FROMDATE AND m.Todate <= @TODATE
       AND (ISNULL(@EMPID, -1) <= 0 OR d.EmployeeID = @EMPID)
     GROUP BY g.DesignationName, e.EmployeeCode, e.EmployeeName, e.WageType
-    ORDER BY g.DesignationName, e.EmployeeName
+    ORDER BY CASE WHEN g.DesignationName IS NULL THEN 1 ELSE 0 END, g.DesignationName, e.EmployeeName
 END
 GO
