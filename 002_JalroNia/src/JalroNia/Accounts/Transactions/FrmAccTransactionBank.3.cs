@@ -182,44 +182,41 @@ namespace JalroNia.Accounts.Transactions
                     dgvAccounts.Rows[RowIndex].Cells["Narration"].Value = txtNarration.Text;
                     if (pnlFC.Visible)
                     {
-                        // In foreign currency mode, Amount holds the converted value and FCRate
+                        // In foreign currency mode, Amount holds the converted value and AmountFC
                         // holds the typed amount. For example, 100 at rate 3.5 stores 350 in
-                        // Amount and 100 in FCRate. Otherwise both cells hold the typed text
+                        // Amount and 100 in AmountFC. Otherwise both cells hold the typed text
                         // unchanged.
                         dgvAccounts.Rows[RowIndex].Cells["Amount"].Value = (ZenbeVia.General.Val(txtAmount.Text) * ZenbeVia.General.Val(txtExchangeRate.Text)).ToString(ZenbeVia.General.GetCurrencyFormat());
-                        dgvAccounts.Rows[RowIndex].Cells["FCRate"].Value = txtAmount.Text;
+                        dgvAccounts.Rows[RowIndex].Cells["AmountFC"].Value = txtAmount.Text;
                     }
                     else
                     {
                         dgvAccounts.Rows[RowIndex].Cells["Amount"].Value = txtAmount.Text;
-                        dgvAccounts.Rows[RowIndex].Cells["FCRate"].Value = txtAmount.Text;
+                        dgvAccounts.Rows[RowIndex].Cells["AmountFC"].Value = txtAmount.Text;
                     }
 
                     dgvAccounts.Rows[RowIndex].Cells["NameOnCheque"].Value = txtNameOnCheque.Text;
                     dgvAccounts.Rows[RowIndex].Cells["Discount"].Value = txtDiscount.Text;
-                    dgvAccounts.Rows[RowIndex].Cells["ChequeStatus"].Value = ChequeStatus;
-                    dgvAccounts.Rows[RowIndex].Cells["ChequeNo"].Value = txtChequeNo.Text;
+                    dgvAccounts.Rows[RowIndex].Cells["CheckStatus"].Value = ChequeStatus;
+                    dgvAccounts.Rows[RowIndex].Cells["ChequeNumber"].Value = txtChequeNo.Text;
                     if (dtpChequeDate.Visible)
                         dgvAccounts.Rows[RowIndex].Cells["ChequeDate"].Value = dtpChequeDate.Value.ToShortDateString();
                     else
-                        dgvAccounts.Rows[RowIndex].Cells["ChequeDate"].Value = "Not Available";
+                        dgvAccounts.Rows[RowIndex].Cells["ChequeDate"].Value = dtpTransDate.Value.ToShortDateString();
                     dgvAccounts.Rows[RowIndex].Cells["RefNo"].Value = "Not Available";
                     dgvAccounts.Rows[RowIndex].Cells["DrCr"].Value = cbDebitCredit.Text;
 
-                    dgvAccounts.Rows[RowIndex].Cells["security"].Value = txtBillWiseDetails.Text;
+                    dgvAccounts.Rows[RowIndex].Cells["BillwiseTransactions"].Value = txtBillWiseDetails.Text;
 
-                    // The selected cost centre value is prefixed with the digits 201 and parsed as
-                    // a number, so cost centre 5 is stored as 2015. With no selection the text is
-                    // just "201", so the cell holds 201. A non-numeric value makes Convert.ToInt64
-                    // throw, and the catch below then leaves the row partly filled.
-                    dgvAccounts.Rows[RowIndex].Cells["CostCenterID"].Value = Convert.ToInt64("201" + cbCostCentre.SelectedValue?.ToString()).ToString();
+                    // The selected cost centre value is prefixed with "0" and parsed as a number,
+                    // so no selection gives 0. A non-numeric value makes Convert.ToInt64 throw,
+                    // and the catch below then leaves the row partly filled.
+                    dgvAccounts.Rows[RowIndex].Cells["CostCentreID"].Value = Convert.ToInt64("0" + cbCostCentre.SelectedValue?.ToString()).ToString();
 
                     if (cbProject.Visible)
                     {
-                        // The project value is prefixed the same way with 211, so project 7 is
-                        // stored as 2117.
-                        dgvAccounts.Rows[RowIndex].Cells["security1"].Value = Convert.ToInt64("211" + cbProject.SelectedValue?.ToString()).ToString();
-                        dgvAccounts.Rows[RowIndex].Cells["security2"].Value = cbProject.Text;
+                        dgvAccounts.Rows[RowIndex].Cells["ProjectID"].Value = Convert.ToInt64("0" + cbProject.SelectedValue?.ToString()).ToString();
+                        dgvAccounts.Rows[RowIndex].Cells["ProjectName"].Value = cbProject.Text;
                     }
 
                     dgvAccounts.Rows[RowIndex].Cells["BankName"].Value = cbBankNames.Text;
@@ -227,13 +224,13 @@ namespace JalroNia.Accounts.Transactions
                     {
                         // Only one side of the row carries the amount. Any DrCr text other than
                         // "dr", after trimming and lowercasing, is treated as a credit.
-                        dgvAccounts.Rows[RowIndex].Cells["DrAmount"].Value = dgvAccounts.Rows[RowIndex].Cells["Amount"].Value;
-                        dgvAccounts.Rows[RowIndex].Cells["CrAmount"].Value = "";
+                        dgvAccounts.Rows[RowIndex].Cells["Debit"].Value = dgvAccounts.Rows[RowIndex].Cells["Amount"].Value;
+                        dgvAccounts.Rows[RowIndex].Cells["Credit"].Value = "";
                     }
                     else
                     {
-                        dgvAccounts.Rows[RowIndex].Cells["CrAmount"].Value = dgvAccounts.Rows[RowIndex].Cells["Amount"].Value;
-                        dgvAccounts.Rows[RowIndex].Cells["DrAmount"].Value = "";
+                        dgvAccounts.Rows[RowIndex].Cells["Credit"].Value = dgvAccounts.Rows[RowIndex].Cells["Amount"].Value;
+                        dgvAccounts.Rows[RowIndex].Cells["Debit"].Value = "";
                     }
                     ClearEntryControls();
                     // This runs after ClearEntryControls, so it captures the narration that
@@ -271,7 +268,7 @@ namespace JalroNia.Accounts.Transactions
             // whole Amount column is summed.
             if (VOUCHERTYPE != "PRINTING")
             {
-                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("DrAmount").ToString(ZenbeVia.General.GetNumericFormat());
+                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("Debit").ToString(ZenbeVia.General.GetNumericFormat());
             }
             else
             {

@@ -121,6 +121,8 @@ namespace JalroNia.Accounts.Transactions
             this.Credit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ProjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ProjectName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.RefNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BRDiscount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlBottom.SuspendLayout();
             this.tsButtons.SuspendLayout();
             this.pnlMasters.SuspendLayout();
@@ -1025,6 +1027,7 @@ namespace JalroNia.Accounts.Transactions
             this.cbDebitCredit.Name = "cbDebitCredit";
             this.cbDebitCredit.Size = new System.Drawing.Size(60, 24);
             this.cbDebitCredit.TabIndex = 3;
+            this.cbDebitCredit.Text = "Dr";
             this.cbDebitCredit.Visible = false;
             // 
             // dtpChequeDate
@@ -1411,7 +1414,9 @@ namespace JalroNia.Accounts.Transactions
             this.Debit,
             this.Credit,
             this.ProjectID,
-            this.ProjectName});
+            this.ProjectName,
+            this.RefNo,
+            this.BRDiscount});
             this.dgvAccounts.ControlCode = null;
             this.dgvAccounts.CustomeErrorText = "";
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1447,27 +1452,27 @@ namespace JalroNia.Accounts.Transactions
             // SlNoCol
             // 
             this.SlNoCol.HeaderText = "#";
-            this.SlNoCol.Name = "SlNoCol";
+            this.SlNoCol.Name = "Slno";
             this.SlNoCol.ReadOnly = true;
             this.SlNoCol.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             // 
             // LedgerIDCol
             // 
             this.LedgerIDCol.HeaderText = "LedgerID";
-            this.LedgerIDCol.Name = "LedgerIDCol";
+            this.LedgerIDCol.Name = "LedgerID";
             this.LedgerIDCol.ReadOnly = true;
             this.LedgerIDCol.Visible = false;
             // 
             // LedgerCodeCol
             // 
             this.LedgerCodeCol.HeaderText = "Code";
-            this.LedgerCodeCol.Name = "LedgerCodeCol";
+            this.LedgerCodeCol.Name = "LedgerCode";
             this.LedgerCodeCol.ReadOnly = true;
             // 
             // LedgerCol
             // 
             this.LedgerCol.HeaderText = "Ledger";
-            this.LedgerCol.Name = "LedgerCol";
+            this.LedgerCol.Name = "Ledger";
             this.LedgerCol.ReadOnly = true;
             // 
             // AmountCol
@@ -1477,45 +1482,45 @@ namespace JalroNia.Accounts.Transactions
             dataGridViewCellStyle7.NullValue = null;
             this.AmountCol.DefaultCellStyle = dataGridViewCellStyle7;
             this.AmountCol.HeaderText = "Amount";
-            this.AmountCol.Name = "AmountCol";
+            this.AmountCol.Name = "Amount";
             this.AmountCol.ReadOnly = true;
             // 
             // DrCrCol
             // 
             this.DrCrCol.HeaderText = "DrCr";
-            this.DrCrCol.Name = "DrCrCol";
+            this.DrCrCol.Name = "DrCr";
             this.DrCrCol.ReadOnly = true;
             // 
             // ChqNoCol
             // 
             this.ChqNoCol.HeaderText = "ChqNo";
-            this.ChqNoCol.Name = "ChqNoCol";
+            this.ChqNoCol.Name = "ChequeNumber";
             this.ChqNoCol.ReadOnly = true;
             this.ChqNoCol.Visible = false;
             // 
             // ChqDateCol
             // 
             this.ChqDateCol.HeaderText = "ChqDate";
-            this.ChqDateCol.Name = "ChqDateCol";
+            this.ChqDateCol.Name = "ChequeDate";
             this.ChqDateCol.ReadOnly = true;
             this.ChqDateCol.Visible = false;
             // 
             // NarrationCol
             // 
             this.NarrationCol.HeaderText = "Narration";
-            this.NarrationCol.Name = "NarrationCol";
+            this.NarrationCol.Name = "Narration";
             this.NarrationCol.ReadOnly = true;
             // 
             // BillwiseDetailsCol
             // 
             this.BillwiseDetailsCol.HeaderText = "Details";
-            this.BillwiseDetailsCol.Name = "BillwiseDetailsCol";
+            this.BillwiseDetailsCol.Name = "BillwiseTransactions";
             this.BillwiseDetailsCol.ReadOnly = true;
             // 
             // AccTransactionDetailsID
             // 
             this.AccTransactionDetailsID.HeaderText = "ATD.ID";
-            this.AccTransactionDetailsID.Name = "AccTransactionDetailsID";
+            this.AccTransactionDetailsID.Name = "TRID";
             this.AccTransactionDetailsID.ReadOnly = true;
             this.AccTransactionDetailsID.Visible = false;
             // 
@@ -1528,7 +1533,7 @@ namespace JalroNia.Accounts.Transactions
             // RemoveCol
             // 
             this.RemoveCol.HeaderText = "Remove";
-            this.RemoveCol.Name = "RemoveCol";
+            this.RemoveCol.Name = "Delete";
             this.RemoveCol.ReadOnly = true;
             // 
             // CostCentreID
@@ -1600,6 +1605,20 @@ namespace JalroNia.Accounts.Transactions
             this.ProjectName.ReadOnly = true;
             this.ProjectName.Visible = false;
             // 
+            // RefNo
+            // 
+            this.RefNo.HeaderText = "RefNo";
+            this.RefNo.Name = "RefNo";
+            this.RefNo.ReadOnly = true;
+            this.RefNo.Visible = false;
+            // 
+            // BRDiscount
+            // 
+            this.BRDiscount.HeaderText = "BRDiscount";
+            this.BRDiscount.Name = "BRDiscount";
+            this.BRDiscount.ReadOnly = true;
+            this.BRDiscount.Visible = false;
+            // 
             // FrmAccTransactionBank
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
@@ -1641,6 +1660,8 @@ namespace JalroNia.Accounts.Transactions
 
         }
         #endregion
+        private System.Windows.Forms.DataGridViewTextBoxColumn RefNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BRDiscount;
 
         private void DisableCombo()
         {

@@ -33,8 +33,8 @@ namespace JalroNia.Accounts.Transactions
 
                 ClsDetails.AdjAmount = 0;
                 ClsDetails.Amount = ZenbeVia.General.Val(dgvAccounts.Rows[i].Cells["Amount"].Value);
-                ClsDetails.BankDate = Convert.ToDateTime(dgvAccounts.Rows[i].Cells["BankDate"].Value.ToString());
-                ClsDetails.CheckBouncedDate = Convert.ToDateTime(dgvAccounts.Rows[i].Cells["CheckBouncedDate"].Value.ToString());
+                ClsDetails.BankDate = Convert.ToDateTime(dgvAccounts.Rows[i].Cells["ChequeDate"].Value.ToString());
+                ClsDetails.CheckBouncedDate = Convert.ToDateTime(dgvAccounts.Rows[i].Cells["ChequeDate"].Value.ToString());
                 ClsDetails.CheckStatus = dgvAccounts.Rows[i].Cells["CheckStatus"].Value.ToString();
                 ClsDetails.ChequeNumber = dgvAccounts.Rows[i].Cells["ChequeNumber"].FormattedValue.ToString();
                 ClsDetails.CurrencyID = 1;
@@ -60,6 +60,7 @@ namespace JalroNia.Accounts.Transactions
                 {
                     case "Purchase":
                     case "Payment":
+                    case "BankPayment":
                     case "CashPayment":
                     case "DirectPayment":
                     case "PurchaseReturn":

@@ -148,12 +148,12 @@ namespace ZenbeVia
 
     public static partial class BankTypes
     {
-        // FrmAccTransactionBank compares its voucher type against these four.
+        // FrmAccTransactionBank compares its voucher type against these (a journal entry is its JournalVoucher).
         public const string BankPayment = "BankPayment";
         public const string BankReceipt = "BankReceipt";
         public const string CreditNote = "CreditNote";
         public const string DebitNote = "DebitNote";
-        public const string JournalEntry = "JournalEntry";
+        public const string JournalEntry = "JournalVoucher";
         public const string OpeningBalances = "OpeningBalances";
     }
 
