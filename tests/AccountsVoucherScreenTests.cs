@@ -55,14 +55,16 @@ namespace JalroNia.Tests
                     Assert.Equal("Sundry Debtors", AccountsMasterTests.Get<Control>(bank, "lblGroupName").Text);
                     Assert.Equal(bill + ",300.0000|", Call(bank, "LoadBillwiseTransactions", receipt));
                     bank.Close();
-                    // frmAccTransaction's grid has no column grdChequeNo, which its cheque check reads as it shows (messages).
-                    AccountsMasterTests.Answering(() =>
+                    // frmAccTransaction's cheque check reads the row's grdChequeNo as it shows: an empty one is no cheque used before
+                    // (the grid had no such column, so the check said "PDC Transacion already done" and turned Add and Save off).
+                    shown += AccountsMasterTests.Answering(() =>
                     {
                         acc = new frmAccTransaction("Journal", "", "", "Journal", "Favourite2", "Bank", 0);
                         acc.Show();
                         AccountsMasterTests.Click(acc, "btnCreateNewVoucher_Click");
                     });
                     Assert.Equal("J 10", AccountsMasterTests.Get<TextBox>(acc, "txtVrPrefix").Text + " " + AccountsMasterTests.Get<TextBox>(acc, "txtVrNumber").Text);
+                    Assert.True(AccountsMasterTests.Get<Button>(acc, "btnAdd").Enabled);
                     Assert.Equal(bill + "^300.0000|", Call(acc, "LoadBillwiseTransactions", receipt));
                     acc.Close();
                     // The bank screen's receipt type asks for the ledger's bills still to be received.

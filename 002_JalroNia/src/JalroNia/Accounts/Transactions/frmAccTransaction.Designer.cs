@@ -1514,7 +1514,7 @@ namespace JalroNia.Accounts.Transactions
             // ChqNoCol
             // 
             this.ChqNoCol.HeaderText = "ChqNo";
-            this.ChqNoCol.Name = "ChqNoCol";
+            this.ChqNoCol.Name = "grdChequeNo";
             this.ChqNoCol.ReadOnly = true;
             this.ChqNoCol.Visible = false;
             // 
