@@ -55,8 +55,7 @@ CREATE PROCEDURE SP_tblProductGroupCategory_SelectAll
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT GroupCategoryID, GroupCategoryName, GroupCategoryCode, ShortName, Remarks, isCommon FROM tblProductGroupCategory
-    WHERE BranchID = @iBranchID OR isCommon = 1 ORDER BY GroupCategoryName
+    EXEC SP_tblProductGroupCategory_SelectAllWind_Search @iBranchID, ''
 END
 GO
 CREATE PROCEDURE SP_tblProductGroupCategory_SelectAllWind
@@ -73,7 +72,7 @@ AS
 BEGIN
     SET NOCOUNT ON
     SELECT GroupCategoryID, GroupCategoryName, GroupCategoryCode, ShortName, Remarks, isCommon FROM tblProductGroupCategory
-    WHERE (BranchID = @iBranchID OR isCommon = 1) AND GroupCategoryName LIKE '%' + ISNULL(@SearchValue, '') + '%'
+    WHERE (BranchID = @iBranchID OR isCommon = 1) AND (ISNULL(@SearchValue, '') = '' OR GroupCategoryName LIKE '%' + @SearchValue + '%')
     ORDER BY GroupCategoryName
 END
 GO

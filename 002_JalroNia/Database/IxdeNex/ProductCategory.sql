@@ -54,8 +54,7 @@ CREATE PROCEDURE ProductCategoryView
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ProductCategoryID, ProductCategoryCode, ProductCategoryName, ShortName, Remarks, isCommon
-    FROM Master_ProductCategories WHERE BranchID = @BranchID OR isCommon = 1 ORDER BY ProductCategoryName
+    EXEC ProductCategoryViewBySearch @BranchID, ''
 END
 GO
 CREATE PROCEDURE ProductCategoryViewGlobal
@@ -74,7 +73,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT ProductCategoryID, ProductCategoryCode, ProductCategoryName, ShortName, Remarks, isCommon
     FROM Master_ProductCategories
-    WHERE (BranchID = @BranchID OR isCommon = 1) AND ProductCategoryName LIKE '%' + ISNULL(@SearchValue, '') + '%'
+    WHERE (BranchID = @BranchID OR isCommon = 1) AND (ISNULL(@SearchValue, '') = '' OR ProductCategoryName LIKE '%' + @SearchValue + '%')
     ORDER BY ProductCategoryName
 END
 GO

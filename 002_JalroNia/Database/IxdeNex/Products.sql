@@ -591,6 +591,33 @@ BEGIN
     SELECT 0
 END
 GO
+-- A batch merged into another batch of the same item (frmMasterMerge's Product Batch mode, Products.ProductBatchMerge):
+-- its stock and vouchers' lines, serials, extra barcodes, bills of materials' lines and assets pass to the batch kept,
+-- and it goes with its units and category prices. 0: merged; 1: not (the same batch, either not a batch of the
+-- branch, or batches of two items).
+CREATE PROCEDURE spProducts_MergeProductReference
+    @FromProductBatchID BIGINT = 0, @BRANCHID INT = 1, @ToProductBatchID BIGINT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF @FromProductBatchID = @ToProductBatchID OR NOT EXISTS (SELECT 1 FROM Master_ProductBatch F JOIN Master_ProductBatch T
+        ON T.ProductID = F.ProductID AND T.BranchID = F.BranchID WHERE F.ProductBatchID = @FromProductBatchID
+        AND T.ProductBatchID = @ToProductBatchID AND F.BranchID = @BRANCHID)
+    BEGIN
+        SELECT 1
+        RETURN
+    END
+    UPDATE tb_InvTransactionDetails SET ProductBatchID = @ToProductBatchID WHERE ProductBatchID = @FromProductBatchID
+    UPDATE tb_InvTransSerials SET ProductBatchID = @ToProductBatchID WHERE ProductBatchID = @FromProductBatchID
+    UPDATE ProductMultiBarcodes SET ProductBatchID = @ToProductBatchID WHERE ProductBatchID = @FromProductBatchID
+    UPDATE BillofMaterialsDetails SET ProductBatchID = @ToProductBatchID WHERE ProductBatchID = @FromProductBatchID
+    UPDATE Master_Assets SET ProductBatchID = @ToProductBatchID WHERE ProductBatchID = @FromProductBatchID
+    DELETE FROM Master_ProductUnits WHERE ProductBatchID = @FromProductBatchID
+    DELETE FROM Master_ProductPrices WHERE ProductBatchID = @FromProductBatchID
+    DELETE FROM Master_ProductBatch WHERE ProductBatchID = @FromProductBatchID
+    SELECT 0
+END
+GO
 
 -- The item master's price editor (frmProductPriceUpdator): an item's batches with their prices, and a new sales price,
 -- minimum sales price, colour or code for all of them (a field left empty or 0 keeps its value). The item's id when it
@@ -743,13 +770,16 @@ BEGIN
     SELECT MSP AS SalesPrice FROM #P
 END
 GO
--- A batch's own prices (its basic unit): MRP, purchase and sales price.
+-- A batch's own prices (its basic unit): MRP, purchase and sales price, in one row under the names each lookup's caller
+-- reads (SpProductsGetStdMRP's SPrice is the MRP); the other three lookups are this one.
 CREATE PROCEDURE Sp_P_T_POS_GetProductMRP
     @BranchID INT = 1, @ProductBatchID BIGINT = 0
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(MRP, 0) AS MRP FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+    SELECT ISNULL(MRP, 0) AS MRP, ISNULL(StdPurchasePrice, 0) AS PurchasePrice, ISNULL(StdSalesPrice, 0) AS SalesPrice,
+        ISNULL(MRP, 0) AS SPrice
+    FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
 END
 GO
 CREATE PROCEDURE Sp_P_T_POS_GetProductPurchasePrice
@@ -757,7 +787,7 @@ CREATE PROCEDURE Sp_P_T_POS_GetProductPurchasePrice
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(StdPurchasePrice, 0) AS PurchasePrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+    EXEC Sp_P_T_POS_GetProductMRP @BranchID, @ProductBatchID
 END
 GO
 CREATE PROCEDURE Sp_P_T_POS_GetProductSalesRate
@@ -765,7 +795,7 @@ CREATE PROCEDURE Sp_P_T_POS_GetProductSalesRate
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(StdSalesPrice, 0) AS SalesPrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+    EXEC Sp_P_T_POS_GetProductMRP @BranchID, @ProductBatchID
 END
 GO
 CREATE PROCEDURE SpProductsGetStdMRP
@@ -773,7 +803,7 @@ CREATE PROCEDURE SpProductsGetStdMRP
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT ISNULL(MRP, 0) AS SPrice FROM Master_ProductBatch WHERE ProductBatchID = @ProductBatchID
+    EXEC Sp_P_T_POS_GetProductMRP @BranchID, @ProductBatchID
 END
 GO
 -- How many basic units one @UnitID of the batch holds (1 for its basic unit or a unit it does not keep).

@@ -122,7 +122,7 @@ namespace JalroNia
         #region <<<< Inventory Shelf >>>>
         private void EditDeleteShelfs_Click(System.Object sender, System.EventArgs e)
         {
-            ShowInventoryMaster("", ZenbeVia.InventoryT.ScreensInventory.Shelfs, 0, 0);
+            ShowInventoryMaster("InShelf", ZenbeVia.InventoryT.ScreensInventory.Shelfs, 0, 0);
         }
         #endregion
 

@@ -20,3 +20,15 @@ BEGIN
     ORDER BY W.WarehouseID
 END
 GO
+-- Supplier-wise item codes (setting EnableSupplierWiseItemCode; frmItems' default supplier box): the highest numeric
+-- code among the branch's items of the supplier @pm_LedgerID (the box's value as text), 0 when it has none.
+CREATE PROCEDURE Inventory_sp_GetMaxUsedProductsCode
+    @pm_BranchID INT = 1, @pm_LedgerID NVARCHAR(50) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(MAX(CASE WHEN ProductCode NOT LIKE '%[^0-9]%' AND LEN(ProductCode) BETWEEN 1 AND 18
+        THEN CAST(ProductCode AS BIGINT) END), 0)
+    FROM Master_Products WHERE BranchID = @pm_BranchID AND CAST(SupplierID AS NVARCHAR(50)) = @pm_LedgerID
+END
+GO

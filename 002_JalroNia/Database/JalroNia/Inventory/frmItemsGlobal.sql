@@ -18,3 +18,22 @@ BEGIN
     SELECT ProductImage FROM ProductImages WHERE BranchID = @BranchId AND ProductID = @ProductId
 END
 GO
+-- The global item master's supplier-wise item code: the same as frmItems' (Inventory_sp_GetMaxUsedProductsCode).
+CREATE PROCEDURE spGetSupplierMaxCode
+    @BRANCH_ID INT = 1, @LEDGER_ID NVARCHAR(50) = NULL
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC Inventory_sp_GetMaxUsedProductsCode @BRANCH_ID, @LEDGER_ID
+END
+GO
+-- The global item master's edit check: how many inventory lines of the branch name the item in @UNITID (its basic
+-- unit); an item with any is not edited but for its prices.
+CREATE PROCEDURE Inventory_CheckProductHasTransactions
+    @BRANCHID INT = 1, @PRODUCTID BIGINT = 0, @UNITID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) FROM tb_InvTransactionDetails WHERE BranchID = @BRANCHID AND ProductID = @PRODUCTID AND UnitID = @UNITID
+END
+GO
