@@ -70,11 +70,11 @@ CREATE PROCEDURE spInvServiceTransaction_SelectServiceTransByJobNo @JobNo BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT S.ServiceTransID, S.JobNo, S.LedgerID AS AccountLedgerID, S.LedgerID, S.LedgerID AS ServiceCustLedgerID,
+    SELECT S.ServiceTransID, S.JobNo, S.LedgerID AS AccountLedgerID, S.LedgerID, ISNULL(S.InvoiceLedgerID, S.LedgerID) AS ServiceCustLedgerID,
         S.OrderDate AS ServiceTransDate, S.CustomerName, S.CustomerName AS Party, S.CustomerName AS Name, S.Address1,
         S.Address2, S.Mobile AS MobileNo, S.Mobile, S.Mobile AS TelMobile, S.Phone AS PhoneNo, S.Phone AS PhoneR,
         S.ServiceID, S.ServiceID AS ServiceTypeID, S.ServiceID AS serviceType, S.ProductRemarks AS Remarks,
-        S.ProductRemarks AS Remark, S.ProductRemarks AS WorkRemarks, S.SerialNo, S.SerialNo AS SerialNumber,
+        S.ProductRemarks AS Remark, S.InvoiceRemarks AS WorkRemarks, S.InvoiceRemarks2 AS WorkRemarks2, S.SerialNo, S.SerialNo AS SerialNumber,
         S.RecievedItems, S.Complaints, S.Complaints AS Complaint, S.ExpectedDeliveryDate, S.AdvAmt AS AdvanceAmt,
         S.AdvAmt AS CashRecieved, S.UnitRate AS UnitAmt, S.UnitRate, S.UnitRate AS ServiceCharge, S.IsWarranty AS WarrantyStatus,
         S.IsSynched, S.IsUploaded, ISNULL(S.Status, '') AS Status, ISNULL(S.ServiceDoneDate, CAST('1900-01-01' AS DATETIME)) AS ServiceDoneDate,
@@ -84,7 +84,7 @@ BEGIN
         ISNULL(S.DespathReturnDate, CAST('1900-01-01' AS DATETIME)) AS AgentExpectedDeliveryDate,
         ISNULL(S.DespathReturnDate, CAST('1900-01-01' AS DATETIME)) AS ReturnDateFromAgent, S.BilledRate AS InvoiceAmount,
         ISNULL(S.InvoiceDate, S.OrderDate) AS InvoiceDate, S.ClosingRemarks AS ClosingRemark,
-        CASE WHEN S.InvoiceDate IS NULL THEN '' ELSE 'Invoice Generated' END AS InvoiceStatus
+        CASE WHEN S.InvoiceDate IS NULL THEN 'No' ELSE 'Yes' END AS InvoiceStatus, S.ServiceTransID AS ServiceTransMasterID
     FROM tb_InvServiceTransactions S
     WHERE S.JobNo = @JobNo AND S.BranchID = @BranchID
 END
@@ -136,6 +136,7 @@ BEGIN
     SELECT CAST(@@ROWCOUNT AS BIGINT)
 END
 GO
+-- The job closed with its invoice: the job's id, which the form keeps on the invoice's accounts voucher.
 CREATE PROCEDURE spInvServiceTransaction_UpdateToClosedInvoice @BranchID BIGINT, @InvoiceDate DATETIME, @JobNo BIGINT,
     @ClosingRemarks NVARCHAR(500), @BilledRate FLOAT, @LedgerID BIGINT, @InvoiceRemarks NVARCHAR(500),
     @InvoiceRemarks2 NVARCHAR(500)
@@ -146,7 +147,7 @@ BEGIN
         BilledRate = @BilledRate, InvoiceLedgerID = @LedgerID, InvoiceRemarks = @InvoiceRemarks,
         InvoiceRemarks2 = @InvoiceRemarks2, Status = 'Invoice Generated'
     WHERE BranchID = @BranchID AND JobNo = @JobNo
-    SELECT CAST(@@ROWCOUNT AS BIGINT)
+    SELECT ISNULL(MAX(ServiceTransID), 0) FROM tb_InvServiceTransactions WHERE BranchID = @BranchID AND JobNo = @JobNo
 END
 GO
 -- The search boxes: jobs whose name, phone, mobile or address (as SearchIn names it; any of them otherwise) holds the
