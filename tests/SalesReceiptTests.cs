@@ -11,7 +11,7 @@ namespace JalroNia.Tests
     // default), and the tendered invoices are no longer listed.
     public class SalesReceiptTests
     {
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        internal static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
         static void Call(Form f, string method, params object[] args) =>
             f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
 
