@@ -64,7 +64,7 @@ namespace JalroNia.Tests
             });
         }
         // The sales receipt (frmSalesReceipt) shows the day's bills still to collect (sales) and to pay back (returns)
-        // as buttons; a bill paid at the sale is not among them.
+        // as buttons; a bill paid at the sale is not among them. The bills picked make the receipt's totals.
         [Fact]
         public void TheSalesReceiptListsTheDaysBillsToCollect()
         {
@@ -87,7 +87,13 @@ namespace JalroNia.Tests
                     var sales = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().ToDictionary(b => b.Tag.ToString(), b => b.Text);
                     Assert.Equal(Environment.NewLine + "30.00", sales[due.ToString()]);   // no counter named, its amount
                     Assert.False(sales.ContainsKey(paid.ToString()));
-                    Assert.Contains(Get<Panel>(form, "pnlReturn").Controls.Cast<Control>(), b => b.Text == "7423" + Environment.NewLine + "15.00");
+                    var ret = Get<Panel>(form, "pnlReturn").Controls.Cast<Control>().Single(b => b.Text == "7423" + Environment.NewLine + "15.00");
+                    // The bill and the return picked: the receipt's sales, returns and what is left to collect.
+                    Call(form, "ActiveButton_Click", Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().Single(b => b.Tag.ToString() == due.ToString()), EventArgs.Empty);
+                    Call(form, "ActiveButton_Click", ret, EventArgs.Empty);
+                    Assert.Equal(2, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Count);
+                    Assert.Equal(new[] { 30.0, 15.0, 15.0 }, new[] { "txtNetTotal", "txtReturnAmount", "txtGrandTotal" }.Select(n => Convert.ToDouble(Get<TextBox>(form, n).Text)));
+                    Assert.Equal("Party 31", Get<TextBox>(form, "txtParty").Text);
                 }
             });
         }

@@ -70,7 +70,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 DataSet ds = new DataSet();
 
-                ds = new Products().GetProductBatches(ProductID, Convert.ToInt64("-1" + cbWarehouse.SelectedValue));
+                ds = new Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue));
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The purchase and sales history is limited to the selected party only while
                     // the checkbox is ticked. Otherwise 0 is passed.
-                    iBranchID = Convert.ToInt32("-1" + cbParty.SelectedValue);
+                    iBranchID = Convert.ToInt32("0" + cbParty.SelectedValue);
                 }
                 object[,] param = {{"@CompanyID", General.BRANCHID},
                     { "@ProductID", ProductID },{ "@BranchID",iBranchID},{ "@DecimalPt",0}};
@@ -159,7 +159,7 @@ namespace JalroNia.Inventory.Transactions
             // When no batch is set on the row, the batch combo's text is used instead.
             if (strBatchNo == "") strBatchNo = dgvInventory.CurrentRow.Cells["cmbBatch"].FormattedValue.ToString();
             Int64 WarehouseID = 1;
-            if (Settings.InventorySettings.MaintainWarehouse) WarehouseID = Convert.ToInt64("-1" + cbWarehouse.SelectedValue);
+            if (Settings.InventorySettings.MaintainWarehouse) WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
             dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["Column3"].FormattedValue.ToString(), strBatchNo, WarehouseID, VOUCHERTYPE, false).DefaultView;
             // Auto summary is switched off while many cells are written and restored at the end of
             // the single-match branch.
@@ -346,7 +346,7 @@ namespace JalroNia.Inventory.Transactions
                     // The price category is taken from the party only while the combo is shown.
                     if (cbPriceCategory.Visible)
                     {
-                        if (Convert.ToInt32("-1" + dtt.Rows[0]["PriceCategoryId"].ToString()) > 0) cbPriceCategory.SelectedValue = dtt.Rows[0]["PriceCategoryId"].ToString();
+                        if (Convert.ToInt32("0" + dtt.Rows[0]["PriceCategoryId"].ToString()) > 0) cbPriceCategory.SelectedValue = dtt.Rows[0]["PriceCategoryId"].ToString();
 
                     }
 

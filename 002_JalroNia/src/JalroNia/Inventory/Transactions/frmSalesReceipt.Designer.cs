@@ -535,6 +535,18 @@ namespace JalroNia.Inventory.Transactions
             this.TransactionDate,
             this.VouchForm,
             this.ModifiedUserID});
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("SalesMainLedgerID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("CustomerLedgerID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("PartyID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("TotalAmount", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("IsCreditSales", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("StockDate", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("SalesID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("UsingIN", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("TransactionMasterID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("TransactionNumber", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("ReferenceNumber", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("ReferenceDate", "")].Visible = false;
             this.dgvSelectedVouchers.ControlCode = null;
             this.dgvSelectedVouchers.CustomeErrorText = "";
             this.dgvSelectedVouchers.FirstVisibleWritableColumnIndex = 0;
@@ -1102,7 +1114,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // ID
             // 
-            this.ID.Name = "ID";
+            this.ID.Name = "VoucherMasterID";
             this.ID.HeaderText = StringTable.Get(1600361560 ^ 1600640248);
             this.ID.ReadOnly = true;
             this.ID.Visible = false;
@@ -1125,7 +1137,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // VouchNumber
             // 
-            this.VouchNumber.Name = "VouchNumber";
+            this.VouchNumber.Name = "SalesNumber";
             this.VouchNumber.HeaderText = StringTable.Get(-987591182 ^ -987047374);
             this.VouchNumber.ReadOnly = true;
             // 
@@ -1182,7 +1194,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // VouchType
             // 
-            this.VouchType.Name = "VouchType";
+            this.VouchType.Name = "VoucherType";
             this.VouchType.HeaderText = StringTable.Get(2037100583 ^ 726059880 ^ 1378851757);
             this.VouchType.ReadOnly = true;
             this.VouchType.Visible = false;
@@ -1197,7 +1209,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // Party
             // 
-            this.Party.Name = "Party";
+            this.Party.Name = "CustomerName";
             this.Party.HeaderText = StringTable.Get(-8560699 ^ -8837991);
             this.Party.ReadOnly = true;
             this.Party.Width = 200;
@@ -1211,20 +1223,20 @@ namespace JalroNia.Inventory.Transactions
             // 
             // TransactionDate
             // 
-            this.TransactionDate.Name = "TransactionDate";
+            this.TransactionDate.Name = "SalesDate";
             this.TransactionDate.HeaderText = StringTable.Get(1227169828 ^ 1227729794);
             this.TransactionDate.ReadOnly = true;
             // 
             // VouchForm
             // 
-            this.VouchForm.Name = "VouchForm";
+            this.VouchForm.Name = "VoucherFormID";
             this.VouchForm.HeaderText = StringTable.Get(-367282090 ^ -882059229 ^ 562031497);
             this.VouchForm.ReadOnly = true;
             this.VouchForm.Visible = false;
             // 
             // ModifiedUserID
             // 
-            this.ModifiedUserID.Name = "ModifiedUserID";
+            this.ModifiedUserID.Name = "UserID";
             this.ModifiedUserID.HeaderText = StringTable.Get(unchecked(733999192 + 1746245247) ^ -1814232247);
             this.ModifiedUserID.ReadOnly = true;
             this.ModifiedUserID.Visible = false;
