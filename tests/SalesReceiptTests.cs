@@ -138,11 +138,20 @@ namespace JalroNia.Tests
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long oil = SalesInvoiceTests.Product("Oil GT");
                 long credit = SalesInvoiceTests.Save(0, "SAL", "7441", 31, (oil, 2, 15));
+                long second = SalesInvoiceTests.Save(0, "SAL", "7442", 31, (oil, 1, 15));
+                long other = SalesInvoiceTests.Save(0, "SAL", "7443", 32, (oil, 1, 15));
                 using (var form = new JalroNia.Inventory.Transactions.frmSalesReceiptsGarrirel())
                 {
-                    var button = Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == credit.ToString());
-                    Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button.Text);
-                    Assert.Contains("Ref Amt: 30", button.Text);
+                    Func<long, Control> button = id => Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == id.ToString());
+                    Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button(credit).Text);
+                    Assert.Contains("Ref Amt: 30", button(credit).Text);
+                    // Two of the party's invoices pressed make the receipt; another party's is refused.
+                    Call(form, "ActiveButton_Click", button(credit), EventArgs.Empty);
+                    Call(form, "ActiveButton_Click", button(second), EventArgs.Empty);
+                    Assert.Contains("two different types of vouchers", AccountsMasterTests.Answering(() => Call(form, "ActiveButton_Click", button(other), EventArgs.Empty)));
+                    Assert.Equal(new[] { "7441", "7442" }, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cInvoiceNo"].Value.ToString()));
+                    Assert.Equal(new[] { 45.0, 45.0 }, new[] { "txtNetTotal", "txtGrandTotal" }.Select(n => Convert.ToDouble(Get<TextBox>(form, n).Text)));
+                    Assert.Equal("Party 31", Get<TextBox>(form, "txtParty").Text);
                 }
             });
         }

@@ -510,6 +510,20 @@ namespace JalroNia.Inventory.Transactions
             this.ModifiedUserID,
             this.LedgerID,
             this.OldAmount});
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cDocID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("fin_year_table", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("nahlaparty", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cCompletedFlag", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cDiscAllowedLedgerID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cNetTotal", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cReverseCharge", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cSubTotal", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cDiscRecdLedgerID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cDeliverNoteRef", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cSalesReturnDocID", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("cgrand_total", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("party_id", "")].Visible = false;
+            this.dgvSelectedVouchers.Columns[this.dgvSelectedVouchers.Columns.Add("ReceivedCash", "")].Visible = false;
             this.dgvSelectedVouchers.ControlCode = null;
             this.dgvSelectedVouchers.CustomeErrorText = "";
             this.dgvSelectedVouchers.FirstVisibleWritableColumnIndex = 0;
@@ -1260,7 +1274,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // Select
             // 
-            this.Select.Name = "Select";
+            this.Select.Name = "cSelect";
             this.Select.HeaderText = StringTable.Get(unchecked(-27657778 + -558395309) ^ -586056397);
             this.Select.ReadOnly = true;
             // 
@@ -1272,7 +1286,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // Branch
             // 
-            this.Branch.Name = "Branch";
+            this.Branch.Name = "cInvoiceNo";
             this.Branch.HeaderText = StringTable.Get(-1193181301 ^ -1192915811);
             this.Branch.ReadOnly = true;
             // 
@@ -1284,7 +1298,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // BillDiscount
             // 
-            this.BillDiscount.Name = "BillDiscount";
+            this.BillDiscount.Name = "cDiscount";
             this.BillDiscount.HeaderText = StringTable.Get(-191598498 ^ -191579358);
             this.BillDiscount.ReadOnly = true;
             // 
@@ -1296,7 +1310,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // RoundAmount
             // 
-            this.RoundAmount.Name = "RoundAmount";
+            this.RoundAmount.Name = "cRoundOff";
             this.RoundAmount.HeaderText = StringTable.Get(unchecked(-(1609426823)) ^ -1608871015);
             this.RoundAmount.ReadOnly = true;
             // 
@@ -1331,14 +1345,14 @@ namespace JalroNia.Inventory.Transactions
             // 
             // SalesMan
             // 
-            this.SalesMan.Name = "SalesMan";
+            this.SalesMan.Name = "cSalesRep";
             this.SalesMan.HeaderText = StringTable.Get(-354613127 >> 4 ^ -22717673);
             this.SalesMan.ReadOnly = true;
             this.SalesMan.Width = 200;
             // 
             // Party
             // 
-            this.Party.Name = "Party";
+            this.Party.Name = "cPartyName";
             this.Party.HeaderText = StringTable.Get(-8560699 ^ -8837991);
             this.Party.ReadOnly = true;
             this.Party.Width = 200;
@@ -1352,7 +1366,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // TransactionDate
             // 
-            this.TransactionDate.Name = "TransactionDate";
+            this.TransactionDate.Name = "cDocDate";
             this.TransactionDate.HeaderText = StringTable.Get(1227169828 ^ 1227729794);
             this.TransactionDate.ReadOnly = true;
             // 
