@@ -64,7 +64,8 @@ namespace JalroNia.Tests
             });
         }
         // The sales receipt (frmSalesReceipt) shows the day's bills still to collect (sales) and to pay back (returns)
-        // as buttons; a bill paid at the sale is not among them. The bills picked make the receipt's totals.
+        // as buttons; a bill paid at the sale is not among them. The bills picked make the receipt's totals, and a bill pressed
+        // again leaves it.
         [Fact]
         public void TheSalesReceiptListsTheDaysBillsToCollect()
         {
@@ -85,20 +86,25 @@ namespace JalroNia.Tests
                     // (DataGridView.RefreshScrollBars), and Mono's exit on that closes the window.
                     form.Show();
                     var sales = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().ToDictionary(b => b.Tag.ToString(), b => b.Text);
-                    Assert.Equal(Environment.NewLine + "30.00", sales[due.ToString()]);   // no counter named, its amount
+                    Assert.Equal("7421" + Environment.NewLine + "30.00", sales[due.ToString()]);   // the bill's number, its amount
                     Assert.False(sales.ContainsKey(paid.ToString()));
                     var ret = Get<Panel>(form, "pnlReturn").Controls.Cast<Control>().Single(b => b.Text == "7423" + Environment.NewLine + "15.00");
                     // The bill and the return picked: the receipt's sales, returns and what is left to collect.
-                    Call(form, "ActiveButton_Click", Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().Single(b => b.Tag.ToString() == due.ToString()), EventArgs.Empty);
+                    var bill = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().Single(b => b.Tag.ToString() == due.ToString());
+                    Call(form, "ActiveButton_Click", bill, EventArgs.Empty);
                     Call(form, "ActiveButton_Click", ret, EventArgs.Empty);
                     Assert.Equal(2, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Count);
                     Assert.Equal(new[] { 30.0, 15.0, 15.0 }, new[] { "txtNetTotal", "txtReturnAmount", "txtGrandTotal" }.Select(n => Convert.ToDouble(Get<TextBox>(form, n).Text)));
                     Assert.Equal("Party 31", Get<TextBox>(form, "txtParty").Text);
+                    // Pressed again, the bill leaves the receipt.
+                    Call(form, "ActiveButton_Click", bill, EventArgs.Empty);
+                    Assert.Equal("7423", Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Cast<DataGridViewRow>().Single().Cells["SalesNumber"].Value);
                 }
             });
         }
         // The warehouse's delivery confirmation (frmWarehouseDeliveryConfirmation) lists the day's invoices going out of
-        // its warehouse as not delivered; a number that is not among them is refused with the form's message.
+        // its warehouse as not delivered; a number that is not among them is refused with the form's message, and one among
+        // them is delivered.
         [Fact]
         public void TheWarehouseListsTheInvoicesToDeliver()
         {
@@ -122,6 +128,14 @@ namespace JalroNia.Tests
                     Get<TextBox>(form, "txtInvoiceNumber").Text = "7499";
                     Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
                     Assert.Contains("invoice number does not exists", AccountsMasterTests.Answering(() => Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                    // A number among them, with the code, is delivered: it moves to the delivered list.
+                    Get<TextBox>(form, "txtInvoiceNumber").Text = "7431";
+                    Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
+                    Assert.Equal("", AccountsMasterTests.Answering(() => Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                    Func<string, System.Collections.Generic.List<string>> numbers = grid => ((System.Data.DataTable)Get<DataGridView>(form, grid).DataSource)
+                        .Rows.Cast<System.Data.DataRow>().Select(r => r["ReferenceNo"].ToString()).ToList();
+                    Assert.Contains("7431", numbers("dgvDelivered"));
+                    Assert.DoesNotContain("7431", numbers("dgvNonDelivered"));
                 }
             });
         }

@@ -1,13 +1,16 @@
--- The sales receipt (frmSalesReceipt): the day's bills waiting at the cash counter, one button each (its counter and
--- amount): the branch's sales invoices whose amount was not received at the sale, and its sales returns not paid
--- back. The same lists serve the current-branch and all-branches panels (both pass the branch).
+-- The sales receipt (frmSalesReceipt): the day's bills waiting at the cash counter, one button each (the bill's number,
+-- which a second press and the grid's click match against the button's first line, as Counter; and its amount): the
+-- branch's sales invoices whose amount was not received at the sale, and its sales returns not paid back. The grid
+-- view's click finds the button by the bill's number (DailyVoucherNumber) and branch (Locality, the button's value).
+-- The same lists serve the current-branch and all-branches panels (both pass the branch).
 CREATE PROCEDURE PROCEDURE_GET_TODAYSSALESRECEIPT @DATE DATETIME, @BRANCHID BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
     SELECT M.InvTransactionMasterID AS ID, M.InvTransactionMasterID AS SalesMasterID, M.VoucherPrefix + M.VoucherNumber AS SalesNumber,
-        M.TransactionDate AS SalesDate, ISNULL(NULLIF(M.PartyName, ''), L.LedgerName) AS Party, ISNULL(C.CounterName, '') AS Counter,
-        M.GrandTotal, M.BranchID
+        M.TransactionDate AS SalesDate, ISNULL(NULLIF(M.PartyName, ''), L.LedgerName) AS Party, M.VoucherPrefix + M.VoucherNumber AS Counter,
+        ISNULL(C.CounterName, '') AS CounterName, M.GrandTotal, M.BranchID, M.InvTransactionMasterID, M.VoucherNumber,
+        M.VoucherNumber AS DailyVoucherNumber, CAST(M.BranchID AS NVARCHAR(20)) AS Locality
     FROM tb_InvTransactionMaster M
         LEFT JOIN Counters C ON C.CounterID = M.CounterID
         LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID

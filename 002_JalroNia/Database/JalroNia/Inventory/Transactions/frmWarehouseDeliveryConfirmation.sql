@@ -18,3 +18,21 @@ BEGIN
     ORDER BY M.InvTransactionMasterID
 END
 GO
+-- An invoice handed over at the warehouse (InventoryTransactionMaster.SaveWarehouseWiseDeliveryList): kept once for its
+-- warehouse; returns the record's id.
+CREATE PROCEDURE SP_INS_WAREHOUSEWISEPENDINGORDERLIST @BRANCHID BIGINT, @InvTransactionMasterID BIGINT, @WarehouseID BIGINT,
+    @UserID BIGINT, @EmployeeID BIGINT, @DATE DATETIME, @MACHINENAME NVARCHAR(100)
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @ID BIGINT = ISNULL((SELECT MAX(ID) FROM WarehouseWisePendingOrderList WHERE InvTransactionMasterID = @InvTransactionMasterID
+        AND WarehouseID = @WarehouseID), 0)
+    IF @ID = 0
+    BEGIN
+        INSERT INTO WarehouseWisePendingOrderList (BranchID, InvTransactionMasterID, WarehouseID, UserID, EmployeeID, DeliveryDate, MachineName)
+        VALUES (@BRANCHID, @InvTransactionMasterID, @WarehouseID, @UserID, @EmployeeID, @DATE, @MACHINENAME)
+        SET @ID = SCOPE_IDENTITY()
+    END
+    SELECT @ID
+END
+GO
