@@ -47,7 +47,7 @@ namespace JalroNia.Tests
             return master;
         }
 
-        static double Stock(long product) =>
+        internal static double Stock(long product) =>
             Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT ISNULL(SUM(StockIn - StockOut), 0) FROM tb_InvTransactionDetails WHERE ProductID = " + product));
 
         static object Scalar(string proc, params object[] args)

@@ -10,3 +10,7 @@ GO
 -- with their warning kinds as a price box is left, and throw where the setting is missing.
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'WARNINGS_FOR_RATES_MARGINLESS_THAN', '')
 GO
+-- No negative stock warning chosen yet: the purchase return's save compares SHOWNEGATIVESTOCKWARNING
+-- (InventorySettings.ShowNegativeStockWarning) with "Yes" by calling Equals on it, and throws where the setting is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SHOWNEGATIVESTOCKWARNING', '')
+GO

@@ -173,13 +173,13 @@ namespace JalroNia
         {
             if (FormType == "PIR")
             {
-                var frm = new Inventory.Transactions.frmPurchaseReturn("InPReturn", "", FormType, "New", "PR");
+                var frm = new Inventory.Transactions.frmPurchaseReturn("PRN", "", FormType, "New", "PR");
                 frm.MdiParent = this;
                 frm.Show();
             }
             else
             {
-                new General.frmPrefixSelector("InPReturn", this, FormType, "PR");
+                new General.frmPrefixSelector("PRN", this, FormType, "PR");
             }
         }
 

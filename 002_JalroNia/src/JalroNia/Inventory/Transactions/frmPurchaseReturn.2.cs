@@ -103,23 +103,21 @@ namespace JalroNia.Inventory.Transactions
 
                 objInvTranMaster.DespatchDate = dtpDespatch.Value;
                 objInvTranMaster.DespatchDocumentNumber = txtDespatchNo.Text;
-                objInvTranMaster.DriverID = Convert.ToInt64("" + cbDriver.SelectedValue);
-                // An empty or non-numeric order or quotation number makes Convert.ToInt64 throw.
-                // The catch below turns that into a return of 0, so the whole save fails.
-                objInvTranMaster.OrderNumber = Convert.ToInt64("" + txtOrderNo.Text);
+                objInvTranMaster.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue);
+                objInvTranMaster.OrderNumber = Convert.ToInt64("0" + txtOrderNo.Text);
                 objInvTranMaster.OrderDate = dtpOrder.Value.Date;
-                objInvTranMaster.QuotationNumber = Convert.ToInt64("" + txtQuotationNo.Text);
+                objInvTranMaster.QuotationNumber = Convert.ToInt64("0" + txtQuotationNo.Text);
                 objInvTranMaster.QuotationDate = dtpQuotation.Value.Date;
 
                 objInvTranMaster.PurchaseInvoiceNumber = txtRefNo.Text;
                 objInvTranMaster.DeliveryNoteNumber = txtDeliveryNo.Text;
                 objInvTranMaster.DeliveryDate = dtpDelivery.Value.Date;
 
-                objInvTranMaster.DeliveryManID = Convert.ToInt64("" + cbDeliveryman.SelectedValue);
+                objInvTranMaster.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue);
                 objInvTranMaster.GatePassNo = txtGatePassNo.Text;
                 objInvTranMaster.DueDays = ZenbeVia.General.Val(txtDueDays.Text);
                 objInvTranMaster.DueDate = dtpDueDate.Value.Date;
-                objInvTranMaster.VehicelID = Convert.ToInt64("" + cbVehicle.SelectedValue);
+                objInvTranMaster.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue);
                 objInvTranMaster.SalesManIncentive = ZenbeVia.General.Val(txtSalesmanInc.Text);
 
                 objInvTranMaster.VoucherNumber = txtVrNumber.Text;
@@ -127,10 +125,10 @@ namespace JalroNia.Inventory.Transactions
                 objInvTranMaster.VoucherForm = FORMTYPE;
                 objInvTranMaster.VoucherType = VOUCHERTYPE;
 
-                objInvTranMaster.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
-                objInvTranMaster.TotalDiscount = dgvInventory.CalculateColumnSum("DiscountAmt1");
+                objInvTranMaster.TotalGross = dgvInventory.CalculateColumnSum("TotAmount");
+                objInvTranMaster.TotalDiscount = dgvInventory.CalculateColumnSum("DiscountAmount");
                 objInvTranMaster.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
-                objInvTranMaster.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
+                objInvTranMaster.TotalGross = dgvInventory.CalculateColumnSum("TotAmount");
 
 
                 objInvTranMaster.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
@@ -145,12 +143,12 @@ namespace JalroNia.Inventory.Transactions
                     objInvTranMaster.StockUpdate = false;
 
 
-                objInvTranMaster.CostCentreID = Convert.ToInt32("" + cbCostCentre.SelectedValue);
+                objInvTranMaster.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
 
-                if (Convert.ToInt32("" + cbProject.SelectedValue) > 0)
+                if (Convert.ToInt32("0" + cbProject.SelectedValue) > 0)
                 {
 
-                    objInvTranMaster.ProjectID = Convert.ToInt32("" + cbProject.SelectedValue);
+                    objInvTranMaster.ProjectID = Convert.ToInt32("0" + cbProject.SelectedValue);
 
                 }
                 else
@@ -231,35 +229,35 @@ namespace JalroNia.Inventory.Transactions
 
                 objInvTranDetails.ProductBatchID = Convert.ToInt64("" + dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
                 objInvTranDetails.ProductID = Convert.ToInt64("" + dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
-                objInvTranDetails.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                objInvTranDetails.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
                 objInvTranDetails.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
 
                 objInvTranDetails.UnitID = 1;
 
                 // Convert.ToInt64 throws on fractional text such as "2.5", and nothing in this
                 // method catches it, so the exception goes to the caller.
-                objInvTranDetails.QtyInNumbers = Convert.ToInt64(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                objInvTranDetails.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
-                objInvTranDetails.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscountAmt1"].FormattedValue.ToString());
+                objInvTranDetails.QtyInNumbers = Convert.ToInt64(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
+                objInvTranDetails.DiscountPer1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscountPercentage"].FormattedValue.ToString());
+                objInvTranDetails.DiscountAmt1 = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["DiscountAmount"].FormattedValue.ToString());
                 objInvTranDetails.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["CostPerItem"].FormattedValue.ToString());
 
                 objInvTranDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
 
-                objInvTranDetails.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["VatPercentage"].FormattedValue.ToString());
-                objInvTranDetails.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
+                objInvTranDetails.VatPercentage = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TaxPercentage"].FormattedValue.ToString());
+                objInvTranDetails.TotalVatAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TaxAmount"].FormattedValue.ToString());
 
                 objInvTranDetails.CSTPerc = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["CSTPerc"].FormattedValue.ToString());
                 objInvTranDetails.CSTAmt = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["CSTAmt"].FormattedValue.ToString());
 
-                objInvTranDetails.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["GrossValue"].FormattedValue.ToString());
-                objInvTranDetails.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
-                objInvTranDetails.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
+                objInvTranDetails.GrossValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["TotAmount"].FormattedValue.ToString());
+                objInvTranDetails.NetValue = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
+                objInvTranDetails.NetAmount = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Amount"].FormattedValue.ToString());
 
                 objInvTranDetails.ProductDescription = "";
 
                 objInvTranDetails.InvStatus = "";
 
-                objInvTranDetails.MarginPer = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["MarginPerc"].FormattedValue.ToString());
+                objInvTranDetails.MarginPer = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
                 objInvTranDetails.StdSalesPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["mrp"].FormattedValue.ToString());
                 objInvTranDetails.Specification = dgvInventory.Rows[i].Cells["spec"].FormattedValue.ToString();
 
@@ -373,7 +371,7 @@ namespace JalroNia.Inventory.Transactions
                 objAccTransactionMaster.BankDate = DateTime.Today;
                 objAccTransactionMaster.CheckBouncedDate = DateTime.Today;
                 objAccTransactionMaster.CommonNarration = "";
-                objAccTransactionMaster.CostCentreID = Convert.ToInt32("" + cbCostCentre.SelectedValue);
+                objAccTransactionMaster.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
                 objAccTransactionMaster.CreditNoteTransID = 0;
                 objAccTransactionMaster.CurrencyID = 1;
                 objAccTransactionMaster.CurrencyRate = 1;
@@ -463,13 +461,13 @@ namespace JalroNia.Inventory.Transactions
             // The shared details object starts as a debit line and is passed by reference to the
             // entry writers below.
             objAccTransDetails.isDr = true;
-            objAccTransDetails.CostCentreID = Convert.ToInt32("" + cbCostCentre.SelectedValue);
+            objAccTransDetails.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
             objAccTransDetails.Narration = txtRemarks.Text;
 
-            if (Convert.ToInt32("" + cbProject.SelectedValue) > 0)
+            if (Convert.ToInt32("0" + cbProject.SelectedValue) > 0)
             {
 
-                objAccTransDetails.ProjectID = Convert.ToInt32("" + cbProject.SelectedValue);
+                objAccTransDetails.ProjectID = Convert.ToInt32("0" + cbProject.SelectedValue);
 
             }
             else

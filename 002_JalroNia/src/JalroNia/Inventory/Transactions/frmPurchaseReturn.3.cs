@@ -41,7 +41,7 @@ namespace JalroNia.Inventory.Transactions
             drACLedgerID = TD.LedgerID;
             crACLedgerID = TD.RelatedLedgerID;
             TD.Debit = 0.00;
-            TD.Credit = Convert.ToDouble(dgvInventory.CalculateColumnSum(ProductBatchID.Index));   
+            TD.Credit = Convert.ToDouble(dgvInventory.CalculateColumnSum(NetValue.Index));   
 
             // The goods line has only a credit, so diffAmt starts at minus that credit.
             diffAmt += (decimal)(TD.Debit - TD.Credit);

@@ -22,7 +22,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 // Rows without an item code are not calculated.
-                if (dgvInventory.CurrentRow.Cells["ItemCode"].Value == null || dgvInventory.CurrentRow.Cells["ItemCode"].Value == (object)"")
+                if (dgvInventory.CurrentRow.Cells["ProductCode"].Value == null || dgvInventory.CurrentRow.Cells["ProductCode"].Value == (object)"")
                 {
                     return;
                 }
@@ -90,7 +90,7 @@ namespace JalroNia.Inventory.Transactions
                 // This column keeps the gross Qty × UnitPrice, before discount and commission.
                 dgvInventory.CurrentRow.Cells["TotAmount"].Value = General.GetFormattedValue(Amount);
 
-                dgvInventory.CurrentRow.Cells["NetTotAmount"].Value = TotalAmount.ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells["Amount"].Value = TotalAmount.ToString(General.GetNumericFormat());
 
 
                 CalculateMarginPerRow();
@@ -167,7 +167,7 @@ namespace JalroNia.Inventory.Transactions
             double GrandTotal;
 
             double SummaryNet = General.Val(dgvInventory.GetSummaryValue("NetAmount"));
-            double SummaryTotal = General.Val(dgvInventory.GetSummaryValue("NetTotAmount"));
+            double SummaryTotal = General.Val(dgvInventory.GetSummaryValue("Amount"));
             double SummaryTax = General.Val(dgvInventory.GetSummaryValue("TaxAmount"));
             
             // When both KSA e-invoice settings are on, the document total is forced to net plus
@@ -259,7 +259,7 @@ namespace JalroNia.Inventory.Transactions
                 // item row.
                 for (int i = Row; i < dgvInventory.Rows.Count; i++)
                 {
-                    if (dgvInventory.Rows[i].Cells["ItemCode"].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString() == "")
                     {
                         break;
                     }

@@ -320,7 +320,7 @@ namespace JalroNia.Inventory.Transactions
 
             for (int I = 0; I < LastFreeRow; I++)
             {
-                if (General.Val(dgvInventory.Rows[I].Cells["Rate"].FormattedValue.ToString()) == 0)
+                if (General.Val(dgvInventory.Rows[I].Cells["UnitPrice"].FormattedValue.ToString()) == 0)
                 {
                     if (General.ShowMessageBox("Zero Rate in Row:" + (I + 1).ToString() + ". Continue Save?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly, false).Equals(DialogResult.No))
                     {
