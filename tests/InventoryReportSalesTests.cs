@@ -9,7 +9,7 @@ namespace JalroNia.Tests
     // Inventory > Reports > Sales (Purchase) Invoice Summary: the vouchers saved in the period, one row each, figures
     // from their lines; the menu's SI/PI pick the sales and purchase vouchers. Net Sales: the sales less the returns,
     // by voucher or by party. Sales / Return Report: the day's sales and returns, then each voucher. SI month-wise summary:
-    // a month's sales a row.
+    // a month's sales a row (the global window's: its invoices and bookings).
     public class InventoryReportSalesTests
     {
         [Fact]
@@ -27,6 +27,8 @@ namespace JalroNia.Tests
                 InventoryReportStockTests.Save("SAL", "7201", 9052, day, (pen, 4, 10), (ink, 5, 3));
                 InventoryReportStockTests.Save("SAL", "7202", 9053, day.AddDays(1), (pen, 1, 10));
                 InventoryReportStockTests.Save("SAL", "7203", 9052, day.AddDays(5), (ink, 1, 3));   // after the period
+                InventoryReportStockTests.Save("PO", "7204", 9051, day, (pen, 3, 6));
+                InventoryReportStockTests.Save("SALESBOOKING", "7205", 9054, day, (ink, 2, 3));   // the global booking screen's type
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
                     Func<string, string[]> summary = type =>
@@ -48,6 +50,8 @@ namespace JalroNia.Tests
                     };
                     Assert.Equal(new[] { "7201|Party 9052|55|9", "7202|Party 9053|10|1", "||65|10" }, summary("SI"));   // and the total row
                     Assert.Equal("7201|Party 9051|100|30", summary("PI")[0]);
+                    Assert.Equal("7204|Party 9051|18|3", summary("{9459D2BF-F5FE-4556-80CA-FB972A9F089E}")[0]);   // Purchase Order Summary
+                    Assert.Equal(new[] { "7201", "7205", "7202", "" }, summary("INVOICE,BOOKING").Select(r => r.Split('|')[0]));   // global Booking Summary
                 });
             }
         }
@@ -142,6 +146,17 @@ namespace JalroNia.Tests
                     var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
                     Assert.Equal(new[] { "Jan 1999|2 vouchers|50", "Feb 1999|1 vouchers|20", "||70" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells["MonthYear"].Value + "|" + r.Cells["Decsription"].Value + "|" + ZenbeVia.General.Val(r.Cells["NET_AMOUNT"].Value)));
+                    report.Close();
+                    dialog.Close();
+                    InventoryReportStockTests.Save("SalesBooking", "8304", 95, day, (pen, 3, 10));
+                    dialog = new frmMonthWiseSummaryDialouge(false) { VoucherType = "INVOICE,BOOKING" };   // the global window's SI Month Wise
+                    dialog.Show();
+                    dialog.dtpFromDate.Value = day.AddDays(-19);
+                    dialog.dtpToDate.Value = day.AddDays(10);
+                    AccountsMasterTests.Click(dialog, "btnShow_Click");
+                    report = InventoryReportStockTests.Opened<frmMonthWiseSummaryReport>();
+                    grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Assert.Equal("Jan 1999|3 vouchers|80", grid.Rows[0].Cells["MonthYear"].Value + "|" + grid.Rows[0].Cells["Decsription"].Value + "|" + ZenbeVia.General.Val(grid.Rows[0].Cells["NET_AMOUNT"].Value));
                     report.Close();
                     dialog.Close();
                 });

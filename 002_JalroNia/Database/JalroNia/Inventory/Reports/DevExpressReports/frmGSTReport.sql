@@ -7,11 +7,12 @@
 
 -- The lines of the branch's vouchers of the kind in the period, with the filters all layouts share: a GST rate (-1 none),
 -- the voucher form (when asked), the tax categories (a comma list of names, empty none), lines without tax left out
--- (@ExcludeNA 1), only vouchers paid in cash (@Cash) or by bank (@Bank).
+-- (@ExcludeNA 1), only vouchers paid in cash (@Cash) or by bank (@Bank); then the rows of the layout @Layout that the
+-- report's procedures below ask for.
 CREATE PROCEDURE rptGSTRegister_Lines
     @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME, @VoucherType NVARCHAR(200), @GSTPerc FLOAT = -1,
     @IsVchForm BIT = 0, @VoucherForm NVARCHAR(50) = '', @GSTCategory NVARCHAR(1000) = '', @ExcludeNA INT = -1,
-    @Cash BIT = 0, @Bank BIT = 0
+    @Cash BIT = 0, @Bank BIT = 0, @Layout NVARCHAR(20) = '', @ByHSN BIT = 0, @WithPayment BIT = 0
 AS
 BEGIN
     SET NOCOUNT ON
@@ -50,9 +51,48 @@ BEGIN
         AND (ISNULL(@Cash, 0) = 0 OR ISNULL(M.CashAmt, 0) > 0)
         AND (ISNULL(@Bank, 0) = 0 OR ISNULL(M.BankAmt, 0) > 0)
         AND (ISNULL(@GSTCategory, '') = '' OR CHARINDEX(',' + ISNULL(TC.TaxCategoryName, '') + ',', ',' + REPLACE(@GSTCategory, ', ', ',') + ',') > 0)
-    SELECT * FROM #GL
-    WHERE (ISNULL(@GSTPerc, -1) < 0 OR Rate = @GSTPerc) AND (ISNULL(@ExcludeNA, -1) <> 1 OR Rate > 0)
-    ORDER BY TDate, MID
+    DELETE FROM #GL WHERE NOT ((ISNULL(@GSTPerc, -1) < 0 OR Rate = @GSTPerc) AND (ISNULL(@ExcludeNA, -1) <> 1 OR Rate > 0))
+    IF @Layout = 'SUMMARY'
+        SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No], Party, GSTIN, State,
+            SUM(Taxable) AS [Taxable Value], SUM(CGST) AS CGST, SUM(SGST) AS SGST, SUM(IGST) AS IGST, SUM(Cess) AS Cess,
+            SUM(CGST + SGST + IGST + Cess) AS [Total Tax], SUM(Amount) AS [Net Amount], MAX(InvoiceValue) AS [Invoice Value]
+        FROM #GL GROUP BY MID, TDate, VoucherNo, Party, GSTIN, State ORDER BY TDate, MID
+    ELSE IF @Layout = 'DETAILED'
+        SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No], Party, GSTIN, State, HSN, ItemName AS [Item],
+            Qty, Unit, Price, Rate AS [GST %], Taxable AS [Taxable Value], CGST, SGST, IGST, Cess, Amount AS [Net Amount]
+        FROM #GL ORDER BY TDate, MID
+    ELSE IF @Layout = 'MONTHLY'
+        SELECT YEAR(TDate) AS [Year], DATENAME(MONTH, TDate) AS [Month], Rate AS [GST %], COUNT(DISTINCT MID) AS Vouchers,
+            SUM(Taxable) AS [Taxable Value], SUM(CGST) AS CGST, SUM(SGST) AS SGST, SUM(IGST) AS IGST, SUM(Cess) AS Cess,
+            SUM(Amount) AS [Net Amount]
+        FROM #GL GROUP BY YEAR(TDate), MONTH(TDate), DATENAME(MONTH, TDate), Rate ORDER BY YEAR(TDate), MONTH(TDate), Rate
+    ELSE IF @Layout = 'TAXWISE'
+        SELECT CASE WHEN ISNULL(@ByHSN, 0) = 1 THEN HSN ELSE '' END AS HSN, Rate AS [GST %], SUM(Qty) AS Qty,
+            SUM(Taxable) AS [Taxable Value], SUM(CGST) AS CGST, SUM(SGST) AS SGST, SUM(IGST) AS IGST, SUM(Cess) AS Cess,
+            SUM(Amount) AS [Net Amount]
+        FROM #GL GROUP BY CASE WHEN ISNULL(@ByHSN, 0) = 1 THEN HSN ELSE '' END, Rate
+        ORDER BY CASE WHEN ISNULL(@ByHSN, 0) = 1 THEN HSN ELSE '' END, Rate
+    ELSE IF @Layout = 'REGISTER'
+        SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No], Party, GSTIN,
+            SUM(CASE WHEN Rate = 0 THEN Taxable ELSE 0 END) AS [Exempt],
+            SUM(CASE WHEN Rate = 5 THEN Taxable ELSE 0 END) AS [Taxable 5%], SUM(CASE WHEN Rate = 5 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 5%],
+            SUM(CASE WHEN Rate = 12 THEN Taxable ELSE 0 END) AS [Taxable 12%], SUM(CASE WHEN Rate = 12 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 12%],
+            SUM(CASE WHEN Rate = 18 THEN Taxable ELSE 0 END) AS [Taxable 18%], SUM(CASE WHEN Rate = 18 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 18%],
+            SUM(CASE WHEN Rate = 28 THEN Taxable ELSE 0 END) AS [Taxable 28%], SUM(CASE WHEN Rate = 28 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 28%],
+            SUM(CASE WHEN Rate NOT IN (0, 5, 12, 18, 28) THEN Taxable ELSE 0 END) AS [Taxable Other],
+            SUM(CASE WHEN Rate NOT IN (0, 5, 12, 18, 28) THEN CGST + SGST + IGST ELSE 0 END) AS [GST Other],
+            SUM(Cess) AS Cess, MAX(InvoiceValue) AS [Invoice Value],
+            CASE WHEN ISNULL(@WithPayment, 0) = 1 THEN MAX(CashAmt) ELSE NULL END AS Cash,
+            CASE WHEN ISNULL(@WithPayment, 0) = 1 THEN MAX(BankAmt) ELSE NULL END AS Bank,
+            CASE WHEN ISNULL(@WithPayment, 0) = 1 THEN MAX(CreditAmt) ELSE NULL END AS Credit
+        FROM #GL GROUP BY MID, TDate, VoucherNo, Party, GSTIN ORDER BY TDate, MID
+    ELSE IF @Layout = 'SALESRETURNS'
+        SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No],
+            CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN 'Sales Return' ELSE 'Sales' END AS [Type], Party, GSTIN,
+            SUM(Taxable) * CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN -1 ELSE 1 END AS [Taxable Value],
+            SUM(CGST + SGST + IGST + Cess) * CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN -1 ELSE 1 END AS [Total Tax],
+            SUM(Amount) * CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN -1 ELSE 1 END AS [Net Amount]
+        FROM #GL GROUP BY MID, TDate, VoucherNo, VoucherType, Party, GSTIN ORDER BY TDate, MID
 END
 GO
 
@@ -64,16 +104,8 @@ CREATE PROCEDURE rptGSTSummaryRegister
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #L (MID BIGINT, TDate DATETIME, VoucherNo NVARCHAR(100), VoucherType NVARCHAR(50), Party NVARCHAR(200),
-        GSTIN NVARCHAR(50), State NVARCHAR(100), InvoiceValue FLOAT, CashAmt FLOAT, BankAmt FLOAT, CreditAmt FLOAT, HSN NVARCHAR(50),
-        ItemName NVARCHAR(250), Qty FLOAT, Unit NVARCHAR(100), Price FLOAT, Rate FLOAT, Taxable FLOAT, CGST FLOAT, SGST FLOAT,
-        IGST FLOAT, Cess FLOAT, Amount FLOAT, TaxCategory NVARCHAR(150))
-    INSERT INTO #L EXEC rptGSTRegister_Lines @sp_val_4, @sp_val_1, @sp_val_2, @sp_val_5, @sp_val_3, @sp_val_6, @sp_val_7,
-        @sp_val_9, @sp_val_10, @sp_val_11, @sp_val_12
-    SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No], Party, GSTIN, State,
-        SUM(Taxable) AS [Taxable Value], SUM(CGST) AS CGST, SUM(SGST) AS SGST, SUM(IGST) AS IGST, SUM(Cess) AS Cess,
-        SUM(CGST + SGST + IGST + Cess) AS [Total Tax], SUM(Amount) AS [Net Amount], MAX(InvoiceValue) AS [Invoice Value]
-    FROM #L GROUP BY MID, TDate, VoucherNo, Party, GSTIN, State ORDER BY TDate, MID
+    EXEC rptGSTRegister_Lines @sp_val_4, @sp_val_1, @sp_val_2, @sp_val_5, @sp_val_3, @sp_val_6, @sp_val_7,
+        @sp_val_9, @sp_val_10, @sp_val_11, @sp_val_12, 'SUMMARY'
 END
 GO
 
@@ -85,15 +117,8 @@ CREATE PROCEDURE SP_DetailedRegister
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #L (MID BIGINT, TDate DATETIME, VoucherNo NVARCHAR(100), VoucherType NVARCHAR(50), Party NVARCHAR(200),
-        GSTIN NVARCHAR(50), State NVARCHAR(100), InvoiceValue FLOAT, CashAmt FLOAT, BankAmt FLOAT, CreditAmt FLOAT, HSN NVARCHAR(50),
-        ItemName NVARCHAR(250), Qty FLOAT, Unit NVARCHAR(100), Price FLOAT, Rate FLOAT, Taxable FLOAT, CGST FLOAT, SGST FLOAT,
-        IGST FLOAT, Cess FLOAT, Amount FLOAT, TaxCategory NVARCHAR(150))
-    INSERT INTO #L EXEC rptGSTRegister_Lines @sp_val_4, @sp_val_1, @sp_val_2, @sp_val_5, @sp_val_3, @sp_val_6, @sp_val_7,
-        @sp_val_9, @sp_val_10, @sp_val_11, @sp_val_12
-    SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No], Party, GSTIN, State, HSN, ItemName AS [Item],
-        Qty, Unit, Price, Rate AS [GST %], Taxable AS [Taxable Value], CGST, SGST, IGST, Cess, Amount AS [Net Amount]
-    FROM #L ORDER BY TDate, MID
+    EXEC rptGSTRegister_Lines @sp_val_4, @sp_val_1, @sp_val_2, @sp_val_5, @sp_val_3, @sp_val_6, @sp_val_7,
+        @sp_val_9, @sp_val_10, @sp_val_11, @sp_val_12, 'DETAILED'
 END
 GO
 
@@ -105,16 +130,8 @@ CREATE PROCEDURE SP_MonthlyRegister
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #L (MID BIGINT, TDate DATETIME, VoucherNo NVARCHAR(100), VoucherType NVARCHAR(50), Party NVARCHAR(200),
-        GSTIN NVARCHAR(50), State NVARCHAR(100), InvoiceValue FLOAT, CashAmt FLOAT, BankAmt FLOAT, CreditAmt FLOAT, HSN NVARCHAR(50),
-        ItemName NVARCHAR(250), Qty FLOAT, Unit NVARCHAR(100), Price FLOAT, Rate FLOAT, Taxable FLOAT, CGST FLOAT, SGST FLOAT,
-        IGST FLOAT, Cess FLOAT, Amount FLOAT, TaxCategory NVARCHAR(150))
-    INSERT INTO #L EXEC rptGSTRegister_Lines @sp_val_1, @sp_val_2, @sp_val_3, @sp_val_5, @sp_val_4, @sp_val_6, @sp_val_7,
-        @sp_val_9, @sp_val_10, @sp_val_11, @sp_val_12
-    SELECT YEAR(TDate) AS [Year], DATENAME(MONTH, TDate) AS [Month], Rate AS [GST %], COUNT(DISTINCT MID) AS Vouchers,
-        SUM(Taxable) AS [Taxable Value], SUM(CGST) AS CGST, SUM(SGST) AS SGST, SUM(IGST) AS IGST, SUM(Cess) AS Cess,
-        SUM(Amount) AS [Net Amount]
-    FROM #L GROUP BY YEAR(TDate), MONTH(TDate), DATENAME(MONTH, TDate), Rate ORDER BY YEAR(TDate), MONTH(TDate), Rate
+    EXEC rptGSTRegister_Lines @sp_val_1, @sp_val_2, @sp_val_3, @sp_val_5, @sp_val_4, @sp_val_6, @sp_val_7,
+        @sp_val_9, @sp_val_10, @sp_val_11, @sp_val_12, 'MONTHLY'
 END
 GO
 
@@ -126,17 +143,8 @@ CREATE PROCEDURE rptGSTRegister_TaxWise
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #L (MID BIGINT, TDate DATETIME, VoucherNo NVARCHAR(100), VoucherType NVARCHAR(50), Party NVARCHAR(200),
-        GSTIN NVARCHAR(50), State NVARCHAR(100), InvoiceValue FLOAT, CashAmt FLOAT, BankAmt FLOAT, CreditAmt FLOAT, HSN NVARCHAR(50),
-        ItemName NVARCHAR(250), Qty FLOAT, Unit NVARCHAR(100), Price FLOAT, Rate FLOAT, Taxable FLOAT, CGST FLOAT, SGST FLOAT,
-        IGST FLOAT, Cess FLOAT, Amount FLOAT, TaxCategory NVARCHAR(150))
-    INSERT INTO #L EXEC rptGSTRegister_Lines @sp_val_4, @sp_val_1, @sp_val_2, @sp_val_5, @sp_val_3, @sp_val_6, @sp_val_7,
-        @sp_val_10, @sp_val_11, 0, 0
-    SELECT CASE WHEN ISNULL(@sp_val_9, 0) = 1 THEN HSN ELSE '' END AS HSN, Rate AS [GST %], SUM(Qty) AS Qty,
-        SUM(Taxable) AS [Taxable Value], SUM(CGST) AS CGST, SUM(SGST) AS SGST, SUM(IGST) AS IGST, SUM(Cess) AS Cess,
-        SUM(Amount) AS [Net Amount]
-    FROM #L GROUP BY CASE WHEN ISNULL(@sp_val_9, 0) = 1 THEN HSN ELSE '' END, Rate
-    ORDER BY CASE WHEN ISNULL(@sp_val_9, 0) = 1 THEN HSN ELSE '' END, Rate
+    EXEC rptGSTRegister_Lines @sp_val_4, @sp_val_1, @sp_val_2, @sp_val_5, @sp_val_3, @sp_val_6, @sp_val_7,
+        @sp_val_10, @sp_val_11, 0, 0, 'TAXWISE', @sp_val_9
 END
 GO
 
@@ -147,24 +155,8 @@ CREATE PROCEDURE rptGSTRegister
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #L (MID BIGINT, TDate DATETIME, VoucherNo NVARCHAR(100), VoucherType NVARCHAR(50), Party NVARCHAR(200),
-        GSTIN NVARCHAR(50), State NVARCHAR(100), InvoiceValue FLOAT, CashAmt FLOAT, BankAmt FLOAT, CreditAmt FLOAT, HSN NVARCHAR(50),
-        ItemName NVARCHAR(250), Qty FLOAT, Unit NVARCHAR(100), Price FLOAT, Rate FLOAT, Taxable FLOAT, CGST FLOAT, SGST FLOAT,
-        IGST FLOAT, Cess FLOAT, Amount FLOAT, TaxCategory NVARCHAR(150))
-    INSERT INTO #L EXEC rptGSTRegister_Lines @sp_val_1, @sp_val_2, @sp_val_3, @sp_val_4, -1, 0, '', '', @sp_val_6, @sp_val_7, @sp_val_8
-    SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No], Party, GSTIN,
-        SUM(CASE WHEN Rate = 0 THEN Taxable ELSE 0 END) AS [Exempt],
-        SUM(CASE WHEN Rate = 5 THEN Taxable ELSE 0 END) AS [Taxable 5%], SUM(CASE WHEN Rate = 5 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 5%],
-        SUM(CASE WHEN Rate = 12 THEN Taxable ELSE 0 END) AS [Taxable 12%], SUM(CASE WHEN Rate = 12 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 12%],
-        SUM(CASE WHEN Rate = 18 THEN Taxable ELSE 0 END) AS [Taxable 18%], SUM(CASE WHEN Rate = 18 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 18%],
-        SUM(CASE WHEN Rate = 28 THEN Taxable ELSE 0 END) AS [Taxable 28%], SUM(CASE WHEN Rate = 28 THEN CGST + SGST + IGST ELSE 0 END) AS [GST 28%],
-        SUM(CASE WHEN Rate NOT IN (0, 5, 12, 18, 28) THEN Taxable ELSE 0 END) AS [Taxable Other],
-        SUM(CASE WHEN Rate NOT IN (0, 5, 12, 18, 28) THEN CGST + SGST + IGST ELSE 0 END) AS [GST Other],
-        SUM(Cess) AS Cess, MAX(InvoiceValue) AS [Invoice Value],
-        CASE WHEN ISNULL(@WithPayment, 0) = 1 THEN MAX(CashAmt) ELSE NULL END AS Cash,
-        CASE WHEN ISNULL(@WithPayment, 0) = 1 THEN MAX(BankAmt) ELSE NULL END AS Bank,
-        CASE WHEN ISNULL(@WithPayment, 0) = 1 THEN MAX(CreditAmt) ELSE NULL END AS Credit
-    FROM #L GROUP BY MID, TDate, VoucherNo, Party, GSTIN ORDER BY TDate, MID
+    EXEC rptGSTRegister_Lines @sp_val_1, @sp_val_2, @sp_val_3, @sp_val_4, -1, 0, '', '', @sp_val_6, @sp_val_7, @sp_val_8,
+        'REGISTER', 0, @WithPayment
 END
 GO
 
@@ -186,16 +178,6 @@ CREATE PROCEDURE SP_SalesRegister
 AS
 BEGIN
     SET NOCOUNT ON
-    CREATE TABLE #L (MID BIGINT, TDate DATETIME, VoucherNo NVARCHAR(100), VoucherType NVARCHAR(50), Party NVARCHAR(200),
-        GSTIN NVARCHAR(50), State NVARCHAR(100), InvoiceValue FLOAT, CashAmt FLOAT, BankAmt FLOAT, CreditAmt FLOAT, HSN NVARCHAR(50),
-        ItemName NVARCHAR(250), Qty FLOAT, Unit NVARCHAR(100), Price FLOAT, Rate FLOAT, Taxable FLOAT, CGST FLOAT, SGST FLOAT,
-        IGST FLOAT, Cess FLOAT, Amount FLOAT, TaxCategory NVARCHAR(150))
-    INSERT INTO #L EXEC rptGSTRegister_Lines @sp_val_3, @sp_val_1, @sp_val_2, 'SALES,SALERTN', -1, 0, '', '', @sp_val_6, 0, 0
-    SELECT CONVERT(NVARCHAR(10), TDate, 103) AS [Date], VoucherNo AS [Voucher No],
-        CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN 'Sales Return' ELSE 'Sales' END AS [Type], Party, GSTIN,
-        SUM(Taxable) * CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN -1 ELSE 1 END AS [Taxable Value],
-        SUM(CGST + SGST + IGST + Cess) * CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN -1 ELSE 1 END AS [Total Tax],
-        SUM(Amount) * CASE WHEN VoucherType IN ('SLR', 'Sales Return') THEN -1 ELSE 1 END AS [Net Amount]
-    FROM #L GROUP BY MID, TDate, VoucherNo, VoucherType, Party, GSTIN ORDER BY TDate, MID
+    EXEC rptGSTRegister_Lines @sp_val_3, @sp_val_1, @sp_val_2, 'SALES,SALERTN', -1, 0, '', '', @sp_val_6, 0, 0, 'SALESRETURNS'
 END
 GO

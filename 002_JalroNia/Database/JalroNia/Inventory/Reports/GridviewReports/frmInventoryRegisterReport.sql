@@ -3,37 +3,34 @@
 -- SOR); any other code is the voucher type itself. -1 (or 0) is no filter. VNO is "prefix number" and CARRY
 -- "type form", as the report splits them to open the voucher. VALUE is the line's value before tax, TAX its tax,
 -- NET and Amount the line's amount with tax, BASIC its gross, NAVCOST what the quantity cost (the line's cost a unit,
--- else its batch's purchase price), COSTPRICE that cost a unit (the below-cost mode compares it with SALES_RATE).
+-- else its batch's purchase price), COSTPRICE that cost a unit (the below-cost mode compares it with SALES_RATE). @Layout
+-- RATE gives the Standard Format's columns (spGetStockJournalConsumptionRegister below).
 CREATE PROCEDURE Sp_RptSalesIntegratedRegisterTemp
     @p_BranchID BIGINT, @p_FromDate DATETIME, @p_ToDate DATETIME, @p_VoucherType NVARCHAR(50), @p_ProductGroupID BIGINT = -1,
     @p_BrandID BIGINT = -1, @p_ProductID BIGINT = -1, @p_VATPerc FLOAT = -1, @p_SalesRouteID BIGINT = -1,
     @p_SalesmanID BIGINT = -1, @p_WarehouseID BIGINT = -1, @p_VoucherForm NVARCHAR(50) = '', @p_GroupCategoryID BIGINT = -1,
     @p_SectionID BIGINT = -1, @p_ProductCode NVARCHAR(50) = '', @p_Party_Ledger_ID BIGINT = -1,
-    @p_Cost_Center_ID BIGINT = -1, @p_SupplierID BIGINT = -1, @p_ProductCategoryID BIGINT = -1
+    @p_Cost_Center_ID BIGINT = -1, @p_SupplierID BIGINT = -1, @p_ProductCategoryID BIGINT = -1, @Layout NVARCHAR(10) = ''
 AS
 BEGIN
     SET NOCOUNT ON
     DECLARE @Type NVARCHAR(50)
     SET @Type = CASE @p_VoucherType WHEN 'SI' THEN 'SAL' WHEN 'PI' THEN 'PUR' WHEN 'SR' THEN 'SLR' WHEN 'SO' THEN 'SOR'
         WHEN 'PR' THEN 'PRN' ELSE @p_VoucherType END
-    SELECT M.InvTransactionMasterID AS DBID, M.FinancialYearID, M.FinancialYearID AS FinYear,
-        CONVERT(NVARCHAR(10), M.TransactionDate, 103) AS ODATE,
-        ISNULL(M.VoucherPrefix, '') + ' ' + ISNULL(M.VoucherNumber, '') AS VNO,
+    SELECT M.InvTransactionMasterID AS DBID, M.FinancialYearID, M.TransactionDate AS EDATE, D.InvTransDetailID AS DetailID,
+        D.ProductBatchID, ISNULL(M.VoucherPrefix, '') + ' ' + ISNULL(M.VoucherNumber, '') AS VNO,
         ISNULL(L.LedgerName, ISNULL(M.PartyName, '')) AS PARTY, ISNULL(P.ProductName, '') AS DESCRIPTION,
         ISNULL(P.ProductCode, '') AS [PRODUCT MINOR], ISNULL(BR.BranchName, '') AS LOCATION, ISNULL(U.UserName, '') AS [USER],
         ISNULL(G.GroupName, '') AS FG, ISNULL(W.WarehouseName, '') AS WAREHOUSE,
-        ISNULL(D.Quantity, 0) AS QUANTITY, ISNULL(D.Free, 0) AS FREE, ISNULL(D.UnitPrice, 0) AS SALES_RATE,
-        ISNULL(D.NetValue, 0) AS VALUE,
-        ISNULL(D.Quantity, 0) * ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS NAVCOST,
-        ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS COSTPRICE,
-        ISNULL(D.GrossValue, 0) AS BASIC, ISNULL(D.ProductDescription, '') AS [PRODUCT INFORMATION], '' AS ALT_QTY_INFO,
+        CAST(ISNULL(D.Quantity, 0) AS FLOAT) AS QUANTITY, CAST(ISNULL(D.Free, 0) AS FLOAT) AS FREE,
+        CAST(ISNULL(D.UnitPrice, 0) AS FLOAT) AS SALES_RATE, CAST(ISNULL(D.NetValue, 0) AS FLOAT) AS VALUE,
+        CAST(ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS FLOAT) AS COSTPRICE, CAST(ISNULL(D.GrossValue, 0) AS FLOAT) AS BASIC, ISNULL(D.ProductDescription, '') AS [PRODUCT INFORMATION],
         ISNULL(S.LedgerName, '') AS SUPPLIER, ISNULL(M.Remarks, '') AS NARRATION, ISNULL(E.EmployeeName, '') AS SALESMAN,
-        0.0 AS WEIGHT, ISNULL(D.Memo, '') AS REMARKS, ISNULL(D.NetAmount, 0) AS Amount,
-        ISNULL(D.AdditionalExpense, 0) AS Extra, 0.0 AS GODOWN, '' AS RESULT, ISNULL(E.ShortName, '') AS SALESMAN_MINOR,
-        M.VoucherType + ' ' + ISNULL(M.VoucherForm, '') AS CARRY, ISNULL(M.VoucherForm, '') AS VCH_FORM,
-        ISNULL(D.TotalVatAmount, 0) AS TAX, ISNULL(D.NetAmount, 0) AS NET, ISNULL(D.GrossValue, 0) AS GROSS_VALUE,
-        ISNULL(B.MannualBarcode, ISNULL(CONVERT(NVARCHAR(30), B.AutoBarcode), '')) AS SRBARCODE, M.TransactionDate AS EDATE, ISNULL(M.PriceCategoryID, 0) AS PRICE_CATEGORY_NUMBER,
-        '' AS OFLTY
+        ISNULL(D.Memo, '') AS REMARKS, CAST(ISNULL(D.NetAmount, 0) AS FLOAT) AS Amount, CAST(ISNULL(D.AdditionalExpense, 0) AS FLOAT) AS Extra,
+        ISNULL(E.ShortName, '') AS SALESMAN_MINOR, M.VoucherType + ' ' + ISNULL(M.VoucherForm, '') AS CARRY,
+        ISNULL(M.VoucherForm, '') AS VCH_FORM, CAST(ISNULL(D.TotalVatAmount, 0) AS FLOAT) AS TAX,
+        ISNULL(B.MannualBarcode, ISNULL(CONVERT(NVARCHAR(30), B.AutoBarcode), '')) AS SRBARCODE, CAST(ISNULL(M.PriceCategoryID, 0) AS INT) AS PRICE_CATEGORY_NUMBER
+    INTO #RL
     FROM tb_InvTransactionDetails D
         INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
         LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
@@ -60,7 +57,20 @@ BEGIN
         AND (ISNULL(@p_Cost_Center_ID, -1) <= 0 OR M.CostCentreID = @p_Cost_Center_ID)
         AND (ISNULL(@p_SupplierID, -1) <= 0 OR P.SupplierID = @p_SupplierID)
         AND (ISNULL(@p_ProductCategoryID, -1) <= 0 OR P.ProductCategoryID = @p_ProductCategoryID)
-    ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.InvTransDetailID
+    IF @Layout = 'RATE'
+        SELECT CONVERT(NVARCHAR(10), EDATE, 103) AS [Date], CARRY AS VoucherPrefix, VNO AS VoucherNo, PARTY AS Party,
+            [PRODUCT MINOR] AS ItemCode, DESCRIPTION AS ItemName, CAST(QUANTITY AS FLOAT) AS Quantity, CAST(SALES_RATE AS FLOAT) AS Rate,
+            CAST(COSTPRICE AS FLOAT) AS CostPrice, CAST(VALUE AS FLOAT) AS [Value], CAST(TAX AS FLOAT) AS Tax,
+            CAST(Amount AS FLOAT) AS NetAmount, CAST(VALUE - QUANTITY * COSTPRICE AS FLOAT) AS Amount, REMARKS AS Memo,
+            ProductBatchID, PRICE_CATEGORY_NUMBER AS PriceCategoryID
+        FROM #RL ORDER BY EDATE, DBID, DetailID
+    ELSE
+        SELECT DBID, FinancialYearID, FinancialYearID AS FinYear, CONVERT(NVARCHAR(10), EDATE, 103) AS ODATE, VNO, PARTY,
+            DESCRIPTION, [PRODUCT MINOR], LOCATION, [USER], FG, WAREHOUSE, QUANTITY, FREE, SALES_RATE, VALUE,
+            QUANTITY * COSTPRICE AS NAVCOST, COSTPRICE, BASIC, [PRODUCT INFORMATION], '' AS ALT_QTY_INFO, SUPPLIER, NARRATION,
+            SALESMAN, 0.0 AS WEIGHT, REMARKS, Amount, Extra, 0.0 AS GODOWN, '' AS RESULT, SALESMAN_MINOR, CARRY, VCH_FORM, TAX,
+            Amount AS NET, BASIC AS GROSS_VALUE, SRBARCODE, EDATE, PRICE_CATEGORY_NUMBER, '' AS OFLTY
+        FROM #RL ORDER BY EDATE, DBID, DetailID
 END
 GO
 -- The same register for the companies whose database id is 2 or 8 (General.DBID_VALUE), and (with the product
@@ -112,7 +122,7 @@ GO
 -- (the line's cost a unit, else its batch's purchase price); Amount is the line's value less that cost, so the
 -- below-cost mode (Amount <= 0) keeps the lines sold at or under it. VoucherPrefix is "type form" and VoucherNo "prefix
 -- number", as its double-click opens the voucher. The global main window names the branch @pCompanyID and adds the
--- product category.
+-- product category. The same lines as the grid register (its @Layout RATE), the period taken by whole days.
 CREATE PROCEDURE spGetStockJournalConsumptionRegister
     @pBranchID BIGINT = NULL, @pCompanyID BIGINT = NULL, @pFromDate DATETIME, @pToDate DATETIME, @pVoucherType NVARCHAR(50),
     @pProductGroupID BIGINT = -1, @pBrandID BIGINT = -1, @pProductID BIGINT = -1, @pVATPerc FLOAT = -1, @pSalesRouteID BIGINT = -1,
@@ -122,40 +132,12 @@ CREATE PROCEDURE spGetStockJournalConsumptionRegister
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Branch BIGINT, @Type NVARCHAR(50)
+    DECLARE @Branch BIGINT, @From DATETIME, @To DATETIME
     SET @Branch = ISNULL(@pBranchID, @pCompanyID)
-    SET @Type = CASE @pVoucherType WHEN 'SI' THEN 'SAL' WHEN 'PI' THEN 'PUR' WHEN 'SR' THEN 'SLR' WHEN 'SO' THEN 'SOR'
-        WHEN 'PR' THEN 'PRN' ELSE @pVoucherType END
-    SELECT CONVERT(NVARCHAR(10), M.TransactionDate, 103) AS [Date], M.VoucherType + ' ' + ISNULL(M.VoucherForm, '') AS VoucherPrefix,
-        ISNULL(M.VoucherPrefix, '') + ' ' + ISNULL(M.VoucherNumber, '') AS VoucherNo, ISNULL(L.LedgerName, ISNULL(M.PartyName, '')) AS Party,
-        ISNULL(P.ProductCode, '') AS ItemCode, ISNULL(P.ProductName, '') AS ItemName, CAST(ISNULL(D.Quantity, 0) AS FLOAT) AS Quantity,
-        CAST(ISNULL(D.UnitPrice, 0) AS FLOAT) AS Rate, CAST(ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS FLOAT) AS CostPrice,
-        CAST(ISNULL(D.NetValue, 0) AS FLOAT) AS [Value], CAST(ISNULL(D.TotalVatAmount, 0) AS FLOAT) AS Tax,
-        CAST(ISNULL(D.NetAmount, 0) AS FLOAT) AS NetAmount,
-        CAST(ISNULL(D.NetValue, 0) - ISNULL(D.Quantity, 0) * ISNULL(NULLIF(D.CostPerItem, 0), ISNULL(B.StdPurchasePrice, 0)) AS FLOAT) AS Amount,
-        ISNULL(D.Memo, '') AS Memo, D.ProductBatchID, CAST(ISNULL(M.PriceCategoryID, 0) AS INT) AS PriceCategoryID
-    FROM tb_InvTransactionDetails D
-        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
-        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
-        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
-        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
-        LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
-    WHERE M.BranchID = @Branch AND M.VoucherType = @Type AND M.TransactionDate >= CAST(@pFromDate AS DATE)
-        AND M.TransactionDate < DATEADD(DAY, 1, CAST(@pToDate AS DATE))
-        AND (ISNULL(@pVoucherForm, '') = '' OR M.VoucherForm = @pVoucherForm)
-        AND (ISNULL(@pProductGroupID, -1) <= 0 OR P.ProductGroupID = @pProductGroupID)
-        AND (ISNULL(@pBrandID, -1) <= 0 OR B.BrandID = @pBrandID)
-        AND (ISNULL(@pProductID, -1) <= 0 OR D.ProductID = @pProductID)
-        AND (ISNULL(@pVATPerc, -1) < 0 OR D.VatPercentage = @pVATPerc)
-        AND (ISNULL(@pSalesmanID, -1) <= 0 OR M.SalesManID = @pSalesmanID)
-        AND (ISNULL(@pWarehouseID, -1) <= 0 OR D.WareHouseID = @pWarehouseID)
-        AND (ISNULL(@pGroupCategoryID, -1) <= 0 OR G.GroupCategoryID = @pGroupCategoryID)
-        AND (ISNULL(@pSectionID, -1) <= 0 OR G.SectionID = @pSectionID)
-        AND (ISNULL(@pProductCode, '') = '' OR P.ProductCode = @pProductCode)
-        AND (ISNULL(@pPartyLedgerID, -1) <= 0 OR M.LedgerID = @pPartyLedgerID)
-        AND (ISNULL(@pCostCenterID, -1) <= 0 OR M.CostCentreID = @pCostCenterID)
-        AND (ISNULL(@pSupplierID, -1) <= 0 OR P.SupplierID = @pSupplierID)
-        AND (ISNULL(@pProductCategoryID, -1) <= 0 OR P.ProductCategoryID = @pProductCategoryID)
-    ORDER BY M.TransactionDate, M.InvTransactionMasterID, D.InvTransDetailID
+    SET @From = CAST(@pFromDate AS DATE)
+    SET @To = DATEADD(MILLISECOND, -3, DATEADD(DAY, 1, CAST(@pToDate AS DATE)))
+    EXEC Sp_RptSalesIntegratedRegisterTemp @Branch, @From, @To, @pVoucherType, @pProductGroupID, @pBrandID, @pProductID,
+        @pVATPerc, @pSalesRouteID, @pSalesmanID, @pWarehouseID, @pVoucherForm, @pGroupCategoryID, @pSectionID, @pProductCode,
+        @pPartyLedgerID, @pCostCenterID, @pSupplierID, @pProductCategoryID, 'RATE'
 END
 GO

@@ -1,7 +1,8 @@
 -- frmSummaryReport (Inventory > Reports > Transaction Summary, Sales/Purchase ... Summary): one row a voucher of the
--- type between two dates, its figures added up from its saved lines. The menus pass SI, PI, SR, SO and PR for the
--- codes the vouchers are saved under (SAL, PUR, SLR, SOR, PRN); any other code is the voucher type itself. -1 is no
--- filter. CashPrint: N a credit voucher, Card one paid by card, Y cash. Running Balance adds up Total Due.
+-- type (InvReportVoucherTypes, frmMonthWiseSummaryReport.sql: the menus' SI, PI, SR, SO, PR for SAL, PUR, SLR, SOR, PRN;
+-- the Purchase Order Summary's code for the purchase orders; the global Booking Summary's 'INVOICE,BOOKING') between two
+-- dates, its figures added up from its saved lines. -1 is no filter. CashPrint: N a credit voucher, Card one paid by
+-- card, Y cash. Running Balance adds up Total Due.
 CREATE PROCEDURE spSummaryReport_V2
     @BranchID BIGINT, @VoucherType NVARCHAR(50), @FromDate DATETIME, @ToDate DATETIME, @SalesRouteID BIGINT = -1,
     @CounterID BIGINT = -1, @SalemanID BIGINT = -1, @ProductID BIGINT = -1, @PartyID BIGINT = -1,
@@ -10,9 +11,7 @@ CREATE PROCEDURE spSummaryReport_V2
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Type NVARCHAR(50)
-    SET @Type = CASE @VoucherType WHEN 'SI' THEN 'SAL' WHEN 'PI' THEN 'PUR' WHEN 'SR' THEN 'SLR' WHEN 'SO' THEN 'SOR'
-        WHEN 'PR' THEN 'PRN' ELSE @VoucherType END
+    DECLARE @Types NVARCHAR(1000) = dbo.InvReportVoucherTypes(@VoucherType)
     CREATE TABLE #R (Seq INT IDENTITY(1,1), TMasterID BIGINT, FinYearID BIGINT, VoucherType NVARCHAR(50), VoucherNo NVARCHAR(80),
         VCH NVARCHAR(10), Name NVARCHAR(200), Particulars NVARCHAR(1000), FinancialYear NVARCHAR(30), Gross FLOAT, Disc FLOAT,
         NetWo FLOAT, Vat FLOAT, NetW FLOAT, Other FLOAT, Rounded FLOAT, Fraction FLOAT, Due FLOAT, Paid FLOAT, Pieces FLOAT,
@@ -40,7 +39,7 @@ BEGIN
     FROM tb_InvTransactionMaster M
         LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
         LEFT JOIN FinancialYear F ON F.FinancialYearID = M.FinancialYearID
-    WHERE M.BranchID = @BranchID AND M.VoucherType = @Type AND M.TransactionDate >= @FromDate AND M.TransactionDate <= @ToDate
+    WHERE M.BranchID = @BranchID AND CHARINDEX(',' + M.VoucherType + ',', @Types) > 0 AND M.TransactionDate >= @FromDate AND M.TransactionDate <= @ToDate
         AND (ISNULL(@VoucherForm, '') = '' OR M.VoucherForm = @VoucherForm)
         AND (ISNULL(@CounterID, -1) <= 0 OR M.CounterID = @CounterID)
         AND (ISNULL(@SalemanID, -1) <= 0 OR M.SalesManID = @SalemanID)
