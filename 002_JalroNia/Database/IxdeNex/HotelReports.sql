@@ -41,29 +41,6 @@ BEGIN
 END
 GO
 
--- The DSR's "ProductWise Sales Summary" (frmRestaurantDailySummaryReport): each item sold on the branch's sales bills of
--- the period (the POS and KOT bills and sales invoices, not cancelled ones): its quantity, mean rate and net value. The
--- report writes its totals row by position: the label in the third column, quantity and value in the fourth and sixth.
-CREATE PROCEDURE SP_Hotel_GetProductWiseSalesSummary
-    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
-AS
-BEGIN
-    SET NOCOUNT ON
-    SELECT ISNULL(P.ProductCode, '') AS ITEM_CODE, ISNULL(G.GroupName, '') AS GROUP_NAME, ISNULL(P.ProductName, '') AS ITEM_NAME,
-        SUM(ISNULL(D.Quantity, 0)) AS QTY,
-        CASE WHEN SUM(ISNULL(D.Quantity, 0)) = 0 THEN 0 ELSE SUM(ISNULL(D.NetAmount, 0)) / SUM(ISNULL(D.Quantity, 0)) END AS RATE,
-        SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
-    FROM tb_InvTransactionMaster M
-        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
-        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
-        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
-    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('SAL', 'Sales POS', 'POS', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
-        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-    GROUP BY P.ProductCode, G.GroupName, P.ProductName
-    ORDER BY P.ProductName
-END
-GO
-
 -- The DSR's payment reports read the branch's sales bills (the POS and KOT bills and sales invoices, not cancelled ones)
 -- and reservations (PRS, whose cash is an advance received) one row a voucher: net sales and how they were paid: CASH,
 -- CARD (the bank part less its UPI settlements), UPI (settlements under a payment type that is not a card), CREDIT;
@@ -93,6 +70,63 @@ CREATE VIEW vw_HotelBillPayments AS
     WHERE M.VoucherType IN ('SAL', 'Sales POS', 'POS', 'Sales Invoice', 'PRS') AND ISNULL(M.Status, '') <> 'D'
 GO
 
+-- The branch's bills and reservations of the period (vw_HotelBillPayments' rows dated in it): the rows that the DSR's
+-- payment, hour-wise, type-wise, tip and foreign-currency reports below group each their own way.
+CREATE FUNCTION HotelBillsOfPeriod (@BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME)
+RETURNS TABLE
+AS
+RETURN SELECT B.* FROM vw_HotelBillPayments B
+    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+GO
+
+-- The items sold on those bills (not the reservations), one row a line: the bill's service type and hour, the item, its
+-- group, quantity, value before and after tax, and what it cost (the line's cost, else the batch's purchase price): what
+-- the DSR's product-wise summaries and the food menu classification group.
+CREATE FUNCTION HotelItemsSold (@BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME)
+RETURNS TABLE
+AS
+RETURN SELECT B.InvTransactionMasterID, B.SERVICE_TYPE, B.BILL_HOUR, D.ProductID, ISNULL(P.ProductCode, '') AS ITEM_CODE,
+        ISNULL(P.ProductName, '') AS ITEM_NAME, ISNULL(G.GroupName, '') AS GROUP_NAME, CAST(ISNULL(D.Quantity, 0) AS FLOAT) AS Qty,
+        CAST(ISNULL(D.NetValue, 0) AS FLOAT) AS NetValue, CAST(ISNULL(D.NetAmount, 0) AS FLOAT) AS NetAmount,
+        CAST(ISNULL(D.Quantity, 0) * CASE WHEN ISNULL(D.CostPerItem, 0) > 0 THEN D.CostPerItem ELSE ISNULL(PB.StdPurchasePrice, 0) END AS FLOAT) AS Cost
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
+        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = B.InvTransactionMasterID
+        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
+        LEFT JOIN Master_ProductGroups G ON G.ProductGroupID = P.ProductGroupID
+        LEFT JOIN Master_ProductBatch PB ON PB.ProductBatchID = D.ProductBatchID
+    WHERE B.IsBill = 1
+GO
+
+-- The bills among them taken in another currency than the branch's (an exchange rate other than 1): the currency, the rate
+-- and the amount in that currency (AMOUNT_FC, the bill's total at its rate); the DSR's "CounterWise AmountFC" reports.
+CREATE FUNCTION HotelForeignCurrencyBills (@BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME)
+RETURNS TABLE
+AS
+RETURN SELECT B.CounterID, B.COUNTER_NAME, B.BILL_NO, B.TransactionDate, B.InvTransactionMasterID, ISNULL(C.CurrencyName, '') AS CURRENCY,
+        CAST(M.ExchangeRate AS FLOAT) AS EXCHANGE_RATE, CAST(ISNULL(M.GrandTotal, 0) / M.ExchangeRate AS FLOAT) AS AMOUNT_FC,
+        B.NET_SALES AS AMOUNT
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
+        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = B.InvTransactionMasterID
+        LEFT JOIN Currencies C ON C.CurrencyID = M.CurrencyID
+    WHERE B.IsBill = 1 AND ISNULL(M.ExchangeRate, 0) NOT IN (0, 1)
+GO
+
+-- The DSR's "ProductWise Sales Summary" (frmRestaurantDailySummaryReport): each item sold on the branch's sales bills of
+-- the period (the POS and KOT bills and sales invoices, not cancelled ones): its quantity, mean rate and net value. The
+-- report writes its totals row by position: the label in the third column, quantity and value in the fourth and sixth.
+CREATE PROCEDURE SP_Hotel_GetProductWiseSalesSummary
+    @BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ITEM_CODE, GROUP_NAME, ITEM_NAME, SUM(Qty) AS QTY,
+        CASE WHEN SUM(Qty) = 0 THEN 0 ELSE SUM(NetAmount) / SUM(Qty) END AS RATE, SUM(NetAmount) AS NET_VALUE
+    FROM HotelItemsSold(@BranchID, @FromDate, @ToDate)
+    GROUP BY ITEM_CODE, GROUP_NAME, ITEM_NAME
+    ORDER BY ITEM_NAME
+END
+GO
+
 -- "Mode Of Payment Summary Vs ADV": one row a counter (with @CreatedTimeWise, only the bills made between @FromTime and
 -- @ToTime). The report totals by position: the label in the second column, CASH to UPI in the fifth to seventh,
 -- ADV_CASH in the tenth.
@@ -103,9 +137,8 @@ BEGIN
     SET NOCOUNT ON
     SELECT B.CounterID AS COUNTER_ID, B.COUNTER_NAME, SUM(B.IsBill) AS BILLS, SUM(B.NET_SALES) AS NET_SALES, SUM(B.CASH) AS CASH,
         SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, SUM(B.CREDIT) AS CREDIT, SUM(B.ADVANCE) AS ADVANCE, SUM(B.ADV_CASH) AS ADV_CASH
-    FROM vw_HotelBillPayments B
-    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-        AND (ISNULL(@CreatedTimeWise, 0) = 0 OR (B.CreatedDate >= @FromTime AND B.CreatedDate <= @ToTime))
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
+    WHERE (ISNULL(@CreatedTimeWise, 0) = 0 OR (B.CreatedDate >= @FromTime AND B.CreatedDate <= @ToTime))
     GROUP BY B.CounterID, B.COUNTER_NAME
     ORDER BY B.CounterID
 END
@@ -123,9 +156,8 @@ BEGIN
         CASE WHEN B.IsBill = 0 THEN 'Advance' WHEN B.CREDIT > 0 THEN 'Credit' WHEN B.CARD + B.UPI > 0 AND B.CASH > 0 THEN 'Mixed'
             WHEN B.UPI > 0 THEN 'UPI' WHEN B.CARD > 0 THEN 'Card' ELSE 'Cash' END AS PAY_MODE,
         B.CASH, B.CARD, B.UPI, B.CREDIT, B.ADVANCE, B.InvTransactionMasterID AS VOUCHER_ID, B.ADV_CASH
-    FROM vw_HotelBillPayments B
-    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-        AND (ISNULL(@CreatedTimeWise, 0) = 0 OR (B.CreatedDate >= @FromTime AND B.CreatedDate <= @ToTime))
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
+    WHERE (ISNULL(@CreatedTimeWise, 0) = 0 OR (B.CreatedDate >= @FromTime AND B.CreatedDate <= @ToTime))
     ORDER BY B.CreatedDate, B.InvTransactionMasterID
 END
 GO
@@ -139,8 +171,7 @@ BEGIN
     SET NOCOUNT ON
     SELECT B.BILL_HOUR AS BILL_MONTH_HOUR, SUM(B.IsBill) AS BILLS, SUM(B.NET_SALES) AS NET_SALES, SUM(B.CREDIT) AS CREDIT,
         SUM(B.CASH) AS CASH, SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, SUM(B.ADV_CASH) AS ADV_CASH
-    FROM vw_HotelBillPayments B
-    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
     GROUP BY B.BILL_HOUR
     ORDER BY B.BILL_HOUR
 END
@@ -157,8 +188,7 @@ BEGIN
         SUM(B.NET_SALES) AS NET_SALES, SUM(B.CREDIT) AS CREDIT, SUM(B.ADVANCE) AS ADVANCE, SUM(B.CASH) AS CASH,
         SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, MIN(B.BILL_NO) AS FIRST_BILL, MAX(B.BILL_NO) AS LAST_BILL,
         COUNT(*) - SUM(B.IsBill) AS RESERVATIONS, SUM(B.ADV_CASH) AS ADV_CASH
-    FROM vw_HotelBillPayments B
-    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
     GROUP BY B.BILL_HOUR, B.CounterID, B.COUNTER_NAME
     ORDER BY B.BILL_HOUR, B.CounterID
 END
@@ -193,17 +223,13 @@ BEGIN
     SET NOCOUNT ON
     SELECT T.PAY_TYPE, T.BILL_AMOUNT, T.TIP_AMOUNT
     FROM (SELECT 1 AS N, 'Cash' AS PAY_TYPE, CAST(ISNULL(SUM(CASH), 0) AS FLOAT) AS BILL_AMOUNT, CAST(ISNULL(SUM(CASH_TIP), 0) AS FLOAT) AS TIP_AMOUNT
-            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
-            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+            FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) WHERE IsBill = 1
         UNION ALL SELECT 2, 'Card', CAST(ISNULL(SUM(CARD), 0) AS FLOAT), CAST(ISNULL(SUM(CARD_TIP), 0) AS FLOAT)
-            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
-            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+            FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) WHERE IsBill = 1
         UNION ALL SELECT 3, 'UPI', CAST(ISNULL(SUM(UPI), 0) AS FLOAT), CAST(0 AS FLOAT)
-            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
-            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+            FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) WHERE IsBill = 1
         UNION ALL SELECT 4, 'Credit', CAST(ISNULL(SUM(CREDIT), 0) AS FLOAT), CAST(0 AS FLOAT)
-            FROM vw_HotelBillPayments WHERE BranchID = @BranchID AND IsBill = 1
-            AND TransactionDate >= CAST(@FromDate AS DATE) AND TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))) T
+            FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) WHERE IsBill = 1) T
     ORDER BY T.N
 END
 GO
@@ -215,14 +241,10 @@ CREATE PROCEDURE SP_Hotel_GetProductWiseSalesSummaryHourwise
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT B.BILL_HOUR, ISNULL(P.ProductName, '') AS ITEM_NAME, SUM(ISNULL(D.Quantity, 0)) AS QTY, SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
-    FROM vw_HotelBillPayments B
-        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = B.InvTransactionMasterID
-        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
-    WHERE B.BranchID = @BranchID AND B.IsBill = 1
-        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-    GROUP BY B.BILL_HOUR, P.ProductName
-    ORDER BY B.BILL_HOUR, P.ProductName
+    SELECT BILL_HOUR, ITEM_NAME, SUM(Qty) AS QTY, SUM(NetAmount) AS NET_VALUE
+    FROM HotelItemsSold(@BranchID, @FromDate, @ToDate)
+    GROUP BY BILL_HOUR, ITEM_NAME
+    ORDER BY BILL_HOUR, ITEM_NAME
 END
 GO
 
@@ -272,15 +294,10 @@ CREATE PROCEDURE SP_Hotel_GetCounterWiseFCAmountSummary
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT B.COUNTER_NAME, ISNULL(C.CurrencyName, '') AS CURRENCY, COUNT(*) AS BILLS,
-        SUM(CAST(ISNULL(M.GrandTotal, 0) / M.ExchangeRate AS FLOAT)) AS AMOUNT_FC, SUM(B.NET_SALES) AS AMOUNT
-    FROM vw_HotelBillPayments B
-        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = B.InvTransactionMasterID
-        LEFT JOIN Currencies C ON C.CurrencyID = M.CurrencyID
-    WHERE B.BranchID = @BranchID AND B.IsBill = 1 AND ISNULL(M.ExchangeRate, 0) NOT IN (0, 1)
-        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-    GROUP BY B.CounterID, B.COUNTER_NAME, C.CurrencyName
-    ORDER BY B.CounterID, C.CurrencyName
+    SELECT COUNTER_NAME, CURRENCY, COUNT(*) AS BILLS, SUM(AMOUNT_FC) AS AMOUNT_FC, SUM(AMOUNT) AS AMOUNT
+    FROM HotelForeignCurrencyBills(@BranchID, @FromDate, @ToDate)
+    GROUP BY CounterID, COUNTER_NAME, CURRENCY
+    ORDER BY CounterID, CURRENCY
 END
 GO
 CREATE PROCEDURE SP_Hotel_GetCounterWiseFCAmountDetails
@@ -288,15 +305,9 @@ CREATE PROCEDURE SP_Hotel_GetCounterWiseFCAmountDetails
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT B.COUNTER_NAME, B.BILL_NO, CONVERT(NVARCHAR(10), B.TransactionDate, 103) AS BILL_DATE, ISNULL(C.CurrencyName, '') AS CURRENCY,
-        CAST(M.ExchangeRate AS FLOAT) AS EXCHANGE_RATE, CAST(ISNULL(M.GrandTotal, 0) / M.ExchangeRate AS FLOAT) AS AMOUNT_FC,
-        B.NET_SALES AS AMOUNT
-    FROM vw_HotelBillPayments B
-        INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = B.InvTransactionMasterID
-        LEFT JOIN Currencies C ON C.CurrencyID = M.CurrencyID
-    WHERE B.BranchID = @BranchID AND B.IsBill = 1 AND ISNULL(M.ExchangeRate, 0) NOT IN (0, 1)
-        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-    ORDER BY B.CounterID, B.TransactionDate, B.InvTransactionMasterID
+    SELECT COUNTER_NAME, BILL_NO, CONVERT(NVARCHAR(10), TransactionDate, 103) AS BILL_DATE, CURRENCY, EXCHANGE_RATE, AMOUNT_FC, AMOUNT
+    FROM HotelForeignCurrencyBills(@BranchID, @FromDate, @ToDate)
+    ORDER BY CounterID, TransactionDate, InvTransactionMasterID
 END
 GO
 
@@ -311,15 +322,10 @@ CREATE PROCEDURE SP_HTL_GetMenuEngineeringReport
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT D.ProductID AS PID, SUM(CAST(ISNULL(D.Quantity, 0) AS FLOAT)) AS Qty, SUM(CAST(ISNULL(D.NetValue, 0) AS FLOAT)) AS Sales,
-        SUM(CAST(ISNULL(D.Quantity, 0) * CASE WHEN ISNULL(D.CostPerItem, 0) > 0 THEN D.CostPerItem ELSE ISNULL(B.StdPurchasePrice, 0) END AS FLOAT)) AS Cost
+    SELECT ProductID AS PID, SUM(Qty) AS Qty, SUM(NetValue) AS Sales, SUM(Cost) AS Cost
     INTO #I
-    FROM tb_InvTransactionMaster M
-        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
-        LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
-    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('SAL', 'Sales POS', 'POS', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
-        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-    GROUP BY D.ProductID
+    FROM HotelItemsSold(@BranchID, @FromDate, @ToDate)
+    GROUP BY ProductID
     DECLARE @Items FLOAT, @AllQty FLOAT, @MeanProfit FLOAT
     SELECT @Items = COUNT(*), @AllQty = SUM(Qty) FROM #I WHERE Qty > 0
     SELECT @MeanProfit = CASE WHEN ISNULL(@AllQty, 0) = 0 THEN 0 ELSE SUM(Sales - Cost) / @AllQty END FROM #I WHERE Qty > 0
@@ -349,8 +355,7 @@ BEGIN
     SELECT B.SERVICE_TYPE, SUM(B.IsBill) AS BILLS, MIN(B.BILL_NO) AS FIRST_BILL, MAX(B.BILL_NO) AS LAST_BILL,
         SUM(B.NET_SALES) AS NET_SALES, SUM(B.CREDIT) AS CREDIT, SUM(B.ADVANCE) AS ADVANCE, SUM(B.CASH) AS CASH,
         SUM(B.CASH_TIP + B.CARD_TIP) AS TIPS, SUM(B.CARD) AS CARD, SUM(B.UPI) AS UPI, SUM(B.ADV_CASH) AS ADV_CASH
-    FROM vw_HotelBillPayments B
-    WHERE B.BranchID = @BranchID AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
     GROUP BY B.SERVICE_TYPE
     ORDER BY B.SERVICE_TYPE
 END
@@ -364,17 +369,11 @@ CREATE PROCEDURE SP_Hotel_GetTypeAndProductWiseSalesSummaryHourwise
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT B.SERVICE_TYPE, B.BILL_HOUR, ISNULL(P.ProductCode, '') AS ITEM_CODE, ISNULL(P.ProductName, '') AS ITEM_NAME,
-        COUNT(DISTINCT B.InvTransactionMasterID) AS BILLS, SUM(ISNULL(D.Quantity, 0)) AS QTY,
-        CASE WHEN SUM(ISNULL(D.Quantity, 0)) = 0 THEN 0 ELSE SUM(ISNULL(D.NetAmount, 0)) / SUM(ISNULL(D.Quantity, 0)) END AS RATE,
-        SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
-    FROM vw_HotelBillPayments B
-        INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = B.InvTransactionMasterID
-        LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
-    WHERE B.BranchID = @BranchID AND B.IsBill = 1
-        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
-    GROUP BY B.SERVICE_TYPE, B.BILL_HOUR, P.ProductCode, P.ProductName
-    ORDER BY B.SERVICE_TYPE, B.BILL_HOUR, P.ProductName
+    SELECT SERVICE_TYPE, BILL_HOUR, ITEM_CODE, ITEM_NAME, COUNT(DISTINCT InvTransactionMasterID) AS BILLS, SUM(Qty) AS QTY,
+        CASE WHEN SUM(Qty) = 0 THEN 0 ELSE SUM(NetAmount) / SUM(Qty) END AS RATE, SUM(NetAmount) AS NET_VALUE
+    FROM HotelItemsSold(@BranchID, @FromDate, @ToDate)
+    GROUP BY SERVICE_TYPE, BILL_HOUR, ITEM_CODE, ITEM_NAME
+    ORDER BY SERVICE_TYPE, BILL_HOUR, ITEM_NAME
 END
 GO
 
@@ -389,10 +388,9 @@ BEGIN
     SELECT CONVERT(NVARCHAR(10), B.TransactionDate, 103) AS BILL_DATE, B.BILL_NO, ISNULL(T.TableNo, '') AS TABLE_NO,
         ISNULL((SELECT SUM(D.Quantity) FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = B.InvTransactionMasterID), 0) AS QTY,
         B.COUNTER_NAME, B.PARTY, B.NET_SALES AS bill_amount, B.CASH_TIP + B.CARD_TIP AS tip_amount, CAST(0 AS FLOAT) AS Service_charge
-    FROM vw_HotelBillPayments B
+    FROM HotelBillsOfPeriod(@BranchID, @FromDate, @ToDate) B
         LEFT JOIN SittingTables T ON T.TableID = B.TableID
-    WHERE B.BranchID = @BranchID AND B.IsBill = 1
-        AND B.TransactionDate >= CAST(@FromDate AS DATE) AND B.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+    WHERE B.IsBill = 1
     ORDER BY B.CreatedDate, B.InvTransactionMasterID
 END
 GO
