@@ -162,5 +162,37 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The all-branch sales report (shortcut T7): each branch's sales bills of the period with their value, tax and
+        // additional cess, a total a branch and the grand total.
+        [Fact]
+        public void TheAllBranchSalesReportListsTheBranchesBillsWithTheirTax()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                var pen = InventoryReportStockTests.Item("Pen AB", 6, 10);
+                var ink = InventoryReportStockTests.Item("Ink AB", 2, 3);
+                DateTime day = new DateTime(1998, 6, 3);   // a period of its own
+                InventoryReportStockTests.Vat = 10;
+                try
+                {
+                    InventoryReportStockTests.Save("SAL", "8401", 95, day, (pen, 4, 10), (ink, 10, 3));
+                    InventoryReportStockTests.Save("SAL", "8402", 96, day.AddDays(1), (pen, 2, 10));
+                }
+                finally { InventoryReportStockTests.Vat = 0; }
+                InventoryReportStockTests.Save("PUR", "8403", 97, day, (pen, 9, 6));   // not a sale
+                InventoryReportStockTests.WithoutMainWindow(() =>
+                {
+                    var report = new frmAllBranchSalesReport(day, day.AddDays(1));   // as the shortcut opens it
+                    report.Show();
+                    Assert.Equal(new[] { "1|8401|8401|70|7|0", "2|8402|8402|20|2|0", "|BranchTotal||90|9|0", "|||0|0|0", "|GrandTotalToal||90|9|0" },
+                        AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value
+                        + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value + "|" + string.Join("|", new[] { 3, 4, 5 }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value)))));
+                    report.Close();
+                });
+            }
+        }
     }
 }
