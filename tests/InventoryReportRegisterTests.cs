@@ -6,8 +6,8 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // Inventory > Reports > Sales Register and Party Wise Sales: the lines and vouchers of the period read off the grids
-    // the dialogs open, figures from the saved lines, with their totals rows.
+    // Inventory > Reports > Sales Register (and the Inventory Register with Sales picked) and Party Wise Sales: the lines
+    // and vouchers of the period read off the grids the dialogs open, figures from the saved lines, with their totals rows.
     public class InventoryReportRegisterTests
     {
         static string[] Rows(Form report, params string[] columns)
@@ -36,11 +36,12 @@ namespace JalroNia.Tests
                 {
                     Func<Action<frmInventoryRegisterReportDialog>, string[]> register = set =>
                     {
-                        var dialog = new frmInventoryRegisterReportDialog { VoucherType = "SI" };
+                        var dialog = new frmInventoryRegisterReportDialog { VoucherType = set == null ? "" : "SI" };   // "": Inventory Register
                         dialog.Show();
                         dialog.dtpFromDate.Value = day;
                         dialog.dtpToDate.Value = day.AddDays(2);
-                        set(dialog);
+                        if (set == null) AccountsMasterTests.Get<ComboBox>(dialog, "cbTransactionType").SelectedItem = "Sales";   // the type picked
+                        else set(dialog);
                         string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
                         Assert.True(shown == "", shown);
                         dialog.Close();
@@ -49,10 +50,10 @@ namespace JalroNia.Tests
                         report.Close();
                         return rows;
                     };
-                    Assert.Equal(new[] { " 7301|Pen RG|4|10|40|24.00", " 7301|Ink RG|5|3|15|10.00", " 7302|Pen RG|1|5|5|6.00",
-                        "Total : ||10||60|40" },
-                        register(d => { }));
+                    var lines = new[] { " 7301|Pen RG|4|10|40|24.00", " 7301|Ink RG|5|3|15|10.00", " 7302|Pen RG|1|5|5|6.00", "Total : ||10||60|40" };
+                    Assert.Equal(lines, register(d => { }));
                     Assert.Equal(" 7302|Pen RG|1|5|5|6.00", register(d => d.cbReportofMode.Text = "Below Cost")[0]);   // sold under cost
+                    Assert.Equal(lines, register(null));
                 });
             }
         }

@@ -1,10 +1,11 @@
 -- frmInventoryRegisterReport (Inventory > Reports > Sales/Purchase/... Register): one row a saved voucher line of the type
 -- between two dates. The menus pass SI, PI, SR, PR, SO for the codes the vouchers are saved under (SAL, PUR, SLR, PRN,
--- SOR); any other code is the voucher type itself. -1 (or 0) is no filter. VNO is "prefix number" and CARRY
--- "type form", as the report splits them to open the voucher. VALUE is the line's value before tax, TAX its tax,
--- NET and Amount the line's amount with tax, BASIC its gross, NAVCOST what the quantity cost (the line's cost a unit,
--- else its batch's purchase price), COSTPRICE that cost a unit (the below-cost mode compares it with SALES_RATE). @Layout
--- RATE gives the Standard Format's columns (spGetStockJournalConsumptionRegister below).
+-- SOR), the Inventory Register the type picked (Sales, Purchase, ...; InvReportVoucherTypes, frmMonthWiseSummaryReport.sql).
+-- -1 (or 0) is no filter. VNO is "prefix number" and CARRY "type form", as the report splits them to open the voucher.
+-- VALUE is the line's value before tax, TAX its tax, NET and Amount the line's amount with tax, BASIC its gross, NAVCOST
+-- what the quantity cost (the line's cost a unit, else its batch's purchase price), COSTPRICE that cost a unit (the
+-- below-cost mode compares it with SALES_RATE). @Layout RATE gives the Standard Format's columns
+-- (spGetStockJournalConsumptionRegister below).
 CREATE PROCEDURE Sp_RptSalesIntegratedRegisterTemp
     @p_BranchID BIGINT, @p_FromDate DATETIME, @p_ToDate DATETIME, @p_VoucherType NVARCHAR(50), @p_ProductGroupID BIGINT = -1,
     @p_BrandID BIGINT = -1, @p_ProductID BIGINT = -1, @p_VATPerc FLOAT = -1, @p_SalesRouteID BIGINT = -1,
@@ -14,9 +15,7 @@ CREATE PROCEDURE Sp_RptSalesIntegratedRegisterTemp
 AS
 BEGIN
     SET NOCOUNT ON
-    DECLARE @Type NVARCHAR(50)
-    SET @Type = CASE @p_VoucherType WHEN 'SI' THEN 'SAL' WHEN 'PI' THEN 'PUR' WHEN 'SR' THEN 'SLR' WHEN 'SO' THEN 'SOR'
-        WHEN 'PR' THEN 'PRN' ELSE @p_VoucherType END
+    DECLARE @Types NVARCHAR(1000) = dbo.InvReportVoucherTypes(@p_VoucherType)
     SELECT M.InvTransactionMasterID AS DBID, M.FinancialYearID, M.TransactionDate AS EDATE, D.InvTransDetailID AS DetailID,
         D.ProductBatchID, ISNULL(M.VoucherPrefix, '') + ' ' + ISNULL(M.VoucherNumber, '') AS VNO,
         ISNULL(L.LedgerName, ISNULL(M.PartyName, '')) AS PARTY, ISNULL(P.ProductName, '') AS DESCRIPTION,
@@ -42,7 +41,7 @@ BEGIN
         LEFT JOIN UserMaster U ON U.UserID = M.UserID
         LEFT JOIN Employees E ON E.EmployeeID = M.SalesManID
         LEFT JOIN Branch BR ON BR.BranchID = M.BranchID
-    WHERE M.BranchID = @p_BranchID AND M.VoucherType = @Type AND M.TransactionDate >= @p_FromDate AND M.TransactionDate <= @p_ToDate
+    WHERE M.BranchID = @p_BranchID AND CHARINDEX(',' + M.VoucherType + ',', @Types) > 0 AND M.TransactionDate >= @p_FromDate AND M.TransactionDate <= @p_ToDate
         AND (ISNULL(@p_VoucherForm, '') = '' OR M.VoucherForm = @p_VoucherForm)
         AND (ISNULL(@p_ProductGroupID, -1) <= 0 OR P.ProductGroupID = @p_ProductGroupID)
         AND (ISNULL(@p_BrandID, -1) <= 0 OR B.BrandID = @p_BrandID)

@@ -3,8 +3,10 @@
 -- (SAL) for SI, SALES INVOICE, SALESINVOICE, CREDITSALESINVOICE, CASHSALESINVOICE (the reports' titles) and INVOICE; the
 -- purchases (PUR) for PI, PURCHASEINVOICE, CASHPURCHASE, CREDITPURCHASE; PRN for PR and PURCHASERETURN, SLR for SR, SOR
 -- for SO; the bookings (frmSalesBooking's SalesBooking) for BOOKING; the purchase orders (PO, Purchase Order,
--- PurchaseOrder as the order screens save them) for the Purchase Order Summary's code; any other part is the voucher type
--- itself. Serves the month-wise summary and the transaction summaries (frmSummaryReport.sql).
+-- PurchaseOrder as the order screens save them) for the Purchase Order Summary's code; the Inventory Register's types
+-- Sales, Purchase, Sales Order, Purchase Order (with the vouchers saved under those names); any other part is the voucher
+-- type itself. Serves the month-wise summary, the transaction summaries (frmSummaryReport.sql) and the registers
+-- (frmInventoryRegisterReport.sql).
 CREATE FUNCTION InvReportVoucherTypes (@List NVARCHAR(500))
 RETURNS NVARCHAR(1000)
 AS
@@ -20,8 +22,10 @@ BEGIN
         SET @Types = @Types + CASE WHEN @Part IN ('SI', 'SALES INVOICE', 'SALESINVOICE', 'CREDITSALESINVOICE', 'CASHSALESINVOICE', 'INVOICE') THEN 'SAL'
             WHEN @Part IN ('PI', 'PURCHASEINVOICE', 'CASHPURCHASE', 'CREDITPURCHASE') THEN 'PUR'
             WHEN @Part IN ('PR', 'PURCHASERETURN') THEN 'PRN' WHEN @Part = 'SR' THEN 'SLR' WHEN @Part = 'SO' THEN 'SOR'
-            WHEN @Part = 'BOOKING' THEN 'SalesBooking'
-            WHEN @Part = '{9459D2BF-F5FE-4556-80CA-FB972A9F089E}' THEN 'PO,Purchase Order,PurchaseOrder' ELSE @Part END + ','
+            WHEN @Part = 'BOOKING' THEN 'SalesBooking' WHEN @Part = 'Sales' THEN 'SAL,Sales' WHEN @Part = 'Purchase' THEN 'PUR,Purchase'
+            WHEN @Part = 'Sales Order' THEN 'SOR,Sales Order'
+            WHEN @Part IN ('Purchase Order', '{9459D2BF-F5FE-4556-80CA-FB972A9F089E}') THEN 'PO,Purchase Order,PurchaseOrder'
+            ELSE @Part END + ','
     END
     RETURN @Types
 END
