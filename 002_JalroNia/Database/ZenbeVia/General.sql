@@ -133,3 +133,14 @@ BEGIN
       AND CONVERT(VARCHAR(10), TransactionDate, 120) = CONVERT(VARCHAR(10), @transactionDate, 120)
 END
 GO
+-- A voided bill line kept for the void report (ZenbeVia.General.SaveVoidItems).
+CREATE PROCEDURE spSaveVoidItems
+    @BranchID BIGINT, @ProductBatchID BIGINT, @Qty FLOAT, @CounterID BIGINT, @CounterShiftID BIGINT, @TransactionDate DATETIME,
+    @UserID BIGINT, @VoucherNo BIGINT, @Prefix NVARCHAR(50), @PCName NVARCHAR(200), @Remarks NVARCHAR(200), @Total FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO VoidItems (BranchID, ProductBatchID, Qty, CounterID, CounterShiftID, TransactionDate, UserID, VoucherNo, Prefix, PCName, Remarks, Total)
+    VALUES (@BranchID, @ProductBatchID, @Qty, @CounterID, @CounterShiftID, @TransactionDate, @UserID, @VoucherNo, ISNULL(@Prefix, ''), @PCName, @Remarks, @Total)
+END
+GO
