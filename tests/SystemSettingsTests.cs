@@ -59,8 +59,8 @@ namespace JalroNia.Tests
         }
     
         // The settings screen (frmAppSettings) saves each changed control of its panels by the control's Tag through
-        // Classes.Settings.EditSettingsChanges; the screen itself stops at its default ledger combos (the accounts' ledger
-        // list) and its decimal places combo, which has no items, so the save is made here as the screen makes it.
+        // Classes.Settings.EditSettingsChanges; the screen itself stops at its decimal places combo, which has no items,
+        // so the save is made here as the screen makes it.
         [Fact]
         public void ApplicationSettingsAreSavedAndReadBackAtTheNextSignIn()
         {
