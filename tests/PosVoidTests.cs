@@ -29,15 +29,20 @@ namespace JalroNia.Tests
                 long tea = Batch("Tea VOIDR", 6), cake = Batch("Cake VOIDR", 20);
                 ZenbeVia.General.SaveVoidItems(tea, 1, day, 501, "PB", "POS", 10);
                 ZenbeVia.General.SaveVoidItems(cake, 2, day, 502, "PB", "DELETE ITEM", 70);
-                ZenbeVia.General.SaveVoidItems(cake, 1, day.AddDays(1), 503, "PB", "POS", 35);   // another day
+                ZenbeVia.General.USERID = 999999;   // another user's
+                ZenbeVia.General.SaveVoidItems(cake, 1, day, 503, "PB", "POS", 35);
+                ZenbeVia.General.USERID = 1;
+                ZenbeVia.General.SaveVoidItems(cake, 1, day.AddDays(1), 504, "PB", "POS", 35);   // another day
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
-                    Func<string, string> show = status =>
+                    Func<string, bool, string> show = (status, byUser) =>
                     {
                         var dialog = new frmVoidReportDialog();
                         dialog.Show();
                         dialog.dtpFromDate.Value = day; dialog.dtpToDate.Value = day;
                         dialog.chkStatus.Checked = status != null; dialog.cbStatus.Text = status ?? "";
+                        dialog.ckbUsers.Checked = byUser;
+                        if (byUser) dialog.cbUsers.SelectedValue = "1";
                         Click(dialog, "btnShow_Click");
                         using (var report = InventoryReportStockTests.Opened<frmVoidReport>())
                             return string.Join(",", Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
@@ -45,8 +50,10 @@ namespace JalroNia.Tests
                                     + r.Cells["REASON"].Value + "|" + ZenbeVia.General.Val(r.Cells["TOTAL"].Value) + "|" + ZenbeVia.General.Val(r.Cells["COST"].Value)));
                     };
                     string today = DateTime.Now.ToString("dd/MM/yyyy");
-                    Assert.Equal(today + "|PB 501|Tea VOIDR|POS|10|6," + today + "|PB 502|Cake VOIDR|DELETE ITEM|70|40,TOTAL||||80|46", show(null));
-                    Assert.Equal(today + "|PB 502|Cake VOIDR|DELETE ITEM|70|40,TOTAL||||70|40", show("DELETE ITEM"));
+                    string tea = today + "|PB 501|Tea VOIDR|POS|10|6", cake = today + "|PB 502|Cake VOIDR|DELETE ITEM|70|40";
+                    Assert.Equal(tea + "," + cake + "," + today + "|PB 503|Cake VOIDR|POS|35|20,TOTAL||||115|66", show(null, false));
+                    Assert.Equal(cake + ",TOTAL||||70|40", show("DELETE ITEM", false));
+                    Assert.Equal(tea + "," + cake + ",TOTAL||||80|46", show(null, true));
                 });
             }
         }
