@@ -8,8 +8,9 @@ using static JalroNia.Tests.AccountsMasterTests;
 namespace JalroNia.Tests
 {
     // The print log: each print of a bill written by PrintTrans.InsertInvPrintDetails (as the sales screens call it after a
-    // print), counted by the reprint check (spGetPrintedCountofTrans), listed by the reprint authorisation window
-    // (frmPrintAuthorisation: a supervisor's password allows the reprint, logged; a wrong one refused) and Print Details.
+    // print, and as the KOT screens do without a voucher type), counted by the reprint check (spGetPrintedCountofTrans),
+    // listed by the reprint authorisation window (frmPrintAuthorisation: a supervisor's password allows the reprint,
+    // logged; a wrong one refused) and Print Details.
     public class PosPrintLogTests
     {
         public class Invoice { public string FormCode = "SINV"; }
@@ -27,7 +28,7 @@ namespace JalroNia.Tests
                     new object[,] { { "@VType", "PLOG" }, { "@VrNumber", 7301L }, { "@BranchID", 1 } }).Tables[0].Rows[0]["PrintedCount"]);
                 Assert.Equal(0, printed());
                 new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(bill, 0, DateTime.Today, "PLOG", "");
-                new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(bill, 0, DateTime.Today, "PLOG", "");
+                new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(bill, 0, DateTime.Today);   // as the KOT screens log it
                 Assert.Equal(2, printed());
                 long user = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("INSERT INTO UserMaster (UserName, Password) VALUES ('SupPRN', '"
                     + ZenbeVia.General.Encrypt("prn7") + "'); SELECT SCOPE_IDENTITY()"));

@@ -27,3 +27,19 @@ BEGIN
     WHERE BranchID = @BranchID AND VoucherType = @VType AND VoucherNumber = CAST(@VrNumber AS NVARCHAR(50))
 END
 GO
+-- The same log as the KOT and order screens write it after a bill's print (PrintTrans.InsertInvPrintDetails without a
+-- voucher type: the voucher's own type and prefix are taken).
+CREATE PROCEDURE INS_INVPRINTDETAILS
+    @PC_BRANCHID BIGINT, @PV_INVTRMASTERID BIGINT, @PV_ACCTRMASTERID BIGINT, @PV_PRINTTIME DATETIME, @PC_MACHINENAME NVARCHAR(200),
+    @PC_USERID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    INSERT INTO PrintDetails (BranchID, InvTransactionMasterID, AccTransactionMasterID, PrintTime, MachineName, EnteredUserID, VoucherType,
+        VoucherForm, FinancialYearID, VoucherPrefix)
+    SELECT @PC_BRANCHID, @PV_INVTRMASTERID, @PV_ACCTRMASTERID, @PV_PRINTTIME, @PC_MACHINENAME, @PC_USERID, M.VoucherType,
+        ISNULL(M.VoucherForm, ''), ISNULL(M.FinancialYearID, 0), ISNULL(M.VoucherPrefix, '')
+    FROM tb_InvTransactionMaster M WHERE M.InvTransactionMasterID = @PV_INVTRMASTERID
+    SELECT SCOPE_IDENTITY()
+END
+GO
