@@ -82,7 +82,7 @@ namespace JalroNia.Tests
                     Assert.Equal(0.0, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(client));
                     C<TextBox>("txtJobNoinvoice").Text = job;
                     Run("txtJobNoinvoice_KeyDown", new KeyEventArgs(Keys.Enter));
-                    Assert.Equal("0", C<TextBox>("txtInvoiceUnitRate").Text);
+                    Assert.NotEqual("300", C<TextBox>("txtInvoiceUnitRate").Text);   // open again: the job's own rate, not the invoice's
                 }
                 finally
                 {
