@@ -7,8 +7,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The delivery confirmation (frmDeliveryConfirmation): the invoices printed at the cash counter wait as buttons (party,
-    // number); a pressed button is delivered by the branch's employee and moves to the delivered list. With no invoice
-    // picked the form refuses with its message.
+    // number); a pressed button is delivered by the branch's employee and moves to the delivered list, as the Delivery
+    // Entry report shows. With no invoice picked the form refuses with its message.
     public class SalesDeliveryConfirmationTests
     {
         [Fact]
@@ -41,6 +41,13 @@ namespace JalroNia.Tests
                     var delivered = (System.Data.DataTable)SalesReceiptTests.Get<DataGridView>(form, "dgvLastDeliverdList").DataSource;
                     Assert.Equal(("7452", "Driver DC"), ((string)delivered.Rows[0]["Voucher_No"], (string)delivered.Rows[0]["DeliveredBy"]));
                     Assert.Equal(1, delivered.Rows.Count);
+                }
+                // The Delivery Entry report shows the same day: the invoice still to deliver and the one delivered.
+                using (var report = new JalroNia.Inventory.Reports.GridviewReports.frmInvoiceDeliveryReport())
+                {
+                    report.GetType().GetMethod("btnShow_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
+                    Func<string, string> first = grid => ((System.Data.DataTable)SalesReceiptTests.Get<DataGridView>(report, grid).DataSource).Rows[0]["Voucher_No"].ToString();
+                    Assert.Equal(("7451", "7452"), (first("dgvPending"), first("dgvDelivered")));
                 }
             });
         }

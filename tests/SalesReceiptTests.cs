@@ -140,7 +140,8 @@ namespace JalroNia.Tests
             });
         }
         // The main window's Cash Tender screen (frmSalesReceiptsGarrirel) opens on the day's credit invoices, one button
-        // each with what is still to collect.
+        // each with what is still to collect; the invoices of one party pressed make the receipt's totals, another party's
+        // is refused. Its Cash choice lists the invoices not sold on credit.
         [Fact]
         public void TheCashTenderScreenListsTheDaysCreditInvoices()
         {
@@ -166,6 +167,12 @@ namespace JalroNia.Tests
                     Assert.Equal(new[] { "7441", "7442" }, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cInvoiceNo"].Value.ToString()));
                     Assert.Equal(new[] { 45.0, 45.0 }, new[] { "txtNetTotal", "txtGrandTotal" }.Select(n => Convert.ToDouble(Get<TextBox>(form, n).Text)));
                     Assert.Equal("Party 31", Get<TextBox>(form, "txtParty").Text);
+                    // The Cash choice lists the invoices not sold on credit.
+                    ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET CashOrCredit = 'CASH' WHERE InvTransactionMasterID = " + other);
+                    Get<RadioButton>(form, "rbCash").Checked = true;
+                    var cash = Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Select(b => b.Tag.ToString()).ToList();
+                    Assert.Contains(other.ToString(), cash);
+                    Assert.DoesNotContain(credit.ToString(), cash);
                 }
             });
         }

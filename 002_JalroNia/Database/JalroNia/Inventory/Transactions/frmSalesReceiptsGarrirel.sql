@@ -1,8 +1,8 @@
 -- The cash tender screen (frmSalesReceiptsGarrirel, the main window's Cash Tender button): the branch's sales invoices of
--- the date by the chosen kind, one button each: CREDIT the credit sales, RECEIPTS the others, with what is still to
--- collect (BalAmount: the total less what was received at the sale); BillWiseRCPT the parties of the date's invoices
--- that still owe on them (the button's ID is the party's ledger, which the bill-to-bill receipt takes). @SalesManID -1
--- for all salesmen.
+-- the date by the chosen kind, one button each: CREDIT the credit sales, RECEIPTS the others (the Cash choice passes an
+-- empty kind), with what is still to collect (BalAmount: the total less what was received at the sale); BillWiseRCPT
+-- the parties of the date's invoices that still owe on them (the button's ID is the party's ledger, which the
+-- bill-to-bill receipt takes). @SalesManID -1 for all salesmen.
 CREATE PROCEDURE SavePOSSales_SP_create_vouchers @Date DATETIME, @BranchID BIGINT, @SalesType NVARCHAR(50), @SalesManID BIGINT
 AS
 BEGIN
@@ -30,7 +30,7 @@ BEGIN
     WHERE M.BranchID = @BranchID AND M.VoucherType IN ('SAL', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
         AND M.TransactionDate >= CAST(@Date AS DATE) AND M.TransactionDate < DATEADD(day, 1, CAST(@Date AS DATE))
         AND (@SalesManID = -1 OR M.SalesManID = @SalesManID)
-        AND ((@SalesType = 'CREDIT' AND M.CashOrCredit = 'CREDIT') OR (@SalesType = 'RECEIPTS' AND ISNULL(M.CashOrCredit, '') <> 'CREDIT'))
+        AND ((@SalesType = 'CREDIT' AND M.CashOrCredit = 'CREDIT') OR (@SalesType IN ('RECEIPTS', '') AND ISNULL(M.CashOrCredit, '') <> 'CREDIT'))
     ORDER BY M.InvTransactionMasterID
 END
 GO
