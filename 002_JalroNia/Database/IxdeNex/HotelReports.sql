@@ -194,6 +194,16 @@ BEGIN
 END
 GO
 
+-- The branch's KOT and POS orders of the period (Sales Order, INVOICE-ORDER; not cancelled ones), which the DSR's
+-- product-wise order summary and order history below read.
+CREATE FUNCTION HotelOrdersOfPeriod (@BranchID BIGINT, @FromDate DATETIME, @ToDate DATETIME)
+RETURNS TABLE
+AS
+RETURN SELECT M.* FROM tb_InvTransactionMaster M
+    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('Sales Order', 'INVOICE-ORDER') AND ISNULL(M.Status, '') <> 'D'
+        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
+GO
+
 -- The DSR's "ProductWise Order Summary": each item ordered on the branch's KOT and POS orders of the period (Sales
 -- Order, INVOICE-ORDER; not cancelled ones): the orders it is on, its quantity and value. The label of the report's
 -- totals row goes in the first column.
@@ -204,11 +214,9 @@ BEGIN
     SET NOCOUNT ON
     SELECT ISNULL(P.ProductName, '') AS ITEM_NAME, ISNULL(P.ProductCode, '') AS ITEM_CODE,
         COUNT(DISTINCT M.InvTransactionMasterID) AS ORDERS, SUM(ISNULL(D.Quantity, 0)) AS QTY, SUM(ISNULL(D.NetAmount, 0)) AS NET_VALUE
-    FROM tb_InvTransactionMaster M
+    FROM HotelOrdersOfPeriod(@BranchID, @FromDate, @ToDate) M
         INNER JOIN tb_InvTransactionDetails D ON D.InvTransactionMasterID = M.InvTransactionMasterID
         LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
-    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('Sales Order', 'INVOICE-ORDER') AND ISNULL(M.Status, '') <> 'D'
-        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
     GROUP BY P.ProductName, P.ProductCode
     ORDER BY P.ProductName
 END
@@ -260,10 +268,8 @@ BEGIN
         ISNULL((SELECT SUM(D.Quantity) FROM tb_InvTransactionDetails D WHERE D.InvTransactionMasterID = M.InvTransactionMasterID), 0) AS QTY,
         CAST(ISNULL(M.GrandTotal, 0) AS FLOAT) AS NET_VALUE,
         CASE WHEN ISNULL(M.KOTInvoiced, 0) = 1 OR ISNULL(M.IsInvoiced, 0) = 1 THEN 'Billed' ELSE 'Open' END AS ORDER_STATUS
-    FROM tb_InvTransactionMaster M
+    FROM HotelOrdersOfPeriod(@BranchID, @FromDate, @ToDate) M
         LEFT JOIN SittingTables T ON T.TableID = M.TableID
-    WHERE M.BranchID = @BranchID AND M.VoucherType IN ('Sales Order', 'INVOICE-ORDER') AND ISNULL(M.Status, '') <> 'D'
-        AND M.TransactionDate >= CAST(@FromDate AS DATE) AND M.TransactionDate < DATEADD(DAY, 1, CAST(@ToDate AS DATE))
     ORDER BY M.TransactionDate, M.InvTransactionMasterID
 END
 GO
