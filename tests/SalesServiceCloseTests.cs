@@ -82,7 +82,8 @@ namespace JalroNia.Tests
                     Assert.Equal(0.0, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(client));
                     C<TextBox>("txtJobNoinvoice").Text = job;
                     Run("txtJobNoinvoice_KeyDown", new KeyEventArgs(Keys.Enter));
-                    Assert.Equal("0", C<TextBox>("txtInvoiceUnitRate").Text);
+                    Assert.Equal(Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT UnitRate FROM tb_InvServiceTransactions WHERE SerialNo = 'SN-SVX'")).ToString(),
+                        C<TextBox>("txtInvoiceUnitRate").Text);   // not invoiced: the job's own rate suggested again
                 }
                 finally
                 {

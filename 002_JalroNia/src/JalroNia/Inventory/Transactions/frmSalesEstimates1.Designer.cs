@@ -6,6 +6,8 @@ namespace JalroNia.Inventory.Transactions
 {
     partial class frmSalesEstimates1
     {
+        private System.Windows.Forms.DataGridViewTextBoxColumn ActualRate;
+
         /// <summary>
         /// Builds the window's controls from the fields the form declares, laid out as on its twin.
         /// </summary>
@@ -100,6 +102,7 @@ namespace JalroNia.Inventory.Transactions
             this.BarcodePrinted = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RemoveCol = new System.Windows.Forms.DataGridViewLinkColumn();
             this.PurchasePrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ActualRate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnPartySearch = new ZenbeVia.Windows.Forms.Button();
             this.label10 = new ZenbeVia.Windows.Forms.Label();
             this.cbPriceCategory = new ZenleTo.PriceCategoryCombo();
@@ -268,7 +271,8 @@ namespace JalroNia.Inventory.Transactions
             this.BatchCreated,
             this.BarcodePrinted,
             this.PurchasePrice,
-            this.RemoveCol});
+            this.RemoveCol,
+            this.ActualRate});
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
@@ -1046,7 +1050,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // BarCode
             // 
-            this.BarCode.Name = "BarCode";
+            this.BarCode.Name = "Barcode";
             this.BarCode.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-873678444 ^ -1642917072 ^ 1442780800);
             // 
             // PCode
@@ -1064,7 +1068,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // Product
             // 
-            this.Product.Name = "Product";
+            this.Product.Name = "dgvProduct";
             this.Product.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1625176894 ^ -1625172480);
             this.Product.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             this.Product.Width = 250;
@@ -1120,20 +1124,20 @@ namespace JalroNia.Inventory.Transactions
             // 
             // Gross
             // 
-            this.Gross.Name = "Gross";
+            this.Gross.Name = "GrossValue";
             this.Gross.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(170055332 - -1946696551) ^ 2116766263);
             this.Gross.ReadOnly = true;
             this.Gross.Width = 75;
             // 
             // DiscPerc
             // 
-            this.DiscPerc.Name = "DiscPerc";
+            this.DiscPerc.Name = "DiscountPer";
             this.DiscPerc.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1000773528 ^ -1000769610);
             this.DiscPerc.Width = 40;
             // 
             // Discount
             // 
-            this.Discount.Name = "Discount";
+            this.Discount.Name = "DiscountAmt";
             this.Discount.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-521263519 << 4 ^ 249721692);
             this.Discount.Width = 55;
             // 
@@ -1147,7 +1151,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // VatPerc
             // 
-            this.VatPerc.Name = "VatPerc";
+            this.VatPerc.Name = "VatPer";
             this.VatPerc.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(736677858 + 1999655556) ^ -1558602018);
             this.VatPerc.ReadOnly = true;
             this.VatPerc.Visible = false;
@@ -1155,7 +1159,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // VatAmount
             // 
-            this.VatAmount.Name = "VatAmount";
+            this.VatAmount.Name = "VatAmt";
             this.VatAmount.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(916993058 ^ 917005334);
             this.VatAmount.ReadOnly = true;
             this.VatAmount.Visible = false;
@@ -1163,7 +1167,7 @@ namespace JalroNia.Inventory.Transactions
             // 
             // Total
             // 
-            this.Total.Name = "Total";
+            this.Total.Name = "NetAmount";
             this.Total.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1600361560 ^ 1600357552);
             this.Total.ReadOnly = true;
             this.Total.Width = 80;
@@ -1232,6 +1236,12 @@ namespace JalroNia.Inventory.Transactions
             this.PurchasePrice.Name = "PurchasePrice";
             this.PurchasePrice.HeaderText = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1279623877 ^ 1279646529);
             this.PurchasePrice.Visible = false;
+            // 
+            // ActualRate
+            // 
+            this.ActualRate.Name = "ActualRate";
+            this.ActualRate.HeaderText = "ActualRate";
+            this.ActualRate.Visible = false;
             // 
             // btnPartySearch
             // 

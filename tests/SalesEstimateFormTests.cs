@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using IxdeNex.Transaction;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The sales estimate of frmMain's menu (frmSalesEstimates1 "SE"): two lines worked out as their tax-inclusive rate is
+    // entered (the grand total their sum), a save refused without a party, then saved for a customer: the voucher and its
+    // lines, and its accounts voucher (the customer debited with the grand total).
+    public class SalesEstimateFormTests
+    {
+        [Fact]
+        public void AnEstimateTakesTwoLinesRefusesASaveWithoutAPartyAndIsSavedWithItsPosting()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                long pen = SalesInvoiceTests.Product("Pen SEF"), ink = SalesInvoiceTests.Product("Ink SEF");
+                long Ledger(string name)
+                {
+                    var l = new CydaVo.Masters.AccountLedgers { LedgerName = name, AccGroupID = 12, AliasName = name, remarks = "", IsActive = true };
+                    l.LedgerCode = l.GetNextLedgerCode().ToString();
+                    return l.Save();
+                }
+                long buyer = Ledger("Buyer SEF"), sales = Ledger("Sales SEF");
+                long salesAccount = ZenbeVia.Settings.InventorySettings.defaultSalesAccount;
+                ZenbeVia.Settings.InventorySettings.defaultSalesAccount = sales;   // the application settings' sales account
+                new CydaVo.Masters.Parties { PartyName = "Buyer SEF", DisplayName = "Buyer SEF", LedgerID = buyer, PartyType = "Customer", PartyCategoryID = 1,
+                    PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New" }.Save();
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
+                    }
+                };
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimates1("SE", "", "", "SEST", "SE"))
+                {
+                    timer.Start();
+                    try
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        T Field<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        void Call(string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                        var grid = Field<DataGridView>("dgvInventory");
+                        string number = Field<TextBox>("txtVrNumber").Text = "951";
+                        Field<ComboBox>("cbParty").SelectedIndex = Field<ComboBox>("cbParty").SelectedIndex = -1;   // (a bound combo clears on the second -1)
+                        foreach (var (row, product, name, qty, rate) in new[] { (0, pen, "Pen SEF", 2.0, 10.0), (1, ink, "Ink SEF", 3.0, 5.0) })
+                        {
+                            // Mono raises CellValueChanged on every value set, and the grid's handler recalculates the line while
+                            // the summary is on (without end): a user's typing is stood in for with the summary off.
+                            ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
+                            var cells = grid.Rows[row].Cells;
+                            cells["dgvProduct"].Value = name; cells["ProductID"].Value = product; cells["Barcode"].Value = SalesInvoiceTests.Batch(product);
+                            cells["Unit"].Value = 1; cells["Qty"].Value = qty; cells["NetAmount"].Value = rate;   // the rate with its tax typed in
+                            grid.CurrentCell = cells["NetAmount"];
+                            Call("CalculateRowAmount");
+                        }
+                        Assert.Equal((20.0, 35.0), (Convert.ToDouble(grid.Rows[0].Cells["NetAmount"].Value), Convert.ToDouble(Field<Label>("lblGrandTotal").Text)));
+                        Call("btnSave_Click", null, EventArgs.Empty);
+                        Assert.Contains("Pls Select Party LEdger!!!", shown);
+                        var open = new InventoryTransactionMaster { VoucherType = "SE", VoucherForm = "", VoucherPrefix = "", VoucherNumber = number };
+                        Assert.Empty(open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows);
+
+                        var party = Field<ComboBox>("cbParty");
+                        party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Buyer SEF");
+                        Call("btnSave_Click", null, EventArgs.Empty);
+                        System.Data.DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
+                        Assert.Equal(35.0, Convert.ToDouble(head["GrandTotal"]));
+                        open.InvTransactionMasterID = Convert.ToInt64(head["InventoryTransactionMasterID"]);
+                        Assert.Equal(new[] { 2.0, 3.0 }, open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
+                        Assert.Equal((35.0, -35.0), (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(buyer), new CydaVo.Masters.AccountLedgers().GetLedgerBalance(sales)));
+                    }
+                    finally { timer.Stop(); form.Close(); ZenbeVia.Settings.InventorySettings.defaultSalesAccount = salesAccount; }
+                }
+            });
+        }
+    }
+}
