@@ -51,7 +51,11 @@ namespace JalroNia.Tests
                 var party = (ComboBox)StockTests.Field(form, "cbParty");
                 ((ComboBox)StockTests.Field(form, "cbCreditAccount")).SelectedValue = returns;
                 Action save = () => StockTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
+                // Mono's bound combo may select its first ledger again as it is cleared: cleared twice, as a user empties the box.
                 party.SelectedIndex = -1;
+                party.Text = "";
+                party.SelectedIndex = -1;
+                Assert.Equal(-1, party.SelectedIndex);
                 Assert.Contains("Select Supplier", PurchaseTests.Said(save));
                 party.SelectedValue = supplier;
                 Assert.Empty(PurchaseTests.Said(save));

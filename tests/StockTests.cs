@@ -143,8 +143,11 @@ namespace JalroNia.Tests
                     row.Cells["UnitID"].Value = 1;
                     row.Cells["Qty"].Value = 3 + i;
                     row.Cells["UnitPrice"].Value = 10;
-                    row.Cells["Gross"].Value = row.Cells["NetValue"].Value = row.Cells["Total"].Value = (3 + i) * 10;
+                    row.Cells["VatPerc"].Value = 10;
+                    grid.CurrentCell = row.Cells["Qty"];
+                    Call(form, "dgvInventory_CellValidated_1", null, null);   // the line worked out as its cell is left
                 }
+                Assert.Equal(new[] { 33.0, 44.0 }, new[] { 0, 1 }.Select(i => ZenbeVia.General.Val(grid.Rows[i].Cells["Total"].FormattedValue)));
                 var salesman = (ComboBox)Field(form, "cbSalesMan");
                 salesman.SelectedIndex = salesman.Items.Count - 1;
                 var number = (Control)Field(form, "txtVrNumber");
@@ -158,7 +161,7 @@ namespace JalroNia.Tests
                 DataRow head = saved().Single();
                 // Saved in the signed-in year (it joined "51" before the year's id) under the number shown; the next is
                 // proposed (its postings' voucher joined "1" before the number, which the numbering then went on from).
-                Assert.Equal((vno, ZenbeVia.General.FINANCIALYEARID), (head["VoucherNumber"].ToString(), Convert.ToInt64(head["FinancialYearID"])));
+                Assert.Equal((vno, ZenbeVia.General.FINANCIALYEARID, 77.0), (head["VoucherNumber"].ToString(), Convert.ToInt64(head["FinancialYearID"]), Convert.ToDouble(head["GrandTotal"])));
                 Assert.Equal((Convert.ToInt64(vno) + 1).ToString(), number.Text);
                 var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, StockOut FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head["InvTransactionMasterID"] + " ORDER BY InvTransDetailID")
                     .Tables[0].Rows.Cast<DataRow>().Select(r => (Convert.ToInt64(r[0]), Convert.ToDouble(r[1])));

@@ -223,34 +223,34 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                // A row with no expiry date is skipped whole, so its amounts and the bill totals
+                // A row with no product is skipped whole, so its amounts and the bill totals
                 // are left as they were.
-                if (dgvInventory.CurrentRow.Cells["EXPIRYDATECOL"].Value == null || dgvInventory.CurrentRow.Cells["EXPIRYDATECOL"].Value == (object)"") return;
+                if (dgvInventory.CurrentRow.Cells["Product"].Value == null || dgvInventory.CurrentRow.Cells["Product"].Value == (object)"") return;
 
                 double tRate, tGROSSRATE = 0, tTaxDescPer, tTaxableAmount, tTaxAmount;
                 double tTaxableRate, tTaxablePer, tQty, tAmount, tNetAmount;
 
-                tGROSSRATE = General.Val(dgvInventory.CurrentRow.Cells["GROSSRATECOL"].FormattedValue.ToString());
-                tTaxableRate = General.Val(dgvInventory.CurrentRow.Cells["TAXABLERATECOL"].FormattedValue.ToString());
-                tTaxableAmount = General.Val(dgvInventory.CurrentRow.Cells["DISCAMTCOL"].FormattedValue.ToString());
-                tTaxDescPer = General.Val(dgvInventory.CurrentRow.Cells["TAXDESCPERCOL"].FormattedValue.ToString());
-                tTaxablePer = General.Val(dgvInventory.CurrentRow.Cells["TAXABLEPERCOL"].FormattedValue.ToString());
-                tQty = General.Val(dgvInventory.CurrentRow.Cells["QTYCOL"].FormattedValue.ToString());
+                tGROSSRATE = General.Val(dgvInventory.CurrentRow.Cells["RatePlusTax"].FormattedValue.ToString());
+                tTaxableRate = General.Val(dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString());
+                tTaxableAmount = General.Val(dgvInventory.CurrentRow.Cells["Discount"].FormattedValue.ToString());
+                tTaxDescPer = General.Val(dgvInventory.CurrentRow.Cells["VatPerc"].FormattedValue.ToString());
+                tTaxablePer = General.Val(dgvInventory.CurrentRow.Cells["DiscPerc"].FormattedValue.ToString());
+                tQty = General.Val(dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
 
                 // Typing a gross rate works the tax back out of it. The taxable rate becomes gross
                 // / (1 + tax% / 100), rounded to 3 places, so a gross of 118 at 18% gives 100.
-                if (tGROSSRATE > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "GROSSRATECOL")
+                if (tGROSSRATE > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "RatePlusTax")
                 {
                     double tRateTaxPer = (tTaxDescPer / 100) + 1;
 
                     tTaxableRate = Math.Round(tGROSSRATE / tRateTaxPer, 3);
-                    dgvInventory.CurrentRow.Cells["TAXABLERATECOL"].Value = tTaxableRate.ToString();
+                    dgvInventory.CurrentRow.Cells["UnitPrice"].Value = tTaxableRate.ToString();
 
                 }
 
                 if (tTaxableRate == 0)
                 {
-                    tTaxableRate = General.Val(dgvInventory.CurrentRow.Cells["TAXABLERATECOL"].FormattedValue.ToString());
+                    tTaxableRate = General.Val(dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString());
 
                 }
 
@@ -258,9 +258,9 @@ namespace JalroNia.Inventory.Transactions
 
                 #region Calc. TAX Amount
 
-                // Unless the user is typing in DISCAMTCOL, the DISCAMTCOL value is recomputed from
-                // TAXABLEPERCOL. For an amount of 200 at 10 it becomes 20.
-                if (tTaxablePer > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "DISCAMTCOL")
+                // Unless the user is typing in Discount, the Discount value is recomputed from
+                // DiscPerc. For an amount of 200 at 10 it becomes 20.
+                if (tTaxablePer > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "Discount")
                 {
                     if (!(((tTaxablePer * tAmount) / 100) == tTaxableAmount))
                     {
@@ -274,9 +274,9 @@ namespace JalroNia.Inventory.Transactions
 
                 if (tTaxableRate > 0)
                 {
-                    // When DISCAMTCOL itself is edited, the percentage is worked back from it
+                    // When Discount itself is edited, the percentage is worked back from it
                     // instead. A value of 20 on an amount of 200 gives 10.
-                    if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "DISCAMTCOL")
+                    if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Discount")
                     {
                         tTaxablePer = General.Round((100 * tTaxableAmount / tAmount), 5);
                     }
@@ -284,31 +284,31 @@ namespace JalroNia.Inventory.Transactions
 
                 #endregion Calc. per on TAX Amount
 
-                // TAXABLEAMTCOL holds the amount less DISCAMTCOL: 200 - 20 = 180. Tax is then
-                // charged on that value, so 18% gives 32.4 in TAXDESCCOL and 212.4 in NETAMTCOL.
+                // NetValue holds the amount less Discount: 200 - 20 = 180. Tax is then
+                // charged on that value, so 18% gives 32.4 in VatAmount and 212.4 in Total.
                 tTaxAmount = tAmount - tTaxableAmount;
 
-                dgvInventory.CurrentRow.Cells["TAXABLEAMTCOL"].Value = General.GetFormattedValue(tTaxAmount);
-                dgvInventory.CurrentRow.Cells["TAXABLEPERCOL"].Value = General.GetFormattedValue(tTaxablePer);
-                dgvInventory.CurrentRow.Cells["DISCAMTCOL"].Value = General.GetFormattedValue(tTaxableAmount);
+                dgvInventory.CurrentRow.Cells["NetValue"].Value = General.GetFormattedValue(tTaxAmount);
+                dgvInventory.CurrentRow.Cells["DiscPerc"].Value = General.GetFormattedValue(tTaxablePer);
+                dgvInventory.CurrentRow.Cells["Discount"].Value = General.GetFormattedValue(tTaxableAmount);
 
                 tRate = General.Round(((tTaxAmount) * tTaxDescPer / 100), 4);
-                dgvInventory.CurrentRow.Cells["TAXDESCCOL"].Value = General.GetFormattedValue(tRate);
+                dgvInventory.CurrentRow.Cells["VatAmount"].Value = General.GetFormattedValue(tRate);
 
                 tNetAmount = General.Round(tTaxAmount + tRate);
-                dgvInventory.CurrentRow.Cells["AMTCOL"].Value = General.GetFormattedValue(tAmount);
-                dgvInventory.CurrentRow.Cells["NETAMTCOL"].Value = tNetAmount.ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells["Gross"].Value = General.GetFormattedValue(tAmount);
+                dgvInventory.CurrentRow.Cells["Total"].Value = tNetAmount.ToString(General.GetNumericFormat());
 
                 //------ rate/qty
                 if (tQty != 0)
                 {
                     // The per-unit rate is the net amount spread over the quantity. A zero
                     // quantity shows 0 here instead of dividing.
-                    dgvInventory.CurrentRow.Cells["RATEPERUNITCOL"].Value = (tNetAmount / tQty).ToString(General.GetNumericFormat());
+                    dgvInventory.CurrentRow.Cells["RatePlusTax"].Value = (tNetAmount / tQty).ToString(General.GetNumericFormat());
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells["RATEPERUNITCOL"].Value = "0";
+                    dgvInventory.CurrentRow.Cells["RatePlusTax"].Value = "0";
                 }
 
                 // Totals are refreshed on every edit only for the first 15 rows, or for any row
@@ -333,9 +333,9 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                double tNetAmount = General.Val(dgvInventory.GetSummaryValue("NETAMTCOL"));
+                double tNetAmount = General.Val(dgvInventory.GetSummaryValue("Total"));
                 double tGrandTotal, tAddedTotal;
-                double tTax = General.Val(dgvInventory.GetSummaryValue("TAXDESCCOL"));
+                double tTax = General.Val(dgvInventory.GetSummaryValue("VatAmount"));
                 double tSRAmount = General.Val(txtSRAmount.Text);
                 double tBillDiscAmt = General.Val(txtBillDiscount.Text);
                 double tAdditionalAmt = General.Val(txtAdditionalAmount.Text);
