@@ -11,7 +11,7 @@ namespace JalroNia.Tests
     // default), and the tendered invoices are no longer listed.
     public class SalesReceiptTests
     {
-        static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
+        internal static T Get<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(f);
         static void Call(Form f, string method, params object[] args) =>
             f.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, args);
 
@@ -64,7 +64,8 @@ namespace JalroNia.Tests
             });
         }
         // The sales receipt (frmSalesReceipt) shows the day's bills still to collect (sales) and to pay back (returns)
-        // as buttons; a bill paid at the sale is not among them.
+        // as buttons; a bill paid at the sale is not among them. The bills picked make the receipt's totals, and a bill pressed
+        // again leaves it.
         [Fact]
         public void TheSalesReceiptListsTheDaysBillsToCollect()
         {
@@ -85,14 +86,25 @@ namespace JalroNia.Tests
                     // (DataGridView.RefreshScrollBars), and Mono's exit on that closes the window.
                     form.Show();
                     var sales = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().ToDictionary(b => b.Tag.ToString(), b => b.Text);
-                    Assert.Equal(Environment.NewLine + "30.00", sales[due.ToString()]);   // no counter named, its amount
+                    Assert.Equal("7421" + Environment.NewLine + "30.00", sales[due.ToString()]);   // the bill's number, its amount
                     Assert.False(sales.ContainsKey(paid.ToString()));
-                    Assert.Contains(Get<Panel>(form, "pnlReturn").Controls.Cast<Control>(), b => b.Text == "7423" + Environment.NewLine + "15.00");
+                    var ret = Get<Panel>(form, "pnlReturn").Controls.Cast<Control>().Single(b => b.Text == "7423" + Environment.NewLine + "15.00");
+                    // The bill and the return picked: the receipt's sales, returns and what is left to collect.
+                    var bill = Get<Panel>(form, "pnlSalesView").Controls.Cast<Control>().Single(b => b.Tag.ToString() == due.ToString());
+                    Call(form, "ActiveButton_Click", bill, EventArgs.Empty);
+                    Call(form, "ActiveButton_Click", ret, EventArgs.Empty);
+                    Assert.Equal(2, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Count);
+                    Assert.Equal(new[] { 30.0, 15.0, 15.0 }, new[] { "txtNetTotal", "txtReturnAmount", "txtGrandTotal" }.Select(n => Convert.ToDouble(Get<TextBox>(form, n).Text)));
+                    Assert.Equal("Party 31", Get<TextBox>(form, "txtParty").Text);
+                    // Pressed again, the bill leaves the receipt.
+                    Call(form, "ActiveButton_Click", bill, EventArgs.Empty);
+                    Assert.Equal("7423", Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Cast<DataGridViewRow>().Single().Cells["SalesNumber"].Value);
                 }
             });
         }
         // The warehouse's delivery confirmation (frmWarehouseDeliveryConfirmation) lists the day's invoices going out of
-        // its warehouse as not delivered; a number that is not among them is refused with the form's message.
+        // its warehouse as not delivered; a number that is not among them is refused with the form's message, and one among
+        // them is delivered.
         [Fact]
         public void TheWarehouseListsTheInvoicesToDeliver()
         {
@@ -116,6 +128,14 @@ namespace JalroNia.Tests
                     Get<TextBox>(form, "txtInvoiceNumber").Text = "7499";
                     Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
                     Assert.Contains("invoice number does not exists", AccountsMasterTests.Answering(() => Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                    // A number among them, with the code, is delivered: it moves to the delivered list.
+                    Get<TextBox>(form, "txtInvoiceNumber").Text = "7431";
+                    Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
+                    Assert.Equal("", AccountsMasterTests.Answering(() => Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                    Func<string, System.Collections.Generic.List<string>> numbers = grid => ((System.Data.DataTable)Get<DataGridView>(form, grid).DataSource)
+                        .Rows.Cast<System.Data.DataRow>().Select(r => r["ReferenceNo"].ToString()).ToList();
+                    Assert.Contains("7431", numbers("dgvDelivered"));
+                    Assert.DoesNotContain("7431", numbers("dgvNonDelivered"));
                 }
             });
         }
@@ -132,11 +152,20 @@ namespace JalroNia.Tests
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long oil = SalesInvoiceTests.Product("Oil GT");
                 long credit = SalesInvoiceTests.Save(0, "SAL", "7441", 31, (oil, 2, 15));
+                long second = SalesInvoiceTests.Save(0, "SAL", "7442", 31, (oil, 1, 15));
+                long other = SalesInvoiceTests.Save(0, "SAL", "7443", 32, (oil, 1, 15));
                 using (var form = new JalroNia.Inventory.Transactions.frmSalesReceiptsGarrirel())
                 {
-                    var button = Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == credit.ToString());
-                    Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button.Text);
-                    Assert.Contains("Ref Amt: 30", button.Text);
+                    Func<long, Control> button = id => Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == id.ToString());
+                    Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button(credit).Text);
+                    Assert.Contains("Ref Amt: 30", button(credit).Text);
+                    // Two of the party's invoices pressed make the receipt; another party's is refused.
+                    Call(form, "ActiveButton_Click", button(credit), EventArgs.Empty);
+                    Call(form, "ActiveButton_Click", button(second), EventArgs.Empty);
+                    Assert.Contains("two different types of vouchers", AccountsMasterTests.Answering(() => Call(form, "ActiveButton_Click", button(other), EventArgs.Empty)));
+                    Assert.Equal(new[] { "7441", "7442" }, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cInvoiceNo"].Value.ToString()));
+                    Assert.Equal(new[] { 45.0, 45.0 }, new[] { "txtNetTotal", "txtGrandTotal" }.Select(n => Convert.ToDouble(Get<TextBox>(form, n).Text)));
+                    Assert.Equal("Party 31", Get<TextBox>(form, "txtParty").Text);
                 }
             });
         }
