@@ -294,5 +294,23 @@ namespace JalroNia.Tests
                 picker.Close();
             });
         }
+
+        [Fact]
+        public void APurchasesPrintsAreCountedForItsReprintAuthorisation()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.USERID = 1; ZenbeVia.General.COUNTERID = 0;
+                long id = Save(0, "PUR", "94317", 41, "RP-1", "", (Product("Card RP"), 1, 5));
+                // The print screens log each print (PrintTrans.InsertInvPrintDetails); the invoice screens count them before a print.
+                Func<long> count = () => Convert.ToInt64(Scalar("SP_REPRINT_AUTHORISATION", "FORMTYPE", "PUR", "VRNO", 94317L, "BRANCHID", 1L));
+                Assert.Equal(0L, count());
+                for (int i = 0; i < 2; i++) new JalroNia.Accounts.Transactions.PrintTrans().InsertInvPrintDetails(id, 0, DateTime.Today, "PUR", "");
+                Assert.Equal((2L, 2L, 0L), (count(), Convert.ToInt64(Scalar("SP_REPRINT_AUTHORISATION_INFO", "PINT", "PUR", "PINTCODE", 94317L, "PBRANCHID", 1L)),
+                    Convert.ToInt64(Scalar("SP_REPRINT_AUTHORISATION", "FORMTYPE", "PUR", "VRNO", 94317L, "BRANCHID", 2L))));
+            }
+        }
 }
 }

@@ -30,3 +30,14 @@ BEGIN
     WHERE VoucherType = @VType AND BranchID = @BranchID AND DeliveryNoteNumber = @InvNumber AND ISNULL(Status, '') <> 'D'
 END
 GO
+-- How often a voucher of the type was printed in the branch (the print log, vw_PrintDetails), for the reprint
+-- authorisation of the purchase invoice's print (asked when the count is above 1).
+CREATE PROCEDURE SP_REPRINT_AUTHORISATION_INFO
+    @PINT NVARCHAR(50), @PINTCODE BIGINT, @PBRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) AS REPRINTCOUNT FROM vw_PrintDetails
+    WHERE BranchID = @PBRANCHID AND VoucherType = @PINT AND VoucherNumber = CAST(@PINTCODE AS NVARCHAR(50))
+END
+GO

@@ -36,3 +36,14 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+-- How often a voucher of the type was printed in the branch (the print log, vw_PrintDetails): the print asks for the
+-- reprint authorisation (setting ShowReprintAuthorisation) when the count is above 1.
+CREATE PROCEDURE SP_REPRINT_AUTHORISATION
+    @FORMTYPE NVARCHAR(50), @VRNO BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT COUNT(*) AS [Count] FROM vw_PrintDetails
+    WHERE BranchID = @BRANCHID AND VoucherType = @FORMTYPE AND VoucherNumber = CAST(@VRNO AS NVARCHAR(50))
+END
+GO
