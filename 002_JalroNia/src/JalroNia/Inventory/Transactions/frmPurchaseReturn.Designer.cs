@@ -1684,7 +1684,6 @@ namespace JalroNia.Inventory.Transactions
 			this.cbCreditAccount.AutoFoucsToNextControl = true;
 			this.cbCreditAccount.ControlCode = null;
 			this.cbCreditAccount.ControlValue = null;
-			this.cbCreditAccount.DisplayMember = "LedgerName";
 			this.cbCreditAccount.Enabled = false;
 			this.cbCreditAccount.FormattingEnabled = true;
 			this.cbCreditAccount.HasControlKeyPressed = false;
@@ -1695,7 +1694,6 @@ namespace JalroNia.Inventory.Transactions
 			this.cbCreditAccount.RefreshOnFocus = true;
 			this.cbCreditAccount.Size = new System.Drawing.Size(409, 21);
 			this.cbCreditAccount.TabIndex = 2;
-			this.cbCreditAccount.ValueMember = "LedgerID";
 			this.cbCreditAccount.SelectedIndexChanged += new System.EventHandler(this.cbParty_SelectedIndexChanged);
 			this.cbParty.AccLedgerType = ZenleTo.AccLedgerCombo.LedgerType.Cash_Bank_Suppliers_Customers;
 			this.cbParty.AllowDrop = true;
@@ -1705,7 +1703,6 @@ namespace JalroNia.Inventory.Transactions
 			this.cbParty.AutoFoucsToNextControl = true;
 			this.cbParty.ControlCode = null;
 			this.cbParty.ControlValue = null;
-			this.cbParty.DisplayMember = "LedgerName";
 			this.cbParty.FormattingEnabled = true;
 			this.cbParty.HasControlKeyPressed = false;
 			this.cbParty.IsValueChanged = false;
@@ -1715,7 +1712,6 @@ namespace JalroNia.Inventory.Transactions
 			this.cbParty.RefreshOnFocus = true;
 			this.cbParty.Size = new System.Drawing.Size(409, 21);
 			this.cbParty.TabIndex = 2;
-			this.cbParty.ValueMember = "LedgerID";
 			this.cbParty.SelectedIndexChanged += new System.EventHandler(this.cbParty_SelectedIndexChanged);
 			this.lblParty.AutoSize = true;
 			this.lblParty.ControlCode = null;
