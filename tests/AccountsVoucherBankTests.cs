@@ -8,7 +8,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // frmMainGlobal's voucher screen (FrmAccTransactionBank) as its toolbar Payment, Cash Receipts and Journal Entry open it:
-    // ledgers chosen and amounts typed line by line, saved, and the vouchers' lines in the ledger report.
+    // ledgers chosen and amounts typed line by line, saved (the journal's lines kept and saved again as a new voucher), and
+    // the vouchers' lines in the ledger report.
     public class AccountsVoucherBankTests
     {
         [Fact]
@@ -23,7 +24,7 @@ namespace JalroNia.Tests
                 ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(2026, 1, 1); ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
                 long rent = AccountsReportPaymentTests.Ledger("Acc VB Rent", 8), party = AccountsReportPaymentTests.Ledger("Acc VB Party", 12),
                     bank = AccountsReportPaymentTests.Ledger("Acc VB Bank", 11);
-                string shown = "";
+                string shown = "", added = "";
                 FormTests.OnUiThread(() =>
                 {
                     foreach (var (type, master, lines) in new[] { (BankTypes.BankPayment, 1L, new[] { (rent, ""), (rent, "300"), (party, "200") }),
@@ -39,7 +40,13 @@ namespace JalroNia.Tests
                             shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnAdd_Click"));
                         }
                         Assert.True(AccountsMasterTests.Get<ToolStripButton>(form, "btnSave").Enabled);
+                        added += string.Join(",", AccountsMasterTests.Get<DataGridView>(form, "dgvAccounts").Rows.Cast<DataGridViewRow>()
+                            .TakeWhile(r => "" + r.Cells["LedgerID"].Value != "").Select(r => r.Cells["Ledger"].Value + " " + r.Cells["Amount"].Value)) + ";";
+                        bool again = type == BankTypes.JournalEntry; // its lines kept after the save and saved as a new voucher
+                        AccountsMasterTests.Get<ToolStripMenuItem>(form, "mnuClearDetailsAfterSave").Checked = !again;
                         shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click"));
+                        if (again)
+                            shown += AccountsMasterTests.Answering(() => { AccountsMasterTests.Click(form, "btnCreateNewVoucher_Click"); AccountsMasterTests.Click(form, "btnSave_Click"); });
                         form.Close();
                     }
                     using (var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView(false)
@@ -47,14 +54,15 @@ namespace JalroNia.Tests
                     {
                         view.Show();
                         var grid = AccountsMasterTests.Get<DataGridView>(view, "dgvReport");
-                        Assert.Equal(new[] { "Cash|300|0", "Acc VB Bank|50|0" }, grid.Rows.Cast<DataGridViewRow>().Skip(1).Take(2)
+                        Assert.Equal(new[] { "Cash|300|0", "Acc VB Bank|50|0", "Acc VB Bank|50|0" }, grid.Rows.Cast<DataGridViewRow>().Skip(1).Take(3)
                             .Select(r => r.Cells["Particulars"].Value + "|" + ZenbeVia.General.Val(r.Cells["DEBIT"].Value) + "|" + ZenbeVia.General.Val(r.Cells["CREDIT"].Value)));
                     }
                 });
                 var ledgers = new CydaVo.Masters.AccountLedgers();
-                Assert.Equal(new[] { -250.0, -50 }, new[] { ledgers.GetLedgerBalance(party), ledgers.GetLedgerBalance(bank) });
+                Assert.Equal(new[] { -250.0, -100 }, new[] { ledgers.GetLedgerBalance(party), ledgers.GetLedgerBalance(bank) });
                 ZenbeVia.General.SoftwareDate = soft; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.IS_APP_GLOBAL = false; ZenbeVia.General.USERTYPECODE = "";
-                Assert.Equal("JalroNia|Enter Amount  ;", shown); // the first line typed without its amount
+                Assert.Equal("JalroNia|Enter Amount  ;", shown);
+                Assert.Equal("Acc VB Rent 300,Acc VB Party 200;Acc VB Party 450;Acc VB Rent 50;", added); // the first line typed without its amount
             }
         }
     }

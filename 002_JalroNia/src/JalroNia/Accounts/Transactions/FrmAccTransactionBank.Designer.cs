@@ -123,6 +123,7 @@ namespace JalroNia.Accounts.Transactions
             this.ProjectName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RefNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.BRDiscount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.OppositeDebitCredit = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlBottom.SuspendLayout();
             this.tsButtons.SuspendLayout();
             this.pnlMasters.SuspendLayout();
@@ -1153,7 +1154,7 @@ namespace JalroNia.Accounts.Transactions
             this.cbMasterAccount.AutoFoucsToNextControl = true;
             this.cbMasterAccount.ControlCode = null;
             this.cbMasterAccount.ControlValue = null;
-            this.cbMasterAccount.DisplayMember = "UniqueName";
+            this.cbMasterAccount.DisplayMember = "LedgerName";
             this.cbMasterAccount.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold);
             this.cbMasterAccount.FormattingEnabled = true;
             this.cbMasterAccount.HasControlKeyPressed = false;
@@ -1177,7 +1178,7 @@ namespace JalroNia.Accounts.Transactions
             this.cbLedger.AutoFoucsToNextControl = false;
             this.cbLedger.ControlCode = null;
             this.cbLedger.ControlValue = null;
-            this.cbLedger.DisplayMember = "UniqueName";
+            this.cbLedger.DisplayMember = "LedgerName";
             this.cbLedger.DropDownWidth = 600;
             this.cbLedger.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold);
             this.cbLedger.FormattingEnabled = true;
@@ -1416,7 +1417,8 @@ namespace JalroNia.Accounts.Transactions
             this.ProjectID,
             this.ProjectName,
             this.RefNo,
-            this.BRDiscount});
+            this.BRDiscount,
+            this.OppositeDebitCredit});
             this.dgvAccounts.ControlCode = null;
             this.dgvAccounts.CustomeErrorText = "";
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1619,6 +1621,13 @@ namespace JalroNia.Accounts.Transactions
             this.BRDiscount.ReadOnly = true;
             this.BRDiscount.Visible = false;
             // 
+            // OppositeDebitCredit
+            // 
+            this.OppositeDebitCredit.HeaderText = "OppositeDebitCredit";
+            this.OppositeDebitCredit.Name = "OppositeDebitCredit";
+            this.OppositeDebitCredit.ReadOnly = true;
+            this.OppositeDebitCredit.Visible = false;
+            // 
             // FrmAccTransactionBank
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 16F);
@@ -1662,6 +1671,7 @@ namespace JalroNia.Accounts.Transactions
         #endregion
         private System.Windows.Forms.DataGridViewTextBoxColumn RefNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn BRDiscount;
+        private System.Windows.Forms.DataGridViewTextBoxColumn OppositeDebitCredit;
 
         private void DisableCombo()
         {

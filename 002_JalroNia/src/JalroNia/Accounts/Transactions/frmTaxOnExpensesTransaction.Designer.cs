@@ -1177,7 +1177,7 @@ namespace JalroNia.Accounts.Transactions
             this.cbMasterAccount.AutoFoucsToNextControl = true;
             this.cbMasterAccount.ControlCode = null;
             this.cbMasterAccount.ControlValue = null;
-            this.cbMasterAccount.DisplayMember = "UniqueName";
+            this.cbMasterAccount.DisplayMember = "LedgerName";
             this.cbMasterAccount.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold);
             this.cbMasterAccount.FormattingEnabled = true;
             this.cbMasterAccount.HasControlKeyPressed = false;
@@ -1201,7 +1201,7 @@ namespace JalroNia.Accounts.Transactions
             this.cbLedger.AutoFoucsToNextControl = false;
             this.cbLedger.ControlCode = null;
             this.cbLedger.ControlValue = null;
-            this.cbLedger.DisplayMember = "UniqueName";
+            this.cbLedger.DisplayMember = "LedgerName";
             this.cbLedger.DropDownWidth = 600;
             this.cbLedger.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Bold);
             this.cbLedger.FormattingEnabled = true;
