@@ -17,6 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
+                string userType = ZenbeVia.General.USERTYPECODE;
                 ZenbeVia.General.BRANCHID = 2202; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001";
                 long year = ZenbeVia.General.FINANCIALYEARID;
                 ZenbeVia.General.FINANCIALYEARID = 1;
@@ -44,7 +45,7 @@ namespace JalroNia.Tests
                         rows = string.Join(" ", ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["VType"] + ":" + r["LastVoucherPrefix"] + r["LastVoucherNumber"]));
                     }
                 });
-                ZenbeVia.General.FINANCIALYEARID = year; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERTYPECODE = "";
+                ZenbeVia.General.FINANCIALYEARID = year; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERTYPECODE = userType;
                 Assert.Equal("BankPayment:Q/7 JournalVoucher:0", rows);
             }
         }

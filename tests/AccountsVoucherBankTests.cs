@@ -18,6 +18,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 DatabaseTests.Connect();
+                string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL; DateTime from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
                 ZenbeVia.General.BRANCHID = 2201; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null;
                 ZenbeVia.General.IS_APP_GLOBAL = true;
                 DateTime day = new DateTime(2026, 4, 10), soft = ZenbeVia.General.SoftwareDate;
@@ -60,7 +61,8 @@ namespace JalroNia.Tests
                 });
                 var ledgers = new CydaVo.Masters.AccountLedgers();
                 Assert.Equal(new[] { -250.0, -100 }, new[] { ledgers.GetLedgerBalance(party), ledgers.GetLedgerBalance(bank) });
-                ZenbeVia.General.SoftwareDate = soft; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.IS_APP_GLOBAL = false; ZenbeVia.General.USERTYPECODE = "";
+                ZenbeVia.General.SoftwareDate = soft; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.IS_APP_GLOBAL = global;
+                ZenbeVia.General.USERTYPECODE = userType; ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
                 Assert.Equal("JalroNia|Enter Amount  ;", shown);
                 Assert.Equal("Acc VB Rent 300,Acc VB Party 200;Acc VB Party 450;Acc VB Rent 50;", added); // the first line typed without its amount
             }
