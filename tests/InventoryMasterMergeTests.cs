@@ -102,5 +102,39 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+    
+
+        // frmMainGlobal's Edit Shelfs opens the shelf list with the branch's shelves.
+        [Fact]
+        public void TheGlobalEditShelfsMenuListsTheShelves()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(2245);
+                var warehouse = new IxdeNex.Masters.Warehouse { WarehouseName = "Shelf store" };
+                Assert.True(warehouse.Save() > 0);
+                Assert.True(new IxdeNex.Masters.Shelf { ShelfName = "Rack 2245", WarehouseID = warehouse.WarehouseID }.Save() > 0);
+                var main = new JalroNia.frmMainGlobal("admin", true);
+                try
+                {
+                    main.Show();
+                    FormTests.Pump();
+                    ZenbeVia.General.BRANCHID = 2245; // the main window takes the branch its settings name
+                    StockTests.Call(main, "EditDeleteShelfs_Click", null, EventArgs.Empty);
+                    FormTests.Pump();
+                    var list = main.MdiChildren.OfType<JalroNia.Inventory.Masters.frmMasterViewAdvanced>().Single();
+                    var rows = (DataTable)InventoryMasterProductTests.Field<DevExpress.XtraGrid.GridControl>(list, "gdMaster").DataSource;
+                    Assert.Contains(rows.Rows.Cast<DataRow>(), r => r["ShelfName"].ToString() == "Rack 2245");
+                    list.Close();
+                }
+                finally
+                {
+                    main.Hide();
+                    GC.SuppressFinalize(main);
+                }
+                ZenbeVia.General.BRANCHID = 1;
+            });
+        }
     }
 }
