@@ -66,8 +66,10 @@ namespace JalroNia.Tests
                 foreach (var (code, column, name, form) in lists)
                 {
                     var opened = new List<string>();
-                    // (A shelf or a warehouse is kept while a batch names it, and other tests' batches name such numbers of their own.)
-                    bool deletable = code != "Product" && code != "Schemes" && code != "InShelf" && code != "WareHouse", deleted = false;
+                    // (A shelf, a warehouse or a price level is kept while a batch or a product price names it, and other tests' batches
+                    // and prices name such numbers of their own.)
+                    bool deletable = code != "Product" && code != "Schemes" && code != "InShelf" && code != "WareHouse" && code != "PriceCategory",
+                        deleted = false;
                     var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                     {
                         var list = new JalroNia.Inventory.Masters.frmMasterViewAdvanced(code, "", 1000, 650);

@@ -136,5 +136,59 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             });
         }
+    
+
+        // An item's notes (the item master's note boxes) saved with an edit are read back as the master opens the item, and
+        // an edit that leaves them all empty removes them.
+        [Fact]
+        public void AnItemsNotesAreReadBackAndRemovedWhenEmptied()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2247);
+                var item = Item("NOTED ITEM");
+                item.Notes1 = "Keep dry";
+                item.Notes2 = "Fragile";
+                item.EditProducts();
+                DataRow row = new IxdeNex.Masters.Products().SelectProductNotes(item.ProductID).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Keep dry|Fragile", row["Notes1"] + "|" + row["Notes2"]);
+                item.Notes1 = item.Notes2 = null;
+                item.EditProducts();
+                Assert.Empty(new IxdeNex.Masters.Products().SelectProductNotes(item.ProductID).Tables[0].Rows);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    
+
+        // Choosing a product group in the global item master gives the group's group category and section to their combos,
+        // which it empties first (Mono's combos do not select the numbers it hands them as text: their lists are checked).
+        [Fact]
+        public void TheGlobalItemMasterTakesAGroupsCategoryAndSection()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2249);
+                int category = new IxdeNex.Masters.GroupCategory { GroupCategoryName = "Grouping 2249" }.Save();
+                int section = new IxdeNex.Masters.Sections { SectionName = "Lot 2249" }.Save();
+                long group = new IxdeNex.Masters.ProductGroup { GroupName = "Sorted 2249", GroupCategoryID = category, SectionID = section,
+                    IsEditable = true, IsDeletable = true }.Save();
+                Assert.True(category > 0 && section > 0 && group > 0);
+                int[] listed = null;
+                InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmItemsGlobal();
+                    form.Show();
+                    var groups = InventoryMasterProductTests.Field<ComboBox>(form, "cbItemGroup");
+                    groups.SelectedIndex = groups.Items.Cast<object>().ToList().FindIndex(g => groups.GetItemText(g) == "Sorted 2249");
+                    FormTests.Pump();
+                    listed = new[] { "cbGroupCategory", "cbSection" }.Select(c => InventoryMasterProductTests.Field<ComboBox>(form, c).Items.Count).ToArray();
+                    form.Close();
+                });
+                Assert.All(listed, count => Assert.True(count > 0));
+                DataRow row = new IxdeNex.Masters.Products().SelectCategoryAndSectionBySubCat((int)group).Rows.Cast<DataRow>().Single();
+                Assert.Equal(category + "|" + section, row["CATEGORY_NAME"] + "|" + row["Section_Id"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -181,21 +181,22 @@ BEGIN
     SELECT @ProductID
 END
 GO
+-- The notes' read and delete take the names Products.SelectProductNotes / DeleteProductNotes pass.
 CREATE PROCEDURE SP_SelectProductNotes
-    @ProductID INT = 0, @BranchID INT = 1
+    @nProductId INT = 0, @nBranchId INT = 1
 AS
 BEGIN
     SET NOCOUNT ON
     SELECT Notes1, Notes2, Notes3, Notes4, Notes5, Notes6, Notes7, Notes8, Notes9, Notes10
-    FROM Master_ProductNotes WHERE ProductID = @ProductID AND BranchID = @BranchID
+    FROM Master_ProductNotes WHERE ProductID = @nProductId AND BranchID = @nBranchId
 END
 GO
 CREATE PROCEDURE SP_DeleteProductNotes
-    @ProductID INT = 0, @BranchID INT = 1
+    @nProductId INT = 0, @nBranchId INT = 1
 AS
 BEGIN
     SET NOCOUNT ON
-    DELETE FROM Master_ProductNotes WHERE ProductID = @ProductID AND BranchID = @BranchID
+    DELETE FROM Master_ProductNotes WHERE ProductID = @nProductId AND BranchID = @nBranchId
 END
 GO
 -- The last item code of the branch (the model makes the next one from it); '0' before the first.

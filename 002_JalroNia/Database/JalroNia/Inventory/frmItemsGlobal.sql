@@ -37,3 +37,14 @@ BEGIN
     SELECT COUNT(*) FROM tb_InvTransactionDetails WHERE BranchID = @BRANCHID AND ProductID = @PRODUCTID AND UnitID = @UNITID
 END
 GO
+-- The global item master's product group choice (Products.SelectCategoryAndSectionBySubCat): the group's group category
+-- (CATEGORY_NAME, the number its combo takes) and section, when the group names either; no row for a group with none.
+CREATE PROCEDURE spProductCategory_LoadDataBySubCategory
+    @BRANCHID INT = 1, @SubCategoryID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(GroupCategoryID, 0) AS CATEGORY_NAME, ISNULL(SectionID, 0) AS Section_Id FROM Master_ProductGroups
+    WHERE ProductGroupID = @SubCategoryID AND (ISNULL(GroupCategoryID, 0) > 0 OR ISNULL(SectionID, 0) > 0)
+END
+GO
