@@ -67,5 +67,53 @@ namespace JalroNia.Tests
                 Assert.Equal("Acc VB Rent 300,Acc VB Party 200;Acc VB Party 450;Acc VB Rent 50;", added); // the first line typed without its amount
             }
         }
+
+        // The Cash Payments menu (PMT) and the contra menus (CP, CR) of frmMainGlobal, with the arguments the menus pass: a
+        // cash payment, cash into the bank (its first save refused: the master account is also a line) and cash out of it.
+        [Fact]
+        public void ACashPaymentAndContrasFromTheirMenusReachTheLedgerReport()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL; DateTime from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
+                DateTime soft = ZenbeVia.General.SoftwareDate, day = new DateTime(2026, 4, 11);
+                ZenbeVia.General.BRANCHID = 2201; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null; ZenbeVia.General.IS_APP_GLOBAL = true;
+                ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(2026, 1, 1); ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
+                long rent = AccountsReportPaymentTests.Ledger("Acc VB5 Rent", 8), bank = AccountsReportPaymentTests.Ledger("Acc VB5 Bank", 11);
+                string shown = "";
+                FormTests.OnUiThread(() =>
+                {
+                    foreach (var (args, ledger, amount) in new[] { (new[] { "PMT", "BNK", "0212b7c6-3022-439f-ab75-df4f7f3a63ba", "AKCMPY1" }, rent, "120"),
+                        (new[] { "CP", "40", "122", "109" }, bank, "500"), (new[] { "CR", "41", "125", "110" }, bank, "200") })
+                    {
+                        var form = new FrmAccTransactionBank(args[0], "", "", args[1], args[2], args[3]);
+                        form.Show();
+                        var master = AccountsMasterTests.Get<ComboBox>(form, "cbMasterAccount");
+                        master.SelectedValue = args[0] == "CP" ? bank : 1L;
+                        AccountsMasterTests.Get<ComboBox>(form, "cbLedger").SelectedValue = ledger;
+                        AccountsMasterTests.Get<TextBox>(form, "txtAmount").Text = amount;
+                        shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnAdd_Click"));
+                        if (args[0] == "CP")
+                            shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click"));
+                        master.SelectedValue = 1L; // Cash
+                        shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click"));
+                        form.Close();
+                    }
+                    using (var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView(false)
+                    { LedgerID = bank, LedgerName = "Acc VB5 Bank", FromDate = day, ToDate = day, ShowOpeningBal = true, CostCentreID = -1, ProjectID = -1 })
+                    {
+                        view.Show();
+                        Assert.Equal(new[] { "Cash|500|0", "Cash|0|200" }, AccountsMasterTests.Get<DataGridView>(view, "dgvReport").Rows.Cast<DataGridViewRow>().Skip(1).Take(2)
+                            .Select(r => r.Cells["Particulars"].Value + "|" + ZenbeVia.General.Val(r.Cells["DEBIT"].Value) + "|" + ZenbeVia.General.Val(r.Cells["CREDIT"].Value)));
+                    }
+                });
+                var ledgers = new CydaVo.Masters.AccountLedgers();
+                Assert.Equal(new[] { 120.0, 300 }, new[] { ledgers.GetLedgerBalance(rent), ledgers.GetLedgerBalance(bank) });
+                ZenbeVia.General.SoftwareDate = soft; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.IS_APP_GLOBAL = global;
+                ZenbeVia.General.USERTYPECODE = userType; ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
+                Assert.Equal("Ledger|Sorry This 1  ;", shown);
+            }
+        }
     }
 }

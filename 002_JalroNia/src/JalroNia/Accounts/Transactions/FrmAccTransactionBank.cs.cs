@@ -62,6 +62,8 @@ namespace JalroNia.Accounts.Transactions
                     case "Payment":
                     case "BankPayment":
                     case "CashPayment":
+                    case "PMT": // Cash Payments menu (frmMainGlobal)
+                    case "CP": // Bank Payment (Contra) menu
                     case "DirectPayment":
                     case "PurchaseReturn":
                         {
@@ -74,6 +76,7 @@ namespace JalroNia.Accounts.Transactions
                     case "Receipt":
                     case "BankReceipt":
                     case "CashReceipt":
+                    case "CR": // Bank Receipt (Contra) menu
                     case "POS":
                         {
                             ClsDetails.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["LedgerID"].Value);
