@@ -74,7 +74,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void InitializeSummaryColumns()
         {
-            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["dgvcItemName"].Index;
+            dgvInventory.RequiredColumnIndex = dgvInventory.Columns["Product"].Index;
             dgvInventory.ShowAutoSummary = true;
             dgvInventory.AddSummaryColumns("dgvcQuantity");
             dgvInventory.AddSummaryColumns("dgvcFree");
@@ -84,11 +84,11 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.AddSummaryColumns("dgvcTotalDiscount");
             dgvInventory.AddSummaryColumns("dgvcVatAmount");
             dgvInventory.AddSummaryColumns("dgvcNetAmount");
-            dgvInventory.AddUserEntryColumns("dgvcRemarks");
-            dgvInventory.AddUserEntryColumns("dgvcBatch");
-            dgvInventory.AddUserEntryColumns("dgvcSerial");
-            dgvInventory.AddUserEntryColumns("dgvcGodownRack");
-            dgvInventory.AddUserEntryColumns("dgvcExpiryDate");
+            dgvInventory.AddUserEntryColumns("Remarks");
+            dgvInventory.AddUserEntryColumns("BatchNo");
+            dgvInventory.AddUserEntryColumns("Serial");
+            dgvInventory.AddUserEntryColumns("Location");
+            dgvInventory.AddUserEntryColumns("ExpDate");
 
             // Sorting is turned off so rows keep the order they were entered in. Validate reads
             // rows by position up to FirstFreeRow.
@@ -159,7 +159,7 @@ namespace JalroNia.Inventory.Transactions
                         int lastrow = dgvInventory.FirstFreeRow;
                         for (int i = 0; i < lastrow; i++)
                         {
-                            if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["dgvcQuantity"].FormattedValue.ToString()) == 0)
+                            if (ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()) == 0)
                             {
                                 ZenbeVia.General.ShowMessageBox("Quantity is empty at row number " + (i + 1).ToString() + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 return false;
@@ -170,7 +170,7 @@ namespace JalroNia.Inventory.Transactions
                         // stay contiguous.
                         for (int j = lastrow; j < dgvInventory.Rows.Count; j++)
                         {
-                            if (dgvInventory.Rows[j].Cells["dgvcItemID"].FormattedValue.ToString() != "")
+                            if (dgvInventory.Rows[j].Cells["ProductID"].FormattedValue.ToString() != "")
                             {
                                 ZenbeVia.General.ShowMessageBox("Do not leave empty rows in between Rows." + (lastrow + 1).ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                 return false;
@@ -334,10 +334,10 @@ namespace JalroNia.Inventory.Transactions
                 cls.VoucherPrefix = txtVrPrefix.Text;
                 cls.VoucherForm = FORMTYPE;
                 cls.VoucherType = VOUCHERTYPE;
-                cls.TotalGross = dgvInventory.CalculateColumnSum("dgvcGross");
-                cls.TotalDiscount = dgvInventory.CalculateColumnSum("dgvcTotalDiscount");
+                cls.TotalGross = dgvInventory.CalculateColumnSum("Gross");
+                cls.TotalDiscount = dgvInventory.CalculateColumnSum("Discount");
                 cls.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
-                cls.TotalGross = dgvInventory.CalculateColumnSum("dgvcAmount");
+                cls.TotalGross = dgvInventory.CalculateColumnSum("NetValue");
                 cls.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 cls.FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID);
                 cls.PurchaseInvoiceNumber = txtRefNo.Text;

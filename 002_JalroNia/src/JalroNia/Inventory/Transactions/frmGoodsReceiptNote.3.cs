@@ -35,26 +35,26 @@ namespace JalroNia.Inventory.Transactions {
 			// a gap are never saved.
 			for(int i = 0, rowCount = dgvInventory.FirstFreeRow; i<rowCount; i++)
 			{
-				if(dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString()=="")break;
+				if(dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString()=="")break;
 				InvTransDetails.ProductBatchID=Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
 				InvTransDetails.ProductID		= Convert.ToInt64					(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
 				InvTransDetails.Quantity		= General.Val						(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
 				InvTransDetails.Free			= General.Val						(dgvInventory.Rows[i].Cells["Free"].FormattedValue.ToString());
-				InvTransDetails.UnitPrice		= General.Val						(dgvInventory.Rows[i].Cells["Rate"].FormattedValue.ToString());
+				InvTransDetails.UnitPrice		= General.Val						(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
 				InvTransDetails.TransDate		= dtpTransDate.Value.Date;
 				InvTransDetails.UnitID=1;
 				InvTransDetails.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
-				InvTransDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["DiscAmt"].FormattedValue.ToString());
+				InvTransDetails.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
 				InvTransDetails.CSTPerc = General.Val(dgvInventory.Rows[i].Cells["CSTPerc"].FormattedValue.ToString());
-				InvTransDetails.CSTAmt = General.Val(dgvInventory.Rows[i].Cells["CSTAmt"].FormattedValue.ToString());
+				InvTransDetails.CSTAmt = General.Val(dgvInventory.Rows[i].Cells["CST"].FormattedValue.ToString());
 				InvTransDetails.SupplierLedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
 				InvTransDetails.UnitID=Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
-				InvTransDetails.AdditionalExpense = General.Val(dgvInventory.Rows[i].Cells["AdditionalExpenses"].FormattedValue.ToString());
-				InvTransDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["TaxPercentage"].FormattedValue.ToString());
-				InvTransDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["TaxAmount"].FormattedValue.ToString());
-				InvTransDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["GrossAmount"].FormattedValue.ToString());
-				InvTransDetails.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetRate"].FormattedValue.ToString());
-				InvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
+				InvTransDetails.AdditionalExpense = General.Val(dgvInventory.Rows[i].Cells["AdditionalExpense"].FormattedValue.ToString());
+				InvTransDetails.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
+				InvTransDetails.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
+				InvTransDetails.GrossValue = General.Val(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
+				InvTransDetails.NetValue = General.Val(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
+				InvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
 				InvTransDetails.ProductDescription="";
 				InvTransDetails.InvStatus="";
 				InvTransDetails.MarginPer=General.Val(dgvInventory.Rows[i].Cells["Margin"].FormattedValue.ToString());
@@ -62,7 +62,7 @@ namespace JalroNia.Inventory.Transactions {
 				InvTransDetails.Specification=dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
 				InvTransDetails.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
 				InvTransDetails.TotalProfit = General.Val(dgvInventory.Rows[i].Cells["Profit"].FormattedValue.ToString());
-				InvTransDetails.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["BarcodeQty"].FormattedValue.ToString());
+				InvTransDetails.BarcodeQty = General.Val(dgvInventory.Rows[i].Cells["StickerQty"].FormattedValue.ToString());
 				InvTransDetails.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
 				InvTransDetails.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
 				// The cost stored is the row's Cost plus its AdditionalExpenses. For example, a
@@ -93,11 +93,11 @@ namespace JalroNia.Inventory.Transactions {
 				} catch(Exception) { }
 
 				if(FORMTYPE=="POS") InvTransDetails.XRate=General.Val("0"+dgvInventory.Rows[i].Cells["XRate"].FormattedValue.ToString());
-				InvTransDetails.RefBranchID=Convert.ToInt32("0"+dgvInventory.Rows[i].Cells["branch"].FormattedValue.ToString());
+				InvTransDetails.RefBranchID=Convert.ToInt32("0"+dgvInventory.Rows[i].Cells["RefBranchID"].FormattedValue.ToString());
 				// Which purchase-order link gets filled depends on the setting. Either a single
 				// detail id is stored, or a list of ids with their quantities from the cell Tag.
 				if(InventorySettings.CarryForwardPurchaseOrderQtyToPurchase) {
-					InvTransDetails.POTransDetailID=Convert.ToInt64("0"+dgvInventory.Rows[i].Cells["POTransDetailID"].FormattedValue.ToString());
+					InvTransDetails.POTransDetailID=Convert.ToInt64("0"+dgvInventory.Rows[i].Cells["POTransDetailsID"].FormattedValue.ToString());
 				} else {
 					InvTransDetails.PO_PITransDetailIDs=dgvInventory.Rows[i].Cells["POPITransDetailIDs"].FormattedValue.ToString();
 					try {

@@ -1,4 +1,4 @@
-// Grid columns the goods receipt note's line loaders write and its designer lacked: each is a hidden column
+// Grid columns the goods receipt note's line loaders write or its save reads and its designer lacked: each is a hidden column
 // named as the code calls it, appended to dgvInventory after the designer's 56 columns (frmGoodsReceiptNote.4.Designer.cs).
 // GReceiptNote_Section indexes these cells by number, so each member's value is the position of its column there.
 using System.Windows.Forms;
@@ -54,6 +54,10 @@ namespace JalroNia.Inventory.Transactions
         private readonly DataGridViewTextBoxColumn colPriceCategoryRate = new DataGridViewTextBoxColumn { Name = "PriceCategoryRate", HeaderText = "PriceCategoryRate", Visible = false };
         private readonly DataGridViewTextBoxColumn colInclusiveRate = new DataGridViewTextBoxColumn { Name = "InclusiveRate", HeaderText = "InclusiveRate", Visible = false };
         private readonly DataGridViewTextBoxColumn coltsCESSCategoryDetails = new DataGridViewTextBoxColumn { Name = "tsCESSCategoryDetails", HeaderText = "tsCESSCategoryDetails", Visible = false };
+        private readonly DataGridViewTextBoxColumn colSpecification = new DataGridViewTextBoxColumn { Name = "Specification", HeaderText = "Specification", Visible = false };
+        private readonly DataGridViewTextBoxColumn colPOPITransDetailIDs = new DataGridViewTextBoxColumn { Name = "POPITransDetailIDs", HeaderText = "POPITransDetailIDs", Visible = false };
+        private readonly DataGridViewTextBoxColumn colPOPITransDetailQty = new DataGridViewTextBoxColumn { Name = "POPITransDetailQty", HeaderText = "POPITransDetailQty", Visible = false };
+        private readonly DataGridViewTextBoxColumn colPrevRate = new DataGridViewTextBoxColumn { Name = "colPrevRate", HeaderText = "colPrevRate", Visible = false };
 
         /// <summary>Positions in dgvInventory of the cells the product loader fills by number.</summary>
         private enum GReceiptNote_Section
