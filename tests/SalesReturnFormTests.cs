@@ -110,6 +110,26 @@ namespace JalroNia.Tests
                 Assert.Equal(0.0, SalesInvoiceTests.Stock(pen));
             });
 
+        // A return's lines are worked out, as the grid's cell edit does, into the cells that its checks and save read (its
+        // calculation named them otherwise: qty, Total, Amt, TotAmt), and the grid takes no endless recalculation.
+        [Fact]
+        public void TheSalesReturnWorksOutItsLinesIntoTheCellsItsSaveReads() =>
+            Open(() => new JalroNia.Inventory.Transactions.frmSalesReturns("SLR", "", "", "New", "SR"), (form, field) =>
+            {
+                long pen = SalesInvoiceTests.Product("Pen SR5"), ink = SalesInvoiceTests.Product("Ink SR5");
+                var grid = (DataGridView)field("dgvInventory");
+                foreach (var (row, product, qty, rate) in new[] { (0, pen, 2.0, 10.0), (1, ink, 3.0, 4.0) })
+                {
+                    var cells = grid.Rows[row].Cells;
+                    cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
+                    cells["UnitID"].Value = 1; cells["Quantity"].Value = qty; cells["UnitPrice"].Value = rate;
+                    grid.CurrentCell = cells["UnitPrice"];
+                    form.GetType().GetMethod("CalculateRowAmount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                }
+                Assert.Equal(new[] { 20.0, 20, 20, 12, 12, 12 }, new[] { 0, 1 }.SelectMany(r => new[] { "Gross", "NetValue", "NetAmount" }
+                    .Select(c => ZenbeVia.General.Val(grid.Rows[r].Cells[c].FormattedValue.ToString()))).ToArray());
+            });
+
         // Runs a step that may show message boxes: each is read and answered with its first button.
         static List<string> Answering(Action step)
         {

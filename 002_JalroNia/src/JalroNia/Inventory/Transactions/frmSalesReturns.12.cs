@@ -429,7 +429,7 @@ namespace JalroNia.Inventory.Transactions
                                 txtData.Visible = false;
                                 // Accepting a match moves the cursor to the quantity cell, ready
                                 // for editing.
-                                DataGridViewCell SelectedCell = dgvInventory.Rows[i].Cells[dgvInventory.Columns["qty"].Index];
+                                DataGridViewCell SelectedCell = dgvInventory.Rows[i].Cells[dgvInventory.Columns["Quantity"].Index];
                                 dgvInventory.CurrentCell = SelectedCell;
                                 pnlSearch.Visible = false;
                                 txtFindBarcode.Text = "";

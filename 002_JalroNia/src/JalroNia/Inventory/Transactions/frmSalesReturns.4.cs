@@ -17,7 +17,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                if (dgvInventory.CurrentRow.Cells["qty"].Value == null || dgvInventory.CurrentRow.Cells["qty"].Value == "")
+                if (dgvInventory.CurrentRow.Cells["Quantity"].Value == null || dgvInventory.CurrentRow.Cells["Quantity"].Value == "")
                 { return; }
                 double qty, unitPrice, totamt, addtnlcost, taxAmt, discRate;
                 double taxRate = 0;
@@ -43,7 +43,7 @@ namespace JalroNia.Inventory.Transactions
                     double exactRate = taxRate / 100 + 1;
                     dgvInventory.CurrentRow.Cells["UnitPrice"].Value = Math.Round(inclTax / exactRate, 5).ToString();
                 }
-                qty = General.Val(dgvInventory.CurrentRow.Cells["qty"].FormattedValue.ToString());
+                qty = General.Val(dgvInventory.CurrentRow.Cells["Quantity"].FormattedValue.ToString());
                 unitPrice = General.Val(dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString());
                 totamt = General.Round(qty * unitPrice, 5);
 
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Transactions
                 _amt = _amt + vatOnDisc;
 
                 dgvInventory.CurrentRow.Cells["colVatDisc"].Value = General.GetFormattedValue(vatOnDisc);
-                dgvInventory.CurrentRow.Cells["Amt"].Value = General.GetFormattedValue(_amt);
+                dgvInventory.CurrentRow.Cells["NetValue"].Value = General.GetFormattedValue(_amt);
                 dgvInventory.CurrentRow.Cells["discRate"].Value = General.GetFormattedValue(discRate);
                 dgvInventory.CurrentRow.Cells["discAmt"].Value = General.GetFormattedValue(discAmt);
 
@@ -108,8 +108,8 @@ namespace JalroNia.Inventory.Transactions
                     newAmt = General.Round(inclTax * qty, ZenbeVia.Settings.MainSettings.decimalPoints);
                 }
 
-                dgvInventory.CurrentRow.Cells["Total"].Value = General.GetFormattedValue(totamt);
-                dgvInventory.CurrentRow.Cells["TotAmt"].Value = newAmt.ToString(General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells["Gross"].Value = General.GetFormattedValue(totamt);
+                dgvInventory.CurrentRow.Cells["NetAmount"].Value = newAmt.ToString(General.GetNumericFormat());
 
                 if (qty != 0)
                 {
@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
 
             decimal tempDisc = 0;
 
-            totalTaxableValue = General.ValDecimal(dgvInventory.GetSummaryValue("Amt"));
+            totalTaxableValue = General.ValDecimal(dgvInventory.GetSummaryValue("NetValue"));
             // Prefixing "0" lets an empty text box parse as zero; non-numeric text throws here,
             // outside the try.
             if ((tempDisc = Convert.ToDecimal("0" + txtBillDiscount.Text)) <= 0) return 0;
@@ -197,7 +197,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (Convert.ToDecimal("0" + dgvInventory.Rows[i].Cells["taxPer"].Value?.ToString()) == taxPercentage)
                     {
-                        TotalTaxable += Convert.ToDecimal("0" + dgvInventory.Rows[i].Cells["Amt"].Value?.ToString());
+                        TotalTaxable += Convert.ToDecimal("0" + dgvInventory.Rows[i].Cells["NetValue"].Value?.ToString());
                     }
                 }
             }
@@ -269,12 +269,12 @@ namespace JalroNia.Inventory.Transactions
 
         private void CalculateTotal()
         {
-            double Amt = General.Val(dgvInventory.GetSummaryValue("Amt"));
+            double Amt = General.Val(dgvInventory.GetSummaryValue("NetValue"));
             double totalTax, totalAmt;
 
             double taxOnBillDisc = General.Val(dgvInventory.GetSummaryValue("colVatDisc"));
             decimal taxOnDiscountValue = General.ValDecimal(txtTaxOnDisc.Text);
-            decimal taxableValue = General.ValDecimal(dgvInventory.GetSummaryValue("Total"));
+            decimal taxableValue = General.ValDecimal(dgvInventory.GetSummaryValue("Gross"));
 
             // Net amount is rebuilt from the taxable sum plus VAT on discount whenever the Amt
             // summary disagrees with them.

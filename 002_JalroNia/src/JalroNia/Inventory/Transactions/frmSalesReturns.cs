@@ -205,7 +205,7 @@ namespace JalroNia.Inventory.Transactions
             }
             for (int i = 0; i < freeRow; i++)
             {
-                if (General.Val(dgvInventory.Rows[i].Cells["Amount"].FormattedValue.ToString()) == 0 || dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
+                if (General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) == 0 || dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString() == "")
                 {
                     ZenbeVia.General.ShowMessageBox("Amount and Product Field Should Not Be Empty  At Line " + (i + 1).ToString() + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                     return false;
@@ -213,7 +213,7 @@ namespace JalroNia.Inventory.Transactions
                 // A limit of 0 or less turns off the per-line amount cap.
                 if (ZenbeVia.Settings.MainSettings.Maximum_Allowed_LineItem_Amount > 0)
                 {
-                    if (General.Val(dgvInventory.Rows[i].Cells["Amount"].FormattedValue.ToString()) > ZenbeVia.Settings.MainSettings.Maximum_Allowed_LineItem_Amount)
+                    if (General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString()) > ZenbeVia.Settings.MainSettings.Maximum_Allowed_LineItem_Amount)
                     {
                         ZenbeVia.General.ShowMessageBox("Amount Should not Be Greater Than " + (i + 1).ToString() + " Is " + ZenbeVia.Settings.MainSettings.Maximum_Allowed_LineItem_Amount.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                         return false;
@@ -225,7 +225,7 @@ namespace JalroNia.Inventory.Transactions
             // message always names the first free line.
             for (int i = freeRow; i < dgvInventory.Rows.Count; i++)
             {
-                if ((dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() != ""))
+                if ((dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString() != ""))
                 {
                     ZenbeVia.General.ShowMessageBox("Please Clear ( Product )  Field At Line " + (freeRow + 1).ToString() + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                     return false;
