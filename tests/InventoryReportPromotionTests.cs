@@ -22,7 +22,7 @@ namespace JalroNia.Tests
                 var pen = InventoryReportStockTests.Item("Pen PR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PR", 2, 3);
                 DateTime day = new DateTime(1995, 5, 2);   // a period of its own
-                long sale = InventoryReportStockTests.Save("SAL", "9495", 42, day, (ink, 5, 3));   // no scheme
+                long sale = InventoryReportStockTests.Save("SAL", "9395", 42, day, (ink, 5, 3));   // no scheme
                 var d = new InventoryTransactionsDetails { InvTransactionMasterID = sale, VoucherType = "SAL", StockUpdate = true, ProductID = pen.product,
                     ProductBatchID = pen.batch, Quantity = 4, UnitPrice = 10, UnitID = 1, GrossValue = 40, SchemeDiscountPerc = 10, SchemeDiscount = 4, NetValue = 36, NetAmount = 36 };
                 Assert.True(d.SaveDetails() > 0);   // the pen sold under a 10% scheme

@@ -68,11 +68,11 @@ namespace JalroNia.Tests
                 try
                 {
                     InventoryReportStockTests.Vat = 10;
-                    InventoryReportStockTests.Save("PUR", "9501", 41, day, (pen, 10, 6));
-                    InventoryReportStockTests.Save("SAL", "9501", 42, day, (pen, 4, 10));
-                    InventoryReportStockTests.Save("SLR", "9501", 42, day, (pen, 1, 10));
+                    InventoryReportStockTests.Save("PUR", "9541", 41, day, (pen, 10, 6));
+                    InventoryReportStockTests.Save("SAL", "9541", 42, day, (pen, 4, 10));
+                    InventoryReportStockTests.Save("SLR", "9541", 42, day, (pen, 1, 10));
                     InventoryReportStockTests.Vat = 0;
-                    InventoryReportStockTests.Save("SAL", "9502", 42, day, (ink, 5, 3));   // zero-rated
+                    InventoryReportStockTests.Save("SAL", "9542", 42, day, (ink, 5, 3));   // zero-rated
                 }
                 finally { InventoryReportStockTests.Vat = 0; }
                 FormTests.OnUiThread(() =>
