@@ -4,7 +4,8 @@
 -- loss; table 1 (the left side) the expense groups, debits less credits, and the net profit; each group row
 -- (CATEGORY 'GROUP', LEDGER_ID the group's id, which the view opens) followed in the detailed report by its ledgers'
 -- rows (CATEGORY 'LEDGER'); table 2 the two sides' totals (LOSS the left, PROFIT the right), equal by the net figure.
--- The stock valuation method is taken but no closing stock is valued.
+-- The stock: the opening stock (before the period) heads the expenses, the closing stock (at its end; LEDGER_ID -500,
+-- which the view opens as frmClosingStockDetails) follows the income, both valued as fn_AccStockBefore values them.
 CREATE PROCEDURE ACC_PROFIT_LOSS_ACCOUNT_DTLS
     @BranchID INT,
     @FromDate DATETIME,
@@ -27,8 +28,10 @@ BEGIN
     GROUP BY L.LedgerID, L.LedgerName, ISNULL(PP.AccountGroupID, ISNULL(P.AccountGroupID, G.AccountGroupID)), ISNULL(PP.Nature, ISNULL(P.Nature, G.Nature))
     DELETE FROM #Led WHERE Nature NOT IN ('Income', 'Expenses')
     UPDATE #Led SET Amount = -Amount WHERE Nature = 'Income'
-    DECLARE @Income DECIMAL(18,4) = ISNULL((SELECT SUM(Amount) FROM #Led WHERE Nature = 'Income'), 0)
-    DECLARE @Expense DECIMAL(18,4) = ISNULL((SELECT SUM(Amount) FROM #Led WHERE Nature = 'Expenses'), 0)
+    DECLARE @Opening DECIMAL(18,4) = ISNULL((SELECT SUM(Qty * Rate) FROM fn_AccStockBefore(@BranchID, @From)), 0)
+    DECLARE @Closing DECIMAL(18,4) = ISNULL((SELECT SUM(Qty * Rate) FROM fn_AccStockBefore(@BranchID, @To)), 0)
+    DECLARE @Income DECIMAL(18,4) = ISNULL((SELECT SUM(Amount) FROM #Led WHERE Nature = 'Income'), 0) + @Closing
+    DECLARE @Expense DECIMAL(18,4) = ISNULL((SELECT SUM(Amount) FROM #Led WHERE Nature = 'Expenses'), 0) + @Opening
     DECLARE @Total DECIMAL(18,4) = CASE WHEN @Income > @Expense THEN @Income ELSE @Expense END
 
     SELECT LEDGER_ID, CATEGORY, PARTICULARS, BALANCE FROM (
@@ -40,12 +43,17 @@ BEGIN
         SELECT G.DisplayOrder, G.AccountGroupID, 1, L.LedgerID, 'LEDGER', L.LedgerName, L.Amount
         FROM #Led L JOIN acc_groups G ON G.AccountGroupID = L.RootID WHERE L.Nature = 'Income' AND @Summary = 0
         UNION ALL
+        SELECT 99999, 0, 0, -500, 'GROUP', 'Closing Stock', @Closing WHERE @Closing <> 0
+        UNION ALL
         SELECT 100000, 0, 0, 0, 'GROUP', 'Net Loss', @Expense - @Income WHERE @Expense > @Income
     ) R ORDER BY Ord, GroupID, Kind, PARTICULARS
 
     SELECT LEDGER_ID, CATEGORY, PARTICULARS, BALANCE FROM (
-        SELECT G.DisplayOrder AS Ord, G.AccountGroupID AS GroupID, 0 AS Kind, G.AccountGroupID AS LEDGER_ID, 'GROUP' AS CATEGORY,
-               G.AccountGroupName AS PARTICULARS, SUM(L.Amount) AS BALANCE
+        SELECT -100000 AS Ord, 0 AS GroupID, 0 AS Kind, 0 AS LEDGER_ID, 'GROUP' AS CATEGORY, 'Opening Stock' AS PARTICULARS, @Opening AS BALANCE
+        WHERE @Opening <> 0
+        UNION ALL
+        SELECT G.DisplayOrder, G.AccountGroupID, 0, G.AccountGroupID, 'GROUP',
+               G.AccountGroupName, SUM(L.Amount)
         FROM #Led L JOIN acc_groups G ON G.AccountGroupID = L.RootID WHERE L.Nature = 'Expenses'
         GROUP BY G.DisplayOrder, G.AccountGroupID, G.AccountGroupName
         UNION ALL
