@@ -7,7 +7,8 @@ namespace JalroNia.Tests
 {
     // The profit and loss account values the branch's stock from its inventory vouchers: the opening stock (what was
     // bought before the period) heads the expenses, the closing stock (row -500) follows the income, and the closing
-    // stock's window (frmClosingStockDetails, which that row opens) lists it item by item at their mean cost.
+    // stock's window (frmClosingStockDetails, which that row opens) lists it item by item at their mean cost; the income
+    // and expense statement's gross profit counts the stock's change.
     public class AccountsReportClosingStockTests
     {
         [Fact]
@@ -56,6 +57,18 @@ namespace JalroNia.Tests
                             Assert.Equal("Acc CS Ink=40;Acc CS Pen=42;TOTAL=82", string.Join(";", grid.Rows.Cast<DataGridViewRow>()
                                 .Select(r => r.Cells["Item"].Value + "=" + Convert.ToDouble(r.Cells["Amount"].Value))));
                         }
+                        // The income and expense statement's gross profit: the sales with the stock's change.
+                        var statement = new JalroNia.Accounts.GridviewReports.frmIncomeExpenseStatementDlg();
+                        statement.Show();
+                        statement.dtpFromDate.Value = from;
+                        statement.dtpToDate.Value = to;
+                        var opened = Application.OpenForms.Cast<Form>().ToList();
+                        AccountsMasterTests.Click(statement, "btnShow_Click");
+                        FormTests.Pump();
+                        using (var report = Application.OpenForms.Cast<Form>().Except(opened).Single())
+                            Assert.Equal("132", ("" + AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
+                                .Single(r => "" + r.Cells["LedgerTitle"].Value == "Gross Profit").Cells["DrMonth"].Value).Replace(".00", "").Replace(",", ""));
+                        statement.Close();
                     });
                 }
                 finally { ZenbeVia.General.BRANCHID = 1; }

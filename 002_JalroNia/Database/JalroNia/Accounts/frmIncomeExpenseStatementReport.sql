@@ -2,7 +2,7 @@
 -- ledger of the income and expense groups with postings in the branch in the period (AccPostings), by its primary group
 -- (column 0) and its own group (column 2; ID that group's id), DrMonth its debits less credits when they are more,
 -- DrMonthAlign its credits less debits when they are more; table 1 the gross profit, credits less debits of the trading
--- groups (sales, purchase and direct expenses). The stock valuation method is taken but no closing stock is valued.
+-- groups (sales, purchase and direct expenses) with the closing stock less the opening stock (fn_AccStockBefore).
 CREATE PROCEDURE RPT_PROFIT_AND_LOSS_ACCOUNT
     @BranchID INT,
     @FromDate DATETIME,
@@ -26,7 +26,8 @@ BEGIN
     FROM #Led L JOIN acc_groups R ON R.AccountGroupID = L.RootID
     WHERE R.Nature IN ('Income', 'Expenses')
     ORDER BY R.DisplayOrder, R.AccountGroupID, L.GroupName, L.LedgerName
-    SELECT ISNULL(-SUM(L.Amount), 0) AS GrossProfit
+    SELECT ISNULL(-SUM(L.Amount), 0) + ISNULL((SELECT SUM(Qty * Rate) FROM fn_AccStockBefore(@BranchID, @To)), 0)
+           - ISNULL((SELECT SUM(Qty * Rate) FROM fn_AccStockBefore(@BranchID, @From)), 0) AS GrossProfit
     FROM #Led L JOIN acc_groups R ON R.AccountGroupID = L.RootID
     WHERE R.GroupType IN ('Sales Account', 'Purchase Account', 'Direct Expenses')
 END
