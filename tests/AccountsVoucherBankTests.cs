@@ -115,5 +115,53 @@ namespace JalroNia.Tests
                 Assert.Equal("Ledger|Sorry This 1  ;", shown);
             }
         }
+
+        // The Bank Payments and Bank Receipts menus of frmMainGlobal (frmVoucherSelector with BankPayment, BankReceipt):
+        // the screen opens as TransactionInvoker opens it (PaymentBank, ReceiptBank) against the bank chosen as master
+        // account, a line first added without its amount, and the saved lines move the ledgers (the selector knew neither
+        // type, so nothing opened, and the save paired neither, so nothing was saved).
+        [Fact]
+        public void BankPaymentsAndReceiptsFromTheirMenusMoveTheLedgers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                DatabaseTests.Connect();
+                string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL; DateTime from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
+                DateTime soft = ZenbeVia.General.SoftwareDate, day = new DateTime(2026, 4, 12);
+                ZenbeVia.General.BRANCHID = 2209; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null; ZenbeVia.General.IS_APP_GLOBAL = true;
+                ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(2026, 1, 1); ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
+                long rent = AccountsReportPaymentTests.Ledger("Acc VB9 Rent", 8), party = AccountsReportPaymentTests.Ledger("Acc VB9 Party", 12),
+                    bank = AccountsReportPaymentTests.Ledger("Acc VB9 Bank", 11);
+                string shown = "";
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        foreach (var (type, lines) in new[] { (BankTypes.BankPayment, new[] { (rent, ""), (rent, "300"), (party, "200") }), (BankTypes.BankReceipt, new[] { (party, "450") }) })
+                        {
+                            new JalroNia.General.frmVoucherSelector(type, null, "", "");
+                            var form = Application.OpenForms.OfType<FrmAccTransactionBank>().Single();
+                            AccountsMasterTests.Get<ComboBox>(form, "cbMasterAccount").SelectedValue = bank;
+                            foreach (var (ledger, amount) in lines)
+                            {
+                                AccountsMasterTests.Get<ComboBox>(form, "cbLedger").SelectedValue = ledger;
+                                AccountsMasterTests.Get<TextBox>(form, "txtAmount").Text = amount;
+                                shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnAdd_Click"));
+                            }
+                            shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click"));
+                            form.Close();
+                        }
+                    });
+                    var ledgers = new CydaVo.Masters.AccountLedgers();
+                    Assert.Equal(new[] { 300.0, -250, -50 }, new[] { ledgers.GetLedgerBalance(rent), ledgers.GetLedgerBalance(party), ledgers.GetLedgerBalance(bank) });
+                    Assert.Equal("JalroNia|Enter Amount  ;", shown);
+                }
+                finally
+                {
+                    ZenbeVia.General.SoftwareDate = soft; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.IS_APP_GLOBAL = global;
+                    ZenbeVia.General.USERTYPECODE = userType; ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
+                }
+            }
+        }
     }
 }

@@ -64,8 +64,10 @@ namespace JalroNia.General
                 case "frmSalesQuotation": return "SalesQuotation";
                 case "GoodsReceiptNote": return "PurchaseReceipt";
                 case "Accounts-CashReceipt": return "ReceiptCash";
-                case "Accounts-BankPayment": return "PaymentBank";
-                case "Accounts-BankReceipt": return "ReceiptBank";
+                case "Accounts-BankPayment":
+                case "BankPayment": return "PaymentBank";
+                case "Accounts-BankReceipt":
+                case "BankReceipt": return "ReceiptBank";
                 case "Accounts-DebitNote": return "DebitNote";
                 case "Accounts-CreditNote": return "CreditNote";
                 case "Accounts-JournalEntry": return "Journal";

@@ -64,6 +64,8 @@ namespace JalroNia.Accounts.Transactions
                     case "CashPayment":
                     case "PMT": // Cash Payments menu (frmMainGlobal)
                     case "CP": // Bank Payment (Contra) menu
+                    case "PaymentBank": // as TransactionInvoker opens the screen
+                    case "PaymentCash":
                     case "DirectPayment":
                     case "PurchaseReturn":
                         {
@@ -77,6 +79,9 @@ namespace JalroNia.Accounts.Transactions
                     case "BankReceipt":
                     case "CashReceipt":
                     case "CR": // Bank Receipt (Contra) menu
+                    case "ReceiptBank": // as TransactionInvoker opens the screen
+                    case "ReceiptCash":
+                    case "Receipts":
                     case "POS":
                         {
                             ClsDetails.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["LedgerID"].Value);
