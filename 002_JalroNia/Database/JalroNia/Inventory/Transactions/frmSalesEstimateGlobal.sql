@@ -20,3 +20,13 @@ BEGIN
     WHERE BranchID = @P_BRANCHID AND CounterID = @P_COUNTERID AND CounterShiftID = @P_COUNTERSHIFTID
 END
 GO
+-- After an estimate is saved (UpdateVoucherNumberAfterSave): the estimate moves to the next free number when another
+-- voucher of its type, form, prefix and year took the same number meanwhile. Returns its number.
+CREATE PROCEDURE GENVOUCHERNO_INVTRN_SP @pBranchId BIGINT, @pid BIGINT, @pTransType NVARCHAR(50), @pFormType NVARCHAR(50),
+    @pvrprefix NVARCHAR(20), @pfyid INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC PProcInventoryMaster_Update_VoucherNo @pBranchId, @pid, @pTransType, @pFormType, @pvrprefix, @pfyid
+END
+GO

@@ -18,3 +18,23 @@ BEGIN
     SELECT @@ROWCOUNT
 END
 GO
+-- The line's scheme discount (LoadSchemeDiscount, when schemes are kept): the discount of the scheme the product is put
+-- under (Master_Products.SchemeID, frmSchemeSettings) while it runs on the date, as the POS and touch screens read it.
+CREATE PROCEDURE sp_TM_GetSchemeDiscount @CompanyID BIGINT, @ProductID BIGINT, @SchemeFromDate DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT dbo.GetSaleSchemeDiscount(@CompanyID, ISNULL(P.SchemeID, 0), @SchemeFromDate) AS DiscountPercentage
+    FROM Master_Products P WHERE P.ProductID = @ProductID AND ISNULL(P.SchemeID, 0) > 0
+END
+GO
+-- After an order is saved (UpdateVoucherNumberAfterSave): the order moves to the next free number when another voucher
+-- of its type, form, prefix and year took the same number meanwhile. Returns its number.
+CREATE PROCEDURE sp_IT_UpdateVoucherNumberAfterSave @BranchID BIGINT, @InvTransactionMasterId BIGINT, @VoucherType NVARCHAR(50),
+    @FormType NVARCHAR(50), @VoucherPrefix NVARCHAR(20), @FinancialYearId INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    EXEC PProcInventoryMaster_Update_VoucherNo @BranchID, @InvTransactionMasterId, @VoucherType, @FormType, @VoucherPrefix, @FinancialYearId
+END
+GO

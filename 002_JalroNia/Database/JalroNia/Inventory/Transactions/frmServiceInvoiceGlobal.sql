@@ -22,3 +22,13 @@ BEGIN
     ORDER BY M.TransactionDate DESC, M.InvTransactionMasterID DESC
 END
 GO
+-- The line's scheme discount (LoadSchemeDiscount, when schemes are kept): the discount of the scheme the product is put
+-- under (Master_Products.SchemeID, frmSchemeSettings) while it runs on the date.
+CREATE PROCEDURE SPGetScheme @strBranchCode BIGINT, @productID BIGINT, @DateVal DATETIME
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT dbo.GetSaleSchemeDiscount(@strBranchCode, ISNULL(P.SchemeID, 0), @DateVal) AS SDPer
+    FROM Master_Products P WHERE P.ProductID = @productID AND ISNULL(P.SchemeID, 0) > 0
+END
+GO
