@@ -97,3 +97,44 @@ BEGIN
     DELETE FROM GiftOnBillData WHERE GiftBillingID = @GiftBillingID AND BranchID = @BranchID
 END
 GO
+
+-- The special price and quantity scheme tabs' code box: the branch's batches that the typed text names, one row for
+-- each way it names them (the form picks among them in memory): the batch itself (its id or its barcode), one of its
+-- units' barcodes (ProdPriBarcode*: that unit, its price and factor) or one of its extra barcodes (BarCodeItem*).
+CREATE PROCEDURE spl_SPG_GetPriceSchemeItemDetails
+    @BarCode NVARCHAR(100) = NULL, @BranchID INT = 1
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT B.ProductBatchID, P.ProductID, P.ProductName, ISNULL(P.BasicUnitID, 0) AS UnitID, ISNULL(U.UnitName, '') AS Unit,
+        ISNULL(B.StdSalesPrice, 0) AS StdSalesPrice, ISNULL(B.StdPurchasePrice, 0) AS StdPurchasePrice,
+        ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS ProductBatchBarCode,
+        CAST(NULL AS INT) AS ProdPriBarcodeBatchID, CAST(NULL AS NVARCHAR(100)) AS ProdPriBarcodeBatchBarCode,
+        CAST(NULL AS INT) AS BarCodeItemBatchID, CAST(NULL AS NVARCHAR(100)) AS BarCodeItemBatchBarCode, CAST(NULL AS INT) AS BarCodeItemID,
+        CAST(NULL AS INT) AS ProductUnitID, CAST(NULL AS NVARCHAR(100)) AS BarCodeUnits, CAST(NULL AS FLOAT) AS BarCodeSalesPrice,
+        1.0 AS BConversionQty, 1.0 AS OuterMostQty, 1.0 AS LooseQty
+    FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+    WHERE B.BranchID = @BranchID AND B.IsActive = 1 AND (CAST(B.ProductBatchID AS NVARCHAR(50)) = @BarCode
+        OR CAST(B.AutoBarcode AS NVARCHAR(50)) = @BarCode OR B.MannualBarcode = @BarCode)
+    UNION ALL
+    SELECT B.ProductBatchID, P.ProductID, P.ProductName, ISNULL(P.BasicUnitID, 0), ISNULL(U.UnitName, ''),
+        ISNULL(B.StdSalesPrice, 0), ISNULL(B.StdPurchasePrice, 0), ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))),
+        B.ProductBatchID, PU.BarCode, CAST(NULL AS INT), CAST(NULL AS NVARCHAR(100)), CAST(NULL AS INT),
+        PU.UnitID, ISNULL(PUN.UnitName, ''), ISNULL(PU.SPrice, 0), ISNULL(PU.MultiFactor, 1), ISNULL(PU.MultiFactor, 1), 1.0
+    FROM Master_ProductUnits PU JOIN Master_ProductBatch B ON B.ProductBatchID = PU.ProductBatchID
+        JOIN Master_Products P ON P.ProductID = B.ProductID LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_Units PUN ON PUN.UnitID = PU.UnitID
+    WHERE PU.BranchID = @BranchID AND B.IsActive = 1 AND PU.BarCode = @BarCode
+    UNION ALL
+    SELECT B.ProductBatchID, P.ProductID, P.ProductName, ISNULL(P.BasicUnitID, 0), ISNULL(U.UnitName, ''),
+        ISNULL(B.StdSalesPrice, 0), ISNULL(B.StdPurchasePrice, 0), ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))),
+        CAST(NULL AS INT), CAST(NULL AS NVARCHAR(100)), B.ProductBatchID, M.Barcode, P.ProductID,
+        ISNULL(M.UnitID, P.BasicUnitID), ISNULL(MU.UnitName, ''), ISNULL(PU.SPrice, ISNULL(B.StdSalesPrice, 0)),
+        ISNULL(PU.MultiFactor, 1), ISNULL(PU.MultiFactor, 1), 1.0
+    FROM ProductMultiBarcodes M JOIN Master_ProductBatch B ON B.ProductBatchID = M.ProductBatchID
+        JOIN Master_Products P ON P.ProductID = B.ProductID LEFT JOIN Master_Units U ON U.UnitID = P.BasicUnitID
+        LEFT JOIN Master_Units MU ON MU.UnitID = M.UnitID
+        LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = M.ProductBatchID AND PU.UnitID = M.UnitID
+    WHERE M.BranchID = @BranchID AND B.IsActive = 1 AND M.Barcode = @BarCode
+END
+GO

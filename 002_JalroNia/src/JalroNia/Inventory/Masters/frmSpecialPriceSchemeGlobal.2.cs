@@ -31,8 +31,8 @@ namespace JalroNia.Inventory.Masters
                 fstrow = dgvPriceScheme.FirstFreeRow;
                 dgvPriceScheme.Rows[fstrow].Cells[this.ProductName.Name].Value = ProductName;
                 dgvPriceScheme.Rows[fstrow].Cells["Barcode"].Value = BarCode;
-                dgvPriceScheme.Rows[fstrow].Cells["ID"].Value = ID.ToString();
-                dgvPriceScheme.Rows[fstrow].Cells["SpecialPrice"].Value = General.Val(price);
+                dgvPriceScheme.Rows[fstrow].Cells["SpecialPriceID"].Value = ID.ToString();
+                dgvPriceScheme.Rows[fstrow].Cells["Price"].Value = General.Val(price);
                 dgvPriceScheme.Rows[fstrow].Cells["Unit"].Value = txtUnit.Text;
                 dgvPriceScheme.Rows[fstrow].Cells["SalesPrice"].Value = lblStdSalesPrice.Text;
             }
