@@ -77,5 +77,64 @@ namespace JalroNia.Tests
                 }
             }
         }
+
+        // Buy-and-get-free lines of a quantity scheme typed in by item code: refused before a scheme is chosen, the scheme's
+        // quantities filled in when it is, two items saved, the first refused a second time. The tab's grid names its columns
+        // by hidden strings (it stays empty): the lines are read back as the main edition's window lists them.
+        [Fact]
+        public void FreeQuantitiesAreSetUnderAQuantityScheme()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2912);
+                bool global = ZenbeVia.General.IS_APP_GLOBAL;
+                try
+                {
+                    ZenbeVia.General.IS_APP_GLOBAL = true;
+                    foreach (string name in new[] { "BREAD INVM", "MILK INVM" })
+                        Assert.True(new IxdeNex.Masters.Products { ProductName = name, StdSalesPrice = 20, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                            ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+                    Func<string, string> code = name => new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows
+                        .Cast<DataRow>().Single(r => (string)r["ProductName"] == name)["BarCode"].ToString();
+                    long scheme = new IxdeNex.Masters.Schems { SchemeCode = "Q9", SchemeName = "Two plus one INVM", DateFrom = "2026-01-01", DateTo = "2099-12-31",
+                        QtyLimit = 2, FreeQty = 1 }.Save();
+                    string filled = null;
+                    var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                    {
+                        var main = new Form();
+                        main.Show();
+                        var form = new JalroNia.Inventory.Masters.frmSpecialPriceSchemeGlobal();
+                        form.Show();
+                        var box = InventoryMasterProductTests.Field<TextBox>(form, "txtQtyBarcode");
+                        foreach (string item in new[] { "BREAD INVM", "BREAD INVM", "MILK INVM", "BREAD INVM" })
+                        {
+                            box.Text = code(item);
+                            Call(form, "txtQtyBarcode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                            Call(form, "btnBuyOneGetFree_Click", null, EventArgs.Empty);
+                            var schemes = InventoryMasterProductTests.Field<ComboBox>(form, "cbQtyScheme");
+                            if (schemes.SelectedIndex < 0)
+                            {
+                                schemes.SelectedValue = (int)scheme;
+                                filled = InventoryMasterProductTests.Field<TextBox>(form, "txtQty").Text + " " + InventoryMasterProductTests.Field<TextBox>(form, "txtFreeQty").Text;
+                            }
+                        }
+                        form.Close();
+                        main.Close();
+                    });
+                    var own = messages.Where(m => !m.Contains("Cannot find table 0")).ToList();
+                    Assert.True(own.Count == 2, string.Join(" / ", messages));
+                    Assert.Contains("Please Select Qty Scheme", own[0]);
+                    Assert.Contains("Already Item Linked", own[1]);
+                    Assert.Equal("2 1", filled);
+                    var lines = ZenbeVia.DB.ExecuteQuery_SP("Sp_QtyDiscountSelSchemeByID", new object[,] { { "@BranchID", 2912 }, { "@SchemeID", (int)scheme } }).Tables[0];
+                    Assert.Equal(new[] { "BREAD INVM 2 1", "MILK INVM 2 1" }, lines.Rows.Cast<DataRow>().Select(r => r["Name"] + " " + r["Quantity"] + " " + r["FreeQty"]));
+                }
+                finally
+                {
+                    ZenbeVia.General.IS_APP_GLOBAL = global;
+                    ZenbeVia.General.BRANCHID = 1;
+                }
+            }
+        }
     }
 }

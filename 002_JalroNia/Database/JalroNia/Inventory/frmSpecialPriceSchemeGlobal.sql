@@ -138,3 +138,48 @@ BEGIN
     WHERE M.BranchID = @BranchID AND B.IsActive = 1 AND M.Barcode = @BarCode
 END
 GO
+
+-- The quantity scheme tab: the buy-and-get-free lines of frmSpecialPriceScheme (SchemeQtyDiscounts) under this form's
+-- names. A chosen scheme's own quantity and free quantity fill the tab's boxes.
+CREATE PROCEDURE spl_SPG_GetBuyONeGetFreeBySchemeID
+    @BranchID INT = 1, @SchemeID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT ISNULL(QtyLimit, 0) AS Qty, ISNULL(FreeQty, 0) AS FreeQty FROM Scheme WHERE BranchID = @BranchID AND SchemeID = @SchemeID
+END
+GO
+-- A line saved (its id): for @Qty of the batch in the unit, @FreeQty of the free batch (none named: the same batch).
+CREATE PROCEDURE Insert_QuantityScheme
+    @BranchID INT = 1, @SchemeId INT = 0, @ProductBatchId BIGINT = 0, @UnitId BIGINT = 0, @SalesPrice FLOAT = 0,
+    @ProductBatchIdFOC BIGINT = 0, @Qty DECIMAL(18, 3) = 0, @Remarks NVARCHAR(500) = NULL, @FreeQty DECIMAL(18, 3) = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    IF ISNULL(@SchemeId, 0) <= 0 OR ISNULL(@ProductBatchId, 0) <= 0
+    BEGIN
+        SELECT 0
+        RETURN
+    END
+    INSERT INTO SchemeQtyDiscounts (BranchID, SchemeID, ProductBatchID, UnitID, Quantity, FreeQuantity, FreeItemBatchID, Remarks)
+    VALUES (@BranchID, @SchemeId, @ProductBatchId, @UnitId, @Qty, @FreeQty, NULLIF(@ProductBatchIdFOC, 0), @Remarks)
+    SELECT CAST(SCOPE_IDENTITY() AS INT)
+END
+GO
+-- A scheme's lines (Load).
+CREATE PROCEDURE Select_QuantitySchems
+    @BranchID INT = 1, @SchemeID INT = 0
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT Q.QtyDiscountID AS QuantityDiscountID, P.ProductName, ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Barcode,
+        ISNULL(B.StdSalesPrice, 0) AS SalesPrice, ISNULL(U.UnitName, '') AS Unit, Q.Quantity AS Qty,
+        ISNULL(FP.ProductName, P.ProductName) AS FreeProductname, Q.FreeQuantity AS FreeQty, 0 AS ItemQtyLimitID
+    FROM SchemeQtyDiscounts Q JOIN Master_ProductBatch B ON B.ProductBatchID = Q.ProductBatchID
+        JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN Master_ProductBatch FB ON FB.ProductBatchID = Q.FreeItemBatchID LEFT JOIN Master_Products FP ON FP.ProductID = FB.ProductID
+        LEFT JOIN Master_Units U ON U.UnitID = Q.UnitID
+    WHERE Q.BranchID = @BranchID AND Q.SchemeID = @SchemeID
+    ORDER BY Q.QtyDiscountID
+END
+GO
