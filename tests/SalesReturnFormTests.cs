@@ -111,10 +111,20 @@ namespace JalroNia.Tests
             });
 
         // A return's lines are worked out, as the grid's cell edit does, into the cells that its checks and save read (its
-        // calculation named them otherwise: qty, Total, Amt, TotAmt), and the grid takes no endless recalculation.
+        // calculation named them otherwise: qty, Total, Amt, TotAmt), and the grid takes no endless recalculation; their
+        // sum is the grand total, and the return is saved against the sales return ledger the user made (a Sales Account
+        // ledger: the box lists the credit note ledgers), its goods back in stock.
         [Fact]
-        public void TheSalesReturnWorksOutItsLinesIntoTheCellsItsSaveReads() =>
-            Open(() => new JalroNia.Inventory.Transactions.frmSalesReturns("SLR", "", "", "New", "SR"), (form, field) =>
+        public void TheSalesReturnWorksOutItsLinesAndSavesThemAgainstItsReturnLedger() =>
+            Open(() =>
+            {
+                new ValraTo.Masters.Employees { EmployeeCode = "SR61", EmployeeName = "Salesman SR6", IsActive = true, DOJ = DateTime.Today,
+                    DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                var ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Returns SR6", AccGroupID = 5, AliasName = "Returns SR6", remarks = "", IsActive = true };
+                ledger.LedgerCode = ledger.GetNextLedgerCode().ToString();
+                ledger.Save();
+                return new JalroNia.Inventory.Transactions.frmSalesReturns("SLR", "", "", "New", "SR");
+            }, (form, field) =>
             {
                 long pen = SalesInvoiceTests.Product("Pen SR5"), ink = SalesInvoiceTests.Product("Ink SR5");
                 var grid = (DataGridView)field("dgvInventory");
@@ -128,6 +138,24 @@ namespace JalroNia.Tests
                 }
                 Assert.Equal(new[] { 20.0, 20, 20, 12, 12, 12 }, new[] { 0, 1 }.SelectMany(r => new[] { "Gross", "NetValue", "NetAmount" }
                     .Select(c => ZenbeVia.General.Val(grid.Rows[r].Cells[c].FormattedValue.ToString()))).ToArray());
+                Assert.Equal(32.0, ZenbeVia.General.Val(((Control)field("lblGrandTotal")).Text));
+                ComboBox Pick(string box, string text)
+                {
+                    var combo = (ComboBox)field(box);
+                    combo.SelectedIndex = Enumerable.Range(0, combo.Items.Count).First(i => combo.GetItemText(combo.Items[i]).Contains(text));
+                    return combo;
+                }
+                Pick("cbParty", "Cash"); Pick("cbEmployee", "Salesman SR6");
+                long returns = Convert.ToInt64(Pick("cbDebitLedger", "Returns SR6").SelectedValue);
+                ((Control)field("txtVrNumber")).Text = "6611";
+                // A cash return, its accounts posted apart (DoNotPostAccountsForEachCashSales): the return ledger's debit is the
+                // sum of the grid's first visible column, which Mono's GetFirstColumn(Visible) does not find (README).
+                ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = true;
+                try { Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })); }
+                finally { ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = false; }
+                var head = ZenbeVia.DB.ExecuteQuery("SELECT GrandTotal, InventoryLedgerID FROM tb_InvTransactionMaster WHERE VoucherType = 'SLR' AND VoucherNumber = '6611'").Tables[0];
+                Assert.Equal((32.0, returns), (Convert.ToDouble(head.Rows[0]["GrandTotal"]), Convert.ToInt64(head.Rows[0]["InventoryLedgerID"])));
+                Assert.Equal((2.0, 3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
             });
 
         // Runs a step that may show message boxes: each is read and answered with its first button.

@@ -21,6 +21,7 @@ BEGIN
     ELSE IF @t = 'Job_Works' SET @t = 'Job Work'
     ELSE IF @t = 'Indirect_Expenses' SET @t = 'In Direct Expenses'
     ELSE IF @t = 'Indirect_Income' OR @t = 'In Direct Incomes' SET @t = 'In Direct Income'
+    ELSE IF @t = 'Credit Note Ledgers' SET @t = 'Sales Account'
     ELSE IF @t = 'Liabilities and Expenses' SET @t = 'Current Liabilities,Supplier,Duties and Taxes,Direct Expenses,In Direct Expenses'
     IF CHARINDEX(',' + ISNULL(@GroupType, '') + ',', ',' + @t + ',') > 0 RETURN 1
     RETURN 0

@@ -146,19 +146,20 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.SelectionChanged += new System.EventHandler(dgvInventory_SelectionChanged);
             this.dgvInventory.KeyUp += new System.Windows.Forms.KeyEventHandler(dgvInventory_KeyUp);
             this.dgvInventory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvInventory_KeyDown);
-            // The cells the return's code reads and writes by name, one column a name as the code spells it.
-            foreach (string column in new string[] {
+            // The cells the return's code reads and writes by name, one column a name as the code spells it; the first the
+            // lines' value before tax (the return ledger is debited with the first visible column's sum).
+            foreach (string column in new string[] { "NetValue",
                 "AcceptedQuantity", "Amount", "Amt", "BarCode", "BatchColumn2", "BatchColumn3", "BatchName",
                 "CSTAmt", "CSTPerc", "CessAmount", "CessPerc", "ColumnName1", "ColumnName2", "ColumnName3",
                 "CostPerItem", "CostPrice", "DISCPER_SalesPriceCategorySales", "DefectiveQuantity", "DetailsID",
                 "DetailsRemark", "DiscAmount", "DiscPerc", "Discount", "DiscountAmt", "Free", "FreightAmount",
                 "GodownBin", "GoldWeight", "Gross", "GrossAmount", "HSNCode", "IMEI", "IsFree", "IsNonSales",
-                "ItemId", "MRP", "MarkUpPercentage", "NetAmount", "NetValue", "PARTICULARS", "PARTICULARSID",
+                "ItemId", "MRP", "MarkUpPercentage", "NetAmount", "PARTICULARS", "PARTICULARSID",
                 "PRODUCTBATCHID", "PendingQty", "PendingQtyStrip", "ProdItemID", "Product", "ProductBatchID",
                 "ProductCode", "ProductDescription", "ProductID", "ProductId", "ProductName", "QtyInNumbers",
                 "Quantity", "Quantity_Strip", "RATE2", "Rate", "RateWithTax", "RefMasterID", "RefVoucherNo",
                 "RejectedQuantity", "SITransDetailID", "SPRICE", "SalesRate", "SchDiscAmount", "SchDiscPerc", "TAX",
-                "TotAmt", "Total", "TotalVAT", "TransactionMasterID", "UM1_PerUMRatio", "UNIT", "UNITID", "UnitID",
+                "TotAmt", "Total", "TotalProfit", "TotalVAT", "TransactionMasterID", "UM1_PerUMRatio", "UNIT", "UNITID", "UnitID",
                 "UnitPrice", "VATAmount", "VatAmount", "WarehouseName", "_cMargin", "addcost", "cQty", "cRate",
                 "cSalesRate", "code", "colAdditionalCost", "colTOTAssessable", "colVatDisc", "discAmt", "discRate",
                 "qty", "tax", "taxAmt", "taxPer", "totaltax" })
@@ -1578,6 +1579,11 @@ namespace JalroNia.Inventory.Transactions
             // frmSalesReturns
             // 
             this.Controls.Add(this.dgvInventory);
+            // The sums its total reads (CalculateTotal: GetSummaryValue), once the grid is on the form, over the rows with an item.
+            this.dgvInventory.RequiredColumnIndex = this.dgvInventory.Columns["ProductID"].Index;
+            this.dgvInventory.ShowSummaryRow = true;
+            foreach (string column in new string[] { "NetValue", "Gross", "colVatDisc" })
+                this.dgvInventory.AddSummaryColumns(column);
             this.Controls.Add(this.txtData);
             this.Controls.Add(this.txtVrNumber);
             this.Controls.Add(this.pnlProductBatches);
