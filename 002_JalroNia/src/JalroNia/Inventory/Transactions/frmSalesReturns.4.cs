@@ -132,8 +132,8 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.Cells["totaltax"].Value = yz.ToString(General.GetNumericFormat());
 
                 dgvInventory.ShowAutoSummary = true;
-                // The grid summary must be refreshed before CalculateTotal, which reads its Amt,
-                // Total and colVatDisc sums.
+                // The grid summary must be refreshed before CalculateTotal, which reads its NetValue,
+                // Gross and colVatDisc sums.
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
             }
@@ -143,7 +143,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Returns the tax contained in a tax-inclusive bill discount at the highest row tax rate,
-        /// capped at the summed Amt. E.g. a discount of 115 at 15% gives 15. Zero or negative
+        /// capped at the summed NetValue. E.g. a discount of 115 at 15% gives 15. Zero or negative
         /// discount returns 0.
         /// </summary>
         private decimal GetDiscountVatAmount()
@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Sums Amt over filled rows whose tax rate equals the given percentage exactly; empty
+        /// Sums NetValue over filled rows whose tax rate equals the given percentage exactly; empty
         /// cells count as 0.
         /// </summary>
         public decimal GetTotalTaxable(decimal taxPercentage)
