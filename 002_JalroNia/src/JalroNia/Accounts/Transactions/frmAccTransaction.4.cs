@@ -225,28 +225,28 @@ namespace JalroNia.Accounts.Transactions
                     // Serial numbers are 1-based: grid row 0 shows "1".
                     dgvAccounts.Rows[index].Cells["HidSno"].Value = (index + 1).ToString();
                     dgvAccounts.Rows[index].Cells["DgvCmbLedgerCode"].Value = txtLedgerCode.Text;
-                    dgvAccounts.Rows[index].Cells["DgvCmbLedger"].Value = cbLedger.Text;
-                    dgvAccounts.Rows[index].Cells["DgvCLedgerID"].Value = cbLedger.SelectedValue.ToString();
-                    dgvAccounts.Rows[index].Cells["DgvCNarration"].Value = txtNarration.Text;
+                    dgvAccounts.Rows[index].Cells["Particulars"].Value = cbLedger.Text;
+                    dgvAccounts.Rows[index].Cells["LedgerID"].Value = cbLedger.SelectedValue.ToString();
+                    dgvAccounts.Rows[index].Cells["Remarks"].Value = txtNarration.Text;
 
                     // In foreign currency mode the grid amount is converted with the exchange
                     // rate. For example, 100 at rate 3.5 is stored as 350 in currency format,
                     // while HidRealAmountBaseCurrency keeps the typed 100.
                     if (pnlFC.Visible)
                     {
-                        dgvAccounts.Rows[index].Cells["DgvCmbAmount"].Value = (ZenbeVia.General.Val(txtAmount.Text) * ZenbeVia.General.Val(txtExchangeRate.Text)).ToString(ZenbeVia.General.GetCurrencyFormat());
+                        dgvAccounts.Rows[index].Cells["Amount"].Value = (ZenbeVia.General.Val(txtAmount.Text) * ZenbeVia.General.Val(txtExchangeRate.Text)).ToString(ZenbeVia.General.GetCurrencyFormat());
                         dgvAccounts.Rows[index].Cells["HidRealAmountBaseCurrency"].Value = txtAmount.Text;
                     }
                     else
                     {
-                        dgvAccounts.Rows[index].Cells["DgvCmbAmount"].Value = txtAmount.Text;
+                        dgvAccounts.Rows[index].Cells["Amount"].Value = txtAmount.Text;
                         dgvAccounts.Rows[index].Cells["HidRealAmountBaseCurrency"].Value = txtAmount.Text;
                     }
 
-                    dgvAccounts.Rows[index].Cells["HidNameOnCheque"].Value = txtNameOnCheque.Text;
-                    dgvAccounts.Rows[index].Cells["DgvDiscount"].Value = txtDiscount.Text;
-                    dgvAccounts.Rows[index].Cells["HidChequeStatus"].Value = ChequeStatus;
-                    dgvAccounts.Rows[index].Cells["HidChequeNo"].Value = txtChequeNo.Text;
+                    dgvAccounts.Rows[index].Cells["NameOnCheque"].Value = txtNameOnCheque.Text;
+                    dgvAccounts.Rows[index].Cells["Discount"].Value = txtDiscount.Text;
+                    dgvAccounts.Rows[index].Cells["CheckStatus"].Value = ChequeStatus;
+                    dgvAccounts.Rows[index].Cells["ChequeNumber"].Value = txtChequeNo.Text;
 
                     // When the cheque date is hidden, a fixed placeholder date is stored so the
                     // cell is never empty.
@@ -257,36 +257,36 @@ namespace JalroNia.Accounts.Transactions
                     dgvAccounts.Rows[index].Cells["HidDebitCredit"].Value = cbDebitCredit.Text;
 
 
-                    dgvAccounts.Rows[index].Cells["Billwise"].Value = txtBillWiseDetails.Text;
+                    dgvAccounts.Rows[index].Cells["BillWiseDetails"].Value = txtBillWiseDetails.Text;
 
 
                     // The cost centre id is stored with "299" prefixed as text and then parsed.
                     // For example, cost centre 5 becomes 2995. A selection too long for Int64
                     // makes the parse fail.
-                    dgvAccounts.Rows[index].Cells["DgvLedgerCostCentreID"].Value = Convert.ToInt64("299" + cbCostCentre.SelectedValue).ToString(); ;
+                    dgvAccounts.Rows[index].Cells["CostCentreID"].Value = Convert.ToInt64("299" + cbCostCentre.SelectedValue).ToString(); ;
                     dgvAccounts.Rows[index].Cells["DgvLedgerCostCentre"].Value = cbCostCentre.Text;
 
                     if (cbProject.Visible)
                     {
-                        dgvAccounts.Rows[index].Cells["DgvLedgerProjectID"].Value = Convert.ToInt64("299" + cbProject.SelectedValue).ToString(); ;
+                        dgvAccounts.Rows[index].Cells["ProjectID"].Value = Convert.ToInt64("299" + cbProject.SelectedValue).ToString(); ;
                         dgvAccounts.Rows[index].Cells["DgvLedgerProject"].Value = cbProject.Text;
                     }
 
 
-                    dgvAccounts.Rows[index].Cells["DgvBillWiseBankName"].Value = cbBankNames.Text;
+                    dgvAccounts.Rows[index].Cells["BankName"].Value = cbBankNames.Text;
 
 
                     // Only the text "credit" (case and spaces ignored) counts as credit. Any other
                     // text, including an empty one, posts the amount as a debit.
                     if (cbDebitCredit.Text.ToLower().Trim() == "credit")
                     {
-                        dgvAccounts.Rows[index].Cells["DgvCredit"].Value = dgvAccounts.Rows[index].Cells["DgvCmbAmount"].Value;
-                        dgvAccounts.Rows[index].Cells["DgvDebit"].Value = "";
+                        dgvAccounts.Rows[index].Cells["Credit"].Value = dgvAccounts.Rows[index].Cells["Amount"].Value;
+                        dgvAccounts.Rows[index].Cells["Debit"].Value = "";
                     }
                     else
                     {
-                        dgvAccounts.Rows[index].Cells["DgvDebit"].Value = dgvAccounts.Rows[index].Cells["DgvCmbAmount"].Value;
-                        dgvAccounts.Rows[index].Cells["DgvCredit"].Value = "";
+                        dgvAccounts.Rows[index].Cells["Debit"].Value = dgvAccounts.Rows[index].Cells["Amount"].Value;
+                        dgvAccounts.Rows[index].Cells["Credit"].Value = "";
                     }
 
                     // ClearEntryControls runs before PreviousNarration is copied. It blanks the
@@ -328,11 +328,11 @@ namespace JalroNia.Accounts.Transactions
             if (VOUCHERTYPE != "JOURNAL")
             {
 
-                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("DgvCmbAmount").ToString(ZenbeVia.General.GetNumericFormat());
+                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("Amount").ToString(ZenbeVia.General.GetNumericFormat());
             }
             else
             {
-                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("DgvCredit").ToString(ZenbeVia.General.GetNumericFormat());
+                txtTotAmount.Text = dgvAccounts.CalculateColumnSum("Credit").ToString(ZenbeVia.General.GetNumericFormat());
             }
             dgvAccounts.ShowAutoSummary = true;
             dgvAccounts.CalculateAutoSummary();
@@ -462,7 +462,7 @@ namespace JalroNia.Accounts.Transactions
                 // amount, which is treated as the end of the entered lines.
                 for (int i = Row; i < dgvAccounts.Rows.Count; i++)
                 {
-                    if (ZenbeVia.General.Val(dgvAccounts.Rows[i].Cells["DgvCmbAmount"].Value) == 0) { break; }
+                    if (ZenbeVia.General.Val(dgvAccounts.Rows[i].Cells["Amount"].Value) == 0) { break; }
                     dgvAccounts.Rows[i].Cells["HidSno"].Value = (i + 1).ToString();
                 }
                 dgvAccounts.CurrentCell = dgvAccounts[dgvAccounts.FirstVisibleWritableColumnIndex, Row];

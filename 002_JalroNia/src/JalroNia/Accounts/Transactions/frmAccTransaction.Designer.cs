@@ -124,6 +124,8 @@ namespace JalroNia.Accounts.Transactions
             this.ProjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ProjectName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CostCenter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ChequeNumber = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.HidTransDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.pnlBottom.SuspendLayout();
             this.tsButtons.SuspendLayout();
             this.pnlMasters.SuspendLayout();
@@ -1436,7 +1438,9 @@ namespace JalroNia.Accounts.Transactions
             this.Credit,
             this.ProjectID,
             this.ProjectName,
-            this.CostCenter});
+            this.CostCenter,
+            this.ChequeNumber,
+            this.HidTransDate});
             this.dgvAccounts.ControlCode = null;
             this.dgvAccounts.CustomeErrorText = "";
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -1472,27 +1476,27 @@ namespace JalroNia.Accounts.Transactions
             // SlNoCol
             // 
             this.SlNoCol.HeaderText = "#";
-            this.SlNoCol.Name = "SlNoCol";
+            this.SlNoCol.Name = "HidSno";
             this.SlNoCol.ReadOnly = true;
             this.SlNoCol.Resizable = System.Windows.Forms.DataGridViewTriState.True;
             // 
             // LedgerIDCol
             // 
             this.LedgerIDCol.HeaderText = "LedgerID";
-            this.LedgerIDCol.Name = "LedgerIDCol";
+            this.LedgerIDCol.Name = "LedgerID";
             this.LedgerIDCol.ReadOnly = true;
             this.LedgerIDCol.Visible = false;
             // 
             // LedgerCodeCol
             // 
             this.LedgerCodeCol.HeaderText = "Code";
-            this.LedgerCodeCol.Name = "LedgerCodeCol";
+            this.LedgerCodeCol.Name = "DgvCmbLedgerCode";
             this.LedgerCodeCol.ReadOnly = true;
             // 
             // LedgerCol
             // 
             this.LedgerCol.HeaderText = "Ledger";
-            this.LedgerCol.Name = "LedgerCol";
+            this.LedgerCol.Name = "Particulars";
             this.LedgerCol.ReadOnly = true;
             // 
             // AmountCol
@@ -1502,13 +1506,13 @@ namespace JalroNia.Accounts.Transactions
             dataGridViewCellStyle7.NullValue = null;
             this.AmountCol.DefaultCellStyle = dataGridViewCellStyle7;
             this.AmountCol.HeaderText = "Amount";
-            this.AmountCol.Name = "AmountCol";
+            this.AmountCol.Name = "Amount";
             this.AmountCol.ReadOnly = true;
             // 
             // DrCrCol
             // 
             this.DrCrCol.HeaderText = "DrCr";
-            this.DrCrCol.Name = "DrCrCol";
+            this.DrCrCol.Name = "HidDebitCredit";
             this.DrCrCol.ReadOnly = true;
             // 
             // ChqNoCol
@@ -1521,26 +1525,26 @@ namespace JalroNia.Accounts.Transactions
             // ChqDateCol
             // 
             this.ChqDateCol.HeaderText = "ChqDate";
-            this.ChqDateCol.Name = "ChqDateCol";
+            this.ChqDateCol.Name = "HidChequeDate";
             this.ChqDateCol.ReadOnly = true;
             this.ChqDateCol.Visible = false;
             // 
             // NarrationCol
             // 
             this.NarrationCol.HeaderText = "Narration";
-            this.NarrationCol.Name = "NarrationCol";
+            this.NarrationCol.Name = "Remarks";
             this.NarrationCol.ReadOnly = true;
             // 
             // BillwiseDetailsCol
             // 
             this.BillwiseDetailsCol.HeaderText = "Details";
-            this.BillwiseDetailsCol.Name = "BillwiseDetailsCol";
+            this.BillwiseDetailsCol.Name = "BillWiseDetails";
             this.BillwiseDetailsCol.ReadOnly = true;
             // 
             // AccTransactionDetailsID
             // 
             this.AccTransactionDetailsID.HeaderText = "ATD.ID";
-            this.AccTransactionDetailsID.Name = "AccTransactionDetailsID";
+            this.AccTransactionDetailsID.Name = "AccTransactionDetailID";
             this.AccTransactionDetailsID.ReadOnly = true;
             this.AccTransactionDetailsID.Visible = false;
             // 
@@ -1575,7 +1579,7 @@ namespace JalroNia.Accounts.Transactions
             dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
             this.AmountFC.DefaultCellStyle = dataGridViewCellStyle8;
             this.AmountFC.HeaderText = "AmountFC";
-            this.AmountFC.Name = "AmountFC";
+            this.AmountFC.Name = "HidRealAmountBaseCurrency";
             this.AmountFC.ReadOnly = true;
             this.AmountFC.Visible = false;
             // 
@@ -1621,16 +1625,30 @@ namespace JalroNia.Accounts.Transactions
             // ProjectName
             // 
             this.ProjectName.HeaderText = "ProjectName";
-            this.ProjectName.Name = "ProjectName";
+            this.ProjectName.Name = "DgvLedgerProject";
             this.ProjectName.ReadOnly = true;
             this.ProjectName.Visible = false;
             // 
             // CostCenter
             // 
             this.CostCenter.HeaderText = "CostCenter";
-            this.CostCenter.Name = "CostCenter";
+            this.CostCenter.Name = "DgvLedgerCostCentre";
             this.CostCenter.ReadOnly = true;
             this.CostCenter.Visible = false;
+            // 
+            // ChequeNumber
+            // 
+            this.ChequeNumber.HeaderText = "ChequeNumber";
+            this.ChequeNumber.Name = "ChequeNumber";
+            this.ChequeNumber.ReadOnly = true;
+            this.ChequeNumber.Visible = false;
+            // 
+            // HidTransDate
+            // 
+            this.HidTransDate.HeaderText = "HidTransDate";
+            this.HidTransDate.Name = "HidTransDate";
+            this.HidTransDate.ReadOnly = true;
+            this.HidTransDate.Visible = false;
             // 
             // frmAccTransaction
             // 
@@ -1673,5 +1691,7 @@ namespace JalroNia.Accounts.Transactions
 
         }
         #endregion
+        private System.Windows.Forms.DataGridViewTextBoxColumn ChequeNumber;
+        private System.Windows.Forms.DataGridViewTextBoxColumn HidTransDate;
     }
 }
