@@ -7,7 +7,8 @@ using T = JalroNia.Tests.SalesReceiptTests;
 namespace JalroNia.Tests
 {
     // The cash counter tender for a bill-wise party: the receipt of the party's two invoices, set against them in the
-    // bill-wise window (its Bill-wise button), is saved with one settlement a bill, and the party has no bill left open.
+    // bill-wise window (its Bill-wise button), is saved with one settlement a bill: the party owes nothing and has no bill left
+    // open. Nothing received, nothing saved.
     public class SalesReceiptBillwiseTests
     {
         // The invoice's accounts voucher as the sales invoice form posts it (SaveAccMaster, SaveAccDetails): the party
@@ -48,6 +49,8 @@ namespace JalroNia.Tests
                     T.Get<TextBox>(form, "txtInvoiceNumber").Text = "7471";
                     form.GetType().GetMethod("txtVoucherNumber_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(form, new object[] { null, new KeyEventArgs(Keys.Return) });
+                    // Nothing ticked, nothing received: the tender is refused.
+                    Assert.Contains("Please enter the Received amount", AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click")));
                     foreach (DataGridViewRow r in T.Get<DataGridView>(form, "dgvInvoices").Rows) r.Cells[0].Value = true;
                     Assert.Equal(45.0, Convert.ToDouble(T.Get<TextBox>(form, "txtCashReceived").Text));
                     // The bill-wise window as its button opens it: the party's two bills; set against them oldest first.
@@ -65,6 +68,7 @@ namespace JalroNia.Tests
                     + "D.AccTransactionDetailsID = B.TransDetailID JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID "
                     + "WHERE M.VoucherType = 'VT_CASHCOUNTER_TENDER' AND D.RelatedLedgerID = 7470 ORDER BY B.Amount").Tables[0].Rows.Cast<System.Data.DataRow>()
                     .Select(r => Convert.ToDouble(r[0])));
+                Assert.Equal(0.0, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7470), 3);   // the bills' 45 received
                 var after = ZenbeVia.DB.ExecuteQuery_SP("st_BillWise_TransactionDataSet_Get", new object[,] { { "@LedgerID", 7470 }, { "@BranchID", 1 }, { "@DRCR", "CR" }, { "@AccTransactionDetailID", 0 } });
                 Assert.Equal(0, after.Tables[0].Rows.Count);
             });
