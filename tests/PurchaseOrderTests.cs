@@ -27,7 +27,8 @@ namespace JalroNia.Tests
                 form.Show();
                 FormTests.Pump();
                 var grid = (DataGridView)StockTests.Field(form, "dgvInventory");
-                var items = new[] { ("Paper PX", 20.0, 3.0), ("Glue PX", 5.0, 7.0) };
+                // Quantity, unit price, discount % and VAT %, as typed; each line is worked out as its cell is left.
+                var items = new[] { ("Paper PX", 20.0, 5.0, 10.0, 10.0), ("Glue PX", 5.0, 7.0, 0.0, 0.0) };
                 for (int i = 0; i < items.Length; i++)
                 {
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'PX" + i + "', '" + items[i].Item1 + "')");
@@ -39,7 +40,15 @@ namespace JalroNia.Tests
                     row.Cells["UnitID"].Value = 1;
                     row.Cells["Qty"].Value = items[i].Item2;
                     row.Cells["UnitPrice"].Value = items[i].Item3;
+                    row.Cells["DiscPerc"].Value = items[i].Item4;
+                    row.Cells["VatPerc"].Value = items[i].Item5;
+                    grid.CurrentCell = row.Cells["Qty"];
+                    StockTests.Call(form, "dgvInventory_CellValidated_1", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, i));
                 }
+                // 100 less 10% is 90, plus 10% VAT 99; 35 as it is: 134 in all.
+                Assert.Equal(new[] { 100.0, 90.0, 9.0, 99.0 }, new[] { "Gross", "NetValue", "VatAmount", "Total" }.Select(c => ZenbeVia.General.Val(grid.Rows[0].Cells[c].FormattedValue.ToString())).ToArray());
+                Assert.Equal(35.0, ZenbeVia.General.Val(grid.Rows[1].Cells["Total"].FormattedValue.ToString()));
+                Assert.Equal(134.0, ZenbeVia.General.Val(((Control)StockTests.Field(form, "txtNetAmount")).Text));
                 var party = (ComboBox)StockTests.Field(form, "cbParty");
                 var number = (Control)StockTests.Field(form, "txtVrNumber");
                 string vno = number.Text;
@@ -50,6 +59,7 @@ namespace JalroNia.Tests
                 Assert.Empty(PurchaseTests.Said(save));
                 long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(InvTransactionMasterID) FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier));
                 Assert.NotEqual(vno, number.Text);   // the next number is proposed
+                Assert.Equal(new[] { 35.0, 99.0 }, ZenbeVia.DB.ExecuteQuery("SELECT NetAmount FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + id + " ORDER BY NetAmount").Tables[0].Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r[0])).ToArray());
 
                 // Read back by its number as the screen loads it, and pending, line by line, for a purchase invoice.
                 number.Text = vno;

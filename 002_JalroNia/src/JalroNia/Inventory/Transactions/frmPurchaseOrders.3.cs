@@ -63,20 +63,20 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Rows without a batch are not priced, so a product must have a batch before its
                 // amounts are worked out.
-                if (dgvInventory.CurrentRow.Cells["ProductBatchName"].Value == null || dgvInventory.CurrentRow.Cells["ProductBatchName"].Value == (object)"")
+                if (dgvInventory.CurrentRow.Cells["ProductBatchID"].Value == null || dgvInventory.CurrentRow.Cells["ProductBatchID"].Value == (object)"")
                     return;
 
                 double LineTotal, qty, Discount, DiscountPercentage, damount, NetAmount, TaxAmount, TaxPercentage, GrossAmount,rate;
                 damount = 0;
-                LineTotal = General.Val(dgvInventory.CurrentRow.Cells["Price"].FormattedValue.ToString());
-                qty = General.Val(dgvInventory.CurrentRow.Cells["Quantity"].FormattedValue.ToString());
+                LineTotal = General.Val(dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString());
+                qty = General.Val(dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
                 GrossAmount = General.Round(LineTotal *qty,5);
                 Discount = General.Val(dgvInventory.CurrentRow.Cells["Discount"].FormattedValue.ToString());
-                DiscountPercentage = General.Val(dgvInventory.CurrentRow.Cells["Discount%"].FormattedValue.ToString());
+                DiscountPercentage = General.Val(dgvInventory.CurrentRow.Cells["DiscPerc"].FormattedValue.ToString());
                 // When a percentage exists and the user is not editing the Discount% cell, the
                 // percentage decides the amount. For example, 5% of a gross of 200 gives a
                 // discount of 10.
-                if (DiscountPercentage>0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name !="Discount%")
+                if (DiscountPercentage>0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name !="DiscPerc")
                 {
                     if ((DiscountPercentage  * GrossAmount) / 100 != Discount)
                     {
@@ -96,10 +96,10 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 NetAmount = GrossAmount - Discount;
-                dgvInventory.CurrentRow.Cells["Amount"].Value = General.GetFormattedValue(NetAmount);
-                dgvInventory.CurrentRow.Cells["Discount%"].Value = General.GetFormattedValue(DiscountPercentage);
+                dgvInventory.CurrentRow.Cells["NetValue"].Value = General.GetFormattedValue(NetAmount);
+                dgvInventory.CurrentRow.Cells["DiscPerc"].Value = General.GetFormattedValue(DiscountPercentage);
                 dgvInventory.CurrentRow.Cells["Discount"].Value = General.GetFormattedValue(Discount);
-                TaxPercentage = General.Val(dgvInventory.CurrentRow.Cells["TaxPercentage"].FormattedValue.ToString());
+                TaxPercentage = General.Val(dgvInventory.CurrentRow.Cells["VatPerc"].FormattedValue.ToString());
                 // The tax is charged on the amount after the line discount, rounded to 4 places.
                 TaxAmount =General.Round((NetAmount * TaxPercentage) / 100,4);
                 // The rate is the unit price after discount and with tax. For example, price 100,
@@ -107,12 +107,12 @@ namespace JalroNia.Inventory.Transactions
                 rate= General.Round(LineTotal - (LineTotal *DiscountPercentage /100) + (LineTotal * TaxPercentage /100));
                 dgvInventory.CurrentRow.Cells["Rate"].Value =General.GetFormattedValue(rate);
 
-                dgvInventory.CurrentRow.Cells["TaxAmount"].Value = General.GetFormattedValue(TaxAmount);
-                // The line total shown is net plus tax. The LineTotal cell, by contrast, holds the
+                dgvInventory.CurrentRow.Cells["VatAmount"].Value = General.GetFormattedValue(TaxAmount);
+                // The line total shown is net plus tax. The Gross cell, by contrast, holds the
                 // gross before discount.
                 damount = General.Round(NetAmount + TaxAmount);
-                dgvInventory.CurrentRow.Cells["LineTotal"].Value = General.GetFormattedValue(GrossAmount) ;
-                dgvInventory.CurrentRow.Cells["TotalAmount"].Value =General.GetFormattedValue( damount);
+                dgvInventory.CurrentRow.Cells["Gross"].Value = General.GetFormattedValue(GrossAmount) ;
+                dgvInventory.CurrentRow.Cells["Total"].Value =General.GetFormattedValue( damount);
                 CalculateMarginPerRow();
                 // The margin is counted only when a preferred amount is set, as quantity times
                 // (preferred amount - rate). For example, 3 * (120 - 110) = 30.
@@ -144,7 +144,7 @@ namespace JalroNia.Inventory.Transactions
             decimal TotalVatAmount = 0;
             decimal maxVatPer = 0;
             decimal discountAmount = 0;
-            TotalVatAmount = General.ValDecimal(dgvInventory.GetSummaryValue("TaxAmount"));
+            TotalVatAmount = General.ValDecimal(dgvInventory.GetSummaryValue("VatAmount"));
             // Putting "0" in front makes an empty discount box parse as 0, and "12.5" becomes
             // "012.5", which is the same value.
             discountAmount = Convert.ToDecimal("0" + txtBillDiscount.Text);
@@ -156,9 +156,9 @@ namespace JalroNia.Inventory.Transactions
                 // toward the highest tax rate.
                 for (int i = 0; i < dgvInventory.FirstFreeRow; i++)
                 {
-                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells["TaxPercentage"].Value) > maxVatPer)
+                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells["VatPerc"].Value) > maxVatPer)
                     {
-                        maxVatPer = Convert.ToDecimal(dgvInventory.Rows[i].Cells["TaxPercentage"].Value);
+                        maxVatPer = Convert.ToDecimal(dgvInventory.Rows[i].Cells["VatPerc"].Value);
                     }
                 }
             }
@@ -185,10 +185,10 @@ namespace JalroNia.Inventory.Transactions
 
         void CalculateTotal()
         {
-            double damount = General.Val(dgvInventory.GetSummaryValue("TotalAmount"));
+            double damount = General.Val(dgvInventory.GetSummaryValue("Total"));
             double vatAmt, discount, totalAmount;
-            double netAmount = General.Val(dgvInventory.GetSummaryValue("Amount"));
-            vatAmt = General.Val(dgvInventory.GetSummaryValue("TaxAmount"));
+            double netAmount = General.Val(dgvInventory.GetSummaryValue("NetValue"));
+            vatAmt = General.Val(dgvInventory.GetSummaryValue("VatAmount"));
 
             // The summed line totals can drift from net plus tax because each line is rounded on
             // its own. They are replaced by a single rounded sum only when both KSA settings are

@@ -1786,7 +1786,8 @@ namespace JalroNia.Inventory.Transactions
             this.clmSIZETYPE,
             this.clmQtyInNos,
             this.clmQtyInMtr,
-            this.clmOtherAmount});
+            this.clmOtherAmount,
+            Rate, PreferredAmount, PPrice, MgMarkup, SPricePercentage, SPrice});
 			dgvInventory.ControlCode = null;
 			dgvInventory.CustomeErrorText = "";
 			dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleLeft;

@@ -45,6 +45,15 @@ namespace JalroNia.Inventory.Transactions
         private DataGridViewColumn clmUOM => Unit;
         private DataGridViewColumn clmNetAmount => NetValue;
 
+        // Cells the row calculation (CalculateRowAmount, CalculateMarginPerRow) writes or reads and no designer column
+        // carries: hidden columns of those names, appended to dgvInventory after the designer's.
+        private readonly DataGridViewTextBoxColumn Rate = new DataGridViewTextBoxColumn { Name = "Rate", HeaderText = "Rate", Visible = false };
+        private readonly DataGridViewTextBoxColumn PreferredAmount = new DataGridViewTextBoxColumn { Name = "PreferredAmount", HeaderText = "PreferredAmount", Visible = false };
+        private readonly DataGridViewTextBoxColumn PPrice = new DataGridViewTextBoxColumn { Name = "PPrice", HeaderText = "PPrice", Visible = false };
+        private readonly DataGridViewTextBoxColumn MgMarkup = new DataGridViewTextBoxColumn { Name = "MgMarkup", HeaderText = "MgMarkup", Visible = false };
+        private readonly DataGridViewTextBoxColumn SPricePercentage = new DataGridViewTextBoxColumn { Name = "SPricePercentage", HeaderText = "SPricePercentage", Visible = false };
+        private readonly DataGridViewTextBoxColumn SPrice = new DataGridViewTextBoxColumn { Name = "SPrice", HeaderText = "SPrice", Visible = false };
+
         private static readonly DataColumn colProductCode = new DataColumn("PRODUCTCODE");
         private static readonly DataColumn colBatch = new DataColumn("BATCHNO");
         private static readonly DataColumn colBatchID = new DataColumn("BATCHID");
