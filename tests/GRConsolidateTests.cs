@@ -47,6 +47,8 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { ("Rice GRX", "6601", "Supplier GRX"), ("Salt GRX", "6601", "Supplier GRX") },
                     mine.Select(r => (r["ProductName"].ToString(), r["VoucherNumber"].ToString(), r["Party"].ToString())).OrderBy(r => r.Item1).ToArray());
 
+                // Only the supplier's line ticked (the stand-in's grid starts with its first row selected).
+                foreach (int r in view.GetSelectedRows()) view.UnselectRow(r);
                 view.SelectRow(list.Rows.IndexOf(mine[0]));
                 // (With no other receipt pending, the list it reloads says "No data found".)
                 PurchaseTests.Said(() => StockTests.Call(form, "btnGenerate_Click", null, EventArgs.Empty));

@@ -6,7 +6,8 @@
 -- sending branch; opening stock (OAS, OpSt, OPENINGSTOCK), excess (2016, ExsStockJournal) and a count's excess (StSE,
 -- EXCESS) come in, as a branch transfer in (BTI) does in the receiving branch.
 -- The POS and KOT bills (Sales POS, POS, Sales Invoice) go out, their returns (Sales Return) come in.
--- A goods receipt note (GOODS RECEIPT NOTE, as frmMain's menu opens it) brings the goods in.
+-- A goods receipt note (GOODS RECEIPT NOTE, as frmMain's menu opens it; GoodsReceiptNote, as frmMainGlobal's does) brings
+-- the goods in.
 -- A goods delivery (GoodsDelivery) takes the goods out, its return (GoodsDeliveryReturn) brings them back; the invoice
 -- made from a delivery saves its lines without stock (frmSalesInvoices' AllowStockUpdate). A posted service job's
 -- consumed parts (SERVICE, frmServiceTransaction) go out.
@@ -17,7 +18,7 @@ BEGIN
     RETURN CASE WHEN @VoucherType IN ('SAL', 'PRN', '205', 'DmgStockJournal', '312', 'ShtStockJournal', 'StSS', 'SHORTAGE', 'BTO',
         'Sales POS', 'POS', 'Sales Invoice', 'GoodsDelivery', 'SERVICE') THEN -1
         WHEN @VoucherType IN ('SLR', 'PUR', 'OAS', 'OpSt', 'OPENINGSTOCK', '2016', 'ExsStockJournal', 'StSE', 'EXCESS', 'BTI', 'Sales Return',
-            'GoodsDeliveryReturn', 'GOODS RECEIPT NOTE') THEN 1
+            'GoodsDeliveryReturn', 'GOODS RECEIPT NOTE', 'GoodsReceiptNote') THEN 1
         ELSE 0 END
 END
 GO

@@ -22,7 +22,7 @@ GO
 -- the screen's line amount adds it twice (its two halves, CGST and SGST).
 CREATE VIEW vw_GRConsolidatePending
 AS
-SELECT M.BranchID, M.LedgerID, M.LedgerID AS PartyLedgerID, M.VoucherNumber, M.TransactionDate,
+SELECT M.BranchID, ISNULL(M.LedgerID, 0) AS LedgerID, ISNULL(M.LedgerID, 0) AS PartyLedgerID, M.VoucherNumber, M.TransactionDate,
     ISNULL(L.LedgerName, M.PartyName) AS Party, D.InvTransDetailID AS MRSID, D.ProductBatchID AS MinTransDetID,
     D.ProductID AS PID, P.ProductName, D.UnitID, D.Quantity AS Qty, D.UnitPrice, ISNULL(D.TotalVatAmount, 0) / 2 AS Tax,
     ISNULL(D.TotalVatAmount, 0) AS TaxAmount, D.CostPerItem, D.StdSalesPrice, D.CGSTPerc, D.CGST AS CGSTValue,
