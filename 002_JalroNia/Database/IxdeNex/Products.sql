@@ -367,6 +367,9 @@ GO
 -- search text lists every item of the branch.
 -- The POS scan (frmPOSGlobal.LoadProductDetailsByAutoBarcode) filters the same rows under its names (BatchId, newbarcode, ...).
 -- The kit window keeps the batches without a batch number (BatchNumber NOBATCH) with their purchase rate and unit.
+-- frmSalesEstimateGlobal's line entry reads the item's name, code and id under product_name, fast_moving_code (the code
+-- it matches a typed code against) and product_id; the other names it reads (printname, conversion, ...) it shows no
+-- meaning for, so they are not returned.
 CREATE PROCEDURE SP_ERP_Products_SEL
     @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
     @IncludeSearchItemAlias_ItemName2 BIT = 0, @Barcode NVARCHAR(100) = NULL, @PCode NVARCHAR(100) = NULL,
@@ -395,7 +398,8 @@ BEGIN
         CASE WHEN P.ItemType = 'Service' THEN 'Service' ELSE 'Stock' END AS TypeID,
         ISNULL(NULLIF(B.BatchNo, ''), 'NOBATCH') AS BatchNumber, ISNULL(B.StdPurchasePrice, 0) AS PURate, U.UnitName AS Unit,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
-            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty,
+        P.ProductName AS product_name, P.ProductCode AS fast_moving_code, P.ProductID AS product_id
     FROM Master_Products P
         JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
         LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND @Barcode IS NOT NULL AND @Barcode <> ''

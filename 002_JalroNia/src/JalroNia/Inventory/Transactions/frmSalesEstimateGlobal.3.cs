@@ -135,13 +135,13 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The loop stops at the first row with an empty product name, such as the grid's
                 // blank entry row. No row after it is saved.
-                if (dgvInventory.Rows[x].Cells["ProductName"].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[x].Cells["Product"].FormattedValue.ToString() == "")
                 {
                     break;
                 }
                 TD.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[x].Cells["ProductBatchID"].Value.ToString());
                 TD.ProductID = Convert.ToInt64(dgvInventory.Rows[x].Cells["ProductID"].Value.ToString());
-                TD.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[x].Cells["Quantity"].FormattedValue.ToString());
+                TD.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[x].Cells["Qty"].FormattedValue.ToString());
                 TD.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[x].Cells["UnitPrice"].FormattedValue.ToString());
 
                 TD.UnitID = 1;

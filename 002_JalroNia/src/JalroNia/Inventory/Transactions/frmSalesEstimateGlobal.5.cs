@@ -27,7 +27,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Rows without an item name are skipped, so blank trailing rows never add to the
                 // totals.
-                if ((dgvInventory.Rows[Current_Row].Cells["ItemName"].Value == null) || (dgvInventory.Rows[Current_Row].Cells["ItemName"].Value == ""))
+                if ((dgvInventory.Rows[Current_Row].Cells["Product"].Value == null) || (dgvInventory.Rows[Current_Row].Cells["Product"].Value == ""))
                 {
                     return;
                 }
@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[Current_Row].Cells["RateInclusive"].Value = Math.Round(General.Val(dgvInventory.Rows[Current_Row].Cells["Rate"].FormattedValue.ToString()) * tempRateIncTax, 2).ToString();
                 }
 
-                Qty = General.Val(dgvInventory.Rows[Current_Row].Cells["Quantity"].FormattedValue.ToString());
+                Qty = General.Val(dgvInventory.Rows[Current_Row].Cells["Qty"].FormattedValue.ToString());
                 Rate = General.Val(dgvInventory.Rows[Current_Row].Cells["Rate"].FormattedValue.ToString());
                 Amount = Qty * Rate;
                 Tax = General.Val(dgvInventory.Rows[Current_Row].Cells["Tax"].FormattedValue.ToString());

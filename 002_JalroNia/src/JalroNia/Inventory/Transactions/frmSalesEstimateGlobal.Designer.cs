@@ -372,7 +372,28 @@ namespace JalroNia.Inventory.Transactions
             this.BASE_COMPUTED_EXCESS,
             this.BASE_EXCESS,
             this.EXCESS_SPECIAL_RATE,
-            this.LINE_TITLE});
+            this.LINE_TITLE,
+            this.SGST,
+            this.CGST,
+            this.IGST});
+            // The cells the line calculation (CalculateRowAmount), the product batch choice and the save read and write
+            // by name, one column a name.
+            this.dgvInventory.Columns.Add("Rate", "");
+            this.dgvInventory.Columns.Add("RateInclusive", "");
+            this.dgvInventory.Columns.Add("TaxPercentage", "");
+            this.dgvInventory.Columns.Add("Tax", "");
+            this.dgvInventory.Columns.Add("GST", "");
+            this.dgvInventory.Columns.Add("Cess", "");
+            this.dgvInventory.Columns.Add("AddlCess", "");
+            this.dgvInventory.Columns.Add("PreTaxAmount", "");
+            this.dgvInventory.Columns.Add("PreTaxActual", "");
+            this.dgvInventory.Columns.Add("ActualRate", "");
+            this.dgvInventory.Columns.Add("NetAmount", "");
+            this.dgvInventory.Columns.Add("DiscAmount", "");
+            this.dgvInventory.Columns.Add("VatPercentage", "");
+            this.dgvInventory.Columns.Add("GrossValue", "");
+            this.dgvInventory.Columns.Add("UnitPriceBeforeTax", "");
+            this.dgvInventory.Columns.Add("ClosingStock", "");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
@@ -2182,7 +2203,6 @@ namespace JalroNia.Inventory.Transactions
             this.txtCashRcvd.Location = new System.Drawing.Point(551, 13);
             this.txtCashRcvd.Size = new System.Drawing.Size(108, 21);
             this.txtCashRcvd.TabIndex = 105;
-            this.txtCashRcvd.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1792884296 + -1810018764) ^ 692067036);
             this.txtCashRcvd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCashRcvd.Visible = false;
             this.txtCashRcvd.TextChanged += new System.EventHandler(this.txtCashRcvd_TextChanged);
@@ -2215,7 +2235,6 @@ namespace JalroNia.Inventory.Transactions
             this.txtCardAmt.Location = new System.Drawing.Point(333, 2);
             this.txtCardAmt.Size = new System.Drawing.Size(97, 21);
             this.txtCardAmt.TabIndex = 135;
-            this.txtCardAmt.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227175188);
             this.txtCardAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCardAmt.Visible = false;
             // 

@@ -20,9 +20,11 @@ namespace JalroNia.Inventory.Transactions
             public const string REFERENCENO = "REFERENCENO";
         }
 
+        // The lines' taxable value that the save credits to the sales account: the amount before tax that the line
+        // calculation (CalculateRowAmount) works its tax out on and writes under PreTaxAmount.
         private static class cINVENTORYTRANSACTIONDETAILS
         {
-            public const string TAXABLEVALUE = "TAXABLEVALUE";
+            public const string TAXABLEVALUE = "PreTaxAmount";
         }
 
         private static class cVERSIONDETAILS

@@ -404,7 +404,7 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.AddSummaryColumns("NetValue");
             dgvInventory.AddSummaryColumns("VatAmount");
             dgvInventory.AddSummaryColumns("RatePlusTax");
-            dgvInventory.AddSummaryColumns("Total");
+            dgvInventory.AddSummaryColumns("NetAmount");
             dgvInventory.AddSummaryColumns("MRP");
             dgvInventory.AddSummaryColumns("PurchasePrice");
             dgvInventory.AddSummaryColumns("UnitPrice");

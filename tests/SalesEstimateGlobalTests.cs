@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The sales estimate of frmMainGlobal's menu (frmSalesEstimateGlobal "SE"): two lines, their quantity and rate typed
+    // into the grid's editor (each line worked out, the grand total their sum), a save refused without a party, then
+    // saved for the cash party with its lines.
+    public class SalesEstimateGlobalTests
+    {
+        [Fact]
+        public void AGlobalEstimateTakesTwoLinesRefusesASaveWithoutAPartyAndIsSaved()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                long cash = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
+                long pen = SalesInvoiceTests.Product("Pen SEG"), ink = SalesInvoiceTests.Product("Ink SEG");
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
+                    }
+                };
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimateGlobal("SE", "", "", "SE", ""))
+                {
+                    timer.Start();
+                    try
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        T Field<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        void Call(string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                        var grid = Field<DataGridView>("dgvInventory");
+                        var editor = Field<TextBox>("txtData");
+                        // Mono raises CellValueChanged on every value set, unchanged or not, and the grid's handler recalculates
+                        // the line while the summary is on (without end): each step is taken with it off.
+                        void Off() => ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
+                        // Typed into a cell: the cell entered shows the grid's editor (txtData), whose text goes into the cell.
+                        void Type(DataGridViewCell cell, string text) { Off(); grid.CurrentCell = cell; Off(); editor.Text = text; }
+                        // A new voucher (New): its cash and card boxes start at 0 (the written designer's hidden-string texts are not set).
+                        Call("btnNew_Click", null, EventArgs.Empty);
+                        Field<TextBox>("txtVrNumber").Text = "6801";
+                        foreach (var (row, product, name, qty, rate) in new[] { (0, pen, "Pen SEG", "2", "10"), (1, ink, "Ink SEG", "3", "5") })
+                        {
+                            // The product lookup stops before it fills the line (README): its cells are set as it would.
+                            var cells = grid.Rows[row].Cells;
+                            Off();
+                            cells["Product"].Value = name; cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
+                            cells["BarCode"].Value = "SEG" + product; cells["UnitID"].Value = 1;
+                            Type(cells["Qty"], qty);
+                            Type(cells["Rate"], rate);
+                        }
+                        Assert.Equal((20.0, 35.0), (Convert.ToDouble(grid.Rows[0].Cells["NetAmount"].Value), Convert.ToDouble(Field<Label>("lblGrandTotal").Text)));
+                        var party = Field<ComboBox>("cbParty");
+                        party.SelectedIndex = party.SelectedIndex = -1;   // (a bound combo clears on the second -1)
+                        Call("btnSave_Click", null, EventArgs.Empty);
+                        Assert.Contains("Please Select the Party... ", shown);
+                        party.SelectedValue = cash;
+                        Call("btnSave_Click", null, EventArgs.Empty);
+                        var head = ZenbeVia.DB.ExecuteQuery("SELECT InvTransactionMasterID, LedgerID, GrandTotal FROM tb_InvTransactionMaster WHERE VoucherType = 'SE' AND VoucherNumber = '6801'").Tables[0].Rows;
+                        Assert.Equal((cash, 35.0), (Convert.ToInt64(head[0]["LedgerID"]), Convert.ToDouble(head[0]["GrandTotal"])));
+                        var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, Quantity, NetAmount FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head[0]["InvTransactionMasterID"] + " ORDER BY InvTransDetailID").Tables[0].Rows.Cast<System.Data.DataRow>();
+                        Assert.Equal(new[] { (pen, 2.0, 20.0), (ink, 3.0, 15.0) }, lines.Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"]), Convert.ToDouble(r["NetAmount"]))));
+                        // Reopened by its number (Enter in the number box).
+                        Field<TextBox>("txtVrNumber").Text = "6801";
+                        Call("txtVrNumber_KeyUp", null, new KeyEventArgs(Keys.Enter));
+                    }
+                    finally { timer.Stop(); form.Close(); }
+                }
+            });
+        }
+    }
+}
