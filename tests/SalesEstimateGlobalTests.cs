@@ -35,52 +35,56 @@ namespace JalroNia.Tests
                         ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
                     }
                 };
-                using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimateGlobal("SE", "", "", "SE", ""))
+                bool global = ZenbeVia.General.IS_APP_GLOBAL;
+                ZenbeVia.General.IS_APP_GLOBAL = true;   // as frmMainGlobal sets it
+                try
                 {
-                    timer.Start();
-                    try
+                    using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimateGlobal("SE", "", "", "SE", ""))
                     {
-                        form.Show();
-                        FormTests.Pump();
-                        T Field<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                        void Call(string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
-                        var grid = Field<DataGridView>("dgvInventory");
-                        var editor = Field<TextBox>("txtData");
-                        // Mono raises CellValueChanged on every value set, unchanged or not, and the grid's handler recalculates
-                        // the line while the summary is on (without end): each step is taken with it off.
-                        void Off() => ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
-                        // Typed into a cell: the cell entered shows the grid's editor (txtData), whose text goes into the cell.
-                        void Type(DataGridViewCell cell, string text) { Off(); grid.CurrentCell = cell; Off(); editor.Text = text; }
-                        // A new voucher (New): its cash and card boxes start at 0 (the written designer's hidden-string texts are not set).
-                        Call("btnNew_Click", null, EventArgs.Empty);
-                        Field<TextBox>("txtVrNumber").Text = "6801";
-                        foreach (var (row, product, name, qty, rate) in new[] { (0, pen, "Pen SEG", "2", "10"), (1, ink, "Ink SEG", "3", "5") })
+                        timer.Start();
+                        try
                         {
-                            // The product lookup stops before it fills the line (README): its cells are set as it would.
-                            var cells = grid.Rows[row].Cells;
-                            Off();
-                            cells["Product"].Value = name; cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
-                            cells["BarCode"].Value = "SEG" + product; cells["UnitID"].Value = 1;
-                            Type(cells["Qty"], qty);
-                            Type(cells["Rate"], rate);
+                            form.Show();
+                            FormTests.Pump();
+                            T Field<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                            void Call(string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                            var grid = Field<DataGridView>("dgvInventory");
+                            var editor = Field<TextBox>("txtData");
+                            // Typed into a cell: the cell entered shows the grid's editor (txtData), whose text goes into the cell.
+                            void Type(DataGridViewCell cell, string text) { grid.CurrentCell = cell; editor.Text = text; }
+                            // A new voucher (New): its cash and card boxes start at 0 (the written designer's hidden-string texts are not set).
+                            Call("btnNew_Click", null, EventArgs.Empty);
+                            Field<TextBox>("txtVrNumber").Text = "6801";
+                            foreach (var (row, product, name, qty, rate) in new[] { (0, pen, "Pen SEG", "2", "10"), (1, ink, "Ink SEG", "3", "5") })
+                            {
+                                // The product lookup stops before it fills the line (README): its cells are set as it would.
+                                var cells = grid.Rows[row].Cells;
+                                cells["Product"].Value = name; cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
+                                cells["BarCode"].Value = "SEG" + product; cells["UnitID"].Value = 1;
+                                Type(cells["Qty"], qty);
+                                Type(cells["Rate"], rate);
+                            }
+                            Assert.Equal((20.0, 35.0), (Convert.ToDouble(grid.Rows[0].Cells["NetAmount"].Value), Convert.ToDouble(Field<Label>("lblGrandTotal").Text)));
+                            var party = Field<ComboBox>("cbParty");
+                            party.SelectedIndex = party.SelectedIndex = -1;   // (a bound combo clears on the second -1)
+                            Call("btnSave_Click", null, EventArgs.Empty);
+                            Assert.Contains("Please Select the Party... ", shown);
+                            party.SelectedValue = cash;
+                            Call("btnSave_Click", null, EventArgs.Empty);
+                            var head = ZenbeVia.DB.ExecuteQuery("SELECT InvTransactionMasterID, LedgerID, GrandTotal FROM tb_InvTransactionMaster WHERE VoucherType = 'SE' AND VoucherNumber = '6801'").Tables[0].Rows;
+                            Assert.Equal((cash, 35.0), (Convert.ToInt64(head[0]["LedgerID"]), Convert.ToDouble(head[0]["GrandTotal"])));
+                            var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, Quantity, NetAmount FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head[0]["InvTransactionMasterID"] + " ORDER BY InvTransDetailID").Tables[0].Rows.Cast<System.Data.DataRow>();
+                            Assert.Equal(new[] { (pen, 2.0, 20.0), (ink, 3.0, 15.0) }, lines.Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"]), Convert.ToDouble(r["NetAmount"]))));
+                            // Reopened by its number (Enter in the number box): its first line's item, quantity and rate come back
+                            // (the load stops at that line's Net cell: README).
+                            Field<TextBox>("txtVrNumber").Text = "6801";
+                            Call("txtVrNumber_KeyUp", null, new KeyEventArgs(Keys.Enter));
+                            Assert.Equal(("Pen SEG", "2", 10.0), (grid.Rows[0].Cells["Product"].Value, grid.Rows[0].Cells["Qty"].Value, Convert.ToDouble(grid.Rows[0].Cells["Rate"].Value)));
                         }
-                        Assert.Equal((20.0, 35.0), (Convert.ToDouble(grid.Rows[0].Cells["NetAmount"].Value), Convert.ToDouble(Field<Label>("lblGrandTotal").Text)));
-                        var party = Field<ComboBox>("cbParty");
-                        party.SelectedIndex = party.SelectedIndex = -1;   // (a bound combo clears on the second -1)
-                        Call("btnSave_Click", null, EventArgs.Empty);
-                        Assert.Contains("Please Select the Party... ", shown);
-                        party.SelectedValue = cash;
-                        Call("btnSave_Click", null, EventArgs.Empty);
-                        var head = ZenbeVia.DB.ExecuteQuery("SELECT InvTransactionMasterID, LedgerID, GrandTotal FROM tb_InvTransactionMaster WHERE VoucherType = 'SE' AND VoucherNumber = '6801'").Tables[0].Rows;
-                        Assert.Equal((cash, 35.0), (Convert.ToInt64(head[0]["LedgerID"]), Convert.ToDouble(head[0]["GrandTotal"])));
-                        var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, Quantity, NetAmount FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head[0]["InvTransactionMasterID"] + " ORDER BY InvTransDetailID").Tables[0].Rows.Cast<System.Data.DataRow>();
-                        Assert.Equal(new[] { (pen, 2.0, 20.0), (ink, 3.0, 15.0) }, lines.Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"]), Convert.ToDouble(r["NetAmount"]))));
-                        // Reopened by its number (Enter in the number box).
-                        Field<TextBox>("txtVrNumber").Text = "6801";
-                        Call("txtVrNumber_KeyUp", null, new KeyEventArgs(Keys.Enter));
+                        finally { timer.Stop(); form.Close(); }
                     }
-                    finally { timer.Stop(); form.Close(); }
                 }
+                finally { ZenbeVia.General.IS_APP_GLOBAL = global; }
             });
         }
     }

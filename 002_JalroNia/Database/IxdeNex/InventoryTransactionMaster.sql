@@ -235,7 +235,15 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     -- voucher keeps a PDT (hand terminal) verification, so none is recorded.
     M.PartyName AS AcName, M.Address1 AS Address, M.CashReceived AS CashRcvd, M.SRAmount, M.DespatchDocumentNumber AS OfficialDespNo,
     M.DriverID AS DriverEmployeeID, M.PurchaseInvoiceNumber AS PINumber, M.DeliveryNoteNumber AS DeliveryChallanNo,
-    M.DeliveryDate AS DeliveryChallanDate, M.DeliveryManID, M.ApprovalStatus, 0 AS PDTVerified
+    M.DeliveryDate AS DeliveryChallanDate, M.DeliveryManID, M.ApprovalStatus, 0 AS PDTVerified,
+    -- (seg) frmSalesEstimateGlobal's load, as its save keeps them: the party, price category and salesman combos, the
+    -- reference number and its date (PurchaseInvoiceNumber/Date), despatch number, driver, delivery note, the due date
+    -- (the box it fills from GATEPASSDATE), the salesman's incentive and the cash and card amounts.
+    M.LedgerID AS PartyLedgerID, M.PriceCategoryID AS PriceCategory, M.SalesManID AS Salesman,
+    M.PurchaseInvoiceNumber AS RefVchNo, M.PurchaseInvoiceDate AS RefVchDate, M.PurchaseInvoiceDate AS PurchaseOrderDate,
+    M.DespatchDocumentNumber AS DespatchNo, M.DriverID AS Driver, M.DeliveryNoteNumber AS DeliveryNoteNumber,
+    M.DeliveryDate AS DeliveryNoteDate, M.DueDate AS GatePassDate, M.SalesManIncentive AS SalesIncentivePercent,
+    M.BankAmt AS CardAmount, M.CashAmt AS CashPaid
 FROM tb_InvTransactionMaster M
 WHERE ISNULL(M.Status, '') <> 'D'
 GO
@@ -274,10 +282,19 @@ BEGIN
         D.RateWithTax AS NetRate, D.NetValue, D.NetAmount, D.NetAmount AS Amount, D.MRP, D.CostPerItem,
         D.TotalProfit, '' AS WarrantyTerms, D.WareHouseID AS GodownID, '' AS GodownName, D.SalesManID AS SalesExecutiveID,
         CAST(1 AS FLOAT) AS ExchangeRate, '' AS SerialNo, '' AS SerialNos, D.Color, D.Specification, D.Memo, D.InvStatus,
-        D.StockIn, D.StockOut, D.WareHouseID
+        D.StockIn, D.StockOut, D.WareHouseID,
+        -- frmSalesEstimateGlobal's load: the item's name, the batch's barcode and stock, the unit's name, the unit price
+        -- and the price with its tax (the line's net amount a unit), the free quantity and what later vouchers took on.
+        ISNULL(P.ProductName, D.ProductDescription) AS Name, ISNULL(NULLIF(B.BarCode, ''), ISNULL(CAST(B.AutoBarcode AS NVARCHAR(50)), '')) AS Barcode,
+        D.ProductDescription, ISNULL((SELECT SUM(ISNULL(S.StockIn, 0) - ISNULL(S.StockOut, 0)) FROM tb_InvTransactionDetails S
+            WHERE S.ProductBatchID = D.ProductBatchID AND S.BranchID = D.BranchID), 0) AS ClosingQty,
+        ISNULL(U.UnitName, '') AS UnitOfMeasure, D.UnitPrice, CAST(1 AS FLOAT) AS UnitConversion,
+        CASE WHEN ISNULL(D.Quantity, 0) <> 0 THEN ISNULL(D.NetAmount, 0) / D.Quantity ELSE 0 END AS UnitPriceWithTax,
+        ISNULL(D.Free, 0) AS FreeQty, ISNULL(D.AdjQty, 0) AS InventedQty
     FROM tb_InvTransactionDetails D
     LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
     LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID
+    LEFT JOIN Master_Units U ON U.UnitID = D.UnitID
     WHERE D.InvTransactionMasterID = @INVTRANSACTIONMASTERID AND D.BranchID = @BRANCHID
     ORDER BY D.InvTransDetailID
 END

@@ -288,7 +288,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.Rows.Add(1);
                 for (int I = Row; I < dgvInventory.Rows.Count; I++)
                 {
-                    if (dgvInventory.Rows[I].Cells["ItemName"].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[I].Cells["Product"].FormattedValue.ToString() == "")
                     {
                         break;
                     }

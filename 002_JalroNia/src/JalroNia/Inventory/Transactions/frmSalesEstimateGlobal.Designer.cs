@@ -377,7 +377,7 @@ namespace JalroNia.Inventory.Transactions
             this.CGST,
             this.IGST});
             // The cells the line calculation (CalculateRowAmount), the product batch choice and the save read and write
-            // by name, one column a name.
+            // by name, one column a name,
             this.dgvInventory.Columns.Add("Rate", "");
             this.dgvInventory.Columns.Add("RateInclusive", "");
             this.dgvInventory.Columns.Add("TaxPercentage", "");
@@ -394,6 +394,37 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.Columns.Add("GrossValue", "");
             this.dgvInventory.Columns.Add("UnitPriceBeforeTax", "");
             this.dgvInventory.Columns.Add("ClosingStock", "");
+            // the cells its load (loadInvTransactionDetails) writes,
+            this.dgvInventory.Columns.Add("ProductDescription", "");
+            this.dgvInventory.Columns.Add("UnitOfMeasure", "");
+            this.dgvInventory.Columns.Add("UnitConversion", "");
+            this.dgvInventory.Columns.Add("Amount", "");
+            this.dgvInventory.Columns.Add("FreeQty", "");
+            this.dgvInventory.Columns.Add("NetRate", "");
+            this.dgvInventory.Columns.Add("PendingQty", "");
+            this.dgvInventory.Columns.Add("QtyInvented", "");
+            this.dgvInventory.Columns.Add("Net", "");
+            this.dgvInventory.Columns.Add("TotalRowTax", "");
+            this.dgvInventory.Columns.Add("SGSTAmount", "");
+            this.dgvInventory.Columns.Add("CGSTAmount", "");
+            this.dgvInventory.Columns.Add("AdditionalCess", "");
+            this.dgvInventory.Columns.Add("AdditionalCessAmount", "");
+            this.dgvInventory.Columns.Add("CessAmount", "");
+            this.dgvInventory.Columns.Add("TaxPerc", "");
+            this.dgvInventory.Columns.Add("TaxAmount", "");
+            this.dgvInventory.Columns.Add("DealerCode", "");
+            this.dgvInventory.Columns.Add("UnitOfMeasureCode", "");
+            this.dgvInventory.Columns.Add("IsTaxInclusive", "");
+            // and the cells of its tax-inclusive lines, its margin's price (MRP1) and the product entry.
+            this.dgvInventory.Columns.Add("GSTAmount", "");
+            this.dgvInventory.Columns.Add("IGSTAmt", "");
+            this.dgvInventory.Columns.Add("AdCessAmount", "");
+            this.dgvInventory.Columns.Add("CessOnCess", "");
+            this.dgvInventory.Columns.Add("CessOnCessPerc", "");
+            this.dgvInventory.Columns.Add("MRPWithTax", "");
+            this.dgvInventory.Columns.Add("MRP1", "");
+            this.dgvInventory.Columns.Add("product_code", "");
+            this.dgvInventory.Columns.Add("product_id", "");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
@@ -416,7 +447,6 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellEnter_1);
             this.dgvInventory.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellLeave);
             this.dgvInventory.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellValidated_1);
-            this.dgvInventory.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellValueChanged);
             this.dgvInventory.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(dgvInventory_EditingControlShowing);
             this.dgvInventory.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_RowLeave);
             this.dgvInventory.Scroll += new System.Windows.Forms.ScrollEventHandler(dgvInventory_Scroll);
