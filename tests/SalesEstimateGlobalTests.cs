@@ -25,6 +25,8 @@ namespace JalroNia.Tests
                 ZenbeVia.General.getGeneralValues();
                 long cash = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
                 long pen = SalesInvoiceTests.Product("Pen SEG"), ink = SalesInvoiceTests.Product("Ink SEG");
+                SalesInvoiceTests.Batch(pen); SalesInvoiceTests.Batch(ink);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET MannualBarcode = 'SEG' + CAST(ProductID AS NVARCHAR(20)) WHERE ProductID IN (" + pen + ", " + ink + ")");
                 var shown = new List<string>();
                 var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) =>
@@ -55,12 +57,21 @@ namespace JalroNia.Tests
                             // A new voucher (New): its cash and card boxes start at 0 (the written designer's hidden-string texts are not set).
                             Call("btnNew_Click", null, EventArgs.Empty);
                             Field<TextBox>("txtVrNumber").Text = "6801";
+                            var list = Field<DataGridView>("dgvProduct");
+                            var batches = Field<DataGridView>("dgvProductBatches");
                             foreach (var (row, product, name, qty, rate) in new[] { (0, pen, "Pen SEG", "2", "10"), (1, ink, "Ink SEG", "3", "5") })
                             {
-                                // The product lookup stops before it fills the line (README): its cells are set as it would.
                                 var cells = grid.Rows[row].Cells;
-                                cells["Product"].Value = name; cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
-                                cells["BarCode"].Value = "SEG" + product; cells["UnitID"].Value = 1;
+                                // The item's name typed: the product list shows it; chosen (Enter), its batches; a batch chosen,
+                                // its barcode goes into the line.
+                                Type(cells["Product"], name);
+                                list.CurrentCell = list.Rows[0].Cells["ProductName"];
+                                Call("dgvProduct_KeyDown", list, new KeyEventArgs(Keys.Enter));
+                                batches.CurrentCell = batches.Rows[0].Cells["Barcode"];
+                                Call("dgvProductBatches_KeyDown", batches, new KeyEventArgs(Keys.Enter));
+                                Assert.Equal((name, "SEG" + product), (cells["Product"].Value, cells["BarCode"].Value));
+                                // The product lookup stops before it fills the rest of the line (README): set as it would.
+                                cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product); cells["UnitID"].Value = 1;
                                 Type(cells["Qty"], qty);
                                 Type(cells["Rate"], rate);
                             }
@@ -75,6 +86,9 @@ namespace JalroNia.Tests
                             Assert.Equal((cash, 35.0), (Convert.ToInt64(head[0]["LedgerID"]), Convert.ToDouble(head[0]["GrandTotal"])));
                             var lines = ZenbeVia.DB.ExecuteQuery("SELECT ProductID, Quantity, NetAmount FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head[0]["InvTransactionMasterID"] + " ORDER BY InvTransDetailID").Tables[0].Rows.Cast<System.Data.DataRow>();
                             Assert.Equal(new[] { (pen, 2.0, 20.0), (ink, 3.0, 15.0) }, lines.Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"]), Convert.ToDouble(r["NetAmount"]))));
+                            // Its accounts voucher: the sales account credited, the party debited.
+                            var postings = ZenbeVia.DB.ExecuteQuery("SELECT D.LedgerID, D.Debit, D.Credit FROM tAccTransactionDetails D JOIN tAccTransactionMaster M ON M.AccTransactionMasterID = D.AccTransactionMasterID WHERE M.InvTransactionID = " + head[0]["InvTransactionMasterID"] + " AND M.VoucherType = 'SE' ORDER BY D.Credit DESC").Tables[0].Rows.Cast<System.Data.DataRow>();
+                            Assert.Equal(new[] { (ZenbeVia.Settings.InventorySettings.defaultSalesAccount, 0.0, 35.0), (cash, 35.0, 0.0) }, postings.Select(r => (Convert.ToInt64(r["LedgerID"]), Convert.ToDouble(r["Debit"]), Convert.ToDouble(r["Credit"]))));
                             // Reopened by its number (Enter in the number box): its first line's item, quantity and rate come back
                             // (the load stops at that line's Net cell: README).
                             Field<TextBox>("txtVrNumber").Text = "6801";

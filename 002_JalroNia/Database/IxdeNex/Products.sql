@@ -485,7 +485,7 @@ END
 GO
 -- An item's batches for the sales line's batch choice: price, expiry, the basic unit and the stock in @WarehouseID
 -- (0: every warehouse); an item is no fixed asset here. The kit window (frmKitBillofMaterials) takes a batch's barcode
--- as PBID and Code to look the line up by.
+-- as PBID and Code to look the line up by; frmSalesEstimateGlobal's batch choice copies the stock as TotalPendingQty.
 CREATE PROCEDURE Sp_P_T_POS_GetProductsBatches
     @ProductID INT = 0, @BranchID INT = 1, @WarehouseID INT = 0
 AS
@@ -499,7 +499,10 @@ BEGIN
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Code,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
-            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock,
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS TotalPendingQty
     FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
     WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
     ORDER BY B.ExpiryDate, B.ProductBatchID
