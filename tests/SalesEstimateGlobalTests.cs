@@ -7,9 +7,9 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The sales estimate of frmMainGlobal's menu (frmSalesEstimateGlobal "SE"): two lines, their quantity and rate typed
-    // into the grid's editor (each line worked out, the grand total their sum), a save refused without a party, then
-    // saved for the cash party with its lines.
+    // The sales estimate of frmMainGlobal's menu (frmSalesEstimateGlobal "SE"): two lines (the item chosen with its batch,
+    // quantity and rate typed into the grid's editor; each line worked out, the grand total their sum), a save refused
+    // without a party, then saved for the cash party with its lines and accounts voucher, and reopened by its number.
     public class SalesEstimateGlobalTests
     {
         [Fact]
