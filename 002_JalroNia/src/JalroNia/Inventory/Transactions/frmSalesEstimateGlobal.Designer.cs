@@ -372,7 +372,59 @@ namespace JalroNia.Inventory.Transactions
             this.BASE_COMPUTED_EXCESS,
             this.BASE_EXCESS,
             this.EXCESS_SPECIAL_RATE,
-            this.LINE_TITLE});
+            this.LINE_TITLE,
+            this.SGST,
+            this.CGST,
+            this.IGST});
+            // The cells the line calculation (CalculateRowAmount), the product batch choice and the save read and write
+            // by name, one column a name,
+            this.dgvInventory.Columns.Add("Rate", "");
+            this.dgvInventory.Columns.Add("RateInclusive", "");
+            this.dgvInventory.Columns.Add("TaxPercentage", "");
+            this.dgvInventory.Columns.Add("Tax", "");
+            this.dgvInventory.Columns.Add("GST", "");
+            this.dgvInventory.Columns.Add("Cess", "");
+            this.dgvInventory.Columns.Add("AddlCess", "");
+            this.dgvInventory.Columns.Add("PreTaxAmount", "");
+            this.dgvInventory.Columns.Add("PreTaxActual", "");
+            this.dgvInventory.Columns.Add("ActualRate", "");
+            this.dgvInventory.Columns.Add("NetAmount", "");
+            this.dgvInventory.Columns.Add("DiscAmount", "");
+            this.dgvInventory.Columns.Add("VatPercentage", "");
+            this.dgvInventory.Columns.Add("GrossValue", "");
+            this.dgvInventory.Columns.Add("UnitPriceBeforeTax", "");
+            this.dgvInventory.Columns.Add("ClosingStock", "");
+            // the cells its load (loadInvTransactionDetails) writes,
+            this.dgvInventory.Columns.Add("ProductDescription", "");
+            this.dgvInventory.Columns.Add("UnitOfMeasure", "");
+            this.dgvInventory.Columns.Add("UnitConversion", "");
+            this.dgvInventory.Columns.Add("Amount", "");
+            this.dgvInventory.Columns.Add("FreeQty", "");
+            this.dgvInventory.Columns.Add("NetRate", "");
+            this.dgvInventory.Columns.Add("PendingQty", "");
+            this.dgvInventory.Columns.Add("QtyInvented", "");
+            this.dgvInventory.Columns.Add("Net", "");
+            this.dgvInventory.Columns.Add("TotalRowTax", "");
+            this.dgvInventory.Columns.Add("SGSTAmount", "");
+            this.dgvInventory.Columns.Add("CGSTAmount", "");
+            this.dgvInventory.Columns.Add("AdditionalCess", "");
+            this.dgvInventory.Columns.Add("AdditionalCessAmount", "");
+            this.dgvInventory.Columns.Add("CessAmount", "");
+            this.dgvInventory.Columns.Add("TaxPerc", "");
+            this.dgvInventory.Columns.Add("TaxAmount", "");
+            this.dgvInventory.Columns.Add("DealerCode", "");
+            this.dgvInventory.Columns.Add("UnitOfMeasureCode", "");
+            this.dgvInventory.Columns.Add("IsTaxInclusive", "");
+            // and the cells of its tax-inclusive lines, its margin's price (MRP1) and the product entry.
+            this.dgvInventory.Columns.Add("GSTAmount", "");
+            this.dgvInventory.Columns.Add("IGSTAmt", "");
+            this.dgvInventory.Columns.Add("AdCessAmount", "");
+            this.dgvInventory.Columns.Add("CessOnCess", "");
+            this.dgvInventory.Columns.Add("CessOnCessPerc", "");
+            this.dgvInventory.Columns.Add("MRPWithTax", "");
+            this.dgvInventory.Columns.Add("MRP1", "");
+            this.dgvInventory.Columns.Add("product_code", "");
+            this.dgvInventory.Columns.Add("product_id", "");
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
@@ -395,7 +447,6 @@ namespace JalroNia.Inventory.Transactions
             this.dgvInventory.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellEnter_1);
             this.dgvInventory.CellLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellLeave);
             this.dgvInventory.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellValidated_1);
-            this.dgvInventory.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_CellValueChanged);
             this.dgvInventory.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(dgvInventory_EditingControlShowing);
             this.dgvInventory.RowLeave += new System.Windows.Forms.DataGridViewCellEventHandler(dgvInventory_RowLeave);
             this.dgvInventory.Scroll += new System.Windows.Forms.ScrollEventHandler(dgvInventory_Scroll);
@@ -2182,7 +2233,6 @@ namespace JalroNia.Inventory.Transactions
             this.txtCashRcvd.Location = new System.Drawing.Point(551, 13);
             this.txtCashRcvd.Size = new System.Drawing.Size(108, 21);
             this.txtCashRcvd.TabIndex = 105;
-            this.txtCashRcvd.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1792884296 + -1810018764) ^ 692067036);
             this.txtCashRcvd.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCashRcvd.Visible = false;
             this.txtCashRcvd.TextChanged += new System.EventHandler(this.txtCashRcvd_TextChanged);
@@ -2215,7 +2265,6 @@ namespace JalroNia.Inventory.Transactions
             this.txtCardAmt.Location = new System.Drawing.Point(333, 2);
             this.txtCardAmt.Size = new System.Drawing.Size(97, 21);
             this.txtCardAmt.TabIndex = 135;
-            this.txtCardAmt.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227175188);
             this.txtCardAmt.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtCardAmt.Visible = false;
             // 
