@@ -9,7 +9,8 @@ namespace JalroNia.Tests
 {
     // The service return (frmServiceReturn) and the goods delivery return (frmDeliveryReturn) open as the main windows'
     // menus open them, on the template's price category 1 and the next voucher number; the delivery return refuses a
-    // save without a party and saves two lines with their goods back in stock. The service return's lines stop on its
+    // save without a party and saves two lines, worked out from their quantity, rate and tax (the voucher's total their
+    // sum), with their goods back in stock. The service return's lines stop on its
     // grid (README).
     public class SalesReturnFormTests
     {
@@ -72,17 +73,24 @@ namespace JalroNia.Tests
                 salesman.SelectedIndex = salesman.Items.Count - 1;
                 string number = ((Control)field("txtVrNumber")).Text;
                 long pen = SalesInvoiceTests.Product("Pen DRF"), ink = SalesInvoiceTests.Product("Ink DRF");
-                var grid = (DataGridView)field("dgvInventory");
-                foreach (var (row, product, qty, rate) in new[] { (0, pen, 2.0, 10.0), (1, ink, 3.0, 5.0) })
+                var grid = (ZenbeVia.Windows.Forms.DataGridView)field("dgvInventory");
+                foreach (var (row, product, name, qty, rate, tax) in new[] { (0, pen, "Pen DRF", 2.0, 10.0, 0.0), (1, ink, "Ink DRF", 3.0, 5.0, 20.0) })
                 {
+                    grid.ShowAutoSummary = false;   // Mono raises CellValueChanged on every value set (its handler recalculates while the summary is on)
                     var cells = grid.Rows[row].Cells;
-                    cells["ItemCode"].Value = cells["PCode"].Value = product.ToString();
+                    cells["ItemCode"].Value = cells["PCode"].Value = product.ToString(); cells["Product"].Value = name;
                     cells["colProductID"].Value = cells["ProductID"].Value = product; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(product);
-                    cells["colunitid"].Value = 1; cells["colQuantity"].Value = qty; cells["colRate"].Value = rate;
-                    cells["colGrossValue"].Value = cells["colNetvalue"].Value = cells["colNetAmount"].Value = qty * rate;
+                    cells["colunitid"].Value = 1; cells["colQuantity"].Value = qty; cells["colRate"].Value = rate; cells["colVatper"].Value = tax;
+                    grid.CurrentCell = cells["colRate"];
+                    form.GetType().GetMethod("CalculateRowAmount").Invoke(form, new object[] { -1 });   // as the cell's validation does
                 }
+                // The lines are worked out into the cells the save reads, and the total follows them.
+                Assert.Equal(new[] { 20.0, 20, 15, 18 }, new[] { (0, "colNetvalue"), (0, "colNetAmount"), (1, "colNetvalue"), (1, "colNetAmount") }
+                    .Select(c => ZenbeVia.General.Val(grid.Rows[c.Item1].Cells[c.Item2].FormattedValue.ToString())).ToArray());
+                Assert.Equal(38.0, ZenbeVia.General.Val(((Control)field("lblGrandTotal")).Text));
                 Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
-                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn' AND VoucherNumber = '" + number + "'")));
+                var head = ZenbeVia.DB.ExecuteQuery("SELECT GrandTotal, VatAmount FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn' AND VoucherNumber = '" + number + "'").Tables[0];
+                Assert.Equal((38.0, 3.0), (Convert.ToDouble(head.Rows[0]["GrandTotal"]), Convert.ToDouble(head.Rows[0]["VatAmount"])));
                 Assert.Equal((2.0, 3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
             });
 

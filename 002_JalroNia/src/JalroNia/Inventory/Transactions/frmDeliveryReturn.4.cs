@@ -21,8 +21,8 @@ namespace JalroNia.Inventory.Transactions
                 if (Current_Row == -1) Current_Row = dgvInventory.CurrentRow.Index;
 
                 // Rows without an item code are left untouched.
-                if (dgvInventory.Rows[Current_Row].Cells["Item Code"].Value == null || 
-                    dgvInventory.Rows[Current_Row].Cells["Item Code"].Value == "")
+                if (dgvInventory.Rows[Current_Row].Cells["ItemCode"].Value == null || 
+                    dgvInventory.Rows[Current_Row].Cells["ItemCode"].Value == "")
                 {
                     return;
                 }
@@ -33,16 +33,16 @@ namespace JalroNia.Inventory.Transactions
                 double Quantity = 0;
                 double xchangeRate = 0;
 
-                Discount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Disc Amt"].FormattedValue.ToString());
-                discPer = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Disc %"].FormattedValue.ToString());
-                Quantity = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Unit"].FormattedValue.ToString());
-                TaxPer = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Tax Rate"].FormattedValue.ToString());
+                Discount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colDiscAmt1"].FormattedValue.ToString());
+                discPer = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colDiscPercentage"].FormattedValue.ToString());
+                Quantity = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colQuantity"].FormattedValue.ToString());
+                TaxPer = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colVatper"].FormattedValue.ToString());
 
                 // A hidden Unit Rate column counts as zero, so the reverse calculation from the
                 // tax-inclusive rate is skipped.
-                if (dgvInventory.CurrentRow.Cells["Unit Rate"].Visible)
+                if (dgvInventory.CurrentRow.Cells["colRateWithTax"].Visible)
                 {
-                    xchangeRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Unit Rate"].FormattedValue.ToString());
+                    xchangeRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colRateWithTax"].FormattedValue.ToString());
                 }
                 else
                 {
@@ -51,31 +51,31 @@ namespace JalroNia.Inventory.Transactions
 
                 // Rate is worked back from Unit Rate only while the user is editing the Unit Rate
                 // column and it holds a positive value.
-                if (xchangeRate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Unit Rate")
+                if (xchangeRate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "colRateWithTax")
                 {
                     // Dividing by 1 plus the tax fraction turns the tax-inclusive unit rate back
                     // into a pre-tax rate. With a rate of 115, 15% tax and a Unit of 2: 115 * 2 /
                     // 1.15 = 200, then 200 / 2 = 100.
                     double precalAmt = (TaxPer / 100) + 1;
                     double Unit = 1;
-                    Unit = (float)System.Convert.ToDouble(dgvInventory.Rows[Current_Row].Cells["Unit"].Value);
+                    Unit = (float)System.Convert.ToDouble(dgvInventory.Rows[Current_Row].Cells["colQuantity"].Value);
                     // A zero Unit is treated as one so the division below cannot divide by zero.
                     if (Unit == 0) Unit = 1;
                     UnitPrice = (float)System.Math.Round(xchangeRate * Unit / precalAmt, 3);
                     UnitPrice = UnitPrice / Unit;
-                    dgvInventory.Rows[Current_Row].Cells["Rate"].Value = UnitPrice.ToString();
+                    dgvInventory.Rows[Current_Row].Cells["colRate"].Value = UnitPrice.ToString();
 
                 }
                 // The Rate cell is used whenever the Unit Rate path was skipped or gave zero.
                 if (UnitPrice == 0)
                 {
-                    UnitPrice = ZenbeVia.General.ValFloat(dgvInventory.Rows[Current_Row].Cells["Rate"].FormattedValue.ToString());
+                    UnitPrice = ZenbeVia.General.ValFloat(dgvInventory.Rows[Current_Row].Cells["colRate"].FormattedValue.ToString());
 
                 }
                 Amount = ZenbeVia.General.Round(UnitPrice * Quantity, 5);
                 // Unless the user is typing in Disc Amt, the percentage drives the discount
                 // amount. For example, 10% of 200 gives 20.
-                if (discPer > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "Disc Amt")
+                if (discPer > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "colDiscAmt1")
                 {
                     if ((discPer * Amount / 100) != Discount)
                     {
@@ -84,34 +84,34 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // While Disc Amt is being edited, the percentage is worked back from the amount:
                 // 20 * 100 / 200 = 10.
-                if (UnitPrice > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Disc Amt")
+                if (UnitPrice > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "colDiscAmt1")
                 {
                     discPer = ZenbeVia.General.Round((Discount * 100) / Amount, 5);
                 }
                 netAmount = Amount - Discount;
 
-                dgvInventory.CurrentRow.Cells["Net Amount"].Value = ZenbeVia.General.GetFormattedValue(netAmount);
-                dgvInventory.CurrentRow.Cells["Disc %"].Value = ZenbeVia.General.GetFormattedValue(discPer);
-                dgvInventory.CurrentRow.Cells["Disc Amt"].Value = ZenbeVia.General.GetFormattedValue(Discount);
+                dgvInventory.CurrentRow.Cells["colNetvalue"].Value = ZenbeVia.General.GetFormattedValue(netAmount);
+                dgvInventory.CurrentRow.Cells["colDiscPercentage"].Value = ZenbeVia.General.GetFormattedValue(discPer);
+                dgvInventory.CurrentRow.Cells["colDiscAmt1"].Value = ZenbeVia.General.GetFormattedValue(Discount);
 
                 // Tax is charged on the amount after discount and rounded to 4 places. For
                 // example, 180 at 15% gives 27.
                 VatAmount = ZenbeVia.General.Round(((netAmount * TaxPer) / 100), 4);
 
-                dgvInventory.CurrentRow.Cells["Tax Amount"].Value = VatAmount.ToString(ZenbeVia.Settings.MainSettings.AmountFormat);
+                dgvInventory.CurrentRow.Cells["colTotalVatAmount"].Value = VatAmount.ToString(ZenbeVia.Settings.MainSettings.AmountFormat);
                 NetTotal = ZenbeVia.General.Round(netAmount + VatAmount);
 
-                dgvInventory.CurrentRow.Cells["Amount"].Value = ZenbeVia.General.GetFormattedValue(Amount);
-                dgvInventory.CurrentRow.Cells["Total Amt"].Value = NetTotal.ToString(ZenbeVia.General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells["colGrossValue"].Value = ZenbeVia.General.GetFormattedValue(Amount);
+                dgvInventory.CurrentRow.Cells["colNetAmount"].Value = NetTotal.ToString(ZenbeVia.General.GetNumericFormat());
                 // Unit Rate is written back as the tax-inclusive total per unit. With a zero
                 // quantity, a message is placed in Disc % instead.
                 if (Quantity != 0)
                 {
-                    dgvInventory.CurrentRow.Cells["Unit Rate"].Value = (NetTotal / Quantity).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvInventory.CurrentRow.Cells["colRateWithTax"].Value = (NetTotal / Quantity).ToString(ZenbeVia.General.GetNumericFormat());
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells["Disc %"].Value = "Amount Cannot be blank";
+                    dgvInventory.CurrentRow.Cells["colDiscPercentage"].Value = "Amount Cannot be blank";
 
                 }
 
@@ -189,11 +189,11 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 /************** Declaring Variables ***********/
-                double Total = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("Total Amt"));
+                double Total = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colNetAmount"));
                 double GrandTotal = 0;
                 double NetTax;
-                double Taxable = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("Net Amount"));
-                double AdditionalCharge = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("Tax Amount"));
+                double Taxable = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colNetvalue"));
+                double AdditionalCharge = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("colTotalVatAmount"));
 
 
                 // When the summed Total Amt differs from net plus tax, the total is rebuilt from

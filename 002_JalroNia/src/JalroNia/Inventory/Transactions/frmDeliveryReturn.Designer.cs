@@ -401,6 +401,9 @@ namespace JalroNia.Inventory.Transactions
                 "dgvcmbProductCode", "dgvlblProductID", "gAutoBarcode", "gProductUnitMasterID", "gQty", "gTotalAmt",
                 "gTrueUnitPrice", "gUnitPrice", "scAmount", "taxCategory" })
                 this.dgvInventory.Columns.Add(column, column);
+            // The sums its total reads (CalculateTotal: GetSummaryValue), over the rows with an item.
+            foreach (string column in new string[] { "colNetAmount", "colNetvalue", "colTotalVatAmount" })
+                this.dgvInventory.AddSummaryColumns(column);
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;
