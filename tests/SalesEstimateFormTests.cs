@@ -8,9 +8,10 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The sales estimate of frmMain's menu (frmSalesEstimates1 "SE"): two lines worked out as their tax-inclusive rate is
-    // entered (the grand total their sum), a save refused without a party, then saved for a customer: the voucher and its
-    // lines, and its accounts voucher (the customer debited with the grand total).
+    // The sales estimate of frmMain's menu (frmSalesEstimates1 "SE"): two lines, each item picked by key entry (its name
+    // typed, chosen from the list and its batch), worked out as their tax-inclusive rate is entered (the grand total their
+    // sum), a save refused without a party, then saved for a customer: the voucher and its lines, and its accounts voucher
+    // (the customer debited with the grand total, its header's debit total).
     public class SalesEstimateFormTests
     {
         [Fact]
@@ -25,6 +26,9 @@ namespace JalroNia.Tests
                 ZenbeVia.Settings.LoadAllSettings();
                 ZenbeVia.General.getGeneralValues();
                 long pen = SalesInvoiceTests.Product("Pen SEF"), ink = SalesInvoiceTests.Product("Ink SEF");
+                SalesInvoiceTests.Batch(pen); SalesInvoiceTests.Batch(ink);
+                // Items numbered as the item master numbers them, with a basic unit (the lookup takes the code for the item's id: README).
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ProductCode = CAST(ProductID AS NVARCHAR(20)), BasicUnitID = 1 WHERE ProductID IN (" + pen + ", " + ink + ")");
                 long Ledger(string name)
                 {
                     var l = new CydaVo.Masters.AccountLedgers { LedgerName = name, AccGroupID = 12, AliasName = name, remarks = "", IsActive = true };
@@ -58,14 +62,22 @@ namespace JalroNia.Tests
                         var grid = Field<DataGridView>("dgvInventory");
                         string number = Field<TextBox>("txtVrNumber").Text = "951";
                         Field<ComboBox>("cbParty").SelectedIndex = Field<ComboBox>("cbParty").SelectedIndex = -1;   // (a bound combo clears on the second -1)
+                        var editor = Field<TextBox>("txtData");
+                        var batches = Field<DataGridView>("dgvProductBatches");
                         foreach (var (row, product, name, qty, rate) in new[] { (0, pen, "Pen SEF", 2.0, 10.0), (1, ink, "Ink SEF", 3.0, 5.0) })
                         {
                             // Mono raises CellValueChanged on every value set, and the grid's handler recalculates the line while
                             // the summary is on (without end): a user's typing is stood in for with the summary off.
                             ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
                             var cells = grid.Rows[row].Cells;
-                            cells["dgvProduct"].Value = name; cells["ProductID"].Value = product; cells["Barcode"].Value = SalesInvoiceTests.Batch(product);
-                            cells["Unit"].Value = 1; cells["Qty"].Value = qty; cells["NetAmount"].Value = rate;   // the rate with its tax typed in
+                            // The item's name typed in its search cell lists it; chosen (Enter), its batches; a batch chosen (Enter),
+                            // the product lookup fills the line.
+                            grid.CurrentCell = cells["Barcodes"];
+                            editor.Text = name;
+                            Call("txtData_KeyDown", editor, new KeyEventArgs(Keys.Return));
+                            Call("dgvProductBatches_KeyDown", batches, new KeyEventArgs(Keys.Return));
+                            Assert.Equal((name, product.ToString(), "1"), (cells["dgvProduct"].Value, cells["ProductID"].Value?.ToString(), cells["Unit"].Value?.ToString()));
+                            cells["Qty"].Value = qty; cells["NetAmount"].Value = rate;   // the rate with its tax typed in
                             grid.CurrentCell = cells["NetAmount"];
                             Call("CalculateRowAmount");
                         }
@@ -81,7 +93,10 @@ namespace JalroNia.Tests
                         System.Data.DataRow head = open.LoadInvTransactionMasterByVouchNo().Tables[0].Rows[0];
                         Assert.Equal(35.0, Convert.ToDouble(head["GrandTotal"]));
                         open.InvTransactionMasterID = Convert.ToInt64(head["InventoryTransactionMasterID"]);
-                        Assert.Equal(new[] { 2.0, 3.0 }, open.LoadInvTransactionDetailsInvTransactionMasterID().Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Qty"])));
+                        Assert.Equal(new[] { (pen, 2.0), (ink, 3.0) }, ZenbeVia.DB.ExecuteQuery("SELECT ProductID, Quantity FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = "
+                            + open.InvTransactionMasterID + " ORDER BY InvTransDetailID").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => (Convert.ToInt64(r["ProductID"]), Convert.ToDouble(r["Quantity"]))));
+                        // Its accounts voucher: the header's debit total is the grand total, the customer debited, the sales account credited.
+                        Assert.Equal(35.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT TotalDebit FROM tAccTransactionMaster WHERE VoucherType = 'SE' AND InvTransactionID = " + open.InvTransactionMasterID)));
                         Assert.Equal((35.0, -35.0), (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(buyer), new CydaVo.Masters.AccountLedgers().GetLedgerBalance(sales)));
                     }
                     finally { timer.Stop(); form.Close(); ZenbeVia.Settings.InventorySettings.defaultSalesAccount = salesAccount; }

@@ -368,7 +368,8 @@ GO
 -- The POS scan (frmPOSGlobal.LoadProductDetailsByAutoBarcode) filters the same rows under its names (BatchId, newbarcode, ...).
 -- The kit window keeps the batches without a batch number (BatchNumber NOBATCH) with their purchase rate and unit.
 -- frmSalesEstimateGlobal's line entry reads the item's name, code and id under product_name, fast_moving_code (the code
--- it matches a typed code against) and product_id; the other names it reads (printname, conversion, ...) it shows no
+-- it matches a typed code against) and product_id; frmSalesEstimates1's product list shows Product_Name (Mono's grid finds
+-- a column by its exact name) and Size (the item master keeps none); the other names it reads (printname, conversion, ...) it shows no
 -- meaning for, so they are not returned.
 CREATE PROCEDURE SP_ERP_Products_SEL
     @BranchID INT = 1, @ProductNameOrCode NVARCHAR(250) = NULL, @SearchByCode BIT = 0, @SEARCHBYCODEANDNAME BIT = 0,
@@ -399,7 +400,8 @@ BEGIN
         ISNULL(NULLIF(B.BatchNo, ''), 'NOBATCH') AS BatchNumber, ISNULL(B.StdPurchasePrice, 0) AS PURate, U.UnitName AS Unit,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty,
-        P.ProductName AS product_name, P.ProductCode AS fast_moving_code, P.ProductID AS product_id
+        P.ProductName AS Product_Name, P.ProductCode AS fast_moving_code, P.ProductID AS product_id,
+        CAST(NULL AS NVARCHAR(50)) AS Size
     FROM Master_Products P
         JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
         LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND @Barcode IS NOT NULL AND @Barcode <> ''
@@ -485,7 +487,8 @@ END
 GO
 -- An item's batches for the sales line's batch choice: price, expiry, the basic unit and the stock in @WarehouseID
 -- (0: every warehouse); an item is no fixed asset here. The kit window (frmKitBillofMaterials) takes a batch's barcode
--- as PBID and Code to look the line up by; frmSalesEstimateGlobal's batch choice copies the stock as TotalPendingQty.
+-- as PBID and Code to look the line up by; frmSalesEstimateGlobal's batch choice copies the stock as TotalPendingQty;
+-- frmSalesEstimates1's batch choice copies the item's name (colProductName) and hides its id (colProdID).
 CREATE PROCEDURE Sp_P_T_POS_GetProductsBatches
     @ProductID INT = 0, @BranchID INT = 1, @WarehouseID INT = 0
 AS
@@ -497,6 +500,7 @@ BEGIN
         P.BasicUnitID AS FirstUnitID, CAST(0 AS BIT) AS IsFixedAsset, B.ProductBatchID AS BPUId,
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS PBID,
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Code,
+        P.ProductName AS colProductName, B.ProductID AS colProdID,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
             AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock,

@@ -119,6 +119,7 @@ namespace JalroNia.Inventory.Transactions
                 switch (VOUCHERTYPE)
                 {
                     case "Sales Estimates":
+                    case "SE":
                     case "Sales":
                     case "Quotation":
                         TM.DrCr = "Dr";

@@ -273,6 +273,10 @@ namespace JalroNia.Inventory.Transactions
             this.PurchasePrice,
             this.RemoveCol,
             this.ActualRate});
+            // The cells its key entry names beside the save's: the item searched by name (Barcodes), what the chosen batch
+            // writes before the product lookup (colBarcode, colProductName, colAutoProduct) and the unit's name it fills.
+            foreach (string column in new string[] { "Barcodes", "colBarcode", "colProductName", "colAutoProduct", "UnitName" })
+                this.dgvInventory.Columns.Add(column, column);
             this.dgvInventory.ControlCode = null;
             this.dgvInventory.CustomeErrorText = "";
             this.dgvInventory.FirstVisibleWritableColumnIndex = 1;

@@ -1,7 +1,8 @@
 // Grid-column names frmSalesEstimates1 reads and nothing declared: each takes the Name of the dgvInventory designer
 // column it indexes (Code is PCode, ProductName is dgvProduct, SalesRate is SalesPrice, ...; the designer's columns are
 // named as the line calculation and the save read them: dgvProduct, Barcode, DiscountPer, VatAmt, NetAmount, ...); a name with no such column
-// (Stock, BasicRate) holds itself, as do the action names.
+// (Stock, BasicRate) holds itself, as do the action names. The unit's id goes where the save reads it (Unit), its name
+// into a column of its own (UnitName).
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmSalesEstimates1
@@ -20,8 +21,8 @@ namespace JalroNia.Inventory.Transactions
             public const string Rate = "RatePlusTax";
             public const string SalesRate = "SalesPrice";
             public const string Total = "NetAmount";
-            public const string Unit = "Unit";
-            public const string UnitID = "UnitID";
+            public const string Unit = "UnitName";
+            public const string UnitID = "Unit";
             public const string UnitPrice = "UnitPrice";
         }
 
