@@ -10,7 +10,7 @@ namespace JalroNia.Tests
     public class PurchaseOrderTests
     {
         [Fact]
-        public void APurchaseOrderOfTwoItemsIsRefusedWithoutASupplierThenSavedReadBackAndPending()
+        public void APurchaseOrderOfTwoItemsPickedByNameAndCodeIsRefusedWithoutASupplierThenSavedReadBackAndPending()
         {
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
@@ -27,15 +27,29 @@ namespace JalroNia.Tests
                 form.Show();
                 FormTests.Pump();
                 var grid = (DataGridView)StockTests.Field(form, "dgvInventory");
+                var editor = (TextBox)StockTests.Field(form, "txtData");
+                var list = (DataGridView)StockTests.Field(form, "dgvProduct");
+                var batches = (DataGridView)StockTests.Field(form, "dgvProductBatches");
                 // Quantity, unit price, discount % and VAT %, as typed; each line is worked out as its cell is left.
                 var items = new[] { ("Paper PX", 20.0, 5.0, 10.0, 10.0), ("Glue PX", 5.0, 7.0, 0.0, 0.0) };
                 for (int i = 0; i < items.Length; i++)
                 {
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'PX" + i + "', '" + items[i].Item1 + "')");
                     long item = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    long batch = SalesInvoiceTests.Batch(item);
+                    ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET BatchNo = 'BX" + i + "' WHERE ProductBatchID = " + batch);
                     var row = grid.Rows[i];
+                    // The first item is looked up by its name, the second by its code; the list offers it, Return takes it
+                    // and then its batch. The line's fill from the batch (LoadProductDetailsByAutoBarcode) reads cells by
+                    // hidden names and stops, so the test fills the item's ids as it would.
+                    grid.CurrentCell = row.Cells[i == 0 ? "Product" : "PCode"];
+                    editor.Text = i == 0 ? "Paper PX" : "PX1";
+                    Assert.Equal(items[i].Item1, list.Rows.Cast<DataGridViewRow>().Single().Cells["Item Name"].Value);
+                    StockTests.Call(form, "dgvProduct_KeyDown", list, new KeyEventArgs(Keys.Return));
+                    StockTests.Call(form, "dgvProductBatches_KeyDown", batches, new KeyEventArgs(Keys.Return));
+                    Assert.Equal("BX" + i, row.Cells["BatchNumber"].Value);
                     row.Cells["ProductID"].Value = item;
-                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(item);
+                    row.Cells["ProductBatchID"].Value = batch;
                     row.Cells["Product"].Value = items[i].Item1;
                     row.Cells["UnitID"].Value = 1;
                     row.Cells["Qty"].Value = items[i].Item2;
@@ -65,8 +79,10 @@ namespace JalroNia.Tests
                 number.Text = vno;
                 Assert.True((bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { false }));
                 // The header is loaded (Mono's combo does not select the party by the text of its id, so the test reads the
-                // loaded voucher); its lines stay off the grid: the load writes cells (ProductCode, Quantity, ...) the grid lacks.
+                // loaded voucher), and its first line up to the load's stop (AddLessInValueOnCostPrice: README).
                 Assert.Equal(id, (long)StockTests.Field(form, "InvTransMasterID"));
+                Assert.Equal(new[] { "PX0", "Paper PX", "20", "5", "10", "10", "BX0" }, new[] { "PCode", "Product", "Qty", "UnitPrice", "DiscPerc", "VatPerc", "BatchNumber" }
+                    .Select(c => grid.Rows[0].Cells[c].FormattedValue.ToString()).ToArray());
                 var pending = new IxdeNex.Transaction.InventoryTransactionMaster().SelectPendingTransDeatilsByMasterID(id).Tables[0].Rows.Cast<DataRow>()
                     .Select(r => (r["ProductName"].ToString(), Convert.ToDouble(r["Quantity"]))).OrderBy(r => r.Item2);
                 Assert.Equal(new[] { ("Glue PX", 5.0), ("Paper PX", 20.0) }, pending.ToArray());

@@ -290,7 +290,13 @@ BEGIN
             WHERE S.ProductBatchID = D.ProductBatchID AND S.BranchID = D.BranchID), 0) AS ClosingQty,
         ISNULL(U.UnitName, '') AS UnitOfMeasure, D.UnitPrice, CAST(1 AS FLOAT) AS UnitConversion,
         CASE WHEN ISNULL(D.Quantity, 0) <> 0 THEN ISNULL(D.NetAmount, 0) / D.Quantity ELSE 0 END AS UnitPriceWithTax,
-        ISNULL(D.Free, 0) AS FreeQty, ISNULL(D.AdjQty, 0) AS InventedQty
+        ISNULL(D.Free, 0) AS FreeQty, ISNULL(D.AdjQty, 0) AS InventedQty,
+        -- frmPurchaseOrders' load: the quantity, the discount and VAT as rate and amount (Discount/DiscountAmount beside
+        -- VAT/VATAmount), the batch's number and expiry, the sales rate and cost a unit the order saved (its SalesPrice
+        -- and Cost cells). Its next names (AddLessInValueOnCostPrice, ContainerSize, ...) the code shows no meaning for.
+        D.Quantity, D.DiscountPer1 AS Discount, D.DiscountAmt1 AS DiscountAmount, D.VatPercentage AS VAT,
+        D.TotalVatAmount AS VATAmount, ISNULL(B.BatchNo, '') AS BatchNumber, B.ExpiryDate AS BatchExpiryDate,
+        D.StdSalesPrice AS SaleRateExcludingVAT, D.CostPerItem AS CostPriceExcludingVAT
     FROM tb_InvTransactionDetails D
     LEFT JOIN Master_Products P ON P.ProductID = D.ProductID
     LEFT JOIN Master_ProductBatch B ON B.ProductBatchID = D.ProductBatchID

@@ -399,9 +399,14 @@ BEGIN
         ISNULL(NULLIF(B.BatchNo, ''), 'NOBATCH') AS BatchNumber, ISNULL(B.StdPurchasePrice, 0) AS PURate, U.UnitName AS Unit,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty,
-        P.ProductName AS product_name, P.ProductCode AS fast_moving_code, P.ProductID AS product_id
+        P.ProductName AS product_name, P.ProductCode AS fast_moving_code, P.ProductID AS product_id,
+        -- frmPurchaseOrders' product list: the item's id and name, size (the line's Size, saved as the specification),
+        -- colour, brand and batch.
+        P.ProductID AS ID, P.ProductName AS [Item Name], B.Specification AS Size, P.Colour, BR.BrandName AS [Brand Name],
+        B.BatchNo AS Batch
     FROM Master_Products P
         JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN tblBrands BR ON BR.BrandID = B.BrandID
         LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND @Barcode IS NOT NULL AND @Barcode <> ''
             AND PU.BarCode = @Barcode
         LEFT JOIN Master_Units U ON U.UnitID = ISNULL(PU.UnitID, P.BasicUnitID)
@@ -502,7 +507,12 @@ BEGIN
             AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock,
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
-            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS TotalPendingQty
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS TotalPendingQty,
+        -- frmPurchaseOrders' batch choice: the stock, the batch's number and expiry as it copies them.
+        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
+            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
+            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS StockQuantity,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNumber, B.ExpiryDate AS BatchExpiryDate
     FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
     WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
     ORDER BY B.ExpiryDate, B.ProductBatchID

@@ -47,36 +47,36 @@ namespace JalroNia.Inventory.Transactions
 
                     dgvInventory.Rows[RowCounter].Cells["ProductID"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["ProductID"].ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["ProductCode"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["ProductCode"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["PCode"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["ProductCode"].ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["ProductName"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["ProductName"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["Product"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["ProductName"].ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["Quantity"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["Quantity"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["Qty"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["Quantity"].ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["FreeQty"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["FreeQty"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["Free"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["FreeQty"].ToString();
 
                     dgvInventory.Rows[RowCounter].Cells["Unit"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["Unit"].ToString();
 
                     dgvInventory.Rows[RowCounter].Cells["UnitPrice"].Value = ZenbeVia.General.Round(System.Convert.ToDouble(dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["UnitPrice"].ToString()),
                         4).ToString();
-                    dgvInventory.Rows[RowCounter].Cells["Discount"].Value = ZenbeVia.General.Round(System.Convert.ToDouble(dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["Discount"].ToString()),
+                    dgvInventory.Rows[RowCounter].Cells["DiscPerc"].Value = ZenbeVia.General.Round(System.Convert.ToDouble(dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["Discount"].ToString()),
                         4).ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["DiscountAmount"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["DiscountAmount"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["Discount"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["DiscountAmount"].ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["VAT"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["VAT"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["VatPerc"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["VAT"].ToString();
 
                     // These amounts go through GetFormattedValue, so they show in the system
                     // numeric format rather than the raw database text.
-                    dgvInventory.Rows[RowCounter].Cells["VATAmount"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["VATAmount"].ToString()));
+                    dgvInventory.Rows[RowCounter].Cells["VatAmount"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["VATAmount"].ToString()));
 
 
                     dgvInventory.Rows[RowCounter].Cells["BatchNumber"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["BatchNumber"].ToString();
                     dgvInventory.Rows[RowCounter].Cells["BatchExpiryDate"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["BatchExpiryDate"].ToString();
 
-                    dgvInventory.Rows[RowCounter].Cells["SaleRateExcludingVAT"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["SaleRateExcludingVAT"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["SalesPrice"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["SaleRateExcludingVAT"].ToString();
                     dgvInventory.Rows[RowCounter].Cells["BarCode"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["BarCode"].ToString();
-                    dgvInventory.Rows[RowCounter].Cells["CostPriceExcludingVAT"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["CostPriceExcludingVAT"].ToString();
+                    dgvInventory.Rows[RowCounter].Cells["Cost"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["CostPriceExcludingVAT"].ToString();
                     dgvInventory.Rows[RowCounter].Cells["WarehouseID"].Value = dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["WarehouseID"].ToString();
                     dgvInventory.Rows[RowCounter].Cells["AddLessInValueOnCostPrice"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsInvTransMasterDetails.Tables[0].Rows[RowCounter]["AddLessInValueOnCostPrice"].ToString()));
 

@@ -109,7 +109,7 @@ namespace JalroNia.Inventory.Transactions
 
                     break;
 
-                case "PRODUCT_NAME":
+                case "Product":
                     // With popup search enabled, product lookup happens elsewhere and this inline
                     // drop-down is skipped entirely.
                     if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch)
@@ -167,7 +167,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     break;
 
-                case "PRODUCT_CODE":
+                case "PCode":
                     if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch)
                         return;
 
@@ -237,8 +237,8 @@ namespace JalroNia.Inventory.Transactions
                 case "PO_BARCODE":
                 case "PO_QUANTITY":
                 case "PO_RATE":
-                case "PRODUCT_NAME":
-                case "PRODUCT_CODE":
+                case "Product":
+                case "PCode":
                     #region Enter Value in Input Text Box
                     DataGridViewCell objCell = dgvInventory.Rows[e.RowIndex].Cells[e.ColumnIndex];
 
@@ -264,7 +264,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // With hold-same-product-code checked, an empty code or quantity cell is
                     // prefilled from the row above.
-                    if (dgvInventory.Columns[e.ColumnIndex].Name == "PRODUCT_CODE" || dgvInventory.Columns[e.ColumnIndex].Name == "PO_QUANTITY")
+                    if (dgvInventory.Columns[e.ColumnIndex].Name == "PCode" || dgvInventory.Columns[e.ColumnIndex].Name == "PO_QUANTITY")
                     {
                         if (chkHoldSameProductCode.Checked)
                         {                            

@@ -1787,7 +1787,7 @@ namespace JalroNia.Inventory.Transactions
             this.clmQtyInNos,
             this.clmQtyInMtr,
             this.clmOtherAmount,
-            Rate, PreferredAmount, PPrice, MgMarkup, SPricePercentage, SPrice});
+            Rate, PreferredAmount, PPrice, MgMarkup, SPricePercentage, SPrice, AutoBarCode, BatchNumber, BatchExpiryDate, WarehouseID});
 			dgvInventory.ControlCode = null;
 			dgvInventory.CustomeErrorText = "";
 			dataGridViewCellStyle10.Alignment = DataGridViewContentAlignment.MiddleLeft;

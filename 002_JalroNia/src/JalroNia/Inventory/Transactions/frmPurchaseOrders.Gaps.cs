@@ -53,6 +53,12 @@ namespace JalroNia.Inventory.Transactions
         private readonly DataGridViewTextBoxColumn MgMarkup = new DataGridViewTextBoxColumn { Name = "MgMarkup", HeaderText = "MgMarkup", Visible = false };
         private readonly DataGridViewTextBoxColumn SPricePercentage = new DataGridViewTextBoxColumn { Name = "SPricePercentage", HeaderText = "SPricePercentage", Visible = false };
         private readonly DataGridViewTextBoxColumn SPrice = new DataGridViewTextBoxColumn { Name = "SPrice", HeaderText = "SPrice", Visible = false };
+        // Cells the batch choice (ProductBatchDetailsToGrid) and the load (loadInvTransactionDetails) write: the line's
+        // batch number and expiry, whether it came from a batch choice, and the warehouse it was saved to.
+        private readonly DataGridViewTextBoxColumn AutoBarCode = new DataGridViewTextBoxColumn { Name = "AutoBarCode", HeaderText = "AutoBarCode", Visible = false };
+        private readonly DataGridViewTextBoxColumn BatchNumber = new DataGridViewTextBoxColumn { Name = "BatchNumber", HeaderText = "BatchNumber", Visible = false };
+        private readonly DataGridViewTextBoxColumn BatchExpiryDate = new DataGridViewTextBoxColumn { Name = "BatchExpiryDate", HeaderText = "BatchExpiryDate", Visible = false };
+        private readonly DataGridViewTextBoxColumn WarehouseID = new DataGridViewTextBoxColumn { Name = "WarehouseID", HeaderText = "WarehouseID", Visible = false };
 
         private static readonly DataColumn colProductCode = new DataColumn("PRODUCTCODE");
         private static readonly DataColumn colBatch = new DataColumn("BATCHNO");
