@@ -401,9 +401,13 @@ BEGIN
         ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
             WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID AND (@wh = 0 OR D.WareHouseID = @wh)), 0) AS StockQty,
         P.ProductName AS Product_Name, P.ProductCode AS fast_moving_code, P.ProductID AS product_id,
-        CAST(NULL AS NVARCHAR(50)) AS Size
+        -- frmPurchaseOrders' product list (frmSalesEstimates1's reads Size too): the item's id and name, size (the line's Size, saved as the specification),
+        -- colour, brand and batch.
+        P.ProductID AS ID, P.ProductName AS [Item Name], B.Specification AS Size, P.Colour, BR.BrandName AS [Brand Name],
+        B.BatchNo AS Batch
     FROM Master_Products P
         JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
+        LEFT JOIN tblBrands BR ON BR.BrandID = B.BrandID
         LEFT JOIN Master_ProductUnits PU ON PU.ProductBatchID = B.ProductBatchID AND @Barcode IS NOT NULL AND @Barcode <> ''
             AND PU.BarCode = @Barcode
         LEFT JOIN Master_Units U ON U.UnitID = ISNULL(PU.UnitID, P.BasicUnitID)
@@ -501,13 +505,15 @@ BEGIN
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS PBID,
         ISNULL(NULLIF(B.MannualBarcode, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS Code,
         P.ProductName AS colProductName, B.ProductID AS colProdID,
-        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
-            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
-            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS Stock,
-        ISNULL((SELECT SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) FROM tb_InvTransactionDetails D
-            WHERE D.ProductBatchID = B.ProductBatchID AND D.BranchID = @BranchID
-            AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)), 0) AS TotalPendingQty
+        ISNULL(S.Qty, 0) AS Stock,
+        ISNULL(S.Qty, 0) AS TotalPendingQty,
+        -- frmPurchaseOrders' batch choice: the stock, the batch's number and expiry as it copies them.
+        ISNULL(S.Qty, 0) AS StockQuantity,
+        ISNULL(NULLIF(B.BatchNo, ''), CAST(B.AutoBarcode AS NVARCHAR(50))) AS BatchNumber, B.ExpiryDate AS BatchExpiryDate
     FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID
+        LEFT JOIN (SELECT D.ProductBatchID, SUM(ISNULL(D.StockIn, 0) - ISNULL(D.StockOut, 0)) AS Qty FROM tb_InvTransactionDetails D
+            WHERE D.BranchID = @BranchID AND (ISNULL(@WarehouseID, 0) = 0 OR D.WareHouseID = @WarehouseID)
+            GROUP BY D.ProductBatchID) S ON S.ProductBatchID = B.ProductBatchID
     WHERE B.ProductID = @ProductID AND B.BranchID = @BranchID AND B.IsActive = 1
     ORDER BY B.ExpiryDate, B.ProductBatchID
 END
