@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace JalroNia.Tests
@@ -46,5 +49,122 @@ namespace JalroNia.Tests
                     }
             });
         }
+            // Opened as frmMainGlobal's menu opens it (IS_APP_GLOBAL), with a salesman made and the message boxes answered
+        // with their first button (Yes/OK) and recorded; the body gets the form's fields, a method caller and the messages.
+        static void Open(Func<Form> open, Action<Form, Func<string, object>, Func<string, object[], object>, List<string>> body)
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                ZenbeVia.General.BRANCHID = 1;
+                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                ZenbeVia.Settings.LoadAllSettings();
+                ZenbeVia.General.getGeneralValues();
+                new ValraTo.Masters.Employees { EmployeeCode = "SG31", EmployeeName = "Salesman SG3", IsActive = true, DOJ = DateTime.Today,
+                    DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
+                    }
+                };
+                bool global = ZenbeVia.General.IS_APP_GLOBAL;
+                ZenbeVia.General.IS_APP_GLOBAL = true;
+                try
+                {
+                    using (var form = open())
+                    {
+                        timer.Start();
+                        form.Show();
+                        FormTests.Pump();
+                        body(form, name => form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form),
+                            (method, args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly).Invoke(form, args), shown);
+                        form.Close();
+                    }
+                }
+                finally { timer.Stop(); ZenbeVia.General.IS_APP_GLOBAL = global; }
+            });
+        }
+
+        // Two lines put into the grid's own cells (item, batch, unit, quantity, rate), as the screens' item lookups would.
+        static void Lines(DataGridView grid, params (string name, int qty, int rate)[] lines)
+        {
+            for (int r = 0; r < lines.Length; r++)
+            {
+                long item = SalesInvoiceTests.Product(lines[r].name);
+                var c = grid.Rows[r].Cells;
+                c["Product"].Value = lines[r].name; c["PCode"].Value = c["BarCode"].Value = c["ProductID"].Value = item;
+                c["ProductBatchID"].Value = SalesInvoiceTests.Batch(item); c["UnitID"].Value = 1;
+                c["Qty"].Value = lines[r].qty == 0 ? null : (object)lines[r].qty; c["UnitPrice"].Value = lines[r].rate;
+            }
+        }
+
+        static long Saved(string type, string number) => Convert.ToInt64(ZenbeVia.DB.ExecuteScalar(
+            "SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = '" + type + "' AND VoucherNumber = '" + number + "'"));
+
+        // The order (Request For Quotation): it opens on its next number; an item's name typed into a line and entered finds
+        // nothing (its key entry names the line's cells grdItemName, grdItemCode, ..., its lookup ItemName, ItemCode, ...:
+        // README); a save without a party is refused with a message; with a party, a salesman and two lines its check stops on
+        // the line cell it names by a hidden string, so nothing is saved.
+        [Fact]
+        public void TheGlobalOrderRefusesAPartylessSaveAndStopsAtItsHiddenLineCheck() =>
+            Open(() => new JalroNia.Inventory.Transactions.frmSalesOrderGlobal(ZenbeVia.VoucherTypes.RequestForQuotation, "",
+                ZenbeVia.Controls.BriterelComboBox.Modes.ShowSalesTypeLedgersOnly, ZenbeVia.VoucherTypes.RequestForQuotation,
+                ZenbeVia.Controls.BriterelComboBox.Modes.ShowSalesTypeLedgersOnly), (form, field, call, shown) =>
+            {
+                var number = (TextBox)field("txtVrNumber");
+                Assert.True(ZenbeVia.General.Val(number.Text) >= 1);
+                number.Text = "6901";
+                var grid = (DataGridView)field("dgvInventory");
+                grid.CurrentCell = grid.Rows[0].Cells["Product"];
+                ((TextBox)field("txtData")).Text = "Pen SG3";
+                call("txtData_KeyDown", new object[] { null, new KeyEventArgs(Keys.Enter) });
+                Assert.Null(grid.Rows[0].Cells["ProductID"].Value);
+                Lines(grid, ("Pen SG3", 2, 10), ("Ink SG3", 3, 5));
+                var party = (ComboBox)field("cbParty");
+                party.SelectedIndex = party.SelectedIndex = -1;   // (a bound combo clears on the second -1)
+                call("btnSave_Click", new object[] { null, EventArgs.Empty });
+                FormTests.Pump();
+                Assert.Single(shown);
+                party.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
+                var salesman = (ComboBox)field("cbEmployee");
+                salesman.SelectedIndex = salesman.Items.Count - 1;
+                var stop = Assert.Throws<TargetInvocationException>(() => call("btnSave_Click", new object[] { null, EventArgs.Empty }));
+                Assert.IsType<ArgumentException>(stop.InnerException);
+                Assert.Contains("<s", stop.InnerException.Message);   // the hidden string's stand-in placeholder, no column of the grid
+                Assert.Equal(0, Saved(ZenbeVia.VoucherTypes.RequestForQuotation, "6901"));
+            });
+
+        // The service invoice: a line without a quantity is refused by its check; with both quantities (and the question
+        // for lines without a discount answered Yes) the save goes on to the header, which joins hidden strings to the
+        // reference, warehouse and order-card numbers it converts, so it is rolled back without a word: nothing is saved.
+        [Fact]
+        public void TheGlobalServiceInvoiceRefusesALineWithoutQuantityAndStopsAtItsHiddenHeader() =>
+            Open(() => new JalroNia.Inventory.Transactions.frmServiceInvoiceGlobal(ZenbeVia.VoucherTypes.SERVICE_INVOICE, "",
+                ZenbeVia.Controls.BriterelComboBox.Modes.ShowServiceChargesOnly, ZenbeVia.VoucherTypes.SERVICE_INVOICE,
+                ZenbeVia.Controls.BriterelTextBox.Modes.BriterelTextboxMode), (form, field, call, shown) =>
+            {
+                var number = (TextBox)field("txtVrNumber");
+                Assert.True(ZenbeVia.General.Val(number.Text) >= 1);
+                number.Text = "6951";
+                var grid = (DataGridView)field("dgvInventory");
+                Lines(grid, ("Repair SG3", 1, 100), ("Service SG3", 0, 50));
+                ((ComboBox)field("cbParty")).SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
+                var salesman = (ComboBox)field("cbEmployee");
+                salesman.SelectedIndex = salesman.Items.Count - 1;
+                call("btnSave_Click", new object[] { null, EventArgs.Empty });
+                FormTests.Pump();
+                Assert.Equal(new[] { "Please enter quantity in Row: 2" }, shown);
+                grid.Rows[1].Cells["Qty"].Value = 2;
+                call("btnSave_Click", new object[] { null, EventArgs.Empty });
+                FormTests.Pump();
+                Assert.Equal(3, shown.Count);   // the two discount questions, no other word
+                Assert.Equal(0, Saved(ZenbeVia.VoucherTypes.SERVICE_INVOICE, "6951"));
+            });
     }
 }
