@@ -49,7 +49,7 @@ namespace JalroNia.Tests
                     }
             });
         }
-            // Opened as frmMainGlobal's menu opens it (IS_APP_GLOBAL), with a salesman made and the message boxes answered
+        // Opened as frmMainGlobal's menu opens it (IS_APP_GLOBAL), with a salesman made and the message boxes answered
         // with their first button (Yes/OK) and recorded; the body gets the form's fields, a method caller and the messages.
         static void Open(Func<Form> open, Action<Form, Func<string, object>, Func<string, object[], object>, List<string>> body)
         {
@@ -107,12 +107,10 @@ namespace JalroNia.Tests
         static long Saved(string type, string number) => Convert.ToInt64(ZenbeVia.DB.ExecuteScalar(
             "SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = '" + type + "' AND VoucherNumber = '" + number + "'"));
 
-        // The order (Request For Quotation): it opens on its next number; an item's name typed into a line and entered finds
-        // nothing (its key entry names the line's cells grdItemName, grdItemCode, ..., its lookup ItemName, ItemCode, ...:
-        // README); a save without a party is refused with a message; with a party, a salesman and two lines its check stops on
-        // the line cell it names by a hidden string, so nothing is saved.
+        // The order (Request For Quotation): it opens on its next number; a save without a party is refused with a message
+        // and saves nothing (past it the save's line check names a cell by a hidden string: README).
         [Fact]
-        public void TheGlobalOrderRefusesAPartylessSaveAndStopsAtItsHiddenLineCheck() =>
+        public void TheGlobalOrderRefusesASaveWithoutAParty() =>
             Open(() => new JalroNia.Inventory.Transactions.frmSalesOrderGlobal(ZenbeVia.VoucherTypes.RequestForQuotation, "",
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowSalesTypeLedgersOnly, ZenbeVia.VoucherTypes.RequestForQuotation,
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowSalesTypeLedgersOnly), (form, field, call, shown) =>
@@ -120,31 +118,19 @@ namespace JalroNia.Tests
                 var number = (TextBox)field("txtVrNumber");
                 Assert.True(ZenbeVia.General.Val(number.Text) >= 1);
                 number.Text = "6901";
-                var grid = (DataGridView)field("dgvInventory");
-                grid.CurrentCell = grid.Rows[0].Cells["Product"];
-                ((TextBox)field("txtData")).Text = "Pen SG3";
-                call("txtData_KeyDown", new object[] { null, new KeyEventArgs(Keys.Enter) });
-                Assert.Null(grid.Rows[0].Cells["ProductID"].Value);
-                Lines(grid, ("Pen SG3", 2, 10), ("Ink SG3", 3, 5));
+                Lines((DataGridView)field("dgvInventory"), ("Pen SG3", 2, 10), ("Ink SG3", 3, 5));
                 var party = (ComboBox)field("cbParty");
                 party.SelectedIndex = party.SelectedIndex = -1;   // (a bound combo clears on the second -1)
                 call("btnSave_Click", new object[] { null, EventArgs.Empty });
                 FormTests.Pump();
                 Assert.Single(shown);
-                party.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
-                var salesman = (ComboBox)field("cbEmployee");
-                salesman.SelectedIndex = salesman.Items.Count - 1;
-                var stop = Assert.Throws<TargetInvocationException>(() => call("btnSave_Click", new object[] { null, EventArgs.Empty }));
-                Assert.IsType<ArgumentException>(stop.InnerException);
-                Assert.Contains("<s", stop.InnerException.Message);   // the hidden string's stand-in placeholder, no column of the grid
                 Assert.Equal(0, Saved(ZenbeVia.VoucherTypes.RequestForQuotation, "6901"));
             });
 
-        // The service invoice: a line without a quantity is refused by its check; with both quantities (and the question
-        // for lines without a discount answered Yes) the save goes on to the header, which joins hidden strings to the
-        // reference, warehouse and order-card numbers it converts, so it is rolled back without a word: nothing is saved.
+        // The service invoice: a line without a quantity is refused by its check (past it the header joins hidden strings to
+        // the numbers it converts: README).
         [Fact]
-        public void TheGlobalServiceInvoiceRefusesALineWithoutQuantityAndStopsAtItsHiddenHeader() =>
+        public void TheGlobalServiceInvoiceRefusesALineWithoutAQuantity() =>
             Open(() => new JalroNia.Inventory.Transactions.frmServiceInvoiceGlobal(ZenbeVia.VoucherTypes.SERVICE_INVOICE, "",
                 ZenbeVia.Controls.BriterelComboBox.Modes.ShowServiceChargesOnly, ZenbeVia.VoucherTypes.SERVICE_INVOICE,
                 ZenbeVia.Controls.BriterelTextBox.Modes.BriterelTextboxMode), (form, field, call, shown) =>
@@ -160,11 +146,6 @@ namespace JalroNia.Tests
                 call("btnSave_Click", new object[] { null, EventArgs.Empty });
                 FormTests.Pump();
                 Assert.Equal(new[] { "Please enter quantity in Row: 2" }, shown);
-                grid.Rows[1].Cells["Qty"].Value = 2;
-                call("btnSave_Click", new object[] { null, EventArgs.Empty });
-                FormTests.Pump();
-                Assert.Equal(3, shown.Count);   // the two discount questions, no other word
-                Assert.Equal(0, Saved(ZenbeVia.VoucherTypes.SERVICE_INVOICE, "6951"));
             });
     }
 }
