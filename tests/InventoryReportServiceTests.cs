@@ -34,23 +34,25 @@ namespace JalroNia.Tests
                 Job(next + 1, repair.batch, "0", InventoryReportStockTests.Save("SERVICE", "" + (next + 1), 0, day, (fuse, 3, 2)));
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
-                    Func<string, string> show = option =>
+                    Func<string, DateTime, string> show = (option, on) =>
                     {
                         var dialog = new frmItemsUsedForServiceDialog();
                         dialog.Show();
                         Assert.Contains("Repair IS", AccountsMasterTests.Get<ComboBox>(dialog, "cbService").Items.Cast<System.Data.DataRowView>().Select(r => "" + r["Service"]));
-                        AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpFromDate").Value = day;
-                        AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpToDate").Value = day;
+                        AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpFromDate").Value = on;
+                        AccountsMasterTests.Get<DateTimePicker>(dialog, "dtpToDate").Value = on;
                         AccountsMasterTests.Get<RadioButton>(dialog, option).Checked = true;
                         AccountsMasterTests.Click(dialog, "btnShow_Click");
                         using (var report = InventoryReportStockTests.Opened<frmItemsUsedForService>())
                             return string.Join(",", AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
-                                .Where(r => !r.IsNewRow && ("" + r.Cells["ServiceName"].Value) == "Repair IS")
+                                .Where(r => !r.IsNewRow && ("" + r.Cells["ServiceName"].Value == "Repair IS" || "" + r.Cells["Specification"].Value == "GRAND TOTAL"))
                                 .Select(r => r.Cells["ProductName"].Value + "|" + ZenbeVia.General.Val(r.Cells["Quantity"].Value) + "|" + r.Cells["Type"].Value
                                     + "|" + ZenbeVia.General.Val(r.Cells["TotalPrice"].Value)));
                     };
-                    Assert.Equal("Coil IS|1|Warranty|10,Fuse IS|2|Warranty|4,Fuse IS|3|Non Warranty|6", show("optWarrantyBoth"));
-                    Assert.Equal("Fuse IS|3|Non Warranty|6", show("optWarrantyNo"));
+                    Assert.Equal("Coil IS|1|Warranty|10,Fuse IS|2|Warranty|4,Fuse IS|3|Non Warranty|6,|6||20", show("optWarrantyBoth", day));
+                    Assert.Equal("Fuse IS|3|Non Warranty|6,|3||6", show("optWarrantyNo", day));
+                    // A day without jobs: the total row alone (the empty result's Specification stays text).
+                    Assert.Equal("|0||0", show("optWarrantyBoth", day.AddDays(1)));
                 });
             }
         }

@@ -298,6 +298,12 @@ namespace SqlServerStandIn
                 case SearchedCaseExpression sce: return Same(sce.WhenClauses.Select(w => w.ThenExpression).Append(sce.ElseExpression));
                 case SimpleCaseExpression sie: return Same(sie.WhenClauses.Select(w => w.ThenExpression).Append(sie.ElseExpression));
                 case IIfCall iif: return Same(new[] { iif.ThenExpression, iif.ElseExpression });
+                // Text functions and text joined to text give text, rows or none (an empty result's column stays a string).
+                case FunctionCall f when f.FunctionName.Value.ToUpperInvariant() is "LTRIM" or "RTRIM" or "UPPER" or "LOWER" or "REPLACE" or "SUBSTRING" or "REPLICATE" or "STUFF":
+                    return "nvarchar(4000)";
+                case BinaryExpression b when b.BinaryExpressionType == BinaryExpressionType.Add:
+                    bool Text(ScalarExpression x) => x is StringLiteral || StaticType(x, colType) is string t && Values.IsText(Values.ParseType(t).Name);
+                    return Text(b.FirstExpression) && Text(b.SecondExpression) ? "nvarchar(4000)" : null;
             }
             return null;
         }
