@@ -149,7 +149,8 @@ BEGIN
     SELECT ISNULL(QtyLimit, 0) AS Qty, ISNULL(FreeQty, 0) AS FreeQty FROM Scheme WHERE BranchID = @BranchID AND SchemeID = @SchemeID
 END
 GO
--- A line saved (its id): for @Qty of the batch in the unit, @FreeQty of the free batch (none named: the same batch).
+-- A line saved as frmSpecialPriceScheme saves one (Sp_QtyDiscountSet; its id): for @Qty of the batch in the unit,
+-- @FreeQty of the free batch (none named: the same batch).
 CREATE PROCEDURE Insert_QuantityScheme
     @BranchID INT = 1, @SchemeId INT = 0, @ProductBatchId BIGINT = 0, @UnitId BIGINT = 0, @SalesPrice FLOAT = 0,
     @ProductBatchIdFOC BIGINT = 0, @Qty DECIMAL(18, 3) = 0, @Remarks NVARCHAR(500) = NULL, @FreeQty DECIMAL(18, 3) = 0
@@ -161,9 +162,7 @@ BEGIN
         SELECT 0
         RETURN
     END
-    INSERT INTO SchemeQtyDiscounts (BranchID, SchemeID, ProductBatchID, UnitID, Quantity, FreeQuantity, FreeItemBatchID, Remarks)
-    VALUES (@BranchID, @SchemeId, @ProductBatchId, @UnitId, @Qty, @FreeQty, NULLIF(@ProductBatchIdFOC, 0), @Remarks)
-    SELECT CAST(SCOPE_IDENTITY() AS INT)
+    EXEC Sp_QtyDiscountSet @BranchID, @SchemeId, @ProductBatchId, @Qty, @FreeQty, @ProductBatchIdFOC, @Remarks, @UnitId
 END
 GO
 -- A scheme's lines (Load).

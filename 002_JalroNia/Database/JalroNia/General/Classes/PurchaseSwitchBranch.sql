@@ -13,23 +13,14 @@ BEGIN
         ISNULL(M.VoucherForm, '') AS LedgerCode, ISNULL(M.VoucherPrefix, '') AS ReferenceNumber, M.VoucherType AS Narration,
         ISNULL(M.FromWarehouseID, 0) AS RedirectVoucherTypeId, B.BranchCode, ISNULL(M.UserID, 0) AS EnteredBySP,
         0 AS AuthorisedBySP, 0 AS SessionID
+    INTO #v
     FROM tb_InvTransactionMaster M
     LEFT JOIN Branch B ON B.BranchID = M.BranchID
     LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
-    WHERE M.VoucherType = 'PUR' AND M.BranchID <> @BranchID AND ISNULL(M.Status, '') <> 'D'
+    WHERE M.VoucherType IN ('PUR', 'PRN') AND M.BranchID <> @BranchID AND ISNULL(M.Status, '') <> 'D'
         AND M.TransactionDate >= @FromDate AND M.TransactionDate < DATEADD(DAY, 1, @ToDate)
-    ORDER BY M.TransactionDate, M.InvTransactionMasterID
 
-    SELECT B.BranchName, M.VoucherNumber AS ReferenceNumber1, M.TransactionDate, ISNULL(L.LedgerName, M.PartyName) AS Party,
-        M.PurchaseInvoiceNumber AS BillNo, M.GrandTotal, M.InvTransactionMasterID AS VoucherNumber, M.BranchID AS VoucherTypeId,
-        ISNULL(M.VoucherForm, '') AS LedgerCode, ISNULL(M.VoucherPrefix, '') AS ReferenceNumber, M.VoucherType AS Narration,
-        ISNULL(M.FromWarehouseID, 0) AS RedirectVoucherTypeId, B.BranchCode, ISNULL(M.UserID, 0) AS EnteredBySP,
-        0 AS AuthorisedBySP, 0 AS SessionID
-    FROM tb_InvTransactionMaster M
-    LEFT JOIN Branch B ON B.BranchID = M.BranchID
-    LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
-    WHERE M.VoucherType = 'PRN' AND M.BranchID <> @BranchID AND ISNULL(M.Status, '') <> 'D'
-        AND M.TransactionDate >= @FromDate AND M.TransactionDate < DATEADD(DAY, 1, @ToDate)
-    ORDER BY M.TransactionDate, M.InvTransactionMasterID
+    SELECT * FROM #v WHERE Narration = 'PUR' ORDER BY TransactionDate, VoucherNumber
+    SELECT * FROM #v WHERE Narration = 'PRN' ORDER BY TransactionDate, VoucherNumber
 END
 GO

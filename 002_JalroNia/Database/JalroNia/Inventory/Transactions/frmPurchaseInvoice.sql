@@ -30,14 +30,15 @@ BEGIN
     WHERE VoucherType = @VType AND BranchID = @BranchID AND DeliveryNoteNumber = @InvNumber AND ISNULL(Status, '') <> 'D'
 END
 GO
--- How often a voucher of the type was printed in the branch (the print log, vw_PrintDetails), for the reprint
+-- How often a voucher of the type was printed in the branch (the print log, as spGetPrintedCountofTrans counts it), for the reprint
 -- authorisation of the purchase invoice's print (asked when the count is above 1).
 CREATE PROCEDURE SP_REPRINT_AUTHORISATION_INFO
     @PINT NVARCHAR(50), @PINTCODE BIGINT, @PBRANCHID BIGINT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT COUNT(*) AS REPRINTCOUNT FROM vw_PrintDetails
-    WHERE BranchID = @PBRANCHID AND VoucherType = @PINT AND VoucherNumber = CAST(@PINTCODE AS NVARCHAR(50))
+    CREATE TABLE #c (N INT)
+    INSERT INTO #c EXEC spGetPrintedCountofTrans @PINT, @PINTCODE, @PBRANCHID
+    SELECT N AS REPRINTCOUNT FROM #c
 END
 GO

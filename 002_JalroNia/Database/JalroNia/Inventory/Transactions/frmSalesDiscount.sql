@@ -18,21 +18,19 @@ BEGIN
     IF @Price > 0 SELECT @Price AS ApplicableRate
 END
 GO
--- The buy-and-get-free line of a batch in a unit in a quantity scheme running on the date: the batch's rate and tax
+-- The buy-and-get-free line of a batch in a unit in a quantity scheme running on the date (SPGetQtyDiscountScheme):
+-- the batch's rate and tax
 -- percentage, the quantity to buy and the free (discounted) quantity.
 CREATE PROCEDURE Select_QuantityDiscount @BranchID INT, @PID BIGINT, @UnitID INT, @Date DATETIME
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT TOP 1 ISNULL(B.StdSalesPrice, 0) AS Amount, ISNULL(T.SVatPerc, 0) AS GSTPercent, Q.Quantity,
-        Q.FreeQuantity AS DiscountedQuantity
-    FROM SchemeQtyDiscounts Q JOIN Scheme S ON S.SchemeID = Q.SchemeID
-        JOIN Master_ProductBatch B ON B.ProductBatchID = Q.ProductBatchID
+    CREATE TABLE #q (FreeQtyLimit INT, FreeQty INT, FREEBATCHID BIGINT, ProductID BIGINT, SchemeID INT)
+    INSERT INTO #q EXEC SPGetQtyDiscountScheme @BranchID, @PID, @UnitID, @Date
+    SELECT ISNULL(B.StdSalesPrice, 0) AS Amount, ISNULL(T.SVatPerc, 0) AS GSTPercent, Q.FreeQtyLimit AS Quantity,
+        Q.FreeQty AS DiscountedQuantity
+    FROM #q Q JOIN Master_ProductBatch B ON B.ProductBatchID = Q.ProductID
         JOIN Master_Products P ON P.ProductID = B.ProductID
         LEFT JOIN InvTaxCategory T ON T.TaxCategoryID = P.TaxCategoryID
-    WHERE Q.BranchID = @BranchID AND Q.ProductBatchID = @PID AND (ISNULL(Q.UnitID, 0) = 0 OR Q.UnitID = @UnitID)
-        AND (S.DateFrom IS NULL OR CAST(S.DateFrom AS DATE) <= CAST(@Date AS DATE))
-        AND (S.DateTo IS NULL OR CAST(S.DateTo AS DATE) >= CAST(@Date AS DATE))
-    ORDER BY S.SchemeID DESC
 END
 GO

@@ -41,19 +41,16 @@ BEGIN
     IF @Price > 0 SELECT @Price AS Amount
 END
 GO
--- The buy-and-get-free line of a batch in a unit in a quantity scheme running on the date: MIN the quantity to buy,
+-- The buy-and-get-free line of a batch in a unit in a quantity scheme running on the date, as the POS finds it
+-- (SPGetQtyDiscountScheme): MIN the quantity to buy,
 -- MaxQty the free quantity (the screen's ApplyQtyDiscount takes them so), PerRate the free line's rate (free: 0).
 CREATE PROCEDURE InvLoadQtyDiscountScheme @BranchID INT, @ProductBatchID BIGINT, @UnitID INT, @SoftwareDate DATETIME
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT TOP 1 Q.Quantity AS [MIN], Q.FreeQuantity AS MaxQty, CAST(0 AS FLOAT) AS PerRate,
-        CASE WHEN ISNULL(Q.FreeItemBatchID, 0) = 0 THEN Q.ProductBatchID ELSE Q.FreeItemBatchID END AS FreeBatchID
-    FROM SchemeQtyDiscounts Q JOIN Scheme S ON S.SchemeID = Q.SchemeID
-    WHERE Q.BranchID = @BranchID AND Q.ProductBatchID = @ProductBatchID AND (ISNULL(Q.UnitID, 0) = 0 OR Q.UnitID = @UnitID)
-        AND (S.DateFrom IS NULL OR CAST(S.DateFrom AS DATE) <= CAST(@SoftwareDate AS DATE))
-        AND (S.DateTo IS NULL OR CAST(S.DateTo AS DATE) >= CAST(@SoftwareDate AS DATE))
-    ORDER BY S.SchemeID DESC
+    CREATE TABLE #q (FreeQtyLimit INT, FreeQty INT, FREEBATCHID BIGINT, ProductID BIGINT, SchemeID INT)
+    INSERT INTO #q EXEC SPGetQtyDiscountScheme @BranchID, @ProductBatchID, @UnitID, @SoftwareDate
+    SELECT FreeQtyLimit AS [MIN], FreeQty AS MaxQty, CAST(0 AS FLOAT) AS PerRate, FREEBATCHID AS FreeBatchID FROM #q
 END
 GO
 -- The scheme master's quantity-limit offer on a batch running on the date (Scheme: ItemBachNo the batch, QtyLimit, the
@@ -70,16 +67,15 @@ BEGIN
     ORDER BY SchemeID DESC
 END
 GO
--- The gift a bill of TransactionAmount earns (GiftOnBilling, on saving): the gift slab whose range holds the amount,
+-- The gift a bill of TransactionAmount earns (GiftOnBilling, on saving; the POS's usp_GetGiftOnBilling): the gift slab whose range holds the amount,
 -- the narrowest first.
 CREATE PROCEDURE pGiftOnBillings_Select @BranchID INT, @TransactionAmount FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT TOP 1 Qty, Price, ISNULL(ProductBatchID, 0) AS ProductBatchID
-    FROM GiftOnBillData
-    WHERE BranchID = @BranchID AND @TransactionAmount >= RangeFrom AND @TransactionAmount <= RangeTo
-    ORDER BY RangeTo - RangeFrom, GiftBillingID
+    CREATE TABLE #g (GiftBillingID INT, Qty FLOAT, Rate FLOAT, GiftProductID INT, CashCouponValue FLOAT)
+    INSERT INTO #g EXEC usp_GetGiftOnBilling @BranchID, @TransactionAmount
+    SELECT Qty, Rate AS Price, GiftProductID AS ProductBatchID FROM #g
 END
 GO
 -- The same gift under the names of the gift-on-product lines: TOTALAMOUNT the gift's quantity, its price, its batch.
@@ -87,10 +83,9 @@ CREATE PROCEDURE GetGiftOnProduct_SP @OutletId INT, @GrandTotal FLOAT
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT TOP 1 Qty AS TOTALAMOUNT, Price AS PRODUCTPRICE, ISNULL(ProductBatchID, 0) AS GiftProductBatchCode
-    FROM GiftOnBillData
-    WHERE BranchID = @OutletId AND @GrandTotal >= RangeFrom AND @GrandTotal <= RangeTo
-    ORDER BY RangeTo - RangeFrom, GiftBillingID
+    CREATE TABLE #g (GiftBillingID INT, Qty FLOAT, Rate FLOAT, GiftProductID INT, CashCouponValue FLOAT)
+    INSERT INTO #g EXEC usp_GetGiftOnBilling @OutletId, @GrandTotal
+    SELECT Qty AS TOTALAMOUNT, Rate AS PRODUCTPRICE, GiftProductID AS GiftProductBatchCode FROM #g
 END
 GO
 -- The serial numbers of a batch still in the branch's stock: each serial's lines counted in and out by their
