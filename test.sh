@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds every project and runs the tests: the tests through ZenbeVia.DB need the SQL Server stand-in, so it is
+# Builds every project and runs the tests (arguments go to dotnet test, e.g. --filter Name~Sync): the tests through ZenbeVia.DB need the SQL Server stand-in, so it is
 # started on 127.0.0.1 with the catalog TestCo made from tests/Data/catalog.sql, and stopped at the end.
 set -uo pipefail
 cd "$(dirname "$0")"
@@ -27,7 +27,7 @@ log=$(mktemp)
 # A home of its own: Mono's file dialogs hang opening the last folder that a former run left in ~/.mono/mwf_config once
 # that folder is gone.
 mkdir "$data/home"
-HOME="$data/home" DOTNET_CLI_HOME="$HOME" xvfb-run -a dotnet test JalroNia.sln --no-build 2>&1 | tee "$log"
+HOME="$data/home" DOTNET_CLI_HOME="$HOME" xvfb-run -a dotnet test JalroNia.sln --no-build "$@" 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 passed=$(grep -oP 'Passed:\s+\K\d+' "$log" | awk '{s+=$1} END {print s+0}')
 failed=$(grep -oP 'Failed:\s+\K\d+' "$log" | awk '{s+=$1} END {print s+0}')
