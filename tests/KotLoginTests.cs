@@ -56,5 +56,24 @@ namespace JalroNia.Tests
                 }
             }
         }
+
+        // The KOT login's main screen opens Other Menus (btnOtherMenu_Click); its Backup button, on a new company's rows
+        // (no backup folder chosen), backs up nothing and says nothing.
+        [Fact]
+        public void OtherMenusBackupOfANewCompanyWithNoFolderChosenDoesNothing()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                ZenbeVia.Settings.MainSettings.backUpPath = null;   // as a fresh start of the program has it
+                PosLoginTests.SignIn();
+                FormTests.OnUiThread(() =>
+                {
+                    var menus = new frmOtherMenus();
+                    menus.Show();
+                    Assert.Equal("", Answering(() => Click(menus, "btnBackup_Click")));
+                    menus.Close();
+                });
+            }
+        }
     }
 }

@@ -14,3 +14,11 @@ GO
 -- (InventorySettings.ShowNegativeStockWarning) with "Yes" by calling Equals on it, and throws where the setting is missing.
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SHOWNEGATIVESTOCKWARNING', '')
 GO
+-- No redeem amounts chosen yet: the POS sale screen's Shown (frmPOS / frmPOSGlobal.InitializeRedeemPoints) trims
+-- INVENTORY_REDEEEMVALUESSEPERATEDBYCOMMA (InventorySettings.RedeeemValuesSeperatedByComma), and throws where it is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'INVENTORY_REDEEEMVALUESSEPERATEDBYCOMMA', '')
+GO
+-- No backup folder chosen yet: the KOT app's Backup button (frmOtherMenus.DoDBBackups) splits FoldertoSaveBackup
+-- (MainSettings.backUpPath) into folders, and throws where it is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'FoldertoSaveBackup', '')
+GO
