@@ -321,12 +321,12 @@ namespace GarteFen.Transactions
         }
 
         /// <summary>
-        /// The object is bound late through dynamic. The caller must expose a settable
-        /// DescriptionBuilder property, or this throws at run time.
+        /// The object is bound late through dynamic: the touch sales screen reads the text from its
+        /// SelectedProductDescription once the dialog returns.
         /// </summary>
         private void btnSelect_Click(object sender, EventArgs e)
         {
-            ((dynamic)objSales).DescriptionBuilder = txtDescriptionAll.Text;
+            ((dynamic)objSales).SelectedProductDescription = txtDescriptionAll.Text;
             this.Close();
         }
 

@@ -105,16 +105,16 @@ namespace GarteFen.Transactions
 
 
         /// <summary>
-        /// objSales is late bound, so the caller must expose settable SelectedUnit,
-        /// SelectedUnitName and SelectedUnitPrice members, or the assignment throws at run time.
+        /// objSales is late bound: the touch sales screen reads the pick from its MULTI_UNIT_ID,
+        /// MULTI_UNIT_NAME and MULTI_UNIT_RATE once the dialog returns.
         /// </summary>
         private void B_Click(object sender, EventArgs e)
         {
             try
             {
-                ((dynamic)objSales).SelectedUnit = ((ProductUnitButton)sender).UnitID;
-                ((dynamic)objSales).SelectedUnitName = ((ProductUnitButton)sender).UnitName;
-                ((dynamic)objSales).SelectedUnitPrice = Convert.ToDouble(((ProductUnitButton)sender).SPrice);               
+                ((dynamic)objSales).MULTI_UNIT_ID = ((ProductUnitButton)sender).UnitID;
+                ((dynamic)objSales).MULTI_UNIT_NAME = ((ProductUnitButton)sender).UnitName;
+                ((dynamic)objSales).MULTI_UNIT_RATE = Convert.ToDouble(((ProductUnitButton)sender).SPrice);               
                 // Close runs only after all three values are set, so the caller reads a full
                 // selection once the dialog returns.
                 this.Close();

@@ -294,7 +294,7 @@ namespace GarteFen.Transactions
                     // The chained assignment puts the same mobile number in both Address4 and
                     // txtMobileNo.
                     objfrmSales.Address4 = objfrmSales.txtMobileNo.Text = txtMobile.Text;
-                    objfrmSales.txtOther.Text = Delivery_Charge;
+                    objfrmSales.txtAdAmt1TbBill.Text = Delivery_Charge;
 
                 }
                 else if (objfrmEditVhr != null)

@@ -46,5 +46,8 @@ namespace GarteFen.Transactions
                 get { return System.Windows.Forms.Application.StartupPath + "\\"; }
             }
         }
+
+        /// <summary>Set false by frmWaiterList as a waiter is picked (the screen keeps its waiter in cbwaiter).</summary>
+        public bool IsNewTable;
     }
 }

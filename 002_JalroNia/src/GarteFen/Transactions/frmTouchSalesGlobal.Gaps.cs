@@ -130,5 +130,8 @@ namespace GarteFen.Transactions
         // Hidden columns of the item grid that the add path (AddUpdateGrid) writes and reads and no declared column holds.
         private DataGridViewColumn[] dgcAddPathColumns = Array.ConvertAll(new[] { "Account", "DescriptionHeading", "Weigh", "BarCode", "Huf_Qty", "Huf_Rate", "Huf_Batch", "Huf_MFG", "Huf_MRP", "Huf_MRP_Amount", "Huf_Total", "Huf_Base", "RateHIDDEN", "IGSTPer", "IGSTAmount", "NetAmount", "ProductCodeHIDDEN", "GSTCategoryIDHIDDEN", "ProductNameHidden", "Unit" },
             n => (DataGridViewColumn)new DataGridViewTextBoxColumn { Name = n, HeaderText = n, Visible = false });
+
+        /// <summary>Set false by frmWaiterList as a waiter is picked (the screen keeps its waiter in cbwaiter).</summary>
+        public bool IsNewTable;
     }
 }

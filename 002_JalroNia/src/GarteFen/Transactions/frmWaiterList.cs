@@ -12,8 +12,8 @@ namespace GarteFen.Transactions
     public partial class frmWaiterList : System.Windows.Forms.Form
     {
         /// <summary>
-        /// Held as dynamic so any calling form with settable WaiterID and IsNewTable can take the
-        /// choice. These members are bound only at run time.
+        /// Held as dynamic so any calling form with a public waiter box cbwaiter and a settable
+        /// IsNewTable can take the choice. These members are bound only at run time.
         /// </summary>
         private dynamic objTouchSa;
 
@@ -41,7 +41,7 @@ namespace GarteFen.Transactions
                 // Only the generated waiter buttons, all TouchSittingTables, are wired to this
                 // handler.
                 TouchSittingTables btn = (TouchSittingTables)sender;
-                objTouchSa.WaiterID = btn.WaiterID;
+                objTouchSa.cbwaiter.SelectedValue = btn.WaiterID;
                 objTouchSa.IsNewTable = false;
                 
                 this.Close();
