@@ -10,13 +10,13 @@ namespace JalroNia.Tests
     // The KOT touch screens' item dialogs, opened as the screens open them. Branches 2610 and 2612 are this file's own.
     public class KotItemTests
     {
-        // What the unit choice sets on the touch screen that opens it.
+        // What the unit choice and the description builder set on the touch screen that opens them (frmTouchSales' names).
         public class Screen
         {
-            public int SelectedUnit;
-            public string SelectedUnitName = "";
-            public double SelectedUnitPrice;
-            public string DescriptionBuilder = "";
+            public int MULTI_UNIT_ID;
+            public string MULTI_UNIT_NAME = "";
+            public double MULTI_UNIT_RATE;
+            public string SelectedProductDescription = "";
         }
 
         // A kitchen message (the order lookups' BtnKitchenMessage -> frmKitchenMessage): sent to a kitchen for the order,
@@ -94,7 +94,7 @@ namespace JalroNia.Tests
                 finally { ZenbeVia.General.BRANCHID = 1; }
                 Assert.Equal(new[] { "Extras", "Veg" }, heads);
                 Assert.Equal(new[] { "Onion", "Tomato" }, vegNotes);
-                Assert.Equal("Without Onion, With Cheese", screen.DescriptionBuilder);
+                Assert.Equal("Without Onion, With Cheese", screen.SelectedProductDescription);
             }
         }
 
@@ -127,7 +127,7 @@ namespace JalroNia.Tests
                     units[1].PerformClick();
                     choice.Dispose();
                 });
-                Assert.Equal(((int)box, "Box U", 80.0), (screen.SelectedUnit, screen.SelectedUnitName, screen.SelectedUnitPrice));
+                Assert.Equal(((int)box, "Box U", 80.0), (screen.MULTI_UNIT_ID, screen.MULTI_UNIT_NAME, screen.MULTI_UNIT_RATE));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -23,14 +23,18 @@ namespace JalroNia.Tests
         }
 
         [Fact]
-        public void TheSaleScreenTheLoginOpensFindsItsRedeemAmountsOnANewCompanysRows()
+        public void TheSaleScreenTheLoginOpensShowsAndFinishesABillOnANewCompanysRows()
         {
             lock (DatabaseTests.Gate)
             {
-                ZenbeVia.Settings.InventorySettings.RedeeemValuesSeperatedByComma = null;   // as a fresh start of the program has it
+                // As a fresh start of the program has them.
+                ZenbeVia.Settings.InventorySettings.RedeeemValuesSeperatedByComma = null;
+                ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry = false;
                 SignIn();
                 // frmPOS_Shown (InitializeRedeemPoints) trims the setting before it splits it: none chosen yet.
                 Assert.Equal("", ZenbeVia.Settings.InventorySettings.RedeeemValuesSeperatedByComma.Trim());
+                // Finish (btnFinish_Click) answers "Invalid Configuration" to every bill unless inventory transactions are entered.
+                Assert.True(ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry);
             }
         }
     }

@@ -22,3 +22,8 @@ GO
 -- (MainSettings.backUpPath) into folders, and throws where it is missing.
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'FoldertoSaveBackup', '')
 GO
+-- Inventory transactions entered (the settings window has no box for it): the POS Finish (frmPOS.btnFinish_Click) and
+-- the KOT Save (frmTouchSales.btnSave_Click) refuse a sale, and the purchase and return forms disable their Save,
+-- while MAINTAININVENTORYTRANSACTIONSENTRY (MainSettings.MaintainInventoryTransactionsEntry) is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'MAINTAININVENTORYTRANSACTIONSENTRY', 'True')
+GO
