@@ -213,6 +213,7 @@ namespace JalroNia.Inventory.Transactions
             this.Total = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.StockDetails = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MBarcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Margin = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.VatPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.VatAmount = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.CSTPerc = new System.Windows.Forms.DataGridViewTextBoxColumn();
