@@ -14,3 +14,17 @@ GO
 -- (InventorySettings.ShowNegativeStockWarning) with "Yes" by calling Equals on it, and throws where the setting is missing.
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SHOWNEGATIVESTOCKWARNING', '')
 GO
+-- The batch criterion of the template's BatchCriteria row (FIFO), which Settings.LoadAllSettings reads into
+-- InventorySettings.BatchCriteria: frmItems' and frmItemsGlobal's InitializeCombo select it in their batch box as they open.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'INVENTORY_BATCHCRITERIA', 'FIFO')
+GO
+-- This branch keeps its own masters: Settings.LoadAllSettings reads MAINTAINMASTERENTRY into
+-- MainSettings.MaintainMasterEntry, without which the item masters' save refuses every item ("You are not allowed to
+-- add/edit this Master"); the settings window's box for it stays locked (frmAppSettings.pnlBranch_Click).
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'MAINTAINMASTERENTRY', 'True')
+GO
+-- Cash sales posted to accounts apart: Settings.LoadAllSettings reads DONOTPOSTACCOUNTSFOREACHCASHSALES into
+-- AccountsSettings.DoNotPostAccountsForEachCashSales; without it frmSalesInvoices.SaveAccounts posts each cash sale,
+-- whose cash line sums a grid column named by a hidden string, so the sale is never saved (the window has no box for it).
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'DONOTPOSTACCOUNTSFOREACHCASHSALES', 'True')
+GO

@@ -935,6 +935,8 @@ namespace JalroNia.General
             this.cbDecimalPoints.Location = new System.Drawing.Point(12, 102);
             this.cbDecimalPoints.Size = new System.Drawing.Size(300, 24);
             this.cbDecimalPoints.Name = "cbDecimalPoints";
+            // The decimal places a user picks (the choices frmSettings gives the same box; validate refuses an empty one).
+            this.cbDecimalPoints.DataSource = new string[] { "0", "1", "2", "3", "4", "5", "6" };
             // 
             // cbDefOpeningingStockValueAccLedger
             // 

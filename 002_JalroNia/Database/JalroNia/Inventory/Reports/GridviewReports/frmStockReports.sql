@@ -1,7 +1,7 @@
 -- frmStockReports (Inventory > Reports > Stock Report): each item's stock as on a date, from the lines the vouchers
--- saved (StockIn/StockOut): the opening is what moved before the financial year of the date began, the receipts and
--- issues what moved from then to the date; valued at the mean cost of what came in (the purchase price before
--- anything came in). -1 (or an empty text) is no filter. Batch-wise, one row a batch.
+-- saved (StockIn/StockOut) and the batches' opening stock: the opening is what moved before the financial year of the
+-- date began, the receipts and issues what moved from then to the date; valued at the mean cost of what came in (the
+-- purchase price before anything came in). -1 (or an empty text) is no filter. Batch-wise, one row a batch.
 CREATE PROCEDURE PRO_GETPRODUCT_STOCK_REPORT
     @BRANCHID BIGINT, @PRODUCTGROUPID BIGINT = -1, @PRODUCTID BIGINT = -1, @BRANDID BIGINT = -1,
     @PRODUCTCATEGORYID BIGINT = -1, @WAREHOUSEID BIGINT = -1, @ASON DATETIME, @SUPPLIERID BIGINT = -1,
@@ -21,6 +21,10 @@ BEGIN
     INTO #L
     FROM tb_InvTransactionDetails D INNER JOIN tb_InvTransactionMaster M ON M.InvTransactionMasterID = D.InvTransactionMasterID
     WHERE M.BranchID = @BRANCHID AND M.TransactionDate <= @ASON AND (ISNULL(@WAREHOUSEID, -1) <= 0 OR D.WareHouseID = @WAREHOUSEID)
+    -- The opening stock that the item master keeps on the batch (frmItems' opening stock box) comes in before the year.
+    INSERT INTO #L SELECT ProductID, CASE WHEN @ISBATCH = 1 THEN ProductBatchID ELSE 0 END, '1900-01-01', OpeningStock, 0,
+        ISNULL(OpeningStockNOs, 0), ISNULL(StdPurchasePrice, 0), 'OpSt' FROM Master_ProductBatch
+    WHERE BranchID = @BRANCHID AND ISNULL(OpeningStock, 0) <> 0 AND (ISNULL(@WAREHOUSEID, -1) <= 0 OR WarehouseID = @WAREHOUSEID)
     SELECT PID, BID,
         SUM(CASE WHEN TDate < @From THEN SIn - SOut ELSE 0 END) AS OpenQ,
         SUM(CASE WHEN TDate >= @From THEN SIn ELSE 0 END) AS RecQ,
