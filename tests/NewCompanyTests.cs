@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -31,6 +30,9 @@ namespace JalroNia.Tests
         // (which loads the settings) and closes it.
         internal static void SignIn()
         {
+            // Cleared first: what an earlier test in this process left in them would hide a missing template row.
+            ZenbeVia.Settings.InventorySettings.BatchCriteria = null;
+            ZenbeVia.Settings.MainSettings.MaintainMasterEntry = ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = false;
             CoreLoginTests.SetUpLocalFolder();
             ZenbeVia.General.SoftwareDate = DateTime.Today;
             Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
@@ -62,7 +64,7 @@ namespace JalroNia.Tests
         {
             T Field<T>(object form, string name) => InventoryMasterProductTests.Field<T>(form, name);
             void Click(object form, string handler) => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-            // The masters an item names, as their screens save them.
+            // The masters an item names, saved through the classes their screens save with.
             Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "NOS" + suffix, UnitName = "Numbers " + suffix }.Save() > 0);
             Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "General " + suffix }.Save() > 0);
             Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "No tax " + suffix, SVatPerc = 0, PVatPerc = 0 }.Save() > 0);
@@ -100,6 +102,7 @@ namespace JalroNia.Tests
                 sale.Show();
                 FormTests.Pump();
                 Click(sale, "btnNew_Click");
+                Field<TextBox>(sale, "txtVrNumber").Text = "3471";   // a number of this test's own in the shared catalog
                 var grid = Field<DataGridView>(sale, "dgvInventory");
                 var cells = grid.Rows[0].Cells;
                 cells["PCode"].Value = cells["BarCode"].Value = cells["ProductCode"].Value = tea["ProductID"].ToString();
@@ -116,6 +119,7 @@ namespace JalroNia.Tests
                 sale.Close();
             }, true);
             Assert.All(shown, m => Assert.StartsWith("Warehouse not selected", m));
+            Assert.Equal(30.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT GrandTotal FROM tb_InvTransactionMaster WHERE VoucherType = 'SAL' AND VoucherNumber = '3471'")));
 
             string report = "";
             InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
