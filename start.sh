@@ -18,6 +18,14 @@ if ! (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; then
     setsid dotnet "$server" $port --data "$data" > "$data/server.log" 2>&1 < /dev/null &
     for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 fi
+# The maker's SOAP web services (stubs/WebServices): cards and words on App.config's ports, cloud backup on the database
+# server's port + 1 (where frmCloudBackup calls it), their files in data/webservices.
+ws=stubs/WebServices/bin/Debug/net10.0/WebServices.dll
+[ -f "$ws" ] || dotnet build stubs/WebServices -nologo -v:q || exit 1
+if ! (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null; then
+    setsid dotnet "$ws" --data "$data/webservices" --cards 8703 --words 8704 --backup $((port + 1)) \
+        --sql "Server=127.0.0.1,$port;User ID=sa;Password=${SQLSERVER_PASSWORD:-sa};Encrypt=False" > "$data/webservices.log" 2>&1 < /dev/null &
+fi
 cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT

@@ -22,6 +22,15 @@ dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+# The maker's SOAP web services (stubs/WebServices): cards and words on App.config's ports, cloud backup on the database
+# server's port + 1 (where frmCloudBackup calls it), their files in a folder of their own (WEBSERVICES_DATA for the tests).
+if ! (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null; then
+    export WEBSERVICES_DATA="$data/webservices"
+    dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll --data "$WEBSERVICES_DATA" --cards 8703 --words 8704 --backup $((port + 1)) \
+        --sql "Server=127.0.0.1,$port;User ID=sa;Password=pw;Encrypt=False" > "$data/webservices.log" 2>&1 &
+    trap 'kill $pid '$!' 2>/dev/null; rm -rf "$data"' EXIT
+    for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null && break; sleep 0.2; done
+fi
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
 log=$(mktemp)
 # A home of its own: Mono's file dialogs hang opening the last folder that a former run left in ~/.mono/mwf_config once

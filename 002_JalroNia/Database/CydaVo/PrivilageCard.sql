@@ -132,3 +132,42 @@ BEGIN
     ORDER BY I.TransactionDate
 END
 GO
+-- The central loyalty card service's side (ZenbeVia.CentralizedLoyaltyCardServices): the branch's cards not uploaded yet,
+-- under the names the upload sends; a card downloaded from the service saved by its number (the branch's card that holds
+-- it, or a new one), with the service's id, change id and balance.
+CREATE PROCEDURE SP_SELECT_NOT_UPLOADED_PRIVILEGECARD
+    @BranchID INT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT PrivilageCardsID, CardNumber, CardHolderName, ISNULL(NULLIF(Mobile, ''), ISNULL(Phone, '')) AS PhoneNo, ISNULL(Email, '') AS EmailID,
+           LTRIM(ISNULL(Address1, '') + ' ' + ISNULL(Address2, '')) AS Address, ISNULL(CardType, '') AS CardType
+    FROM PrivilageCards WHERE BranchID = @BranchID AND CorporateCardId IS NULL
+    ORDER BY PrivilageCardsID
+END
+GO
+CREATE PROCEDURE SP_SAVE_CENTRALIZEDPRIVILEGECARD
+    @PrivilageCardsID BIGINT, @BranchID INT, @CardNumber NVARCHAR(100), @CardHolderName NVARCHAR(200), @Address1 NVARCHAR(500),
+    @Address2 NVARCHAR(500), @Phone NVARCHAR(50), @Mobile NVARCHAR(50), @Email NVARCHAR(200), @DOB DATETIME, @ChangeID BIGINT,
+    @CardType NVARCHAR(100), @PriceCategoryID INT, @ExpiryDate DATETIME, @ActivateDate DATETIME, @UserID BIGINT, @OPBalance FLOAT,
+    @CardBalance FLOAT
+AS
+BEGIN
+    SET NOCOUNT ON
+    DECLARE @ID INT
+    SELECT @ID = PrivilageCardsID FROM PrivilageCards WHERE BranchID = @BranchID AND (CorporateCardId = @PrivilageCardsID OR CardNumber = @CardNumber)
+    IF @ID IS NULL
+    BEGIN
+        INSERT INTO PrivilageCards (BranchID, CardNumber, CardHolderName, Address1, Address2, Phone, Mobile, Email, DOB, ChangeID, CardType,
+            PriceCategoryID, ExpiryDate, ActivateDate, UserID, OPBalance, CorporateCardId, CardBalance)
+        VALUES (@BranchID, @CardNumber, @CardHolderName, @Address1, @Address2, @Phone, @Mobile, @Email, @DOB, @ChangeID, @CardType,
+            @PriceCategoryID, @ExpiryDate, @ActivateDate, @UserID, @OPBalance, @PrivilageCardsID, @CardBalance)
+        SELECT SCOPE_IDENTITY()
+        RETURN
+    END
+    UPDATE PrivilageCards SET CardHolderName = @CardHolderName, Phone = @Phone, Mobile = @Mobile, Email = @Email, CardType = @CardType,
+        ChangeID = @ChangeID, CorporateCardId = @PrivilageCardsID, CardBalance = @CardBalance
+    WHERE PrivilageCardsID = @ID
+    SELECT @ID
+END
+GO

@@ -18,6 +18,10 @@ CREATE TABLE PrivilageCards (
     ExpiryDate DATETIME NULL,
     ActivateDate DATETIME NULL,
     OPBalance DECIMAL(18,4) NOT NULL DEFAULT 0,
-    UserID BIGINT NOT NULL DEFAULT 0
+    UserID BIGINT NOT NULL DEFAULT 0,
+    -- The card's id at the central loyalty card service (ZenbeVia.CentralizedLoyaltyCardServices: NULL until uploaded) and
+    -- the balance the service last gave for it (its points from the bills that all branches uploaded).
+    CorporateCardId BIGINT NULL,
+    CardBalance FLOAT NULL
 )
 GO

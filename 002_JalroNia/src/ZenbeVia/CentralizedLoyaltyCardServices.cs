@@ -122,7 +122,7 @@ namespace ZenbeVia
          
             Int64 lastcard_ChangeId = 0;
             // The highest ChangeID already saved for this branch is where the download resumes.
-            lastcard_ChangeId = Convert.ToInt64(DB.ExecuteQuery("select dbo.[fn_getTempPrivilegeCard_LastChangeID](" + General.BRANCHID.ToString()).Tables[0].Rows[0][0].ToString());
+            lastcard_ChangeId = Convert.ToInt64(DB.ExecuteQuery("select dbo.[fn_getTempPrivilegeCard_LastChangeID](" + General.BRANCHID.ToString() + ")").Tables[0].Rows[0][0].ToString());
             if (General.CENTRALIZED_CARD_POINT_TOKEN == "")
             {
                 GetTokenDetails();

@@ -787,7 +787,7 @@ namespace ZenbeVia
             try
             {
                 System.Net.NetworkInformation.Ping Pinger = new System.Net.NetworkInformation.Ping();
-                var Address = "1.1.1.1";
+                var Address = System.Configuration.ConfigurationManager.AppSettings["InternetCheckAddress"] ?? "1.1.1.1";
                 var Buffer = new byte[32];
                 var timeOut = 5000;
                 var pingOptions = new System.Net.NetworkInformation.PingOptions();
