@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Reflection;
 using CydaVo.Masters;
 using Xunit;
@@ -97,16 +98,27 @@ namespace JalroNia.Tests
             {
                 SignIn();
                 KeepAppSettings();
-                string folder = Path.Combine(Environment.GetEnvironmentVariable("WEBSERVICES_DATA"), "Backup");
+                string folder = Path.Combine(Environment.GetEnvironmentVariable("WEBSERVICES_DATA"), "Backup"), local = Path.GetFullPath("CloudBackupsWS");
+                Directory.CreateDirectory(local);
                 var shown = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
                 {
+                    // The schedule names this system (its settings' link) and the folder the backup is downloaded to.
+                    var settings = new JalroNia.General.frmCloudBackup();
+                    settings.Show();
+                    settings.GetType().GetMethod("lnkCurrentSysCode_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(settings, new object[] { null, null });
+                    Field<ZenbeVia.Windows.Forms.TextBox>(settings, "txtBackupFolder").Text = local;
+                    Field<ZenbeVia.Windows.Forms.ComboBox>(settings, "cbCloudBackupHours").Text = "1";
+                    Field<ZenbeVia.Windows.Forms.ComboBox>(settings, "cbAutoDeleteAfterDays").Text = "1";
+                    Click(settings, "btnSave_Click");
+                    settings.Close();
                     var form = new JalroNia.General.frmCloudBackup();
                     form.Show();
                     Click(form, "btnBackup_Click");
-                    for (int i = 0; i < 100 && !Directory.EnumerateFiles(folder, "TestCo_*.rar").Any(); i++) { FormTests.Pump(); System.Threading.Thread.Sleep(100); }
+                    for (int i = 0; i < 100 && Field<Control>(form, "lblMessage").Text != "Successfully downloaded backup file."; i++) { FormTests.Pump(); System.Threading.Thread.Sleep(100); }
                     form.Close();
                 });
-                Assert.Empty(shown);
+                ZenbeVia.DB.ExecuteNonQuery("DELETE FROM Module_State");
+                Assert.Single(shown, m => m.Contains("Updated Successfully"));
                 string archive = Directory.EnumerateFiles(folder, "TestCo_*.rar").Single();
                 Assert.Equal("PK", new string(File.ReadAllBytes(archive).Take(2).Select(b => (char)b).ToArray()));
             }
