@@ -2,7 +2,8 @@
 // http://tempuri.org/), each on a port of its own on 127.0.0.1, answering only the methods the program's proxies call:
 // - the central loyalty card service (JalroNia.com.briterel.points.CardTransactionService): clients by token (a new
 //   token is a new client, its e-mail the first one given with it; another e-mail gets 0), their cards and the cards'
-//   transactions with running ids, each card's balance made from its transactions, cards handed back by change id;
+//   transactions with running ids (kept in DIR/cards.json), each card's balance made from its transactions, cards handed
+//   back by change id;
 // - the language word list (JalroNia.com.briterel.language_dictionary.LangSyncService): GetWordList hands back the
 //   words of DIR/words.tsv (Lang_Code, item_name, StringDescription, StringCode a line; the line number is the word's
 //   TransactionID) after the change id asked;
@@ -19,6 +20,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Text.Json;
 using System.Threading.Tasks;
 using System.Xml;
 using System.Xml.Linq;
@@ -53,6 +55,7 @@ namespace WebServicesStandIn
                 }
             }
             Directory.CreateDirectory(Path.Combine(dataDir, "Backup"));
+            Cards.Load(Path.Combine(dataDir, "cards.json"));
             var builder = WebApplication.CreateBuilder();
             builder.Logging.SetMinimumLevel(LogLevel.Warning);
             builder.WebHost.UseUrls(services.Keys.Select(p => "http://127.0.0.1:" + p).ToArray());
@@ -186,7 +189,7 @@ namespace WebServicesStandIn
         }
     }
 
-    /// <summary>The central loyalty card service's clients, cards and card transactions (in memory while it runs).</summary>
+    /// <summary>The central loyalty card service's clients, cards and card transactions (kept in DIR/cards.json).</summary>
     static class Cards
     {
         sealed class Holder { public long Id; public string Token, Email; }
@@ -198,39 +201,55 @@ namespace WebServicesStandIn
         }
         sealed class Transaction { public long Id, Client, Branch, LocalId; public string CardNumber; public double Added, Redeemed; }
 
-        static readonly List<Holder> clients = new List<Holder>();
-        static readonly List<Card> cards = new List<Card>();
-        static readonly List<Transaction> transactions = new List<Transaction>();
-        static readonly Dictionary<(long, long), long> lastTransaction = new Dictionary<(long, long), long>();
-        static long lastChangeId;
+        sealed class State
+        {
+            public List<Holder> Clients = new List<Holder>();
+            public List<Card> Cards = new List<Card>();
+            public List<Transaction> Transactions = new List<Transaction>();
+            public Dictionary<string, long> LastTransaction = new Dictionary<string, long>();
+            public long LastChangeId;
+        }
+        static State db = new State();
+        static string file;
+        static readonly JsonSerializerOptions json = new JsonSerializerOptions { IncludeFields = true };
+
+        /// <summary>Reads what the service held (the file is written again after each change).</summary>
+        public static void Load(string path)
+        {
+            file = path;
+            if (File.Exists(path)) db = JsonSerializer.Deserialize<State>(File.ReadAllText(path), json);
+        }
+
+        static void Save() => File.WriteAllText(file, JsonSerializer.Serialize(db, json));
 
         /// <summary>The client's id for the token (a new token is a new client); 0 for no token or an e-mail not the client's.</summary>
         public static long Client(string token, string email)
         {
             if (token.Trim() == "") return 0;
-            var c = clients.FirstOrDefault(x => x.Token == token);
-            if (c == null) clients.Add(c = new Holder { Id = clients.Count + 1, Token = token });
+            var c = db.Clients.FirstOrDefault(x => x.Token == token);
+            if (c == null) { db.Clients.Add(c = new Holder { Id = db.Clients.Count + 1, Token = token }); Save(); }
             if (string.IsNullOrEmpty(email)) return c.Id;
-            if (c.Email == null) c.Email = email;
+            if (c.Email == null) { c.Email = email; Save(); }
             return string.Equals(c.Email, email, StringComparison.OrdinalIgnoreCase) ? c.Id : 0;
         }
 
         /// <summary>Keeps the card (a number the client holds already is that card, updated); returns its id, 0 when refused.</summary>
         public static long Upload(long client, long branch, string number, string holder, string phone, string email, string address, string issued, string type)
         {
-            if (!clients.Any(c => c.Id == client) || number.Trim() == "") return 0;
-            var card = cards.FirstOrDefault(c => c.Client == client && c.Number == number);
+            if (!db.Clients.Any(c => c.Id == client) || number.Trim() == "") return 0;
+            var card = db.Cards.FirstOrDefault(c => c.Client == client && c.Number == number);
             if (card == null)
             {
-                cards.Add(card = new Card { Id = cards.Count + 1, Client = client, Branch = branch, Number = number });
+                db.Cards.Add(card = new Card { Id = db.Cards.Count + 1, Client = client, Branch = branch, Number = number });
                 card.Issued = DateTime.TryParse(issued, CultureInfo.InvariantCulture, DateTimeStyles.None, out var d) ? d : DateTime.Today;
             }
             card.Holder = holder; card.Phone = phone; card.Email = email; card.Address = address; card.Type = type;
-            card.ChangeId = ++lastChangeId;
+            card.ChangeId = ++db.LastChangeId;
+            Save();
             return card.Id;
         }
 
-        public static long LastTransaction(long client, long branch) => lastTransaction.TryGetValue((client, branch), out long id) ? id : 0;
+        public static long LastTransaction(long client, long branch) => db.LastTransaction.TryGetValue(client + ":" + branch, out long id) ? id : 0;
 
         /// <summary>Keeps the rows (a row the branch sent before is replaced) on the client's cards by number; returns the rows kept.</summary>
         public static int SaveTransactions(long client, long branch, DataTable rows)
@@ -239,18 +258,19 @@ namespace WebServicesStandIn
             foreach (DataRow r in rows.Rows)
             {
                 long localId = Convert.ToInt64(r["PrivilegeCardTransactionsID"]);
-                lastTransaction[(client, branch)] = Math.Max(LastTransaction(client, branch), localId);
-                var card = cards.FirstOrDefault(c => c.Client == client && c.Number == r["CardNumber"].ToString());
+                db.LastTransaction[client + ":" + branch] = Math.Max(LastTransaction(client, branch), localId);
+                var card = db.Cards.FirstOrDefault(c => c.Client == client && c.Number == r["CardNumber"].ToString());
                 if (card == null) continue;
-                transactions.RemoveAll(t => t.Client == client && t.Branch == branch && t.LocalId == localId);
-                transactions.Add(new Transaction
+                db.Transactions.RemoveAll(t => t.Client == client && t.Branch == branch && t.LocalId == localId);
+                db.Transactions.Add(new Transaction
                 {
-                    Id = transactions.Count == 0 ? 1 : transactions.Max(t => t.Id) + 1, Client = client, Branch = branch, LocalId = localId,
+                    Id = db.Transactions.Count == 0 ? 1 : db.Transactions.Max(t => t.Id) + 1, Client = client, Branch = branch, LocalId = localId,
                     CardNumber = card.Number, Added = Convert.ToDouble(r["PrivilageAddAMount"]), Redeemed = Convert.ToDouble(r["PrivilageRedeem"])
                 });
-                card.ChangeId = ++lastChangeId;
+                card.ChangeId = ++db.LastChangeId;
                 kept++;
             }
+            Save();
             return kept;
         }
 
@@ -265,9 +285,9 @@ namespace WebServicesStandIn
             foreach (var c in new[] { "ExpiryDate", "DOB", "ActivationDate" }) t.Columns.Add(c, typeof(DateTime));
             foreach (var c in new[] { "OPBalance", "CardBalance" }) t.Columns.Add(c, typeof(double));
             long client = email == "" ? 0 : Client(token, email);
-            foreach (var card in cards.Where(c => c.Client == client && c.ChangeId > lastChange).OrderBy(c => c.ChangeId).Take(50))
+            foreach (var card in db.Cards.Where(c => c.Client == client && c.ChangeId > lastChange).OrderBy(c => c.ChangeId).Take(50))
             {
-                double balance = transactions.Where(x => x.Client == client && x.CardNumber == card.Number).Sum(x => x.Added - x.Redeemed);
+                double balance = db.Transactions.Where(x => x.Client == client && x.CardNumber == card.Number).Sum(x => x.Added - x.Redeemed);
                 t.Rows.Add(card.Id, card.ChangeId, card.Number, card.Holder, card.Address, "", card.Phone, card.Email, card.Phone, card.Type,
                     card.Issued.AddYears(100), card.Issued, card.Issued, 0.0, balance);
             }
