@@ -56,12 +56,18 @@ namespace WebServicesStandIn
             }
             Directory.CreateDirectory(Path.Combine(dataDir, "Backup"));
             Cards.Load(Path.Combine(dataDir, "cards.json"));
-            var builder = WebApplication.CreateBuilder();
-            builder.Logging.SetMinimumLevel(LogLevel.Warning);
-            builder.WebHost.UseUrls(services.Keys.Select(p => "http://127.0.0.1:" + p).ToArray());
-            var app = builder.Build();
-            app.Run(Handle);
-            app.Run();
+            // One listener a service, so a port that another program holds stops only that service.
+            var running = services.Keys.Select(async port =>
+            {
+                var builder = WebApplication.CreateBuilder();
+                builder.Logging.SetMinimumLevel(LogLevel.Warning);
+                builder.WebHost.UseUrls("http://127.0.0.1:" + port);
+                var app = builder.Build();
+                app.Run(Handle);
+                try { await app.RunAsync(); }
+                catch (IOException e) { Console.Error.WriteLine(services[port] + " service: " + e.Message); }
+            }).ToArray();
+            Task.WaitAll(running);
             return 0;
         }
 
