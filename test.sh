@@ -19,8 +19,9 @@ dotnet "$server" --data "$data" --create master 002_JalroNia/MasterDatabase/*/*.
 printf 'JALRO:%s:pw\n' "$(id -un)" > "$data/windows-account"
 export NTLM_USER_FILE="$data/windows-account"
 dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
-pid=$!
-trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
+# The stand-ins started here are stopped at the end (pids).
+pids=$!
+trap 'kill $pids 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 # The maker's SOAP web services (stubs/WebServices): cards and words on App.config's ports, cloud backup on the database
 # server's port + 1 (where frmCloudBackup calls it), their files in a folder of their own (WEBSERVICES_DATA for the tests).
@@ -28,7 +29,7 @@ if ! (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null; then
     export WEBSERVICES_DATA="$data/webservices"
     dotnet stubs/WebServices/bin/Debug/net10.0/WebServices.dll --data "$WEBSERVICES_DATA" --cards 8703 --words 8704 --backup $((port + 1)) \
         --sql "Server=127.0.0.1,$port;User ID=sa;Password=pw;Encrypt=False" > "$data/webservices.log" 2>&1 &
-    trap 'kill $pid '$!' 2>/dev/null; rm -rf "$data"' EXIT
+    pids="$pids $!"
     for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null && break; sleep 0.2; done
 fi
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
