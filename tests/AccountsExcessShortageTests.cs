@@ -22,6 +22,7 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 2141; ZenbeVia.General.FINANCIALYEARID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddMonths(-1); ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddMonths(1);
                 long cash = V.Ledger("Acc ES Cash", 10), shortage = V.Ledger("Acc ES Shortage", 8), excess = V.Ledger("Acc ES Excess", 9);
+                // The shortage and excess accounts a user chooses in the settings window: the entry posts against them.
                 ZenbeVia.Settings.AccountsSettings.DefaultShortageAccount = shortage; ZenbeVia.Settings.AccountsSettings.DefaultExcessAccount = excess;
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (2141, 'ES1', 'Acc ES Cashier')");
                 int employee = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));

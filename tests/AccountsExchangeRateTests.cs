@@ -27,7 +27,7 @@ namespace JalroNia.Tests
                 DataTable rates = new CydaVo.Masters.ExchangeRates().LoadCurrecyExchangeRates(baseID).Tables[0];
                 Assert.Equal(new[] { "Acc Dollar[USD|3.67|True", "Acc Euro[EUR|4|True" },
                     rates.Rows.Cast<DataRow>().Select(r => r["ToCurrency"] + "|" + Convert.ToDouble(r["Rate"]) + "|" + Convert.ToBoolean(r["Status"])).OrderBy(s => s));
-                ZenbeVia.Settings.MainSettings.currency = baseID;
+                ZenbeVia.Settings.MainSettings.currency = baseID;   // the base currency a user chooses in the settings window
                 Assert.Equal(3.67, new CydaVo.Masters.ExchangeRates { ToCurrency = "Acc Dollar[USD" }.GetCurrencyExchangeRate());
                 Assert.Equal(0, new CydaVo.Masters.ExchangeRates { ToCurrency = "Acc Yen[JPY" }.GetCurrencyExchangeRate());
                 ZenbeVia.Settings.MainSettings.currency = 0;

@@ -40,11 +40,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
-                // As Settings.LoadAllSettings sets it from the settings row: the template's suspense ledger.
-                ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID = 2;
                 FormTests.OnUiThread(() =>
                 {
                     using (var form = new JalroNia.Accounts.Masters.frmAccGroups())

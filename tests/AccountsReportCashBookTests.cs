@@ -15,16 +15,10 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
-                // The cash ledger the template's settings name, as the login's settings load takes it (the whole load
-                // would change other tests' settings).
-                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar(
-                    "SELECT SettingsValue FROM Settings WHERE BranchID = 1 AND SettingsName = 'DEFAULT_CASH_ACC_LEDGER_ID'"));
-                Assert.Equal(1, ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);
+                Assert.Equal(1, ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);   // the template's cash ledger
                 long rent = AccountsReportPaymentTests.Ledger("Acc CB Rent", 8), customer = AccountsReportPaymentTests.Ledger("Acc CB Customer", 12);
                 DateTime day = new DateTime(2024, 2, 10);
                 AccountsReportPaymentTests.Voucher("Receipt", 901, day, 1, customer, 800);

@@ -15,9 +15,7 @@ namespace JalroNia.Tests
 
         static void Setup(int branch)
         {
-            DatabaseTests.Connect();
-            ZenbeVia.General.BRANCHID = branch;
-            ZenbeVia.General.FINANCIALYEARID = 1;
+            InventoryMasterProductTests.SignIn(branch);
             ZenbeVia.General.IS_APP_GLOBAL = false;
             ZenbeVia.General.objFrmMain = null;
         }
@@ -104,7 +102,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 Setup(2133);
-                ZenbeVia.Settings.AccountsSettings.AllowPostPDC = false;
                 long customer = V.Ledger("Acc BS Customer", 12), rent = V.Ledger("Acc BS Rent", 8), bank = V.Ledger("Acc BS Bank", 11);
                 V.Voucher("Receipt", 1, Day.AddDays(-1), bank, customer, 700);
                 V.Voucher("Payment", 1, Day, rent, bank, 250);

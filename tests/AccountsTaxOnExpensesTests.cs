@@ -22,7 +22,7 @@ namespace JalroNia.Tests
                 long rent = AccountsReportPaymentTests.Ledger("Acc TOE Rent", 8), power = AccountsReportPaymentTests.Ledger("Acc TOE Power", 8),
                     tax = AccountsReportPaymentTests.Ledger("Acc TOE Tax", 8), cash = AccountsReportPaymentTests.Ledger("Acc TOE Cash", 10);
                 long taxAccount = ZenbeVia.Settings.InventorySettings.purchaseTaxAccount;
-                ZenbeVia.Settings.InventorySettings.purchaseTaxAccount = tax;
+                ZenbeVia.Settings.InventorySettings.purchaseTaxAccount = tax;   // the tax account a user chooses in the settings window
                 string shown = "";
                 FormTests.OnUiThread(() =>
                 {

@@ -94,9 +94,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2192; ZenbeVia.General.USERID = 1; ZenbeVia.General.IS_APP_GLOBAL = false;
-                ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID = 2;
+                InventoryMasterProductTests.SignIn(2192);
+                ZenbeVia.General.IS_APP_GLOBAL = false;
                 string shown = "";
                 FormTests.OnUiThread(() =>
                 {

@@ -20,6 +20,7 @@ namespace JalroNia.Tests
         [InlineData("RoundUp", "NoRounding", 10.26, 10.26)]
         public void ThePosBillTotalIsRoundedAsTheSettingsSay(string roundingMethod, string posRoundingMethod, double amount, double expected)
         {
+            // The decimals and rounding methods a user chooses in the settings window, the choices this test exercises.
             Settings.MainSettings.decimalPoints = 2;
             Settings.MainSettings.RoundingMethod = roundingMethod;
             Settings.MainSettings.POSRoundingMethod = posRoundingMethod;

@@ -83,7 +83,7 @@ namespace JalroNia.Tests
                 DatabaseTests.Connect();
                 string folder = Path.Combine(Path.GetTempPath(), "core2-backup-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
-                ZenbeVia.Settings.MainSettings.backUpPath = folder;
+                ZenbeVia.Settings.MainSettings.backUpPath = folder;   // the backup folder a user chooses in the settings window
                 var main = new JalroNia.frmMain("admin");
                 Func<string, object[], object> call = (name, args) => main.GetType()
                     .GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, args);

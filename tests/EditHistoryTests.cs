@@ -16,7 +16,7 @@ namespace JalroNia.Tests
                 try
                 {
                     ZenbeVia.General.BRANCHID = 3001;
-                    ZenbeVia.Settings.MainSettings.CountryID = 48;
+                    ZenbeVia.Settings.MainSettings.CountryID = 48;   // the branch's country a user chooses in the settings window
                     Assert.Equal("", GeneralClass.GetEditHistory(GeneralClass.TransTypes.Brand, 7));
                     GeneralClass.UpsertEditHistory(GeneralClass.TransTypes.Brand, 7, "Acme");
                     Assert.Contains(System.Environment.MachineName, GeneralClass.GetEditHistory(GeneralClass.TransTypes.Brand, 7));

@@ -15,13 +15,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier GRX", 13);
                 // A receipt of two items from the supplier (as the global goods receipt note saves it).
                 long grn = StockTests.SaveMaster("GoodsReceiptNote", "6601", 0, 124);

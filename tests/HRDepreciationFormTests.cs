@@ -19,8 +19,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(Branch);
-                ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
-                ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
                 long expense = AccountsReportPaymentTests.Ledger("Depreciation DP", 8), furniture = AccountsReportPaymentTests.Ledger("Furniture DP", 2);
                 int store = new AssetDepartment { AssetDepartmentCode = "DP", AssetDepartmentName = "Store DP", Remarks = "" }.Save();
                 DateTime day = new DateTime(2026, 1, 1);

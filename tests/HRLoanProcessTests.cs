@@ -23,7 +23,7 @@ namespace JalroNia.Tests
                 ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
                 long Ledger(string name, int group) => new CydaVo.Masters.AccountLedgers { LedgerName = name, AccGroupID = group, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
                 long loanAccount = ZenbeVia.Settings.AccountsSettings.DefaultLoanAcc;
-                ZenbeVia.Settings.AccountsSettings.DefaultLoanAcc = Ledger("Staff Loans 2720", 1);
+                ZenbeVia.Settings.AccountsSettings.DefaultLoanAcc = Ledger("Staff Loans 2720", 1);   // the loan account a user chooses in the settings window
                 foreach (var (name, amount) in new[] { ("Ajay", 3000.0), ("Bina", 2000.0) })
                 {
                     new ValraTo.Masters.Employees { EmployeeCode = "LP" + name, EmployeeName = name, AccLedgerID = Ledger("LP " + name, 16), IsActive = true, DOJ = DateTime.Today, DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();

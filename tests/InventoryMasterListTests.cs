@@ -22,8 +22,6 @@ namespace JalroNia.Tests
                 // The lists make the main window their forms' MDI parent: none here (an earlier test's would be on its ended thread).
                 var mdi = JalroNia.GeneralClass.frmMdi;
                 JalroNia.GeneralClass.frmMdi = null;
-                // The item master checks this setting as its sales price loses focus (a company without it would throw there).
-                ZenbeVia.Settings.MainSettings.ShowRateWarnings = ZenbeVia.Settings.MainSettings.ShowRateWarnings ?? "";
                 Assert.True(new IxdeNex.Masters.Products { ProductName = "LISTED ITEM", BatchCriteria = "FIFO", MfgDate = DateTime.Today,
                     ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
                 int route = new IxdeNex.Masters.SalesRoutes { RouteName = "Hill road" }.save();

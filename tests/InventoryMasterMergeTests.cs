@@ -62,7 +62,7 @@ namespace JalroNia.Tests
                 var traded = Item("SUPPLIED TWO", "120004", 7001);
                 Item("OTHER SUPPLIER", "990000", 7002);
                 bool supplierWise = ZenbeVia.Settings.InventorySettings.EnableSupplierWiseItemCode;
-                ZenbeVia.Settings.InventorySettings.EnableSupplierWiseItemCode = true;
+                ZenbeVia.Settings.InventorySettings.EnableSupplierWiseItemCode = true;   // the settings window's choice that this test exercises
                 string code = null;
                 var history = new bool[2];
                 InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>

@@ -33,7 +33,7 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(2203);
                 bool multiRate = ZenbeVia.Settings.InventorySettings.AllowMultiRate;
-                ZenbeVia.Settings.InventorySettings.AllowMultiRate = true;
+                ZenbeVia.Settings.InventorySettings.AllowMultiRate = true;   // the settings window's choice that this test exercises
                 int pcs = new IxdeNex.Masters.UnitofMeasures { UnitCode = "PC", UnitName = "Piece" }.Save();
                 int box = new IxdeNex.Masters.UnitofMeasures { UnitCode = "BX", UnitName = "Box" }.Save();
                 long soap = NewBatch("SOAP", 10), oil = NewBatch("OIL", 50);

@@ -59,15 +59,30 @@ namespace JalroNia.Tests
             return texts;
         }
 
+        // The main login's steps after its registration check (JalroNia.frmLogin.btnLogin_Click, as CoreLoginTests runs
+        // them) for the administrator, against the template rows of Database/Data. The settings start each sign-in as a
+        // new process holds them, so what an earlier test set is gone, and are loaded as the login loads them.
         internal static void SignIn(int branch)
         {
+            foreach (Type type in new[] { typeof(ZenbeVia.Settings) }.Concat(typeof(ZenbeVia.Settings).GetNestedTypes()))
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+                    field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                type.TypeInitializer?.Invoke(null, null);
+            }
             DatabaseTests.Connect();
-            ZenbeVia.General.BRANCHID = branch;
-            ZenbeVia.General.USERID = 1;
+            CoreLoginTests.SetUpLocalFolder();
             ZenbeVia.General.SoftwareDate = DateTime.Today;
-            ZenbeVia.Settings.MainSettings.MaintainMasterEntry = true;
-            ZenbeVia.Settings.InventorySettings.BatchCriteria = "FIFO";
-            ZenbeVia.Settings.MainSettings.decimalPoints = 2;
+            Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
+            ZenbeVia.General.SYSTEMCODE = ProductRegistrations.General.GetSystemCode();
+            ZenbeVia.General.SaveSystemLoggedDetails();
+            ZenbeVia.General.LOGGED_USERNAME = ZenbeVia.General.LOGGED_PASSWORED = "admin";
+            ZenbeVia.General.GetPresetWarehouseID();
+            ZenbeVia.General.GetPresetCostCentreID();
+            ZenbeVia.Settings.LoadAllSettings();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            ZenbeVia.General.BRANCHID = branch;   // only keeps this test's rows apart from other tests'
         }
 
         [Fact]
@@ -195,10 +210,7 @@ namespace JalroNia.Tests
                     MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
                 Assert.True(item.SaveProducts() > 0);
                 long batchID = item.ProductBatchID; // the form clears the item it was given once it has updated
-                ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = true;
-                ZenbeVia.Settings.MainSettings.MaintainMasterEntry = false;
-                ZenbeVia.General.USERTYPECODE = "001"; // the administrator, who has the edit right
-                ZenbeVia.Settings.MainSettings.ShowRateWarnings = ZenbeVia.Settings.MainSettings.ShowRateWarnings ?? ""; // read as the price is left
+                ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = true;   // the settings window's choice that this test exercises
                 bool offered = false;
                 try
                 {
@@ -221,8 +233,6 @@ namespace JalroNia.Tests
                 finally
                 {
                     ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = false;
-                    ZenbeVia.Settings.MainSettings.MaintainMasterEntry = true;
-                    ZenbeVia.General.USERTYPECODE = "";
                 }
                 Assert.True(offered);
                 DataRow batch = ZenbeVia.DB.ExecuteQuery("SELECT StdSalesPrice, MinSalePrice FROM Master_ProductBatch WHERE ProductBatchID = "
@@ -241,7 +251,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 SignIn(34);
-                ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.Settings.InventorySettings.UseProductImages = true;   // the settings window's choice that this test exercises
                 ZenbeVia.Settings.InventorySettings.ProductImagePath = "";
                 byte[] picture = null;
                 Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "BTL", UnitName = "Bottle" }.Save() > 0);

@@ -252,7 +252,7 @@ namespace JalroNia.Tests
                     + BitConverter.ToString(png).Replace("-", "") + ")");
                 bool global = ZenbeVia.General.IS_APP_GLOBAL, images = ZenbeVia.Settings.InventorySettings.UseProductImages;
                 string folder = ZenbeVia.Settings.InventorySettings.ProductImagePath;
-                ZenbeVia.General.IS_APP_GLOBAL = ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.General.IS_APP_GLOBAL = ZenbeVia.Settings.InventorySettings.UseProductImages = true;   // the settings window's choice that this test exercises
                 ZenbeVia.Settings.InventorySettings.ProductImagePath = System.IO.Path.GetTempPath();   // no file of these items
                 try
                 {

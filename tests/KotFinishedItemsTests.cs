@@ -15,10 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2607; ZenbeVia.General.SoftwareDate = DateTime.Today;
-                string supervisor = ZenbeVia.Settings.AccountsSettings.SupervisorPassword;
-                ZenbeVia.Settings.AccountsSettings.SupervisorPassword = "";   // the window checks the typed password against it
+                InventoryMasterProductTests.SignIn(2607);
                 foreach (var name in new[] { "Biryani F", "Dosa F", "Idli F" })
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (2607, '" + name.Substring(0, 3) + "', '" + name + "')");
                 FormTests.OnUiThread(() =>
@@ -43,7 +40,7 @@ namespace JalroNia.Tests
                     Assert.Empty(names(finished));
                     form.Dispose();
                 });
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.Settings.AccountsSettings.SupervisorPassword = supervisor;
+                ZenbeVia.General.BRANCHID = 1;
             }
         }
     

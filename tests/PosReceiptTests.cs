@@ -16,11 +16,9 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today; ZenbeVia.General.COUNTERWISECASHLEDGERID = 0;
-                long cash = PosTests.Ledger("POS Cash RCP", 10), party = PosTests.Ledger("POS Party RCP", 12), sales = PosTests.Ledger("POS Sales RCP", 5);
-                long oldCash = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
-                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = cash;
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.General.COUNTERWISECASHLEDGERID = 0;
+                long cash = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID, party = PosTests.Ledger("POS Party RCP", 12), sales = PosTests.Ledger("POS Sales RCP", 5);
                 long oil = SalesInvoiceTests.Product("Oil POSRCP"), salt = SalesInvoiceTests.Product("Salt POSRCP");
                 long bill = PosTests.Bill("SAL", "7601", party, sales, 0, (oil, 2, 40), (salt, 3, 5));
                 FormTests.OnUiThread(() =>
@@ -52,7 +50,6 @@ namespace JalroNia.Tests
                 });
                 DataRow rv = ZenbeVia.DB.ExecuteQuery("SELECT M.TotalCredit, D.DebitLedgerID, D.CreditLedgerID, D.Amount FROM tAccTransactionMaster M JOIN tAccTransactionDetails D ON D.AccTransactionMasterID = M.AccTransactionMasterID WHERE M.VoucherType = 'RV' AND M.ReferenceNumber = '7601'").Tables[0].Rows[0];
                 Assert.Equal((95.0, cash, party, 95.0), (Convert.ToDouble(rv[0]), Convert.ToInt64(rv[1]), Convert.ToInt64(rv[2]), Convert.ToDouble(rv[3])));
-                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = oldCash;
             }
         }
     }

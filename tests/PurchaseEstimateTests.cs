@@ -15,14 +15,9 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier PE", 13);
+                // The purchase account a user chooses in the settings window: the estimate is posted to it.
                 ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount = PosTests.Ledger("Purchases PE", 6);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Store PE', 1)");
                 long warehouse = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));

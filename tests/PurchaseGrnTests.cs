@@ -15,13 +15,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier GRN", 13);
                 long pen = SalesInvoiceTests.Product("Pen GRN"), ink = SalesInvoiceTests.Product("Ink GRN");
                 var form = new JalroNia.Inventory.Transactions.frmGoodsReceiptNote("GOODS RECEIPT NOTE", "", "", "1", "1");

@@ -15,13 +15,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier PX", 13);
                 var form = new JalroNia.Inventory.Transactions.frmPurchaseOrders("PO", "", "", "New", "InPOrder");
                 form.Show();

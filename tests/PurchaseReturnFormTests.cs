@@ -15,13 +15,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier PRF", 13);
                 long returns = PosTests.Ledger("Purchase Returns PRF", 6);
                 long pen = SalesInvoiceTests.Product("Pen PRF"), ink = SalesInvoiceTests.Product("Ink PRF");

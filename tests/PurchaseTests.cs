@@ -202,16 +202,8 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier PG", 13);
-                ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount = PosTests.Ledger("Purchases PG", 6);
-                ZenbeVia.Settings.InventorySettings.purchaseTaxAccount = PosTests.Ledger("Input Tax PG", 6);
                 long id = Save(0, "PUR", "711", supplier, "B-91", "", (Product("Pen PG"), 3, 2));
                 // Its freight, an extra account row, comes back with it; the screens log it under number, branch and year.
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO InvTransactionsAccounts (BranchID, InvTransactionMasterID, LedgerID, Debit, Remarks) VALUES (1, " + id + ", " + supplier + ", 25, 'Freight')");

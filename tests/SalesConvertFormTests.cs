@@ -20,11 +20,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
+                InventoryMasterProductTests.SignIn(1);
                 long cup = SalesInvoiceTests.Product("Cup SCF"), jug = SalesInvoiceTests.Product("Jug SCF");
                 SalesInvoiceTests.Batch(cup); SalesInvoiceTests.Batch(jug);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_ProductBatch SET AutoBarcode = ProductBatchID + 9800 WHERE ProductID IN (" + cup + ", " + jug + ")");
@@ -44,6 +40,8 @@ namespace JalroNia.Tests
                         ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
                     }
                 };
+                // Cash sales posted apart, the settings window's choice: with each one posted, the party's accounts line sums
+                // a grid column named by a hidden string and the sale is not saved (README).
                 ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = true;
                 using (var form = new JalroNia.Inventory.Transactions.frmSalesInvoices("SAL", "", "", "New", "SI"))
                 {
@@ -81,7 +79,7 @@ namespace JalroNia.Tests
                         // At a sales counter that keeps shifts the invoice takes the open shift's business date (spCounterShiftInfo).
                         ZenbeVia.DB.ExecuteNonQuery("INSERT INTO CounterShift (BranchID, CounterID, ShiftID, DateBs) VALUES (1, 1, 1, '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
                         ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterShiftID) FROM CounterShift"));
-                        ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
+                        ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;   // the settings window's choice that this test exercises
                         ZenbeVia.General.SoftwareDate = DateTime.Today.AddHours(7);
                         long fromDelivery = Take("txtDeliveryVNO", "btnLoadDelivery_Click", "982").Item1;
                         Assert.Equal(DateTime.Today, ZenbeVia.General.SoftwareDate);

@@ -20,11 +20,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
+                InventoryMasterProductTests.SignIn(1);
                 long pen = SalesInvoiceTests.Product("Pen SEF"), ink = SalesInvoiceTests.Product("Ink SEF");
                 SalesInvoiceTests.Batch(pen); SalesInvoiceTests.Batch(ink);
                 // Items numbered as the item master numbers them, with a basic unit (the lookup takes the code for the item's id: README).

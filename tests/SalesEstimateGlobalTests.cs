@@ -18,11 +18,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
+                InventoryMasterProductTests.SignIn(1);
                 long cash = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
                 long pen = SalesInvoiceTests.Product("Pen SEG"), ink = SalesInvoiceTests.Product("Ink SEG");
                 SalesInvoiceTests.Batch(pen); SalesInvoiceTests.Batch(ink);

@@ -17,11 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
+                InventoryMasterProductTests.SignIn(1);
                 long cash = ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID;
                 long lamp = SalesInvoiceTests.Product("Lamp SE");
                 long earlier = SalesInvoiceTests.Save(0, "SE", "941", cash, (lamp, 1, 30));

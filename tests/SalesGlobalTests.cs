@@ -18,10 +18,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
+                InventoryMasterProductTests.SignIn(1);
                 long Scheme(string name, int fromDays, int toDays, double disc) => Convert.ToInt64(new IxdeNex.Masters.Schems
                 {
                     SchemeCode = name, SchemeName = name, DateFrom = DateTime.Today.AddDays(fromDays).ToString(),
@@ -56,11 +53,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
+                InventoryMasterProductTests.SignIn(1);
                 new ValraTo.Masters.Employees { EmployeeCode = "SG31", EmployeeName = "Salesman SG3", IsActive = true, DOJ = DateTime.Today,
                     DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
                 var shown = new List<string>();

@@ -22,11 +22,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
+                InventoryMasterProductTests.SignIn(1);
                 long pen = SalesInvoiceTests.Product("Pen SIF"), ink = SalesInvoiceTests.Product("Ink SIF");
                 // The form selects the first price category as it opens: the user has made one in the master.
                 if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Master_PriceCategories WHERE BranchID = 1")) == 0)
@@ -86,6 +82,8 @@ namespace JalroNia.Tests
                         string cash = party.Text;
                         var salesman = Field<ComboBox>("cbSalesMan");
                         salesman.SelectedIndex = Enumerable.Range(0, salesman.Items.Count).First(i => salesman.GetItemText(salesman.Items[i]).Contains("Salesman SIF"));
+                        // Cash sales posted apart, the settings window's choice this test exercises: with each one posted, the
+                        // party's accounts line sums a grid column named by a hidden string and the sale is not saved (README).
                         ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = true;
                         shown.Clear();
                         Click("btnSave_Click");   // the lines name no warehouse: the user goes on

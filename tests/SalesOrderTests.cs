@@ -77,10 +77,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
+                InventoryMasterProductTests.SignIn(1);
                 long rope = SalesInvoiceTests.Product("Rope SO");
                 SalesInvoiceTests.Save(0, "PUR", "9951", 97, (rope, 8, 3));
                 SalesInvoiceTests.Save(0, "SAL", "9952", 98, (rope, 2, 6));

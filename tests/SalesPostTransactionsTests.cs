@@ -23,7 +23,7 @@ namespace JalroNia.Tests
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Vouchers (BranchID, FinancialYearID, VoucherType, FormType) VALUES (1, " + ZenbeVia.General.FINANCIALYEARID + ", 'SPT', 'Retail SPT')");
                 DateTime today = DateTime.Today;
                 bool auto = ZenbeVia.Settings.MainSettings.AutoPostingTransaction;
-                ZenbeVia.Settings.MainSettings.AutoPostingTransaction = false;
+                ZenbeVia.Settings.MainSettings.AutoPostingTransaction = false;   // the settings window's choice that this test exercises
                 long[] acc;
                 try
                 {

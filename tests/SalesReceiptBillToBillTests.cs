@@ -18,10 +18,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.FINANCIALYEARID = 1;
-                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7501, 'Customer BB', 400102)");
                 var ledgers = new CydaVo.Masters.AccountLedgers();
                 double before = ledgers.GetLedgerBalance(7501), cash = ledgers.GetLedgerBalance(1);

@@ -30,17 +30,8 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                var (branch, soft, year, from, to, cash) = (ZenbeVia.General.BRANCHID, ZenbeVia.General.SoftwareDate, ZenbeVia.General.FINANCIALYEARID,
-                    ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);
-                try
+                InventoryMasterProductTests.SignIn(1);
                 {
-                    ZenbeVia.General.BRANCHID = 1;
-                    ZenbeVia.General.SoftwareDate = DateTime.Today;
-                    ZenbeVia.General.FINANCIALYEARID = 1;   // the template's year (the calendar year), as the login sets it
-                    ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
-                    ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
-                    ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 1;
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID, IsBillwiseApplicable) VALUES (7470, 'Customer RB', 400102, 1)");
                     long soap = SalesInvoiceTests.Product("Soap RB");
                     Post(SalesInvoiceTests.Save(0, "SAL", "7471", 7470, (soap, 2, 10)), 7471, 20);
@@ -75,11 +66,6 @@ namespace JalroNia.Tests
                     Assert.Equal(0.0, new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7470), 3);   // the bills' 30 received
                     var after = ZenbeVia.DB.ExecuteQuery_SP("st_BillWise_TransactionDataSet_Get", new object[,] { { "@LedgerID", 7470 }, { "@BranchID", 1 }, { "@DRCR", "CR" }, { "@AccTransactionDetailID", 0 } });
                     Assert.Equal(0, after.Tables[0].Rows.Count);
-                }
-                finally
-                {
-                    (ZenbeVia.General.BRANCHID, ZenbeVia.General.SoftwareDate, ZenbeVia.General.FINANCIALYEARID, ZenbeVia.General.FINANCIALPERIODFROM,
-                        ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID) = (branch, soft, year, from, to, cash);
                 }
             });
         }

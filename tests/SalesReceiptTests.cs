@@ -27,14 +27,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                // The template's financial year (the calendar year), as the login sets it.
-                ZenbeVia.General.FINANCIALYEARID = 1;
-                ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
-                ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
-                ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID = 1;   // the template's Cash, as its settings name it
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7401, 'Customer CT', 400102)");
                 long soap = SalesInvoiceTests.Product("Soap CT");
                 SalesInvoiceTests.Save(0, "SAL", "7411", 7401, (soap, 2, 15));
@@ -111,9 +104,8 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.Settings.InventorySettings.defaultWareHouse = 1;   // the warehouse the settings name
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.Settings.InventorySettings.defaultWareHouse = 1;   // the default warehouse a user chooses in the settings window: the list is of its invoices
                 long rice = SalesInvoiceTests.Product("Rice WD");
                 SalesInvoiceTests.Save(0, "SAL", "7431", 31, (rice, 2, 15));
                 SalesInvoiceTests.Save(0, "SAL", "7432", 32, (rice, 1, 15));

@@ -17,10 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.Settings.LoadAllSettings();
+                InventoryMasterProductTests.SignIn(1);
                 Exception failed = null;
                 System.Threading.ThreadExceptionEventHandler onError = (s, e) => failed = e.Exception;
                 Application.ThreadException += onError;

@@ -187,7 +187,7 @@ namespace JalroNia.Tests
                 DatabaseTests.Connect();
                 string[] folders = { Path.Combine(Folder, "first"), Path.Combine(Folder, "second") };
                 foreach (var f in folders) Directory.CreateDirectory(f);
-                ZenbeVia.Settings.MainSettings.backUpPath = string.Join(";", folders);
+                ZenbeVia.Settings.MainSettings.backUpPath = string.Join(";", folders);   // the backup folders a user chooses in the settings window
                 var main = new JalroNia.frmMain("admin");
                 main.GetType().GetMethod("DoDBBackups", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { false });
                 GC.SuppressFinalize(main);

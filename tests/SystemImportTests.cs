@@ -76,7 +76,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 SignIn();
-                ZenbeVia.Settings.AccountsSettings.DefaultSuspenseLedgerID = 2;   // the template's Suspense ledger, as the login loads it
                 string[] Party(string code, string type, string name, string balance) => new[] { "1", code, type, name, name, "Street 28", "", "", "",
                     "", "555", "", "", "True", "30", "1000", "", "", "", "", "", "", balance, "D", "" };
                 var file = Sheet(25, Party("IMPP281", "C", "Import Buyer 28", "500"), Party("IMPP282", "S", "Import Seller 28", ""),

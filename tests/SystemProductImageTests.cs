@@ -18,7 +18,7 @@ namespace JalroNia.Tests
                 new System.Drawing.Bitmap(3, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
                 ZenbeVia.DB.ExecuteScalar_SP("Inventory_SaveProductImageNew", new object[,] { { "@BRANCHID", 28 }, { "@PRODUCTID", 2801 }, { "@PRODUCTIMAGE", png.ToArray() } });
                 var folder = ZenbeVia.Settings.InventorySettings.ProductImagePath;
-                ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.Settings.InventorySettings.UseProductImages = true;   // the settings window's choice that this test exercises
                 ZenbeVia.Settings.InventorySettings.ProductImagePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "no-images-28");
                 FormTests.OnUiThread(() =>
                 {

@@ -24,6 +24,7 @@ namespace JalroNia.Tests
                 {
                     gateway.Prefixes.Add("http://127.0.0.1:" + port + "/");
                     gateway.Start();
+                    // The SMS gateway a user enters in the settings window: the test's own.
                     ZenbeVia.Settings.MainSettings.SMSURL = "http://127.0.0.1:" + port + "/send?to=[@MOBILENUMBER]&text=[@MESSAGE]";
                     new ZenbeVia.BriterelSMS { CustomerName = "Asha" }.SendSMS("No such sms 28", "9876500028");
                     new ZenbeVia.BriterelSMS { CustomerName = "Asha", BillNumber = "2801", Bill_Amount = "120.50" }.SendSMS("Bill sms 28", "9876500028");

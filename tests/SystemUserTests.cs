@@ -20,8 +20,6 @@ namespace JalroNia.Tests
         internal static void SignIn()
         {
             InventoryMasterProductTests.SignIn(28);
-            ZenbeVia.General.USERTYPECODE = "001";
-            ZenbeVia.General.LOGGED_USERNAME = "admin";
         }
 
         // Runs the step on the next dialog of type T that opens (a dialog blocks its opener until it closes).

@@ -14,3 +14,23 @@ GO
 -- (InventorySettings.ShowNegativeStockWarning) with "Yes" by calling Equals on it, and throws where the setting is missing.
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SHOWNEGATIVESTOCKWARNING', '')
 GO
+-- The suspense ledger of the template's ledgers (Ledgers 2), which Settings.LoadAllSettings reads into
+-- AccountsSettings.DefaultSuspenseLedgerID (the ledger and party masters post new opening balances against it).
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'Accounts_DEFAULT_SUSPENSE_LEDGER_ID', '2')
+GO
+-- No supervisor password chosen yet: frmDailyFinishedStocks compares the typed password with SupervisorPassword
+-- (AccountsSettings.SupervisorPassword) and refuses every entry where the setting is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SupervisorPassword', '')
+GO
+-- The batch criteria of BatchCriteria (FIFO), which Settings.LoadAllSettings reads into InventorySettings.BatchCriteria:
+-- the item masters (frmItems, frmItemsGlobal) select it in their batch criteria combo as they open, and throw where it is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'INVENTORY_BATCHCRITERIA', 'FIFO')
+GO
+-- Two decimal places, the formats' own fallback: Settings.LoadAllSettings reads DecimalPoints into
+-- MainSettings.decimalPoints, which the amounts of the transactions and reports are rounded to (0 where it is missing).
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'DecimalPoints', '2')
+GO
+-- Masters kept at this branch: Settings.LoadAllSettings reads MAINTAINMASTERENTRY into MainSettings.MaintainMasterEntry,
+-- without which the item masters (frmItems, frmItemsGlobal), frmWarehouse and the master lists refuse every add and edit.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'MAINTAINMASTERENTRY', 'True')
+GO
