@@ -210,7 +210,9 @@ namespace JalroNia.Tests
                     MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
                 Assert.True(item.SaveProducts() > 0);
                 long batchID = item.ProductBatchID; // the form clears the item it was given once it has updated
-                ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = true;   // the settings window's choice that this test exercises
+                // The settings window's choices that this test exercises: a branch with its own prices that keeps no masters.
+                ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = true;
+                ZenbeVia.Settings.MainSettings.MaintainMasterEntry = false;
                 bool offered = false;
                 try
                 {
@@ -233,6 +235,7 @@ namespace JalroNia.Tests
                 finally
                 {
                     ZenbeVia.Settings.MainSettings.UseBranchWiseSalesPrice = false;
+                    ZenbeVia.Settings.MainSettings.MaintainMasterEntry = true;
                 }
                 Assert.True(offered);
                 DataRow batch = ZenbeVia.DB.ExecuteQuery("SELECT StdSalesPrice, MinSalePrice FROM Master_ProductBatch WHERE ProductBatchID = "
