@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 7;
+                InventoryMasterProductTests.SignIn(7);
                 long bank = new CydaVo.Masters.AccountLedgers { LedgerName = "Acc Card Bank", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
                 var shown = new System.Collections.Generic.List<string>();
                 FormTests.OnUiThread(() =>
@@ -49,8 +48,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2341;
+                InventoryMasterProductTests.SignIn(2341);
                 long bank = new CydaVo.Masters.AccountLedgers { LedgerName = "Acc POS Card Bank", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
                 long wallet = new CydaVo.Masters.AccountLedgers { LedgerName = "Acc POS UPI Bank", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
                 new CydaVo.Masters.BankCards { CardName = "Acc Rupay", LedgerID = (int)bank }.Save();

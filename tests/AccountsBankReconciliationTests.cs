@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2140;
+                InventoryMasterProductTests.SignIn(2140);
                 long bank = V.Ledger("Acc BR Bank", 11), customer = V.Ledger("Acc BR Customer", 12), rent = V.Ledger("Acc BR Rent", 8);
                 DateTime day = new DateTime(2023, 3, 10);
                 V.Voucher("Receipt", 1, day, bank, customer, 700);

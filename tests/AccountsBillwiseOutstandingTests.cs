@@ -18,8 +18,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2145; ZenbeVia.General.objFrmMain = null;
+                InventoryMasterProductTests.SignIn(2145);
+                ZenbeVia.General.objFrmMain = null;
                 long anil = V.Ledger("Acc BW Anil", 12), bina = V.Ledger("Acc BW Bina", 12), sales = V.Ledger("Acc BW Sales", 5);
                 DateTime day = new DateTime(2022, 8, 1);
                 V.Voucher("Sales", 1, day, anil, sales, 500);
@@ -61,8 +61,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2394; ZenbeVia.General.objFrmMain = null;
+                InventoryMasterProductTests.SignIn(2394);
+                ZenbeVia.General.objFrmMain = null;
                 long supplier = V.Ledger("Acc BW Supplier", 13), purchase = V.Ledger("Acc BW Purchase", 6);
                 DateTime day = new DateTime(2022, 9, 1);
                 V.Voucher("Purchase", 1, day, purchase, supplier, 500);

@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2143;
+                InventoryMasterProductTests.SignIn(2143);
                 long purchase = AccountsReportPaymentTests.Ledger("Acc BL Purchase", 6), receivable = AccountsReportPaymentTests.Ledger("Acc BL Receivable", 12),
                     payable = AccountsReportPaymentTests.Ledger("Acc BL Payable", 13), other = AccountsReportPaymentTests.Ledger("Acc BL Receivable 2", 12);
                 var shown = new System.Collections.Generic.List<string>();

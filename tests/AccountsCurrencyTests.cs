@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 6;
+                InventoryMasterProductTests.SignIn(6);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 Assert.True(new CydaVo.Masters.Currencies { CountryName = "Acc Oman" }.Save_Country() > 0);
                 var shown = new System.Collections.Generic.List<string>();

@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 6;
+                InventoryMasterProductTests.SignIn(6);
                 var shown = new System.Collections.Generic.List<string>();
                 FormTests.OnUiThread(() =>
                 {

@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 8;
+                InventoryMasterProductTests.SignIn(8);
                 int baseID = new CydaVo.Masters.Currencies { CurrecyName = "Acc Dirham", CurrencyCode = "AED", CountryID = 0 }.Save();
                 var usd = new CydaVo.Masters.ExchangeRates { BaseCurrencyID = baseID, ToCurrency = "Acc Dollar[USD", Rate = 3.6, RateDate = DateTime.Today, CStatus = true };
                 usd.ExchRateID = usd.Save();

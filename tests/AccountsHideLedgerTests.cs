@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2142;
+                InventoryMasterProductTests.SignIn(2142);
                 long rent = AccountsReportPaymentTests.Ledger("Acc HL Rent", 8);
                 FormTests.OnUiThread(() =>
                 {

@@ -26,8 +26,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 4;
+                InventoryMasterProductTests.SignIn(4);
                 long alpha = Party("Acc P Alpha Stores", "Customer", 12), beta = Party("Acc P Beta Mart", "Customer", 12);
                 long gamma = Party("Acc P Gamma Foods", "Supplier", 13);
                 Assert.True(alpha > 0 && beta > alpha && gamma > beta);
@@ -53,8 +52,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 9;
+                InventoryMasterProductTests.SignIn(9);
                 ZenbeVia.General.objFrmMain = null;
                 long delta = Party("Acc O Delta Shop", "Customer", 12), epsilon = Party("Acc O Epsilon Shop", "Customer", 12);
                 long deltaLedger = Convert.ToInt64(new CydaVo.Masters.Parties().LoadPartiesByID(delta).Tables[0].Rows[0]["LedgerID"]);
@@ -89,8 +87,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2372;
+                InventoryMasterProductTests.SignIn(2372);
                 ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = true;
                 ZenbeVia.DB.ExecuteQuery("INSERT INTO Vouchers (BranchID, FinancialYearID, FormType, VoucherType) VALUES (2372, 1, 'Retail', 'Sales')");

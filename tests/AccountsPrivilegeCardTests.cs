@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2137; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(2137);
                 var shown = new System.Collections.Generic.List<string>();
                 FormTests.OnUiThread(() =>
                 {

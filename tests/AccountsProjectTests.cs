@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2144;
+                InventoryMasterProductTests.SignIn(2144);
                 long ledger = AccountsReportPaymentTests.Ledger("Acc PJ Client", 12);
                 long party = new Parties { PartyName = "Acc PJ Client", DisplayName = "Acc PJ Client", LedgerID = ledger, PartyType = "Customer", PartyCategoryID = 1,
                     PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1), CreditAmount = -1, CitySub = "New" }.Save();

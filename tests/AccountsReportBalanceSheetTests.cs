@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2103;
+                InventoryMasterProductTests.SignIn(2103);
                 ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
@@ -56,8 +55,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2152;
+                InventoryMasterProductTests.SignIn(2152);
                 ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;

@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2171;
+                InventoryMasterProductTests.SignIn(2171);
                 ZenbeVia.General.objFrmMain = null;
                 long cash = AccountsReportPaymentTests.Ledger("Acc SE Cash", 10), sales = AccountsReportPaymentTests.Ledger("Acc SE Sales", 5),
                     tax = AccountsReportPaymentTests.Ledger("Acc SE Tax", 8);

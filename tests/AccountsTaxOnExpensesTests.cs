@@ -15,8 +15,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2181; ZenbeVia.General.USERID = 1; ZenbeVia.General.objFrmMain = null;
+                InventoryMasterProductTests.SignIn(2181);
+                ZenbeVia.General.objFrmMain = null;
                 DateTime day = new DateTime(2026, 2, 10), from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO, soft = ZenbeVia.General.SoftwareDate;
                 ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = day.AddDays(-10); ZenbeVia.General.FINANCIALPERIODTO = day.AddDays(10);
                 long rent = AccountsReportPaymentTests.Ledger("Acc TOE Rent", 8), power = AccountsReportPaymentTests.Ledger("Acc TOE Power", 8),

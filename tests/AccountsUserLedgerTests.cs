@@ -23,8 +23,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2138;
+                InventoryMasterProductTests.SignIn(2138);
                 long anu = User("Acc UL Anu"), babu = User("Acc UL Babu");
                 long cashA = AccountsReportPaymentTests.Ledger("Acc UL Cash A", 10), cashB = AccountsReportPaymentTests.Ledger("Acc UL Cash B", 10);
                 var shown = new System.Collections.Generic.List<string>();

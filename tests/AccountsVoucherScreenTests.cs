@@ -27,8 +27,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2191; ZenbeVia.General.USERID = 1; ZenbeVia.General.objFrmMain = null;
+                InventoryMasterProductTests.SignIn(2191);
+                ZenbeVia.General.objFrmMain = null;
                 DateTime day = new DateTime(2026, 2, 10), soft = ZenbeVia.General.SoftwareDate;
                 ZenbeVia.General.SoftwareDate = day;
                 Voucher("PaymentBank", "BP/", 4, day); Voucher("PaymentBank", "BQ/", 1, day); Voucher("Journal", "J", 7, day);

@@ -32,8 +32,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 3;
+                InventoryMasterProductTests.SignIn(3);
                 long year = ZenbeVia.General.FINANCIALYEARID;
                 ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
@@ -113,8 +112,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 10;
+                InventoryMasterProductTests.SignIn(10);
                 long party = Ledger("Acc B Party", 12);
                 DateTime day = new DateTime(2026, 5, 2);
                 long bill = Voucher("Journal", 1, day);

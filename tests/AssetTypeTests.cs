@@ -13,8 +13,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 7;
+                InventoryMasterProductTests.SignIn(7);
 
                 var vehicles = new JalroNia.FAM.Classes.AssetTypes { AssetTypesCode = "VH", AssetTypesName = "Vehicles" };
                 int id = vehicles.Save();

@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 5;
+                InventoryMasterProductTests.SignIn(5);
 
                 var centre = new CydaVo.Masters.CostCenter { CostCentreName = "Workshop", ShortName = "WS", remarks = "floor 1" };
                 int id = centre.Save();

@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 7;
+                InventoryMasterProductTests.SignIn(7);
 
                 // As the form saves a new location: no LocationID, the fields of its text boxes.
                 var ali = new CydaVo.Masters.DeliveryLocations { PartyID = 5, CustomerName = "Ali", HouseNo = "12", BuildingNo = "Tower A",

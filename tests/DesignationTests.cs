@@ -18,8 +18,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 9;
+                InventoryMasterProductTests.SignIn(9);
 
                 var manager = new ValraTo.Masters.Designations { DesignationName = "Manager", ShortName = "MGR", Remarks = "floor", IsEditable = true, IsDeletable = true };
                 int id = manager.Save();

@@ -97,8 +97,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 5;
+                InventoryMasterProductTests.SignIn(5);
                 System.IO.File.Delete("POS_KOTPrintBranch.xml");
                 using (new KOTPrintServer.frmPrintingService())
                     Assert.Equal(1, ZenbeVia.General.BRANCHID);

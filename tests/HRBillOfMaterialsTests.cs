@@ -29,8 +29,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2705;
+                InventoryMasterProductTests.SignIn(2705);
                 int kg = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KGB", UnitName = "Kg" }.Save();
                 int bread = Item("BR", "BREAD", kg), flour = Item("FL", "FLOUR", kg), yeast = Item("YE", "YEAST", kg);
 

@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2703;
+                InventoryMasterProductTests.SignIn(2703);
 
                 // An e-invoice record for invoice 501 and an e-way bill record for invoice 502; saving again rewrites.
                 long irn = EwayBill.SaveEInvoiceMaster(new EinvoiceMasterModel { InvMasterID = 501, BranchID = 2703, Voucherno = 1, DocNo = "SI1", TotInvVal = 1180, IsActive = true }, false);

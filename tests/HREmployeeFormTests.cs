@@ -19,8 +19,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2707;
+                InventoryMasterProductTests.SignIn(2707);
                 ZenbeVia.General.USERID = 1;
                 FormTests.OnUiThread(() =>
                 {

@@ -32,8 +32,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2702;
+                InventoryMasterProductTests.SignIn(2702);
 
                 int office = new AssetDepartment { AssetDepartmentCode = "OF", AssetDepartmentName = "Office", Remarks = "" }.Save();
                 Assert.True(office > 0);

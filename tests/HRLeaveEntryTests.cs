@@ -28,8 +28,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2704;
+                InventoryMasterProductTests.SignIn(2704);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddYears(-1);
                 ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddYears(1);

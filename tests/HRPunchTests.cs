@@ -22,8 +22,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2706;
+                InventoryMasterProductTests.SignIn(2706);
                 DateTime day = new DateTime(2026, 1, 1);
                 foreach (string code in new[] { "P1", "P2" })
                     new ValraTo.Masters.Employees { EmployeeCode = code, EmployeeName = "Emp " + code, TotalWorkingHrs = 8, IsActive = true, DOJ = day, DOB = day, ResignDate = day, PassportExpDate = day, VisaExpDate = day }.Save();

@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen AD", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink AD", 2, 3);
@@ -60,8 +59,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 InventoryReportStockTests.Item("Pen PL", 6, 10);
                 InventoryReportStockTests.Item("Ink PL", 2, 3);

@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen AG", 6, 10);
                 var ink = Item("Ink AG", 2, 3);
                 DateTime day = new DateTime(1997, 3, 1);

@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long till = AccountsReportPaymentTests.Ledger("Till DB", 10), rent = AccountsReportPaymentTests.Ledger("Rent DB", 8);
                 DateTime day = new DateTime(1993, 5, 10);   // a day of its own
                 AccountsReportPaymentTests.Voucher("Receipt", 9501, day.AddDays(-1), till, rent, 100);   // before the period

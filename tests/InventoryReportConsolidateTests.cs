@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long chai = SalesInvoiceTests.Product("Chai CS"), vada = SalesInvoiceTests.Product("Vada CS");
                 var pen = InventoryReportStockTests.Item("Pen CS", 6, 10);
                 DateTime day = new DateTime(2000, 11, 25);   // a day of its own

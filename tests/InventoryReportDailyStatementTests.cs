@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen DS", 6, 10);
                 DateTime day = new DateTime(1994, 7, 11);   // a day of its own
                 InventoryReportStockTests.Save("PUR", "9499", 41, day, (pen, 10, 6));

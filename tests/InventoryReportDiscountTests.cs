@@ -28,8 +28,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 long north = AccountsReportPaymentTests.Ledger("North CD", 12), south = AccountsReportPaymentTests.Ledger("South CD", 12);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SalesRoutes (BranchID, RouteName) VALUES (1, 'Route CD')");

@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen GP", 6, 10);
                 var ink = Item("Ink GP", 2, 3);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductGroups (BranchID, GroupName) VALUES (1, 'Stationery GP')");
@@ -76,8 +75,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen GV", 6, 10);
                 var ink = Item("Ink GV", 2, 3);
                 DateTime day = new DateTime(1996, 5, 13);   // a period of its own
@@ -107,8 +105,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen MW", 6, 10);
                 DateTime day = new DateTime(1996, 6, 17);   // a period of its own
                 Save("SAL", "7995", 42, day, (pen, 4, 10));

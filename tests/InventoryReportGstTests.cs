@@ -39,8 +39,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen GST", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink GST", 2, 3);
                 DateTime day = new DateTime(2000, 12, 5);   // a period of its own
@@ -73,8 +72,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var tea = InventoryReportStockTests.Item("Tea 3B", 6, 10);
                 var rice = InventoryReportStockTests.Item("Rice 3B", 2, 3);
                 DateTime day = new DateTime(2000, 12, 19);   // a period of its own
@@ -107,8 +105,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen GR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink GR", 2, 3);
                 DateTime day = new DateTime(2001, 1, 15);   // a period of its own

@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long cash = 1, sales = 2;   // the template's Cash and Suspense ledgers
                 long chai = SalesInvoiceTests.Product("Chai HR"), vada = SalesInvoiceTests.Product("Vada HR");
                 DateTime day = new DateTime(2000, 11, 20);   // a day of its own
@@ -63,8 +62,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long chai = SalesInvoiceTests.Product("Chai OH");
                 DateTime day = new DateTime(2000, 11, 27);   // a day of its own
                 ZenbeVia.General.SoftwareDate = day;
@@ -107,8 +105,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen ME", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink ME", 2, 3);

@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long chai = SalesInvoiceTests.Product("Chai TW"), vada = SalesInvoiceTests.Product("Vada TW");
                 DateTime day = new DateTime(2000, 12, 4);   // a day of its own
                 ZenbeVia.General.SoftwareDate = day;

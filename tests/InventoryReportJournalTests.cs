@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen SJ", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SJ", 2, 3);

@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen PO", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PO", 2, 3);
                 DateTime day = new DateTime(2000, 10, 3);   // a period of its own
@@ -58,8 +57,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen BR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink BR", 2, 3);
                 DateTime day = new DateTime(2000, 10, 9);   // a period of its own
@@ -95,8 +93,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen PP", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PP", 2, 3);

@@ -28,8 +28,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 DateTime day = new DateTime(1995, 2, 6);   // a period of its own
                 Func<string, long> card = number =>
                 {

@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen PS", 6, 10);
                 Save("PUR", "7961", 41, DateTime.Today.AddDays(-10), (pen, 10, 6));
                 Save("PUR", "7962", 41, DateTime.Today.AddDays(-5), (pen, 5, 8));

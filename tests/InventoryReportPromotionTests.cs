@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen PR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PR", 2, 3);

@@ -21,8 +21,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var repair = InventoryReportStockTests.Item("Repair IS", 0, 50);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ItemType = 'SERVICE' WHERE ProductID = " + repair.product);

@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var low = InventoryReportStockTests.Item("Glue WSA", 3, 5);
                 var full = InventoryReportStockTests.Item("Tape WSA", 1, 2);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET StockMin = 5 WHERE ProductID IN (" + low.product + ", " + full.product + ")");

@@ -64,8 +64,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = Item("Pen RS", 6, 10);
                 var ink = Item("Ink RS", 2, 3);
@@ -120,8 +119,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = Item("Pen SF", 6, 10);
                 var ink = Item("Ink SF", 2, 3);
@@ -157,8 +155,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen FL", 6, 10);
                 var ink = Item("Ink FL", 2, 3);
                 DateTime day = new DateTime(1997, 3, 1);   // a period of its own
@@ -197,8 +194,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = Item("Pen EX", 6, 10);
                 var ink = Item("Ink EX", 2, 3);
@@ -239,8 +235,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = Item("Pen IM", 6, 10);
                 var ink = Item("Ink IM", 2, 3);

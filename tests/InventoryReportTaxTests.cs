@@ -15,8 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 var pen = InventoryReportStockTests.Item("Pen TX", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink TX", 2, 3);
@@ -60,8 +59,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2451;   // a branch of its own: the sales screens number their next voucher after the largest
+                InventoryMasterProductTests.SignIn(2451);   // a branch of its own: the sales screens number their next voucher after the largest
                 var pen = InventoryReportStockTests.Item("Pen VR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink VR", 2, 3);
                 DateTime day = new DateTime(1993, 9, 14);   // a period of its own
@@ -98,8 +96,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen TR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink TR", 2, 3);
                 DateTime day = new DateTime(1996, 5, 1);   // a period of its own

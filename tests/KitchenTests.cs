@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 7;
+                InventoryMasterProductTests.SignIn(7);
 
                 var kitchen = new IxdeNex.Masters.Kitchens { KitchenName = "Tandoor", PrinterName = "KOT1" };
                 int id = kitchen.Save();

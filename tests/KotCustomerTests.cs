@@ -18,8 +18,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 FormTests.OnUiThread(() =>
                 {
                     Func<string, string, string, string> create = (name, mobile, address) =>

@@ -14,8 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2603; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(2603);
                 long cash = PosTests.Ledger("Day Cash T", 10), sales = PosTests.Ledger("Day Sales T", 5);
                 long tea = SalesInvoiceTests.Product("Tea Day"), cake = SalesInvoiceTests.Product("Cake Day");
                 DateTime today = DateTime.Today;
@@ -52,8 +51,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2608; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2608);
                 long cake = SalesInvoiceTests.Product("Cake Resv"), bun = SalesInvoiceTests.Product("Bun Resv");
                 DateTime party = DateTime.Today.AddDays(3);
                 foreach (var (number, name, lines) in new[] { ("R1", "Asha", new[] { (cake, 2.0), (bun, 10.0) }), ("R2", "Babu", new[] { (cake, 1.0) }) })

@@ -90,8 +90,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2606; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2606);
                 long p1 = Order("SO", "P1", "DELIVERY", "Dev", 180);
                 Order("SO", "P2", "OUT", "Esha", 60);
                 Order("SO", "P3", "IN", "Table", 90);
@@ -139,8 +138,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2611; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2611);
                 Order("SO", "L1", "DELIVERY", "Gita", 120);
                 Order("SO", "L2", "OUT", "Hari", 60);
                 Order("SO", "L3", "PARCEL", "Indu", 45);

@@ -26,8 +26,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2612;
+                InventoryMasterProductTests.SignIn(2612);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Grill KM', 2612, 'P9')");
                 object kitchen = ZenbeVia.DB.ExecuteScalar("SELECT MAX(KitchenID) FROM INVKitchens");
                 Func<DataTable> waiting = () => ZenbeVia.DB.ExecuteQuery_SP("spr_TransactionMaster_GetPrintServiceMessages", new object[,] { { "@prm_BranchId", 2612 } }).Tables[0];
@@ -65,8 +64,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2612;
+                InventoryMasterProductTests.SignIn(2612);
                 foreach (var (note, head) in new[] { ("Onion", "Veg"), ("Tomato", "Veg"), ("Cheese", "Extras") })
                     ZenbeVia.DB.ExecuteScalar_SP("spInsertProductDescription", new object[,] { { "@BranchID", 2612 }, { "@ProductGroupID", 1 }, { "@DescriptionID", note }, { "@GroupDescriptionID", head } });
                 var screen = new Screen();
@@ -106,8 +104,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2610;
+                InventoryMasterProductTests.SignIn(2610);
                 Func<string, long> insert = sql => { ZenbeVia.DB.ExecuteNonQuery(sql); return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT @@IDENTITY")); };
                 long piece = insert("INSERT INTO Master_Units (BranchID, UnitCode, UnitName) VALUES (2610, 'PCU', 'Piece U')");
                 long box = insert("INSERT INTO Master_Units (BranchID, UnitCode, UnitName) VALUES (2610, 'BXU', 'Box U')");

@@ -24,8 +24,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long user = ZenbeVia.General.USERID; int employee = ZenbeVia.General.EMPLOYEEID;
                 string name = ZenbeVia.General.LOGGED_USERNAME, type = ZenbeVia.General.USERTYPECODE;
                 long meera = Waiter("Meera KOTLOG", "47110"), arun = Waiter("Arun KOTLOG", "47120");

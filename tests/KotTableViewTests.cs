@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2607;
+                InventoryMasterProductTests.SignIn(2607);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SittingTables (BranchID, TableNo, PriceCategoryID, NoofSeats, Location) VALUES (2607, 'V1', 1, 4, 'Hall')");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SittingTables (BranchID, TableNo, PriceCategoryID, NoofSeats, Location) VALUES (2607, 'V2', 1, 2, 'Hall')");
                 string v2 = ZenbeVia.DB.ExecuteScalar("SELECT TableID FROM SittingTables WHERE BranchID = 2607 AND TableNo = 'V2'").ToString();

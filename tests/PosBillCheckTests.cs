@@ -13,8 +13,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long cash = PosTests.Ledger("POS Cash CHK", 10), sales = PosTests.Ledger("POS Sales CHK", 5);
                 long tea = SalesInvoiceTests.Product("Tea POSCHK"), jam = SalesInvoiceTests.Product("Jam POSCHK");
                 long bill = PosTests.Bill("Sales POS", "7301", cash, sales, 100, (tea, 2, 20), (jam, 1, 45));

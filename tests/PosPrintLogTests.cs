@@ -20,8 +20,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1; ZenbeVia.General.COUNTERID = 0;
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.General.COUNTERID = 0;
                 long tea = SalesInvoiceTests.Product("Tea PRNLOG");
                 long bill = SalesInvoiceTests.Save(0, "PLOG", "7301", 1, (tea, 2, 10));
                 Func<int> printed = () => Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("spGetPrintedCountofTrans",

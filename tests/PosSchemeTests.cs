@@ -13,8 +13,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;   // the item lookup lists the signed-in branch's items
+                InventoryMasterProductTests.SignIn(1);   // the item lookup lists the signed-in branch's items
                 DateTime day = DateTime.Today;   // the software date the login sets
                 long Scheme(string name, DateTime to) => new IxdeNex.Masters.Schems
                 {

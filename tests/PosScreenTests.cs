@@ -48,8 +48,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 933;   // a branch of this test's own
+                InventoryMasterProductTests.SignIn(933);   // a branch of this test's own
                 foreach (string name in new[] { "Jam PosSearch", "Oil PosSearch" })
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (933, 'PF', '" + name + "'); "
                         + "INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice, MannualBarcode) SELECT MAX(ProductID), 933, 1, 5, '"

@@ -75,8 +75,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long cash = Ledger("POS Cash T", 10), sales = Ledger("POS Sales T", 5);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Counters (BranchID, CounterName, CashLedgerID) VALUES (1, 'POS T1', " + cash + ")");
                 long counter = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterID) FROM Counters"));
@@ -118,8 +117,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long cash = Ledger("POS Cash SO", 10), sales = Ledger("POS Sales SO", 5);
                 long oil = SalesInvoiceTests.Product("Oil POS"), salt = SalesInvoiceTests.Product("Salt POS");
                 long order = Bill("INVOICE-ORDER", "7101", cash, sales, 0, (oil, 1, 90), (salt, 3, 10));
@@ -157,8 +155,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 foreach (var (name, code, price) in new[] { ("Milk POS", "890001", 30.0), ("Bread POS", "890002", 45.0) })
                 {
                     long product = SalesInvoiceTests.Product(name);
@@ -198,8 +195,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.COUNTERID = 0;
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.General.COUNTERID = 0;
                 long user = Insert("INSERT INTO UserMaster (UserName, Password) VALUES ('SupPOS', '" + ZenbeVia.General.Encrypt("sup9") + "')", "UserMaster", "UserID");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO UserBranches (UserID, BranchID, UserTypeCode, IsDefault) VALUES (" + user + ", 1, '002', 1)");
                 var screen = new AskingScreen();

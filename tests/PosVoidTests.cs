@@ -23,8 +23,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 DateTime day = new DateTime(1992, 3, 17);   // a day of its own
                 long tea = Batch("Tea VOIDR", 6), cake = Batch("Cake VOIDR", 20);
                 ZenbeVia.General.SaveVoidItems(tea, 1, day, 501, "PB", "POS", 10);

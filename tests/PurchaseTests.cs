@@ -62,8 +62,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long pen = Product("Pen PU"), ink = Product("Ink PU");
                 long id = Save(0, "PUR", "501", 41, "B-77", "G-5", (pen, 10, 2), (ink, 5, 3));
                 Assert.True(id > 0);
@@ -109,8 +108,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long phone = Product("Phone SN");
                 // A line's serials are its description, comma-separated (InventoryTransactionsDetails.SaveInvTransSerials).
                 Func<string, string, long, long> save = (type, number, party) =>
@@ -138,8 +136,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 // The states the company set up for its orders.
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (1, 'Ordered')");
@@ -252,8 +249,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.DBID_VALUE = "";
                 long pen = Product("Pen PK"), ink = Product("Ink PK");
                 long order = Save(0, "PO", "321", 47, "", "", (pen, 10, 2), (ink, 4, 3));
@@ -292,8 +288,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.USERID = 1; ZenbeVia.General.COUNTERID = 0;
                 long id = Save(0, "PUR", "94317", 41, "RP-1", "", (Product("Card RP"), 1, 5));
                 // The print screens log each print (PrintTrans.InsertInvPrintDetails); the invoice screens count them before a print.

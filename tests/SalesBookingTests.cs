@@ -14,8 +14,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, BranchID, LedgerName, AccGroupID) VALUES (7461, 1, 'Hotel SB', 12)");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Parties (BranchID, LedgerID, PartyName, Address1, IsActive) VALUES (1, 7461, 'Hotel SB', 'Market Road', 1)");
                 using (var form = new JalroNia.Inventory.Transactions.frmSalesBooking("SalesBooking", "", "", "1", "4"))

@@ -15,8 +15,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var request = new InventoryTransactionMaster { VoucherType = "StockTransferIn", VoucherForm = "", VoucherPrefix = "",
                     VoucherNumber = "7301", TransactionDate = DateTime.Today, FinancialYearID = (int)ZenbeVia.General.FINANCIALYEARID,
                     FromWarehouseID = 1, Remarks = "Van 3 morning load", StockUpdate = false };

@@ -17,8 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 7451;
+                InventoryMasterProductTests.SignIn(7451);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (7451, 'DC1', 'Driver DC')");
                 long bread = SalesInvoiceTests.Product("Bread DC");

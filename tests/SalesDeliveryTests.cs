@@ -19,8 +19,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long bag = SalesInvoiceTests.Product("Bag GD"), box = SalesInvoiceTests.Product("Box GD");
                 long gd = SalesInvoiceTests.Save(0, "GoodsDelivery", "931", 71, (bag, 4, 6), (box, 2, 9));
                 Assert.Equal((-4.0, -2.0), (SalesInvoiceTests.Stock(bag), SalesInvoiceTests.Stock(box)));

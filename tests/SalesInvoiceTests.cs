@@ -62,8 +62,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long pen = Product("Pen SI"), ink = Product("Ink SI");
                 long id = Save(0, "SAL", "901", 31, (pen, 2, 10), (ink, 3, 5));
                 Assert.True(id > 0);

@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long bat = SalesInvoiceTests.Product("Bat SO"), ball = SalesInvoiceTests.Product("Ball SO");
                 long order = SalesInvoiceTests.Save(0, "SOR", "903", 51, (bat, 2, 100), (ball, 6, 4));
                 Assert.Equal((0.0, 0.0), (SalesInvoiceTests.Stock(bat), SalesInvoiceTests.Stock(ball)));
@@ -52,8 +51,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long mug = SalesInvoiceTests.Product("Mug SQ"), cap = SalesInvoiceTests.Product("Cap SQ");
                 SalesInvoiceTests.Save(0, "SQ", "908", 71, (mug, 4, 6), (cap, 2, 9));
                 var quote = new InventoryTransactionMaster { VoucherPrefix = "" };

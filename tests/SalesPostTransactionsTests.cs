@@ -17,8 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long bowl = SalesInvoiceTests.Product("Bowl SPT");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Vouchers (BranchID, FinancialYearID, VoucherType, FormType) VALUES (1, " + ZenbeVia.General.FINANCIALYEARID + ", 'SPT', 'Retail SPT')");
                 DateTime today = DateTime.Today;

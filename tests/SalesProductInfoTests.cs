@@ -15,8 +15,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long soap = SalesInvoiceTests.Product("Soap PI");
                 long batch = SalesInvoiceTests.Batch(soap);
                 int Unit(string name) => Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("INSERT INTO Master_Units (BranchID, UnitCode, UnitName) VALUES (1, '" + name + "', '" + name + "'); SELECT MAX(UnitID) FROM Master_Units"));

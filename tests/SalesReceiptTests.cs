@@ -65,8 +65,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long tea = SalesInvoiceTests.Product("Tea SR");
                 long due = SalesInvoiceTests.Save(0, "SAL", "7421", 31, (tea, 2, 15));
@@ -140,8 +139,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long oil = SalesInvoiceTests.Product("Oil GT");
                 long credit = SalesInvoiceTests.Save(0, "SAL", "7441", 31, (oil, 2, 15));

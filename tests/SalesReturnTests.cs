@@ -16,8 +16,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long cup = SalesInvoiceTests.Product("Cup SR"), jug = SalesInvoiceTests.Product("Jug SR");
                 SalesInvoiceTests.Save(0, "SAL", "902", 41, (cup, 5, 3), (jug, 1, 20));
 

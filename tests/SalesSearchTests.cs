@@ -16,8 +16,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long nib = SalesInvoiceTests.Product("Nib SS");
                 SalesInvoiceTests.Save(0, "SAL", "905", 61, (nib, 3, 7));
                 SalesInvoiceTests.Save(0, "SAL", "906", 62, (nib, 1, 7));

@@ -17,8 +17,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long cola = SalesInvoiceTests.Product("Cola SB"), pepsi = SalesInvoiceTests.Product("Pepsi SB"), soda = SalesInvoiceTests.Product("Soda SB");
                 foreach (long sub in new[] { pepsi, soda })
                     ZenbeVia.DB.ExecuteNonQuery("EXEC SUB_PRODUCT_SAVE @BranchID = 1, @MAINPRODUCTBATCHID = " + SalesInvoiceTests.Batch(cola)

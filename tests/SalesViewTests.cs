@@ -16,8 +16,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long pad = SalesInvoiceTests.Product("Pad SV");
                 SalesInvoiceTests.Save(0, "SalesBooking", "911", 81, (pad, 2, 15));
                 SalesInvoiceTests.Save(0, "SalesBooking", "912", 82, (pad, 1, 15));

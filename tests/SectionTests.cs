@@ -13,8 +13,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 7;
+                InventoryMasterProductTests.SignIn(7);
 
                 var bakery = new IxdeNex.Masters.Sections { SectionCode = "S1", SectionName = "Bakery", ShortName = "BK", Remarks = "" };
                 int id = bakery.Save();
