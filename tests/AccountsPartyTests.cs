@@ -88,7 +88,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2372);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = true;
                 ZenbeVia.DB.ExecuteQuery("INSERT INTO Vouchers (BranchID, FinancialYearID, FormType, VoucherType) VALUES (2372, 1, 'Retail', 'Sales')");
                 Assert.True(new IxdeNex.Masters.SalesRoutes { RouteName = "Acc NP Route", ShortName = "", Remarks = "", isActive = true }.save() > 0);

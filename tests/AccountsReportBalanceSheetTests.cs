@@ -15,7 +15,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2103);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long capital = AccountsReportPaymentTests.Ledger("Acc BS Capital", 4), rent = AccountsReportPaymentTests.Ledger("Acc BS Rent", 8),
@@ -56,7 +55,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2152);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long capital = AccountsReportPaymentTests.Ledger("Acc BV Capital", 4), rent = AccountsReportPaymentTests.Ledger("Acc BV Rent", 8),

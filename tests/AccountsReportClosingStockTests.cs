@@ -17,7 +17,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2167);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 try
                 {

@@ -16,7 +16,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2155);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long rent = AccountsReportPaymentTests.Ledger("Acc PC Rent", 8), sales = AccountsReportPaymentTests.Ledger("Acc PC Sales", 5);

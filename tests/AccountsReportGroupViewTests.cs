@@ -16,7 +16,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2151);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 DateTime day = new DateTime(2025, 6, 10);

@@ -15,7 +15,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2104);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long sales = AccountsReportPaymentTests.Ledger("Acc PS Sales", 5), customer = AccountsReportPaymentTests.Ledger("Acc PS Customer", 12);

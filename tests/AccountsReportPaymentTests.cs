@@ -44,7 +44,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2101);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long rent = Ledger("Acc R Rent", 8), customer = Ledger("Acc R Customer", 12), bank = Ledger("Acc R Bank", 11);

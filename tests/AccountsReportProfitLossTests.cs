@@ -15,7 +15,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2102);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long rent = AccountsReportPaymentTests.Ledger("Acc PL Rent", 8), sales = AccountsReportPaymentTests.Ledger("Acc PL Sales", 5);

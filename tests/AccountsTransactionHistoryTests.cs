@@ -21,7 +21,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2381);
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long rent = AccountsReportPaymentTests.Ledger("Acc H Rent", 8), fuel = AccountsReportPaymentTests.Ledger("Acc H Fuel", 8);

@@ -34,7 +34,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(3);
                 long year = ZenbeVia.General.FINANCIALYEARID;
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null; // the reports open as children of the main window, none here
                 long rent = Ledger("Acc V Rent", 8), customer = Ledger("Acc V Customer", 12), bank = Ledger("Acc V Bank", 11);

@@ -20,7 +20,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2707);
-                ZenbeVia.General.USERID = 1;
                 FormTests.OnUiThread(() =>
                 {
                     var messages = InventoryMasterProductTests.CloseMessageBoxes();

@@ -29,7 +29,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(2704);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddYears(-1);
                 ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddYears(1);
                 foreach (string name in new[] { "Asha", "Bala" })

@@ -17,7 +17,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen AD", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink AD", 2, 3);
                 var cap = InventoryReportStockTests.Item("Cap AD", 1, 2);

@@ -29,7 +29,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 long north = AccountsReportPaymentTests.Ledger("North CD", 12), south = AccountsReportPaymentTests.Ledger("South CD", 12);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SalesRoutes (BranchID, RouteName) VALUES (1, 'Route CD')");
                 long route = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(SalesRouteID) FROM SalesRoutes"));

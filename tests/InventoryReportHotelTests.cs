@@ -106,7 +106,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen ME", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink ME", 2, 3);
                 DateTime day = new DateTime(1994, 3, 8);   // a day of its own

@@ -16,7 +16,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen SJ", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SJ", 2, 3);
                 DateTime day = new DateTime(2000, 8, 14);   // a period of its own

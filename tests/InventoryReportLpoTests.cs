@@ -16,7 +16,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen LR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink LR", 2, 3);
                 DateTime day = new DateTime(1995, 6, 5);

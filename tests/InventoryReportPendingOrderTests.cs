@@ -94,7 +94,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen PP", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PP", 2, 3);
                 DateTime day = new DateTime(2000, 10, 9);   // a period of its own

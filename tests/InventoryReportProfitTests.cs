@@ -19,7 +19,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;   // frmMain's menus (a main-window test may leave the global edition on)
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen PF", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PF", 2, 3);
                 DateTime day = new DateTime(2000, 5, 1);   // a period of its own
@@ -58,7 +57,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;   // frmMain's menus (a main-window test may leave the global edition on)
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen GW", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink GW", 2, 3);
                 DateTime day = new DateTime(2000, 6, 1);   // a period of its own

@@ -17,7 +17,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen PR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PR", 2, 3);
                 DateTime day = new DateTime(1995, 5, 2);   // a period of its own

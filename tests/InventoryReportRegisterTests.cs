@@ -24,7 +24,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;   // frmMain's menus (a main-window test may leave the global edition on)
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen RG", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink RG", 2, 3);
                 DateTime day = new DateTime(2000, 4, 1);   // a period of its own
@@ -97,7 +96,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen RD", 6, 10);
                 DateTime day = new DateTime(2000, 4, 11);   // a period of its own
                 InventoryReportStockTests.Save("SAL", "9711", 9063, day, (pen, 4, 10));

@@ -18,7 +18,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen SS", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SS", 2, 3);
                 DateTime day = new DateTime(2000, 3, 1);   // a period of its own
@@ -62,7 +61,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen NS", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink NS", 2, 3);
                 DateTime day = new DateTime(2000, 11, 1);   // a period of its own
@@ -125,7 +123,6 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen MW", 6, 10);
                 DateTime day = new DateTime(1999, 1, 20);   // a period of its own
                 InventoryReportStockTests.Save("SAL", "8301", 93, day, (pen, 4, 10));

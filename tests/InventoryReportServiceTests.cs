@@ -22,7 +22,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var repair = InventoryReportStockTests.Item("Repair IS", 0, 50);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ItemType = 'SERVICE' WHERE ProductID = " + repair.product);
                 var coil = InventoryReportStockTests.Item("Coil IS", 6, 10);

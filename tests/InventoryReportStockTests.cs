@@ -65,7 +65,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = Item("Pen RS", 6, 10);
                 var ink = Item("Ink RS", 2, 3);
                 Save("PUR", "7101", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
@@ -120,7 +119,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = Item("Pen SF", 6, 10);
                 var ink = Item("Ink SF", 2, 3);
                 Save("PUR", "7951", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
@@ -195,7 +193,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = Item("Pen EX", 6, 10);
                 var ink = Item("Ink EX", 2, 3);
                 var cap = Item("Cap EX", 1, 2);
@@ -236,7 +233,6 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = Item("Pen IM", 6, 10);
                 var ink = Item("Ink IM", 2, 3);
                 Save("PUR", "8701", 41, DateTime.Today, (pen, 10, 6), (ink, 20, 2));

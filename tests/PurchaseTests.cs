@@ -137,7 +137,6 @@ namespace JalroNia.Tests
             FormTests.OnUiThread(() =>
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 // The states the company set up for its orders.
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (1, 'Ordered')");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (2, 'In Transit')");

@@ -18,7 +18,6 @@ namespace JalroNia.Tests
             FormTests.OnUiThread(() =>
             {
                 InventoryMasterProductTests.SignIn(7451);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (7451, 'DC1', 'Driver DC')");
                 long bread = SalesInvoiceTests.Product("Bread DC");
                 foreach (string number in new[] { "7451", "7452" })

@@ -21,7 +21,6 @@ namespace JalroNia.Tests
             FormTests.OnUiThread(() =>
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7301, 'Supplier LPO', 600113)");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7302, 'Mill LPO', 600113)");
                 long tea = SalesInvoiceTests.Product("Tea LPO"), rice = SalesInvoiceTests.Product("Rice LPO"), salt = SalesInvoiceTests.Product("Salt LPO");

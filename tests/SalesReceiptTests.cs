@@ -66,7 +66,6 @@ namespace JalroNia.Tests
             FormTests.OnUiThread(() =>
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long tea = SalesInvoiceTests.Product("Tea SR");
                 long due = SalesInvoiceTests.Save(0, "SAL", "7421", 31, (tea, 2, 15));
                 long paid = SalesInvoiceTests.Save(0, "SAL", "7422", 31, (tea, 1, 15));
@@ -140,7 +139,6 @@ namespace JalroNia.Tests
             FormTests.OnUiThread(() =>
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 long oil = SalesInvoiceTests.Product("Oil GT");
                 long credit = SalesInvoiceTests.Save(0, "SAL", "7441", 31, (oil, 2, 15));
                 long second = SalesInvoiceTests.Save(0, "SAL", "7442", 31, (oil, 1, 15));

@@ -19,10 +19,6 @@ namespace JalroNia.Tests
             FormTests.OnUiThread(() =>
             {
                 InventoryMasterProductTests.SignIn(1);
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
-                ZenbeVia.General.FINANCIALYEARID = 1;
-                ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(DateTime.Today.Year, 1, 1);
-                ZenbeVia.General.FINANCIALPERIODTO = new DateTime(DateTime.Today.Year, 12, 31);
                 // What the masters hold before a reservation: a price category, a waiter, an item (and earlier vouchers).
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_PriceCategories (BranchID, PriceCategoryName, ShortName) VALUES (1, 'Retail RS', 'R')");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName, IsActive) VALUES (1, 'E75', 'Waiter RS', 1)");
