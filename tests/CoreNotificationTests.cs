@@ -48,7 +48,7 @@ namespace JalroNia.Tests
                     File.Delete("HO_CENTRAL.BAT");
 
                     // frmMainGlobal: the transfer to take in as a purchase, and the branch's rejected transfer out.
-                    ZenbeVia.Settings.InventorySettings.autoSyncSIandPI_BT = true;
+                    ZenbeVia.Settings.InventorySettings.autoSyncSIandPI_BT = true;   // the branch setting (INVENTORY_AUTOSYNCSIANDPI_BT) whose panel this exercises
                     ZenbeVia.General.DBID_VALUE = "2154577480";
                     var global = new JalroNia.frmMainGlobal("admin", true);
                     global.Show();
