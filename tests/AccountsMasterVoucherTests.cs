@@ -18,9 +18,8 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 string userType = ZenbeVia.General.USERTYPECODE;
-                ZenbeVia.General.BRANCHID = 2202; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001";
+                InventoryMasterProductTests.SignIn(2202);
                 long year = ZenbeVia.General.FINANCIALYEARID;
-                ZenbeVia.General.FINANCIALYEARID = 1;
                 foreach (var type in new[] { "BankPayment", "JournalVoucher" })
                     new CydaVo.Masters.Vouchers { VoucherType = type, FormType = "", Descriptions = "", LastVoucherPrefix = "", PrintDesignFileName = "" }.Save();
                 foreach (var (prefix, number) in new[] { ("P/", 2), ("Q/", 7), ("P/", 3) })

@@ -19,7 +19,7 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL; DateTime from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
-                ZenbeVia.General.BRANCHID = 2201; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null;
+                InventoryMasterProductTests.SignIn(2201); ZenbeVia.General.objFrmMain = null;
                 ZenbeVia.General.IS_APP_GLOBAL = true;
                 DateTime day = new DateTime(2026, 4, 10), soft = ZenbeVia.General.SoftwareDate;
                 ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(2026, 1, 1); ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
@@ -78,7 +78,7 @@ namespace JalroNia.Tests
                 DatabaseTests.Connect();
                 string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL; DateTime from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
                 DateTime soft = ZenbeVia.General.SoftwareDate, day = new DateTime(2026, 4, 11);
-                ZenbeVia.General.BRANCHID = 2201; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null; ZenbeVia.General.IS_APP_GLOBAL = true;
+                InventoryMasterProductTests.SignIn(2201); ZenbeVia.General.objFrmMain = null; ZenbeVia.General.IS_APP_GLOBAL = true;
                 ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(2026, 1, 1); ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
                 long rent = AccountsReportPaymentTests.Ledger("Acc VB5 Rent", 8), bank = AccountsReportPaymentTests.Ledger("Acc VB5 Bank", 11);
                 string shown = "";
@@ -128,7 +128,7 @@ namespace JalroNia.Tests
                 DatabaseTests.Connect();
                 string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL; DateTime from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
                 DateTime soft = ZenbeVia.General.SoftwareDate, day = new DateTime(2026, 4, 12);
-                ZenbeVia.General.BRANCHID = 2209; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null; ZenbeVia.General.IS_APP_GLOBAL = true;
+                InventoryMasterProductTests.SignIn(2209); ZenbeVia.General.objFrmMain = null; ZenbeVia.General.IS_APP_GLOBAL = true;
                 ZenbeVia.General.SoftwareDate = day; ZenbeVia.General.FINANCIALPERIODFROM = new DateTime(2026, 1, 1); ZenbeVia.General.FINANCIALPERIODTO = new DateTime(2026, 12, 31);
                 long rent = AccountsReportPaymentTests.Ledger("Acc VB9 Rent", 8), party = AccountsReportPaymentTests.Ledger("Acc VB9 Party", 12),
                     bank = AccountsReportPaymentTests.Ledger("Acc VB9 Bank", 11);

@@ -20,7 +20,7 @@ namespace JalroNia.Tests
                 DatabaseTests.Connect();
                 string userType = ZenbeVia.General.USERTYPECODE; bool global = ZenbeVia.General.IS_APP_GLOBAL;
                 DateTime soft = ZenbeVia.General.SoftwareDate;
-                ZenbeVia.General.BRANCHID = 2237; ZenbeVia.General.USERID = 1; ZenbeVia.General.USERTYPECODE = "001"; ZenbeVia.General.objFrmMain = null;
+                InventoryMasterProductTests.SignIn(2237); ZenbeVia.General.objFrmMain = null;
                 ZenbeVia.General.IS_APP_GLOBAL = false; ZenbeVia.General.SoftwareDate = new DateTime(2026, 5, 12);
                 long rent = AccountsReportPaymentTests.Ledger("Acc VM Rent", 8), party = AccountsReportPaymentTests.Ledger("Acc VM Party", 12);
                 string shown = "", added = "";

@@ -17,13 +17,10 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var (from, to, type) = (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE);
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddDays(-1);
                 ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddDays(1);
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.USERTYPECODE = "001";
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ItemType) VALUES (1, 'Fix SVX', 'Fix SVX', 'SERVICE')");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice) SELECT MAX(ProductID), 1, 1, 250 FROM Master_Products");
                 long Ledger(string name)

@@ -14,13 +14,10 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var (from, to, type) = (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE);
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddDays(-1);
                 ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddDays(1);
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.USERTYPECODE = "001";   // the administrator, whom the rights checks grant everything
                 foreach (var (name, price) in new[] { ("Screen fix SVC", 250.0), ("Battery SVC", 90.0) })
                 {
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ItemType) VALUES (1, '" + name + "', '" + name + "', 'SERVICE')");
