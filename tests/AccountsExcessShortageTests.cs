@@ -19,7 +19,7 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 DateTime today = ZenbeVia.General.SoftwareDate, from = ZenbeVia.General.FINANCIALPERIODFROM, to = ZenbeVia.General.FINANCIALPERIODTO;
-                ZenbeVia.General.BRANCHID = 2141; ZenbeVia.General.FINANCIALYEARID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2141);
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddMonths(-1); ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddMonths(1);
                 long cash = V.Ledger("Acc ES Cash", 10), shortage = V.Ledger("Acc ES Shortage", 8), excess = V.Ledger("Acc ES Excess", 9);
                 // The shortage and excess accounts a user chooses in the settings window: the entry posts against them.

@@ -95,8 +95,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long capital = AccountsReportPaymentTests.Ledger("Acc MB Capital", 4), debtor = AccountsReportPaymentTests.Ledger("Acc MB Debtor", 12);

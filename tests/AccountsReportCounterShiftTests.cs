@@ -25,7 +25,7 @@ namespace JalroNia.Tests
             {
                 DatabaseTests.Connect();
                 DateTime today = ZenbeVia.General.SoftwareDate;
-                ZenbeVia.General.BRANCHID = 2135; ZenbeVia.General.USERID = 1; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2135);
                 ZenbeVia.General.IS_APP_GLOBAL = false; ZenbeVia.General.objFrmMain = null;
                 long cash = V.Ledger("Acc CSR Cash", 10), sales = V.Ledger("Acc CSR Sales", 5), customer = V.Ledger("Acc CSR Customer", 12), rent = V.Ledger("Acc CSR Rent", 8);
                 long counter = Counter("Acc CSR Counter", cash), other = Counter("Acc CSR Other", cash);

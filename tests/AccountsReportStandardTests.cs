@@ -17,8 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = branch;
+                InventoryMasterProductTests.SignIn(branch);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long rent = AccountsReportPaymentTests.Ledger("Acc SR Rent " + branch, 8), customer = AccountsReportPaymentTests.Ledger("Acc SR Customer " + branch, 12);

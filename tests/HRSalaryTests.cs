@@ -28,9 +28,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = Branch;
-                ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(Branch);
 
                 // Employees: the next code follows the numeric codes, past the template ledgers' codes (1, 2); a second employee of
                 // the same name is refused.

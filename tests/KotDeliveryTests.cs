@@ -35,8 +35,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = Branch; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(Branch);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (" + Branch + ", 'DR', 'Rider Ravi')");
                 long rider = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));
                 long d1 = Order("SO", "D1", "DELIVERY", "Anil", 240), d2 = Order("SI", "D2", "DELIVERY", "Bina", 130);

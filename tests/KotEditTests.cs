@@ -47,8 +47,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = Branch; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(Branch);
                 int table = (int)Insert("INSERT INTO SittingTables (BranchID, TableNo, PriceCategoryID, NoofSeats) VALUES (" + Branch + ", 'E1', 1, 4)", "SittingTables", "TableID");
                 long hot = Insert("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Hot E', " + Branch + ", 'P1')", "INVKitchens", "KitchenID");
                 long cold = Insert("INSERT INTO INVKitchens (KitchenName, BranchID, PrinterName) VALUES ('Cold E', " + Branch + ", 'P2')", "INVKitchens", "KitchenID");
