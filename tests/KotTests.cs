@@ -38,8 +38,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = Branch;
+                InventoryMasterProductTests.SignIn(Branch);
                 foreach (var name in new[] { "Anu", "Biju" })
                     ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (" + Branch + ", '" + name + "', '" + name + "')");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName, IsResign) VALUES (" + Branch + ", 'Old', 'Old', 1)");
