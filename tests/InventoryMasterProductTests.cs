@@ -60,8 +60,9 @@ namespace JalroNia.Tests
         }
 
         // The main login's steps after its registration check (JalroNia.frmLogin.btnLogin_Click, as CoreLoginTests runs
-        // them) for the administrator, against the template rows of Database/Data. The settings start each sign-in as a
-        // new process holds them, so what an earlier test set is gone, and are loaded as the login loads them.
+        // them; its version migration is left to CoreLoginTests) for the administrator, against the template rows of
+        // Database/Data. The settings start each sign-in as a new process holds them, so what an earlier test set is gone,
+        // and are loaded as the login loads them.
         internal static void SignIn(int branch)
         {
             foreach (Type type in new[] { typeof(ZenbeVia.Settings) }.Concat(typeof(ZenbeVia.Settings).GetNestedTypes()))
