@@ -14,9 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2103;
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(2103);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long capital = AccountsReportPaymentTests.Ledger("Acc BS Capital", 4), rent = AccountsReportPaymentTests.Ledger("Acc BS Rent", 8),
@@ -56,9 +54,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2152;
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(2152);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long capital = AccountsReportPaymentTests.Ledger("Acc BV Capital", 4), rent = AccountsReportPaymentTests.Ledger("Acc BV Rent", 8),
@@ -99,8 +95,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long capital = AccountsReportPaymentTests.Ledger("Acc MB Capital", 4), debtor = AccountsReportPaymentTests.Ledger("Acc MB Debtor", 12);

@@ -15,9 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2153;
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(2153);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 DateTime periodFrom = ZenbeVia.General.FINANCIALPERIODFROM;

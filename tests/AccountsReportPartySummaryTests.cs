@@ -14,9 +14,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2104;
-                ZenbeVia.General.FINANCIALYEARID = 1;
+                InventoryMasterProductTests.SignIn(2104);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
                 ZenbeVia.General.objFrmMain = null;
                 long sales = AccountsReportPaymentTests.Ledger("Acc PS Sales", 5), customer = AccountsReportPaymentTests.Ledger("Acc PS Customer", 12);

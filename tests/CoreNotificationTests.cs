@@ -48,7 +48,7 @@ namespace JalroNia.Tests
                     File.Delete("HO_CENTRAL.BAT");
 
                     // frmMainGlobal: the transfer to take in as a purchase, and the branch's rejected transfer out.
-                    ZenbeVia.Settings.InventorySettings.autoSyncSIandPI_BT = true;
+                    ZenbeVia.Settings.InventorySettings.autoSyncSIandPI_BT = true;   // the branch setting (INVENTORY_AUTOSYNCSIANDPI_BT) whose panel this exercises
                     ZenbeVia.General.DBID_VALUE = "2154577480";
                     var global = new JalroNia.frmMainGlobal("admin", true);
                     global.Show();
@@ -83,7 +83,7 @@ namespace JalroNia.Tests
                 DatabaseTests.Connect();
                 string folder = Path.Combine(Path.GetTempPath(), "core2-backup-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
-                ZenbeVia.Settings.MainSettings.backUpPath = folder;
+                ZenbeVia.Settings.MainSettings.backUpPath = folder;   // the backup folder a user chooses in the settings window
                 var main = new JalroNia.frmMain("admin");
                 Func<string, object[], object> call = (name, args) => main.GetType()
                     .GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(main, args);

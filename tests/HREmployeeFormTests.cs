@@ -19,9 +19,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2707;
-                ZenbeVia.General.USERID = 1;
+                InventoryMasterProductTests.SignIn(2707);
                 FormTests.OnUiThread(() =>
                 {
                     var messages = InventoryMasterProductTests.CloseMessageBoxes();

@@ -28,9 +28,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2704;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2704);
                 ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddYears(-1);
                 ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddYears(1);
                 foreach (string name in new[] { "Asha", "Bala" })

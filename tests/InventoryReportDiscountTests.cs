@@ -28,9 +28,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                InventoryMasterProductTests.SignIn(1);
                 long north = AccountsReportPaymentTests.Ledger("North CD", 12), south = AccountsReportPaymentTests.Ledger("South CD", 12);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO SalesRoutes (BranchID, RouteName) VALUES (1, 'Route CD')");
                 long route = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(SalesRouteID) FROM SalesRoutes"));

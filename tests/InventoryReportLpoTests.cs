@@ -15,9 +15,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen LR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink LR", 2, 3);
                 DateTime day = new DateTime(1995, 6, 5);

@@ -17,10 +17,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;   // frmMain's menus (a main-window test may leave the global edition on)
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen PF", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink PF", 2, 3);
                 DateTime day = new DateTime(2000, 5, 1);   // a period of its own
@@ -57,10 +55,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;   // frmMain's menus (a main-window test may leave the global edition on)
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen GW", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink GW", 2, 3);
                 DateTime day = new DateTime(2000, 6, 1);   // a period of its own

@@ -17,9 +17,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen SS", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SS", 2, 3);
                 DateTime day = new DateTime(2000, 3, 1);   // a period of its own
@@ -61,10 +59,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
                 var pen = InventoryReportStockTests.Item("Pen NS", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink NS", 2, 3);
                 DateTime day = new DateTime(2000, 11, 1);   // a period of its own
@@ -99,8 +95,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen SR", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink SR", 2, 3);
                 DateTime day = new DateTime(2000, 12, 1);   // a period of its own
@@ -126,10 +121,8 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.IS_APP_GLOBAL = false;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
                 var pen = InventoryReportStockTests.Item("Pen MW", 6, 10);
                 DateTime day = new DateTime(1999, 1, 20);   // a period of its own
                 InventoryReportStockTests.Save("SAL", "8301", 93, day, (pen, 4, 10));
@@ -170,8 +163,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = InventoryReportStockTests.Item("Pen AB", 6, 10);
                 var ink = InventoryReportStockTests.Item("Ink AB", 2, 3);
                 DateTime day = new DateTime(1998, 6, 3);   // a period of its own

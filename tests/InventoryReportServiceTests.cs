@@ -21,9 +21,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.USERID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var repair = InventoryReportStockTests.Item("Repair IS", 0, 50);
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ItemType = 'SERVICE' WHERE ProductID = " + repair.product);
                 var coil = InventoryReportStockTests.Item("Coil IS", 6, 10);

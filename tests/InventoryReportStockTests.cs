@@ -64,9 +64,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;   // as the login sets it
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen RS", 6, 10);
                 var ink = Item("Ink RS", 2, 3);
                 Save("PUR", "7101", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
@@ -120,9 +118,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen SF", 6, 10);
                 var ink = Item("Ink SF", 2, 3);
                 Save("PUR", "7951", 41, DateTime.Today.AddDays(-1), (pen, 10, 6), (ink, 20, 2));
@@ -157,8 +153,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen FL", 6, 10);
                 var ink = Item("Ink FL", 2, 3);
                 DateTime day = new DateTime(1997, 3, 1);   // a period of its own
@@ -197,9 +192,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen EX", 6, 10);
                 var ink = Item("Ink EX", 2, 3);
                 var cap = Item("Cap EX", 1, 2);
@@ -239,9 +232,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 var pen = Item("Pen IM", 6, 10);
                 var ink = Item("Ink IM", 2, 3);
                 Save("PUR", "8701", 41, DateTime.Today, (pen, 10, 6), (ink, 20, 2));
@@ -252,7 +243,7 @@ namespace JalroNia.Tests
                     + BitConverter.ToString(png).Replace("-", "") + ")");
                 bool global = ZenbeVia.General.IS_APP_GLOBAL, images = ZenbeVia.Settings.InventorySettings.UseProductImages;
                 string folder = ZenbeVia.Settings.InventorySettings.ProductImagePath;
-                ZenbeVia.General.IS_APP_GLOBAL = ZenbeVia.Settings.InventorySettings.UseProductImages = true;
+                ZenbeVia.General.IS_APP_GLOBAL = ZenbeVia.Settings.InventorySettings.UseProductImages = true;   // the settings window's choice that this test exercises
                 ZenbeVia.Settings.InventorySettings.ProductImagePath = System.IO.Path.GetTempPath();   // no file of these items
                 try
                 {

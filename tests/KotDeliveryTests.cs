@@ -35,8 +35,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = Branch; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(Branch);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (" + Branch + ", 'DR', 'Rider Ravi')");
                 long rider = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));
                 long d1 = Order("SO", "D1", "DELIVERY", "Anil", 240), d2 = Order("SI", "D2", "DELIVERY", "Bina", 130);
@@ -90,8 +89,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2606; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2606);
                 long p1 = Order("SO", "P1", "DELIVERY", "Dev", 180);
                 Order("SO", "P2", "OUT", "Esha", 60);
                 Order("SO", "P3", "IN", "Table", 90);
@@ -139,8 +137,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 2611; ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(2611);
                 Order("SO", "L1", "DELIVERY", "Gita", 120);
                 Order("SO", "L2", "OUT", "Hari", 60);
                 Order("SO", "L3", "PARCEL", "Indu", 45);

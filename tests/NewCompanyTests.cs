@@ -26,8 +26,7 @@ namespace JalroNia.Tests
         }
 
         // The login's steps after its registration check (frmLogin.btnLogin_Click): a branch without a country opens the
-        // settings window, where the user picks the sales ledgers and decimal places its save will not go without, saves
-        // (which loads the settings) and closes it.
+        // settings window (SaveFirstSettings).
         internal static void SignIn()
         {
             // Cleared first: what an earlier test in this process left in them would hide a missing template row.
@@ -40,6 +39,17 @@ namespace JalroNia.Tests
             ZenbeVia.General.GetPresetWarehouseID();
             ZenbeVia.General.GetPresetCostCentreID();
             Assert.Equal("", new JalroNia.General.Classes.Branch().LoadBranchByID(1).Tables[0].Rows[0]["CountryName"]);
+            SaveFirstSettings();
+            JalroNia.GeneralClass.MigrateVersions();
+            ZenbeVia.General.getGeneralValues();
+            ZenbeVia.UserRights.LoadUserRightsByUserType();
+            Assert.Equal(("FIFO", 3L), (ZenbeVia.Settings.InventorySettings.BatchCriteria, Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount)));
+        }
+
+        // The settings window that the login opens while the branch has no country: the user picks the sales ledgers and
+        // decimal places its save will not go without, saves (which loads the settings) and closes it.
+        internal static void SaveFirstSettings()
+        {
             InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
             {
                 var settings = new JalroNia.General.frmAppSettings(false);
@@ -53,10 +63,6 @@ namespace JalroNia.Tests
                 settings.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settings, new object[] { null, EventArgs.Empty });
                 settings.Close();
             });
-            JalroNia.GeneralClass.MigrateVersions();
-            ZenbeVia.General.getGeneralValues();
-            ZenbeVia.UserRights.LoadUserRightsByUserType();
-            Assert.Equal(("FIFO", 3L), (ZenbeVia.Settings.InventorySettings.BatchCriteria, Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount)));
         }
 
         // The job from the signed-in main window's menus on; names end in the suffix so that runs keep apart.

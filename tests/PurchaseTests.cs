@@ -62,8 +62,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long pen = Product("Pen PU"), ink = Product("Ink PU");
                 long id = Save(0, "PUR", "501", 41, "B-77", "G-5", (pen, 10, 2), (ink, 5, 3));
                 Assert.True(id > 0);
@@ -109,8 +108,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long phone = Product("Phone SN");
                 // A line's serials are its description, comma-separated (InventoryTransactionsDetails.SaveInvTransSerials).
                 Func<string, string, long, long> save = (type, number, party) =>
@@ -138,9 +136,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 // The states the company set up for its orders.
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (1, 'Ordered')");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO POStatus (StatusIndex, StatusName) VALUES (2, 'In Transit')");
@@ -202,16 +198,8 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                CoreLoginTests.SetUpLocalFolder();
-                Assert.True(new ValraTo.Masters.Users { UserName = "admin", Passwd = "admin" }.loginUser(""));
-                ZenbeVia.Settings.LoadAllSettings();
-                ZenbeVia.General.getGeneralValues();
-                ZenbeVia.UserRights.LoadUserRightsByUserType();
-                ZenbeVia.General.SoftwareDate = DateTime.Today;
+                InventoryMasterProductTests.SignIn(1);
                 long supplier = PosTests.Ledger("Supplier PG", 13);
-                ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount = PosTests.Ledger("Purchases PG", 6);
-                ZenbeVia.Settings.InventorySettings.purchaseTaxAccount = PosTests.Ledger("Input Tax PG", 6);
                 long id = Save(0, "PUR", "711", supplier, "B-91", "", (Product("Pen PG"), 3, 2));
                 // Its freight, an extra account row, comes back with it; the screens log it under number, branch and year.
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO InvTransactionsAccounts (BranchID, InvTransactionMasterID, LedgerID, Debit, Remarks) VALUES (1, " + id + ", " + supplier + ", 25, 'Freight')");
@@ -260,8 +248,7 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.DBID_VALUE = "";
                 long pen = Product("Pen PK"), ink = Product("Ink PK");
                 long order = Save(0, "PO", "321", 47, "", "", (pen, 10, 2), (ink, 4, 3));
@@ -300,8 +287,7 @@ namespace JalroNia.Tests
         {
             lock (DatabaseTests.Gate)
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 ZenbeVia.General.USERID = 1; ZenbeVia.General.COUNTERID = 0;
                 long id = Save(0, "PUR", "94317", 41, "RP-1", "", (Product("Card RP"), 1, 5));
                 // The print screens log each print (PrintTrans.InsertInvPrintDetails); the invoice screens count them before a print.

@@ -17,13 +17,12 @@ namespace JalroNia.Tests
             lock (DatabaseTests.Gate)
             FormTests.OnUiThread(() =>
             {
-                DatabaseTests.Connect();
-                ZenbeVia.General.BRANCHID = 1;
+                InventoryMasterProductTests.SignIn(1);
                 long bowl = SalesInvoiceTests.Product("Bowl SPT");
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Vouchers (BranchID, FinancialYearID, VoucherType, FormType) VALUES (1, " + ZenbeVia.General.FINANCIALYEARID + ", 'SPT', 'Retail SPT')");
                 DateTime today = DateTime.Today;
                 bool auto = ZenbeVia.Settings.MainSettings.AutoPostingTransaction;
-                ZenbeVia.Settings.MainSettings.AutoPostingTransaction = false;
+                ZenbeVia.Settings.MainSettings.AutoPostingTransaction = false;   // the settings window's choice that this test exercises
                 long[] acc;
                 try
                 {

@@ -41,3 +41,11 @@ GO
 -- whose cash line sums a grid column named by a hidden string, so the sale is never saved (the window has no box for it).
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'DONOTPOSTACCOUNTSFOREACHCASHSALES', 'True')
 GO
+-- The suspense ledger of the template's ledgers (Ledgers 2), which Settings.LoadAllSettings reads into
+-- AccountsSettings.DefaultSuspenseLedgerID (the ledger and party masters post new opening balances against it).
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'Accounts_DEFAULT_SUSPENSE_LEDGER_ID', '2')
+GO
+-- No supervisor password chosen yet: frmDailyFinishedStocks compares the typed password with SupervisorPassword
+-- (AccountsSettings.SupervisorPassword) and refuses every entry where the setting is missing.
+INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SupervisorPassword', '')
+GO
