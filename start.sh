@@ -22,6 +22,13 @@ cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT
 printf 'USERNAME:sa\nPASSWORD:%s\n' "${SQLSERVER_PASSWORD:-sa}" > C:/Temp/DB.BT
+# The sync server stand-in (stubs/SyncServer) on 127.0.0.1 unless one answers there; the branch sync reads its address
+# from syncserverurl.txt in the working folder.
+syncport=${SYNCSERVER_PORT:-5522}
+if ! (echo > /dev/tcp/127.0.0.1/$syncport) 2>/dev/null; then
+    setsid dotnet "$OLDPWD/stubs/SyncServer/bin/Debug/net10.0/SyncServer.dll" $syncport > "$data/syncserver.log" 2>&1 < /dev/null &
+fi
+printf 'http://127.0.0.1:%s/syncservice.asmx\n' "$syncport" > syncserverurl.txt
 # The branch this system signs in to (Users.loginUser reads it from the local system folder).
 [ -f "Setup/$(hostname)/botinfo.dat" ] || echo 1 > "Setup/$(hostname)/botinfo.dat"
 # frmSqlConfig's and the backups' Windows login (Integrated Security): GSSAPI's NTLM (gss-ntlmssp) takes the account here.

@@ -21,6 +21,12 @@ export NTLM_USER_FILE="$data/windows-account"
 dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
+# The sync server stand-in (stubs/SyncServer) for the sync's tests, stopped at the end; they point the sync at it.
+syncport=$((port + 30))
+dotnet stubs/SyncServer/bin/Debug/net10.0/SyncServer.dll $syncport > "$data/syncserver.log" 2>&1 &
+syncpid=$!
+trap 'kill $pid $syncpid 2>/dev/null; rm -rf "$data"' EXIT
+export SYNCSERVER_STANDIN_PORT=$syncport
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
 log=$(mktemp)

@@ -85,13 +85,13 @@ public static class Program
 
     static string WriteDataSet(DataSet ds)
     {
-        var text = new StringBuilder();
-        using (var writer = XmlWriter.Create(text, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
-        {
-            ds.WriteXmlSchema(writer);
-            ds.WriteXml(writer, XmlWriteMode.DiffGram);
-        }
-        return text.ToString();
+        var settings = new XmlWriterSettings { OmitXmlDeclaration = true };
+        var schema = new StringBuilder();
+        using (var writer = XmlWriter.Create(schema, settings)) ds.WriteXmlSchema(writer);
+        var diffgram = new StringBuilder();
+        using (var writer = XmlWriter.Create(diffgram, settings)) ds.WriteXml(writer, XmlWriteMode.DiffGram);
+        // The rows are in no namespace, as the schema says, not in the response element's.
+        return schema.ToString() + diffgram.ToString().Replace("<" + ds.DataSetName + ">", "<" + ds.DataSetName + " xmlns=\"\">");
     }
 
     // A DataSet argument arrives as the proxy writes it: its schema, then its rows as a diffgram.

@@ -76,13 +76,14 @@ public class Store
         ("TableName", "TransactionAcceptReject", "TransactionAcceptReject", true), ("TableName", "FinancialYears", "FinancialYears", false),
         ("TableName", "BillwiseMaster", "BillwiseMaster", false), ("TableName", "BillwiseDetails", "BillwiseDetails", false),
         ("TableName", "AccGroups", "AccGroups", false), ("TableName", "SupplierProducts", "SupplierProducts", false),
+        ("TableName", "Users", "Users", false), ("TableName", "Counter", "Counter", false),
         ("AppAction", "INSERT", "InvTransactionMaster", false), ("FieldName", "sTransID", "InvTransactionTaxableDetails", false),
         ("DataTableType", 1, "ProductUnits", false), ("DataTableType", 2, "BranchList", false), ("DataTableType", 3, "ProductMultiPrices", false),
         ("DataTableType", 4, "ProductBarcodes", false), ("DataTableType", 5, "PriceCategory", false), ("DataTableType", 6, "Parties", false),
         ("DataTableType", 11, "Vehicles", false), ("DataTableType", 14, "Warehouses", false), ("DataTableType", 21, "SalesRoutes", false),
         ("DataTableType", 22, "SalesManRoute", false), ("DataTableType", 23, "EmpDesignations", false),
     };
-    static readonly string[] ServerTableNames = { "FinancialYears", "BillwiseMaster", "BillwiseDetails", "AccGroups", "AccLedgers", "CostCentres", "SupplierProducts", "TransactionAcceptReject" };
+    static readonly string[] ServerTableNames = { "FinancialYears", "BillwiseMaster", "BillwiseDetails", "AccGroups", "AccLedgers", "CostCentres", "SupplierProducts", "TransactionAcceptReject", "Employees" };
 
     public object Call(string method, Dictionary<string, XElement> args)
     {
@@ -200,13 +201,21 @@ public class Store
     DataSet Rows(string name, long branch, long after)
     {
         var ds = new DataSet();
-        if (!tables.TryGetValue(name, out var table)) { ds.Tables.Add(new DataTable(name)); return ds; }
+        if (!tables.TryGetValue(name, out var table)) { ds.Tables.Add(Empty(name)); return ds; }
         string id = IdColumn(table.Rows, name);
         var result = table.Rows.Clone();
         foreach (var row in table.Rows.Rows.Cast<DataRow>().Where(r => table.Branch[r] != branch && !taken.Contains((r, branch)) && (after == long.MinValue || Id(r, id) > after)).OrderBy(r => Id(r, id)))
             result.ImportRow(row);
         ds.Tables.Add(result);
         return ds;
+    }
+
+    // A table that no branch uploaded: no rows, its id column only (a table without columns does not reach the caller).
+    static DataTable Empty(string name)
+    {
+        var t = new DataTable(name);
+        t.Columns.Add(IdColumns.TryGetValue(name, out var id) ? id : "ID", typeof(long));
+        return t;
     }
 
     DataSet Modified(string name, long branch, long from, long to, DateTime since)
@@ -305,7 +314,7 @@ public class Store
     DataSet Select(string name, Func<DataRow, bool> match)
     {
         var ds = new DataSet();
-        var result = tables.TryGetValue(name, out var table) ? table.Rows.Clone() : new DataTable(name);
+        var result = tables.TryGetValue(name, out var table) ? table.Rows.Clone() : Empty(name);
         if (table != null)
             foreach (DataRow row in table.Rows.Rows)
                 if (match(row)) result.ImportRow(row);

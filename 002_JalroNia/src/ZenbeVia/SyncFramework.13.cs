@@ -75,18 +75,19 @@ namespace ZenbeVia
             DataSet DsTemp = new DataSet();
             Int64 SMinID, SMaxID;
 
-            // dsServerMaxIDs holds the server's highest IDs per DataTableType and dsMaxIDs holds
-            // this branch's. Upload only runs when the local value is ahead of the server's.
+            // dsServerMaxIDs holds the server's highest ledger ID from this branch and dsMaxIDs
+            // this branch's (the 'AccLedgers' row; DataTableType 1 is the product units' counter).
+            // Upload only runs when the local value is ahead of the server's.
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             // Setting RowFilter changes the table's shared DefaultView. ToTable then copies only
-            // the matching rows. Rows[0] needs exactly this type to have a row, or it throws.
-            dv.RowFilter = "DataTableType = 1";
+            // the matching rows. Rows[0] needs exactly this row to exist, or it throws.
+            dv.RowFilter = "TableName='AccLedgers'";
             // A null or empty MaxID turns "0" + "" into "0", so a missing value counts as 0. A
             // value such as "57" becomes "057", which still parses as 57.
             SMinID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["MaxID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
-            dv.RowFilter = "DataTableType = 1";
+            dv.RowFilter = "TableName='AccLedgers'";
             SMaxID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["MaxID"].ToString());
                 
             if (SMaxID > SMinID)

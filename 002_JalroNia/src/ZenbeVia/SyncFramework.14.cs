@@ -17,7 +17,7 @@ namespace ZenbeVia
             DataView dvFilter = dsServerMaxIDs.Tables[0].DefaultView;
             // Setting RowFilter on DefaultView changes the shared view of that table for every
             // other reader of it.
-            dvFilter.RowFilter = General.BRANCHID + ", " + General.USERID;
+            dvFilter.RowFilter = "TableName = 'Users'";
 
             // The branch ID text is put in front of the MAXID text before parsing, so branch 3
             // with MAXID 120 becomes 3120. The result must fit in Int64, or Convert throws
@@ -25,7 +25,7 @@ namespace ZenbeVia
             serverMaxID = Convert.ToInt64(General.BRANCHID + dvFilter.ToTable().Rows[0]["MAXID"].ToString());
 
             dvFilter = dsMaxIDs.Tables[0].DefaultView;
-            dvFilter.RowFilter = General.BRANCHID + ", " + General.USERID;
+            dvFilter.RowFilter = "TableName = 'Users'";
 
             // This is built the same way as serverMaxID, so the two values compare only when both
             // carry the same branch prefix.
@@ -86,11 +86,11 @@ namespace ZenbeVia
             Int64 clientMaxID, serverMaxID;
 
             DataView dvFilter = dsServerMaxIDs.Tables[0].DefaultView;
-            dvFilter.RowFilter = General.BRANCHID + ", 0";
+            dvFilter.RowFilter = "TableName = 'Counter'";
             serverMaxID = Convert.ToInt64(General.BRANCHID + dvFilter.ToTable().Rows[0]["MAXID"].ToString());
 
             dvFilter = dsMaxIDs.Tables[0].DefaultView;
-            dvFilter.RowFilter = General.BRANCHID + ", 0";
+            dvFilter.RowFilter = "TableName = 'Counter'";
             clientMaxID = Convert.ToInt64(General.BRANCHID + dvFilter.ToTable().Rows[0]["MAXID"].ToString());
 
             // Counters follow the same rule as users: they are fetched only when the local ID is

@@ -1,0 +1,79 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The branch sync (ZenbeVia.SyncFramework) as the sync menus run it, against the sync server stand-in that test.sh
+    // starts (stubs/SyncServer): a branch uploads what it made, another branch is handed it; with no server answering,
+    // the sync ends in its not-connected path.
+    public class SyncTests
+    {
+        // The address file that the sync reads from its working folder (start.sh writes it for the program).
+        static void PointSyncAt(int port)
+        {
+            File.WriteAllText("syncserverurl.txt", "http://127.0.0.1:" + port + "/syncservice.asmx\n");
+        }
+
+        static void SignIn(int branch, int port)
+        {
+            InventoryMasterProductTests.SignIn(branch);
+            ZenbeVia.General.SYSTEMCODE = ProductRegistrations.General.GetSystemCode();
+            PointSyncAt(port);
+        }
+
+        [Fact]
+        public void ALedgerUploadedByOneBranchIsHandedToAnother()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                int port = int.Parse(Environment.GetEnvironmentVariable("SYNCSERVER_STANDIN_PORT") ?? "5522");
+                SignIn(3801, port);
+                long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Branch Ledger", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+                Assert.True(ledger > 0);
+                var sync = new ZenbeVia.SyncFramework(true);
+                Assert.True(sync.IsServerConnected);
+                Assert.True(sync.Upload());
+
+                SignIn(3802, port);
+                var other = new ZenbeVia.SyncFramework();
+                Assert.True(other.IsServerConnected);
+                DataRow counter = other.dsServerMaxIDs.Tables[0].Select("ServerTableName='AccLedgers'").Single();
+                Assert.Equal(ledger, Convert.ToInt64(counter["ClientMaxId"]));
+                Assert.True(other.Download());
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
+        public void WithNoServerTheSyncIsNotConnectedAndChangesNothing()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                var closed = new TcpListener(IPAddress.Loopback, 0);
+                closed.Start();
+                int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+                closed.Stop();
+                SignIn(3811, port);
+                long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Unsent Ledger", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+                Assert.True(ledger > 0);
+
+                var sync = new ZenbeVia.SyncFramework(true);
+                Assert.False(sync.IsServerConnected);
+                Assert.False(sync.Upload());
+                Assert.False(sync.Download());
+
+                // The server that was not reached holds nothing of the branch's.
+                int standIn = int.Parse(Environment.GetEnvironmentVariable("SYNCSERVER_STANDIN_PORT") ?? "5522");
+                PointSyncAt(standIn);
+                DataRow counter = new ZenbeVia.SyncFramework(true).dsServerMaxIDs.Tables[0].Select("TableName='AccLedgers'").Single();
+                Assert.Equal(0L, Convert.ToInt64(counter["MaxID"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
