@@ -35,6 +35,8 @@ namespace JalroNia.Tests
                 SignIn(3801, port);
                 long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Branch Ledger", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
                 Assert.True(ledger > 0);
+                long sale = SalesInvoiceTests.Save(0, "SAL", "3801", ledger, (SalesInvoiceTests.Product("Sync Pen"), 2, 10));
+                Assert.True(sale > 0);
                 var sync = new ZenbeVia.SyncFramework(true);
                 Assert.True(sync.IsServerConnected);
                 Assert.True(sync.Upload());
@@ -44,6 +46,7 @@ namespace JalroNia.Tests
                 Assert.True(other.IsServerConnected);
                 DataRow counter = other.dsServerMaxIDs.Tables[0].Select("ServerTableName='AccLedgers'").Single();
                 Assert.Equal(ledger, Convert.ToInt64(counter["ClientMaxId"]));
+                Assert.Equal(sale, Convert.ToInt64(other.dsServerMaxIDs.Tables[0].Select("AppAction='INSERT'").Single()["MAXID"]));
                 Assert.True(other.Download());
                 ZenbeVia.General.BRANCHID = 1;
             }

@@ -131,7 +131,7 @@ CREATE PROCEDURE Get_InvTransactionMasterForUpLoad
     @iMasterID BIGINT
 AS
 BEGIN
-    SELECT m.*, m.InvTransactionMasterID AS TransactionMasterID, m.InvTransactionMasterID AS MAXID
+    SELECT m.*, m.InvTransactionMasterID AS TransactionMasterID, m.InvTransactionMasterID AS MAXID, m.TransactionDate AS Trans_Date
     FROM tb_InvTransactionMaster m WHERE m.BranchID = @CN AND m.InvTransactionMasterID > @iMasterID ORDER BY m.InvTransactionMasterID
 END
 GO
