@@ -106,7 +106,7 @@ namespace SqlServerStandIn
             "CREATE TEMP VIEW \"INFORMATION_SCHEMA.COLUMNS\" AS SELECT db_name() AS TABLE_CATALOG, 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, " +
                 "CASE WHEN p.\"notnull\" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE, lower(CASE WHEN instr(p.type, '(') > 0 THEN substr(p.type, 1, instr(p.type, '(') - 1) ELSE p.type END) AS DATA_TYPE " +
                 "FROM main.sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table', 'view') AND m.name <> '__procs'",
-            "CREATE TEMP VIEW \"INFORMATION_SCHEMA.ROUTINES\" AS SELECT db_name() AS ROUTINE_CATALOG, 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM main.__procs",
+            "CREATE TEMP VIEW \"INFORMATION_SCHEMA.ROUTINES\" AS SELECT db_name() AS ROUTINE_CATALOG, 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE, definition AS ROUTINE_DEFINITION FROM main.__procs WHERE type <> 'TT'",
         };
 
         public void Dispose()
@@ -528,12 +528,35 @@ namespace SqlServerStandIn
                 else if (p.Value != null) value = Eval(p.Value, sc);
                 else if (!strict) value = null;
                 else throw new SqlError(201, 16, "Procedure or function '" + proc + "' expects parameter '" + p.VariableName.Value + "', which was not supplied.") { Procedure = proc };
+                if (p.Modifier == ParameterModifier.ReadOnly) { BindTable(pname, type, value as TvpRows, sc); continue; }
                 sc.Vars[pname] = new Var { Type = type, Value = Values.Coerce(value, type) };
             }
             if (strict)
                 for (int i = 0; i < args.Count; i++)
                     if (!used[i] && args[i].Name != "")
                         throw new SqlError(8145, 16, args[i].Name + " is not a parameter for procedure " + proc + ".") { Procedure = proc };
+        }
+
+        /// <summary>A table-valued parameter (READONLY, of a table type): a table variable of the type holding the rows that
+        /// the client sent, column by column in the type's order.</summary>
+        void BindTable(string name, string typeName, TvpRows rows, Scope sc)
+        {
+            var type = ParsedDefinition(typeName, out string kind) as CreateTypeTableStatement;
+            if (type == null || kind != "TT") throw new SqlError(2715, 16, "Column, parameter, or variable " + name + ": Cannot find data type " + typeName + ".");
+            var tr = Tr(type);
+            var cols = type.Definition.ColumnDefinitions.Select(c => tr.TypeText(c.DataType)).ToList();
+            Raw("DROP TABLE IF EXISTS temp." + Translator.Quote(name));
+            Raw(tr.CreateTable(type.Definition, true, name));
+            DateTriggers(name, true, type.Definition.ColumnDefinitions.Select(c => (c.ColumnIdentifier.Value, tr.TypeText(c.DataType))));
+            tableVars.Add(name);
+            sc.TempTables.Add(name);
+            foreach (var row in rows?.Rows ?? new List<object[]>())
+            {
+                if (row.Length != cols.Count)
+                    throw new SqlError(8047, 16, "Trying to pass a table-valued parameter with " + row.Length + " column(s) where the corresponding user-defined table type requires " + cols.Count + " column(s).");
+                Query("INSERT INTO temp." + Translator.Quote(name) + " VALUES (" + string.Join(", ", cols.Select((c, i) => "@p" + i)) + ")",
+                      n => Values.Coerce(Values.FromClr(row[int.Parse(n.Substring(2))]), cols[int.Parse(n.Substring(2))]));
+            }
         }
 
         string Definition(string name, out string type)
@@ -747,6 +770,9 @@ namespace SqlServerStandIn
                         if (fs.ReturnType is ScalarFunctionReturnType) RegisterFunction(n);
                         return Flow.Next;
                     }
+                case CreateTypeTableStatement ctt:
+                    SaveDefinition(Translator.ObjectName(ctt.Name), "TT", st, true);
+                    return Flow.Next;
                 case DropProcedureStatement dp:
                     foreach (var o in dp.Objects) DropDefinition(Translator.ObjectName(o), dp.IsIfExists);
                     return Flow.Next;

@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Text;
 
@@ -370,6 +371,12 @@ namespace SqlServerStandIn
         public object Value;
     }
 
+    /// <summary>The rows of a table-valued parameter, each row's values by column position.</summary>
+    sealed class TvpRows
+    {
+        public readonly List<object[]> Rows = new List<object[]>();
+    }
+
     /// <summary>A TDS TYPE_INFO: what the client declared, or what the stand-in sends for a column.</summary>
     sealed class TdsType
     {
@@ -378,6 +385,7 @@ namespace SqlServerStandIn
         public byte Precision, Scale;
         public byte[] Collation;
         public string SqlName;    // the T-SQL type name it stands for, e.g. "nvarchar(4000)"
+        public List<(TdsType Type, bool Default)> Columns;   // a table-valued parameter's columns (0xF3)
 
         public bool IsPlp => (Code == 0xE7 || Code == 0xA7 || Code == 0xA5) && Size == 0xFFFF;
     }
@@ -433,6 +441,23 @@ namespace SqlServerStandIn
                 case 0xF1:
                     if (U8() != 0) { Str(U8()); Str(U8()); Str(U16()); }
                     t.Size = 0xFFFF; t.SqlName = "xml"; break;
+                case 0xF3:
+                    {
+                        // TVP: database, schema and type name; the columns (user type, flags, TYPE_INFO, empty name) or
+                        // 0xFFFF for none; optional order tokens (0x10, 0x11); 0x00.
+                        Str(U8()); Str(U8()); t.SqlName = Str(U8());
+                        int count = U16();
+                        t.Columns = new List<(TdsType, bool)>();
+                        for (int i = 0; count != 0xFFFF && i < count; i++)
+                        {
+                            I32();
+                            bool isDefault = (U16() & 0x200) != 0;
+                            t.Columns.Add((TypeInfo(), isDefault));
+                            Str(U8());
+                        }
+                        for (int tok = U8(); tok != 0; tok = U8()) Pos += U16() * (tok == 0x10 ? 3 : 2);
+                        break;
+                    }
                 default: throw new TdsFatal(8009, "The incoming RPC parameter type 0x" + t.Code.ToString("X2") + " is not supported.");
             }
             return t;
@@ -459,6 +484,13 @@ namespace SqlServerStandIn
                         else { int n = U16(); if (n == 0xFFFF) return null; raw = Bytes(n); }
                         if (raw == null) return null;
                         return Decode(t, raw);
+                    }
+                case 0xF3:
+                    {
+                        // The rows: 0x01 and each column's value (none for a default column), until 0x00.
+                        var tvp = new TvpRows();
+                        while (U8() == 1) tvp.Rows.Add(t.Columns.Select(c => c.Default ? null : Value(c.Type)).ToArray());
+                        return tvp;
                     }
                 case 0x63: case 0x23: case 0x22:
                     {

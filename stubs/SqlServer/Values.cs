@@ -99,6 +99,7 @@ namespace SqlServerStandIn
                 case Guid g: return g.ToString().ToUpperInvariant();
                 case byte[] b: return b;
                 case string s: return s;
+                case TvpRows _: return v;
                 default: return Convert.ToString(v, Inv);
             }
         }
