@@ -9,7 +9,7 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The branch sync (ZenbeVia.SyncFramework) as the sync menus run it, against the sync server stand-in that test.sh
-    // starts (stubs/SyncServer): a branch uploads what it made, another branch is handed it; with no server answering,
+    // starts (stubs/SyncServer): a branch uploads what it made, another branch downloads it; with no server answering,
     // the sync ends in its not-connected path.
     public class SyncTests
     {
@@ -27,20 +27,28 @@ namespace JalroNia.Tests
         }
 
         [Fact]
-        public void ALedgerUploadedByOneBranchIsHandedToAnother()
+        public void ALedgerAnItemAndASaleMadeInOneBranchLandInAnother()
         {
             lock (DatabaseTests.Gate)
             {
                 int port = int.Parse(Environment.GetEnvironmentVariable("SYNCSERVER_STANDIN_PORT") ?? "5522");
                 SignIn(3801, port);
-                long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Branch Ledger", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+                // A ledger for all branches (the ledger master's Common box); one of its own branch only is not listed in another.
+                long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Branch Ledger", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true, IsCommon = true }.Save();
                 Assert.True(ledger > 0);
-                long sale = SalesInvoiceTests.Save(0, "SAL", "3801", ledger, (SalesInvoiceTests.Product("Sync Pen"), 2, 10));
+                int piece = new IxdeNex.Masters.UnitofMeasures { UnitCode = "SYP", UnitName = "Sync Piece" }.Save();
+                var item = new IxdeNex.Masters.Products { ProductCode = "SY1", ProductName = "SYNC PEN", BasicUnitID = piece, BatchCriteria = "FIFO",
+                    StdSalesPrice = 10, MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(item.SaveProducts() > 0);
+                long sale = SalesInvoiceTests.Save(0, "SAL", "3801", ledger, (item.ProductID, 2, 10));
                 Assert.True(sale > 0);
                 var sync = new ZenbeVia.SyncFramework(true);
                 Assert.True(sync.IsServerConnected);
                 Assert.True(sync.Upload());
 
+                // The branches of this test share one catalog: the downloading branch's holds none of them yet.
+                ZenbeVia.DB.ExecuteNonQuery("DELETE FROM Ledgers WHERE LedgerID = " + ledger + " DELETE FROM Master_Products WHERE ProductID = " + item.ProductID +
+                    " DELETE FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + sale + " DELETE FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + sale);
                 SignIn(3802, port);
                 var other = new ZenbeVia.SyncFramework();
                 Assert.True(other.IsServerConnected);
@@ -48,6 +56,15 @@ namespace JalroNia.Tests
                 Assert.Equal(ledger, Convert.ToInt64(counter["ClientMaxId"]));
                 Assert.Equal(sale, Convert.ToInt64(other.dsServerMaxIDs.Tables[0].Select("AppAction='INSERT'").Single()["MAXID"]));
                 Assert.True(other.Download());
+
+                // As the downloading branch reads them: its ledger list, the other branch's sale by its number, its line's item.
+                Assert.Single(new CydaVo.Masters.AccountLedgers().LoadAccLedgers().Tables[0].Select("LedgerName = 'Sync Branch Ledger'"));
+                var open = new IxdeNex.Transaction.InventoryTransactionMaster { VoucherType = "SAL", VoucherForm = "", VoucherPrefix = "", VoucherNumber = "3801" };
+                DataRow head = open.LoadInvTransactionMasterByVouchNo(false, 3801).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal((sale, ledger), (Convert.ToInt64(head["InventoryTransactionMasterID"]), Convert.ToInt64(head["LedgerID"])));
+                open.InvTransactionMasterID = sale;
+                DataRow line = open.LoadInvTransactionDetailsInvTransactionMasterID(3801).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(("SYNC PEN", 2.0), (line["ProductName"].ToString(), Convert.ToDouble(line["Qty"])));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

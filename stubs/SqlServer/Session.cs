@@ -1110,7 +1110,14 @@ namespace SqlServerStandIn
             var args = new List<(string Name, object Value, bool Output)>();
             foreach (var p in epr.Parameters)
             {
-                object v = p.ParameterValue is DefaultLiteral ? null : Eval(p.ParameterValue, sc);
+                object v;
+                if (p.ParameterValue is VariableReference tv && tableVars.Contains(tv.Name.ToLowerInvariant()))   // a table variable handed on
+                {
+                    var tvp = new TvpRows();
+                    tvp.Rows.AddRange(Query("SELECT * FROM temp." + Translator.Quote(tv.Name.ToLowerInvariant()), null).Rows);
+                    v = tvp;
+                }
+                else v = p.ParameterValue is DefaultLiteral ? null : Eval(p.ParameterValue, sc);
                 args.Add((p.Variable?.Name ?? "", v, p.IsOutput));
             }
             var outputs = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
