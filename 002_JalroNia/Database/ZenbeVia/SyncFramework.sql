@@ -251,6 +251,7 @@ BEGIN
     FROM @dtAccLedgers d WHERE NOT EXISTS (SELECT 1 FROM Ledgers t WHERE t.LedgerID = d.LedgerID)
 END
 GO
+
 CREATE TYPE SyncProducts AS TABLE (
     ProductID INT NULL, BranchID INT NULL, ProductCode NVARCHAR(50) NULL, ProductName NVARCHAR(250) NULL,
     ProductGroupID INT NULL, ProductCategoryID INT NULL, SupplierID INT NULL, FinYearID INT NULL,
@@ -300,6 +301,7 @@ BEGIN
     SET IDENTITY_INSERT Master_Products OFF
 END
 GO
+
 CREATE TYPE SyncProductUnits AS TABLE (
     ProductUnitID INT NULL, BranchID INT NULL, ProductBatchID INT NULL, UnitID INT NULL, MultiFactor FLOAT NULL,
     BarCode NVARCHAR(100) NULL, Description NVARCHAR(250) NULL, DescriptionFL NVARCHAR(250) NULL, SPrice FLOAT NULL,
@@ -315,8 +317,8 @@ AS
 BEGIN
     UPDATE t SET
         ProductBatchID = d.ProductBatchID, UnitID = d.UnitID, MultiFactor = d.MultiFactor, BarCode = d.BarCode,
-        Description = d.Description, DescriptionFL = d.DescriptionFL, SPrice = CASE WHEN @UseBranchWiseSalesPrice = 1 THEN t.SPrice ELSE d.SPrice END, UnitRemarks = d.UnitRemarks,
-        Gatepass = d.Gatepass
+        Description = d.Description, DescriptionFL = d.DescriptionFL,
+        SPrice = CASE WHEN @UseBranchWiseSalesPrice = 1 THEN t.SPrice ELSE d.SPrice END, UnitRemarks = d.UnitRemarks, Gatepass = d.Gatepass
     FROM Master_ProductUnits t JOIN @dt d ON d.ProductUnitID = t.ProductUnitID AND d.BranchID = t.BranchID
     SET IDENTITY_INSERT Master_ProductUnits ON
     INSERT INTO Master_ProductUnits (
@@ -329,6 +331,7 @@ BEGIN
     SET IDENTITY_INSERT Master_ProductUnits OFF
 END
 GO
+
 CREATE TYPE SyncProductPrices AS TABLE (
     ProductMultiPriceID INT NULL, BranchID INT NULL, ProductBatchID INT NULL, PriceCategoryID INT NULL,
     UnitID INT NULL, SalesPrice FLOAT NULL, PurchasePrice FLOAT NULL, DiscountPerc FLOAT NULL, ProfitAmt FLOAT NULL,
@@ -356,6 +359,7 @@ BEGIN
     SET IDENTITY_INSERT Master_ProductPrices OFF
 END
 GO
+
 CREATE TYPE SyncInvTransactionMaster AS TABLE (
     InvTransactionMasterID BIGINT NULL, BranchID BIGINT NULL, FinancialYearID INT NULL, CounterID BIGINT NULL,
     EmployeeID BIGINT NULL, UserID BIGINT NULL, InventoryLedgerID BIGINT NULL, LedgerID BIGINT NULL,
@@ -496,6 +500,7 @@ BEGIN
     EXEC spInsUpd_ServerDownload_InvTransactionMasterV2 @InvMasterXML = @dsSyncData
 END
 GO
+
 CREATE TYPE SyncInvTransactionDetails AS TABLE (
     InvTransDetailID BIGINT NULL, BranchID BIGINT NULL, InvTransactionMasterID BIGINT NULL, RowNumber INT NULL,
     ProductID BIGINT NULL, ProductBatchID BIGINT NULL, ProductDescription NVARCHAR(500) NULL, Quantity FLOAT NULL,
@@ -573,6 +578,7 @@ BEGIN
     SET IDENTITY_INSERT tb_InvTransactionDetails OFF
 END
 GO
+
 CREATE TYPE SyncInvTransAccounts AS TABLE (
     InvTransAccountsID BIGINT NULL, BranchID BIGINT NULL, InvTransactionMasterID BIGINT NULL, LedgerID INT NULL,
     Debit FLOAT NULL, Credit FLOAT NULL, Remarks NVARCHAR(500) NULL, isIncome BIT NULL, UserID BIGINT NULL,
