@@ -46,6 +46,7 @@ namespace JalroNia.Tests
                 rows.Rows.Add(2L, DBNull.Value, 3m, DBNull.Value);
                 Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("StdTvpInsert", new object[,] { { "@rows", rows } }));
                 Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("StdTvpInsert", new object[,] { { "@rows", rows } }));
+                Assert.True(ZenbeVia.DB.ExecuteNonQuery_SP("StdTvpInsert", new object[,] { { "@rows", rows.Clone() } }));   // no rows
                 var t = ZenbeVia.DB.GetDataTable("SELECT COUNT(*) AS N, SUM(Amount) AS Total, MAX(Name) AS Name, MAX(Made) AS Made FROM StdTvpRows");
                 Assert.Equal((2, 15.5m, "Pen", new DateTime(2026, 3, 4)), ((int)t.Rows[0]["N"], Convert.ToDecimal(t.Rows[0]["Total"]), (string)t.Rows[0]["Name"], (DateTime)t.Rows[0]["Made"]));
             }
