@@ -22,6 +22,11 @@ dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 # The stand-ins started here are stopped at the end (pids).
 pids=$!
 trap 'kill $pids 2>/dev/null; rm -rf "$data"' EXIT
+# The sync server stand-in (stubs/SyncServer) for the sync's tests; they point the sync at it.
+syncport=$((port + 30))
+dotnet stubs/SyncServer/bin/Debug/net10.0/SyncServer.dll $syncport > "$data/syncserver.log" 2>&1 &
+pids="$pids $!"
+export SYNCSERVER_STANDIN_PORT=$syncport
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 # The maker's SOAP web services (stubs/WebServices): cards and words on App.config's ports, cloud backup on the database
 # server's port + 1 (where frmCloudBackup calls it), their files in a folder of their own (WEBSERVICES_DATA for the tests).
