@@ -18,6 +18,11 @@ if ! (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; then
     setsid dotnet "$server" $port --data "$data" > "$data/server.log" 2>&1 < /dev/null &
     for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 fi
+# The e-invoice portals' stand-in (stubs/EInvoicePortal; App.config points the e-invoice clients at it) on 127.0.0.1
+# ports 8705-8707, unless it answers.
+if ! (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null; then
+    setsid dotnet stubs/EInvoicePortal/bin/Debug/net10.0/EInvoicePortal.dll > "$data/einvoice-portal.log" 2>&1 < /dev/null &
+fi
 cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT

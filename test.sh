@@ -22,6 +22,14 @@ dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+# The e-invoice portals' stand-in (stubs/EInvoicePortal, where the e-invoice clients' addresses point) on 127.0.0.1
+# ports 8705-8707, unless it answers; stopped at the end.
+if ! (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null; then
+    dotnet stubs/EInvoicePortal/bin/Debug/net10.0/EInvoicePortal.dll > "$data/einvoice-portal.log" 2>&1 &
+    portal=$!
+    trap 'kill $pid $portal 2>/dev/null; rm -rf "$data"' EXIT
+    for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null && break; sleep 0.2; done
+fi
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
 log=$(mktemp)
 # A home of its own: Mono's file dialogs hang opening the last folder that a former run left in ~/.mono/mwf_config once

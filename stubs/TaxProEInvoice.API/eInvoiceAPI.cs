@@ -1,6 +1,6 @@
 // Stands in for the TaxPro GST e-invoice SDK (TaxProEInvoice.API): the API client. Requests go as JSON to the
 // portal at a base address from a setting (eInvApiSetting.BaseUrl, else appSettings TaxProEInvoiceBaseUrl,
-// else http://127.0.0.1:8701/), and the portal's answer
+// else http://127.0.0.1:8706/), and the portal's answer
 //   { "Status": 1|0, "Data": {...}, "ErrorDetails": [{ "ErrorCode", "ErrorMessage" }], "InfoDtls": [...] }
 // is turned into the result types the callers read. Paths: einvoice/auth, einvoice/irn, einvoice/irn/cancel.
 using System;
@@ -17,7 +17,7 @@ namespace TaxProEInvoice.API
 {
     public static class eInvoiceAPI
     {
-        private const string DefaultBaseUrl = "http://127.0.0.1:8701/";
+        private const string DefaultBaseUrl = "http://127.0.0.1:8706/";
         private static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
 
         internal static string BaseUrl(eInvoiceSession session)

@@ -1,6 +1,6 @@
 // Stands in for the TaxPro e-way bill SDK (TaxProEWB.API): the API client. Requests go as JSON to the portal at
 // a base address from a setting (EwbApiSetting.BaseUrl, else appSettings TaxProEWBBaseUrl, else
-// http://127.0.0.1:8702/), and the answer envelope
+// http://127.0.0.1:8707/), and the answer envelope
 //   { "Status": 1|0, "Data": {...}, "ErrorDetails": [{ "ErrorCode", "ErrorMessage" }], "InfoDtls": [...] }
 // is turned into the result types the callers read. Paths: ewaybill/auth, ewaybill, ewaybill/cancel,
 // ewaybill/{ewbNo}. PrintEWB is a plain renderer: it writes the bill's fields to a text file.
@@ -19,7 +19,7 @@ namespace TaxProEWB.API
 {
     public static class EWBAPI
     {
-        private const string DefaultBaseUrl = "http://127.0.0.1:8702/";
+        private const string DefaultBaseUrl = "http://127.0.0.1:8707/";
         private static readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
 
         internal static string BaseUrl(EWBSession session)

@@ -271,10 +271,19 @@ BEGIN
         UPDATE ewbill_invmaster SET IsActive = 'N' WHERE InvMasterID = @InvTransID AND BranchID = @BranchID
     ELSE
     BEGIN
+        -- The generation (EwbServices after frmEWayBillEntry saved the record) passes the record's own id.
         UPDATE ewbill_invmaster SET EwbDoc_No = @EwbNo, EwayBillDate = @EwbDate, EwbValidUpto = @EwbValidUpto,
             IsActive = 'Y'
-        WHERE InvMasterID = @InvTransID AND BranchID = @BranchID
-        IF @@ROWCOUNT = 0
+        WHERE EwaybillInvMasterID = @InvTransID AND BranchID = @BranchID
+        DECLARE @found INT = @@ROWCOUNT
+        IF @found = 0
+        BEGIN
+            UPDATE ewbill_invmaster SET EwbDoc_No = @EwbNo, EwayBillDate = @EwbDate, EwbValidUpto = @EwbValidUpto,
+                IsActive = 'Y'
+            WHERE InvMasterID = @InvTransID AND BranchID = @BranchID
+            SET @found = @@ROWCOUNT
+        END
+        IF @found = 0
             INSERT INTO ewbill_invmaster (InvMasterID, BranchID, EwbDoc_No, EwayBillDate, EwbValidUpto, IsActive)
             VALUES (@InvTransID, @BranchID, @EwbNo, @EwbDate, @EwbValidUpto, 'Y')
     END
@@ -300,4 +309,143 @@ GO
 CREATE VIEW tnsales0001.einvoice_invmaster AS SELECT * FROM einvoice_invmaster
 GO
 CREATE VIEW tnsales0001.ewbill_invmaster AS SELECT * FROM ewbill_invmaster
+GO
+-- The e-way bill screen's and service's other names for the records above: the branch's e-way bill API login
+-- (frmEWayBillEntry, EwayWeb read M_TaxPro; frmTaxProEWBAuthRegister keeps it in Branch) and the e-way bill record
+-- by its own id (EwbServices reads invmaster: the record frmEWayBillEntry saved, its e-way bill number and transporter).
+CREATE VIEW M_TaxPro AS
+SELECT BranchID AS PK_ID, BranchID AS FK_BranchID, EWBPLAPISetting AS ActiveAuthSetting,
+    EWBPLAPILoginDetails AS ActiveAuthToken, CAST(NULL AS NVARCHAR(500)) AS ActiveAppSessionKey
+FROM Branch
+GO
+CREATE VIEW invmaster AS
+SELECT EwaybillInvMasterID AS Invmasterid, BranchID, FinancialYearID AS Finyear, EwaybillInvMasterID AS Invoiceno,
+    EwbDoc_No AS EWBNo, TransporterId AS TransID
+FROM ewbill_invmaster
+GO
+-- An invoice's e-way bill as EwbServices sends it to the portal, from the record frmEWayBillEntry saved (its id as
+-- @Invoiceno) and its lines, in the order GetData reads them: transaction, document, seller, buyer, dispatch, ship-to,
+-- items, values, transport. The screen keeps the document date as text ("dddd, dd MMMM yyyy"): the portal's form is
+-- dd/MM/yyyy. Each line's rates: IGST when it has an IGST amount, else half the rate each as CGST and SGST.
+CREATE PROCEDURE PosToSalesEway
+    @Invoiceno BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT 'GST' AS TaxSch, SupTyp, ISNULL(RegRev, 'N') AS RegRev, CAST(NULL AS NVARCHAR(20)) AS EcmGstin,
+        'N' AS IgstOnIntra, ISNULL(transactionType, 1) AS transactionType
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT InvType AS Typ, DocNo AS No,
+        CONVERT(NVARCHAR(10), CONVERT(DATETIME, SUBSTRING(DocDate, CHARINDEX(',', DocDate) + 2, 50)), 103) AS Dt,
+        subSupplyType
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT SellerGSTIN AS Gstin, SellerLglNm AS LglNm, SellerTrdNm AS TrdNm, SellerAddr1 AS Addr1, SellerAdd2 AS Addr2,
+        SellerLoc AS Loc, SellerPIN AS Pin, SellerStCd AS Stcd, SellerPh AS Ph, SellerEm AS Em
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT BuyerGSTIN AS Gstin, BuyerLglNm AS LglNm, BuyerTrdNm AS TrdNm, BuyerStCd AS Pos, BuyerAddr1 AS Addr1,
+        BuyerAdd2 AS Addr2, BuyerLoc AS Loc, BuyerPIN AS Pin, BuyerStCd AS Stcd, BuyerPh AS Ph, BuyerEm AS Em
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT DispNm AS Nm, DispGSTIN AS gstin FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT ShipGSTIN AS Gstin, ShipLglNm AS LglNm, ShipTrdNm AS TrdNm, ShipAddr1 AS Addr1, ShipAdd2 AS Addr2,
+        ShipLoc AS Loc, ShipPIN AS Pin, ShipStCd AS Stcd
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT PrdDesc AS productName, PrdDesc AS productDesc, hsnCode, quantity, qtyUnit, AssAmt AS taxableAmount,
+        CASE WHEN ISNULL(IgstAmt, 0) > 0 THEN 0 ELSE GstRt / 2 END AS sgstRate,
+        CASE WHEN ISNULL(IgstAmt, 0) > 0 THEN 0 ELSE GstRt / 2 END AS cgstRate,
+        CASE WHEN ISNULL(IgstAmt, 0) > 0 THEN GstRt ELSE 0 END AS igstRate, ISNULL(CesRt, 0) AS cessRate,
+        0 AS cessNonAdvol
+    FROM ewbill_invdetails WHERE InvMasterID = @Invoiceno ORDER BY SlNo
+    SELECT TotAssAmt AS AssVal, TotCgstAmt AS CgstVal, TotSgstAmt AS SgstVal, TotIgstAmt AS IgstVal,
+        TotCesAmt AS CesVal, TotStCesAmt AS StCesVal, Discount, OthChrg, RndOffAmt, TotInvVal, TotInvValFc
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+    SELECT TransporterId AS TransId, TransporterName AS TransName, CAST(ISNULL(TransDistance, '0') AS INT) AS Distance,
+        TransDocNo, TransDocDate AS TransDocDt, VehicleNo AS VehNo, VehicleType AS VehType,
+        CAST(ISNULL(TransMode, '1') AS INT) AS TransMode
+    FROM ewbill_invmaster WHERE EwaybillInvMasterID = @Invoiceno
+END
+GO
+-- A sales invoice as the e-way bill (TaxPro) screen shows it: the company as consignor (Company: the legal name, the
+-- first tax number as GSTIN, its PIN and state code), the invoice's party and ship-to as consignee, the totals, and
+-- its lines with the product's HSN code and the unit's code.
+CREATE PROCEDURE USP_EWayBill_EwayBillInvTrans_ByInvMasterID
+    @InvoiceMasterID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT m.InvTransactionMasterID AS InvMasterID, m.VoucherNumber AS Voucherno, m.VoucherType, m.VoucherPrefix AS Prefix,
+        ISNULL(m.VoucherPrefix, '') + m.VoucherNumber AS BillNo, m.TransactionDate AS BillDate, 'O' AS SupplyType,
+        '1' AS SubSupplyType, 'INV' AS DocType, '1' AS Taxapro_Txn_Type,
+        ISNULL(c.LeagelName, c.CompanyName) AS CompanyName, c.PIN AS CompanyPin, c.TaxRegNo1 AS CompanyGSTIN,
+        c.City AS CompanyPlace, c.Address1 AS CompanyAddress1, c.Address2 AS CompanyAddress2,
+        RIGHT('0' + c.StateCode, 2) AS CompanyState, RIGHT('0' + c.StateCode, 2) AS Dispatch_State,
+        ISNULL(m.ship_legalName, m.PartyName) AS CustomerName, m.ship_pinCode AS CustomerPin, m.ship_GstIn AS CustomerGSTIN,
+        m.ship_location AS CustomerPlace, ISNULL(m.ship_address1, m.Address1) AS CustomerAddress1,
+        ISNULL(m.ship_address2, m.Address2) AS CustomerAddress2,
+        RIGHT('0' + CAST(m.ship_stateCode AS NVARCHAR(10)), 2) AS CustomerState,
+        RIGHT('0' + CAST(m.ship_stateCode AS NVARCHAR(10)), 2) AS Shipto_State, '' AS TransporterName, '' AS VehicleNo,
+        m.GrandTotal - ISNULL(m.Tot_CGST, 0) - ISNULL(m.Tot_SGST, 0) - ISNULL(m.Tot_IGST, 0) - ISNULL(m.Tot_Cess, 0) AS TotalValue,
+        ISNULL(m.Tot_CGST, 0) AS CGST, ISNULL(m.Tot_SGST, 0) AS SGST, ISNULL(m.Tot_IGST, 0) AS IGST,
+        ISNULL(m.Tot_Cess, 0) AS Cess, 0 AS NonAdv, m.GrandTotal AS InvoiceAmount
+    FROM tb_InvTransactionMaster m
+    LEFT JOIN Company c ON c.id = (SELECT MAX(id) FROM Company WHERE ParentID IS NULL)
+    WHERE m.InvTransactionMasterID = @InvoiceMasterID AND m.BranchID = @BRANCHID
+    SELECT d.InvTransDetailID AS InvDetailsID, d.RowNumber AS SlNo, d.RowNumber AS slno, ISNULL(b.MannualBarcode, '') AS Barcode,
+        ISNULL(d.ProductDescription, p.ProductName) AS item, ISNULL(d.ProductDescription, p.ProductName) AS Description,
+        ISNULL(p.HSNCode, '') AS HSNCode, d.Quantity, ISNULL(d.Free, 0) AS FreeQty, ISNULL(u.UnitCode, '') AS Unit,
+        d.UnitPrice AS Price, d.GrossValue AS NetRate, ISNULL(d.TotalDiscount, 0) AS Discount, d.NetValue AS Amount,
+        ISNULL(d.CGSTPerc, 0) + ISNULL(d.SGSTPerc, 0) + ISNULL(d.IGSTPerc, 0) AS GstRate, ISNULL(d.IGST, 0) AS IGSTAmt,
+        ISNULL(d.CGST, 0) AS CGstAmt, ISNULL(d.SGST, 0) AS SGSTAmt, ISNULL(d.CessPerc, 0) AS CessRate,
+        ISNULL(d.Cess, 0) AS CESSAmt, 0 AS StCessRate, 0 AS StCessAmt, 0 AS OtherCharges, d.NetAmount AS TotalItemValue,
+        ISNULL(b.BatchNo, '') AS BatchNo
+    FROM tb_InvTransactionDetails d
+    LEFT JOIN Master_Products p ON p.ProductID = d.ProductID
+    LEFT JOIN Master_ProductBatch b ON b.ProductBatchID = d.ProductBatchID
+    LEFT JOIN Master_Units u ON u.UnitID = d.UnitID
+    WHERE d.InvTransactionMasterID = @InvoiceMasterID AND d.BranchID = @BRANCHID
+    ORDER BY d.RowNumber
+END
+GO
+-- A sales invoice as the e-invoice (IRN) screen shows it: the same consignor, consignee and lines, under the names
+-- FrmEInvoiceDetails reads (a registered buyer, a tax invoice, regular transaction).
+CREATE PROCEDURE USP_EInvoice_EInvoiceInvTrans_ByInvMasterID
+    @InvoiceMasterID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT m.InvTransactionMasterID AS InvMasterID, m.VoucherNumber AS VoucherNo, m.VoucherType, m.VoucherPrefix,
+        ISNULL(m.VoucherPrefix, '') + m.VoucherNumber AS DocNo, m.TransactionDate AS DocDate, 'R' AS SupplyType,
+        'INV' AS DocumentType, '1' AS TransactionType, '' AS EInvoiceTypes,
+        ISNULL(c.LeagelName, c.CompanyName) AS SellerLegalName, ISNULL(c.Tradename, c.CompanyName) AS SellerTradeName,
+        c.PIN AS SellerPIN, c.TaxRegNo1 AS SellerGST, c.City AS SellerLocation, c.Address1 AS SellerAddrs1,
+        c.Address2 AS SellerAddrs2, RIGHT('0' + c.StateCode, 2) AS SellerState, c.WorkPhone AS SellerPhone,
+        c.Email AS SellerEmail,
+        ISNULL(m.ship_legalName, m.PartyName) AS BuyerLegalName, ISNULL(m.ship_tradeName, m.PartyName) AS BuyerTradeName,
+        m.ship_pinCode AS BuyerPIN, m.ship_GstIn AS BuyerGST, m.ship_location AS BuyerLocation,
+        ISNULL(m.ship_address1, m.Address1) AS BuyerAddrs1, ISNULL(m.ship_address2, m.Address2) AS BuyerAddrs2,
+        RIGHT('0' + CAST(m.ship_stateCode AS NVARCHAR(10)), 2) AS BuyerState, '' AS BuyerEmail, '' AS BuyerPhone,
+        '' AS ShipName, '' AS ShipTradeName, '' AS ShipAddrs1, '' AS ShipAddrs2, '' AS ShipGST, '' AS ShipLocation,
+        '' AS ShipState, '' AS ShipPin,
+        m.GrandTotal - ISNULL(m.Tot_CGST, 0) - ISNULL(m.Tot_SGST, 0) - ISNULL(m.Tot_IGST, 0) - ISNULL(m.Tot_Cess, 0) AS NetTotal,
+        ISNULL(m.RoundAmount, 0) AS RoundOff, ISNULL(m.BillDiscount, 0) AS Discount, ISNULL(m.Tot_CGST, 0) AS CGST,
+        ISNULL(m.Tot_SGST, 0) AS SGST, ISNULL(m.Tot_IGST, 0) AS IGST, ISNULL(m.Tot_Cess, 0) AS Cess, 0 AS OtherCharge,
+        m.GrandTotal AS TotalInvoice
+    FROM tb_InvTransactionMaster m
+    LEFT JOIN Company c ON c.id = (SELECT MAX(id) FROM Company WHERE ParentID IS NULL)
+    WHERE m.InvTransactionMasterID = @InvoiceMasterID AND m.BranchID = @BRANCHID
+    SELECT d.InvTransDetailID AS InvDetailsID, d.RowNumber AS SlNo, ISNULL(b.MannualBarcode, '') AS Barcode,
+        ISNULL(d.ProductDescription, p.ProductName) AS PrdDesc, 'GOODS' AS IsService, ISNULL(p.HSNCode, '') AS HSNCode,
+        d.Quantity AS Qty, ISNULL(d.Free, 0) AS FreeQty, ISNULL(u.UnitCode, '') AS Unit, d.UnitPrice,
+        d.GrossValue AS TotAmt, ISNULL(d.TotalDiscount, 0) AS Discount, d.NetValue AS AssAmt,
+        CAST(d.NetValue AS DECIMAL(18, 4)) AS TaxableAmt,
+        ISNULL(d.CGSTPerc, 0) + ISNULL(d.SGSTPerc, 0) + ISNULL(d.IGSTPerc, 0) AS GstRt, ISNULL(d.IGST, 0) AS IgstAmt,
+        ISNULL(d.CGST, 0) AS CgstAmt, ISNULL(d.SGST, 0) AS SgstAmt, ISNULL(d.CessPerc, 0) AS CesRt,
+        ISNULL(d.Cess, 0) AS CesAmt, 0 AS StateCesRt, 0 AS StateCesAmt, 0 AS OtherCharge, d.NetAmount AS TotalItemValue,
+        d.RowNumber AS PrdSlNo, ISNULL(b.BatchNo, '') AS BchNo
+    FROM tb_InvTransactionDetails d
+    LEFT JOIN Master_Products p ON p.ProductID = d.ProductID
+    LEFT JOIN Master_ProductBatch b ON b.ProductBatchID = d.ProductBatchID
+    LEFT JOIN Master_Units u ON u.UnitID = d.UnitID
+    WHERE d.InvTransactionMasterID = @InvoiceMasterID AND d.BranchID = @BRANCHID
+    ORDER BY d.RowNumber
+END
 GO

@@ -287,10 +287,8 @@ namespace JalroNia.AltaTor.Helper.Services
                 string outcome_stringdata = "";
                 if (treggen.IsSuccess == true)
                 {
-                    // BranchID is read from the row Generate passed in, but Generate's query
-                    // selects only Finyear and Invoiceno, so this lookup needs that column to be
-                    // present in the table.
-                    SaveEwbTaxPro(respGenEwbPl, InvMasterID, long.Parse(Details.Rows[0]["BranchID"].ToString()));
+                    // The record is the current branch's: Generate's query selects only Finyear and Invoiceno.
+                    SaveEwbTaxPro(respGenEwbPl, InvMasterID, ZenbeVia.General.BRANCHID);
 
                     // The success result is only set after this dialog closes, and after printing
                     // if the user chose Yes.
