@@ -82,7 +82,8 @@ namespace TaxProEInvoice.API
 
         private static async Task<TxnRespWithObj<T>> CallAsync<T>(eInvoiceSession session, string path, object request)
         {
-            if (!session.TokenValid && session.RefreshAuthTokenAutomatically)
+            // A session that never signed in (no token) signs in first; an expired token is renewed when asked to.
+            if (!session.TokenValid && (session.RefreshAuthTokenAutomatically || session.eInvApiLoginDetails == null || string.IsNullOrEmpty(session.eInvApiLoginDetails.AuthToken)))
             {
                 var auth = await GetAuthTokenAsync(session, true).ConfigureAwait(false);
                 if (!auth.IsSuccess)

@@ -128,7 +128,8 @@ namespace TaxProEWB.API
 
         private static async Task<TxnRespWithObjAndInfo<T>> CallAsync<T>(EWBSession session, HttpMethod method, string path, object request)
         {
-            if (!session.TokenValid && session.RefreshAuthTokenAutomatically)
+            // A session that never signed in (no token) signs in first; an expired token is renewed when asked to.
+            if (!session.TokenValid && (session.RefreshAuthTokenAutomatically || session.EwbApiLoginDetails == null || string.IsNullOrEmpty(session.EwbApiLoginDetails.EwbAuthToken)))
             {
                 var auth = await GetAuthTokenAsync(session, true).ConfigureAwait(false);
                 if (!auth.IsSuccess)

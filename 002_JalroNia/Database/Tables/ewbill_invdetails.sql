@@ -22,6 +22,7 @@ CREATE TABLE ewbill_invdetails (
     UnitPrice DECIMAL(18,4) NULL,
     TotAmt DECIMAL(18,4) NULL,
     Discount DECIMAL(18,4) NULL,
+    PreTaxVal DECIMAL(18,4) NULL,
     AssAmt DECIMAL(18,4) NULL,
     GstRt DECIMAL(18,4) NULL,
     IgstAmt DECIMAL(18,4) NULL,

@@ -79,7 +79,7 @@ CREATE PROCEDURE usp_save_update_einvoice_invdetails
     @DocNo NVARCHAR(500) = NULL, @Barcde NVARCHAR(500) = NULL, @PrdDesc NVARCHAR(500) = NULL,
     @IsServc NVARCHAR(500) = NULL, @HsnCd NVARCHAR(500) = NULL, @Qty DECIMAL(18,4) = NULL,
     @FreeQty DECIMAL(18,4) = NULL, @Unit NVARCHAR(500) = NULL, @UnitPrice DECIMAL(18,4) = NULL,
-    @TotAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL, @AssAmt DECIMAL(18,4) = NULL,
+    @TotAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL, @PreTaxVal DECIMAL(18,4) = NULL, @AssAmt DECIMAL(18,4) = NULL,
     @GstRt DECIMAL(18,4) = NULL, @IgstAmt DECIMAL(18,4) = NULL, @CgstAmt DECIMAL(18,4) = NULL,
     @SgstAmt DECIMAL(18,4) = NULL, @CesRt DECIMAL(18,4) = NULL, @CesAmt DECIMAL(18,4) = NULL,
     @CesNonAdvlAmt DECIMAL(18,4) = NULL, @StateCesRt DECIMAL(18,4) = NULL, @StateCesAmt DECIMAL(18,4) = NULL,
@@ -97,13 +97,13 @@ BEGIN
         INSERT INTO einvoice_invdetails (
             InvDetailsID, BranchID, InvMasterID, Voucherno, Prefix, PrefixtoVno, VoucherType, InvoiceType, SlNo,
             InvType, DocNo, Barcde, PrdDesc, IsServc, HsnCd, Qty, FreeQty, Unit, UnitPrice, TotAmt, Discount,
-            AssAmt, GstRt, IgstAmt, CgstAmt, SgstAmt, CesRt, CesAmt, CesNonAdvlAmt, StateCesRt, StateCesAmt,
+            PreTaxVal, AssAmt, GstRt, IgstAmt, CgstAmt, SgstAmt, CesRt, CesAmt, CesNonAdvlAmt, StateCesRt, StateCesAmt,
             StateCesNonAdvlAmt, OthChrg, TotItemVal, OrdLineRef, OrgCntry, PrdSlNo, BchNm, BchExpDt, BchWrDt,
             AttribNm, AttribVal)
         VALUES (
             @InvDetailsID, @BranchID, @InvMasterID, @Voucherno, @Prefix, @PrefixtoVno, @VoucherType, @InvoiceType,
             @SlNo, @InvType, @DocNo, @Barcde, @PrdDesc, @IsServc, @HsnCd, @Qty, @FreeQty, @Unit, @UnitPrice,
-            @TotAmt, @Discount, @AssAmt, @GstRt, @IgstAmt, @CgstAmt, @SgstAmt, @CesRt, @CesAmt, @CesNonAdvlAmt,
+            @TotAmt, @Discount, @PreTaxVal, @AssAmt, @GstRt, @IgstAmt, @CgstAmt, @SgstAmt, @CesRt, @CesAmt, @CesNonAdvlAmt,
             @StateCesRt, @StateCesAmt, @StateCesNonAdvlAmt, @OthChrg, @TotItemVal, @OrdLineRef, @OrgCntry,
             @PrdSlNo, @BchNm, @BchExpDt, @BchWrDt, @AttribNm, @AttribVal)
         SELECT CAST(SCOPE_IDENTITY() AS INT)
@@ -113,7 +113,7 @@ BEGIN
         InvMasterID = @InvMasterID, Voucherno = @Voucherno, Prefix = @Prefix, PrefixtoVno = @PrefixtoVno,
         VoucherType = @VoucherType, InvoiceType = @InvoiceType, SlNo = @SlNo, InvType = @InvType, DocNo = @DocNo,
         Barcde = @Barcde, PrdDesc = @PrdDesc, IsServc = @IsServc, HsnCd = @HsnCd, Qty = @Qty, FreeQty = @FreeQty,
-        Unit = @Unit, UnitPrice = @UnitPrice, TotAmt = @TotAmt, Discount = @Discount, AssAmt = @AssAmt,
+        Unit = @Unit, UnitPrice = @UnitPrice, TotAmt = @TotAmt, Discount = @Discount, PreTaxVal = @PreTaxVal, AssAmt = @AssAmt,
         GstRt = @GstRt, IgstAmt = @IgstAmt, CgstAmt = @CgstAmt, SgstAmt = @SgstAmt, CesRt = @CesRt,
         CesAmt = @CesAmt, CesNonAdvlAmt = @CesNonAdvlAmt, StateCesRt = @StateCesRt, StateCesAmt = @StateCesAmt,
         StateCesNonAdvlAmt = @StateCesNonAdvlAmt, OthChrg = @OthChrg, TotItemVal = @TotItemVal,
@@ -209,7 +209,7 @@ CREATE PROCEDURE USP_Save_EWB_EWBDetails
     @DocNo NVARCHAR(500) = NULL, @Barcde NVARCHAR(500) = NULL, @PrdDesc NVARCHAR(500) = NULL,
     @IsServc NVARCHAR(500) = NULL, @hsnCode INT = NULL, @quantity DECIMAL(18,4) = NULL,
     @FreeQty DECIMAL(18,4) = NULL, @qtyUnit NVARCHAR(500) = NULL, @UnitPrice DECIMAL(18,4) = NULL,
-    @TotAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL, @AssAmt DECIMAL(18,4) = NULL,
+    @TotAmt DECIMAL(18,4) = NULL, @Discount DECIMAL(18,4) = NULL, @PreTaxVal DECIMAL(18,4) = NULL, @AssAmt DECIMAL(18,4) = NULL,
     @GstRt DECIMAL(18,4) = NULL, @IgstAmt DECIMAL(18,4) = NULL, @CgstAmt DECIMAL(18,4) = NULL,
     @SgstAmt DECIMAL(18,4) = NULL, @CesRt DECIMAL(18,4) = NULL, @CesAmt DECIMAL(18,4) = NULL,
     @CesNonAdvlAmt DECIMAL(18,4) = NULL, @StateCesRt DECIMAL(18,4) = NULL, @StateCesAmt DECIMAL(18,4) = NULL,
@@ -227,13 +227,13 @@ BEGIN
         INSERT INTO ewbill_invdetails (
             InvDetailsID, BranchID, InvMasterID, Voucherno, Prefix, PrefixtoVno, VoucherType, InvoiceType, SlNo,
             InvType, DocNo, Barcde, PrdDesc, IsServc, hsnCode, quantity, FreeQty, qtyUnit, UnitPrice, TotAmt,
-            Discount, AssAmt, GstRt, IgstAmt, CgstAmt, SgstAmt, CesRt, CesAmt, CesNonAdvlAmt, StateCesRt,
+            Discount, PreTaxVal, AssAmt, GstRt, IgstAmt, CgstAmt, SgstAmt, CesRt, CesAmt, CesNonAdvlAmt, StateCesRt,
             StateCesAmt, StateCesNonAdvlAmt, OthChrg, TotItemVal, OrdLineRef, OrgCntry, PrdSlNo, BchNm, BchExpDt,
             BchWrDt, AttribNm, AttribVal)
         VALUES (
             @InvDetailsID, @BranchID, @InvMasterID, @Voucherno, @Prefix, @PrefixtoVno, @VoucherType, @InvoiceType,
             @SlNo, @InvType, @DocNo, @Barcde, @PrdDesc, @IsServc, @hsnCode, @quantity, @FreeQty, @qtyUnit,
-            @UnitPrice, @TotAmt, @Discount, @AssAmt, @GstRt, @IgstAmt, @CgstAmt, @SgstAmt, @CesRt, @CesAmt,
+            @UnitPrice, @TotAmt, @Discount, @PreTaxVal, @AssAmt, @GstRt, @IgstAmt, @CgstAmt, @SgstAmt, @CesRt, @CesAmt,
             @CesNonAdvlAmt, @StateCesRt, @StateCesAmt, @StateCesNonAdvlAmt, @OthChrg, @TotItemVal, @OrdLineRef,
             @OrgCntry, @PrdSlNo, @BchNm, @BchExpDt, @BchWrDt, @AttribNm, @AttribVal)
         SELECT CAST(SCOPE_IDENTITY() AS INT)
@@ -243,7 +243,7 @@ BEGIN
         InvMasterID = @InvMasterID, Voucherno = @Voucherno, Prefix = @Prefix, PrefixtoVno = @PrefixtoVno,
         VoucherType = @VoucherType, InvoiceType = @InvoiceType, SlNo = @SlNo, InvType = @InvType, DocNo = @DocNo,
         Barcde = @Barcde, PrdDesc = @PrdDesc, IsServc = @IsServc, hsnCode = @hsnCode, quantity = @quantity,
-        FreeQty = @FreeQty, qtyUnit = @qtyUnit, UnitPrice = @UnitPrice, TotAmt = @TotAmt, Discount = @Discount,
+        FreeQty = @FreeQty, qtyUnit = @qtyUnit, UnitPrice = @UnitPrice, TotAmt = @TotAmt, Discount = @Discount, PreTaxVal = @PreTaxVal,
         AssAmt = @AssAmt, GstRt = @GstRt, IgstAmt = @IgstAmt, CgstAmt = @CgstAmt, SgstAmt = @SgstAmt,
         CesRt = @CesRt, CesAmt = @CesAmt, CesNonAdvlAmt = @CesNonAdvlAmt, StateCesRt = @StateCesRt,
         StateCesAmt = @StateCesAmt, StateCesNonAdvlAmt = @StateCesNonAdvlAmt, OthChrg = @OthChrg,

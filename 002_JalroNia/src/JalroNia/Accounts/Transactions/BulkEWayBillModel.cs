@@ -66,6 +66,9 @@ namespace JalroNia.Accounts.Transactions
         string _display;
         public string Value { get => _value; set => _value = value; }
         string _value;
+        // The e-way bill screen's combos bind these lists under the names of their designer (DESCRIPTION, SYS_CODE).
+        public string DESCRIPTION { get => _display; }
+        public string SYS_CODE { get => _value; }
     }
 
 }

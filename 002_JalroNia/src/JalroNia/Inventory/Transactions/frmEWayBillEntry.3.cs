@@ -91,13 +91,12 @@ namespace JalroNia.Inventory.Transactions
                 var tt = this.comboSupplyType.SelectedItem as JalroNia.Accounts.Transactions.MasterListModel;
                 if (tt != null)
                 {
-                    // Only "1" and "2" load a list. For any other value the source stays null, and
-                    // setting SelectedIndex to 0 on an empty bound list will throw.
-                    if (tt.Value == "1")
+                    // Inward ("I") and outward ("O", EwayBill.GetSupplyType's values) each load their list.
+                    if (tt.Value == "I")
                     {
                         this.comboSubSupplyType.DataSource = JalroNia.Accounts.Transactions.EwayBill.GetSubSupplyTypeInward();
                     }
-                    else if (tt.Value == "2")
+                    else if (tt.Value == "O")
                     {
                         this.comboSubSupplyType.DataSource = JalroNia.Accounts.Transactions.EwayBill.GetSubSupplyTypeOutward();
                     }

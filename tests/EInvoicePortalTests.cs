@@ -1,0 +1,94 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using JalroNia.Inventory.Transactions;
+using Xunit;
+
+namespace JalroNia.Tests
+{
+    // The e-invoice jobs through the portals' stand-in (stubs/EInvoicePortal, started by test.sh): a sales invoice's
+    // e-way bill placed from the e-way bill screen with TaxPro Upload, with the branch's e-way bill login saved as the
+    // settings window saves it.
+    public class EInvoicePortalTests
+    {
+        const string Seller = "32AAACJ1234C1ZZ", Buyer = "32AAACK5678D1ZQ";
+
+        static long Branch(string code, string name)
+        {
+            if (Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Branch WHERE BranchCode = '" + code + "'")) == 0)
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, '" + code + "', '" + name + "')");
+            return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT BranchID FROM Branch WHERE BranchCode = '" + code + "'"));
+        }
+
+        // A sales invoice of two lines (100 and 100 at 18% GST, CGST and SGST) to a registered buyer; returns its id.
+        static long Invoice(long branch, string number)
+        {
+            ZenbeVia.DB.ExecuteNonQuery(string.Format(@"INSERT INTO tb_InvTransactionMaster (BranchID, VoucherNumber, VoucherType, TransactionDate,
+                PartyName, GrandTotal, Tot_CGST, Tot_SGST, ship_legalName, ship_GstIn, ship_pinCode, ship_location, ship_address1, ship_stateCode)
+                VALUES ({0}, '{1}', 'SI', '{2:yyyy-MM-dd}', 'Kochi Traders', 236, 18, 18, 'Kochi Traders', '{3}', 682002, 'Kochi', 'MG Road', 32)", branch, number, DateTime.Today, Buyer));
+            long id = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(InvTransactionMasterID) FROM tb_InvTransactionMaster WHERE BranchID = " + branch));
+            foreach (int row in new[] { 1, 2 })
+                ZenbeVia.DB.ExecuteNonQuery(string.Format(@"INSERT INTO tb_InvTransactionDetails (BranchID, InvTransactionMasterID, RowNumber, ProductDescription,
+                    Quantity, UnitPrice, GrossValue, NetValue, NetAmount, CGSTPerc, CGST, SGSTPerc, SGST)
+                    VALUES ({0}, {1}, {2}, 'Tea {2}', {2}, {3}, 100, 100, 118, 9, 9, 9, 9)", branch, id, row, 100 / row));
+            return id;
+        }
+
+        [Fact]
+        public void AnInvoicesEWayBillIsPlacedThroughThePortalAndKeptOnTheInvoice()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long branch = ZenbeVia.General.BRANCHID = Branch("EW1", "Eway Town");
+                long invoice = Invoice(branch, "90713");
+                FormTests.OnUiThread(() =>
+                {
+                    // The branch's e-way bill login, as the settings window's E-Way Bill (TaxPro) button saves it.
+                    var login = new JalroNia.General.frmTaxProEWBAuthRegister("");
+                    foreach (var (box, text) in new[] { ("txtAspUserId", "asp1"), ("txtAspPassword", "asp-pw"), ("txtGSTIN", Seller), ("txtUserName", "jal_api"), ("txtPassword", "pw1") })
+                        InventoryMasterProductTests.Field<Control>(login, box).Text = text;
+                    InventoryMasterProductTests.CloseMessageBoxes();
+                    login.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+                });
+
+                var texts = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new frmEWayBillEntry(invoice, invoice, "I", "");
+                    form.Show();
+                    foreach (DataColumn c in form.Datas.Tables[1].Columns) Console.Error.WriteLine("DBG " + c.ColumnName + "=" + form.Datas.Tables[1].Rows[0][c]);
+                    FormTests.Pump();
+                    Control F(string name) => InventoryMasterProductTests.Field<Control>(form, name);
+                    F("textCompName").Text = "Jalro Tea";
+                    F("textCompGstin").Text = Seller;
+                    F("textCompPin").Text = "682001";
+                    ((ComboBox)F("comboCompState")).SelectedValue = "32";
+                    F("textDistance").Text = "250";
+                    ((DevExpress.XtraEditors.CheckEdit)F("chkTaxPro")).Checked = true;
+                    var generate = form.GetType().GetMethod("btnGenerate_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                    texts = InventoryMasterProductTests.CloseMessageBoxes();
+                    // A harmless mistake first: no vehicle number.
+                    F("textVehicleNo").Text = "";
+                    generate.Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    F("textVehicleNo").Text = "KL07AB1234";
+                    generate.Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    form.Close();
+                });
+                Assert.Contains(texts, t => t.Contains("Please Enter Vehicle Details"));
+                Assert.Contains(texts, t => t.Contains("EWB No Generated"));
+
+                DataRow bill = ZenbeVia.DB.ExecuteQuery("SELECT * FROM ewbill_invmaster WHERE InvMasterID = " + invoice + " AND BranchID = " + branch).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Matches("^[1-9][0-9]{11}$", bill["EwbDoc_No"].ToString());
+                // 250 km: valid to the end of the second day after today.
+                Assert.Equal(DateTime.Today.AddDays(2), Convert.ToDateTime(bill["EwbValidUpto"]).Date);
+                Assert.Equal("KL07AB1234", bill["VehicleNo"]);
+                Assert.Equal(2, ZenbeVia.DB.ExecuteQuery("SELECT * FROM ewbill_invdetails WHERE InvMasterID = " + bill["EwaybillInvMasterID"]).Tables[0].Rows.Count);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+    }
+}
