@@ -7,9 +7,9 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The e-invoice jobs through the portals' stand-in (stubs/EInvoicePortal, started by test.sh): a sales invoice's
-    // e-way bill placed from the e-way bill screen with TaxPro Upload, with the branch's e-way bill login saved as the
-    // settings window saves it.
+    // The e-invoice jobs through the portals' stand-in (stubs/EInvoicePortal, started by test.sh), with the branch's API
+    // logins saved as the settings window saves them: a voucher's e-way bill placed from the e-way bill screen with
+    // TaxPro Upload, and the e-invoice (IRN) screen signing the branch in to the IRN portal as it opens.
     public class EInvoicePortalTests
     {
         const string Seller = "32AAACJ1234C1ZZ", Buyer = "32AAACK5678D1ZQ";
@@ -35,6 +35,13 @@ namespace JalroNia.Tests
             return id;
         }
 
+        static void Save(Form login, params (string Box, string Text)[] boxes)
+        {
+            foreach (var (box, text) in boxes) InventoryMasterProductTests.Field<Control>(login, box).Text = text;
+            InventoryMasterProductTests.CloseMessageBoxes();
+            login.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+        }
+
         [Fact]
         public void AnInvoicesEWayBillIsPlacedThroughThePortalAndKeptOnTheInvoice()
         {
@@ -46,19 +53,15 @@ namespace JalroNia.Tests
                 FormTests.OnUiThread(() =>
                 {
                     // The branch's e-way bill login, as the settings window's E-Way Bill (TaxPro) button saves it.
-                    var login = new JalroNia.General.frmTaxProEWBAuthRegister("");
-                    foreach (var (box, text) in new[] { ("txtAspUserId", "asp1"), ("txtAspPassword", "asp-pw"), ("txtGSTIN", Seller), ("txtUserName", "jal_api"), ("txtPassword", "pw1") })
-                        InventoryMasterProductTests.Field<Control>(login, box).Text = text;
-                    InventoryMasterProductTests.CloseMessageBoxes();
-                    login.GetType().GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+                    Save(new JalroNia.General.frmTaxProEWBAuthRegister(""), ("txtAspUserId", "asp1"), ("txtAspPassword", "asp-pw"), ("txtGSTIN", Seller), ("txtUserName", "jal_api"), ("txtPassword", "pw1"));
                 });
 
                 var texts = new System.Collections.Generic.List<string>();
                 FormTests.OnUiThread(() =>
                 {
-                    var form = new frmEWayBillEntry(invoice, invoice, "I", "");
+                    // As the stock transfer's e-way bill button opens it with automation on.
+                    var form = new frmEWayBillEntry(invoice, invoice, "I", "", "Generate");
                     form.Show();
-                    foreach (DataColumn c in form.Datas.Tables[1].Columns) Console.Error.WriteLine("DBG " + c.ColumnName + "=" + form.Datas.Tables[1].Rows[0][c]);
                     FormTests.Pump();
                     Control F(string name) => InventoryMasterProductTests.Field<Control>(form, name);
                     F("textCompName").Text = "Jalro Tea";
@@ -90,5 +93,47 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        [Fact]
+        public void TheEInvoiceScreenSignsTheBranchInToTheIrnPortalAsItOpens()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long branch = ZenbeVia.General.BRANCHID = Branch("EI1", "Irn Town");
+                long invoice = Invoice(branch, "90723");
+                // The provider the settings name (its TaxPro branch).
+                string provider = ZenbeVia.Settings.InventorySettings.EinvoiceProvider;
+                ZenbeVia.Settings.InventorySettings.EinvoiceProvider = "TaxPro";
+                var texts = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    Save(new JalroNia.General.frmTaxProAuthRegister(""), ("txtAspUserId", "asp1"), ("txtAspPassword", "asp-pw"), ("txtGSTIN", Seller), ("txtUserName", "jal_api"), ("txtPassword", "pw1"));
+                    texts = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new FrmEInvoiceDetails(invoice, invoice, "SI");
+                    Assert.Empty(texts);
+                    form.Show();
+                    for (int i = 0; i < 50 && Login().Contains("\"AuthToken\":\"\""); i++) { FormTests.Pump(); System.Threading.Thread.Sleep(100); }
+                    Assert.Equal("Kochi Traders", InventoryMasterProductTests.Field<Control>(form, "txtBuyerLegalName").Text);
+                    Assert.Equal(2, ((DataTable)InventoryMasterProductTests.Field<DataGridView>(form, "dgItemDetails").DataSource).Rows.Count);
+                    // A harmless mistake: the seller's GSTIN left out (its PIN and state typed in).
+                    InventoryMasterProductTests.Field<Control>(form, "txtSellerPIN").Text = "682001";
+                    InventoryMasterProductTests.Field<Control>(form, "txtSellerState").Text = "32";
+                    InventoryMasterProductTests.Field<Control>(form, "txtSellerGST").Text = "";
+                    form.GetType().GetMethod("btnGenerate_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    form.Close();
+                });
+                ZenbeVia.Settings.InventorySettings.EinvoiceProvider = provider;
+                Assert.Contains(texts, t => t.Contains("Seller GST Should Not Be Empty"));
+                // The portal's token for the branch's login, kept with it.
+                var token = Newtonsoft.Json.JsonConvert.DeserializeObject<TaxProEInvoice.API.eInvoiceAPILoginDetails>(Login());
+                Assert.Matches("^[0-9a-f]{32}$", token.AuthToken);
+                Assert.True(token.E_InvoiceTokenExp > DateTime.Now);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        static string Login() => Convert.ToString(ZenbeVia.DB.ExecuteScalar("SELECT EInvApiLoginDetails FROM EInvoiceSettings WHERE BRANCHID = " + ZenbeVia.General.BRANCHID));
     }
 }

@@ -161,6 +161,9 @@ namespace JalroNia.Inventory.Transactions
 
         private void InitParams()
         {
+            // The lists' codes are what LoadData selects and the saves read (their designer names no members).
+            comboSupplyType.DisplayMember = comboDocType.DisplayMember = comboTransactionType.DisplayMember = "Display";
+            comboSupplyType.ValueMember = comboDocType.ValueMember = comboTransactionType.ValueMember = "Value";
             comboSupplyType.DataSource = Accounts.Transactions.EwayBill.GetSupplierType();
             comboDocType.DataSource = Accounts.Transactions.EwayBill.GetDocumentType();
             comboTransactionType.DataSource = Accounts.Transactions.EwayBill.GetTransactionTypes();
