@@ -365,7 +365,8 @@ BEGIN
 END
 GO
 -- A sales invoice as the e-way bill (TaxPro) screen shows it: the company as consignor (Company: the legal name, the
--- first tax number as GSTIN, its PIN and state code), the invoice's party and ship-to as consignee, the totals, and
+-- first tax number as GSTIN, its PIN and state code), the party (its tax number, address, postal and state code; the
+-- voucher's ship-to where the party has none) as consignee, the totals, and
 -- its lines with the product's HSN code and the unit's code.
 CREATE PROCEDURE USP_EWayBill_EwayBillInvTrans_ByInvMasterID
     @InvoiceMasterID BIGINT, @BRANCHID BIGINT
@@ -378,16 +379,18 @@ BEGIN
         ISNULL(c.LeagelName, c.CompanyName) AS CompanyName, c.PIN AS CompanyPin, c.TaxRegNo1 AS CompanyGSTIN,
         c.City AS CompanyPlace, c.Address1 AS CompanyAddress1, c.Address2 AS CompanyAddress2,
         RIGHT('0' + c.StateCode, 2) AS CompanyState, RIGHT('0' + c.StateCode, 2) AS Dispatch_State,
-        ISNULL(m.ship_legalName, m.PartyName) AS CustomerName, m.ship_pinCode AS CustomerPin, m.ship_GstIn AS CustomerGSTIN,
-        m.ship_location AS CustomerPlace, ISNULL(m.ship_address1, m.Address1) AS CustomerAddress1,
-        ISNULL(m.ship_address2, m.Address2) AS CustomerAddress2,
-        RIGHT('0' + CAST(m.ship_stateCode AS NVARCHAR(10)), 2) AS CustomerState,
-        RIGHT('0' + CAST(m.ship_stateCode AS NVARCHAR(10)), 2) AS Shipto_State, '' AS TransporterName, '' AS VehicleNo,
+        ISNULL(NULLIF(P.legalName, ''), ISNULL(m.ship_legalName, m.PartyName)) AS CustomerName,
+        ISNULL(NULLIF(P.PostalCode, ''), CAST(NULLIF(m.ship_pinCode, 0) AS NVARCHAR(20))) AS CustomerPin,
+        ISNULL(NULLIF(P.TaxNumber, ''), m.ship_GstIn) AS CustomerGSTIN, ISNULL(NULLIF(P.CitySub, ''), m.ship_location) AS CustomerPlace,
+        ISNULL(NULLIF(P.Address1, ''), ISNULL(m.ship_address1, m.Address1)) AS CustomerAddress1,
+        ISNULL(NULLIF(P.Address2, ''), ISNULL(m.ship_address2, m.Address2)) AS CustomerAddress2,
+        RIGHT('0' + ISNULL(NULLIF(P.StateCode, ''), CAST(NULLIF(m.ship_stateCode, 0) AS NVARCHAR(10))), 2) AS CustomerState, RIGHT('0' + ISNULL(NULLIF(P.StateCode, ''), CAST(NULLIF(m.ship_stateCode, 0) AS NVARCHAR(10))), 2) AS Shipto_State, '' AS TransporterName, '' AS VehicleNo,
         m.GrandTotal - ISNULL(m.Tot_CGST, 0) - ISNULL(m.Tot_SGST, 0) - ISNULL(m.Tot_IGST, 0) - ISNULL(m.Tot_Cess, 0) AS TotalValue,
         ISNULL(m.Tot_CGST, 0) AS CGST, ISNULL(m.Tot_SGST, 0) AS SGST, ISNULL(m.Tot_IGST, 0) AS IGST,
         ISNULL(m.Tot_Cess, 0) AS Cess, 0 AS NonAdv, m.GrandTotal AS InvoiceAmount
     FROM tb_InvTransactionMaster m
     LEFT JOIN Company c ON c.id = (SELECT MAX(id) FROM Company WHERE ParentID IS NULL)
+    LEFT JOIN Parties P ON P.LedgerID = m.LedgerID AND m.LedgerID > 0
     WHERE m.InvTransactionMasterID = @InvoiceMasterID AND m.BranchID = @BRANCHID
     SELECT d.InvTransDetailID AS InvDetailsID, d.RowNumber AS SlNo, d.RowNumber AS slno, ISNULL(b.MannualBarcode, '') AS Barcode,
         ISNULL(d.ProductDescription, p.ProductName) AS item, ISNULL(d.ProductDescription, p.ProductName) AS Description,
@@ -419,10 +422,13 @@ BEGIN
         c.PIN AS SellerPIN, c.TaxRegNo1 AS SellerGST, c.City AS SellerLocation, c.Address1 AS SellerAddrs1,
         c.Address2 AS SellerAddrs2, RIGHT('0' + c.StateCode, 2) AS SellerState, c.WorkPhone AS SellerPhone,
         c.Email AS SellerEmail,
-        ISNULL(m.ship_legalName, m.PartyName) AS BuyerLegalName, ISNULL(m.ship_tradeName, m.PartyName) AS BuyerTradeName,
-        m.ship_pinCode AS BuyerPIN, m.ship_GstIn AS BuyerGST, m.ship_location AS BuyerLocation,
-        ISNULL(m.ship_address1, m.Address1) AS BuyerAddrs1, ISNULL(m.ship_address2, m.Address2) AS BuyerAddrs2,
-        RIGHT('0' + CAST(m.ship_stateCode AS NVARCHAR(10)), 2) AS BuyerState, '' AS BuyerEmail, '' AS BuyerPhone,
+        ISNULL(NULLIF(P.legalName, ''), ISNULL(m.ship_legalName, m.PartyName)) AS BuyerLegalName,
+        ISNULL(NULLIF(P.tradeName, ''), ISNULL(m.ship_tradeName, m.PartyName)) AS BuyerTradeName,
+        ISNULL(NULLIF(P.PostalCode, ''), CAST(NULLIF(m.ship_pinCode, 0) AS NVARCHAR(20))) AS BuyerPIN,
+        ISNULL(NULLIF(P.TaxNumber, ''), m.ship_GstIn) AS BuyerGST, ISNULL(NULLIF(P.CitySub, ''), m.ship_location) AS BuyerLocation,
+        ISNULL(NULLIF(P.Address1, ''), ISNULL(m.ship_address1, m.Address1)) AS BuyerAddrs1,
+        ISNULL(NULLIF(P.Address2, ''), ISNULL(m.ship_address2, m.Address2)) AS BuyerAddrs2,
+        RIGHT('0' + ISNULL(NULLIF(P.StateCode, ''), CAST(NULLIF(m.ship_stateCode, 0) AS NVARCHAR(10))), 2) AS BuyerState, ISNULL(P.Email, '') AS BuyerEmail, ISNULL(P.MobilePhone, '') AS BuyerPhone,
         '' AS ShipName, '' AS ShipTradeName, '' AS ShipAddrs1, '' AS ShipAddrs2, '' AS ShipGST, '' AS ShipLocation,
         '' AS ShipState, '' AS ShipPin,
         m.GrandTotal - ISNULL(m.Tot_CGST, 0) - ISNULL(m.Tot_SGST, 0) - ISNULL(m.Tot_IGST, 0) - ISNULL(m.Tot_Cess, 0) AS NetTotal,
@@ -431,6 +437,7 @@ BEGIN
         m.GrandTotal AS TotalInvoice
     FROM tb_InvTransactionMaster m
     LEFT JOIN Company c ON c.id = (SELECT MAX(id) FROM Company WHERE ParentID IS NULL)
+    LEFT JOIN Parties P ON P.LedgerID = m.LedgerID AND m.LedgerID > 0
     WHERE m.InvTransactionMasterID = @InvoiceMasterID AND m.BranchID = @BRANCHID
     SELECT d.InvTransDetailID AS InvDetailsID, d.RowNumber AS SlNo, ISNULL(b.MannualBarcode, '') AS Barcode,
         ISNULL(d.ProductDescription, p.ProductName) AS PrdDesc, 'GOODS' AS IsService, ISNULL(p.HSNCode, '') AS HSNCode,
