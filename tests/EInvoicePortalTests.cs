@@ -49,7 +49,8 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(1);
                 long branch = ZenbeVia.General.BRANCHID = Branch("EW1", "Eway Town");
-                long invoice = Invoice(branch, "90713");
+                // A number of its own on each run: a portal that stays up keeps the bills of earlier runs (and refuses them again).
+                long invoice = Invoice(branch, DateTime.Now.ToString("HHmmssfff"));
                 FormTests.OnUiThread(() =>
                 {
                     // The branch's e-way bill login, as the settings window's E-Way Bill (TaxPro) button saves it.
