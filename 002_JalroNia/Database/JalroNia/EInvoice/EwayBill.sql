@@ -456,3 +456,44 @@ BEGIN
     ORDER BY d.RowNumber
 END
 GO
+-- A voucher as the e-way bill screen shows it for the bill kept locally (its JSON for the e-way bill site's upload):
+-- the same consignor, consignee, totals and lines as above, under the names frmEWayBillEntry.LoadData reads.
+CREATE PROCEDURE USP_EWayBill_GetEwayBillDetails
+    @InvoiceMasterID BIGINT, @BRANCHID BIGINT
+AS
+BEGIN
+    SET NOCOUNT ON
+    SELECT m.InvTransactionMasterID AS InvMasterID, ISNULL(m.VoucherPrefix, '') + m.VoucherNumber AS DocNo,
+        m.TransactionDate AS DocDate, 'O' AS SupplyType, '1' AS SubSupplyType, 'INV' AS DocType, '1' AS TransactionType,
+        ISNULL(c.LeagelName, c.CompanyName) AS Fromname, c.PIN AS Frompin, c.TaxRegNo1 AS Fromgstin, c.City AS Fromplace,
+        c.Address1 AS Fromaddress1, c.Address2 AS Fromaddress2, RIGHT('0' + c.StateCode, 2) AS Fromstatecode,
+        RIGHT('0' + c.StateCode, 2) AS Despstatecode,
+        ISNULL(NULLIF(P.legalName, ''), ISNULL(m.ship_legalName, m.PartyName)) AS Toname,
+        ISNULL(NULLIF(P.PostalCode, ''), CAST(NULLIF(m.ship_pinCode, 0) AS NVARCHAR(20))) AS Topin,
+        ISNULL(NULLIF(P.TaxNumber, ''), m.ship_GstIn) AS Togstin, ISNULL(NULLIF(P.CitySub, ''), m.ship_location) AS Toplace,
+        ISNULL(NULLIF(P.Address1, ''), ISNULL(m.ship_address1, m.Address1)) AS Toaddress1,
+        ISNULL(NULLIF(P.Address2, ''), ISNULL(m.ship_address2, m.Address2)) AS Toaddress2,
+        RIGHT('0' + ISNULL(NULLIF(P.StateCode, ''), CAST(NULLIF(m.ship_stateCode, 0) AS NVARCHAR(10))), 2) AS Tostatecode,
+        RIGHT('0' + ISNULL(NULLIF(P.StateCode, ''), CAST(NULLIF(m.ship_stateCode, 0) AS NVARCHAR(10))), 2) AS ShipStatecode,
+        '' AS TransporterName, '' AS VehicleNumber,
+        m.GrandTotal - ISNULL(m.Tot_CGST, 0) - ISNULL(m.Tot_SGST, 0) - ISNULL(m.Tot_IGST, 0) - ISNULL(m.Tot_Cess, 0) AS TotalvalueofGoods,
+        ISNULL(m.Tot_CGST, 0) AS Cgst, ISNULL(m.Tot_SGST, 0) AS Sgst, ISNULL(m.Tot_IGST, 0) AS Igst,
+        ISNULL(m.Tot_Cess, 0) AS Cess, 0 AS NoncessAdv, m.GrandTotal AS TotalInvoicevalue
+    FROM tb_InvTransactionMaster m
+    LEFT JOIN Company c ON c.id = (SELECT MAX(id) FROM Company WHERE ParentID IS NULL)
+    LEFT JOIN Parties P ON P.LedgerID = m.LedgerID AND m.LedgerID > 0
+    WHERE m.InvTransactionMasterID = @InvoiceMasterID AND m.BranchID = @BRANCHID
+    SELECT d.RowNumber AS SlNo, ISNULL(d.ProductDescription, p.ProductName) AS Description, ISNULL(p.HSNCode, '') AS HSNCode,
+        d.Quantity, ISNULL(u.UnitCode, '') AS Unit, d.NetValue AS TaxableAmount,
+        ISNULL(d.CGSTPerc, 0) + ISNULL(d.SGSTPerc, 0) + ISNULL(d.IGSTPerc, 0) AS TaxRate
+    FROM tb_InvTransactionDetails d
+    LEFT JOIN Master_Products p ON p.ProductID = d.ProductID
+    LEFT JOIN Master_Units u ON u.UnitID = d.UnitID
+    WHERE d.InvTransactionMasterID = @InvoiceMasterID AND d.BranchID = @BRANCHID
+    ORDER BY d.RowNumber
+END
+GO
+-- The bill kept locally (USP_Eway_Save_Update: EwbDetails) as the e-way bill screen reads it back (EwayBill.GetByID).
+CREATE VIEW tnsales0001.inventory_invtransmaster AS
+SELECT InvMasterID, BranchID AS Branchid, EwbDoc_No, EwbDetails AS Json FROM ewbill_invmaster WHERE ISNULL(EwbDetails, '') <> ''
+GO
