@@ -26,6 +26,11 @@ if ! (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null; then
     setsid dotnet "$ws" --data "$data/webservices" --cards 8703 --words 8704 --backup $((port + 1)) \
         --sql "Server=127.0.0.1,$port;User ID=sa;Password=${SQLSERVER_PASSWORD:-sa};Encrypt=False" > "$data/webservices.log" 2>&1 < /dev/null &
 fi
+# The e-invoice portals' stand-in (stubs/EInvoicePortal; App.config points the e-invoice clients at it) on 127.0.0.1
+# ports 8705-8707, unless it answers.
+if ! (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null; then
+    setsid dotnet stubs/EInvoicePortal/bin/Debug/net10.0/EInvoicePortal.dll > "$data/einvoice-portal.log" 2>&1 < /dev/null &
+fi
 cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT

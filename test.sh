@@ -37,6 +37,13 @@ if ! (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null; then
     pids="$pids $!"
     for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8703) 2>/dev/null && break; sleep 0.2; done
 fi
+# The e-invoice portals' stand-in (stubs/EInvoicePortal, where the e-invoice clients' addresses point) on 127.0.0.1
+# ports 8705-8707, unless it answers.
+if ! (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null; then
+    dotnet stubs/EInvoicePortal/bin/Debug/net10.0/EInvoicePortal.dll > "$data/einvoice-portal.log" 2>&1 &
+    pids="$pids $!"
+    for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null && break; sleep 0.2; done
+fi
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
 log=$(mktemp)
 # A home of its own: Mono's file dialogs hang opening the last folder that a former run left in ~/.mono/mwf_config once
