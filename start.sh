@@ -18,6 +18,10 @@ if ! (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null; then
     setsid dotnet "$server" $port --data "$data" > "$data/server.log" 2>&1 < /dev/null &
     for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 fi
+# The POS (van sales) web service stand-in (stubs/PposWebService) on 127.0.0.1:8702 unless one answers there.
+if ! (echo > /dev/tcp/127.0.0.1/8702) 2>/dev/null; then
+    setsid dotnet stubs/PposWebService/bin/Debug/net10.0/PposWebService.dll 8702 --data "$data/ppos" > "$data/ppos.log" 2>&1 < /dev/null &
+fi
 cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT

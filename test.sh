@@ -22,6 +22,14 @@ dotnet "$server" $port --data "$data" --password pw > "$data/server.log" 2>&1 &
 pid=$!
 trap 'kill $pid 2>/dev/null; rm -rf "$data"' EXIT
 for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
+# The POS (van sales) web service stand-in on 127.0.0.1:8702 unless one answers; its data folder is the tests' to read.
+export PPOS_STANDIN_DATA="$data/ppos"
+if ! (echo > /dev/tcp/127.0.0.1/8702) 2>/dev/null; then
+    dotnet stubs/PposWebService/bin/Debug/net10.0/PposWebService.dll 8702 --data "$PPOS_STANDIN_DATA" > "$data/ppos.log" 2>&1 &
+    ppos=$!
+    trap 'kill $pid $ppos 2>/dev/null; rm -rf "$data"' EXIT
+    for i in $(seq 100); do (echo > /dev/tcp/127.0.0.1/8702) 2>/dev/null && break; sleep 0.2; done
+fi
 export SQLSERVER_STANDIN_PORT=$port MONO_IOMAP=all
 log=$(mktemp)
 # A home of its own: Mono's file dialogs hang opening the last folder that a former run left in ~/.mono/mwf_config once

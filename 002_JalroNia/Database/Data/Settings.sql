@@ -14,3 +14,7 @@ GO
 -- (InventorySettings.ShowNegativeStockWarning) with "Yes" by calling Equals on it, and throws where the setting is missing.
 INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'SHOWNEGATIVESTOCKWARNING', '')
 GO
+-- The edition that van sales' download reads (module 11's IS_APP_GLOBAL): '0', neither edition's ledger keys ("1", "2"),
+-- so a device's bills go to the default ledgers.
+INSERT INTO Settings (BranchID, SettingsName, MODULEID, KEYS, VALUE) VALUES (1, 'IS_APP_GLOBAL', 11, 'IS_APP_GLOBAL', '0')
+GO

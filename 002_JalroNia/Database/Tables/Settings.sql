@@ -11,6 +11,10 @@ CREATE TABLE Settings (
     CounterID BIGINT NULL,
     SystemName NVARCHAR(100) NULL,
     UpdatedDate DATETIME NULL DEFAULT (GETDATE()),
-    SettingsType NVARCHAR(100) NULL
+    SettingsType NVARCHAR(100) NULL,
+    -- A module's key and value (van sales' download reads the edition, IS_APP_GLOBAL of module 11).
+    MODULEID INT NULL,
+    KEYS NVARCHAR(200) NULL,
+    VALUE NVARCHAR(MAX) NULL
 )
 GO
