@@ -1,13 +1,16 @@
 // Stand-in for the POS (van sales) web service that JalroNia.com.briterel.ppos3.WebService calls (setting
 // Ppos3WebServiceUrl): the maker's server is not rebuilt. This small SOAP 1.1 server answers, on 127.0.0.1 (port from the
 // command line, 8702 when none), the web methods that the program calls on that proxy by their plain names, in the
-// request's namespace, with DataSets as schema and diffgram as an asmx service sends them (the proxy names its other
-// methods, such as GetSettings, SelectAccTransactions, SelectInvTransMaster, GetAllProducts and the connected databases',
-// by hidden strings, so they never reach a server). It keeps what it is sent in its data folder (--data, one folder per
-// master database, one XML file per table): the products and price categories uploaded from the company and the
-// client's settings, and lists the devices, routes and users it holds. The van sales subscription (a product serial's master database and device limit) is the file
-// subscribers.txt of the data folder, one "MasterDBID<tab>ProductSerial<tab>DeviceAddLimit" a line. The service grants none: the file is missing unless a test writes its own line, so every call that
-// looks up or checks the subscription is refused (master database 0, no device count, nothing kept).
+// request's namespace, with DataSets as schema and diffgram as an asmx service sends them. (The proxy names its other
+// methods by hidden strings, so those never reach a server: GetSettings, GetSettingsBySerialandEmail, SelectBillNos,
+// SelectAccTransactions, SelectInvTransMaster, GetAllProducts, SaveClientDevicesNew, the connected databases', ...)
+// It keeps what it is sent in its data folder (--data; one folder per master database, one XML file per table): the
+// products and price categories uploaded from the company and the client's settings; it lists the devices, routes and
+// users it holds, and marks the van devices' bills and receipts (InvTransMaster, AccTransactions) that the company
+// reports downloaded. The van sales subscription (a product serial's master database and device limit) is the file
+// subscribers.txt of the data folder, one "MasterDBID<tab>ProductSerial<tab>DeviceAddLimit" a line. The service grants
+// none: the file is missing unless a test writes its own line, so every call that looks up or checks the subscription
+// is refused (master database 0, no device count, nothing kept).
 using System;
 using System.Collections.Generic;
 using System.Data;
