@@ -31,6 +31,10 @@ fi
 if ! (echo > /dev/tcp/127.0.0.1/8706) 2>/dev/null; then
     setsid dotnet stubs/EInvoicePortal/bin/Debug/net10.0/EInvoicePortal.dll > "$data/einvoice-portal.log" 2>&1 < /dev/null &
 fi
+# The POS (van sales) web service stand-in (stubs/PposWebService) on 127.0.0.1:8702 unless one answers there.
+if ! (echo > /dev/tcp/127.0.0.1/8702) 2>/dev/null; then
+    setsid dotnet stubs/PposWebService/bin/Debug/net10.0/PposWebService.dll 8702 --data "$data/ppos" > "$data/ppos.log" 2>&1 < /dev/null &
+fi
 cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT

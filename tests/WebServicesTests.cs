@@ -18,7 +18,7 @@ namespace JalroNia.Tests
         // Mono's System.Web takes ConfigurationManager over at the first web service client; in the test runner's AppDomain
         // (it has no entry assembly) the appSettings then come back empty, where the program's own domain keeps them. The
         // tests take that over first and put the client configuration back, as the program has it.
-        static void KeepAppSettings()
+        internal static void KeepAppSettings()
         {
             try { new JalroNia.CloudBackupService.WS(); } catch (ArgumentNullException) { }
             var config = typeof(System.Configuration.ConfigurationManager);
