@@ -49,6 +49,31 @@ namespace JalroNia.Tests
         }
 
         [Fact]
+        public void ACostCentreUploadedByOneBranchLandsOnceInAnother()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                int port = int.Parse(Environment.GetEnvironmentVariable("SYNCSERVER_STANDIN_PORT") ?? "5522");
+                InventoryMasterProductTests.SignIn(3871);
+                ZenbeVia.General.SYSTEMCODE = ProductRegistrations.General.GetSystemCode();
+                System.IO.File.WriteAllText("syncserverurl.txt", "http://127.0.0.1:" + port + "/syncservice.asmx\n");
+                long centre = new CydaVo.Masters.CostCenter { CostCentreName = "Sync Centre 3871", ShortName = "SC", remarks = "" }.Save();
+                Assert.True(centre > 0);
+                Assert.True(new ZenbeVia.SyncFramework(true).Upload());
+
+                // The branches share one catalog: the downloading branch's holds none of it yet; two syncs bring it once.
+                ZenbeVia.DB.ExecuteNonQuery("DELETE FROM CostCentres WHERE CostCentreID = " + centre);
+                InventoryMasterProductTests.SignIn(3872);
+                ZenbeVia.General.SYSTEMCODE = ProductRegistrations.General.GetSystemCode();
+                Assert.True(new ZenbeVia.SyncFramework().Download());
+                Assert.True(new ZenbeVia.SyncFramework().Download());
+                DataRow held = ZenbeVia.DB.ExecuteQuery("SELECT CostCentreID, BranchID FROM CostCentres WHERE CostCentreName = 'Sync Centre 3871'").Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal((centre, 3871L), (Convert.ToInt64(held["CostCentreID"]), Convert.ToInt64(held["BranchID"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
         public void AVoucherStateDownloadedAgainReplacesTheOneHeldAndIsNotSentBack()
         {
             lock (DatabaseTests.Gate)

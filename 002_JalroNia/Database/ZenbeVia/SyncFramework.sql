@@ -6,7 +6,7 @@
 
 -- Sp_GetSyncMaxMasterID: one row a counter, named as the sync's RowFilters name them (TableName, Code, DataTableType,
 -- AppAction, FieldName), with the value column each reads. Upload counters: the highest id this branch made; download
--- counters: the highest id of the other branches' rows held here. Counters of tables outside the round trip are 0.
+-- counters: the highest id of the other branches' rows held here, each computed from the rows.
 CREATE PROCEDURE Sp_GetSyncMaxMasterID
     @branchID BIGINT,
     @local BIT = 0
@@ -30,7 +30,7 @@ BEGIN
     SELECT @OwnPosting = ISNULL(MAX(InvTransAccountsID), 0) FROM InvTransactionsAccounts WHERE BranchID = @branchID
 
     DECLARE @m TABLE (TableName NVARCHAR(100) NULL, Code NVARCHAR(100) NULL, DataTableType INT NULL, AppAction NVARCHAR(20) NULL,
-        FieldName NVARCHAR(50) NULL, MaxID BIGINT NOT NULL, ID BIGINT NOT NULL, MaxAccLedgerId BIGINT NULL, MaxAccGroupID BIGINT NULL,
+        FieldName NVARCHAR(50) NULL, MaxID BIGINT NOT NULL, ID BIGINT NULL, MaxAccLedgerId BIGINT NULL, MaxAccGroupID BIGINT NULL,
         MaxCostCentreID BIGINT NULL, MaxEmployeeID BIGINT NULL, MaxFinancialYearID BIGINT NULL, MaxBillwiseMasterId BIGINT NULL,
         MaxBillwiseDetaislID BIGINT NULL, MaxSupplierProductID BIGINT NULL, MaxTransactionAcceptRejectID BIGINT NULL)
     -- The round trip's counters.
@@ -47,38 +47,94 @@ BEGIN
     INSERT INTO @m (TableName, MaxID, ID) VALUES ('Inv_TransactionDetails', @OwnLine, @OwnLine)
     INSERT INTO @m (TableName, MaxID, ID) VALUES ('InvTransactionDetails', @OtherLine, @OtherLine)
     INSERT INTO @m (TableName, MaxID, ID) VALUES ('Inv_TransAccounts', @OwnPosting, @OwnPosting)
-    -- The other tables' counters that the sync reads.
-    INSERT INTO @m (Code, MaxID, ID) VALUES ('ProductBatches', 0, 0)
-    INSERT INTO @m (Code, MaxID, ID) VALUES ('ProductGroups', 0, 0)
-    INSERT INTO @m (Code, MaxID, ID) VALUES ('GroupCategory', 0, 0)
-    INSERT INTO @m (Code, MaxID, ID) VALUES ('Sections', 0, 0)
-    INSERT INTO @m (Code, MaxID, ID) VALUES ('PrivilageCards', 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (2, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (4, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (5, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (6, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (11, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (14, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (21, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (22, 0, 0)
-    INSERT INTO @m (DataTableType, MaxID, ID) VALUES (23, 0, 0)
-    INSERT INTO @m (FieldName, MaxID, ID) VALUES ('sTransID', 0, 0)
-    INSERT INTO @m (TableName, MaxID, ID, MaxAccGroupID, MaxCostCentreID, MaxEmployeeID, MaxFinancialYearID, MaxBillwiseMasterId,
-        MaxBillwiseDetaislID, MaxSupplierProductID, MaxTransactionAcceptRejectID)
-    SELECT n, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0 FROM (
-        SELECT 'ProductBatches' AS n UNION ALL SELECT 'ProductGroup' UNION ALL SELECT 'PdcStatus' UNION ALL SELECT 'GroupCategory'
-        UNION ALL SELECT 'Parties' UNION ALL SELECT 'AccLedger' UNION ALL SELECT 'SECTIONS' UNION ALL SELECT 'PRODUCTCATEGORY'
-        UNION ALL SELECT 'TAXCATEGORY' UNION ALL SELECT 'UNITOFMEASURES' UNION ALL SELECT 'BRANDS' UNION ALL SELECT 'ACCTRANSACTIONMASTER'
-        UNION ALL SELECT 'ACCTRANSACTIONDETAIL' UNION ALL SELECT 'Employees' UNION ALL SELECT 'AccPartyMaster' UNION ALL SELECT 'Accgroup'
-        UNION ALL SELECT 'SalesRoute' UNION ALL SELECT 'SalesManRoute' UNION ALL SELECT 'EmpDesignation' UNION ALL SELECT 'VehicleNameMaster'
-        UNION ALL SELECT 'ProductBarCode' UNION ALL SELECT 'CostCentres' UNION ALL SELECT 'Inv_TransactionMasterEInvoice'
-        UNION ALL SELECT 'Inv_TransactionTaxableDetails' UNION ALL SELECT 'Inv_TransactionCouponDetails' UNION ALL SELECT 'Inv_ServiceTransactionMaster'
-        UNION ALL SELECT 'Inv_TransactionDetails2' UNION ALL SELECT 'Inv_TransactionMoreDetails' UNION ALL SELECT 'Inv_TransactionMaster3'
-        UNION ALL SELECT 'InvTransactionMoreDetails' UNION ALL SELECT 'AccTransactionMaster' UNION ALL SELECT 'InvTransactionSerial'
-        UNION ALL SELECT 'StockCCP' UNION ALL SELECT 'TransactionMore' UNION ALL SELECT 'ServiceFunctionMaster'
-        UNION ALL SELECT 'TransactionAcceptReject' UNION ALL SELECT 'FinancialYears' UNION ALL SELECT 'BillwiseMaster'
-        UNION ALL SELECT 'BillwiseDetails' UNION ALL SELECT 'AccGroups' UNION ALL SELECT 'SupplierProducts' UNION ALL SELECT 'Users'
-        UNION ALL SELECT 'Counter') t
+    -- The other tables' counters that the sync reads: uploads (this branch's rows) and downloads (the other branches').
+    -- One name serves an upload and a download alike where the callers filter on it both ways (RowFilter matches names
+    -- without regard to case): PRODUCTCATEGORY, TAXCATEGORY, PdcStatus, Counter and ACCTRANSACTIONMASTER
+    -- give this branch's highest, so the download of those tables asks the server from there. The item batches' upload
+    -- (spInvSyncProductBatch) is not written: their counters stay 0, as another would call it and end the masters' upload.
+    INSERT INTO @m (Code, MaxID) VALUES ('ProductBatches', 0)
+    INSERT INTO @m (TableName, MaxID) VALUES ('ProductBatches', 0)
+    INSERT INTO @m (Code, MaxID) SELECT 'ProductGroups', ISNULL(MAX(ProductGroupID), 0) FROM Master_ProductGroups WHERE BranchID = @branchID
+    INSERT INTO @m (Code, MaxID) SELECT 'GroupCategory', ISNULL(MAX(GroupCategoryID), 0) FROM tblProductGroupCategory WHERE BranchID = @branchID
+    INSERT INTO @m (Code, MaxID) SELECT 'Sections', ISNULL(MAX(SectionID), 0) FROM tblSections WHERE BranchID = @branchID
+    INSERT INTO @m (Code, MaxID) SELECT 'PrivilageCards', ISNULL(MAX(PrivilageCardsID), 0) FROM PrivilageCards WHERE BranchID = @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 2, ISNULL(MAX(BranchID), 0) FROM Branch WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 4, ISNULL(MAX(ID), 0) FROM ProductMultiBarcodes WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 5, ISNULL(MAX(PriceCategoryID), 0) FROM Master_PriceCategories WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 6, ISNULL(MAX(PartyID), 0) FROM Parties WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 11, ISNULL(MAX(VehicleID), 0) FROM Vehicles WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 14, ISNULL(MAX(WarehouseID), 0) FROM WareHouses WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 21, ISNULL(MAX(SalesRouteID), 0) FROM SalesRoutes WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 22, ISNULL(MAX(SalesmanRouteID), 0) FROM SalesmanRoutes WHERE BranchID <> @branchID
+    INSERT INTO @m (DataTableType, MaxID) SELECT 23, ISNULL(MAX(DesignationID), 0) FROM EmpDesignations WHERE BranchID <> @branchID
+    INSERT INTO @m (FieldName, MaxID) SELECT 'sTransID', ISNULL(MAX(InvTaxableDetailID), 0) FROM tb_InvTaxableDetails WHERE BranchID <> @branchID
+    -- Uploads.
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'PdcStatus', ISNULL(MAX(AccTransactionDetailsID), 0) FROM tAccTransactionDetails WHERE BranchID = @branchID AND ISNULL(ChequeNumber, '') <> ''
+    INSERT INTO @m (TableName, MaxID) SELECT 'Parties', ISNULL(MAX(PartyID), 0) FROM Parties WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'AccPartyMaster', ISNULL(MAX(PartyID), 0) FROM Parties WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'AccLedger', @OwnLedger
+    INSERT INTO @m (TableName, MaxID) SELECT 'Accgroup', @OwnLedger
+    INSERT INTO @m (TableName, MaxID) SELECT 'PRODUCTCATEGORY', ISNULL(MAX(ProductCategoryID), 0) FROM Master_ProductCategories WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'TAXCATEGORY', ISNULL(MAX(TaxCategoryID), 0) FROM InvTaxCategory WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'UNITOFMEASURE', ISNULL(MAX(UnitID), 0) FROM Master_Units WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'PRICECATEGORY', ISNULL(MAX(PriceCategoryID), 0) FROM Master_PriceCategories WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'WAREHOUSE', ISNULL(MAX(WarehouseID), 0) FROM WareHouses WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'BRAND', ISNULL(MAX(BrandID), 0) FROM tblBrands WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'Counter', ISNULL(MAX(CounterID), 0) FROM Counters WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'SalesRoute', ISNULL(MAX(SalesRouteID), 0) FROM SalesRoutes WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'SalesManRoute', ISNULL(MAX(SalesmanRouteID), 0) FROM SalesmanRoutes WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'EmpDesignation', ISNULL(MAX(DesignationID), 0) FROM EmpDesignations WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'VehicleNameMaster', ISNULL(MAX(VehicleID), 0) FROM Vehicles WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'ProductBarCode', ISNULL(MAX(ID), 0) FROM ProductMultiBarcodes WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'ACCTRANSACTIONMASTER', ISNULL(MAX(AccTransactionMasterID), 0) FROM tAccTransactionMaster WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'Inv_TransactionMasterEInvoice', ISNULL(MAX(InvTransactionMasterID), 0) FROM tb_InvTransactionMaster
+        WHERE BranchID = @branchID AND ISNULL(ACKNumber, '') <> ''
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'Inv_TransactionTaxableDetails', ISNULL(MAX(InvTaxableDetailID), 0) FROM tb_InvTaxableDetails WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'Inv_TransactionCouponDetails', ISNULL(MAX(GiftCouponTransactionID), 0) FROM tb_InvGiftCouponTransactions WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'Inv_ServiceTransactionMaster', ISNULL(MAX(ServiceTransID), 0) FROM tb_InvServiceTransactions WHERE BranchID = @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'Users', ISNULL(MAX(UserID), 0) FROM UserBranches WHERE BranchID = @branchID
+    -- Downloads.
+    INSERT INTO @m (TableName, MaxID) SELECT 'ProductGroup', ISNULL(MAX(ProductGroupID), 0) FROM Master_ProductGroups WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'GroupCategory', ISNULL(MAX(GroupCategoryID), 0) FROM tblProductGroupCategory WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'SECTIONS', ISNULL(MAX(SectionID), 0) FROM tblSections WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'UNITOFMEASURES', ISNULL(MAX(UnitID), 0) FROM Master_Units WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID) SELECT 'BRANDS', ISNULL(MAX(BrandID), 0) FROM tblBrands WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'ACCTRANSACTIONDETAIL', ISNULL(MAX(AccTransactionDetailsID), 0) FROM tAccTransactionDetails WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'InvTransactionSerial', ISNULL(MAX(InvTransSerialID), 0) FROM tb_InvTransSerials WHERE BranchID <> @branchID
+    INSERT INTO @m (TableName, MaxID)
+        SELECT 'ServiceFunctionMaster', ISNULL(MAX(ServiceTransID), 0) FROM tb_InvServiceTransactions WHERE BranchID <> @branchID
+    -- Both ways, a column each (MaxID this branch's, Max...ID the other branches'); the bill-wise rows serve both alike
+    -- (this branch's).
+    INSERT INTO @m (TableName, MaxID, MaxEmployeeID) SELECT 'Employees',
+        ISNULL((SELECT MAX(EmployeeID) FROM Employees WHERE BranchID = @branchID), 0),
+        ISNULL((SELECT MAX(EmployeeID) FROM Employees WHERE BranchID <> @branchID), 0)
+    INSERT INTO @m (TableName, MaxID, MaxCostCentreID) SELECT 'CostCentres',
+        ISNULL((SELECT MAX(CostCentreID) FROM CostCentres WHERE BranchID = @branchID), 0),
+        ISNULL((SELECT MAX(CostCentreID) FROM CostCentres WHERE BranchID <> @branchID), 0)
+    INSERT INTO @m (TableName, MaxID, MaxFinancialYearID) SELECT 'FinancialYears',
+        ISNULL((SELECT MAX(FinancialYearID) FROM FinancialYear WHERE BranchID = @branchID), 0),
+        ISNULL((SELECT MAX(FinancialYearID) FROM FinancialYear WHERE BranchID <> @branchID), 0)
+    INSERT INTO @m (TableName, MaxID, MaxBillwiseMasterId) SELECT 'BillwiseMaster', v, v FROM (
+        SELECT ISNULL(MAX(d.AccTransactionDetailsID), 0) AS v FROM tAccTransactionDetails d WHERE d.BranchID = @branchID
+            AND EXISTS (SELECT 1 FROM AccTransactionBillwise b WHERE b.AdjustedTransDetailID = d.AccTransactionDetailsID)) t
+    INSERT INTO @m (TableName, MaxID, MaxBillwiseDetaislID) SELECT 'BillwiseDetails', v, v FROM (
+        SELECT ISNULL(MAX(BillwiseID), 0) AS v FROM AccTransactionBillwise WHERE BranchID = @branchID) t
+    -- Tables whose upload is not written yet (their rows are not read here): 0.
+    INSERT INTO @m (TableName, MaxID, MaxAccGroupID, MaxSupplierProductID, MaxTransactionAcceptRejectID)
+    SELECT n, 0, 0, 0, 0 FROM (
+        SELECT 'AccGroups' AS n UNION ALL SELECT 'SupplierProducts' UNION ALL SELECT 'TransactionAcceptReject' UNION ALL SELECT 'StockCCP'
+        UNION ALL SELECT 'TransactionMore' UNION ALL SELECT 'InvTransactionMoreDetails' UNION ALL SELECT 'Inv_TransactionDetails2'
+        UNION ALL SELECT 'Inv_TransactionMoreDetails' UNION ALL SELECT 'Inv_TransactionMaster3') t
+    UPDATE @m SET ID = MaxID WHERE ID IS NULL
     SELECT * FROM @m
 END
 GO
