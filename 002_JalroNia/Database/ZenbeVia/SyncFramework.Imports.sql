@@ -871,7 +871,7 @@ CREATE TYPE SyncBillwiseMaster AS TABLE (
 GO
 
 -- Another branch's bills (DownloadBillwiseMaster; Get_BillwiseMasterForUpload): a bill is that branch's voucher line
--- (BillwiseMaster_ID), kept here with its ledger and amounts until the voucher's own lines come down.
+-- (BillwiseMaster_ID), which comes down whole with the accounts vouchers' lines; its ledger and amounts are updated here.
 CREATE PROCEDURE Insert_BillwiseMaster
     @dtBillwiseMaster SyncBillwiseMaster READONLY
 AS
@@ -880,11 +880,6 @@ BEGIN
         AccTransactionMasterID = d.AccTransactionMasterID, LedgerID = d.LedgerID, Debit = d.Debit, Credit = d.Credit,
         Amount = d.Amount
     FROM tAccTransactionDetails t JOIN @dtBillwiseMaster d ON d.BillwiseMaster_ID = t.AccTransactionDetailsID AND d.BranchID = t.BranchID
-    SET IDENTITY_INSERT tAccTransactionDetails ON
-    INSERT INTO tAccTransactionDetails (AccTransactionDetailsID, AccTransactionMasterID, BranchID, LedgerID, Debit, Credit, Amount)
-    SELECT d.BillwiseMaster_ID, d.AccTransactionMasterID, d.BranchID, d.LedgerID, d.Debit, d.Credit, d.Amount
-    FROM @dtBillwiseMaster d WHERE NOT EXISTS (SELECT 1 FROM tAccTransactionDetails t WHERE t.AccTransactionDetailsID = d.BillwiseMaster_ID)
-    SET IDENTITY_INSERT tAccTransactionDetails OFF
 END
 GO
 
