@@ -76,6 +76,8 @@ public class Store
         ("TableName", "TransactionAcceptReject", "TransactionAcceptReject", true), ("TableName", "FinancialYears", "FinancialYears", false),
         ("TableName", "BillwiseMaster", "BillwiseMaster", false), ("TableName", "BillwiseDetails", "BillwiseDetails", false),
         ("TableName", "AccGroups", "AccGroups", false), ("TableName", "SupplierProducts", "SupplierProducts", false),
+        ("TableName", "WAREHOUSE", "Warehouses", true), ("TableName", "BRAND", "Brands", true),
+        ("TableName", "UNITOFMEASURE", "UnitOfMeasures", true), ("TableName", "PRICECATEGORY", "PriceCategory", true),
         ("TableName", "Users", "Users", false), ("TableName", "Counter", "Counter", false),
         ("AppAction", "INSERT", "InvTransactionMaster", false), ("FieldName", "sTransID", "InvTransactionTaxableDetails", false),
         ("DataTableType", 1, "ProductUnits", false), ("DataTableType", 2, "BranchList", false), ("DataTableType", 3, "ProductMultiPrices", false),
