@@ -59,8 +59,8 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // Read before ClearControls resets the party combo, because the PDT branch uses this
-            // value to choose among rows. A null SelectedValue throws here, outside the try.
-            string lblPartyID = this.cbParty.SelectedValue.ToString();
+            // value to choose among rows; empty while no party is chosen (a new voucher).
+            string lblPartyID = "" + this.cbParty.SelectedValue;
 
             // Clearing happens after the search keys are copied into ITM, so the cleared text
             // boxes no longer matter for the lookup. ClearControls zeroes PDTInvTransMasterID,

@@ -24,8 +24,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void frmNoOfCustomerVisits_Load(object sender, EventArgs e)
         {
-            dtpFromDate.Text = FromDate.ToString();
-            dtpToDate.Text = ToDate.ToString();
+            dtpFromDate.Value = FromDate;
+            dtpToDate.Value = ToDate;
             // Both combos are filled before SelectedValue is assigned below, so the preset ID has
             // a list item to match.
             cbSalesRoute.RefreshSalesRoute();
