@@ -50,7 +50,7 @@ namespace JalroNia.Tests
         // decimal places its save will not go without, saves (which loads the settings) and closes it.
         internal static void SaveFirstSettings()
         {
-            InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+            Action save = () =>
             {
                 var settings = new JalroNia.General.frmAppSettings(false);
                 settings.Show();
@@ -62,7 +62,17 @@ namespace JalroNia.Tests
                 }
                 settings.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settings, new object[] { null, EventArgs.Empty });
                 settings.Close();
-            });
+            };
+            // A test that signs in on its own form thread saves it there (a second form thread would wait for the first).
+            if (System.Threading.Thread.CurrentThread.GetApartmentState() != System.Threading.ApartmentState.STA)
+                InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(save);
+            else
+            {
+                InventoryMasterProductTests.CloseMessageBoxes();
+                save();
+                FormTests.Pump();
+                FormTests.Pump();   // the box closer's next tick finds no form and stops
+            }
         }
 
         // The job from the signed-in main window's menus on; names end in the suffix so that runs keep apart.
