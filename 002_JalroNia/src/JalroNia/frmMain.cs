@@ -165,7 +165,6 @@ namespace JalroNia
             stProgress.Text = "App DB :" + ZenbeVia.DB.GetDBName();
 
             ZenbeVia.General.objFrmMain = this;
-            GeneralClass.frmMdi = this;
             if (ZenbeVia.General.BRANCHID == 1)
             {
                 if (ZenbeVia.Settings.InventorySettings.MaintainAllBranchWithCommonInventory)
