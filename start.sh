@@ -35,6 +35,10 @@ fi
 if ! (echo > /dev/tcp/127.0.0.1/8702) 2>/dev/null; then
     setsid dotnet stubs/PposWebService/bin/Debug/net10.0/PposWebService.dll 8702 --data "$data/ppos" > "$data/ppos.log" 2>&1 < /dev/null &
 fi
+# What the program reads from its Windows host: ProgramFiles, a folder of its own in data/, with the program's folder
+# under it where frmCloudBackup downloads the cloud backups (its name as frmCloudBackup builds it).
+export ProgramFiles=$data/programs
+mkdir -p "$ProgramFiles/$(sed -n 's/.*"ProgramFiles") + @"\\\([^"]*\)".*/\1/p' 002_JalroNia/src/JalroNia/General/frmCloudBackup.cs)"
 cd "$(dirname "$exe")"
 mkdir -p C:/Temp "Setup/$(hostname)"
 printf '127.0.0.1,%s\n%s\n' "$port" "$catalog" > C:/Temp/DB1.BT

@@ -225,7 +225,7 @@ namespace JalroNia.General
                 lblMessage.Text = "Successfully downloaded backup file.";
                 Application.DoEvents();
                 progressBar1.Visible = false;
-                System.Diagnostics.Process.Start(BackupFolder);
+                try { System.Diagnostics.Process.Start(BackupFolder); } catch (Exception) { }
                 btnDownload.Enabled = true;
             }
             // Runs only after a successful download, in both interactive and automatic mode.
