@@ -1145,6 +1145,47 @@ namespace JalroNia.Inventory.Masters
             this.txtCode.FormattingEnabled = true;
             this.txtCode.HasControlKeyPressed = false;
             this.txtCode.IsValueChanged = false;
+            this.txtCode.Items.AddRange(new object[] {
+            "BAG-BAGS",
+            "BTL-BOTTLES",
+            "BOX-BOX",
+            "BTL(PS)-CASES OF 12 BOTTLES",
+            "BTL(PH)-CASES OF 24 BOTTLES",
+            "BOX(PHK)-CASES OF 30 BIGBOWLS",
+            "BOX(KK)-CASES OF 20 KAJUKATLI",
+            "PCS(RMN)-CASES OF 36 JAR",
+            "BOX(PS)-CASES OF 36 SMALL BOWLS",
+            "UNT-UNITS",
+            "PCS-PCS",
+            "JAR-JAR",
+            "NOS-NOS",
+            "TON-TON",
+            "CAN-CAN",
+            "GMS-GMS",
+            "KG-KG",
+            "LTR-LTR",
+            "MTR-MTR",
+            "PRS-PRS",
+            "ROL-ROL",
+            "SET-SET",
+            "SQF-SQF",
+            "SQM-SQM",
+            "STR-STR",
+            "UGS-UGS",
+            "ML-ML",
+            "CFT-CFT",
+            "OTH-BUN-BUNCH(S)",
+            "OTH-CWT-HUNDREDS OF WEIGHTS",
+            "OTH-HKG-HUNDRED KILOGRAMS",
+            "OTH-HLT-HECTO LITRE",
+            "OTH-OTH-OTHER THAN LISTED",
+            "OTH-PCT-POUND CENT",
+            "OTH-PKT-PACKETS",
+            "OTH-UNT-UNITS",
+            "OTH-SKS-SACKS",
+            "OTH-TIN-TINS",
+            "PAC-PAC",
+            "TUB-TUB"});
             this.txtCode.Location = new System.Drawing.Point(157, 48);
             this.txtCode.Name = "txtCode";
             this.txtCode.Size = new System.Drawing.Size(178, 23);
