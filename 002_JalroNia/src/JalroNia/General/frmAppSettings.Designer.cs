@@ -1448,6 +1448,9 @@ namespace JalroNia.General
             // 
             this.cbSync.ControlValue = "";
             this.cbSync.Tag = "INVENTORY_SYNCMETHOD";
+            this.cbSync.Items.AddRange(new object[] {
+            lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-191598498 ^ -191878140),
+            lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~783117117 ^ -783172526)});
             this.cbSync.Location = new System.Drawing.Point(12, 12);
             this.cbSync.Size = new System.Drawing.Size(300, 24);
             this.cbSync.Name = "cbSync";
