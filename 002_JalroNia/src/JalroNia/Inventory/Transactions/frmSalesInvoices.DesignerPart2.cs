@@ -637,6 +637,19 @@ namespace JalroNia.Inventory.Transactions
             this.pnlLoadVoucher.BorderStyle = BorderStyle.FixedSingle;
             this.pnlLoadVoucher.ControlCode = null;
             this.pnlLoadVoucher.Controls.Add((System.Windows.Forms.Control)this.label44);
+            this.pnlLoadVoucher.Controls.Add(this.txtOrderPrefix);
+            this.pnlLoadVoucher.Controls.Add(this.txtOrderVNO);
+            this.pnlLoadVoucher.Controls.Add(this.btnLoadOrder);
+            this.pnlLoadVoucher.Controls.Add(this.txtQuotPrefix);
+            this.pnlLoadVoucher.Controls.Add(this.txtQuotVNO);
+            this.pnlLoadVoucher.Controls.Add(this.btnLoadQuot);
+            this.pnlLoadVoucher.Controls.Add(this.txtDeliveryPrefix);
+            this.pnlLoadVoucher.Controls.Add(this.txtDeliveryVNO);
+            this.pnlLoadVoucher.Controls.Add(this.btnLoadDelivery);
+            this.pnlLoadVoucher.Controls.Add(this.txtDeliveryQuotePref);
+            this.pnlLoadVoucher.Controls.Add(this.txtDeliveryQuotVNO);
+            this.pnlLoadVoucher.Controls.Add(this.btnLoadDeliveryQuot);
+            this.pnlLoadVoucher.Controls.Add(this.btnHide);
             this.pnlLoadVoucher.Location = new System.Drawing.Point(196, 165);
             this.pnlLoadVoucher.RightToLeft = RightToLeft.No;
             this.pnlLoadVoucher.Size = new Size(577, 184);
@@ -646,18 +659,32 @@ namespace JalroNia.Inventory.Transactions
             // btnHide
             // 
             this.btnHide.Name = "btnHide";
+            this.btnHide.Location = new System.Drawing.Point(482, 148);
+            this.btnHide.Size = new System.Drawing.Size(80, 26);
+            this.btnHide.TabIndex = 12;
+            this.btnHide.Text = "Hide";
             // 
             // btnLoadDeliveryQuot
             // 
             this.btnLoadDeliveryQuot.Name = "btnLoadDeliveryQuot";
+            this.btnLoadDeliveryQuot.Location = new System.Drawing.Point(303, 130);
+            this.btnLoadDeliveryQuot.Size = new System.Drawing.Size(170, 26);
+            this.btnLoadDeliveryQuot.TabIndex = 11;
+            this.btnLoadDeliveryQuot.Text = "Load Delivery Quotation";
             // 
             // txtDeliveryQuotePref
             // 
             this.txtDeliveryQuotePref.Name = "txtDeliveryQuotePref";
+            this.txtDeliveryQuotePref.Location = new System.Drawing.Point(126, 130);
+            this.txtDeliveryQuotePref.Size = new System.Drawing.Size(65, 26);
+            this.txtDeliveryQuotePref.TabIndex = 9;
             // 
             // txtDeliveryQuotVNO
             // 
             this.txtDeliveryQuotVNO.Name = "txtDeliveryQuotVNO";
+            this.txtDeliveryQuotVNO.Location = new System.Drawing.Point(195, 130);
+            this.txtDeliveryQuotVNO.Size = new System.Drawing.Size(102, 26);
+            this.txtDeliveryQuotVNO.TabIndex = 10;
             // 
             // label47
             // 
@@ -673,34 +700,61 @@ namespace JalroNia.Inventory.Transactions
             // btnLoadDelivery
             // 
             this.btnLoadDelivery.Name = "btnLoadDelivery";
+            this.btnLoadDelivery.Location = new System.Drawing.Point(303, 91);
+            this.btnLoadDelivery.Size = new System.Drawing.Size(170, 26);
+            this.btnLoadDelivery.TabIndex = 8;
+            this.btnLoadDelivery.Text = "Load Delivery";
             // 
             // txtDeliveryPrefix
             // 
             this.txtDeliveryPrefix.Name = "txtDeliveryPrefix";
+            this.txtDeliveryPrefix.Location = new System.Drawing.Point(126, 91);
+            this.txtDeliveryPrefix.Size = new System.Drawing.Size(65, 26);
+            this.txtDeliveryPrefix.TabIndex = 6;
             // 
             // txtDeliveryVNO
             // 
             this.txtDeliveryVNO.Name = "txtDeliveryVNO";
+            this.txtDeliveryVNO.Location = new System.Drawing.Point(195, 91);
+            this.txtDeliveryVNO.Size = new System.Drawing.Size(102, 26);
+            this.txtDeliveryVNO.TabIndex = 7;
             // 
             // btnLoadQuot
             // 
             this.btnLoadQuot.Name = "btnLoadQuot";
+            this.btnLoadQuot.Location = new System.Drawing.Point(303, 52);
+            this.btnLoadQuot.Size = new System.Drawing.Size(170, 26);
+            this.btnLoadQuot.TabIndex = 5;
+            this.btnLoadQuot.Text = "Load Quotation";
             // 
             // txtQuotPrefix
             // 
             this.txtQuotPrefix.Name = "txtQuotPrefix";
+            this.txtQuotPrefix.Location = new System.Drawing.Point(126, 52);
+            this.txtQuotPrefix.Size = new System.Drawing.Size(65, 26);
+            this.txtQuotPrefix.TabIndex = 3;
             // 
             // txtQuotVNO
             // 
             this.txtQuotVNO.Name = "txtQuotVNO";
+            this.txtQuotVNO.Location = new System.Drawing.Point(195, 52);
+            this.txtQuotVNO.Size = new System.Drawing.Size(102, 26);
+            this.txtQuotVNO.TabIndex = 4;
             // 
             // btnLoadOrder
             // 
             this.btnLoadOrder.Name = "btnLoadOrder";
+            this.btnLoadOrder.Location = new System.Drawing.Point(303, 13);
+            this.btnLoadOrder.Size = new System.Drawing.Size(170, 26);
+            this.btnLoadOrder.TabIndex = 111;
+            this.btnLoadOrder.Text = "Load Order";
             // 
             // txtOrderPrefix
             // 
             this.txtOrderPrefix.Name = "txtOrderPrefix";
+            this.txtOrderPrefix.Location = new System.Drawing.Point(126, 13);
+            this.txtOrderPrefix.Size = new System.Drawing.Size(65, 26);
+            this.txtOrderPrefix.TabIndex = 109;
             // 
             // lblSoTotalAdvance
             // 

@@ -8,9 +8,8 @@ namespace JalroNia.Inventory.Transactions
     {
         private void InitializeComponentPart4()
         {
+            this.ClientSize = new System.Drawing.Size(1106, 648);
             this.Controls.Add(this.pnlWarehouseStock);
-            this.Controls.Add(this.lblWarehouseStockProductName);
-            this.Controls.Add(this.dgvWarehouseStock);
             this.Controls.Add(this.pnlPrivilage);
             this.Controls.Add(this.pnlLoadVoucher);
             this.Controls.Add(this.dgvInventory);
@@ -20,18 +19,6 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.pnlProductInfo);
             this.Controls.Add(this.button1);
             this.Controls.Add(this.updnGridScroll);
-            this.Controls.Add(this.btnHide);
-            this.Controls.Add(this.btnLoadDeliveryQuot);
-            this.Controls.Add(this.txtDeliveryQuotePref);
-            this.Controls.Add(this.txtDeliveryQuotVNO);
-            this.Controls.Add(this.btnLoadDelivery);
-            this.Controls.Add(this.txtDeliveryPrefix);
-            this.Controls.Add(this.txtDeliveryVNO);
-            this.Controls.Add(this.btnLoadQuot);
-            this.Controls.Add(this.txtQuotPrefix);
-            this.Controls.Add(this.txtQuotVNO);
-            this.Controls.Add(this.btnLoadOrder);
-            this.Controls.Add(this.txtOrderPrefix);
             this.Controls.Add(this.lblPosted);
             this.Controls.Add(this.tsButtons);
             this.Controls.Add(this.upDownButton1);
@@ -44,15 +31,6 @@ namespace JalroNia.Inventory.Transactions
             this.Controls.Add(this.pnlSettings);
             this.Controls.Add(this.pnlMore);
             this.Controls.Add(this.pnlloadSalesRT);
-            this.Controls.Add(this.btncloseSr);
-            this.Controls.Add(this.cmbPrefix);
-            this.Controls.Add(this.lblTitle);
-            this.Controls.Add(this.label54);
-            this.Controls.Add(this.label55);
-            this.Controls.Add(this.label56);
-            this.Controls.Add(this.cbSRformtype);
-            this.Controls.Add(this.btnloadSr);
-            this.Controls.Add(this.txtVuchnum);
             this.Controls.Add(this.txtData);
         }
     }

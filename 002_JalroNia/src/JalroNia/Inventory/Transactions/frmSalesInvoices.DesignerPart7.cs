@@ -27,6 +27,47 @@ namespace JalroNia.Inventory.Transactions
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmSalesInvoices_KeyDown);
             this.btnShowEInvoice.Click += new System.EventHandler(this.btnShowEInvoice_Click);
             this.mnuCreateDebitNotes.Click += new System.EventHandler(this.mnuCreateDebitNotes_Click);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvWarehouseStock)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvProductUnitDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvSalesDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPurchaseDetails)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvBankcard)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvUPI)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvInventory)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvProduct)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvProductBatches)).EndInit();
+            this.pnlSettings.ResumeLayout(false);
+            this.pnlSettings.PerformLayout();
+            this.pnlWarehouseStock.ResumeLayout(false);
+            this.pnlWarehouseStock.PerformLayout();
+            this.pnlPrivilage.ResumeLayout(false);
+            this.pnlPrivilage.PerformLayout();
+            this.pnlRedeem.ResumeLayout(false);
+            this.pnlRedeem.PerformLayout();
+            this.pnlLoadVoucher.ResumeLayout(false);
+            this.pnlLoadVoucher.PerformLayout();
+            this.pnlBatchUnitDetails.ResumeLayout(false);
+            this.pnlBatchUnitDetails.PerformLayout();
+            this.pnlCashCredit.ResumeLayout(false);
+            this.pnlCashCredit.PerformLayout();
+            this.pnlSearch.ResumeLayout(false);
+            this.pnlSearch.PerformLayout();
+            this.pnlProductInfo.ResumeLayout(false);
+            this.pnlProductInfo.PerformLayout();
+            this.pnlAmountSummary.ResumeLayout(false);
+            this.pnlAmountSummary.PerformLayout();
+            this.tsButtons.ResumeLayout(false);
+            this.tsButtons.PerformLayout();
+            this.pnlMasters.ResumeLayout(false);
+            this.pnlMasters.PerformLayout();
+            this.pnlProductBatches.ResumeLayout(false);
+            this.pnlProductBatches.PerformLayout();
+            this.pnlMore.ResumeLayout(false);
+            this.pnlMore.PerformLayout();
+            this.pnlloadSalesRT.ResumeLayout(false);
+            this.pnlloadSalesRT.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
     }
 }
