@@ -404,7 +404,16 @@ BEGIN
         -- frmPurchaseOrders' product list (frmSalesEstimates1's reads Size too): the item's id and name, size (the line's Size, saved as the specification),
         -- colour, brand and batch.
         P.ProductID AS ID, P.ProductName AS [Item Name], B.Specification AS Size, P.Colour, BR.BrandName AS [Brand Name],
-        B.BatchNo AS Batch
+        B.BatchNo AS Batch,
+        -- frmSalesInvoices' scan (LoadProductDetailsByAutoBarcode): the item's code as its master code, the batch's status,
+        -- the sales cess rate, the discount of the item's scheme and the batch's selling price in a special price scheme (its
+        -- MRP when no scheme prices it); the other codes the scan matches a typed code against the item master keeps none of.
+        P.ProductCode AS MasterProductCode, ISNULL(B.OnlineStatus, '') AS Status, ISNULL(T.SCessPercentage, 0) AS CessPercentage,
+        ISNULL((SELECT MAX(S.DiscPerc) FROM Scheme S WHERE S.SchemeID = P.SchemeID), 0) AS SchemePercentage,
+        CAST(ISNULL((SELECT MAX(SP.SellingPrice) FROM SchemeSpecialPrices SP WHERE SP.ProductBatchID = B.ProductBatchID AND SP.BranchID = @BranchID),
+            ISNULL(B.MRP, 0)) AS FLOAT) AS SpecialPrice,
+        CAST(NULL AS NVARCHAR(50)) AS BCF, CAST(NULL AS NVARCHAR(50)) AS PermanentID, CAST(NULL AS NVARCHAR(50)) AS CategoryCode,
+        CAST(NULL AS NVARCHAR(50)) AS ExternalCode
     FROM Master_Products P
         JOIN Master_ProductBatch B ON B.ProductID = P.ProductID
         LEFT JOIN tblBrands BR ON BR.BrandID = B.BrandID

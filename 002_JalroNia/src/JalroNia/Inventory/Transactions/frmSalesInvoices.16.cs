@@ -458,17 +458,19 @@ namespace JalroNia.Inventory.Transactions
                     // and CategoryCode branches below overwrite part of this copy, so these
                     // assignments must stay ahead of them.
                     dgvInventory.CurrentRow.Cells["ProductCode"].Value = dt.Rows[0]["ProductID"].ToString();
-                    dgvInventory.CurrentRow.Cells["ProductName"].Value = dt.Rows[0]["ProductName"].ToString();
-                    dgvInventory.CurrentRow.Cells["BatchRef"].Value = dt.Rows[0]["ProductCode"].ToString();
-                    dgvInventory.CurrentRow.Cells["Qty"].Value = dt.Rows[0]["BatchCode"].ToString();
+                    dgvInventory.CurrentRow.Cells["Product"].Value = dgvInventory.CurrentRow.Cells["ProductName"].Value = dt.Rows[0]["ProductName"].ToString();
+                    dgvInventory.CurrentRow.Cells["PCode"].Value = dgvInventory.CurrentRow.Cells["BatchRef"].Value = dt.Rows[0]["ProductCode"].ToString();
+                    dgvInventory.CurrentRow.Cells["Qty"].Value = dt.Rows[0]["Qty"].ToString();
                     dgvInventory.CurrentRow.Cells["PermanentID"].Value = dt.Rows[0]["Barcode"].ToString();
-                    dgvInventory.CurrentRow.Cells["ProductID"].Value = dt.Rows[0]["HSN"].ToString();
+                    dgvInventory.CurrentRow.Cells["ProductID"].Value = dt.Rows[0]["ProductID"].ToString();
+                    dgvInventory.CurrentRow.Cells["ProductBatchID"].Value = dt.Rows[0]["ProductBatchID"].ToString();
+                    dgvInventory.CurrentRow.Cells["UnitID"].Value = dt.Rows[0]["UnitID"].ToString();
                     dgvInventory.CurrentRow.Cells["UnitName"].Value = dt.Rows[0]["UnitName"].ToString();
                     dgvInventory.CurrentRow.Cells["Warehouse"].Value = dt.Rows[0]["WarehouseName"].ToString();
                     dgvInventory.CurrentRow.Cells["Brand"].Value = dt.Rows[0]["CategoryName"].ToString();
                     dgvInventory.CurrentRow.Cells["ExpiryDate"].Value = dt.Rows[0]["ExpiryDate"].ToString();
                     dgvInventory.CurrentRow.Cells["StdCost"].Value = dt.Rows[0]["GRate"].ToString();
-                    dgvInventory.CurrentRow.Cells["Stdsalesprice"].Value = dt.Rows[0]["Rate"].ToString();
+                    dgvInventory.CurrentRow.Cells["UnitPrice"].Value = dgvInventory.CurrentRow.Cells["Stdsalesprice"].Value = dt.Rows[0]["Rate"].ToString();
                     dgvInventory.CurrentRow.Cells["Basic_MRP"].Value = dt.Rows[0]["MRP"].ToString();
                     dgvInventory.CurrentRow.Cells["Unit"].Value = dt.Rows[0]["Qty"].ToString();
                     if(HSNFound)
@@ -843,9 +845,8 @@ namespace JalroNia.Inventory.Transactions
                     double SalesRate, ReorderTax;
                     SalesRate = 0;
                     ReorderTax = 0;
-                    // Prefixing "0" lets an empty tax cell convert to 0. A null cell value throws
-                    // on ToString.
-                    ReorderTax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Taxd"].Value.ToString());
+                    // Prefixing "0" lets an empty or unset tax cell convert to 0.
+                    ReorderTax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Taxd"].Value?.ToString());
                     if (ZenbeVia.General.DBID_VALUE != "HHH1")
                     {
                         // On a plain sales form outside draft mode the tax cell is zeroed, so none
@@ -885,7 +886,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     // The customer pole display is sent the quantity and amount, prefixed with a
                     // comma.
-                    ZenbeVia.General.ShowPoleDisplay(dgvInventory.CurrentRow.Cells["Qty"].Value.ToString(), "," + dgvInventory.CurrentRow.Cells["Amount"].Value.ToString());
+                    ZenbeVia.General.ShowPoleDisplay(dgvInventory.CurrentRow.Cells["Qty"].Value.ToString(), "," + dgvInventory.CurrentRow.Cells["Amount"].Value?.ToString());
 
                     dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
                     if (chkShowProductInfoPopus.Checked)

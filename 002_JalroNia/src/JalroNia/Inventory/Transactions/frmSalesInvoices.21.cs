@@ -276,6 +276,7 @@ namespace JalroNia.Inventory.Transactions {
             }
 
             switch (dgvInventory.Columns[e.ColumnIndex].Name) {
+                case "BarCode":
                 case "SI_ProductCode":
                 case "quantity":
                 case "productName":

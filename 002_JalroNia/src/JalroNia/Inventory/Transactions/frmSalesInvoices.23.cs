@@ -442,16 +442,17 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.FocusToNextColumn();
                             }
                             break;
+                        case "BarCode":
                         case "cItemCode":
-                            // The typed code is put in the cell first, because the barcode lookup
-                            // reads it from there.
-                            dgvInventory.CurrentCell.Value = txtData.Text;
+                            // The typed code is put in the cell first, and in the code cell that
+                            // the barcode lookup reads it from.
+                            dgvInventory.CurrentRow.Cells["ProductCode"].Value = dgvInventory.CurrentCell.Value = txtData.Text;
                             if (txtData.Text != "")
                             {
                                 try
                                 {
                                     LoadProductDetailsByAutoBarcode(true);
-                                    long productID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["cItemId"].FormattedValue);
+                                    long productID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].FormattedValue);
                                     object[,] pm = new object[2, 2] { { "PRODUCT_ID", productID }, { "BRANCH_ID", General.BRANCHID } };
                                     // The stored procedure reports whether this product should
                                     // show the detail window for the current branch. A positive

@@ -44,8 +44,10 @@ namespace JalroNia.Inventory.Transactions
 
         private void dgvInventory_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            // Row amounts are recalculated on each cell edit only while the auto summary is on.
-            if (dgvInventory.ShowAutoSummary) CalculateRowAmount(-1);
+            // Row amounts are recalculated on each cell edit only while the auto summary is on. It is
+            // off while they are (as the calculation leaves it): Mono raises this event for every value
+            // set, changed or not, so the calculation's own writes would start it again without end.
+            if (dgvInventory.ShowAutoSummary) { dgvInventory.ShowAutoSummary = false; CalculateRowAmount(-1); }
         }
 
         private void lnkAddAmont_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -131,6 +133,9 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 dgvInventory.Focus();
+                // Taking the focus, the grid enters its current cell (.NET raises CellEnter for it; Mono does
+                // not), which puts the entry box over it.
+                dgvInventory_CellEnter_1(dgvInventory, new DataGridViewCellEventArgs(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex));
             }
             
         }

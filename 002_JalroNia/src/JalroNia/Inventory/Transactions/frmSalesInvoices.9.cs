@@ -291,7 +291,7 @@ namespace JalroNia.Inventory.Transactions
                 double packPercentage = 0, packAmount = 0;
                 discount = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnDiscount].FormattedValue.ToString());
                 bonusQty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnBonus].FormattedValue.ToString());
-                discPercent = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnDiscPercentage].Value.ToString());
+                discPercent = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnDiscPercentage].FormattedValue.ToString());
                 qty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnPackSize].FormattedValue.ToString());
                 PackQty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnPackCalc].FormattedValue.ToString());
 

@@ -462,9 +462,9 @@ namespace JalroNia.Inventory.Transactions
         private double ADVANCE_AMT_FROM_SO;
         private bool isInvokingTrans;
         public bool IsAuthorised;
-        private bool AllowStockUpdate;
+        private bool AllowStockUpdate = true;
         private long GiftProductBatchID;
-        public string StrPendingOrdListMasterIDs;
+        public string StrPendingOrdListMasterIDs = "";
         private int PrivilageCardID;
         private System.Data.DataSet DsBillWiseTrans;
         private bool GiftClaimed;
@@ -488,7 +488,7 @@ namespace JalroNia.Inventory.Transactions
         private bool isEditBill;
         private int RandomKey;
         public frmSalesInvoices obParent;
-        public string StrPendingOrdListBranchIDs;
+        public string StrPendingOrdListBranchIDs = "";
         private bool ReverseDiscountClicked;
         public bool cashcredit;
         private long PartyCashRcvdTransDetailID;
