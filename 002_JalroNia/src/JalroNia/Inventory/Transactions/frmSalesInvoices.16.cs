@@ -243,7 +243,7 @@ namespace JalroNia.Inventory.Transactions
                 // than one hit ends the method without changing the row.
                 if (dt.Rows.Count == 0 && dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString() != "")
                 {
-                    dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                    dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue?.ToString());
                     if(dt.Rows.Count == 1)
                     {
                         QtyVal = General.Val(dt.Rows[0]["Qty"].ToString());
