@@ -363,7 +363,7 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + "\\Resources\\Stop_Sound.wav");
-                                simpleSound.Play();
+                                simpleSound.Load(); simpleSound.Play();
                             }
                             catch (Exception)
                             {
@@ -390,14 +390,15 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     // An unmatched scan clears the typed cell and txtData so the next scan starts
-                    // clean.
+                    // clean. The sound is loaded before it plays, as .NET's Play loads it:
+                    // Mono loads it on the playing thread, where a missing file would end the program.
                     dgvInventory.CurrentCell.Value = "";
                     txtData.Text = "";
                     try
                     {
                         System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + "\\Resources\\Stop_Sound.wav");
 
-                        simpleSound.Play();
+                        simpleSound.Load(); simpleSound.Play();
                     }
                     catch (Exception)
                     {
@@ -430,7 +431,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + "\\Resources\\Stop_Sound.wav");
 
-                            simpleSound.Play();
+                            simpleSound.Load(); simpleSound.Play();
                         }
                         catch (Exception)
                         {
@@ -665,17 +666,18 @@ namespace JalroNia.Inventory.Transactions
                     }
                     double salesrate = 0;
                     // A nonzero price-category rate replaces the scheme discount logic. The
-                    // discount lookup runs only when no category rate exists.
-                    salesrate = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["NLA"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Location"].Value));
+                    // discount lookup runs only when no category rate exists. The "0" prefixes read a
+                    // cell that a cleared grid left blank ("") as 0, as they read a new row's unset one.
+                    salesrate = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["NLA"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["Location"].Value));
                     double discount = 0;
                     if (salesrate == 0)
                     {
-                        discount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["Dis"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Qty"].Value));
+                        discount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["Dis"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Qty"].Value));
                         dgvInventory.CurrentRow.Cells["Discount"].Value = discount;
                     }
                     double nnnn = 0d;
 
-                    nnnn = Convert.ToDouble(dgvInventory.CurrentRow.Cells["CostPrice"].Value);
+                    nnnn = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["CostPrice"].Value);
                     dgvInventory.CurrentRow.Cells["StockPosition"].Value = nnnn;
                     if (salesrate != 0)
                     {
