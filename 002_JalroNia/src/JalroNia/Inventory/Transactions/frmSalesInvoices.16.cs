@@ -243,7 +243,7 @@ namespace JalroNia.Inventory.Transactions
                 // than one hit ends the method without changing the row.
                 if (dt.Rows.Count == 0 && dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString() != "")
                 {
-                    dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                    dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue?.ToString());
                     if(dt.Rows.Count == 1)
                     {
                         QtyVal = General.Val(dt.Rows[0]["Qty"].ToString());
@@ -363,7 +363,7 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + "\\Resources\\Stop_Sound.wav");
-                                simpleSound.Play();
+                                simpleSound.Load(); simpleSound.Play();
                             }
                             catch (Exception)
                             {
@@ -390,14 +390,15 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     // An unmatched scan clears the typed cell and txtData so the next scan starts
-                    // clean.
+                    // clean. The sound is loaded before it plays, as .NET's Play loads it:
+                    // Mono loads it on the playing thread, where a missing file would end the program.
                     dgvInventory.CurrentCell.Value = "";
                     txtData.Text = "";
                     try
                     {
                         System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + "\\Resources\\Stop_Sound.wav");
 
-                        simpleSound.Play();
+                        simpleSound.Load(); simpleSound.Play();
                     }
                     catch (Exception)
                     {
@@ -430,7 +431,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + "\\Resources\\Stop_Sound.wav");
 
-                            simpleSound.Play();
+                            simpleSound.Load(); simpleSound.Play();
                         }
                         catch (Exception)
                         {
@@ -458,17 +459,19 @@ namespace JalroNia.Inventory.Transactions
                     // and CategoryCode branches below overwrite part of this copy, so these
                     // assignments must stay ahead of them.
                     dgvInventory.CurrentRow.Cells["ProductCode"].Value = dt.Rows[0]["ProductID"].ToString();
-                    dgvInventory.CurrentRow.Cells["ProductName"].Value = dt.Rows[0]["ProductName"].ToString();
-                    dgvInventory.CurrentRow.Cells["BatchRef"].Value = dt.Rows[0]["ProductCode"].ToString();
-                    dgvInventory.CurrentRow.Cells["Qty"].Value = dt.Rows[0]["BatchCode"].ToString();
+                    dgvInventory.CurrentRow.Cells["Product"].Value = dgvInventory.CurrentRow.Cells["ProductName"].Value = dt.Rows[0]["ProductName"].ToString();
+                    dgvInventory.CurrentRow.Cells["PCode"].Value = dgvInventory.CurrentRow.Cells["BatchRef"].Value = dt.Rows[0]["ProductCode"].ToString();
+                    dgvInventory.CurrentRow.Cells["Qty"].Value = dt.Rows[0]["Qty"].ToString();
                     dgvInventory.CurrentRow.Cells["PermanentID"].Value = dt.Rows[0]["Barcode"].ToString();
-                    dgvInventory.CurrentRow.Cells["ProductID"].Value = dt.Rows[0]["HSN"].ToString();
+                    dgvInventory.CurrentRow.Cells["ProductID"].Value = dt.Rows[0]["ProductID"].ToString();
+                    dgvInventory.CurrentRow.Cells["ProductBatchID"].Value = dt.Rows[0]["ProductBatchID"].ToString();
+                    dgvInventory.CurrentRow.Cells["UnitID"].Value = dt.Rows[0]["UnitID"].ToString();
                     dgvInventory.CurrentRow.Cells["UnitName"].Value = dt.Rows[0]["UnitName"].ToString();
                     dgvInventory.CurrentRow.Cells["Warehouse"].Value = dt.Rows[0]["WarehouseName"].ToString();
                     dgvInventory.CurrentRow.Cells["Brand"].Value = dt.Rows[0]["CategoryName"].ToString();
                     dgvInventory.CurrentRow.Cells["ExpiryDate"].Value = dt.Rows[0]["ExpiryDate"].ToString();
                     dgvInventory.CurrentRow.Cells["StdCost"].Value = dt.Rows[0]["GRate"].ToString();
-                    dgvInventory.CurrentRow.Cells["Stdsalesprice"].Value = dt.Rows[0]["Rate"].ToString();
+                    dgvInventory.CurrentRow.Cells["UnitPrice"].Value = dgvInventory.CurrentRow.Cells["Stdsalesprice"].Value = dt.Rows[0]["Rate"].ToString();
                     dgvInventory.CurrentRow.Cells["Basic_MRP"].Value = dt.Rows[0]["MRP"].ToString();
                     dgvInventory.CurrentRow.Cells["Unit"].Value = dt.Rows[0]["Qty"].ToString();
                     if(HSNFound)
@@ -663,17 +666,18 @@ namespace JalroNia.Inventory.Transactions
                     }
                     double salesrate = 0;
                     // A nonzero price-category rate replaces the scheme discount logic. The
-                    // discount lookup runs only when no category rate exists.
-                    salesrate = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["NLA"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Location"].Value));
+                    // discount lookup runs only when no category rate exists. The "0" prefixes read a
+                    // cell that a cleared grid left blank ("") as 0, as they read a new row's unset one.
+                    salesrate = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["NLA"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["Location"].Value));
                     double discount = 0;
                     if (salesrate == 0)
                     {
-                        discount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["Dis"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Qty"].Value));
+                        discount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["Dis"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Qty"].Value));
                         dgvInventory.CurrentRow.Cells["Discount"].Value = discount;
                     }
                     double nnnn = 0d;
 
-                    nnnn = Convert.ToDouble(dgvInventory.CurrentRow.Cells["CostPrice"].Value);
+                    nnnn = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["CostPrice"].Value);
                     dgvInventory.CurrentRow.Cells["StockPosition"].Value = nnnn;
                     if (salesrate != 0)
                     {
@@ -843,9 +847,8 @@ namespace JalroNia.Inventory.Transactions
                     double SalesRate, ReorderTax;
                     SalesRate = 0;
                     ReorderTax = 0;
-                    // Prefixing "0" lets an empty tax cell convert to 0. A null cell value throws
-                    // on ToString.
-                    ReorderTax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Taxd"].Value.ToString());
+                    // Prefixing "0" lets an empty or unset tax cell convert to 0.
+                    ReorderTax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Taxd"].Value?.ToString());
                     if (ZenbeVia.General.DBID_VALUE != "HHH1")
                     {
                         // On a plain sales form outside draft mode the tax cell is zeroed, so none
@@ -885,7 +888,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     // The customer pole display is sent the quantity and amount, prefixed with a
                     // comma.
-                    ZenbeVia.General.ShowPoleDisplay(dgvInventory.CurrentRow.Cells["Qty"].Value.ToString(), "," + dgvInventory.CurrentRow.Cells["Amount"].Value.ToString());
+                    ZenbeVia.General.ShowPoleDisplay(dgvInventory.CurrentRow.Cells["Qty"].Value.ToString(), "," + dgvInventory.CurrentRow.Cells["Amount"].Value?.ToString());
 
                     dgvInventory.CurrentRow.HeaderCell.Value = (dgvInventory.CurrentRow.Index + 1).ToString();
                     if (chkShowProductInfoPopus.Checked)
