@@ -161,7 +161,7 @@ namespace JalroNia.Tests
     
 
         // Choosing a product group in the global item master gives the group's group category and section to their combos,
-        // which it empties first (Mono's combos do not select the numbers it hands them as text: their lists are checked).
+        // which it empties first (their lists are checked).
         [Fact]
         public void TheGlobalItemMasterTakesAGroupsCategoryAndSection()
         {

@@ -80,7 +80,9 @@ namespace JalroNia.Tests
                 {
                     var form = new JalroNia.Inventory.Masters.frmKitBillofMaterials(kit, "", unit, false);
                     form.Show();
-                    // Mono's combos do not select the ids the window passes (longs): the item and unit picked as a user would.
+                    // The window selects the kit it is given, which is the list's first item and so already selected: its stored
+                    // lines load once the user picks it again.
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProducts").SelectedIndex = -1;
                     InventoryMasterProductTests.Field<ComboBox>(form, "cbProducts").SelectedValue = (int)kit;
                     InventoryMasterProductTests.Field<ComboBox>(form, "cbUnit").SelectedValue = unit;
                     return InventoryMasterProductTests.Field<DataGridView>(form, "dgvRM");

@@ -56,8 +56,7 @@ namespace JalroNia.Tests
                 // Posted: the purchase account debited, the supplier credited.
                 DataRow post = ZenbeVia.DB.ExecuteQuery("SELECT D.DebitLedgerID, D.CreditLedgerID FROM tAccTransactionDetails D JOIN tAccTransactionMaster A ON A.AccTransactionMasterID = D.AccTransactionMasterID WHERE A.InvTransactionID = " + m["InvTransactionMasterID"]).Tables[0].Rows.Cast<DataRow>().Single();
                 Assert.Equal((ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount, supplier), (Convert.ToInt64(post[0]), Convert.ToInt64(post[1])));
-                // Read back by its number as the screen loads it: the header (its lines go to cells of another screen's grid;
-                // Mono's combos do not select by the text of an id).
+                // Read back by its number as the screen loads it: the header (its lines go to cells of another screen's grid).
                 ((Control)StockTests.Field(form, "txtVrNumber")).Text = m["VoucherNumber"].ToString();
                 Assert.True((bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null));
                 Assert.Equal(("44", "0"), (((Control)StockTests.Field(form, "txtQuotationNo")).Text, ((Control)StockTests.Field(form, "txtOrderNo")).Text));

@@ -58,7 +58,8 @@ namespace JalroNia.Tests
                         Assert.True(Field<ComboBox>("cbParty").Items.Count > 0);
 
                         Click("btnNew_Click");
-                        Field<ComboBox>("cbParty").SelectedIndex = -1;
+                        // The new invoice selects its cash account; a bound box cleared from a later item first lands on its first one (as on .NET).
+                        Field<ComboBox>("cbParty").SelectedIndex = -1; Field<ComboBox>("cbParty").SelectedIndex = -1;
                         string number = Field<TextBox>("txtVrNumber").Text = "961";
                         foreach (var (row, product, qty, rate) in new[] { (0, pen, 2.0, 10.0), (1, ink, 3.0, 5.0) })
                         {

@@ -35,7 +35,8 @@ namespace JalroNia.Tests
                     row.Cells["Qty"].Value = 2; row.Cells["UnitID"].Value = 1; row.Cells["UnitPrice"].Value = 15;
                     row.Cells["Gross"].Value = row.Cells["NetValue"].Value = row.Cells["Total"].Value = 30;
                     Action save = () => form.GetType().GetMethod("btnSave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-                    Get<ComboBox>(form, "cbParty").SelectedIndex = -1;
+                    // A bound box cleared from a later item first lands on its first one (as on .NET): cleared twice.
+                    Get<ComboBox>(form, "cbParty").SelectedIndex = -1; Get<ComboBox>(form, "cbParty").SelectedIndex = -1;
                     Assert.Contains("Enter Valid Party Name", AccountsMasterTests.Answering(save));
                     Get<ComboBox>(form, "cbParty").SelectedIndex = 0;   // the template's Cash
                     AccountsMasterTests.Answering(save);   // "Do you Want to Print ?" answered no

@@ -58,7 +58,8 @@ namespace JalroNia.Tests
                 Assert.Equal(1, Convert.ToInt32(((ComboBox)field("cbPriceCategory")).SelectedValue));
                 Assert.True(ZenbeVia.General.Val(((Control)field("txtVrNumber")).Text) >= 1);
                 object before = ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn'");
-                ((ComboBox)field("cbParty")).SelectedIndex = -1;
+                // A bound box cleared from a later item first lands on its first one (as on .NET): cleared twice.
+                ((ComboBox)field("cbParty")).SelectedIndex = -1; ((ComboBox)field("cbParty")).SelectedIndex = -1;
                 Assert.Equal(new[] { "Enter a Valid Party" }, Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
                 Assert.Equal(before, ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvTransactionMaster WHERE VoucherType = 'GoodsDeliveryReturn'"));
                 // With the party and a salesman (made in the employee master) two lines are saved and their goods come back.

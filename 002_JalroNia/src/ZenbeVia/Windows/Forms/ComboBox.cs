@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -201,6 +202,25 @@ namespace ZenbeVia.Windows.Forms
         {
             this.SuspendLayout();
             this.ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Selects the item whose ValueMember value equals the given value once converted to that member's type, as
+        /// .NET's ListControl does (Mono's compares with Equals alone: a long or a string never found an Int32 column).
+        /// </summary>
+        public new object SelectedValue
+        {
+            get { return base.SelectedValue; }
+            set
+            {
+                PropertyDescriptor member = (value == null || this.DataManager == null) ? null : this.DataManager.GetItemProperties().Find(this.ValueMember, true);
+                if (member != null && value is IConvertible && !member.PropertyType.IsInstanceOfType(value))
+                {
+                    try { value = Convert.ChangeType(value, member.PropertyType); }
+                    catch (Exception) { }
+                }
+                base.SelectedValue = value;
+            }
         }
 
         /// <summary>
