@@ -114,14 +114,7 @@ namespace JalroNia.Tests
                         foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbUnit", "cbTaxCategory", "cbBrands" })
                             Field<ComboBox>(form, combo).SelectedValue = Field<ComboBox>(form, combo).Items.Count > 0 ? ((DataRowView)Field<ComboBox>(form, combo).Items[0])[0] : null;
                         Field<ComboBox>(form, "cbUnit").SelectedIndex = Field<ComboBox>(form, "cbUnit").FindStringExact("PCS");
-                        // No default supplier: the supplier combo's value member is a hidden-string name, so a picked ledger
-                        // cannot be read back as its id.
-                        Field<ComboBox>(form, "cbDefaultSupplier").SelectedIndex = -1;
-                        // Under Mono the bound unit slots 3 to 10 come up on their first unit, and the unit quantity box shows
-                        // its hidden-string placeholder: the user clears the slots and types the quantity.
-                        for (int k = 2; k <= 10; k++) Field<ComboBox>(form, "cbUnit" + k).SelectedIndex = -1;
-                        // The default supplier box comes up on the first ledger with a placeholder for its value member: no supplier.
-                        Field<ComboBox>(form, "cbDefaultSupplier").SelectedIndex = -1;
+                        // The unit quantity box shows its hidden-string placeholder: the user types the quantity.
                         if (carton != "")
                         {
                             Field<ComboBox>(form, "cbUnit2").SelectedIndex = Field<ComboBox>(form, "cbUnit2").FindStringExact("CTN");
@@ -228,9 +221,6 @@ namespace JalroNia.Tests
                         var form = new JalroNia.Inventory.Masters.frmItems(item, true);
                         form.Show();
                         FormTests.Pump();
-                        var unit = Field<ComboBox>(form, "cbUnit");
-                        unit.SelectedIndex = unit.Items.Cast<object>().Select(unit.GetItemText).ToList().IndexOf("PC"); // Mono's combo takes no int id
-                        for (int slot = 2; slot <= 10; slot++) Field<ComboBox>(form, "cbUnit" + slot).SelectedIndex = -1; // Mono fills them all
                         form.GetType().GetMethod("btnEdit_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
                         offered = Field<Control>(form, "btnUpdatePrice").Visible && !Field<Control>(form, "btnSave").Visible;
                         Field<Control>(form, "txtSalesPrice").Text = "6.5";

@@ -569,8 +569,16 @@ namespace JalroNia.Inventory.Masters
 
         private void InitializeMutiUnitCombo()
         {
-            cbUnit2.RefreshUnits();
-            cbUnit2.SelectedIndex = -1;
+            // Unit slots 2 to 10 start empty: each list is reloaded (which selects its first unit) and then cleared,
+            // with the unit checks standing aside as in RefreshAllUnitCombo.
+            bool validate = StartUnitComboValidate;
+            StartUnitComboValidate = false;
+            foreach (ZenleTo.UnitCombo slot in new ZenleTo.UnitCombo[] { cbUnit2, cbUnit3, cbUnit4, cbUnit5, cbUnit6, cbUnit7, cbUnit8, cbUnit9, cbUnit10 })
+            {
+                slot.RefreshUnits();
+                slot.SelectedIndex = -1;
+            }
+            StartUnitComboValidate = validate;
             // The second-unit quantity defaults to 1.
             txtUnit2.Text = "1";
             txtBarcode2.Text = "";
