@@ -338,6 +338,9 @@ namespace JalroNia.Inventory.Masters
             cbItemName.SelectedIndex = -1;
             cbItemGroup.SelectedIndex = -1;
             cbUnit.SelectedIndex = -1;
+            // The default supplier box is loaded as its Enter handler loads it (the suppliers, by LedgerName and LedgerID:
+            // the designer names its members by hidden strings), with no supplier chosen.
+            cbDefaultSupplier.refreshAccountLedgers(); cbDefaultSupplier.SelectedIndex = -1;
             cbBatchCriteria.SelectedValue = InventorySettings.BatchCriteria;
 
             InitializeMutiUnitCombo();
