@@ -71,6 +71,7 @@ namespace JalroNia.Inventory.Masters
             this.chkCanPurchase = new ZenbeVia.Windows.Forms.CheckBox();
             this.chkCanSell = new ZenbeVia.Windows.Forms.CheckBox();
             this.btnManufacture = new ZenbeVia.Windows.Forms.Button();
+            this.button1 = new ZenbeVia.Windows.Forms.Button();
             this.lblStockMin = new ZenbeVia.Windows.Forms.Label();
             this.btnGodown = new ZenbeVia.Windows.Forms.Button();
             this.txtMaximumStock = new ZenbeVia.Windows.Forms.NumericTextBox();
@@ -701,6 +702,13 @@ namespace JalroNia.Inventory.Masters
             cbTaxCategory.Size = new System.Drawing.Size(138, 22);
             cbTaxCategory.TabIndex = 432;
             cbTaxCategory.SelectedIndexChanged += new System.EventHandler(this.cbTaxCategory_SelectedIndexChanged);
+            // The tax category's own window (button1_Click), beside its box.
+            this.button1.Location = new System.Drawing.Point(685, 182);
+            this.button1.Name = "button1";
+            this.button1.Size = new System.Drawing.Size(24, 22);
+            this.button1.Text = "...";
+            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.groupBox1.Controls.Add(this.button1);
             btnCreateNew.ButtonValue = null;
             btnCreateNew.ControlCode = null;
             btnCreateNew.Enabled = false;

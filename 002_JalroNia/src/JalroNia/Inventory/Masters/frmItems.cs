@@ -112,6 +112,7 @@ namespace JalroNia.Inventory.Masters
         private ZenbeVia.Windows.Forms.TextBox txtCommodity;
         private ZenbeVia.Windows.Forms.Label lblCommodity;
         private ZenbeVia.Windows.Forms.Button btnManufacture;
+        private ZenbeVia.Windows.Forms.Button button1;
         private ZenbeVia.Windows.Forms.Button btnGodown;
         private ZenbeVia.Windows.Forms.TextBox txtitemaliasname;
         private ZenbeVia.Windows.Forms.Label lblaliasname;

@@ -51,6 +51,17 @@ namespace ZenbeVia.Windows.Forms
         }
 
         /// <summary>
+        /// A dialog that disposes itself while shown (Dispose(); Close(); after its save) is closed first, as .NET ends
+        /// its ShowDialog there: Mono's left the windows under it disabled.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.Modal)
+                this.Close();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
         /// Runs after the focused control had the key, so Escape that cancels a grid edit or
         /// closes a drop-down does not close the form.
         /// </summary>
