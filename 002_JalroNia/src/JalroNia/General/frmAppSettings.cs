@@ -160,6 +160,8 @@ namespace JalroNia.General
             cbDefaultIncentiveAcc2.refreshAccountLedgers();
             cbRoundOffLedger.refreshAccountLedgers();
             cbAdditionalAmountAccount.refreshAccountLedgers();
+            cbDefaultExcessAccount.refreshAccountLedgers();
+            cbDefaultShortageAccount.refreshAccountLedgers();
             // The tax, cess, form type and prefix combos are filled only when IS_APP_GLOBAL is
             // set, which matches the call to enableledgers later.
             if (ZenbeVia.General.IS_APP_GLOBAL)
