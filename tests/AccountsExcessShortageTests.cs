@@ -10,7 +10,7 @@ namespace JalroNia.Tests
     // The excess and shortage accounts chosen in the settings window and saved; a cash shortage entered on
     // frmExcessOrShortageTransactions (refused with no amount and with no employee), posted from the cash ledger to the
     // chosen shortage ledger, then found by its number on the excess/shortage report and
-    // opened again on the entry screen.
+    // opened again on the entry screen; the window then offers the next number.
     public class AccountsExcessShortageTests
     {
         [Fact]
@@ -51,7 +51,7 @@ namespace JalroNia.Tests
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (" + branch + ", 'ES1', 'Acc ES Cashier')");
                 int employee = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees"));
                 var shown = new System.Collections.Generic.List<string>();
-                string number = "";
+                string number = "", next = "";
                 FormTests.OnUiThread(() =>
                 {
                     using (var form = new JalroNia.Accounts.Transactions.frmExcessOrShortageTransactions())
@@ -67,11 +67,13 @@ namespace JalroNia.Tests
                             AccountsMasterTests.Get<TextBox>(form, "txtAmount").Text = amount;
                             shown.Add(AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnSave_Click")));
                         }
+                        next = AccountsMasterTests.Get<TextBox>(form, "txtVrNumber").Text;
                     }
                 });
                 Assert.Contains("Amount can't be 0", shown[0]);
                 Assert.Contains("Employee should not be empty", shown[1]);
                 Assert.Equal("", shown[2]);
+                Assert.Equal(Convert.ToInt64(number) + 1, Convert.ToInt64(next));   // the next entry's number, after the saved one
                 Assert.Equal("0|25", ZenbeVia.DB.ExecuteQuery("SELECT SUM(Dr), SUM(Cr) FROM AccPostings WHERE BranchID = " + branch + " AND LedgerID = " + cash).Tables[0].Rows[0]
                     .ItemArray.Select(v => ZenbeVia.General.Val(v).ToString()).Aggregate((a, b) => a + "|" + b));
                 Assert.Equal(25, ZenbeVia.General.Val(ZenbeVia.DB.ExecuteScalar("SELECT SUM(Dr) FROM AccPostings WHERE BranchID = " + branch + " AND LedgerID = " + shortage)));

@@ -291,7 +291,7 @@ namespace JalroNia.Accounts.Transactions
             string Prefix = "";
             Int64 vrno = 1;
             // vrno starts at 1. getLastVoucherNumber overwrites it through ref.
-            ZenbeVia.General.getLastVoucherNumber("", "VCH_ExcessOrShortageID", "", false, ref Prefix, ref vrno);
+            ZenbeVia.General.getLastVoucherNumber("", VOUCHERTYPE, "", false, ref Prefix, ref vrno);
             txtVrNumber.Text = vrno.ToString();
         }
 
