@@ -32,12 +32,15 @@ namespace JalroNia.General
                     var globalHiddenControls = new (Control Control, bool EnabledState, bool TextboxVisible)[]
                  {
                      (cbRoundingMethod, false, false),
+              (lblRoundingMethod, false, false),
               (label9, false, false),
               (checkBox41, false, false),
               (label75, false, false),
               (txtEmailForOTP, false, false),
+              (lblEmailForOTP, false, false),
               (btnSendOTP, false, false),
               (txtOTP, false, false),
+              (lblOTP, false, false),
               (btnEmailVerify, false, false),
               (chkMaintainSeperatePrefixforcashsales, false, false),
               (chkMaintainKsaEinvoice, false, false),
@@ -69,6 +72,7 @@ namespace JalroNia.General
                     var localHiddenControls = new (Control Control, bool EnabledState, bool TextboxVisible)[]
                  {
                        (cbRoundingGlobal, false, false),
+              (lblRoundingGlobal, false, false),
               (chkprintGate, false, false),
               (label85, false, false),
               (checkBox55, false, false),
@@ -88,7 +92,9 @@ namespace JalroNia.General
               (checkBox49, false, false),
               (chkenableCPEandCRE, false, false),
               (cbUPi, false, false),
+              (lblUPi, false, false),
               (cbBankCard, false, false),
+              (lblBankCard, false, false),
               (label115, false, false),
               (label116, false, false),
               (comboBox10, false, false),
@@ -99,6 +105,7 @@ namespace JalroNia.General
               (chkEnableDayEnd, false, false),
               (chkDummyTransation, false, false),
               (txtReportRowLimit, false, false), 
+              (lblReportRowLimit, false, false),
               (label99, false, false),
               (chkMargin, false, false),
               (chkBranchRecon, false, false),

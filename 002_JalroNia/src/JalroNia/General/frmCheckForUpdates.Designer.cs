@@ -22,7 +22,6 @@ namespace JalroNia.General
             this.lblDBVersionCaption = new ZenbeVia.Windows.Forms.Label();
             this.lblDBVersion = new ZenbeVia.Windows.Forms.Label();
             this.lblStatus = new ZenbeVia.Windows.Forms.Label();
-            this.btnCheckLibraries = new ZenbeVia.Windows.Forms.Button();
             this.btnClose = new ZenbeVia.Windows.Forms.CloseButton();
             this.SuspendLayout();
             // 
@@ -61,14 +60,6 @@ namespace JalroNia.General
             this.lblStatus.Size = new System.Drawing.Size(430, 40);
             this.lblStatus.Text = "";
             // 
-            // btnCheckLibraries
-            // 
-            this.btnCheckLibraries.Location = new System.Drawing.Point(120, 150);
-            this.btnCheckLibraries.Name = "btnCheckLibraries";
-            this.btnCheckLibraries.Size = new System.Drawing.Size(150, 30);
-            this.btnCheckLibraries.Text = "Check &Libraries";
-            this.btnCheckLibraries.Click += new System.EventHandler(this.btnCheckLibraries_Click);
-            // 
             // btnClose
             // 
             this.btnClose.Location = new System.Drawing.Point(280, 150);
@@ -82,7 +73,6 @@ namespace JalroNia.General
             this.CancelButton = this.btnClose;
             this.ClientSize = new System.Drawing.Size(460, 210);
             this.Controls.Add(this.btnClose);
-            this.Controls.Add(this.btnCheckLibraries);
             this.Controls.Add(this.lblStatus);
             this.Controls.Add(this.lblDBVersion);
             this.Controls.Add(this.lblDBVersionCaption);
@@ -106,7 +96,6 @@ namespace JalroNia.General
         private ZenbeVia.Windows.Forms.Label lblDBVersionCaption;
         private ZenbeVia.Windows.Forms.Label lblDBVersion;
         private ZenbeVia.Windows.Forms.Label lblStatus;
-        private ZenbeVia.Windows.Forms.Button btnCheckLibraries;
         private ZenbeVia.Windows.Forms.CloseButton btnClose;
     }
 }

@@ -1,12 +1,11 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
 
 namespace JalroNia.General
 {
     /// <summary>
     /// Compares the version of the running program with the version the database was brought up
-    /// to, and checks that the companion libraries carry the program's version.
+    /// to.
     /// </summary>
     public partial class frmCheckForUpdates : ZenbeVia.Windows.Forms.Form
     {
@@ -26,13 +25,6 @@ namespace JalroNia.General
                 lblStatus.Text = "This program is the version of the database.";
             else
                 lblStatus.Text = "A new version is available. Please install the new version.";
-        }
-
-        private void btnCheckLibraries_Click(object sender, EventArgs e)
-        {
-            string folder = Path.GetDirectoryName(Application.ExecutablePath) + Path.DirectorySeparatorChar;
-            if (GeneralClass.CheckDllVersions(folder))
-                lblStatus.Text = "All libraries are of this version.";
         }
 
         private void btnClose_Click(object sender, EventArgs e)
