@@ -347,9 +347,8 @@ namespace AltaTor.Helper.Services
             }
             catch (Exception ex)
             {
-                // The failure result is set before the exception is rethrown.
+                // The failure result is set; Cancel returns it to its caller.
                 resultSetForTaxPro = new ResultSet { status = false, msge = BriterelConst.s113 };
-                throw;
             }
 
         }
