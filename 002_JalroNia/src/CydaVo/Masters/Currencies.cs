@@ -177,7 +177,7 @@ namespace CydaVo.Masters
         {
             DataSet ds = new DataSet("Temp");
             object[,] values = new object[,] { {"@branchID", General.BRANCHID}, 
-                                               {"@currencyID",localCurrencyID}};
+                                               {"@currencyID",0}};
             try
             {
                 ds = DB.ExecuteQuery_SP(CommandText.SP_PS_Masters_SelectCurrency, values);
@@ -185,6 +185,7 @@ namespace CydaVo.Masters
                 {
                     // The result must contain CurrencyName and CurrencyID columns for the display
                     // and value members below.
+                    ds.Tables[0].DefaultView.RowFilter = "CurrencyID <> " + localCurrencyID.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     cbCurrency.DataSource = ds.Tables[0];
                     cbCurrency.DisplayMember = "CurrencyName";
                     cbCurrency.ValueMember = "CurrencyID";
