@@ -201,10 +201,9 @@ namespace CydaVo.Masters
             DataSet ds = new DataSet();
             Int64 CardID = 0;
             object[,] Param ={ {"TempID",TempID},{ "BranchID", General.BRANCHID} };
-            // The scalar is prefixed with "1" before parsing, so a stored value of 42 yields 142;
-            // a null result makes the string "1" and returns 1, and a non-numeric result throws
+            // A null result returns 0, and a non-numeric result throws
             // here because no catch surrounds this call.
-            CardID =Convert.ToInt64("1" + DB.ExecuteScalar_SP("SP_GET_CENTRALIZED_PRIVILEGECARD_FROM_TEMPID", Param)?.ToString());
+            CardID =Convert.ToInt64(DB.ExecuteScalar_SP("SP_GET_CENTRALIZED_PRIVILEGECARD_FROM_TEMPID", Param));
             return CardID;
         }
         public DataSet LoadCentralizedTempCardsforUpload()
