@@ -269,10 +269,12 @@ namespace CydaVo.Transactions
         {
             if (BranchID == 0)
                 BranchID = General.BRANCHID;
-            // isDr is only ever set to true here, never cleared. A credit-only line keeps whatever
-            // isDr already held, which is true by default from the constructor.
+            // isDr is set to true for a debit line and false for a credit-only line. A line with
+            // neither keeps whatever isDr already held.
             if (_Debit > 0)
                 isDr = true;
+            else if (_Credit > 0)
+                isDr = false;
             // This overwrites ParticularsLedgerID with the related ledger, replacing any value set
             // earlier.
             ParticularsLedgerID = _RelatedLedgerID;
