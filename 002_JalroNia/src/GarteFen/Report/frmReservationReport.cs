@@ -78,6 +78,7 @@ namespace GarteFen.Report
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion
