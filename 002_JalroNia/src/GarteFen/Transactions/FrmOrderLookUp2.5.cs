@@ -27,8 +27,8 @@ namespace GarteFen.Transactions
                 InventoryTransactionMaster objInvTransMaster = new InventoryTransactionMaster();
                 objInvTransMaster.TransactionDate = ZenbeVia.General.SoftwareDate.Date;
                 // A negative token is looked up by its absolute value, so -12 and 12 fetch the
-                // same orders. Convert.ToInt32 throws on non-numeric or empty text, and the empty
-                // catch below then leaves the grid unchanged.
+                // same orders. Convert.ToInt32 throws on non-numeric or empty text, and the catch
+                // below then reports the error to the user.
                 if (System.Convert.ToInt32(TokenNumber) < 0)
                     TokenNumber = (System.Convert.ToInt32(TokenNumber) * -1).ToString();
                 dsTransDetails = objInvTransMaster.LoadInvTransactionDetailsByTokenNumberAndEatType(TokenNumber, EatType, "");
@@ -92,6 +92,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
         /// <summary>
@@ -155,6 +156,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
         /// <summary>
@@ -216,6 +218,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
         private void btnSelectedTable_Click(object sender, EventArgs e)
