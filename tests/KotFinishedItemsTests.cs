@@ -76,6 +76,15 @@ namespace JalroNia.Tests
                     Assert.InRange(Convert.ToInt32(row["TimeRemaining"]), 19, 20);
                     Assert.Equal(1, new IxdeNex.Masters.ProductionStatus { CookingStatusId = Convert.ToInt64(row["CookingStatusId"]) }.Delete());
                     Assert.Empty(new IxdeNex.Masters.ProductionStatus().LoadCookingStatus().Tables[0].Rows);
+                    // A dish chosen and then retyped without choosing again is refused, not put on under the first dish.
+                    form.Controls.Find("txtData", true)[0].Text = "Biryani";
+                    dishes.CurrentCell = dishes.Rows[0].Cells["Product_Name"];
+                    typeof(frmCookingList).GetMethod("dgvProducts_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { dishes, new KeyEventArgs(Keys.Enter) });
+                    form.Controls.Find("txtData", true)[0].Text = "Paneer";
+                    form.Controls.Find("txtQty", true)[0].Text = "5";
+                    Assert.Contains("Invalid Dish name", AccountsMasterTests.Answering(() => ((Button)form.Controls.Find("btnAdd", true)[0]).PerformClick()));
+                    Assert.Empty(new IxdeNex.Masters.ProductionStatus().LoadCookingStatus().Tables[0].Rows);
                     form.Dispose();
                 });
                 ZenbeVia.General.BRANCHID = 1;
