@@ -54,12 +54,15 @@ namespace JalroNia.Tests
                     man.SelectedValue = (int)rider;
                     FormTests.Pump();
                     Assert.True(man.SelectedIndex >= 0, "the rider is not in the combo: " + man.Items.Count);
-                    free.Rows[0].Cells["Select"].Value = true;
+                    // A click anywhere on a row ticks it (the tick columns are read-only).
+                    Action<string, DataGridView> click = (handler, grid) => typeof(frmDeliveryEmployeeAssignment).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(1, 0) });
+                    click("dgvNonAssigned_CellClick", free);
                     ((Button)form.Controls.Find("btnSetAssigned", true)[0]).PerformClick();
                     Assert.Equal(new[] { "D2" }, Listed(free, "Bill No."));
                     Assert.Equal(new[] { "D1" }, Listed(taken, "Bill No"));
                     Assert.Equal(rider, Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT DeliveryManID FROM tb_InvTransactionMaster WHERE InvTransactionMasterID = " + d1)));
-                    taken.Rows[0].Cells["Select1"].Value = true;
+                    click("dgvAssigned_CellClick", taken);
                     ((Button)form.Controls.Find("btnResetAssigned", true)[0]).PerformClick();
                     Assert.Equal(new[] { "D1", "D2" }, Listed(free, "Bill No."));
                     Assert.Empty(Listed(taken, "Bill No"));

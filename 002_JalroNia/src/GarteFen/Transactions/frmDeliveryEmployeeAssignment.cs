@@ -193,7 +193,7 @@ namespace GarteFen.Transactions
 
             for (int i = 0; i < dgvAssigned.Rows.Count; i++)
             {
-                if (Convert.ToBoolean(dgvAssigned.Rows[i].Cells["Select1"].Value) == true)
+                if (Convert.ToBoolean(dgvAssigned.Rows[i].Cells["Select"].Value) == true)
                 {
                     try
                     {
@@ -436,6 +436,8 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                if (MasterId <= 0)
+                    ZenbeVia.DB.RollbackTrans();
             }
 
             return MasterId;
@@ -458,13 +460,16 @@ namespace GarteFen.Transactions
             try
             {
                 // Marks the source order with KOTInvoiced = 1. The assigned-grid filter hides 1
-                // unless settled bills are shown, while 0, null and 2 stay visible. The result in
-                // flag is not checked.
+                // unless settled bills are shown, while 0, null and 2 stay visible. A failed mark
+                // fails the settlement.
                 flag = new InventoryTransactionMaster().UpdateKOTInvoiced(TSIInvtransactionMasterID, 1);
             }
             catch (Exception ex)
             {
+                return retVal;
             }
+            if (!flag)
+                return retVal;
 
             Int64 InvMasterId = SaveInvTranMaster(Vtype, TSIInvtransactionMasterID);
             if (InvMasterId > 0)
@@ -594,8 +599,9 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// Copies every line of the source order under the new invoice id. One details object is
-        /// reused, so each row has to set every field it needs. Only the last row's SaveDetails
-        /// result is returned, and an order with no lines returns 0, which fails the settlement.
+        /// reused, so each row has to set every field it needs. A row that fails to save returns 0
+        /// at once; otherwise the last row's result is returned, and an order with no lines returns
+        /// 0, which fails the settlement.
         /// </summary>
         private Int64 SaveInvTransDetails(Int64 MasterID, Int64 TSIMasterID)
         {
@@ -627,6 +633,8 @@ namespace GarteFen.Transactions
                 ID.WareHouseID = 1;
                 ID.ModelNo = DS.Tables[0].Rows[i]["ModelNo"].ToString();
                 retValue = ID.SaveDetails();
+                if (retValue <= 0)
+                    return 0;
             }
             return retValue;
         }
@@ -718,8 +726,8 @@ namespace GarteFen.Transactions
        
         /// <summary>
         /// Writes up to three lines with the same details object, passed by ref. Settings made for
-        /// the party line, such as isDr and dates, carry over to the cash and tax lines. The return
-        /// value is the id from the last line saved.
+        /// the party line, such as isDr and dates, carry over to the cash and tax lines. A failed
+        /// party line returns 0; otherwise the return value is the id from the last line saved.
         /// </summary>
         private Int64 SaveAccDetails(Int64 MasterID)
         {
@@ -743,6 +751,8 @@ namespace GarteFen.Transactions
             TD.ProjectSiteID = 0;
 
             retVal1 = SavePartyAccountDetails(ref TD);
+            if (retVal1 <= 0)
+                return 0;
 
             // A cash receipt line is added only when the party ledger is not itself a cash-in-hand
             // ledger. For a cash party, the party line already records the cash.
@@ -836,7 +846,7 @@ namespace GarteFen.Transactions
         {
             for (int i = 0; i < dgvNonAssigned.Rows.Count; i++)
             {
-                dgvNonAssigned.Rows[i].Cells["Select1"].Value = chkNonAssignedSelectAll.Checked;
+                dgvNonAssigned.Rows[i].Cells["Select"].Value = chkNonAssignedSelectAll.Checked;
             }
         }
 
@@ -905,7 +915,7 @@ namespace GarteFen.Transactions
         private void dgvNonAssigned_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            dgvNonAssigned.Rows[e.RowIndex].Cells["Select1"].Value = !(Convert.ToBoolean(dgvNonAssigned.Rows[e.RowIndex].Cells["Select1"].Value));
+            dgvNonAssigned.Rows[e.RowIndex].Cells["Select"].Value = !(Convert.ToBoolean(dgvNonAssigned.Rows[e.RowIndex].Cells["Select"].Value));
         }
 
         /// <summary>
