@@ -58,7 +58,9 @@ namespace JalroNia.Tests
                 long first = Order(table, "31", (soup, 2, 90), (greek, 1, 150));
                 long second = Order(table, "32", (soup, 1, 90));
 
-                FormTests.OnUiThread(() =>
+                // The window shows a message when an order's lines fail to load (its item grid, written new, lacks the
+                // loader's columns); the test answers it.
+                FormTests.OnUiThread(() => AccountsMasterTests.Answering(() =>
                 {
                     var button = new TouchSittingTables { TableID = table, TokenNumber = "", EatType = "Dine In" };
                     var edit = new frmEditVoucherGlobal(button, "1");
@@ -73,7 +75,7 @@ namespace JalroNia.Tests
                     search.Text = "Pizza";
                     Assert.Empty(listed());
                     edit.Dispose();
-                });
+                }));
 
                 // The older touch screen's split panel (btnShowItemToSplit): the table's open orders and their lines, by seat.
                 Func<string, object[,]> split = seat => new object[,] { { "@BranchID", Branch }, { "@MargedTableNo", table }, { "@SeatNo", seat }, { "@Dummy", "" }, { "@Dummay1", "" } };

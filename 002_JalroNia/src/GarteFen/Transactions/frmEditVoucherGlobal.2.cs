@@ -68,6 +68,7 @@ namespace GarteFen.Transactions
                         // Outside the global mode the stored SGSTAmount column feeds the single
                         // TaxAmt cell.
                         dgvItems.Rows[RowIndex].Cells["TaxAmt"].Value = ds.Tables[0].Rows[RowIndex]["SGSTAmount"].ToString();
+                        dgvItems.Rows[RowIndex].Cells["Tax"].Value = ds.Tables[0].Rows[RowIndex]["SGSTTaxPercent"].ToString();
                     }
                     dgvItems.Rows[RowIndex].Cells["Amount"].Value = ds.Tables[0].Rows[RowIndex]["Amount"].ToString();
                 }
@@ -86,7 +87,9 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                dgvItems.ShowAutoSummary = true;
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
+                    MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -194,6 +197,8 @@ namespace GarteFen.Transactions
             }
             try
             {
+                System.Convert.ToDouble("0" + txtQty.Text);
+                System.Convert.ToDouble(General.IS_APP_GLOBAL ? txtPrice.Text : "0" + txtPrice.Text);
                 int CurRowIdx = dgvItems.CurrentRow.Index;
                 double dblAmount = 0;
                 double dblNetAmount = 0;
@@ -316,6 +321,8 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
+                    MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
     }
