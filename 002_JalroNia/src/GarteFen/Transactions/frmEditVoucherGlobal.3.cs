@@ -11,10 +11,11 @@ namespace GarteFen.Transactions
 	{
 		private void btnChangeQty_Click(object sender, EventArgs e)
 		{
-			// Any exception is swallowed, so a bad entry leaves pnlQty open and the row partly
-			// updated.
+			// A bad entry is reported before any cell is written, and pnlQty stays open.
 			try
 			{
+				System.Convert.ToDouble("0" + txtQty.Text);
+				if (General.IS_APP_GLOBAL) System.Convert.ToDouble(txtPrice.Text);
 				int index = dgvItems.CurrentRow.Index;
 				double num = 0.0;
 				double num2 = 0.0;
@@ -84,12 +85,16 @@ namespace GarteFen.Transactions
 					txtSupervisorPassword.Text = "";
 					return;
 				}
-				// The price is used as-is here. num9, num12 and num15 are still 0.0, so every tax
-				// amount cell is written as 0.00 and the total equals the amount.
+				// The price is used as-is here as the pre-tax rate, and each tax amount is added
+				// on top of it to give the total.
 				num = num20 * num21;
-				num2 = num;
+				num4 = num * num3 / 100.0;
+				num9 = num * num8 / 100.0;
+				num12 = num * num11 / 100.0;
+				num15 = num * num14 / 100.0;
+				num2 = num + num4 + num9 + num12 + num15;
 				dgvItems.Rows[index].Cells["Amount"].Value = num;
-				dgvItems.Rows[index].Cells["CGST_Amt"].Value = "0.00";
+				dgvItems.Rows[index].Cells["CGST_Amt"].Value = num4.ToString("0.00");
 				dgvItems.Rows[index].Cells["SGST_Amt"].Value = num9.ToString("0.00");
 				dgvItems.Rows[index].Cells["AddCess_Amt"].Value = num12.ToString("0.00");
 				dgvItems.Rows[index].Cells["Cess_Amt"].Value = num15.ToString("0.00");
@@ -98,8 +103,10 @@ namespace GarteFen.Transactions
 				dgvItems.CalculateAutoSummary();
 				txtSupervisorPassword.Text = "";
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
+					MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 			}
 		}
 
@@ -485,6 +492,7 @@ namespace GarteFen.Transactions
 			double num3 = 0.0;
 			double num4 = 0.0;
 			double num5 = 0.0;
+			double num6 = 0.0;
 			try
 			{
 				for (int i = 0; i < dgvItems.Rows.Count; i++)
@@ -497,9 +505,10 @@ namespace GarteFen.Transactions
 					num3 = General.Val(dgvItems.Rows[i].Cells["Qty"].FormattedValue.ToString());
 					num4 = General.Val(dgvItems.Rows[i].Cells["OldQty"].FormattedValue.ToString());
 					num5 = num3 - num4;
+					num6 = (General.IS_APP_GLOBAL ? (General.Val("0" + dgvItems.Rows[i].Cells["CGST_Per"].FormattedValue.ToString()) + General.Val("0" + dgvItems.Rows[i].Cells["SGST_Per"].FormattedValue.ToString()) + General.Val("0" + dgvItems.Rows[i].Cells["Cess_Per"].FormattedValue.ToString()) + General.Val("0" + dgvItems.Rows[i].Cells["AddCess_Per"].FormattedValue.ToString())) : General.Val("0" + dgvItems.Rows[i].Cells["TaxPer"].FormattedValue.ToString()));
 					if (num5 < 0.0)
 					{
-						num += num5 * num2 * -1.0;
+						num += num5 * num2 * -1.0 * num6 / 100.0;
 					}
 				}
 			}
