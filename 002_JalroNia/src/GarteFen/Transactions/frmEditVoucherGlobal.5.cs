@@ -39,12 +39,16 @@ namespace GarteFen.Transactions
 			if (inventoryTransactionMaster.InOut == EncodedStrings.Get(-1426562324 << 4 ^ -1350096796))
 			{
 				inventoryTransactionMaster.AdjustmentAmount = this.Delivery_Charge_Amt;
+				double deliveryAmt;
+				if (double.TryParse(this.txtDeliveryAmt.Text, out deliveryAmt))
+				{
+					inventoryTransactionMaster.AdjustmentAmount = deliveryAmt;
+				}
 			}
 			else
 			{
 				inventoryTransactionMaster.AdjustmentAmount = 0.0;
 			}
-			inventoryTransactionMaster.AdjustmentAmount = Convert.ToDouble(this.txtDeliveryAmt.Text);
 			inventoryTransactionMaster.UpdateTransacationEatType();
 			ZenbeVia.General.ShowMessageBox(EncodedStrings.Get(122046380 >> 4 ^ 7693064), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 			// The change-type window closes before LoadMasters reloads, so the reloaded list shows
