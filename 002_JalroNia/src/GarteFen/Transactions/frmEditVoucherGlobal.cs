@@ -133,8 +133,7 @@ namespace GarteFen.Transactions
             frmChangeType.Controls.Add(pnlType);
         }
         /// <summary>
-        /// Sets the table first, but LoadMasters then requires btnSelected, which this constructor
-        /// never assigns.
+        /// Sets the table first; with no table button, LoadMasters lists the rows of this table.
         /// </summary>
         public frmEditVoucherGlobal(DataTable dtSelectedVoucher)
         {
@@ -260,26 +259,28 @@ namespace GarteFen.Transactions
 
             InvTransMasterID = 0;
 
-            // The filter comes from btnSelected, so this path needs the constructor that takes a
-            // table button; with the DataTable constructor btnSelected is null and this line
-            // throws.
-            InventoryTransactionMaster ts = new InventoryTransactionMaster();
-            ts.TableID = btnSelected.TableID;
-            ts.TokenNumber = btnSelected.TokenNumber;
-            ts.SeatNumber = SelectedSeat;
-            ts.InOut = btnSelected.EatType;
+            // The filter comes from btnSelected; with the DataTable constructor btnSelected is
+            // null and the table passed in is listed instead.
+            if (btnSelected != null)
+            {
+                InventoryTransactionMaster ts = new InventoryTransactionMaster();
+                ts.TableID = btnSelected.TableID;
+                ts.TokenNumber = btnSelected.TokenNumber;
+                ts.SeatNumber = SelectedSeat;
+                ts.InOut = btnSelected.EatType;
 
-            dsM = new DataSet();
-            dsM = ts.SelectNonInvoiceTransactionForEdit(txtSearch.Text);
-            // The grid is filled from this table, and dtSelectedVoucher is replaced by the query
-            // result, so any table passed to the constructor is discarded here.
-            dtSelectedVoucher = dsM.Tables[0];
+                dsM = new DataSet();
+                dsM = ts.SelectNonInvoiceTransactionForEdit(txtSearch.Text);
+                // The grid is filled from this table, and dtSelectedVoucher is replaced by the
+                // query result.
+                dtSelectedVoucher = dsM.Tables[0];
+            }
             
             // Rows are only ever added here, never removed; ClearGridView above is relied on to
             // empty the grid, so a shorter result leaves no stale rows only if that call removes
             // them.
-            if (dgvMasters.Rows.Count < dsM.Tables[0].Rows.Count)
-                dgvMasters.Rows.Add(dsM.Tables[0].Rows.Count - dgvMasters.Rows.Count);
+            if (dgvMasters.Rows.Count < dtSelectedVoucher.Rows.Count)
+                dgvMasters.Rows.Add(dtSelectedVoucher.Rows.Count - dgvMasters.Rows.Count);
 
             for (int i = 0; i < dtSelectedVoucher.Rows.Count; i++)
             {
