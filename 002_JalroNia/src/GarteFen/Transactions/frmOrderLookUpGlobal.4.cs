@@ -37,7 +37,7 @@ namespace GarteFen.Transactions
             // lookup.
             TSIInvTransactionMasterID = 0;
 
-            if (VoucherType == "TO")
+            if (VoucherType == "TO" && ds.Tables[0].Rows.Count > 0)
             {
                 TSIInvTransactionMasterID = System.Convert.ToInt64(ds.Tables[0].Rows[0]["InvTransactionMasterID"].ToString());
                 this.IsTSIClicked = true;
@@ -198,7 +198,7 @@ namespace GarteFen.Transactions
 
             TSIInvTransactionMasterID = 0;
 
-            if (VoucherType == "TO")
+            if (VoucherType == "TO" && ds.Tables[0].Rows.Count > 0)
             {
                 TSIInvTransactionMasterID = System.Convert.ToInt64(ds.Tables[0].Rows[0]["InvTransactionMasterID"].ToString());
                 this.IsTSIClicked = true;
