@@ -143,6 +143,25 @@ namespace GarteFen.Transactions
         }
 
         /// <summary>
+        /// Empties a table panel and disposes its old tiles and their fonts, all but the template
+        /// tile. The panels of frmOrderLookup2 and frmOrderLookupGlobal are built the same way and
+        /// are emptied here too.
+        /// </summary>
+        internal static void ClearTablePanel(Control pnlTables, Control btnTable1)
+        {
+            Control[] oldControls = pnlTables.Controls.Cast<Control>().ToArray();
+            pnlTables.Controls.Clear();
+            foreach (Control ctl in oldControls)
+            {
+                if (ctl == btnTable1) continue;
+                Font fnt = ctl.Font;
+                ctl.Dispose();
+                if (!ReferenceEquals(fnt, Control.DefaultFont) && !ReferenceEquals(fnt, pnlTables.Font))
+                    fnt.Dispose();
+            }
+        }
+
+        /// <summary>
         /// Rebuilds the table panel with one button per ordered or printed table for
         /// TransactionDate. Filters apply in order: location or counter, then table number, then
         /// token number, each working on the result of the step before. Any exception is swallowed,
@@ -228,8 +247,8 @@ namespace GarteFen.Transactions
                     ClearDetails();
                 }
 
-                // Clearing the panel removes the old buttons but does not dispose them.
-                pnlTables.Controls.Clear();
+                // Clearing the panel removes the old buttons and disposes them with their fonts.
+                ClearTablePanel(pnlTables, btnTable1);
 
                 for (int i = 0; i < Convert.ToInt32(dtTables.Rows.Count); i++)
                 {
@@ -264,17 +283,22 @@ namespace GarteFen.Transactions
                         btn.Top = y;
                     }
 
-                    // Only EH and HD rows get a colour and a click handler. Buttons for any other
-                    // EatType stay purple and do nothing when clicked.
+                    // EH and HD rows get their own colour; buttons for any other EatType stay
+                    // purple. Every button opens its order when clicked.
                     if (dtTables.Rows[i]["EatType"].ToString() == "EH")
                     {
                         btn.BackColor = System.Drawing.Color.FromArgb(190, 30, 33);
                         btn.Click += new System.EventHandler(this.btnTable1_Click);
-                        btn.OrderNumber = "EH";
+                        btn.OrderNumber = dtTables.Rows[i]["VoucherNumber"].ToString();
                     }
                     else if (dtTables.Rows[i]["EatType"].ToString() == "HD")
                     {
                         btn.BackColor = System.Drawing.Color.FromArgb(36, 30, 33);
+                        btn.Click += new System.EventHandler(this.btnTable1_Click);
+                        btn.OrderNumber = dtTables.Rows[i]["VoucherNumber"].ToString();
+                    }
+                    else
+                    {
                         btn.Click += new System.EventHandler(this.btnTable1_Click);
                         btn.OrderNumber = dtTables.Rows[i]["VoucherNumber"].ToString();
                     }
@@ -459,7 +483,7 @@ namespace GarteFen.Transactions
             else
             {
                 if (dsTables.Tables[0].Rows.Count > 0)
-                    dtTables = dsTables.Tables[0];
+                    dtTables = chkShowOnlyCurrentCouterOrder.Checked ? new DataView(dsTables.Tables[0], "counterid = " + ZenbeVia.General.COUNTERID, "", DataViewRowState.CurrentRows).ToTable() : dsTables.Tables[0];
             }
             // When there are no rows, dtTables is pointed at the empty table so the filters and
             // the loop below run on it.
@@ -488,7 +512,7 @@ namespace GarteFen.Transactions
                 dv.RowFilter = "PartyName = '" + EscapeRowFilterValue(PartyName) + "'";
                 dtTables = dv.ToTable();
             }
-            pnlTables.Controls.Clear();
+            ClearTablePanel(pnlTables, btnTable1);
 
             for (int i = 0; i < Convert.ToInt32(dtTables.Rows.Count); i++)
             {
