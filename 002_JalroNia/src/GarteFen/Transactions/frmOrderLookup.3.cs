@@ -15,7 +15,7 @@ namespace GarteFen.Transactions
         /// <summary>
         /// Loads the open order header for a table and seat, fills the header labels and then the
         /// item grid. It returns true only when a header row exists and TableNumber is not empty.
-        /// Errors inside the try return false, but errors while loading the item grid are swallowed
+        /// Errors inside the try return false, but errors while loading the item grid are reported
         /// there, so the result can still be true.
         /// </summary>
         private bool LoadInvTransMasterByTableNumberAndSeatNumber(string TableNumber, string SeatNumber,
@@ -128,8 +128,8 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// Fills the item grid for a table and seat, writing grid rows from StartRow onward. It
-        /// also sets the item count, total quantity and the net total. Any exception is swallowed
-        /// and leaves the grid partly filled.
+        /// also sets the item count, total quantity and the net total. Any exception is shown to the
+        /// user and leaves the grid partly filled.
         /// </summary>
         private void loadInvTransactionDetailsByTableNumberAndSeatNumber(string TableNumber, string SeatNumber,
             int StartRow = 0)
@@ -149,7 +149,7 @@ namespace GarteFen.Transactions
                 double totqty = 0;
                 double totAmt = 0;
 
-                // Row 0 of the third table must exist. If it does not, the exception is caught
+                // Row 0 of the third table must exist. If it does not, the exception is reported
                 // below and no lines or totals are shown.
                 TSIInvTransactionMasterID = Convert.ToInt64(dstmp.Tables[2].Rows[0]["InvTransMasterID"].ToString());
                 var dttmp = new DataTable();
@@ -217,6 +217,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message);
             }
         }
 
@@ -243,10 +244,10 @@ namespace GarteFen.Transactions
             // For a lookup by number, both fields refer to the same table.
             dtMasterIDsToInactive = dstmp.Tables[0];
             TSIInvTransactionMasterID = 0;
-            if (VoucherType == "TSI")
+            if (VoucherType == "TSI" && dstmp.Tables[0].Rows.Count > 0)
             {
-                // For TSI, row 0 is read before the empty check and outside the try. An empty
-                // result therefore throws to the caller.
+                // For TSI, row 0 is read outside the try, and only when the result has a row. An
+                // empty result falls through and returns false.
                 TSIInvTransactionMasterID = Convert.ToInt64(dstmp.Tables[0].Rows[0]["InvTransMasterID"].ToString());
                 IsTSIClicked = true;
                 TSIBillNumber = dstmp.Tables[0].Rows[0]["VoucherNumber"].ToString();
