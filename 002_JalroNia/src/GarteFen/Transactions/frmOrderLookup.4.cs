@@ -32,10 +32,9 @@ namespace GarteFen.Transactions
             dtSelectedTOkenDetails = ds.Tables[0];
             dtMasterIDsToInactive = ds.Tables[0];
             TSIInvTransactionMasterID = 0;
-            if(VoucherType == "TSI")
+            if(VoucherType == "TSI" && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                // Row 0 is read here before the row-count check below, so a TSI lookup expects the
-                // first table to have at least one row.
+                // Row 0 is read here only when the first table has at least one row.
                 TSIInvTransactionMasterID = Convert.ToInt64(ds.Tables[0].Rows[0]["InvTransactionMasterID"].ToString());
                 IsTSIClicked = true;
                 TSIBillNumber = ds.Tables[0].Rows[0]["BillNumber"].ToString();
@@ -223,6 +222,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message);
             }
         }
 
@@ -292,6 +292,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message);
             }
         }
     }
