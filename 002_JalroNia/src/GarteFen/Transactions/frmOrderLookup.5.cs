@@ -45,9 +45,9 @@ namespace GarteFen.Transactions {
                     dgvItems.Rows[RowSelected].Cells["Batch"].Value = ds.Tables[0].Rows[RowSelected]["Batch"].ToString();
                     dgvItems.Rows[RowSelected].Cells["UOM"].Value = ds.Tables[0].Rows[RowSelected]["UOM"].ToString();
 
-                    // The total adds up RATE once per line and does not multiply by QTY. For
-                    // example, 2 of an item at 50 adds 50 to the total.
-                    TotalValue += Convert.ToDouble(ds.Tables[0].Rows[RowSelected]["RATE"].ToString());
+                    // The total adds RATE multiplied by QTY for each line. For
+                    // example, 2 of an item at 50 adds 100 to the total.
+                    TotalValue += Convert.ToDouble(ds.Tables[0].Rows[RowSelected]["RATE"].ToString()) * Convert.ToDouble(ds.Tables[0].Rows[RowSelected]["QTY"].ToString());
                     totQty += Convert.ToDouble(ds.Tables[0].Rows[RowSelected]["QTY"].ToString());
                     dgvItems.Rows[RowSelected].Cells["NetRate"].Value = ds.Tables[0].Rows[RowSelected]["Rate"].ToString();
                     dgvItems.Rows[RowSelected].Cells["TotalRate"].Value = ds.Tables[0].Rows[RowSelected]["TotalRate"].ToString();
@@ -74,7 +74,9 @@ namespace GarteFen.Transactions {
                 if(ds.Tables[0].Rows.Count > 0) {
                     btnPrintBill.Enabled = true;
                 }
-            } catch(Exception ex) { }
+            } catch(Exception ex) {
+                ZenbeVia.General.ShowMessageBox(ex.Message);
+            }
         }
         private void btnSelectedTable_Click(object sender, EventArgs e) {
 
@@ -152,10 +154,9 @@ namespace GarteFen.Transactions {
                     // zero or less and that ID is then printed.
                     TSIInvTransactionMasterID = SaveBill(false);
                 }
-                // print_count is set to zero here and never reassigned, so the
-                // reprint-authorisation branch is never entered and the else branch always prints
-                // straight away.
-                Int32 print_count = 0;
+                // print_count is the bill count of the print data fetched above; a bill already
+                // printed goes through reprint authorisation when that setting is on.
+                Int32 print_count = Convert.ToInt32(ds.Tables[0].Rows[0]["BillCount"].ToString());
                 if(print_count > 0 && ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation) {
                     if(ZenbeVia.Settings.AccountsSettings.SupervisorPassword != "") {
                         if(!IsAlreadyAuthorised) new frmModificationDetails(this).ShowDialog();
@@ -273,10 +274,7 @@ namespace GarteFen.Transactions {
                         if(ZenbeVia.Settings.AccountsSettings.SupervisorPassword != "") {
                             new frmModificationDetails(this).ShowDialog();
                             if(IsAuthorisedtoModify) {
-                                // This prints TSIInvTransactionMasterID, not the newly saved
-                                // MasterID, so that field must already point at the bill being
-                                // reprinted.
-                                PrintVoucher(TSIInvTransactionMasterID);
+                                PrintVoucher(MasterID);
                                 ClearDetails();
                                 IsTSIClicked = false;
                             }
