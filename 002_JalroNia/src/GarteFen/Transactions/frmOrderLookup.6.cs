@@ -35,6 +35,7 @@ namespace GarteFen.Transactions
             // An empty total means no order is selected, so nothing is saved or handed over.
             if (lblTotal.Text == "") return;
 
+            bool blnTransPending = false;
             try
             {
                 // A chosen temporary invoice is handed over by its bill number without saving
@@ -53,6 +54,7 @@ namespace GarteFen.Transactions
                 }
 
                 Int64 InvTransactionMasterID = 0;
+                blnTransPending = true;
                 InvTransactionMasterID = Save();
 
                 // Save leaves the database transaction open. It is committed only when a positive
@@ -66,6 +68,7 @@ namespace GarteFen.Transactions
                 {
                     DB.RollbackTrans();
                 }
+                blnTransPending = false;
 
                 DataSet ds = new DataSet();
                 // The saved voucher's bill number and InOut are read back so the billing screen
@@ -78,8 +81,13 @@ namespace GarteFen.Transactions
                 objTouchSales.GetType().InvokeMember("InOut", System.Reflection.BindingFlags.SetProperty, null, objTouchSales, new object[] { ds.Tables[0].Rows[0]["InOut"].ToString() });
                 this.Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (blnTransPending)
+                {
+                    try { DB.RollbackTrans(); } catch (Exception) { }
+                }
+                General.ShowMessageBox("Bill could not be completed. " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
