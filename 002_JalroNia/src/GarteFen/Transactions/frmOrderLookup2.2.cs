@@ -191,9 +191,9 @@ namespace GarteFen.Transactions
                     ClearDetails();
                 }
 
-                // Existing buttons are removed before rebuilding; without this, buttons from the
-                // previous load would stay under the new ones.
-                pnlTables.Controls.Clear();
+                // Existing buttons are removed and disposed with their fonts before rebuilding;
+                // without this, buttons from the previous load would stay under the new ones.
+                frmOrderLookup.ClearTablePanel(pnlTables, btnTable1);
                 for (int i = 0; i < Convert.ToInt32(dtTables.Rows.Count); i++)
                 {
                     TouchSittingTables newButton = new TouchSittingTables();
@@ -235,6 +235,8 @@ namespace GarteFen.Transactions
                         newButton.BackColor = maroonColor;//Settle
                         newButton.Click += new EventHandler(btnTable1_Click);
                         newButton.OrderNumber = "";
+                        newButton.EatType = dtTables.Rows[i]["In_Out"].ToString();
+                        newButton.TokenNumber = dtTables.Rows[i]["Token_Number"].ToString();
                     }
                     else if(dtTables.Rows[i]["In_Out"].ToString()== "DINE IN")
                     {
@@ -310,7 +312,8 @@ namespace GarteFen.Transactions
             }
             else
             {
-                if (ds.Tables[0].Rows.Count > 0) dtTables = ds.Tables[0];
+                if (ds.Tables[0].Rows.Count > 0)
+                    dtTables = chkShowOnlyCurrentCouterOrder.Checked ? new DataView(ds.Tables[0], "COUNTER_ID = " + ZenbeVia.General.COUNTERID, "", DataViewRowState.CurrentRows).ToTable() : ds.Tables[0];
             }
             // With no rows the empty source table is used, so the filters below have the columns
             // they reference and the panel ends up empty rather than showing stale buttons.
@@ -342,7 +345,7 @@ namespace GarteFen.Transactions
                 dtTables = dv.ToTable();
             }
 
-            pnlTables.Controls.Clear();
+            frmOrderLookup.ClearTablePanel(pnlTables, btnTable1);
             for (int i = 0; i < Convert.ToInt32(dtTables.Rows.Count); i++)
             {
                 TouchSittingTables newButton = new TouchSittingTables();
