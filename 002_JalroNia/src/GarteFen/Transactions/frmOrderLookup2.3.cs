@@ -118,7 +118,7 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// Fills the item grid from the second result table and totals quantity and subtotal. Any
-        /// failure is swallowed, leaving the grid partly filled.
+        /// failure is shown to the user, leaving the grid partly filled.
         /// </summary>
         private void loadInvTransactionDetailsByTableNumberAndSeatNumber(string TableNumber, string SeatNumber, int StartRow = 0)
         {
@@ -196,7 +196,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
         }
