@@ -38,7 +38,7 @@ namespace GarteFen.Transactions
             TSIInvTransactionMasterID = 0;
             // For "TSI" the first row's ID and voucher number are kept as the TSI bill, and the
             // TSI click flag is set.
-            if (VoucherType == "TSI")
+            if (VoucherType == "TSI" && dsTemp.Tables[0].Rows.Count > 0)
             {
                 TSIInvTransactionMasterID = Convert.ToInt64(dsTemp.Tables[0].Rows[0]["INVTRANSACTIONMASTERID"].ToString());
                 IsTSIClicked = true;
@@ -83,6 +83,7 @@ namespace GarteFen.Transactions
                         // order's stored delivery man, so auto-assign can put back the operator's
                         // current choice.
                         string com = cbDeliveryMan.Text;
+                        int comIndex = cbDeliveryMan.SelectedIndex;
                         // For "R" orders, the take-away card/cash label shows Address2.
                         if (lblType.Text == "R")
                         {
@@ -110,7 +111,7 @@ namespace GarteFen.Transactions
                         // Auto-assign runs only when a real entry is picked (index 0 is skipped)
                         // and the controls were not locked by an existing delivery man on a "D"
                         // order.
-                        if (chkAutoAssignDM.Checked && cbDeliveryMan.SelectedIndex > 0 && btnSetDeliveryMan.Enabled)
+                        if (chkAutoAssignDM.Checked && comIndex > 0 && btnSetDeliveryMan.Enabled)
                         {
                             // Restores the delivery man the operator had selected before this
                             // order loaded. The click handler then assigns that person to the
@@ -193,7 +194,7 @@ namespace GarteFen.Transactions
             dtSelectedTOkenDetails = dsTemp.Tables[0];
             dtMasterIDsToInactive = dsTemp.Tables[0];
             TSIInvTransactionMasterID = 0;
-            if(VoucherType== "TSI")
+            if(VoucherType== "TSI" && dsTemp.Tables[0].Rows.Count > 0)
             {
                 TSIInvTransactionMasterID = Convert.ToInt64(dsTemp.Tables[0].Rows[0]["INVTRANSACTIONMASTERID"].ToString());
                 IsTSIClicked = true;
