@@ -52,6 +52,6 @@ CREATE PROCEDURE CheckPrintCountinOrder
 AS
 BEGIN
     SET NOCOUNT ON
-    SELECT COUNT(*) AS PrintCount FROM RePrintLog WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID
+    SELECT COUNT(*) AS PrintCount, COUNT(*) AS [Count] FROM RePrintLog WHERE InvTransactionMasterID = @InvTransactionMasterID AND BranchID = @BranchID
 END
 GO

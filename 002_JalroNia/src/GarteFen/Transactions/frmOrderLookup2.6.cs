@@ -72,7 +72,7 @@ namespace GarteFen.Transactions
                     TSIInvTransactionMasterID = SaveBill(false);
 
                 }
-                int Count = 0;
+                int Count = Convert.ToInt32(PrintAxk.Tables[0].Rows[0]["Count"].ToString());
 
                 if (Count > 0 && Settings.MainSettings.ShowReprintAuthorisation)
                 {
@@ -208,7 +208,7 @@ namespace GarteFen.Transactions
                             new frmModificationDetails(this).ShowDialog();
                             if (IsAuthorisedtoModify)
                             {
-                                PrintVoucher(TSIInvTransactionMasterID);
+                                PrintVoucher(TransMasterID);
                                 ClearDetails();
                                 IsTSIClicked = false;
                             }
@@ -274,6 +274,7 @@ namespace GarteFen.Transactions
             }
 
             if (lblTotal.Text == "") return;
+            bool blnTransPending = false;
             try
             {
                 // An order opened from the sales screen is handed back with its bill, token and
@@ -293,7 +294,8 @@ namespace GarteFen.Transactions
 
                 long TransMasterID = 0;
                 // A failed save rolls back and still goes on to look up voucher details for the
-                // returned ID. An exception from that lookup is ignored, so the screen stays open.
+                // returned ID. An exception is reported and the screen stays open.
+                blnTransPending = true;
                 TransMasterID = Save();
 
                 if (TransMasterID > 0)
@@ -305,6 +307,7 @@ namespace GarteFen.Transactions
                 {
                     DB.RollbackTrans();
                 }
+                blnTransPending = false;
                 DataSet ds = new DataSet();
                 ds = new InventoryTransactionMaster().SelectVoucherDetailsUsingInvMasterID(TransMasterID);
                 ((dynamic)objTouchSales).ClearTable = "";
@@ -315,7 +318,14 @@ namespace GarteFen.Transactions
                 Close();
                 
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                if (blnTransPending)
+                {
+                    try { DB.RollbackTrans(); } catch (Exception) { }
+                }
+                General.ShowMessageBox("Bill could not be completed. " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
         }
         private void timer1_Tick(object sender, EventArgs e)
         {
