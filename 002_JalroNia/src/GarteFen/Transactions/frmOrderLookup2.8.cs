@@ -82,9 +82,8 @@ namespace GarteFen.Transactions
                     objTouchSales.txtOrderType.Text = lblType.Text;
                     objTouchSales.lblTableNo.Text = lblTableNo.Text;
                     objTouchSales.lblTableNo.Tag = lblTableNo.Tag;
-                    // TableID is built from the label's Tag, so a missing Tag throws here and the
-                    // rest of this block is skipped.
-                    objTouchSales.lblTableNo.TableID = lblTableNo.Tag.ToString();
+                    // TableID is built from the label's Tag; a label with no Tag gives an empty ID.
+                    objTouchSales.lblTableNo.TableID = Convert.ToString(lblTableNo.Tag);
                     objTouchSales.cmbParty.EditValue = PartyLedgerID;
                     objTouchSales.txtPartyName.Text = lblName.Text;
                     objTouchSales.Address1 = objTouchSales.txtAddress1.Text = Address1;
@@ -101,9 +100,11 @@ namespace GarteFen.Transactions
                 }
                 catch (Exception ex)
                 {
+                    General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    return;
                 }
 
-                // The form closes even if copying failed partway.
+                // The form closes only once copying has completed.
                 this.Close();
             }
         }
