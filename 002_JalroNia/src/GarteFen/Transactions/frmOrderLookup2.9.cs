@@ -362,6 +362,7 @@ namespace GarteFen.Transactions
             IxdeNex.Transaction.InventoryTransactionsDetails objItems = new IxdeNex.Transaction.InventoryTransactionsDetails();
             objItems.InvTransactionMasterID = MasterID;
             objItems.VoucherType = "KOT";
+            var defaultModelNo = objItems.ModelNo;
 
             for (int i = 0; i < dgvItems.Rows.Count; i++)
             {
@@ -393,6 +394,10 @@ namespace GarteFen.Transactions
                 if (dgvItems.Rows[i].Cells["ProductType"].FormattedValue.ToString() == "COMBO")
                 {
                     objItems.ModelNo = dgvItems.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
+                }
+                else
+                {
+                    objItems.ModelNo = defaultModelNo;
                 }
                 retvalue = objItems.SaveDetails();
                 if (retvalue == 0) return 0;
