@@ -301,9 +301,9 @@ namespace GarteFen.Transactions
 
             ShowIsKOTPrintingPC();
 
-            // Takeaway ("I") and the type passed as "T" load non-invoice orders. Any other value
-            // falls back to occupied dine-in tables.
-            if (ServType == "I" || ServType == "T")
+            // Takeaway ("I"), delivery ("O") and the type passed as "T" load non-invoice orders.
+            // Any other value falls back to occupied dine-in tables.
+            if (ServType == "I" || ServType == "T" || ServType == "O")
             {
                 btnDelivery.Enabled = btnTakeway.Enabled = false;
                 SearchSelectionType=SelectionType = ServType;
@@ -324,8 +324,7 @@ namespace GarteFen.Transactions
         /// <summary>
         /// Loads the takeaway or delivery order with the given token and saves it as a bill,
         /// returning the master ID from SaveBill. "I" and "O" load non-invoice orders, and anything
-        /// else loads occupied tables. PrintAfterSave is not read here, and SaveBill is always
-        /// called with false.
+        /// else loads occupied tables. PrintAfterSave is passed on to SaveBill.
         /// </summary>
         public long SaveMergeTakeawayDelivery(string ServType, string TokenNumber, bool PrintAfterSave)
         {            
@@ -350,7 +349,7 @@ namespace GarteFen.Transactions
             // state this call sets. If no button carries the token, SaveBill still runs with that
             // state left as it was.
             LoadMergeDeliverygtakeawayItems();
-            long MasterID = SaveBill(false);         
+            long MasterID = SaveBill(PrintAfterSave);         
 
             return MasterID;
         }
@@ -437,10 +436,11 @@ namespace GarteFen.Transactions
                         }
                         catch (Exception)
                         {
+                            throw;
                         }
 
-                        // Any exception while loading is swallowed, and the loop still stops at
-                        // the first matching button.
+                        // Any exception while loading is passed on to the caller, so no bill is
+                        // saved from a partial load. The loop stops at the first matching button.
                         break;
                     }
 
