@@ -114,6 +114,7 @@ namespace JalroNia.Tests
                     // The tiles and seat buttons take no PerformClick here (not selectable in this layout): their handlers, as a click runs them.
                     Action<string, object> click = (handler, sender) => typeof(frmOrderLookupGlobal).GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(lookup, new object[] { sender, EventArgs.Empty });
                     click("btnTable1_Click", tile);
+                    Assert.Equal("31 / 32", lookup.Controls.Find("lblOrderNo", true)[0].Text);   // its one occupied seat loads at once
                     var seat = (Button)lookup.Controls.Find("btnSeatA", true)[0];
                     Assert.True(seat.Enabled && !((Button)lookup.Controls.Find("btnSeatB", true)[0]).Enabled);   // seat 1 occupied, seat 2 free
                     click("btnSeatF_Click", seat);

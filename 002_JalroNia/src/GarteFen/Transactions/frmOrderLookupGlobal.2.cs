@@ -196,9 +196,9 @@ namespace GarteFen.Transactions
 
 
 
-                // Old tiles are removed before new ones are added; otherwise both sets would
-                // overlap in the panel.
-                pnlTables.Controls.Clear();
+                // Old tiles are removed and disposed with their fonts before new ones are added;
+                // otherwise both sets would overlap in the panel.
+                frmOrderLookup.ClearTablePanel(pnlTables, btnTable1);
 
                 for (Int32 i = 0; i < Convert.ToInt32(dtTables.Rows.Count); i++)
                 {
@@ -240,11 +240,16 @@ namespace GarteFen.Transactions
                     {
                         btnSel.BackColor = Color.FromArgb(190, 30, 33);
                         btnSel.Click += btnTable1_Click;
-                        btnSel.OrderNumber = "B-07";
+                        btnSel.OrderNumber = dtTables.Rows[i]["ORDERNUMBER"].ToString();
                     }
                     else if (dtTables.Rows[i]["TABLENO"].ToString() == "D-12")
                     {
                         btnSel.BackColor = Color.FromArgb(36, 30, 33);
+                        btnSel.Click += btnTable1_Click;
+                        btnSel.OrderNumber = dtTables.Rows[i]["ORDERNUMBER"].ToString();
+                    }
+                    else
+                    {
                         btnSel.Click += btnTable1_Click;
                         btnSel.OrderNumber = dtTables.Rows[i]["ORDERNUMBER"].ToString();
                     }
@@ -308,8 +313,8 @@ namespace GarteFen.Transactions
             dsTransaction = objInventoryTransactionMaster.LoadNonInvoicedOrders(TransactionDate, false);
 
             pnlTables.Top = 0;
-            // The counter checkbox only takes effect when an eat type is given. With no type,
-            // every non-invoiced order is listed.
+            // With no type every non-invoiced order is listed, narrowed to this counter when the
+            // counter checkbox is ticked.
             if (Type != "")
             {
                 if (dsTransaction.Tables[0].Rows.Count > 0)
@@ -333,7 +338,7 @@ namespace GarteFen.Transactions
             else
             {
                 if (dsTransaction.Tables[0].Rows.Count > 0)
-                    dtTables = dsTransaction.Tables[0];
+                    dtTables = chkShowOnlyCurrentCouterOrder.Checked ? new DataView(dsTransaction.Tables[0], "ARV_COUNTER = " + ZenbeVia.General.COUNTERID, "", DataViewRowState.CurrentRows).ToTable() : dsTransaction.Tables[0];
             }
 
             // With no rows, dtTables is set to the empty result so that no tiles from an earlier
@@ -368,7 +373,7 @@ namespace GarteFen.Transactions
                 dtTables = view.ToTable();
             }
 
-            pnlTables.Controls.Clear();
+            frmOrderLookup.ClearTablePanel(pnlTables, btnTable1);
 
             for (Int32 i = 0; i < Convert.ToInt32(dtTables.Rows.Count); i++)
             {
@@ -548,11 +553,11 @@ namespace GarteFen.Transactions
                 btnSelectedTable.TableID = a.TableID;
                 btnSelectedTable.TableNumber = a.TableNumber;
 
-                // Seat details load here; otherwise the details are cleared and the user picks a
-                // seat.
-                if (SeatsArray.Length == 1)
+                // A single occupied seat (",1,") loads its orders here; otherwise the details are
+                // cleared and the user picks a seat.
+                if (SeatsArray.Length == 3)
                 {
-                    LoadTableSeatOrderDetails(a.TableNumber, SeatsArray, btnSelected.VoucherType);
+                    LoadTableSeatOrderDetails(a.TableNumber, SeatsArray.Trim(','), btnSelected.VoucherType);
                 }
                 else
                 {
