@@ -106,7 +106,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -133,11 +133,10 @@ namespace GarteFen.Transactions
                 CessPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells[ZenbeVia.General.Rslogcolname.Cess1].FormattedValue.ToString());
                 IGSTPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells[ZenbeVia.General.Rslogcolname.IGSTPer].FormattedValue.ToString());
                 IGSTAmt = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells[ZenbeVia.General.Rslogcolname.IgstAmt].FormattedValue.ToString());
-                // The base amount multiplies Price by the TaxPer cell, not by Qty. For example,
-                // Price 100 and TaxPer 5 give Amount 500, and a CgstPer of 2.5 then gives CgstAmt
-                // 12.50.
+                // The base amount multiplies Price by Qty. For example, Price 100 and Qty 5 give
+                // Amount 500, and a CgstPer of 2.5 then gives CgstAmt 12.50.
                 double OriginalPrice = Convert.ToDouble("0" + dgvItems.Rows[Row].Cells[ZenbeVia.General.Rslogcolname.TaxPer].Value?.ToString());
-                double Amount = Rate * OriginalPrice;
+                double Amount = Rate * Qty;
 
                 CgstAmt = Amount * CgstPer / 100;
                 SgstAmt = Amount * SgstPer / 100;
@@ -268,9 +267,9 @@ namespace GarteFen.Transactions
                     TSIInvTransactionMasterID=SaveBill(false);
                 }
 
-                // BillCount is always 0 here, so the reprint approval branch is never taken and
-                // the else branch prints straight away.
-                int BillCount = 0;
+                // BillCount comes from the bill data fetched above; a bill that was already
+                // printed takes the reprint approval branch.
+                int BillCount = Convert.ToInt32(ds.Tables[0].Rows[0]["BillCount"].ToString());
                 if (BillCount > 0 && ZenbeVia.Settings.MainSettings.ShowReprintAuthorisation)
                 {
                     if (ZenbeVia.Settings.AccountsSettings.SupervisorPassword != "")
@@ -406,8 +405,8 @@ namespace GarteFen.Transactions
                             new frmModificationDetails(this).ShowDialog();
                             if (IsAuthorisedtoModify)
                             {
-                                // This reprint uses TSIInvTransactionMasterID, not iSaved.
-                                PrintVoucher(TSIInvTransactionMasterID);
+                                // This reprint uses the ID of the bill just saved.
+                                PrintVoucher(iSaved);
                                 ClearDetails();
                                 IsTSIClicked = false;
                             }
