@@ -35,6 +35,7 @@ namespace GarteFen.Transactions
            
             // An empty total means no order is loaded, so there is nothing to settle.
             if (lblTotal.Text == "") return;
+            bool blnTransPending = false;
             try
             {
 
@@ -60,6 +61,7 @@ namespace GarteFen.Transactions
                 long InvMasterID = 0;
                 // Only a positive master ID counts as success and gets committed. Zero or a
                 // negative value rolls back, and the lookup below then finds no row.
+                blnTransPending = true;
                 InvMasterID = Save();
                 if (InvMasterID > 0)
                 {
@@ -70,10 +72,11 @@ namespace GarteFen.Transactions
                 {
                     DB.RollbackTrans();
                 }
+                blnTransPending = false;
 
                 DataSet dsOrderVoucherDetails = new DataSet();
                 // Rows[0] is read without a count check. If the voucher is not found, the
-                // exception is swallowed and the form stays open.
+                // message below is shown and the form stays open.
                 dsOrderVoucherDetails = new IxdeNex.Transaction.InventoryTransactionMaster().SelectVoucherDetailsUsingInvMasterID(InvMasterID);
                 ((dynamic)objTouchSales).ClearGrid = "false";
                 ((dynamic)objTouchSales).LoadBillItems = "false";
@@ -84,7 +87,12 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                if (blnTransPending)
+                {
+                    try { DB.RollbackTrans(); } catch (Exception) { }
+                }
                 // Voucher Number for this Order not found, Contact System Admin
+                General.ShowMessageBox("Voucher Number for this Order not found, Contact System Admin" + Environment.NewLine + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
         }
 
