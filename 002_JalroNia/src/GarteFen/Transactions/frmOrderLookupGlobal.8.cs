@@ -99,9 +99,8 @@ namespace GarteFen.Transactions
                     objTouchSales.SalesOrderNo = lblOrderNo.Text;
                     objTouchSales.SalesOrderType = lblType.Text;
                     objTouchSales.TableNo = lblTableNo.Text;
-                    // Tag.ToString() throws when the label has no tag; the empty catch then skips
-                    // the remaining fields, leaving TableTag blank as set above.
-                    objTouchSales.TableTag = lblTableNo.Tag.ToString();
+                    // A label with no tag leaves TableTag blank as set above.
+                    objTouchSales.TableTag = lblTableNo.Tag?.ToString() ?? "";
                     objTouchSales.PartyLedgerID = PartyLedgerID;
                     objTouchSales.DelName = lblName.Text;
                     objTouchSales.DelAdd1 = Address1;
