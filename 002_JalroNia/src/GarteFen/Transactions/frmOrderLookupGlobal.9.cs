@@ -291,6 +291,7 @@ namespace GarteFen.Transactions
             IxdeNex.Transaction.InventoryTransactionsDetails invTransactionDetails = new IxdeNex.Transaction.InventoryTransactionsDetails();
             invTransactionDetails.InvTransactionMasterID = MasterID;
             invTransactionDetails.VoucherType = "KOT";
+            string defaultModelNo = invTransactionDetails.ModelNo;
             for (int i = 0; i < dgvItems.Rows.Count; i++)
             {
                 // Saving stops at the first row with a blank product ID, so any rows after it are
@@ -321,6 +322,10 @@ namespace GarteFen.Transactions
                 if (dgvItems.Rows[i].Cells["IsServiceItem"].FormattedValue.ToString() == "True")
                 {
                     invTransactionDetails.ModelNo = dgvItems.Rows[i].Cells["IsKitChenPrint"].FormattedValue.ToString();
+                }
+                else
+                {
+                    invTransactionDetails.ModelNo = defaultModelNo;
                 }
                 // In global mode the VAT fields are zeroed and the split taxes (CGST, SGST, IGST,
                 // cess) are read from the grid instead.
