@@ -287,7 +287,7 @@ namespace GarteFen.Transactions
             // Must follow the list load, since it looks up the token among the loaded table
             // controls. If no control has the token, nothing is loaded before SaveBill runs.
             LoadMergeDeliverygtakeawayItems();
-            Int64 Result = SaveBill(false);
+            Int64 Result = SaveBill(PrintAfterSave);
             return Result;
         }
 
@@ -355,7 +355,8 @@ namespace GarteFen.Transactions
                             TSIBillNumber = t.OrderNumber;
                             IsTSIClicked = true;
                         }
-                        catch (Exception) { }
+                        // Passed on to the caller, so no bill is saved from a partial load.
+                        catch (Exception) { throw; }
                         break;
                     }
                 }
