@@ -291,8 +291,8 @@ namespace GarteFen.Transactions
         /// <summary>
         /// Backs up the database to every folder listed in backUpPath, separated by ',' or ';'.
         /// Only the first entry is written by the database itself; each later entry gets a copy of
-        /// that first file. Any exception ends the run silently, so the folders after a failure get
-        /// no copy.
+        /// that first file. Any exception ends the run and its message is shown, so the folders after
+        /// a failure get no copy.
         /// </summary>
         private void DoDBBackups(object IsInServer)
         {
@@ -301,6 +301,7 @@ namespace GarteFen.Transactions
             string DBPath = Settings.MainSettings.backUpPath;
             string[] filenames = DBPath.Split(new char[] { ',', ';' });
             string FileName = "";
+            int FirstLength = 0;
             bool IsFrstTime = true;
             bool IsInSqlserver = false;
             try
@@ -312,11 +313,12 @@ namespace GarteFen.Transactions
                         // Every path is built from the same database name and timestamp format, so
                         // all the copies of one run differ only in their folder.
                         string FileStr = filename + Encryption.Decrypt_String("VSb8aYHvXo") + DB.Dbname + Encryption.Decrypt_String("VSb8aYHvXo") + DateTime.Now.ToString(Encryption.Decrypt_String("VSb8aYHvXo")) + Encryption.Decrypt_String("VSb8aYHvXo");
-                        // IsFrstTime drops to false after the first entry of the list, so only
-                        // that entry can produce the source file.
+                        // IsFrstTime drops to false after the first non-blank entry of the list, so
+                        // only that entry can produce the source file.
                         if (IsFrstTime)
                         {
                             FileName = FileStr;
+                            FirstLength = FileStr.Length;
 
                             // IsInServer is passed as an object so this method can also be given
                             // to a thread start. It is converted with Convert.ToBoolean, so a null
@@ -348,19 +350,21 @@ namespace GarteFen.Transactions
                         }
                         else
                         {
-                            // Copies are made only once the first backup query has run, and they
-                            // overwrite any file of the same name.
+                            // Copies are made only once the first backup query has run; each keeps
+                            // the suffix that compression gave the first file, and they overwrite
+                            // any file of the same name.
                             if (IsInSqlserver)
                             {
-                                File.Copy(FileName, FileStr, true);
+                                File.Copy(FileName, FileStr + FileName.Substring(FirstLength), true);
                             }
                         }
+                        IsFrstTime = false;
                     }
-                    IsFrstTime = false;
                 }
             }
             catch (Exception Ex)
             {
+                General.ShowMessageBox(Ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
