@@ -74,5 +74,39 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // Other Menus' backup (frmOtherMenusGlobal), compressed, into the folders chosen in the settings window after a
+        // leading separator: the first folder takes the backup and the second a copy, both under the compressed name.
+        [Fact]
+        public void OtherMenusBackupWritesTheCompressedFileIntoEachChosenFolder()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                PosLoginTests.SignIn();
+                string root = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kot-backup-" + Guid.NewGuid().ToString("N"));
+                string[] folders = { System.IO.Path.Combine(root, "first"), System.IO.Path.Combine(root, "second") };
+                foreach (var f in folders) System.IO.Directory.CreateDirectory(f);
+                ZenbeVia.Settings.MainSettings.backUpPath = ";" + string.Join(";", folders);   // as chosen in the settings window
+                ZenbeVia.Settings.MainSettings.CompressBackupFiles = true;
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        var menus = new frmOtherMenusGlobal();
+                        menus.Show();
+                        Assert.Equal("", Answering(() => Click(menus, "btnBackup_Click")));
+                        menus.Close();
+                    });
+                    foreach (var f in folders) Assert.Single(System.IO.Directory.GetFiles(f, "TestCo_*.bak.cmp"));
+                }
+                finally
+                {
+                    // Its backup statement starts with USE [master], which the program's one connection keeps.
+                    ZenbeVia.DB.ExecuteQuery("USE [TestCo]");
+                    ZenbeVia.Settings.MainSettings.CompressBackupFiles = false;
+                    System.IO.Directory.Delete(root, true);
+                }
+            }
+        }
     }
 }

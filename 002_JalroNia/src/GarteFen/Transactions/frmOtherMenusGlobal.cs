@@ -296,7 +296,7 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// Runs one BACKUP DATABASE into the first listed folder, then copies that file into each
-        /// later folder. Any exception ends the whole run silently, so folders after the failing
+        /// later folder. Any exception ends the whole run with a message, so folders after the failing
         /// one get no copy.
         /// </summary>
         private void DoDBBackups(object IsInServer)
@@ -312,9 +312,8 @@ namespace GarteFen.Transactions
 
             try
             {
-                // isFirst is cleared after the first entry even when that entry is blank. The
-                // backup is therefore only taken when the list starts with a path, and later
-                // entries are then skipped because isBackedUp stays false.
+                // isFirst is cleared after the first non-blank entry, so blank entries (a leading
+                // separator) are skipped and the first path takes the backup.
                 foreach (var item in strPath)
                 {
                     if (item.Trim() != "")
@@ -352,7 +351,7 @@ namespace GarteFen.Transactions
                                 if (ZenbeVia.CompressDecompress.CompressFile(dirLocation))
                                 {
                                     System.IO.File.Delete(dirLocation);
-                                    localDBBackFileName = localDBBackFileName + ".gz";
+                                    localDBBackFileName = localDBBackFileName + ".cmp";
                                 }
                             }
                         }
@@ -360,15 +359,17 @@ namespace GarteFen.Transactions
                         {
                             if (isBackedUp)
                             {
-                                System.IO.File.Copy(localDBBackFileName, dirLocation, true);
+                                System.IO.File.Copy(localDBBackFileName, localDBBackFileName.EndsWith(".cmp") ? dirLocation + ".cmp" : dirLocation, true);
                             }
                         }
+                        isFirst = false;
                     }
-                    isFirst = false;
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Backup failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                    MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
