@@ -100,6 +100,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
