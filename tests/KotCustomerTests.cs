@@ -46,5 +46,33 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // A listed delivery address edited in the customer search (its row, Modify, Save): the change is kept for the same
+        // customer.
+        [Fact]
+        public void AListedDeliveryAddressIsEditedForItsCustomer()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                int id = new CydaVo.Masters.DeliveryLocations { PartyID = 7, CustomerName = "Priya KOTCUST", HouseNo = "5", BuildingNo = "",
+                    street = "Bay Road", LandMark = "", Remarks = "", Phone = "", Mobile = "0559010", isActive = true }.Save();
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new frmSearchCustomer((object)null, "0");
+                    form.Show();
+                    var grid = Get<DataGridView>(form, "dgvSearchCustomer");
+                    grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LocationID"].Value.ToString() == id.ToString()).Cells["Customer Name"];
+                    typeof(frmSearchCustomer).GetMethod("dgvSearchCustomer_CellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(form, new object[] { grid, new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex) });
+                    Click(form, "btnModifyLocation_Click");
+                    Get<Control>(form, "txtAddress3").Text = "Hill Road";
+                    Assert.Equal("", Answering(() => Click(form, "btnSave_Click")));
+                    form.Dispose();
+                });
+                DataRow row = new CydaVo.Masters.DeliveryLocations().SelectDeliveryLocations(7).Tables[0].Rows.Cast<DataRow>().Single(r => r["LocationID"].ToString() == id.ToString());
+                Assert.Equal("Hill Road", row["Address_Locality"].ToString());
+            }
+        }
     }
 }

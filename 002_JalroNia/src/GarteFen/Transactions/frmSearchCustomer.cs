@@ -212,6 +212,7 @@ namespace GarteFen.Transactions
             // Reads from CurrentRow by column name, so these names must match the columns that
             // SelectDeliveryLocations returns.
             LedgerID = Convert.ToInt32(dgvSearchCustomer.CurrentRow.Cells["PartyID"].Value.ToString());
+            PartyID = LedgerID.ToString();
             LocationID = dgvSearchCustomer.CurrentRow.Cells["LocationID"].Value.ToString();
             txtCustomerName.Text = dgvSearchCustomer.CurrentRow.Cells["Customer Name"].Value.ToString();
             txtAddress.Text = dgvSearchCustomer.CurrentRow.Cells["Address_Bldg"].Value.ToString();
@@ -227,6 +228,8 @@ namespace GarteFen.Transactions
 
         private void btnDeleteLocation_Click(object sender, EventArgs e)
         {
+            if (LocationID == "")
+                return;
             if (General.ShowDeleteMessage() == DialogResult.Yes)
             {
                 DeliveryLocations objLocation = new DeliveryLocations();
