@@ -480,7 +480,16 @@ namespace GarteFen.Transactions
             // Save reports failure when either table's new master or detail rows could not be
             // written. The screen is cleared only after a commit, so after a rollback the staff
             // still see the grids they built.
-            if (Save())
+            bool saved = false;
+            try
+            {
+                saved = Save();
+            }
+            catch (Exception)
+            {
+                saved = false;
+            }
+            if (saved)
             {
 
                 ZenbeVia.DB.CommitTrans();
@@ -509,10 +518,10 @@ namespace GarteFen.Transactions
         {
             long table1Result = 0L;
             long table2Result = 0L;
-            bool result = true;
-            // When deactivation reports false, neither table is written and the method returns its
-            // initial value.
-            if (InactivateOldTransactions())
+            bool result = InactivateOldTransactions();
+            // When deactivation reports false, neither table is written and the method returns
+            // false.
+            if (result)
             {
                 // The summed column decides whether table 1 still has anything to save. A zero
                 // total skips both the master and the detail insert for this table.
@@ -919,8 +928,7 @@ namespace GarteFen.Transactions
         /// <summary>
         /// Deactivates every master ID the loaders collected for both tables, table 1's list first.
         /// It stops and returns false at the first failed call. When both lists are empty, no call
-        /// is made and the method returns false. An exception is swallowed and returns whatever the
-        /// last call reported.
+        /// is made and the method returns false. An exception is swallowed and returns false.
         /// </summary>
         private bool InactivateOldTransactions()
         {
@@ -948,6 +956,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception)
             {
+                flag = false;
             }
             return flag;
         }
@@ -984,6 +993,8 @@ namespace GarteFen.Transactions
             t1TableID = t2TableID = 0;
             t2PartyLedgerID = 0;
             InvTransMasterIDt1 = (InvTransMasterIDt2 = 0L);
+            dtMasterIDsToInactive = new DataTable();
+            dtMasterIDsToInactive2 = new DataTable();
             VoucherType = ProtectedStrings.Get(unchecked(-1101388757 + -792891739) ^ -1894260892);
             dgvItemst1.ClearGridView();
             dgvItemst2.ClearGridView();
@@ -1166,7 +1177,7 @@ namespace GarteFen.Transactions
                 if (dataSet.Tables.Count > 0 && dataSet.Tables[2].Rows.Count > 0)
                 {
                     InvTransMasterIDt2 = long.Parse(dataSet.Tables[2].Rows[0][ProtectedStrings.Get(unchecked(1906668682 + -561083772) ^ 1345564132)].ToString());
-                    WaiterIDt2 = Convert.ToInt32(dataSet.Tables[2].Rows[0][ProtectedStrings.Get(-824420023 >> 3 ^ -103086589)].ToString());
+                    WaiterIDt2 = Convert.ToInt32(ZenbeVia.General.Val(dataSet.Tables[2].Rows[0][ProtectedStrings.Get(-824420023 >> 3 ^ -103086589)].ToString()));
                     t2PartyLedgerID = Convert.ToInt32(dataSet.Tables[2].Rows[0][ProtectedStrings.Get(854637977 ^ 854650575)].ToString());
                     t2PartyName = dataSet.Tables[2].Rows[0][ProtectedStrings.Get(421787108 ^ 421782088)].ToString();
                     t2Address2 = dataSet.Tables[2].Rows[0][ProtectedStrings.Get(278896136 ^ 278881288)].ToString();
