@@ -352,7 +352,7 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// Owns the transaction that Save opens: commits only when Save returns a positive invoice
-        /// ID, otherwise rolls back. If an exception escapes Save, neither commit nor rollback runs
+        /// ID, otherwise rolls back. If an exception escapes Save, the transaction is rolled back
         /// here and the caller sees 0.
         /// </summary>
         private long SettleBill(string Vtype, long TSIInvtransactionMasterID)
@@ -373,6 +373,8 @@ namespace GarteFen.Transactions
             }
             catch (Exception)
             {
+                if (!(MasterID > 0))
+                    ZenbeVia.DB.RollbackTrans();
             }
             return MasterID;
         }
@@ -396,7 +398,10 @@ namespace GarteFen.Transactions
             }
             catch (Exception)
             {
+                return MasterID;
             }
+            if (!blnIsInsert)
+                return MasterID;
             is_TSI_Updated_InInvoiced = SaveInvTranMaster(Vtype, TSIInvtransactionMasterID);
             
             if (is_TSI_Updated_InInvoiced > 0)
@@ -528,8 +533,8 @@ namespace GarteFen.Transactions
         }
         /// <summary>
         /// Copies every line of the order into the new invoice, reusing one details object and
-        /// overwriting its fields for each row. The return value is only the result of the last
-        /// row's save. An order with no lines returns 0, so Save treats the bill as failed.
+        /// overwriting its fields for each row. A row that fails to save returns 0 at once;
+        /// otherwise the result is the last row's save. An order with no lines returns 0, so Save treats the bill as failed.
         /// </summary>
         private long SaveInvTransDetails(long MasterID, long TSIMasterID)
         {
@@ -561,6 +566,8 @@ namespace GarteFen.Transactions
                 ITD.WareHouseID=1;
                 ITD.ModelNo=DSTSI.Tables[0].Rows[i]["modelnumber"].ToString();
                 ReplyID = ITD.SaveDetails();
+                if (ReplyID <= 0)
+                    return 0;
             }
             return ReplyID;
         }
@@ -647,7 +654,7 @@ namespace GarteFen.Transactions
         /// Posts the detail entries for one voucher, in this order: the party or card debit, then a
         /// cash receipt when the party ledger is not a cash-in-hand ledger, then tax when there is
         /// any. All entries share one details object, so a field that a later step does not set
-        /// keeps the earlier step's value. Only a failed tax entry forces a 0 return; otherwise the
+        /// keeps the earlier step's value. A failed party or tax entry forces a 0 return; otherwise the
         /// result is that of the last entry saved.
         /// </summary>
         private long SaveAccDetails(long MasterID)
@@ -669,6 +676,8 @@ namespace GarteFen.Transactions
             ATD.Narration = PARTYNAME == null ? "" : PARTYNAME;
             ATD.ProjectSiteID = 0;
             ReplyID = SavePartyAccountDetails(ref ATD);
+            if (ReplyID <= 0)
+                return 0;
             // A cash-in-hand party has already been debited with the cash, so it gets no separate
             // receipt entry against the cash ledger.
             if (!new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(LEDGERID))
