@@ -59,10 +59,9 @@ namespace GarteFen.Transactions
             {
                 CardAmt = Convert.ToDouble(txtcardAmt.Text);
                 chkCrCard1.Checked = true;
-                // This replaces the designer's bank combo reference with the caller's, but the
-                // designer's control stays on the form, so later reads of cbBankAccount use a
-                // control that is not the visible one.
-                this.cbBankAccount = cbBankAccountLedger;
+                // Preselects the caller's bank in the visible bank combo; Apply copies the
+                // user's choice back to the caller's combo.
+                this.cbBankAccount.SelectedValue = cbBankAccountLedger.SelectedValue;
             }
             lblTotal.Text = TotalAmt;
             txtDisc.Text = txtDiscAmt.Text;
@@ -141,7 +140,7 @@ namespace GarteFen.Transactions
             // With cash above zero, a positive card amount records the chosen bank on the caller's
             // bank combo; with no cash and the card ticked, the bank is written to the party combo
             // instead.
-            if (Convert.ToDouble(txtCashRcvd.Text) > 0)
+            if (GenFun.Val(txtCashRcvd.Text) > 0)
             {
                 if (chkCrCard1.Checked==true && Convert.ToDouble(txtCardAmt.Text)>0)
                 {
@@ -175,7 +174,7 @@ namespace GarteFen.Transactions
             if (chkCrCard1.Checked == true)
             {
                 cbBankAccount.Enabled = txtCardAmt.Enabled = true;
-                txtCardAmt.Text = (Convert.ToDouble(lblNetTotal.Text) - Convert.ToDouble(txtCashRcvd.Text)).ToString();
+                txtCardAmt.Text = (GenFun.Val(lblNetTotal.Text) - GenFun.Val(txtCashRcvd.Text)).ToString();
             }
             else
             {
@@ -212,7 +211,7 @@ namespace GarteFen.Transactions
         private void btnNumDeleteTbBill_Click(object sender, EventArgs e)
         {
             if (GenFun.ActiveTouchTextBox.Text.Length > 0)
-                GenFun.ActiveTouchTextBox.Text = GenFun.ActiveTouchTextBox.Text.Substring(1);
+                GenFun.ActiveTouchTextBox.Text = GenFun.ActiveTouchTextBox.Text.Substring(0, GenFun.ActiveTouchTextBox.Text.Length - 1);
 
         }
 
@@ -697,6 +696,7 @@ namespace GarteFen.Transactions
             this.btnNum0TbBill.TabIndex = 61;
             this.btnNum0TbBill.Text = "";
             this.btnNum0TbBill.UseVisualStyleBackColor = false;
+            this.btnNum0TbBill.Click += new System.EventHandler(this.btnNum1TbBill_Click);
             // 
             // btnNum7TbBill
             // 
