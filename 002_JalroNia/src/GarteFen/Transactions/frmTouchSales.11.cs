@@ -16,10 +16,6 @@ namespace GarteFen.Transactions
 	{
 		private void SendToZatcaEinvoice(long InvMasterID)
 		{
-			// The e-invoice step is skipped entirely when no private key is loaded at entry, so
-			// the reload further down only runs if the key is present here.
-			if (JalroNia.EInvoice.KSA.EGSCertifiacate.PrivateKey == null) return;
-
 			// The system code must be registered before any invoice can be reported; the user may
 			// register it now in a modal dialog, and reporting continues only if the code is
 			// registered once that dialog closes.
@@ -83,6 +79,7 @@ namespace GarteFen.Transactions
 
 		private void LoadbtnSave()
 		{
+            bool blnCommitted = false;
             try
             {
                 // Every path below must end in a commit or a rollback of this transaction, and an
@@ -112,6 +109,7 @@ namespace GarteFen.Transactions
                         // The commit happens before e-invoicing, printing and SMS, so none of
                         // those steps can roll back the saved bill.
                         DB.CommitTrans();
+                        blnCommitted = true;
                         long lngLatestMasterID = 0;
                         string _VOUCHERTYPE = VOUCHERTYPE;
                         string _BillNum = txtBillNum.Text;
@@ -181,6 +179,7 @@ namespace GarteFen.Transactions
                             // The second transaction is committed only when the TSI save returned
                             // an ID and the source bill is flagged as KOT-invoiced; otherwise it
                             // is rolled back.
+                            bool blnKOTCommitted = false;
                             if (lngLatestMasterID > 0)
                             {
                                 try
@@ -189,6 +188,7 @@ namespace GarteFen.Transactions
                                     if (new InventoryTransactionMaster().UpdateKOTInvoiced(lngMasterID, 1))
                                     {
                                         DB.CommitTrans();
+                                        blnKOTCommitted = true;
                                         long lngLatestMergeMasterID = 0;
                                         // When items were added to an existing take-away or
                                         // delivery order, the new TSI voucher is merged with the
@@ -247,6 +247,7 @@ namespace GarteFen.Transactions
                                 }
                                 catch (Exception ex)
                                 {
+                                    if (!blnKOTCommitted) DB.RollbackTrans();
                                 }
                             }
                             else
@@ -301,6 +302,7 @@ namespace GarteFen.Transactions
                     if (num2 > 0 & Valuecheck)
                     {
                         DB.CommitTrans();
+                        blnCommitted = true;
                         if (General.DBID_VALUE == "ST")
                         {
                             if (chkPrintSettlement.Checked == true)
@@ -332,6 +334,8 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                if (!blnCommitted) DB.RollbackTrans();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
         }
 
