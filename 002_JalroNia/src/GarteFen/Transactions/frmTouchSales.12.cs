@@ -135,14 +135,14 @@ namespace GarteFen.Transactions
                     txtDailyVNo.Text = ds.Tables[0].Rows[0]["DailyVoucherNumber"].ToString();
                     if (ds.Tables[0].Rows[0]["BillyVoucherNumberPrefix"].ToString() == "Invoice")
                     {
-                        IsInvoiceVoucher = Convert.ToBoolean(ds.Tables[0].Rows[0]["VoucherNumber"].ToString()); 
+                        IsInvoiceVoucher = true; 
                     }
                     // The "0" prefix makes an empty ExchangeCurrency parse as 0, which clears the
                     // currency selection instead of throwing. The same prefix keeps an empty
                     // RateOfExchange at 0 below.
                     if (Convert.ToInt32("0" + ds.Tables[0].Rows[0]["ExchangeCurrency"].ToString()) > 0)
                     {
-                        cbCurrency.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["CostcentreID"].ToString());
+                        cbCurrency.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["ExchangeCurrency"].ToString());
                     }
                     else
                     {
