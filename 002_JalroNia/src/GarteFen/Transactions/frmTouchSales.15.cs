@@ -368,8 +368,8 @@ namespace GarteFen.Transactions
 
         /// <summary>
         /// Polling loop that never ends by itself. About every 3 seconds it fetches this branch's
-        /// pending kitchen prints and prints each one. Any exception ends the loop silently, so
-        /// printing stops until the loop is started again.
+        /// pending kitchen prints and prints each one. An exception in one pass is swallowed, and
+        /// polling carries on with the next pass.
         /// </summary>
         private void DoKitchenPrint()
         {
@@ -378,6 +378,8 @@ namespace GarteFen.Transactions
             {
                 while (true)
                 {
+                    try
+                    {
                     object[,] pas = { { "@BranchID", General.BRANCHID } };
                     dsPrintKitchen = DB.ExecuteQuery_SP("IE_GetInvSalesMastersFrKOTPrint", pas);
                     if (dsPrintKitchen.Tables.Count > 0)
@@ -405,6 +407,8 @@ namespace GarteFen.Transactions
                             }
                         }
                     }
+                    }
+                    catch (Exception exPass) { }
                     Thread.Sleep(3000);
                 }
             }
