@@ -147,8 +147,8 @@ namespace GarteFen.Transactions
                                 {
                                     TD.LedgerID = Convert.ToInt64(General.Val(dgvUPI.Rows[i].Cells["ledgerid"].Value));
                                     TD.Amount = General.Val(dgvUPI.Rows[i].Cells["Amount"].Value);
-                                    // A null description cell throws on ToString.
-                                    TD.Narration = dgvUPI.Rows[i].Cells["description"].Value.ToString();
+                                    // A null description cell gives an empty narration.
+                                    TD.Narration = Convert.ToString(dgvUPI.Rows[i].Cells["description"].Value);
                                     balance -= TD.Amount;
                                     if (VOUCHERTYPE == "SI")
                                     {
@@ -171,7 +171,7 @@ namespace GarteFen.Transactions
                                 {
                                     TD.LedgerID = Convert.ToInt64(General.Val(dgvBankcard.Rows[i].Cells["BankLedgerid"].Value));
                                     TD.Amount = General.Val(dgvBankcard.Rows[i].Cells["Amount"].Value);
-                                    TD.Narration = dgvBankcard.Rows[i].Cells["Description"].Value.ToString();
+                                    TD.Narration = Convert.ToString(dgvBankcard.Rows[i].Cells["Description"].Value);
                                     balance -= TD.Amount;
                                     if (VOUCHERTYPE == "SI")
                                     {
@@ -218,11 +218,13 @@ namespace GarteFen.Transactions
                         }
                     if (balance > 0 && Convert.ToDouble(txtCashRcvd.Text) > 0)
                     {
-                        // When the party is not a cash-in-hand ledger, TD.LedgerID keeps whatever
-                        // the last card or UPI line set, or the party set just above, so the cash
-                        // line is posted to that ledger.
+                        // When the party is not a cash-in-hand ledger, the cash line is posted to
+                        // the default or counter cash ledger, as SaveCashRcvdDetails does.
                         if (!new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue)))
                         {
+                            TD.LedgerID = Convert.ToInt64(ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);
+                            if (General.COUNTERWISECASHLEDGERID > 0 && ZenbeVia.Settings.AccountsSettings.AllowSalesCounter)
+                                TD.LedgerID = General.COUNTERWISECASHLEDGERID;
                         }
                         else
                         {
@@ -340,9 +342,17 @@ namespace GarteFen.Transactions
                 catch (Exception ex) { }
                 long AdditionalAmount = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.DefaultAdditionalAmountAccount);
                 TD.Narration = "Additional Amount";
-                // The additional amount is always posted as a credit, for CR as well as SI.
-                TD.Credit = General.Val(txtAdAmt1TbBill.Text);
-                TD.Debit = 0;
+                // The additional amount is posted as a debit for CR and as a credit otherwise.
+                if (VOUCHERTYPE == "CR")
+                {
+                    TD.Debit = General.Val(txtAdAmt1TbBill.Text);
+                    TD.Credit = 0;
+                }
+                else
+                {
+                    TD.Credit = General.Val(txtAdAmt1TbBill.Text);
+                    TD.Debit = 0;
+                }
                 TotalAmount += (decimal)(TD.Debit - TD.Credit);
                 a = TD.Save_SingleEntry(AdditionalAmount, LedgerID, TD.Debit, TD.Credit);
                 if (a == 0)
@@ -393,7 +403,7 @@ namespace GarteFen.Transactions
                     {
                         TD.Narration = "Round Off Diff";
                         // A positive residue means debits exceed credits, so the round-off line
-                        // goes to the credit side on SI and the debit side on CR, bringing
+                        // goes to the credit side for SI and CR alike, bringing
                         // TotalAmount back to zero.
                         if (DiffAmount > 0)
                         {
@@ -405,8 +415,8 @@ namespace GarteFen.Transactions
                             }
                             else if (VOUCHERTYPE == "CR")
                             {
-                                TD.Debit = Math.Abs((double)DiffAmount);
-                                TD.Credit = 0;
+                                TD.Credit = Math.Abs((double)DiffAmount);
+                                TD.Debit = 0;
                             }
                             // Adding the round-off line to TotalAmount should return it to zero;
                             // TotalAmount is not read again after this.
@@ -425,8 +435,8 @@ namespace GarteFen.Transactions
                             }
                             else if (VOUCHERTYPE == "CR")
                             {
-                                TD.Debit = 0;
-                                TD.Credit = Math.Abs((double)DiffAmount);
+                                TD.Credit = 0;
+                                TD.Debit = Math.Abs((double)DiffAmount);
                             }
                             TotalAmount += (decimal)(TD.Debit - TD.Credit);
                             a = TD.Save_SingleEntry(DIFFACCID, LedgerID, TD.Debit, TD.Credit);
