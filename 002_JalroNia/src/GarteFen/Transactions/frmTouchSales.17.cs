@@ -521,7 +521,7 @@ namespace GarteFen.Transactions
                 {
                     try
                     {
-                        dv.RowFilter = "pCode = '" + strFilter + "%'";
+                        dv.RowFilter = "pCode like '" + strFilter + "%'";
                         dtproducts = dv.ToTable();
 
                         hitfrom = "PRODUCTCODE";
