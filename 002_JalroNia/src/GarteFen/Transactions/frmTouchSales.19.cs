@@ -481,7 +481,12 @@ namespace GarteFen.Transactions
             {
                 General.ShowMessageBox("Please select the login user from the list", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 new frmLoginLogout().ShowDialog();
+                cbwaiter.SelectedValue = General.EMPLOYEEID;
+                lblUserName.Text = "Staff : " + General.LOGGED_USERNAME;
+                if (cbwaiter.SelectedIndex < 0)
+                    return;
             }
+            // The form is marked logged in only once a matching waiter is selected.
             btnLoginLogout.Text = "Logout";
             IsLoggedIn = true;
             txtPCode.Focus();
@@ -685,7 +690,7 @@ namespace GarteFen.Transactions
 
                     // Enter takes the highlighted row of the product list, loads its code and
                     // moves to quantity.
-                    if (dgvProductList.SelectedRows[0].Index > -1)
+                    if (dgvProductList.SelectedRows.Count > 0 && dgvProductList.SelectedRows[0].Index > -1)
                     {
                         intRow = dgvProductList.SelectedRows[0].Index;
                         txtCode2.Text = dgvProductList.Rows[intRow].Cells["ProductCode"].Value.ToString();
