@@ -152,7 +152,7 @@ namespace GarteFen.Transactions
             }
             else
             {
-                pnlItem.Controls.Clear();
+                ClearProductButtons();
                 LoadProductList();
                 LoadProducts();
                 pnlGroup.Visible = false;
@@ -461,8 +461,8 @@ namespace GarteFen.Transactions
                 dgvItems.CurrentRow.Cells["Description"].Value = txtDescription.Text;
                 double qty, price, a, rr;
                 qty = Convert.ToDouble("0" + dgvItems.Rows[i].Cells["QTY"].Value?.ToString());
-                a = Convert.ToDouble("0" + dgvItems.Rows[i].Cells["amount"].Value?.ToString());
-                price = Convert.ToDouble("0" + dgvItems.Rows[i].Cells["taxp"].Value?.ToString());
+                a = Convert.ToDouble("0" + dgvItems.Rows[i].Cells["taxp"].Value?.ToString());
+                price = Convert.ToDouble("0" + dgvItems.Rows[i].Cells["amount"].Value?.ToString());
                 rr = qty * price;
                 double tamt = 0;
 
@@ -498,6 +498,7 @@ namespace GarteFen.Transactions
             try
             {
                 if (dgvItems.Columns[e.ColumnIndex].Name != "sno" &&
+                    dgvItems.Columns[e.ColumnIndex].Name != "Del" &&
                     dgvItems.CurrentRow.Cells["description"].FormattedValue.ToString() != "")
                 {
                     pnlQty.Visible = true;
