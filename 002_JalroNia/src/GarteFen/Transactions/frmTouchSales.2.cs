@@ -409,7 +409,7 @@ namespace GarteFen.Transactions
             // A batch whose expiry date is today or earlier counts as expired. Answering No
             // returns an empty table with no columns, so callers must check the row count before
             // reading fields.
-            if (Convert.ToDateTime(dtProducts1.Rows[0]["EXPIRYDATE"].ToString()) <= System.DateTime.Today.Date)
+            if (dtProducts1.Rows.Count > 0 && Convert.ToDateTime(dtProducts1.Rows[0]["EXPIRYDATE"].ToString()) <= System.DateTime.Today.Date)
             {
                 if (General.ShowMessageBox("Product Expiry Date: " + Convert.ToDateTime(dtProducts1.Rows[0]["EXPIRYDATE"].ToString()).ToShortDateString() + " , Still want to proceed?", "BRITEREL", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2, MessageBoxOptions.DefaultDesktopOnly) == System.Windows.Forms.DialogResult.No)
                 { return new DataTable(); }
