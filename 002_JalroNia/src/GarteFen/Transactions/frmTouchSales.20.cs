@@ -565,20 +565,20 @@ namespace GarteFen.Transactions
                         if (General.DBID_VALUE == "CY")
                         {
                             ShowDeliveryCharge();
-                            double charge = General.GetLastChargedDeliveryCharge(txtMobileNo.Text);
+                            double charge = General.GetLastChargedDeliveryCharge(strCallingNumber);
                             if (charge > 0) Delivery_Charge_Amt = charge;
                         }
                         obj = new frmTelephonePickup(this, strCallingNumber, Delivery_Charge_Amt.ToString());
                         CloseOpenedForm(obj.Name);
                         obj.ShowDialog();
+                        // This runs once ShowDialog returns, so it takes effect after the dialog
+                        // closes.
+                        blnCallOnProgress = false;
                     }
                     else
                     {
                         obj.UpdateCallingNumber(this, strCallingNumber);
                     }
-                    // This runs once ShowDialog returns, so it takes effect after the dialog
-                    // closes.
-                    blnCallOnProgress = false;
                 }
             }
             catch (Exception)
