@@ -134,8 +134,8 @@ namespace GarteFen.Transactions
                         string BankCardName = cbBankcards.Text;
                         cydaVo.Masters.BankCards objbankcards = new cydaVo.Masters.BankCards();
                         ds = objbankcards.LoadCardLedgerID(BankCardID, BankCardName);
-                        // With no ledger row, BankCardledger keeps its earlier value, and a row
-                        // added afterwards would carry that ledger.
+                        // With no ledger row, BankCardledger keeps its earlier value, so adding
+                        // is disabled until a card with a ledger is chosen.
                         if (ds.Tables[0].Rows.Count > 0)
                         {
                             var AccountID = ds.Tables[0].Rows[0]["account_id"].ToString().Trim();
@@ -145,6 +145,7 @@ namespace GarteFen.Transactions
                         else
                         {
                             General.ShowMessageBox("Please Select another card!", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            btnbankcardadd.Enabled = false;
                         }
                     }
                     else
@@ -196,6 +197,7 @@ namespace GarteFen.Transactions
                     else
                     {
                         General.ShowMessageBox("Please Select another UPI account!", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        btnUPIadd.Enabled = false;
                     }
                 }
                 else
@@ -381,6 +383,10 @@ namespace GarteFen.Transactions
                     // checked, the handler takes the ledger from cbledgerbank instead and then
                     // clears chkledger.
                     cbBankcards_SelectedIndexChanged(null, null);
+                    if (!btnbankcardadd.Enabled)
+                    {
+                        return;
+                    }
                     double Totalbank = Convert.ToDouble(txtcardTotal.Text);
                     if (Totalbank > 0)
                     {
