@@ -87,12 +87,16 @@ namespace GarteFen.Transactions
             try
             {
                 // BytesToRead is re-read on every pass, so bytes arriving mid-loop are read too.
-                for (int i = 0; i != serialPort.BytesToRead; i++)
+                for (int i = 0; serialPort.BytesToRead > 0 || pointer > 0; i++)
                 {
-                    buffer[pointer] = serialPort.ReadByte();
+                    int received = serialPort.ReadByte();
                     //read byte by byte from serial port and store it in buffer
-                    pointer++;
-                    //increment buffer pointer by 1
+                    if (pointer < buffer.Length)
+                    {
+                        buffer[pointer] = received;
+                        pointer++;
+                        //increment buffer pointer by 1
+                    }
                 }
             }
             catch (System.TimeoutException)
@@ -108,6 +112,8 @@ namespace GarteFen.Transactions
                 }
                 catch (Exception ex)
                 {
+                    buffer = new int[255];
+                    pointer = 0;
                     try
                     {
                         var sw = new StreamWriter("<comet-data-error-log>");
