@@ -89,6 +89,7 @@ namespace GarteFen.Transactions {
                             if (new FileInfo(imagepath).Exists) {
                                 System.Drawing.Image pict = System.Drawing.Image.FromFile(imagepath);
                                 System.Drawing.Image trumb = pict.GetThumbnailImage(b.Width, b.Height, new System.Drawing.Image.GetThumbnailImageAbort(() => false), IntPtr.Zero);
+                                pict.Dispose();
 
                                 b.BackgroundImage = trumb;
                                 b.ForeColor = System.Drawing.Color.Blue;
@@ -234,8 +235,7 @@ namespace GarteFen.Transactions {
             catch (Exception ex) { }
 
             // With a category selected, only groups whose calgCatgID matches are shown. When dsAll
-            // was freshly fetched, the filtered table is added after the existing ones, so
-            // Tables[0] remains the full filtered list.
+            // was freshly fetched, its tables are replaced, so Tables[0] holds the matching groups.
             if (this.LastSelectedGroupCategoryID > 0) {
                 DataTable dsnew1 = new DataTable();
 
@@ -243,6 +243,7 @@ namespace GarteFen.Transactions {
                 dv = this.dtGroups.DefaultView;// filter based on cat id
                 dv.RowFilter = "calgCatgID=" + this.LastSelectedGroupCategoryID.ToString();
                 dsnew1 = dv.ToTable();
+                dsAll.Tables.Clear();
                 dsAll.Tables.Add(dsnew1);
                 #endregion filtering with ID
                 dsAll.Tables.Add(dtCategory);
@@ -292,6 +293,11 @@ namespace GarteFen.Transactions {
             }
             // btnAllGroupsTbBill is the size template for group buttons. It is kept in the panel
             // after clearing so it can be read below.
+            foreach (Control c in this.pnlGroup.Controls.Cast<Control>().ToList()) {
+                if (c == this.btnAllGroupsTbBill) continue;
+                if (c.BackgroundImage != null) c.BackgroundImage.Dispose();
+                c.Dispose();
+            }
             this.pnlGroup.Controls.Clear();
             this.pnlGroup.Controls.Add(this.btnAllGroupsTbBill);
             try {
@@ -327,6 +333,7 @@ namespace GarteFen.Transactions {
                             if (new FileInfo(imagepath).Exists) {
                                 System.Drawing.Image pict = System.Drawing.Image.FromFile(imagepath);
                                 System.Drawing.Image trumb = pict.GetThumbnailImage(lt.Width, lt.Height, new System.Drawing.Image.GetThumbnailImageAbort(() => false), IntPtr.Zero);
+                                pict.Dispose();
                                 lt.BackgroundImage = trumb;
                                 // Buttons with a picture use the theme's fontColorImg rather than
                                 // fontColor, so the text can differ when drawn over an image.
