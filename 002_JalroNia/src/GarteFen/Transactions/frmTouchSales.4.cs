@@ -44,7 +44,7 @@ namespace GarteFen.Transactions
 
             // Clearing the panel removes the earlier product buttons. The all-groups button is put
             // back first so it stays in the panel ahead of the products.
-            pnlItem.Controls.Clear();
+            ClearProductButtons();
             pnlItem.Controls.Add(btnAllGroupsTbBill);
 
             var i = 0;
@@ -97,11 +97,13 @@ namespace GarteFen.Transactions
 
                     if (new FileInfo(strImageLocation).Exists)
                     {
-                        Image img = Image.FromFile(strImageLocation);
-                        // The thumbnail is made at the button's size so the stretched background
-                        // image matches the button.
-                        Image img2 = img.GetThumbnailImage(newButton.Width, newButton.Height, new Image.GetThumbnailImageAbort(() => false), IntPtr.Zero);
-                        newButton.BackgroundImage = img2;
+                        using (Image img = Image.FromFile(strImageLocation))
+                        {
+                            // The thumbnail is made at the button's size so the stretched background
+                            // image matches the button.
+                            Image img2 = img.GetThumbnailImage(newButton.Width, newButton.Height, new Image.GetThumbnailImageAbort(() => false), IntPtr.Zero);
+                            newButton.BackgroundImage = img2;
+                        }
                         newButton.ForeColor = System.Drawing.Color.Blue;
                         if (RPOStheme != null)
                         {
@@ -142,7 +144,9 @@ namespace GarteFen.Transactions
                     {
                         // The theme font overrides the default Segoe UI font. If the name or size
                         // is bad, the exception leaves the default font in place.
+                        var defaultFont = newButton.Font;
                         newButton.Font = new Font(RPOStheme.ProductTheme.fontName, float.Parse(RPOStheme.ProductTheme.fontSize), (RPOStheme.ProductTheme.fontBold.ToLower() == "yes" ? FontStyle.Bold : FontStyle.Regular), GraphicsUnit.Point, ((byte)(0)));
+                        defaultFont.Dispose();
                     }
                     catch (Exception)
                     {
@@ -237,6 +241,23 @@ namespace GarteFen.Transactions
             }
         }
 
+        private void ClearProductButtons()
+        {
+            foreach (var btn in pnlItem.Controls.OfType<TouchProductButton>().ToList())
+            {
+                if (ReferenceEquals(btn, btnAllProductTbBill) || ReferenceEquals(btn, btnAllGroupsTbBill))
+                    continue;
+                var font = btn.Font;
+                var image = btn.BackgroundImage;
+                btn.Dispose();
+                if (image != null)
+                    image.Dispose();
+                if (font != null)
+                    font.Dispose();
+            }
+            pnlItem.Controls.Clear();
+        }
+
         private void pnlscrollresize()
         {
             // Keeps the scroll panel the same height as the item panel and attached to its right
@@ -279,7 +300,7 @@ namespace GarteFen.Transactions
                 }
 
                 pnlscrollresize();
-                pnlItem.Controls.Clear();
+                ClearProductButtons();
                 LoadProductList(Convert.ToInt32(btn.Value));
                 LoadProducts();
 
@@ -303,7 +324,7 @@ namespace GarteFen.Transactions
 
         private void RefreshProductListForStock()
         {
-            pnlItem.Controls.Clear();
+            ClearProductButtons();
             // This reloads the last selected group so the stock figures are current. The cast to
             // int assumes a group has already been picked.
             LoadProductList((int)LastSelectedGroupID);
