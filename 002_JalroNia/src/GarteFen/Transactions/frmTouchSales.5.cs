@@ -79,6 +79,7 @@ namespace GarteFen.Transactions
 
                                         }
                                         CalculateRowAmount(firstFreeRow - 1);
+                                        i = firstFreeRow - 1;
                                     }
                                     else
                                     {
@@ -94,10 +95,9 @@ namespace GarteFen.Transactions
                                             return;
                                         }
                                     }
-                                    // In Add mode, index i now holds the row that moved up from
-                                    // below, not the merged line, so this recalculates a different
-                                    // row. The pole display below also shows that row and its
-                                    // quantity.
+                                    // In Add mode, i was set to the merged line's new position
+                                    // above, so this recalculates that line. The pole display
+                                    // below also shows that line and its quantity.
                                     CalculateRowAmount(i);
                                     dblSavedQty = Convert.ToDouble("0" + dgvItems.Rows[i].Cells["itemqty"].Value?.ToString());
                                     General.ShowPoleDisplay(dgvItems.Rows[i].Cells["productname"].FormattedValue.ToString(), General.Currency_ShortName + " " + General.Val(dblSavedQty).ToString(General.GetCurrencyFormat()));
@@ -289,11 +289,11 @@ namespace GarteFen.Transactions
 
                 if (new FileInfo(sMessage).Exists)
                 {
-                    // Image.FromFile keeps the file locked while the image is alive. That lock can
-                    // make a later overwrite of the same name fail, and that failure is swallowed
-                    // too.
+                    // The file's image is released once its thumbnail is made, so a later
+                    // overwrite of the same name is not blocked.
                     Image bmm = Image.FromFile(sMessage);
                     Image img = bmm.GetThumbnailImage(b.Width, b.Height, new Image.GetThumbnailImageAbort(() => false), IntPtr.Zero);
+                    bmm.Dispose();
                     b.BackgroundImage = img;
                     b.ForeColor = Color.Blue;
                     b.FlatStyle = FlatStyle.Standard;
@@ -337,6 +337,7 @@ namespace GarteFen.Transactions
                 {
                     Image bmm = Image.FromFile(sMessage);                    
                     Image img = bmm.GetThumbnailImage(b.Width, b.Height, new Image.GetThumbnailImageAbort(() => false), IntPtr.Zero);
+                    bmm.Dispose();
                     b.BackgroundImage = img;
                     b.ForeColor = Color.Blue;
                     b.FlatStyle = FlatStyle.Flat;
