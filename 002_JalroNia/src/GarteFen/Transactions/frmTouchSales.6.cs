@@ -480,6 +480,8 @@ namespace GarteFen.Transactions
                         General.ShowMessageBox("Bill Discount Cannot be greater than " + billDiscBase.ToString());
                         taxOnBillDisc = 0;
                         txtBillDisc.Text = "0.00";
+                        billDiscValue = 0;
+                        taxOnDisc = 0;
                         allTaxableGrossValue = 0;
                     }
                     else
@@ -608,7 +610,7 @@ namespace GarteFen.Transactions
         private void btnNumDeleteTbBill_Click_1(object sender, EventArgs e)
         {
             if (ZenbeVia.General.ActiveTouchTextBox.Text.Length > 0)
-                ZenbeVia.General.ActiveTouchTextBox.Text = ZenbeVia.General.ActiveTouchTextBox.Text.Substring(1);
+                ZenbeVia.General.ActiveTouchTextBox.Text = ZenbeVia.General.ActiveTouchTextBox.Text.Substring(0, ZenbeVia.General.ActiveTouchTextBox.Text.Length - 1);
         }
 
 
