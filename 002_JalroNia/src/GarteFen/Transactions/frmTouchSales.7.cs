@@ -171,7 +171,7 @@ namespace GarteFen.Transactions
                     }
                     else
                         Val = true;
-                    return Val;
+                    continue;
                 }
             }
             return Val;
