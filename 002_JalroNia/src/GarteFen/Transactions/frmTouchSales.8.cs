@@ -438,11 +438,15 @@ namespace GarteFen.Transactions
                 {
                     objInvTransDetails.WareHouseID = 1;
                 }
-                // Only time-based items store their start time, in ModelNo. Other rows keep
-                // whatever the object held from the previous row.
+                // Only time-based items store their start time, in ModelNo. Other rows store an
+                // empty ModelNo.
                 if (dgvItems.Rows[i].Cells["IsTimeBased"].FormattedValue.ToString() == "True")
                 {
                     objInvTransDetails.ModelNo = dgvItems.Rows[i].Cells["StartTime"].FormattedValue.ToString();
+                }
+                else
+                {
+                    objInvTransDetails.ModelNo = "";
                 }
                 objInvTransDetails.RandomKey = RandomKey;
                 DetailsID = objInvTransDetails.SaveDetails();
