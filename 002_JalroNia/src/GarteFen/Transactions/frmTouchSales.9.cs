@@ -365,7 +365,7 @@ namespace GarteFen.Transactions
                 if (VOUCHERTYPE == "Sales Return"  && ZenbeVia.Settings.MainSettings.MaintainTaxes == true)
                     FORMTYPE = "SalesReturnAtSales";
                 else
-                    FORMTYPE = "";
+                    ObjMasters.FormType = FORMTYPE;
                 ObjMasters.VoucherType = VOUCHERTYPE;
                 ObjMasters.UUID = Guid.NewGuid().ToString();
                 l = ObjMasters.Save();
