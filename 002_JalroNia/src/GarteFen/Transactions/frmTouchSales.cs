@@ -282,13 +282,13 @@ namespace GarteFen.Transactions
                 _val = _file.ReadLine();
                 _file.Close();
 
-                // "50" is prefixed to the file text, not added: a line of "10" gives 5010, and an
-                // empty or missing line gives exactly 50, which fails the test and keeps the
-                // designer heights. A non-numeric line throws and is swallowed, so button heights
+                // The file value is added to 50: a line of "10" gives 60, and a missing line
+                // gives exactly 50, which fails the test and keeps the designer heights. An empty
+                // or non-numeric line throws and is swallowed, so button heights
                 // stay unchanged.
-                if (System.Convert.ToInt32("50" + _val) > 50)
+                if (50 + System.Convert.ToInt32(_val) > 50)
                 {
-                    ProductButtonHeight = System.Convert.ToInt32("50" + _val);
+                    ProductButtonHeight = 50 + System.Convert.ToInt32(_val);
 
                     btnAllProductTbBill.Height = ProductButtonHeight;
                     btnAllGroupsTbBill.Height = ProductButtonHeight;
