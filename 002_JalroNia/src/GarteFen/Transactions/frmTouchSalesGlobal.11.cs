@@ -196,11 +196,10 @@ namespace GarteFen.Transactions
                 transactionsDetails.CSTPerc = 0;
                 transactionsDetails.CSTAmt = 0;
                 transactionsDetails.TotalVatAmount = 0;
-                // GrossValue and NetAmount take the Quantity cell and NetValue the Amount cell,
-                // each read as written.
-                transactionsDetails.GrossValue = General.Val(dgvItemToMerge.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                transactionsDetails.NetValue = General.Val(dgvItemToMerge.Rows[i].Cells["Amount"].FormattedValue.ToString());
-                transactionsDetails.NetAmount = General.Val(dgvItemToMerge.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                // The line value is price times quantity with no tax or discount.
+                transactionsDetails.GrossValue = transactionsDetails.UnitPrice * transactionsDetails.Quantity;
+                transactionsDetails.NetValue = transactionsDetails.UnitPrice * transactionsDetails.Quantity;
+                transactionsDetails.NetAmount = transactionsDetails.UnitPrice * transactionsDetails.Quantity;
                 transactionsDetails.ProductDescription = "";
                 transactionsDetails.InvStatus = "";
                 if (General.PRESETWAREHOUSEID > 0)
@@ -308,9 +307,9 @@ namespace GarteFen.Transactions
                 // Int64 for the accounts voucher.
                 AccTransMaster.VoucherNumber =System.Convert.ToInt64( General.Val(txtBillNum.Text));
                 AccTransMaster.VoucherPrefix = VOUCHERPREFIX;
-                // FORMTYPE is changed after AccTransMaster.FormType was copied from it, so this
-                // master keeps the earlier value. The new value is used by later saves and by the
-                // print calls.
+                // For a TSI with taxes, FORMTYPE is changed after AccTransMaster.FormType was
+                // copied from it, so this master keeps the earlier value. The new value is used by
+                // later saves and by the print calls. Other vouchers keep the form's FORMTYPE.
                 if (VOUCHERTYPE == "TSI" && Settings.MainSettings.MaintainTaxes && General.IS_APP_GLOBAL)
                 {
                     FORMTYPE = "RSG"; //Reference Sales Global
@@ -318,10 +317,6 @@ namespace GarteFen.Transactions
                 else if (VOUCHERTYPE == "TSI" && Settings.MainSettings.MaintainTaxes)
                 {
                     FORMTYPE = "VAT";
-                }
-                else
-                {
-                    FORMTYPE = "";
                 }
                 AccTransMaster.VoucherType = VOUCHERTYPE;
                 // A fresh UUID is generated on every save, including edits.
