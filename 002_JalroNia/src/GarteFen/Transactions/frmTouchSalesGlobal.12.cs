@@ -101,7 +101,9 @@ namespace GarteFen.Transactions
                 PT.InsertInvPrintDetails(InvTransMasterID, 0, DateTime.Today);
             }
             catch (Exception ex)
-            { }
+            {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+            }
 
         }
 
