@@ -199,6 +199,7 @@ namespace GarteFen.Transactions
                                 }
                                 catch (Exception)
                                 {
+                                    ZenbeVia.DB.RollbackTrans();
                                 }
                                 //Create Another KOT End
                             }
@@ -306,8 +307,10 @@ namespace GarteFen.Transactions
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.DB.RollbackTrans();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -367,8 +370,10 @@ namespace GarteFen.Transactions
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.DB.RollbackTrans();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
 
@@ -533,8 +538,10 @@ namespace GarteFen.Transactions
                     ZenbeVia.General.ShowMessageBox(GarteFen.CommonLocalisation.ATLEAST_ONE_ITEM_REQ, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.DB.RollbackTrans();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
         }
 
