@@ -183,7 +183,11 @@ namespace GarteFen.Transactions
             }
             catch (Exception exe)
             {
-
+                GridContentClear(ref dgvItems);
+                dgvItems.ShowAutoSummary = true;
+                dgvItems.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(exe.Message, "Load Items", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -240,7 +244,12 @@ namespace GarteFen.Transactions
             }
             catch (Exception exe)
             {
-
+                dtMasterIDsToInactive = new DataTable();
+                GridContentClear(ref dgvItems);
+                dgvItems.ShowAutoSummary = true;
+                dgvItems.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(exe.Message, "Load Items", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
