@@ -209,7 +209,7 @@ namespace GarteFen.Transactions
             if (dgvItems.Columns[e.ColumnIndex].Name != "_description")
             {
                 txtCodeTbBill.Text = dgvItems.CurrentRow.Cells["_itemCode"].FormattedValue.ToString();
-                txtQtyTbBill.Text = dgvItems.CurrentRow.Cells["_qty"].Value.ToString();
+                txtQtyTbBill.Text = Convert.ToString(dgvItems.CurrentRow.Cells["_qty"].Value);
                 txtDescription.Text = dgvItems.CurrentRow.Cells["_itemDescription"].FormattedValue.ToString();
                 activeItemGridRow = dgvItems.CurrentRow.Index;
             }
