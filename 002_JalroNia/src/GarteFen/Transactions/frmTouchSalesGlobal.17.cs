@@ -122,9 +122,9 @@ namespace GarteFen.Transactions
                 DataSet ds = new DataSet();
                 object[,] objParam = { { "TransMasterID", InvTransMasterID }, { "BranchId", General.BRANCHID } };
                 ds = DB.ExecuteQuery_SP("SPRptRePrintSelectByID", objParam);
-                int rcount = 0;
-                // rcount is always 0 here, so this condition is never true and every print goes
-                // through the else branch.
+                int rcount = ds.Tables[0].Rows.Count;
+                // Authorisation applies only when the query returns rows for this voucher;
+                // otherwise every print goes through the else branch.
                 if (rcount >= 1 && MainSettings.ShowReprintAuthorisation)
                 {
                     if (AccountsSettings.SupervisorPassword != "")
@@ -136,6 +136,10 @@ namespace GarteFen.Transactions
                         if (IsAuthorisedtoModify == false)
                             return;
                         SaveRePrintDetails(InvTransMasterID);
+                        PrintVoucher(InvTransMasterID, true, true);
+                    }
+                    else
+                    {
                         PrintVoucher(InvTransMasterID, true, true);
                     }
                 }
@@ -351,28 +355,30 @@ namespace GarteFen.Transactions
                                 {
                                     File.Delete(BackUpFileName);
                                     // After compression the original .SQL file is deleted, so the
-                                    // copies made for later folders must point at the .7z file;
-                                    // the later copies still keep the .SQL name in their target
-                                    // path.
-                                    FirstFullPath += ".7z";
+                                    // copies made for later folders point at the ".cmp" file that
+                                    // CompressFile writes.
+                                    FirstFullPath += ".cmp";
                                 }
                             }
                         }
                         else
                         {
                             // If the first backup failed, later folders are skipped rather than
-                            // copying a file that does not exist.
+                            // copying a file that does not exist. A copy of the ".cmp" keeps that
+                            // suffix.
                             if (isBackedUp)
-                                File.Copy(FirstFullPath, BackUpFileName, true);
+                                File.Copy(FirstFullPath, FirstFullPath.EndsWith(".cmp") ? BackUpFileName + ".cmp" : BackUpFileName, true);
                         }
+                        // This is set only after the first non-blank entry, so a list that starts
+                        // with a blank entry (for example ",D:\Bak") still runs the backup.
+                        firstEntry = false;
                     }
-                    // This is set after the first entry whether or not it was blank, so if the
-                    // list starts with a blank entry (for example ",D:\Bak") no folder ever runs
-                    // the backup.
-                    firstEntry = false;
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                General.ShowMessageBox("Backup failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
 
         }
 
