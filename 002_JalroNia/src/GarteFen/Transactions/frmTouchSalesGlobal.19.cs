@@ -163,6 +163,9 @@ namespace GarteFen.Transactions
                     {
                         if (!new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue)))
                         {
+                            TD.LedgerID = Convert.ToInt64(ZenbeVia.Settings.AccountsSettings.DefaultCashLedgerID);
+                            if (ZenbeVia.General.COUNTERWISECASHLEDGERID > 0 && ZenbeVia.Settings.AccountsSettings.AllowSalesCounter)
+                                TD.LedgerID = ZenbeVia.General.COUNTERWISECASHLEDGERID;
                         }
                         else
                         {
@@ -335,7 +338,7 @@ namespace GarteFen.Transactions
             {
                 try
                 {
-                    if (Convert.ToInt64("PartialCompatibility`" + ZenbeVia.Settings.InventorySettings.defaultBillDiscGivenAccount.ToString()) == 0)
+                    if (Convert.ToInt64(ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.defaultBillDiscGivenAccount.ToString())) == 0)
                     {
                         // A returned 0 stops the save. Msg tells the user which setting is
                         // missing.
@@ -367,12 +370,12 @@ namespace GarteFen.Transactions
             #endregion BillDisc
 
             #region txtAdAmt1TbBill
-            // The additional amount is always credited, whether the voucher is a sale or a return.
+            // The additional amount is debited on a return and credited otherwise.
             if (ZenbeVia.General.Val(txtAdAmt1TbBill.Text) > 0)
             {
                 try
                 {
-                    if (Convert.ToInt64("PartialCompatibility`" + ZenbeVia.Settings.InventorySettings.DefaultAdditionalAmountAccount.ToString()) == 0)
+                    if (Convert.ToInt64(ZenbeVia.General.Val(ZenbeVia.Settings.InventorySettings.DefaultAdditionalAmountAccount.ToString())) == 0)
                     {
                         Msg = Msg + " Set default additional amount account in settings" + System.Environment.NewLine;
                         return 0;
@@ -384,9 +387,16 @@ namespace GarteFen.Transactions
                 long l;
                 l = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.DefaultAdditionalAmountAccount);
                 TD.Narration = ZenbeVia.Settings.InventorySettings.DefaultAdditionalAmountAccountName;
-                TD.Credit = ZenbeVia.General.Val(txtAdAmt1TbBill.Text);
-
-                TD.Debit = 0;
+                if (VOUCHERTYPE == "SALES RETURN")
+                {
+                    TD.Debit = ZenbeVia.General.Val(txtAdAmt1TbBill.Text);
+                    TD.Credit = 0;
+                }
+                else
+                {
+                    TD.Credit = ZenbeVia.General.Val(txtAdAmt1TbBill.Text);
+                    TD.Debit = 0;
+                }
                 sm = sm + Convert.ToDecimal(TD.Debit - TD.Credit);
                 rslt = TD.Save_SingleEntry(l, CrLdgrID, TD.Debit, TD.Credit);
                 if (rslt == 0)
@@ -401,7 +411,7 @@ namespace GarteFen.Transactions
             {
                 try
                 {
-                    if (Convert.ToInt64("PartialCompatibility`" + ZenbeVia.Settings.AccountsSettings.DefaultCouponSalesAccount.ToString()) == 0)
+                    if (Convert.ToInt64(ZenbeVia.General.Val(ZenbeVia.Settings.AccountsSettings.DefaultCouponSalesAccount.ToString())) == 0)
                     {
                         Msg = Msg + " Set default coupon sales account in settings" + System.Environment.NewLine;
                         return 0;
@@ -508,8 +518,8 @@ namespace GarteFen.Transactions
                             }
                             else if (VOUCHERTYPE == "SALES RETURN")
                             {
-                                TD.Debit = Convert.ToDouble(System.Math.Abs(fmx));
-                                TD.Credit = 0;
+                                TD.Credit = Convert.ToDouble(System.Math.Abs(fmx));
+                                TD.Debit = 0;
                             }
                             sm = sm + Convert.ToDecimal(TD.Debit - TD.Credit);
                             rslt = TD.Save_SingleEntry(DrLdgrID1, CrLdgrID, TD.Debit, TD.Credit);
@@ -526,8 +536,8 @@ namespace GarteFen.Transactions
                             }
                             else if (VOUCHERTYPE == "SALES RETURN")
                             {
-                                TD.Debit = 0;
-                                TD.Credit = Convert.ToDouble(System.Math.Abs(fmx));
+                                TD.Credit = 0;
+                                TD.Debit = Convert.ToDouble(System.Math.Abs(fmx));
                             }
                             sm = sm + Convert.ToDecimal(TD.Debit - TD.Credit);
                             rslt = TD.Save_SingleEntry(DrLdgrID1, CrLdgrID, TD.Debit, TD.Credit);
