@@ -270,6 +270,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
