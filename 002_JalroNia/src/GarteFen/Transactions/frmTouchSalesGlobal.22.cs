@@ -537,7 +537,7 @@ namespace GarteFen.Transactions
         {
             // Toggles the 7, 8 and 9 keys between digits and the symbols #, . and ', using the key
             // 7 caption as the state.
-            if (tbtnDigit7.Text == "/")
+            if (tbtnDigit7.Text == "7")
             {
                 tbtnDigit7.Text = "#";
                 tbtndigit8.Text = ".";
