@@ -727,8 +727,12 @@ namespace GarteFen.Transactions
             {
                 General.ShowMessageBox("You cannot use this software without authorization", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 new frmLoginLogout().ShowDialog();
+                cbwaiter.SelectedValue = General.EMPLOYEEID;
+                lblUserName.Text = "Welcome " + General.LOGGED_USERNAME;
+                if (cbwaiter.SelectedIndex < 0)
+                    return;
             }
-            // The form is marked logged in after the second dialog, whatever its outcome.
+            // The form is marked logged in only once a matching waiter is selected.
             btnLoginLogout.Text = "&Logout";
             IsLoggedIn = true;
             txtPCode.Focus();
