@@ -206,7 +206,7 @@ namespace GarteFen.Transactions
                         if (General.DBID_VALUE == "32")
                         {
                             ShowDeliveryCharge();
-                            double val = General.GetLastChargedDeliveryCharge(txtMobileNo.Text);
+                            double val = General.GetLastChargedDeliveryCharge(CallingNumber);
                             if (val > 0)
                                 Delivery_Charge_Amt = val;
                         }
@@ -216,14 +216,14 @@ namespace GarteFen.Transactions
                         // the new one modally.
                         CloseOpenedForm(obj.Name);
                         obj.ShowDialog();
+                        // Reached only after the modal dialog closes, so the flag is true for as long
+                        // as the pickup dialog is open.
+                        blnCallOnProgress = false;
                     }
                     else
                     {
                         obj.UpdateCallingNumber(this, CallingNumber);
                     }
-                    // Reached only after the modal dialog closes, so the flag is true for as long
-                    // as the pickup dialog is open.
-                    blnCallOnProgress = false;
                 }
             }
             catch (Exception ex1)
