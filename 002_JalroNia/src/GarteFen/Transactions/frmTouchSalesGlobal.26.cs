@@ -22,6 +22,10 @@ namespace GarteFen.Transactions
                     // chosen card, or from cbledgerbank when chkledger is ticked, so the row added
                     // below carries the current ledger.
                     cbBankcards_SelectedIndexChanged(null, null);
+                    if (cbBankcards.SelectedValue == null || cbBankcards.Text == "")
+                    {
+                        return;
+                    }
                     double CardAmt = Convert.ToDouble(txtcardTotal.Text);
                     if (CardAmt > 0)
                     {
