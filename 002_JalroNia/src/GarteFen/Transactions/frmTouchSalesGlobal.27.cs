@@ -268,9 +268,10 @@ namespace GarteFen.Transactions
             try
             {
                 // Posts the quick-cash figure as a Cash row under "Cash " plus the typed
-                // description. Because Cash rows replace rather than add, a second press with the
-                // same description overwrites the earlier amount.
-                AddtoDgvSettlement("Cash " + txtcashdescrption.Text, SETTLEMENT_CASH, General.Val(totalQuickCash.Text), LEDGERTYPE_CASH, true, Convert.ToInt64(cbParty.SelectedValue), 0);
+                // description. Because Cash rows replace rather than add, the amount already on a
+                // matching row is added in first, so a second press with the same description sums.
+                double existingCash = dgvSettlement.Rows.Cast<DataGridViewRow>().Where(r => Convert.ToString(r.Cells[1].Value) == "Cash " + txtcashdescrption.Text && Convert.ToString(r.Cells[3].Value) == LEDGERTYPE_CASH).Sum(r => General.Val(Convert.ToString(r.Cells[2].Value)));
+                AddtoDgvSettlement("Cash " + txtcashdescrption.Text, SETTLEMENT_CASH, General.Val(totalQuickCash.Text) + existingCash, LEDGERTYPE_CASH, true, Convert.ToInt64(cbParty.SelectedValue), 0);
                 
                 txtcashdescrption.Text = "";
                 // The description and quick-cash figure are cleared, so every note button starts
