@@ -211,10 +211,14 @@ namespace GarteFen.Transactions
                 // once the unit stops sending; that timeout is what marks the end of a caller-ID
                 // message and triggers parsing below. Bytes are stored from pointer onward, so one
                 // message may span several DataReceived events.
-                for (int i = 0; i != serialPort.BytesToRead; i++)
+                while (true)
                 {
-                    buffer[pointer] = serialPort.ReadByte();
-                    pointer++;
+                    int b = serialPort.ReadByte();
+                    if (pointer < buffer.Length)
+                    {
+                        buffer[pointer] = b;
+                        pointer++;
+                    }
                 }
             }
             catch (System.TimeoutException)
@@ -223,14 +227,15 @@ namespace GarteFen.Transactions
                 {
                     COMET_Parse.COMET_Data COMET_Data = new COMET_Parse.COMET_Data(buffer);
                     TelephoneCallingNumber = COMET_Data.getCIDNumber();
-                    // A fresh buffer of 255 and pointer 0 start the next message; a message longer
-                    // than 255 bytes would overrun the array and be caught by the outer handler
-                    // without resetting.
+                    // A fresh buffer of 255 and pointer 0 start the next message; bytes beyond
+                    // 255 in one message are dropped.
                     buffer = new int[255];
                     pointer = 0;
                 }
                 catch (Exception exc)
                 {
+                    buffer = new int[255];
+                    pointer = 0;
                     try
                     {
                         StreamWriter sw = new StreamWriter("Log.txt");
