@@ -89,7 +89,7 @@ namespace GarteFen.Transactions
             this.tbtnNos9.Name = "tbtnNos9";
             this.tbtnNos9.Size = new System.Drawing.Size(56, 60);
             this.tbtnNos9.TabIndex = 8;
-            this.tbtnNos9.Text = "9";
+            this.tbtnNos9.Text = "0";
             this.tbtnNos9.UseVisualStyleBackColor = false;
             this.tbtnNos9.Click += new System.EventHandler(this.tbtnNos1_Click);
             // 
@@ -233,7 +233,7 @@ namespace GarteFen.Transactions
             this.tbtnNos1.Name = "tbtnNos1";
             this.tbtnNos1.Size = new System.Drawing.Size(56, 60);
             this.tbtnNos1.TabIndex = 0;
-            this.tbtnNos1.Text = "8";
+            this.tbtnNos1.Text = "6";
             this.tbtnNos1.UseVisualStyleBackColor = false;
             this.tbtnNos1.Click += new System.EventHandler(this.tbtnNos1_Click);
             // 
