@@ -253,10 +253,11 @@ namespace GarteFen.Transactions
                             }
                             if (new FileInfo(FileLocation).Exists)
                             {
-                                // Image.FromFile keeps the file open while the image lives. Only
-                                // the thumbnail, scaled to the button size, is shown.
+                                // Only the thumbnail, scaled to the button size, is shown; the
+                                // file's image is released at once.
                                 Image myImage = Image.FromFile(FileLocation);
                                 Image myImage2 = myImage.GetThumbnailImage(newBtn.Width, newBtn.Height, null, IntPtr.Zero);
+                                myImage.Dispose();
                                 newBtn.BackgroundImage = myImage2;
                                 newBtn.ForeColor = Color.Blue;
                                 if (RPOStheme != null)
@@ -391,6 +392,7 @@ namespace GarteFen.Transactions
                 // With a category selected, only its groups are listed.
                 dv.RowFilter = "GroupCategoryID=" + LastSelectedGroupCategoryID.ToString();
                 pGroups = dv.ToTable();
+                result = new DataSet();
                 result.Tables.Add(pGroups);
                 result.Tables.Add(dtGCategory);
             }
@@ -450,6 +452,12 @@ namespace GarteFen.Transactions
             catch (Exception ex)
             {
             }
+            foreach (Control c in pnlGroup.Controls.Cast<Control>().ToList())
+            {
+                if (c == btnAllGroupsTbBill) continue;
+                if (c.BackgroundImage != null) c.BackgroundImage.Dispose();
+                c.Dispose();
+            }
             pnlGroup.Controls.Clear();
             pnlGroup.Controls.Add(btnAllGroupsTbBill);
             try
@@ -497,6 +505,7 @@ namespace GarteFen.Transactions
                             {
                                 Image myImage = Image.FromFile(FileLocation);
                                 Image myImage2 = myImage.GetThumbnailImage(newBtn.Width, newBtn.Height, null, IntPtr.Zero);
+                                myImage.Dispose();
                                 newBtn.BackgroundImage = myImage2;
                                 newBtn.ForeColor = Color.Blue;
                                 if (RPOStheme != null)
