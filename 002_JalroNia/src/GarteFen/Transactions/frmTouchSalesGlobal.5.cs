@@ -37,7 +37,7 @@ namespace GarteFen.Transactions
             catch (Exception ex) { }
             // The "all groups" button is re-added first, so it is always the first control in the
             // panel.
-            pnlItem.Controls.Clear();
+            ClearItemPanel();
             pnlItem.Controls.Add(btnAllGroupsTbBill);
             for (int i = 0; i < Convert.ToInt32(dtProducts.Rows.Count); i++)
             {
@@ -85,6 +85,7 @@ namespace GarteFen.Transactions
                         // The thumbnail is made after the height override, so the image matches
                         // the button's final size.
                         System.Drawing.Image thumb = img.GetThumbnailImage(btnDynamic.Width, btnDynamic.Height, () => false, IntPtr.Zero);
+                        img.Dispose();
                         btnDynamic.BackgroundImage = thumb;
                         btnDynamic.ForeColor = System.Drawing.Color.Blue;
                         if (RPOStheme != null)
@@ -207,7 +208,7 @@ namespace GarteFen.Transactions
                 btnDynamic.ProductCode = dtProducts.Rows[i]["Product Code"].ToString().Trim();
                 btnDynamic.ProdName = dtProducts.Rows[i]["Product Name"].ToString().Trim();
 
-                if (Convert.ToInt32(dtProducts.Rows[i]["Closing Balance"]) > 0)
+                if (ShowProductStock && Convert.ToDouble(dtProducts.Rows[i]["Closing Balance"]) <= 0)
                 {
                     btnDynamic.Enabled = false;
                 }
@@ -223,6 +224,22 @@ namespace GarteFen.Transactions
             pnlItemScroll.Height = pnlItem.Height;
             pnlItemScroll.Top = pnlItem.Top;
             pnlItemScroll.Left = pnlItem.Right;
+        }
+        /// <summary>
+        /// Removes every control from pnlItem and disposes the product buttons and their images.
+        /// </summary>
+        private void ClearItemPanel()
+        {
+            for (int i = pnlItem.Controls.Count - 1; i >= 0; i--)
+            {
+                Control c = pnlItem.Controls[i];
+                pnlItem.Controls.RemoveAt(i);
+                if (c == btnAllGroupsTbBill || c == btnAllProductTbBill) continue;
+                TouchProductButton btn = c as TouchProductButton;
+                if (btn == null) continue;
+                if (btn.BackgroundImage != null) btn.BackgroundImage.Dispose();
+                btn.Dispose();
+            }
         }
         /// <summary>
         /// Opens a product group and shows its products. While the change-image box is both checked
@@ -257,7 +274,7 @@ namespace GarteFen.Transactions
                 }
                 pnlscrollresize();
 
-                pnlItem.Controls.Clear();
+                ClearItemPanel();
                 LoadProductList(Convert.ToInt32(btnDynamic.Value));
                 LoadProducts();
                 pnlGroup.Visible = false;
@@ -280,7 +297,7 @@ namespace GarteFen.Transactions
         /// </summary>
         private void RefreshProductListForStock()
         {
-            pnlItem.Controls.Clear();
+            ClearItemPanel();
             LoadProductList((int)LastSelectedGroupID);
             LoadProducts();
         }
@@ -370,9 +387,9 @@ namespace GarteFen.Transactions
 
             Disc1 = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["LINE_DISC_AMT1"].FormattedValue.ToString());
             CGSTPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["CGST_AMT"].FormattedValue.ToString());
-            GENPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["SGST_AMT"].FormattedValue.ToString());
+            GENPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["GEN_AMT1"].FormattedValue.ToString());
             GENPer2 = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["GEN_AMT2"].FormattedValue.ToString());
-            SGSTPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["GEN_AMT1"].FormattedValue.ToString());
+            SGSTPer = ZenbeVia.General.Val(dgvItems.Rows[Row].Cells["SGST_AMT"].FormattedValue.ToString());
 
 
             double Qty = Convert.ToDouble("0" + dgvItems.Rows[Row].Cells["QTY_VALUE"].Value?.ToString());
