@@ -41,13 +41,15 @@ namespace GarteFen.Transactions
                         // A matching row means the same batch, the same unit and no weigh value,
                         // and auto-increment must not be disabled. The scan ends at the first row
                         // with an empty Product, so only filled rows are compared.
+                        long rowBatchID;
                         for (int row = 0; row < dgvItems.Rows.Count; row++)
                         {
                             if (dgvItems.Rows[row].Cells["Product"].FormattedValue.ToString() == "")
                             {
                                 break;
                             }
-                            else if (ProductBatchID == Convert.ToInt64("0" + dgvItems.Rows[row].Cells["ProductBatchHIDDEN"].FormattedValue.ToString())
+                            else if (long.TryParse("0" + dgvItems.Rows[row].Cells["ProductBatchHIDDEN"].FormattedValue.ToString(), out rowBatchID)
+                                && ProductBatchID == rowBatchID
                                 && UOMunitID == Convert.ToInt32("0" + dgvItems.Rows[row].Cells["UOMUnitIDHIDDEN"].FormattedValue.ToString())
                                 && dgvItems.Rows[row].Cells["Weigh"].FormattedValue.ToString() == "" && !blnDisableAutoIncrementQty)
                             {
@@ -70,6 +72,7 @@ namespace GarteFen.Transactions
                                     try { dgvItems.CurrentCell = dgvItems.Rows[index - 1].Cells[dgvItems.FirstVisibleWritableColumnIndex]; }
                                     catch (Exception) { }
                                     CalculateRowAmount(index - 1);
+                                    row = index - 1;
                                 }
                                 else
                                 {
@@ -84,9 +87,9 @@ namespace GarteFen.Transactions
                                     else
                                         return;
                                 }
-                                // In Add mode the row has already moved to index - 1, so row may
-                                // now point at a different line. This recalculation and the
-                                // display text below read whatever row sits at that position.
+                                // In Add mode the row has already moved to index - 1, and row
+                                // now holds that position. This recalculation and the display
+                                // text below read the line that was changed.
                                 CalculateRowAmount(row);
                                 double amt1 = Convert.ToDouble("0" + dgvItems.Rows[row].Cells["Rate"].Value?.ToString());
                                 ZenbeVia.General.ShowPoleDisplay(dgvItems.Rows[row].Cells["Product"].FormattedValue.ToString(), ZenbeVia.General.Currency_ShortName + " " + ZenbeVia.General.Val(amt1).ToString(ZenbeVia.General.GetCurrencyFormat()));
@@ -297,12 +300,12 @@ namespace GarteFen.Transactions
                 File.Copy(fileName, filePath, true);
                 if (new FileInfo(filePath).Exists)
                 {
-                    // Image.FromFile keeps the copied file locked for as long as the image object
-                    // exists.
+                    // The copied file's image is released once its thumbnail is made.
                     Image origImgObj = Image.FromFile(filePath);
                     // The thumbnail is scaled to the tile's current size, so a tile that is
                     // resized later shows the image stretched.
                     Image thumbnail = origImgObj.GetThumbnailImage(b.Width, b.Height, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
+                    origImgObj.Dispose();
                     b.BackgroundImage = thumbnail;
                     b.ForeColor = Color.Blue;
                     b.FlatStyle = FlatStyle.Standard;
@@ -338,6 +341,7 @@ namespace GarteFen.Transactions
                 {
                     Image origImgObj = Image.FromFile(filePath);
                     Image thumbnail = origImgObj.GetThumbnailImage(b.Width, b.Height, new Image.GetThumbnailImageAbort(ThumbnailCallback), IntPtr.Zero);
+                    origImgObj.Dispose();
                     b.BackgroundImage = thumbnail;
                     b.ForeColor = Color.Blue;
                     b.FlatStyle = FlatStyle.Flat;
