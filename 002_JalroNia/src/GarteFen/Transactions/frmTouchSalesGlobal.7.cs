@@ -448,11 +448,10 @@ namespace GarteFen.Transactions
             try
             {
                 DataTable dt = GetProductDetails(txtCodeTbBill.Text ?? "");
-                // Prefixing "1" to the typed quantity turns an empty box into 1, but it also
-                // changes a typed value: "3" becomes 13 and "25" becomes 125. An entry that is not
-                // a whole number, or that overflows Int32, throws, and the catch below drops it
-                // silently.
-                AddUpdateGrid(dt, Convert.ToInt32("1" + txtQtyTbBill.Text), false,
+                // An empty quantity box counts as 1; a typed value is used as it is. An entry that
+                // is not a whole number, or that overflows Int32, throws, and the catch below drops
+                // it silently.
+                AddUpdateGrid(dt, Convert.ToInt32(txtQtyTbBill.Text == "" ? "1" : txtQtyTbBill.Text), false,
                     Convert.ToDouble(0.00), Convert.ToDouble(0.00));
                 txtCodeTbBill.Text = "";
                 txtQtyTbBill.Text = "";
@@ -520,22 +519,21 @@ namespace GarteFen.Transactions
         }
         /// <summary>
         /// Grand total = net total minus bill discount. For example, 250 - 20 = 230. The balance
-        /// here subtracts cash only and ignores the card amount.
+        /// here subtracts both the cash and the card amount.
         /// </summary>
         private void calculateBillDisc()
         {
             txtGrandtotal.Text = ((Convert.ToDouble("0" + dgvItems.GetSummaryValue("NetTotal")) - Convert.ToDouble("0" + txtBillDisc.Text))).ToString(General.GetNumericFormat());
-            txtAmtBalanceTbBill.Text = (Convert.ToDouble(txtGrandtotal.Text) - Convert.ToDouble("0" + txtCashRcvd.Text)).ToString(General.GetNumericFormat());
+            txtAmtBalanceTbBill.Text = (Convert.ToDouble(txtGrandtotal.Text) - Convert.ToDouble("0" + txtCashRcvd.Text) - Convert.ToDouble("0" + txtCardAmt.Text)).ToString(General.GetNumericFormat());
         }
         /// <summary>
-        /// Grand total = net total plus extra charge. For example, 250 + 15 = 265. Each of these
-        /// methods recomputes from the net total, so a discount and an extra charge do not add up
-        /// together.
+        /// Grand total = net total plus extra charge. For example, 250 + 15 = 265. Any bill
+        /// discount already entered is also taken off the grand total here.
         /// </summary>
         private void calculateAdditionalAmt()
         {
-            txtGrandtotal.Text = (Convert.ToDouble("0" + dgvItems.GetSummaryValue("NetTotal")) + Convert.ToDouble("0" + txtAdAmt1TbBill.Text)).ToString(General.GetNumericFormat());
-            txtAmtBalanceTbBill.Text = (Convert.ToDouble(txtGrandtotal.Text) - Convert.ToDouble("0" + txtCashRcvd.Text)).ToString(General.GetNumericFormat());
+            txtGrandtotal.Text = (Convert.ToDouble("0" + dgvItems.GetSummaryValue("NetTotal")) - Convert.ToDouble("0" + txtBillDisc.Text) + Convert.ToDouble("0" + txtAdAmt1TbBill.Text)).ToString(General.GetNumericFormat());
+            txtAmtBalanceTbBill.Text = (Convert.ToDouble(txtGrandtotal.Text) - Convert.ToDouble("0" + txtCashRcvd.Text) - Convert.ToDouble("0" + txtCardAmt.Text)).ToString(General.GetNumericFormat());
         }
 
         /// <summary>
