@@ -217,9 +217,9 @@ namespace GarteFen.Transactions
 
         private void btnNumDeleteTbBill_Click_1(object sender, System.EventArgs e)
         {
-            // This removes the first character of the active keypad field, not the last.
+            // This removes the last character of the active keypad field.
             if (ZenbeVia.General.ActiveTouchTextBox.Text.Length > 0)
-                ZenbeVia.General.ActiveTouchTextBox.Text = ZenbeVia.General.ActiveTouchTextBox.Text.Substring(1);
+                ZenbeVia.General.ActiveTouchTextBox.Text = ZenbeVia.General.ActiveTouchTextBox.Text.Substring(0, ZenbeVia.General.ActiveTouchTextBox.Text.Length - 1);
         }
 
         private void btnSetTableAndSeat_Click(object sender, System.EventArgs e)
@@ -416,13 +416,13 @@ namespace GarteFen.Transactions
             {
                 for (int i = 0; i < row.Cells.Count; i++)
                 {
-                    // Only the first cell of the first row is examined, because both branches
-                    // return on it. An empty grid returns false. The "" comparison is a reference
-                    // comparison with the interned literal.
+                    // The first cell that holds a value ends the scan with false. An empty grid
+                    // returns false. The "" comparison is a reference comparison with the
+                    // interned literal.
                     if (row.Cells[i].Value == null || row.Cells[i].Value == (object)"" || row.Cells[i].Value == System.DBNull.Value)
                     {
                         errMsg = true;
-                        return errMsg;
+                        continue;
                     }
                     else
                     {
