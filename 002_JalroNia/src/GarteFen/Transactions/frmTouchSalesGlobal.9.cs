@@ -20,7 +20,7 @@ namespace GarteFen.Transactions
         {
             if (ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice && (VOUCHERTYPE == ConstantVariable.Transaction.eInvoiceType.A.ToString() || VOUCHERTYPE == ConstantVariable.Transaction.eInvoiceType.V.ToString()))
             {
-                if (Party_TaxRegNumber.Length > 0)
+                if (Party_TaxRegNumber.Length == 0)
                 {
                     General.ShowMessageBox("Tax Registration Number of Party Ledger missing", "",
                              MessageBoxButtons.OK, MessageBoxIcon.Information,
@@ -79,24 +79,8 @@ namespace GarteFen.Transactions
             }
             if (VOUCHERTYPE == "COP")
             {
-                // Every row before the first free row whose price cell (column 6) is zero or less
-                // asks the user to confirm. Answering No cancels the save.
-                for (int i = 0; i < last_index; i++)
-                {
-                    if (General.Val(dgvItems.Rows[i].Cells[6].FormattedValue.ToString()) <= 0)
-                    {
-                        if (General.ShowMessageBox("Price Missing in Row No" + (i + 1).ToString() + "\nSave Anyway?", "",
-                                 MessageBoxButtons.YesNo, MessageBoxIcon.Information,
-                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No)
-                        {
-                            return false;
-                        }
-                    }
-                }
-
                 // When ZeroPriceWaring_Value is "N", the first zero-price row ends the scan. "Y"
-                // rejects on the first zero price. Blank or "S" asks once per row, which comes
-                // after the prompts in the first loop.
+                // rejects on the first zero price. Blank or "S" asks once per row.
                 for (int i = 0; i < last_index; i++)
                 {
                     if (General.Val(dgvItems.Rows[i].Cells[6].FormattedValue.ToString()) <= 0)
