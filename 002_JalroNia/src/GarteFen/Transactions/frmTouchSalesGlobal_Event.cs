@@ -233,7 +233,7 @@ namespace GarteFen.Transactions
                     int i = 0;
                     // The selected row in the search list supplies the code, which is then loaded
                     // as if it had been typed.
-                    if (dgvProductList.SelectedRows[0].Index > -1)
+                    if (dgvProductList.SelectedRows.Count > 0 && dgvProductList.SelectedRows[0].Index > -1)
                     {
                         i = dgvProductList.SelectedRows[0].Index;
                         txtCode2.Text = dgvProductList.Rows[i].Cells["Code"].Value.ToString();
