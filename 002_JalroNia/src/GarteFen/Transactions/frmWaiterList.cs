@@ -74,6 +74,8 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.ControlBox = true;
             }
             return dtWaiters;
         }
