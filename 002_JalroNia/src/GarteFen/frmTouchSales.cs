@@ -125,6 +125,8 @@ namespace GarteFen
                     object[,] param = { { "@M_ID", this.InvTransMasterID }, { "@BranchID", General.BRANCHID } };
                     ds = DB.ExecuteQuery_SP("SP_GetInvItemsTransactionNumberMaxMinNoFromMasterID", param);
                     int max_printno = 0;
+                    if (ds != null && ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && ds.Tables[0].Rows[0][0] != DBNull.Value)
+                        max_printno = Convert.ToInt32(ds.Tables[0].Rows[0][0]);
                     if (max_printno >= 1 && MainSettings.ShowReprintAuthorisation)
                     {
                         if (AccountsSettings.SupervisorPassword != "")
@@ -141,6 +143,10 @@ namespace GarteFen
                                 SaveRePrintDetails(this.InvTransMasterID);
                                 PrintVoucher(this.InvTransMasterID, true, true);
                             }
+                        }
+                        else
+                        {
+                            PrintVoucher(this.InvTransMasterID, true, true);
                         }
                     }
                     else
@@ -361,9 +367,8 @@ namespace GarteFen
                             string destinationPath = v + "\\" + DB.Dbname + "_" + DateTime.Now.ToString("ddMMyyyy_HH_mm_ss") + ".BAK";
                             // Only the first entry in the list takes a real backup. Every later
                             // folder gets a copy of that file, so all folders hold the same
-                            // backup. FirstIteration is cleared even when an entry is blank. With
-                            // a blank first entry (",D:\Bk"), no entry makes the backup, and
-                            // IsBackedup stays false, so no copies are made.
+                            // backup. FirstIteration is cleared only after a non-blank entry, so
+                            // with a blank first entry (",D:\Bk") the next entry makes the backup.
                             if (FirstIteration)
                             {
                                 sourcePath = destinationPath;
@@ -373,18 +378,17 @@ namespace GarteFen
                                 // Any single quote in the path is doubled so the path stays one
                                 // string literal inside the quotes.
                                 string quotedPath = destinationPath.Replace("'", "''");
-                                string bracketedPath = destinationPath.Replace("]", "]]");
                                 // The server route runs the backup on its own connection to master
                                 // and reports success only if no exception occurs. The other route
                                 // uses the application's connection and counts as backed up as
                                 // soon as the call returns.
                                 if (Convert.ToBoolean(IsInServer))
                                 {
-                                    IsBackedup = DoServerBackup("BACKUP DATABASE " + quotedDbName + " TO DISK = '" + quotedPath + "' WITH COPY_ONLY, COMPRESSION, STATS =10  IF (EXISTS (SELECT * FROM sys.master_files WHERE name = N'" + quotedPath + "')) DROP FILE ['" + bracketedPath + "'];");
+                                    IsBackedup = DoServerBackup("BACKUP DATABASE " + quotedDbName + " TO DISK = '" + quotedPath + "' WITH COPY_ONLY, COMPRESSION, STATS =10;");
                                 }
                                 else
                                 {
-                                    DB.ExecuteQuery("BACKUP DATABASE " + quotedDbName + " TO DISK = '" + quotedPath + "' WITH COPY_ONLY, COMPRESSION, STATS =10  IF (EXISTS (SELECT * FROM sys.master_files WHERE name = N'" + quotedPath + "')) DROP FILE ['" + bracketedPath + "']");
+                                    DB.ExecuteQuery("BACKUP DATABASE " + quotedDbName + " TO DISK = '" + quotedPath + "' WITH COPY_ONLY, COMPRESSION, STATS =10");
                                     IsBackedup = true;
                                 }
                                 // Both operands are bool, so '&' gives the same result as '&&'
@@ -396,26 +400,27 @@ namespace GarteFen
                                     {
                                         File.Delete(destinationPath);
                                         // Once compressed, the .BAK is deleted and sourcePath
-                                        // points at the compressed file. The copies to later
-                                        // folders read that file but are written under the .BAK
-                                        // name built for each folder.
-                                        sourcePath += ".rar";
+                                        // points at the ".cmp" file that CompressFile writes, so
+                                        // later folders receive the compressed copy.
+                                        sourcePath += ".cmp";
                                     }
                                 }
                             }
                             else
                             if (IsBackedup)
                             {
-                                // The overwrite flag is true, so an existing file with the same
-                                // name in a copy folder is replaced.
-                                File.Copy(sourcePath, destinationPath, true);
+                                // A copy of the ".cmp" keeps that suffix. The overwrite flag is
+                                // true, so an existing file with the same name in a copy folder is
+                                // replaced.
+                                File.Copy(sourcePath, sourcePath.EndsWith(".cmp") ? destinationPath + ".cmp" : destinationPath, true);
                             }
+                            FirstIteration = false;
                         }
-                        FirstIteration = false;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    ZenbeVia.General.ShowMessageBox("Backup failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
             private bool DoServerBackup(String StrSQLQuery)
