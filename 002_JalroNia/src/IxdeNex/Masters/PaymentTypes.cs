@@ -292,7 +292,7 @@ namespace IxdeNex.Masters
         {
             try
             {
-                Object[,] strParameters = { { "@vTCSCategoryID", TCSCategoryID },
+                Object[,] strParameters = { { "@iTCSCategoryID", TCSCategoryID },
                                             { "@vBranchId", General.BRANCHID },
                                             { "@vTCSCategoryName",TCSCategoryName },
                                             { "@dTCSCategoryPerc",TCSCategoryPerc } };
