@@ -279,7 +279,7 @@ namespace IxdeNex.Masters
             for (int i = 0; i < idcount; i++)
             {
                 object[,] param = new object[,] { { "@CountId", idarray[i] } };
-                Id = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("PriceCategoryCheck", param));
+                Id = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("ProductCategoryCheck", param));
             }
 
             return Id;
