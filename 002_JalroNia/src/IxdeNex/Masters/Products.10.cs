@@ -37,11 +37,11 @@ namespace IxdeNex.Masters
                 object[,] values = { { "@BatchID".Trim(), BatchID }, { "@BranchID".Trim(), General.BRANCHID }, { "@UnitId".Trim(), Unitid }, { "@PriceCategoryID", PriceCategoryID } };
                 dt = DB.ExecuteQuery_SP("[SpProductsGetPriceByUnitID]".Trim(), values);
                 if (dt.Tables.Count > 0) { return dt.Tables[0]; }
-                return dt.Tables[0];
+                return new DataTable();
             }
             catch (Exception)
             {
-                return dt.Tables[0];
+                return new DataTable();
             }
         }
         /// <summary>
