@@ -66,7 +66,7 @@ namespace IxdeNex.Masters
 
                 // ToInt32 throws OverflowException for ids above Int32.MaxValue even though the
                 // property is Int64. The catch below then turns that into a return of 0.
-                this.ProductBatchID = System.Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("[SP_EditProductBatch],12", QueryVals));
+                this.ProductBatchID = System.Convert.ToInt32(ZenbeVia.DB.ExecuteScalar_SP("[SP_EditProductBatch]", QueryVals));
                 return this.ProductBatchID;
             }
             catch (Exception ee)
