@@ -193,11 +193,12 @@ namespace IxdeNex.Masters
                 dsdeatils = ZenbeVia.DB.ExecuteQuery_SP("SP_BasicMasters_SubSalesRoutes_SelectAll", PParms);
                 if (dsdeatils.Tables.Count > 0)
                 {
+                    dsdeatils.Tables[0].Columns.Add("RouteDisplayName", typeof(string), "RouteName+' ('+ModeofTransport+')'");
                     cbSalesRoute.DataSource = dsdeatils.Tables[0];
-                    // This DisplayMember is an expression string, not a column name; binding
-                    // resolves DisplayMember as a property path, so it must match a column the
-                    // procedure returns with exactly this name.
-                    cbSalesRoute.DisplayMember = "RouteName+' ('+ModeofTransport+')'";
+                    // The display text is built in a computed column; binding resolves
+                    // DisplayMember as a property path, so it must match a column of the
+                    // table with exactly this name.
+                    cbSalesRoute.DisplayMember = "RouteDisplayName";
                     cbSalesRoute.ValueMember = "SalesRouteID";
                 }
             }
