@@ -91,6 +91,7 @@ namespace JalroNia.Tests
                     AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = day;
                     Assert.Equal("9436|3|4", show("Order History", "ORDER_NO", "9436", new[] { "ORDER_NO", "pax", "#QTY" }));
                     Assert.Equal("1|3", show("CounterWise AmountFC Summary", "CURRENCY", "Riyal OH", new[] { "BILLS", "#AMOUNT_FC" }));
+                    Assert.Equal("4|3", show("CounterWise AmountFC Detail", "CURRENCY", "Riyal OH", new[] { "#EXCHANGE_RATE", "#AMOUNT_FC" }));
                     AccountsMasterTests.Get<DateTimePicker>(report, "dtpDateFrom").Value = DateTime.Today;   // the reprint is logged today
                     AccountsMasterTests.Get<DateTimePicker>(report, "dtpTo").Value = DateTime.Today;
                     Assert.Equal("9437|TILL-OH", show("Reprint Details", "REMARKS", "Paper jam OH", new[] { "BILL_NO", "MACHINE" }));

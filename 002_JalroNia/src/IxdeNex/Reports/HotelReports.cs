@@ -175,10 +175,8 @@ namespace IxdeNex.Reports
 			myDataSet = ZenbeVia.DB.ExecuteQuery_SP("SP_Hotel_GetCounterWiseFCAmountDetails", values);
 			if (myDataSet.Tables.Count > 0)
 			{
-				// Only the second result set is returned here, so the procedure must produce at
-				// least two tables. The guard above checks only for one, and a single-table result
-				// makes this index fail.
-				myComboDataTable = myDataSet.Tables[1];
+				// The details are the procedure's last result set: the second of two, or its only one.
+				myComboDataTable = myDataSet.Tables[myDataSet.Tables.Count - 1];
 			}
 			return myComboDataTable;
 		}
