@@ -144,7 +144,7 @@ namespace IxdeNex.Transaction
 
         public DateTime GetClosedDate(string Category)
         {
-            // Default when no closing date exists or the query fails. Parsing "1/1/1753" depends
+            // Default when no closing date exists. Parsing "1/1/1753" depends
             // on the current culture's date order.
             DateTime Result = Convert.ToDateTime("1/1/1753");
             try
@@ -160,8 +160,8 @@ namespace IxdeNex.Transaction
                 };
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP("FIN_ClosedDate_SEARCH", parameters);
-                // Indexing Tables[0] throws when no table comes back; the catch then leaves the
-                // default date.
+                // Indexing Tables[0] throws when no table comes back; the catch then passes the
+                // error on to the caller.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     // Goes through ToString, so the result depends on the culture's round-trip of
@@ -171,6 +171,7 @@ namespace IxdeNex.Transaction
             }
             catch (Exception ex)
             {
+                throw;
             }
             return Result;
         }
