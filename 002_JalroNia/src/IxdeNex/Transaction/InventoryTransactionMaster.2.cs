@@ -277,46 +277,36 @@ namespace IxdeNex.Transaction
                 {
                     decimal _balance = 0;
 
-                    // The discount is larger than the taxable amount at the highest rate. First
-                    // the full amount at that rate is taken off, and the rest is kept in _balance.
+                    // The discount is larger than the taxable amount at the highest rate. Each rate,
+                    // from the highest down, takes off at most its own taxable amount, and what is
+                    // left after the lowest taxed rate is booked at rate 0. For example, rows at 15%
+                    // worth 100 and at 5% worth 200 with a discount of 150 give -100 at 15% and then
+                    // -50 at 5%.
                     _balance = _billdiscount;
-
-                    //Add with maximum tax percentage
-
-                    itemTaxDet = new ItemTaxDetails();
-                    itemTaxDet.Rownumber = dataGridView.FirstFreeRow + 1;
-                    itemTaxDet.TaxPerc = maxTaxPerc;
-                    itemTaxDet.TaxableAmount = (-1) * _sum;
-                    itemTaxDet.TaxAmount = ((-1) * maxTaxPerc * _sum) / 100;
-                    TM.itemTaxDetails.Add(itemTaxDet);
-                    _balance -= _sum;
-
-                    //Add with maximum tax percentage balance
-                    try
+                    int _discRow = 1;
+                    while (_balance > 0)
                     {
-                        // The rate for the remainder is the highest rate among rows whose tax
-                        // amount is non-zero. This set includes the rows just added, so it can be
-                        // the same rate again. For example, rows at 15% worth 100 with a discount
-                        // of 150 give -100 at 15%, and then -50 at 15% again.
-                        maxTaxPerc = (TM.itemTaxDetails.Where(t => t.TaxAmount != 0)).Max(t => t.TaxPerc);
+                        decimal _part = (maxTaxPerc > 0 && _sum < _balance) ? _sum : _balance;
+                        itemTaxDet = new ItemTaxDetails();
+                        itemTaxDet.Rownumber = dataGridView.FirstFreeRow + _discRow++;
+                        itemTaxDet.TaxPerc = maxTaxPerc;
+                        itemTaxDet.TaxableAmount = (-1) * _part;
+                        itemTaxDet.TaxAmount = ((-1) * maxTaxPerc * _part) / 100;
+                        TM.itemTaxDetails.Add(itemTaxDet);
+                        _balance -= _part;
+                        try
+                        {
+                            // The next rate is the highest one below the rate just used among rows
+                            // whose tax amount is non-zero.
+                            maxTaxPerc = (TM.itemTaxDetails.Where(t => t.TaxAmount != 0 && t.TaxPerc < maxTaxPerc)).Max(t => t.TaxPerc);
+                        }
+                        catch (Exception ex)
+                        {
+                            // If no lower rate carries tax, the rest is booked at rate 0.
+                            maxTaxPerc = 0;
+                        }
+                        _sum = TM.itemTaxDetails.Where(t => t.TaxPerc == maxTaxPerc).Sum(t => t.TaxableAmount);
                     }
-                    catch (Exception ex)
-                    {
-                        // If no row carries tax, the remainder is booked at rate 0.
-                        maxTaxPerc = 0;
-                        _sum = 0;
-                        _unaccTaxAmount = 0;
-                    }
-                    // These two sums are recomputed, but the row below uses only maxTaxPerc and
-                    // _balance.
-                    _sum = TM.itemTaxDetails.Where(t => t.TaxPerc == maxTaxPerc).Sum(t => t.TaxableAmount);
-                    _unaccTaxAmount = TM.itemTaxDetails.Where(t => t.TaxPerc != maxTaxPerc).Sum(t => t.TaxAmount);
-                    itemTaxDet = new ItemTaxDetails();
-                    itemTaxDet.Rownumber = dataGridView.FirstFreeRow + 2;
-                    itemTaxDet.TaxPerc = maxTaxPerc;
-                    itemTaxDet.TaxableAmount = (-1) * _balance;
-                    itemTaxDet.TaxAmount = ((-1) * itemTaxDet.TaxPerc * _balance) / 100;
-                    TM.itemTaxDetails.Add(itemTaxDet);
                 }
             }
             else
