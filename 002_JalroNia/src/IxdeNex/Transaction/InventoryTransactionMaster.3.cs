@@ -437,7 +437,7 @@ namespace IxdeNex.Transaction
                                         {"TokenNumber",TokenNumber},
                                        { "Inout",  Inout},
                                         { "Date",  General.SoftwareDate.Date},
-                                         { "DeviceCode",  ""}
+                                         { "DeviceCode",  DeviceCode}
                                      };
                     // Global installations use a separate procedure that takes the same
                     // parameters.
