@@ -840,13 +840,13 @@ namespace IxdeNex.Transaction
             string[] POQtys = PO_PITransDetailQtys.Split(',');
             for (int i = 0; i < POIDs.Length; i++)
             {
-                // The split of each quantity entry into ';' parts is not used. Every order line is
-                // adjusted by Quantity + Free. POQtys must have at least as many entries as POIDs,
+                // Each order line is adjusted by the first ';' part of its own quantity entry.
+                // POQtys must have at least as many entries as POIDs,
                 // or the index throws and the exception is not caught here.
                 string[] POQty = POQtys[i].Split(';');
                 objParameters = new object[,]{  {"@BranchID",ReferenceBranchID},
                                             {"@OrderTransDetailID",POIDs[i] },
-                                            {"@AdjQty",Quantity+Free},
+                                            {"@AdjQty",Convert.ToDouble(POQty[0])},
                                             };
                 lngRetValue = Convert.ToInt64(DB.ExecuteScalar_SP("UpdateOrderAdjQty", objParameters));
             }
