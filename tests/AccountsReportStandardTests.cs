@@ -45,8 +45,7 @@ namespace JalroNia.Tests
             Vouchers(2161, (rent, customer, day) =>
             {
                 JalroNia.Accounts.DevExpressReports.frmPaymentReport report = null;
-                // Its field setup formats a field ChequeDate that it does not add, and shows the error once.
-                Assert.Contains("Object reference", AccountsMasterTests.Answering(() => report = new JalroNia.Accounts.DevExpressReports.frmPaymentReport()));
+                Assert.Equal("", AccountsMasterTests.Answering(() => report = new JalroNia.Accounts.DevExpressReports.frmPaymentReport()));
                 using (report)
                 {
                     Show(report, day);

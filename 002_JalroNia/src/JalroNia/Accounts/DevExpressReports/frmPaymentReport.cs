@@ -134,7 +134,8 @@ namespace JalroNia.Accounts.DevExpressReports
                 dGrid.Fields["RvPyMonth"].SortMode = PivotSortMode.Custom;
 
                 dGrid.Fields["Amount"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-                dGrid.Fields["ChequeDate"].CellFormat.FormatString = "dd/MMM/yyyy";
+                if (dGrid.Fields["ChequeDate"] != null)
+                    dGrid.Fields["ChequeDate"].CellFormat.FormatString = "dd/MMM/yyyy";
             }
 
             catch (Exception ex)
