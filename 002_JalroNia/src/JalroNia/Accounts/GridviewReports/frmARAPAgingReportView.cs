@@ -220,6 +220,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             try
             {
+                dgvReport.DataSource = ds.Tables[0];
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     // An empty row is appended only when the query returned rows;
