@@ -2,7 +2,7 @@
 -- postings (AccPostings) in the branch from @dtpFromDate to the month's start (Column4, credits less debits, as the
 -- view runs the balance; dated the month's first day), then one row a posting in @delYEAR/@delMonth up to @dtpToDate
 -- (of the cost centre, when above 0) by date: GROUPTYPE its date (the view heads each day), Column7 the voucher as
--- '<type> <form>' and Amount as '<prefix> <number>' (which the view splits to open it), Column2 the ledger on the other
+-- '<type> <form>' and Column1 as '<prefix> <number>' (which the view splits to open it), Column2 the ledger on the other
 -- side (an inventory voucher's posting its voucher type), Column5 the narration, Column3 the debit, Column6 the credit,
 -- Column11 the financial year.
 CREATE PROCEDURE spRPTGroupWiseMonthTrans
@@ -20,8 +20,8 @@ BEGIN
     DECLARE @End DATETIME = DATEADD(month, 1, @Start)
     DECLARE @To DATETIME = DATEADD(day, 1, CAST(@dtpToDate AS DATE))
     IF @To < @End SET @End = @To
-    SELECT GROUPTYPE, Column7, Amount, Column2, Column5, Column3, Column6, Column4, Column11, Column12, Column13 FROM (
-        SELECT 0 AS Part, CAST(@Start AS DATE) AS GROUPTYPE, 0 AS MasterID, 0 AS DetailID, '' AS Column7, '' AS Amount, 'Opening Balance' AS Column2,
+    SELECT GROUPTYPE, Column7, Column1, Column2, Column5, Column3, Column6, Column4, Column11, Column12, Column13 FROM (
+        SELECT 0 AS Part, CAST(@Start AS DATE) AS GROUPTYPE, 0 AS MasterID, 0 AS DetailID, '' AS Column7, '' AS Column1, 'Opening Balance' AS Column2,
                '' AS Column5, 0 AS Column3, 0 AS Column6, ISNULL(SUM(P.Cr - P.Dr), 0) AS Column4, '' AS Column11, '' AS Column12, '' AS Column13
         FROM AccPostings P
         WHERE P.LedgerID = @delLEDGERID AND P.BranchID = @delBRANCHID AND P.TransDate >= CAST(@dtpFromDate AS DATE) AND P.TransDate < @Start

@@ -298,7 +298,7 @@ namespace JalroNia.Accounts.GridviewReports
 						dgvReport.Rows[j].Cells["Column10"].Value = Convert.ToDateTime(dt.Rows[i]["GROUPTYPE"]).ToString("dd-MMM-yyyy");
 						dgvReport.Rows[j].Cells["Column7"].Value = dt.Rows[i]["Column7"].ToString();
 						dgvReport.Rows[j].Cells["Column2"].Value = dt.Rows[i]["Column2"].ToString();
-						dgvReport.Rows[j].Cells["Column1"].Value = dt.Rows[i]["Amount"].ToString();
+						dgvReport.Rows[j].Cells["Column1"].Value = dt.Rows[i]["Column1"].ToString();
 						dgvReport.Rows[j].Cells["Column5"].Value = dt.Rows[i]["Column5"].ToString();
 						dgvReport.Rows[j].Cells["Column11"].Value = dt.Rows[i]["Column11"].ToString();
 						dgvReport.Rows[j].Cells["Column12"].Value = dt.Rows[i]["Column12"].ToString();
