@@ -310,7 +310,7 @@ namespace JalroNia.Accounts.GridviewReports
             // of the TOTAL rows.
             dgvReport.Rows[dgvReport.Rows.Count - 1].Cells[2].Value = "";
             dgvReport.Rows[dgvReport.Rows.Count - 1].Cells[7].Value = "";
-            dgvReport.Rows[dgvReport.Rows.Count - 1].Cells[3].Value = (IncomeTotal).ToString(General.GetNumericFormat());
+            dgvReport.Rows[dgvReport.Rows.Count - 1].Cells[3].Value = (ExpenseTotal).ToString(General.GetNumericFormat());
             dgvReport.Rows[dgvReport.Rows.Count - 1].Cells[8].Value = (IncomeTotal).ToString(General.GetNumericFormat());
             dgvReport.SetRowBold(dgvReport.Rows.Count - 1);
 
