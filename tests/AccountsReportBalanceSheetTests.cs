@@ -80,7 +80,13 @@ namespace JalroNia.Tests
                             + "Current Assets=;Cash In Hand=;Cash=3,500 Dr.;=3,500 Dr.;Sundry Debtors=;Acc BV Debtor=1,200 Dr.;=1,200 Dr.",
                             string.Join(";", grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow && ("" + r.Cells[2].Value + r.Cells[4].Value + r.Cells[8].Value) != "")
                             .Select(r => (r.Cells[2].Value + " " + r.Cells[4].Value).Trim() + "=" + r.Cells[8].Value).Take(13)));
-                        Assert.Equal(300, ZenbeVia.General.Val(grid.Rows.Cast<DataGridViewRow>().First(r => "" + r.Cells[2].Value == "Profit & Loss account" && "" + r.Cells[8].Value == "").Cells[6].Value));
+                        var profit = grid.Rows.Cast<DataGridViewRow>().First(r => "" + r.Cells[2].Value == "Profit & Loss account" && "" + r.Cells[8].Value == "");
+                        Assert.Equal(300, ZenbeVia.General.Val(profit.Cells[6].Value));
+                        // Its head double-clicked, a head with no group of its own: nothing opens.
+                        var opened = Application.OpenForms.Cast<Form>().ToList();
+                        report.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                            .Invoke(report, new object[] { null, new DataGridViewCellEventArgs(2, profit.Index) });
+                        Assert.Equal(opened, Application.OpenForms.Cast<Form>());
                         report.Close();
                     }
                 });

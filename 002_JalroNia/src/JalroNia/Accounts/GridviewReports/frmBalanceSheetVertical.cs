@@ -64,7 +64,7 @@ namespace JalroNia.Accounts.GridviewReports
                 frmMonthwise.FromDate = ZenbeVia.General.FINANCIALPERIODFROM;
                 frmMonthwise.Show();
             }
-            else if (System.Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells[0].Value) > 0)
+            else if (ZenbeVia.General.Val(System.Convert.ToString(this.dgvReport.Rows[e.RowIndex].Cells[0].Value)) > 0)
             {
                 frmAccGroupViewRpt frmGroups = new frmAccGroupViewRpt();
                 frmGroups.IncludeSubLedgers = false;
@@ -326,7 +326,7 @@ namespace JalroNia.Accounts.GridviewReports
                 // After the loop, only the last sub-group's net is written. The last head gets no
                 // balancing line here.
                 this.dgvReport.Rows.Add();
-                nCurRow = nCurRow + 1;
+                if (this.dgvReport.Rows.Count > nCurRow + 1) nCurRow = nCurRow + 1;
 
                 if ((dTxnAmt - dTxnAmt1) > 0)
                 {
