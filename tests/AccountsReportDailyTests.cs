@@ -123,8 +123,8 @@ namespace JalroNia.Tests
                     {
                         var rows = Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "PARTICULARS", "DRAMOUNT", "CRAMOUNT", "AMOUNT")
                             .Select(s => s.Replace(".0000", "").Replace(".00", "").Replace(",", "")).ToArray();
-                        Assert.Equal(new[] { "Opening Balance||700|700 Dr", "Acc BS Rent||250|450 Dr", "Acc BS Customer|100||550 Dr" }, rows.Take(3));
-                        Assert.Equal(new[] { "Total|100|950|550 Dr", "|||", "Opening Balance||700 Dr|", "Closing Balance||550 Dr|" }, rows.Skip(3).Take(4));
+                        Assert.Equal(new[] { "Opening Balance|700||700 Dr", "Acc BS Rent||250|450 Dr", "Acc BS Customer|100||550 Dr" }, rows.Take(3));
+                        Assert.Equal(new[] { "Total|800|250|550 Dr", "|||", "Opening Balance||700 Dr|", "Closing Balance||550 Dr|" }, rows.Skip(3).Take(4));
                         report.Close();
                     }
                 });

@@ -145,17 +145,17 @@ namespace JalroNia.Accounts.GridviewReports
                         ds.Tables[0].Rows.RemoveAt(0);
                 if (ShowOpeningBal)
                 {
-                    // A zero or positive opening AMOUNT goes to the credit column, a negative one
-                    // to debit as its absolute value, and the other column is blanked.
+                    // A zero or positive opening AMOUNT goes to the debit column, a negative one
+                    // to credit as its absolute value, and the other column is blanked.
                     if (ZenbeVia.General.Val(ds.Tables[0].Rows[0]["AMOUNT"]) >= 0)
                     {
-                        ds.Tables[0].Rows[0]["CRAMOUNT"] = ds.Tables[0].Rows[0]["AMOUNT"];
-                        ds.Tables[0].Rows[0]["DRAMOUNT"] = "";
+                        ds.Tables[0].Rows[0]["DRAMOUNT"] = ds.Tables[0].Rows[0]["AMOUNT"];
+                        ds.Tables[0].Rows[0]["CRAMOUNT"] = "";
                     }
                     else
                     {
-                        ds.Tables[0].Rows[0]["DRAMOUNT"] = Math.Abs(Convert.ToDouble(ds.Tables[0].Rows[0]["AMOUNT"]));
-                        ds.Tables[0].Rows[0]["CRAMOUNT"] = "";
+                        ds.Tables[0].Rows[0]["CRAMOUNT"] = Math.Abs(Convert.ToDouble(ds.Tables[0].Rows[0]["AMOUNT"]));
+                        ds.Tables[0].Rows[0]["DRAMOUNT"] = "";
                     }
                 }
                 dT = ds.Tables[0];
