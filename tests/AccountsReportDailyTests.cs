@@ -132,6 +132,19 @@ namespace JalroNia.Tests
             }
         }
 
+        // A row of a flow double-clicked at its name, as a user opens it: the ledger of the detailed view that opens.
+        static long Ledger(Form report, int row)
+        {
+            var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+            grid.CurrentCell = grid[2, row];
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            report.GetType().GetMethod("dgvReport_CellDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(report, new object[] { null, new DataGridViewCellEventArgs(2, row) });
+            FormTests.Pump();
+            using (var view = (JalroNia.Accounts.GridviewReports.frmCashFlowDetailedViewRpt)Application.OpenForms.Cast<Form>().Except(before).Single())
+                return view.LedgerID;
+        }
+
         [Fact]
         public void TheCashAndBankFlowsGiveEachMonthsMoneyInAndOut()
         {
@@ -167,9 +180,14 @@ namespace JalroNia.Tests
                                 FormTests.Pump();
                                 string amount = type == "" ? "500" : "300", column = details ? "COLDEBIT" : "Value Main", name = details ? "COLLEDGERNAME" : "AccGroupName";
                                 using (var month = Application.OpenForms.Cast<Form>().Except(before).Single())
+                                {
+                                    var grid = AccountsMasterTests.Get<DataGridView>(month, "dgvReport");
                                     Assert.Equal(details ? "Acc CF Customer=" + amount + ";Grand Total=" + amount : "Sundry Debtors=" + amount + ";Acc CF Customer=" + amount + ";=" + amount + ";Trial Surplus : =" + amount,
-                                        string.Join(";", AccountsMasterTests.Get<DataGridView>(month, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells[column].Value != "")
+                                        string.Join(";", grid.Rows.Cast<DataGridViewRow>().Where(r => "" + r.Cells[column].Value != "")
                                         .Select(r => r.Cells[name].Value + "=" + ("" + r.Cells[column].Value).Replace(".00", "").Replace(",", ""))));
+                                    if (!details)
+                                        Assert.Equal(customer, Ledger(month, grid.Rows.Cast<DataGridViewRow>().First(r => "" + r.Cells["AccGroupName"].Value == "Acc CF Customer").Index));
+                                }
                             }
                         }
                     // A group's row of the month opened: its ledgers' money in by the cash ledger it came through, their total, the net.

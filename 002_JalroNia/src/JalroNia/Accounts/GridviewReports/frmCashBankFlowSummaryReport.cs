@@ -80,10 +80,11 @@ namespace JalroNia.Accounts.GridviewReports
         private void dgvReport_CellDoubleClick(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
         {
 
+            if (e.RowIndex < 0) return;
             long groupId = 0;
             // Only a type heading row has a GROUPID on the left side. Detail rows leave it empty
             // and carry their ledger id in GROUPID_2 instead.
-            groupId = Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["GROUPID"].Value);
+            long.TryParse(Convert.ToString(dgvReport.Rows[e.RowIndex].Cells["GROUPID"].Value), out groupId);
             // A left-side heading row opens the group detail view for that type, with the heading
             // text as the group name.
             if (groupId > 0 && dgvReport.CurrentCell.ColumnIndex < 4)
@@ -112,7 +113,7 @@ namespace JalroNia.Accounts.GridviewReports
             {
                 // This is the right-side match for the heading test above: GROUPID_1 is set only
                 // on right-side heading rows.
-                groupId = Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["GROUPID_1"].Value);
+                long.TryParse(Convert.ToString(dgvReport.Rows[e.RowIndex].Cells["GROUPID_1"].Value), out groupId);
                 if (groupId > 0 && dgvReport.CurrentCell.ColumnIndex > 4)
                 {
 
@@ -128,7 +129,7 @@ namespace JalroNia.Accounts.GridviewReports
                     frmCashBankFlowSummaryReport_DetailsView.Show();
                 }
 
-                else if (Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["GROUPID_2"].Value) > 0 && dgvReport.CurrentCell.ColumnIndex < 4)
+                else if (ZenbeVia.General.Val(dgvReport.Rows[e.RowIndex].Cells["GROUPID_2"].Value) > 0 && dgvReport.CurrentCell.ColumnIndex < 4)
                 {
                     frmCashFlowDetailedViewRpt FrmDtlViewRpt = new frmCashFlowDetailedViewRpt();
                     FrmDtlViewRpt.Type = ReportTYpe;
@@ -143,7 +144,7 @@ namespace JalroNia.Accounts.GridviewReports
 
 
                 }
-                else if (Convert.ToInt64(dgvReport.Rows[e.RowIndex].Cells["GROUPID_4"].Value) > 0 && dgvReport.CurrentCell.ColumnIndex > 4)
+                else if (ZenbeVia.General.Val(dgvReport.Rows[e.RowIndex].Cells["GROUPID_4"].Value) > 0 && dgvReport.CurrentCell.ColumnIndex > 4)
                 {
 
                     frmCashFlowDetailedViewRpt FrmDtlViewRpt = new frmCashFlowDetailedViewRpt();
