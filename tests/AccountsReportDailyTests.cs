@@ -194,6 +194,7 @@ namespace JalroNia.Tests
                     using (var group = new JalroNia.Accounts.GridviewReports.frmCashBankFlowSummaryReport_DetailsView { AccGroupID = 12, _year = first.Year, _month = first.Month, ReportTYpe = "CashFlow" })
                     {
                         group.Show();
+                        Assert.Equal(customer, Ledger(group, 0));   // its ledger's row opened
                         Assert.Equal("Cash=500;=500;=500;  Net Balance =500", string.Join(";", AccountsMasterTests.Get<DataGridView>(group, "dgvReport").Rows.Cast<DataGridViewRow>()
                             .Where(r => "" + r.Cells["PaymentAmount"].Value != "").Select(r => r.Cells["PayAmt"].Value + "=" + ("" + r.Cells["PaymentAmount"].Value).Replace(".00", "").Replace(",", ""))));
                     }

@@ -48,6 +48,8 @@ namespace JalroNia.Accounts.GridviewReports
                 // right of it opens the receipt ledger. Clicking column 4 itself opens nothing,
                 // and neither does a row whose ID is 0 or empty, such as a subtotal or separator
                 // row.
+                if (e.RowIndex < 0)
+                    return;
                 if (Convert.ToInt64(this.dgvReport.Rows[e.RowIndex].Cells[5].Value) > 0 && this.dgvReport.CurrentCell.ColumnIndex < 4)
                 {
                     Accounts.GridviewReports.frmCashFlowDetailedViewRpt frm = new Accounts.GridviewReports.frmCashFlowDetailedViewRpt();
@@ -204,6 +206,7 @@ namespace JalroNia.Accounts.GridviewReports
                     LedName = ds.Tables[0].Rows[i]["GRPDisplay"].ToString();
                     dgvReport.Rows[rowCount].Cells["PAYLEDGERID"].Value = ds.Tables[0].Rows[i]["PAYLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["RECLEDGERID"].Value = ds.Tables[0].Rows[i]["RECLEDGERID"].ToString();
+                    dgvReport.Rows[rowCount].Cells["PAYLEDGERIDTRANSACTION"].Value = ds.Tables[0].Rows[i]["PAYLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["Re4"].Value = "<==";
                     dgvReport.Rows[rowCount].Cells["PayAmt"].Value = ds.Tables[0].Rows[i]["PAYMENTMODE"].ToString();
 
@@ -300,6 +303,7 @@ namespace JalroNia.Accounts.GridviewReports
 
                     dgvReport.Rows[rowCount].Cells["RECLEDGERID"].Value = ds.Tables[1].Rows[i]["PAYLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["PAYLEDGERID"].Value = ds.Tables[1].Rows[i]["RECLEDGERID"].ToString();
+                    dgvReport.Rows[rowCount].Cells["RECLEDGERIDTRANSACTION"].Value = ds.Tables[1].Rows[i]["PAYLEDGERID"].ToString();
                     dgvReport.Rows[rowCount].Cells["Column1"].Value = "<==";
                     dgvReport.Rows[rowCount].Cells["RecAmt"].Value = ds.Tables[1].Rows[i]["RECIEVABLEMODE"].ToString();
 
@@ -401,8 +405,9 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Rows[rowCount].Cells["RecAmt"].Style.Font =
                             new System.Drawing.Font(this.Font.Name, 11, FontStyle.Bold);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         private void frmGroupBalanceReport_Load(object sender, EventArgs e)
