@@ -48,5 +48,39 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // The cash book of a ledger (frmCashBook, as the report's Options opens it): its postings by date, the balance run
+        // from the opening through each one, credits less debits.
+        [Fact]
+        public void TheLedgersCashBookRunsTheBalanceThroughEachPosting()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2173);
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                long rent = AccountsReportPaymentTests.Ledger("Acc LB Rent", 8), customer = AccountsReportPaymentTests.Ledger("Acc LB Customer", 12);
+                DateTime day = new DateTime(2024, 3, 10);
+                AccountsReportPaymentTests.Voucher("Receipt", 1, day, 1, customer, 800);
+                AccountsReportPaymentTests.Voucher("Payment", 1, day.AddDays(1), rent, 1, 250);
+                AccountsReportPaymentTests.Voucher("Receipt", 2, day.AddDays(2), 1, customer, 100);
+
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.Reports.frmCashBook();
+                    dialog.Show();
+                    dialog.cbLedger.SelectedValue = 1L;
+                    dialog.dtpFrom.Value = day;
+                    dialog.dtpTo.Value = day.AddDays(5);
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "showButton1_Click");
+                    FormTests.Pump();
+                    using (var book = Application.OpenForms.Cast<Form>().Except(before).Single())
+                        Assert.Equal(new[] { "Acc LB Customer|800.000 DB", "Acc LB Rent|550.000 DB", "Acc LB Customer|650.000 DB" },
+                            AccountsMasterTests.Get<DataGridView>(book, "dgvReport").Rows.Cast<DataGridViewRow>().Skip(1).Take(3).Select(r => r.Cells["Reference"].Value + "|" + r.Cells["Running"].Value));
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

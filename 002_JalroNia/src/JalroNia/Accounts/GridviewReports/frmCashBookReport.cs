@@ -170,7 +170,7 @@ namespace JalroNia.Accounts.GridviewReports
                 // Running Balance
                 for (int i = 1; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    runBal = Convert.ToDouble(ds.Tables[0].Rows[i - 1]["Debit"]) + Convert.ToDouble(ds.Tables[0].Rows[i]["Credit"]);
+                    runBal = Convert.ToDouble(ds.Tables[0].Rows[i - 1]["Running_Balance"]) + Convert.ToDouble(ds.Tables[0].Rows[i]["Credit"]) - Convert.ToDouble(ds.Tables[0].Rows[i]["Debit"]);
                     ds.Tables[0].Rows[i]["Running_Balance"] = runBal.ToString("0.000");
                     if (Convert.ToDouble(ds.Tables[0].Rows[i]["Debit"]) == 0) ds.Tables[0].Rows[i]["Debit"] = "";
                     if (Convert.ToDouble(ds.Tables[0].Rows[i]["Credit"]) == 0) ds.Tables[0].Rows[i]["Credit"] = "";
