@@ -164,9 +164,9 @@ namespace JalroNia.Tests
                         using (var report = new JalroNia.Accounts.GridviewReports.frmCashFlowMonthWiseViewRpt { Type = type })
                         {
                             report.Show();
-                            // Month and year as numbers: the month's name is read back through the en-US culture as day and month swapped.
                             var rows = Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "Year", "MM", "Debit", "Credit")
                                 .Select(s => s.Replace(".00", "").Replace(",", "")).ToArray();
+                            Assert.Equal(new[] { first.ToString("MMM-yyyy"), first.AddMonths(1).ToString("MMM-yyyy") }, Cells(AccountsMasterTests.Get<DataGridView>(report, "dgvReport"), "Month").Take(2));
                             string m1 = first.Year + "|" + first.Month, m2 = first.AddMonths(1).Year + "|" + first.AddMonths(1).Month;
                             Assert.Equal(type == "" ? new[] { m1 + "|500|0", m2 + "|0|200", "|||", "||500|200" } : new[] { m1 + "|300|0", m2 + "||", "|||", "||300|0" }, rows);
                             // The first month opened: its postings by date (Show Details, as the report opens), and unticked its

@@ -83,7 +83,7 @@ namespace JalroNia.Accounts.GridviewReports
                 {
                     Startmonth = 1; FyYear++;
                 }
-                d = Convert.ToDateTime("01/" + Startmonth.ToString() + "/" + FyYear.ToString());
+                d = new DateTime(FyYear, Startmonth, 1);
                 dgvReport.Rows[i].Cells[2].Value = FyYear;
                 dgvReport.Rows[i].Cells[3].Value = d.ToString("MMM-yyyy");
                 // The month number in column 4 is the key used by the data filter and by the
