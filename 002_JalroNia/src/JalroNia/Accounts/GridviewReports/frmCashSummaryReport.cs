@@ -141,7 +141,9 @@ namespace JalroNia.Accounts.GridviewReports
                
             }  
             // The four rows are added in a fixed order because Shown makes rows 0, Count - 3 and
-            // Count - 1 bold, which are opening balance, payment and closing balance.
+            // Count - 1 bold, which are opening balance, payment and closing balance. A refresh
+            // clears the rows of the run before.
+            dgvReport.Rows.Clear();
             dgvReport.Rows.Add();
             dgvReport.Rows[0].Cells[0].Value = "Opening Balance";
             dgvReport.Rows[0].Cells[1].Value = OBalance.ToString(General.GetNumericFormat());
@@ -332,7 +334,7 @@ namespace JalroNia.Accounts.GridviewReports
             }
             else
             {
-                dgvReport.Rows[0].Cells["Cr"].Value = opening_Balance.ToString(General.GetNumericFormat());
+                dgvReport.Rows[0].Cells["Deb"].Value = Math.Abs(opening_Balance).ToString(General.GetNumericFormat());
                 dgvReport.Rows[0].Cells["Cr"].Value = opening_Balance.ToString(General.GetNumericFormat());
             }
               
@@ -372,7 +374,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             dgvReport.Rows[dgvReport.Rows.Count - 3].Cells["LedgerName"].Value = "";
             // The column sums run after Cred and Deb have been formatted, so they include the
-            // opening balance placed in Cred of row 0 when that balance is zero or more.
+            // opening balance placed in Cred of row 0, or in Deb when it is negative.
             dgvReport.Rows[dgvReport.Rows.Count - 3].Cells["Cred"].Value = dgvReport.CalculateColumnSum("Cred").ToString(General.GetNumericFormat());
             dgvReport.Rows[dgvReport.Rows.Count - 3].Cells["Deb"].Value = dgvReport.CalculateColumnSum("Deb").ToString(General.GetNumericFormat());
 
