@@ -323,38 +323,38 @@ namespace JalroNia.Accounts.GridviewReports
 
         private void txt1000_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal07.Text = (Convert.ToDouble( txt7.Text ) * Convert.ToDouble( txt7.ControlValue )).ToString( );
+            this.txtTotal07.Text = (ZenbeVia.General.Val( txt7.Text ) * Convert.ToDouble( txt7.ControlValue )).ToString( );
         }
 
         private void txt500_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal06.Text = (Convert.ToDouble( txt6.Text ) * Convert.ToDouble( txt6.ControlValue )).ToString( );
+            this.txtTotal06.Text = (ZenbeVia.General.Val( txt6.Text ) * Convert.ToDouble( txt6.ControlValue )).ToString( );
         }
 
         private void txt100_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal05.Text = (Convert.ToDouble( txt5.Text ) * Convert.ToDouble( txt5.ControlValue )).ToString( );
+            this.txtTotal05.Text = (ZenbeVia.General.Val( txt5.Text ) * Convert.ToDouble( txt5.ControlValue )).ToString( );
         }
 
         private void txt50_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal04.Text = (Convert.ToDouble( txt4.Text ) * Convert.ToDouble( txt4.ControlValue )).ToString( );
+            this.txtTotal04.Text = (ZenbeVia.General.Val( txt4.Text ) * Convert.ToDouble( txt4.ControlValue )).ToString( );
         }
 
         private void txt10_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal02.Text = (Convert.ToDouble( txt2.Text ) * Convert.ToDouble( txt2.ControlValue )).ToString( );
+            this.txtTotal02.Text = (ZenbeVia.General.Val( txt2.Text ) * Convert.ToDouble( txt2.ControlValue )).ToString( );
         }
 
         private void txt5_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal01.Text = (Convert.ToDouble( txt1.Text ) * Convert.ToDouble( txt1.ControlValue )).ToString( );
+            this.txtTotal01.Text = (ZenbeVia.General.Val( txt1.Text ) * Convert.ToDouble( txt1.ControlValue )).ToString( );
         }
 
 
         private void txt8_TextChanged(object sender, EventArgs e)
         {
-            this.txtTotal08.Text = (Convert.ToDouble( txt8.Text ) * Convert.ToDouble( txt8.ControlValue )).ToString( );
+            this.txtTotal08.Text = (ZenbeVia.General.Val( txt8.Text ) * Convert.ToDouble( txt8.ControlValue )).ToString( );
         }
 
 
@@ -493,7 +493,7 @@ namespace JalroNia.Accounts.GridviewReports
 
         private void txt20_TextChanged(object sender, EventArgs e)
         {
-            txtTotal03.Text = (Convert.ToDouble( txt3.Text ) * Convert.ToDouble( txt3.ControlValue )).ToString( );
+            txtTotal03.Text = (ZenbeVia.General.Val( txt3.Text ) * Convert.ToDouble( txt3.ControlValue )).ToString( );
         }
 
 
@@ -512,7 +512,7 @@ namespace JalroNia.Accounts.GridviewReports
         /// </summary>
         private void txtCoin_TextChanged(object sender, EventArgs e)
         {
-            txtTotalCoin.Text = (Convert.ToDouble( txtCoin.Text )).ToString( );
+            txtTotalCoin.Text = (ZenbeVia.General.Val( txtCoin.Text )).ToString( );
         }
 
 
@@ -584,7 +584,7 @@ namespace JalroNia.Accounts.GridviewReports
             }
 
             var objfrmExcessOrShortageTransactions = new frmExcessOrShortageTransactions( PrevAccEntryID, ZenbeVia.General.Val( txtBalance.Text ), CounterID, _Counter_Shift_ID,
-                                                                                          employeeID, true );
+                                                                                          EmployeeID, true );
 
             // Modal, so the teller dialog waits until the posting dialog closes.
             objfrmExcessOrShortageTransactions.ShowDialog( );
@@ -592,8 +592,8 @@ namespace JalroNia.Accounts.GridviewReports
         }
 
         /// <summary>
-        /// Unlike Excess, this passes the public ShiftID and EmployeeID rather than the shift fixed
-        /// by the constructor. The last argument is true while the shortage stays within
+        /// Like Excess, this passes the shift fixed by the constructor and the public EmployeeID.
+        /// The last argument is true while the shortage stays within
         /// MaxShortageAmount. With a limit of 100, a balance of −80 passes true (−80 ≥ −100), while
         /// −150 passes false.
         /// </summary>
@@ -614,14 +614,14 @@ namespace JalroNia.Accounts.GridviewReports
             if (ZenbeVia.General.Val( txtBalance.Text )
                 >= ZenbeVia.Settings.AccountsSettings.MaxShortageAmount * -1)
             {
-                var objfrmExcessOrShortageTransactions = new frmExcessOrShortageTransactions( PrevAccEntryID, ZenbeVia.General.Val( txtBalance.Text ), CounterID, ShiftID,
+                var objfrmExcessOrShortageTransactions = new frmExcessOrShortageTransactions( PrevAccEntryID, ZenbeVia.General.Val( txtBalance.Text ), CounterID, _Counter_Shift_ID,
                                                                                               EmployeeID, true );
 
                 objfrmExcessOrShortageTransactions.ShowDialog( );
             }
             else
             {
-                var objfrmExcessOrShortageTransactions = new frmExcessOrShortageTransactions( PrevAccEntryID, ZenbeVia.General.Val( txtBalance.Text ), CounterID, ShiftID,
+                var objfrmExcessOrShortageTransactions = new frmExcessOrShortageTransactions( PrevAccEntryID, ZenbeVia.General.Val( txtBalance.Text ), CounterID, _Counter_Shift_ID,
                                                                                               EmployeeID, false );
 
                 objfrmExcessOrShortageTransactions.ShowDialog( );
