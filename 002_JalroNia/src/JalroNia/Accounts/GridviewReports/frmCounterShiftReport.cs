@@ -111,7 +111,8 @@ namespace JalroNia.Accounts.GridviewReports
             // Rows from the procedure are grouped by COUNTNAME in the order they arrive, so they
             // must come sorted by counter. A counter that shows up again after another one starts
             // a second group with its own subtotal.
-            DataTable dt = GetCounterShifttReport().Tables[0];
+            DataSet dsReport = GetCounterShifttReport();
+            DataTable dt = dsReport != null ? dsReport.Tables[0] : new DataTable();
             DataTable dtFiltered = new DataTable();
             dtFiltered.Columns.Add("CASHIER_NAME");
             dtFiltered.Columns.Add("SHIFT_OPEN_TIME");
