@@ -29,6 +29,7 @@ namespace JalroNia.Accounts.GridviewReports
             }
             catch (Exception Ex)
             {
+                System.Windows.Forms.MessageBox.Show(Ex.Message);
 
             }
         }
@@ -108,6 +109,8 @@ namespace JalroNia.Accounts.GridviewReports
             // The procedure must return at least five tables, read by position. Table 0 holds the
             // typed sales, 1 the refunds, 2 the paid-in amount, 3 the sales-side voucher and 4 the
             // collections voucher. Only the first row of tables 1 to 4 is used.
+            foreach (int r in new int[] { 1, 2, 3, 4, 5, 6, 7, 8, 10, 11, 12 })
+                dgvReport.Rows[r].Cells[1].Value = "";
             if (dss.Tables[0].Rows.Count > 0)
             {
                 for (int i = 0; i < dss.Tables[0].Rows.Count; i++)
