@@ -72,9 +72,11 @@ namespace JalroNia.Tests
                     FormTests.Pump();
                     using (var report = Application.OpenForms.Cast<Form>().Except(before).Single())
                     {
-                        var row = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().First(r => ("" + r.Cells["SHIFTID"].Value) == "" + shift);
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        var row = grid.Rows.Cast<DataGridViewRow>().First(r => ("" + r.Cells["SHIFTID"].Value) == "" + shift);
                         Assert.Equal("300|280|150|150|0|20|130", string.Join("|", new[] { "INVOICEAMOUNT", "SALESAMOUNT", "CASHAMOUNT", "CARDAMOUNT", "CREDITAMOUNT",
                             "RETURNCASHAMOUNT", "BALANCE" }.Select(c => ("" + row.Cells[c].Value).Replace(".00", "").Replace(",", ""))));
+                        Assert.Equal("Total|280", grid.Rows[row.Index + 1].Cells["SHIFTNAME"].Value + "|" + ("" + grid.Rows[row.Index + 1].Cells["SALESAMOUNT"].Value).Replace(".00", ""));   // the counter's total adds up the shifts' net sales
                         report.Close();
                     }
                 });

@@ -54,8 +54,8 @@ namespace JalroNia.Accounts.GridviewReports
                     {"COUNTERID",CounterID }
                     };
 
-                // Returns null if the query throws. formatReport then fails at .Tables[0], and its
-                // catch leaves the grid unbound.
+                // Returns null if the query throws. formatReport then builds the report from an
+                // empty table.
                 result = DB.ExecuteQuery_SP("GetCounterShifttReport", arrSpParameters);
                 return result;
             }
@@ -84,7 +84,8 @@ namespace JalroNia.Accounts.GridviewReports
         /// </summary>
         private void formatReport()
         {
-            System.Data.DataTable dt = GetCounterShifttReport().Tables[0];
+            DataSet dsReport = GetCounterShifttReport();
+            System.Data.DataTable dt = dsReport != null ? dsReport.Tables[0] : new System.Data.DataTable();
             System.Data.DataTable dtreport = new System.Data.DataTable();
             dtreport.Columns.Add("PARTICULARS");
             dtreport.Columns.Add("SHIFTDATE");
@@ -166,6 +167,7 @@ namespace JalroNia.Accounts.GridviewReports
                             _totbalance = _totbalance + _balance;
                             _totupi = _totupi + _upi;
                             _totcredit = _totcredit + _credit;
+                            _totwallet = _totwallet + _wallet;
                             _cash = 0;
                             _card = 0;
                             _retcash = 0;
@@ -229,7 +231,7 @@ namespace JalroNia.Accounts.GridviewReports
                     // These running sums feed the current counter's total row and are reset when
                     // the counter changes.
                     _invamount = _invamount + Convert.ToDouble(dt.Rows[i]["TOTALAMOUNT"].ToString());
-                    _salesamount = _salesamount + Convert.ToDouble(dt.Rows[i]["GROSSAMOUNT"].ToString());
+                    _salesamount = _salesamount + Convert.ToDouble(dt.Rows[i]["NETAMOUNT"].ToString());
                     _cash = _cash + Convert.ToDouble(dt.Rows[i]["CASH"].ToString());
                     _card = _card + Convert.ToDouble(dt.Rows[i]["CARD"].ToString());
                     _retcash = _retcash + Convert.ToDouble(dt.Rows[i]["RETURNCASH"].ToString());
