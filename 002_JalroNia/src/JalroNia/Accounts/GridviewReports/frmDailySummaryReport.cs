@@ -19,8 +19,8 @@ namespace JalroNia.Accounts.GridviewReports
         public DataSet dsMain = new DataSet();
         private DataSet ds = new DataSet();
         /// <summary>
-        /// gridRow is only set back to 0 at construction. A second refresh clears the grid but
-        /// starts from the old gridRow value.
+        /// gridRow is set back to 0 at construction and each time generateReport clears the
+        /// grid.
         /// </summary>
         private int gridRow = 0;
         /// <summary>
@@ -51,6 +51,8 @@ namespace JalroNia.Accounts.GridviewReports
         private void generateReport()
         {
             dgvReport.ClearGridView();
+            dgvReport.Rows.Clear();
+            gridRow = 0;
             // When the main table is empty, nothing here touches the grid, and the expense, stock
             // and final sections still run starting from the current gridRow.
             if (dsMain.Tables[0].Rows.Count > 0)
@@ -72,14 +74,13 @@ namespace JalroNia.Accounts.GridviewReports
                     CurDate = Convert.ToDateTime(dsMain.Tables[0].Rows[a]["Accdate"]);
                     dgvReport.Rows[gridRow].Cells[0].Value = CurDate.ToString("dd/MM/yyyy");
 
-                    // A "0" is put in front so that a null or DBNull cell, which gives an empty
-                    // string, parses as 0 instead of throwing. A negative value would become "0-5"
-                    // and throw, which sends the whole report to the catch in btnRefresh_Click.
-                    BilledAmt = Convert.ToDouble("0" + dsMain.Tables[0].Rows[a]["billedamt"].ToString());
+                    // Val reads the cell as a number, so a null or DBNull cell gives 0 and a
+                    // negative value keeps its sign.
+                    BilledAmt = ZenbeVia.General.Val(dsMain.Tables[0].Rows[a]["billedamt"]);
                     dgvReport.Rows[gridRow].Cells[2].Value = BilledAmt.ToString(ZenbeVia.General.GetNumericFormat());
                     TotBilled += BilledAmt;
 
-                    RecievedAmt = Convert.ToDouble("0" + dsMain.Tables[0].Rows[a]["recievedamt"].ToString());
+                    RecievedAmt = ZenbeVia.General.Val(dsMain.Tables[0].Rows[a]["recievedamt"]);
                     dgvReport.Rows[gridRow].Cells[3].Value = RecievedAmt.ToString(ZenbeVia.General.GetNumericFormat());
                     TotRecvd += RecievedAmt;
 
@@ -89,7 +90,7 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows[gridRow].Cells[4].Value = Math.Abs(BilledAmt - RecievedAmt).ToString(ZenbeVia.General.GetNumericFormat());
                     TotBalance += (BilledAmt - RecievedAmt);
 
-                    // This uses the same "0" prefix as the amounts, so a missing LedgerID becomes
+                    // This puts a "0" in front, so a missing LedgerID becomes
                     // 0. GetProductDetails is then still called with PartyID 0.
                     LedgerID = Convert.ToInt64("0" + dsMain.Tables[0].Rows[a]["LedgerID"].ToString());
                     // The running balance starts from the opening balance and adds billed minus
@@ -104,7 +105,7 @@ namespace JalroNia.Accounts.GridviewReports
 
                     // The caller only advances gridRow when nothing was billed. When BilledAmt >
                     // 0, GetProductDetails must add a row and increment gridRow for every product
-                    // line. If it returns no rows, the next day overwrites this day's row.
+                    // line, or one row when it returns none.
                     if (BilledAmt > 0)
                         GetProductDetails(LedgerID, CurDate);
                     else
@@ -403,6 +404,11 @@ namespace JalroNia.Accounts.GridviewReports
                     dgvReport.Rows.Add();
                     gridRow++;
                 }
+            }
+            else
+            {
+                dgvReport.Rows.Add();
+                gridRow++;
             }
         }
 
