@@ -92,7 +92,7 @@ namespace JalroNia.Accounts.GridviewReports
                 prefix = tmpCol2[0];
                 voucherNumber = tmpCol2[1];
 
-                long FinancialYearID = Convert.ToInt64("FinancialYearID" + dgvReport.CurrentRow.Cells["IdTb"].FormattedValue.ToString());
+                long FinancialYearID = Convert.ToInt64(dgvReport.CurrentRow.Cells["IdTb"].FormattedValue.ToString());
 
                 if (General.Val(voucherNumber) > 0)
                 {
@@ -125,12 +125,13 @@ namespace JalroNia.Accounts.GridviewReports
                 if(CostCenterID != 0)
                 {
                     frmOptions.chkCostcenter.Enabled = true;
+                    frmOptions.chkCostcenter.Checked = true;
                     frmOptions.cbCostCenter.Enabled = true;
                     frmOptions.cbCostCenter.SelectedValue = CostCenterID;
                 }
                 else
                 {
-                    frmOptions.chkCostcenter.Enabled = false;
+                    frmOptions.chkCostcenter.Enabled = true;
                     frmOptions.cbCostCenter.Enabled = false;
                 }
                 frmOptions.ShowDialog();
