@@ -139,9 +139,10 @@ namespace JalroNia.Accounts.GridviewReports
 
         private void InitializeGrid()
         {
-            // Setting the column count on every run rebuilds the columns, so a refresh starts from
-            // the same seven columns. Columns 0, 1 and 6 are hidden, and the two amount columns
-            // are right-aligned.
+            // The rows are cleared and the column count is set on every run, so a refresh starts
+            // from an empty grid with the same seven columns. Columns 0, 1 and 6 are hidden, and
+            // the two amount columns are right-aligned.
+            this.dgvReport.Rows.Clear();
             this.dgvReport.ColumnCount = 7;
             this.dgvReport.Columns[0].Name = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(2073105008 + -520479411) ^ 1552905359);
             this.dgvReport.Columns[0].Visible = false;
