@@ -375,6 +375,8 @@ namespace JalroNia.Accounts.GridviewReports
 
         private void FrmIncomeExpenseStatementReport_Load(object sender, EventArgs e)
         {
+            dgvReport.ClearGridView();
+            dgvReport.Rows.Clear();
             GetReport();
         }
     }
