@@ -106,6 +106,46 @@ namespace JalroNia.Tests
             }
         }
 
+        [Fact]   // with sales counters (a setting), the ledger report of the counter picked in its dialog
+        public void TheLedgerReportOfACounterListsThatCountersVouchers()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2172);
+                ZenbeVia.General.objFrmMain = null;
+                ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;
+                long rent = Ledger("Acc CL Rent", 8);
+                var counters = new[] { "Acc CL Counter", "Acc CL Other" }.Select(n =>
+                {
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Counters (BranchID, CounterName, CashLedgerID) VALUES (2172, '" + n + "', 1)");
+                    return Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterID) FROM Counters"));
+                }).ToArray();
+                DateTime day = new DateTime(2026, 4, 6);
+                ZenbeVia.General.COUNTERID = counters[0];
+                AccountsReportPaymentTests.Voucher("Payment", 1, day, rent, 1, 300);
+                ZenbeVia.General.COUNTERID = counters[1];
+                AccountsReportPaymentTests.Voucher("Payment", 2, day, rent, 1, 70);
+                ZenbeVia.General.COUNTERID = 0;
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmLedgerReport();
+                    dialog.Show();
+                    dialog.cbLedger.SelectedValue = rent;
+                    dialog.dtpFrom.Value = dialog.dtpTo.Value = day;
+                    dialog.chkCounter.Checked = true;
+                    dialog.cbCounter.SelectedValue = (int)counters[0];   // the stand-in gives the identity column as int
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    AccountsMasterTests.Click(dialog, "showButton1_Click");
+                    FormTests.Pump();
+                    using (var view = Application.OpenForms.Cast<Form>().Except(before).Single())
+                        Assert.Equal(new[] { 300.0 }, AccountsMasterTests.Get<DataGridView>(view, "dgvReport").Rows.Cast<DataGridViewRow>()
+                            .Select(r => ZenbeVia.General.Val(r.Cells["DEBIT"].Value)).Where(v => v != 0));
+                });
+                ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false;
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         [Fact]
         public void ABillIsSettledBillWiseUpToWhatItHasPending()
         {

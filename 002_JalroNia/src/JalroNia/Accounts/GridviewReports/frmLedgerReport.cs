@@ -72,10 +72,8 @@ namespace JalroNia.Accounts.GridviewReports
             frm.ShowWithInvDetails = chkShowInvDetail.Checked;
             if (chkCounter.Checked)
             {
-                // The "1" prefix keeps a null selection from failing the conversion: no counter
-                // gives "1" and counter 5 gives 15, so the value passed on is never zero when the
-                // filter is on.
-                frm.CounterID = Convert.ToInt32("1"+cbCounter.SelectedValue?.ToString());
+                // A null selection converts to 0 rather than failing, and counter 5 gives 5.
+                frm.CounterID = Convert.ToInt32(cbCounter.SelectedValue);
                 frm.CounterName = cbCounter.Text;
             }
             else frm.CounterID = 0;
