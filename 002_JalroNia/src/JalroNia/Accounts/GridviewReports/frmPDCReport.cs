@@ -206,8 +206,8 @@ namespace JalroNia.Accounts.GridviewReports
         {
             DataSet ds = new DataSet();
             ds = this.GeneratePDCReport();
-            // When the query returns no rows, the grid is neither cleared nor rebuilt, so the
-            // previous results stay on screen.
+            // When the query returns no rows, the previous rows are cleared and the columns are
+            // kept as they are.
             if (ds.Tables[0].Rows.Count > 0)
             {
                 // The columns are rebuilt before the rows are cleared. Other methods look cells up
@@ -217,10 +217,15 @@ namespace JalroNia.Accounts.GridviewReports
                 this.dgvReport.Rows.Clear();
                 this.FormatPDCReport(ds);
             }
+            else
+            {
+                this.dgvReport.Rows.Clear();
+            }
         }
 
         /// <summary>
-        /// Any exception stops filling silently, leaving a partly filled grid with no summary row.
+        /// Any exception stops filling and is reported to the user, leaving a partly filled grid
+        /// with no summary row.
         /// </summary>
         private void FormatPDCReport(DataSet ds)
         {
@@ -272,8 +277,9 @@ namespace JalroNia.Accounts.GridviewReports
                 this.dgvReport.Rows[this.dgvReport.Rows.Count - 1].Cells[4].Value = "SUMMARY";
                 this.dgvReport.Rows[this.dgvReport.Rows.Count - 1].Cells[6].Value = this.dgvReport.CalculateColumnSum("Cheque No").ToString("0.00");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
