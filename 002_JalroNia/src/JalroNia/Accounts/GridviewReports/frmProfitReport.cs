@@ -360,6 +360,7 @@ namespace JalroNia.Accounts.GridviewReports
                                     ttgrsprice = 0;
                                     totVatAmount = 0;
                                     totGrossPro = 0;
+                                    ssalesval = 0;
 
 
                                     gridRow++;
@@ -445,7 +446,7 @@ namespace JalroNia.Accounts.GridviewReports
                             spurchase = ((quantity + ssquantity) * rate);
                             dgvReport.Rows[gridRow].Cells[9].Value = spurchase.ToString(General.GetNumericFormat());
 
-                            ssalesval = General.Val(ds.Tables[0].Rows[i]["grsprice"].ToString()) - General.Val(ds.Tables[0].Rows[i]["vatamount"].ToString());
+                            ssalesval += General.Val(ds.Tables[0].Rows[i]["grsprice"].ToString()) - General.Val(ds.Tables[0].Rows[i]["vatamount"].ToString());
                             ttgrsprice += spurchase;
                             totGrossPro += purchase;
                             totgrsprice += sales;
@@ -792,17 +793,18 @@ namespace JalroNia.Accounts.GridviewReports
                 dgvReport.Rows[rowCount].Cells[8].Value = dgvReport.CalculateColumnSum(8);
                 DND = dgvReport.CalculateColumnSum(4);
                 dgvReport.Rows[rowCount].Cells[4].Value = DND;
-                dgvReport.Rows[rowCount].Cells[10].Value = dgvReport.CalculateColumnSum(10);
+                double salesTot = dgvReport.CalculateColumnSum(10);
+                dgvReport.Rows[rowCount].Cells[10].Value = salesTot;
                 dgvReport.Rows[rowCount].Cells[2].Value = dgvReport.CalculateColumnSum(2);
-                grstot = dgvReport.CalculateColumnSum(14);
-                purTot = dgvReport.CalculateColumnSum(13);
-                dgvReport.Rows[rowCount].Cells[14].Value = grstot;
-                dgvReport.Rows[rowCount].Cells[13].Value = purTot;
-                // Cells 12 and 11 hold the column-14 sum divided by the column-13 sum and by the
-                // column-4 sum, each × 100. They are plain double divisions, so a zero divisor
+                grstot = dgvReport.CalculateColumnSum(11);
+                purTot = dgvReport.CalculateColumnSum(9);
+                dgvReport.Rows[rowCount].Cells[14].Value = dgvReport.CalculateColumnSum(14);
+                dgvReport.Rows[rowCount].Cells[11].Value = grstot;
+                // Cells 12 and 13 hold the column-11 sum divided by the column-9 sum and by the
+                // column-10 sum, each × 100. They are plain double divisions, so a zero divisor
                 // gives Infinity or NaN instead of an exception.
                 dgvReport.Rows[rowCount].Cells[12].Value = (grstot / purTot) * 100;
-                dgvReport.Rows[rowCount].Cells[11].Value = (grstot / DND) * 100;
+                dgvReport.Rows[rowCount].Cells[13].Value = (grstot / salesTot) * 100;
 
                 dgvReport.SetRowBold(rowCount);
             }
