@@ -263,9 +263,7 @@ namespace JalroNia.Accounts.GridviewReports
                                 progressBar1.Value = i;
 
                                 dgvReport.Rows[gridRow].Cells["Item Full Name"].Value = "Sub Total";
-                                // The subtotal net profit adds only the gross profit of the last
-                                // item read in the group, since grsProfit is overwritten per row
-                                // rather than summed.
+                                // The subtotal net profit adds the group's summed gross profit.
                                 netAmount += grsProfit;
                                 dgvReport.Rows[gridRow].Cells[8].Value = grsProfit.ToString(General.GetNumericFormat());
                                 dgvReport.Rows[gridRow].Cells[9].Value = grandGrsVal.ToString(General.GetNumericFormat());
@@ -294,7 +292,7 @@ namespace JalroNia.Accounts.GridviewReports
                                 dgvReport.Rows[gridRow].DefaultCellStyle.ForeColor = Color.Red;
                                 dgvReport.Rows[gridRow].DefaultCellStyle.Font = new Font(this.Font.Name, this.Font.Size, FontStyle.Bold);
                                 // This grand total used for the "On Sales Val." column adds the
-                                // group net sales plus the last item's gross profit, so it differs
+                                // group net sales plus the group's gross profit, so it differs
                                 // from the plain sum of the subtotals in column 10.
                                 grandTotalQty += grandtotNetSales + grsProfit;
                                 grandTotalValue += grandTotRetQty;
@@ -317,6 +315,7 @@ namespace JalroNia.Accounts.GridviewReports
                                 grandGrsVal = 0;
                                 grandTotRetQty = 0;
                                 netAmount = 0;
+                                grsProfit = 0;
                                 grandtotExpenceAmount = 0;
                                 grandtotTranVal = 0;
                                 grandTotProfitAmt = 0;
@@ -355,7 +354,7 @@ namespace JalroNia.Accounts.GridviewReports
                         gridRetQty = General.Val(ds.Tables[0].Rows[i][9].ToString());
 
                         dgvReport.Rows[gridRow].Cells[2].Value = tranQty.ToString(General.GetNumericFormat());
-                        dgvReport.Rows[gridRow].Cells[3].Value = ds.Tables[0].Rows[i][9].ToString();
+                        dgvReport.Rows[gridRow].Cells[3].Value = ds.Tables[0].Rows[i][10].ToString();
                         dgvReport.Rows[gridRow].Cells[4].Value = ds.Tables[0].Rows[i][11].ToString();
                         dgvReport.Rows[gridRow].Cells[5].Value = ds.Tables[0].Rows[i][12].ToString();
                         dgvReport.Rows[gridRow].Cells[6].Value = General.Val(ds.Tables[0].Rows[i][13].ToString()).ToString(General.GetNumericFormat());
@@ -451,9 +450,9 @@ namespace JalroNia.Accounts.GridviewReports
                         grsVal = (tranQty + gridRetQty) * rate;
 
                         dgvReport.Rows[gridRow].Cells[9].Value = grsVal.ToString(General.GetNumericFormat());
-                        // Gross profit for the row is the source gross profit less expense; only
-                        // the value of the last row survives to the subtotal.
-                        grsProfit = General.Val(ds.Tables[0].Rows[i]["grsProfit"].ToString()) - General.Val(ds.Tables[0].Rows[i]["expense"].ToString());
+                        // Gross profit for the row is the source gross profit less expense,
+                        // summed over the group for the subtotal.
+                        grsProfit += General.Val(ds.Tables[0].Rows[i]["grsProfit"].ToString()) - General.Val(ds.Tables[0].Rows[i]["expense"].ToString());
                         grandGrsVal += grsVal;
                         netAmount += netProfit;
                         grandtotNetSales += totTranVal;
