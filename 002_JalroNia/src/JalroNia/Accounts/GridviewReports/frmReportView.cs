@@ -85,6 +85,7 @@ namespace JalroNia.Accounts.GridviewReports
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
             }
         }
