@@ -64,7 +64,7 @@ namespace JalroNia.Accounts.GridviewReports
                     // Prefixing "0" turns a null or empty cell into "0", which gives 0, while
                     // "125" becomes "0125", which gives 125. Non-numeric text throws and is
                     // swallowed by the catch below.
-                    frmObj.TransactionID = Convert.ToInt64("0" + dgvReport.CurrentRow.Cells["TransHstID"].Value?.ToString());
+                    frmObj.TransactionID = Convert.ToInt64("0" + dgvReport.CurrentRow.Cells[isAccTransactions ? "TransHstID" : "InvTransHstID"].Value?.ToString());
                     frmObj.Show();
 
                 }
@@ -352,7 +352,7 @@ namespace JalroNia.Accounts.GridviewReports
                     frmObj.isInvTrans = this.isInvTrans;
                     // The "0" prefix gives 0 for an empty cell, so the detail form then queries
                     // with TransactionID 0.
-                    frmObj.TransactionID = Convert.ToInt64("0" + dgvReport.CurrentRow.Cells["TransHstID"].Value?.ToString());
+                    frmObj.TransactionID = Convert.ToInt64("0" + dgvReport.CurrentRow.Cells[isAccTrans ? "TransHstID" : "InvTransHstID"].Value?.ToString());
                     frmObj.Show();
 
                 }
