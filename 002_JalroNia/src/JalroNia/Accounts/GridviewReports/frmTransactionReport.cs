@@ -88,7 +88,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             if(chkSalesRoute.Checked)
             {
-                frm.SalesRouteID = Convert.ToInt64("SalesRouteID = " + this.cbSalesRoute.SelectedValue?.ToString());
+                frm.SalesRouteID = Convert.ToInt64(this.cbSalesRoute.SelectedValue?.ToString());
                 frm.SalesRoute = this.cbSalesRoute.Text;
             }
 
