@@ -79,10 +79,9 @@ namespace JalroNia.Accounts.Masters
 
         private void txtName_TextChanged(object sender, EventArgs e)
         {
-            // Clearing the name does not reach ValidateButton from here. txtArabicName shares this
+            // Clearing the name also reaches ValidateButton from here. txtArabicName shares this
             // handler, so typing there also re-checks the name and group.
-            if (txtName.Text != "")
-                ValidateButton();
+            ValidateButton();
         }
 
         private void InitializeForms()
@@ -358,7 +357,7 @@ namespace JalroNia.Accounts.Masters
                 // leaving the progress message visible.
                 backgroundWorker1.CancelAsync();
                 RemarksClickCount = 0;
-                lblProgressMsg.Visible = false;
+                this.BeginInvoke((MethodInvoker)delegate { lblProgressMsg.Visible = false; });
 
             }
             catch (Exception)
@@ -396,7 +395,7 @@ namespace JalroNia.Accounts.Masters
                 // Only the current form's Arabic name is written, matched by group name rather
                 // than by id, so same-named groups change together. It bypasses Edit, which is how
                 // non-editable groups still get an Arabic name.
-                ZenbeVia.DB.ExecuteNonQuery("update acc_groups set ArabicName='" + txtArabicName.Text.Replace("'", "''") + "' where AccountGroupName='" + txtName.Text.Replace("'", "''") + "'");
+                ZenbeVia.DB.ExecuteNonQuery("update acc_groups set ArabicName=N'" + txtArabicName.Text.Replace("'", "''") + "' where AccountGroupName='" + txtName.Text.Replace("'", "''") + "'");
 
                 ZenbeVia.General.ShowMessageBox("Saved Successfully", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
