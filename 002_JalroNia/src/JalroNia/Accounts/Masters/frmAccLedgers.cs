@@ -179,9 +179,9 @@ namespace JalroNia.Accounts.Masters
 
                 if (LedgerID > 0)
                 {
-                    // Double.Parse throws on empty or non-numeric text; the catch then returns 0
-                    // and the caller rolls back. A zero or negative amount posts no voucher.
-                    if (Double.Parse(txtAmount.Text) > 0)
+                    // General.Val reads empty text as zero. A zero or negative amount posts no
+                    // voucher.
+                    if (General.Val(txtAmount.Text) > 0)
                     {
                         // The result here is the voucher detail save result, not the LedgerID, so
                         // a failed detail insert gives 0 and rolls back the whole save.
@@ -235,7 +235,7 @@ namespace JalroNia.Accounts.Masters
                         // id and keeps the old voucher number, since no new number is fetched.
                         return insertAccTransactionMaster();
                     }
-                    else if (AccTransMasterID > 0)
+                    else if (AccTransMasterID > 0 && txtAmount.Visible)
                     {
                         deleteAccTransactionMaster();
                         AccTransMasterID = 0;
@@ -517,9 +517,8 @@ namespace JalroNia.Accounts.Masters
                 objTransactionMaster.OnlineTrans = "false";
                 objTransactionMaster.IsPosted = true;
                 objTransactionMaster.isEdit = false;
-                // SelectedItem is null when nothing is chosen; the exception is caught and the
-                // method returns 0.
-                objTransactionMaster.DrCr = cbDr.SelectedItem.ToString();
+                // Follows the same rule as the totals above: index 0 is "Dr", anything else is "Cr".
+                objTransactionMaster.DrCr = cbDr.SelectedIndex == 0 ? "Dr" : "Cr";
                 objTransactionMaster.UUID = System.Guid.NewGuid().ToString();
                
                 AccTransMasterID = objTransactionMaster.Save();
