@@ -21,7 +21,8 @@ namespace JalroNia.Accounts.Masters
         {
             DataSet PdataSet = new DataSet();
             PdataSet = new AccountGroups().SelectAccgroupforDisplayOrder();
-            dgvAccgroups.Rows.Add(PdataSet.Tables[0].Rows.Count);
+            if (PdataSet.Tables[0].Rows.Count > 0)
+                dgvAccgroups.Rows.Add(PdataSet.Tables[0].Rows.Count);
             for (int i = 0; i < PdataSet.Tables[0].Rows.Count; i++)
             {
                 dgvAccgroups.Rows[i].Cells["SI"].Value = ((i + 1).ToString());
