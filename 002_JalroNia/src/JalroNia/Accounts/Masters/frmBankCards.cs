@@ -159,12 +159,18 @@ namespace JalroNia.Accounts.Masters
                     msg = IsEdit ? "Bank Card Edited Successfully" : "Bank Card Added Successfully";
                     ZenbeVia.General.ShowMessageBox(msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     // Clearing runs before the optional close, so a form kept open is ready for
-                    // the next entry. IsEdit and PaymentTypeID are not reset, so a further save
-                    // still edits the same record.
+                    // the next entry. When the form stays open, the edit state is reset so a
+                    // further save adds a new record.
                     ClearControls();
                     if (isCloseForm)
                     {
                         Close();
+                    }
+                    else
+                    {
+                        IsEdit = false;
+                        PaymentTypeID = 0;
+                        obj = new CydaVo.Masters.BankCards();
                     }
                 }
                 else
