@@ -17,6 +17,8 @@ namespace JalroNia.Accounts.Masters
             {
                 components.Dispose();
             }
+            // The repair buttons' progress window is only hidden between uses; it goes with the form.
+            if (disposing) frmSyncPrgrss.Dispose();
             base.Dispose(disposing);
         }
 

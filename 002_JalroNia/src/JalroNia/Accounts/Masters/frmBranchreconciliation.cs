@@ -12,7 +12,7 @@ namespace JalroNia.Accounts.Masters
     public partial class frmBranchreconciliation : Form
     {
         /// <summary>
-        /// A single progress window, created once in the constructor, is shown and closed again by
+        /// A single progress window, created once in the constructor, is shown and hidden again by
         /// every repair button on this form.
         /// </summary>
         frmSyncProgress frmSyncPrgrss;
@@ -87,6 +87,7 @@ namespace JalroNia.Accounts.Masters
                             this.InvokeUI(() => ZenbeVia.General.ShowMessageBox("Provide Branch Reconciliation. Server TimeZone : " + serverTimeZone, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false));
                             this.InvokeUI(() => frmSyncPrgrss.Close());
 
+                            ZenbeVia.General.SYNCSTATUS = "";
                             return;
                         }
 
@@ -138,6 +139,7 @@ namespace JalroNia.Accounts.Masters
                 }
                 catch (Exception ex)
                 {
+                    ZenbeVia.General.SYNCSTATUS = "";
                     this.InvokeUI(() => ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false));
                     this.InvokeUI(() => frmSyncPrgrss.Close());
                 }
@@ -187,6 +189,7 @@ namespace JalroNia.Accounts.Masters
                             this.InvokeUI(() => ZenbeVia.General.ShowMessageBox("Provide Branch Reconciliation. Server TimeZone : " + serverTimeZone, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false));
                             this.InvokeUI(() => frmSyncPrgrss.Close());
 
+                            ZenbeVia.General.SYNCSTATUS = "";
                             return;
                         }
 
@@ -238,7 +241,9 @@ namespace JalroNia.Accounts.Masters
                 }
                 catch (Exception ex)
                 {
+                    ZenbeVia.General.SYNCSTATUS = "";
                     this.InvokeUI(() => ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false));
+                    this.InvokeUI(() => frmSyncPrgrss.Close());
                 }
             });
 
@@ -374,7 +379,7 @@ namespace JalroNia.Accounts.Masters
         /// <summary>
         /// Runs the given stored procedure with a single BranchID parameter and returns its scalar
         /// as a long. On any exception it shows the message and returns 0, so a 0 result can mean
-        /// either failure or a real zero. The progress window is closed on both paths.
+        /// either failure or a real zero. The progress window is hidden on both paths.
         /// </summary>
         private long SaveSelectInsert(string SP, int BranchID, frmSyncProgress sync)
         {
@@ -385,13 +390,13 @@ namespace JalroNia.Accounts.Masters
                 // Convert.ToInt64 yields 0 for a null scalar and throws for DBNull or non-numeric
                 // values; the catch below handles the throw case.
                 BalanceMasterID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar_SP(SP, QueryParams));
-                sync.Close();
+                sync.Hide();
 
             }
             catch (Exception EX)
             {
                 ZenbeVia.General.ShowMessageBox(EX.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
-                sync.Close();
+                sync.Hide();
             }
             return BalanceMasterID;
         }
