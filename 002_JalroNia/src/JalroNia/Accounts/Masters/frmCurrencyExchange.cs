@@ -166,6 +166,7 @@ namespace JalroNia.Accounts.Masters
         private int Save()
         {
             int MyResult = 0;
+            object[] SavedIDs = new object[dgvExchange.Rows.Count];
             try
             {
                 for (int Row = 0; Row < dgvExchange.Rows.Count; Row++)
@@ -182,14 +183,19 @@ namespace JalroNia.Accounts.Masters
                         this.obj.Rate = ZenbeVia.General.Val(dgvExchange.Rows[Row].Cells[2].Value.ToString());
                         this.obj.RateDate = Convert.ToDateTime(dgvExchange.Rows[Row].Cells[3].Value.ToString());
                         this.obj.CStatus = Convert.ToBoolean(dgvExchange.Rows[Row].Cells[4].Value.ToString());
-                        // The id returned by Save is stored back in the row, so saving again
-                        // targets the same record.
-                        dgvExchange.Rows[Row].Cells["ExchRateID"].Value = obj.Save();
+                        // The id returned by Save is stored back in the row once every row has
+                        // saved, so saving again targets the same record.
+                        SavedIDs[Row] = obj.Save();
                     }
                     else
                     {
                         break;
                     }
+                }
+                for (int Row = 0; Row < SavedIDs.Length; Row++)
+                {
+                    if (SavedIDs[Row] != null)
+                        dgvExchange.Rows[Row].Cells["ExchRateID"].Value = SavedIDs[Row];
                 }
                 return MyResult;
             }
@@ -224,6 +230,8 @@ namespace JalroNia.Accounts.Masters
         /// </summary>
         private void btnLoad_Click(object sender, EventArgs e)
         {
+            if (cbCurrency.SelectedValue == null)
+                return;
             DataSet dsExchange = new DataSet();
             int CurrencyID = Convert.ToInt32("0" + cbCurrency.SelectedValue?.ToString());
             txtData.Text = "0";
@@ -346,7 +354,16 @@ namespace JalroNia.Accounts.Masters
                         if (obj.ExchRateID > 0)
                         {
                             ZenbeVia.DB.BeginTrans("");
-                            int num = this.obj.Delete();
+                            int num;
+                            try
+                            {
+                                num = this.obj.Delete();
+                            }
+                            catch (System.Exception)
+                            {
+                                ZenbeVia.DB.RollbackTrans();
+                                throw;
+                            }
                             // Commit happens only when Delete reports affected rows. The grid is
                             // then cleared and reloaded from the database.
                             if (num > 0)
@@ -671,10 +688,10 @@ namespace JalroNia.Accounts.Masters
             // 
             // Status
             // 
-            this.Status.FalseValue = "";
+            this.Status.FalseValue = false;
             this.Status.HeaderText = "Status";
             this.Status.Name = "Status";
-            this.Status.TrueValue = "";
+            this.Status.TrueValue = true;
             this.Status.Width = 50;
             // 
             // RemCol
