@@ -83,7 +83,6 @@ namespace JalroNia.Accounts.Masters
                                 {
                                     break;
                                 }
-                                DB.CommitTrans();
                             
                         }
                                                                               
@@ -93,6 +92,7 @@ namespace JalroNia.Accounts.Masters
                 // the rollback branch runs.
                 if (result > 0)
                 {
+                    DB.CommitTrans();
                     General.ShowMessageBox("Saved Sucessfully", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
                 else
@@ -100,8 +100,15 @@ namespace JalroNia.Accounts.Masters
                     DB.RollbackTrans();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                try
+                {
+                    DB.RollbackTrans();
+                }
+                catch (Exception)
+                { }
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         #endregion
