@@ -154,10 +154,8 @@ namespace JalroNia.Accounts.Masters
                 // an empty reload and is swallowed by the catch below.
                 if (dgvMaster.Rows.Count > 0)
                 {
-                    // SelectedRows[0] assumes some row is selected whenever rows exist. If none
-                    // is, the exception jumps to the catch and skips LoadDetailstoGrid for this
-                    // call.
-                    selectindex = dgvMaster.SelectedRows[0].Index;
+                    // When rows exist but none is selected, row 0 is targeted after the reload.
+                    selectindex = dgvMaster.SelectedRows.Count > 0 ? dgvMaster.SelectedRows[0].Index : 0;
                     firstDisplayIndex = dgvMaster.FirstDisplayedScrollingRowIndex;
                 }
                 LoadDetailstoGrid();
@@ -292,9 +290,9 @@ namespace JalroNia.Accounts.Masters
                 if (Action == (int)ActionToPerform.ADD)
                 {
                     frmCostCentre frm = new frmCostCentre();
-                    // Setting MdiParent before ShowDialog ties the dialog to the main MDI window.
+                    // Setting Owner before ShowDialog ties the dialog to the main MDI window.
                     // The list refreshes only after the dialog closes.
-                    frm.MdiParent = GeneralClass.frmMdi;
+                    frm.Owner = GeneralClass.frmMdi;
                     frm.ShowDialog();
                     // Passing nulls is equivalent to calling RefreshForm, because the handler
                     // ignores its arguments.
@@ -349,7 +347,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                 {
                     frmAccGroups frm = new frmAccGroups();
-                    frm.MdiParent = GeneralClass.frmMdi;
+                    frm.Owner = GeneralClass.frmMdi;
                     frm.ShowDialog();
                     btnRefresh_Click(null, null);
 
@@ -435,7 +433,7 @@ namespace JalroNia.Accounts.Masters
                 if (Action == (int)ActionToPerform.ADD)
                 {
                     frmAccLedgers frm = new frmAccLedgers();
-                    frm.MdiParent = GeneralClass.frmMdi;
+                    frm.Owner = GeneralClass.frmMdi;
                     frm.ShowDialog();
                     btnRefresh_Click(null, null);
                 }
@@ -552,7 +550,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmFinancialYear frm = new frmFinancialYear();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -649,7 +647,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmPartyCategory frm = new frmPartyCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -694,7 +692,7 @@ namespace JalroNia.Accounts.Masters
                     {
 
                         frmParties frm = new frmParties(partyType, false);
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -862,7 +860,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmPrivilageCard frm = new frmPrivilageCard();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         // This calls RefreshForm directly; it behaves the same as the
                         // btnRefresh_Click calls in the other branches.
@@ -917,7 +915,7 @@ namespace JalroNia.Accounts.Masters
                 if (Action == (int)ActionToPerform.ADD)
                 {
                     frmBranchLedgers frm = new frmBranchLedgers();
-                    frm.MdiParent = GeneralClass.frmMdi;
+                    frm.Owner = GeneralClass.frmMdi;
                     frm.ShowDialog();
                     RefreshForm();
                 }
