@@ -32,8 +32,8 @@ namespace JalroNia.Accounts.Masters
         /// </summary>
         private int Action = 0;
         /// <summary>
-        /// Kept at form level, so a value survives from one party edit to the next when the photo
-        /// column cannot be read.
+        /// Kept at form level, and cleared before each party photo is read, so an unreadable photo
+        /// column leaves it null.
         /// </summary>
         private byte[] photo_aray;
 
@@ -447,7 +447,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmCostCentre frm = new frmCostCentre();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         // After an add the grid is always reloaded, whatever chkAutoRefresh says.
                         // After an edit it reloads only when that box is ticked.
@@ -536,7 +536,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAccGroups frm = new frmAccGroups();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -645,7 +645,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmAccLedgers frm = new frmAccLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -940,7 +940,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmPartyCategory frm = new frmPartyCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1012,7 +1012,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmParties frm = new frmParties(partyType);
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1076,12 +1076,12 @@ namespace JalroNia.Accounts.Masters
                                     objParty.CreditAmount = Convert.ToDouble(dsPartyDetails.Tables[0].Rows[0]["CreditAmount"]);
                                     objParty.PriceCategoryID = Convert.ToInt64(dsPartyDetails.Tables[0].Rows[0]["PriceCategoryID"]);
                                     objParty.FormTypeID = Convert.ToInt64(dsPartyDetails.Tables[0].Rows[0]["FormTypeID"]);
+                                    photo_aray = null;
                                     try
                                     {
                                         // Read by column position 35, not by name. A change in the
                                         // column order of the party query changes which value this
-                                        // cast reads, and a failed cast keeps the earlier contents
-                                        // of photo_aray.
+                                        // cast reads, and a failed cast leaves photo_aray null.
                                         photo_aray = (byte[])(dsPartyDetails.Tables[0].Rows[0][35]);
                                     }
                                     catch (Exception ex)
@@ -1288,7 +1288,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmPrivilageCard frm = new frmPrivilageCard();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         // These later kinds reload the grid after add directly through
                         // RefreshForm. This has the same effect as the refresh click used above.
@@ -1394,7 +1394,7 @@ namespace JalroNia.Accounts.Masters
                     {
                         frmBranchLedgers frm = new frmBranchLedgers();
 
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1481,7 +1481,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmUserLedgers frm = new frmUserLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1523,7 +1523,7 @@ namespace JalroNia.Accounts.Masters
                        if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmUPI frm = new frmUPI();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1566,7 +1566,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmBankCards frm = new frmBankCards();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
