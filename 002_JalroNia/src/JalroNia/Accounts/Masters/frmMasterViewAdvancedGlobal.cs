@@ -361,7 +361,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmCostCentre frm = new frmCostCentre();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -424,7 +424,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmAccGroups frm = new frmAccGroups();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -502,7 +502,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmAccLedgers frm = new frmAccLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -700,7 +700,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmPartyCategory frm = new frmPartyCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -751,7 +751,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmNewParties frm = new frmNewParties(partyType, false);
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
 
@@ -799,8 +799,9 @@ namespace JalroNia.Accounts.Masters
                                     {
                                         // The photo is read by column position 35, not by name, so
                                         // it depends on the column order of the returned query.
-                                        // photo_aray is a field, so when this cast fails the
-                                        // previous party's photo is passed on.
+                                        // photo_aray is a field, so it is cleared first and a
+                                        // party without a photo gets none.
+                                        photo_aray = null;
                                         photo_aray = (byte[])ds.Tables[0].Rows[0][35];
 
                                     }
@@ -897,7 +898,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmCurrencies frm = new frmCurrencies();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -952,7 +953,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmPrivilageCard frm = new frmPrivilageCard();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1011,7 +1012,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmBranchLedgers frm = new frmBranchLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1020,10 +1021,9 @@ namespace JalroNia.Accounts.Masters
                     {
                         if (dgvMaster.GetSelectedRows().Count() > 0)
                         {
-                            // Edit history for branch ledgers is keyed by RefBranchID when checked
-                            // but recorded under BranchLedgerID, so the two agree only when those
-                            // values match.
-                            string logMSG = GeneralClass.GetEditHistory(GeneralClass.TransTypes.BranchLedgers, Convert.ToInt32("" + master["RefBranchID"].ToString()));
+                            // Edit history for branch ledgers is keyed by BranchLedgerID both when
+                            // checked and when recorded.
+                            string logMSG = GeneralClass.GetEditHistory(GeneralClass.TransTypes.BranchLedgers, Convert.ToInt32("" + master["BranchLedgerID"].ToString()));
                             if (logMSG.IsEmpty())
                             {
                                 CydaVo.Masters.BranchLedgers new_blg = new CydaVo.Masters.BranchLedgers();
@@ -1068,7 +1068,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmUserLedgers frm = new frmUserLedgers();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1093,7 +1093,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmUPI frm = new frmUPI();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
@@ -1120,7 +1120,7 @@ namespace JalroNia.Accounts.Masters
                     if (Action == (int)ActionToPerform.ADD)
                     {
                         frmBankCards frm = new frmBankCards();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
 
