@@ -255,6 +255,7 @@ namespace JalroNia.Accounts.Masters
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool committed = false;
             try
             {
                 if (ValidateControls())
@@ -268,6 +269,7 @@ namespace JalroNia.Accounts.Masters
                         {
                             GeneralClass.UpsertEditHistory(GeneralClass.TransTypes.Parties, PartyID, "", true);
                             DB.CommitTrans();
+                            committed = true;
                             General.SaveUserActions("Party Name Changed from " + PreviousName + " To " + txtName.Text, Assembly.GetExecutingAssembly().GetName().Name, FormCode, "");
 
                             if (General.IS_APP_GLOBAL) ZenbeVia.General.ShowMessageBox(MultiLang.GetLangText(3640L), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -291,6 +293,7 @@ namespace JalroNia.Accounts.Masters
                             // was created, inside the same transaction as the party.
                             if (AccTransMasterID > 0) updateAccLedgersTransMasterID();
                             DB.CommitTrans();
+                            committed = true;
                             // Closing the form does not end this handler. The action is still
                             // logged and the controls are cleared afterwards.
                             if (SinglEntry)
@@ -312,6 +315,11 @@ namespace JalroNia.Accounts.Masters
             }
             catch (Exception Ex)
             {
+                if (!committed)
+                {
+                    try { DB.RollbackTrans(); } catch (Exception) { }
+                    General.ShowErrorMessage(MultiLang.GetLangText(603L), MultiLang.GetLangText(1006L), MultiLang.GetLangText(1002L), "");
+                }
             }
         }
 
@@ -779,6 +787,7 @@ namespace JalroNia.Accounts.Masters
                 {
                     lnkDocument1.Text = "";
                     lnkDocument1.Tag = "";
+                    Document1 = null;
                 }
             }
             catch(Exception ex)
@@ -801,6 +810,7 @@ namespace JalroNia.Accounts.Masters
                 {
                     lnkDocument2.Text = "";
                     lnkDocument2.Tag = "";
+                    Document2 = null;
                 }
             }
             catch (Exception ex)
