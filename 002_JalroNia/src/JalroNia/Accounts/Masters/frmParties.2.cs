@@ -80,6 +80,7 @@ namespace JalroNia.Accounts.Masters
                             res = Convert.ToInt32(insertAccTransactionMaster());
                         else
                             res = Convert.ToInt32(LedgerID);
+                        if (res == 0) return 0;
                     }
                     else { return 0; }
                 }
@@ -136,8 +137,8 @@ namespace JalroNia.Accounts.Masters
                 objeRow.PartyType = this.partyType;
                 // Prefixing "0" turns an empty selection into "0" and keeps a real id numeric, for
                 // example "7" becomes "07", which is 7.
-                objeRow.PartyCategoryID = Convert.ToInt64("0" + cbPartyCategory.SelectedValue.ToString());
-                objeRow.SalesRouteID = Convert.ToInt64("0" + cbSalesRoute.SelectedValue.ToString());
+                objeRow.PartyCategoryID = Convert.ToInt64("0" + cbPartyCategory.SelectedValue?.ToString());
+                objeRow.SalesRouteID = Convert.ToInt64("0" + cbSalesRoute.SelectedValue?.ToString());
                 objeRow.VisitSeq = General.Val(txtVisitSequence.Text);
                 objeRow.Stopcredit = chkStopCredit.Checked;
                 objeRow.BankAcNumber1 = txtBankAccNumber1.Text;
@@ -307,9 +308,9 @@ namespace JalroNia.Accounts.Masters
                 objeRow.IsCommon = chkIsCommon.Checked;
                 objeRow.TaxNumber = txtTAX.Text;
                 objeRow.CSTNumber = txtCRNumber.Text;
-                objeRow.PartyCategoryID = Convert.ToInt64(cbPartyCategory.SelectedValue.ToString());
-                // The null-conditional turns a missing selection into "0". PartyCategoryID on the
-                // line above has no such guard and throws when nothing is selected.
+                objeRow.PartyCategoryID = Convert.ToInt64("0" + cbPartyCategory.SelectedValue?.ToString());
+                // The null-conditional turns a missing selection into "0", as for PartyCategoryID
+                // on the line above.
                 objeRow.SalesRouteID = Convert.ToInt64("0" + cbSalesRoute.SelectedValue?.ToString());
                 objeRow.Stopcredit = chkStopCredit.Checked;
                 objeRow.BankAcNumber1 = txtBankAccNumber1.Text;
@@ -556,9 +557,9 @@ namespace JalroNia.Accounts.Masters
         private void txtName_TextChanged(object sender, EventArgs e)
         {
             // Copying the name into cbLedger fires cbLedger_TextChanged, which clears the ledger
-            // selection. Renaming a party in edit mode therefore leads Edit to create a new
-            // ledger.
-            cbLedger.Text = txtName.Text;
+            // selection. In edit mode the name is not copied, so the existing ledger is kept.
+            if (!isEdit)
+                cbLedger.Text = txtName.Text;
             txtDisplayName.Text = txtName.Text;
             validate();
         }
