@@ -468,6 +468,7 @@ namespace JalroNia.Accounts.Masters
         /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool committed = false;
             try
             {
                 if (ValidateControls())
@@ -480,6 +481,7 @@ namespace JalroNia.Accounts.Masters
                             // committed together with the party.
                             GeneralClass.UpsertEditHistory(GeneralClass.TransTypes.Parties, this.PartyID, "", true);
                             DB.CommitTrans();
+                            committed = true;
                             General.SaveUserActions(MultiLang.GetLangText(103) + PreviousName + "to" + txtName.Text, MultiLang.GetLangText(411), this.FormCode, "");
                             Close();
                         }
@@ -502,6 +504,7 @@ namespace JalroNia.Accounts.Masters
                             // before the commit, so both are saved or lost together.
                             if (AccTransMasterID > 0) updateAccLedgersTransMasterID();
                             DB.CommitTrans();
+                            committed = true;
                             // In single-entry mode the form closes. Otherwise the logging and
                             // clearing below still run so another party can be entered.
                             if (SinglEntry)
@@ -522,6 +525,12 @@ namespace JalroNia.Accounts.Masters
             }
             catch (System.Exception)
             {
+                // A failure before the commit, such as the ledger link failing, undoes the save.
+                if (!committed)
+                {
+                    try { DB.RollbackTrans(); } catch (System.Exception) { }
+                    General.ShowErrorMessage(MultiLang.GetLangText(isEdit ? 185 : 186), MultiLang.GetLangText(1006), MultiLang.GetLangText(1002), "");
+                }
             }
         }
 

@@ -9,7 +9,7 @@ namespace JalroNia.Accounts.Masters
     {
         /// <summary>
         /// Links the ledger identified by LedgerID to the transaction master AccTransMasterID.
-        /// Failures are swallowed, so the caller gets no sign that the link was not stored.
+        /// Failures are passed on to the caller, so it learns that the link was not stored.
         /// </summary>
         private void updateAccLedgersTransMasterID()
         {
@@ -21,6 +21,7 @@ namespace JalroNia.Accounts.Masters
             }
             catch (Exception exp)
             {
+                throw;
             }
         }
 
