@@ -29,7 +29,7 @@ namespace JalroNia.Accounts.Masters
             try
             {
                 JalroNia.Accounts.DevExpressReports.frmAddressLabelViewer lobj = new JalroNia.Accounts.DevExpressReports.frmAddressLabelViewer();
-                lobj.AddressLabelcount    =          Convert.ToInt32("1" + txtNoOfLabel.Text);
+                lobj.AddressLabelcount    =          Convert.ToInt32(txtNoOfLabel.Text);
                 // Values come from FormattedValue, so the label gets the text as the grid shows
                 // it, dates included.
                 lobj.PartyCode            =          dgvDetails.CurrentRow.Cells["PartyCode"].FormattedValue.ToString();
