@@ -25,7 +25,7 @@ namespace JalroNia.Accounts.Transactions
             if (dgvAccounts.IsCurrentRowEmpty) { ClearEntryControls(); return; }
             // Only a click in the delete column can remove a row, and only when the row's marker
             // cell does not hold the marker value; otherwise the row is loaded for editing.
-            if(dgvAccounts.Columns[e.ColumnIndex].HeaderText == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-987591182 ^ -987571736))
+            if(e.ColumnIndex >= 0 && dgvAccounts.Columns[e.ColumnIndex].HeaderText == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-987591182 ^ -987571736))
             {
                 if (dgvAccounts.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(576487734 ^ 575448970)].FormattedValue.ToString() != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1202841455 ^ 1202391247)) { DeleteRow(e.RowIndex); return; }
             }
@@ -82,10 +82,9 @@ namespace JalroNia.Accounts.Transactions
                 }
                 else if (VOUCHERTYPE == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(202634353 ^ 202462255))
                 {
-                    // cbDebitCredit still holds the previously loaded line here, because it is
-                    // only refreshed from the grid a few lines below, so this test sees the old
-                    // side.
-                    if (isEdit && AccTransDetailsID > 0 && cbDebitCredit.Text == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1600541238 ^ -1600528746))AccTransDetailsID++;
+                    // The side is read from the clicked grid row, because cbDebitCredit is
+                    // only refreshed from the grid a few lines below.
+                    if (isEdit && AccTransDetailsID > 0 && dgvAccounts.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(-1347619565)) ^ 1346576463)].FormattedValue.ToString() == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1600541238 ^ -1600528746))AccTransDetailsID++;
                 }
                 txtChequeNo.Text = dgvAccounts.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-824420023 >> 3 ^ -104095473)].FormattedValue.ToString();                // Cheque No
                 dtpChequeDate.Value = Convert.ToDateTime(dgvAccounts.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1032776971)) ^ -1033815813)].Value);        // Cheque Date
