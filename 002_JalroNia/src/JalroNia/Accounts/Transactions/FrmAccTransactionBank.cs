@@ -400,10 +400,9 @@ namespace JalroNia.Accounts.Transactions
                     }
                     else
                     {
-                        // This value is parsed from the Credit cell, not from LedgerCode. The "0"
-                        // prefix covers an empty cell, but a value with a decimal point throws
-                        // FormatException.
-                        if (FirstCreditLedgerid == 0) FirstCreditLedgerid = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["Credit"].FormattedValue?.ToString());
+                        // This value is parsed from the LedgerCode cell, as on the debit side. The "0"
+                        // prefix covers an empty cell.
+                        if (FirstCreditLedgerid == 0) FirstCreditLedgerid = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["LedgerCode"].FormattedValue?.ToString());
                     }
                     // The scan stops once both a debit and a credit value are known. Fields that
                     // are already non-zero, for example from an earlier save attempt, are never
