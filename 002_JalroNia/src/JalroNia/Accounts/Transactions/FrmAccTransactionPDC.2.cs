@@ -263,9 +263,10 @@ namespace JalroNia.Accounts.Transactions
                 switch (VOUCHERTYPE)
                 {
                     case "CASH RECEIPT":
+                    default:
                         // Cash receipts post to the row ledger against the master account. Journal
-                        // vouchers swap the two ledgers. Other types keep whatever ledger values
-                        // the object already holds.
+                        // vouchers swap the two ledgers. Other types post the same way as cash
+                        // receipts.
                         acTrDetails.LedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["colLedgerID"].Value);
                         acTrDetails.RelatedLedgerID = Convert.ToInt64(cbMasterAccount.SelectedValue);
                         break;
@@ -297,7 +298,7 @@ namespace JalroNia.Accounts.Transactions
                 // The discount posting sets Amount back to the row's full Amount, not the TDS
                 // value left by the block above. isDisplay is false, so this line is a hidden
                 // posting.
-                if (General.Val(dgvAccounts.Rows[i].Cells["CashDiscount"].Value) > 0 && (VOUCHERTYPE == "CASH RECEIPT" || VOUCHERTYPE == "BANK RECEIPT" || VOUCHERTYPE == "CASH PAYMENT" || VOUCHERTYPE == "BANK PAYMENT"))
+                if (General.Val(dgvAccounts.Rows[i].Cells["CashDiscount"].Value) > 0 && (VOUCHERTYPE == "CASH RECEIPT" || VOUCHERTYPE == "BANK RECEIPT"))
                 {
                     acTrDetails.LedgerID = ZenbeVia.Settings.InventorySettings.defaultBillDiscGivenAccount;
                     acTrDetails.RelatedLedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["colLedgerID"].Value);
@@ -308,7 +309,7 @@ namespace JalroNia.Accounts.Transactions
                     acTrDetails.isDisplay = false;
                     if (checkStatus == "PDC CLEARED") acTrDetails.Save(); else acTrDetails.SaveForPDC();
                 }
-                else if (General.Val(dgvAccounts.Rows[i].Cells["CashDiscount"].Value) > 0 && (VOUCHERTYPE == "CASH PAYMENT" || VOUCHERTYPE == "BANK PAYMENT" || VOUCHERTYPE == "CASH RECEIPT" || VOUCHERTYPE == "BANK RECEIPT"))
+                else if (General.Val(dgvAccounts.Rows[i].Cells["CashDiscount"].Value) > 0 && (VOUCHERTYPE == "CASH PAYMENT" || VOUCHERTYPE == "BANK PAYMENT"))
                 {
                     acTrDetails.LedgerID = Convert.ToInt64(dgvAccounts.Rows[i].Cells["colLedgerID"].Value);
                     acTrDetails.RelatedLedgerID = ZenbeVia.Settings.InventorySettings.defaultBillDiscReveivedAccount;
