@@ -148,9 +148,9 @@ namespace JalroNia.Accounts.Transactions
                 {
                         if (txtBillWiseDetails.Text == "")
                         {
-                            // SelectedValue is dereferenced before the empty-ledger check below,
-                            // so with no ledger selected this line throws out of the handler.
-                            if (this.IsBillwiseTransAdjustmentExists(this.cbLedger.SelectedValue.ToString()))
+                            // With no ledger selected the lookup is skipped, so the empty-ledger
+                            // check below reports it.
+                            if (this.cbLedger.SelectedValue != null && this.IsBillwiseTransAdjustmentExists(this.cbLedger.SelectedValue.ToString()))
                             {
                                 this.btnBillWise_Click(null, null);
                                 return;
