@@ -95,6 +95,8 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception)
             {
+                ClearControlForNew();
+                AccTransMasterID = 0;
                 return false;
             }
         }
