@@ -124,7 +124,6 @@ namespace JalroNia.Accounts.Transactions
                         dgvAccounts.Rows[intRecord].Cells[ClmnCost.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["COST"].ToString();
                         dgvAccounts.Rows[intRecord].Cells[ClmnBillDiscount.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["BILLDISCOUNT"].ToString();
                         dgvAccounts.Rows[intRecord].Cells[ClmnDeductAmount.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["DEDUCTAMOUNT"].ToString();
-                        lngLedgerID++;
                     }
                     else if (VOUCHERTYPE == Enums.VoucherType.JournalVoucher.ToString())
                     {
@@ -133,14 +132,12 @@ namespace JalroNia.Accounts.Transactions
                             dgvAccounts.Rows[intRecord].Cells[ClmnDebitOrCredit.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["DEBITORCREDIT"].ToString();
                             dgvAccounts.Rows[intRecord].Cells[ClmnCost.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["COST"].ToString();
                             dgvAccounts.Rows[intRecord].Cells[ClmnBillDiscount.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["BILLDISCOUNT"].ToString();
-                            lngLedgerID++;
                         }
                         else
                         {
                             dgvAccounts.Rows[intRecord].Cells[ClmnDebitOrCredit.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["DEBITORCREDIT"].ToString();
                             dgvAccounts.Rows[intRecord].Cells[ClmnCost.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["COST"].ToString();
                             dgvAccounts.Rows[intRecord].Cells[ClmnBillDiscount.Name].Value = dsAccTransOrg.Tables[0].Rows[intRecord]["BILLDISCOUNT"].ToString();
-                            lngLedgerID++;
                         }
                     }
                     else if (VOUCHERTYPE == Enums.VoucherType.Payments.ToString())
@@ -183,9 +180,10 @@ namespace JalroNia.Accounts.Transactions
                     // status.
                     ChequeStatus = dsAccTransOrg.Tables[0].Rows[intRecord]["CLEARSTATUS"].ToString();
 
-                    // The two IDs are joined as text before parsing. LEDGERID "12" and mapping "5"
-                    // give 125. A null mapping cell adds nothing, so the value is just 12.
-                    lngMappingLedgerID = Convert.ToInt64(dsAccTransOrg.Tables[0].Rows[intRecord]["LEDGERID"].ToString() + dgvAccounts.Rows[intRecord].Cells[ClmnMappingTaxLedgerID.Name].Value?.ToString());
+                    // The mapping tax ledger ID is used when the cell holds one. A null or empty
+                    // mapping cell falls back to the row's LEDGERID.
+                    string strMappingLedgerID = Convert.ToString(dgvAccounts.Rows[intRecord].Cells[ClmnMappingTaxLedgerID.Name].Value);
+                    lngMappingLedgerID = string.IsNullOrEmpty(strMappingLedgerID) ? lngLedgerID : Convert.ToInt64(strMappingLedgerID);
 
                     // Bill-wise details are loaded only when the setting is on and the combined
                     // mapping ID is bill-wise. Other rows keep whatever the cell already held.
@@ -193,8 +191,8 @@ namespace JalroNia.Accounts.Transactions
                     {
                         if (new AccountLedgers().IsLedgerBillwiseApplicable(lngMappingLedgerID.ToString()))
                         {
-                            // lngLedgerID is passed here, not the combined mapping ID, and it may
-                            // have been stepped by one in the branches above.
+                            // lngLedgerID is passed here, not the mapping ID; it is the row's
+                            // LEDGERID.
                             dgvAccounts.Rows[intRecord].Cells[ClmnBillWiseTransactions.Name].Value = LoadBillwiseTransactions(lngLedgerID);
                         }
                     }
