@@ -243,7 +243,7 @@ namespace JalroNia.HR.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmEmployee frm = new frmEmployee();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
 
                         // btnRefresh_Click is called directly with null arguments. It ignores them
