@@ -296,7 +296,7 @@ namespace JalroNia.HR.Masters
                     if (Action == 0)
                     {
                         frmEmpDesignation frm = new frmEmpDesignation();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
 
                         RefreshForm();
@@ -372,7 +372,7 @@ namespace JalroNia.HR.Masters
                     {
                         dynamic frm;
                         // The employee entry form depends on IS_APP_GLOBAL; dynamic lets both form
-                        // types go through the same MdiParent and ShowDialog calls.
+                        // types go through the same Owner and ShowDialog calls.
                         if (ZenbeVia.General.IS_APP_GLOBAL)
                         {
                             frm = new frmEmployeeGlobal();
@@ -381,7 +381,7 @@ namespace JalroNia.HR.Masters
                         {
                             frm = new frmEmployee();
                         }
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         // Calling the refresh handler directly has the same effect as RefreshForm:
                         // the grid reloads and takes focus.
@@ -505,7 +505,7 @@ namespace JalroNia.HR.Masters
                     if (Action == 0)
                     {
                         frmLeaveType frm = new frmLeaveType();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         RefreshForm();
                     }
