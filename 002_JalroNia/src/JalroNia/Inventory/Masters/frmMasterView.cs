@@ -451,7 +451,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmItemsGlobal fr = new frmItemsGlobal();
-                        fr.MdiParent = GeneralClass.frmMdi;
+                        fr.Owner = GeneralClass.frmMdi;
                         fr.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -508,7 +508,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmSchemes fr1 = new frmSchemes();
-                        fr1.MdiParent = GeneralClass.frmMdi;
+                        fr1.Owner = GeneralClass.frmMdi;
                         fr1.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -551,7 +551,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmProductGroup frm = new frmProductGroup();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -632,7 +632,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmProductCategory frm = new frmProductCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -686,7 +686,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmSalesRoute frm = new frmSalesRoute();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -740,7 +740,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmBrands frm = new frmBrands();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -789,7 +789,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmPriceCategory frm = new frmPriceCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -839,7 +839,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmGroupCategory frm = new frmGroupCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -881,7 +881,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmSections frm = new frmSections();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -923,7 +923,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmUnitofMeasure frm = new frmUnitofMeasure();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1018,7 +1018,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmVehicle frm = new frmVehicle();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1077,7 +1077,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmWarehouse frm = new frmWarehouse();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1128,7 +1128,7 @@ namespace JalroNia.Inventory.Masters
                         // In this namespace TaxCategory is the entry form, not the Masters class
                         // filled in below.
                         TaxCategory frm = new TaxCategory();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1173,7 +1173,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmSalesManRoute frm = new frmSalesManRoute();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1270,7 +1270,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == Convert.ToInt32(ActionToPerform.ADD))
                     {
                         frmSittingTables frm = new frmSittingTables();
-                        frm.MdiParent = GeneralClass.frmMdi;
+                        frm.Owner = GeneralClass.frmMdi;
                         frm.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
