@@ -374,13 +374,13 @@ namespace JalroNia.Inventory.Masters
                         if (General.IS_APP_GLOBAL)
                         {
                             frmItemsGlobal fct = new frmItemsGlobal();
-                            fct.MdiParent = GeneralClass.frmMdi;
+                            fct.Owner = GeneralClass.frmMdi;
                             fct.ShowDialog();
                         }
                         else
                         {
                             frmItems fct = new frmItems();
-                            fct.MdiParent = GeneralClass.frmMdi;
+                            fct.Owner = GeneralClass.frmMdi;
                             fct.ShowDialog();
                         }
 
@@ -459,7 +459,7 @@ namespace JalroNia.Inventory.Masters
                         if (General.IS_APP_GLOBAL)
                         {
                             frmSchemesGlobal fct = new frmSchemesGlobal();
-                            fct.MdiParent = GeneralClass.frmMdi;
+                            fct.Owner = GeneralClass.frmMdi;
                             fct.ShowDialog();
                             if (chkAutoRefresh.Checked)
                                 btnRefresh_Click(null, null);
@@ -467,7 +467,7 @@ namespace JalroNia.Inventory.Masters
                         else
                         {
                             frmSchemes fct = new frmSchemes();
-                            fct.MdiParent = GeneralClass.frmMdi;
+                            fct.Owner = GeneralClass.frmMdi;
                             fct.ShowDialog();
                             if (chkAutoRefresh.Checked)
                                 btnRefresh_Click(null, null);
@@ -537,7 +537,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmProductGroup fct = new frmProductGroup();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         if (chkAutoRefresh.Checked)
                             btnRefresh_Click(null, null);
@@ -620,7 +620,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmProductCategory fct = new frmProductCategory();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         // From this case on, the grid reloads after add whatever the auto-refresh
                         // box says. Edit calls RefreshForm directly.
@@ -676,7 +676,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSalesRoute fct = new frmSalesRoute();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -734,7 +734,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmBrands fct = new frmBrands();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -783,7 +783,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmPriceCategory fct = new frmPriceCategory();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -833,7 +833,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmGroupCategory fct = new frmGroupCategory();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -885,7 +885,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSections fct = new frmSections();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -936,7 +936,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmUnitofMeasure fct = new frmUnitofMeasure();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -992,7 +992,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmUnitofMeasureGlobal fct = new frmUnitofMeasureGlobal();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1092,7 +1092,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmVehicle fct = new frmVehicle();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1150,7 +1150,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmWarehouse fct = new frmWarehouse();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1202,7 +1202,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         TaxCategory fct = new TaxCategory();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1257,7 +1257,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmGSTCategory fct = new frmGSTCategory();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1323,7 +1323,7 @@ namespace JalroNia.Inventory.Masters
                         if (Action == 0)
                         {
                             frmTCSCategory fct = new frmTCSCategory();
-                            fct.MdiParent = GeneralClass.frmMdi;
+                            fct.Owner = GeneralClass.frmMdi;
                             fct.ShowDialog();
                             btnRefresh_Click(null, null);
                         }
@@ -1376,7 +1376,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSalesManRoute fct = new frmSalesManRoute();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
@@ -1517,7 +1517,7 @@ namespace JalroNia.Inventory.Masters
                     if (Action == 0)
                     {
                         frmSittingTables fct = new frmSittingTables();
-                        fct.MdiParent = GeneralClass.frmMdi;
+                        fct.Owner = GeneralClass.frmMdi;
                         fct.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
