@@ -114,7 +114,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 VoucherPrefix = arrVou1[0];
                 VoucherNumber = arrVou1[1];
 
-                long FinancialYearID = Convert.ToInt64("FinancialYearID: " + dgvReport.CurrentRow.Cells["FinYear"].FormattedValue.ToString());
+                long FinancialYearID = Convert.ToInt64(dgvReport.CurrentRow.Cells["FinYear"].FormattedValue.ToString());
 
                 // The totals row also reaches this method through Enter or a double-click. There
                 // VNO reads "Total : ", so this number check is the only thing that stops that row
