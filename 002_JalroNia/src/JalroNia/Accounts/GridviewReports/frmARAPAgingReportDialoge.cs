@@ -141,9 +141,7 @@ namespace JalroNia.Accounts.GridviewReports
             
             if (chkRoute.Checked)
             {
-                // The "-2" is joined as text before parsing, so a selected value of 5 becomes -25.
-                // With nothing selected the text is just "-2", giving -2.
-                frmReportView.SalesRouteID = Convert.ToInt32("-2" + cbSalesRoute.SelectedValue);
+                frmReportView.SalesRouteID = Convert.ToInt32(cbSalesRoute.SelectedValue);
                 frmReportView.RouteName = cbSalesRoute.Text;
 
             }
@@ -152,7 +150,7 @@ namespace JalroNia.Accounts.GridviewReports
             if (ckbCostCentre.Checked)
             {
 
-                // Same text prefixing as the route: a cost centre value of 5 becomes -25.
+                // The "-2" is joined as text before parsing: a cost centre value of 5 becomes -25.
                 frmReportView.CostCentreID = Convert.ToInt32("-2" + cbCostCentre.SelectedValue);
                 frmReportView.CostCenterName = cbCostCentre.Text;
             }
