@@ -62,7 +62,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // Show is pressed.
             VoucherType = "CRNDPUR";
             if (cbSalesRoute.Items.Count > 0 && chkSalesRoute.Checked)
-                SalesRouteID = Convert.ToInt64("10" + cbSalesRoute.SelectedValue?.ToString());
+                SalesRouteID = Convert.ToInt64(cbSalesRoute.SelectedValue?.ToString());
             frmCrediPurchaseSummary frmSum = new frmCrediPurchaseSummary();
            
             frmSum.VoucherForm = VoucherForm;
@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 frmSum.SalemanID = -1;
             if (chkCounter.Checked)
             {
-                frmSum.CounterID = Convert.ToInt32("10" + cbCounter.SelectedValue?.ToString());
+                frmSum.CounterID = Convert.ToInt32(cbCounter.SelectedValue?.ToString());
                 frmSum.CounterName = cbCounter.Text;
             }
             else
