@@ -194,5 +194,23 @@ namespace JalroNia.Tests
                 foreach (var f in folders) Assert.Single(Directory.GetFiles(f, "TestCo_*.bak"));
             });
         }
+
+        // A folder list that begins with a separator (";D:\Bak", left after the first folder was removed) still backs up.
+        [Fact]
+        public void TheMainWindowsBackupSkipsABlankFirstFolder()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                DatabaseTests.Connect();
+                string folder = Path.Combine(Folder, "after-blank");
+                Directory.CreateDirectory(folder);
+                ZenbeVia.Settings.MainSettings.backUpPath = ";" + folder;
+                var main = new JalroNia.frmMain("admin");
+                main.GetType().GetMethod("DoDBBackups", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { false });
+                GC.SuppressFinalize(main);
+                Assert.Single(Directory.GetFiles(folder, "TestCo_*.bak"));
+            });
+        }
     }
 }

@@ -436,7 +436,7 @@ namespace JalroNia
         /// copies that file to every later non-blank folder. Every file name carries a millisecond
         /// timestamp, so runs do not collide. For example, "D:\Bak;E:\Bak" produces
         /// D:\Bak\&lt;db&gt;_20240101_093015_123.bak and a copy in E:\Bak with its own timestamp.
-        /// Every exception is swallowed, so a failed backup leaves no trace.
+        /// A failed backup is reported with its message.
         /// </summary>
         private void DoDBBackups(object IsInServer)
         {
@@ -480,32 +480,31 @@ namespace JalroNia
                             if (ZenbeVia.Settings.MainSettings.CompressBackupFiles & f_is_server_backup)
                             {
                                 // The .bak file is deleted only after the archive reports success.
-                                // f_str_path then points to the ".zip" so later copies take the
-                                // compressed file. This assumes CompressFile writes to
-                                // "<path>.zip".
+                                // f_str_path then points to the ".cmp" that CompressFile writes, so
+                                // later copies take the compressed file.
                                 if (CompressDecompress.CompressFile(strpath3) == true)
                                 {
                                     System.IO.File.Delete(strpath3);
-                                    f_str_path = f_str_path + ".zip";
+                                    f_str_path = f_str_path + ".cmp";
                                 }
                             }
                         }
                         else
                         {
 
-                            // Later copies keep the ".bak" name from strpath3 even when the source
-                            // is the ".zip", and File.Copy overwrites an existing target.
-                            if (f_is_server_backup) System.IO.File.Copy(f_str_path, strpath3, true);
+                            // A copy of the ".cmp" keeps that suffix, and File.Copy overwrites an
+                            // existing target.
+                            if (f_is_server_backup) System.IO.File.Copy(f_str_path, f_str_path.EndsWith(".cmp") ? strpath3 + ".cmp" : strpath3, true);
                         }
+                        // Cleared after the first non-blank element, so a blank or leading
+                        // separator in the setting is skipped.
+                        f_str_path_created = false;
                     }
-                    // This flag is cleared after every element, blank ones included. A blank or
-                    // leading separator in the setting therefore means no backup is taken at all,
-                    // because only the first element can start one.
-                    f_str_path_created = false;
                 }
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Backup failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
