@@ -304,7 +304,7 @@ namespace JalroNia
             try
             {
                 // Any exception from the query, the compression or the copy ends the whole loop
-                // and is discarded. Callers get no result from this method.
+                // and is reported. Callers get no result from this method.
                 foreach (string pth in spt)
                 {
                     if (pth.Trim() != "")
@@ -325,24 +325,24 @@ namespace JalroNia
                             tempPath = FullPath;
                             if (Convert.ToBoolean(IsInServer))
                             {
-                                DB.ExecuteQuery("BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(FullPath) + "'; COPY /Y \"" + FullPath + "\" \"H:\\NEW_REPOSITORY_ALL\\Automatic\\\"");
+                                DB.ExecuteQuery("BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(FullPath) + "'");
                                 Success = true;
                             }
                             else
                             {
-                                DB.ExecuteQuery("BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(FullPath) + "'; COPY /Y \"" + FullPath + "\" \"H:\\NEW_REPOSITORY_ALL\\Automatic\\\"");
+                                DB.ExecuteQuery("BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(FullPath) + "'");
                                 Success = true;
                             }
 
                             if (ZenbeVia.Settings.MainSettings.CompressBackupFiles & Success)
                             {
                                 // The uncompressed .BAK is deleted only when compression reports
-                                // success. After that, tempPath points at the ".bzip" file so
-                                // later folders receive the compressed copy.
+                                // success. After that, tempPath points at the ".cmp" file that
+                                // CompressFile writes, so later folders receive the compressed copy.
                                 if (CompressDecompress.CompressFile(FullPath))
                                 {
                                     File.Delete(FullPath);
-                                    tempPath = tempPath + ".bzip";
+                                    tempPath = tempPath + ".cmp";
                                 }
                             }
                         }
@@ -353,7 +353,7 @@ namespace JalroNia
                             // branch as well.
                             if (Success)
                             {
-                                File.Copy(tempPath, FullPath, true);
+                                File.Copy(tempPath, tempPath.EndsWith(".cmp") ? FullPath + ".cmp" : FullPath, true);
                             }
                         }
 
@@ -363,8 +363,9 @@ namespace JalroNia
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Backup failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -379,11 +380,11 @@ namespace JalroNia
             bool Success = false;
             if (Convert.ToBoolean(IsInServer))
             {
-                Success = DoServerBackup(@"BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(strpath2) + "'; COPY /Y \"" + strpath2 + "\" \"H:\\NEW_REPOSITORY_ALL\\Automatic\\\"");
+                Success = DoServerBackup(@"BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(strpath2) + "'");
             }
             else
             {
-                DB.ExecuteQuery("BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(strpath2) + "'; COPY /Y \"" + strpath2 + "\" \"H:\\NEW_REPOSITORY_ALL\\Automatic\\\"");
+                DB.ExecuteQuery("BACKUP DATABASE " + QuoteSqlName(DB.Dbname) + " TO DISK='" + EscapeSqlLiteral(strpath2) + "'");
                 Success = true;
             }
             return Success;
