@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 CardAmt = Convert.ToDouble(txtcardAmt.Text);
                 chkCrCard1.Checked = true;
-                cbBankAccount = cbBankAccountLedger;
+                cbBankAccount.SelectedValue = cbBankAccountLedger.SelectedValue;
             }
             lblTotal.Text = TotalAmt;
             txtDisc.Text = txtDiscAmt.Text;
@@ -157,7 +157,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 CardAmt = Convert.ToDouble(txtcardAmt.Text);
                 chkCrCard1.Checked = true;
-                cbBankAccount = cbBankAccountLedger;
+                cbBankAccount.SelectedValue = cbBankAccountLedger.SelectedValue;
             }
             lblTotal.Text = TotalAmt;
             txtDisc.Text = txtDiscAmt.Text;
