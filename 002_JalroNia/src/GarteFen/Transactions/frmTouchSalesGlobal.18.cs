@@ -419,9 +419,11 @@ namespace GarteFen.Transactions
             try
             {
                 // Polls the kitchen print queue for this branch in an endless loop, so it must run
-                // off the UI thread; the loop ends only when an exception is thrown inside it.
+                // off the UI thread; an exception in one pass is swallowed and polling goes on.
                 while (true)
                 {
+                    try
+                    {
                     object[,] pParam = { { "@BranchID", General.BRANCHID } };
                     dsPrint = DB.ExecuteQuery_SP("USP_FoodKitchenPrint", pParam);
                     if (dsPrint.Tables.Count > 0)
@@ -457,6 +459,8 @@ namespace GarteFen.Transactions
                             }
                         }
                     }
+                    }
+                    catch (Exception exPass) { }
 
                     // Waits three seconds between polls so the stored procedure is not called
                     // continuously when the queue is empty.
