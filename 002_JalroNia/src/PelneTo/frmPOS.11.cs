@@ -95,13 +95,11 @@ namespace PelneTo
         }
 
         /// <summary>
-        /// Returns silently when no signing key is loaded. If the system code is unregistered, the
-        /// user may register it now; declining or still being unregistered skips the e-invoice.
+        /// If the system code is unregistered, the user may register it now; declining or still
+        /// being unregistered skips the e-invoice. A signing key not yet loaded is loaded below.
         /// </summary>
         private void SendToZatcaEinvoice(long InvMasterID)
         {
-            if (EGSCertifiacate.PrivateKey == null) return;
-
             if (!new EinvSysCodes().IsSystemCodeRegistered(General.SYSTEMCODE))
             {
                 if (General.ShowMessageBox("System Code is not registered to send E-Invoice request to Authority, Register Now? ", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
