@@ -558,8 +558,8 @@ namespace PelneTo
 						}
 					}
 				}
-				// Any leftover imbalance within half a unit is booked to round-off with the same
-				// sign rule, which brings num to zero. Example: num 0.30 on a sale posts a 0.30
+				// Any leftover imbalance within half a unit is booked to round-off on the side that
+				// brings num to zero, for a sale and a return alike. Example: num 0.30 posts a 0.30
 				// credit. Beyond half a unit, the message is appended and 0 is returned.
 				bool flag62 = num != 0m;
 				if (flag62)
@@ -587,8 +587,8 @@ namespace PelneTo
 									bool flag67 = VOUCHERTYPE == "SALES RETURN";
 									if (flag67)
 									{
-										TD.Debit = Math.Abs((double)num5);
-										TD.Credit = 0.0;
+										TD.Credit = Math.Abs((double)num5);
+										TD.Debit = 0.0;
 									}
 								}
 								num += (decimal)(TD.Debit - TD.Credit);
@@ -613,8 +613,8 @@ namespace PelneTo
 									bool flag70 = VOUCHERTYPE == "SALES RETURN";
 									if (flag70)
 									{
-										TD.Debit = 0.0;
-										TD.Credit = Math.Abs((double)num5);
+										TD.Credit = 0.0;
+										TD.Debit = Math.Abs((double)num5);
 									}
 								}
 								num += (decimal)(TD.Debit - TD.Credit);
