@@ -562,8 +562,8 @@ namespace PelneTo
                             }
                             else if (VOUCHERTYPE == "Sales Return")
                             {
-                                TD.Debit = System.Math.Abs((double)RND);
-                                TD.Credit = 0;
+                                TD.Credit = System.Math.Abs((double)RND);
+                                TD.Debit = 0;
                             }
                             tAmt += (decimal)(TD.Debit - TD.Credit);
                             retValue = TD.Save_SingleEntry(RO_ACC, PARTY_ACC, TD.Debit, TD.Credit);
@@ -582,8 +582,8 @@ namespace PelneTo
                             }
                             else if (VOUCHERTYPE == "Sales Return")
                             {
-                                TD.Debit = 0;
-                                TD.Credit = System.Math.Abs((double)RND);
+                                TD.Credit = 0;
+                                TD.Debit = System.Math.Abs((double)RND);
                             }
                             tAmt += (decimal)(TD.Debit - TD.Credit);
                             retValue = TD.Save_SingleEntry(RO_ACC, PARTY_ACC, TD.Debit, TD.Credit);
