@@ -248,7 +248,7 @@ namespace GarteFen.Transactions
             }
             else
             {
-                pnlItem.Controls.Clear();
+                ClearItemPanel();
 
                 LoadProductList();
                 LoadProducts();
