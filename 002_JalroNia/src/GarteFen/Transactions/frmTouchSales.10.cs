@@ -103,7 +103,7 @@ namespace GarteFen.Transactions
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void PrintSOKitchenWise(long InvTransactionMasterID, string DesignType="SOKP")
