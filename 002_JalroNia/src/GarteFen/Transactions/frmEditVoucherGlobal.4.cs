@@ -163,8 +163,7 @@ namespace GarteFen.Transactions
         {
 
             long ItemCreated = 0;
-            // A single detail object is reused for every row. Any field not assigned on a row,
-            // such as ModelNo, keeps the value from the previous saved row.
+            // A single detail object is reused for every row, so ModelNo is set on each row.
             IxdeNex.Transaction.InventoryTransactionsDetails IRD = new IxdeNex.Transaction.InventoryTransactionsDetails();
             IRD.InvTransactionMasterID = MasterID;
             IRD.VoucherType = "SALES";
@@ -237,6 +236,10 @@ namespace GarteFen.Transactions
                 if (dgvItems.Rows[RowCounter].Cells["Batch"].FormattedValue.ToString() == "0")
                 {
                     IRD.ModelNo = dgvItems.Rows[RowCounter].Cells["Unit"].FormattedValue.ToString();
+                }
+                else
+                {
+                    IRD.ModelNo = "";
                 }
 
                 ItemCreated = IRD.SaveDetails();
@@ -315,6 +318,10 @@ namespace GarteFen.Transactions
                 if (dgvItems.Rows[RowCounter].Cells["Batch"].FormattedValue.ToString() == "0")
                 {
                     IRD.ModelNo = dgvItems.Rows[RowCounter].Cells["Unit"].FormattedValue.ToString();
+                }
+                else
+                {
+                    IRD.ModelNo = "";
                 }
 
                 ItemCreated = IRD.SaveDetails();
