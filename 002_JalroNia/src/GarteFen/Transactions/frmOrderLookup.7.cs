@@ -372,6 +372,10 @@ namespace GarteFen.Transactions
                 {
                     iTransDetails.ModelNo = dgvItems.Rows[i].Cells["ExchgNewWeightRef"].FormattedValue.ToString();
                 }
+                else
+                {
+                    iTransDetails.ModelNo = "";
+                }
 
                 retVal = iTransDetails.SaveDetails();
 
