@@ -68,7 +68,7 @@ namespace GarteFen.Transactions
 						objTouchSales.TransactionType.Text = lblType.Text;
 						objTouchSales.TableNo.Text = lblTableNo.Text;
 						objTouchSales.TableNo.TableID = lblTableNo.Tag;
-						objTouchSales.TableNo.TableIDStr = lblTableNo.Tag.ToString();
+						objTouchSales.TableNo.TableIDStr = lblTableNo.Tag?.ToString() ?? "";
 						objTouchSales.PartyLedgerID.EditValue = PartyLedgerID;
 						objTouchSales.LedgerName.Text = lblName.Text;
 						objTouchSales.Address1 = objTouchSales.Email.Text = Address1;
