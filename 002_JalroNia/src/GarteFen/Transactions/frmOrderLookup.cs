@@ -296,8 +296,8 @@ namespace GarteFen.Transactions
             // Loading must come after the list is filled, because it searches the buttons that
             // LoadNonInvoiceOrders or LoadOccupaidTables has just placed in pnlTables.
             LoadMergeDeliverygtakeawayItems();
-            // Passes false to SaveBill and returns its result unchanged to the caller.
-            long Result = SaveBill(false);
+            // Passes PrintAfterSave to SaveBill and returns its result unchanged to the caller.
+            long Result = SaveBill(PrintAfterSave);
 
 
             return Result;
