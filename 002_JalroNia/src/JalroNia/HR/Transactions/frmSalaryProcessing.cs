@@ -158,11 +158,9 @@ namespace JalroNia.HR.Transactions
             cbUpdateCostCenter.RefreshCostCentres();
             dtpMonthYear.Value = ZenbeVia.General.SoftwareDate.Date;
             dtpDate.Value = ZenbeVia.General.SoftwareDate.Date;
-            // Builds the text "1/month/year" and parses it with the current culture. It yields the
-            // first of the month only where the culture reads the day first. Both pickers start on
-            // the same date.
-            dtpFrom.Value = Convert.ToDateTime("1/" + dtpMonthYear.Value.Month.ToString() + "/" + dtpMonthYear.Value.Year.ToString());
-            dtpTo.Value = Convert.ToDateTime("1/" + dtpMonthYear.Value.Month.ToString() + "/" + dtpMonthYear.Value.Year.ToString());
+            // Both pickers start on the first of the chosen month, whatever the culture.
+            dtpFrom.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
+            dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
             disbleButton();
             GetNextVrNo();
         }
