@@ -234,11 +234,10 @@ namespace JalroNia.HR.Transactions
         {
             if (cbSalaryPrd.SelectedIndex == 0)
             {
-                // Index 0 builds a period from the 1st to the 30th of the chosen month. The string
-                // is written day first, so "1/3/2024" means 1 March only under a culture that
-                // reads the day first.
-                dtpFrom.Value = Convert.ToDateTime("1/" + dtpMonthYear.Value.Month.ToString() + "/" + dtpMonthYear.Value.Year.ToString());
-                dtpTo.Value = Convert.ToDateTime("30/" + dtpMonthYear.Value.Month.ToString() + "/" + dtpMonthYear.Value.Year.ToString());
+                // Index 0 builds a period from the 1st to the 30th of the chosen month, whatever
+                // the culture.
+                dtpFrom.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
+                dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 30);
             }
             else
             {
