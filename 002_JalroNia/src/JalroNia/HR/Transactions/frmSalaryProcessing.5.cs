@@ -299,10 +299,9 @@ namespace JalroNia.HR.Transactions
                 // In monthly mode the range always covers a whole calendar month.
                 if (cbSalaryPrd.Text == "Monthly")
                 {
-                    // The date string is built in day/month/year order and parsed with the current
-                    // culture. Assigning dtpFrom.Value raises this handler again, and that second
-                    // pass leaves the value unchanged.
-                    dtpFrom.Value = Convert.ToDateTime("1/" + dtpFrom.Value.Month + "/" + dtpFrom.Value.Year);
+                    // The first of the month, whatever the culture. Assigning dtpFrom.Value raises
+                    // this handler again, and that second pass leaves the value unchanged.
+                    dtpFrom.Value = new DateTime(dtpFrom.Value.Year, dtpFrom.Value.Month, 1);
                     dtpMonthYear.Value = dtpFrom.Value;
                     // For example, 1 February in a leap year + 28 days = 29 February.
                     dtpTo.Value = dtpFrom.Value.AddDays(DateTime.DaysInMonth(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month) - 1);
