@@ -335,12 +335,15 @@ namespace GarteFen.Transactions
                 {
                     tid.WareHouseID = 1;
                 }
-                // Consolidated items carry their product description in ModelNo. Because tid is
-                // reused across rows, ModelNo keeps the last consolidated value on the rows that
-                // follow it.
+                // Consolidated items carry their product description in ModelNo; other rows store
+                // an empty ModelNo.
                 if ((dgvItems.Rows[i].Cells["itemProduct"].FormattedValue.ToString() == "Consolidated Item"))
                 {
                     tid.ModelNo = (dgvItems.Rows[i].Cells["itemProductDesc"].FormattedValue.ToString());
+                }
+                else
+                {
+                    tid.ModelNo = "";
                 }
 
                 tid.RandomKey = RandomKey;
