@@ -370,15 +370,13 @@ namespace GarteFen.Transactions
                             // Assigned again after the load, so that whatever the load does to
                             // TSIBillNumber, the bill number ends up as this order's number.
                             TSIBillNumber = p.OrderNumber;
-                            // Any exception during the load is swallowed. In that case
-                            // IsTSIClicked stays false, since ClearDetails resets it and this line
-                            // is then never reached.
                             IsTSIClicked = true;
 
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-
+                            // Passed on to the caller, so no bill is saved from a partial load.
+                            throw;
                         }
                         break;
                     }
