@@ -386,13 +386,12 @@ namespace JalroNia.AltaTor.Helper.Services
             reqCancelEWB.cancelRsnCode = 2;
             reqCancelEWB.cancelRmrk = "";
 
-            // Blocks on the pool-thread task so resultSetForTaxPro is set before EwbCancel returns
-            // it. A failure in the call surfaces here as an AggregateException, outside the try
-            // below.
-            var tCancelResp = Task.Run(async () => await EWBAPI.CancelEWBAsync(EwbSession, reqCancelEWB)).Result;
-
+            TxnRespWithObjAndInfo<RespCancelEwbPl> tCancelResp = null;
             try
             {
+                // Blocks on the pool-thread task so resultSetForTaxPro is set before EwbCancel
+                // returns it. A failure in the call is caught below.
+                tCancelResp = Task.Run(async () => await EWBAPI.CancelEWBAsync(EwbSession, reqCancelEWB)).Result;
                 if (tCancelResp.IsSuccess == true)
                 {
                     SaveTaxProCancel(tCancelResp.RespObj, _InvMasterID, General.BRANCHID);
@@ -406,8 +405,7 @@ namespace JalroNia.AltaTor.Helper.Services
             }
             catch (Exception ex)
             {
-                resultSetForTaxPro = new ResultSet { status = false, msge = tCancelResp.TxnOutcome };
-                throw;
+                resultSetForTaxPro = new ResultSet { status = false, msge = tCancelResp?.TxnOutcome ?? ex.Message };
             }
             #endregion
         }
