@@ -321,10 +321,12 @@ namespace JalroNia.Accounts.Transactions
                         // The log entry is written before the commit, while the transaction is
                         // still open.
                         General.SaveUserActions("Delete Payment Voucher" + VOUCHERTYPE + " Form Type  " + FORMTYPE + " transaction. Voucher No " + txtVrPrefix.Text + txtVrNumber.Text, FORMCODE, VOUCHERTYPE, txtVrPrefix.Text + txtVrNumber.Text);
-                        DB.CommitTrans();
-                        // If CommitTrans fails, its result is ignored and the form is cleared
-                        // anyway.
-                        ClearControls();
+                        // The form is cleared only when CommitTrans succeeds; otherwise the
+                        // transaction is rolled back.
+                        if (DB.CommitTrans())
+                            ClearControls();
+                        else
+                            DB.RollbackTrans();
                     }
                     else
                         DB.RollbackTrans();
