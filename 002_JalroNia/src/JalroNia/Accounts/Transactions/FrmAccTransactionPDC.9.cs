@@ -48,8 +48,7 @@ namespace JalroNia.Accounts.Transactions
                     btnSave.Enabled = true;
                     btnAdd.Enabled = true;
                     // A null cell throws here or further down, and the inner catch ends loading.
-                    // The fields filled so far keep their new values, and the edit flag stays
-                    // unset.
+                    // It clears the entry fields and leaves the edit flag unset.
                     txtAmount.Text = dgvAccounts.CurrentRow.Cells["Amount"].Value.ToString();
                     txtDiscount.Text = dgvAccounts.CurrentRow.Cells["C_Discount"].Value.ToString();
                     txtLedgerCode.Text = dgvAccounts.CurrentRow.Cells["Gl_Acc_ID_Hidden"].Value.ToString();
@@ -93,9 +92,8 @@ namespace JalroNia.Accounts.Transactions
                                 AccTransDetailsID = AccTransDetailsID + 1;
                             break;
                         case "PAYMENT":
-                            // This reads the Debit/Credit selection as it stood before this click,
-                            // because the row's own value is loaded only further down.
-                            if (isEdit && AccTransDetailsID > 0 && cbDebitCredit.Text == "Credit")
+                            // This reads the clicked row's own Debit/Credit value.
+                            if (isEdit && AccTransDetailsID > 0 && dgvAccounts.CurrentRow.Cells["DebitCredit"].FormattedValue.ToString() == "Credit")
                                 AccTransDetailsID = AccTransDetailsID + 1;
                             break;
                     }
@@ -107,7 +105,12 @@ namespace JalroNia.Accounts.Transactions
                     IsRowEdit = true;
                     btnAdd.Text = "Edit";
                 }
-                catch (Exception) { }
+                catch (Exception)
+                {
+                    ClearEntryControls();
+                    IsRowEdit = false;
+                    AccTransDetailsID = 0;
+                }
             }
             catch (Exception) { }
         }
