@@ -425,7 +425,7 @@ namespace JalroNia.Accounts.Transactions
                     // Both sides are compared as text, so the master ID is first turned into a
                     // whole number and back; an empty selection gives "0", which only matches a
                     // row whose ledger ID reads "0".
-                    if (Convert.ToInt64("" + cbMasterAccount.SelectedValue).ToString() == (dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue.ToString()))
+                    if (Convert.ToInt64("0" + cbMasterAccount.SelectedValue).ToString() == (dgvAccounts.Rows[i].Cells["LedgerIDCol"].FormattedValue.ToString()))
                     {
                         General.ShowMessageBox("Master Account is Same in Row No: " + (i + 1).ToString(), "",
                             MessageBoxButtons.OK, MessageBoxIcon.Information,
