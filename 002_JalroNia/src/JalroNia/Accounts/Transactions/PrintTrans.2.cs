@@ -329,9 +329,9 @@ namespace JalroNia.Accounts.Transactions
                 InitializeVariable();
                 string path = "";
                 // The template file name joins voucher type, form type and design type, so each
-                // combination can have its own layout file under PrintTemplates in the current
-                // working directory.
-                path = Environment.CurrentDirectory.ToString() + ("\\PrintTemplates\\\0\0\0" + VoucherType.ToString()) + FormType.ToString() + (PrintDesignType.ToString() + "Printdesign.txt");
+                // combination can have its own layout file under PrintTemplates in the
+                // application's startup folder.
+                path = System.Windows.Forms.Application.StartupPath.ToString() + ("\\PrintTemplates\\\0\0\0" + VoucherType.ToString()) + FormType.ToString() + (PrintDesignType.ToString() + "Printdesign.txt");
                 FileInfo fi = new FileInfo(path);
                 if (!fi.Exists)
                 {
@@ -341,7 +341,7 @@ namespace JalroNia.Accounts.Transactions
                     // and the constructor's catch ends the print.
                     if (FormType.EndsWith("-EN") || FormType.EndsWith("-LA"))
                     {
-                        path = Environment.CurrentDirectory.ToString() + ("\\PrintTemplates\\\0\0\0" + VoucherType.ToString()) + FormType.ToString().Substring(0, FormType.Length - 3) + (PrintDesignType.ToString() + "Printdesign.txt");
+                        path = System.Windows.Forms.Application.StartupPath.ToString() + ("\\PrintTemplates\\\0\0\0" + VoucherType.ToString()) + FormType.ToString().Substring(0, FormType.Length - 3) + (PrintDesignType.ToString() + "Printdesign.txt");
                     }
                 }
                 // PRINT_DESIGN is cleared first so that a value left by an earlier print is not
@@ -414,18 +414,18 @@ namespace JalroNia.Accounts.Transactions
                     {
                         // For sales orders and POS invoices whose TransModeCode is "O", the
                         // presence of this template file alone stops the print. The file is only
-                        // tested for existence and is never read. Its path is relative to the
-                        // current directory.
+                        // tested for existence and is never read. Its path is under the
+                        // application's startup folder.
                         if (dtTranMaster.Rows[0]["TransModeCode"].ToString().ToUpper() == "O")
                         {
-                            if (new FileInfo("PrintTemplates\\SalesOrder\\CompleteInvoice_kot_without_prd_print.txt").Exists == true) return;
+                            if (new FileInfo(System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\SalesOrder\\CompleteInvoice_kot_without_prd_print.txt").Exists == true) return;
                         }
                     }
                     if (VoucherType == VoucherTypes.POSInvoice)
                     {
                         if (dtTranMaster.Rows[0]["TransModeCode"].ToString().ToUpper() == "O")
                         {
-                            if (new FileInfo("PrintTemplates\\POS\\CompleteInvoice_kot_without_prd_print.txt").Exists == true) return;
+                            if (new FileInfo(System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\POS\\CompleteInvoice_kot_without_prd_print.txt").Exists == true) return;
                         }
                     }
                     // For kitchen indents in mode "O", the template read earlier is replaced when
@@ -435,9 +435,9 @@ namespace JalroNia.Accounts.Transactions
                     {
                         if (dtTranMaster.Rows[0]["TransModeCode"].ToString().ToUpper() == "O")
                         {
-                            if (new FileInfo(Environment.CurrentDirectory.ToString() + "PrintTemplates\\Kitchen\\CompleteInvoice_without_prd_print.txt").Exists == true)
+                            if (new FileInfo(System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\Kitchen\\CompleteInvoice_without_prd_print.txt").Exists == true)
                             {
-                                path = Environment.CurrentDirectory.ToString() + "PrintTemplates\\Kitchen\\CompleteInvoice_without_prd_print.txt";
+                                path = System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\Kitchen\\CompleteInvoice_without_prd_print.txt";
                                 SR = new StreamReader(path);
                             }
                         }
@@ -446,9 +446,9 @@ namespace JalroNia.Accounts.Transactions
                     {
                         if (dtTranMaster.Rows[0]["TransModeCode"].ToString().ToUpper() == "O")
                         {
-                            if (new FileInfo(Environment.CurrentDirectory.ToString() + "\\PrintTemplates\\Kitchen\\PackingSlip.txt").Exists == true)
+                            if (new FileInfo(System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\Kitchen\\PackingSlip.txt").Exists == true)
                             {
-                                path = Environment.CurrentDirectory.ToString() + "\\PrintTemplates\\Kitchen\\PackingSlip.txt";
+                                path = System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\Kitchen\\PackingSlip.txt";
                                 SR = new StreamReader(path);
                             }
                         }
@@ -477,24 +477,24 @@ namespace JalroNia.Accounts.Transactions
                     }
                     // All master values are read from the first row of dtTranMaster. An empty
                     // result throws here, and the constructor's catch ends the print silently.
-                    PartyLedgerID = Convert.ToInt64(dtTranMaster.Rows[0]["PartyLedgerID"].ToString());
-                    CashReceived = Convert.ToDouble(dtTranMaster.Rows[0]["CashReceived"].ToString());
-                    BankAmt = Convert.ToDouble(dtTranMaster.Rows[0]["BankAmt"].ToString());
+                    PartyLedgerID = (long)ZenbeVia.General.Val(dtTranMaster.Rows[0]["PartyLedgerID"].ToString());
+                    CashReceived = ZenbeVia.General.Val(dtTranMaster.Rows[0]["CashReceived"].ToString());
+                    BankAmt = ZenbeVia.General.Val(dtTranMaster.Rows[0]["BankAmt"].ToString());
                     IN_OUT = dtTranMaster.Rows[0]["IN_OUT"].ToString();
-                    CashReturned = Convert.ToDouble(dtTranMaster.Rows[0]["CashReturned"].ToString());
-                    AdjustmentAmount = Convert.ToDouble(dtTranMaster.Rows[0]["AdjustmentAmount"].ToString());
+                    CashReturned = ZenbeVia.General.Val(dtTranMaster.Rows[0]["CashReturned"].ToString());
+                    AdjustmentAmount = ZenbeVia.General.Val(dtTranMaster.Rows[0]["AdjustmentAmount"].ToString());
                     // The null check has no effect here because ToString never returns null. A
                     // DBNull value becomes an empty string.
                     DeliveryAddress3 = dtTranMaster.Rows[0]["DeliveryAddress3"].ToString() ?? "";
-                    TransDate = Convert.ToDateTime(dtTranMaster.Rows[0]["TransactionDate"].ToString());
-                    TransactionTime = Convert.ToDateTime(dtTranMaster.Rows[0]["TransactionTime"].ToString());
+                    DateTime.TryParse(dtTranMaster.Rows[0]["TransactionDate"].ToString(), out TransDate);
+                    DateTime.TryParse(dtTranMaster.Rows[0]["TransactionTime"].ToString(), out TransactionTime);
 
                     BillDiscount = ZenbeVia.General.Val(dtTranMaster.Rows[0]["BillDisc"].ToString());
                     // The privilege amount is the sum of the card discount and the card points
                     // discount. For example, 10 + 2.5 gives 12.5.
                     PrivilegAmt = ZenbeVia.General.Val(dtTranMaster.Rows[0]["PrivilegeCardDiscount"].ToString()) + ZenbeVia.General.Val(dtTranMaster.Rows[0]["PrivilegeCardPointsDiscount"].ToString());
 
-                    PrivilegeCardID = Convert.ToInt32(dtTranMaster.Rows[0]["PrivilegeCardID"].ToString());
+                    PrivilegeCardID = ZenbeVia.General.Val(dtTranMaster.Rows[0]["PrivilegeCardID"].ToString());
                     LoyaltyCardNo = dtTranMaster.Rows[0]["LoyaltyCardNo"].ToString();
                     PARTYNAME = dtTranMaster.Rows[0]["PartyName"].ToString();
 
@@ -569,26 +569,25 @@ namespace JalroNia.Accounts.Transactions
                 string path = "";
                 // The bank name becomes a folder name, so a name that is not a valid folder makes
                 // the open fail and the default template is used instead.
-                path = Environment.CurrentDirectory.ToString() + ("\\PrintTemplates\\Cheque\\" + FromBankName) + ("/Printdesign.txt");
+                path = System.Windows.Forms.Application.StartupPath.ToString() + ("\\PrintTemplates\\Cheque\\" + FromBankName) + ("/Printdesign.txt");
                 try
                 {
                     SR = new StreamReader(path);
                 }
                 catch (Exception)
                 {
-                    path = Environment.CurrentDirectory.ToString() + "\\PrintTemplates\\Cheque\\Default\\Printdesign.txt";
+                    path = System.Windows.Forms.Application.StartupPath.ToString() + "\\PrintTemplates\\Cheque\\Default\\Printdesign.txt";
                     SR = new StreamReader(path);
                 }
                 PD.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PD_PrintPage);
 
-                // Leading lines are skipped while they start with ";" or "</PF". A line shorter
-                // than four characters that does not start with ";" throws in the second test.
-                // Reaching end of file gives a null line and also throws. Either way the outer
-                // catch drops the cheque without printing.
+                // Leading lines are skipped while they are blank or start with ";" or "</PF".
+                // Reaching end of file gives a null line and throws, and the outer catch drops
+                // the cheque without printing.
                 do
                 {
                     Ln = SR.ReadLine();
-                } while (Ln.Substring(0, 1) == ";" || Ln.Substring(0, 4) == "</PF");
+                } while ((Ln.Trim() == "") || Ln.StartsWith(";", StringComparison.Ordinal) || Ln.StartsWith("</PF", StringComparison.Ordinal));
 
                 // Common settings are read before the template's own settings, so values set in
                 // the template can override them.
