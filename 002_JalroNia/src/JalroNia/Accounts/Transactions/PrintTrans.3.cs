@@ -30,25 +30,25 @@ namespace JalroNia.Accounts.Transactions
                 KM_Waiter = dtvalue.Rows[RowNumber]["KM_Waiter"].ToString();
                 KM_ServeType = dtvalue.Rows[RowNumber]["KM_ServeType"].ToString();
                 string surl = "";
-                surl = Environment.CurrentDirectory.ToString() + @"\InvoiceFormats\INV_TYPE1.Txt";
-                // The kitchen layout INVKM_TYPE1.Txt is opened only when opening INV_TYPE1.Txt
+                surl = Application.StartupPath.ToString() + @"\InvoiceFormats\INVKM_TYPE1.Txt";
+                // The invoice layout INV_TYPE1.Txt is opened only when opening INVKM_TYPE1.Txt
                 // throws. If both fail, the exception reaches the outer catch and nothing is
                 // printed.
                 try
                 { SR = new StreamReader(surl); }
                 catch (Exception)
                 {
-                    surl = Environment.CurrentDirectory.ToString() + @"\InvoiceFormats\INVKM_TYPE1.Txt";
+                    surl = Application.StartupPath.ToString() + @"\InvoiceFormats\INV_TYPE1.Txt";
                     SR = new StreamReader(surl);
                 }
                 PD.PrintPage += new PrintPageEventHandler(PD_PrintPage);
                 bool StartWithMinusLine;
-                // Skips the leading lines that start with "-" in the layout file. The first line
-                // that does not start with "-" stays in Ln for the settings readers.
+                // Skips the leading lines that start with "-" or "=" in the layout file. The first line
+                // that starts with neither stays in Ln for the settings readers.
                 do
                 {
                     Ln = SR.ReadLine();
-                    StartWithMinusLine = Ln.Substring(0, 1) == "-" || Ln.Substring(0, 4) == "=";
+                    StartWithMinusLine = Ln.StartsWith("-") || Ln.StartsWith("=");
                 } while (StartWithMinusLine);
                 // Runs after the skip loop so the settings are read from the first real layout
                 // line onward.
@@ -111,7 +111,7 @@ namespace JalroNia.Accounts.Transactions
                 // carried over.
                 InitializeVariable();
                 string surl = "";
-                surl = Environment.CurrentDirectory.ToString() + @"\ServiceFormats\" + VoucherType + FormType + ".TXT";
+                surl = Application.StartupPath.ToString() + @"\ServiceFormats\" + VoucherType + FormType + ".TXT";
                 SR = new StreamReader(surl);
                 PD.PrintPage += new PrintPageEventHandler(PD_PrintPage);
 
