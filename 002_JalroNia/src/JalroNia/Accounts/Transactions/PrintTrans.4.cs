@@ -132,7 +132,7 @@ namespace JalroNia.Accounts.Transactions
 			{
 				Ln = SR.ReadLine();
 				
-			} while ((Ln.Substring(0, 1) == ";") || (Ln.Substring(0, 4) == "Note"));
+			} while ((Ln.Trim() == "") || Ln.StartsWith(";", StringComparison.Ordinal) || Ln.StartsWith("Note", StringComparison.Ordinal));
 			
 			ReadCommonSettings();
 			if (LinesPerPage > 0)
