@@ -135,7 +135,7 @@ namespace JalroNia.Accounts.Transactions
                     SumOfSGST += General.Val(dtTransDetails.Rows[R - 1]["cs_tax"].ToString());
                     SumOfIGST += General.Val(dtTransDetails.Rows[R - 1]["cs_tax"].ToString());
                     SumOfCessAmt += General.Val(dtTransDetails.Rows[R - 1]["cs_cess"].ToString());
-                    SumOfAddCessAmt = General.Val(dtTransDetails.Rows[R - 1]["add_cs_tax"].ToString());
+                    SumOfAddCessAmt += General.Val(dtTransDetails.Rows[R - 1]["add_cs_tax"].ToString());
 
                     // Rows are bucketed by the exact sum of cst, tax and gst percentages. Only
                     // sums of 0, 3, 5, 12, 18 and 28 land in a bucket; any other sum adds to none
@@ -350,6 +350,7 @@ namespace JalroNia.Accounts.Transactions
                     if ((R % LinesPerPage) == 0 & R > 1 & R != dtTransDetails.Rows.Count | GotoNextPage)
                     {
                         LP = 0;
+                        GotoNextPage = false;
                         PrintPageFooter();
                         IsPFPrinted = true;
                         PageNo = PageNo + 1;
