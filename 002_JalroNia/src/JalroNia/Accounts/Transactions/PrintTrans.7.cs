@@ -117,7 +117,7 @@ namespace JalroNia.Accounts.Transactions
                     // The right edge is derived from the field length measured in widths of the
                     // digit "9" divided by 3, and the text's own width is subtracted so it ends at
                     // that edge.
-                    string str = Convert.ToInt32("(9" + FldLength) + "";
+                    string str = Convert.ToInt32(FldLength) + "";
                     Ms = WPEvt.Graphics.MeasureString(FldText, F);
                     Hs = WPEvt.Graphics.MeasureString("9", F);
                     float RightAlignValue = Convert.ToInt32(str) * Hs.Width / 3 - Ms.Width;
@@ -407,7 +407,7 @@ namespace JalroNia.Accounts.Transactions
                                 {
                                     string trimmedWord = word.Trim();
                                     // Check if adding this word would exceed maxLineLength
-                                    if (currentLine.Length + trimmedWord.Length + 2 > maxLineLength)
+                                    if (currentLine.Length > 0 && currentLine.Length + trimmedWord.Length + 2 > maxLineLength)
                                     {
                                         // The trailing ", " left by the last appended part is
                                         // trimmed from each line.
