@@ -161,7 +161,7 @@ namespace JalroNia.Accounts.Transactions
                 else if (FldAlign == GIfWNWctkwJAQAvqcV1.nQeACO6iSLNbXN9KDkh.mdPhbVNNtB9(""))
                 {
                     FormatedValue = SpaceSting + FormatedValue + SpaceSting;
-                    FormatedValue = FormatedValue.Substring((FormatedValue.Length / 2) - (Convert.ToInt32(FldLength) / 2), (Convert.ToInt32(FldLength) / 2));
+                    FormatedValue = FormatedValue.Substring((FormatedValue.Length / 2) - (Convert.ToInt32(FldLength) / 2), Convert.ToInt32(FldLength));
                 }
                 else
                 {
