@@ -245,15 +245,15 @@ namespace JalroNia.Accounts.Transactions
                     break;
                 case "BILL ID":
                     // Each bill list carries one trailing separator character, which is dropped
-                    // here. For example, "12,15," becomes "12,15". On an empty string,
-                    // Substring(0, -1) throws. Only BILL AMOUNT RET guards against that.
-                    retString = SalesBillNumbers.Substring(0, SalesBillNumbers.Length - 1);
+                    // here. For example, "12,15," becomes "12,15". An empty list prints
+                    // nothing.
+                    if (SalesBillNumbers.Length > 0) retString = SalesBillNumbers.Substring(0, SalesBillNumbers.Length - 1); else retString = "";
                     break;
                 case "BILL ID RET":
-                    retString = SalesRetBillNumbers.Substring(0, SalesRetBillNumbers.Length - 1);
+                    if (SalesRetBillNumbers.Length > 0) retString = SalesRetBillNumbers.Substring(0, SalesRetBillNumbers.Length - 1); else retString = "";
                     break;
                 case "BILL AMOUNT":
-                    retString = BillAmounts.Substring(0, BillAmounts.Length - 1);
+                    if (BillAmounts.Length > 0) retString = BillAmounts.Substring(0, BillAmounts.Length - 1); else retString = "";
                     break;
                 case "BILL AMOUNT RET":
                     if (RetBillAmounts.Length > 0) retString = RetBillAmounts.Substring(0, RetBillAmounts.Length - 1); else retString = "";
