@@ -250,10 +250,10 @@ namespace JalroNia.Accounts.Transactions
         {
             try
             {
-                PartyLedgerID = Convert.ToInt64(dtTranMaster.Rows[0]["PARTYLEDGERID"].ToString());
-                CashReceived = Convert.ToDouble(dtTranMaster.Rows[0]["CASHRECEIVED"].ToString());
-                BankAmt = Convert.ToDouble(dtTranMaster.Rows[0]["BANKAMOUNT"].ToString());
-                CashReturned = Convert.ToDouble(dtTranMaster.Rows[0]["CASHRETUREND"].ToString());
+                PartyLedgerID = (long)General.Val(dtTranMaster.Rows[0]["PARTYLEDGERID"].ToString());
+                CashReceived = General.Val(dtTranMaster.Rows[0]["CASHRECEIVED"].ToString());
+                BankAmt = General.Val(dtTranMaster.Rows[0]["BANKAMOUNT"].ToString());
+                CashReturned = General.Val(dtTranMaster.Rows[0]["CASHRETUREND"].ToString());
                 // State code and name are read only when the global flag is on. Otherwise they
                 // stay empty.
                 if (General.IS_APP_GLOBAL)
@@ -264,15 +264,14 @@ namespace JalroNia.Accounts.Transactions
                 // The TRANSACTIONDATE value goes into TransDate, not the public TransactionDate,
                 // which keeps the value from the constructor argument. TransactionTime takes the
                 // row's creation timestamp.
-                TransDate = Convert.ToDateTime(dtTranMaster.Rows[0]["TRANSACTIONDATE"].ToString());
-                TransactionTime = Convert.ToDateTime(dtTranMaster.Rows[0]["CREATEDDATE"].ToString());
-                // BillDiscount and AdjustmentAmount go through General.Val, not Convert, which
-                // parses them differently from the other amounts.
+                DateTime.TryParse(dtTranMaster.Rows[0]["TRANSACTIONDATE"].ToString(), out TransDate);
+                DateTime.TryParse(dtTranMaster.Rows[0]["CREATEDDATE"].ToString(), out TransactionTime);
+                // BillDiscount and AdjustmentAmount go through General.Val, like the other amounts.
                 BillDiscount = General.Val(dtTranMaster.Rows[0]["BILLDISCOUNT"].ToString());
-                NoOfItemsInVoucher = Convert.ToInt32(dtTranMaster.Rows[0]["NOOFPRODUCTS"].ToString());
+                NoOfItemsInVoucher = (int)General.Val(dtTranMaster.Rows[0]["NOOFPRODUCTS"].ToString());
                 AdjustmentAmount = ZenbeVia.General.Val(dtTranMaster.Rows[0]["ADJUSTMENTAMOUNT"].ToString());
                 Token = dtTranMaster.Rows[0]["Token"].ToString();
-                FCAmount = Convert.ToDouble(dtTranMaster.Rows[0]["FCAMOUNT"].ToString());
+                FCAmount = General.Val(dtTranMaster.Rows[0]["FCAMOUNT"].ToString());
                 IN_OUT = dtTranMaster.Rows[0]["IN_OUT"].ToString();
                 // DeliveryAddress3 is the only column checked for DBNull first, so a null delivery
                 // address becomes an empty string instead of failing.
@@ -524,11 +523,9 @@ namespace JalroNia.Accounts.Transactions
                 // This is called after the arguments are copied into fields, so InitializeVariable
                 // can read them.
                 InitializeVariable();
-                // The template path is the process's current directory plus the voucher type and
-                // form type. The current directory must be the folder that holds the layout files.
-                // If it has changed, for example after a file dialog, the open fails and nothing
-                // prints.
-                string FileName = Environment.CurrentDirectory.ToString() + ProtectedStrings.Get(171062) + VoucherType + FormType + ProtectedStrings.Get(979148);
+                // The template path is the application's startup folder plus the voucher type and
+                // form type. The startup folder must be the folder that holds the layout files.
+                string FileName = Application.StartupPath.ToString() + ProtectedStrings.Get(171062) + VoucherType + FormType + ProtectedStrings.Get(979148);
                 // The reader is kept open on the field for the print pass. Nothing in this
                 // constructor closes it.
                 SR = File.OpenText(FileName);
