@@ -98,6 +98,8 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception)
             {
+                ClearControlForNew();
+                AccTransMasterID = 0;
                 return false;
             }
         }
