@@ -15,8 +15,8 @@ namespace JalroNia.Accounts.Transactions
     {
         /// <summary>
         /// Fills dgvAccounts from the saved detail rows of AccTransMasterID. The grid must already
-        /// hold at least as many rows as the table. Any exception, such as a missing grid row, is
-        /// swallowed, so loading stops silently at that row. strDrCr only matters for Journal
+        /// hold at least as many rows as the table. Any exception, such as a missing grid row,
+        /// stops loading at that row and is reported to the user. strDrCr only matters for Journal
         /// Voucher: "CR" or anything else, including the default "".
         /// </summary>
         private void loadAccTransactionDetails(String strDrCr="")
@@ -175,7 +175,7 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception ex)
             {
-               
+                General.ShowMessageBox("The voucher details could not be loaded completely: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
