@@ -74,7 +74,8 @@ namespace JalroNia.Accounts.Transactions {
 							break;
 					}
 					this.txtChequeNo.Text = dgvAccounts.CurrentRow.Cells["colChqNo"].FormattedValue.ToString();
-					this.dtpChequeDate.Value = System.Convert.ToDateTime(dgvAccounts.CurrentRow.Cells["colChqDate"].Value);
+					if (System.Convert.ToString(dgvAccounts.CurrentRow.Cells["colChqDate"].Value) != "")
+						this.dtpChequeDate.Value = System.Convert.ToDateTime(dgvAccounts.CurrentRow.Cells["colChqDate"].Value);
 					this.cbDebitCredit.Text = dgvAccounts.CurrentRow.Cells["ColIsDebitLedger"].FormattedValue.ToString();
 					// From here the Add button updates the selected row instead of appending a new
 					// one.
@@ -251,7 +252,7 @@ namespace JalroNia.Accounts.Transactions {
 					dgvAccounts.CurrentRow.Cells["Credit"].Value = dt.Rows[x][System.Convert.ToInt32 (MJVExcelCols.Credit)].ToString ();
 					dgvAccounts.CurrentRow.Cells["colCostCentre"].Value = dt.Rows[x][System.Convert.ToInt32 (MJVExcelCols.CostCenter)].ToString ();
 					ds = new CydaVo.Masters.CostCenter ().LoadCostCentreByName (dgvAccounts.CurrentRow.Cells["colCostCentre"].Value.ToString ());
-					dgvAccounts.CurrentRow.Cells["colCostCentreID"].Value = ds.Tables[0].Rows[0]["CostCentreID"].ToString ();
+					dgvAccounts.CurrentRow.Cells["colCostCentreID"].Value = ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0]["CostCentreID"].ToString () : "";
 					dgvAccounts.CurrentRow.Cells["colChqDate"].Value = "";
 					dgvAccounts.CurrentRow.Cells["ColChequeStatus"].Value = "";
 					// A debit text of exactly "0" marks the line as a credit. Any other text,
