@@ -58,5 +58,40 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The program runs under en-US (Program.Main) while the bank date editor and the grid show dd/MM/yyyy: a bank date
+        // typed in the editor is saved as that day (it was read month first, and 16/03/2023 was not saved at all).
+        [Fact]
+        public void ABankDateTypedInTheEditorIsSavedAsTyped()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2141);
+                long bank = V.Ledger("Acc BR2 Bank", 11), customer = V.Ledger("Acc BR2 Customer", 12);
+                V.Voucher("Receipt", 1, new DateTime(2023, 3, 10), bank, customer, 700);
+                FormTests.OnUiThread(() =>
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                    using (var form = new JalroNia.Accounts.Transactions.frmBankReconciliation())
+                    {
+                        form.Show();
+                        AccountsMasterTests.Get<ComboBox>(form, "cbBankAc").SelectedValue = bank;
+                        var grid = AccountsMasterTests.Get<DataGridView>(form, "dgvTransaction");
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        grid.Rows[0].Cells["dgvtxtCheck"].Value = true;
+                        grid.CurrentCell = grid.Rows[0].Cells["Date"];
+                        var editor = AccountsMasterTests.Get<Control>(form, "txtDate");
+                        editor.Text = "16/03/2023";
+                        form.GetType().GetMethod("txtDate_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                            .Invoke(form, new object[] { editor, new KeyEventArgs(Keys.Return) });
+                        AccountsMasterTests.Click(form, "btnSave_Click");
+                        AccountsMasterTests.Get<CheckBox>(form, "chkReconciled").Checked = true;
+                        AccountsMasterTests.Click(form, "btnShow_Click");
+                        Assert.Equal("16/03/2023", "" + grid.Rows[0].Cells["Date"].Value);
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -148,8 +148,8 @@ namespace JalroNia.Accounts.Transactions
                         dgvTransaction.Rows[i].Cells["ChequeNumber"].Value = DS.Tables[0].Rows[i]["ChequeNumber"].ToString(); 
                         dgvTransaction.Rows[i].Cells["Status"].Value = DS.Tables[0].Rows[i]["dtBankDate"].ToString();
                         dgvTransaction.Rows[i].Cells["ChangeToPending"].Value = "Pending";
-                        dgvTransaction.Rows[i].Cells["ChequeDate"].Value = Convert.ToDateTime(DS.Tables[0].Rows[i]["ChequeDate"]).ToString("dd/MM/yyyy");
-                        dgvTransaction.Rows[i].Cells["dgvtxtRefDate"].Value = Convert.ToDateTime(DS.Tables[0].Rows[i]["dgvtxtRefDate"]).ToString("dd/MM/yyyy");
+                        dgvTransaction.Rows[i].Cells["ChequeDate"].Value = DS.Tables[0].Rows[i]["ChequeDate"].ToString() == "" ? null : Convert.ToDateTime(DS.Tables[0].Rows[i]["ChequeDate"]).ToString("dd/MM/yyyy");
+                        dgvTransaction.Rows[i].Cells["dgvtxtRefDate"].Value = DS.Tables[0].Rows[i]["dgvtxtRefDate"].ToString() == "" ? null : Convert.ToDateTime(DS.Tables[0].Rows[i]["dgvtxtRefDate"]).ToString("dd/MM/yyyy");
                         dgvTransaction.Rows[i].Cells["dgvtxtAccTransactionDetailID"].Value = DS.Tables[0].Rows[i]["dgvtxtAccTransactionDetailID"].ToString();
 
                         if (chkReconciled.Checked)
@@ -285,7 +285,7 @@ namespace JalroNia.Accounts.Transactions
                     {
                         // FormattedValue is read rather than Value, so an empty cell gives "" and
                         // the parse fails, leaving the sentinel in place.
-                        dtpBankDate = Convert.ToDateTime(dgvTransaction.Rows[i].Cells["Date"].FormattedValue.ToString());
+                        dtpBankDate = Convert.ToDateTime(dgvTransaction.Rows[i].Cells["Date"].FormattedValue.ToString(), new CultureInfo("en-GB"));
                     }
                     catch (Exception e1)
                     {
@@ -297,7 +297,17 @@ namespace JalroNia.Accounts.Transactions
                     {
                         AccTransDetailID = Convert.ToInt64(dgvTransaction.Rows[i].Cells["dgvtxtAccTransactionDetailID"].Value);
                         //Update the Bank reconciliation date
-                        UpdateBankReconciledDate(dtpBankDate.Date, AccTransDetailID);
+                        try
+                        {
+                            UpdateBankReconciledDate(dtpBankDate.Date, AccTransDetailID);
+                        }
+                        catch (Exception ex)
+                        {
+                            General.ShowMessageBox(ex.Message, "",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error,
+                                MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            return;
+                        }
                     }
                 }
             }
@@ -321,12 +331,12 @@ namespace JalroNia.Accounts.Transactions
                                                     {"@BankAccLedgerID", Convert.ToInt64(cbBankAc.SelectedValue)}
                 };
 
-                // Any failure returns 0, the same value the caller would get from a zero result.
+                // Any failure is passed on to the caller.
                 return Convert.ToInt32(DB.ExecuteScalar_SP("usp_AccBankReconciliationInsertUpdate", Params));
             }
             catch (Exception)
             {
-                return 0;
+                throw;
             }
         }
         private void dgvTransaction_CellEnter(object sender, DataGridViewCellEventArgs e)
@@ -361,7 +371,7 @@ namespace JalroNia.Accounts.Transactions
                         }
                         else
                         {
-                             txtDate.Text = Convert.ToDateTime( dgvTransaction.CurrentRow.Cells["ChequeDate"].Value).ToString("dd/MM/yyyy");
+                             txtDate.Text = Convert.ToDateTime( dgvTransaction.CurrentRow.Cells["ChequeDate"].Value, new CultureInfo("en-GB")).ToString("dd/MM/yyyy");
                         }
                     }
 
@@ -382,7 +392,7 @@ namespace JalroNia.Accounts.Transactions
 
                 try
                 {
-                    dt = Convert.ToDateTime(txtDate.Text);                    
+                    dt = Convert.ToDateTime(txtDate.Text, new CultureInfo("en-GB"));                    
                 }
                 catch (Exception e1)
                 {
@@ -504,7 +514,7 @@ namespace JalroNia.Accounts.Transactions
                     // bank date stops it.
                     if (dgvTransaction.Rows[e.RowIndex].Cells[dgvTransaction.Columns["Date"].Index].FormattedValue.ToString() != "")
                     {
-                        dt = Convert.ToDateTime(dgvTransaction.Rows[e.RowIndex].Cells[dgvTransaction.Columns["Date"].Index].FormattedValue.ToString());
+                        dt = Convert.ToDateTime(dgvTransaction.Rows[e.RowIndex].Cells[dgvTransaction.Columns["Date"].Index].FormattedValue.ToString(), new CultureInfo("en-GB"));
                     }
                     else
                     {
@@ -544,7 +554,7 @@ namespace JalroNia.Accounts.Transactions
                         || dgvTransaction.CurrentRow.Cells["dgvtxtVType"].FormattedValue.ToString() == "")
                     {
                         dgvTransaction.CurrentRow.Cells["Date"].Value =
-                                Convert.ToDateTime(dgvTransaction.CurrentRow.Cells["ChequeDate"].Value).ToString("dd/MM/yyyy");
+                                Convert.ToDateTime(dgvTransaction.CurrentRow.Cells["ChequeDate"].Value, new CultureInfo("en-GB")).ToString("dd/MM/yyyy");
                     }
                     else
                     {
@@ -554,7 +564,7 @@ namespace JalroNia.Accounts.Transactions
                         }
                         else
                         {
-                             dgvTransaction.CurrentRow.Cells["Date"].Value = Convert.ToDateTime(dgvTransaction.CurrentRow.Cells["ChequeDate"].Value).ToString("dd/MM/yyyy");
+                             dgvTransaction.CurrentRow.Cells["Date"].Value = Convert.ToDateTime(dgvTransaction.CurrentRow.Cells["ChequeDate"].Value, new CultureInfo("en-GB")).ToString("dd/MM/yyyy");
                         }                        
                     }
                 }
