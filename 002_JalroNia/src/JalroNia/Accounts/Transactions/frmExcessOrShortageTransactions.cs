@@ -97,6 +97,8 @@ namespace JalroNia.Accounts.Transactions
                     General.ShowMessageBox(Messages.SomeThingWentWrongOnSave, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
+                try
+                {
                 if (!IsEdit)
                 {
                     long ninvmasterid = Save();
@@ -197,6 +199,12 @@ namespace JalroNia.Accounts.Transactions
                     {
                         DB.RollbackTrans();
                     }
+                }
+                }
+                catch (Exception)
+                {
+                    DB.RollbackTrans();
+                    General.ShowMessageBox(Messages.SomeThingWentWrongOnSave, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
         }
