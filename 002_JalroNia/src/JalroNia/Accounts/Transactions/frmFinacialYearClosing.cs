@@ -86,10 +86,11 @@ namespace JalroNia.Accounts.Transactions
                 }
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any exception gives false, even one raised after the current year was already
                 // edited.
+                General.ShowMessageBox(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return false;
             }
         }
@@ -98,8 +99,8 @@ namespace JalroNia.Accounts.Transactions
         {
             if (General.ShowMessageBox("Are you sure to process the year?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
-                ChangeFinacialYear("F");
-                Close();
+                if (ChangeFinacialYear("F"))
+                    Close();
             }
         }
 
@@ -107,8 +108,8 @@ namespace JalroNia.Accounts.Transactions
         {
             if (General.ShowMessageBox("Are you sure to process the year?", Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
-                ChangeFinacialYear("C");
-                Close();
+                if (ChangeFinacialYear("C"))
+                    Close();
             }
         }
 
