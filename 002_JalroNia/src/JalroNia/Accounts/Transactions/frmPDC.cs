@@ -396,7 +396,7 @@ namespace JalroNia.Accounts.Transactions
                     catch (Exception)
                     {
                         DB.RollbackTrans();
-                        break;
+                        return;
                     }
                 }
                 DB.CommitTrans();
@@ -637,10 +637,9 @@ namespace JalroNia.Accounts.Transactions
             Int64 AccTransMasterId = Save();
             if (AccTransMasterId > 0)
             {
-                DB.CommitTrans();
                 General.SaveUserActions("Cheque Bounced for Transaction " + AccTransMasterId.ToString(), "Saved", "", "");
             }
-            else { DB.RollbackTrans(); }
+            else { throw new InvalidOperationException("Cheque bounce posting failed"); }
         }
 
         /// <summary>
@@ -654,13 +653,11 @@ namespace JalroNia.Accounts.Transactions
                 long AccTransMasterId = SaveBankCharge();
                 if (AccTransMasterId > 0)
                 {
-                    DB.CommitTrans();
                     General.SaveUserActions("Bank charge Saved for Transaction " + AccTransMasterId.ToString(), "Saved", "", "");
                     return 1;
                 }
                 else
                 {
-                    DB.RollbackTrans();
                     return 0;
                 }
             }
