@@ -139,7 +139,7 @@ namespace JalroNia.Accounts.Transactions
             {
                 if (dgvDesign.SelectedRows.Count > 0)
                 {
-                    int TemplateCode = Convert.ToInt32("2060000000" + dgvDesign.SelectedRows[0].Cells["TemplateCode"].FormattedValue.ToString());
+                    int TemplateCode = 2060000000 + Convert.ToInt32(dgvDesign.SelectedRows[0].Cells["TemplateCode"].FormattedValue.ToString());
                     // Nothing is deleted unless the user answers Yes.
                     if (ZenbeVia.General.ShowDeleteMessage() == System.Windows.Forms.DialogResult.Yes)
                     {
