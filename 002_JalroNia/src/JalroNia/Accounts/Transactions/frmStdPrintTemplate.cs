@@ -147,9 +147,15 @@ namespace JalroNia.Accounts.Transactions
                 // The stored ID is turned into a selection ID by putting "70000" in front of its
                 // text and parsing the result. For example, ID 12 becomes 7000012. The Select,
                 // Remove and Escape paths build the ID the same way.
-                General.PRINT_STD_TEMPLATE_ID_SELECTED = Convert.ToInt32("70000" + dgvDesign.CurrentRow.Cells["DataStoreID"].FormattedValue.ToString()); 
+                General.PRINT_STD_TEMPLATE_ID_SELECTED = SelectionId(dgvDesign.CurrentRow.Cells["DataStoreID"].FormattedValue.ToString()); 
                 Close();                
             }
+        }
+
+        private static int SelectionId(string dataStoreId)
+        {
+            int id;
+            return int.TryParse(dataStoreId, out id) ? Convert.ToInt32("70000" + dataStoreId) : 0;
         }
 
         private void dgvDesign_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -162,7 +168,7 @@ namespace JalroNia.Accounts.Transactions
             if (dgvDesign.SelectedRows.Count > 0)
             {
                 General.PRINT_STD_TEMPLATE_SELECTED = dgvDesign.SelectedRows[0].Cells["TemplateName"].FormattedValue.ToString();
-                General.PRINT_STD_TEMPLATE_ID_SELECTED = Convert.ToInt32("70000" + dgvDesign.CurrentRow.Cells["DataStoreID"].FormattedValue.ToString());
+                General.PRINT_STD_TEMPLATE_ID_SELECTED = SelectionId(dgvDesign.CurrentRow.Cells["DataStoreID"].FormattedValue.ToString());
                 Close();
 
             }
