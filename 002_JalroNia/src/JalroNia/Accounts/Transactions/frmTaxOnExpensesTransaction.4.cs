@@ -272,7 +272,7 @@ namespace JalroNia.Accounts.Transactions
 
             else if (General.Val(this.txtAmount.Text) == 0)
                 this.txtAmount.Select();
-            else if (this.cbMasterAccount.SelectedIndex == -1)
+            else if (VOUCHERTYPE != "SALES" && this.cbMasterAccount.SelectedIndex == -1)
             {
                 ZenbeVia.General.ShowMessageBox("Please Select " + this.lblMasterAccount.Text + " !",
                     "Confirm...", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
