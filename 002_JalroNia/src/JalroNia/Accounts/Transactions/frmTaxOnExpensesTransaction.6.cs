@@ -32,7 +32,7 @@ namespace JalroNia.Accounts.Transactions
                     if (VOUCHERTYPE == Request.TaxPayment || VOUCHERTYPE == Request.Payment 
                         || VOUCHERTYPE == Request.PaymentVoucher || VOUCHERTYPE == Request.PaymentNew
                         || VOUCHERTYPE == Request.ContraVoucher || VOUCHERTYPE == Request.ContraVoucherNew
-                        || VOUCHERTYPE == Request.TaxPayment)
+                        || VOUCHERTYPE == Request.TaxPaymentNew)
                         cbMasterAccount.SelectedValue = Convert.ToInt64(ds.Tables[0].Rows[0]["LEDGERID"].ToString());
                     else if (VOUCHERTYPE == Request.Receipt || VOUCHERTYPE == Request.ReceiptNew || VOUCHERTYPE == Request.SalesFixedAsset
                         || VOUCHERTYPE == Request.ReceiptVoucher || VOUCHERTYPE == Request.PaymentNew)
@@ -64,7 +64,7 @@ namespace JalroNia.Accounts.Transactions
 
                 // Rows are written by index into dgvAccounts, so the grid must already hold at
                 // least as many rows as the dataset; if it holds fewer, the indexer throws and the
-                // outer catch silently stops loading the remaining rows.
+                // outer catch stops loading the remaining rows and says so.
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     dgvAccounts.Rows[i].Cells["SlNo"].Value = (i + 1).ToString();
@@ -78,20 +78,21 @@ namespace JalroNia.Accounts.Transactions
                     {
                         dgvAccounts.Rows[i].Cells["dgvBothDrCr"].Value = dgvAccounts.Rows[i].Cells["dgvDebit"].Value;
                     }
-                    // Any missing column or unparsable cheque date here abandons the rest of this
-                    // block for the row but still lets the tax and date columns below load.
+                    // Any missing column here abandons the rest of this block for the row but still
+                    // lets the tax and date columns below load; the cheque date, empty on a line
+                    // without a cheque, comes last so it drops nothing else.
                     try
                     {
                         dgvAccounts.Rows[i].Cells["dgvNARRATION"].Value = ds.Tables[0].Rows[i]["NARRATION"].ToString();
                         dgvAccounts.Rows[i].Cells["dgvUserNarration"].Value = ds.Tables[0].Rows[i]["USERNARRATION"].ToString();
                         dgvAccounts.Rows[i].Cells["dgvName"].Value = ds.Tables[0].Rows[i]["LEDGERNAME"].ToString();
                         dgvAccounts.Rows[i].Cells["dgvCcTransID"].Value = ds.Tables[0].Rows[i]["CCTRANSID"].ToString();
-                        dgvAccounts.Rows[i].Cells["dgvChequeDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["CHEQUEDATE"].ToString()).ToString(Request.DateFormatShowing);
                         dgvAccounts.Rows[i].Cells["dgvChequeNo"].Value = ds.Tables[0].Rows[i]["CHEQUENO"].ToString();
                         dgvAccounts.Rows[i].Cells["dgvFixedAsset"].Value = ds.Tables[0].Rows[i]["IsFixedAsset"].ToString();
                         dgvAccounts.Rows[i].Cells["chkIsAdvance"].Value = ds.Tables[0].Rows[i]["IsAdvance"].ToString();
                         dgvAccounts.Rows[i].Cells["chkIsReconcile"].Value = ds.Tables[0].Rows[i]["reconcile"].ToString();
                         dgvAccounts.Rows[i].Cells["dgvBillWise"].Value = ds.Tables[0].Rows[i]["BillwiseAdjustment"].ToString();
+                        dgvAccounts.Rows[i].Cells["dgvChequeDate"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["CHEQUEDATE"].ToString()).ToString(Request.DateFormatShowing);
                       
                     }
                     catch (Exception ex) { }
@@ -180,9 +181,9 @@ namespace JalroNia.Accounts.Transactions
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                General.ShowMessageBox("The voucher details could not be loaded completely: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
