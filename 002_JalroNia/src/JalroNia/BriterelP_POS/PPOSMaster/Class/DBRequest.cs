@@ -65,8 +65,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
             DataSet dsLgr = new DataSet();
             JObject json;
             string csJson = "";
-            // A single try covers the whole loop. An error on one request, such as bad JSON or a
-            // missing table, skips every request after it in this run.
+            // Each request has its own try. An error on one request, such as bad JSON or a
+            // missing table, is logged and the loop moves on to the next request.
             try
             {
                 if (General.VanSaleMasterDBID > 0)
@@ -77,6 +77,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                     {
                         for (int i = 0; i < dsRequests.Tables[0].Rows.Count; i++)
                         {
+                            try
+                            {
                             string json_data = dsRequests.Tables[0].Rows[i]["RequestData"].ToString().Trim();
                             // Rows with empty RequestData are skipped and get no response, so they
                             // stay pending.
@@ -102,7 +104,7 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                                         if (mMsterID > 0 && mMsterID != 15)
                                         {
                                             // JObject.Add throws if the key is already in the
-                                            // incoming JSON, which would end this run.
+                                            // incoming JSON, which would end this request.
                                             json.Add("MasterDBID", General.VanSaleMasterDBID.ToString());
                                             json.Add("MasterRecordID", mMsterID.ToString());
                                             json.Add("RecordBarCode", OldBarCode);
@@ -164,12 +166,18 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                                         break;  
                                 }
                             }
+                            }
+                            catch (Exception exReq)
+                            {
+                                System.Diagnostics.Trace.TraceError("DBRequest " + RequestID + ": " + exReq);
+                            }
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
+                System.Diagnostics.Trace.TraceError("DBRequest: " + ex);
             }
         }
     }
