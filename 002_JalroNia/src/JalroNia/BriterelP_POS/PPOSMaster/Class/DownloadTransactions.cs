@@ -213,8 +213,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                                 AccTrans.Discount = ZenbeVia.General.Val(dsResult.Tables[0].Rows[r]["Discount"].ToString());
                                 // These conversions prefix an empty string rather than "0", so a
                                 // blank SalesManID, TRLedgerID or ledger column throws. That
-                                // exception is caught by the outer handler, which returns 0
-                                // without an explicit rollback.
+                                // exception is caught by the outer handler, which rolls back and
+                                // returns 0.
                                 AccTrans.EmployeeID = Convert.ToInt64("" + dsResult.Tables[0].Rows[r]["SalesManID"].ToString());
                                 AccTrans.RelatedLedgerID = Convert.ToInt64("" + dsResult.Tables[0].Rows[r]["TRLedgerID"].ToString());
                                 // An RC voucher takes its ledger from the cash column and a PY
@@ -223,12 +223,16 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                                 if ((AccTrans.VoucherType == "RC")) AccTrans.LedgerID = Convert.ToInt64("" + dsResult.Tables[0].Rows[r]["TRCashLedgerID"].ToString()); else if ((AccTrans.VoucherType == "PY")) AccTrans.LedgerID = Convert.ToInt64("" + dsResult.Tables[0].Rows[r]["TRBankLedgerID"].ToString());
                                 AccTrans.Narration = dsResult.Tables[0].Rows[r]["Narration"].ToString();
                                 AccTrans.TransactionDate = Convert.ToDateTime(dsResult.Tables[0].Rows[r]["TransactionDate"].ToString());
-                                // The cheque, shift, location and cost-centre fields are optional;
-                                // the first one that fails to convert skips all of the fields
-                                // after it, and those fields keep the values from the previous
-                                // row.
+                                // The cheque, shift, location and cost-centre fields are optional.
+                                // An empty cheque date skips only itself; after it, the first field
+                                // that fails to convert skips all of the fields after it, and those
+                                // fields keep the values from the previous row.
                                 try {
-                                    AccTrans.ChequeDate = Convert.ToDateTime(dsResult.Tables[0].Rows[r]["ChequeDate"].ToString());
+                                    try {
+                                        AccTrans.ChequeDate = Convert.ToDateTime(dsResult.Tables[0].Rows[r]["ChequeDate"].ToString());
+                                    }
+                                    catch (System.Exception) {
+                                    }
                                     AccTrans.ChequeNumber = dsResult.Tables[0].Rows[r]["ChequeNumber"].ToString();
                                     AccTrans.SalesShiftID = Convert.ToInt32(dsResult.Tables[0].Rows[r]["SalesShiftID"].ToString());
                                     AccTrans.LocationLatitude = dsResult.Tables[0].Rows[r]["LocationLatitude"].ToString();
@@ -341,20 +345,21 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                                 ClsInvTransactionMaster.MannualInvoiceNumber = DtInvTransaction.Tables[0].Rows[u]["TRMannualInvoiceNumber"].ToString();
 
                                 // The GST, TCS, TDS, cash/bank ledger and cost-centre fields are
-                                // read in order inside one try. The first missing or blank column
+                                // read in order inside one try. A blank amount reads as 0. The
+                                // first missing column, or a blank ledger or cost-centre column,
                                 // skips everything after it, including the global voucher-form
                                 // mapping, and those fields keep the values from the previous
                                 // voucher.
                                 try {
-                                    ClsInvTransactionMaster.BankAmt = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TRBankAmt"].ToString());
-                                    ClsInvTransactionMaster.Tot_SGST = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_SGST"].ToString());
-                                    ClsInvTransactionMaster.Tot_CGST = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_CGST"].ToString());
-                                    ClsInvTransactionMaster.Tot_IGST = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_IGST"].ToString());
-                                    ClsInvTransactionMaster.Tot_Cess = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_Cess"].ToString());
-                                    ClsInvTransactionMaster.Tot_AddionalCess = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_AdditinalCess"].ToString());
-                                    ClsInvTransactionMaster.Tot_CalamityCess = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_CalatyCess"].ToString());
-                                    ClsInvTransactionMaster.Tot_TCS = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_TCS"].ToString());
-                                    ClsInvTransactionMaster.Tot_TDS = Convert.ToDouble(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_TDS"].ToString());
+                                    ClsInvTransactionMaster.BankAmt = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TRBankAmt"].ToString());
+                                    ClsInvTransactionMaster.Tot_SGST = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_SGST"].ToString());
+                                    ClsInvTransactionMaster.Tot_CGST = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_CGST"].ToString());
+                                    ClsInvTransactionMaster.Tot_IGST = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_IGST"].ToString());
+                                    ClsInvTransactionMaster.Tot_Cess = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_Cess"].ToString());
+                                    ClsInvTransactionMaster.Tot_AddionalCess = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_AdditinalCess"].ToString());
+                                    ClsInvTransactionMaster.Tot_CalamityCess = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_CalatyCess"].ToString());
+                                    ClsInvTransactionMaster.Tot_TCS = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_TCS"].ToString());
+                                    ClsInvTransactionMaster.Tot_TDS = ZenbeVia.General.Val(DtInvTransaction.Tables[0].Rows[u]["TR_Tot_TDS"].ToString());
                                     ClsInvTransactionMaster.CashLedgerID = Convert.ToInt64(DtInvTransaction.Tables[0].Rows[u]["TRCashLedgerID"].ToString());
                                     ClsInvTransactionMaster.BankLedgerID = Convert.ToInt64(DtInvTransaction.Tables[0].Rows[u]["TRBankLedgerID"].ToString());
                                     ClsInvTransactionMaster.CostCentreID = Convert.ToInt64("" + DtInvTransaction.Tables[0].Rows[u]["CostCentreID"].ToString());
@@ -620,11 +625,13 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                                         }
                                     }
                                     else {
-                                        // When the ledger master is not saved, the voucher is not
-                                        // aborted. The tax and payment lines below are still
-                                        // attempted against a master ID of 0.
-                                        flgValidate = false;
+                                        // When the ledger master is not saved, the whole download
+                                        // is rolled back.
+                                        flgValidate = true;
+                                        ZenbeVia.DB.RollbackTrans();
+                                        return 0;
                                     }
+                                    flgValidate = true;
 
                                     // Plain VAT lines are booked only when the GST totals add up
                                     // to zero, so a voucher carries either a VAT split or a GST
@@ -639,8 +646,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                                             AccTrans.Narration = "";
                                             AccDetail = AccTrans.SaveAccDetails();
                                             // After the main line, a failed tax, discount, cash or
-                                            // bank line only clears flgValidate and does not roll
-                                            // back; only master and main-line failures abort.
+                                            // bank line clears flgValidate; the download is rolled
+                                            // back once all lines of this voucher were attempted.
                                             if ((AccDetail == 0)) flgValidate = false;
                                         }
 
@@ -840,6 +847,10 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                                         AccDetail = AccTrans.SaveAccDetails();
                                         if ((AccDetail == 0)) flgValidate = false;
                                     }
+                                    if (!flgValidate) {
+                                        ZenbeVia.DB.RollbackTrans();
+                                        return 0;
+                                    }
                                 }
 
                                 System.Data.DataRow DtblTempInvtrans = DtblDownloadedParty.NewRow();
@@ -858,10 +869,10 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                     bool ms = ws.UpdateDownloadedStatusAccTransaction(Dtbl_PartyDtl, ZenbeVia.General.VanSaleMasterDBID);
                     bool inv_mv = ws.UpdateDownloadedStatusInvTransaction(DtblDownloadedParty, ZenbeVia.General.VanSaleMasterDBID);
                     if ((ms && inv_mv)) {
-                        // A failed commit is followed by a rollback, but the method still returns
-                        // 1.
+                        // A failed commit is followed by a rollback, and the method returns 0.
                         if (ZenbeVia.DB.CommitTrans() == false) {
                             ZenbeVia.DB.RollbackTrans();
+                            return 0;
                         }
                     }
                     else {
@@ -877,8 +888,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class {
                 }
             }
             catch (System.Exception ex) {
-                // Any unexpected exception returns 0 without an explicit rollback; the open
-                // transaction is left to the DB layer.
+                // Any unexpected exception rolls back the open transaction and returns 0.
+                ZenbeVia.DB.RollbackTrans();
                 return 0;
             }
             return 1;
