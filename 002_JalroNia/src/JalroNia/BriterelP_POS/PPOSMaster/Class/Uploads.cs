@@ -76,11 +76,10 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                             {
                                 return 0;
                             }
-                            // Putting "-1" in front of the digits of the last ContactNo gives a
-                            // negative number. For example, last ContactNo 457 gives -1457. The
-                            // next filter is built from this value, so it is not the last key plus
-                            // one.
-                            ItemCode = Convert.ToInt64("-1" + dt_Final.Rows[dt_Final.Rows.Count - 1]["ContactNo"].ToString());
+                            // The next page starts after the last ContactNo sent. For example,
+                            // last ContactNo 457 gives 458. The next filter is built from this
+                            // value, the last key plus one.
+                            ItemCode = Convert.ToInt64(dt_Final.Rows[dt_Final.Rows.Count - 1]["ContactNo"].ToString()) + 1;
                             dv = ds.Tables[0].DefaultView;
                             dt_Final = new DataTable();
                             try
@@ -294,7 +293,7 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                     ds = ZenbeVia.DB.ExecuteQuery_SP("GetProduct_New", Pa);
 
                     // Products use the same paging as ledgers: pages of 500, with the next page
-                    // filtered on the last ProductCode prefixed by "-1". The same save method
+                    // filtered on the last ProductCode plus one. The same save method
                     // handles both the paged and the single-call path.
                     if (ds.Tables[0].Rows.Count > 500)
                     {
@@ -318,10 +317,10 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                             {
                                 return 0;
                             }
-                            // ProductCode is read as text and prefixed with "-1". For example,
-                            // code 1002 gives -11002. It must be all digits, or Convert.ToInt64
+                            // ProductCode is read as text and one is added. For example,
+                            // code 1002 gives 1003. It must be all digits, or Convert.ToInt64
                             // throws and the whole upload returns 0.
-                            ItemCode = Convert.ToInt64("-1" + dt_Final.Rows[dt_Final.Rows.Count - 1]["ProductCode"].ToString());
+                            ItemCode = Convert.ToInt64(dt_Final.Rows[dt_Final.Rows.Count - 1]["ProductCode"].ToString()) + 1;
                             dv = ds.Tables[0].DefaultView;
                             dt_Final = new DataTable();
                             try
