@@ -324,7 +324,7 @@ namespace JalroNia.BriterelP_POS.PPOSTransaction.Class
         /// <summary>
         /// The TransID argument is never read. The lookup uses this instance's
         /// InvTransactionMasterID and BranchID, so those fields must be set before calling. Returns
-        /// the procedure's scalar as a long, or 0 on any exception.
+        /// the procedure's scalar as a long; any exception is passed to the caller.
         /// </summary>
         public long GetMismatchTransactions(long TransID)
         {
@@ -340,9 +340,8 @@ namespace JalroNia.BriterelP_POS.PPOSTransaction.Class
             }
             catch (Exception ex)
             {
-                // returnvalue is still 0 here unless the conversion succeeded, so every failure
-                // also yields 0.
-                return returnvalue;
+                // Failures are passed on so they are not mistaken for no mismatches.
+                throw;
             }
         }
     }
