@@ -102,6 +102,8 @@ namespace JalroNia.BriterelP_POS
                 count++;
             if (chkLastSalesRate.Checked)
                 count++;
+            if (chkLastTransaction.Checked)
+                count++;
             if (chkPrices.Checked)
                 count++;
 
@@ -121,6 +123,7 @@ namespace JalroNia.BriterelP_POS
             chkDevices.Checked = true;
             chkPriceCategory.Checked = true;
             chkLastTransaction.Checked = true;
+            chkLastSalesRate.Checked = true;
             chkPrices.Checked = true;
 
         }
@@ -236,15 +239,15 @@ namespace JalroNia.BriterelP_POS
                     objDeviceMaster.DeviceNameID = txtDeviceNameID.Text;
                     objDeviceMaster.DeviceName = txtDeviceName.Text;
                     objDeviceMaster.DeviceCode = txtDeviceCode.Text;
-                    // Each combo value is appended to the literal "10000" before parsing, so a
-                    // SelectedValue of 3 gives 100003, and a null SelectedValue gives 10000.
-                    objDeviceMaster.WarehouseID = Convert.ToInt32("10000" + cbWarehouse.SelectedValue?.ToString());
+                    // Each combo value is parsed as it is, so a SelectedValue of 3 gives 3, and a
+                    // null SelectedValue gives 0.
+                    objDeviceMaster.WarehouseID = Convert.ToInt32(cbWarehouse.SelectedValue?.ToString());
                     objDeviceMaster.Status = "A";
                     objDeviceMaster.Descriptions = "";
                     objDeviceMaster.CashLedger = cbCashLedger.Text;
-                    objDeviceMaster.CashLedgerID = Convert.ToInt32("10000" + cbCashLedger.SelectedValue?.ToString());
-                    objDeviceMaster.BankLedgerID = Convert.ToInt32("10000" + cbBankLedger.SelectedValue?.ToString());
-                    objDeviceMaster.CostCentreID = Convert.ToInt32("10000" + cbCostcenter.SelectedValue?.ToString());
+                    objDeviceMaster.CashLedgerID = Convert.ToInt32(cbCashLedger.SelectedValue?.ToString());
+                    objDeviceMaster.BankLedgerID = Convert.ToInt32(cbBankLedger.SelectedValue?.ToString());
+                    objDeviceMaster.CostCentreID = Convert.ToInt32(cbCostcenter.SelectedValue?.ToString());
                     // A warehouse ID of 0 is replaced with 1 before saving.
                     if (objDeviceMaster.WarehouseID == 0)
                         objDeviceMaster.WarehouseID = 1;
@@ -344,10 +347,9 @@ namespace JalroNia.BriterelP_POS
                         // Deletion is a save with status "D" through the same SaveServer call used
                         // for adding, not a separate delete call.
                         objDeviceMaster.Status = "D";
-                        // The cell value is appended to the literal "10000" before parsing, so a
-                        // cell holding 7 gives DeviceID 100007, and an empty or null cell gives
-                        // 10000.
-                        objDeviceMaster.DeviceID = Convert.ToInt32("10000" + dgvDevices.Rows[e.RowIndex].Cells["dgvDevices_DeviceID_C"].Value?.ToString());
+                        // The cell value is parsed as it is, so a cell holding 7 gives DeviceID 7,
+                        // and a null cell gives 0.
+                        objDeviceMaster.DeviceID = Convert.ToInt32(dgvDevices.Rows[e.RowIndex].Cells["dgvDevices_DeviceID_C"].Value?.ToString());
                         try
                         {
                             objDeviceMaster.DeviceNameID = dgvDevices.Rows[e.RowIndex].Cells["dgvDevices_DeviceNameID_C"].Value.ToString();
@@ -474,7 +476,7 @@ namespace JalroNia.BriterelP_POS
         {
             // With no device in the combo nothing is deleted or saved. The message assumes the
             // device list is empty because the device is offline.
-            if (cbDevice_DeviceRoutes.Text != "")
+            if (cbDevice_DeviceRoutes.Text != "" && cbDevice_DeviceRoutes.SelectedValue != null)
             {
                 objDeviceRoutes.DeviceNameID = cbDevice_DeviceRoutes.SelectedValue.ToString();
                 // All existing routes for the device are deleted before the checked ones are
