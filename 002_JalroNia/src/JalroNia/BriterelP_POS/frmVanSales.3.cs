@@ -164,9 +164,9 @@ namespace JalroNia.BriterelP_POS
 
         private void btnSaveDevicesEmployees_Click(object sender, EventArgs e)
         {
-            // The check uses the combo text; SelectedValue can still be null when the text was
-            // typed, and ToString would then throw.
-            if (cbDevice_DeviceEmployees.Text != "")
+            // The check uses the combo text and SelectedValue, which can be null when the text
+            // was typed.
+            if (cbDevice_DeviceEmployees.Text != "" && cbDevice_DeviceEmployees.SelectedValue != null)
             {
                 objDeviceEmployees.DeviceNameID = cbDevice_DeviceEmployees.SelectedValue.ToString();
                 // Existing assignments for the device are deleted before the grid is uploaded. If
