@@ -131,14 +131,14 @@ namespace JalroNia.BriterelP_POS
             string strParentFilter = "";
             com.briterel.ppos3.WebService objWebService = new com.briterel.ppos3.WebService();
             // The device part opens the RowFilter, and the form-type and trans-type parts are
-            // appended with " AND". Quotes are doubled because DataView filter string literals use
-            // '' for an embedded quote.
+            // appended, joined with " AND" when a part precedes them. Quotes are doubled because
+            // DataView filter string literals use '' for an embedded quote.
             if (Convert.ToString(cbDevice_DeviceBillNos.SelectedValue?.ToString() ?? "") != "")
                 strParentFilter = "ID = '" + Convert.ToString(cbDevice_DeviceBillNos.SelectedValue?.ToString() ?? "").Replace("'", "''") + "'";
             if (cbBillNos_FormType.Text != "")
-                strParentFilter = strParentFilter + " AND FormType = '" + cbBillNos_FormType.Text.Replace("'", "''") + "'";
+                strParentFilter = strParentFilter + (strParentFilter != "" ? " AND " : "") + "FormType = '" + cbBillNos_FormType.Text.Replace("'", "''") + "'";
             if (cbBillNos_TransType.Text != "")
-                strParentFilter = strParentFilter + " AND TransType = '" + cbBillNos_TransType.Text.Replace("'", "''") + "'";
+                strParentFilter = strParentFilter + (strParentFilter != "" ? " AND " : "") + "TransType = '" + cbBillNos_TransType.Text.Replace("'", "''") + "'";
             // Bill numbers are fetched for the configured branch and then filtered locally through
             // the DataView.
             dsTransBillDetails = objWebService.SelectBillNos(ZenbeVia.General.VanSaleMasterDBID, Convert.ToInt32(ZenbeVia.General.VanSaleBranchID));
@@ -222,9 +222,13 @@ namespace JalroNia.BriterelP_POS
             com.briterel.ppos3.WebService objWebService = new com.briterel.ppos3.WebService();
             device = cbDevice_DeviceBillNos.Text;
             // The bill number gets the same leading "1". For example, "0042" is sent as 10042, so
-            // the zero padding is not lost. An empty box sends 1. Non-digit text throws
-            // FormatException, and this handler has no catch.
-            lastcode = Convert.ToInt64("1" + txtBillNo.Text.ToString());
+            // the zero padding is not lost. An empty box sends 1. Non-digit text is rejected
+            // with a message and nothing is sent.
+            if (!Int64.TryParse("1" + txtBillNo.Text.ToString(), out lastcode))
+            {
+                ZenbeVia.General.ShowMessageBox("Enter a valid Bill No", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
             prefix = txtPrefix.Text;
             FormType = cbBillNos_FormType.Text;
             TransType = cbBillNos_TransType.Text;
