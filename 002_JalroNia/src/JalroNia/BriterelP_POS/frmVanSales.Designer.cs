@@ -79,7 +79,9 @@ namespace JalroNia.BriterelP_POS
                 }
             }
             catch (Exception ex)
-            { }
+            {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+            }
         }
 
         ///<summary>
@@ -151,7 +153,9 @@ namespace JalroNia.BriterelP_POS
                     }
                 }
                 catch (Exception ex)
-                { }
+                {
+                    General.ShowMessageBox(ex.Message, str5, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
+                }
             }
         }
 
