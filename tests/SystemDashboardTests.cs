@@ -57,6 +57,13 @@ namespace JalroNia.Tests
                     Assert.Equal(new object[] { "Dash jam", "Dash tea", DBNull.Value }, lines.Select(r => r.Cells["ItemName"].Value));
                     Assert.Equal(new[] { 1.0, 5, 6 }, lines.Select(r => Convert.ToDouble(r.Cells["Qty"].Value)));
                     Assert.Equal(80.0, Convert.ToDouble(lines[2].Cells["NetAmount"].Value));
+                    // A period without sales empties the grids, and a moved window keeps its first grid at its left edge.
+                    Field<DateTimePicker>(items, "dtpFrom").Value = Field<DateTimePicker>(items, "dtpTo").Value = new DateTime(2020, 1, 1);
+                    Click(items, "btnCompare_Click");
+                    Assert.Equal(0, Field<DataGridView>(items, "dgvSummary1").Rows.Count);
+                    items.Left = 300;
+                    items.Width += 10;
+                    Assert.Equal(10, Field<DataGridView>(items, "dgvSummary1").Left);
                     items.Close();
                 });
             }

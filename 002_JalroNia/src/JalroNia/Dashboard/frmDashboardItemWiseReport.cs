@@ -33,6 +33,7 @@ namespace JalroNia.Dashboard
                         };
                     ds = ZenbeVia.DB.ExecuteQuery_SP("Dashboards.ItemWiseSalesSummary", _params);
 
+                    dgvSummary1.DataSource = null;
                     if (ds.Tables.Count > 0)
                     {
                         if(ds.Tables[0].Rows.Count > 0)
@@ -46,9 +47,9 @@ namespace JalroNia.Dashboard
                             // ItemCode only exists as a grid column after the table is bound, so
                             // this line must follow the DataSource assignment.
                             dgvSummary1.Columns["ItemCode"].Visible = false;
+                            calculateSummary(dgvSummary1);
                         }
                     }
-                    calculateSummary(dgvSummary1);
 
                     _params = new object[,]
                     {
@@ -56,6 +57,7 @@ namespace JalroNia.Dashboard
                         };
                     ds = ZenbeVia.DB.ExecuteQuery_SP("Dashboards.ItemWiseSalesSummary", _params);
 
+                    dgvSummary2.DataSource = null;
                     if (ds.Tables.Count > 0)
                     {
                         if (ds.Tables[0].Rows.Count > 0)
@@ -64,15 +66,15 @@ namespace JalroNia.Dashboard
                             ds.Tables[0].Rows.Add(_row);
                             dgvSummary2.DataSource = ds.Tables[0];
                             dgvSummary2.Columns["ItemCode"].Visible = false;
+                            calculateSummary(dgvSummary2);
                         }
                     }
-                    calculateSummary(dgvSummary2);
                 }
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                ZenbeVia.General.ShowMessageBox(ex.Message, "ERP", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -155,7 +157,7 @@ namespace JalroNia.Dashboard
         private void frmDashboardItemWiseReport_Resize(object sender, EventArgs e)
         {
             dgvSummary1.Top = cbBranch1.Bottom + 5;
-            dgvSummary1.Left = this.Left + 10;
+            dgvSummary1.Left = 10;
             dgvSummary1.Height = this.Height - cbBranch1.Bottom - 40;
             // Each grid takes about half the form width, so a form 1000 wide gives grids 480 wide,
             // with the second starting at 496.
