@@ -8,6 +8,20 @@ namespace JalroNia.Dashboard
     public partial class frmDashboardReports : ZenbeVia.Windows.Forms.Form
     {
         /// <summary>
+        /// Puts every needle and figure back to the designer's colours, so that a reload marks only
+        /// the figures that are now the lowest or highest.
+        /// </summary>
+        void ResetDialColours()
+        {
+            foreach (AGaugeApp.AGauge g in new[] { agg1, agg2, agg3, agg4, agg5, agg6, agg7, agg8, agg9, agg10, agg11, agg12, agg13, agg14, agg15, agg16,
+                                                   agg17, agg18, agg19, agg20, agg21, agg22, agg23, agg24, agg25, agg26, agg27, agg28, agg29, agg30, agg31, agg32 })
+                g.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Gray;
+            foreach (Control t in new Control[] { txt1, txt2, txt3, txt4, txt5, txt6, txt7, txt8, txt9, txt10, txt11, txt12, txt13, txt14, txt15, txt16,
+                                                  txt17, txt18, txt19, txt20, txt21, txt22, txt23, txt24, txt25, txt26, txt27, txt28, txt29, txt30, txt31, txt32 })
+                t.ResetForeColor();
+        }
+
+        /// <summary>
         /// Loads the branch's figures for FromDate to ToDate and prefixes each amount with a letter
         /// chosen by its Description. It then puts all sixteen gauges on one shared scale and fills
         /// them from the first eight rows: agg3 to agg31 from Amt1, agg4 to agg32 from Amt. Errors
@@ -16,6 +30,7 @@ namespace JalroNia.Dashboard
         /// </summary>
         public void LoadIEGauge()
         {
+            ResetDialColours();
             // The parameter names must match those of the stored procedure; the values come from
             // the form's BranchID, FromDate and ToDate.
             object[,] p = { { "@BranchID", BranchID}, {"@FromDate", FromDate}, { "@ToDate", ToDate } };
@@ -227,7 +242,7 @@ namespace JalroNia.Dashboard
                     txt3.BringToFront();
                     // Colours come from exact double comparisons. The needle is red when Amt1
                     // equals PSum, otherwise green when it equals ISum. If neither matches, the
-                    // needle and text keep whatever colours they already had.
+                    // needle and text keep the plain colours ResetDialColours gave them.
                     if (PSum == Convert.ToDouble(ds.Tables[0].Rows[0]["Amt1"].ToString()))
                     {
                         agg3.NeedleColor1 = AGaugeApp.AGauge.NeedleColorEnum.Red;
@@ -323,8 +338,8 @@ namespace JalroNia.Dashboard
                     agg15.RangeEndValue = Convert.ToSingle(MaxVal);
 
                     agg15.Visible = true;
-                    txt15.Text = ds.Tables[2].Rows[3]["Amt1"].ToString();
-                    lbl15.Text = ds.Tables[2].Rows[3]["IESymbol"].ToString();
+                    txt15.Text = ds.Tables[0].Rows[3]["Amt1"].ToString();
+                    lbl15.Text = ds.Tables[0].Rows[3]["IESymbol"].ToString();
                     lbl15.Visible = true;
                     txt15.Visible = true;
                     lbl15.BringToFront();
