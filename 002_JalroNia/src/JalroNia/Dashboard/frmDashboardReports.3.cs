@@ -27,8 +27,8 @@ namespace JalroNia.Dashboard
             {
                 object[,] values = {
     {"@intBranchID",BranchID},
-    {"@computerName",FromDate},
-    {"@vdtToDate",ToDate}
+    {"@dtfrom",FromDate},
+    {"@dtto",ToDate}
 };
                 ds = ZenbeVia.DB.ExecuteQuery_SP("spGetDashboardData", values);
             }
