@@ -296,7 +296,7 @@ namespace JalroNia.Dashboard
 					agg1.MinValue = MinVal;
 					agg1.MaxValue = MaxVal;
 					agg1.ScaleLinesMajorStepValue = Interval;
-					ValAgg1 = (float)Convert.ToDouble(dsReport.Rows[0]["Label"].ToString());
+					ValAgg1 = (float)Convert.ToDouble(dsReport.Rows[0]["Value1"].ToString());
 					// The needle starts at zero, and this dial's figure is held separately in
 					// ValAgg1.
 					agg1.Value = (float)0;
@@ -337,7 +337,7 @@ namespace JalroNia.Dashboard
 					// directly.
 					agg2.MaxValue = MaxVal;
 					agg2.ScaleLinesMajorStepValue = Interval;
-					ValAgg2 = (float)Convert.ToDouble(dsReport.Rows[1]["Label"].ToString());
+					ValAgg2 = (float)Convert.ToDouble(dsReport.Rows[1]["Value1"].ToString());
 					agg2.Value = (float)0;
 					txt2.Text = dsReport.Rows[1]["Label"].ToString();
 					agg2.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
@@ -365,7 +365,7 @@ namespace JalroNia.Dashboard
 					agg3.MinValue = MinVal;
 					agg3.MaxValue = MaxVal;
 					agg3.ScaleLinesMajorStepValue = Interval;
-					ValAgg3 = (float)Convert.ToDouble(ds.Tables[0].Rows[2]["Label"].ToString());
+					ValAgg3 = (float)Convert.ToDouble(ds.Tables[0].Rows[2]["Value1"].ToString());
 					agg3.Value = (float)0;
 					agg3.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg3.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -394,7 +394,7 @@ namespace JalroNia.Dashboard
 					agg4.MinValue = MinVal;
 					agg4.MaxValue = MaxVal;
 					agg4.ScaleLinesMajorStepValue = Interval;
-					ValAgg4 = (float)Convert.ToDouble(dsReport.Rows[3]["Label"].ToString());
+					ValAgg4 = (float)Convert.ToDouble(dsReport.Rows[3]["Value1"].ToString());
 					agg4.Value = (float)0;
 					agg4.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg4.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -422,7 +422,7 @@ namespace JalroNia.Dashboard
 					agg5.MinValue = MinVal;
 					agg5.MaxValue = MaxVal;
 					agg5.ScaleLinesMajorStepValue = Interval;
-					ValAgg5 = (float)Convert.ToDouble(dsReport.Rows[4]["Label"].ToString());
+					ValAgg5 = (float)Convert.ToDouble(dsReport.Rows[4]["Value1"].ToString());
 					agg5.Value = (float)0;
 					agg5.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg5.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -450,7 +450,7 @@ namespace JalroNia.Dashboard
 					agg6.MinValue = MinVal;
 					agg6.MaxValue = MaxVal;
 					agg6.ScaleLinesMajorStepValue = Interval;
-					ValAgg6 = (float)Convert.ToDouble(dsReport.Rows[5]["Label"].ToString());
+					ValAgg6 = (float)Convert.ToDouble(dsReport.Rows[5]["Value1"].ToString());
 					agg6.Value = (float)0;
 					agg6.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg6.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -477,7 +477,7 @@ namespace JalroNia.Dashboard
 					agg7.MinValue = MinVal;
 					agg7.MaxValue = MaxVal;
 					agg7.ScaleLinesMajorStepValue = Interval;
-					ValAgg7 = (float)Convert.ToDouble(dsReport.Rows[6]["Label"].ToString());
+					ValAgg7 = (float)Convert.ToDouble(dsReport.Rows[6]["Value1"].ToString());
 					agg7.Value = (float)0;
 					agg7.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg7.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -505,7 +505,7 @@ namespace JalroNia.Dashboard
 					agg8.MinValue = MinVal;
 					agg8.MaxValue = MaxVal;
 					agg8.ScaleLinesMajorStepValue = Interval;
-					ValAgg8 = (float)Convert.ToDouble(dsReport.Rows[7]["Label"].ToString());
+					ValAgg8 = (float)Convert.ToDouble(dsReport.Rows[7]["Value1"].ToString());
 					agg8.Value = (float)0;
 					agg8.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg8.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -533,7 +533,7 @@ namespace JalroNia.Dashboard
 					agg9.MinValue = MinVal;
 					agg9.MaxValue = MaxVal;
 					agg9.ScaleLinesMajorStepValue = Interval;
-					ValAgg9 = (float)Convert.ToDouble(dsReport.Rows[8]["Label"].ToString());
+					ValAgg9 = (float)Convert.ToDouble(dsReport.Rows[8]["Value1"].ToString());
 					agg9.Value = (float)0;
 					agg9.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg9.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -561,7 +561,7 @@ namespace JalroNia.Dashboard
 					agg10.MinValue = MinVal;
 					agg10.MaxValue = MaxVal;
 					agg10.ScaleLinesMajorStepValue = Interval;
-					ValAgg10 = (float)Convert.ToDouble(dsReport.Rows[9]["Label"].ToString());
+					ValAgg10 = (float)Convert.ToDouble(dsReport.Rows[9]["Value1"].ToString());
 					agg10.Value = (float)0;
 					agg10.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg10.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -590,7 +590,7 @@ namespace JalroNia.Dashboard
 					agg11.MinValue = MinVal;
 					agg11.MaxValue = MaxVal;
 					agg11.ScaleLinesMajorStepValue = Interval;
-					ValAgg11 = (float)Convert.ToDouble(dsReport.Rows[10]["Label"].ToString());
+					ValAgg11 = (float)Convert.ToDouble(dsReport.Rows[10]["Value1"].ToString());
 					agg11.Value = (float)0;
 					agg11.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg11.RangeEndValue = (float)Convert.ToDouble(MaxVal);
@@ -619,7 +619,7 @@ namespace JalroNia.Dashboard
 					agg12.MinValue = MinVal;
 					agg12.MaxValue = MaxVal;
 					agg12.ScaleLinesMajorStepValue = Interval;
-					ValAgg12 = (float)Convert.ToDouble(dsReport.Rows[11]["Label"].ToString());
+					ValAgg12 = (float)Convert.ToDouble(dsReport.Rows[11]["Value1"].ToString());
 					agg12.Value = (float)0;
 					agg12.RangeStartValue = (float)Convert.ToDouble(Interval - Interval);
 					agg12.RangeEndValue = (float)Convert.ToDouble(MaxVal);
