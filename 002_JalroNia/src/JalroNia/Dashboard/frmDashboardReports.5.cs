@@ -14,6 +14,7 @@ namespace JalroNia.Dashboard
             // timer1 is enabled before any data is read, so it runs even when every dial below
             // fails to load.
             timer1.Enabled = true;
+            ResetDialColours();
             // ckbIsCommon is read during this call only. Changing it does not rescale dials
             // already set until this method runs again.
             ckbIsCommon.Visible = true;
