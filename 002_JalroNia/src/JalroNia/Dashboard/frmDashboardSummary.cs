@@ -127,8 +127,9 @@ namespace JalroNia.Dashboard
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "ERP", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -196,17 +197,23 @@ namespace JalroNia.Dashboard
                 // branch. It is restored right after the form is shown.
                 TempBranchID = ZenbeVia.General.BRANCHID;
                 ZenbeVia.General.BRANCHID = TransBranchID;
-                // The form opens only when the voucher number is positive.
-                if (ZenbeVia.General.Val(strVoucherNumber)> 0)
+                try
                 {
-                    General.Classes.TransactionInvoker thetransactioninvoker = new General.Classes.TransactionInvoker();
-                    thetransactioninvoker.VoucherForm = strFormName;
-                    thetransactioninvoker.VoucherPrefix = strPrefix;
-                    thetransactioninvoker.VoucherType = strVoucherType;
-                    thetransactioninvoker.VoucherNumber = Convert.ToInt64(strVoucherNumber);
-                    thetransactioninvoker.ShowTransactionForm();
+                    // The form opens only when the voucher number is positive.
+                    if (ZenbeVia.General.Val(strVoucherNumber)> 0)
+                    {
+                        General.Classes.TransactionInvoker thetransactioninvoker = new General.Classes.TransactionInvoker();
+                        thetransactioninvoker.VoucherForm = strFormName;
+                        thetransactioninvoker.VoucherPrefix = strPrefix;
+                        thetransactioninvoker.VoucherType = strVoucherType;
+                        thetransactioninvoker.VoucherNumber = Convert.ToInt64(strVoucherNumber);
+                        thetransactioninvoker.ShowTransactionForm();
+                    }
                 }
-                ZenbeVia.General.BRANCHID = TempBranchID;
+                finally
+                {
+                    ZenbeVia.General.BRANCHID = TempBranchID;
+                }
             }
             catch (Exception)
             {
