@@ -346,11 +346,10 @@ namespace JalroNia.EInvoice.KSA
                         ProductionCSIDToken = dsConfigData.Tables[0].Rows[0][Col.PRODUCTIONCSIDTOKEN].ToString();
                         ProductionCSIDSecret = dsConfigData.Tables[0].Rows[0][Col.PRODUCTIONCSIDSECRET].ToString();
                         ProductionReqId = dsConfigData.Tables[0].Rows[0][Col.PRODUCTIONREQID].ToString();
-                        // Convert.ToDateTime throws on a DBNull column, and the empty catch below
-                        // then swallows it, so every field from PRODCERTIFICATE onward keeps its
-                        // previous value while the earlier fields are already overwritten. A
-                        // partially registered branch can therefore leave mixed state.
-                        GeneratedDate = Convert.ToDateTime(dsConfigData.Tables[0].Rows[0][Col.GENERATEDDATE]);
+                        // A branch without a production certificate has a DBNull date column, so
+                        // GeneratedDate is only read when the column holds a value.
+                        if (dsConfigData.Tables[0].Rows[0][Col.GENERATEDDATE] != DBNull.Value)
+                            GeneratedDate = Convert.ToDateTime(dsConfigData.Tables[0].Rows[0][Col.GENERATEDDATE]);
                         IsSimulation = Convert.ToBoolean(dsConfigData.Tables[0].Rows[0][Col.ISSIMULATION]);
                         SystemCode = General.DecryptNew(dsConfigData.Tables[0].Rows[0][Col.SYSTEMCODE].ToString());
 
