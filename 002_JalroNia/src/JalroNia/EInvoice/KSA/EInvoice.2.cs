@@ -111,9 +111,11 @@ namespace JalroNia.EInvoice.KSA
             catch (Exception ex)
             {
                
+                _EInvoiceResponseModel.IsSuccess = false;
+                _EInvoiceResponseModel.ErrorMessage = ex.Message;
             }
 
-            // Exceptions are swallowed, so callers get whatever was filled in before the failure.
+            // An exception marks the result as failed; otherwise callers get whatever was filled in.
             // IsSuccess keeps its default unless a response was parsed.
             return _EInvoiceResponseModel;
         }
@@ -229,7 +231,8 @@ namespace JalroNia.EInvoice.KSA
             }
             catch (Exception ex)
             {
-
+                _EInvoiceResponseModel.IsSuccess = false;
+                _EInvoiceResponseModel.ErrorMessage = ex.Message;
             }
             return _EInvoiceResponseModel;
 
@@ -298,7 +301,8 @@ namespace JalroNia.EInvoice.KSA
             }
             catch (Exception ex)
             {
-
+                _EInvoiceResponseModel.IsSuccess = false;
+                _EInvoiceResponseModel.ErrorMessage = ex.Message;
             }
             return _EInvoiceResponseModel;
 
