@@ -31,7 +31,7 @@ namespace JalroNia.EInvoice.KSA
                 url = "https://gw-fatoora.zatca.gov.sa/e-invoicing/core/invoices/reporting/single";
 
             }
-            HttpClient client = new HttpClient();
+            HttpClient client = new HttpClient(new HttpClientHandler { AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate });
             // This is a process-wide setting, so it also changes the protocol for every other
             // connection made by the application.
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
@@ -42,7 +42,7 @@ namespace JalroNia.EInvoice.KSA
                 // The reporting service selects its API version from this header; the reply shape
                 // read below assumes version 2.
                 client.DefaultRequestHeaders.Add("accept-version", "V2");
-                client.DefaultRequestHeaders.Add("Accept-Encoding", "gzip, deflate, br");
+                client.DefaultRequestHeaders.Add("Accept-Encoding", "gzip, deflate");
                 client.DefaultRequestHeaders.Add("Connection", "keep-alive");
                 client.DefaultRequestHeaders.Add("Accept-Language", "en-US");
                 // Basic auth: "token:secret" is encoded as ISO-8859-1 bytes, then Base64. For
@@ -86,11 +86,12 @@ namespace JalroNia.EInvoice.KSA
             }
             catch (Exception ex)
             {
-
+                EInvoiceResponseModel.IsSuccess = false;
+                EInvoiceResponseModel.ErrorMessage = ex.Message;
             }
 
-            // If the request throws, the model comes back with its constructor defaults: IsSuccess
-            // false and the "-5949" codes.
+            // If the request throws, the model comes back with IsSuccess false and the exception
+            // message in ErrorMessage.
             return EInvoiceResponseModel;
         }
 
