@@ -230,14 +230,23 @@ namespace JalroNia.EInvoice
             System.Diagnostics.Process.Start("https://briterel.sa/login");
         }
 
-        private void btnGenerateToken_Click(object sender, EventArgs e)
+        private async void btnGenerateToken_Click(object sender, EventArgs e)
         {
-            SubmitTokenAsync();
+            try
+            {
+                await SubmitTokenAsync();
+            }
+            catch (Exception ex)
+            {
+                lblToken.Text = "";
+                ZenbeVia.General.ShowMessageBox("Failed to generate token: " + ex.Message, "");
+            }
         }
         private async Task SubmitTokenAsync()
         {
-            lblToken.Text = SecureRandomNumber(100001, 999999).ToString();
-            await new EInvoiceApi().GeneratToken(lblToken.Text);
+            string token = SecureRandomNumber(100001, 999999).ToString();
+            await new EInvoiceApi().GeneratToken(token);
+            lblToken.Text = token;
         }
 
         private System.ComponentModel.IContainer components = null;
