@@ -145,12 +145,12 @@ namespace JalroNia.EInvoice
             ds = objSysCodes.GetList();
             int IscertificateNotCreated = 0;
             int IsCompYetToCreate = 0;
-            // With no table or no rows, the grid and the buttons are left as they were.
+            dgvSysCode.RemoveAllRow();
+            // With no table or no rows, the buttons are left as they were.
             if (ds.Tables.Count > 0)
             {
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    dgvSysCode.RemoveAllRow();
                     // Adds that many blank rows at once, so row i of the grid lines up with row i
                     // of the table.
                     dgvSysCode.Rows.Add(ds.Tables[0].Rows.Count);
@@ -238,7 +238,7 @@ namespace JalroNia.EInvoice
                 // The support route is a two-click toggle held per form instance. The first click
                 // registers a CSR request for every row without a compliance id. The next click
                 // polls for the signed request and sends it for the compliance CSID, then resets
-                // the flag.
+                // the flag once no request is still waiting.
                 if (IsSubmittedForCsr == false)
                 {
 
@@ -270,6 +270,7 @@ namespace JalroNia.EInvoice
                 }
                 else
                 {
+                    bool stillPending = false;
                     for (int r = 0; r < dgvSysCode.Rows.Count; r++)
                     {
                         if (string.IsNullOrEmpty(dgvSysCode.Rows[r].Cells["CompReqID"].Value.ToString()))
@@ -298,18 +299,22 @@ namespace JalroNia.EInvoice
                                             GenerateComplianceCSID2(csrConf, csr, pk, rdSimulation.Checked, OTP, systemCode);
 
                                         }
+                                        else
+                                        {
+                                            stillPending = true;
+                                        }
                                     }
                                 }
                             }
                         }
                     }
-                    IsSubmittedForCsr = false;
+                    IsSubmittedForCsr = stillPending;
                     General.ShowMessageBox("Checked for Compliance CSID..", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         void GenerateComplicanceCSIDOnline()
@@ -334,7 +339,7 @@ namespace JalroNia.EInvoice
                     {
 
 
-                        var OTP = dgvSysCode.Rows[r].Cells["OTP"].Value.ToString();
+                        var OTP = Convert.ToString(dgvSysCode.Rows[r].Cells["OTP"].Value);
                         // Rows without an OTP are skipped with a message, and the loop moves to
                         // the next row.
                         if (OTP == "")
@@ -382,7 +387,8 @@ namespace JalroNia.EInvoice
             }
             catch (Exception ex)
             {
-
+                LoadList();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
         }
