@@ -267,7 +267,7 @@ namespace JalroNia.FAM.Masters
                     obj.InsuredUntil = dtpInsuredUntil.Value.Date;
                     // The leading "0" turns an empty box into "0" instead of a FormatException.
                     // For example, "12" becomes "012", which is 12. Text that is still not a
-                    // number throws, and the empty catch below discards it, so nothing is saved.
+                    // number throws, and the catch below reports it, so nothing is saved.
                     obj.Life = Convert.ToInt32("0"+txtLife.Text);
                     obj.MaintainDepreciation = chkMaintainDepreciation.Checked;
                     obj.MonthlyDepreciationAmount = General.Val(txtMonthlyDepreciation.Text);
@@ -287,8 +287,9 @@ namespace JalroNia.FAM.Masters
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
         }
