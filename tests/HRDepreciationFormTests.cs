@@ -8,7 +8,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // ASSETS > Transactions > Depreciation Processing through its window (frmDepreciationProcessing): the month's
-    // depreciation of two assets loaded, refused without an expense ledger, then saved with its journal voucher.
+    // depreciation of two assets loaded, refused without an expense ledger, then saved with its journal voucher; loaded
+    // again, it lists only the asset that still has depreciation left.
     public class HRDepreciationFormTests
     {
         const int Branch = 2723;
@@ -48,6 +49,9 @@ namespace JalroNia.Tests
                         Click("BtnSave_Click");   // no expense ledger: refused
                         exp.SelectedIndex = exp.FindStringExact("Depreciation DP");
                         Click("BtnSave_Click");
+                        Click("BtnLoad_Click");   // loaded again: the second rack has nothing left
+                        Assert.Equal(new[] { "Rack DP1|100" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                            .Select(r => r.Cells["AssetName"].Value + "|" + ZenbeVia.General.Val(r.Cells["DepreciationAmount"].Value)));
                         form.Close();
                     }
                 });

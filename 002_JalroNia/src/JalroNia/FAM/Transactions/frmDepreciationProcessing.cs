@@ -106,12 +106,15 @@ namespace JalroNia.FAM.Transactions
             try
             {
                 ds = new FixedAssets().LoadFixedAssetRegisterForDepricationProcessing();
-                // Rows are only added when the grid is shorter than the result, never removed.
-                // Reloading a shorter list leaves earlier trailing rows in place, and
-                // CalculateTotal and SaveDetails still read them.
+                // Rows are added when the grid is shorter than the result, and trailing rows are
+                // removed when it is longer, so the grid always matches the loaded list.
                 if (dgvAssetList.Rows.Count < ds.Tables[0].Rows.Count)
                 {
                     dgvAssetList.Rows.Add(ds.Tables[0].Rows.Count - dgvAssetList.Rows.Count);
+                }
+                while (dgvAssetList.Rows.Count > ds.Tables[0].Rows.Count)
+                {
+                    dgvAssetList.Rows.RemoveAt(dgvAssetList.Rows.Count - 1);
                 }
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
@@ -329,8 +332,7 @@ namespace JalroNia.FAM.Transactions
                     long returnValue = Save();
                     // Save returns the depreciation master ID on success. It returns -3 when the
                     // depreciation master fails and -1 when the journal voucher or the detail rows
-                    // fail. The exception path returns 4, which is positive, so it takes this
-                    // commit branch.
+                    // fail. The exception path also returns -1, so it is rolled back.
                     if (returnValue > 0)
                     {
                         DB.CommitTrans();
@@ -376,7 +378,7 @@ namespace JalroNia.FAM.Transactions
             }
             catch (Exception ex)
             {
-                return 4;
+                return -1;
             }
         }
 
@@ -393,7 +395,7 @@ namespace JalroNia.FAM.Transactions
             _objFAMDepreciationTransactionMaster.EmployeeID = Convert.ToInt32("0" + cbemployee.SelectedValue);
             _objFAMDepreciationTransactionMaster.DepreciationAssetLedgerID = Convert.ToInt32("0" + cbAssetLedgers.SelectedValue);
             _objFAMDepreciationTransactionMaster.DepreciationExpenseLedgerID = Convert.ToInt32("0" + cbDepreciationExpeseLedgers.SelectedValue);
-            // This counts every grid row, including any left over from an earlier, longer load.
+            // This counts every grid row.
             _objFAMDepreciationTransactionMaster.NoofAssets = dgvAssetList.Rows.Count;
             _objFAMDepreciationTransactionMaster.Remarks = txtRemarks.Text;
             _objFAMDepreciationTransactionMaster.TransactionDate = dtpDate.Value.Date;
@@ -562,6 +564,10 @@ namespace JalroNia.FAM.Transactions
                     if (dgvAssetList.Rows.Count < ds.Tables[1].Rows.Count)
                     {
                         dgvAssetList.Rows.Add(ds.Tables[1].Rows.Count - dgvAssetList.Rows.Count);
+                    }
+                    while (dgvAssetList.Rows.Count > ds.Tables[1].Rows.Count)
+                    {
+                        dgvAssetList.Rows.RemoveAt(dgvAssetList.Rows.Count - 1);
                     }
                     for (int i = 0; i < ds.Tables[1].Rows.Count; i++)
                     {
