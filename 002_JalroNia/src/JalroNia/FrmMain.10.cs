@@ -175,6 +175,7 @@ namespace JalroNia
         public void MnuRefreshAllBranches_Click(object sender, EventArgs e)
         {
             bool result = false;
+            bool inTrans = false;
             // Does nothing unless this client is set up to sync with the server database.
             if (!ZenbeVia.General.IsSyncServerDB)
             {
@@ -182,10 +183,10 @@ namespace JalroNia
             }
             try
             {
-                // The transaction opens before the branch list loads; commit or rollback happens
-                // only when at least one branch row exists, so with no rows, or on an exception,
-                // the transaction is left open.
+                // The transaction opens before the branch list loads; with no rows, or on an
+                // exception, it is rolled back.
                 DB.BeginTrans("");
+                inTrans = true;
 
                 DataSet ds = new DataSet();
                 ds = new Branch().LoadBranch();
@@ -214,7 +215,7 @@ namespace JalroNia
                         {
                             // Branch IDs are parsed from a fixed prefix joined to the row's ID
                             // text, so a non-numeric value throws and drops out through the outer
-                            // catch with the transaction still open.
+                            // catch, which rolls the transaction back.
                             int BranchId = Convert.ToInt32(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-873678444 ^ -1642917072 ^ 1442824116) + ds.Tables[0].Rows[i][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(-1347619565)) ^ 1347553247)].ToString());
                             result = new Products().RefreshAllBranches(BranchId,true);
                             if (!result)
@@ -239,11 +240,18 @@ namespace JalroNia
                         DB.RollbackTrans();
                     }
                 }
-
+                else
+                {
+                    DB.RollbackTrans();
+                }
+                inTrans = false;
             }
             catch (Exception ex)
             {
-
+                if (inTrans)
+                {
+                    try { DB.RollbackTrans(); } catch (Exception) { }
+                }
             }
         }
         public void SetLastSyncDownloadedTime()
