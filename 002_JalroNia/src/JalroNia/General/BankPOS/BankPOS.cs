@@ -106,8 +106,8 @@ namespace JalroNia.General.BankPOS
             // The brand is compared upper-cased, so the settings file may use any letter case. An
             // unrecognised brand sends nothing and gives no callback. The settings model is a
             // static that the constructors fill; if no load has ever succeeded it is still null
-            // here.
-            if (BankPOS.ObjBankPOSModel.BrandName != "")
+            // here, and nothing is sent.
+            if (BankPOS.ObjBankPOSModel != null && BankPOS.ObjBankPOSModel.BrandName != "")
             {
                 if (BankPOS.ObjBankPOSModel.BrandName.ToUpper() == "GEIDEA")
                 {
@@ -133,7 +133,7 @@ namespace JalroNia.General.BankPOS
                 // The endpoint is built from the settings' port value. Each call creates a new
                 // socket, and the event handlers are attached before connecting so no early
                 // message is lost.
-                this.webSocket = new WebSocket("ws://" + BankPOS.ObjBankPOSModel.WebsocketPort + "/ws", new string[0]);
+                this.webSocket = new WebSocket("ws://localhost:" + BankPOS.ObjBankPOSModel.WebsocketPort + "/ws", new string[0]);
                 this.webSocket.OnMessage += new EventHandler<MessageEventArgs>(this.WebSocket_OnMessage);
                 this.webSocket.OnClose += new EventHandler<CloseEventArgs>(this.WebSocket_OnClose);
                 this.webSocket.OnError += new EventHandler<WebSocketSharp.ErrorEventArgs>(this.WebSocket_OnError);
@@ -346,6 +346,7 @@ namespace JalroNia.General.BankPOS
             }
             catch (Exception)
             {
+                this.doCallBack("NO");
             }
         }
 
