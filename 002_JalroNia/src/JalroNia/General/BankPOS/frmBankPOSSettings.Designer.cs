@@ -45,7 +45,7 @@ namespace JalroNia.General.BankPOS
             }
             catch (Exception ex)
             {
-
+                ZenbeVia.General.ShowMessageBox("Bank POS settings - Not saved.! " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
