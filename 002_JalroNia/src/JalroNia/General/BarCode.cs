@@ -521,7 +521,7 @@ namespace JalroNia.General
                 if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     dsNutrition = new IxdeNex.Masters.Products().LoadroductNutrients(ProductID);
-                    ds = ZenbeVia.DB.ExecuteQuery($@"SELECT PackingConversion,WarrantyPeriod,PONumber FROM tblProducts WHERE ProductID = {ProductID} AND BranchID = {ZenbeVia.General.BRANCHID}");
+                    ds = ZenbeVia.DB.ExecuteQuery($@"SELECT PackingConversion,WarrantyPeriod,PONumber,UnitName FROM tblProducts WHERE ProductID = {ProductID} AND BranchID = {ZenbeVia.General.BRANCHID}");
                     
                 }
 
@@ -573,7 +573,7 @@ namespace JalroNia.General
                                         PName = ProductName.Substring(LenParts, pEnd);
                                     }
                                     else
-                                        PName = ProductName.Substring(LenParts, Convert.ToInt32(@"0" + LenParts.ToString()));
+                                        PName = ProductName.Substring(LenParts, Math.Min(ProductName.Length - LenParts, Convert.ToInt32(@"0" + LenParts.ToString())));
 
                                 }
                                 else
