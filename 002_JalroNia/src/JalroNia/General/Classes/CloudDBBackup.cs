@@ -67,8 +67,8 @@ namespace JalroNia.General.Classes
             {
                
                 // The in-progress flag stops a second backup from starting before the last one is
-                // recorded. Only UpdateLastBackupTime clears it, so a backup that never records
-                // its time blocks later ones until a new instance is made.
+                // recorded. UpdateLastBackupTime clears it, and so does a failed start; a backup
+                // that starts but never records its time blocks later ones until a new instance is made.
                 if (ZenbeVia.General.SYSTEMCODE == this.SystemCode && this.AutoBackupAfterHours>0&&!IsAutoBackupProgressing)
                 {
                     // Example: a last backup at 08:00 with a 6-hour interval is due from 14:00
@@ -83,7 +83,7 @@ namespace JalroNia.General.Classes
             }
             catch(Exception ex)
             {
-
+                IsAutoBackupProgressing = false;
             }
             // Runs after the check on every call, whether or not a backup started, and also when
             // the backup attempt throws.
@@ -178,9 +178,11 @@ namespace JalroNia.General.Classes
                 {
                     this.SystemCode = ds.Tables[0].Rows[0]["Module_SystemCode"].ToString();
                     this.BackupFolder = ds.Tables[0].Rows[0]["AutoBackupFolder"].ToString();
-                    // A null stored time makes this conversion throw, and the catch then leaves
-                    // the remaining fields at their defaults.
-                    this.LastBackupTime = Convert.ToDateTime(ds.Tables[0].Rows[0]["LastBackupTime"]);
+                    // A null stored time keeps the placeholder date, so a backup is due at once.
+                    if (ds.Tables[0].Rows[0]["LastBackupTime"] != DBNull.Value)
+                    {
+                        this.LastBackupTime = Convert.ToDateTime(ds.Tables[0].Rows[0]["LastBackupTime"]);
+                    }
                     this.AutoBackupAfterHours = Convert.ToInt32(ds.Tables[0].Rows[0]["AutoBackupAfterHours"].ToString());
                     this.AutoDeleteAfterDays = Convert.ToInt32(ds.Tables[0].Rows[0]["AutoDeleteBackupsAfterDays"].ToString());
                     this.CloudBackupUrl =  ds.Tables[0].Rows[0]["CloudBackupUrl"].ToString();
