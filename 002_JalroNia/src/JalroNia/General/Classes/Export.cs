@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 
 namespace JalroNia.General.Classes
@@ -36,6 +37,8 @@ namespace JalroNia.General.Classes
                 Microsoft.Office.Interop.Excel.Range range = null;
 
                 xlApp = new Microsoft.Office.Interop.Excel.Application();
+                try
+                {
 
                 xlBook = xlApp.Workbooks.Add(missing);
 
@@ -51,7 +54,7 @@ namespace JalroNia.General.Classes
 
                 for (int k = 0; k < dgv.Columns.Count; k++)
                 {
-                    worksheet.get_Range("A1", System.Type.Missing).Offset[0, k].Value = dgv.Columns[k].HeaderText;
+                    worksheet.get_Range("A1", System.Type.Missing).Offset[2, k].Value = dgv.Columns[k].HeaderText;
 
                     // Grid pixel width divided by five gives the Excel column width, for example
                     // 100 px becomes 20.
@@ -71,9 +74,9 @@ namespace JalroNia.General.Classes
                     for (int j = 0; j < dgv.Columns.Count; j++)
                     {
 
-                        // Offset is zero-based from A1, so row i lands on sheet row i+1 and the
-                        // first data row writes over the header row.
-                        worksheet.get_Range("A1", Type.Missing).Offset[i, j].Value = Convert.ToString(dgv.Rows[i].Cells[j].Value);
+                        // Offset is zero-based from A1, so row i lands on sheet row i+4, below
+                        // the header row.
+                        worksheet.get_Range("A1", Type.Missing).Offset[i + 3, j].Value = Convert.ToString(dgv.Rows[i].Cells[j].Value);
 
                     }
                 }
@@ -84,11 +87,15 @@ namespace JalroNia.General.Classes
 
                 xlApp.ActiveWorkbook.Saved = true;
 
-                xlApp.Quit();
-
-
-
                 return true;
+                }
+                finally
+                {
+                    if (xlBook != null)
+                        xlBook.Saved = true;
+                    xlApp.Quit();
+                    Marshal.ReleaseComObject(xlApp);
+                }
             }
             catch (Exception Ex)
             {
