@@ -68,6 +68,33 @@ namespace JalroNia.Tests
             }
         }
 
+        // A code already on file (here the row above) with a blank stock cell: its batch is added with no stock.
+        [Fact]
+        public void AnItemAlreadyOnFileIsImportedWithABlankStock()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                var file = Sheet(new[] { "1", "IMP285", "9285", "", "Import tea 28", "Grains 28", "Dry 28", "KG28", "5", "Farm 28", "20", "15", "22", "4" },
+                                 new[] { "2", "IMP285", "9286", "", "Import tea 28", "Grains 28", "Dry 28", "KG28", "5", "Farm 28", "20", "15", "22", "" });
+                var messages = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    messages = InventoryMasterProductTests.CloseMessageBoxes();
+                    var form = new JalroNia.General.ImportExcel();
+                    form.Show();
+                    Field<CheckBox>(form, "chkProducts").Checked = true;
+                    Field<TextBox>(form, "txtFilePath").Text = file;
+                    Click(form, "btnimport_Click");
+                    FormTests.Pump();
+                    form.Close();
+                });
+                File.Delete(file);
+                Assert.Contains("File Import Successfully", Assert.Single(messages));
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM Master_Products WHERE ProductCode = 'IMP285'")));
+            }
+        }
+
         // The parties' sheet: a customer with a debit opening balance and a supplier; a code already
         // taken is passed over.
         [Fact]

@@ -337,7 +337,7 @@ namespace JalroNia.General
                         Pro.StdPurchasePrice = Convert.ToDouble("0" + dt.Rows[r][Convert.ToInt32(ProductsExcelCols.PPrice_Col)].ToString());
                         Pro.StdSalesPrice = Convert.ToDouble("0" + dt.Rows[r][Convert.ToInt32(ProductsExcelCols.SPrice_Col)].ToString());
                         Pro.MRP = Convert.ToDouble("0" + dt.Rows[r][Convert.ToInt32(ProductsExcelCols.MRP_Col)].ToString());
-                        Pro.OpeningStock = Convert.ToDouble(dt.Rows[r][Convert.ToInt32(ProductsExcelCols.Stock_Col)].ToString());
+                        Pro.OpeningStock = ZenbeVia.General.Val(dt.Rows[r][Convert.ToInt32(ProductsExcelCols.Stock_Col)].ToString());
                         Pro.ModelNumber = "";
                         Pro.Specification = dt.Rows[r][Convert.ToInt32(ProductsExcelCols.Specification_Col)].ToString();
                         Pro.UPCCode = "";
@@ -376,10 +376,12 @@ namespace JalroNia.General
                         ret = Pro.SaveBatch();
                     }
                     progressBar1.PerformStep();
+                    if (ret <= 0)
+                        break;
                 }         
-                // ret holds only the result of the last row that reached a save, because skipped
-                // rows leave it unchanged. The whole import commits or rolls back on that single
-                // value.
+                // The loop stops at the first save that does not return a positive ID, so ret is
+                // positive only when every saved row succeeded. The whole import commits or rolls
+                // back on that value.
                 if (ret > 0)
                 {
                     Products p = new Products();
@@ -577,7 +579,7 @@ namespace JalroNia.General
                             // An opening-balance voucher is written only when the balance parses
                             // above zero, so an empty, zero or negative balance leaves the party
                             // without one.
-                            if (Convert.ToDouble("0"+ dt.Rows[r][Convert.ToInt32(PartiesExcelCols.OpBalance)].ToString()) > 0)
+                            if (ZenbeVia.General.Val(dt.Rows[r][Convert.ToInt32(PartiesExcelCols.OpBalance)].ToString()) > 0)
                             {
                                 Acc.VoucherNumber = ZenbeVia.General.getNextVoucherNumber("", "OpenBal", "");
                                 Acc.AccTransactionMasterID = 0;
