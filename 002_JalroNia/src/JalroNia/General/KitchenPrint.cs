@@ -61,9 +61,8 @@ namespace JalroNia.General
                                           };
                 bool flag1 = DB.ExecuteNonQuery_SP("SP_UPDATEVOUCHERONLINE", param);
 
-                // KOT is not part of the if/else chain below, so once the KOT branch finishes,
-                // control still falls through to that chain. Since KOT matches none of the other
-                // types, it also reaches the final else and gets a standard voucher print.
+                // KOT heads the if/else chain below, so once the KOT branch finishes, none of
+                // the other branches run and no standard voucher print is made.
                 if (VoucherType == Attributes_SSENTERPRISE.VoucherTypes.KOT)
                 {
                     param = new Object[,]{
@@ -249,7 +248,7 @@ namespace JalroNia.General
                 }
                 // Order, OrderCancel and the KOT cancel types each query the devices again and
                 // print one ticket per device row.
-                if (VoucherType == Attributes_SSENTERPRISE.VoucherTypes.Order)
+                else if (VoucherType == Attributes_SSENTERPRISE.VoucherTypes.Order)
                 {
                     param = new Object[,]{
 		                        { "@BRANCHID", ZenbeVia.General.BRANCHID },
