@@ -40,7 +40,7 @@ namespace JalroNia.General
 		public int NoofColumns = 1;
 		private int currentCols = 0;
 		private string LableFileName = "";
-		private StreamReader SR = new StreamReader(@"C:\BRITEREL\SALARY_SLIP_FORMAT\SALARYSLIP.txt");
+		private StreamReader SR;
 		private StreamWriter SW;
 		
 		private string HeaderText = "";
@@ -149,11 +149,14 @@ namespace JalroNia.General
 
         public WinAddressLabelPrint(string labelFileName)
 		{
-			// When the given file does not exist, the reader opened by the field initializer is
-			// used instead.
+			// When the given file does not exist, the fixed salary-slip design is used instead.
 			if (File.Exists(labelFileName))
 			{
 				SR = new StreamReader(labelFileName);
+			}
+			else
+			{
+				SR = new StreamReader(@"C:\BRITEREL\SALARY_SLIP_FORMAT\SALARYSLIP.txt");
 			}
 			ReadDesigns();
 			PD.PrintPage += new PrintPageEventHandler(this.PD_PrintPage);
@@ -564,7 +567,14 @@ namespace JalroNia.General
 					}
                 case "TIME":
                     {
-                        ReturnValue = DateTime.Now.TimeOfDay.ToString(FldFth);
+                        try
+                        {
+                            ReturnValue = DateTime.Now.TimeOfDay.ToString(FldFth);
+                        }
+                        catch (FormatException)
+                        {
+                            ReturnValue = DateTime.Now.ToString(FldFth);
+                        }
                         break;
                     }
                 case "HEADER1":
@@ -734,7 +744,8 @@ namespace JalroNia.General
 		/// </summary>
 		public void EndPrinting()
 		{
-			SR.Close();
+			if (SR != null)
+				SR.Close();
 		}
 	}
 }
