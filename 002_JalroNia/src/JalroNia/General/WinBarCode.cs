@@ -889,12 +889,12 @@ namespace JalroNia.General
                 // conversion 6 gives 2. ds is only filled when IS_APP_GLOBAL is set, so otherwise
                 // the lookup throws and the line prints its raw template text.
                 case "PROMO_PRICE_AED":
-                    iVal = this.MRP / ZenbeVia.General.Val(ds.Tables[0].Rows[0]["UOMConversion"].ToString());
+                    iVal = this.MRP / ZenbeVia.General.Val(ds.Tables[0].Rows[0]["PackingQty"].ToString());
                     Value = iVal.ToString(Format) + " " + ds.Tables[0].Rows[0]["BranchID"].ToString();
                     break;
 
                 case "PRICE_AED_PROMO":
-                    iVal2 = this.SPrice / ZenbeVia.General.Val(ds.Tables[0].Rows[0]["UOMConversion"].ToString());
+                    iVal2 = this.SPrice / ZenbeVia.General.Val(ds.Tables[0].Rows[0]["PackingQty"].ToString());
                     Value = iVal2.ToString(Format) + " " + ds.Tables[0].Rows[0]["BranchID"].ToString();
                     break;
 
