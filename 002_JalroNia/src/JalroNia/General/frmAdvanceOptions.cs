@@ -89,8 +89,8 @@ namespace JalroNia.General
 
         /// <summary>
         /// Deletes branch data up to the picked date only when the user answers Yes. Any exception
-        /// from the prompt, the reset or the success message is caught and dropped, so no error is
-        /// shown.
+        /// from the prompt, the reset or the success message is caught and its message is shown
+        /// to the user.
         /// </summary>
         private void btnResetBranchData_Click(object sender, EventArgs e)
         {
@@ -107,8 +107,9 @@ namespace JalroNia.General
                     ZenbeVia.General.ShowMessageBox("Task executed successfully", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false); 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("The task could not be completed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
             }            
         }
