@@ -305,8 +305,10 @@ namespace JalroNia.General
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DB.RollbackTrans();
+                    ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
         }
@@ -538,9 +540,9 @@ namespace JalroNia.General
             try
             {
                 FolderBrowserDialog f = new FolderBrowserDialog();
-                f.ShowDialog();
-                // If the dialog is cancelled, SelectedPath is copied in as it is, and the field is
-                // still marked as changed.
+                // If the dialog is cancelled, the existing path is kept and nothing is marked as
+                // changed.
+                if (f.ShowDialog() != DialogResult.OK) return;
                 txtGiftSharedPath.Text = f.SelectedPath;
                 // Marking the field as changed and enabling Save lets the new path be saved.
                 txtGiftSharedPath.IsValueChanged = true;
