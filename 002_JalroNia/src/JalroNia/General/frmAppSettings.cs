@@ -214,7 +214,7 @@ namespace JalroNia.General
                     var cultures = System.Globalization.CultureInfo.GetCultures(System.Globalization.CultureTypes.SpecificCultures);
                     foreach (var culture in cultures)
                     {
-                        var region = new System.Globalization.RegionInfo(culture.LCID);
+                        var region = new System.Globalization.RegionInfo(culture.Name);
                         if (!cbCountry.Items.Contains(region.EnglishName))
                         {
                             cbCountry.Items.Add(region.EnglishName);
