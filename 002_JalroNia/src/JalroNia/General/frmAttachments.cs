@@ -177,12 +177,15 @@ namespace JalroNia.General
                         }
                         catch (Exception ex)
                         {
-
+                            throw;
                         }
                     }
                 }
                 catch (Exception ex)
                 {
+                    General.ShowMessageBox("Unable to attach the selected file.\n" + ex.Message, "", MessageBoxButtons.OK,
+                                    MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                    return;
                 }
                 AddFilesToGrid(openDialog.FileName, NewFileName);
             }
