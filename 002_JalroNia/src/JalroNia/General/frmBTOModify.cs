@@ -116,6 +116,12 @@ namespace JalroNia.General
             {
                 ds = LoadProductForPriceProtection();
             }
+            if (ds == null || ds.Tables.Count < 2)
+            {
+                ZenbeVia.General.ShowMessageBox("Unable to load records, Please check and try again", "", MessageBoxButtons.OK,
+                    MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
             txtTotalPromotion.Text = "0";
             dtDistinctBranches = ds.Tables[1];
             // An empty row is appended to serve as the totals row. Every loop in this form stops
@@ -334,7 +340,7 @@ namespace JalroNia.General
                 // Second pass: BTOFromBRanch false makes the detail savers match rows on
                 // ToBranchID and price them at clmNewPrice.
                 BTOFromBRanch = false;
-                for (int i = 0; i < dtDistinctBranches.Rows.Count; i++)
+                for (int i = 0; Flag && i < dtDistinctBranches.Rows.Count; i++)
                 {
                     FromBranchID = 1;
                     FromBranchName = "";
@@ -375,6 +381,7 @@ namespace JalroNia.General
                         }
                         else Flag = false;
                     }
+                    else Flag = false;
                 }
                 if (Flag)
                 {
