@@ -29,6 +29,7 @@ namespace JalroNia.General
             try
             {
                 bool bExists = false;
+                System.Collections.Generic.List<int> printedRows = new System.Collections.Generic.List<int>();
                 BarCode b = new BarCode(4);
                 string ss = "";
                 bool bSingle = false;
@@ -72,7 +73,7 @@ namespace JalroNia.General
                             b.PackingQty2 = dgvInventory.Rows[i].Cells["PackingQty2"].FormattedValue.ToString();
                             b.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                             b.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                            b.PartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
+                            ss = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
                             b.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString());
                             b.Size = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
                             b.PPrice = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["PPrice"].FormattedValue.ToString());
@@ -97,9 +98,9 @@ namespace JalroNia.General
                             // SINo is one-based, so grid row 0 is labelled "1".
                             b.SINo = (i + 1).ToString();
                             b.Qty = iqty;
-                            // This and the Batch assignment below run after the row values were
-                            // read, so every label gets ss and empty Batch and VocuherNo, whatever
-                            // the grid holds.
+                            // ss holds the row's party code. The Batch assignment below runs after
+                            // the row values were read, so every label gets empty Batch and
+                            // VocuherNo, whatever the grid holds.
                             b.PartyCode = ss;
                             b.Unit = dgvInventory.Rows[i].Cells["Unit"].FormattedValue.ToString();
                             b.Batch = ""; b.VocuherNo = "";
@@ -115,9 +116,9 @@ namespace JalroNia.General
                             // job.
                             b.AddLabels(iqty);
 
-                            // The row is marked before the job is sent, so if PrintLabel fails the
-                            // row still counts as printed.
-                            dgvInventory.Rows[i].Cells["PrintCount"].Value = "1";
+                            // The row is marked only after the job is sent, so if PrintLabel fails
+                            // the row does not count as printed.
+                            printedRows.Add(i);
                             bExists = true;
                         }
                     }//entries
@@ -125,10 +126,11 @@ namespace JalroNia.General
 
                 // No print job is started when no row produced a label.
                 if (bExists) b.PrintLabel();
+                foreach (int r in printedRows) dgvInventory.Rows[r].Cells["PrintCount"].Value = "1";
             }
             catch (Exception Ex)
             {
-                // Any failure is reported in a box. The Windows engine path below shows nothing.
+                // Any failure is reported in a box, as on the Windows engine path below.
                 ZenbeVia.General.ShowMessageBox("Print unit Tag", Ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
@@ -170,7 +172,7 @@ namespace JalroNia.General
                             b.PackingQty2 = dgvInventory.Rows[i].Cells["PackingQty2"].FormattedValue.ToString();
                             b.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                             b.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                            b.PartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
+                            ss = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
                             b.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString());
                             b.Size = dgvInventory.Rows[i].Cells["Specification"].FormattedValue.ToString();
                             b.PPrice = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["PPrice"].FormattedValue.ToString());
@@ -217,6 +219,7 @@ namespace JalroNia.General
             }
             catch (Exception Ex)
             {
+                ZenbeVia.General.ShowMessageBox("Print unit Tag", Ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void CreateBatch()
