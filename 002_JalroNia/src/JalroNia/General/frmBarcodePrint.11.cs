@@ -44,9 +44,9 @@ namespace JalroNia.General
             catch (Exception)
             {
                 // If the current cell is unavailable or the column lookup fails, focus returns to
-                // the first writable cell of the first row; this itself throws when the grid has
-                // no rows.
-                dgvInventory.CurrentCell = dgvInventory.Rows[0].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
+                // the first writable cell of the first row, when the grid has any rows.
+                if (dgvInventory.Rows.Count > 0)
+                    dgvInventory.CurrentCell = dgvInventory.Rows[0].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
             }
         }
 
