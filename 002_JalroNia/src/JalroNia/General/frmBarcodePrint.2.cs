@@ -160,8 +160,8 @@ namespace JalroNia.General
                                     this.dgvInventory.CurrentRow.Cells["SalesPrice"].Value = otherUnitPrice;
                                 }
                             }
-                            // The CategoryID cell is passed where GetMultiRate expects a batch ID.
-                            int v = Convert.ToInt32(this.dgvInventory.CurrentRow.Cells["CategoryID"].Value);
+                            // The ProductBatchID cell is passed as the batch ID that GetMultiRate expects.
+                            int v = Convert.ToInt32(this.dgvInventory.CurrentRow.Cells["ProductBatchID"].Value);
                             int es = Convert.ToInt32(this.dgvInventory.CurrentRow.Cells["UnitID"].Value);
                             GetMultiRate(true, v, es);
                         }
@@ -235,9 +235,9 @@ namespace JalroNia.General
                                 productID = Convert.ToInt64(dgvProduct.Rows[index].Cells["ProductID"].Value);
                                 // The batch grid is filled before the name is written back, and
                                 // the batch panel opens only when the product has batches.
-                                LoadProductBatchGrid(productID);
+                                bool hasBatches = LoadProductBatchGrid(productID);
                                 dgvInventory.CurrentRow.Cells["ProductName"].Value = productName;
-                                if (dgvProductBatches.Rows.Count > 0)
+                                if (hasBatches)
                                 {
                                     pnlProductBatches.Visible = true;
                                     dgvProductBatches.Visible = true;
