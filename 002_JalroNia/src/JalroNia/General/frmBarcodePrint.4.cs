@@ -91,10 +91,9 @@ namespace JalroNia.General
                 {
                     long lProductID = 0;
                     lProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ProductID"].Value);
-                    // The return value is ignored. The row count check below decides instead, and
-                    // it can see batches left over from an earlier product.
-                    LoadProductBatchGrid(lProductID);
-                    if (dgvProductBatches.Rows.Count > 0)
+                    // The return value decides, so batches left over from an earlier product are
+                    // not shown.
+                    if (LoadProductBatchGrid(lProductID))
                     {
                         pnlProductBatches.Visible = true;
                         dgvProductBatches.Visible = true;
