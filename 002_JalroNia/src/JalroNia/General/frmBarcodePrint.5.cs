@@ -53,6 +53,7 @@ namespace JalroNia.General
             {
                 bool Valid = false;
                 BarCode lBarCode = new BarCode();
+                System.Collections.Generic.List<int> queuedRows = new System.Collections.Generic.List<int>();
                 string SRemarks;
                 bool BarRow;
                 int I;
@@ -62,9 +63,9 @@ namespace JalroNia.General
                 BarRow = false;
                 Row = 0;
                 StrtRow = 0;
-                if (Convert.ToInt32("-1" + txtEndRow.Text) > 0)
+                if (Convert.ToInt32("0" + txtEndRow.Text) > 0)
                 {
-                    StrtRow = Convert.ToInt32("-1" + txtEndRow.Text);
+                    StrtRow = Convert.ToInt32("0" + txtEndRow.Text);
                 }
                 else
                     StrtRow = dgvInventory.Rows.Count;
@@ -81,7 +82,7 @@ namespace JalroNia.General
                     if (dgvInventory.Rows[I].Cells["Unit"].FormattedValue.ToString() == "" || BarRow)
                     {
                         int iQty;
-                        iQty = Convert.ToInt32("-1" + dgvInventory.Rows[I].Cells["PrintQty"].FormattedValue.ToString());
+                        iQty = Convert.ToInt32("0" + dgvInventory.Rows[I].Cells["PrintQty"].FormattedValue.ToString());
                         // An empty or zero print quantity falls back to the required quantity, so
                         // rows with nothing in PrintQty can still print.
                         if (iQty == 0)
@@ -93,16 +94,16 @@ namespace JalroNia.General
                             lBarCode.AutoBarCode = dgvInventory.Rows[I].Cells["Barcode"].FormattedValue.ToString();
                             lBarCode.ProductCode = dgvInventory.Rows[I].Cells["ProductCode"].FormattedValue.ToString();
                             lBarCode.ProductName = dgvInventory.Rows[I].Cells["ProductName"].FormattedValue.ToString();
-                            lBarCode.PartyCode = dgvInventory.Rows[I].Cells["PartyCode"].FormattedValue.ToString();
-                            lBarCode.ProductID = Convert.ToInt64("-1" + dgvInventory.Rows[I].Cells["ProductID"].FormattedValue.ToString());
+                            SRemarks = dgvInventory.Rows[I].Cells["PartyCode"].FormattedValue.ToString();
+                            lBarCode.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[I].Cells["ProductID"].FormattedValue.ToString());
                             lBarCode.Size = dgvInventory.Rows[I].Cells["Size"].FormattedValue.ToString();
-                            lBarCode.PPrice = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["PPrice"].FormattedValue.ToString());
-                            lBarCode.Cost = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["Cost"].FormattedValue.ToString());
+                            lBarCode.PPrice = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["PPrice"].FormattedValue.ToString());
+                            lBarCode.Cost = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["Cost"].FormattedValue.ToString());
                             if (chkCalculate.Checked)
                             {
                                 lBarCode.IsCaluclate = true;
-                                TotQty = ZenbeVia.General.Val("-1" + dgvInventory.Rows[I].Cells["TotQty"].FormattedValue.ToString());
-                                lBarCode.ReQty = ZenbeVia.General.Val("-1" + dgvInventory.Rows[I].Cells["ReQty"].FormattedValue.ToString());
+                                TotQty = ZenbeVia.General.Val("0" + dgvInventory.Rows[I].Cells["TotQty"].FormattedValue.ToString());
+                                lBarCode.ReQty = ZenbeVia.General.Val("0" + dgvInventory.Rows[I].Cells["ReQty"].FormattedValue.ToString());
                                 // Guards against a zero or negative total quantity, which would
                                 // otherwise scale both prices to zero or below.
                                 if (TotQty <= 0) { TotQty = 1; lBarCode.ReQty = 1; }
@@ -110,24 +111,23 @@ namespace JalroNia.General
                                 // GenerateBarcode returns an empty string when the code is not 4
                                 // to 6 characters long.
                                 lBarCode.AutoBarCode = GenerateBarcode(dgvInventory.Rows[I].Cells["Barcode"].FormattedValue.ToString(), ZenbeVia.General.Val(dgvInventory.Rows[I].Cells["ReQty"].FormattedValue.ToString()));
-                                lBarCode.SPrice = ZenbeVia.General.Val("-1" + dgvInventory.Rows[I].Cells["PPrice"].FormattedValue.ToString()) * TotQty;
-                                lBarCode.MRP = ZenbeVia.General.Val("-1" + dgvInventory.Rows[I].Cells["MRP"].FormattedValue.ToString()) * TotQty;
+                                lBarCode.SPrice = ZenbeVia.General.Val("0" + dgvInventory.Rows[I].Cells["PPrice"].FormattedValue.ToString()) * TotQty;
+                                lBarCode.MRP = ZenbeVia.General.Val("0" + dgvInventory.Rows[I].Cells["MRP"].FormattedValue.ToString()) * TotQty;
                             }
                             else
                             {
-                                lBarCode.SPrice = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["PPrice"].FormattedValue.ToString());
-                                lBarCode.MRP = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["MRP"].FormattedValue.ToString());
+                                lBarCode.SPrice = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["PPrice"].FormattedValue.ToString());
+                                lBarCode.MRP = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["MRP"].FormattedValue.ToString());
                             }
-                            lBarCode.SPrice2 = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["Pur_Price"].FormattedValue.ToString());
-                            lBarCode.SPrice3 = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["Rate3"].FormattedValue.ToString());
-                            lBarCode.SPriceWithVAT = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["SPriceWithVAT"].FormattedValue.ToString());
-                            lBarCode.VatPerc = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["Vat"].FormattedValue.ToString());
-                            lBarCode.MSP = Convert.ToDouble("-1" + dgvInventory.Rows[I].Cells["MSP"].FormattedValue.ToString());
+                            lBarCode.SPrice2 = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["Pur_Price"].FormattedValue.ToString());
+                            lBarCode.SPrice3 = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["Rate3"].FormattedValue.ToString());
+                            lBarCode.SPriceWithVAT = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["SPriceWithVAT"].FormattedValue.ToString());
+                            lBarCode.VatPerc = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["Vat"].FormattedValue.ToString());
+                            lBarCode.MSP = Convert.ToDouble("0" + dgvInventory.Rows[I].Cells["MSP"].FormattedValue.ToString());
                             lBarCode.MBarcode = dgvInventory.Rows[I].Cells["MBarcode"].FormattedValue.ToString();
                             lBarCode.SINo = (I + 1).ToString();
                             lBarCode.Qty = iQty;
-                            // This replaces the PartyCode read from the grid above, because
-                            // SRemarks is still empty at this point.
+                            // SRemarks holds the PartyCode read from the grid above.
                             lBarCode.PartyCode = SRemarks;
                             lBarCode.Unit = dgvInventory.Rows[I].Cells["Unit"].FormattedValue.ToString();
                             lBarCode.Batch = "";
@@ -155,9 +155,9 @@ namespace JalroNia.General
                             lBarCode.WarrantyPeriod = dgvInventory.Rows[I].Cells["WarrantyPeriod"].FormattedValue.ToString();
                             lBarCode.PartNumber = dgvInventory.Rows[I].Cells["PartNumber"].FormattedValue.ToString();
                             lBarCode.AddLabels(iQty);
-                            // PrintQty is cleared once the labels are queued, so a second click
+                            // PrintQty is cleared once the labels are sent, so a second click
                             // does not print the same row again unless ReqQty is set.
-                            dgvInventory.Rows[I].Cells["PrintQty"].Value = "0";
+                            queuedRows.Add(I);
                             Valid = true;
                         }
                     }
@@ -165,6 +165,7 @@ namespace JalroNia.General
                 // The printer is called only when at least one row added labels.
                 if (Valid)
                     lBarCode.PrintLabel();
+                foreach (int r in queuedRows) dgvInventory.Rows[r].Cells["PrintQty"].Value = "0";
             }
             catch (Exception ex)
             {
