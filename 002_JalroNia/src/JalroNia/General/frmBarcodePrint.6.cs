@@ -116,11 +116,10 @@ namespace JalroNia.General
                                 // and the item ID. This overwrites the value set a few lines
                                 // earlier.
                                 objSP.AutoBarcode = GenerateBarcode(dgvInventory.Rows[J].Cells[colAutoBarcode.Index].FormattedValue.ToString(), ZenbeVia.General.Val(dgvInventory.Rows[J].Cells[colItemID.Index].FormattedValue.ToString()));
-                                // This branch sets SPrice, not SalesPrice, so SalesPrice keeps
-                                // whatever the previous row left on the shared form (empty for the
-                                // first row). That carried-over value is then used in the VAT
-                                // price below.
+                                // This branch sets SPrice and copies it into SalesPrice, which the
+                                // VAT price below reads for this row.
                                 objSP.SPrice = (ZenbeVia.General.Val("0" + dgvInventory.Rows[J].Cells[salesPriceNew.Index].FormattedValue.ToString())) * TotQty;
+                                objSP.SalesPrice = objSP.SPrice.ToString();
                                 objSP.MRP = (ZenbeVia.General.Val("0" + dgvInventory.Rows[J].Cells[Mrpnew.Index].FormattedValue.ToString())) * TotQty;
                             }
                             else
