@@ -111,7 +111,7 @@ namespace JalroNia.General
                                 ZenbeVia.General.GetFormattedValue(
                                     Math.Round(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["PPrice"].FormattedValue.ToString()), 3)
                                         .ToString()));
-                            objfrmBarcodePrint.SalesPrice = dgvInventory.Rows[i].Cells["SPriceWithVAT"].FormattedValue
+                            objfrmBarcodePrint.SalesPrice = dgvInventory.Rows[i].Cells["SPrice"].FormattedValue
                                 .ToString();
                             objfrmBarcodePrint.VATPerc =
                                 Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["VATPerc"].FormattedValue.ToString());
@@ -248,7 +248,7 @@ namespace JalroNia.General
                             objWinBarcode.AutoBarCode = dgvInventory.Rows[i].Cells["Barcode"].FormattedValue.ToString();
                             objWinBarcode.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                             objWinBarcode.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                            objWinBarcode.PartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
+                            partyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
                             objWinBarcode.ProductID =
                                 Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue);
                             objWinBarcode.Size = dgvInventory.Rows[i].Cells["Size"].FormattedValue.ToString();
