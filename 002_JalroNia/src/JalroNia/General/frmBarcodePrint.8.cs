@@ -22,13 +22,14 @@ namespace JalroNia.General
                 // One object is reused for every row, so each field must be assigned again per row
                 // or it would carry the previous row's value.
                 var objProduct = new BarCode(2);
+                List<int> queuedRows = new List<int>();
                 string strPartyCode = "";
                 bool blnAllPrint = false;
                 int i = 0;
                 int intMaxRow = 0;
                 // Prefixing "0" lets an empty End Row box parse as 0. Zero means every grid row is
                 // scanned, and a positive value caps the scan at that many rows from the top.
-                if ((System.Convert.ToInt32("0" + txtEndRow.Text.ToString())) > 0) { intMaxRow = Convert.ToInt32("0" + txtEndRow.Text.ToString()); } else intMaxRow = dgvInventory.Rows.Count;
+                if ((System.Convert.ToInt32("0" + txtEndRow.Text.ToString())) > 0) { intMaxRow = Math.Min(Convert.ToInt32("0" + txtEndRow.Text.ToString()), dgvInventory.Rows.Count); } else intMaxRow = dgvInventory.Rows.Count;
                 for (i = 0; i < intMaxRow; i++)
                 {
                     // The first row with a blank product name ends the scan, so rows below it are
@@ -51,7 +52,7 @@ namespace JalroNia.General
                             objProduct.PackingQty2 = dgvInventory.Rows[i].Cells["PackingQty"].FormattedValue.ToString();
                             objProduct.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                             objProduct.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                            objProduct.PartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
+                            strPartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
                             objProduct.ProductID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["Code"].FormattedValue.ToString());
                             objProduct.Size = dgvInventory.Rows[i].Cells["Size"].FormattedValue.ToString();
                             objProduct.PPrice = System.Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
@@ -99,9 +100,9 @@ namespace JalroNia.General
                             // AddLabels only queues the labels. Nothing reaches the printer until
                             // PrintLabel is called after the loop.
                             objProduct.AddLabels(PrintQty);
-                            // The row is unticked as soon as it is queued, so running the print
-                            // again does not repeat it.
-                            dgvInventory.Rows[i].Cells["Print"].Value = "False";
+                            // The row is unticked once the labels are sent, so running the
+                            // print again does not repeat it.
+                            queuedRows.Add(i);
                             blnPrintable = true;
                         }
                     }
@@ -109,6 +110,7 @@ namespace JalroNia.General
                 // PrintLabel runs only if at least one row was queued, so an empty selection sends
                 // nothing to the printer.
                 if (blnPrintable == true) objProduct.PrintLabel();
+                foreach (int r in queuedRows) dgvInventory.Rows[r].Cells["Print"].Value = "False";
             }
             catch (Exception ex)
             {
@@ -132,7 +134,7 @@ namespace JalroNia.General
                 bool blnAllPrint = false;
                 int i = 0;
                 int intMaxRow = 0;
-                if ((Convert.ToInt32("0" + txtEndRow.Text.ToString())) > 0) { intMaxRow = Convert.ToInt32("0" + txtEndRow.Text.ToString()); } else intMaxRow = dgvInventory.Rows.Count;
+                if ((Convert.ToInt32("0" + txtEndRow.Text.ToString())) > 0) { intMaxRow = Math.Min(Convert.ToInt32("0" + txtEndRow.Text.ToString()), dgvInventory.Rows.Count); } else intMaxRow = dgvInventory.Rows.Count;
                 for (i = 0; i < intMaxRow; i++)
                 {
                     if (dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString() == "")
@@ -151,7 +153,7 @@ namespace JalroNia.General
                             objProduct.PackingQty2 = dgvInventory.Rows[i].Cells["PackingQty"].FormattedValue.ToString();
                             objProduct.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                             objProduct.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                            objProduct.PartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
+                            strPartyCode = dgvInventory.Rows[i].Cells["PartyCode"].FormattedValue.ToString();
                             objProduct.ProductID = System.Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["Code"].FormattedValue.ToString());
                             objProduct.Size = dgvInventory.Rows[i].Cells["Size"].FormattedValue.ToString();
                             objProduct.PPrice = System.Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["Cost"].FormattedValue.ToString());
