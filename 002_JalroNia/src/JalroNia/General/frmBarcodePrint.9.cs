@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -16,6 +17,7 @@ namespace JalroNia.General
             {
                 bool flag = false;
                 BarCode barCode = new BarCode(3);
+                List<int> queuedRows = new List<int>();
                 string text = "";
                 bool flag2 = false;
                 int num = 0;
@@ -45,7 +47,7 @@ namespace JalroNia.General
                                 barCode.PackingQty3 = dgvInventory.Rows[num3].Cells[10].FormattedValue.ToString();
                                 barCode.ProductCode = dgvInventory.Rows[num3].Cells[2].FormattedValue.ToString();
                                 barCode.ProductName = dgvInventory.Rows[num3].Cells[6].FormattedValue.ToString();
-                                barCode.PartyCode = dgvInventory.Rows[num3].Cells[20].FormattedValue.ToString();
+                                text = dgvInventory.Rows[num3].Cells[20].FormattedValue.ToString();
                                 barCode.ProductID = Convert.ToInt64(barCode.ToString() + dgvInventory.Rows[num3].Cells[16].FormattedValue.ToString());
                                 barCode.Size = dgvInventory.Rows[num3].Cells[19].FormattedValue.ToString();
                                 barCode.PPrice = Convert.ToDouble(barCode.ToString() + dgvInventory.Rows[num3].Cells[11].FormattedValue.ToString());
@@ -81,8 +83,7 @@ namespace JalroNia.General
                                 // labels printed.
                                 barCode.SINo = (num3 + 1).ToString();
                                 barCode.Qty = num4;
-                                // This later assignment wins over the value taken from cell 20, so
-                                // the label carries the local text.
+                                // text holds the party code taken from cell 20.
                                 barCode.PartyCode = text;
                                 barCode.Unit = dgvInventory.Rows[num3].Cells[9].FormattedValue.ToString();
                                 // Batch is likewise cleared after being read from cell 17.
@@ -96,9 +97,9 @@ namespace JalroNia.General
                                 // Queues num4 copies of this row's label on the shared barcode
                                 // object. Nothing reaches the printer until PrintLabel runs below.
                                 barCode.AddLabels(num4);
-                                // Marks the row so a later run skips it. The mark is set as soon
-                                // as the row is queued, before printing succeeds.
-                                dgvInventory.Rows[num3].Cells[38].Value = Text;
+                                // Remembers the row so it can be marked once printing succeeds,
+                                // after which a later run skips it.
+                                queuedRows.Add(num3);
                                 flag = true;
                             }
                         }
@@ -110,12 +111,16 @@ namespace JalroNia.General
                 if (flag)
                 {
                     barCode.PrintLabel();
+                    foreach (int row in queuedRows)
+                    {
+                        dgvInventory.Rows[row].Cells[38].Value = Text;
+                    }
                 }
             }
             catch (Exception)
             {
-                // Any failure in any row abandons the whole batch. Nothing is printed, but rows
-                // already marked stay marked.
+                // Any failure in any row abandons the whole batch. Nothing is printed and no
+                // row is marked.
                 ZenbeVia.General.ShowMessageBox(Name, Text, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
@@ -157,7 +162,7 @@ namespace JalroNia.General
                                 winBarCode.PackingQty3 = dgvInventory.Rows[num3].Cells[10].FormattedValue.ToString();
                                 winBarCode.ProductCode = dgvInventory.Rows[num3].Cells[2].FormattedValue.ToString();
                                 winBarCode.ProductName = dgvInventory.Rows[num3].Cells[6].FormattedValue.ToString();
-                                winBarCode.PartyCode = dgvInventory.Rows[num3].Cells[20].FormattedValue.ToString();
+                                text = dgvInventory.Rows[num3].Cells[20].FormattedValue.ToString();
                                 winBarCode.ProductID = Convert.ToInt64(winBarCode.ToString() + dgvInventory.Rows[num3].Cells[16].FormattedValue.ToString());
                                 winBarCode.Size = dgvInventory.Rows[num3].Cells[19].FormattedValue.ToString();
                                 winBarCode.PPrice = Convert.ToDouble(winBarCode.ToString() + dgvInventory.Rows[num3].Cells[11].FormattedValue.ToString());
@@ -189,7 +194,7 @@ namespace JalroNia.General
                                 winBarCode.MfdDate = dgvInventory.Rows[num3].Cells[33].FormattedValue.ToString();
                                 winBarCode.SINo = (num3 + 1).ToString();
                                 winBarCode.Qty = num4;
-                                // This overrides the party code read from cell 20.
+                                // text holds the party code read from cell 20.
                                 winBarCode.PartyCode = text;
                                 winBarCode.Unit = dgvInventory.Rows[num3].Cells[9].FormattedValue.ToString();
                                 // This clears the batch read from cell 17.
