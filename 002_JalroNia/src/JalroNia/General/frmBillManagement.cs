@@ -119,16 +119,18 @@ namespace JalroNia.General
 
         private void txtRateAdjPerc_KeyUp(object sender, KeyEventArgs e)
         {
-            if(txtTaxCutPerc.Text != "")
-            txtRateAdjAmount.Text = ( Convert.ToDouble(txtTaxCutPerc.Text)*Convert.ToDouble(txtTotalTaxAmt.Text)/100 ).ToString();
+            double cutPerc;
+            if(double.TryParse(txtTaxCutPerc.Text, out cutPerc))
+            txtRateAdjAmount.Text = ( cutPerc*Convert.ToDouble(txtTotalTaxAmt.Text)/100 ).ToString();
             else
                 txtRateAdjAmount.Text = "0.00";
         }
 
         private void txtRateAdjAmount_KeyUp(object sender, KeyEventArgs e)
         {
-            if (txtRateAdjAmount.Text != "")
-                txtTaxCutPerc.Text =  (Convert.ToDouble(txtRateAdjAmount.Text) / Convert.ToDouble(txtTotalTaxAmt.Text) * 100).ToString();
+            double adjAmount;
+            if (double.TryParse(txtRateAdjAmount.Text, out adjAmount))
+                txtTaxCutPerc.Text =  (adjAmount / Convert.ToDouble(txtTotalTaxAmt.Text) * 100).ToString();
             else
                 txtTaxCutPerc.Text = "0";
         }
@@ -154,7 +156,7 @@ namespace JalroNia.General
                 {
                     ds = DB.ExecuteQuery_SP("tblFormMaster_sprListForCurrentFIN", values1);
                     cbFormType.DataSource = ds.Tables[0];
-                    cbFromTypeSearch.DataSource = ds.Tables[0];
+                    cbFromTypeSearch.DataSource = new DataView(ds.Tables[0]);
 
                     cbFormType.DisplayMember = GeneralFieldNames.Code;
                     cbFromTypeSearch.DisplayMember = GeneralFieldNames.Code;
