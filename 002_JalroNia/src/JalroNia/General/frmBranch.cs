@@ -302,6 +302,7 @@ namespace JalroNia.General
                 txtRemarks.Text = branchData.Tables[0].Rows[0]["Remarks"].ToString();
                 txtCountry.Text = branchData.Tables[0].Rows[0]["Country"].ToString();
                 cbCompany.SelectedValue = branchData.Tables[0].Rows[0]["CompanyID"].ToString();
+                txtCode.Text = branchData.Tables[0].Rows[0]["Code"].ToString();
                 // The column is parsed from its string form, so only "True"/"False" text converts.
                 // An empty value throws, and the box stays unchecked.
                 chkMainBranchInventory.Checked = System.Convert.ToBoolean(
