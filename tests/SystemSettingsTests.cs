@@ -131,6 +131,32 @@ namespace JalroNia.Tests
             }
         }
     
+        // Branch Info's Clear, then the branch's code and name typed anew and its Save button pressed: the branch takes them.
+        [Fact]
+        public void BranchInfoSavesWhatIsTypedAfterClear()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'BI28', 'Quay Info')");
+                ZenbeVia.General.BRANCHID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                FormTests.OnUiThread(() =>
+                {
+                    InventoryMasterProductTests.CloseMessageBoxes();
+                    var info = new JalroNia.General.frmBranchInfo();
+                    info.Show();
+                    Assert.Equal("Quay Info", Field<TextBox>(info, "txtName").Text);
+                    Field<Button>(info, "btnClear").PerformClick();
+                    Field<TextBox>(info, "txtCode").Text = "BJ28";
+                    Field<TextBox>(info, "txtName").Text = "Pier Info";
+                    Field<Button>(info, "btnSave").PerformClick();
+                    info.Close();
+                });
+                Assert.Equal("Pier Info", new JalroNia.General.Classes.Branch().LoadBranchByID(ZenbeVia.General.BRANCHID).Tables[0].Rows[0]["BranchName"]);
+                ZenbeVia.General.BRANCHID = 28;
+            }
+        }
+
         // System > Company Profile > Branch Settings (frmMain: the list view with the code "MASTER"): the branches listed,
         // Edit opening the chosen branch in frmBranch and Add a new one.
         [Fact]

@@ -210,8 +210,8 @@ namespace JalroNia.General
             // SelectedIndex 0 is set only when the list has items, because setting index 0 on an
             // empty combo throws.
             if (this.cbCompany.Items.Count > 0) this.cbCompany.SelectedIndex = 0;
-            // Save stays disabled after a clear; nothing on this screen turns it back on.
-            this.btnSave.Enabled = false;
+            // Save stays enabled after a clear so the newly typed values can be saved.
+            this.btnSave.Enabled = true;
             this.txtName.Focus();
         }
 
@@ -229,6 +229,10 @@ namespace JalroNia.General
                     // The log text uses the name as typed, untrimmed, and the action is tagged
                     // with this form's FormCode.
                     ZenbeVia.General.SaveUserActions("Edited Branch: " + txtName.Text, "I", this.FormCode, "");
+                }
+                else
+                {
+                    ZenbeVia.General.ShowMessageBox("Branch details could not be saved.", "Notification", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
             else
