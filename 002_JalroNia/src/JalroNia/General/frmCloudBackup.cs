@@ -101,7 +101,7 @@ namespace JalroNia.General
             Application.DoEvents();
             ZenbeVia.DB.OPenDBConnection();
             WS objWs = new WS();
-            string SrvAdd = "";
+            string SrvAdd = ZenbeVia.DB.Server.Trim();
             string SrvPort = "8894";
             BackupCompleted = false;
             if (ZenbeVia.DB.Server.IndexOf(",") > 0) //Checking Port Number
@@ -165,7 +165,7 @@ namespace JalroNia.General
             {
                 if (BackupSuccess)
                 {
-                    string SrvAdd = "";
+                    string SrvAdd = ZenbeVia.DB.Server.Trim();
                     string SrvPort = "8894";
                     if (ZenbeVia.DB.Server.IndexOf(",") > 0) //Checking Port Number
                     {
