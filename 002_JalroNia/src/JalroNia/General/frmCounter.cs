@@ -142,7 +142,11 @@ namespace JalroNia.General
                     txtVrPrefix.Text = dsCounter.Tables[0].Rows[0]["VrPrefix"].ToString();
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                btnSave.Enabled = false;
+                System.Windows.Forms.MessageBox.Show("The counter details could not be loaded completely.\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
         #endregion
 
