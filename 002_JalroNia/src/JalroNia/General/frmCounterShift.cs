@@ -83,11 +83,12 @@ namespace JalroNia.General {
         private void LoadCounterShiftDetails() {
             DataTable dt = new DataTable();
             dt = objCntShift.LoadCounterShift(Convert.ToInt32(StringDecoder.Decode(-1672068166 ^ -1672063318) + cbCounter.SelectedValue));
-            // A row means this counter has an open shift. Its id is published to COUNTERSHIFTID so
-            // other screens post against it.
+            // A row means this counter has an open shift. When it is the terminal's own counter,
+            // its id is published to COUNTERSHIFTID so other screens post against it.
             if (dt.Rows.Count > 0) {
                 CounterShiftID = Convert.ToInt64(StringDecoder.Decode(190872784 - 234649681 ^ -43773585) + dt.Rows[0][StringDecoder.Decode(-96740235 + 902581806 ^ 805834629)].ToString());
-                ZenbeVia.General.COUNTERSHIFTID = CounterShiftID;
+                if (Convert.ToInt64(cbCounter.SelectedValue) == Convert.ToInt64(ZenbeVia.General.COUNTERID))
+                    ZenbeVia.General.COUNTERSHIFTID = CounterShiftID;
                 txtOpeningCash.Text = ZenbeVia.General.Val(dt.Rows[0][StringDecoder.Decode(1793992259 << 1 ^ -706975296)].ToString()).ToString();
                 cbEmployee.SelectedValue = Convert.ToInt64(StringDecoder.Decode(-1756183266 ^ -1756180466) + dt.Rows[0][StringDecoder.Decode(-1058078017 ^ -1058068523)].ToString());
                 // A stored employee id above zero locks the combo, so the employee cannot change
