@@ -126,7 +126,11 @@ namespace JalroNia.General
                 // For example, picking "Dashboard1" loads Dashboard1.xml from the application's
                 // startup folder.
                 DashboardDesignFileName = Application.StartupPath + "\\" + cbDashboardList.Text + ".xml";
-                dashboardViewer1.LoadDashboard(DashboardDesignFileName);
+                try
+                {
+                    dashboardViewer1.LoadDashboard(DashboardDesignFileName);
+                }
+                catch (Exception ex) { return; }
             }
             else
 
