@@ -44,7 +44,7 @@ namespace JalroNia.General
 
             foreach (string strNumber in MobileNumbers)
             {
-                Numbers = Numbers + MobileNumberSeperator + strNumber;
+                Numbers = Numbers + (Numbers == "" ? "" : ",") + MobileNumberSeperator + strNumber;
                 EachTimeOnlyTen++;
                 TempNoOfMobileLoaded++;
                 // The counter resets after each full batch. For example, 23 numbers go out as
