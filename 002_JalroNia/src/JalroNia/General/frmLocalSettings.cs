@@ -20,9 +20,16 @@ namespace JalroNia.General
 
         private void btnSaveBarcodePrint_Click(object sender, EventArgs e)
         {
-            SaveBarcodePrn();
-            // This message appears even when the write failed, because SaveBarcodePrn swallows
-            // every exception.
+            try
+            {
+                SaveBarcodePrn();
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
+            // A failure of the first write is shown above and returns before this message.
             ZenbeVia.General.ShowMessageBox("Saved", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
         private void ReadBarcodePrn()
@@ -130,7 +137,7 @@ namespace JalroNia.General
             }
 
             catch (Exception exw)
-            { }
+            { throw; }
             try
             {
                 StreamWriter sw = new StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Barcode_Printer.dat");
@@ -143,7 +150,7 @@ namespace JalroNia.General
             try
             {
                 StreamWriter sw = new StreamWriter(System.IO.Path.GetDirectoryName(Application.ExecutablePath) + "\\Barcode_Printer_Tag.dat");
-                sw.WriteLine("BarcodeFile> " + txtBarcodeFileName.Text + "> " + txtBarcodePrinter.Text + "> " + cbPrinterBarcode.Text);
+                sw.WriteLine("BarcodeFile> " + txtBarcodeTagFileName.Text + "> " + txtTagBarcodePrinter.Text + "> " + cbPrinterBarcodeTag.Text);
                 sw.Close();
             }
             catch (Exception exw)
@@ -159,7 +166,7 @@ namespace JalroNia.General
             }
 
             catch (Exception exw)
-            { }
+            { throw; }
         }
         private void SaveSyncUrl()
         {
@@ -173,7 +180,7 @@ namespace JalroNia.General
             }
 
             catch (Exception exw)
-            { }
+            { throw; }
         }
         /// <summary>
         /// This method loads the sync server address and port from Sync_Url.dat. Any read or parse
@@ -197,13 +204,29 @@ namespace JalroNia.General
         }
         private void btnSaveVoucher_Click(object sender, EventArgs e)
         {
-            SaveVoucherPrn();
+            try
+            {
+                SaveVoucherPrn();
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
             ZenbeVia.General.ShowMessageBox("Saved", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
 
         private void btnSyncUrlSave_Click(object sender, EventArgs e)
         {
-            SaveSyncUrl();
+            try
+            {
+                SaveSyncUrl();
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
             ZenbeVia.General.ShowMessageBox("Saved", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
 
