@@ -97,6 +97,7 @@ namespace JalroNia.General
                     dgvMaster.Columns[9].Visible = false;
                     dgvMaster.Columns[10].Visible = false;
                     dgvMaster.Columns[11].Visible = false;
+                    dgvMaster.Columns[13].Visible = false;
 
                     break;
 
@@ -145,13 +146,18 @@ namespace JalroNia.General
         }
         /// <summary>
         /// This is the detailed view. It makes every column visible, including any that
-        /// HideDetailedColumns hid.
+        /// HideDetailedColumns hid, except the password columns of the users list.
         /// </summary>
         private void ShowDetailedColumns()
         {
             for (int i = 0; i < dgvMaster.Columns.Count; i++)
             {
                 dgvMaster.Columns[i].Visible = true;
+            }
+            if (FormCode.ToUpper() == JalroNia.MasterGrids.UsersList)
+            {
+                dgvMaster.Columns[10].Visible = false;
+                dgvMaster.Columns[13].Visible = false;
             }
         }
         /// <summary>
@@ -270,8 +276,8 @@ namespace JalroNia.General
             int selIndex = 0;
             try
             {
-                // An empty grid keeps selIndex at 0.
-                if (dgvMaster.Rows.Count > 0)
+                // An empty grid, or one with no selected row, keeps selIndex at 0.
+                if (dgvMaster.Rows.Count > 0 && dgvMaster.SelectedRows.Count > 0)
                 {
                     selIndex = dgvMaster.SelectedRows[0].Index;
                 }
