@@ -138,6 +138,8 @@ namespace JalroNia.General
                         }
 
                     }
+                    else
+                        DB.CommitTrans();
 
                     lblStatusMsg.Text = "Accounts Transactions Date Wise Variance Checking In Progress..";
                     Application.DoEvents();
