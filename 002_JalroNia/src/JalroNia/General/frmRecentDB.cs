@@ -40,9 +40,10 @@ namespace JalroNia.General {
                 System.Xml.XmlReaderSettings xmlSettings = new System.Xml.XmlReaderSettings();
                 // The relative name resolves against the current working directory, not the
                 // executable's folder used when saving.
-                System.Xml.XmlReader xmlFile = System.Xml.XmlReader.Create("recent.p2s", xmlSettings);
                 DataSet ds = new DataSet();
-                ds.ReadXml(xmlFile);
+                using (System.Xml.XmlReader xmlFile = System.Xml.XmlReader.Create("recent.p2s", xmlSettings)) {
+                    ds.ReadXml(xmlFile);
+                }
                 // A file with no tables makes Tables[0] throw, which lands in the catch and shows
                 // the message.
                 if (ds.Tables[0].Rows.Count > 0) {
