@@ -65,7 +65,7 @@ using DevExpress.XtraEditors;
             {
 
                 int j = 0;
-                var lstPrinter = new string[20];
+                var lstPrinter = new string[System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count];
                 foreach (String printer in System.Drawing.Printing.PrinterSettings.InstalledPrinters)
                 {
                     lstPrinter[j] = printer;
@@ -112,7 +112,7 @@ using DevExpress.XtraEditors;
                                 {
                                     // The Tag and Parent.Tag of every checkbox, combo and text box
                                     // on these panels must be set. A null Tag throws here, and the
-                                    // surrounding catch then silently skips the rest of the load.
+                                    // surrounding catch then reports it and skips the rest of the load.
                                     if (((CheckBox)c).Parent.Tag.ToString() == ds.Tables[0].Rows[i]["GroupName"].ToString())
                                     {
                                         if (((CheckBox)c).Tag.ToString() == ds.Tables[0].Rows[i]["SettingsKey"].ToString())
@@ -372,7 +372,7 @@ using DevExpress.XtraEditors;
             }
             catch (Exception ex)
             {
-
+                ZenbeVia.General.ShowMessageBox("Unable to load settings: " + ex.Message, "Failed", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -413,7 +413,7 @@ using DevExpress.XtraEditors;
                     {
                         // For combos bound to plain strings, SelectedValue is the item text
                         // itself. That text is what the load step later matches by SelectedItem.
-                        val1 = cb.SelectedValue.ToString();
+                        val1 = Convert.ToString(cb.SelectedValue);
                     }
                     clsAppSettings.EditSettingsChanges(((ComboBox)c).Parent.Tag.ToString(), "G", "Integer", ((ComboBox)c).Tag.ToString(), val1);
                 }
