@@ -171,9 +171,11 @@ namespace JalroNia.General
             // Each run goes through this separate form instance, so its text box receives the XML,
             // not the one on this form.
             frmShowEInvoice frmLoad = new frmShowEInvoice(InvTransactionMasterID);
-            // The count is read again on every pass. Zero or a negative value runs nothing and
+            // The count is read once before the loop. Zero or a negative value runs nothing and
             // leaves the result box empty.
-            for (int i = 0; i < Convert.ToInt32(numericTextBox1.Text); i++)
+            int count;
+            int.TryParse(numericTextBox1.Text, out count);
+            for (int i = 0; i < count; i++)
             {
                 try
                 {
