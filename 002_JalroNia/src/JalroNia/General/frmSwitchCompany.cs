@@ -34,8 +34,8 @@ namespace JalroNia.General
                 objFrm = this.objFrmMain as frmMainGlobal;
 
             // A null owner, or one of neither type, makes these assignments throw.
-            objFrm.txtReplace = txtSearch.Text;
-            objFrm.txtSearch = txtReplace.Text;
+            objFrm.NextCompanyUserName = txtSearch.Text;
+            objFrm.NextCompanyPassword = txtReplace.Text;
 
             Close();
         }
