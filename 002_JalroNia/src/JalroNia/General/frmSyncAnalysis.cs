@@ -151,9 +151,11 @@ namespace JalroNia.General
             }
             catch (Exception)
             {
+                this.lblSyncStatus.Text = "Sync Status Check Failed...";
+                this.btnAnalysis.Enabled = true;
+                return;
             }
-            // An exception ends the comparison early, and the status reflects only the rows
-            // compared before it.
+            // An exception ends the comparison early and reports the check as failed.
             if (flag2 & flag1)
             {
                 this.lblSyncStatus.Text = "Sync Status OK...";
@@ -388,8 +390,12 @@ namespace JalroNia.General
                 }
                 catch (Exception)
                 {
+                    TextBox textBox = this.txtMismatchDate;
+                    textBox.Text = textBox.Text + dateTime.ToShortDateString() + Environment.NewLine;
+                    this.lstMismatchDate.Add(dateTime);
+                    flag1 = true;
                 }
-                // A day whose fetch or comparison throws is skipped without being listed.
+                // A day whose fetch or comparison throws is listed so Resync All checks it again.
                 dateTime = dateTime.AddDays(1.0);
             }
             if (!flag1)
