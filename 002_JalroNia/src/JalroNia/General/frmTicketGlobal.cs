@@ -349,8 +349,8 @@ namespace JalroNia.General
                     {
                         var data = responsePost["data"];
                         // The null-conditional operator guards only the token value; a response
-                        // without a "data" object throws here, and the empty catch below swallows
-                        // it without a message.
+                        // without a "data" object throws here, and the catch below reports it in a
+                        // message.
                         AccessToken = data["access_token"]?.ToString();
                         RefreshToken = data["refresh_token"]?.ToString();
                         object[,] S =
@@ -379,7 +379,7 @@ namespace JalroNia.General
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Ticket Login Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
