@@ -186,5 +186,40 @@ namespace JalroNia.Tests
                 Assert.False(ZenbeVia.UserRights.HasShowRight("2802"));
             }
         }
+
+        [Fact]
+        public void EachTickedFormOfAGroupKeepsItsOwnRights()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                new JalroNia.General.Classes.UserTypes { UserTypeCode = "Z28", UserTypeName = "Runner 28", isEditable = true, isDeletable = true }.Save();
+                FormTests.OnUiThread(() =>
+                {
+                    AnswerYes();
+                    var rights = new JalroNia.General.frmUserRightsGlobal();
+                    rights.Show();
+                    var group = Field<TreeView>(rights, "trUserRights").Nodes.Add("Group");
+                    group.Tag = "29";
+                    foreach (var code in new[] { "2901", "2902" })
+                    {
+                        var form = group.Nodes.Add(code);
+                        form.Tag = code;
+                        foreach (var right in new[] { "Add", "Edit", "Delete" })
+                            form.Nodes.Add(right).Tag = code;
+                    }
+                    Field<ComboBox>(rights, "cbUser").SelectedValue = "Z28";
+                    group.Nodes[0].Nodes[0].Checked = true;   // the first form: add; the second: edit
+                    group.Nodes[1].Nodes[1].Checked = true;
+                    Click(rights, "btnSave_Click");
+                    rights.Close();
+                });
+                ZenbeVia.General.USERTYPECODE = "Z28";
+                ZenbeVia.UserRights.LoadUserRightsByUserType();
+                Assert.True(ZenbeVia.UserRights.HasAddRight("2901"));
+                Assert.False(ZenbeVia.UserRights.HasEditRight("2901"));
+                Assert.True(ZenbeVia.UserRights.HasEditRight("2902"));
+            }
+        }
     }
 }

@@ -225,6 +225,12 @@ namespace JalroNia.General
                 {
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
                 }
+                else
+                {
+                    System.Windows.Forms.Cursor.Current = Cursors.Default;
+                    System.Windows.Forms.MessageBox.Show("Previlige Details Not Saved", "Briterel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
 
                 // Reloads the rights for all user types after saving, so the new rights take
                 // effect without restarting.
@@ -233,7 +239,10 @@ namespace JalroNia.General
                 System.Windows.Forms.MessageBox.Show("Previlige Details Saved Successfully", "Briterel", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
-            { }
+            {
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Briterel", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
 
         }   // btnSave_Click
 
@@ -282,6 +291,7 @@ namespace JalroNia.General
             {
                 if (ChildNodes.Tag != null && ChildNodes.Tag.ToString() != "")
                 {
+                    FlushPendingRights(ChildNodes.Parent.Tag.ToString());
                     formCode = ChildNodes.Parent.Tag.ToString();
                     TreeNodeIndex = ChildNodes.Index;
 
@@ -320,19 +330,21 @@ namespace JalroNia.General
                         catch (Exception ex)
                         {
                             string exc = ex.Message.ToString();
+                            throw;
                         }
                     }
                 }
             }
 
             // Each ticked action node appends one letter to the rights of the current form: A add,
-            // E edit, D delete, P print, T settings, X export, B bill series. Logo and Blocked
-            // both append S, so on reload they depend only on the show right. For example, ticking
+            // E edit, D delete, P print, T settings, X export, B bill series and Blocked. Logo
+            // appends S, so on reload it depends only on the show right. For example, ticking
             // Add and Print under a form gives "SAP".
             if (ChildNodes.Checked == true)
             {
                 if (ChildNodes.Tag != null && ChildNodes.Tag.ToString() != "")
                 {
+                    FlushPendingRights(ChildNodes.Parent.Tag.ToString());
                     formCode = ChildNodes.Parent.Tag.ToString();
                     TreeNodeIndex = ChildNodes.Index;
 
@@ -394,7 +406,7 @@ namespace JalroNia.General
                 #region Bill Discount rights
                 else if (ChildNodes.Text == "Blocked")
                 {
-                    strUserRights += "S";
+                    strUserRights += "B";
                 }   // Bill Discount rights
                 #endregion
 
@@ -429,10 +441,21 @@ namespace JalroNia.General
                     catch (Exception ex)
                     {
                         string exc = ex.Message.ToString();
+                        throw;
                     }
                 }
             }
         }   // visitChildNode
+
+        private void FlushPendingRights(string nextFormCode)
+        {
+            if (formCode != null && formCode != nextFormCode && strUserRights != "")
+            {
+                ZenbeVia.UserRights ClsUserright = new ZenbeVia.UserRights();
+                ClsUserright.Save(cbUser.SelectedValue.ToString(), formCode, strUserRights, TreeNodeIndex);
+                strUserRights = "";
+            }
+        }   // FlushPendingRights
 
         private void loadAllNodes(TreeView treeView)
         {
