@@ -104,6 +104,7 @@ namespace JalroNia.General
             txtMaxDiscountPerc.Text = "0.00";
             counterID = 0;
             UserID = 0;
+            isEdit = false;
             lblMessege.Text = "";
             lblMessege.Visible = false;
             cbCounter.SelectedIndex = -1;
