@@ -218,18 +218,17 @@ namespace JalroNia.HR.GridViewReports
                             if (wid != 0)
                             {
 
-                                // The rectangle's width and height arguments are passed as
-                                // absolute right and bottom coordinates, so text can spill past
-                                // the column. x always advances by exactly one column width,
-                                // whichever branch runs.
-                                e.Graphics.DrawString(str, fnt, bruh, new System.Drawing.RectangleF(rowXHolder, y, x + dgvReport.Columns[ri].Width, y + dgvReport.ColumnHeadersHeight));
+                                // The rectangle's width and height arguments are the column width
+                                // and the row height, so text is clipped to the cell. x always
+                                // advances by exactly one column width, whichever branch runs.
+                                e.Graphics.DrawString(str, fnt, bruh, new System.Drawing.RectangleF(rowXHolder, y, dgvReport.Columns[ri].Width, dgvReport.ColumnHeadersHeight));
                                 x = x + dgvReport.Columns[ri].Width;
 
                             }
                             else
                             {
 
-                                e.Graphics.DrawString(str, fnt, bruh, new System.Drawing.RectangleF(x, y, x + dgvReport.Columns[ri].Width, y + dgvReport.ColumnHeadersHeight));
+                                e.Graphics.DrawString(str, fnt, bruh, new System.Drawing.RectangleF(x, y, dgvReport.Columns[ri].Width, dgvReport.ColumnHeadersHeight));
                                 x = x + dgvReport.Columns[ri].Width;
                             }
                         }
@@ -557,7 +556,10 @@ namespace JalroNia.HR.GridViewReports
                 dgvReport.ClearSelection();
                 dgvReport.ColumnHeadersVisible = false;
                 dgvReport.RowHeadersVisible = false;
-                ((DataGridViewImageColumn)dgvReport.Columns["EMP_IMAGE"]).DefaultCellStyle.NullValue = null;
+                if (dgvReport.Columns["EMP_IMAGE"] != null)
+                {
+                    ((DataGridViewImageColumn)dgvReport.Columns["EMP_IMAGE"]).DefaultCellStyle.NullValue = null;
+                }
                 dgvReport.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCellsExceptHeaders;
                 dgvReport.CellBorderStyle = DataGridViewCellBorderStyle.None;
             }
