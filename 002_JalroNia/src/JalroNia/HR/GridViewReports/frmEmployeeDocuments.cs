@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZenbeVia;
 
@@ -43,13 +44,14 @@ namespace JalroNia.HR.GridViewReports
             // Paint can run before formatRegisterReport has created the columns. Columns["..."]
             // then returns null, and the exception is caught here, so the headers are painted as
             // plain cells.
+            GraphicsState state = e.Graphics.Save();
+            e.Graphics.IntersectClip(new Rectangle(dgvReport.RowHeadersVisible ? dgvReport.RowHeadersWidth : 0, 0, dgvReport.Width, dgvReport.Height));
             try
             {
                 DataGridViewCell cell = dgvReport.Columns["ROUND_OFF_COMPANY"].HeaderCell;
-                // Row index -1 selects the column header row. With cutOverflowed true, a header
-                // scrolled partly out of view gives a clipped rectangle. A header fully out of
-                // view gives an empty one with Left 0.
-                Rectangle rectDgvColCell = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
+                // The group's true left edge is found from whichever of its three headers is in
+                // view, also when the first one is scrolled partly or fully out of view.
+                Rectangle rectDgvColCell = GetGroupHeaderRectangle(cell.ColumnIndex);
                 // The merged width is the sum of the three column widths as set in
                 // formatRegisterReport: 80 + 70 + 70 = 220 pixels for this group. If any of those
                 // widths changes, this box changes with it.
@@ -74,7 +76,7 @@ namespace JalroNia.HR.GridViewReports
                 // Second group: BDIREC_DATE with B198STATUS and B198DATE, 70 * 3 = 210 pixels
                 // wide.
                 cell = dgvReport.Columns["BDIREC_DATE"].HeaderCell;
-                rectDgvColCell = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
+                rectDgvColCell = GetGroupHeaderRectangle(cell.ColumnIndex);
                 mergedSecondCellWdith = dgvReport.Columns[cell.ColumnIndex].Width + dgvReport.Columns[cell.ColumnIndex + 1].Width + dgvReport.Columns[cell.ColumnIndex + 2].Width;
                 mergedRect = new Rectangle(rectDgvColCell.Left, cell.ContentBounds.Y + 2, mergedSecondCellWdith, dgvReport.ColumnHeadersHeight);
                 mergedRect.Height = mergedRect.Height - 10;
@@ -86,7 +88,7 @@ namespace JalroNia.HR.GridViewReports
                         rectDgvColCell.Left + 2, hCenter);
                 // Third group: B1951AMT with B1951DATE and B16STATUS.
                 cell = dgvReport.Columns["B1951AMT"].HeaderCell;
-                rectDgvColCell = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
+                rectDgvColCell = GetGroupHeaderRectangle(cell.ColumnIndex);
                 mergedSecondCellWdith = dgvReport.Columns[cell.ColumnIndex].Width + dgvReport.Columns[cell.ColumnIndex + 1].Width + dgvReport.Columns[cell.ColumnIndex + 2].Width;
                 mergedRect = new Rectangle(rectDgvColCell.Left, cell.ContentBounds.Y + 2, mergedSecondCellWdith, dgvReport.ColumnHeadersHeight);
                 mergedRect.Height = mergedRect.Height - 10;
@@ -99,7 +101,7 @@ namespace JalroNia.HR.GridViewReports
                 // Fourth group: B16STATUS_DATE with B16DATE and B1951STATUS.
                 cell = dgvReport.Columns["B16STATUS_DATE"].HeaderCell;
                
-                rectDgvColCell = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
+                rectDgvColCell = GetGroupHeaderRectangle(cell.ColumnIndex);
                 mergedSecondCellWdith = dgvReport.Columns[cell.ColumnIndex].Width + dgvReport.Columns[cell.ColumnIndex + 1].Width + dgvReport.Columns[cell.ColumnIndex + 2].Width;
                 mergedRect = new Rectangle(rectDgvColCell.Left, cell.ContentBounds.Y + 2, mergedSecondCellWdith, dgvReport.ColumnHeadersHeight);
                 mergedRect.Height = mergedRect.Height - 10;
@@ -115,7 +117,7 @@ namespace JalroNia.HR.GridViewReports
                 // Fifth group: B1951STATUS_DATE with B298AMT and B298DATE.
                 cell = dgvReport.Columns["B1951STATUS_DATE"].HeaderCell;
 
-                rectDgvColCell = dgvReport.GetCellDisplayRectangle(cell.ColumnIndex, -1, true);
+                rectDgvColCell = GetGroupHeaderRectangle(cell.ColumnIndex);
                 mergedSecondCellWdith = dgvReport.Columns[cell.ColumnIndex].Width + dgvReport.Columns[cell.ColumnIndex + 1].Width + dgvReport.Columns[cell.ColumnIndex + 2].Width;
                 mergedRect = new Rectangle(rectDgvColCell.Left, cell.ContentBounds.Y + 2, mergedSecondCellWdith, dgvReport.ColumnHeadersHeight);
                 mergedRect.Height = mergedRect.Height - 10;
@@ -131,6 +133,23 @@ namespace JalroNia.HR.GridViewReports
             catch (Exception)
             {
             }
+            e.Graphics.Restore(state);
+        }
+
+        private Rectangle GetGroupHeaderRectangle(int columnIndex)
+        {
+            for (int i = columnIndex; i < columnIndex + 3; i++)
+            {
+                Rectangle rect = dgvReport.GetCellDisplayRectangle(i, -1, false);
+                if (!rect.IsEmpty)
+                {
+                    int left = rect.Right;
+                    for (int j = columnIndex; j <= i; j++)
+                        left -= dgvReport.Columns[j].Width;
+                    return new Rectangle(left, rect.Y, rect.Right - left, rect.Height);
+                }
+            }
+            return new Rectangle(dgvReport.Width, 0, 0, 0);
         }
 
         void btnRefresh_Click(object sender, EventArgs e)
@@ -243,6 +262,7 @@ namespace JalroNia.HR.GridViewReports
                 dgvReport.Columns["B73902DATE"].Width = 70;
 
                 dgvReport.Columns["ROWKEY"].Visible = false;
+                dgvReport.Rows.Clear();
                 int rowCount = 0;
                 // The sub-caption row is added first, so rowCount starts at 1 for the data. Every
                 // grid index inside the loop is the data index plus one.
