@@ -51,6 +51,8 @@ namespace JalroNia.HR.GridViewReports
         {
             // The ID comes from the hidden "EmployeeID" column, so the name here must match the
             // one set in formatReport.
+            if (dgvReport.CurrentRow == null)
+                return;
             EmployeeID = Convert.ToInt64(dgvReport.CurrentRow.Cells["EmployeeID"].FormattedValue.ToString());
             EmployeeName = dgvReport.CurrentRow.Cells["EmployeeName"].FormattedValue.ToString();
 
@@ -85,10 +87,10 @@ namespace JalroNia.HR.GridViewReports
             dgvReport.DataSource = null;
             DataSet Ds = new DataSet();                
             Ds = getSummaryReport();
-            // When the query returns no rows, the grid is not cleared or rebuilt.
+            // When the query returns no rows, the grid is cleared but not rebuilt.
+            dgvReport.Rows.Clear();
             if (Ds.Tables[0].Rows.Count > 0)
             {
-                dgvReport.Rows.Clear();
                 formatReport(Ds);
             }
         }
@@ -108,7 +110,7 @@ namespace JalroNia.HR.GridViewReports
             }
             catch (Exception ex)
             {
-
+                throw;
             }
             return Ds;
         }
