@@ -83,6 +83,7 @@ namespace JalroNia.HR.GridViewReports
                 // True while strMachinePunch holds at least one pair not yet saved. A save happens
                 // only when this is set.
                 bool isAlteration = false;
+                string strSaveError = "";
 
                 DataSet objDataSetPunch = new DataSet();
                 DataSet objDataCompanyHeader = new DataSet();
@@ -247,8 +248,9 @@ namespace JalroNia.HR.GridViewReports
                                                 DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-466986250 >> 3 ^ -57761070), arrUpdateEmpWorkSchedule);
                                             }
                                         }
-                                        catch (Exception)
+                                        catch (Exception ex)
                                         {
+                                            strSaveError = ex.Message;
                                         }
                                         // The buffer, minutes and flag are cleared only after a
                                         // save attempt, so they never carry into the next day or
@@ -367,8 +369,9 @@ namespace JalroNia.HR.GridViewReports
                                         DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(2073105008 + -520479411) ^ 1551943217), arrUpdateEmpWorkSchedule);
                                     }
                                 }
-                                catch (Exception)
+                                catch (Exception ex)
                                 {
+                                    strSaveError = ex.Message;
                                 }
                                 strMachinePunch = "";
                                 dblWorkedTime = 0;
@@ -451,8 +454,9 @@ namespace JalroNia.HR.GridViewReports
                                 DB.ExecuteNonQuery_SP(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-271879303 ^ -272590091), arrUpdateEmpWorkSchedule);
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            strSaveError = ex.Message;
                         }
                         // Clears the pending state so a later import starts empty. The locals are
                         // rebuilt on each click anyway.
@@ -466,13 +470,17 @@ namespace JalroNia.HR.GridViewReports
                 }
 
                 // Shown whenever the import finishes without an exception, including when the
-                // month had no punches or some days failed to save.
-                General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1254842356 ^ -1254342840), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1600361560 ^ 1600139976), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                // month had no punches. If some days failed to save, their error is shown instead.
+                if (strSaveError != "")
+                    MessageBox.Show(strSaveError);
+                else
+                    General.ShowMessageBox(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1254842356 ^ -1254342840), lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1600361560 ^ 1600139976), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
-            // Runs after both success and a swallowed error, so the inputs always come back and
+            // Runs after both success and a reported error, so the inputs always come back and
             // the progress display is always hidden again.
             dtpImportDate.Visible = true;
             btnDBConfigure.Visible = true;
