@@ -58,13 +58,12 @@ namespace JalroNia.HR.GridViewReports
         {
             if (dgvReport.CurrentRow == null)
                 return;
-            // Every cell holds a string, so the ID is parsed back from its text. This overwrites
-            // the form's EmployeeID, so a later Refresh queries only the selected employee.
-            EmployeeID = Convert.ToInt64(dgvReport.CurrentRow.Cells["EmployeeID"].FormattedValue.ToString());
+            // Every cell holds a string, so the ID is parsed back from its text.
+            Int64 selectedEmployeeID = Convert.ToInt64(dgvReport.CurrentRow.Cells["EmployeeID"].FormattedValue.ToString());
             Transactions.frmPunchTransactions frmEdit = new Transactions.frmPunchTransactions();
             frmEdit.FromDate = this.FromDate;
             frmEdit.ToDate = this.ToDate;
-            frmEdit.EmployeeID = this.EmployeeID;
+            frmEdit.EmployeeID = selectedEmployeeID;
             frmEdit.EmployeeName = this.EmployeeName;
             frmEdit.BranchID = this.BranchID;
             frmEdit.Show();
@@ -87,9 +86,9 @@ namespace JalroNia.HR.GridViewReports
             DataSet ds = new DataSet();
             ds = getSummaryReport();
             // formatReport runs only when the first table has at least one row.
+            dgvReport.Rows.Clear();
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
-                dgvReport.Rows.Clear();
                 formatReport(ds);
             }
 
@@ -157,7 +156,7 @@ namespace JalroNia.HR.GridViewReports
                         this.dgvReport.Rows[iRow].Cells["Days"].Value = ds.Tables[0].Rows[i]["Days"].ToString();
                         // Only FirstIN is reformatted, to 12-hour time, e.g. 14:05 becomes "02:05
                         // PM". LastOUT keeps the procedure's raw text.
-                        this.dgvReport.Rows[iRow].Cells["FirstIN"].Value = Convert.ToDateTime(ds.Tables[0].Rows[i]["FirstIN"].ToString()).ToString("hh:mm tt");
+                        this.dgvReport.Rows[iRow].Cells["FirstIN"].Value = ds.Tables[0].Rows[i]["FirstIN"] == DBNull.Value ? "" : Convert.ToDateTime(ds.Tables[0].Rows[i]["FirstIN"].ToString()).ToString("hh:mm tt");
                         this.dgvReport.Rows[iRow].Cells["LastOUT"].Value = ds.Tables[0].Rows[i]["LastOUT"].ToString();
                         this.dgvReport.Rows[iRow].Cells["OT"].Value = ds.Tables[0].Rows[i]["OT"].ToString();
                         this.dgvReport.Rows[iRow].Cells["InTimeNotUpdated"].Value = ds.Tables[0].Rows[i]["InTimeNotUpdated"].ToString();
