@@ -59,6 +59,8 @@ namespace JalroNia.Tests
                 var lines = ((DataTable)InventoryMasterProductTests.Field<DataGridView>(slip, "dgvReport").DataSource).Rows.Cast<DataRow>().ToList();
                 Assert.Contains(lines, r => r["Heading"].ToString() == "EMPLOYEE NAME" && r["Column1"].ToString() == "Uma");
                 Assert.Equal(20000.0, Convert.ToDouble(lines.Single(r => r["Column1"].ToString() == "Basic")["Column2"]));
+                // The deductions total (two lines below Professional Tax) counts the 500 of income tax the slip lists.
+                Assert.Equal(500.0, Convert.ToDouble(lines[lines.FindIndex(r => r["Column1"].ToString() == "Professional Tax") + 2]["Column2"]));
                 FormTests.OnUiThread(() => slip.Close());
 
                 var report = Open<JalroNia.HR.GridViewReports.frmSalaryReport>(new JalroNia.HR.GridViewReports.frmSalaryReportDialog(), dialog =>

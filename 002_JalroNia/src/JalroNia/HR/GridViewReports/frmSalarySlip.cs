@@ -221,7 +221,7 @@ namespace JalroNia.HR.GridViewReports
             TargetTable.Rows.Add(_ravi);
             TargetTable.Rows[i]["Heading"] = "";
             TargetTable.Rows[i]["Column1"] = "";
-            TargetTable.Rows[i]["Column2"] = (Convert.ToDouble(dt.Rows[0]["PF"].ToString()) + Convert.ToDouble(dt.Rows[0]["NewPension"].ToString()) + Convert.ToDouble(dt.Rows[0]["ProfTax"].ToString()) + Convert.ToDouble(dt.Rows[0]["ESI"].ToString()) + Convert.ToDouble(dt.Rows[0]["LoanAmount"].ToString())).ToString();
+            TargetTable.Rows[i]["Column2"] = (Convert.ToDouble(dt.Rows[0]["PF"].ToString()) + Convert.ToDouble(dt.Rows[0]["NewPension"].ToString()) + Convert.ToDouble(dt.Rows[0]["ProfTax"].ToString()) + Convert.ToDouble(dt.Rows[0]["ESI"].ToString()) + Convert.ToDouble(dt.Rows[0]["IncomeTax"].ToString()) + Convert.ToDouble(dt.Rows[0]["LoanAmount"].ToString())).ToString();
             i = i + 2;
 
             // Net pay is taken from NetPay as returned by the procedure, not worked out from the
