@@ -59,12 +59,13 @@ namespace JalroNia.HR.Masters
         private void InitializeForms()
         {
             loadcombotype();
+            cboType.SelectedIndexChanged += txtName_TextChanged;
         }
 
         private void loadcombotype()
         {
-            // The order sets the indexes: 0 is "Earnings" and 1 is "Deductions". ClearControls and
-            // txtName_TextChanged rely on these positions.
+            // The order sets the indexes: 0 is "Earnings" and 1 is "Deductions". ClearControls
+            // relies on these positions.
             cboType.Items.Add("Earnings");
             cboType.Items.Add("Deductions");
         }
@@ -169,9 +170,9 @@ namespace JalroNia.HR.Masters
 
         private void txtName_TextChanged(object sender, EventArgs e)
         {
-            // Index 0 is "Earnings", so choosing "Earnings" alone does not enable Save; either a
-            // non-blank name or "Deductions" does. Whitespace-only names count as blank.
-            if (this.txtName.Text.Trim().Length > 0 || this.cboType.SelectedIndex > 0)
+            // Save is enabled only when the name is non-blank and a type is chosen.
+            // Whitespace-only names count as blank.
+            if (this.txtName.Text.Trim().Length > 0 && this.cboType.SelectedIndex >= 0)
                 this.btnSave.Enabled = true;
             else this.btnSave.Enabled = false;
         }
