@@ -217,9 +217,10 @@ namespace JalroNia.HR.Masters
         private bool validate()
         {
             double v_amount;
-            // The amount must parse in the current culture and be strictly positive. "", "0" and
-            // "-5" are rejected, and Enter then does nothing, with no message.
-            if (double.TryParse(txtAmount.Text, out v_amount) && v_amount > 0)
+            // The amount must parse in the current culture and be strictly positive, and an
+            // employee must be chosen. "", "0" and "-5" are rejected, and Enter then does nothing,
+            // with no message.
+            if (double.TryParse(txtAmount.Text, out v_amount) && v_amount > 0 && cbEmployee.SelectedValue != null)
                 return true;
             else
                 return false;
@@ -304,6 +305,10 @@ namespace JalroNia.HR.Masters
                         // Set once any row is checked against a non-empty search, and never reset
                         // here.
                         ISsearch = true;
+                    }
+                    else
+                    {
+                        dgvEmployeeList.Rows[dr.Index].Visible = true;
                     }
                 }
             }
