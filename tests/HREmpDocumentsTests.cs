@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -48,6 +50,9 @@ namespace JalroNia.Tests
                         form.Close();
                     }
                 });
+                // Each employee's documents are stored under that employee.
+                DataTable saved = ZenbeVia.DB.ExecuteQuery("SELECT e.EmployeeCode, d.PASSPORT_NO FROM EmpDocuments d JOIN Employees e ON e.EmployeeID = d.EMPLOYEE_ID WHERE d.BRANCH_ID = " + Branch + " ORDER BY e.EmployeeCode").Tables[0];
+                Assert.Equal(new[] { "DOC0 P-0", "DOC1 P-1" }, saved.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

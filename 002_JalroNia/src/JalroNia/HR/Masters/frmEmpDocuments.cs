@@ -195,10 +195,9 @@ namespace JalroNia.HR.Masters
         {
             try
             {
-                // The text "119" is put in front of the selected value before parsing. For
-                // example, a selected value of 42 gives 11942. With no selection, the
-                // null-conditional yields "119" alone, so the result is 119.
-                empDoc.EmployeeID = Convert.ToInt64("119" + cbEmployee.SelectedValue?.ToString());
+                // The selected value is parsed as the employee ID. With no selection, the
+                // result is 0.
+                empDoc.EmployeeID = Convert.ToInt64(cbEmployee.SelectedValue);
                 empDoc.PassportNo = txtPassportNo.Text;
                 empDoc.PassIssueDate = dtpPassIssue.Text;
                 empDoc.PassExpDate = dtpPassExp.Text;
@@ -249,9 +248,9 @@ namespace JalroNia.HR.Masters
             // Selection changes are ignored until the constructor has finished setup.
             if (isload)
             {
-                // This uses the same "119" prefix as Save, so loading and saving build the same
+                // This parses the selection the same way as Save, so loading and saving build the same
                 // key from one selection.
-                EmployeeID = Convert.ToInt64("119" + cbEmployee.SelectedValue?.ToString());
+                EmployeeID = Convert.ToInt64(cbEmployee.SelectedValue);
                 LoadEmployeeEntry();
             }
 
