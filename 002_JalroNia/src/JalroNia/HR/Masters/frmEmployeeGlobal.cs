@@ -157,8 +157,8 @@ namespace JalroNia.HR.Masters
                 txtNationality.Text = obj.Nationality;
                 txtPassNo.Text = obj.PassportNo;
                 // Dates go through a string and back, which uses the current culture both ways.
-                dtpPassExpairy.Value = DateTime.Parse(obj.PassportExpDate.ToString());
-                dtpVisaExpDetails.Value = DateTime.Parse(obj.VisaExpDate.ToString());
+                if (obj.PassportExpDate >= System.Windows.Forms.DateTimePicker.MinimumDateTime) dtpPassExpairy.Value = DateTime.Parse(obj.PassportExpDate.ToString());
+                if (obj.VisaExpDate >= System.Windows.Forms.DateTimePicker.MinimumDateTime) dtpVisaExpDetails.Value = DateTime.Parse(obj.VisaExpDate.ToString());
                 txtVisadetails.Text = obj.VisaDetails;
                 dtpResignDate.Value = DateTime.Parse(obj.ResignDate.ToString());
                 dtpDob.Value = DateTime.Parse(obj.DOB.ToString());
@@ -187,10 +187,13 @@ namespace JalroNia.HR.Masters
                 txtSalesTarget.Text = obj.SalesTarget.ToString();
                 // Any gender other than the first list item maps to index 1, so the list must keep
                 // exactly the two items added in InitializeForms.
+                if (obj.Gender != null)
+                {
                 if (obj.Gender.ToString() == ContentDecrypter.DecryptMySQLString("HpNabbr2SUw="))
                     cboGender.SelectedIndex = 0;
                 else
                     cboGender.SelectedIndex = 1;
+                }
                 if (pbEmployee.Image != null) pbEmployee.Image.Dispose();
                 pbEmployee.Image = this.putImage(obj.WindowsEmpImage);
             }
@@ -491,10 +494,10 @@ namespace JalroNia.HR.Masters
                                 // the same transaction as the employee update.
                                 ZenbeVia.DB.CommitTrans();
                                 General.SaveUserActions(ContentDecrypter.DecryptMySQLString("Gg==") + PreviousName + ContentDecrypter.DecryptMySQLString("YGJ8czFnaw==") + txtEmpName.Text, ContentDecrypter.DecryptMySQLString("GnFihm8="), FormCode, "");                               
-                                // The form is disposed and then closed after a successful edit, so
+                                // The form is closed and then disposed after a successful edit, so
                                 // it cannot be reused for another record.
-                                this.Dispose();
                                 this.Close();
+                                this.Dispose();
                             
                             
                         }
