@@ -89,7 +89,7 @@ namespace JalroNia.HR.Masters
             try
             {
                 // A failed save or edit returns 0 and leaves the form open with its input intact,
-                // with no message shown.
+                // with a message.
                 if (isEdit)
                 {
                     if (Edit() != 0)
@@ -102,7 +102,7 @@ namespace JalroNia.HR.Masters
                     }
                     else
                     {
-
+                        ZenbeVia.General.ShowMessageBox("Update Failed.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
                 else
@@ -116,7 +116,7 @@ namespace JalroNia.HR.Masters
                     }
                     else
                     {
-
+                        ZenbeVia.General.ShowMessageBox("Save Failed.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
