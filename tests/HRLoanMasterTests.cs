@@ -36,6 +36,8 @@ namespace JalroNia.Tests
                                 .Invoke(form, new object[] { null, new KeyEventArgs(Keys.Enter) });
                         }
                         Enter("Lena", "0", "4");
+                        // No employee chosen: nothing is saved.
+                        Enter("Nobody", "2500", "4");
                         Enter("Lena", "4000", "4");
                         Enter("Omar", "1500", "3");
 
@@ -60,6 +62,7 @@ namespace JalroNia.Tests
                         report.Close();
                     }
                 });
+                Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM HrEmployeeLoanDetails WHERE BRANCHID = " + Branch + " AND EMPID = 0")));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -222,8 +222,8 @@ namespace JalroNia.HR.Masters
         }
 
         /// <summary>
-        /// The amount must be greater than 0 and a month must be selected. The month check runs
-        /// last, so it can turn a valid amount into an invalid result.
+        /// The amount must be greater than 0, and a month and an employee must be selected. The
+        /// month and employee check runs last, so it can turn a valid amount into an invalid result.
         /// </summary>
         private Boolean validate()
         {
@@ -237,7 +237,7 @@ namespace JalroNia.HR.Masters
                 isvalid = false;
             }
 
-            if (cbMonths.SelectedIndex == -1)
+            if (cbMonths.SelectedIndex == -1 || cbEmployee.SelectedValue == null)
             {
                 isvalid = false;
             }
@@ -308,8 +308,8 @@ namespace JalroNia.HR.Masters
                 dgvEmployeeLoanList.ClearSelection();
                 foreach (DataGridViewRow row in dgvEmployeeLoanList.Rows)
                 {
-                    // Visibility changes only while search text is present. Clearing the box
-                    // leaves the rows exactly as the last search set them.
+                    // While search text is present, rows are filtered by it. Clearing the box
+                    // shows every row again.
                     if (txtSearch.Text != "")
                     {
                         // Matching is a case-insensitive substring test on the employee name. A
@@ -328,6 +328,10 @@ namespace JalroNia.HR.Masters
                             dgvEmployeeLoanList.Rows[row.Index].Visible = false;
                         }
                         ISsearch = true;
+                    }
+                    else
+                    {
+                        dgvEmployeeLoanList.Rows[row.Index].Visible = true;
                     }
                 }
             }
