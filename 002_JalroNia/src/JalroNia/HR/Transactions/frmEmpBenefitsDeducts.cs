@@ -129,8 +129,9 @@ namespace JalroNia.HR.Transactions
                 obj.Amount = Convert.ToDouble(txtAmount.Text);
                 return obj.Edit();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 0;
             }
         }
@@ -147,8 +148,9 @@ namespace JalroNia.HR.Transactions
 
                 return obj.Save();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 0;
             }
         }
