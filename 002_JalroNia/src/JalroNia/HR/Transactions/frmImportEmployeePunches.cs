@@ -134,7 +134,10 @@ namespace JalroNia.HR.Transactions
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
-            Microsoft.Office.Interop.Excel.Workbook workbook= excelApp.Workbooks.Open(txtFilePath.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
+            try
+            {
+            workbook= excelApp.Workbooks.Open(txtFilePath.Text, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                                      Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,Type.Missing, Type.Missing);
             // Only a sheet named "Sheet1" is read. A workbook without one throws here.
             Microsoft.Office.Interop.Excel.Worksheet worksheet = (Microsoft.Office.Interop.Excel.Worksheet)workbook.Sheets["Sheet1"];
@@ -181,6 +184,12 @@ namespace JalroNia.HR.Transactions
             }
 
             dgvEmployeePunches.DataSource = dt;
+            }
+            finally
+            {
+                if (workbook != null) workbook.Close(false);
+                excelApp.Quit();
+            }
         }
 
         /// <summary>
@@ -468,7 +477,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception ex)
             {
-            
+                val = 0;
             }
             // An empty grid never enters the loop and returns 0, which the caller shows as "not
             // saved".
@@ -579,15 +588,14 @@ namespace JalroNia.HR.Transactions
                                             { "@SHIFTTO", dtFShiftToTime }, {"TIMEMIN", TicksFromTo}, { "TIMEHRS", TotalHours },
                                             {"@FLEXID", Convert.ToInt64(dgvEmployeePunches.Rows[i].Cells["FLEXID"].Value.ToString())} };
                     
-                    // IsOk is overwritten on every row, so the result reflects only the last row's
-                    // update.
-                    IsOk = DB.ExecuteNonQuery_SP("PR_LOG_FLEX_UPDATE", arrData);
+                    // IsOk stays true only while every row so far has updated.
+                    IsOk = DB.ExecuteNonQuery_SP("PR_LOG_FLEX_UPDATE", arrData) && (i == 0 || IsOk);
 
                 }
             }
             catch (Exception ex)
             {
-            
+                IsOk = false;
             }
             return IsOk;
         }
