@@ -324,7 +324,7 @@ namespace JalroNia.HR.Transactions
 
         /// <summary>
         /// Writes the accounts voucher header and then its detail lines. It returns 5 when the
-        /// header save gives no ID, 0 when an exception is caught, and otherwise whatever
+        /// header save gives no ID, 1 when an exception is caught, and otherwise whatever
         /// insertAccTransactionDetails returns. The return type is long, but every value comes from
         /// this small set.
         /// </summary>
@@ -393,14 +393,14 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception ex)
             {
-                return 0;
+                return 1;
             }
         }
 
         /// <summary>
         /// Writes one credit line against the chosen job-work ledger for each grid row whose Amount
         /// is above zero. Rows with zero, empty or non-numeric amounts are skipped. It returns 1
-        /// when at least one line's Save returned 0, and 0 otherwise, including when no rows
+        /// when at least one line's Save returned 0 or an exception is caught, and 0 otherwise, including when no rows
         /// qualify.
         /// </summary>
         private int insertAccTransactionDetails()
@@ -449,7 +449,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception ex)
             {
-                return 0;
+                return 1;
             }
         }
 
@@ -457,9 +457,9 @@ namespace JalroNia.HR.Transactions
         {
             DataView dv = new DataView();
             dv = dtJobWroks.DefaultView;
-            // Matches the text typed into the JobCode cell against JobName, with single quotes
+            // Matches the text typed into the JobCode cell against JobCode, with single quotes
             // doubled so that a quote in the text does not break the filter expression.
-            dv.RowFilter = "JobName='" + dgvJobWorks.CurrentRow.Cells["JobCode"].Value.ToString().Replace("'", "''") + "'";
+            dv.RowFilter = "JobCode='" + dgvJobWorks.CurrentRow.Cells["JobCode"].Value.ToString().Replace("'", "''") + "'";
             DataTable dt = dv.ToTable();
 
             if (dt.Rows.Count >= 1)
@@ -662,7 +662,7 @@ namespace JalroNia.HR.Transactions
         /// <summary>
         /// Saves the grid rows in order and stops at the first row whose SlNo is null or empty. A
         /// filled row placed after a blank one is never saved. Any exception, such as a null
-        /// Employee, JobCode, JobName, Qty, Rate or Remarks cell, makes this return false.
+        /// Employee, JobCode, JobName, Qty or Rate cell, makes this return false.
         /// </summary>
         private bool InsertJobTransDetails()
         {
@@ -685,7 +685,7 @@ namespace JalroNia.HR.Transactions
                             objJobTrans.qty = ZenbeVia.General.Val(dgvJobWorks.Rows[i].Cells["Qty"].Value.ToString());
                             objJobTrans.rate = ZenbeVia.General.Val(dgvJobWorks.Rows[i].Cells["Rate"].Value.ToString());
                             objJobTrans.Amount = ZenbeVia.General.Val(dgvJobWorks.Rows[i].Cells["Amount"].Value.ToString());
-                            objJobTrans.Remarks = dgvJobWorks.Rows[i].Cells["Remarks"].Value.ToString();
+                            objJobTrans.Remarks = dgvJobWorks.Rows[i].Cells["Remarks"].Value?.ToString() ?? "";
                             objJobTrans.Save_Details();
                         }
                         else break;
