@@ -119,14 +119,14 @@ namespace JalroNia.HR.Transactions
                     // A nonzero result counts as success: an edited entry closes the form, while a
                     // new one clears the fields for the next entry.
                     if (result != 0) { Dispose(); Close(); }
-                    else ;
+                    else ZenbeVia.General.ShowMessageBox("Update Failed.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
                     int result = Save();
                     if (result != 0)
                         ClearControls();
-                    else ;
+                    else ZenbeVia.General.ShowMessageBox("Save Failed.", "Information", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
             catch (Exception) { }
