@@ -65,6 +65,8 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception)
             {
+                dgvLoanTransaction.ClearGridView();
+                General.ShowMessageBox("Error loading Data");
             }
         }
 
@@ -152,13 +154,15 @@ namespace JalroNia.HR.Transactions
                         {"VoucherNumber",Convert.ToInt64(txtVrNumber.Text)}
                     };
 
-                    // Only the last row's result is kept. An earlier row's failure code is
-                    // overwritten if a later row succeeds.
+                    // A row's failure code stops the loop and is returned at once.
                     result = Convert.ToInt64(DB.ExecuteScalar_SP("sp_insertLossOfPayTransaction",param));
+                    if (result <= 0)
+                        return result;
                 }
             }
             catch (Exception)
             {
+                result = 0;
             }
             return result;
         }
