@@ -63,7 +63,8 @@ namespace JalroNia.HR.Transactions
             DataSet ds = new DataSet();
             ds = this.getSummaryReport();
             // When the query throws, getSummaryReport returns an empty DataSet with no tables, so
-            // Tables[0] here throws in turn.
+            // the grid is left empty.
+            if (ds.Tables.Count == 0) return;
             dgvReport.DataSource = ds.Tables[0];
 
           // Column names must match those returned by spGridViewReport_Attendance; looking up a
@@ -105,13 +106,14 @@ namespace JalroNia.HR.Transactions
                                  {"ToDate",this.ToDate},
                                  {"EmployeeID",this.EmployeeID}
                                };
-                // Any exception from the query is swallowed, so the caller gets an empty DataSet
-                // instead of an error.
+                // Any exception from the query is shown to the user, and the caller gets an empty
+                // DataSet.
                 ds = DB.ExecuteQuery_SP("spGridViewReport_Attendance", param);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             return ds;
