@@ -249,6 +249,7 @@ namespace JalroNia.HR.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly);
             }
         }
 
