@@ -47,6 +47,8 @@ namespace JalroNia.Tests
                         }
                         Assert.Equal(2, Field<DataGridView>("dgvEmployeeTimeDetails").Rows.Count);
                         Click(form, "btnSave_Click");
+                        // Saved: the form is cleared, so pressing Save again stores nothing twice.
+                        Click(form, "btnSave_Click");
                         form.Close();
                     }
                 });

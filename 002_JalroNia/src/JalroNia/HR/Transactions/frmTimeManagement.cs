@@ -195,6 +195,7 @@ namespace JalroNia.HR.Transactions
 
         private void btnClear_Click(object sender, EventArgs e)
         {
+            IsEdit = false;
             clearControls();
         }
 
@@ -285,6 +286,7 @@ namespace JalroNia.HR.Transactions
                 {
                     ZenbeVia.DB.CommitTrans();
                     IsEdit = false;
+                    clearControls();
                     txtEmpCode.Focus();
                 }
                 else
