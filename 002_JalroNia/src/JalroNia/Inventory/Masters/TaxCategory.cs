@@ -92,8 +92,9 @@ namespace JalroNia.Inventory.Masters
             this.txtName.Text = "";
             this.txtPVatPerc.Text = ProtectedStrings.Get(1366586573 ^ 1366581757);
             this.txtSVatPerc.Text = ProtectedStrings.Get(59820040 ^ 59825464);
-            // Resetting the ID to 0 makes the next save a fresh insert; isEdit is left unchanged.
+            // Resetting the ID to 0 and clearing isEdit makes the next save a fresh insert.
             this.TaxCategoryID = 0L;
+            this.isEdit = false;
             this.txtName.Focus();
             this.txtPurchaseCST.Text = ProtectedStrings.Get(1815530799 ^ -723279904 ^ -1193981953);
             this.txtSalesCST.Text = ProtectedStrings.Get(-692532868 ^ 446132648 ^ -869290524);
