@@ -114,6 +114,7 @@ namespace JalroNia.Inventory.Masters
             txtRemarks.Text =  "";
             txtName.Focus();
             BRANDID = 0;
+            isEdit = false;
         }
 
         /// <summary>
