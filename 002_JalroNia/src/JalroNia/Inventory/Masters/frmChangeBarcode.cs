@@ -58,8 +58,9 @@ namespace JalroNia.Inventory.Masters
                     General.ShowMessageBox("Barcode Updation Failed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                General.ShowMessageBox("Barcode Updation Failed: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
