@@ -200,6 +200,43 @@ namespace JalroNia.Tests
             }
         }
 
+        // An item found in the hold window's barcode box by its manual barcode of letters and digits and put on hold; Load
+        // after a search of the hold list lists the held item again.
+        [Fact]
+        public void AnItemIsHeldByItsManualBarcode()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(8802);
+                var batches = new Dictionary<string, long>();
+                foreach (var (name, code) in new[] { ("COFFEE", "CF-200"), ("TEA", "TX-100") })
+                {
+                    var item = new IxdeNex.Masters.Products { ProductName = name, MannualBarcode = code, BatchCriteria = "FIFO", MfgDate = DateTime.Today,
+                        ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                    Assert.True(item.SaveProducts() > 0);
+                    batches[name] = item.ProductBatchID;
+                }
+                string listed = null;
+                InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmHoldItems();
+                    form.Show();
+                    var barcode = InventoryMasterProductTests.Field<TextBox>(form, "txtBarcode");
+                    barcode.Text = "TX-100";
+                    form.GetType().GetMethod("txtBarcode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { barcode, new KeyEventArgs(Keys.Return) });
+                    InventoryMasterProductTests.Field<Button>(form, "btnAdd").PerformClick();
+                    InventoryMasterProductTests.Field<TextBox>(form, "txtSearchItem").Text = "TEA";
+                    InventoryMasterProductTests.Field<Button>(form, "btnLoad").PerformClick();
+                    listed = InventoryMasterProductTests.Field<DataGridView>(form, "dgvHoldItems").Rows[0].Cells["ProductName"].Value + "";
+                    form.Close();
+                });
+                Assert.Equal(new[] { 0, 1 }, new[] { batches["COFFEE"], batches["TEA"] }.Select(b => Convert.ToInt32(ZenbeVia.DB.ExecuteQuery_SP("InvCheckHoldItems",
+                    new object[,] { { "@BranchID", 8802 }, { "@ProductBatchID", b } }).Tables[0].Rows[0]["ItemsOnHold"])));
+                Assert.Equal("TEA", listed);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // Two items put on buttons of the POS fast-moving group A by their barcodes, one unknown barcode refused; the POS
         // screens' load of the group lists them in button order.
         [Fact]

@@ -66,8 +66,8 @@ namespace JalroNia.Inventory.Masters
         {
             InitializeComponent();
             // Rows are created up front because SetItemToGrid and btnLoad_Click write into
-            // existing rows by index rather than adding new ones. Loading more than 500 held items
-            // makes the indexer throw, and the empty catch stops the load at that row.
+            // existing rows by index. Load adds more rows first when more than 500 held items
+            // come back.
             dgvHoldItems.Rows.Add(500);
             txtsearchNameOrCode.Focus();
         }
@@ -240,6 +240,8 @@ namespace JalroNia.Inventory.Masters
             {
                 if (dgvHoldItems.Columns[e.ColumnIndex].Name == "Remove")
                 {
+                    if (dgvHoldItems.Rows[e.RowIndex].Cells["ID"].FormattedValue.ToString() == "")
+                        return;
                     if (General.ShowMessageBox("Are you sure you want to remove", "Remove Item", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                     {
                         return;
@@ -274,6 +276,9 @@ namespace JalroNia.Inventory.Masters
                     // first step looks for an exact numeric batch code.
                     dItems.RowFilter = "ProductBatchCode=" + General.Val(txtBarcode.Text).ToString();
                     DataTable XTabBC = dItems.ToTable();
+                    // The LIKE steps take the text as typed, quotes doubled and the LIKE wildcards
+                    // bracketed.
+                    string likeText = System.Text.RegularExpressions.Regex.Replace(txtBarcode.Text, @"[\[\]*%]", "[$0]").Replace("'", "''");
 
                     // The steps widen from exact match, to prefix match, to contains match, and
                     // stop at the first filter that returns any rows. The order decides which row
@@ -284,39 +289,39 @@ namespace JalroNia.Inventory.Masters
                         // RowFilter is cleared before each new filter is set, so each step filters
                         // the full result set rather than the previous step's output.
                         dItems.RowFilter = "";
-                        dItems.RowFilter = "ProductBatchCode LIKE '" + General.Val(txtBarcode.Text).ToString() + "%'";
+                        dItems.RowFilter = "ProductBatchCode LIKE '" + likeText + "%'";
                         XTabBC = dItems.ToTable();
                     }
 
                     if (XTabBC.Rows.Count == 0)
                     {
                         dItems.RowFilter = "";
-                        dItems.RowFilter = "Barcode LIKE '" + General.Val(txtBarcode.Text).ToString() + "%'";
+                        dItems.RowFilter = "Barcode LIKE '" + likeText + "%'";
                         XTabBC = dItems.ToTable();
                     }
                     if (XTabBC.Rows.Count == 0)
                     {
                         dItems.RowFilter = "";
-                        dItems.RowFilter = "ProductBatchCode LIKE '%" + General.Val(txtBarcode.Text).ToString() + "%'";
+                        dItems.RowFilter = "ProductBatchCode LIKE '%" + likeText + "%'";
                         XTabBC = dItems.ToTable();
                     }
 
                     if (XTabBC.Rows.Count == 0)
                     {
                         dItems.RowFilter = "";
-                        dItems.RowFilter = "Barcode LIKE '%" + General.Val(txtBarcode.Text).ToString() + "%'";
+                        dItems.RowFilter = "Barcode LIKE '%" + likeText + "%'";
                         XTabBC = dItems.ToTable();
                     }
                     if (XTabBC.Rows.Count == 0)
                     {
                         dItems.RowFilter = "";
-                        dItems.RowFilter = "ProductCode LIKE '" + General.Val(txtBarcode.Text).ToString() + "%'";
+                        dItems.RowFilter = "ProductCode LIKE '" + likeText + "%'";
                         XTabBC = dItems.ToTable();
                     }
                     if (XTabBC.Rows.Count == 0)
                     {
                         dItems.RowFilter = "";
-                        dItems.RowFilter = "ProductCode LIKE '%" + General.Val(txtBarcode.Text).ToString() + "%'";
+                        dItems.RowFilter = "ProductCode LIKE '%" + likeText + "%'";
                         XTabBC = dItems.ToTable();
                     }
                     if (XTabBC.Rows.Count > 0)
@@ -351,9 +356,8 @@ namespace JalroNia.Inventory.Masters
                 dsHoldItems = DB.ExecuteQuery_SP("spMSTGetHoldInventoryItem", objFilter1);
                 if (dsHoldItems.Tables[0].Rows.Count > 0)
                 {
-                    // After a search, Load only unhides the rows that are already in the grid and
-                    // resets ISsearch. It does not reload, even though the grid was just cleared
-                    // above.
+                    // After a search, Load first unhides the rows that are already in the grid and
+                    // resets ISsearch, then refills the grid that was just cleared above.
                     if (ISsearch)
                     {
                         foreach (DataGridViewRow R in dgvHoldItems.Rows)
@@ -362,10 +366,12 @@ namespace JalroNia.Inventory.Masters
                         }
                         ISsearch = false;
                     }
-                    else
                     {
-                        // Rows are filled by index from row 0, which relies on the 500 pre-created
-                        // rows. Load shows the ProductBatchCode column in the Barcode cell.
+                        // Rows are filled by index from row 0, and rows are added first when the
+                        // pre-created ones are too few. Load shows the ProductBatchCode column in
+                        // the Barcode cell.
+                        if (dgvHoldItems.Rows.Count <= dsHoldItems.Tables[0].Rows.Count)
+                            dgvHoldItems.Rows.Add(dsHoldItems.Tables[0].Rows.Count - dgvHoldItems.Rows.Count + 1);
                         for (int ab = 0; ab < dsHoldItems.Tables[0].Rows.Count; ab++)
                         {
                             dgvHoldItems.Rows[ab].Cells["ProductName"].Value = dsHoldItems.Tables[0].Rows[ab]["ProductName"].ToString();
