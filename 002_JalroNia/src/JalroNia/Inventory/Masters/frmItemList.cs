@@ -135,7 +135,7 @@ namespace JalroNia.Inventory.Masters
             // Cleared while rebinding so the width changes SetupGrid makes do not move the boxes
             // one column at a time. SetupGrid sets it again and repositions them once.
             isLoaded = false;
-            string filter = "ProductID = 0";
+            string filter = "ProductID IS NOT NULL";
             for (int i = 0; i < ColCount; i++)
             {
                 if (dataGridView1.Columns[i].Visible)
@@ -153,13 +153,10 @@ namespace JalroNia.Inventory.Masters
 
             dv.RowFilter = filter;
             DataTable dtResult = dv.ToTable();
-            if (filter != "ProductID = 0")
-            {
-                // ToTable returns only the filtered rows, so the blank row under the boxes is put
-                // back here.
-                DataRow DrFirst = dtResult.NewRow();
-                dtResult.Rows.InsertAt(DrFirst, 0);
-            }
+            // ToTable returns only the filtered rows, so the blank row under the boxes is put
+            // back here.
+            DataRow DrFirst = dtResult.NewRow();
+            dtResult.Rows.InsertAt(DrFirst, 0);
             dataGridView1.DataSource = dtResult;
             SetupGrid();
         }
