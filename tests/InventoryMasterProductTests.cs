@@ -554,6 +554,41 @@ namespace JalroNia.Tests
             }
         }
 
+        // With Show Non-Stock Items in Sales on (set by hand: this test tries that setting's branch), a sales form's item
+        // search popup, reading the items afresh, lists the branch's items.
+        [Fact]
+        public void TheSalesItemPopupListsTheItemsWithNonStockItemsShown()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(8803);
+                foreach (string name in new[] { "SALT", "SUGAR" })
+                    Assert.True(new IxdeNex.Masters.Products { ProductName = name, BatchCriteria = "FIFO", MfgDate = DateTime.Today, ExpiryDate = DateTime.Today,
+                        OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+                var (all, sales, purchase) = (ZenbeVia.General.DT_Active_Items, ZenbeVia.General.DT_Active_Items_Sales, ZenbeVia.General.DT_Active_Items_Purchase);
+                ZenbeVia.General.DT_Active_Items = new DataTable();   // as a new start has it: no item read yet
+                ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = true;
+                int listed = -1;
+                try
+                {
+                    OnUiThreadClosingMessageBoxes(() =>
+                    {
+                        var popup = new JalroNia.Inventory.Masters.frmItemPopupSelection("", "", "", "SALES", 0);
+                        popup.Show();
+                        listed = popup.dgvMaster.RowCount;
+                        popup.Close();
+                    });
+                }
+                finally
+                {
+                    ZenbeVia.Settings.InventorySettings.ShowNonStockItemsinSales = false;
+                    (ZenbeVia.General.DT_Active_Items, ZenbeVia.General.DT_Active_Items_Sales, ZenbeVia.General.DT_Active_Items_Purchase) = (all, sales, purchase);
+                    ZenbeVia.General.BRANCHID = 1;
+                }
+                Assert.Equal(2, listed);
+            }
+        }
+
         // The colour, location and warranty combos list the entries of their own key for the branch.
         [Fact]
         public void TheItemDetailCombosListTheirOwnKeysEntries()

@@ -349,15 +349,15 @@ namespace JalroNia.Inventory.Masters
 
                 DataView dv = new DataView();
                 dv = General.DT_Active_Items.DefaultView ;
-                // The sales filter keeps only one side of RestrictSalePOS: with the setting off,
-                // rows flagged 1 are dropped; with it on, only rows flagged 1 are kept.
+                // The sales filter depends on RestrictSalePOS: with the setting off,
+                // rows flagged 1 are dropped; with it on, all rows are kept.
                 if (!InventorySettings.ShowNonStockItemsinSales)
                 {
                     dv.RowFilter = "RestrictSalePOS <> 1";
                 }
                 else
                 {
-                    dv.RowFilter = "RestrictSalePOS = 1";
+                    dv.RowFilter = "";
                 }
                 General.DT_Active_Items_Sales = dv.ToTable();
                  // DefaultView is the same view object that was filtered above, so its RowFilter
@@ -763,11 +763,11 @@ namespace JalroNia.Inventory.Masters
                 foreach (String st in str)
                 {
                     tstr = st;
-                    // For every word after the first, " AND " is added to the result and also put
-                    // in front of the word itself, so the word text carries a second AND.
+                    // For every word after the first, " AND " is added to the result before the
+                    // word's condition.
                     if (rtnStr != "")
                     {
-                        tstr = " AND " + st;
+                        tstr = st;
                         rtnStr += " AND ";
                     }
                     if (fldName == "ProductName")
@@ -809,10 +809,9 @@ namespace JalroNia.Inventory.Masters
                 LastAdvanceSearchTextfldName = "";
                 return; //filter cleared
             }
-            // Only filters whose criteria start with ProductName are expanded into the multi-word
-            // form. The ArabicName branch further down is reached only if the criteria string
-            // still begins with ProductName.
-            if (!gridView.ActiveFilterCriteria.ToString().StartsWith("[ProductName]")) return;
+            // Only filters whose criteria start with ProductName or ArabicName are expanded into
+            // the multi-word form.
+            if (!gridView.ActiveFilterCriteria.ToString().StartsWith("[ProductName]") && !gridView.ActiveFilterCriteria.ToString().StartsWith("[ArabicName]")) return;
             // blnNeedFilterAgain is false while the search text is being restored in code, so
             // restoring it does not rebuild the filter.
             if (!blnNeedFilterAgain) return;
