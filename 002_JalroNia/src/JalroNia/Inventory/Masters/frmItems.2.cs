@@ -227,7 +227,7 @@ namespace JalroNia.Inventory.Masters
         // Load Item Related Controls  
         private void LoadItemDetails()
         {
-            // A failure partway through is swallowed. Every field after the failing one keeps its
+            // A failure partway through is reported. Every field after the failing one keeps its
             // old value, and the batches are not loaded.
             try
             {
@@ -278,6 +278,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
