@@ -224,7 +224,7 @@ namespace JalroNia.Inventory.Masters
             else
             if ((txtManualBarcode.Text + txtBarcode2.Text + txtBarCode3.Text + txtBarCode4.Text + txtBarCode5.Text + txtBarCode6.Text + txtBarCode7.Text + txtBarCode8.Text + txtBarCode9.Text + txtBarCode10.Text).Trim().Length > 3)
             {
-                return ValidateDuplicatebarcode();
+                if (!ValidateDuplicatebarcode()) return false;
             }
             if (cbBrands.SelectedIndex < 0)
             {
