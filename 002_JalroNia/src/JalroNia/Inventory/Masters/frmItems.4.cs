@@ -357,7 +357,7 @@ namespace JalroNia.Inventory.Masters
             obj.StockInNOs = 0;
             obj.MargingPerc = 0;
             obj.BaseUnitRemarks = txtUnitRemarks1.Text;
-            obj.MinSalePrice = Convert.ToDouble(txtMinSalesPrice.Text);
+            obj.MinSalePrice = General.Val(txtMinSalesPrice.Text);
 
             // Convert.ToInt32 of a null SelectedValue gives 0, so having no second unit clears
             // every Unit2 field. Barcode 2 is stored as the second unit's barcode only when a
