@@ -150,6 +150,47 @@ namespace JalroNia.Tests
             }
         }
 
+        // An item whose minimum sales price and carton price the user leaves blank is saved with its carton unit, the blank
+        // prices read as 0 as the other price boxes read them.
+        [Fact]
+        public void AnItemIsSavedWithItsPriceBoxesLeftBlank()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(8801);
+                foreach (var (code, name) in new[] { ("PCS", "Pieces"), ("CTN", "Carton") })
+                    Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = code, UnitName = name }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductGroup { GroupName = "Savouries" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Dry" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "VAT 5", SVatPerc = 5, PVatPerc = 5 }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.Brands { BrandName = "Crisp" }.Save() > 0);
+                OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmItems();
+                    form.Show();
+                    Field<ComboBox>(form, "cbItemName").Text = "Chips";
+                    foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbTaxCategory", "cbBrands" })
+                        Field<ComboBox>(form, combo).SelectedValue = ((DataRowView)Field<ComboBox>(form, combo).Items[0])[0];
+                    Field<ComboBox>(form, "cbUnit").SelectedIndex = Field<ComboBox>(form, "cbUnit").FindStringExact("PCS");
+                    Field<ComboBox>(form, "cbUnit2").SelectedIndex = Field<ComboBox>(form, "cbUnit2").FindStringExact("CTN");
+                    Field<TextBox>(form, "txtUnit2").Text = "12";
+                    Field<TextBox>(form, "txtPrice2").Text = "";
+                    Field<TextBox>(form, "txtUnitQty").Text = "1";
+                    Field<TextBox>(form, "txtSalesPrice").Text = "2";
+                    Field<TextBox>(form, "txtMinSalesPrice").Text = "";
+                    Field<Button>(form, "btnSave").Enabled = true;
+                    Field<Button>(form, "btnSave").PerformClick();
+                    FormTests.Pump();
+                    form.Close();
+                });
+                DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal("CHIPS", item["ProductName"]);
+                Assert.Equal(new[] { "Pieces|1", "Carton|12" }, new IxdeNex.Masters.ProductUnits().GetProductUnits(Convert.ToInt64(item["ProductBatchID"]))
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => r["UnitName"] + "|" + Convert.ToDouble(r["UnitCount"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // The edit path of the item master (frmItems.Edit): the item and its batch updated, its units and category prices
         // written again and read by the transaction forms' unit lookups; an item that is not in the branch is refused.
         [Fact]

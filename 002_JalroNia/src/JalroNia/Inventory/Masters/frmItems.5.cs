@@ -291,10 +291,8 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit2.Text);
                     u.BarCode = txtBarcode2.Text;
                     u.UnitRemarks = txtUnitRemarks2.Text;
-                    // Empty or non-numeric price text throws here. This method has no catch, so
-                    // the caller's catch returns 0, and the later slots stay unsaved although the
-                    // product row is already written.
-                    u.SPrice = Convert.ToDouble(txtPrice2.Text );
+                    // Empty or non-numeric price text is read as 0.
+                    u.SPrice = General.Val(txtPrice2.Text );
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -308,7 +306,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit3.Text);
                     u.BarCode = txtBarCode3.Text;
                     u.UnitRemarks = txtUnitRemarks3.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice3.Text);
+                    u.SPrice = General.Val(txtPrice3.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -323,7 +321,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit4.Text);
                     u.BarCode = txtBarCode4.Text;
                     u.UnitRemarks = txtUnitRemarks4.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice4.Text);
+                    u.SPrice = General.Val(txtPrice4.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -338,7 +336,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit5.Text);
                     u.BarCode = txtBarCode5.Text;
                     u.UnitRemarks = txtUnitRemarks5.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice5.Text);
+                    u.SPrice = General.Val(txtPrice5.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -352,7 +350,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit6.Text);
                     u.BarCode = txtBarCode6.Text;
                     u.UnitRemarks = txtUnitRemarks6.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice6.Text);
+                    u.SPrice = General.Val(txtPrice6.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -366,7 +364,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit7.Text);
                     u.BarCode = txtBarCode7.Text;
                     u.UnitRemarks = txtUnitRemarks7.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice7.Text);
+                    u.SPrice = General.Val(txtPrice7.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -380,7 +378,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit8.Text);
                     u.BarCode = txtBarCode8.Text;
                     u.UnitRemarks = txtUnitRemarks8.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice8.Text);
+                    u.SPrice = General.Val(txtPrice8.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -394,7 +392,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit9.Text);
                     u.BarCode = txtBarCode9.Text;
                     u.UnitRemarks = txtUnitRemarks9.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice9.Text);
+                    u.SPrice = General.Val(txtPrice9.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
@@ -408,7 +406,7 @@ namespace JalroNia.Inventory.Masters
                     u.MultiFactor = General.Val(txtUnit10.Text);
                     u.BarCode = txtBarCode10.Text;
                     u.UnitRemarks = txtUnitRemarks10.Text;
-                    u.SPrice = Convert.ToDouble(txtPrice10.Text);
+                    u.SPrice = General.Val(txtPrice10.Text);
                     if (u.MultiFactor > 0)
                     {
                         u.Save();
