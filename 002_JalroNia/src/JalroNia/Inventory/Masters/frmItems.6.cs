@@ -34,6 +34,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception) { }
 
+            bool isTransOpen = false;
 
             try
             {
@@ -43,6 +44,7 @@ namespace JalroNia.Inventory.Masters
                     // The transaction starts only after validation passes. Every path below must
                     // end in CommitTrans or RollbackTrans.
                     ZenbeVia.DB.BeginTrans(""); //Transaction Started............
+                    isTransOpen = true;
                     if (isEdit == true)
                     {
                         if (Edit() != 0)
@@ -55,6 +57,7 @@ namespace JalroNia.Inventory.Masters
                             // opens run outside the transaction, and nothing done in them is
                             // rolled back with the product.
                             ZenbeVia.DB.CommitTrans(); //Transaction Committed if executed successfully........
+                            isTransOpen = false;
                             SaveOtherFeatures();
                             if (chkShowProductDetailsAfterSave.Checked == false)
                                 ClearControls();
@@ -74,6 +77,7 @@ namespace JalroNia.Inventory.Masters
                         else
                         {
                             ZenbeVia.DB.RollbackTrans(); //Transaction Rollbacked if not executed properly..............
+                            isTransOpen = false;
                             if (Msg != "")
                             {
                                 ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -88,6 +92,7 @@ namespace JalroNia.Inventory.Masters
                         if (Save() != 0)
                         {
                             ZenbeVia.DB.CommitTrans(); //Transaction Committed if executed successfully........
+                            isTransOpen = false;
                             SaveOtherFeatures();
                             ZenbeVia.General.SaveUserActions("Add Product: " + cbItemName.Text, FormCode, FormCode);
                             // This is read after Save(), which is where obj.AutoBarcode gets its
@@ -112,6 +117,7 @@ namespace JalroNia.Inventory.Masters
                         else
                         {
                             ZenbeVia.DB.RollbackTrans(); //Transaction Rollbacked if not executed properly..............
+                            isTransOpen = false;
                             ZenbeVia.General.ShowErrorMessage("Cannot Save.", ZenbeVia.MultiLang.GetLangText(1040), ZenbeVia.MultiLang.GetLangText(1029), ZenbeVia.MultiLang.GetLangText(1000));
                             unchecked
                             {
@@ -123,8 +129,14 @@ namespace JalroNia.Inventory.Masters
             
 
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                if (isTransOpen)
+                {
+                    ZenbeVia.DB.RollbackTrans(); //Transaction Rollbacked if not executed properly..............
+                }
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
 
         }
         #region Save Other Details
