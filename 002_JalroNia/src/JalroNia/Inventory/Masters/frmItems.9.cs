@@ -409,8 +409,9 @@ namespace JalroNia.Inventory.Masters
                     Product = Convert.ToInt64(dgvBatches.CurrentRow.Cells["Alpha Barcode"].Value.ToString());
                     ds = new IxdeNex.Masters.Products().GetAllProductStockWarehouseWiseUsingAutobarcode(Product);
                    
-                    // The grid is replaced only when rows come back. An empty result leaves the
-                    // previous product's stock on screen.
+                    // The grid is cleared first and filled only when rows come back, so an empty
+                    // result shows an empty grid.
+                    dgvWarehouseWiseStock.DataSource = null;
                     if(ds.Tables.Count>0)
                     if (ds.Tables[0].Rows.Count > 0)
                     {
