@@ -479,7 +479,7 @@ namespace JalroNia.Accounts.Transactions
                             // Attachments are removed only after the commit and outside the
                             // transaction. A failure there leaves the voucher deleted with its
                             // attachments still present.
-                            DB.CommitTrans();
+                            if (!DB.CommitTrans()) { DB.RollbackTrans(); return; }
                             if (Attchmentlist.Count > 0)
                             {
                                 Attachments attachments = new Attachments("ACCTransactionMasterAttachements", AccTransMasterID);
