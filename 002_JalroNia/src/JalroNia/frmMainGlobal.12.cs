@@ -214,6 +214,7 @@ namespace JalroNia
         {
 
             bool blBool = false;
+            bool inTrans = false;
 
             // Refreshing branches is only possible when this installation runs against the sync
             // server database.
@@ -226,6 +227,7 @@ namespace JalroNia
                 // Everything below runs inside one transaction. It is committed only if every
                 // branch refresh reports success, and rolled back otherwise.
                 ZenbeVia.DB.BeginTrans("");
+                inTrans = true;
                 DataSet dsBranches = new DataSet();
 
                 dsBranches = new ZenbeVia.Branch().LoadBranch();
@@ -287,9 +289,18 @@ namespace JalroNia
                         ZenbeVia.DB.RollbackTrans();
                     }
                 }
+                else
+                {
+                    ZenbeVia.DB.RollbackTrans();
+                }
+                inTrans = false;
             }
             catch (Exception)
             {
+                if (inTrans)
+                {
+                    ZenbeVia.DB.RollbackTrans();
+                }
             }
         }
 
