@@ -357,7 +357,7 @@ namespace JalroNia.General
                         c.StdSalesPrice = Convert.ToDouble("" + dt.Rows[rCnt][Convert.ToInt32(ProductsExcelCols.SPrice_Col)].ToString());
                         c.MRP = Convert.ToDouble("" + dt.Rows[rCnt][Convert.ToInt32(ProductsExcelCols.MRP_Col)].ToString());
 
-                        c.OpeningStock = Convert.ToDouble( dt.Rows[rCnt][Convert.ToInt32(ProductsExcelCols.Stock_Col)].ToString());
+                        c.OpeningStock = ZenbeVia.General.Val(dt.Rows[rCnt][Convert.ToInt32(ProductsExcelCols.Stock_Col)].ToString());
                         c.ModelNumber = "";
                         c.Specification = Convert.ToString("" + dt.Rows[rCnt][Convert.ToInt32(ProductsExcelCols.Specification_Col)].ToString());
                         c.UPCCode = "";
@@ -404,12 +404,13 @@ namespace JalroNia.General
                         flg = c.SaveBatch();
                     }
                     progressBar1.PerformStep();
-                    
+                    if (flg <= 0)
+                        break;
                    
                 }
-                // flg holds only the result of the last row saved. That one value decides whether
-                // every row in the transaction is committed or rolled back; rows skipped for a
-                // blank code leave it unchanged.
+                // The loop stops at the first save that does not return a positive ID, so flg is
+                // positive only when every saved row succeeded. That value decides whether every
+                // row in the transaction is committed or rolled back.
                 if (flg > 0)
                 {
                     // The multi-unit and price update runs inside the open transaction, before the
@@ -895,7 +896,8 @@ namespace JalroNia.General
                         flg = c.SaveBatch();
                     }
                     progressBar1.PerformStep();
-                    
+                    if (flg <= 0)
+                        break;
 
                 }
                 // One more step after the loop than there are rows, so the bar ends on its
