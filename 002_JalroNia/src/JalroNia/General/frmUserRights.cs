@@ -199,16 +199,24 @@ namespace JalroNia.General
                 // inserted again. If the insert fails, the type keeps only what was written before
                 // the failure.
                 uRights.Delete(cbUser.SelectedValue.ToString());
+                strUserRights = "";
                 if (InsertAllNodes(this.trUserRights))
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                else
+                {
+                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                    System.Windows.Forms.MessageBox.Show("Rights Not Updated...", "Briterel ERP", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                    return;
+                }
                 // The rights cache is reloaded so that the new settings take effect without a
                 // restart.
                 UserRights.LoadUserRightsByUserType();
                 System.Windows.Forms.MessageBox.Show("Rights Updated Sucessfully...", "Briterel ERP", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Briterel ERP", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
         private bool InsertAllNodes(System.Windows.Forms.TreeView treeView)
@@ -259,6 +267,7 @@ namespace JalroNia.General
             {
                 if (ChildNodes.Tag != null && ChildNodes.Tag.ToString() != "")
                 {
+                    FlushPendingRights(ChildNodes.Parent.Tag.ToString());
                     formCode = ChildNodes.Parent.Tag.ToString();
                     TreeNodeIndex = ChildNodes.Index;
                     // The show flag 'S' goes in at most once for each form's accumulated string,
@@ -293,9 +302,9 @@ namespace JalroNia.General
                         }
                         catch (Exception err)
                         {
-                            // A failure in one child is swallowed, so the rest of the siblings are
-                            // still visited.
+                            // A failure in one child ends the walk, and the save reports it.
                             err.Message.ToString();
+                            throw;
                         }
                     }
                 }
@@ -308,6 +317,7 @@ namespace JalroNia.General
             {
                 if (ChildNodes.Tag != null && ChildNodes.Tag.ToString() != "")
                 {
+                    FlushPendingRights(ChildNodes.Parent.Tag.ToString());
                     formCode = ChildNodes.Parent.Tag.ToString();
                     TreeNodeIndex = ChildNodes.Index; 
                     if (!strUserRights.Contains('S'))
@@ -387,8 +397,18 @@ namespace JalroNia.General
                     catch (Exception err)
                     {
                         err.Message.ToString();
+                        throw;
                     }
                 }
+            }
+        }
+        private void FlushPendingRights(string nextFormCode)
+        {
+            if (formCode != null && formCode != nextFormCode && strUserRights != "")
+            {
+                UserRights ClsUserright = new UserRights();
+                ClsUserright.Save(cbUser.SelectedValue.ToString(), formCode, strUserRights, TreeNodeIndex);
+                strUserRights = "";
             }
         }
         private void loadAllNodes(System.Windows.Forms.TreeView treeView)
