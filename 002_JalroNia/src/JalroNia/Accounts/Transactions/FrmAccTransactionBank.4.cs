@@ -197,7 +197,7 @@ namespace JalroNia.Accounts.Transactions
                 }
                 return false;
             }
-            catch (Exception) { return false; }
+            catch (Exception) { ClearControlForNew(); AccTransMasterID = 0; return false; }
         }
     }
 }
