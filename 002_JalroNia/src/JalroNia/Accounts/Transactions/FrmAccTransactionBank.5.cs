@@ -193,6 +193,7 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox("The voucher details could not be loaded completely: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
