@@ -305,6 +305,8 @@ namespace JalroNia.Accounts.Transactions
             }
             catch (Exception ex)
             {
+                ClearControls(false);
+                AccTransMasterID = 0;
                 return false;
             }
         }
