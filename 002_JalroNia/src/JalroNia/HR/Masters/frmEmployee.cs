@@ -136,8 +136,8 @@ namespace JalroNia.HR.Masters
                 txtPassNo.Text = (string)obj.PassportNo;
                 // The stored value is turned into text and parsed back with the current culture to
                 // get a DateTime for the picker.
-                dtpPassExpairy.Value = DateTime.Parse(obj.PassportExpDate.ToString());
-                dtpVisaExpDetails.Value = DateTime.Parse(obj.VisaExpDate.ToString());
+                if (obj.PassportExpDate >= System.Windows.Forms.DateTimePicker.MinimumDateTime) dtpPassExpairy.Value = DateTime.Parse(obj.PassportExpDate.ToString());
+                if (obj.VisaExpDate >= System.Windows.Forms.DateTimePicker.MinimumDateTime) dtpVisaExpDetails.Value = DateTime.Parse(obj.VisaExpDate.ToString());
                 txtVisadetails.Text = (string)obj.VisaDetails;
                 dtpResignDate.Value = DateTime.Parse(obj.ResignDate.ToString());
                 dtpDob.Value = DateTime.Parse(obj.DOB.ToString());
@@ -165,8 +165,11 @@ namespace JalroNia.HR.Masters
                 txtNormalWorkingHr.Text = obj.TotalWorkingHrs.ToString();
                 txtSalesTarget.Text = obj.SalesTarget.ToString();
                 // Any gender other than "Male" selects the second item, "Female".
+                if (obj.Gender != null)
+                {
                 if (obj.Gender.ToString() == "Male") cboGender.SelectedIndex = 0;
                 else cboGender.SelectedIndex = 1;
+                }
                 if (pbEmployee.Image != null) pbEmployee.Image.Dispose();
                 // The previous image is disposed before it is replaced. If the stored bytes cannot
                 // be read, putImage returns null and the picture box is left empty.
@@ -470,10 +473,10 @@ namespace JalroNia.HR.Masters
                             // first.
                             DB.CommitTrans();
                             General.SaveUserActions("Employee Name Changed  from : " + PreviousName + " To " + txtEmpName.Text, "Saved", FormCode, "");
-                            // After a successful edit the form is disposed and closed. After a
+                            // After a successful edit the form is closed and disposed. After a
                             // successful add, the form is instead cleared for the next entry.
-                            Dispose();
                             Close();
+                            Dispose();
                         }
                         else if (sl == 0)
                         {
