@@ -111,9 +111,9 @@ namespace JalroNia.HR.Masters
             int scrollingRowIndex = 0;
             try
             {
-                // If the grid was empty before the reload, both saved positions stay 0. The first
+                // If the grid was empty or had no selected row before the reload, both saved positions stay 0. The first
                 // row is then selected and scrolled to.
-                if (dgvMaster.Rows.Count > 0)
+                if (dgvMaster.Rows.Count > 0 && dgvMaster.SelectedRows.Count > 0)
                 {
                     rowindex = dgvMaster.SelectedRows[0].Index;
                     scrollingRowIndex = dgvMaster.FirstDisplayedScrollingRowIndex;
