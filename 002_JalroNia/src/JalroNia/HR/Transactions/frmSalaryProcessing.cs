@@ -158,9 +158,9 @@ namespace JalroNia.HR.Transactions
             cbUpdateCostCenter.RefreshCostCentres();
             dtpMonthYear.Value = ZenbeVia.General.SoftwareDate.Date;
             dtpDate.Value = ZenbeVia.General.SoftwareDate.Date;
-            // Both pickers start on the first of the chosen month, whatever the culture.
+            // The pickers start on the first and last day of the chosen month, whatever the culture.
             dtpFrom.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
-            dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
+            dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, DateTime.DaysInMonth(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month));
             disbleButton();
             GetNextVrNo();
         }
