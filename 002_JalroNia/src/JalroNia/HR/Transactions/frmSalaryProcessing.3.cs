@@ -27,7 +27,7 @@ namespace JalroNia.HR.Transactions
                         // of throwing; a value of "5" becomes "05", which is 5.
                         nDays = Convert.ToInt32("0" + dgvEmp.Rows[i].Cells["WorkingDays"].Value?.ToString());
                         nRet = clsSalaryProc.SaveDetails(MasterID, Convert.ToInt64(dgvEmp.Rows[i].Cells["EmpId"].Value), General.Val(dgvEmp.Rows[i].Cells["BasicPay"].Value), General.Val(dgvEmp.Rows[i].Cells["Salary"].Value), General.Val(dgvEmp.Rows[i].Cells["AddAllowance"].Value), General.Val(dgvEmp.Rows[i].Cells["LeaveSalary"].Value),
-                                General.Val(dgvEmp.Rows[i].Cells["Incentives1"].Value), General.Val(dgvEmp.Rows[i].Cells["LeaveSalary"].Value), General.Val(dgvEmp.Rows[i].Cells["Incentives2"].Value), General.Val(dgvEmp.Rows[i].Cells["Deduction"].Value), General.Val(dgvEmp.Rows[i].Cells["NetAmount"].Value), dgvEmp.Rows[i].Cells["Remarks"].Value.ToString(),
+                                General.Val(dgvEmp.Rows[i].Cells["Incentives1"].Value), General.Val(dgvEmp.Rows[i].Cells["LeaveSalary"].Value), General.Val(dgvEmp.Rows[i].Cells["Incentives2"].Value), General.Val(dgvEmp.Rows[i].Cells["Deduction"].Value), General.Val(dgvEmp.Rows[i].Cells["NetAmount"].Value), Convert.ToString(dgvEmp.Rows[i].Cells["Remarks"].Value),
                                 "", "", 0d, General.Val(dgvEmp.Rows[i].Cells["Advance"].Value),
                                 General.Val(dgvEmp.Rows[i].Cells["OverTime"].Value), General.Val(dgvEmp.Rows[i].Cells["OverTimeHrs"].Value), nDays, General.Val(dgvEmp.Rows[i].Cells["RoundOff"].Value));
                         // The first pay line that fails to save stops the loop. The caller treats
@@ -234,10 +234,10 @@ namespace JalroNia.HR.Transactions
         {
             if (cbSalaryPrd.SelectedIndex == 0)
             {
-                // Index 0 builds a period from the 1st to the 30th of the chosen month, whatever
-                // the culture.
+                // Index 0 builds a period from the 1st to the last day of the chosen month,
+                // whatever the culture.
                 dtpFrom.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 1);
-                dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, 30);
+                dtpTo.Value = new DateTime(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month, DateTime.DaysInMonth(dtpMonthYear.Value.Year, dtpMonthYear.Value.Month));
             }
             else
             {
