@@ -218,8 +218,8 @@ namespace JalroNia.Inventory.Masters
 
         private void LoadItemDetails()
         {
-            // Any exception stops the load at that point, leaving the controls partly filled with
-            // no message.
+            // Any exception stops the load at that point, leaving the controls partly filled, and
+            // is reported.
             try
             {
                 txtCode.Text = obj.ProductCode;
@@ -279,6 +279,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
