@@ -447,7 +447,7 @@ namespace JalroNia.Inventory.Masters
                 {
                     if (!ZenbeVia.Settings.InventorySettings.AllowMultiunits)
                     {
-                        insertBaseUnitSR(obj.ProductBatchID, ZenbeVia.General.Val(txtPurPrice.Text), Convert.ToDouble(txtSalesPrice.Text), Convert.ToDouble(txtMrp.Text), Convert.ToDouble(txtMinSalesPrice.Text));
+                        insertBaseUnitSR(obj.ProductBatchID, ZenbeVia.General.Val(txtPurPrice.Text), Convert.ToDouble(txtSalesPrice.Text), Convert.ToDouble(txtMrp.Text), ZenbeVia.General.Val(txtMinSalesPrice.Text));
                     }
 
                     for (int i = 0; i < dgvMRates.Rows.Count; i++)
@@ -481,7 +481,7 @@ namespace JalroNia.Inventory.Masters
 
                 if (ZenbeVia.Settings.InventorySettings.AllowMultiunits)
                 {
-                    insertBaseUnitSR(obj.ProductBatchID, ZenbeVia.General.Val(txtPurPrice.Text), Convert.ToDouble(txtSalesPrice.Text), Convert.ToDouble(txtMrp.Text), Convert.ToDouble(txtMinSalesPrice.Text));
+                    insertBaseUnitSR(obj.ProductBatchID, ZenbeVia.General.Val(txtPurPrice.Text), Convert.ToDouble(txtSalesPrice.Text), Convert.ToDouble(txtMrp.Text), ZenbeVia.General.Val(txtMinSalesPrice.Text));
                     IxdeNex.Masters.ProductUnits objUnits = new IxdeNex.Masters.ProductUnits();
 
                     if (dgvMultiUnits.Rows.Count > 0)
