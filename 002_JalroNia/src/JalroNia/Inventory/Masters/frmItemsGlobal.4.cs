@@ -483,14 +483,15 @@ namespace JalroNia.Inventory.Masters
             catch (Exception)
             {
             }
+            bool isTransOpen = false;
             try
             {
                 if (ValidateControls())
                 {
-                    // The returns and exceptions after this point skip both CommitTrans and
-                    // RollbackTrans: the history-block return, and any exception caught by the
-                    // empty catch below.
+                    // The history-block return after this point skips both CommitTrans and
+                    // RollbackTrans; an exception is rolled back and reported in the catch below.
                     ZenbeVia.DB.BeginTrans("");
+                    isTransOpen = true;
                     if (isEdit)
                     {
                         // Items that already have transactions cannot be edited; the message
@@ -510,6 +511,7 @@ namespace JalroNia.Inventory.Masters
                             // barcode, flavour and kit dialogs work on an item that is already
                             // stored and are not rolled back with it.
                             DB.CommitTrans();
+                            isTransOpen = false;
                             SaveOtherFeatures();
                             if (chkShowProductDetailsAfterSave.Checked == false)
                             {
@@ -535,6 +537,7 @@ namespace JalroNia.Inventory.Masters
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            isTransOpen = false;
                             if (Msg != "")
                             {
                                 ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -549,6 +552,7 @@ namespace JalroNia.Inventory.Masters
                         if (iResult != 0)
                         {
                             DB.CommitTrans();
+                            isTransOpen = false;
                             SaveOtherFeatures();
                             General.SaveUserActions("New Product Saved - " + cbItemName.Text, FormCode, this.FormCode);
 
@@ -572,14 +576,20 @@ namespace JalroNia.Inventory.Masters
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            isTransOpen = false;
                             ZenbeVia.General.ShowMessageBox("Unable to Save", "", MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             ZenbeVia.General.SaveUserActions("New Product Saving Failed - productname:" + cbItemName.Text, FormCode, this.FormCode);
                         }
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (isTransOpen)
+                {
+                    ZenbeVia.DB.RollbackTrans();
+                }
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
