@@ -524,8 +524,8 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Loads stock only while the panel is visible, keyed on the Alpha Barcode of the selected batch
-        /// row. With no current row or an empty result, the grid keeps its old contents and any
-        /// error is ignored.
+        /// row. With no current row the grid keeps its old contents and any error is ignored; an
+        /// empty result shows an empty grid.
         /// </summary>
         private void LoadWarehouseStock()
         {
@@ -537,6 +537,7 @@ namespace JalroNia.Inventory.Masters
                     long productID = 0;
                     productID = Convert.ToInt64(dgvBatches.CurrentRow.Cells["Alpha Barcode"].Value.ToString());
                     ds = new IxdeNex.Masters.Products().GetAllProductStockWarehouseWiseUsingAutobarcode(productID);
+                    dgvWarehouseWiseStock.DataSource = null;
                     if (ds.Tables.Count > 0)
                         if (ds.Tables[0].Rows.Count > 0)
                         {
