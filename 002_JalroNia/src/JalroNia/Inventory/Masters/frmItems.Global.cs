@@ -485,13 +485,13 @@ namespace JalroNia.Inventory.Masters
 
         private void btnBatch_Click(object sender, EventArgs e)
         {
-            // If no search row is selected, ProductID stays -1 when the batch dialog opens.
+            // With no product loaded, obj.ProductID is 0 and the batch dialog lists no batches.
             long ProductID = -1, BrandID = 1;
             try
             {
-                // The ID comes from the selected search row, not from obj. Since loading a product
-                // clears dgvSearch, this usually falls back to -1.
-                ProductID = Convert.ToInt64(dgvSearch.SelectedRows[0].Cells["ProductID"].Value.ToString());
+                // The ID comes from the loaded product in obj, since loading a product clears
+                // dgvSearch.
+                ProductID = obj.ProductID;
             }
             catch (Exception)
             { }
