@@ -284,6 +284,32 @@ namespace JalroNia.Tests
             }
         }
 
+        // An item opened from the item list (its Edit: frmItems with the item) comes up ready to edit: its Edit is clicked as
+        // it is first shown, so its details are open and Save is on.
+        [Fact]
+        public void AnItemOpenedFromTheListIsReadyToEdit()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2261);
+                int piece = new IxdeNex.Masters.UnitofMeasures { UnitCode = "PC", UnitName = "Piece" }.Save();
+                var item = new IxdeNex.Masters.Products { ProductName = "LENTILS", BasicUnitID = piece, BatchCriteria = "FIFO", StdSalesPrice = 3,
+                    MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true };
+                Assert.True(item.SaveProducts() > 0);
+                bool ready = false;
+                OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmItems(item, true);
+                    form.Show();
+                    FormTests.Pump();
+                    ready = Field<Control>(form, "btnSave").Enabled && Field<Control>(form, "groupBox1").Enabled;
+                    form.Close();
+                });
+                Assert.True(ready);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // The item master of the global main window (frmItemsGlobal) saves an item as it opens, with its unit quantity 1,
         // and its picture in the database (setting UseProductImages, no image folder), which the master reads back.
         [Fact]

@@ -459,8 +459,8 @@ namespace JalroNia.Inventory.Masters
             this.groupBox1.Enabled = false;
             // PerformClick raises Click only while the button can be selected. A WinForms control
             // counts as selectable only when it and every parent are both enabled and visible, so
-            // whether this runs the Edit handler depends on the form's state at this point.
-            btnEdit.PerformClick();
+            // the click is made once the form is first shown.
+            this.Shown += (s, e) => btnEdit.PerformClick();
         }
 
 
