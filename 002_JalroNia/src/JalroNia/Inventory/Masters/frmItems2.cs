@@ -70,7 +70,7 @@ namespace JalroNia.Inventory.Masters
                     btnEdit.Enabled=false;
                 }
             }
-            catch (Exception ex){}
+            catch (Exception ex){ MessageBox.Show(ex.Message); }
         }
         private void BtnKitRawmaterials_Click(object sender, EventArgs e)
         {
@@ -232,6 +232,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+              if (cbProductSupplier.SelectedValue == null) return;
               dgvSuppliers.Rows.Add();
               dgvSuppliers.Rows[dgvSuppliers.Rows.Count - 1].Cells["clmnSNo"].Value = dgvSuppliers.Rows.Count.ToString();
               dgvSuppliers.Rows[dgvSuppliers.Rows.Count - 1].Cells["clmnA"].Value = cbProductSupplier.SelectedValue.ToString();
@@ -316,7 +317,9 @@ namespace JalroNia.Inventory.Masters
                 DeleteSupplierProductsReference(this.obj.ProductBatchID);
                 for (int i = 0; i < dgvSuppliers.Rows.Count; i++)
                 {
-                   SaveSupplierProducts(this.obj.ProductBatchID, dgvSuppliers.Rows[i].Cells["clmnA"].Value.ToString(), dgvSuppliers.Rows[i].Cells["clmnRefCode"].Value.ToString());
+                   string __LedgerID = Convert.ToString(dgvSuppliers.Rows[i].Cells["clmnA"].Value);
+                   if (__LedgerID == "") continue;
+                   SaveSupplierProducts(this.obj.ProductBatchID, __LedgerID, Convert.ToString(dgvSuppliers.Rows[i].Cells["clmnRefCode"].Value));
                 }
                 if (dgvSuppliers.Rows.Count == 0)
                 {
