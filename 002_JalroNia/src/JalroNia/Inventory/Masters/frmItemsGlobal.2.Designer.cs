@@ -51,7 +51,7 @@ namespace JalroNia.Inventory.Masters
                 {
                     double salesRate = ZenbeVia.General.Val(this.dgvMRates.CurrentRow.Cells["F4"].Value);
                     double MRP = ZenbeVia.General.Val(this.dgvMRates.CurrentRow.Cells["F2"].Value);
-                    if (MRP > salesRate)
+                    if (MRP < salesRate)
                     {
                         if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == "Prompt")
                         {
@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Masters
                 {
                     IsWebCamStarted = false;
                     webcam.Stop();
-                    lnkWebCam.Text = "Camera On";
+                    this.llnkwebcam.Text = "Camera On";
                 }
             }
             catch (System.Exception)
