@@ -354,6 +354,31 @@ namespace JalroNia.Tests
             }
         }
 
+        // An inactive item opened from the item list in the global item master (its Edit: frmItemsGlobal with the item)
+        // shows as inactive, so a save does not make it active again.
+        [Fact]
+        public void TheGlobalItemMasterShowsAnInactiveItemAsInactive()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(2262);
+                int piece = new IxdeNex.Masters.UnitofMeasures { UnitCode = "PC", UnitName = "Piece" }.Save();
+                var item = new IxdeNex.Masters.Products { ProductName = "OLD SOAP", BasicUnitID = piece, BatchCriteria = "FIFO", StdSalesPrice = 2,
+                    MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = false };
+                Assert.True(item.SaveProducts() > 0);
+                bool active = true;
+                OnUiThreadClosingMessageBoxes(() =>
+                {
+                    // The item is loaded as the form is made; the form is not shown (its Edit is clicked once it is).
+                    var form = new JalroNia.Inventory.Masters.frmItemsGlobal(item, true);
+                    active = Field<CheckBox>(form, "chkIsActive").Checked;
+                    form.Dispose();
+                });
+                Assert.False(active);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // Extra barcodes of an item (frmProductBarcodes from the item master): one added, the same one again and another
         // item's barcode refused; the sales lookup finds the item by it in its unit.
         [Fact]

@@ -227,9 +227,7 @@ namespace JalroNia.Inventory.Masters
                 cbItemGroup.SelectedValue = obj.ProductGroupID;
                 cbTaxCategory.SelectedValue = obj.TaxCategoryID;
                 cbCategory.SelectedValue = obj.ProductCategoryID;
-                // The active flag and the details check are always set to true here, whatever the
-                // stored item holds.
-                chkIsActive.Checked = true;
+                chkIsActive.Checked = Convert.ToBoolean(obj.IsActive);
                 txtitemaliasname.Text = obj.ItemAlias;
                 cbItemType.Text = obj.ItemType;
                 txtMinimumStock.Text = obj.StockMin.ToString();
