@@ -525,12 +525,11 @@ namespace JalroNia.Inventory.Masters
                                     // registering barcodes
                                     try
                                     {
-                                        // The check is made on the UPCBarcode cell, but the
-                                        // barcodes that get split and saved are taken from
-                                        // Description, separated by commas.
+                                        // The barcodes that get split and saved are taken from
+                                        // the UPCBarcode cell, separated by commas.
                                         if (row.Cells["UPCBarcode"].Value != null && row.Cells["UPCBarcode"].Value.ToString() != "")
                                         {
-                                            string[] bars = row.Cells["Description"].Value.ToString().Split(',');
+                                            string[] bars = row.Cells["UPCBarcode"].Value.ToString().Split(',');
                                             foreach (string str in bars)
                                             {
                                                 obj.SaveBarcodes(0, str, Convert.ToInt32(row.Cells["MultiUnitID"].Value));
