@@ -211,10 +211,12 @@ namespace JalroNia.Inventory.Masters
             }
             else
             {
+                bool matched = false;
                 for (int i = 0; i < dgvMRates.Rows.Count; i++)
                 {
-                    if (dgvMRates.Rows[i].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~910394460 ^ -910417289)].Value == (object)UnitName)
+                    if (Convert.ToString(dgvMRates.Rows[i].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~910394460 ^ -910417289)].Value) == UnitName)
                     {
+                        matched = true;
                         dgvMRates.Rows[i].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(733999192 + 1746245247) ^ -1814700839)].Value = MRPVal.ToString();
                         if (MF > 0)
                             dgvMRates.Rows[i].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~2146179255 ^ -2145808628)].Value = (MF * PR).ToString();
@@ -223,9 +225,9 @@ namespace JalroNia.Inventory.Masters
 
 
                     }
-                    // In edit mode the loop stops at the first row whose unit differs, so only a
-                    // leading run of rows for this unit is updated.
-                    if (dgvMRates.Rows[i].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1360328099)) ^ -1360309367)].Value != (object)UnitName)
+                    // In edit mode the loop stops at the first row whose unit differs after this
+                    // unit's run of rows has been updated.
+                    if (matched && Convert.ToString(dgvMRates.Rows[i].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1360328099)) ^ -1360309367)].Value) != UnitName)
                         break;
                 }
             }
