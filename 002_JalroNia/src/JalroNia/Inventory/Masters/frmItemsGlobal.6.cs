@@ -569,7 +569,7 @@ namespace JalroNia.Inventory.Masters
         /// <summary>
         /// Writes the sales price for the selected unit, then replaces all multi-prices for the
         /// batch. Old rows are deleted before the grid rows are inserted, so an exception partway
-        /// through leaves the batch with only the rows saved so far, and no error is reported.
+        /// through leaves the batch with only the rows saved so far, and the error message is shown.
         /// </summary>
         private void btnUpdatePrice_Click(object sender, EventArgs e)
         {
@@ -621,6 +621,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
 
         }
