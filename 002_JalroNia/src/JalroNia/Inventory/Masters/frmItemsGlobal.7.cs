@@ -97,10 +97,10 @@ namespace JalroNia.Inventory.Masters
                 DeleteSupplierProductsReference(obj.ProductBatchID);
                 for (int i = 0; i < dgvSuppliers.Rows.Count; i++)
                 {
-                    // Reads the "SuppliersLedgerID" and "SuppierReferenceCode" columns; a null
+                    // Reads the "LedgerID" and "ReferenceCode" columns; a null
                     // cell throws here and the surrounding catch stops the remaining rows from
                     // being saved.
-                    SaveSupplierProducts(obj.ProductBatchID, dgvSuppliers.Rows[i].Cells["SuppliersLedgerID"].Value.ToString(),dgvSuppliers.Rows[i].Cells["SuppierReferenceCode"].Value.ToString());                                                         
+                    SaveSupplierProducts(obj.ProductBatchID, dgvSuppliers.Rows[i].Cells["LedgerID"].Value.ToString(),dgvSuppliers.Rows[i].Cells["ReferenceCode"].Value.ToString());                                                         
                 }
                 if (dgvSuppliers.Rows.Count == 0)
                 {
