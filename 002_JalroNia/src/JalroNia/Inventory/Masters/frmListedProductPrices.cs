@@ -81,9 +81,9 @@ namespace JalroNia.Inventory.Masters
         {
             checked
             {
-                // Only voucher type and price are checked here. Supplier and unit are passed to
-                // the save as they are, and Convert.ToInt32 turns a null selection into 0.
-                if (this.cbVoucherType.Text != "" && this.txtPrice.Text != "" && this.txtPrice.Text != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166719106))
+                // Voucher type, price and supplier are checked here. Unit is passed to the save
+                // as it is, and Convert.ToInt32 turns a null selection into 0.
+                if (this.cbVoucherType.Text != "" && this.txtPrice.Text != "" && this.txtPrice.Text != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166719106) && Convert.ToInt32(this.cbParty.SelectedValue) != 0)
                     return true;
                 return false;
             }
