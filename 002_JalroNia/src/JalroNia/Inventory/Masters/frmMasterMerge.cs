@@ -133,7 +133,7 @@ namespace JalroNia.Inventory.Masters
         /// </summary>
         private void FrmMasterMerging_Load(object sender, EventArgs e)
         {
-            btnProducts.PerformClick();
+            BtnProducts_Click(btnProducts, EventArgs.Empty);
             productCombo1.EditValue = null;
         }
         /// <summary>
@@ -203,6 +203,7 @@ namespace JalroNia.Inventory.Masters
             }
             else if (btnMerge.Tag == "Pc")
             {
+                ZenbeVia.Windows.Forms.frmProgress frmProgress = null;
                 try
                 {
                     // The category and sub-category modes compare SelectedValue, not EditValue,
@@ -211,7 +212,7 @@ namespace JalroNia.Inventory.Masters
                     {
                         if (MessageBox.Show("Do you Want to Merge?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            frmProgress frmProgress = new ZenbeVia.Windows.Forms.frmProgress();
+                            frmProgress = new ZenbeVia.Windows.Forms.frmProgress();
                             frmProgress.Show();
                             frmProgress.BringToFront();
                             // The categories are refreshed only on success. On failure both lists
@@ -249,18 +250,21 @@ namespace JalroNia.Inventory.Masters
                 }
                 catch (Exception ex)
                 {
+                    if (frmProgress != null) frmProgress.Close();
+                    ZenbeVia.General.ShowMessageBox("Transaction Failed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     btnCategory.Focus();
                 }
             }
             else if (btnMerge.Tag == "Psc")
             {
+                ZenbeVia.Windows.Forms.frmProgress frmProgress = null;
                 try
                 {
                     if (combSubCategory1.SelectedValue.ToString() != combSubCategory2.SelectedValue.ToString())
                     {
                         if (MessageBox.Show("Do you Want to Merge?", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
-                            frmProgress frmProgress = new ZenbeVia.Windows.Forms.frmProgress();
+                            frmProgress = new ZenbeVia.Windows.Forms.frmProgress();
                             frmProgress.Show();
                             frmProgress.BringToFront();
                             itStatus = SubCategory.ProducGroupMerge(Convert.ToInt64(combSubCategory1.SelectedValue), Convert.ToInt64(combSubCategory2.SelectedValue));
@@ -294,11 +298,14 @@ namespace JalroNia.Inventory.Masters
                 }
                 catch (Exception ex)
                 {
+                    if (frmProgress != null) frmProgress.Close();
+                    ZenbeVia.General.ShowMessageBox("Transaction Failed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     btnSubCategory.Focus();
                 }
             }
             else if (btnMerge.Tag == "Pb")
             {
+                ZenbeVia.Windows.Forms.frmProgress frmProgress = null;
                 try
                 {
                     // Batch mode needs a product first, because the batch lists are filled from
@@ -312,7 +319,7 @@ namespace JalroNia.Inventory.Masters
                         {
                             if (MessageBox.Show("Do You Want to Do this Merging", "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
-                                frmProgress frmProgress = new ZenbeVia.Windows.Forms.frmProgress();
+                                frmProgress = new ZenbeVia.Windows.Forms.frmProgress();
                                 frmProgress.Show();
                                 frmProgress.BringToFront();
                                 // Batches merge from the "From Batch" list (cbAutoBarcode1) into
@@ -357,6 +364,8 @@ namespace JalroNia.Inventory.Masters
                 }
                 catch (Exception ex)
                 {
+                    if (frmProgress != null) frmProgress.Close();
+                    ZenbeVia.General.ShowMessageBox("Transaction Failed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     btnproductbatch.Focus();
                 }
             }
@@ -450,6 +459,7 @@ namespace JalroNia.Inventory.Masters
             {
                 try
                 {
+                    if (cbAutoBarcode1.SelectedValue == null) { return; }
                     productbatchid = (long)cbAutoBarcode1.SelectedValue;
                     // A batch id of 0 or less is treated as no batch chosen.
                     if (productbatchid > 0)
