@@ -295,7 +295,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Reloads the grid and tries to keep the selected row and the scroll position. Any
-        /// failure, such as no row being selected or the list becoming shorter than the saved
+        /// failure, such as the list becoming shorter than the saved
         /// index, is swallowed by the empty catch. The grid then stays as loaded, without the saved
         /// position.
         /// </summary>
@@ -306,9 +306,9 @@ namespace JalroNia.Inventory.Masters
             try
             {
 
-                // SelectedRows[0] throws when rows exist but none is selected. That exception also
-                // ends up in the catch, and LoadDetailstoGrid is skipped for that call.
-                if (dgvMaster.Rows.Count > 0)
+                // The position is saved only when a row is selected. Otherwise the first row and
+                // the top of the list are used.
+                if (dgvMaster.Rows.Count > 0 && dgvMaster.SelectedRows.Count > 0)
                 {
                     SelectedIndex = dgvMaster.SelectedRows[0].Index;
                     ScrollIndex = dgvMaster.FirstDisplayedScrollingRowIndex;
