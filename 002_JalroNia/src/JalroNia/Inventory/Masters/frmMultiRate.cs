@@ -349,7 +349,7 @@ namespace JalroNia.Inventory.Masters
                                     // SP scaled to the row's unit.
                                     if (SP > 0 && StrVal[1].ToString() == CategoryName && StrVal[2].ToString() == UnitName)
                                     {
-                                        this.dgvMRates.Rows[j].Cells["SalesRate"].Value = SP.ToString();
+                                        this.dgvMRates.Rows[j].Cells["SalesRate"].Value = Math.Round(SP * MultipleFactor, 3).ToString();
                                     }
                                     else if (ZenbeVia.General.Val(StrVal[3]) > 0)
                                         this.dgvMRates.Rows[j].Cells["SalesRate"].Value = ZenbeVia.General.Val(StrVal[3]).ToString("###########0.#######");
@@ -384,7 +384,7 @@ namespace JalroNia.Inventory.Masters
                                     MRPAmount = General.Val(dgvMRates.Rows[j].Cells["MaxRP"].Value);
                                     if (MRPAmount != 0)
                                     {
-                                        MRPMarginPerc = (CostAmount / MRPAmount - 1) * 100;
+                                        MRPMarginPerc = (MRPAmount / CostAmount - 1) * 100;
                                     }
                                     else
                                     {
@@ -405,11 +405,11 @@ namespace JalroNia.Inventory.Masters
                 // opens the editor over it.
                 if (dgvMRates.Rows.Count > 0) this.dgvMRates.CurrentCell = this.dgvMRates[3, 0];
 
-                foreach (DataGridViewRow dgv in this.dgvMRates.Rows)
+                for (int r = this.dgvMRates.Rows.Count - 1; r >= 0; r--)
                 {
-                    if (dgv.Cells[0].Value == null)
+                    if (this.dgvMRates.Rows[r].Cells[0].Value == null)
                     {
-                        this.dgvMRates.Rows.RemoveAt(dgv.Index);
+                        this.dgvMRates.Rows.RemoveAt(r);
                     }
                 }
             }
@@ -644,7 +644,7 @@ namespace JalroNia.Inventory.Masters
                                     return false;
                                 }
                                 else
-                                    return true;
+                                    continue;
                             }
 
                             else if (Settings.InventorySettings.ZeroMultiRateValidate == ZenbeVia.General.ValidationStatus.Mandatory)
