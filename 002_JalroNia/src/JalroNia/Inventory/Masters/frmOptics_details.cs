@@ -160,7 +160,7 @@ namespace JalroNia.Inventory.Masters
                 {
                     // Prefixing "0" turns an empty ID cell into 0, so a row never loaded from the
                     // database is sent with ID 0. For example "" becomes "0" (0) and "15" becomes
-                    // "015" (15). Text that is not numeric throws, and the catch below swallows
+                    // "015" (15). Text that is not numeric throws, and the catch below reports
                     // it.
                     cls.ID = Convert.ToInt32("0" + dgvGridDetails.Rows[i].Cells["ID"].FormattedValue.ToString());
                     cls.Ctype = dgvGridDetails.Rows[i].Cells["CType"].FormattedValue.ToString();
@@ -176,13 +176,13 @@ namespace JalroNia.Inventory.Masters
                     // keeps only the last row's result.
                     ret = cls.Upsert();
                 }
-                // This message appears only if every row saved. Any exception skips it silently
-                // and leaves earlier rows already written.
+                // This message appears only if every row saved. Any exception skips it, shows the
+                // error instead, and leaves earlier rows already written.
                 ZenbeVia.General.ShowMessageBox("Sucessfully saved", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
-            catch(Exception)
+            catch(Exception ex)
             {
-
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             
         }
