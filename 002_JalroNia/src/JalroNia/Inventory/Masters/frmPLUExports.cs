@@ -166,7 +166,7 @@ namespace JalroNia.Inventory.Masters
                     sItemNo = DS.Tables[0].Rows[i]["PLU"].ToString();
                     // Keeps the five characters after the first one of the barcode. A barcode
                     // shorter than six characters makes Substring throw; the catch then closes the
-                    // file, so the rows written so far stay and no message is shown.
+                    // file, so the rows written so far stay and an error message is shown.
                     sBarcode = DS.Tables[0].Rows[i]["BARCODE"].ToString().Substring(1, 5);
                     sName = DS.Tables[0].Rows[i]["PRODUCTNAME"].ToString();
                     sPriceFlag = DS.Tables[0].Rows[i]["CAGORY"].ToString();
@@ -229,6 +229,7 @@ namespace JalroNia.Inventory.Masters
             catch (Exception ex)
             {
                 fs.Close();
+                General.ShowMessageBox(ex.Message, General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
             }
         }
