@@ -154,7 +154,7 @@ namespace JalroNia.Inventory.Masters
         /// </summary>
         private void dgvProducts_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (dgvProducts.Columns[e.ColumnIndex].Name == "RemoveCol")
+            if (e.RowIndex >= 0 && dgvProducts.Columns[e.ColumnIndex].Name == "RemoveCol")
             {
                 dgvProducts.Rows.RemoveAt(e.RowIndex);
             }
@@ -177,6 +177,13 @@ namespace JalroNia.Inventory.Masters
             {
                 if (dgvProducts.Rows[I].Cells["BarCode"].FormattedValue.ToString() != "")
                 {
+                    int UnitID;
+                    if (!Int32.TryParse(dgvProducts.Rows[I].Cells["UnitID"].FormattedValue.ToString(), out UnitID))
+                    {
+                        ZenbeVia.General.ShowMessageBox("Select a Unit for Barcode " + dgvProducts.Rows[I].Cells["BarCode"].FormattedValue.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        return;
+                    }
+
                     DataSet Dss = Product.CheckDuplicateBarcodeExistsForMultiBarcode(ProductBatchID, dgvProducts.Rows[I].Cells["Barcode"].FormattedValue.ToString());
 
                     if (Dss.Tables.Count > 0)
@@ -204,8 +211,8 @@ namespace JalroNia.Inventory.Masters
                     if (dgvProducts.Rows[I].Cells["BarCode"].FormattedValue.ToString() != "")
                     {
                         // UnitID is parsed from the cell's formatted text, so the cell must hold
-                        // an integer string; a blank or non-numeric unit throws and lands in the
-                        // catch below.
+                        // an integer string; a blank or non-numeric unit is refused by the check
+                        // above before anything is deleted.
                         Product.SaveBarcodes(ProductBatchID, dgvProducts.Rows[I].Cells["BarCode"].FormattedValue.ToString(), Int32.Parse(dgvProducts.Rows[I].Cells["UnitID"].FormattedValue.ToString()));
                     }
                 }
