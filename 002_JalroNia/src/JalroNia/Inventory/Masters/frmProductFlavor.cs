@@ -76,9 +76,9 @@ namespace JalroNia.Inventory.Masters
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                General.ShowMessageBox("Flavours could not be saved completely: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
