@@ -169,6 +169,39 @@ namespace JalroNia.Tests
             }
         }
 
+        // With Update Std Rate ticked, Save in the product price settings stores nothing and keeps the rates entered on the screen.
+        [Fact]
+        public void PriceSettingsKeepTheRatesWhenNothingIsSaved()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2277);
+                int unit = new IxdeNex.Masters.UnitofMeasures { UnitCode = "KG", UnitName = "Kilogram" }.Save();
+                Assert.True(new IxdeNex.Masters.Products { ProductName = "SUGAR", BasicUnitID = unit, StdSalesPrice = 40, BatchCriteria = "FIFO",
+                    MfgDate = DateTime.Today, ExpiryDate = DateTime.Today, OpeningDate = DateTime.Today, IsActive = true }.SaveProducts() > 0);
+                int retail = new IxdeNex.Masters.PriceCategory { PriceCategoryName = "Retail" }.Save();
+                string rates = null;
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmProductPriceSettings();
+                    form.Show();
+                    var categories = InventoryMasterProductTests.Field<CheckedListBox>(form, "chkListBox");
+                    categories.SetItemChecked(Enumerable.Range(0, categories.Items.Count).Single(k => (int)((DataRowView)categories.Items[k])["ID"] == retail), true);
+                    Call(form, "btnLoadItems_Click", null, EventArgs.Empty);
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvPriceSettings");
+                    foreach (DataGridViewRow row in grid.Rows)
+                        if (row.Cells["PriceCategoryID"].Value.ToString() == retail.ToString()) row.Cells["SalesRate"].Value = "42";
+                    InventoryMasterProductTests.Field<CheckBox>(form, "chkUpdateStdRate").Checked = true;
+                    InventoryMasterProductTests.Field<ToolStripButton>(form, "btnSave").PerformClick();
+                    rates = string.Join("|", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["PriceCategory"].Value + " " + ZenbeVia.General.Val(r.Cells["SalesRate"].Value)));
+                    form.Close();
+                });
+                Assert.Equal("Standard Rate 40|Retail 42", rates);
+                Assert.Equal(0, ZenbeVia.DB.ExecuteQuery("SELECT COUNT(*) FROM Master_ProductPrices WHERE BranchID = 2277").Tables[0].Rows[0][0]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // The item master's price editor (frmProductPriceUpdator): Update without an item does nothing; an item's sales
         // price and colour changed for its batches (the minimum price left empty keeps its value), read back in its list.
         [Fact]

@@ -314,8 +314,8 @@ namespace JalroNia.Inventory.Masters
                 ProductPrices productP = new ProductPrices();
                 if (dgvPriceSettings.Rows.Count > 0)
                 {
-                    // While "Update Std Rate" is checked, nothing is saved, yet the grid and
-                    // filters are still cleared below.
+                    // While "Update Std Rate" is checked, nothing is saved and the grid and
+                    // filters are kept.
                     if (!chkUpdateStdRate.Checked)
                     {
                         for (int i = 0; i < dgvPriceSettings.Rows.Count; i++)
@@ -339,13 +339,14 @@ namespace JalroNia.Inventory.Masters
                                 productP.Save();
                             }
                         }
+                        dgvPriceSettings.Rows.Clear();
+                        ClearAll();
                     }
-                    dgvPriceSettings.Rows.Clear();
-                    ClearAll();
                 }
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
