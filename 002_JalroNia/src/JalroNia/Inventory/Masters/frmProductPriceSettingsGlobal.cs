@@ -533,9 +533,8 @@ namespace JalroNia.Inventory.Masters
                     {
                         if (MessageBox.Show("Sales Rate is greater than Unit Price\nDo you want to continue?", General.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.No)
                         {
-                            // A rejected price resets the current cell, not necessarily the
-                            // failing row.
-                            dgvPriceSettings.CurrentCell.Value = 0;
+                            // A rejected price resets the sales rate of the failing row.
+                            dgvPriceSettings.Rows[i].Cells["SalesRate"].Value = 0;
                             dgvPriceSettings.Update();
                             dgvPriceSettings.RefreshEdit();
                             return false;
@@ -544,7 +543,7 @@ namespace JalroNia.Inventory.Masters
                     else if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == ZenbeVia.General.ValidationStatus.Mandatory)
                     {
                         ZenbeVia.General.ShowMessageBox("Sales Rate is greater than Unit Price\nYou cant continue", General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
-                        dgvPriceSettings.CurrentCell.Value = 0;
+                        dgvPriceSettings.Rows[i].Cells["SalesRate"].Value = 0;
                         dgvPriceSettings.Update();
                         dgvPriceSettings.RefreshEdit();
                         return false;
@@ -578,8 +577,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// This saves every grid row to each branch checked in checkedListBox1, one branch at a
-        /// time. The batch tracking uses ItemBatchID across branches, which is not reset between
-        /// them.
+        /// time. The batch tracking uses ItemBatchID, which is reset for each branch.
         /// </summary>
         private void BranchLevelPriceUpdate()
         {
@@ -595,6 +593,7 @@ namespace JalroNia.Inventory.Masters
                         // The item is selected so SelectedValue returns the branch id (Sno) of the
                         // checked entry.
                         bid = Convert.ToInt32(checkedListBox1.SelectedValue);                       
+                        ItemBatchID = 0;
                         for (int j = 0; j < dgvPriceSettings.Rows.Count; j++)
                         {
                             // Rows without a positive price category are skipped entirely.
@@ -608,7 +607,10 @@ namespace JalroNia.Inventory.Masters
                                 if (ItemBatchID != Convert.ToInt64(dgvPriceSettings.Rows[j].Cells["ProductBatchID"].Value))
                                 {
                                     ItemBatchID = Convert.ToInt64(dgvPriceSettings.Rows[j].Cells["ProductBatchID"].Value);
+                                    long curBranchId = BranchId;
+                                    BranchId = bid;
                                     DeleteMultiPricesInSettings();
+                                    BranchId = curBranchId;
                                     // This inserts a multi-price row for every loaded price
                                     // category except the one being saved on this row.
                                     for (int updateMultipricesdata = 0; updateMultipricesdata < ds.Tables[0].Rows.Count; updateMultipricesdata++)
@@ -680,7 +682,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Single-branch save to BranchId. It follows the same steps as BranchLevelPriceUpdate, and
-        /// all errors are swallowed.
+        /// errors outside the multi-price and unit-rate calls are passed to the caller.
         /// </summary>
         private void PriceUpadte()
         {
@@ -753,6 +755,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception )
             {
+                throw;
                 
             }
         }
@@ -770,10 +773,9 @@ namespace JalroNia.Inventory.Masters
                     if (dgvPriceSettings.Rows.Count > 0)
                         if (!chkUpdateStdRate.Checked)
                         {
-                            // Branch-level saving is chosen only when the first branch in the list
-                            // is checked. Branches checked further down are ignored if the first
-                            // is not.
-                            if (checkedListBox1.Items.Count > 0 && checkedListBox1.GetItemChecked(0))
+                            // Branch-level saving is chosen when any branch in the list is
+                            // checked. Otherwise only the current branch is saved.
+                            if (checkedListBox1.Items.Count > 0 && checkedListBox1.CheckedItems.Count > 0)
                             {
                                 BranchLevelPriceUpdate();
                             }
@@ -791,6 +793,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception )
             {
+                ZenbeVia.General.ShowMessageBox("Error Occured while saving prices", "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -844,7 +847,7 @@ namespace JalroNia.Inventory.Masters
             if (e.KeyCode == Keys.Return)
             {
                 double Perc = 0;
-                Perc = Convert.ToDouble(txtValue.Text);
+                Perc = ZenbeVia.General.Val(txtValue.Text);
                 for (int i = 0; i < dgvPriceSettings.RowCount; i++)
                 {
                     double ChangeAmount = 0;
@@ -1182,10 +1185,6 @@ namespace JalroNia.Inventory.Masters
                         row.Cells["MarkDown"].Value = "0.00";
                         double cost = Convert.ToDouble(row.Cells["Cost"].Value);
                         double mrp = Convert.ToDouble(row.Cells["MRP"].Value);
-                        // Unlike the bulk load, the price is read before the percentage override
-                        // is written. Margin and the final rate use the stored price, so the
-                        // override written below is replaced.
-                        double SalesPrice = General.Val(row.Cells["SalesRate"].FormattedValue.ToString());
 
                         if (ZenbeVia.General.Val(txtValue.Text) > 0)
                         {                        
@@ -1193,6 +1192,9 @@ namespace JalroNia.Inventory.Masters
                             double SalesPricePerc = cbType.Text == "Cost" ? cost + (cost * Perc) / 100 : mrp - (mrp * Perc) / 100;
                             row.Cells["SalesRate"].Value = SalesPricePerc.ToString(ZenbeVia.General.GetNumericFormat());
                         }
+                        // As in the bulk load, the price is read after the percentage override
+                        // is written, so margin and the final rate use it.
+                        double SalesPrice = General.Val(row.Cells["SalesRate"].FormattedValue.ToString());
                         if (cost > 0)
                         {
                             double percent = ((SalesPrice - cost) / cost) * 100;
