@@ -127,9 +127,9 @@ namespace JalroNia.Inventory.Masters
                                         System.Windows.Forms.MessageBoxDefaultButton.Button1,
                                         System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly,
                                         false);
-                            // The loop stops at the first serial over the limit, but the serials
-                            // gathered so far are still written to the line and the form closes.
-                            break;
+                            // The save stops at the first serial over the limit; nothing is
+                            // written to the line and the form stays open.
+                            return;
                         }
                     }
                 }
