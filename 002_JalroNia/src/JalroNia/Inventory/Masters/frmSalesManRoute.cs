@@ -100,9 +100,9 @@ namespace JalroNia.Inventory.Masters
                 return true;
             }
             catch (Exception ) { }
-            // Any exception during the check lets the save go ahead, so Save and Edit must cope
-            // with missing selections themselves.
-            return true; ;
+            // Any exception during the check means a selection is missing, so the save does not
+            // go ahead.
+            return false;
         }
         /// <summary>
         /// Builds the SalesDay string in the same 1-based form LoadSalesManRoutesDetails reads:
@@ -161,8 +161,8 @@ namespace JalroNia.Inventory.Masters
                 }
                 else//save called
                 {                    
-                    // A zero result covers both a refused repeat and an exception inside Save, and
-                    // both are reported as a repeat.
+                    // A zero result means a refused repeat; an exception inside Save is shown there
+                    // and skips this report.
                     if (Save() != 0)
                     {
 
@@ -200,12 +200,13 @@ namespace JalroNia.Inventory.Masters
 
                 return obj.Save();
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-                
+                General.ShowErrorMessage(ex.Message, MultiLang.GetLangText(1044), MultiLang.GetLangText(1045), MultiLang.GetLangText(1007));
+                throw;
             }
-            // Zero means nothing was stored; any exception, such as an empty selection failing
-            // Int64.Parse, lands here.
+            // Zero means nothing was stored; an exception is shown above and passed on to the
+            // caller.
             return 0;
         }
         int Edit()
