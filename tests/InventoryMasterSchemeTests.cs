@@ -65,6 +65,27 @@ namespace JalroNia.Tests
                 Func<int, int> schemes = id => ZenbeVia.DB.ExecuteQuery_SP("Scheme_Select_ProductID", new object[,] { { "@BranchID", 63 },
                     { "@ItemBachNo", 0 }, { "@ItemProductID", id } }).Tables[0].Rows.Count;
                 Assert.Equal(new[] { 1, 0, 0 }, new[] { items[0], items[1], other }.Select(schemes));
+                // Every item of the group put under the scheme, so nothing is left to add: a removal is still saved.
+                InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var global = new JalroNia.Inventory.Masters.frmSchemeSettingsGlobal();
+                    global.Show();
+                    Action choose = () =>
+                    {
+                        InventoryMasterProductTests.Field<ComboBox>(global, "cbProductGroup").SelectedValue = group;
+                        InventoryMasterProductTests.Field<ComboBox>(global, "cbSchemes").SelectedValue = (int)scheme;
+                    };
+                    choose();
+                    InventoryMasterProductTests.Field<CheckBox>(global, "ckbSelectAllAdd").Checked = true;
+                    Call(global, "btnSave_Click", null, EventArgs.Empty);
+                    choose();
+                    Assert.Equal(0, InventoryMasterProductTests.Field<DataGridView>(global, "dgvSchemeAdd").Rows.Count);
+                    InventoryMasterProductTests.Field<DataGridView>(global, "dgvSchemeRemove").Rows.Cast<DataGridViewRow>()
+                        .Single(r => r.Cells["Name1"].Value.ToString() == "PEARS").Cells["Remove"].Value = true;
+                    Call(global, "btnSave_Click", null, EventArgs.Empty);
+                    global.Close();
+                });
+                Assert.Equal(new[] { 1, 1, 0 }, new[] { items[0], items[1], other }.Select(schemes));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

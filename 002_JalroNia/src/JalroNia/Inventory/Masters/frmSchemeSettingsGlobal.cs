@@ -266,7 +266,7 @@ namespace JalroNia.Inventory.Masters
             {
                 // Only clicks in the Add column toggle a tick. The cell taken is from the current
                 // row.
-                if (e.ColumnIndex == dgvSchemeAdd.Columns["Add"].Index)
+                if (e.ColumnIndex == dgvSchemeAdd.Columns["Add"].Index && e.RowIndex >= 0)
                 {
                     var chk = new DataGridViewCheckBoxCell();
 
@@ -303,7 +303,7 @@ namespace JalroNia.Inventory.Masters
         {
             // Only clicks in the Remove column toggle a tick. The cell taken is from the current
             // row.
-            if (e.ColumnIndex == dgvSchemeRemove.Columns["Remove"].Index)
+            if (e.ColumnIndex == dgvSchemeRemove.Columns["Remove"].Index && e.RowIndex >= 0)
             {
                 var chk = new DataGridViewCheckBoxCell();
 
@@ -337,10 +337,9 @@ namespace JalroNia.Inventory.Masters
 
         private void btnSave_Click(System.Object sender, System.EventArgs e)
         {
-            // This guard only checks that the Add list has rows. Ticks are not counted, and the
-            // Remove list is not considered. An empty Add list shows the message and saves
-            // nothing.
-            if (dgvSchemeAdd.Rows.Count > 0)
+            // This guard only checks that either list has rows. Ticks are not counted. When both
+            // lists are empty the message is shown and nothing is saved.
+            if (dgvSchemeAdd.Rows.Count > 0 || dgvSchemeRemove.Rows.Count > 0)
             {
                 // Remove
                 for (int i = 0, loopTo = dgvSchemeRemove.Rows.Count - 1; i <= loopTo; i++)
