@@ -299,6 +299,20 @@ namespace JalroNia.Tests
                 DataTable schemes = new IxdeNex.Masters.Schems().LoadScheme().Tables[0];
                 Assert.Equal(new[] { "BISCUIT", "BISCUIT" }, schemes.Rows.Cast<DataRow>().Select(r => r["ItemName"].ToString()));
                 Assert.Equal(2, schemes.Rows.Cast<DataRow>().Select(r => r["SchemeCode"]).Distinct().Count());
+                // Clear, then a new scheme: the form numbers it again and saves it.
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmSchemes();
+                    form.Show();
+                    InventoryMasterProductTests.Field<Button>(form, "btnClear").PerformClick();
+                    InventoryMasterProductTests.Field<Control>(form, "txtSchemeName").Text = "Onam";
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cbProduct").SelectedIndex = 0;
+                    InventoryMasterProductTests.Field<DateTimePicker>(form, "dtpFromDate").Value = new DateTime(2026, 1, 1);
+                    InventoryMasterProductTests.Field<DateTimePicker>(form, "dtpToDate").Value = new DateTime(2026, 12, 12);
+                    InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Saved Successfully"));
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

@@ -209,7 +209,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Resets the inputs for a new entry. The dates, the status and the scheme code are not
-        /// regenerated here. The code is cleared, and Save refills it only after a successful save.
+        /// regenerated here. The code is cleared, and Save and Clear refill it afterwards.
         /// </summary>
         private void ClearControlls()
         {
@@ -567,6 +567,7 @@ namespace JalroNia.Inventory.Masters
         {
 
             ClearControlls();
+            GetschemeCode();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
