@@ -88,7 +88,7 @@ namespace JalroNia.Inventory.Masters
                 int j = 0;
                 for (int i = 0; i < this.dgvPSFlavor.Rows.Count; i++)
                 {
-                    if (this.dgvPSFlavor.Rows[i].Cells["PFlavor"].Value != null && this.dgvPSFlavor.Rows[i].Cells["Qty"].Value != null)
+                    if (this.dgvPSFlavor.Rows[i].Cells["PFlavor"].Value != null && this.dgvPSFlavor.Rows[i].Cells["Qty"].Value != null && !(this.dgvPSFlavor.Rows[i].Cells["Qty"].Value is DBNull))
                     {
                         // A target line whose cost price text is longer than two characters is
                         // left untouched, and that flavor is not written.
