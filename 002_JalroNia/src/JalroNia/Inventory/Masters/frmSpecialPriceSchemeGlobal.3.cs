@@ -402,19 +402,23 @@ namespace JalroNia.Inventory.Masters
                     {
                         // Val above zero limits lookups to numeric barcodes, and the text is
                         // converted to a number before it is put into the query.
-                        if (General.Val(txtGiftBarcode.Text) > 0)
+                        long GiftBarcode;
+                        if (General.Val(txtGiftBarcode.Text) > 0 && long.TryParse(txtGiftBarcode.Text, out GiftBarcode))
                         {
                             DataSet DS = new DataSet();
                             // Unlike the name lookup below, this query is not limited to the
                             // current branch, and only the first matching batch is used.
-                            DS = DB.ExecuteQuery("select ItemBatchID,ProductID from tbpItemBatch (NoLock) where Barcode=" + System.Convert.ToInt64(txtGiftBarcode.Text) );
+                            DS = DB.ExecuteQuery("select ItemBatchID,ProductID from tbpItemBatch (NoLock) where Barcode=" + GiftBarcode );
                             if(DS.Tables[0].Rows.Count > 0)
                             {
+                                string ScannedBarcode = txtGiftBarcode.Text;
                                 GiftProductBatchID = System.Convert.ToInt64(DS.Tables[0].Rows[0]["ItemBatchID"].ToString());
                                 // Setting the product raises SelectedIndexChanged, which may
-                                // replace the batch ID and barcode with the first batch of that
-                                // product in this branch.
+                                // replace the batch ID and barcode, so the scanned ones are put
+                                // back afterwards.
                                 cbItemName.SelectedValue= System.Convert.ToInt64(DS.Tables[0].Rows[0]["ProductID"].ToString());
+                                GiftProductBatchID = System.Convert.ToInt64(DS.Tables[0].Rows[0]["ItemBatchID"].ToString());
+                                txtGiftBarcode.Text = ScannedBarcode;
                             }
                         }
                     }
