@@ -23,10 +23,10 @@ namespace JalroNia.Inventory.Masters
                         {
                             if (Convert.ToBoolean(r.Cells["DeleteGift"].Value))
                             {
-                                // The delete key is built from the FOCProdId and Dropqty cells.
+                                // The delete key is built from the Prodid and FOCProdId cells.
                                 // Convert.ToInt32 throws on a blank or non-integer cell, which
                                 // ends the whole delete loop at that row.
-                                object[,] prms = { { "@BRANCH_ID", General.BRANCHID }, { "@PRODH_ID", Convert.ToInt32(r.Cells["FOCProdId"].Value) }, { "@DROP_PRODH_ID", Convert.ToInt32(r.Cells["Dropqty"].Value) } };
+                                object[,] prms = { { "@BRANCH_ID", General.BRANCHID }, { "@PRODH_ID", Convert.ToInt32(r.Cells["Prodid"].Value) }, { "@DROP_PRODH_ID", Convert.ToInt32(r.Cells["FOCProdId"].Value) } };
                                 myDataSet2 = ZenbeVia.DB.ExecuteQuery_SP("DeleteSpecialPriceDrop", prms);
                                 if (myDataSet2.Tables.Count > 0)
                                 {
