@@ -217,9 +217,9 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                // The save goes ahead if either the scheme text is non-empty or an item is
+                // The save goes ahead only if the scheme text is non-empty and an item is
                 // selected.
-                if (cbMutiScheme.Text != "" || cbMutiScheme.SelectedIndex != -1)
+                if (cbMutiScheme.Text != "" && cbMutiScheme.SelectedIndex != -1)
                 {
                     if (dgvMultiFOCRownumber > 0)
                     {
