@@ -214,9 +214,9 @@ namespace JalroNia.Inventory.Masters
                             dgvProductQtyLimit.Rows[i].Cells[6].Value = ds.Tables[0].Rows[i]["USERID"].ToString();
                             dgvProductQtyLimit.Rows[i].Cells[7].Value = ds.Tables[0].Rows[i]["StartDate"].ToString();
                             dgvProductQtyLimit.Rows[i].Cells[9].Value = "Delete";
-                            // Cell 12 holds the one-based position of the row, which btndele_Click
-                            // reads for a single delete.
+                            // Cell 12 holds the one-based position of the row.
                             dgvProductQtyLimit.Rows[i].Cells[12].Value = (i + 1).ToString();
+                            dgvProductQtyLimit.Rows[i].Cells[10].Value = ds.Tables[0].Rows[i]["QuantityLimitMastID"].ToString();
 
                             chkdeleteQtyLimit.Enabled = true;
 
@@ -261,7 +261,7 @@ namespace JalroNia.Inventory.Masters
                 {
                     // This is read before the prompt, so a grid with no current row fails here and
                     // nothing is deleted.
-                    qtylimitid = Convert.ToInt32(dgvProductQtyLimit.CurrentRow.Cells[12].Value);
+                    qtylimitid = Convert.ToInt32(dgvProductQtyLimit.CurrentRow.Cells[10].Value);
                     if (ZenbeVia.General.ShowMessageBox("Do you want to delete reocrd?", "Delete QtyLimitRows!",
                                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                                 MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
