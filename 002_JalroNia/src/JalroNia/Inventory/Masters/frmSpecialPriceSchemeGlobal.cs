@@ -420,6 +420,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message);
             }
             return rowid;
         }
@@ -429,7 +430,7 @@ namespace JalroNia.Inventory.Masters
             long rowid;
             try
             {
-                if (e.ColumnIndex != 5 || e.ColumnIndex != 6)
+                if (e.ColumnIndex != 5 && e.ColumnIndex != 6)
                     return;
                 if (dgvPriceScheme.Rows[e.RowIndex].Cells["SpecialPriceID"].Value.ValueOrDBNull() == "")
                     return;
@@ -464,6 +465,7 @@ namespace JalroNia.Inventory.Masters
                 if (dgvPriceScheme.Rows[e.RowIndex].Cells["SpecialPriceID"].Value.ValueOrDBNull() == "")
                     return;
 
+                dgvPriceScheme.CellValidating -= dgvPriceScheme_CellValidating;
                 dgvPriceScheme.CellValidating += dgvPriceScheme_CellValidating;
                 rowid = Convert.ToInt64(dgvPriceScheme.Rows[e.RowIndex].Cells["SpecialPriceID"].Value);
                 specialsalesid = Convert.ToInt64(dgvPriceScheme.Rows[e.RowIndex].Cells["SalesPrice"].Value);
@@ -691,7 +693,7 @@ namespace JalroNia.Inventory.Masters
                                     { "@ProductBatchID", General.ValueOrDBNull(dgvGift.Rows[rowNo].Cells["GProductBatchID"].Value)},
                                     { "@Qty",General.ValueOrDBNull(dgvGift.Rows[rowNo].Cells["GQty"].Value)},
                                     { "@CashCouponValue",General.ValueOrDBNull(dgvGift.Rows[rowNo].Cells["GCashCouponValue"].Value)},
-                                    { "@Price", General.ValueOrDBNull(dgvGift.Rows[rowNo].Cells["GPrice"].Value)}
+                                    { "@Price", General.ValueOrDBNull(dgvGift.Rows[rowNo].Cells["GSpecialPrice"].Value)}
                                   };
                     DB.ExecuteNonQuery_SP("Save_GiftOnBillData", parameters);
                 }
@@ -1853,7 +1855,7 @@ namespace JalroNia.Inventory.Masters
         private void cbProductMFOC_KeyDown(object sender, KeyEventArgs e)
         {
             int SR;
-            if (e.KeyCode == Keys.Down)
+            if (e.KeyCode == Keys.Up)
             {
                 SR = cbProductMFOC.SelectedIndex;
 
@@ -1863,11 +1865,12 @@ namespace JalroNia.Inventory.Masters
                     cbProductMFOC.SelectedIndex = SR - 1;
                 }
             }
-            else if (e.KeyCode == Keys.Up)
+            else if (e.KeyCode == Keys.Down)
             {
                 SR = cbProductMFOC.SelectedIndex;
                 cbProductMFOC.SelectedValue = cbProductMFOC.SelectedValue;
-                cbProductMFOC.SelectedIndex = SR + 1;
+                if (SR + 1 < cbProductMFOC.Items.Count)
+                    cbProductMFOC.SelectedIndex = SR + 1;
             }
         }
 
