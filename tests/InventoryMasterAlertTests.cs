@@ -90,6 +90,20 @@ namespace JalroNia.Tests
                     var subs = InventoryMasterProductTests.Field<DataGridView>(form, "dgvSubstituteItems");
                     Assert.Equal("JAGGERY|HONEY|", subs.Rows[0].Cells["SubProduct"].Value + "|" + subs.Rows[1].Cells["SubProduct"].Value + "|"
                         + subs.Rows[2].Cells["SubProduct"].Value);
+                    // JAGGERY as a master of its own with HONEY: after SUGAR's two, its one shows alone.
+                    Action<string> master = name => Call(form, "dgvMasterItems_CellClick", null, new DataGridViewCellEventArgs(0,
+                        masters.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["PRODUCTNAME"].Value == name).Index));
+                    master("JAGGERY");
+                    InventoryMasterProductTests.Field<TextBox>(form, "txtsearchNameOrCode").Text = "HONEY";
+                    var found = InventoryMasterProductTests.Field<DataGridView>(form, "dgvProduct");
+                    found.CurrentCell = found.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ProductName"].Value == "HONEY").Cells["Code"];
+                    Call(form, "dgvProduct_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Call(form, "dgvProductBatch_KeyDown", null, new KeyEventArgs(Keys.Return));
+                    Call(form, "btnAddd_Click", null, EventArgs.Empty);
+                    master("SUGAR");
+                    master("JAGGERY");
+                    Assert.Equal("HONEY|", subs.Rows[0].Cells["SubProduct"].Value + "|" + subs.Rows[1].Cells["SubProduct"].Value);
+                    master("SUGAR");
                     Call(form, "dgvSubstituteItems_CellContentClick", null, new DataGridViewCellEventArgs(subs.Columns["dgvDelete"].Index, 0));
                     form.Close();
                 });

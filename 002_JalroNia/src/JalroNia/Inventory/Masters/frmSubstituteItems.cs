@@ -94,10 +94,10 @@ namespace JalroNia.Inventory.Masters
                 this.dgvMasterItems.ClearSelection();
                 foreach (DataGridViewRow row in (IEnumerable)this.dgvMasterItems.Rows)
                 {
-                    // An empty search box skips every row, so rows hidden by an earlier search
-                    // stay hidden until text is typed that matches them again.
+                    // An empty search box shows every row again and skips the name match.
                     if (!(this.txtSearchMaster.Text != ""))
                     {
+                        this.dgvMasterItems.Rows[row.Index].Visible = true;
                         continue;
                     }
                     if (row.Cells["PRODUCTNAME"].Value.ToString().ToUpper().Contains(this.txtSearchMaster.Text.ToUpper()))
@@ -150,9 +150,9 @@ namespace JalroNia.Inventory.Masters
                 // table the exception is swallowed and the grid keeps its old content.
                 if (dataSet.Tables[0].Rows.Count > 0)
                 {
-                    // Rows are overwritten from index 0 without clearing first, so when the new
-                    // master has fewer substitutes than the previous one, the extra rows from the
-                    // previous master stay visible below.
+                    // The grid is cleared first and rows are then written from index 0, so no
+                    // rows from the previous master stay visible below.
+                    this.dgvSubstituteItems.ClearGridView();
                     for (int i = 0; i < dataSet.Tables[0].Rows.Count; i++)
                     {
                         this.dgvSubstituteItems.Rows[i].Cells["SubProduct"].Value = dataSet.Tables[0].Rows[i]["ProductName"].ToString();
@@ -162,8 +162,7 @@ namespace JalroNia.Inventory.Masters
                 }
                 else
                 {
-                    // Only the empty result clears the grid; a non-empty result relies on the
-                    // overwrite above.
+                    // An empty result only clears the grid.
                     this.dgvSubstituteItems.ClearGridView();
                 }
             }
@@ -337,6 +336,7 @@ namespace JalroNia.Inventory.Masters
                     // Only the product is known here; the batch is chosen next, and the batch list
                     // opens only when the product has at least one batch.
                     ProductID = Convert.ToInt64(this.dgvProduct.CurrentRow.Cells["ProductID"].Value);
+                    this.SubProductBatchID = 0L;
                     this.lblSubItem.Text = this.dgvProduct.CurrentRow.Cells["ProductName"].Value.ToString();
                     this.LoadProductBatchGrid(ProductID);
                     if (this.dgvProductBatch.Rows.Count > 0)
@@ -405,8 +405,8 @@ namespace JalroNia.Inventory.Masters
         }
 
         /// <summary>
-        /// Escape closes whichever pop-up list is open and clears the sub item name; the chosen
-        /// batch ID is left unchanged.
+        /// Escape closes whichever pop-up list is open and clears the sub item name and the chosen
+        /// batch ID.
         /// </summary>
         private void frmSubstituteItems_KeyUp(object sender, KeyEventArgs e)
         {
@@ -419,11 +419,13 @@ namespace JalroNia.Inventory.Masters
                         {
                             this.pnlProduct.Visible = false;
                             this.lblSubItem.Text = "";
+                            this.SubProductBatchID = 0L;
                         }
                         if (this.pnlProductBatch.Visible)
                         {
                             this.pnlProductBatch.Visible = false;
                             this.lblSubItem.Text = "";
+                            this.SubProductBatchID = 0L;
                         }
                         return;
                 }
@@ -465,7 +467,8 @@ namespace JalroNia.Inventory.Masters
                 view = dataSet.Tables[0].DefaultView;
                 // The entered text is turned into a number with General.Val and matched against a
                 // series of columns in a fixed order; each filter is tried only when all earlier
-                // ones matched nothing, and the first row of the first match wins.
+                // ones matched nothing, and the first row of the first match wins; with no match the
+                // first row that the procedure found is taken.
                 view.RowFilter = "CATEGORYID = " + General.Val(this.txtBarcode.Text).ToString();
                 DataTable table2 = view.ToTable();
                 if (table2.Rows.Count == 0)
@@ -503,6 +506,10 @@ namespace JalroNia.Inventory.Masters
                     view.RowFilter = "";
                     view.RowFilter = "QTY_1 = " + General.Val(this.txtBarcode.Text).ToString() + " OR QTY_2 = " + General.Val(this.txtBarcode.Text).ToString();
                     table2 = view.ToTable();
+                }
+                if (table2.Rows.Count == 0)
+                {
+                    table2 = dataSet.Tables[0];
                 }
                 if (table2.Rows.Count > 0)
                 {
