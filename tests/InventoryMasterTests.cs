@@ -66,6 +66,35 @@ namespace JalroNia.Tests
             new[] { "Dozen", "Litre", "Dozen" }, () => new IxdeNex.Masters.UnitofMeasures().LoadUnit(), "UnitName", "Failed to Save",
             f => InventoryMasterProductTests.Field<Control>(f, "txtCode").Text = InventoryMasterProductTests.Field<Control>(f, "txtName").Text.Substring(0, 3));
 
+        // The global edition's unit (frmUnitofMeasureGlobal, as the master list's New opens it): the code picked from its
+        // list is what is stored, and a Single unit's total in base units follows its factor and second unit.
+        [Fact]
+        public void GlobalUnitsKeepTheirCodeAndTotal()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(40);
+                Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = "BOWL", UnitName = "Bowl", TotalUnitinBaseUnit = 1 }.Save() > 0);
+                var messages = InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmUnitofMeasureGlobal();
+                    form.Show();
+                    var code = InventoryMasterProductTests.Field<ComboBox>(form, "txtCode");
+                    code.SelectedIndex = code.FindStringExact("BOX(PS)-CASES OF 36 SMALL BOWLS");
+                    InventoryMasterProductTests.Field<ComboBox>(form, "cmbType").Text = "Single";
+                    InventoryMasterProductTests.Field<Control>(form, "txtMulFactor").Text = "36";
+                    var second = InventoryMasterProductTests.Field<ComboBox>(form, "cmbSUnit");
+                    second.SelectedIndex = second.FindStringExact("BOWL");
+                    InventoryMasterProductTests.Field<Button>(form, "btnSave").PerformClick();
+                    form.Close();
+                });
+                Assert.Contains(messages, m => m.Contains("Units of Measure Added Successfully"));
+                Assert.Equal(new[] { "BOX(PS)|CASES OF 36 SMALL BOWLS|36" }, new IxdeNex.Masters.UnitofMeasures().LoadUnit().Tables[0].Rows.Cast<DataRow>()
+                    .Where(r => r["UnitName"].ToString() != "Bowl").Select(r => r["UnitCode"] + "|" + r["UnitName"] + "|" + ZenbeVia.General.Val(r["TotalUnitinBaseUnit"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         [Fact]
         public void WarehousesAreSaved() => Check(45, () => new JalroNia.Inventory.Masters.frmWarehouse(), "txtName",
             new[] { "Store A", "Store B", "Store A" }, () => new IxdeNex.Masters.Warehouse().LoadWarehouse(), "WarehouseName", "Error");

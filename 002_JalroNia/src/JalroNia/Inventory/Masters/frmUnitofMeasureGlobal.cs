@@ -212,7 +212,8 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                txtCode.Text = obj.UnitCode;
+                // The list item "CODE-NAME" of the stored code is chosen again, so an edit keeps it.
+                txtCode.SelectedIndex = txtCode.FindString(obj.UnitCode + "-");
                 txtName.Text = obj.UnitName;
                 // Captured before any user edit, so the edit log shows the original name.
                 PreviousName = txtName.Text;
@@ -389,7 +390,7 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 IxdeNex.Masters.UnitofMeasures obj = new IxdeNex.Masters.UnitofMeasures();
-                obj.UnitCode = txtName.Text;
+                obj.UnitCode = txtCode.Text != "" ? txtCode.Text.Remove(txtCode.Text.LastIndexOf('-')) : txtName.Text;
                 obj.UnitName = txtName.Text;
                 obj.Remarks = txtRemarks.Text;
                 obj.UnitType = cmbType.Text;
@@ -421,7 +422,7 @@ namespace JalroNia.Inventory.Masters
             {
                 IxdeNex.Masters.UnitofMeasures obj = new IxdeNex.Masters.UnitofMeasures();
                 obj.UnitID = UnitID;
-                obj.UnitCode = txtName.Text;
+                obj.UnitCode = txtCode.Text != "" ? txtCode.Text.Remove(txtCode.Text.LastIndexOf('-')) : txtName.Text;
                 obj.UnitName = txtName.Text;
                 obj.Remarks = txtRemarks.Text;
                 obj.UnitType = cmbType.Text;
@@ -1242,6 +1243,7 @@ namespace JalroNia.Inventory.Masters
             this.txtMulFactor.Size = new System.Drawing.Size(141, 21);
             this.txtMulFactor.TabIndex = 6;
             this.txtMulFactor.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.txtMulFactor.TextChanged += new System.EventHandler(this.txtMulFactor_TextChanged);
             // 
             // lblSUnit
             // 
@@ -1289,6 +1291,7 @@ namespace JalroNia.Inventory.Masters
             this.cmbSUnit.RefreshOnFocus = false;
             this.cmbSUnit.Size = new System.Drawing.Size(141, 23);
             this.cmbSUnit.TabIndex = 7;
+            this.cmbSUnit.SelectedIndexChanged += new System.EventHandler(this.cmbSUnit_SelectedIndexChanged);
             // 
             // lblTotal
             // 
