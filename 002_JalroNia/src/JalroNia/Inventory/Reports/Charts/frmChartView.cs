@@ -197,8 +197,8 @@ namespace JalroNia.Inventory.Reports.Charts
                 {
                     chart1.Series.Add(column);
                 }
-                chart1.Series[0].XValueMember = "Month"; ;
-                chart1.Series[0].YValueMembers = "Value";
+                chart1.Series[1].XValueMember = "Month";
+                chart1.Series[1].YValueMembers = "Credit";
                 chart1.Series[0].IsValueShownAsLabel = true;
                 chart1.Series[1].IsValueShownAsLabel = true;
                 // Series[0] is shown as Debit in red and Series[1] as Credit in green.
@@ -243,10 +243,10 @@ namespace JalroNia.Inventory.Reports.Charts
 
         private void btnBar_Click(object sender, EventArgs e)
         {
-            chart1.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.RangeBar;
+            chart1.Series[0].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Bar;
             try
             {
-                chart1.Series["Credit"].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.RangeBar;
+                chart1.Series["Credit"].ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Bar;
 
             }
             catch (Exception)
