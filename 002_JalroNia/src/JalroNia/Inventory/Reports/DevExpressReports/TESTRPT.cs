@@ -29,7 +29,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             dGrid.Fields.Add("ReceiptDate", DevExpress.XtraPivotGrid.PivotArea.ColumnArea);
             dGrid.Fields.Add("TranDate", DevExpress.XtraPivotGrid.PivotArea.ColumnArea);
             dGrid.Fields["ReceiptNo"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
-            dGrid.Fields["ReceiptNo"].CellFormat.FormatString = "n m/y";
+            dGrid.Fields["ReceiptNo"].CellFormat.FormatString = "g";
             // Called after the fields are added and before the title is set, so it works on the
             // full field set.
             RestoreDesign();
