@@ -29,8 +29,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
 
         /// <summary>
         /// Loads the sync errors for BranchId and DayEndDate into the grid. When the procedure
-        /// returns no rows, the grid is left as it was, so rows from an earlier load stay on
-        /// screen.
+        /// returns no rows, the grid is shown empty.
         /// </summary>
         private void GetCloudSyncException()
         {
@@ -39,7 +38,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                 DataSet ds = new DataSet();
                 object[,] ob = { { "@BranchId", BranchId }, { "@ExceptionDate", DayEndDate } };
                 ds = DB.ExecuteQuery_SP("GetCloudSyncException", ob);
-                if (ds.Tables[0].Rows.Count > 0) dgvReport.DataSource = ds.Tables[0];
+                dgvReport.DataSource = ds.Tables[0];
             }
             catch (Exception)
             {
@@ -48,8 +47,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
         }
 
         /// <summary>
-        /// Errors from loading are dropped here, so the form still opens but shows no message and
-        /// may have an empty grid.
+        /// Errors from loading are shown in a message, and the form still opens.
         /// </summary>
         private void frmCloudSyncException_Load(object sender, EventArgs e)
         {
@@ -61,13 +59,14 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                 GetCloudSyncException();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
         /// <summary>
-        /// Errors on refresh are dropped silently, like on load.
+        /// Errors on refresh are dropped silently.
         /// </summary>
         private void btnRefresh_Click(object sender, EventArgs e)
         {
