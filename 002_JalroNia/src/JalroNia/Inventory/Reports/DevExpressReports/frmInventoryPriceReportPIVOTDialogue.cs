@@ -35,6 +35,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
