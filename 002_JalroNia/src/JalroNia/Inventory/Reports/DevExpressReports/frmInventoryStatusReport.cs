@@ -179,6 +179,10 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                     chkConverted.Enabled = chkLocked.Enabled = false;
                     btnShow_Click(null, null);
                 }
+                else
+                {
+                    chkConverted.Checked = !chkConverted.Checked;
+                }
             }
         }
         private void chkLocked_MouseClick(object sender, MouseEventArgs e)
@@ -197,6 +201,10 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                     InvTransactionMasterID = 0;
                     chkConverted.Enabled = chkLocked.Enabled = false;
                     btnShow_Click(null, null);
+                }
+                else
+                {
+                    chkLocked.Checked = !chkLocked.Checked;
                 }
             }
         }
