@@ -63,8 +63,9 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                                 };
             DataSet DSMonthSummary;
             DSMonthSummary = DB.ExecuteQuery_SP(CmnSP.SP_REP_SALES_SUMMARY, ParaArray);
-            // With no table or no rows, DataSource is left unchanged, so the grid keeps the
+            // With no table or no rows, DataSource stays cleared, so the grid shows no
             // previous result.
+            this.pdgvMonthSummary.DataSource = null;
             if (DSMonthSummary.Tables.Count > 0)
             {
                 if (DSMonthSummary.Tables[0].Rows.Count > 0)
