@@ -87,7 +87,8 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             dGrid.Fields["Amount"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
 
             dGrid.Fields["Amount"].CellFormat.FormatString = ZenbeVia.General.Currency_Format;
-            dGrid.Fields["DueDate"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            if (dGrid.Fields["DueDate"] != null)
+                dGrid.Fields["DueDate"].CellFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             dGrid.Fields["Bag Liquid Out"].CellFormat.FormatString = ZenbeVia.General.Currency_Format;
 
             dGrid.BestFit();       
