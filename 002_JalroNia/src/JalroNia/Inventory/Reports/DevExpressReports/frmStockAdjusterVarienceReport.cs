@@ -65,6 +65,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
         /// </summary>
         private void SetGridFields()
         {
+            dGrid.Fields.Clear();
             dGrid.Fields.Add("Type Of Txn", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
             dGrid.Fields.Add("Adjustment Code", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
             dGrid.Fields.Add("Product", DevExpress.XtraPivotGrid.PivotArea.FilterArea);
