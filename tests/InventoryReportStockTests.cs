@@ -146,6 +146,41 @@ namespace JalroNia.Tests
             }
         }
 
+        // The same levels in the Standard Format report: Negative lists the items below nothing, Above Max those over
+        // their maximum stock.
+        [Fact]
+        public void TheStandardFormatStockLevelsListTheirItems()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var pen = Item("Pen LX", 6, 10);
+                var ink = Item("Ink LX", 2, 3);
+                var cap = Item("Cap LX", 1, 2);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET StockMax = 8 WHERE ProductID = " + pen.product);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ReOrderLevel = 5 WHERE ProductID = " + cap.product);
+                Save("PUR", "8911", 41, DateTime.Today, (pen, 10, 6), (cap, 2, 1));
+                Save("SAL", "8911", 42, DateTime.Today, (ink, 3, 3));
+                WithoutMainWindow(() =>
+                {
+                    foreach (var (negative, expected) in new[] { (true, "Ink LX|-3"), (false, "Pen LX|10") })
+                    {
+                        using (var dialog = new frmStockReportDialogue())
+                        {
+                            dialog.Show();
+                            dialog.chkStdFormat.Checked = true;   // kept in StockReport_Format.txt: unticked again below
+                            (negative ? dialog.rbNegativeStock : dialog.rbAboveMaxStock).Checked = true;
+                            try { AccountsMasterTests.Click(dialog, "btnShow_Click"); } finally { dialog.chkStdFormat.Checked = false; }
+                        }
+                        var report = Opened<JalroNia.Inventory.Reports.DevExpressReports.frmStockReports>();
+                        Assert.Equal(expected, string.Join(",", ((System.Data.DataTable)report.gdMaster.DataSource).Rows.Cast<System.Data.DataRow>()
+                            .Where(r => ("" + r["PRODUCTNAME"]).EndsWith(" LX")).Select(r => r["PRODUCTNAME"] + "|" + ZenbeVia.General.Val(r["STOCK"])).OrderBy(x => x)));
+                        report.Close();
+                    }
+                });
+            }
+        }
+
         // Inventory > Reports > Stock Flow: each item's opening, purchases, sales, returns and transfers of the period and its
         // closing stock; an item asked for before it moved opens no report.
         [Fact]

@@ -166,6 +166,7 @@ namespace DevExpress.XtraGrid.Columns
         }
 
         public object Tag { get; set; }
+        public RepositoryItem ColumnEdit { get; set; }
         public string ToolTip { get; set; } = "";
         public ColumnSortOrder SortOrder { get; set; }
         public int GroupIndex { get; set; } = -1;

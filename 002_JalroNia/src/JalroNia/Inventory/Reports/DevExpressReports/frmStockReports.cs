@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
 
             // The panel is aligned to the form's right edge each time it opens, so resizing the
             // form between clicks is taken into account.
-            pnlSerial.Left = this.Right - pnlSerial.Width;
+            pnlSerial.Left = this.ClientSize.Width - pnlSerial.Width;
             pnlSerial.Top = pnlBranchwiseStock.Top;
             LoadSerialStock();
 
@@ -245,7 +245,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                 // with stale rows.
                 pnlWarehousewiseStock.Visible = !pnlWarehousewiseStock.Visible;
 
-                pnlWarehousewiseStock.Left = this.Right - pnlWarehousewiseStock.Width;
+                pnlWarehousewiseStock.Left = this.ClientSize.Width - pnlWarehousewiseStock.Width;
 
                 LoadWarehouseStock();
             }
@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
             pnlWarehousewiseStock.Visible = false;
             pnlBranchwiseStock.Visible = !pnlBranchwiseStock.Visible;
 
-            pnlBranchwiseStock.Left = this.Right - pnlBranchwiseStock.Width;
+            pnlBranchwiseStock.Left = this.ClientSize.Width - pnlBranchwiseStock.Width;
 
             LoadBranchStock();
         }
@@ -764,7 +764,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                 }
                 else if (StockLevel == StockLevels.NegativeStockOnly)
                 {
-                    dv.RowFilter = "BelowReorder=1";
+                    dv.RowFilter = "NegativeStock=1";
                 }
                 else if (StockLevel == StockLevels.OnlyZeroStock)
                 {
@@ -772,7 +772,7 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                 }
                 else if (StockLevel == StockLevels.StockAboveMaximum)
                 {
-                    dv.RowFilter = "MinimumStock=1";
+                    dv.RowFilter = "AboveMaxStock=1";
                 }
                 else if (StockLevel == StockLevels.StockBelowMinimum)
                 {
@@ -806,6 +806,15 @@ namespace JalroNia.Inventory.Reports.DevExpressReports
                         ri.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Zoom;
 
                         gdMaster.RepositoryItems.Add(ri);
+                        gc.ColumnEdit = ri;
+                        if (dgvMaster.Columns["Image"] != null)
+                        {
+                            dgvMaster.Columns["Image"].ColumnEdit = ri;
+                        }
+                        else
+                        {
+                            dgvMaster.Columns.Add(gc);
+                        }
 
                         // A row height of 85 gives the zoomed pictures room to be seen. Other
                         // report modes keep the default height.
