@@ -23,15 +23,15 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
             myDataSet = DB.ExecuteQuery_SP("SP_REP_GetMaintenanceJobs", p);
             // The first table fills the assigned grid and the second fills the finished grid. An
-            // empty table leaves that grid's earlier rows in place.
-            if (myDataSet.Tables.Count > 0 && myDataSet.Tables[0].Rows.Count > 0)
+            // empty table clears that grid's earlier rows.
+            if (myDataSet.Tables.Count > 0)
             {
                 dgvAssigned.DataSource = myDataSet.Tables[0];
                 dgvAssigned.RowsDefaultCellStyle.BackColor = System.Drawing.Color.White;
                 dgvAssigned.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.Gold;
             }
 
-            if (myDataSet.Tables.Count > 0 && myDataSet.Tables[1].Rows.Count > 0)
+            if (myDataSet.Tables.Count > 0)
             {
                 dgvFinished.DataSource = myDataSet.Tables[1];
                 dgvFinished.RowsDefaultCellStyle.BackColor = System.Drawing.Color.White;
