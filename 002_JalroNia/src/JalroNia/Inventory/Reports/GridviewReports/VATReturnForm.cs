@@ -495,7 +495,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 CalculateVATDueForCurrentPeriod();
                 CalculateNetVATDue();
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         /// <summary>
