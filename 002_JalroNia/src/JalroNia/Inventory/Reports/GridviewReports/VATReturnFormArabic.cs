@@ -54,6 +54,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         /// </summary>
         private void DgvReport_CellClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+            {
+                return;
+            }
             if (dgvReport.Columns[e.ColumnIndex].Name != "Abs_Diff")
             {
                 dgvReport.CurrentCell.ReadOnly = false;
@@ -268,19 +272,17 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void CalculateTotalSales()
         {
-            double tot1 = 0;
             double tot2 = 0;
             double tot3 = 0;
 
             // Rows 1 to 5 are summed column by column into row 6, the red bold sales total row.
-            // Row 0 is the heading and is left out.
+            // Row 0 is the heading and is left out. Column 1 of these rows holds the company
+            // details rather than amounts, so only columns 2 and 3 are added.
             for (int i = 1; i <= 5; i++)
             {
-                tot1 = tot1 + General.Val(dgvReport.Rows[i].Cells[1].Value);
                 tot2 = tot2 + General.Val(dgvReport.Rows[i].Cells[2].Value);
                 tot3 = tot3 + General.Val(dgvReport.Rows[i].Cells[3].Value);
             }
-            dgvReport.Rows[6].Cells[1].Value = tot1.ToString(General.GetNumericFormat());
             dgvReport.Rows[6].Cells[2].Value = tot2.ToString(General.GetNumericFormat());
             dgvReport.Rows[6].Cells[3].Value = tot3.ToString(General.GetNumericFormat());
         }
