@@ -61,12 +61,13 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 				else objFrm.ToBranchID = -1;
 				objFrm.VType=VType;
 				objFrm.Show();
-				// Closes only after the report form is shown. Any exception above is swallowed and
+				// Closes only after the report form is shown. Any exception above is reported and
 				// leaves the dialog open.
 				this.Close();
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				System.Windows.Forms.MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
