@@ -157,13 +157,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     int Rowindex = 0;
                     Rowindex = dgvReport.Rows.Count - 1;
 
-                    // The amount column of the summary row holds the label text, and the saleman
+                    // The saleman column of the summary row holds the label text, and the amount
                     // column holds the summed amount formatted with two decimals.
-                    dgvReport.Rows[Rowindex].Cells["colAmount"].Value = "No of Records:";
+                    dgvReport.Rows[Rowindex].Cells["colSalemanName"].Value = "No of Records:";
                     // The sum is taken after the blank row is added. That row contributes nothing
-                    // to the total, and the label placed in its amount cell depends on how
-                    // CalculateColumnSum treats non-numeric text.
-                    dgvReport.Rows[Rowindex].Cells["colSalemanName"].Value = dgvReport.CalculateColumnSum("colAmount").ToString("0.00");
+                    // to the total, since its amount cell is still empty when the sum is taken.
+                    dgvReport.Rows[Rowindex].Cells["colAmount"].Value = dgvReport.CalculateColumnSum("colAmount").ToString("0.00");
 
                     dgvReport.SetRowBold(Rowindex);                    
                 }
