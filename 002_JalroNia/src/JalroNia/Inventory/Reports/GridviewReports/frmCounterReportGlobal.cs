@@ -121,6 +121,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 {
                 }
             }
+            if (dgvReport.Columns.Contains("block"))
+            {
             dgvReport.Columns["block"].DefaultCellStyle.Alignment =DataGridViewContentAlignment.MiddleRight;
             dgvReport.Columns["pin"].DefaultCellStyle.Alignment =DataGridViewContentAlignment.MiddleRight;
             dgvReport.Columns["City"].DefaultCellStyle.Alignment =DataGridViewContentAlignment.MiddleRight;
@@ -129,6 +131,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             dgvReport.Columns["userid"].DefaultCellStyle.Alignment =DataGridViewContentAlignment.MiddleRight;
             dgvReport.Columns["pass"].DefaultCellStyle.Alignment =DataGridViewContentAlignment.MiddleRight;
             dgvReport.Columns["customerid"].Visible = false;
+            }
             calculateSummary();
             
             this.Text=lblReportTitle.Text = "Counter Report - " + AsOnDate.ToString("dd-MMM-yyyy");
