@@ -94,10 +94,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 string prefix, voucherNumber, vType, vForm;
                 long masterId = 0;
                 string vouNumber = "";
-                // The colMasterID cell text holds the type and the form, split at the first space.
+                // The voucher type cell text holds the type and the form, split at the first space.
                 // For "A B C", vType is "A" and vForm is "B C". With no space, IndexOf returns -1,
                 // so Substring(0) makes vForm the whole text.
-                vouNumber = dgvReport.CurrentRow.Cells["colMasterID"].FormattedValue.ToString();
+                vouNumber = dgvReport.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1800436463 ^ 1800665897)].FormattedValue.ToString();
                 masterId = Convert.ToInt64(dgvReport.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(366508486 ^ 927279345 ^ 580540905)].FormattedValue.ToString());
                 string[] strArr = vouNumber.Split(' ');
                 vType = strArr[0];
