@@ -30,6 +30,13 @@ namespace JalroNia.Tests
                             .Select(r => r.Cells["dgvcmbxGrid3Particulars"].Value + "|" + r.Cells["dgvtxtGrid3VoucherNumber"].Value + "|"
                                 + ZenbeVia.General.Val(r.Cells["dgvtxtGrid3GrossAmount"].Value)).ToList();
                         Assert.Equal(new[] { "SALES||0", "Party 42| 9499|40", "Total :||40", "PURCHASE||0", "Party 41| 9499|60", "Total :||60" }, rows.Take(6));
+                        // Each kind's total row: its net total under Net Amount; the last two rows: the cash before and after the
+                        // period, each with its amount.
+                        var all = AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).ToList();
+                        Assert.Equal(new[] { 40.0, 60 }, all.Where(r => "" + r.Cells["dgvcmbxGrid3Particulars"].Value == "Total :").Take(2)
+                            .Select(r => ZenbeVia.General.Val(r.Cells["dgvtxtGrid3NetAmount"].Value)));
+                        Assert.Equal(new[] { "Opening Balance|True", "Balance|True" }, all.Skip(all.Count - 2).Select(r => r.Cells["dgvcmbxGrid3Particulars"].Value + "|"
+                            + ("" + r.Cells["dgvtxtGrid3Debit"].Value + r.Cells["dgvtxtGrid3Credit"].Value != "")));
                     }
                 });
             }

@@ -66,9 +66,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 string VoucherPrefix, VoucherNumber;
                 string VoucherType = "", VoucherForm, strVoucherNumber;
 
-                VoucherType = dgvReport.CurrentRow.Cells["dgvtxtGrid1VoucherType"].FormattedValue.ToString();
-                VoucherForm = dgvReport.CurrentRow.Cells["dgvtxtGrid1VoucherForm"].FormattedValue.ToString();
-                strVoucherNumber = dgvReport.CurrentRow.Cells["dgvtxtGrid1VoucherNumber"].FormattedValue.ToString();
+                VoucherType = dgvReport.CurrentRow.Cells["dgvtxtGrid3VoucherType"].FormattedValue.ToString();
+                VoucherForm = dgvReport.CurrentRow.Cells["dgvtxtGrid3VoucherForm"].FormattedValue.ToString();
+                strVoucherNumber = dgvReport.CurrentRow.Cells["dgvtxtGrid3VoucherNumber"].FormattedValue.ToString();
                 // The full voucher number is expected as "<prefix> <number>", e.g. "SI 125" gives
                 // prefix "SI" and number "125". A value without a space makes Str[1] throw, and
                 // the catch below swallows it, so nothing opens.
@@ -230,6 +230,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             double DiscountAmount = 0;
             double DiscountTotal = 0;
             double AmendAmount = 0;
+            double GrossTotal = 0;
 
             try
             {
@@ -272,6 +273,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
                     //Let us keep track of Amount Total
                     Total = Total + AmendAmount;
+                    GrossTotal = GrossTotal + ZenbeVia.General.Val(ds.Tables[0].Rows[i]["GROSS_AMOUNT"].ToString());
                     DebitAmount = DebitAmount + Credit;
                     DiscountTotal = DiscountTotal + DiscountAmount;
                     CreditAmount = CreditAmount + Debit;
@@ -280,10 +282,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // The total row leaves the voucher columns empty.
                 dgvReport.Rows.Add();
                 dgvReport.Rows[gridRow].Cells["dgvcmbxGrid3Particulars"].Value = "Total :";
-                dgvReport.Rows[gridRow].Cells["dgvtxtGrid3GrossAmount"].Value = Math.Abs(CreditAmount).ToString(ZenbeVia.General.GetNumericFormat());
+                dgvReport.Rows[gridRow].Cells["dgvtxtGrid3GrossAmount"].Value = Math.Abs(GrossTotal).ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[gridRow].Cells["dgvtxtGrid3VatAmount"].Value = Math.Abs(DebitAmount).ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.Rows[gridRow].Cells["dgvtxtGrid3DiscountAmount"].Value = Math.Abs(DiscountTotal).ToString(ZenbeVia.General.GetNumericFormat());
-                dgvReport.Rows[gridRow].Cells["dgvtxtGrid3NetAmount"].Value = Math.Abs(Total).ToString(ZenbeVia.General.GetNumericFormat());
+                dgvReport.Rows[gridRow].Cells["dgvtxtGrid3NetAmount"].Value = Math.Abs(CreditAmount).ToString(ZenbeVia.General.GetNumericFormat());
+                dgvReport.Rows[gridRow].Cells["dgvtxtGrid3AmendAmount"].Value = Math.Abs(Total).ToString(ZenbeVia.General.GetNumericFormat());
                 dgvReport.SetRowBold(gridRow);
                 gridRow = gridRow + 1;
             }
@@ -421,7 +424,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void InitializeGrid()
         {
 
-            dgvReport.ColumnCount = 10;
+            dgvReport.ColumnCount = 12;
 
             dgvReport.Columns[0].Name = "dgvcmbxGrid3Particulars";
             dgvReport.Columns[0].Width = 100;
@@ -454,6 +457,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             dgvReport.Columns[9].Width = 80;
             // This column is kept but hidden.
             dgvReport.Columns[9].Visible = false;
+
+            dgvReport.Columns[10].Name = "dgvtxtGrid3Debit";
+            dgvReport.Columns[11].Name = "dgvtxtGrid3Credit";
 
             //Heading Alignment
             dgvReport.Columns["dgvtxtGrid3GrossAmount"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
