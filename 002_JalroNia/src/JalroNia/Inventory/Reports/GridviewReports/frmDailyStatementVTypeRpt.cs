@@ -128,7 +128,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             LoadReportData();
             // With no rows returned, the grid stays as it is and no header or totals row is added.
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 ShowReport();
             }
