@@ -371,7 +371,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                                     var duplicates = source.AsEnumerable().GroupBy(row => row.Field<string>("STRBARCODE")).Where(group => group.Count() > 1).Select(grp => grp.First());
                                     // CopyToDataTable builds a new table, so the grid does not
                                     // bind to the procedure's table on this path.
-                                    DataTable dt = duplicates.CopyToDataTable();
+                                    DataTable dt = duplicates.Any() ? duplicates.CopyToDataTable() : source.Clone();
                                     dgvReport.DataSource = dt;
                                 }
                             }
