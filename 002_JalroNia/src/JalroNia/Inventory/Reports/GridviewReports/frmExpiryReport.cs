@@ -157,7 +157,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             // summarising for brands
             //brand names to be inserted above group of data
-            string BrandName = "";//flag for holding current BrandName
+            string BrandName = null;//flag for holding current BrandName
             //for grouping the brand in dgv and showing totalStock and totstkvalue
             GtStock = 0;
             GtStockValue = 0;
@@ -206,16 +206,15 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 TotPurRet = TotPurRet + General.Val(dt.Rows[i]["CurrStock"].ToString());
                 TotSale = TotSale + General.Val(dt.Rows[i]["CurrStockValue"].ToString());
 
-                // The first row also counts as a brand change because BrandName starts empty. A
-                // brand that is really blank never differs from that start value, so it gets no
-                // header row.
+                // The first row also counts as a brand change because BrandName starts as null, so
+                // a brand that is really blank also gets a header row.
                 if (BrandName != dt.Rows[i]["BrandName"].ToString())//This is for summarising the brand name and their total stock and tot stkvaluse
                 {
                     dRow = dtAllData.NewRow();
                     dtAllData.Rows.Add(dRow);
                     // A subtotal is written only when a previous brand exists, so the first brand
                     // has no "Total" row above it.
-                    if (BrandName != "")
+                    if (BrandName != null)
                     {
                         dtAllData.Rows[j]["ProductName"] = "Total";
                         dtAllData.Rows[j]["CurrStock"] = TotGrpStk.ToString(General.GetNumericFormat());
