@@ -189,6 +189,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // "A,B,'' AS [C]".
             String ColumnsInSelectedOrder = "";
             String ColumnsInArrangedOrder = "";
+            String ColumnsInGroupOrder = "";
             // Display order drives the column order and the grouping, so a column dragged to a new
             // place changes how rows are grouped.
             dgvReport.SortDisplayOrderColumns();
@@ -203,6 +204,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     {
                         ColumnsInSelectedOrder = ColumnsInSelectedOrder + dgvReport.Columns[colIndex].Name + "+' '+";
                         ColumnsInArrangedOrder = ColumnsInArrangedOrder + dgvReport.Columns[colIndex].Name + ",";
+                        ColumnsInGroupOrder = ColumnsInGroupOrder + dgvReport.Columns[colIndex].Name + ",";
                     }
                     if (dgvReport.Columns[colIndex].Visible == false)
                     {
@@ -216,14 +218,15 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             if (ColumnsInSelectedOrder != "") { ColumnsInSelectedOrder = ColumnsInSelectedOrder.Substring(0, ColumnsInSelectedOrder.Length - 1); }
             // Drops the trailing comma.
             if (ColumnsInArrangedOrder != "") { ColumnsInArrangedOrder = ColumnsInArrangedOrder.Substring(0, ColumnsInArrangedOrder.Length - 1); }
+            if (ColumnsInGroupOrder != "") { ColumnsInGroupOrder = ColumnsInGroupOrder.Substring(0, ColumnsInGroupOrder.Length - 1); }
 
             string sql1 = "";
             string SummaryCols = GetSummaryColsFormatted();
-            // The inner query groups by the arranged columns first. The outer query groups again
+            // The inner query groups by the visible arranged columns first. The outer query groups again
             // and applies the summary aggregates.
             sql1 = "SELECT "
             + ColumnsInArrangedOrder + SummaryCols + " FROM (SELECT "
-            + ColumnsInSelectedOrder + " AS _group," + ColumnsInArrangedOrder + " FROM #Temp GROUP BY " + ColumnsInArrangedOrder + " )aa  GROUP BY " + ColumnsInArrangedOrder;
+            + ColumnsInSelectedOrder + " AS _group," + ColumnsInArrangedOrder + SummaryCols + " FROM #Temp GROUP BY " + ColumnsInGroupOrder + " )aa  GROUP BY " + ColumnsInGroupOrder;
 
             DataSet lDs = DB.ExecuteQuery(sql1);
             DataTable dt = lDs.Tables[0];
