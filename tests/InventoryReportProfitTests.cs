@@ -86,6 +86,10 @@ namespace JalroNia.Tests
                     Assert.Equal(new[] { "Party 81|1|55|21|0|55", "Party 82|1|10|4|10|0", "|2|65|25|10|55" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => r.Cells["Customer Name"].Value + "|" + string.Join("|", new[] { "Bills", "Sale Value", "Profit Value", "Return", "Net Sale" }
                         .Select(c => ZenbeVia.General.Val(r.Cells[c].Value)))));
+                    // The shares: of all returns (QTY), the tax over the party's own returns (VAT: none returned, 0) and of the
+                    // tax column's total (Landed Cost: no tax in the period, 0).
+                    Assert.Equal(new[] { "Party 81|0|0|0", "Party 82|100|0|0" }, grid.Rows.Cast<DataGridViewRow>().Where(r => ("" + r.Cells["Customer Name"].Value).StartsWith("Party"))
+                        .Select(r => r.Cells["Customer Name"].Value + "|" + string.Join("|", new[] { "QTY", "VAT", "Landed Cost" }.Select(c => ZenbeVia.General.Val(r.Cells[c].Value)))));
                     report.Close();
                 });
             }

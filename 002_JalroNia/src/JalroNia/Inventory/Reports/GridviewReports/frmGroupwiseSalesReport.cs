@@ -358,7 +358,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 NetSale = System.Convert.ToDouble(dgvReport.CalculateColumnSum("Add Tax").ToString());
                 dgvReport.Rows[RowIndex].Cells["Add Tax"].Value = dgvReport.CalculateColumnSum("Add Tax").ToString(ZenbeVia.General.GetNumericFormat());
                 ReturnAmt = System.Convert.ToDouble (dgvReport.Rows[RowIndex].Cells["Return"].Value.ToString ());
-                // The zero test covers only the totals cell. It shows "Add Tax" total over
+                // This zero test covers the totals cell. It shows "Add Tax" total over
                 // "Return" total as a percentage. For example, 30 over 200 gives 15.
                 if (ReturnAmt != 0) dgvReport.Rows[RowIndex].Cells["VAT"].Value = ((NetSale / ReturnAmt) * 100).ToString(ZenbeVia.General.GetNumericFormat());
                 else dgvReport.Rows[RowIndex].Cells["VAT"].Value = (0).ToString(ZenbeVia.General.GetNumericFormat());
@@ -376,13 +376,13 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     // This is the row's share of all returns. For example, a Return of 50 against
                     // a total of 200 gives 25. The value goes into the "QTY" column, not a
                     // quantity.
-                    dgvReport.Rows[i].Cells["QTY"].Value = ((System.Convert.ToDouble(ds.Tables[0].Rows[i]["Return"].ToString())) * 100 / ReturnAmt).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvReport.Rows[i].Cells["QTY"].Value = (ReturnAmt != 0 ? (System.Convert.ToDouble(ds.Tables[0].Rows[i]["Return"].ToString())) * 100 / ReturnAmt : 0).ToString(ZenbeVia.General.GetNumericFormat());
                     // This is Sale_Per as a percentage of the row's own Return. For example, 12
                     // over 48 gives 25.
-                    dgvReport.Rows[i].Cells["VAT"].Value = ((System.Convert.ToDouble(ds.Tables[0].Rows[i]["Sale_Per"].ToString())) * 100 / (System.Convert.ToDouble(ds.Tables[0].Rows[i]["Return"].ToString()))).ToString(ZenbeVia.General.GetNumericFormat());
-                    // This is Sale_Per as a percentage of the "Add Tax" column total. For example,
+                    dgvReport.Rows[i].Cells["VAT"].Value = (DiscountPercentage != 0 ? (System.Convert.ToDouble(ds.Tables[0].Rows[i]["Sale_Per"].ToString())) * 100 / (System.Convert.ToDouble(ds.Tables[0].Rows[i]["Return"].ToString())) : 0).ToString(ZenbeVia.General.GetNumericFormat());
+                    // This is the row's "Add Tax" value as a percentage of the "Add Tax" column total. For example,
                     // 6 over 30 gives 20.
-                    dgvReport.Rows[i].Cells["Landed Cost"].Value = ((System.Convert.ToDouble(ds.Tables[0].Rows[i]["Sale_Per"].ToString())) * 100 / NetSale).ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvReport.Rows[i].Cells["Landed Cost"].Value = (NetSale != 0 ? (System.Convert.ToDouble(ds.Tables[0].Rows[i][ShowTransactionTimeProfit ? "Sale_Per" : "ProfitPer_B"].ToString())) * 100 / NetSale : 0).ToString(ZenbeVia.General.GetNumericFormat());
                 }
 
                 dgvReport.Columns["Sale Value"].DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
