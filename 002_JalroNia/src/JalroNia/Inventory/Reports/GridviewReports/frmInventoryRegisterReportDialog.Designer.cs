@@ -1537,7 +1537,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     break;
             }
 
-            if (ZenbeVia.General.PRODUCTVERSION == "WinERP")
+            if (ZenbeVia.General.PRODUCTVERSION == "WinERP" && string.IsNullOrEmpty(VoucherType))
                 cbTransactionType.SelectedIndex = 0;
 
             if (ZenbeVia.Settings.MainSettings.ShowSalesRouteArea)
