@@ -467,8 +467,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
             rowIndex = dgvReport.Rows.Count - 1;
             dgvReport.Rows[rowIndex].Cells["dgvclmItemname"].Value = "GRAND TOTAL";
-            dgvReport.Rows[rowIndex].Cells["dgvclmOrderQty"].Value = GpTotQty.ToString(ZenbeVia.General.GetNumericFormat());
-            dgvReport.Rows[rowIndex].Cells["dgvclmOrderFreeQty"].Value = GpTotFree.ToString(ZenbeVia.General.GetNumericFormat());
+            dgvReport.Rows[rowIndex].Cells["dgvclmOrderQty"].Value = GpTotFree.ToString(ZenbeVia.General.GetNumericFormat());
+            dgvReport.Rows[rowIndex].Cells["dgvclmOrderFreeQty"].Value = GpTotQty.ToString(ZenbeVia.General.GetNumericFormat());
             dgvReport.Rows[rowIndex].Cells["dgvclmOrderValue"].Value = GpTotNtAmt.ToString(ZenbeVia.General.GetNumericFormat());
             dgvReport.SetRowBold(rowIndex);
             // Black overrides any header colouring, so the grand total row never picks up the blue
