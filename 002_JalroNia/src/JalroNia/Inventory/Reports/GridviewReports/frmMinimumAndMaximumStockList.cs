@@ -130,6 +130,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             {
                 components.Dispose();
             }
+            if (disposing && (tmrAlert != null))
+            {
+                tmrAlert.Dispose();
+            }
             base.Dispose(disposing);
         }
 
