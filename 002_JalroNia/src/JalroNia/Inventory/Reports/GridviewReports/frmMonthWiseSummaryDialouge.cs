@@ -117,7 +117,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 Frm.Party = cbAccLedger.Text;
             }
             else
-                Frm.ProductID = -1;
+                Frm.PartyID = -1;
             if (ckbVoucherForm.Checked)
             {
                 // This replaces the VoucherForm value copied from the field above. Only the ticked
