@@ -213,6 +213,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception)
             {
+                // The totals row is still needed when a named column is missing.
+                dt.Rows.Add(dt.NewRow());
             }
         }
         private void calculateSummary()
