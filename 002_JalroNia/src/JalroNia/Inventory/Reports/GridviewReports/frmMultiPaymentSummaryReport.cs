@@ -89,6 +89,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         {
             try
             {
+                dgvReport.Rows.Clear();
                 // Counts from zero, so table row i is written to grid row i.
                 int RowIndex = 0;
                 // Throws when ds holds no table, such as after a failed first query, and the catch
