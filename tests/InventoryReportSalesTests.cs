@@ -69,13 +69,15 @@ namespace JalroNia.Tests
                 InventoryReportStockTests.Save("SLR", "8001", 98, day.AddDays(1), (pen, 1, 10));
                 InventoryReportStockTests.WithoutMainWindow(() =>
                 {
-                    Func<bool, string[]> netSales = byParty =>
+                    Func<bool, bool, string[]> netSales = (byParty, partyTicked) =>
                     {
                         var dialog = new frmNetSaleRptDialog { VoucherType = "NETSALES_SUMMARY" };
                         dialog.Show();
                         dialog.dtpFromDate.Value = day;
                         dialog.dtpToDate.Value = day.AddDays(2);
                         dialog.chkGroupByParty.Checked = byParty;
+                        dialog.ckbParty.Checked = partyTicked;
+                        if (partyTicked) dialog.cbAccLedger.SelectedIndex = -1;   // its text cleared
                         AccountsMasterTests.Click(dialog, "btnShow_Click");
                         var report = InventoryReportStockTests.Opened<frmNetSalesReport>();
                         var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
@@ -84,8 +86,9 @@ namespace JalroNia.Tests
                         report.Close();
                         return rows;
                     };
-                    Assert.Equal(new[] { "Party 98|40|40", "Party 99|15|15", "Party 98|-10|-10", "Summary|45|45" }, netSales(false));
-                    Assert.Equal(new[] { "Party 98|30|30", "Party 99|15|15", "Summary|45|45" }, netSales(true));
+                    Assert.Equal(new[] { "Party 98|40|40", "Party 99|15|15", "Party 98|-10|-10", "Summary|45|45" }, netSales(false, false));
+                    Assert.Equal(new[] { "Party 98|30|30", "Party 99|15|15", "Summary|45|45" }, netSales(true, false));
+                    Assert.Equal(new[] { "Party 98|30|30", "Party 99|15|15", "Summary|45|45" }, netSales(true, true));   // Party ticked, no party: every party
                 });
             }
         }

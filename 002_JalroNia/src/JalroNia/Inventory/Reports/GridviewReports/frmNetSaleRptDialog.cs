@@ -94,8 +94,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			{
 				// The route ID is read only when the list has items, so with an empty list the
 				// report gets the field's starting -1. The value goes through its string form, so
-				// it must be numeric text.
-				SalesRouteID = System.Convert.ToInt64("" + cbSalesRoute.SelectedValue);
+				// it must be numeric text or empty, and empty text also gives -1.
+				SalesRouteID = ToIdOrAll(cbSalesRoute.SelectedValue);
 			}
 			frmNetSalesReport frmNetSalesReport = new frmNetSalesReport();
 			frmNetSalesReport.VoucherForm = VoucherForm;
@@ -112,7 +112,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			}
 			if (chkSalesman.Checked)
 			{
-				frmNetSalesReport.SalemanID = System.Convert.ToInt64("" + cbSalesman.SelectedValue);
+				frmNetSalesReport.SalemanID = ToIdOrAll(cbSalesman.SelectedValue);
 				frmNetSalesReport.SalesManName = cbSalesman.Text;
 			}
 			else
@@ -121,7 +121,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			}
 			if (ckbParty.Checked)
 			{
-				frmNetSalesReport.PartyID = System.Convert.ToInt64("" + cbAccLedger.SelectedValue);
+				frmNetSalesReport.PartyID = ToIdOrAll(cbAccLedger.SelectedValue);
 				frmNetSalesReport.Party = cbAccLedger.Text;
 			}
 			else
@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			}
 			if (chkPartyCategory.Checked)
 			{
-				frmNetSalesReport.PartyCategoryID = System.Convert.ToInt64("" + cbPartyCategory.SelectedValue);
+				frmNetSalesReport.PartyCategoryID = ToIdOrAll(cbPartyCategory.SelectedValue);
 			}
 			else
 			{
@@ -142,6 +142,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 			frmNetSalesReport.Show();
 			// The report is shown modeless, so it stays open after this dialog closes.
 			base.Close();
+		}
+
+		private static long ToIdOrAll(object value)
+		{
+			string text = "" + value;
+			return text.Length == 0 ? -1L : System.Convert.ToInt64(text);
 		}
 
 		private void btnClose_Click(object sender, System.EventArgs e)
