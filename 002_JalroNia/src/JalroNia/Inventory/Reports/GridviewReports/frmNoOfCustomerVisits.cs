@@ -64,7 +64,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             else if (chkMainRoute.Checked)
             {
                 frmReport.SalesRouteID = Convert.ToInt64(cbMainRoute.SelectedValue);
-                frmReport.SalesRouteName = chkMainRoute.Text;
+                frmReport.SalesRouteName = cbMainRoute.Text;
                 frmReport.isMainRoute = true;
             }
             else
