@@ -89,12 +89,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     
                                     };
                 ds = ZenbeVia.DB.ExecuteQuery_SP("Pro_GetPendingPOReport_Datewise", prams);
-                // An empty result leaves the previous DataSource in place, so old rows stay
-                // visible.
-                if (ds.Tables[0].Rows.Count > 0)
-                {
-                    dgvReport.DataSource = ds.Tables[0];
-                }
+                // An empty result also replaces the previous DataSource, so old rows are
+                // cleared.
+                dgvReport.DataSource = ds.Tables[0];
                 // This runs even when the result is empty. It needs the named columns to exist on
                 // the grid, otherwise the catch turns it into false.
                 InitializeGrid();
@@ -120,10 +117,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             lblReportTitle.Text = "From : " + dtFrom.ToString("dd-MM-yyyy") + " To : " + dtTo.ToString("dd-MM-yyyy") + " Supplier : " + SupplierName;
             if (VoucherNo > 0)
                 lblReportTitle.Text = lblReportTitle.Text + " Voucher No : " + VoucherNo.ToString();
-            GetPendingPOReport();
-            // The grid widths are applied a second time here. If the query failed, these column
-            // lookups run outside the try block.
-            InitializeGrid();
+            // The grid widths are applied a second time here, only when the query succeeded.
+            if (GetPendingPOReport())
+                InitializeGrid();
         }
         protected override void Dispose(bool disposing)
         {
