@@ -45,6 +45,12 @@ namespace JalroNia.Tests
                         .Select(r => r.Cells["SONo"].Value + "|" + r.Cells["ItemName"].Value + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInOrderWT"].Value)
                             + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInOrderINR"].Value) + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInClosingStockWT"].Value)
                             + "|" + ZenbeVia.General.Val(r.Cells["ThisSOInClosingStockINR"].Value)));
+                    foreach (var line in ZenbeVia.DB.ExecuteQuery("SELECT InvTransDetailID FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = "
+                        + order + " AND ProductID = " + pen.product).Tables[0].Rows.Cast<System.Data.DataRow>())   // the pens invoiced too: nothing pending
+                        Assert.True(new InventoryTransactionsDetails { InvTransactionMasterID = sale, VoucherType = "SAL", StockUpdate = true, UnitID = 1,
+                            ProductID = pen.product, ProductBatchID = pen.batch, Quantity = 5, UnitPrice = 10, OrderTransDetailID = Convert.ToInt64(line["InvTransDetailID"]) }.SaveDetails() > 0);
+                    AccountsMasterTests.Click(report, "btnRefresh_Click");
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                     report.Close();
                 });
             }

@@ -75,13 +75,16 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                    { "@dateTo",  dtTo } 
                 }; 
                 ds = ZenbeVia.DB.ExecuteQuery_SP("ss_s_PendingSORpt", values);
-                // With no rows the grid is not rebound, and the old rows, including any earlier
-                // total row, stay shown.
+                // With no rows the grid is bound to the empty result and no total row is written.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     formatReport(ds.Tables[0]);
+                    calculateSummary();
                 }
-                calculateSummary();
+                else
+                {
+                    dgvReport.DataSource = ds.Tables[0];
+                }
                 return true;
             }
             catch (Exception)
