@@ -15,6 +15,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         public frmPrivilageCardDlg()
         {
             InitializeComponent();
+            txtCardNo.Enabled = chkCardNo.Checked;
 
         }
 
