@@ -290,12 +290,15 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 				}
 				else if (this.tabProducts.SelectedTab == this.tbStockLedger)
 				{
-					// The ledger reads the warehouse from the combo whenever warehouses are
-					// maintained, whether or not chkWarehouse is checked. An empty selection gives
-					// 0 here rather than -1.
-					if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
+					// The ledger reads the warehouse from the combo when warehouses are maintained
+					// and chkWarehouse is checked. An empty selection gives 0 here rather than -1.
+					if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse && this.chkWarehouse.Checked)
 					{
 						this.WarehouseID = System.Convert.ToInt64("0"+ this.cbWarehouse.SelectedValue?.ToString());
+					}
+					else
+					{
+						this.WarehouseID = -1L;
 					}
 					this.LoadStockLegderReprot();
 				}
