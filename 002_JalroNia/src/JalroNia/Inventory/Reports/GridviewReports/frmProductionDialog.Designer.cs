@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             BrandID = -1;
             WarehouseID = 0;
             InitializeComponent();
-            cbEmployee.RefreshEmployees();
+            InitializeForm();
         }
 
         private void InitializeForm()
