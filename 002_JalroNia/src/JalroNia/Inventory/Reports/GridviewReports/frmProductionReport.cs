@@ -201,7 +201,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             getReport();
             // ShowReport runs only when the query returned rows, so an empty range leaves the grid
             // with its columns and no rows.
-            if (ds.Tables[0].Rows.Count > 0)
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 ShowReport();
         }
 
@@ -212,12 +212,13 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // The upper bound is sent one day past dtpTo, so the chosen last day is still
                 // covered. For example, a range of 1 to 5 March sends 6 March.
                 object[,] parameters = { { StringTable.Get(1780845287 ^ 1780843525), ZenbeVia.General.BRANCHID }, { StringTable.Get(unchecked(2052627076 + 1401580388) ^ -840781466), dtpFrom }, { StringTable.Get(278896136 ^ 278271850), dtpTo.AddDays(1) }, { StringTable.Get(-417510666 ^ -417515286), WarehouseID }, { StringTable.Get(1510450214 ^ 1510460510), ProductID }, { StringTable.Get(-1705191135 >> 3 ^ -213795490), ProductGpID }, { StringTable.Get(286761954 ^ 286542322), BrandID }, { StringTable.Get(1689007410 ^ 1689073276), StringTable.Get(-1000773528 ^ -1000860608) }, { StringTable.Get(-(-1667425760) ^ 1667453332), EmployeeID } };
-                // ds is replaced only when the call succeeds. If it throws, the exception is
-                // swallowed and ds keeps its previous contents.
+                // If the call throws, the message is shown and ds is left empty.
                 ds = ZenbeVia.DB.ExecuteQuery_SP(StringTable.Get(-(1016583541) ^ -1016984547), parameters);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ds = new DataSet();
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -235,10 +236,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 // adds its own extra row, so Rows.Count always stays ahead of gridRow and indexing
                 // by gridRow stays in range.
                 dgvReport.Rows.Add();
-                // A machine change closes the previous group. Its quantity subtotal is written on
-                // the row already added for the current record, and then one more row is added for
-                // the headers that follow.
-                if (prevMachine != ds.Tables[0].Rows[i][StringTable.Get(-(1102995385) ^ -1102939105)].ToString())
+                // A plant or machine change closes the previous group. Its quantity subtotal is
+                // written on the row already added for the current record, and then one more row is
+                // added for the headers that follow.
+                bool plantChanged = prevPlant != ds.Tables[0].Rows[i][StringTable.Get(-1254842356 ^ -1254341888)].ToString();
+                if (plantChanged || prevMachine != ds.Tables[0].Rows[i][StringTable.Get(-(1102995385) ^ -1102939105)].ToString())
                 {
                     // The first record fills grid rows 0 and 1 with the plant and machine headers,
                     // so gridRow is above 1 only once a group exists. This stops a subtotal from
@@ -264,7 +266,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     dgvReport.Rows.Add();
                     gridRow++;
                 }
-                if (prevMachine != ds.Tables[0].Rows[i][StringTable.Get(383550158 ^ 383737494)].ToString())
+                if (plantChanged || prevMachine != ds.Tables[0].Rows[i][StringTable.Get(383550158 ^ 383737494)].ToString())
                 {
                     prevMachine = ds.Tables[0].Rows[i][StringTable.Get(1710744623 ^ 1710504055)].ToString();
                     // Only the listed machine values get a header label. Any other value still
