@@ -101,7 +101,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // never narrows the range.
             object[,] param = { { ZenbeVia.LatinToHindi.L2H("iSn"), General.BRANCHID }, {ZenbeVia.LatinToHindi.L2H("d,B-aNZfs") , dateFrom.Date }, {ZenbeVia.LatinToHindi.L2H("/[B-rtZfs") , dateTo.Date }, {ZenbeVia.LatinToHindi.L2H("ik[teiqnlid") ,WarehouseID}, {ZenbeVia.LatinToHindi.L2H("*Zdid") ,PartyID}, {ZenbeVia.LatinToHindi.L2H("Sn*k[teiqnl") ,WarehouseType} };
             ds = DB.ExecuteQuery_SP(ZenbeVia.LatinToHindi.L2H("*Zn*k-eRIeni=aA5on"), param);
-            // With no table or no rows, the grid keeps whatever it showed before.
+            // With no table or no rows, the grid is cleared.
             if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
             {
                 DataView dv = ds.Tables[0].DefaultView;
@@ -116,6 +116,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 DataRow drow100 = dtdata.NewRow();
                 dtdata.Rows.Add(drow100);
                 this.calculateSummary();
+            }
+            else
+            {
+                dgvReport.DataSource = null;
             }
         }
 
