@@ -306,9 +306,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
                         if (!filteredRows.Any())
                         {
-                            // With no matching rows, the view falls back to whatever table ds2
-                            // still holds from an earlier run.
-                            dv = ds2.Tables[0].DefaultView;
+                            // With no matching rows, the view shows an empty table with the
+                            // same columns as the result.
+                            dv = dt.Clone().DefaultView;
                         }
                         else
                         {
