@@ -39,9 +39,13 @@ namespace JalroNia.Tests
                     report.Show();
                     FormTests.Pump();
                     string Figure(object value) => "" + value == "" || "" + value == "Total" ? "" + value : "" + ZenbeVia.General.Val(value);
-                    Assert.Equal(new[] { "Rafi|20|165|3.3", "Sara|20|60|3", "|||", "|Total||6.3" }, AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows
+                    string[] Rows() => AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows
                         .Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Salesman"].Value + "|" + string.Join("|",
-                        new[] { "TotalQuantity", "SalesAmount", "IncentiveAmount" }.Select(c => Figure(r.Cells[c].Value)))));
+                        new[] { "TotalQuantity", "SalesAmount", "IncentiveAmount" }.Select(c => Figure(r.Cells[c].Value)))).ToArray();
+                    Assert.Equal(new[] { "Rafi|20|165|3.3", "Sara|20|60|3", "|||", "|Total||6.3" }, Rows());
+                    // Refresh reads the period again and keeps its total row.
+                    report.btnRefresh.PerformClick();
+                    Assert.Equal(new[] { "Rafi|20|165|3.3", "Sara|20|60|3", "|||", "|Total||6.3" }, Rows());
                     report.Close();
 
                     using (var process = new JalroNia.HR.Transactions.frmSalesmanIncentiveProcess())

@@ -44,6 +44,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void btnRefresh_Click(object sender, EventArgs e)
         {
             generateReport();
+            frmSalesmanIncentiveReport_Shown(this, EventArgs.Empty);
         }
 
         private void generateReport()
