@@ -37,6 +37,33 @@ namespace JalroNia.Tests
             });
         }
 
+        // Search Invoice (the main window's menu, frmSearchInvoices): a number with a letter in it opens nothing and is
+        // refused with a message, for an invoice as for a receipt voucher.
+        [Fact]
+        public void TheInvoiceSearchRefusesANumberWithALetter()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                using (var search = new JalroNia.Inventory.Reports.GridviewReports.frmSearchInvoices())
+                {
+                    search.Show();
+                    FormTests.Pump();
+                    var texts = InventoryMasterProductTests.CloseMessageBoxes();
+                    foreach (string type in new[] { "INVOICE:Invoice", "RECEIPT:Receipt Voucher" })
+                    {
+                        InventoryMasterProductTests.Field<ComboBox>(search, "cbTransactionType").Text = type;
+                        InventoryMasterProductTests.Field<ComboBox>(search, "cbSerchWith").Text = "Invoice Number";
+                        InventoryMasterProductTests.Field<TextBox>(search, "txtSearchValue").Text = "A12";
+                        InventoryMasterProductTests.Field<Button>(search, "btnShow").PerformClick();
+                        FormTests.Pump();
+                    }
+                    Assert.Equal(2, texts.Count(t => t.Contains("Please enter a valid invoice number.")));
+                }
+            });
+        }
+
         internal static T Find<T>(Control parent) where T : Control =>
             parent.Controls.OfType<T>().FirstOrDefault() ?? parent.Controls.Cast<Control>().Select(Find<T>).FirstOrDefault(c => c != null);
     }

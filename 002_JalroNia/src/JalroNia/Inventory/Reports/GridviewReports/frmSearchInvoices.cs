@@ -67,9 +67,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     objTransactionInvoker.VoucherType = VoucherType;
 
                     objTransactionInvoker.FinancialYearID = General.FINANCIALYEARID;
-                    // The search value must parse as a 64-bit integer; Convert.ToInt64 throws on
-                    // text such as "A12".
-                    objTransactionInvoker.VoucherNumber = Convert.ToInt64(txtSearchValue.Text);
+                    // The search value must parse as a 64-bit integer; text such as "A12" is
+                    // rejected with a message.
+                    long voucherNumber;
+                    if (!long.TryParse(txtSearchValue.Text.Trim(), out voucherNumber)) { System.Windows.Forms.MessageBox.Show("Please enter a valid invoice number."); return; }
+                    objTransactionInvoker.VoucherNumber = voucherNumber;
                     objTransactionInvoker.ShowTransactionForm();
                 }
 
@@ -103,7 +105,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     objTransactionInvoker.VoucherType = VoucherType;
 
                     objTransactionInvoker.FinancialYearID = General.FINANCIALYEARID;
-                    objTransactionInvoker.VoucherNumber = Convert.ToInt64(txtSearchValue.Text);
+                    long voucherNumber;
+                    if (!long.TryParse(txtSearchValue.Text.Trim(), out voucherNumber)) { System.Windows.Forms.MessageBox.Show("Please enter a valid invoice number."); return; }
+                    objTransactionInvoker.VoucherNumber = voucherNumber;
                     objTransactionInvoker.ShowTransactionForm();
                 }
             }
