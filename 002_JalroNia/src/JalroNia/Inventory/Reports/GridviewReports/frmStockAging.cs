@@ -163,6 +163,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     dgvReport.DataSource = objDataSet.Tables[0];
                     dgvReport.LoadGridViewDesignSettings();
                 }
+                else
+                {
+                    dgvReport.DataSource = objDataSet.Tables[0];
+                }
             }
             catch (Exception ex) { }
             return objDataSet;
