@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // falls back to -1. -1 is the value every unchecked filter sends.
             ProductID = -1; ProductGpID = -1; 
             // Convert.ToInt64 on a SelectedValue that is not numeric throws, and the catch below
-            // swallows that exception.
+            // reports that exception.
             if (chkProducts.Checked == true)
                 ProductID = Convert.ToInt64(cbProduct.SelectedValue);
             if(chkProductGp.Checked == true)
@@ -154,8 +154,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 }
               
             }
-            catch (Exception )
-            { }
+            catch (Exception ex)
+            {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
         }
 
         /// <summary>
@@ -189,7 +191,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         private void frmStockFlowDialoge_Load(object sender, EventArgs e)
         {
-            
+            InitializeForm();
         }
 
         private void chkSection_CheckedChanged(object sender, EventArgs e)
