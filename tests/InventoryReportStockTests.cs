@@ -221,6 +221,39 @@ namespace JalroNia.Tests
             }
         }
 
+        // Stock Flow's Refresh reads the movements again: a sale saved while the report is open shows after it.
+        [Fact]
+        public void TheStockFlowRefreshShowsWhatWasSavedSince()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var pen = Item("Pen RF", 6, 10);
+                DateTime day = new DateTime(1996, 5, 1);   // a period of its own
+                Save("PUR", "8921", 41, day, (pen, 10, 6));
+                Save("SAL", "8921", 42, day, (pen, 4, 10));
+                WithoutMainWindow(() =>
+                {
+                    using (var dialog = new frmStockFlowDialoge())
+                    {
+                        dialog.Show();
+                        dialog.dtpDateFrom.Value = dialog.dtpDateTo.Value = day;
+                        string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                        Assert.True(shown == "", shown);
+                    }
+                    var report = Opened<frmStockFlowReport>();
+                    var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                    Func<string> row = () => string.Join("|", new[] { "SIStk", "CLStk" }.Select(c => ZenbeVia.General.Val(grid.Rows.Cast<DataGridViewRow>()
+                        .Single(r => "" + r.Cells["Code No"].Value == "Pen RF").Cells[c].Value)));
+                    Assert.Equal("4|6", row());
+                    Save("SAL", "8922", 42, day, (pen, 2, 10));
+                    AccountsMasterTests.Click(report, "btnRefresh_Click");
+                    Assert.Equal("6|4", row());
+                    report.Close();
+                });
+            }
+        }
+
         // Inventory > Reports > Expiry Report: the batches expiring in the period that still hold stock.
         [Fact]
         public void TheExpiryReportListsTheBatchesExpiringWithStock()

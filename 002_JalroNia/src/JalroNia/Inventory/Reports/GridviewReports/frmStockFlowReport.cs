@@ -64,7 +64,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 lblReportTitle.Text += " In Product Group : " + GroupName;
             }
             InitializeGrid();
-            generateReport();
+            generateReport(false);
         }
 
         /// <summary>
@@ -186,11 +186,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
         /// <summary>
         /// Loads the data, then builds item and group rows, then adds the two closing total rows.
-        /// When the first table is empty, the grid is left with no rows and no totals.
+        /// When the first table is empty, the grid is left with no rows and no totals. The first
+        /// load shows the dialog's rows (they hold its product code filter); a refresh reads them again.
         /// </summary>
-        private void generateReport()
+        private void generateReport(bool reload = true)
         {
-            getReport();
+            if (reload) getReport();
             if (ds.Tables[0].Rows.Count > 0)
             {
                 ShowReport();
@@ -214,6 +215,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             // The GLOBAL procedure is chosen under the same flag that adds the adjustment columns.
             string SP = (General.IS_APP_GLOBAL) ? "PROC_CREATE_REPORT_STOCKFLOW_GLOBAL" : "PROC_CREATE_REPORT_STOCKFLOW";
             tempds = DB.ExecuteQuery_SP(SP, values);
+            ds = tempds;
         }
 
         /// <summary>
