@@ -148,12 +148,12 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvReport.DataSource = dt;
                 if (General.IS_APP_GLOBAL)
                 {
-                    // This loop indexes the grid by source-row position, while the grid holds the
-                    // regrouped table with subtotal rows inserted. Grid row rw is therefore the
-                    // rw-th row of the grouped layout, not always the same source row.
-                    for (int rw = 0; rw < ds.Tables[0].Rows.Count; rw++) 
+                    // This loop indexes the grid by the position in the regrouped table, skipping
+                    // the subtotal and grand-total rows recorded in colors.
+                    for (int rw = 0; rw < dt.Rows.Count; rw++) 
                     {
-                        dgvReport.Rows[rw].Cells["grdtxtGlobalQty"].Value = (General.Val(ds.Tables[0].Rows[rw]["TotalGlobalQty"].ToString())).ToString(General.GetNumericFormatWithoutComma());
+                        if (colors.Contains(rw + 1)) continue;
+                        dgvReport.Rows[rw].Cells["grdtxtGlobalQty"].Value = (General.Val(dt.Rows[rw]["TotalGlobalQty"].ToString())).ToString(General.GetNumericFormatWithoutComma());
                     }
                 }
 
