@@ -279,8 +279,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 chkProductCategory.Checked = true;
             }
             // The warehouses are refreshed every time the form loads, before any WarehouseID
-            // preset is applied. A refresh placed after the preset would drop the selection.
+            // preset is applied. A refresh placed after the preset would drop the selection, so a
+            // locked preset warehouse from the constructor is selected again after the refresh.
             cbWareHouse.RefreshWarehouse(true);
+            if (ZenbeVia.General.PRESETWAREHOUSEID > 0 && !chkWarehose.Enabled)
+                cbWareHouse.SelectedValue = ZenbeVia.General.PRESETWAREHOUSEID;
             if (WarehouseID != -1)
             {
                 cbWareHouse.SelectedValue = WarehouseID;
