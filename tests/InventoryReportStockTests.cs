@@ -111,6 +111,39 @@ namespace JalroNia.Tests
             }
         }
 
+        // The Stock Report's stock levels: All lists every item, also one whose stock went below nothing; Below
+        // ReorderLevel the items under their reorder level.
+        [Fact]
+        public void TheStockReportsLevelsListTheirItems()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var pen = Item("Pen LV", 6, 10);
+                var ink = Item("Ink LV", 2, 3);
+                var cap = Item("Cap LV", 1, 2);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ReOrderLevel = 5 WHERE ProductID = " + cap.product);
+                Save("PUR", "8901", 41, DateTime.Today, (pen, 10, 6), (cap, 2, 1));
+                Save("SAL", "8901", 42, DateTime.Today, (ink, 3, 3));   // sold before any came in
+                WithoutMainWindow(() =>
+                {
+                    foreach (var (reorder, expected) in new[] { (false, "Cap LV|2,Ink LV|-3,Pen LV|10"), (true, "Cap LV|2,Ink LV|-3") })
+                        using (var dialog = new frmStockReportDialogue())
+                        {
+                            dialog.Show();
+                            dialog.rbBelowReorderlevel.Checked = reorder;
+                            string shown = AccountsMasterTests.Answering(() => AccountsMasterTests.Click(dialog, "btnShow_Click"));
+                            Assert.True(shown == "", shown);
+                            var report = Opened<frmStockReports>();
+                            Assert.Equal(expected, string.Join(",", AccountsMasterTests.Get<DataGridView>(report, "dgvReport").Rows.Cast<DataGridViewRow>()
+                                .Where(r => ("" + r.Cells["PRODUCT"].Value).EndsWith(" LV")).Select(r => r.Cells["PRODUCT"].Value + "|"
+                                + ZenbeVia.General.Val(r.Cells["CLOSEQTY"].Value)).OrderBy(x => x)));
+                            report.Close();
+                        }
+                });
+            }
+        }
+
         // Inventory > Reports > Stock Report with Standard Format ticked: the formatted report (DevExpress frmStockReports),
         // each item's stock at its mean cost and at its sales price, today and as on an earlier day.
         [Fact]

@@ -202,7 +202,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 case "Below Min":
                     objFrmStockReport.rbBelowMinStock.Checked = true;
                     break;
-                case "Below Reorder":
+                case "BelowReorderlevel":
                     objFrmStockReport.rbBelowReorderlevel.Checked = true;
                     break;
                 default:
@@ -276,9 +276,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 else
                 {
                     // These strings must match the values the options dialog writes into
-                    // StockLevel. The dialog is set up with "Below Reorder", but this test uses
-                    // "Below Reorder Level". Any value not listed here leaves the default view
-                    // with no filter.
+                    // StockLevel. Any value not listed here leaves the default view with no filter.
                     if (StockLevel == "Negative")
                     {
                         dv.RowFilter = "CLOSEQTY<0";
@@ -286,9 +284,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
                     else if (StockLevel == "All")
                     {
-                        // "All" keeps only rows with zero or positive closing stock, so negative
-                        // rows are left out in this mode.
-                        dv.RowFilter = "CLOSEQTY>=0";
+                        // "All" applies no filter, so rows with negative, zero or positive
+                        // closing stock are all kept in this mode.
+                        dv.RowFilter = "";
                     }
                     else if (StockLevel == "Above Max")
                     {
@@ -304,7 +302,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     {
                         dv.RowFilter = "CLOSEQTY>0";
                     }
-                    else if (StockLevel == "Below Reorder Level")
+                    else if (StockLevel == "BelowReorderlevel")
                     {
                         dv.RowFilter = "CLOSEQTY<REORDERQTY";
                     }
@@ -458,11 +456,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         private void formatStockReport(DataTable dt)
         {
             string ProductGroup = "";
-            // The grand and group totals are reset before the loop, but GtStockNos and TotStkNOs
-            // are not reset here. They carry over from the previous refresh unless something else
-            // sets them to zero.
-            GtStock = 0; GtStockValue = 0;
-            TotStk = 0; TotStkValue = 0;
+            // The grand and group totals, including the count totals, are reset before the loop.
+            GtStock = 0; GtStockValue = 0; GtStockNos = 0;
+            TotStk = 0; TotStkValue = 0; TotStkNOs = 0;
             int maxRows = dt.Rows.Count;
             int currentRow = 0;
 
@@ -606,13 +602,13 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     if (System.IO.File.Exists(filepath))
                     {
                         // The bytes are read into memory first, so the file is not locked while
-                        // the image exists. The image is built from a stream that is closed when
-                        // the using block ends, and GDI+ may need that stream for later drawing.
+                        // the image exists. The image read from the stream is copied into a new
+                        // bitmap, so later drawing does not need the stream closed by the using block.
                         byte[] imageUrlDefault = System.IO.File.ReadAllBytes(filepath);
                         using (MemoryStream ms = new MemoryStream(imageUrlDefault))
+                        using (Image img = Image.FromStream(ms))
                         {
-                            Image img = Image.FromStream(ms);
-                            dgvReport.Rows[i].Cells["PRODIMG"].Value = img;
+                            dgvReport.Rows[i].Cells["PRODIMG"].Value = new Bitmap(img);
                         }
                     }
                     else
@@ -625,9 +621,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                             try
                             {
                                 using (MemoryStream ms = new MemoryStream(imageUrlDefault))
+                                using (Image img = Image.FromStream(ms))
                                 {
-                                    Image img = Image.FromStream(ms);
-                                    dgvReport.Rows[i].Cells["PRODIMG"].Value = img;
+                                    dgvReport.Rows[i].Cells["PRODIMG"].Value = new Bitmap(img);
                                 }
                             }
                             catch (Exception ex)
@@ -947,7 +943,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             this.pnlBranchwiseStock.Visible = !this.pnlBranchwiseStock.Visible;
             // The panel is docked to the right edge each time it is toggled, so a window resize is
             // picked up on the next click.
-            this.pnlBranchwiseStock.Left = this.Right - this.pnlBranchwiseStock.Width;
+            this.pnlBranchwiseStock.Left = this.ClientSize.Width - this.pnlBranchwiseStock.Width;
             LoadBranchStock();
         }
 
@@ -1010,7 +1006,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             pnlBranchwiseStock.Visible = false;
             pnlWarehousewiseStock.Visible= false;
             this.pnlSerial.Visible = !this.pnlSerial.Visible;
-            this.pnlSerial.Left = this.Right - this.pnlSerial.Width;
+            this.pnlSerial.Left = this.ClientSize.Width - this.pnlSerial.Width;
             // Aligned to the branch panel's top, because pnlSerial's designer position is
             // elsewhere.
             this.pnlSerial.Top = this.pnlBranchwiseStock.Top;
@@ -1089,7 +1085,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 pnlBranchwiseStock.Visible = false;
                 pnlSerial.Visible = false;
                 this.pnlWarehousewiseStock.Visible = !this.pnlWarehousewiseStock.Visible;
-                this.pnlWarehousewiseStock.Left = this.Right - this.pnlWarehousewiseStock.Width;
+                this.pnlWarehousewiseStock.Left = this.ClientSize.Width - this.pnlWarehousewiseStock.Width;
                 // Any error here, including when there is no current row, hides the panel again.
                 LoadWarehouseStock(dgvReport.CurrentRow.Index);
             }
