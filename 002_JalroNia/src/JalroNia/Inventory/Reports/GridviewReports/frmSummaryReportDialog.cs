@@ -72,6 +72,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports {
 
             }
         }
+
+        private static long ToSelectedID(object value) {
+            string s = "" + value?.ToString();
+            return s == "" ? -1 : Convert.ToInt64(s);
+        }
         /// <summary>
         /// Collects every filter into a new frmSummaryReport, shows it and closes this dialog. Each
         /// unchecked ID filter is sent as -1.
@@ -85,11 +90,10 @@ namespace JalroNia.Inventory.Reports.GridviewReports {
                     return;
                 VoucherType = cbTransactionType.Text.Split(':')[0].ToString();
             }
-            // The empty-string prefix makes a null SelectedValue become "", and
-            // Convert.ToInt64("") throws a FormatException instead of returning 0. The same
-            // pattern is used for the salesman, counter, product, party and category IDs below.
+            // A null or empty SelectedValue is sent as -1, the same as an unchecked filter. The
+            // same helper is used for the salesman, counter, product, party and category IDs below.
             if (cbSalesRoute.Items.Count > 0 && chkSalesRoute.Checked)
-                SalesRouteID = Convert.ToInt64("" + cbSalesRoute.SelectedValue?.ToString());
+                SalesRouteID = ToSelectedID(cbSalesRoute.SelectedValue);
 
             frmSummaryReport f = new frmSummaryReport();
             // This value is overwritten further down by the voucher-form checkbox.
@@ -113,33 +117,33 @@ namespace JalroNia.Inventory.Reports.GridviewReports {
                 f.SalesRouteID = -1;
             }
             if (chkSalesman.Checked) {
-                f.SalemanID = Convert.ToInt64("" + cbSalesman.SelectedValue?.ToString());
+                f.SalemanID = ToSelectedID(cbSalesman.SelectedValue);
                 f.SalesManName = cbSalesman.Text;
             }
             else {
                 f.SalemanID = -1;
             }
             if (chkCounter.Checked) {
-                f.CounterID = Convert.ToInt32("" + cbCounter.SelectedValue?.ToString());
+                f.CounterID = (int)ToSelectedID(cbCounter.SelectedValue);
                 f.CounterName = cbCounter.Text;
             }
             else
                 f.CounterID = -1;
             if (chkProduct.Checked) {
-                f.ProductID = Convert.ToInt64("" + cbProducts.SelectedValue?.ToString());
+                f.ProductID = ToSelectedID(cbProducts.SelectedValue);
                 f.ProductName = cbProducts.Text;
             }
             else
                 f.ProductID = -1;
             if (ckbParty.Checked) {
-                f.PartyID = Convert.ToInt64("" + cbAccLedger.SelectedValue?.ToString());
+                f.PartyID = ToSelectedID(cbAccLedger.SelectedValue);
                 f.Party = cbAccLedger.Text;
             }
             else
                 f.PartyID = -1;
             if (chkPartyCategory.Checked)
             {
-                f.PartyCategoryID = Convert.ToInt64("" + cbPartyCategory.SelectedValue?.ToString());
+                f.PartyCategoryID = ToSelectedID(cbPartyCategory.SelectedValue);
             }
             else
             {
