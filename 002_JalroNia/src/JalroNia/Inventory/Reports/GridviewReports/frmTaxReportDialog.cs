@@ -65,7 +65,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports {
             FRM.ToDate = dtpDateTo.Value;
             // Only the report gets the choice; the IsSummarized field is not updated.
             FRM.IsSummarized = rbtnSummary.Checked ? true : false;
-            FRM.VATPerc = chkVATPerc.Checked ? Convert.ToDouble(txtVatPercentage.Text) : -1;
+            // An unticked box or an empty percentage sends -1, so the report applies no rate filter.
+            FRM.VATPerc = chkVATPerc.Checked && txtVatPercentage.Text.Trim() != "" ? Convert.ToDouble(txtVatPercentage.Text) : -1;
             // chkColumnWise is hidden in the designer, so the user cannot tick it here.
             FRM.ColumnWise = chkColumnWise.Checked;
             FRM.Show();
