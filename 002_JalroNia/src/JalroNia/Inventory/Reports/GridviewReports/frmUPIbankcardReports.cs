@@ -38,6 +38,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
         public frmUPIbankcardReports(string FormType1, string PaymentType1, string PaymentName1, DateTime dtpfrm1, DateTime dtpto1, long LedgerID1)
         {
             InitializeComponent();
+            this.btnRefresh.Click += new EventHandler(btnRefresh_Click);
+            this.btnOptions.Click += new EventHandler(btnOptions_Click);
+            this.dgvReport.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvReport_CellDoubleClick);
             FormType = FormType1;
             PaymentType = PaymentType1;
             PaymentName = PaymentName1;
