@@ -52,8 +52,8 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             objReport.FromDate = dtpDateFrom.Value;
             objReport.ToDate = dtpDateTo.Value;
             objReport.IsInput = rbtninput.Checked;
-            // An unticked box sends -1, so the report applies no rate filter.
-            objReport.VATPerc = chkVATPerc.Checked ? Convert.ToDouble(txtVATPerc.Text) : -1;
+            // An unticked box or an empty rate sends -1, so the report applies no rate filter.
+            objReport.VATPerc = chkVATPerc.Checked && !string.IsNullOrWhiteSpace(txtVATPerc.Text) ? Convert.ToDouble(txtVATPerc.Text) : -1;
             // An unticked box sends -1 for no category filter. The selected value is parsed as an
             // int via its string form.
             objReport.TaxcategoryID = chkTaxcategory.Checked ? Convert.ToInt32(cbTaxCategory.SelectedValue.ToString()) : -1;
