@@ -85,6 +85,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
             }
         }
