@@ -17,6 +17,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             {
                 components.Dispose();
             }
+            if (disposing && (tmrWarehouseStock != null))
+            {
+                tmrWarehouseStock.Enabled = false;
+                tmrWarehouseStock.Dispose();
+            }
             base.Dispose(disposing);
         }
 
