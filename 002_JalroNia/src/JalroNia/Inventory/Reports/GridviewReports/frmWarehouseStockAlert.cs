@@ -90,11 +90,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 dgvProductList.Height = this.Height - 150;
                 dgvProductList.Columns["Select"].Width = 50;
                 dgvProductList.Columns["ProductName"].Width = 280;
-                for (int r = 0; r < dgvProductList.Columns.Count; r++)
+                for (int c = 0; c < dgvProductList.Columns.Count; c++)
                 {
                     // Every column is locked first, and only ReOrderLevel is reopened after the
                     // loop.
-                    dgvProductList.Columns[r].ReadOnly = true;
+                    dgvProductList.Columns[c].ReadOnly = true;
+                }
+                for (int r = 0; r < dgvProductList.Rows.Count; r++)
+                {
                     DataGridViewCheckBoxCell checkCell = new DataGridViewCheckBoxCell();
                     checkCell = (DataGridViewCheckBoxCell)dgvProductList.Rows[r].Cells[0];
 
@@ -200,6 +203,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             catch (Exception eexx)
             {
+                MessageBox.Show("Not all rows were saved: " + eexx.Message);
             }
         }
 
