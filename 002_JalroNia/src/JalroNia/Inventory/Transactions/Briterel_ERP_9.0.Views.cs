@@ -63,7 +63,7 @@ namespace JalroNia.Inventory.Transactions
                 inv.LedgerID = Convert.ToInt64("11" + cbParty.SelectedValue);
                 ds = inv.LoadSalesRouteCreditLimit();
                 // With no rows returned both values stay 0, so the route limit check is skipped.
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     cum = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["CumulativeCreditLimit"].ToString());
                     limit = ZenbeVia.General.Val("" + ds.Tables[0].Rows[0]["creditlimit"].ToString());
@@ -100,15 +100,15 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (int ii = 0; ii < ind; ii++)
                 {
-                    double stockqty = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["ColBalance"].FormattedValue);
-                    double oldqty = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["ColQty"].Tag);
+                    double stockqty = ZenbeVia.General.Val(dgvInventory.Rows[ii].Cells["ColBalance"].FormattedValue);
+                    double oldqty = ZenbeVia.General.Val(dgvInventory.Rows[ii].Cells["ColQty"].Tag);
                     stockqty = stockqty - oldqty;
                     // Balance is converted through the quantity per delivery unit before comparing
                     // with the entered quantity.
                     double qty = new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[ii].Cells["ColDeliveryUnit"].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[ii].Cells["ColProductSlNo"].Value.ToString()));
                     stockqty = (stockqty * qty);
                     double qtyret = ZenbeVia.General.Val(dgvInventory.Rows[ii].Cells["ColQty"].FormattedValue);
-                    if (stockqty > qtyret)
+                    if (stockqty < qtyret)
                     {
                         ZenbeVia.General.ShowMessageBox("Stock not available for Product at row " + (ii + 1).ToString() + "", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
