@@ -32,6 +32,9 @@ namespace JalroNia.Inventory.Transactions
             // before LoadData sets SelectedValue.
             InitParams();
             LoadData();
+            // This sets the TLS version for every later HTTP request in the process, not just for
+            // this form. It runs before LoadTaxProData so the token request uses it.
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             // Tokens are loaded and refreshed only for the TaxPro provider.
             if(InventorySettings.EinvoiceProvider == "TaxPro")
             {
@@ -46,9 +49,6 @@ namespace JalroNia.Inventory.Transactions
             global::AltaTor.Helper.Services.DBContext.Password = DB.pwd;
 
 
-            // This sets the TLS version for every later HTTP request in the process, not just for
-            // this form. LoadTaxProData at 38 runs before this line.
-            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
             // Each completed token refresh writes the new login details back to EInvoiceSettings
             // through updateTaxPro.
             eInvSession.RefreshAuthTokenCompleted += RefreshLoginDetailsDisplay;
@@ -95,8 +95,8 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Because this is async void, LoadTaxProData does not wait for it and the form keeps
-        /// loading while the request runs. A rethrown exception surfaces on the UI synchronization
-        /// context, not in the caller.
+        /// loading while the request runs. A failure is shown as a message and does not reach the
+        /// caller.
         /// </summary>
         private async void TaxProAuthonticatrion()
         {
@@ -108,10 +108,10 @@ namespace JalroNia.Inventory.Transactions
                     updateTaxPro();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                throw;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -392,6 +392,11 @@ namespace JalroNia.Inventory.Transactions
                                 MessageBox.Show("EInvoice Generated Successfully!");
                                 this.Close();
                             }
+                            else
+                            {
+                                DB.RollbackTrans();
+                                MessageBox.Show("Failed To Commit Transaction");
+                            }
                         }
                         else
                         {
@@ -476,7 +481,7 @@ namespace JalroNia.Inventory.Transactions
             EinvMaster.DispStCd = txtDespState.Text;
 
 
-            EinvMaster.ShipGSTIN = txtDespGST.Text;
+            EinvMaster.ShipGSTIN = txtShipGST.Text;
             EinvMaster.ShipLglNm = txtShipName.Text;
             EinvMaster.ShipTrdNm = txtShipTradeName.Text;
             EinvMaster.ShipAddr1 = txtShipAddrs1.Text;
