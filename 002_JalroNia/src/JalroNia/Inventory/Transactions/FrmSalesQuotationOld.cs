@@ -331,14 +331,12 @@ namespace JalroNia.Inventory.Transactions
                 // SelectedValue is turned into text before parsing; Validate has already required
                 // a selected party.
                 masterObj.LedgerID = System.Convert.ToInt64(cbParty.SelectedValue.ToString());
-                // This zero is overwritten on the next line; it only matters if the prefixed parse
-                // below is removed.
+                // This zero is overwritten below.
                 masterObj.OrderNumber = 0;
-                // The order number is built by prefixing "101" to the reference text before
-                // parsing, so "25" becomes 101025... no: "101"+"25" = "10125". A non-numeric
-                // reference, or one long enough to exceed Int32, throws here and the catch makes
-                // the whole master save return 0.
-                masterObj.OrderNumber = System.Convert.ToInt32("101" + txtRefNo.Text);
+                // The order number is the reference text parsed as a number; a non-numeric
+                // reference, or one too long for Int32, leaves it at 0.
+                int orderNo;
+                masterObj.OrderNumber = int.TryParse(txtRefNo.Text.Trim(), out orderNo) ? orderNo : 0;
                 masterObj.PurchaseInvoiceNumber = "";
                 masterObj.QuotationNumber = 0;
                 masterObj.ReferalAgentID = 0;
@@ -419,10 +417,9 @@ namespace JalroNia.Inventory.Transactions
                 detailsObj.InvStatus = "";
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    // The warehouse ID is formed by prefixing "1" to the selected value's text, so
-                    // a selection of 4 gives 14; with no selection the null-conditional yields an
-                    // empty suffix and the ID becomes 1, matching the non-warehouse branch.
-                    detailsObj.WareHouseID = System.Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                    // The warehouse ID is the selected value; with no selection the ID becomes 1,
+                    // matching the non-warehouse branch.
+                    detailsObj.WareHouseID = System.Convert.ToInt64(cbWarehouse.SelectedValue ?? 1);
                 }
                 else
                     detailsObj.WareHouseID = 1;
