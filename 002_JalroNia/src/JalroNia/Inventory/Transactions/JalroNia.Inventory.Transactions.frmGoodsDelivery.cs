@@ -191,7 +191,7 @@ namespace JalroNia.Inventory.Transactions
                 double p = 0;
                
 
-                e = General.Val(dgvInventory.Rows[Current_Row].Cells["dgvUnitPrice"].FormattedValue.ToString());
+                e = General.Val(dgvInventory.Rows[Current_Row].Cells["dgvDisc"].FormattedValue.ToString());
                 c = General.Val(dgvInventory.Rows[Current_Row].Cells["dgvDiscPerc"].FormattedValue.ToString());
                 a = General.Val(dgvInventory.Rows[Current_Row].Cells["dgvQty"].FormattedValue.ToString());
                 g = General.Val(dgvInventory.Rows[Current_Row].Cells["dgvTaxPerc"].FormattedValue.ToString());
@@ -236,9 +236,9 @@ namespace JalroNia.Inventory.Transactions
                 i = General.Round((a * h), 5);
 
                 // A discount percentage takes over the discount amount unless the user is editing
-                // the percentage column itself. For example, 10% on an amount of 200 gives a
+                // the discount amount column itself. For example, 10% on an amount of 200 gives a
                 // discount of 20.
-                if (c > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "dgvDiscPerc")
+                if (c > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name != "dgvDisc")
                 {
                     if (!(c * i / 100 == e))
                     {
@@ -450,9 +450,9 @@ for (int rows = 0; rows < dgvInventory.FirstFreeRow; rows++)
                     }
                 }
 
-                // Unless the bill-discount tax branch below runs, the tax shown is the manual
-                // assessable value total.
-                double vatAmount = INVANDARTICLE, subTotal;
+                // Unless the bill-discount tax branch below runs, the tax shown is the summed row
+                // tax amounts.
+                double vatAmount = General.Val(dgvInventory.GetSummaryValue("dgvTaxAmt")), subTotal;
                 double billdisc = General.Val(txtBillDiscount.Text);
                 double srAmount = General.Val(txtSRAmount.Text);
                 double additionalAmount = General.Val(txtAdditionalAmount.Text);
@@ -575,9 +575,9 @@ for (int rows = 0; rows < dgvInventory.FirstFreeRow; rows++)
                 }
             }
 
-            // This check sits outside the column-index guard. Clicking on a row header, where the
-            // column index is -1, would index Columns with -1.
-            if (dgvInventory.Columns[e.ColumnIndex].Name == "dgvMemo")
+            // This check sits outside the column-index guard, so it tests the column index itself.
+            // Clicking on a row header gives a column index of -1.
+            if (e.ColumnIndex > -1 && dgvInventory.Columns[e.ColumnIndex].Name == "dgvMemo")
             {
                 String MemoText = dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["dgvMemo"].FormattedValue.ToString();
                 ZenbeVia.General.MEMO_TEXT = "";
