@@ -86,6 +86,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool transOpen = false;
             try
             {
                 // A zero, negative or non-numeric amount does nothing: no transaction is opened
@@ -93,6 +94,7 @@ namespace JalroNia.Inventory.Transactions
                 if (General.Val(this.txtAmount.Text) > 0.0)
                 {
                     ZenbeVia.DB.BeginTrans("");
+                    transOpen = true;
                     // The three saves run in order inside one transaction; each later step depends
                     // on the earlier one, so any step returning zero rolls back everything posted
                     // so far.
@@ -117,6 +119,7 @@ namespace JalroNia.Inventory.Transactions
                                 // the disposed form's labels.
                                 base.Dispose();
                                 DB.CommitTrans();
+                                transOpen = false;
                                 this.Clear();
                             }
                             else
@@ -135,8 +138,13 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (transOpen)
+                {
+                    DB.RollbackTrans();
+                }
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
