@@ -234,6 +234,7 @@ namespace JalroNia.Inventory.Transactions
                 if (!FrameWork.DB.BeginTrans(""))
                 {
                     FrameWork.General.ShowMessageBox("Begin transaction error", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                    IsSaveClicked = false;
                 }
                 else if (!isEdit)
                 {
@@ -282,6 +283,7 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             FrameWork.DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") FrameWork.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                         }
                     }
@@ -290,6 +292,7 @@ namespace JalroNia.Inventory.Transactions
                         // Save returned no ID, so nothing is committed and the reason, if any,
                         // comes from Msg.
                         FrameWork.DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "") FrameWork.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                     }
                 }
@@ -323,12 +326,14 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             FrameWork.DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") FrameWork.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                         }
                     }
                     else
                     {
                         FrameWork.DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "") FrameWork.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
                     }
                 }
