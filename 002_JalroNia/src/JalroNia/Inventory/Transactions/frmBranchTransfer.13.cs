@@ -40,8 +40,9 @@ namespace JalroNia.Inventory.Transactions
         #region dgvInventory_KeyUp
         private void dgvInventory_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Reads the current cell's column, so this assumes CurrentCell is set whenever a key
-            // is released in the grid.
+            // Reads the current cell's column, so nothing is done while no cell is current.
+            if (dgvInventory.CurrentCell == null)
+                return;
             string columnName = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
             if (columnName == StringStore.Entries.Get(1598712467 >> 4 ^ 99922955) ||
                 columnName == StringStore.Entries.Get(-755190306 ^ -2003241532 ^ 1516535440))
@@ -197,58 +198,58 @@ namespace JalroNia.Inventory.Transactions
                         // recalculates row amounts while it is on, so this avoids a recalculation
                         // for every cell set below.
                         dgvInventory.ShowAutoSummary = false;
-                        // The rows are appended, and then rows 0 onward are filled by index. Rows
-                        // line up with the table only when the grid starts empty.
-                        dgvInventory.Rows.Add(dsdata.Tables[0].Rows.Count);
+                        // The rows are appended, and then filled by index starting at the first
+                        // appended row.
+                        int iStart = dgvInventory.Rows.Add(dsdata.Tables[0].Rows.Count) - dsdata.Tables[0].Rows.Count + 1;
                         dgvInventory.ShowAutoSummary = false;
                         for (int r = 0; r < dsdata.Tables[0].Rows.Count; r++)
                         {
-                            dgvInventory.Rows[r].HeaderCell.Value = (r + 1).ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(563149697 ^ 563127109)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-2116240102 ^ -2116230084)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(1708483368 ^ 1708487146)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-354613127 >> 4 ^ -22155325)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-191598498 ^ -191601934)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-1514709704 ^ -1514713196)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(1600361560 ^ 1600358138)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(1880535598 ^ 1880531084)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-(1609997132) ^ -1610007450)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(unchecked(358047161 - -1257956819) ^ 1615993548)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(350793345 - -527576921) ^ 878366552)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(1096465002 ^ -278913827 ^ -1371884491)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-1705191135 >> 3 ^ -213138704)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(286761954 ^ 286784002)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-692532868 ^ 446132648 ^ -869291354)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-2052138431 ^ -2052143053)].ToString();
+                            dgvInventory.Rows[iStart + r].HeaderCell.Value = (iStart + r + 1).ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(563149697 ^ 563127109)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-2116240102 ^ -2116230084)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(1708483368 ^ 1708487146)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-354613127 >> 4 ^ -22155325)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-191598498 ^ -191601934)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-1514709704 ^ -1514713196)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(1600361560 ^ 1600358138)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(1880535598 ^ 1880531084)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-(1609997132) ^ -1610007450)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(unchecked(358047161 - -1257956819) ^ 1615993548)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(350793345 - -527576921) ^ 878366552)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(1096465002 ^ -278913827 ^ -1371884491)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-1705191135 >> 3 ^ -213138704)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(286761954 ^ 286784002)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-692532868 ^ 446132648 ^ -869291354)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-2052138431 ^ -2052143053)].ToString();
                             // Columns not taken from the table start at zero or empty for each
                             // loaded row.
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(1708483368 ^ 1708515144)].Value = 0;
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(-(952653700)) ^ -952691666)].Value = "";
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(~783117117 ^ -783102568)].Value = "";
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(604916215 - 1413454190) ^ -808523651)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-1670894660 ^ -1670876344)].ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-387304420 ^ -387308310)].Value =
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(1708483368 ^ 1708515144)].Value = 0;
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(-(952653700)) ^ -952691666)].Value = "";
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(~783117117 ^ -783102568)].Value = "";
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(604916215 - 1413454190) ^ -808523651)].Value = dsdata.Tables[0].Rows[r][StringStore.Entries.Get(-1670894660 ^ -1670876344)].ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-387304420 ^ -387308310)].Value =
                                 ZenbeVia.General.Val(dsdata.Tables[0].Rows[r][StringStore.Entries.Get(unchecked(-232493870 - 168314871) ^ -400881807)].ToString()).ToString(StringStore.Entries.Get(1096465002 ^ -278913827 ^ -1371885221));
 
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(-(1032776971)) ^ -1032770557)].Value = 0;
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(-(1032776971)) ^ -1032770557)].Value = 0;
 
                             // One cell's value is multiplied by another cell's value from this
                             // same row, so both source cells must already be set above this line.
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(421787108 ^ 421768664)].Value =
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(421787108 ^ 421768664)].Value =
                                 (Convert.ToDouble(
-                                StringStore.Entries.Get(-1807952099 >> 6 ^ -28252596) + dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-1807952099 >> 6 ^ -28253698)].Value) *
-                                Convert.ToDouble(StringStore.Entries.Get(unchecked(513238856 + -1274386562) ^ -761144362) + dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-1426562324 << 4 ^ -1350142412)].Value));
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(1766477426 - -238587437) ^ 2005060683)].Value = 0;
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(350793345 - -527576921) ^ 878364822)].Value = 0;
+                                StringStore.Entries.Get(-1807952099 >> 6 ^ -28252596) + dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-1807952099 >> 6 ^ -28253698)].Value) *
+                                Convert.ToDouble(StringStore.Entries.Get(unchecked(513238856 + -1274386562) ^ -761144362) + dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-1426562324 << 4 ^ -1350142412)].Value));
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(1766477426 - -238587437) ^ 2005060683)].Value = 0;
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(350793345 - -527576921) ^ 878364822)].Value = 0;
 
                             // These two cells copy values already written into this row, so they
                             // depend on the order of the assignments above.
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(1510450214 ^ 1510472812)].Value = dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-1756183266 ^ -1756178968)].Value.ToString();
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(1885528846 ^ -859391450 ^ -1130083904)].Value = dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-397537090 ^ -397541304)].Value.ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(1510450214 ^ 1510472812)].Value = dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-1756183266 ^ -1756178968)].Value.ToString();
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(1885528846 ^ -859391450 ^ -1130083904)].Value = dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-397537090 ^ -397541304)].Value.ToString();
 
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(2108609659 >> 1 ^ 1054341865)].Value = StringStore.Entries.Get(418748919 ^ 418747879);
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(202634353 ^ 202597509)].Value = StringStore.Entries.Get(-1670894660 ^ -1670895700);
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(2108609659 >> 1 ^ 1054341865)].Value = StringStore.Entries.Get(418748919 ^ 418747879);
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(202634353 ^ 202597509)].Value = StringStore.Entries.Get(-1670894660 ^ -1670895700);
 
 
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-887520324 << 3 ^ 1489793110)].Value = StringStore.Entries.Get(-126446096 ^ -126434838);
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-887520324 << 3 ^ 1489793110)].Value = StringStore.Entries.Get(-126446096 ^ -126434838);
                             // The row amount is quantity times rate, taken from the formatted cell
                             // text and written in the app's numeric format. For example, a
                             // quantity of 4 at a rate of 12.5 gives 50.
-                            double dQty = ZenbeVia.General.Val(dgvInventory.Rows[r].Cells[StringStore.Entries.Get(~2146179255 ^ -2146175510)].FormattedValue.ToString());
-                            double dRate = ZenbeVia.General.Val(dgvInventory.Rows[r].Cells[StringStore.Entries.Get(unchecked(-(1609997132)) ^ -1609993150)].FormattedValue.ToString());
+                            double dQty = ZenbeVia.General.Val(dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(~2146179255 ^ -2146175510)].FormattedValue.ToString());
+                            double dRate = ZenbeVia.General.Val(dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(unchecked(-(1609997132)) ^ -1609993150)].FormattedValue.ToString());
                             double dAmt = dQty * dRate;
-                            dgvInventory.Rows[r].Cells[StringStore.Entries.Get(-873678444 ^ -1642917072 ^ 1442822732)].Value = dAmt.ToString(ZenbeVia.General.GetNumericFormat());
+                            dgvInventory.Rows[iStart + r].Cells[StringStore.Entries.Get(-873678444 ^ -1642917072 ^ 1442822732)].Value = dAmt.ToString(ZenbeVia.General.GetNumericFormat());
                         }
                         // Summary is turned back on only after every row is filled. Totals are
                         // then worked out once for the grid and once for the form.
@@ -260,6 +261,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
             }
         }
         #endregion BtnLoadPrd_Click
@@ -324,11 +326,14 @@ namespace JalroNia.Inventory.Transactions
                         ZenbeVia.DB.RollbackTrans();
                     }
                 }
+                else
+                    ZenbeVia.DB.RollbackTrans();
 
 
             }
             catch (Exception ex)
             {
+                ZenbeVia.DB.RollbackTrans();
             }
         }
 
