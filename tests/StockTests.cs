@@ -161,6 +161,11 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { (items[0], 3.0), (items[1], 4.0) }, lines.ToArray());
                 var byNumber = new InventoryTransactionMaster { VoucherNumber = vno, VoucherPrefix = "", VoucherType = "BTO", VoucherForm = "" };
                 Assert.Equal(head["InvTransactionMasterID"], byNumber.LoadInvTransactionMasterByVouchNo(false, 0).Tables[0].Rows[0]["InvTransactionMasterID"]);
+                // Its number typed back in and Enter: the voucher loads, to be edited (its lines' procedure lacks columns the
+                // grid reads, so only the first line's name shows, and the box that says so is closed).
+                number.Text = vno;
+                PurchaseTests.Said(() => Call(form, "txtVrNumber_KeyUp", null, new KeyEventArgs(Keys.Enter)));
+                Assert.Equal(("Tile BT0", true), (grid.Rows[0].Cells["Product"].FormattedValue.ToString(), ((ToolStripItem)Field(form, "btnEdit")).Enabled));
                 form.Close();
             });
         }

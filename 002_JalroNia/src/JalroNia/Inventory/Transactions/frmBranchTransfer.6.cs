@@ -116,9 +116,9 @@ namespace JalroNia.Inventory.Transactions {
                         cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DeliveryManID"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNumber"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                        // Re-parses the combo's own current value with the same "0" prefix rather
-                        // than a column from the data set, so a null selection becomes 0.
-                        cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                        // Uses the same "0" prefix on the saved vehicle column, so an empty ID
+                        // becomes 0.
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicleCode"].ToString());
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                         #endregion
                         cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
