@@ -16,8 +16,8 @@ namespace JalroNia.Inventory.Transactions
     {
         #region User_Defined_Functions
         /// <summary>
-        /// Fills the grid from the transaction's detail rows. Any failure is swallowed, so the grid
-        /// can be left partly filled and the summary turned off.
+        /// Fills the grid from the transaction's detail rows. A failure stops the load and is
+        /// reported; the grid can be left partly filled, with the summary and totals recalculated.
         /// </summary>
         private void loadInvTransactionDetails(string strDrCr = "", long PITransMasterID = 0, int _BranchId = 0)
         {
@@ -147,8 +147,12 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
                 this.txtData.Visible = false;
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
