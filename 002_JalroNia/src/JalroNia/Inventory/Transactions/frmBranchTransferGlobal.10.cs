@@ -45,6 +45,8 @@ namespace JalroNia.Inventory.Transactions
             }
             bool ShowAutoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
             if (!UseProductCode)
             {
                 dtv.RowFilter = "ProductID=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString()).ToString();
@@ -143,11 +145,12 @@ namespace JalroNia.Inventory.Transactions
                 dtv.RowFilter = "BarCode3='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
                 if (dt.Rows.Count == 1)
                 {
-                    if (Convert.ToInt32(dt.Rows[0]["ProductID"].ToString()) == Convert.ToInt32(dt.Rows[0]["Barcode100"].ToString()))
+                    int parsedCode;
+                    if (int.TryParse(dt.Rows[0]["Barcode100"].ToString(), out parsedCode) && Convert.ToInt32(dt.Rows[0]["ProductID"].ToString()) == parsedCode)
                     {
                         isproductidexists = true;
                     }
-                    if (Convert.ToInt32(dt.Rows[0]["ProductID"].ToString()) == Convert.ToInt32(dt.Rows[0]["BarCode"].ToString()))
+                    if (int.TryParse(dt.Rows[0]["BarCode"].ToString(), out parsedCode) && Convert.ToInt32(dt.Rows[0]["ProductID"].ToString()) == parsedCode)
                     {
                         isbarcodeexists = true;
                     }
@@ -158,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
 
-                dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["BarCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["BarCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue?.ToString() ?? "0");
                 if (dt.Rows.Count == 1)
                 {
                     universalconversion = ZenbeVia.General.Val(dt.Rows[0]["Conversion"].ToString());
@@ -236,7 +239,7 @@ namespace JalroNia.Inventory.Transactions
                    
                 }
 
-                dgvInventory.CurrentRow.Cells["UnitPrice"].Value = ZenbeVia.General.Val(dt.Rows[0]["Conversion"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
+                dgvInventory.CurrentRow.Cells["UnitPrice"].Value = ZenbeVia.General.Val(dt.Rows[0]["SalesPrice"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
 
                 if (ZenbeVia.General.IS_APP_GLOBAL && FORMTYPE != "")
                 {
@@ -354,6 +357,11 @@ namespace JalroNia.Inventory.Transactions
                 if (VOUCHERTYPE == "Voucher Detail")
                     btnSave.Enabled = false;
 
+                dgvInventory.ShowAutoSummary = ShowAutoSummary;
+            }
+            }
+            finally
+            {
                 dgvInventory.ShowAutoSummary = ShowAutoSummary;
             }
         }
