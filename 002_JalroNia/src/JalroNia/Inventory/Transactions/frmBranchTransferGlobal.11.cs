@@ -146,9 +146,9 @@ namespace JalroNia.Inventory.Transactions
                         // PRODUCT, which passes false.
                         dtl = new Products().GetProductsForSalesTransactionsView(colValue, true, VOUCHERTYPE, false);
 
-                        // This column list has no ProductID, so hiding that column below relies on
-                        // a column of that name still being on the grid.
-                        dgvProduct.DataSource = dtl.DefaultView.ToTable(true, "EXTERNALBARCODE", "COSTPRICE", "BARCODE", "ProductName", "ExternalBarcode", "TAXSCHEMENAME");   //making this a new data view to retrieve desired column
+                        // This column list includes ProductID, which is hidden below and read
+                        // when a product is picked with Return.
+                        dgvProduct.DataSource = dtl.DefaultView.ToTable(true, "ProductID", "COSTPRICE", "BARCODE", "ProductName", "ExternalBarcode", "TAXSCHEMENAME");   //making this a new data view to retrieve desired column
                         pnlProductBatches.Top = dgvInventory.Top + dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Bottom + 0;
                         pnlProductBatches.Left = dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Left;
 
