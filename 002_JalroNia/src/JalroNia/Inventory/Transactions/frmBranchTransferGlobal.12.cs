@@ -155,20 +155,20 @@ namespace JalroNia.Inventory.Transactions
                                     if (DefaultSalesPrice > 0)
                                     {
                                         dgvInventory.CurrentRow.Cells["ColumnPrice"].Value = DefaultSalesPrice;
+                                    }
                                         #endregion
 
                                         #region Get price category unit price
                                         Double PriceCategoryPrice = 0;
                                         PriceCategoryPrice = (new IxdeNex.Masters.Products()).GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductBatchID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value));
-                                        // The price category is only checked when a positive
-                                        // default unit price was found. Without one, the standard
-                                        // sales price stays.
+                                        // The price category is checked whether or not a
+                                        // default unit price was found. Without a category price,
+                                        // the earlier price stays.
                                         if (PriceCategoryPrice != 0)
                                         {
                                             dgvInventory.CurrentRow.Cells["ColumnPrice"].Value = PriceCategoryPrice;
                                         }
                                         #endregion
-                                    }
                                 }
                                 #endregion
 
@@ -225,8 +225,8 @@ namespace JalroNia.Inventory.Transactions
 
                                 #endregion
 
-                                // This disables the branch box only when no branch is selected.
-                                if (cbBranch.SelectedIndex == -1)
+                                // This disables the branch box only when a branch is selected.
+                                if (cbBranch.SelectedIndex != -1)
                                 {
                                     cbBranch.Enabled = false;
                                 }
