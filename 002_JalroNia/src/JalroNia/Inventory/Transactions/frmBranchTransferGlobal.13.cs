@@ -192,6 +192,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void dgvInventory_KeyUp(object sender, KeyEventArgs e)
         {
+            if (dgvInventory.CurrentCell == null) return;
             switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
             {
                 case "Quantity":
@@ -330,29 +331,29 @@ namespace JalroNia.Inventory.Transactions
                         // written below; without it each assignment would recalculate the whole
                         // row.
                         dgvInventory.ShowAutoSummary = false; // To avoid call to cellvaluechanged event while adding rows at runtime
-                        dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                        int firstRow = dgvInventory.Rows.Add(ds.Tables[0].Rows.Count) - ds.Tables[0].Rows.Count + 1;
                         dgvInventory.ShowAutoSummary = false; // To avoid call to cellvaluechanged event while adding rows at runtime
-                        for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
+                        for (int i = firstRow; i < firstRow + ds.Tables[0].Rows.Count; i++)
                         {
                             dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
 
-                            dgvInventory.Rows[i].Cells["ProductCode"].Value = ds.Tables[0].Rows[i]["ProductCode"].ToString();
-                            dgvInventory.Rows[i].Cells["ProductID"].Value = ds.Tables[0].Rows[i]["ProductID"].ToString();
-                            dgvInventory.Rows[i].Cells["ProductDescription"].Value = ds.Tables[0].Rows[i]["ProductDesc"].ToString();
-                            dgvInventory.Rows[i].Cells["Barcode"].Value = ds.Tables[0].Rows[i]["Barcode"].ToString();
-                            dgvInventory.Rows[i].Cells["ProductName"].Value = ds.Tables[0].Rows[i]["ProductName"].ToString();
+                            dgvInventory.Rows[i].Cells["ProductCode"].Value = ds.Tables[0].Rows[i - firstRow]["ProductCode"].ToString();
+                            dgvInventory.Rows[i].Cells["ProductID"].Value = ds.Tables[0].Rows[i - firstRow]["ProductID"].ToString();
+                            dgvInventory.Rows[i].Cells["ProductDescription"].Value = ds.Tables[0].Rows[i - firstRow]["ProductDesc"].ToString();
+                            dgvInventory.Rows[i].Cells["Barcode"].Value = ds.Tables[0].Rows[i - firstRow]["Barcode"].ToString();
+                            dgvInventory.Rows[i].Cells["ProductName"].Value = ds.Tables[0].Rows[i - firstRow]["ProductName"].ToString();
 
-                            dgvInventory.Rows[i].Cells["Batch"].Value = ds.Tables[0].Rows[i]["Batch"].ToString();
-                            dgvInventory.Rows[i].Cells["ExpiryDate"].Value = ds.Tables[0].Rows[i]["ExpiryDate"].ToString();
-                            dgvInventory.Rows[i].Cells["SalesPrice"].Value = ds.Tables[0].Rows[i]["SalesPrice"].ToString();
-                            dgvInventory.Rows[i].Cells["AvQuantity"].Value = General.Val(ds.Tables[0].Rows[i]["Quantity"].ToString()).ToString(NumFormatQty);
+                            dgvInventory.Rows[i].Cells["Batch"].Value = ds.Tables[0].Rows[i - firstRow]["Batch"].ToString();
+                            dgvInventory.Rows[i].Cells["ExpiryDate"].Value = ds.Tables[0].Rows[i - firstRow]["ExpiryDate"].ToString();
+                            dgvInventory.Rows[i].Cells["SalesPrice"].Value = ds.Tables[0].Rows[i - firstRow]["SalesPrice"].ToString();
+                            dgvInventory.Rows[i].Cells["AvQuantity"].Value = General.Val(ds.Tables[0].Rows[i - firstRow]["Quantity"].ToString()).ToString(NumFormatQty);
 
                             dgvInventory.Rows[i].Cells["BarWhitinRow"].Value = 0;
                             dgvInventory.Rows[i].Cells["Barcode_No_Of_Copies"].Value = "";
                             dgvInventory.Rows[i].Cells["BarcodeImage"].Value = "";
                             // Quantity starts at the full stock read from the warehouse, so by
                             // default the whole available quantity is transferred.
-                            dgvInventory.Rows[i].Cells["Quantity"].Value = ds.Tables[0].Rows[i]["Quantity"].ToString();
+                            dgvInventory.Rows[i].Cells["Quantity"].Value = ds.Tables[0].Rows[i - firstRow]["Quantity"].ToString();
                             dgvInventory.Rows[i].Cells["DiscountPercent"].Value = 0;
                             dgvInventory.Rows[i].Cells["DiscountAmount"].Value = 0;
                             
@@ -383,7 +384,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { dgvInventory.ShowAutoSummary = true; }
         }
         private void chkBranch_CheckedChanged(object sender, EventArgs e)
         {
@@ -400,8 +401,7 @@ namespace JalroNia.Inventory.Transactions
                 DB.BeginTrans("");
                 DataSet ds = new DataSet();
                 ds = (new Branch()).LoadBranch();
-                // With no branch rows the transaction begun above is neither committed nor rolled
-                // back here.
+                // With no branch rows the transaction begun above is rolled back.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     // Starts at index 2, so the first two rows returned by LoadBranch are never
@@ -432,8 +432,9 @@ namespace JalroNia.Inventory.Transactions
                         DB.RollbackTrans();
                     }
                 }
+                else DB.RollbackTrans();
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { DB.RollbackTrans(); }
         }
         private bool RefreshAllBranches(int BranchID)
         {
