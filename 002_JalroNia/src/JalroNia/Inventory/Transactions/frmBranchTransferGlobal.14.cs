@@ -137,10 +137,9 @@ namespace JalroNia.Inventory.Transactions
 
                     dtpDespatch.Value = Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = dsMaster.Tables[0].Rows[0]["DespatchNo"].ToString();
-                    // The "-5" prefix is added to the stored id before the conversion, so the
-                    // combo is matched on that prefixed value rather than the raw DriverID. An
-                    // empty DriverID gives -5; a non-numeric one throws.
-                    cbDriver.SelectedValue = Convert.ToInt32("-5" + dsMaster.Tables[0].Rows[0]["DriverID"].ToString());
+                    // The combo is matched on the stored DriverID; General.Val turns a blank
+                    // value into a number before the conversion.
+                    cbDriver.SelectedValue = Convert.ToInt32(General.Val(dsMaster.Tables[0].Rows[0]["DriverID"].ToString()));
                     txtOrderNo.Text = dsMaster.Tables[0].Rows[0]["OrderNo"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["OrderDate"].ToString());
                     txtQuotationNo.Text = dsMaster.Tables[0].Rows[0]["QuotationNo"].ToString();
@@ -149,13 +148,12 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["PIDate"].ToString());
                     txtDeliveryNo.Text = dsMaster.Tables[0].Rows[0]["DeliveryNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                    // Same "-5" prefix rule as the driver combo, applied to DeliverymanID.
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("-5" + dsMaster.Tables[0].Rows[0]["DeliverymanID"].ToString());
+                    // Same rule as the driver combo, applied to DeliverymanID.
+                    cbDeliveryman.SelectedValue = Convert.ToInt32(General.Val(dsMaster.Tables[0].Rows[0]["DeliverymanID"].ToString()));
                     txtGatePassNo.Text = dsMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["DueDateFrom"].ToString());
-                    // This builds the value from the combo's own current selection, not from the
-                    // loaded row. After ClearControls a null selection gives "-5" and so -5.
-                    cbVehicle.SelectedValue = Convert.ToInt32("-5" + cbVehicle.SelectedValue?.ToString());
+                    // Same rule as the driver combo, applied to the loaded vehicle.
+                    cbVehicle.SelectedValue = Convert.ToInt32(General.Val(dsMaster.Tables[0].Rows[0]["VehicleCode"].ToString()));
                     txtSalesmanInc.Text = dsMaster.Tables[0].Rows[0]["SalesmanInc"].ToString();
                     cbWarehouse.SelectedValue = dsMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
 
