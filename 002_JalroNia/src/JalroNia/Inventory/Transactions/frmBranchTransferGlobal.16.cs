@@ -33,7 +33,7 @@ namespace JalroNia.Inventory.Transactions
                     foreach (string IDvalues in IDS)
                     {
                         k++;
-                        if (Convert.ToInt64(IDvalues) > 0)
+                        if (IDvalues != "" && Convert.ToInt64(IDvalues) > 0)
                         {
                             try
                             {
@@ -140,6 +140,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
