@@ -192,7 +192,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.BRANCHID = CurrBrId;
+                throw;
             }
 
             General.BRANCHID = CurrBrId;
@@ -238,7 +239,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.BRANCHID = CurrBrId;
+                throw;
             }
 
             General.BRANCHID = CurrBrId;
