@@ -49,10 +49,8 @@ namespace JalroNia.Inventory.Transactions
             }
             if (General.BRANCHID == 1L)
             {
-                // The string concatenation turns a null SelectedValue into "", which
-                // Convert.ToInt32 cannot parse. An empty selection throws here rather than failing
-                // the check.
-                if (Convert.ToInt32("" + "" + this.cbBranch.SelectedValue) <= 1)
+                // A null SelectedValue converts to 0, so an empty selection fails the check.
+                if (Convert.ToInt32(this.cbBranch.SelectedValue) <= 1)
                 {
                     int num = (int)General.ShowMessageBox("Sorry,You cannot do Transactions with Common Inventory", "Invalid Entry", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     return false;
@@ -314,9 +312,8 @@ namespace JalroNia.Inventory.Transactions
 
             if (this.SaveInvTransDetails(this.RefInvTransactionMasterID) > 0L)
             {
-                // Synchronization is skipped, and the local save is final, when it is switched
-                // off, when this is branch 1 or the common branch, when this database is the sync
-                // server, or for the placeholder voucher type. In every other case the
+                // A synchronized branch above 1 that is not the sync server, and the placeholder
+                // voucher type, stop here with the local save. In every other case the
                 // receiving-branch copy below is attempted.
                 if (!(!ZenbeVia.Settings.MainSettings.MaintainSynchronization || General.BRANCHID <= 1L || General.IsSyncServerDB) || this.VOUCHERTYPE == "VOUCHER_TYPE_PLACEHOLDER")
                     return this.RefInvTransactionMasterID;
@@ -328,6 +325,8 @@ namespace JalroNia.Inventory.Transactions
                     if (num2 > 0L)
                     {
                         long num3 = this.SaveInvTransDetails_RefBranch(num2);
+                        if (num3 <= 0L)
+                            return 0;
                         // Inter-branch accounting entries are written only when neither side is
                         // branch 1. A transfer from or to branch 1 stops after the stock copy at
                         // the receiving branch.
@@ -344,12 +343,14 @@ namespace JalroNia.Inventory.Transactions
                             // saved.
                             return detailsId > 0 ? this.RefInvTransactionMasterID : 0;
                         }
+                        return 0;
                     }
 
-                    // This is also reached when the accounting master returns 0, so a missing
-                    // accounting master still reports success.
+                    // Reached for a transfer from or to branch 1 once the receiving-branch stock
+                    // copy is saved.
                     return this.RefInvTransactionMasterID;
                     }
+                    return 0;
                 }
                 else
                 {
