@@ -313,7 +313,7 @@ namespace JalroNia.Inventory.Transactions
                 int BranchID = Convert.ToInt32(ZenbeVia.General.BRANCHID);
                 long AccMasterID = SaveAccMaster(InvTransMasterID, BranchID, "BRANCH TRANSFER", 1);
                 if (AccMasterID > 0)
-                    return false;
+                    return true;
             }
             catch (Exception)
             {
