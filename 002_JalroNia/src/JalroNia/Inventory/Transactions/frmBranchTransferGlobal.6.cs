@@ -469,8 +469,8 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Typing a discount amount recalculates the percentage instead. Example: 50
                     // off 1000 gives 5%. The check on rate > 0 prevents dividing by zero here, but
-                    // a quantity of 0 still gives a gross of 0.
-                    discountPercent = ZenbeVia.General.Round(100.0 * discountAmount / grossAmount, 5);
+                    // a quantity of 0 still gives a gross of 0, which leaves the percentage at 0.
+                    discountPercent = grossAmount != 0.0 ? ZenbeVia.General.Round(100.0 * discountAmount / grossAmount, 5) : 0.0;
                 }
                 else
                     discountAmount = 0.0;
