@@ -237,9 +237,9 @@ namespace JalroNia.Inventory.Transactions
                     
                     dtpDespatch.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = Ds.Tables[0].Rows[0]["DespatchNo"].ToString();
-                    // The value is the text "1" prefixed to the stored ID. For example, DriverID 5
-                    // selects 15.
-                    cbDriver.SelectedValue= Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["DriverID"].ToString());
+                    // The combo is matched on the stored DriverID; General.Val turns a blank
+                    // value into a number before the conversion.
+                    cbDriver.SelectedValue= Convert.ToInt32(General.Val(Ds.Tables[0].Rows[0]["DriverID"].ToString()));
                     txtOrderNo.Text = Ds.Tables[0].Rows[0]["OrderNo"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["OrderDate"].ToString());
                     txtQuotationNo.Text = Ds.Tables[0].Rows[0]["QuotationNo"].ToString();
@@ -248,14 +248,12 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["POrderDate"].ToString());
                     txtDeliveryNo.Text = Ds.Tables[0].Rows[0]["DeliveryNoteNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["DeliveryNoteDate"].ToString());
-                    // Prefixing the string with the number 1 concatenates the two, just as for the
-                    // driver. For example, DeliveryManID 7 becomes 17.
-                    cbDeliveryman.SelectedValue= Convert.ToInt32(1 + Ds.Tables[0].Rows[0]["DeliveryManID"].ToString());
+                    // Same rule as the driver combo, applied to DeliveryManID.
+                    cbDeliveryman.SelectedValue= Convert.ToInt32(General.Val(Ds.Tables[0].Rows[0]["DeliveryManID"].ToString()));
                     txtGatePassNo.Text = Ds.Tables[0].Rows[0]["GatepassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    // This derives its value from the combo's own current selection rather than
-                    // from the loaded row.
-                    cbVehicle.SelectedValue = Convert.ToInt32(1 + cbVehicle.SelectedValue?.ToString());
+                    // Same rule as the driver combo, applied to the loaded vehicle.
+                    cbVehicle.SelectedValue = Convert.ToInt32(General.Val(Ds.Tables[0].Rows[0]["VehicleCode"].ToString()));
                     txtSalesmanInc.Text = Ds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     cbWarehouse.SelectedValue = Ds.Tables[0].Rows[0]["WarehouseID"].ToString();
 
