@@ -142,6 +142,7 @@ namespace JalroNia.Inventory.Transactions
                 IsSaveClicked = true;
                 if (!DB.BeginTrans()) {
                     General.ShowMessageBox("Error in DB connection", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    IsSaveClicked = false;
                     return;
                 }
 
@@ -190,10 +191,12 @@ namespace JalroNia.Inventory.Transactions
                             isEdit = false;
                         } else {
                             DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                     } else {
                         DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 } else {
@@ -237,10 +240,12 @@ namespace JalroNia.Inventory.Transactions
                             isEdit = false;
                         } else {
                             DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
                     } else {
                         DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
