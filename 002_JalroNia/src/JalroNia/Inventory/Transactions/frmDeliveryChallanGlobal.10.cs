@@ -99,9 +99,8 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (((discountAmount * totalAmount) / 100) != SGST)
                     {
-                        // This Round call gives no digit count, unlike the five-digit rounding in
-                        // the branch above.
-                        SGST = ZenbeVia.General.Round(((discountAmount * totalAmount) / 100));
+                        // This Round call uses the same five-digit rounding as the branch above.
+                        SGST = ZenbeVia.General.Round(((discountAmount * totalAmount) / 100), 5);
                         dBillDiscount = SGST / quantity;
                     }
                 }
@@ -170,7 +169,7 @@ namespace JalroNia.Inventory.Transactions
                         // With tax on MRP, the tax base per unit is the MRP with SGST, CGST and
                         // CESS removed. For example, MRP 112 at 6 + 6 + 0 percent gives 100.
                         // AddCESS is not part of this divisor.
-                        taxRate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colMRP"].FormattedValue.ToString()) / (1 + ((SGSTPer + CGSTPer + CESSPer) / 100));
+                        taxRate = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["colMRP"].FormattedValue.ToString()) / (1 + ((SGSTPer + CGSTPer + CESSPer) / 100));
                         // Free quantity is added to the billed quantity, so free goods are taxed
                         // at the MRP base too.
                         if (chkTaxOnFreeItem.Checked)
