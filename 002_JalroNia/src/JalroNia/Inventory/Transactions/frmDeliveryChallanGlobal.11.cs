@@ -43,7 +43,8 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
                 // Starts from whatever the text box already holds; if the bill-discount block
-                // below is skipped, this value is still deducted from the grand total.
+                // below is skipped while a discount is still entered, this value is still
+                // deducted from the grand total.
                 decimal TaxAmtonDiscount;
                 TaxAmtonDiscount = 0;
                 TaxAmtonDiscount = General.ValDecimal(txtTaxOnDisc.Text);
@@ -104,6 +105,11 @@ namespace JalroNia.Inventory.Transactions
                     // text box at line 47.
                     txtTaxOnDisc.Text = TaxAmtonDiscount.ToString(General.GetNumericFormat());
                 }
+                else if (General.ValDecimal(txtBillDiscount.Text) <= 0)
+                {
+                    TaxAmtonDiscount = 0;
+                    txtTaxOnDisc.Text = TaxAmtonDiscount.ToString(General.GetNumericFormat());
+                }
                 // Global mode with a form type lists five tax components in the tax lookup, and
                 // their sum replaces taxamt, overriding the bill-discount tax worked out above.
                 if (General.IS_APP_GLOBAL && FORMTYPE != "")
@@ -138,11 +144,11 @@ namespace JalroNia.Inventory.Transactions
                         lblTotTax.EditValue = TaxElements.Sum(x => x.Item2).ToString(General.GetNumericFormat());
                     }
                 }
-                // Outside global mode the net amount always follows total plus tax, whatever the
-                // KSA settings say.
+                // Outside global mode the net amount always follows total plus tax before the
+                // tax on discount is taken off, whatever the KSA settings say.
                 if ((totalamt + taxamt != qty) && !General.IS_APP_GLOBAL)
                 {
-                    qty = Math.Round(totalamt + taxamt, Settings.MainSettings.decimalPoints);
+                    qty = Math.Round(totalamt + taxamt + (double)TaxAmtonDiscount, Settings.MainSettings.decimalPoints);
                 }
                 sramt = General.Val(txtSRAmount.Text);
                 discountamt = General.Val(txtBillDiscount.Text);
