@@ -15,7 +15,7 @@ namespace JalroNia.Inventory.Transactions
         /// InvTransMasterID, one grid row per record in the same order. An empty VrType means the
         /// rows are loaded for this form's own voucher; a non-empty one changes how quantities are
         /// scaled and which global-edition branch runs. Any exception that escapes the row loop is
-        /// swallowed, so a failure can leave the grid partly filled with no message.
+        /// shown in a message, and the summary and totals are still recalculated for the rows loaded.
         /// </summary>
         private void loadInvTransactionDetails(string strDrCr = "", string VrType = "")
         {
@@ -330,6 +330,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
     }
