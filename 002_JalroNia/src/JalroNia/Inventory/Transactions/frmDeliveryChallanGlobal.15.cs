@@ -99,7 +99,7 @@ namespace JalroNia.Inventory.Transactions
 				if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "item")
 				{
 					string str = dgvInventory.CurrentRow.Cells["item"].FormattedValue.ToString();
-					frmSelectFlavor o = new frmSelectFlavor(ref dgvInventory, Convert.ToInt64(dgvInventory.CurrentRow.Cells["dcscribePs"].FormattedValue), str, true);
+					frmSelectFlavor o = new frmSelectFlavor(ref dgvInventory, Convert.ToInt64(dgvInventory.CurrentRow.Cells["Perss"].FormattedValue), str, true);
 					if (o.dgvPSFlavor.Rows.Count > 0)
 					{
 						o.frmObj = this;
@@ -164,9 +164,9 @@ namespace JalroNia.Inventory.Transactions
 			dsPartyMaster = new CydaVo.Masters.Parties().LoadActiveParties();
 			this.RefreshCombo();
 
-			// Converting a string that starts with "CreditAc" to an integer throws
-			// FormatException, so this line never assigns a value.
-			this.cbCreditAccount.SelectedValue = Convert.ToInt32("CreditAc" +
+			// The default sales account setting is converted to an integer and selected as the
+			// credit account.
+			this.cbCreditAccount.SelectedValue = Convert.ToInt32(
 				Settings.InventorySettings.defaultSalesAccount);
 		}
 
@@ -420,14 +420,12 @@ namespace JalroNia.Inventory.Transactions
 			{
 				if (controlPair.Item1 is System.Windows.Forms.Control control)
 				{
-					// enabledStates.FirstOrDefault() re-enumerates the sequence and always yields
-					// the first pair's flag, so every control is enabled only when both the first
-					// pair's flag and its own flag are true; with an empty sequence it is false.
-					control.Enabled = enabledStates.FirstOrDefault() && controlPair.Item2;
+					// Each control is enabled according to its own pair's flag.
+					control.Enabled = controlPair.Item2;
 				}
 				else if (controlPair.Item1 is System.Windows.Forms.ToolStripMenuItem menuItem)
 				{
-					menuItem.Enabled = enabledStates.FirstOrDefault() && controlPair.Item2;
+					menuItem.Enabled = controlPair.Item2;
 				}
 			}
 		}
@@ -451,10 +449,9 @@ namespace JalroNia.Inventory.Transactions
 			{
 				DataSet ds = new DataSet();
 
-				// The text "WarehouseId" is prepended to the selected warehouse value before
-				// conversion, so Convert.ToInt64 throws and the catch below makes the method
-				// return false.
-				ds = new Products().GetProductBatches(ProductID, Convert.ToInt64("WarehouseId" + cbWarehouse.SelectedValue?.ToString()));
+				// The selected warehouse value is converted to an ID before the batches are
+				// loaded.
+				ds = new Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue?.ToString()));
 
 				string filter = "";
 
