@@ -488,8 +488,8 @@ namespace JalroNia.Inventory.Masters
             {
                 if (ValidateControls())
                 {
-                    // The history-block return after this point skips both CommitTrans and
-                    // RollbackTrans; an exception is rolled back and reported in the catch below.
+                    // The history-block return and any exception caught by the catch below roll
+                    // the transaction back.
                     ZenbeVia.DB.BeginTrans("");
                     isTransOpen = true;
                     if (isEdit)
@@ -498,6 +498,7 @@ namespace JalroNia.Inventory.Masters
                         // directs the user to create a new item.
                         if (checkItemHasHistory())
                         {
+                            ZenbeVia.DB.RollbackTrans();
                             ZenbeVia.General.ShowMessageBox("This item already has transaction entry, Item cannot be edited except price updation, Please create new item for new transaction entry..", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return;
                         }
