@@ -750,10 +750,10 @@ namespace JalroNia.Inventory.Masters
             {
                 this.btnChangeAutoBarcode.Visible = true;
             }
-            // Every editable area and Save are disabled first. The Edit click that follows then
-            // runs against this locked state.
+            // Every editable area and Save are disabled first. The Edit click, made once the form
+            // is first shown (a hidden button takes no click), then runs against this locked state.
             this.EnabledControls();
-            this.btnEdit.PerformClick();
+            this.Shown += (s, e) => this.btnEdit.PerformClick();
             // The DataError handler is attached only after all loading. Data errors raised while
             // the details, units and rates load are not routed to it, and DataGridView falls back
             // to its default error dialog for those.
