@@ -236,8 +236,7 @@ namespace JalroNia.Inventory.Masters
                 cbItemGroup.SelectedValue = obj.ProductGroupID;
                 cbTaxCategory.SelectedValue = obj.TaxCategoryID;
                 cbCategory.SelectedValue = obj.ProductCategoryID;
-                // The active box is always set to true here, whatever status the item has.
-                chkIsActive.Checked = true;
+                chkIsActive.Checked = obj.IsActive;
                 txtitemaliasname.Text = obj.ItemAlias;
                 cbItemType.Text = obj.ItemType;
                 txtMinimumStock.Text = obj.StockMin.ToString();
