@@ -32,8 +32,7 @@ namespace JalroNia.Inventory.Masters
                 // combo must have a selection before saving.
                 obj.ProductGroupID =  Convert.ToInt64(cbItemGroup.SelectedValue.ToString());
                 obj.ProductCategoryID = Convert.ToInt64(cbCategory.SelectedValue.ToString());
-                // Editing always marks the item active, whatever chkIsActive shows.
-                obj.IsActive = true;                 
+                obj.IsActive = chkIsActive.Checked;
                 obj.BasicUnitID = Convert.ToInt64(cbUnit.SelectedValue.ToString());
                 obj.TaxCategoryID = Convert.ToInt64(cbTaxCategory.SelectedValue.ToString());
                 obj.ItemAlias =  txtitemaliasname.Text;
