@@ -109,5 +109,48 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // Edit on the product groups' list opens a group under its own parent, and the group saved as it is keeps that parent.
+        [Fact]
+        public void AProductGroupEditedFromTheListKeepsItsParent()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2275);
+                var mdi = JalroNia.GeneralClass.frmMdi;
+                JalroNia.GeneralClass.frmMdi = null;
+                long spices = new IxdeNex.Masters.ProductGroup { GroupName = "Spices", IsEditable = true, IsDeletable = true }.Save();
+                long chillies = new IxdeNex.Masters.ProductGroup { GroupName = "Chillies", ParentGroupID = spices, IsEditable = true, IsDeletable = true }.Save();
+                object shown = null;
+                InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var list = new JalroNia.Inventory.Masters.frmMasterViewAdvanced("ProductGroup", "", 1000, 650);
+                    list.Show();
+                    FormTests.Pump();
+                    var rows = (DataTable)InventoryMasterProductTests.Field<DevExpress.XtraGrid.GridControl>(list, "gdMaster").DataSource;
+                    InventoryMasterProductTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "dgvMaster").FocusedRowHandle =
+                        rows.Rows.IndexOf(rows.Rows.Cast<DataRow>().Single(r => r["GroupName"].ToString() == "Chillies"));
+                    var owner = System.Threading.Thread.CurrentThread;
+                    var timer = new Timer { Interval = 100 };
+                    timer.Tick += (s, e) =>
+                    {
+                        var form = Application.OpenForms.OfType<JalroNia.Inventory.Masters.frmProductGroup>().FirstOrDefault();
+                        if (System.Threading.Thread.CurrentThread != owner || form == null) return;
+                        timer.Stop();
+                        shown = InventoryMasterProductTests.Field<ComboBox>(form, "cmbPRGroup").SelectedValue;
+                        StockTests.Call(form, "btnSave_Click", null, EventArgs.Empty);
+                    };
+                    timer.Start();
+                    StockTests.Call(list, "btnEdit_Click", null, EventArgs.Empty);
+                    timer.Stop();
+                    timer.Dispose();
+                    list.Close();
+                }, true);
+                Assert.Equal(spices, Convert.ToInt64(shown));
+                Assert.Equal(spices, Convert.ToInt64(ZenbeVia.DB.ExecuteQuery("SELECT ParentGroupID FROM Master_ProductGroups WHERE ProductGroupID = " + chillies).Tables[0].Rows[0][0]));
+                JalroNia.GeneralClass.frmMdi = mdi;
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

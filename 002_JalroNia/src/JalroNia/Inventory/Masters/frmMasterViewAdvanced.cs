@@ -127,7 +127,7 @@ namespace JalroNia.Inventory.Masters
 
         /// <summary>
         /// Any exception raised while editing, including a failed conversion of a grid cell, is
-        /// caught here and nothing is shown.
+        /// caught here and its message is shown.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -139,7 +139,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ep)
             {
-
+                General.ShowMessageBox(ep.Message, General.Caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
         }
@@ -561,9 +561,8 @@ namespace JalroNia.Inventory.Masters
                                     // DBNull cell becomes "0" and parses to 0. For example, "15"
                                     // becomes "015", which parses to 15. A negative value gives
                                     // "0-5", which Convert.ToInt64 rejects with a FormatException.
-                                    // The cell read here is the group's own ID column, named with
-                                    // a lower-case "p".
-                                    dt.ParentGroupID = Convert.ToInt64(Convert.ToInt64(0) + row["productGroupID"]?.ToString());
+                                    // The cell read here is the parent group ID column.
+                                    dt.ParentGroupID = Convert.ToInt64(Convert.ToInt64(0) + row["ParentGroupID"]?.ToString());
                                     // Only an exact "Y" keeps the status as "Y". Any other value,
                                     // including an empty cell, becomes "N".
                                     dt.GStatus = row["GStatus"].ToString() == "Y" ? "Y" : "N";
@@ -1469,7 +1468,7 @@ namespace JalroNia.Inventory.Masters
 
                     if (Action == 0)
                     {
-                        new frmTaxConfig(){MdiParent = GeneralClass.frmMdi}.ShowDialog();
+                        new frmTaxConfig(){Owner = GeneralClass.frmMdi}.ShowDialog();
                         btnRefresh_Click(null, null);
                     }
                     else if (Action == 1)
