@@ -237,7 +237,7 @@ namespace JalroNia.Inventory.Masters
         /// </summary>
         private void dgvSchemeRemove_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == dgvSchemeRemove.Columns["Remove"].Index)
+            if (e.ColumnIndex == dgvSchemeRemove.Columns["Remove"].Index && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell _ChkBox = new DataGridViewCheckBoxCell();
                 // CurrentRow is used rather than e.RowIndex. It is expected to be the clicked row
@@ -269,7 +269,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                if (e.ColumnIndex == dgvSchemeAdd.Columns["Add"].Index)
+                if (e.ColumnIndex == dgvSchemeAdd.Columns["Add"].Index && e.RowIndex >= 0)
                 {
                     DataGridViewCheckBoxCell _ChkBox = new DataGridViewCheckBoxCell();
                     _ChkBox = (DataGridViewCheckBoxCell)dgvSchemeAdd.Rows[dgvSchemeAdd.CurrentRow.Index].Cells["Add"];
