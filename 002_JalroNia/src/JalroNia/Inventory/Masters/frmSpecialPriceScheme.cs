@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Masters
                     if (SPProductBatchID > 0)
                     {
                         // The stored procedure returns the new row's ID; 0 means the save failed,
-                        // or an exception was swallowed inside SaveBatchItem.
+                        // or an exception was shown inside SaveBatchItem.
                         ID = SaveBatchItem(SPProductBatchID, Convert.ToDouble(txtSpecialPrice.Text), 0, UnitID);
                         if (ID > 0)
                         {
@@ -137,8 +137,8 @@ namespace JalroNia.Inventory.Masters
         }
         
         /// <summary>
-        /// Returns the new special-price ID, or 0 on any failure. A PGroupID of 0 marks a
-        /// single-item entry.
+        /// Returns the new special-price ID, or 0 on any failure (an exception's message is
+        /// shown). A PGroupID of 0 marks a single-item entry.
         /// </summary>
         private long SaveBatchItem(long BatchId, double SPrice, int PGroupID, long unitid)
         {
@@ -156,6 +156,7 @@ namespace JalroNia.Inventory.Masters
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message);
             }
             return ID;
         }
