@@ -379,6 +379,7 @@ namespace JalroNia.Inventory.Masters
             this.cmbSUnit.RefreshOnFocus = false;
             this.cmbSUnit.Size = new System.Drawing.Size(31, 23);
             this.cmbSUnit.TabIndex = 5;
+            this.cmbSUnit.SelectedIndexChanged += new System.EventHandler(this.cmbSUnit_SelectedIndexChanged);
             // 
             // labelControl1
             // 
