@@ -79,7 +79,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
             }
             if (chkSalesman.Checked)
             {
-                frmSum.SalemanID = Convert.ToInt64("10" + cbSalesman.SelectedValue?.ToString());
+                frmSum.SalemanID = Convert.ToInt64(cbSalesman.SelectedValue?.ToString());
                 frmSum.SalesManName = cbSalesman.Text;
             }
             else
@@ -93,14 +93,14 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                 frmSum.CounterID = -1;
             if (chkProduct.Checked)
             {
-                frmSum.ProductID = Convert.ToInt64("10" + cbProducts.SelectedValue?.ToString());
+                frmSum.ProductID = Convert.ToInt64(cbProducts.SelectedValue?.ToString());
                 frmSum.ProductName = cbProducts.Text;
             }
             else
                 frmSum.ProductID = -1;
             if (ckbParty.Checked)
             {
-                frmSum.PartyID = Convert.ToInt64("10" + cbAccLedger.SelectedValue?.ToString());
+                frmSum.PartyID = Convert.ToInt64(cbAccLedger.SelectedValue?.ToString());
                 frmSum.Party = cbAccLedger.Text;
             }
             else
