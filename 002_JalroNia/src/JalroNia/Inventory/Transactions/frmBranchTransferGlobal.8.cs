@@ -154,6 +154,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
                 ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
