@@ -271,9 +271,9 @@ namespace JalroNia.Inventory.Transactions
                     ShowProductSerialForm();
                 }
             }
-            // This check sits outside the ColumnIndex guard, so a header-column click (index -1)
-            // reaches Columns[-1].
-            if (dgvInventory.Columns[e.ColumnIndex].Name == "memo_text")
+            // This check sits outside the ColumnIndex guard, so it tests the column index itself.
+            // Clicking on a row header gives a column index of -1.
+            if (e.ColumnIndex > -1 && dgvInventory.Columns[e.ColumnIndex].Name == "memo_text")
             {
                 string memoText = dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["memo_text"].FormattedValue.ToString();
                 // MEMO_TEXT is cleared before the editor opens. Whatever the editor leaves there
