@@ -500,9 +500,8 @@ namespace JalroNia.Inventory.Transactions
                 cbCostCentre.Enabled = false;
             }
 
-            // The ID is built as text: "1" is put in front of the configured sales account, so 25
-            // becomes 125. The result must fit in an int, or Convert.ToInt32 throws.
-            cbCreditAccount.SelectedValue = Convert.ToInt32("1" + ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
+            // The configured sales account is selected as the credit account.
+            cbCreditAccount.SelectedValue = Convert.ToInt32(ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
 
             // The e-way bill and e-invoice boxes are enabled and checked together with their
             // settings, so their state always follows the setting when the form is built.
