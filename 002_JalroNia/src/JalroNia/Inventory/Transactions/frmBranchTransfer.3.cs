@@ -67,8 +67,9 @@ namespace JalroNia.Inventory.Transactions
                         RefInvTransactionMasterID1 = SaveInvTranMaster_RefBranch();
                         if (RefInvTransactionMasterID1 > 0)
                         {
-                            if (SaveInvTransDetails_RefBranch(RefInvTransactionMasterID1) > 0)
-                                if (Convert.ToInt32("1" + cbBranch.SelectedValue?.ToString()) != 1 && General.BRANCHID != 1)
+                            if (SaveInvTransDetails_RefBranch(RefInvTransactionMasterID1) <= 0)
+                                return 0;
+                            else if (Convert.ToInt32("1" + cbBranch.SelectedValue?.ToString()) != 1 && General.BRANCHID != 1)
                                 {
                                     long AccMasterID1 = SaveIBTAccMaster(RefInvTransactionMasterID, 0);
                                     if (AccMasterID1 > 0)
@@ -81,11 +82,11 @@ namespace JalroNia.Inventory.Transactions
                                         else
                                             return 0;
                                     }
+                                    return 0;
                                 }
-                            // This is reached whenever the other-branch master saved. It can be
-                            // reached when its details failed, or when the accounting master
-                            // returned 0, so the check that follows never runs after a successful
-                            // master save.
+                            // This is reached once the other-branch master and details saved, for a
+                            // transfer from or to branch 1, so the check that follows never runs
+                            // after a successful master save.
                             return RefInvTransactionMasterID;
                         }
                         // This runs only when the other-branch master ID is not positive. Any
