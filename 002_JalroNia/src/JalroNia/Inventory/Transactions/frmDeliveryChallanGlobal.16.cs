@@ -32,6 +32,7 @@ namespace JalroNia.Inventory.Transactions
     {
         public void LoadProductDetailsByAutoBarcode(bool UseProductCode = false)
         {
+            bool MaintainAutoSummaryStatus = dgvInventory.ShowAutoSummary;
             try
             {
                 nla_Stdsalesprice = 0;
@@ -101,10 +102,10 @@ namespace JalroNia.Inventory.Transactions
                         iv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["DJ_BARCODE"].FormattedValue.ToString(), BarcodeSearchNamingSeries, mWarehouseID, VOUCHERTYPE).DefaultView;
                     }
                     //Check for Auto Summary Global Setting. If True and currently it is on Auto Summary then SetShowAutoSummary(false)
-                    bool MaintainAutoSummaryStatus = dgvInventory.ShowAutoSummary;
-                    // Auto summary stays off while the row is filled. It is put back only at the
-                    // end of the single-match path (line 817), so any early return or exception
-                    // before that leaves it off.
+                    MaintainAutoSummaryStatus = dgvInventory.ShowAutoSummary;
+                    // Auto summary stays off while the row is filled. It is put back at the end
+                    // of the single-match path and again when the method exits, so an early
+                    // return or exception does not leave it off.
                     dgvInventory.ShowAutoSummary = false;
                     if (UseProductCode == false)
                     {
@@ -237,7 +238,7 @@ namespace JalroNia.Inventory.Transactions
                                 // keeps price × quantity from coming out as zero later.
                                 if (TransisionQty == 0)
                                     TransisionQty = 1;
-                                dgvInventory.CurrentRow.Cells["DJ_QTY"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             else if (pkey.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "AAAAA.QQQQQQ (Qty) (Sample Store)")
                             {
@@ -262,7 +263,7 @@ namespace JalroNia.Inventory.Transactions
                                     ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref pkey, ref l_Rate, true, ref TransisionQty);
                                     if (TransisionQty == 0)
                                         TransisionQty = 1;
-                                    dgvInventory.CurrentRow.Cells["DJ_QTY"].Value = pkey;
+                                    dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                                 }
                             }
                             else if (pkey.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "XXSSSSSQQQQQQFFFFFFD")
@@ -270,38 +271,38 @@ namespace JalroNia.Inventory.Transactions
                                 ZenbeVia.General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref pkey, ref l_Rate, true, ref TransisionQty);
                                 if (TransisionQty == 0)
                                     TransisionQty = 1;
-                                dgvInventory.CurrentRow.Cells["DJ_OLD"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             else if (pkey.Length == 14 && pkey.Substring(0, 3) == "200")
                             {
                                 ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref pkey, ref TransisionQty, false);
-                                dgvInventory.CurrentRow.Cells["DJ_INITIALTRANSQTY"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             else if (pkey.Length == 14 && pkey.Substring(0, 2) == "22")
                             {
                                 ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref pkey, ref l_Rate, false, ref TransisionQty);
                                 if (TransisionQty == 0)
                                     TransisionQty = 1;
-                                dgvInventory.CurrentRow.Cells["DJ_QTY"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             else if (pkey.Length == 13 && pkey.Substring(0, 2) == "02")
                             {
                                 ZenbeVia.General.GetQtyAndBarcodeWhegingBarcode(ref pkey, ref TransisionQty, false);
-                                dgvInventory.CurrentRow.Cells["DJ_INVGAMOUNT"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             else if (pkey.Length == 13 && pkey.Substring(0, 1) == "3")
                             {
                                 ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref pkey, ref l_Rate, false, ref TransisionQty);
                                 if (TransisionQty == 0)
                                     TransisionQty = 1;
-                                dgvInventory.CurrentRow.Cells["DJ_BASICAMOUNT"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             else if (pkey.Length > 14 && pkey.Substring(0, 2) == "23")
                             {
                                 ZenbeVia.General.GetPriceAndBarcodeWhegingBarcode(ref pkey, ref l_Rate, false, ref TransisionQty);
                                 if (TransisionQty == 0)
                                     TransisionQty = 1;
-                                dgvInventory.CurrentRow.Cells["DJ_DELIVERYQTY"].Value = pkey;
+                                dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value = pkey;
                             }
                             // The product is looked up again using the barcode cell as it stands
                             // now, after the weighing helpers may have rewritten it.
@@ -477,7 +478,7 @@ namespace JalroNia.Inventory.Transactions
                         double l_uomqty = 0;
                         // Both cell values must parse as Int32. Anything else throws and lands in
                         // the outer catch, leaving the row half-filled.
-                        l_uomqty = Convert.ToDouble(new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["CMB_PRODUCTS"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["CMB_UNIT"].Value.ToString())));
+                        l_uomqty = Convert.ToDouble(new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["PRODUCT_IID"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["DJ_UOM_IID"].Value.ToString())));
                         dgvInventory.CurrentRow.Cells["DJ_ISUOMCONVERSION"].Value = l_uomqty.ToString();
                         dgvInventory.CurrentRow.Cells["DJ_PRICE"].Value = ZenbeVia.General.Val(dtProduct.Rows[0]["SLM_PURCHASEPRICE"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                         // A zero or negative stock quantity shows the price cells in red.
@@ -523,8 +524,8 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.CurrentRow.Cells["DJ_BASICAMOUNT"].Value = TotalAmount1;
                                     dgvInventory.CurrentRow.Cells["DJ_VOLUME"].Value = TotalAmount2;
                                     // nla_Stdsalesprice is reset to 0 at entry and set only for
-                                    // this DBID. It is written unconditionally to DJ_BASICAMOUNT
-                                    // on the quantity-after-barcode path at line 789.
+                                    // this DBID. For this DBID it is written to DJ_BASICAMOUNT
+                                    // on the quantity-after-barcode path.
                                     if (ZenbeVia.General.DBID_VALUE == "025") nla_Stdsalesprice = TotalAmount1;
                                     dgvInventory.CurrentRow.Cells["DJ_DISCOUNT"].Value = TransisionQty;
                                 }
@@ -570,8 +571,8 @@ namespace JalroNia.Inventory.Transactions
                         }
                         bool SchemeDiscountApplied = false;
                         double PartyLastBillDiscPer = 0;
-                        // This inner catch swallows everything. A failure in pricing leaves the
-                        // remaining fields unset and auto summary off, with no message.
+                        // This inner catch shows any error. A failure in pricing leaves the
+                        // remaining fields unset.
                         try
                         {
                             if (Convert.ToInt64(dgvInventory.CurrentRow.Cells["PRODUCT_IID"].Value) > 0)
@@ -606,7 +607,7 @@ namespace JalroNia.Inventory.Transactions
                                     if (l_price > 0)
                                     {
                                         PartyLastBillDiscPer = Convert.ToDouble(dgvInventory.CurrentRow.Cells["DJ_NETAMOUNT"].Value);
-                                        l_amount = Convert.ToDouble(dgvInventory.CurrentRow.Cells["DJ_BARCODE"].Value) * l_price;
+                                        l_amount = Convert.ToDouble(dgvInventory.CurrentRow.Cells["DJ_QTY"].Value) * l_price;
                                             dgvInventory.CurrentRow.Cells["DJ_PURCHASEPRICE"].Value = l_price;
                                         if (ZenbeVia.General.DBID_VALUE == "025") nla_Stdsalesprice = l_price;
                                         // LoadSchemeDiscount can run twice when a category price
@@ -909,7 +910,7 @@ namespace JalroNia.Inventory.Transactions
                                                         // not yet contained in it is appended and the
                                                         // quantity is merged; otherwise the scan is rejected
                                                         // as a duplicate batch.
-                                                        if (CheckPartyLedgerIID.IndexOf(PartyLedgerIID) == -1)
+                                                        if (!CheckPartyLedgerIID.Split('|').Contains(PartyLedgerIID))
                                                         {
                                                           double Qty = 1;
 
@@ -942,7 +943,7 @@ namespace JalroNia.Inventory.Transactions
                                             }
                                         }
                                     }
-                                    dgvInventory.CurrentRow.Cells["DJ_BASICAMOUNT"].Value = nla_Stdsalesprice;
+                                    if (ZenbeVia.General.DBID_VALUE == "025") dgvInventory.CurrentRow.Cells["DJ_BASICAMOUNT"].Value = nla_Stdsalesprice;
                                     int l_nColIndex;
                                     l_nColIndex = dgvInventory.GetNextVisibleColumn("RATE", dgvInventory.Columns["AMOUNT"].Index);
                                     // When an amount is already set under auto-increment, no step
@@ -981,6 +982,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                         catch (Exception ex)
                         {
+                            MessageBox.Show(ex.ToString());
                         }
                     }
                     else
@@ -1019,6 +1021,10 @@ namespace JalroNia.Inventory.Transactions
                 // Any exception not caught earlier is shown with its full text, stack trace
                 // included.
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = MaintainAutoSummaryStatus;
             }
         }
     }
