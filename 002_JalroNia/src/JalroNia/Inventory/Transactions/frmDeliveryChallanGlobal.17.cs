@@ -214,8 +214,10 @@ namespace JalroNia.Inventory.Transactions
 				}
 				if (num == (double)QtyLimit)
 				{
-					result = true;
 					double num4 = LoadSpecialSchemePrice(num2, num3);
+					if (num4 <= 0.0)
+						return result;
+					result = true;
 					// Prefixing "0" turns an empty VAT cell into "0" instead of a parse error,
 					// e.g. "" becomes "0" and "15" becomes "015", which is still 15.
 					double num5 = Convert.ToDouble("0" + dgvInventory.Rows[RowNumber].Cells["clmVATPercentage"].Value.ToString());
@@ -379,11 +381,13 @@ namespace JalroNia.Inventory.Transactions
 						}
 					}
 					// For CountryID 1, a VAT number is accepted only if it has 15 characters and
-					// starts and ends with "3". On failure the handler returns here, so the price
-					// category, ledger balance and credit checks are skipped for this party.
+					// starts and ends with "3". On failure the credit-stop flag is still set for this
+					// party, then the handler returns, so the price category, ledger balance and
+					// credit limit checks are skipped.
 					if (ZenbeVia.Settings.MainSettings.MaintainTaxes && txtVatNumber.Text.Length > 0 && ZenbeVia.Settings.MainSettings.CountryID == 1 && (txtVatNumber.Text.Length != 15 || !txtVatNumber.Text.StartsWith("3") || !txtVatNumber.Text.EndsWith("3")))
 					{
 						General.ShowMessageBox("Invalid VAT No!!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+						CreditStopped = Convert.ToBoolean(dataTable.Rows[0]["PStopCredits"]) && !IsCSI;
 						return;
 					}
 					if (cbPriceCategory.Visible)
