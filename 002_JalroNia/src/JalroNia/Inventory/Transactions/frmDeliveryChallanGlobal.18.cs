@@ -56,9 +56,9 @@ namespace JalroNia.Inventory.Transactions
                 {
 
                     Parties_Creditlimit = ZenbeVia.General.Val(dsPartyMaster.Tables[0].Rows[0]["CREDITLIMIT"].ToString());
-                    // Convert.ToInt32 throws on an empty or non-numeric value, which lands in the
-                    // catch and reports the limit as not exceeded.
-                    creditdays = Convert.ToInt32(dsPartyMaster.Tables[0].Rows[0]["CREDITDAYS"].ToString());
+                    // An empty or non-numeric value reads as zero, so no credit-days rule applies
+                    // and the credit limit is still checked.
+                    creditdays = Convert.ToInt32(ZenbeVia.General.Val(dsPartyMaster.Tables[0].Rows[0]["CREDITDAYS"].ToString()));
                     // A limit of zero or less means no limit; only the credit-days rule then
                     // applies.
                     if (Parties_Creditlimit > 0)
