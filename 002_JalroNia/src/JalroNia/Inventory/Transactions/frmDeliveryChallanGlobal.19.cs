@@ -516,9 +516,9 @@ namespace JalroNia.Inventory.Transactions
                 // The new point balance is old balance plus added minus redeemed. For example, 120
                 // + 30 - 50 gives 100. The empty-string prefix turns null text into "" instead of
                 // null.
-                sms.PrevilegePointBalance = (Convert.ToDouble("" + txtPrevOldBalance.Text)
-                                            + Convert.ToDouble("" + txtAddPrvAmount.Text)
-                                            - Convert.ToDouble("" + txtRedeem.Text)).ToString();
+                sms.PrevilegePointBalance = (General.Val("" + txtPrevOldBalance.Text)
+                                            + General.Val("" + txtAddPrvAmount.Text)
+                                            - General.Val("" + txtRedeem.Text)).ToString();
                 sms.PrevilegeCardNumber = txtCardNo.Text;
                 sms.Account_Balance = new AccountLedgers().GetLedgerBalanceString(Convert.ToInt64(cbParty.SelectedValue));
                 sms.SendSMS("TransactionEntry", txtMobileNo.Text, true);
