@@ -210,7 +210,7 @@ namespace JalroNia.Inventory.Transactions
                                         dgvInventory.CurrentRow.Cells["UnitMSP"].Value = cbProductUnits.GetProductStandardUnitMSP;
                                         // UnitQty is reloaded from the product master for the new
                                         // unit, and later stock and amount calculations use it.
-                                        double unitQty = new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["ItemID"].Value.ToString()));
+                                        double unitQty = new IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["ItemID"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value.ToString()));
                                         dgvInventory.CurrentRow.Cells["UnitQty"].Value = unitQty.ToString();
                                         // For this database id, Rate is also reset to the standard
                                         // unit price. Elsewhere Rate keeps its old value unless a
