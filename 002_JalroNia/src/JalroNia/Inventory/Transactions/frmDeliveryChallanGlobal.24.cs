@@ -59,9 +59,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // The database id text is put in front of the typed number before the conversion,
-                // so the result has to fit in an int or the conversion throws.
-                int cardno = System.Convert.ToInt32(General.DBID_VALUE + this.txtOrderCardNo.Text);
+                // The database id text is put in front of the typed number before the conversion;
+                // a result that is not a number fitting in an int loads nothing.
+                int cardno;
+                if (!int.TryParse(General.DBID_VALUE + this.txtOrderCardNo.Text, out cardno)) return;
                 this.LoadOrderCardNo(cardno);
             }
         }
@@ -254,10 +255,10 @@ namespace JalroNia.Inventory.Transactions
         {
             this.UndoEditMode();
             // Only asks when the grand total is above zero; choosing No cancels the close, and Yes
-            // disposes the form.
+            // saves before the form closes.
             if (ZenbeVia.General.Val(this.lblGrandTotal.Text) > 0.0) if (System.Windows.Forms.MessageBox.Show("Do you want to save and Exit ?", ZenbeVia.General.Caption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                    base.Dispose(true);
+                    this.btnSave_Click(null, null);
                 }
                 else
                 {
