@@ -51,11 +51,9 @@ namespace JalroNia.Inventory.Transactions
 					this.chkIsLocked.Checked = Convert.ToBoolean(dataSet.Tables[0].Rows[0]["ILock"].ToString());
 					this.dtpDespatch.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["DespatchDateTime"].ToString());
 					this.txtDespatchNo.Text = dataSet.Tables[0].Rows[0]["DespatchNumber"].ToString();
-					// The stored id is turned negative before it is selected, so an id of 12
-					// selects -12. An empty value leaves only "-", which Convert.ToInt32 rejects.
-					// The outer catch then returns false, and the fields after this line keep the
-					// values ClearControls gave them.
-					this.cbDriver.SelectedValue = Convert.ToInt32("-" + dataSet.Tables[0].Rows[0]["DriverEmployeeID"].ToString());
+					// The stored id is selected as it is, so an id of 12 selects 12. An empty
+					// value reads as zero, and the fields after this line still load.
+					this.cbDriver.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["DriverEmployeeID"].ToString()));
 					this.txtMannualInvoiceNumber.Text = dataSet.Tables[0].Rows[0]["ExternalVoucherNumber"].ToString();
 					this.dtpOrder.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["QuotationDate"].ToString());
 					this.txtQuotationNo.Text = dataSet.Tables[0].Rows[0]["QuotationNumber"].ToString();
@@ -64,7 +62,7 @@ namespace JalroNia.Inventory.Transactions
 					this.dtpPurchase.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["PIDate"].ToString());
 					this.txtDeliveryNo.Text = dataSet.Tables[0].Rows[0]["DeliveryNumber"].ToString();
 					this.dtpDelivery.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["DeliveryDate"].ToString());
-					this.cbDeliveryman.SelectedValue = Convert.ToInt32("-" + dataSet.Tables[0].Rows[0]["DeliveryEmployeeID"].ToString());
+					this.cbDeliveryman.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["DeliveryEmployeeID"].ToString()));
 					this.txtGatePassNo.Text = dataSet.Tables[0].Rows[0]["GatePassNo"].ToString();
 					this.dtpDueDate.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["DueDate"].ToString());
 					this.cbVehicle.SelectedValue = Convert.ToInt32("-" + this.cbVehicle.SelectedValue?.ToString());
@@ -177,10 +175,9 @@ namespace JalroNia.Inventory.Transactions
 					this.dgvInventory.Rows[i].Cells["dgvcmbJobCardNo"].Value = "0";
 					this.dgvInventory.Rows[i].Cells["dgvcmbNature"].Value = "0";
 					DataSet dataSet2 = new DataSet();
-					// The employee id is negated in the same way as the header ids, so 7 becomes
-					// -7. An empty EmployeeId throws here, before the inner try, so the outer
-					// catch ends the loop and the later lines stay blank.
-					employees.EmployeeID = Convert.ToInt64("-" + dataSet.Tables[0].Rows[i]["EmployeeId"].ToString());
+					// The employee id is used as stored, so 7 stays 7. An empty EmployeeId reads
+					// as zero, and the lookup below finds no employee for it.
+					employees.EmployeeID = Convert.ToInt64(ZenbeVia.General.Val(dataSet.Tables[0].Rows[i]["EmployeeId"].ToString()));
 					try
 					{
 						// If the lookup fails or finds no row, the inner catch leaves this line's
