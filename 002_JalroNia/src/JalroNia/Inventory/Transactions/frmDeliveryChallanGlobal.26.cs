@@ -120,8 +120,9 @@ namespace JalroNia.Inventory.Transactions
         private void btnRedeem100_Click_1(object sender, EventArgs e)
         {
             ZenbeVia.Windows.Forms.Button button = (ZenbeVia.Windows.Forms.Button)sender;
-            // The redeem box is zeroed before the check, so a failed or cancelled code entry
-            // leaves it at zero.
+            // The redeem box is zeroed before the check; a failed or cancelled code entry puts
+            // back its earlier value.
+            string prevRedeem = txtRedeem.Text;
             txtRedeem.Text = "0";
             // A redeem needs a previous balance at least the button's value and a positive
             // discount in the button's Tag; otherwise every redeem field is cleared.
@@ -160,6 +161,10 @@ namespace JalroNia.Inventory.Transactions
                     txtRedeem.Text = button.Text;
                     RedeemAmt = ZenbeVia.General.Val(button.ButtonValue.ToString());
                     CalculateTotal();
+                }
+                else
+                {
+                    txtRedeem.Text = prevRedeem;
                 }
             }
             else
