@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions {
 
                 if (SONumbers[0] != "") {
                     // load advance amount for SO
-                    var tmpDSSOAdv = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(Convert.ToInt64("1" + SONumbers[0]));
+                    var tmpDSSOAdv = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(Convert.ToInt64(SONumbers[0]));
                     // Cash and card fields are reset to zero so the advance already taken on the
                     // order is not entered again as new payment.
                     txtCashRcvd.Text = txtCardAmt.Text = "0.00";
@@ -58,7 +58,7 @@ namespace JalroNia.Inventory.Transactions {
 
                 foreach (string tmpMasterID in SONumbers) {
                     idx++;
-                    if (Convert.ToInt64(tmpMasterID) > 0) {
+                    if (tmpMasterID != "" && Convert.ToInt64(tmpMasterID) > 0) {
                         // Branch IDs are matched to master IDs by position; a missing or
                         // non-numeric entry falls back to the current branch.
                         try { BID = Convert.ToInt32(BranchIDs[idx]); } catch (Exception) { BID = (int)General.BRANCHID; }
@@ -145,7 +145,8 @@ namespace JalroNia.Inventory.Transactions {
                             DataSet TempDS = new DataSet();
                             // An empty employee ID becomes "1", so the lookup still gets a number
                             // and the salesperson cells simply stay blank if nothing is found.
-                            Emp.EmployeeID = Convert.ToInt64("1" + DS.Tables[0].Rows[row]["EMPLOYEE_ID"].ToString());
+                            string strEmpID = DS.Tables[0].Rows[row]["EMPLOYEE_ID"].ToString();
+                            Emp.EmployeeID = Convert.ToInt64(strEmpID == "" ? "1" : strEmpID);
 
                             try {
                                 TempDS = Emp.LoadEmployeeById();
