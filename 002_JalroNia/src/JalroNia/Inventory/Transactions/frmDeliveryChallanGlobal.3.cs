@@ -20,13 +20,19 @@ namespace JalroNia.Inventory.Transactions
         #region UserRights
         private void SetUserRights()
         {
-            // When this status matches, the permission checks below are skipped entirely, so both
-            // summary shortcuts stay visible whatever the user's show rights are.
+            // When this status matches, edit, delete and save are turned off, while show and
+            // print rights are still checked.
             if (General.FINACIALYEARSTATUS == General.Base64Decode("MQ=="))
             {
                 btnEdit.Enabled = (false);
                 btnDelete.Enabled = (false);
                 btnSave.Enabled = (false);
+                if (UserRights.HasShowRight(General.Base64Decode("MzM5")) == false)
+                    tsbProductSummary.Visible = (false);
+                if (UserRights.HasShowRight(General.Base64Decode("MzQx")) == false)
+                    tsbPartySummary.Visible = (false);
+                if (UserRights.HasPrintRight(FormCode) == false)
+                    btnPrint.Enabled = (false);
             }
             else
             {
