@@ -36,16 +36,17 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
             }
-            // When every checked row is complete, the range shrinks to the current row alone, so
-            // only that row is visited. Answering No to the prompt leaves without printing
-            // anything. When some row is incomplete, the range stays from row 0 to the end and no
+            // When every checked row is complete, the user is asked whether to print all rows.
+            // Answering No shrinks the range to the current row alone, so only that row is
+            // visited. When some row is incomplete, the range stays from row 0 to the end and no
             // prompt is shown.
             if (allRowsFilled)
             {
-                winQtyRow = this.dgvInventory.CurrentRow.Index;
-                winRowCount = winQtyRow + 1;
                 if (ZenbeVia.General.ShowMessageBox("Do You Want To Print All ", "Do You Want To Print All ", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
-                    return;
+                {
+                    winQtyRow = this.dgvInventory.CurrentRow.Index;
+                    winRowCount = winQtyRow + 1;
+                }
             }
             int winRow = winQtyRow;
             while (winRow < winRowCount)
@@ -141,8 +142,7 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
             }
-            // Same range rule as the Windows printer path: all rows complete means only the
-            // current row, after a Yes answer.
+            // All rows complete means only the current row, after a Yes answer.
             if (allRowsFilled)
             {
                 qtyRow = this.dgvInventory.CurrentRow.Index;
