@@ -41,14 +41,12 @@ namespace JalroNia.Inventory.Transactions
             }
             if (bAll)
             {
-                // When every line is filled in, the range shrinks to the current row alone. The
-                // question below then only confirms or cancels that run, and answering No prints
-                // nothing.
-                iFrom = dgvInventory.CurrentRow.Index;
-                iTo = iFrom + 1;
+                // When every line is filled in, answering Yes below prints every row, and
+                // answering No shrinks the range to the current row alone.
                 if (ZenbeVia.General.ShowMessageBox("INFORMATION", "Do you want to print for all products ?", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
-                    return;
+                    iFrom = dgvInventory.CurrentRow.Index;
+                    iTo = iFrom + 1;
                 }
             }
             // Otherwise the range is every row, and the first row without a product ends the run.
@@ -58,9 +56,9 @@ namespace JalroNia.Inventory.Transactions
                 {
                     break;
                 }
-                // Outside the all-filled mode, only rows whose Qty is still empty are taken. A row
-                // already marked with text below is therefore skipped on a later run.
-                if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() == "" || bAll)
+                // Outside the all-filled mode, only rows that have a Qty are taken. A row already
+                // marked with text below reads as zero and is skipped on a later run.
+                if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() != "" || bAll)
                 {
                     int Qty = 0;
                     // This skips only the exact text "0". Any other quantity that comes out at
@@ -111,8 +109,8 @@ namespace JalroNia.Inventory.Transactions
                         objBarcode.VocuherNo = txtVrNumber.Text;
                         objBarcode.TransDate = dtpTransDate.Value.ToShortDateString();
                         objBarcode.PrintLabel(Qty);
-                        // Overwriting Qty with text marks the line as printed. It also keeps the
-                        // row out of the empty-Qty test on the next run.
+                        // Overwriting Qty with text marks the line as printed. On the next run the
+                        // text reads as zero, so the row is not printed again.
                         dgvInventory.Rows[i].Cells["Qty"].Value = "PURCHASE RETURN";
                         Found = true;
                     }
@@ -139,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
             int iFrom = 0;
             int iTo = dgvInventory.Rows.Count;
             // As above, the last grid row is left out. Any row missing a product or a quantity
-            // switches to printing only the rows whose Qty is still empty.
+            // switches to printing only the rows that have a Qty.
             for (int i = 0; i < dgvInventory.Rows.Count - 1; i++)
             {
                 if (dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString() == "")
@@ -155,13 +153,12 @@ namespace JalroNia.Inventory.Transactions
             }
             if (bAll)
             {
-                // When every line is filled, only the current row is printed, after the
-                // confirmation below.
-                iFrom = dgvInventory.CurrentRow.Index;
-                iTo = iFrom + 1;
+                // When every line is filled, answering No to the question below prints only the
+                // current row.
                 if (ZenbeVia.General.ShowMessageBox("INFORMATION", "Do you want to print for all products ?", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
-                    return;
+                    iFrom = dgvInventory.CurrentRow.Index;
+                    iTo = iFrom + 1;
                 }
             }
             for (int i = iFrom; i < iTo; i++)
@@ -170,7 +167,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     break;
                 }
-                if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() == "" || bAll)
+                if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() != "" || bAll)
                 {
                     int Qty = 0;
                     // The exact text "0" is skipped here. Other zero or negative results are
