@@ -152,7 +152,7 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // -25 is a status code from SaveMaster, not a record id. It is handled before the ">
-            // 1" branch so that it returns 0 with its own message.
+            // 0" branch so that it returns 0 with its own message.
             if (MasterTransactionID == -25)
             {
                 Msg = Msg + "While saving.. EWB not deactivated before last purchase transaction" + Environment.NewLine;
@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
 
             // Details, coupons and accounts are written only after the master returns a positive
             // id, because each of them is keyed by MasterTransactionID.
-            if (MasterTransactionID > 1)
+            if (MasterTransactionID > 0)
             {
                 lblChecking.Text = "Saving Payment Summary";
 
