@@ -221,7 +221,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             try
                             {
-                                tmpNum = ZenbeVia.General.Val(result.Rows[wkitr]["UnitCost"].ToString());
+                                tmpNum = ZenbeVia.General.Val(result.Rows[wkitr]["UnitQty"].ToString());
                                 htmp = ZenbeVia.General.Val((tmpNum * qty).ToString(ZenbeVia.General.GetCurrencyFormat()));
                                 ptmp = ZenbeVia.General.Val(result.Rows[wkitr]["RetailPrice"].ToString());
                                 ptmp = ZenbeVia.General.Val(htmp * ptmp);
@@ -277,7 +277,7 @@ namespace JalroNia.Inventory.Transactions
                             clsInv.UnitPrice = ZenbeVia.General.Val("." + result.Rows[i]["CESS_Per"].ToString());
                             clsInv.Free = 0;
 
-                            clsInv.VatPercentage = ZenbeVia.General.Val("." + result.Rows[i]["Tax_per"].ToString());
+                            clsInv.VatPercentage = ZenbeVia.General.Val(result.Rows[i]["Tax_per"].ToString());
 
                             clsInv.RateWithTax = clsInv.UnitPrice;
 
@@ -341,7 +341,7 @@ namespace JalroNia.Inventory.Transactions
                             //saving warehouse
                             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                             {
-                                clsInv.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
+                                clsInv.WareHouseID = WarehouseID;
                             }
                             else clsInv.WareHouseID = 1;
                             // The result of each component save is not checked. A failed component
