@@ -22,11 +22,11 @@ namespace JalroNia.Inventory.Transactions
         private long SavePartyAccountDetails_Single_Entry(ref CydaVo.Transactions.AccTransactionDetails TD, long InvTransID)
         {
             long SaveSTS = 0;
-            TD.RelatedLedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount);
-            // When a credit account is chosen, the counter ledger for the sales credit becomes the
-            // party instead of the default sales account.
-            if (Convert.ToInt64(cbCreditAccount.SelectedValue) > 0) { TD.RelatedLedgerID = Convert.ToInt64(cbParty.SelectedValue); }
-            TD.LedgerID = Convert.ToInt64(cbCreditAccount.SelectedValue);
+            TD.LedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount);
+            // When a credit account is chosen, it takes the sales credit instead of the default
+            // sales account. The party is the counter ledger.
+            if (Convert.ToInt64(cbCreditAccount.SelectedValue) > 0) { TD.LedgerID = Convert.ToInt64(cbCreditAccount.SelectedValue); }
+            TD.RelatedLedgerID = Convert.ToInt64(cbParty.SelectedValue);
             long ac1 = 0, ac2 = 0;
             decimal roundOff;
             roundOff = 0;
