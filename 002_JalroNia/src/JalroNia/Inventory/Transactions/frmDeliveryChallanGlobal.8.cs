@@ -28,8 +28,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 TD.RelatedLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
                 // The empty-string prefix turns a null SelectedValue into "", which
-                // Convert.ToInt32 cannot parse.
-                if (Convert.ToInt32("" + cbCreditAccount.SelectedValue) > 0)
+                // Val reads as zero.
+                if (ZenbeVia.General.Val("" + cbCreditAccount.SelectedValue) > 0)
                 {
                     TD.RelatedLedgerID = Convert.ToInt32("" + cbCreditAccount.SelectedValue);
                 }
