@@ -655,7 +655,7 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
 
-            int iWarnZeroQty = 0;
+            double iWarnZeroQty = 0;
             double dblWarnQty = 0;
 
             for (int i1 = 0; i1 < i; i1++)
@@ -680,9 +680,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                // A quantity that is not a whole number can throw here, because Convert.ToInt32
-                // does not accept a decimal string. The leading "0" turns an empty cell into zero.
-                iWarnZeroQty = Convert.ToInt32("0" + dgvInventory.Rows[i1].Cells["Qty"].FormattedValue?.ToString());
+                // The quantity is read as a decimal value, so fractional quantities are accepted.
+                // The leading "0" turns an empty cell into zero.
+                iWarnZeroQty = Convert.ToDouble("0" + dgvInventory.Rows[i1].Cells["Qty"].FormattedValue?.ToString());
                 dblWarnQty = Convert.ToDouble("0" + dgvInventory.Rows[i1].Cells["Rate"].FormattedValue?.ToString());
 
                 if (iWarnZeroQty == 0)
