@@ -7,8 +7,8 @@ using Xunit;
 namespace JalroNia.Tests
 {
     // The delivery confirmation (frmDeliveryConfirmation): the invoices printed at the cash counter wait as buttons (party,
-    // number); a pressed button is delivered by the branch's employee and moves to the delivered list, as the Delivery
-    // Entry report shows. With no invoice picked the form refuses with its message.
+    // number); a pressed button is delivered by the employee whose ID is typed in the Delivered By box (Enter) and moves to
+    // the delivered list, as the Delivery Entry report shows. With no invoice picked the form refuses with its message.
     public class SalesDeliveryConfirmationTests
     {
         [Fact]
@@ -19,6 +19,8 @@ namespace JalroNia.Tests
             {
                 InventoryMasterProductTests.SignIn(7451);
                 ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (7451, 'DC1', 'Driver DC')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (7451, 'DC2', 'Helper DC')");
+                string helper = ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees").ToString();
                 long bread = SalesInvoiceTests.Product("Bread DC");
                 foreach (string number in new[] { "7451", "7452" })
                 {
@@ -32,12 +34,16 @@ namespace JalroNia.Tests
                     var buttons = SalesReceiptTests.Get<Panel>(form, "pnlVouchers");
                     Assert.Equal(new[] { "7451", "7452" }, buttons.Controls.Cast<Control>().Select(b => b.Text.Split('\n').Last()).ToArray());
                     var keyDown = form.GetType().GetMethod("txtDeliverdBy_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Assert.Contains("Invalid Voucher", AccountsMasterTests.Answering(() => keyDown.Invoke(form, new object[] { null, null })));
+                    var enter = new object[] { null, new KeyEventArgs(Keys.Return) };
+                    Assert.Contains("Invalid Voucher", AccountsMasterTests.Answering(() => keyDown.Invoke(form, enter)));
 
                     ((Button)buttons.Controls[1]).PerformClick();
+                    Assert.Equal(2, buttons.Controls.Count);
+                    SalesReceiptTests.Get<TextBox>(form, "txtDeliverdBy").Text = helper;
+                    keyDown.Invoke(form, enter);
                     Assert.Equal("Party 31" + Environment.NewLine + "7451", buttons.Controls.Cast<Control>().Single().Text);
                     var delivered = (System.Data.DataTable)SalesReceiptTests.Get<DataGridView>(form, "dgvLastDeliverdList").DataSource;
-                    Assert.Equal(("7452", "Driver DC"), ((string)delivered.Rows[0]["Voucher_No"], (string)delivered.Rows[0]["DeliveredBy"]));
+                    Assert.Equal(("7452", "Helper DC"), ((string)delivered.Rows[0]["Voucher_No"], (string)delivered.Rows[0]["DeliveredBy"]));
                     Assert.Equal(1, delivered.Rows.Count);
                 }
                 // The Delivery Entry report shows the same day: the invoice still to deliver and the one delivered.
@@ -46,6 +52,36 @@ namespace JalroNia.Tests
                     report.GetType().GetMethod("btnShow_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
                     Func<string, string> first = grid => ((System.Data.DataTable)SalesReceiptTests.Get<DataGridView>(report, grid).DataSource).Rows[0]["Voucher_No"].ToString();
                     Assert.Equal(("7451", "7452"), (first("dgvPending"), first("dgvDelivered")));
+                }
+            });
+        }
+
+        // A scanned invoice (its number after EXP, Enter) picks its button; the typed deliverer then delivers it.
+        [Fact]
+        public void AScannedInvoiceIsPickedByItsNumber()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(7461);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (7461, 'DC3', 'Rider DC')");
+                string rider = ZenbeVia.DB.ExecuteScalar("SELECT MAX(EmployeeID) FROM Employees").ToString();
+                long invoice = SalesInvoiceTests.Save(0, "SAL", "EXP7461", 31, (SalesInvoiceTests.Product("Milk DC"), 1, 20));
+                object[,] print = { { "@JobDetailsID", 0 }, { "@BranchID", 7461 }, { "@SIMasterID", invoice }, { "@JobInvoicePrinted", true }, { "@ReceiptInvoicePrinted", false } };
+                ZenbeVia.DB.ExecuteQuery_SP("spJobTrackPrintingSave", print);
+                using (var form = new JalroNia.Inventory.Transactions.frmDeliveryConfirmation())
+                {
+                    form.Show();
+                    var number = SalesReceiptTests.Get<TextBox>(form, "txtInvoiceNumber");
+                    number.Focus();
+                    number.Text = "7461";
+                    var enter = new object[] { null, new KeyEventArgs(Keys.Return) };
+                    form.GetType().GetMethod("txtInvoiceNumber_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, enter);
+                    SalesReceiptTests.Get<TextBox>(form, "txtDeliverdBy").Text = rider;
+                    var keyDown = form.GetType().GetMethod("txtDeliverdBy_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Assert.Equal("", AccountsMasterTests.Answering(() => keyDown.Invoke(form, enter)));
+                    var delivered = (System.Data.DataTable)SalesReceiptTests.Get<DataGridView>(form, "dgvLastDeliverdList").DataSource;
+                    Assert.Equal(("EXP7461", "Rider DC"), ((string)delivered.Rows[0]["Voucher_No"], (string)delivered.Rows[0]["DeliveredBy"]));
                 }
             });
         }

@@ -200,18 +200,19 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                if (validate())
+                int empId;
+                if (e.KeyCode == Keys.Return && validate() && int.TryParse(this.txtDeliverdBy.Text.Trim(), out empId))
                 {
                     DataSet ds = new DataSet();
-                    // Takes the first employee row for the branch; what the user typed in the
-                    // Delivered By box is not part of the query.
                     ds = ZenbeVia.DB.ExecuteQuery("Select HRM_Contact_Details.Contact_Name,HRM_Employee.Emp_ID from HRM_Employee inner join HRM_Contact_Details on HRM_Contact_Details.TableDataID =HRM_Employee.Emp_ID where HRM_Employee.Branch_ID=" +ZenbeVia.General.BRANCHID.ToString());
-                    if (ds.Tables[0].Rows.Count > 0)
+                    // Of the branch's employees, the one whose ID was typed in the Delivered By box.
+                    DataRow[] rows = ds.Tables[0].Select("Emp_ID = " + empId);
+                    if (rows.Length > 0)
                     {
-                        this.lblDeliverdBy.Text = ds.Tables[0].Rows[0]["Contact_Name"].ToString();
+                        this.lblDeliverdBy.Text = rows[0]["Contact_Name"].ToString();
                         // Emp_ID must fit in an Int32 or the catch below ends the confirmation
                         // with no message.
-                        this.DeliverdBy = Convert.ToInt32(ds.Tables[0].Rows[0]["Emp_ID"].ToString());
+                        this.DeliverdBy = Convert.ToInt32(rows[0]["Emp_ID"].ToString());
                         UpdateDeliveryStatus();
                         GetRecentlyDeliverdList();
                         // timer1 returns focus to the invoice box on its next tick and then
@@ -350,12 +351,12 @@ namespace JalroNia.Inventory.Transactions
                         foreach (Control item in pnlVouchers.Controls)
                         {
                             ZenbeVia.Windows.Forms.Button BTN = (ZenbeVia.Windows.Forms.Button)item;
-                            // Matching compares only the party-name line of each button (the text
-                            // before the first line break) with the last comma-separated part of
+                            // Matching compares only the voucher number line of each button (the text
+                            // after the line break) with the last comma-separated part of
                             // the typed number prefixed with "EXP". Every matching button is
                             // clicked, so two buttons showing the same text would both be
                             // confirmed.
-                            if (BTN.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0] == InvNo.Split(',').Last())
+                            if (BTN.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Last() == InvNo.Split(',').Last())
                             {
                                 IsFound = true;
                                 ActiveButton = BTN;
@@ -401,9 +402,9 @@ namespace JalroNia.Inventory.Transactions
             // The first line of the button text, the LedgerName, is used as the voucher number
             // shown in the confirmation message.
             SelectedVoucherNum = val[0];
-            // Called with null arguments; the handler does not use the sender or the key event, so
-            // selecting a voucher confirms it at once.
-            txtDeliverdBy_KeyDown(null, null);
+            // Moves focus to the Delivered By box so the deliverer can be entered before the
+            // voucher is confirmed.
+            this.tmr_active_btn_click.Enabled = true;
         }
 
         protected override void Dispose(bool disposing)
