@@ -137,12 +137,12 @@ namespace JalroNia.Inventory.Transactions
                                     // for this party overrides both the standard price and the
                                     // category price, because it is written last. A rate of zero
                                     // or less is ignored.
-                                    if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate)
+                                    if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate && cbParty.SelectedValue != null)
                                     {
                                         double lastrate = 0;
-                                        // This needs a party to be selected; a null
-                                        // cbParty.SelectedValue throws here, and the outer catch
-                                        // ends the whole keystroke.
+                                        // This needs a party to be selected; with no party the
+                                        // last rate is not looked up and the prices above are
+                                        // kept.
                                         lastrate = new IxdeNex.Masters.Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1227169828 ^ 1227174566)].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~783117117 ^ -783120720)].Value.ToString());
                                         if (ZenbeVia.General.Val(lastrate) > 0)
                                         {
