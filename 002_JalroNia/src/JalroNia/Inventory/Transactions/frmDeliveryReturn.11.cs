@@ -40,7 +40,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dgvInventory.Columns["cmbProductCode"].DisplayIndex = dgvInventory.Columns["cmbProductName"].DisplayIndex;
+                dgvInventory.Columns["dgvcmbProductCode"].DisplayIndex = dgvInventory.Columns["dgvcmbProductName"].DisplayIndex;
             }
         }
 
@@ -608,7 +608,8 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void button1_Click_1(object sender, EventArgs e)
         {
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            int endVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for (int i = endVrNumber - 50; i < endVrNumber; i++)
             {
                 txtVrNumber.Text = (i).ToString();
                 this.LoadInvTransMaster(false, true, 0, "");
