@@ -207,7 +207,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 double Diff = 0;
-                Diff = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
+                Diff = General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
                 TD.Amount = General.Val(txtCashRcvd.Text) - Diff;
             }
 
@@ -237,10 +237,9 @@ namespace JalroNia.Inventory.Transactions
             Employees Employee = new Employees();
             long output = 0;
             long EmpLedgerID = 0;
-            // A minus sign is put in front of the selected salesman value before it is parsed.
-            // With no salesman selected the text is just "-", and Convert.ToInt64 throws, which
-            // ends up as 0 in SaveAccounts.
-            Employee.EmployeeID = Convert.ToInt64("-" + cbSalesMan.SelectedValue?.ToString());
+            // The selected salesman value is parsed as the employee id. With no salesman selected
+            // the id is 0.
+            Employee.EmployeeID = Convert.ToInt64(cbSalesMan.SelectedValue?.ToString());
             EmpLedgerID = Employee.getEmployLedgerIDByID();
             if (EmpLedgerID > 0)
             {
@@ -281,7 +280,7 @@ namespace JalroNia.Inventory.Transactions
                 AccTransactionMaster folderTransMaster = new AccTransactionMaster();
 
                 if (General.Val(txtCashRcvd.Text) > 0)
-                    folderTransMaster.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
+                    folderTransMaster.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
 
                 if (DsBillWiseTrans != null)
                 {
