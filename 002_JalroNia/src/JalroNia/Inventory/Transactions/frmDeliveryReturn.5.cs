@@ -103,7 +103,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32(cSystem.cSymbol.CA + RdsInvTransactionMaster.Tables[0].Rows[0]["DeliverymanID"].ToString());
                     txtGatePassNo.Text = RdsInvTransactionMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(RdsInvTransactionMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32(cSystem.cSymbol.CA + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32(cSystem.cSymbol.CA + RdsInvTransactionMaster.Tables[0].Rows[0]["VehicleCode"].ToString());
                     txtSalesmanInc.Text = RdsInvTransactionMaster.Tables[0].Rows[0][cSystem.cInventory.cSalesmanIncentive].ToString();
                     cbWarehouse.SelectedValue = RdsInvTransactionMaster.Tables[0].Rows[0][cSystem.cInventory.cWarehouseID].ToString();
                     cbParty.SelectedValue = RdsInvTransactionMaster.Tables[0].Rows[0][cSystem.cAccounting.cPartyLedgerID].ToString();
