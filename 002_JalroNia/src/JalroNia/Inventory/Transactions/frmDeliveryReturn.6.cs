@@ -105,18 +105,17 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["TransportDate"].Value = "-";
                     DataSet dsEmployees = new DataSet();
                     // Prefixing "" turns a null or DBNull value into an empty string rather than
-                    // null. Convert.ToInt64("") still throws, and that exception is not caught
-                    // here but by the outer handler, which ends the whole load.
-                    clsEmployee.EmployeeID = Convert.ToInt64("" + dsLoadInvTransDetails.Tables[0].Rows[i]["EmployeeID"].ToString());
+                    // null. Convert.ToInt64("") still throws, and that exception is caught by the
+                    // handler below, which leaves the employee cells blank for this line only.
                     try
                     {
+                        clsEmployee.EmployeeID = Convert.ToInt64("" + dsLoadInvTransDetails.Tables[0].Rows[i]["EmployeeID"].ToString());
                         dsEmployees = clsEmployee.LoadEmployeeById();
 
-                        // The employee row is looked up at index i instead of 0, so for any line
-                        // after the first this throws unless LoadEmployeeById returns at least i+1
-                        // rows. The catch then leaves the employee cells blank.
-                        dgvInventory.Rows[i].Cells["FixedAsset"].Value = dsEmployees.Tables[0].Rows[i]["Empname"].ToString();
-                        dgvInventory.Rows[i].Cells["SoldToEmployee"].Value = dsEmployees.Tables[0].Rows[i]["Empcode"].ToString();
+                        // The employee row is read from index 0 of the lookup result. If no row is
+                        // returned, the catch leaves the employee cells blank.
+                        dgvInventory.Rows[i].Cells["FixedAsset"].Value = dsEmployees.Tables[0].Rows[0]["Empname"].ToString();
+                        dgvInventory.Rows[i].Cells["SoldToEmployee"].Value = dsEmployees.Tables[0].Rows[0]["Empcode"].ToString();
                         dgvInventory.Rows[i].Cells["SoldToEmployee"].Tag = dsLoadInvTransDetails.Tables[0].Rows[i]["EmployeeID"].ToString();
                     }
                     catch (Exception ex)
