@@ -26,8 +26,8 @@ namespace JalroNia.Inventory.Transactions
             double vr_cost;
             DataView dv;
             Double QtyPack;
-            // The grid summary is switched off while cells are written and restored only at the
-            // end of the one-match branch, so every early return leaves it off.
+            // The grid summary is switched off while cells are written and restored when the
+            // lookup finishes, early returns included.
             bool gridSummary = dgvInventory.ShowAutoSummary;
 
             #endregion
@@ -70,6 +70,8 @@ namespace JalroNia.Inventory.Transactions
             dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[ColIndex.Barcode].FormattedValue.ToString(), upcessar, warehouseId, VOUCHERTYPE, false).DefaultView;
             // Turned off so the summary is not recalculated on every cell write below.
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
 
             if (UseProductCode == false)
             {
@@ -431,6 +433,12 @@ namespace JalroNia.Inventory.Transactions
 
                 }
 
+            }
+
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = gridSummary;
             }
 
             #endregion
