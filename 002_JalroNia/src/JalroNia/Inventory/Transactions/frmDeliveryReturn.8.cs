@@ -36,7 +36,7 @@ namespace JalroNia.Inventory.Transactions
                         // Prefixing "0" lets an empty PriceCategoryID parse as 0 instead of
                         // throwing. For example, "" becomes "0" and gives 0, and "5" becomes "05"
                         // and gives 5. The combo is set only when the party has a category.
-                        if (Convert.ToInt32("0" + dt.Rows[0]["PriceCategoryID"].ToString()) > 0) cbPriceCategory.SelectedValue = dt.Rows[0]["LedgerID"].ToString();
+                        if (Convert.ToInt32("0" + dt.Rows[0]["PriceCategoryID"].ToString()) > 0) cbPriceCategory.SelectedValue = dt.Rows[0]["PriceCategoryID"].ToString();
                     }
                 }
                 else
