@@ -49,13 +49,13 @@ namespace JalroNia.Inventory.Transactions
                     // Price per unit implied by the row total; a zero or empty quantity counts as
                     // 1 so the division below cannot divide by zero.
                     objPerc = objTotal / objQty;
-                    // An empty or zero total would make the ratio infinite, so the discount is
-                    // shown as 0 instead.
-                    if (objPerc != 0)
+                    // An empty or zero total or price would make the result meaningless or
+                    // infinite, so the discount is shown as 0 instead.
+                    if (objPerc != 0 && objPrice != 0)
                     {
-                        // Discount as a percentage of the implied unit price. Example: total 90,
-                        // quantity 1, entered price 100 gives (100 / 90 - 1) * 100 = 11.11.
-                        objPrice = (objPrice / objPerc - 1) * 100;
+                        // Discount as a percentage of the entered unit price. Example: total 90,
+                        // quantity 1, entered price 100 gives (1 - 90 / 100) * 100 = 10.
+                        objPrice = (1 - objPerc / objPrice) * 100;
                     }
                     else
                     {
