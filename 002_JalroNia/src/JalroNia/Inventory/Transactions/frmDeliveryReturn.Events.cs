@@ -225,9 +225,8 @@ namespace JalroNia.Inventory.Transactions
                 cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsInvTransMaster.Tables[0].Rows[0]["vchDeliveryman"].ToString());
                 txtGatePassNo.Text = DsInvTransMaster.Tables[0].Rows[0]["vchRefNo2"].ToString();
                 dtpDueDate.Value = Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0]["vchDueDate"].ToString());
-                // Reassigns the combo's current value instead of reading from the row. The "0"
-                // prefix turns a null selection into 0.
-                cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                // Reads the vehicle from the row. The "0" prefix turns an empty value into 0.
+                cbVehicle.SelectedValue = Convert.ToInt32("0" + DsInvTransMaster.Tables[0].Rows[0]["vchVehicle"].ToString());
                 txtSalesmanInc.Text = DsInvTransMaster.Tables[0].Rows[0]["vchRefNo"].ToString();
                 cbWarehouse.SelectedValue = DsInvTransMaster.Tables[0].Rows[0]["intWarehouseID"].ToString();
 
