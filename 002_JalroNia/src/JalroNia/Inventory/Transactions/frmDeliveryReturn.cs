@@ -461,9 +461,9 @@ namespace JalroNia.Inventory.Transactions
             GetNextVrNo();
             this.isEdit = false;
             this.btnEdit.Enabled = this.btnDelete.Enabled=this.btnPrint.Enabled = false;
-            // Save is enabled only for users with add rights on this form. Otherwise it keeps
-            // whatever state it had.
-            if (ZenbeVia.UserRights.HasAddRight(this.FormCode))  this.btnSave.Enabled = true;
+            // Save is enabled only for users with add rights on this form, and only while
+            // inventory entry is switched on globally. Otherwise it keeps whatever state it had.
+            if (ZenbeVia.UserRights.HasAddRight(this.FormCode) && ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry)  this.btnSave.Enabled = true;
 
             EnableControls();
 
