@@ -335,7 +335,7 @@ namespace JalroNia.Inventory.Transactions
 				// In the split case, num is the overpayment: cash plus card beyond the grand
 				// total. The party line gets cash less that excess. Example: total 100, cash 70,
 				// card 50 gives excess 20 and party amount 50.
-				num = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
+				num = ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
 				TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text) - num;
 			}
 			TD.ParticularsLedgerID = TD.RelatedLedgerID;
@@ -400,9 +400,10 @@ namespace JalroNia.Inventory.Transactions
 				AccTransactionMaster accTransactionMaster = new AccTransactionMaster();
 				if (ZenbeVia.General.Val(txtCashRcvd.Text) > 0.0)
 				{
-					// Uses the stored detail IDs minus one; SaveCashRcvdDetails stored its ID plus
-					// one, so the second argument is the cash line's own saved ID.
-					accTransactionMaster.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
+					// Uses the party detail ID as stored and the cash detail ID minus one;
+					// SaveCashRcvdDetails stored its ID plus one, so the second argument is the
+					// cash line's own saved ID.
+					accTransactionMaster.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
 				}
 				if (DsBillWiseTrans != null && DsBillWiseTrans.Tables[0].Rows.Count > 0)
 				{
