@@ -212,22 +212,21 @@ namespace JalroNia.Inventory.Transactions
 				double dthinnerqnty = 0;
 
 
-				// Discount, packing and tax fields are read from CurrentRow, while item and
-				// quantity use Current_Row, so both refer to the row being edited only when that
-				// row is current.
-				dDiscountAmount = General.Val(dgvInventory.CurrentRow.Cells["DiscountAmount"].FormattedValue.ToString());
-				dDiscountPer = General.Val(dgvInventory.CurrentRow.Cells["Percentage"].FormattedValue.ToString());
-				dPacking = General.Val(dgvInventory.CurrentRow.Cells["PACKINGID"].FormattedValue.ToString());
-				dVatPer = General.Val(dgvInventory.CurrentRow.Cells["VATPercent"].FormattedValue.ToString());
+				// Discount, packing and tax fields are read from Current_Row, the same row as
+				// item and quantity.
+				dDiscountAmount = General.Val(dgvInventory.Rows[Current_Row].Cells["DiscountAmount"].FormattedValue.ToString());
+				dDiscountPer = General.Val(dgvInventory.Rows[Current_Row].Cells["Percentage"].FormattedValue.ToString());
+				dPacking = General.Val(dgvInventory.Rows[Current_Row].Cells["PACKINGID"].FormattedValue.ToString());
+				dVatPer = General.Val(dgvInventory.Rows[Current_Row].Cells["VATPercent"].FormattedValue.ToString());
 
-				dCessPer = General.Val(dgvInventory.CurrentRow.Cells["CESSPERCENT"].FormattedValue.ToString());
-				dIgstPer = General.Val(dgvInventory.CurrentRow.Cells["IGSTPERCENT"].FormattedValue.ToString());
-				dSgstPer = General.Val(dgvInventory.CurrentRow.Cells["SGSTPERCENT"].FormattedValue.ToString());
-				dCgstPer = General.Val(dgvInventory.CurrentRow.Cells["CGSTPERCENT"].FormattedValue.ToString());
-				dStateCessPer = General.Val(dgvInventory.CurrentRow.Cells["STATECESSPERCENT"].FormattedValue.ToString());
-				if (dgvInventory.CurrentRow.Cells["THINNERQNTY"].Visible)
+				dCessPer = General.Val(dgvInventory.Rows[Current_Row].Cells["CESSPERCENT"].FormattedValue.ToString());
+				dIgstPer = General.Val(dgvInventory.Rows[Current_Row].Cells["IGSTPERCENT"].FormattedValue.ToString());
+				dSgstPer = General.Val(dgvInventory.Rows[Current_Row].Cells["SGSTPERCENT"].FormattedValue.ToString());
+				dCgstPer = General.Val(dgvInventory.Rows[Current_Row].Cells["CGSTPERCENT"].FormattedValue.ToString());
+				dStateCessPer = General.Val(dgvInventory.Rows[Current_Row].Cells["STATECESSPERCENT"].FormattedValue.ToString());
+				if (dgvInventory.Rows[Current_Row].Cells["THINNERQNTY"].Visible)
 				{
-					dthinnerqnty = General.Val(dgvInventory.CurrentRow.Cells["THINNERQNTY"].FormattedValue.ToString());
+					dthinnerqnty = General.Val(dgvInventory.Rows[Current_Row].Cells["THINNERQNTY"].FormattedValue.ToString());
 				}
 				else
 				{
@@ -285,9 +284,9 @@ namespace JalroNia.Inventory.Transactions
 				}
 
 				LineTotal = valu - dDiscountAmount;
-				dgvInventory.CurrentRow.Cells["LineTotal"].Value = ZenbeVia.General.GetFormattedValue(LineTotal);
-				dgvInventory.CurrentRow.Cells["Percentage"].Value = ZenbeVia.General.GetFormattedValue(dDiscountPer);
-				dgvInventory.CurrentRow.Cells["DiscountAmount"].Value = ZenbeVia.General.GetFormattedValue(dDiscountAmount);
+				dgvInventory.Rows[Current_Row].Cells["LineTotal"].Value = ZenbeVia.General.GetFormattedValue(LineTotal);
+				dgvInventory.Rows[Current_Row].Cells["Percentage"].Value = ZenbeVia.General.GetFormattedValue(dDiscountPer);
+				dgvInventory.Rows[Current_Row].Cells["DiscountAmount"].Value = ZenbeVia.General.GetFormattedValue(dDiscountAmount);
 
 				if (ZenbeVia.General.IS_APP_GLOBAL && FORMTYPE != "")
 				{
@@ -301,12 +300,12 @@ namespace JalroNia.Inventory.Transactions
 					// the Rate write after this branch replaces it whenever the block completes.
 					double dRateWithTax = dQty - dQty * dDiscountPer / 100 + dQty * (dCessPer + dIgstPer + dSgstPer + dStateCessPer + dCgstPer) / 100;
 
-					dgvInventory.CurrentRow.Cells["Rate"].Value = dRateWithTax.ToString(DecimalPoints);
-					dgvInventory.CurrentRow.Cells["CESSAMOUNT"].Value = dCessAmount.ToString(DecimalPoints);
-					dgvInventory.CurrentRow.Cells["IGSTAMOUNT"].Value = dIgstAmount.ToString(DecimalPoints);
-					dgvInventory.CurrentRow.Cells["SGSTAMOUNT"].Value = dSgstAmount.ToString(DecimalPoints);
-					dgvInventory.CurrentRow.Cells["STATECESSAMOUNT"].Value = dStateCessAmount.ToString(DecimalPoints);
-					dgvInventory.CurrentRow.Cells["CGSTAMOUNT"].Value = dCgstAmount.ToString(DecimalPoints);
+					dgvInventory.Rows[Current_Row].Cells["Rate"].Value = dRateWithTax.ToString(DecimalPoints);
+					dgvInventory.Rows[Current_Row].Cells["CESSAMOUNT"].Value = dCessAmount.ToString(DecimalPoints);
+					dgvInventory.Rows[Current_Row].Cells["IGSTAMOUNT"].Value = dIgstAmount.ToString(DecimalPoints);
+					dgvInventory.Rows[Current_Row].Cells["SGSTAMOUNT"].Value = dSgstAmount.ToString(DecimalPoints);
+					dgvInventory.Rows[Current_Row].Cells["STATECESSAMOUNT"].Value = dStateCessAmount.ToString(DecimalPoints);
+					dgvInventory.Rows[Current_Row].Cells["CGSTAMOUNT"].Value = dCgstAmount.ToString(DecimalPoints);
 
 					dTotalAmount = LineTotal + dCessAmount + dIgstAmount + dSgstAmount + dStateCessAmount + dCgstAmount;
 				}
@@ -315,23 +314,23 @@ namespace JalroNia.Inventory.Transactions
 					// The VAT percent variable is reused to hold the VAT amount from here on.
 					dVatPer = General.Round(LineTotal * dVatPer / 100, 4);
 
-					dgvInventory.CurrentRow.Cells["VATAmount"].Value = dVatPer.ToString("0.00");
+					dgvInventory.Rows[Current_Row].Cells["VATAmount"].Value = dVatPer.ToString("0.00");
 
 					dTotalAmount = ZenbeVia.General.Round(LineTotal + dVatPer);
 				}
 
-				dgvInventory.CurrentRow.Cells["Amount"].Value = ZenbeVia.General.GetFormattedValue(valu);
-				dgvInventory.CurrentRow.Cells["NetAmount"].Value = dTotalAmount.ToString(ZenbeVia.General.GetNumericFormat());
+				dgvInventory.Rows[Current_Row].Cells["Amount"].Value = ZenbeVia.General.GetFormattedValue(valu);
+				dgvInventory.Rows[Current_Row].Cells["NetAmount"].Value = dTotalAmount.ToString(ZenbeVia.General.GetNumericFormat());
 
 				// Rate is net amount per packing unit; zero packing shows 0.00 instead of dividing
 				// by zero.
 				if (dPacking != 0)
 				{
-					dgvInventory.CurrentRow.Cells["Rate"].Value = (dTotalAmount / dPacking).ToString(ZenbeVia.General.GetNumericFormat());
+					dgvInventory.Rows[Current_Row].Cells["Rate"].Value = (dTotalAmount / dPacking).ToString(ZenbeVia.General.GetNumericFormat());
 				}
 				else
 				{
-					dgvInventory.CurrentRow.Cells["Rate"].Value = "0.00";
+					dgvInventory.Rows[Current_Row].Cells["Rate"].Value = "0.00";
 				}
 
 				// Totals are refreshed on every edit only when auto calculation is on or the row
