@@ -45,7 +45,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Only the first detail row's SalesInvMasterID is used, so all lines are taken
                     // to share one source sales invoice; a blank value makes Convert.ToInt64 throw
-                    // and the outer catch ends the load silently.
+                    // and the outer catch ends the load with a message.
                     long SalesInvMasterID = Convert.ToInt64(dsInvTransDetail.Tables[0].Rows[0]["SalesInvMasterID"].ToString());
                     Transactions.frmLoadSalesForReturnGlobal frm = new frmLoadSalesForReturnGlobal(this, SalesInvMasterID, ref dgvInventory);
                     frm.ShowDialog();
@@ -172,8 +172,12 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstDisplayedScrollingColumnIndex, dgvInventory.FirstFreeRow];
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
         
