@@ -67,9 +67,11 @@ namespace JalroNia.Inventory.Transactions
                     v = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["Particulars"].FormattedValue.ToString(), tpm_code, wid, VOUCHERTYPE, false).DefaultView;
                 }
                 // The auto summary is switched off while cells are written one by one, and
-                // restored near the end. Every early return below leaves it off.
+                // restored when the method leaves, early returns included.
                 bool autoSummary = dgvInventory.ShowAutoSummary;
                 dgvInventory.ShowAutoSummary = false;
+                try
+                {
                 if (!UseProductCode)
                 {
                     // This filter goes through General.Val, not the quote escaping used by the
@@ -363,9 +365,9 @@ namespace JalroNia.Inventory.Transactions
                         rate1 = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Rate"].Value.ToString()) / ((100 + total) / 100);
                         dgvInventory.CurrentRow.Cells["Price"].Value = rate1.ToString(General.GetNumericFormat());
                     }
-                    // SP is overwritten with Rate here, after the category price and last-rate
-                    // steps above.
-                    dgvInventory.CurrentRow.Cells["SP"].Value = dgvInventory.CurrentRow.Cells["Rate"].Value;
+                    // Outside SM, SP is set to Rate here. SM keeps the SP from the category price
+                    // and last-rate steps above.
+                    if (VOUCHERTYPE != "SM") dgvInventory.CurrentRow.Cells["SP"].Value = dgvInventory.CurrentRow.Cells["Rate"].Value;
                     double rate2 = 0;
                     double total1 = 0;
                     total1 = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SGST"].FormattedValue.ToString());
@@ -484,9 +486,9 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
 
-                    // The user's rights and the main settings have the last word over the Save
-                    // state set by the stock check above.
-                    if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                    // The user's rights and the main settings can still disable Save after the
+                    // stock check above.
+                    if (!ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = false;
                     if (!ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry)
                     {
                         btnSave.Enabled = false;
@@ -517,6 +519,11 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentCell = dgvInventory["Code", dgvInventory.CurrentCell.RowIndex];
                         }
                     }
+                }
+                }
+                finally
+                {
+                    dgvInventory.ShowAutoSummary = autoSummary;
                 }
             }
         }
