@@ -186,7 +186,6 @@ namespace JalroNia.Inventory.Transactions
                 case ColumnNames.TaxPercent:
                 case ColumnNames.Quantity:
                 case ColumnNames.Amount:
-                case ColumnNames.ItemName:
                     General.IsNumeric(sender, e);
                     break;
             }
