@@ -31,7 +31,7 @@ public partial class  frmEWayBillEntry: ZenbeVia.Windows.Forms.Form
         }
         catch (Exception ex)
         {
-
+            System.Windows.Forms.MessageBox.Show(ex.Message);
         }
     }
 }
