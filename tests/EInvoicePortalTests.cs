@@ -96,6 +96,47 @@ namespace JalroNia.Tests
         }
 
         [Fact]
+        public void AnEWayBillSavedAsAJsonFileCarriesTheSellersStateCodeAsItsPlaceOfSupply()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long branch = ZenbeVia.General.BRANCHID = Branch("EW2", "Eway Json Town");
+                long invoice = Invoice(branch, DateTime.Now.ToString("HHmmssfff"));
+                // Its lines are of a tea whose HSN code the file names as the main one.
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, HSNCode) VALUES (" + branch + ", 'EWTEA', 'Tea', '0902')");
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionDetails SET ProductID = (SELECT MAX(ProductID) FROM Master_Products WHERE ProductCode = 'EWTEA') WHERE InvTransactionMasterID = " + invoice);
+                var texts = new System.Collections.Generic.List<string>();
+                FormTests.OnUiThread(() =>
+                {
+                    // As the stock transaction opens it with e-way bills on: the branch's GSTIN and name, no TaxPro.
+                    var form = new frmEWayBillEntry(invoice, invoice, Seller, "", "Eway Json Town");
+                    form.Show();
+                    FormTests.Pump();
+                    Control F(string name) => InventoryMasterProductTests.Field<Control>(form, name);
+                    F("textCompName").Text = "Jalro Tea";
+                    F("textCompGstin").Text = Seller;
+                    F("textCompPin").Text = "682001";
+                    ((ComboBox)F("comboCompState")).SelectedValue = "32";
+                    ((ComboBox)F("comboDispState")).SelectedValue = "32";
+                    F("textDistance").Text = "250";
+                    F("textVehicleNo").Text = "KL07AB1234";
+                    texts = InventoryMasterProductTests.CloseMessageBoxes();
+                    form.GetType().GetMethod("btnGenerate_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+                    FormTests.Pump();
+                    form.Close();
+                });
+                Assert.Contains(texts, t => t.Contains("Saved Successfully as Json"));
+                string json = Convert.ToString(ZenbeVia.DB.ExecuteScalar("SELECT EwbDetails FROM ewbill_invmaster WHERE InvMasterID = " + invoice + " AND BranchID = " + branch));
+                var bill = Newtonsoft.Json.Linq.JArray.Parse(json).Single();
+                Assert.Equal(682001, (int)bill["SellerPIN"]);
+                // The place of supply is Kerala's state code, not the PIN.
+                Assert.Equal(32, (int)bill["SellerPos"]);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
+        [Fact]
         public void TheEInvoiceScreenSignsTheBranchInToTheIrnPortalAsItOpens()
         {
             lock (DatabaseTests.Gate)

@@ -41,9 +41,8 @@ namespace JalroNia.Inventory.Transactions
             //Seller Details
             data["SellerLglNm"] = textCompName.Text;
             data["SellerPIN"] = int.Parse(textCompPin.Text);
-            // SellerPos is filled from the PIN text here, while the stored master takes it from
-            // the seller state.
-            data["SellerPos"] = int.Parse(textCompPin.Text);
+            // SellerPos is filled from the seller state, as in the stored master.
+            data["SellerPos"] = int.Parse(comboCompState.SelectedValue.ToString());
             data["SellerTrdNm"] = textCompGstin.Text;
             data["SellerGSTIN"] = textCompGstin.Text;
             data["SellerLoc"] = textCompPlace.Text;
