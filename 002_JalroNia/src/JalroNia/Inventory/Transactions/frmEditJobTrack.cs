@@ -93,6 +93,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show(this, ex.Message);
             }
         }
         private void btnCancel_Click(object sender, EventArgs e)
@@ -103,7 +104,7 @@ namespace JalroNia.Inventory.Transactions
         private void btnSave_complete_Click(object sender, EventArgs e)
         {
             // Both text boxes must be non-empty before saving; the employee combo is not checked
-            // here, and any conversion failure in UpdateJobTrack is swallowed, leaving the dialog
+            // here, and any conversion failure in UpdateJobTrack is reported, leaving the dialog
             // open.
             if (txtInvoiceAmount_complete.Text != "" && txtInvoiceNumber_complete.Text != "")
             {
