@@ -164,5 +164,25 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        // A receipt opened for editing (frmEditSalesReceipt, as the collection report's double click opens it): the user
+        // steps into the bill discount (its 0.00 is cleared for typing), on to the return amount and back again.
+        [Fact]
+        public void TheEditedReceiptsDiscountCanBeEnteredAgainOnceCleared()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                using (var form = new JalroNia.Inventory.Transactions.frmEditSalesReceipt { SalesReceiptMasterID = 1, TransactionDate = DateTime.Today })
+                {
+                    form.Show();
+                    Call(form, "txtBillDisc_Enter", null, EventArgs.Empty);
+                    Call(form, "txtReturnAmount_Enter", null, EventArgs.Empty);
+                    Call(form, "txtBillDisc_Enter", null, EventArgs.Empty);
+                    Assert.Equal("", Get<TextBox>(form, "txtBillDisc").Text);
+                }
+            });
+        }
     }
 }

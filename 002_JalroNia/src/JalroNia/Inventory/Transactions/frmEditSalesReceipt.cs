@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Transactions
                         txtBillDisc.Text = Convert.ToDouble(ds.Tables[0].Rows[0]["BillDiscount"].ToString()).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                         // The percentage is shown unformatted. Its text change sets txtBillDisc
                         // again from the net total.
-                        txtBillDiscPerc.Text = ((Convert.ToDouble(txtBillDisc.Text) / Convert.ToDouble(txtNetTotal.Text)) * 100).ToString();
+                        if (Convert.ToDouble(txtNetTotal.Text) != 0) txtBillDiscPerc.Text = ((Convert.ToDouble(txtBillDisc.Text) / Convert.ToDouble(txtNetTotal.Text)) * 100).ToString();
                         txtReturnAmount.Text = TotReturn.ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
                     }
                 }
@@ -161,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
         private void txtBillDisc_Enter(object sender, EventArgs e)
         {
             ActiveTextbox = txtBillDisc;
-            if (Convert.ToDouble(txtBillDisc.Text) == 0) txtBillDisc.Text = "";
+            if (txtBillDisc.Text != "" && Convert.ToDouble(txtBillDisc.Text) == 0) txtBillDisc.Text = "";
         }
         private void txtBillDisc_TextChanged(object sender, EventArgs e)
         {
@@ -179,7 +179,7 @@ namespace JalroNia.Inventory.Transactions
         private void txtReturnAmount_Enter(object sender, EventArgs e)
         {
             ActiveTextbox = txtReturnAmount;
-            if (Convert.ToDouble(txtReturnAmount.Text) == 0) txtReturnAmount.Text = "";
+            if (txtReturnAmount.Text != "" && Convert.ToDouble(txtReturnAmount.Text) == 0) txtReturnAmount.Text = "";
         }
         private void txtGrandTotal_TextChanged(object sender, EventArgs e)
         {            
