@@ -33,9 +33,9 @@ namespace JalroNia.Inventory.Transactions
             QtyDesc += "FLAVOUR:";
             if (Qtydesc != "")
             {
-                // Expects entries shaped "name-Q=count" separated by ",FLAVOUR:". For example,
-                // "Mint-Q=2,FLAVOUR:Lime-Q=3" loads two rows with a total of 5.
-                string[] strArray = Qtydesc.Split(new string[] { ",FLAVOUR:" }, StringSplitOptions.None);
+                // Expects entries shaped "name-Q=count" separated by ",", as Apply All writes them.
+                // For example, "Mint-Q=2,Lime-Q=3" loads two rows with a total of 5.
+                string[] strArray = Qtydesc.Split(new string[] { "," }, StringSplitOptions.None);
                 if (strArray.Length > 0)
                 {
                     string[] strquantity;
