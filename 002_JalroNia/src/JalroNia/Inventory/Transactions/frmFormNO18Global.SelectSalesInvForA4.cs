@@ -253,7 +253,8 @@ namespace JalroNia.Inventory.Transactions
             // lines.
             if (e.RowIndex > dgvInventory.FirstFreeRow)
             {
-                dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow];
+                int columnIndex = e.ColumnIndex;
+                BeginInvoke(new Action(() => dgvInventory.CurrentCell = dgvInventory[columnIndex, dgvInventory.FirstFreeRow]));
             }
         }
 
