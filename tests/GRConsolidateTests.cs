@@ -61,5 +61,42 @@ namespace JalroNia.Tests
                 form.Close();
             });
         }
+
+        // Two suppliers' lines ticked together: each gets its own voucher, though the list reloads once the first is taken.
+        [Fact]
+        public void TwoSuppliersTickedTogetherAreEachConsolidated()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var suppliers = new long[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    suppliers[i] = PosTests.Ledger("Supplier GRT" + i, 13);
+                    long grn = StockTests.SaveMaster("GoodsReceiptNote", "670" + i, 0, 30);
+                    ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET LedgerID = " + suppliers[i] + " WHERE InvTransactionMasterID = " + grn);
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'GRT" + i + "', 'Oil GRT" + i + "')");
+                    long item = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO tb_InvTransactionDetails (InvTransactionMasterID, ProductID, ProductBatchID, UnitID, Quantity, UnitPrice, TotalVatAmount) VALUES ("
+                        + grn + ", " + item + ", " + SalesInvoiceTests.Batch(item) + ", 1, 3, 10, 0)");
+                }
+
+                JalroNia.Inventory.Transactions.frmGRConsolidate form = null;
+                PurchaseTests.Said(() => form = new JalroNia.Inventory.Transactions.frmGRConsolidate());
+                form.Show();
+                FormTests.Pump();
+                var view = (DevExpress.XtraGrid.Views.Grid.GridView)StockTests.Field(form, "dgvMaster");
+                var list = (DataTable)((DevExpress.XtraGrid.GridControl)StockTests.Field(form, "gdMaster")).DataSource;
+                foreach (int r in view.GetSelectedRows()) view.UnselectRow(r);
+                foreach (long supplier in suppliers)
+                    view.SelectRow(list.Rows.IndexOf(list.Rows.Cast<DataRow>().Single(r => Convert.ToInt64(r["LedgerID"]) == supplier)));
+                PurchaseTests.Said(() => StockTests.Call(form, "btnGenerate_Click", null, EventArgs.Empty));
+
+                Assert.Equal(new[] { 30.0, 30.0 }, suppliers.Select(supplier => Convert.ToDouble(ZenbeVia.DB.ExecuteScalar(
+                    "SELECT ISNULL(SUM(TotalGross), 0) FROM tb_InvTransactionMaster WHERE VoucherType = 'MRS' AND LedgerID = " + supplier))));
+                form.Close();
+            });
+        }
     }
 }

@@ -100,6 +100,7 @@ namespace JalroNia.Inventory.Transactions
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     gdMaster.DataSource = ds.Tables[0];
+                    dgvMaster.PopulateColumns();
 
                     ((GridColumn)dgvMaster.Columns["VoucherNumber"]).Width = 120;
                     ((GridColumn)dgvMaster.Columns["Party"]).Width = 300;
@@ -125,8 +126,6 @@ namespace JalroNia.Inventory.Transactions
                     dgvMaster.BestFitColumns(true);
 
                     dgvMaster.RowHeight = 30;
-
-                    dgvMaster.PopulateColumns();
                 }
                 else
                 {
@@ -171,14 +170,16 @@ namespace JalroNia.Inventory.Transactions
                     if (filteredRows.Any())
                         {
                             DataTable dt = filteredRows.CopyToDataTable();
+                            bool inTrans = false;
                             try
                             {
-                                // getTotal reads the branchid field as the detail loop left it.
-                                // Before any detail row has been processed in this form, that
-                                // value is 0.
+                                // getTotal reads the branchid field, so it is first set to the
+                                // branch of this row's first matching line.
+                                branchid = dt.Rows[0]["BranchID"].ToLong();
                                 getTotal();
 
                                 DB.BeginTrans("");
+                                inTrans = true;
                                     // The master is saved with the same branchid value that
                                     // getTotal used. The per-row branch is assigned only
                                     // afterwards.
@@ -186,6 +187,7 @@ namespace JalroNia.Inventory.Transactions
 
                                 if (masterId > 0)
                                 {
+                                    bool saved = true;
                                     foreach (DataRow row1 in dt.Rows)
                                     {
                                         // branchid must be set before SaveInvTransDetails and
@@ -201,22 +203,27 @@ namespace JalroNia.Inventory.Transactions
                                         {
                                             // MinTransDetID is passed as batchID (@referanceid)
                                             // and MRSID as detailID (@unitid). The commit or
-                                            // rollback happens once per detail row, inside the
-                                            // loop.
-                                            if (updateGR(masterId, Convert.ToInt32(row1["MinTransDetID"]), row1["MRSID"].ToLong()) > 0)
-                                                DB.CommitTrans();
-                                            else DB.RollbackTrans();
+                                            // rollback happens once, after the detail rows.
+                                            if (updateGR(masterId, Convert.ToInt32(row1["MinTransDetID"]), row1["MRSID"].ToLong()) <= 0)
+                                                saved = false;
                                         }
-                                        else DB.RollbackTrans();
+                                        else saved = false;
+                                        if (!saved) break;
                                     }
+                                    if (saved) DB.CommitTrans();
+                                    else DB.RollbackTrans();
+                                    inTrans = false;
                                 }
                                 else
                                 {
                                     DB.RollbackTrans();
+                                    inTrans = false;
                                 }
                             }
                             catch (Exception ex1)
                             {
+                                if (inTrans) DB.RollbackTrans();
+                                General.ShowMessageBox("Error" + ex1.ToString(), "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             }
                         }
 
@@ -225,9 +232,9 @@ namespace JalroNia.Inventory.Transactions
                     string strref = new InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(masterId);
 
                     General.SaveUserActions("Vouchers generated(" + strref, "Vouchers", "Insert", "");
-
-                    GetData();
                 }
+
+                GetData();
             }
             catch (Exception ex)
             {
@@ -250,6 +257,8 @@ namespace JalroNia.Inventory.Transactions
 
         void getTotal()
         {
+            totalGross = 0;
+            grandTotal = 0;
             try
             {
                 // @partyid receives the LedgerID of the ticked row, not the PartyLedgerID.
@@ -259,8 +268,8 @@ namespace JalroNia.Inventory.Transactions
 
                 DataSet dSet = DB.ExecuteQuery_SP ("tb_GRDetailsTransOfNonMRSWithAssets", spParam);
 
-                // Only the first row is read. If no rows come back, totalGross and grandTotal keep
-                // the values from the previous call.
+                // Only the first row is read. If no rows come back, totalGross and grandTotal stay
+                // 0.
                 if (dSet.Tables[0].Rows.Count > 0)
                 {
                     totalGross = Convert.ToDouble(dSet.Tables[0].Rows[0]["GT"].ToString());
@@ -269,6 +278,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                totalGross = 0;
+                grandTotal = 0;
             }
         }
 
