@@ -69,6 +69,7 @@ namespace JalroNia.Inventory.Transactions
                     // With a voucher type given, Amount becomes the conversion factor times the
                     // saved MSP. For example, 12 × 5.5 = 66. The saved Amount written further down
                     // replaces this value.
+                    dgvInventory.Rows[I].Cells["UnitID"].Value = ds.Tables[0].Rows[I]["UnitID"].ToString();
                     if (VrType != "")
                     {
 
@@ -165,11 +166,11 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         dsEmp = emp.LoadEmployeeById();
-                        dgvInventory.Rows[I].Cells["EmployeeNumber"].Value = dsEmp.Tables[0].Rows[I]["EmployeeNumber"].ToString();
-                        dgvInventory.Rows[I].Cells["FirstName"].Value = dsEmp.Tables[0].Rows[I]["FirstName"].ToString();
+                        dgvInventory.Rows[I].Cells["EmployeeNumber"].Value = dsEmp.Tables[0].Rows[0]["EmployeeNumber"].ToString();
+                        dgvInventory.Rows[I].Cells["FirstName"].Value = dsEmp.Tables[0].Rows[0]["FirstName"].ToString();
                         dgvInventory.Rows[I].Cells["EmployeeID"].Tag = ds.Tables[0].Rows[I]["EmployeeID"].ToString();
                         dgvInventory.Rows[I].Cells["DEFSalesPersonID"].Value = ds.Tables[0].Rows[I]["DEFSalesPersonID"].ToString();
-                        dgvInventory.Rows[I].Cells["EmployeeID"].Value = ds.Tables[0].Rows[0]["EmployeeID"].ToString();
+                        dgvInventory.Rows[I].Cells["EmployeeID"].Value = ds.Tables[0].Rows[I]["EmployeeID"].ToString();
                     }
                     catch (Exception err) { }
                 }
