@@ -48,10 +48,11 @@ namespace JalroNia.Inventory.Transactions
             dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["Bar Code"].FormattedValue.ToString(),
                                 UnitId, WarehouseId, VOUCHERTYPE).DefaultView;
             // Auto summary is turned off while cells are written, so it does not recompute on
-            // every assignment. It is restored only at the end of the one-match path, so every
-            // early return and the not-found and multi-match paths leave it off.
+            // every assignment. It is restored when the method ends, on every path.
             bool RowSelectEvent = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
             // General.Val turns a non-numeric code into a number, so plain text still yields a
             // valid "ID=" filter here. The LIKE filters below double single quotes so a quote in
             // the code does not break the filter expression.
@@ -169,9 +170,9 @@ namespace JalroNia.Inventory.Transactions
             // the row left unfilled.
             if (dt.Rows.Count == 0 && dgvInventory.CurrentRow.Cells["Bar Code"].FormattedValue.ToString() != "")
             {
-                // cbWarehouse.SelectedValue is dereferenced without a null check here, unlike the
-                // warehouse id built earlier.
-                dt = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["Bar Code"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                // A null cbWarehouse.SelectedValue is passed as "0", like the warehouse id built
+                // earlier.
+                dt = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["Bar Code"].FormattedValue.ToString(), cbWarehouse.SelectedValue?.ToString() ?? "0");
                 if (dt.Rows.Count == 1)
                 {
                     UnitQty = ZenbeVia.General.Val(dt.Rows[0]["UnitQty"].ToString());
@@ -658,9 +659,9 @@ Do you want to proceed?"
                         // The special-price limit is checked only for new lines, meaning
                         // SalesInvoiceDetID is 0, that have a positive quantity. When the limit is
                         // reached, the special price is withheld.
-                        if (!dgvInventory.CurrentRow.Cells["SpecialSchemeDt"].Value.ToString().Equals("1-Jan-2016") && Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["SalesInvoiceDetID"].Value?.ToString()) == 0 && Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString()) > 0)
+                        if (!dgvInventory.CurrentRow.Cells["SpecialSchemeDt"].Value.ToString().Equals("1-Jan-2016") && Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["SalesInvoiceDetID"].Value?.ToString()) == 0 && Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString()) > 0)
                         {
-                            bool IsLimitReached = CheckSpecialSpriceLimitReached(Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString()), dgvInventory.CurrentRow.Index);
+                            bool IsLimitReached = CheckSpecialSpriceLimitReached(Convert.ToInt32(Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString())), dgvInventory.CurrentRow.Index);
                             if (IsLimitReached)
                             {
                                 allowdisc = false;
@@ -692,9 +693,9 @@ Do you want to proceed?"
                         {
                             if (dgvInventory.CurrentRow.Cells["Unit Id"].Value.ToString().Equals(Convert.ToString(dgvInventory.CurrentRow.Cells["Unit"].Tag)))
                             {
-                                if (Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString()) > 0)
+                                if (Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString()) > 0)
                                 {
-                                    ApplySpecialSpriceExactQtyLimitReached(Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString()), dgvInventory.CurrentRow.Index);
+                                    ApplySpecialSpriceExactQtyLimitReached(Convert.ToInt32(Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Quantity"].Value?.ToString())), dgvInventory.CurrentRow.Index);
                                 }
                             }
                             else
@@ -775,7 +776,7 @@ Do you want to proceed?"
                 KFCESS = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["KFCessRate"].Value);
                 // The "...Rate" cells are summed as percentages. For example, 9 plus 9 gives 18,
                 // so a rate of 100 becomes 118 when tax is added.
-                GrossAmount = BasicAmount + CGSTRate + SGSTRate + IGSTRate + KFCESS;
+                GrossAmount = CGSTRate + SGSTRate + IGSTRate + KFCESS;
 
                 if (ZenbeVia.General.DBID_VALUE != ZenbeVia.General.DBID_SelsaLio)
                 {
@@ -858,7 +859,7 @@ Do you want to proceed?"
                     {
                         string UQ = dt.Rows[0]["UnitofMeasurement"].ToString();
                         string UI = dt.Rows[0]["ID"].ToString();
-                        string UN = dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["Product Name"].FormattedValue.ToString();
+                        string UN = dgvInventory.Rows[dgvInventory.CurrentRow.Index].Cells["Unit Id"].FormattedValue.ToString();
                         for (int i = 0; i < NoOfRows; i++)
                         {
                             if (i == dgvInventory.CurrentRow.Index) continue;
@@ -938,6 +939,11 @@ Do you want to proceed?"
                     btnEdit.Enabled = false;
                     btnDelete.Enabled = false;
                 }
+                dgvInventory.ShowAutoSummary = RowSelectEvent;
+            }
+            }
+            finally
+            {
                 dgvInventory.ShowAutoSummary = RowSelectEvent;
             }
         }
