@@ -224,7 +224,7 @@ namespace JalroNia.Inventory.Transactions
 
                     for (int J = 0; J <= RowNumber; J++)
                     {
-                        if (Convert.ToInt64(dgvInventory.Rows[J].Cells["PRODUCTBATCHIDEX"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[J].Cells["UNITIDEX"].Value) == UnitID && dgvInventory.Rows[J].Cells["HOLDBATCH"].FormattedValue == "No")
+                        if (Convert.ToInt64(dgvInventory.Rows[J].Cells["PRODUCTBATCHIDEX"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[J].Cells["UNITIDEX"].Value) == UnitID && Convert.ToString(dgvInventory.Rows[J].Cells["HOLDBATCH"].FormattedValue) == "No")
                         {
                             dgvInventory.Rows[J].Cells["QtyRate"].Value = SPPrice.ToString("0.00");
                             dgvInventory.Rows[J].Cells["Gst"].Value = SPPrice.ToString("0.00");
@@ -268,7 +268,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // Held lines are excluded from the running total. The batch and unit are taken
                     // from the current row, not from RowNumber.
-                    if (Convert.ToInt64(dgvInventory.Rows[J].Cells["PID"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[J].Cells["UnitID"].Value) == UnitID && dgvInventory.Rows[J].Cells["Holdbatch"].FormattedValue == "No")
+                    if (Convert.ToInt64(dgvInventory.Rows[J].Cells["PID"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[J].Cells["UnitID"].Value) == UnitID && Convert.ToString(dgvInventory.Rows[J].Cells["Holdbatch"].FormattedValue) == "No")
                     {
                         Qty += General.Val(dgvInventory.Rows[J].Cells["Qty"].Value);
                     }
@@ -286,7 +286,7 @@ namespace JalroNia.Inventory.Transactions
                         
                     for (int J = 0; J <= RowNumber; J++)
                     {
-                        if (Convert.ToInt64(dgvInventory.Rows[J].Cells["PBatchID"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[J].Cells["UnitIDBase"].Value) == UnitID && dgvInventory.Rows[J].Cells["HoldBatchBase"].FormattedValue == "No")
+                        if (Convert.ToInt64(dgvInventory.Rows[J].Cells["PBatchID"].Value) == PBatchID && Convert.ToInt32(dgvInventory.Rows[J].Cells["UnitIDBase"].Value) == UnitID && Convert.ToString(dgvInventory.Rows[J].Cells["HoldBatchBase"].FormattedValue) == "No")
                         {
                             // Matching earlier rows are cleared of KeepFreeQty so the free
                             // quantity is not counted on more than one line.
