@@ -59,6 +59,7 @@ namespace JalroNia.Inventory.Transactions
 
             catch (Exception ex)
             {
+                MessageBox.Show(this, "Not all selected items could be added to the grid.\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
 
