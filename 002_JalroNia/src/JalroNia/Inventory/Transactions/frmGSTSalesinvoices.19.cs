@@ -75,7 +75,7 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int CardNo = Convert.ToInt32("SOD-0000" + txtOrderCardNo.Text);
+                int CardNo = Convert.ToInt32(txtOrderCardNo.Text);
                 LoadOrderCardNo(CardNo);
             }
         }
@@ -534,7 +534,7 @@ namespace JalroNia.Inventory.Transactions
                     chkIsLocked.Checked = Convert.ToBoolean(Tempds.Tables[0].Rows[0]["LockTransaction"].ToString());
                     dtpDespatch.Value = Convert.ToDateTime(Tempds.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = Tempds.Tables[0].Rows[0]["DespatchNo"].ToString();
-                    cbDriver.SelectedValue = Convert.ToInt32("PRSPL0000" + Tempds.Tables[0].Rows[0]["DriverID"].ToString());
+                    cbDriver.SelectedValue = Convert.ToInt32(Tempds.Tables[0].Rows[0]["DriverID"].ToString());
                     txtMannualInvoiceNumber.Text = Tempds.Tables[0].Rows[0]["MannualInvoiceNumber"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(Tempds.Tables[0].Rows[0]["OrderDate"].ToString());
                     txtQuotationNo.Text = Tempds.Tables[0].Rows[0]["QuotationNo"].ToString();
@@ -543,17 +543,17 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(Tempds.Tables[0].Rows[0]["PurchaseIndentDate"].ToString());
                     txtDeliveryNo.Text = Tempds.Tables[0].Rows[0]["DeliveryNoteNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(Tempds.Tables[0].Rows[0]["DeliveryNoteDate"].ToString());
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("PRSPL0000" + Tempds.Tables[0].Rows[0]["DeliverymanID"].ToString());
+                    cbDeliveryman.SelectedValue = Convert.ToInt32(Tempds.Tables[0].Rows[0]["DeliverymanID"].ToString());
                     txtGatePassNo.Text = Tempds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(Tempds.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("PG00000" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32(Tempds.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = Tempds.Tables[0].Rows[0]["SalesManIncentive"].ToString();
                     cbWarehouse.SelectedValue = Tempds.Tables[0].Rows[0]["BranchID"].ToString();
                     cbParty.SelectedValue = Tempds.Tables[0].Rows[0]["LedgerID"].ToString();
                     OldLedgerID = Convert.ToInt64(Tempds.Tables[0].Rows[0]["OldLedgerID"].ToString());
                     txtCardAmt.Text = Tempds.Tables[0].Rows[0]["CardAmount"].ToString();
                     isPostedTransaction = Convert.ToBoolean(Tempds.Tables[0].Rows[0]["PostedTransaction"].ToString());
-                    PrivilageCardID = Convert.ToInt32("PrvCrd0000" + Tempds.Tables[0].Rows[0]["PrivilageCardID"].ToString());
+                    PrivilageCardID = Convert.ToInt32(Tempds.Tables[0].Rows[0]["PrivilageCardID"].ToString());
                     txtAddPrvAmount.Text = General.Val(Tempds.Tables[0].Rows[0]["PrivilageCardAmt"].ToString()).ToString();
                     txtRedeem.Text = General.Val(Tempds.Tables[0].Rows[0]["RedeemPoint"].ToString()).ToString();
                     if (PrivilageCardID > 0)
