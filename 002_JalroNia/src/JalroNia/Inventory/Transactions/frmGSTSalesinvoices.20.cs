@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[rCnt].Cells["dgvtxtLastPurchaseRate"].Value = ds.Tables[0].Rows[rCnt]["PurchaseRate"].ToString();
                     dgvInventory.Rows[rCnt].Cells["dgvtxtBatchNumber"].Value = "NA";
                     dgvInventory.Rows[rCnt].Cells["dgvdtExpiryDate"].Value = "NA";
-                    dgvInventory.Rows[rCnt].Cells["dgvcmbUnit"].Value = "None";
+                    if (Convert.ToString(dgvInventory.Rows[rCnt].Cells["dgvcmbUnit"].Value) == "") dgvInventory.Rows[rCnt].Cells["dgvcmbUnit"].Value = "None";
                     dgvInventory.Rows[rCnt].Cells["dgvtxtBarcode2"].Value = "-";
 
                     DataSet es = new DataSet();
@@ -77,8 +77,8 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         es = emp.LoadEmployeeById();
-                        dgvInventory.Rows[rCnt].Cells["dgvcmbEmployeeName"].Value = es.Tables[0].Rows[rCnt]["EmployeeCode"].ToString();
-                        dgvInventory.Rows[rCnt].Cells["dgvtxtProductNameShortName"].Value = es.Tables[0].Rows[rCnt]["ShortName"].ToString();
+                        dgvInventory.Rows[rCnt].Cells["dgvcmbEmployeeName"].Value = es.Tables[0].Rows[0]["EmployeeCode"].ToString();
+                        dgvInventory.Rows[rCnt].Cells["dgvtxtProductNameShortName"].Value = es.Tables[0].Rows[0]["ShortName"].ToString();
                         dgvInventory.Rows[rCnt].Cells["dgvcmbEmployee"].Tag = ds.Tables[0].Rows[rCnt]["EmployeeID"].ToString();
 
                     }
