@@ -306,10 +306,9 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 DS = EmpClass.LoadEmployeeById();
 
-                                // The employee table is read at row J, the order line index, not
-                                // row 0; if it has fewer rows the exception is swallowed and the
-                                // salesperson cells stay empty.
-                                dgvInventory.Rows[iRwCnt].Cells[Sow].Value = DS.Tables[0].Rows[J]["EmpCode"].ToString();
+                                // The employee table is read at its first row; if it is empty the
+                                // exception is swallowed and the salesperson cells stay empty.
+                                dgvInventory.Rows[iRwCnt].Cells[Sow].Value = DS.Tables[0].Rows[0]["EmpCode"].ToString();
                                 dgvInventory.Rows[iRwCnt].Cells[Sow].Tag = ds.Tables[0].Rows[J]["EmployeeID"].ToString();
                                 dgvInventory.Rows[iRwCnt].Cells[ArchiNameColName].Tag = "0";
                             }
