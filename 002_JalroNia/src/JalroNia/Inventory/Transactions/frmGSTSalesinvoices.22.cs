@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
             if (StrPendingOrdListMasterIDs != "")
             {
                 txtRefNumber.Text = StrPendingRefNo;
-                StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs + "@";
+                StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs + "0";
                 string[] arrMasterIDs = StrPendingOrdListMasterIDs.Split(',');
                 string[] arrBranchIDs = StrPendingOrdListBranchIDs.Split(',');
                 DataSet dsLoadDetails = new DataSet();
@@ -147,14 +147,14 @@ namespace JalroNia.Inventory.Transactions
                             }
 
                             DataSet dsName = new DataSet();
-                            em.EmployeeID = Convert.ToInt64((char)34 + dsLoadDetails.Tables[0].Rows[i]["FK_EmployeeID"].ToString());
+                            em.EmployeeID = Convert.ToInt64(dsLoadDetails.Tables[0].Rows[i]["FK_EmployeeID"].ToString());
                             // A failed employee lookup leaves the employee and salesman cells
                             // empty without stopping the load.
                             try
                             {
                                 dsName = em.LoadEmployeeById();
-                                dgvInventory.Rows[rowPosGrid].Cells["clmEmployeeName"].Value = dsName.Tables[0].Rows[i]["DisplayName"].ToString();
-                                dgvInventory.Rows[rowPosGrid].Cells["clmSalesManName"].Value = dsName.Tables[0].Rows[i]["DisplayName"].ToString();
+                                dgvInventory.Rows[rowPosGrid].Cells["clmEmployeeName"].Value = dsName.Tables[0].Rows[0]["DisplayName"].ToString();
+                                dgvInventory.Rows[rowPosGrid].Cells["clmSalesManName"].Value = dsName.Tables[0].Rows[0]["DisplayName"].ToString();
                                 dgvInventory.Rows[rowPosGrid].Cells["clmSalesManID"].Tag = dsLoadDetails.Tables[0].Rows[i]["FK_EmployeeID"].ToString();
                             }
                             catch (Exception df)
