@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
                 InventoryTransactionMaster mstr = new InventoryTransactionMaster();
                 double CrlLimit = 0;
                 double CrlAmt = 0;
-                mstr.LedgerID = Convert.ToInt64("        " + cbParty.SelectedValue?.ToString());
+                mstr.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
                 dsCrl = mstr.LoadSalesRouteCreditLimit();
                 if (dsCrl.Tables.Count > 0)
                 {
