@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
                     prdDetRtnVal = this.SaveInvTransDetails(mnRtnVal);
                     if (prdDetRtnVal > 0)
                     {
-                        rtnValue = prdDetRtnVal;
+                        rtnValue = 0;
                         accRtnVal = this.SaveAccounts(mnRtnVal);
                         if (accRtnVal > 0)
                         {
@@ -97,7 +97,7 @@ namespace JalroNia.Inventory.Transactions
                                 // The master, details and accounts are already written when
                                 // bill-wise dues fail. Returning 0 reports failure but does not
                                 // undo them.
-                                if (retb == 0) return 0;
+                                if (retb == 0) { cashcredit = false; return 0; }
                             }
                             lblLastBillAmount.Text = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(Int32.Parse("1484560439") ^ Int32.Parse("856860539") ^ 1802073218) + this.lblGrandTotal.Text + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~Int32.Parse("1949540789") ^ -1949546002) + this.lblBillBalance.Text;
                             rtnValue = mnRtnVal;
