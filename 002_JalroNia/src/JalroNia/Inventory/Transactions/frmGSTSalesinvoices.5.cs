@@ -144,9 +144,8 @@ namespace JalroNia.Inventory.Transactions
                     inv.InvStatus = "";
                 }
 
-                // This compares object references, not text, so it matches only when the formatted
-                // value is that same string instance.
-                if(dgvInventory.Rows[i].Cells["InvStatus"].FormattedValue == (object)"YES")
+                // This compares the displayed text of the status cell with "YES".
+                if(Convert.ToString(dgvInventory.Rows[i].Cells["InvStatus"].FormattedValue) == "YES")
                 {
                     inv.InvStatus = "NO";
                     inv.MRP = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["MRP"].Value.ToString());
@@ -173,7 +172,11 @@ namespace JalroNia.Inventory.Transactions
                     // Components are saved only after the kit row itself has been saved. The
                     // NetAmount passed here is the total that the component prices are scaled to
                     // match.
-                    SaveKITProductsToInvTransDetails(MasterID, inv.ProductID, inv.Quantity, inv.WareHouseID, inv.NetAmount);
+                    if (!SaveKITProductsToInvTransDetails(MasterID, inv.ProductID, inv.Quantity, inv.WareHouseID, inv.NetAmount))
+                    {
+                        Msg = Msg + " at Row No. : " + (i + 1).ToString();
+                        return 0;
+                    }
                 }
                 lblChecking.Text = "Done...";
             }
@@ -184,7 +187,7 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Saves the components of a kit as "KIT" detail rows. Their prices are scaled up or down
         /// by one percentage so that the components' tax-inclusive sum comes close to the kit's
-        /// invoiced total. Every error is swallowed, and the method always returns true.
+        /// invoiced total. Returns false when a component fails to save or an error occurs.
         /// </summary>
         bool SaveKITProductsToInvTransDetails(long MasterID, long ProductID, double qty, long WarehouseID,Double Total)
         {
@@ -220,8 +223,9 @@ namespace JalroNia.Inventory.Transactions
                         double diffPer = 0;
                         double netDiff = 0;
                         double diff = 0;
-                        // First pass: this sums price times quantity plus all GST and cess for
-                        // every component, giving the list-price total of the kit. A row that
+                        // First pass: this strips all GST and cess from price times quantity and
+                        // adds them back for every component, giving the tax-inclusive list-price
+                        // total of the kit, as the second pass treats the price. A row that
                         // fails to parse is left out of the sum.
                         for (int j = 0; j < DT.Rows.Count; j++)
                         {
@@ -240,6 +244,7 @@ namespace JalroNia.Inventory.Transactions
                                 addCessPer = General.Val(DT.Rows[j]["AdditionalCessPerc"].ToString());
                                 calamityCessPer = General.Val(DT.Rows[j]["CalamityCessPerc"].ToString());
                                 inv.NetValue = inv.GrossValue;
+                                u = u / (1 + ((r + d + i + l + addCessPer + calamityCessPer) / 100));
                                 ss = u * (r + d + i)/100;
                                 vv = u * l / 100;
                                 tt = u * addCessPer / 100;
@@ -351,9 +356,8 @@ namespace JalroNia.Inventory.Transactions
                             inv.GrossValue = General.Val(inv.Quantity * inv.RateWithTax);
                             inv.MRP = General.Val(DT.Rows[k]["MRP"].ToString());
                             inv.NetValue = inv.GrossValue;
-                            // This adds SGSTPerc to the already-zeroed CGST and IGST amounts, so
-                            // only the SGST percentage affects the result here.
-                            double netVal = inv.NetValue * (inv.SGSTPerc + inv.CGST + inv.IGST) / 100;
+                            // This adds the SGST, CGST and IGST percentages to the net value.
+                            double netVal = inv.NetValue * (inv.SGSTPerc + inv.CGSTPerc + inv.IGSTPerc) / 100;
                             inv.NetAmount = inv.NetValue + netVal;
                             inv.ProductDescription = "KIT Item";                            
                             inv.InvStatus = "KIT";
@@ -381,14 +385,15 @@ namespace JalroNia.Inventory.Transactions
                             else
                                 inv.WareHouseID = 1;
 
-                            // The save result is not checked, so a failed component save does not
-                            // stop the remaining components or the invoice.
+                            // A failed component save stops the remaining components and is
+                            // reported to the caller.
                             v = inv.SaveDetails();
+                            if (v == 0) return false;
                         }
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
 
             return true;
         }
