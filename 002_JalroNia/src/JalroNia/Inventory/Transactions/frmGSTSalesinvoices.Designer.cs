@@ -133,7 +133,7 @@ namespace JalroNia.Inventory.Transactions
                             dataView.RowFilter = filter;
                             dataTable = dataView.ToTable();
                         }
-                        dgvProduct.DataSource = dataTable.DefaultView.ToTable(true, "AltCode1", "Item", "Size", "Description", "SalesRate", "LandingCost", "ProdGroup", "StockStatus"); ;
+                        dgvProduct.DataSource = dataTable.DefaultView.ToTable(true, "AltCode1", "Item", "Size", "Description", "SalesRate", "LandingCost", "ProdGroup", "StockStatus", "Code"); ;
                         pnlProductBatches.Top = dgvInventory.Top + dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Bottom;
                         pnlProductBatches.Left = dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Left;
                         pnlProductBatches.Visible = dgvProduct.Visible = true;
@@ -175,6 +175,7 @@ namespace JalroNia.Inventory.Transactions
                 case "Product":
                 case "Narration":
                 case "Code":
+                    break;
                 case "Barcode":
                 case "Quantity":
                 case "MRP":
