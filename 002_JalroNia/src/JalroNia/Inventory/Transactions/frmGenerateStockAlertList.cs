@@ -650,7 +650,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // The target grid gets one row per filled source row up front, and CurrentRow
                 // fills those rows in order.
-                frmObjSt.dgvAlertItems.Rows.Add(dgvInventory.FirstFreeRow);
+                if (dgvInventory.FirstFreeRow > 0) frmObjSt.dgvAlertItems.Rows.Add(dgvInventory.FirstFreeRow);
                 for (int iCnt = 0; iCnt < dgvInventory.FirstFreeRow; iCnt++)
                 {
                     // All lines must carry the location shown in cbLocation. The first line with
@@ -694,7 +694,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                frmObjSt.dgvAlertItems.Rows.Add(dgvInventory.FirstFreeRow);
+                if (dgvInventory.FirstFreeRow > 0) frmObjSt.dgvAlertItems.Rows.Add(dgvInventory.FirstFreeRow);
                 for (int iCnt = 0; iCnt < dgvInventory.FirstFreeRow; iCnt++)
                 {
                     if (dgvInventory.Rows[iCnt].Cells["Location"].Value.ToString() == cbLocation.Text) // Based on Location to make a separate grid view entry.
@@ -901,10 +901,11 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Selected = true;
                     long lv_ProductID = 0;
                     lv_ProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ProductID"].Value);
-                    txtData.Text = dgvProduct.CurrentRow.Cells["ProductName"].Value.ToString();
+                    string lv_ProductName = dgvProduct.CurrentRow.Cells["ProductName"].Value.ToString();
                     v_ProductCategoryID = Convert.ToInt32(dgvProduct.CurrentRow.Cells["ProductCategoryID"].Value);
                     v_ProductGroupID = Convert.ToInt32(dgvProduct.CurrentRow.Cells["ProductGroupID"].Value);
                     v_Location = dgvProduct.CurrentRow.Cells["Location"].Value.ToString();
+                    txtData.Text = lv_ProductName;
                     // FindStringExact returns -1 when the location is not in the list, which
                     // leaves cbLocation with no selection.
                     cbLocation.SelectedIndex = cbLocation.FindStringExact(v_Location);
@@ -1048,13 +1049,13 @@ namespace JalroNia.Inventory.Transactions
                                     DGV_Prod_CurIndex = dgvProduct.CurrentRow.Index;
                                 }
                                 strProduct = dgvProduct.Rows[DGV_Prod_CurIndex].Cells["ProductName"].Value.ToString();
-                                txtData.Text = strProduct;
                                 dgvInventory.CurrentRow.Cells["Product"].Value = dgvProduct.Rows[DGV_Prod_CurIndex].Cells["ProductName"].Value;
                                 dgvInventory.CurrentRow.Cells["ProductID"].Value = dgvProduct.Rows[DGV_Prod_CurIndex].Cells["ProductID"].Value;
 
                                 // The product's ID, not a batch ID, is what LoadProductBatchGrid
                                 // expects.
                                 str_ProductBatchID = Convert.ToInt64(dgvProduct.Rows[DGV_Prod_CurIndex].Cells["ProductID"].Value);
+                                txtData.Text = strProduct;
 
                                 LoadProductBatchGrid(str_ProductBatchID);
                                 dgvInventory.CurrentRow.Cells["Product"].Value = strProduct;
