@@ -28,8 +28,8 @@ namespace JalroNia.Inventory.Transactions
 		/// <summary>
 		/// Handles keys typed into the in-cell editor txtData: arrows move between cells, F resets
 		/// quantity, Shift+F2 opens an item search, Space cycles the unit, Enter commits the cell
-		/// value and advances. Any exception is swallowed, so a failed step leaves the grid as it
-		/// was at that point with no message.
+		/// value and advances. Any exception is shown in a message box; a failed step leaves the
+		/// grid as it was at that point.
 		/// </summary>
 		private void txtData_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
@@ -443,6 +443,7 @@ namespace JalroNia.Inventory.Transactions
 			}
 			catch (Exception ex)
 			{
+				General.ShowMessageBox(ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 			}
 		}
 	} // class
