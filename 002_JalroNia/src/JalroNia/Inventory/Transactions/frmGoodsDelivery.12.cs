@@ -472,10 +472,9 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 long WarehouseID = -1;
-                // Prefixing "-1" makes an empty cell parse as -1 instead of throwing. A value of
-                // 25 becomes -125, so ProductID is only positive if the stored value is itself
-                // negative. The ProductID > 0 check below depends on this prefixing.
-                long ProductID = Convert.ToInt64("-1" + dgvInventory.CurrentRow.Cells["cProductID"].Value.ToString());
+                // Prefixing "0" makes an empty product cell parse as 0 instead of throwing, so
+                // the ProductID > 0 check below skips it.
+                long ProductID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["cProductID"].Value.ToString());
                 long BatchID = Convert.ToInt64("-1" + dgvInventory.CurrentRow.Cells["cBatchID"].Value.ToString());
 
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
@@ -498,10 +497,9 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                // The same "-1" prefix as the product summary applies here. A null SelectedValue
-                // gives "-1" and the report is skipped. A stored ledger value of 7 becomes -17,
-                // which also fails the ledgerID > 0 test.
-                long ledgerID = Convert.ToInt64("-1" + cbParty.SelectedValue?.ToString());
+                // The same "0" prefix as the product summary applies here. A null SelectedValue
+                // gives 0 and the report is skipped.
+                long ledgerID = Convert.ToInt64("0" + cbParty.SelectedValue?.ToString());
 
                 if (ledgerID > 0)
                 {
@@ -822,9 +820,10 @@ namespace JalroNia.Inventory.Transactions
         private void button1_Click_1(object sender, EventArgs e)
         {
             // This reloads and re-saves the 50 vouchers numbered just before the current one. Each
-            // pass rewrites txtVrNumber, but the loop bounds are read from the text box again on
-            // every check.
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            // pass rewrites txtVrNumber, so the loop bounds are read from the text box once,
+            // before the loop starts.
+            int lastVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for (int i = lastVrNumber - 50; i < lastVrNumber; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 LoadInvTransMaster(false, true, 0, false);
