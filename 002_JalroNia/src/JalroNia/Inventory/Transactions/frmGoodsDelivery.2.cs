@@ -161,9 +161,9 @@ namespace JalroNia.Inventory.Transactions
                     obj_InvMas.LedgerID = Convert.ToInt64("0" + cbParty.SelectedValue);
                     dtsCreditLimit = obj_InvMas.LoadSalesRouteCreditLimit();
 
-                    // Only the first row of the first table is read. A table with no rows would
-                    // not be caught by this check.
-                    if (dtsCreditLimit.Tables.Count > 0)
+                    // Only the first row of the first table is read. A table with no rows is
+                    // skipped by this check.
+                    if (dtsCreditLimit.Tables.Count > 0 && dtsCreditLimit.Tables[0].Rows.Count > 0)
                     {
                         oustanding = ZenbeVia.General.Val(dtsCreditLimit.Tables[0].Rows[0]["BalanceAmt"].ToString());
                         CreditLimit = ZenbeVia.General.Val("0" + dtsCreditLimit.Tables[0].Rows[0]["CreditLimit"].ToString());
