@@ -370,7 +370,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 double iDiff = 0;
-                iDiff = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
+                iDiff = ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
                 TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text) - iDiff;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
@@ -451,7 +451,7 @@ namespace JalroNia.Inventory.Transactions
                 AccTransactionMaster objTransMaster = new AccTransactionMaster();
 
                 if (ZenbeVia.General.Val(txtCashRcvd.Text) > 0)
-                    objTransMaster.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
+                    objTransMaster.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
                 if (DsBillWiseTrans != null)
                 {
                     if (DsBillWiseTrans.Tables[0].Rows.Count > 0)
