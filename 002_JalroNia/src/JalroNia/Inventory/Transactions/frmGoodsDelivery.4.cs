@@ -147,8 +147,8 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DeliveryMan_ID"].ToString());
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    // This reads the combo's own current value, not a column of the row.
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                    // This reads the vehicle column of the row.
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["Vehicle_ID"].ToString());
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["Warehouse_ID"].ToString();
                     cbParty.SelectedValue = ds.Tables[0].Rows[0]["AccLedger_ID"].ToString();
