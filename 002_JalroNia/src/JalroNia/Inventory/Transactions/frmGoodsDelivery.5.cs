@@ -118,8 +118,8 @@ namespace JalroNia.Inventory.Transactions
                     {
                         dsE = Emp.LoadEmployeeById();
 
-                        dgvInventory.Rows[i].Cells["employeeName"].Value = dsE.Tables[0].Rows[i]["EmployeeName"].ToString();
-                        dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsE.Tables[0].Rows[i]["EmployeeCode"].ToString();
+                        dgvInventory.Rows[i].Cells["employeeName"].Value = dsE.Tables[0].Rows[0]["EmployeeName"].ToString();
+                        dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsE.Tables[0].Rows[0]["EmployeeCode"].ToString();
                         // The employee id is stored in the Tag of the "employee" column, not in a
                         // cell Value.
                         dgvInventory.Rows[i].Cells["employee"].Tag = dsInvTrans.Tables[0].Rows[i]["EmployeeID"].ToString();
