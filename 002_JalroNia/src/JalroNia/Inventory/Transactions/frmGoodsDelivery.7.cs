@@ -123,11 +123,14 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dvInventory.RowFilter = "";
-                // The rate cell is inserted into the filter unquoted, so it has to hold a plain
-                // numeric literal for the expression to parse.
-                dvInventory.RowFilter = "Sales_Rate = " + dgvInventory.CurrentRow.Cells["clmSales_Rate"].Value.ToString() + "";
-
-                dt = dvInventory.ToTable();
+                // The rate cell is used only when it parses as a number, and it is written into
+                // the filter in invariant form.
+                double SalesRateValue;
+                if (double.TryParse(dgvInventory.CurrentRow.Cells["clmSales_Rate"].Value?.ToString(), out SalesRateValue))
+                {
+                    dvInventory.RowFilter = "Sales_Rate = " + SalesRateValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                    dt = dvInventory.ToTable();
+                }
             }
             if (dt.Rows.Count == 0)
             {
@@ -243,9 +246,8 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // When the product has a default conversion unit different from its base unit, and
                 // the match came neither from a unit barcode nor by name, the row switches to that
-                // unit and its factor. Convert.ToInt32 here throws if the factor column holds a
-                // fraction or is empty.
-                if (Convert.ToInt32(dt.Rows[0]["DftConversionFactor"].ToString()) > 0 && !UnitConversionOk && !LastResortBatchSerialSelect && dt.Rows[0]["Unit"].ToString() != dt.Rows[0]["DftConversionFactor_Unit"].ToString())
+                // unit and its factor. An empty factor column counts as 0.
+                if (General.Val(dt.Rows[0]["DftConversionFactor"].ToString()) > 0 && !UnitConversionOk && !LastResortBatchSerialSelect && dt.Rows[0]["Unit"].ToString() != dt.Rows[0]["DftConversionFactor_Unit"].ToString())
                 {
                     DataSet ds = new DataSet();
 
@@ -259,9 +261,9 @@ namespace JalroNia.Inventory.Transactions
 
                     }
 
-                    // This reads ds.Tables[0].Rows[0] even when the count check above found no
-                    // rows, and in that case it throws.
-                    if (Convert.ToDouble(ds.Tables[0].Rows[0]["ConversionFactor"]) > 0)
+                    // The conversion factor of the unit is read only when the unit details have
+                    // a row.
+                    if (ds.Tables[0].Rows.Count > 0 && Convert.ToDouble(ds.Tables[0].Rows[0]["ConversionFactor"]) > 0)
                     {
                         dgvInventory.CurrentRow.Cells["clmConvFact"].Value = Convert.ToDouble(ds.Tables[0].Rows[0]["ConversionFactor"]).ToString(ZenbeVia.General.GetNumericFormat());
 
