@@ -136,9 +136,8 @@ namespace JalroNia.Inventory.Transactions
                 if (dsPartyBalance.Tables[0].Rows.Count > 0)
                 {
                     creditlimit = General.Val(dsPartyBalance.Tables[0].Rows[0]["CreditLimit"].ToString());
-                    // Convert.ToInt32 on an empty string throws, so a party without credit days
-                    // falls into the catch and returns false.
-                    PartyCreditDays = Convert.ToInt32(dsPartyBalance.Tables[0].Rows[0]["PartyCreditDays"].ToString());
+                    // An empty credit-days value reads as 0, so only the amount limit is checked.
+                    PartyCreditDays = General.Val(dsPartyBalance.Tables[0].Rows[0]["PartyCreditDays"].ToString());
                     if (creditlimit > 0)
                     {
                         due = new AccountLedgers().GetLedgerBalance(PartyledID);
@@ -268,7 +267,11 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // The delete and the removal of links to converted sales orders share one
                         // transaction, so a failed delete leaves both in place.
-                        DB.BeginTrans("");
+                        if (!DB.BeginTrans(""))
+                        {
+                            ZenbeVia.General.ShowMessageBox("Unable to start transaction!, There is a transaction block by some other user at this moment. try again after some time!", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
                         if (DeleteInvTransaction())
                         {
                             objTransMaster.DeleteConvertedTransactions(InvTransMasterID);
