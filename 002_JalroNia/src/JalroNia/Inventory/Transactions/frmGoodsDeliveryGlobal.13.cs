@@ -149,11 +149,11 @@ namespace JalroNia.Inventory.Transactions
                             }
 
                             bool isLoadLastRate = false;
-                            if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate)
+                            if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate && cbParty.SelectedValue != null)
                             {
                                 double price2 = 0;
-                                // Needs a selected party; a null SelectedValue throws here, and
-                                // the outer catch then leaves the unit change half applied.
+                                // Needs a selected party; without one the last rate is not
+                                // loaded.
                                 price2 = new IxdeNex.Masters.Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[ProtectedStrings.Get(-1784514076 >> 4 ^ -111528676)].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[ProtectedStrings.Get(-1450003793 << 5 ^ 844515218)].Value.ToString());
                                 if (ZenbeVia.General.Val(price2) > 0)
                                 {
