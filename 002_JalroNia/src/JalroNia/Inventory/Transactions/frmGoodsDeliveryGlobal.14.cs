@@ -561,9 +561,9 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                // Divides the grand total by the redeemed amount. Example: 2000 / 200 gives 10.
-                // Reached only when redeem is greater than 0, so it never divides by zero.
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                // Adds the privilege card percentage of the grand total. Example: 2000 at 5 percent gives 100.
+                // Reached only when redeem is greater than 0.
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // New balance = previous balance + added amount - redeemed amount.
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
             }
@@ -615,10 +615,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // Convert.ToInt32 throws on non-numeric card text, and no catch surrounds this
-                // call.
-                int OrderCardNo = Convert.ToInt32(GCF21(332887333 << 5 ^ 661757507) + txtOrderCardNo.Text); 
-                LoadOrderCardNo(OrderCardNo);
+                // Card text that is not a valid integer is ignored.
+                int OrderCardNo;
+                if (int.TryParse(GCF21(332887333 << 5 ^ 661757507) + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
 
@@ -812,9 +812,10 @@ namespace JalroNia.Inventory.Transactions
         {
 
             // Loads and saves again each of the 50 vouchers numbered below the current one, in
-            // ascending order. The loop bound re-reads txtVrNumber.Text, which is overwritten each
-            // pass.
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            // ascending order. The loop bound is read once, because txtVrNumber.Text is overwritten
+            // each pass.
+            int LastVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for (int i = LastVrNumber - 50; i < LastVrNumber; i++)
             {
                 txtVrNumber.Text = i.ToString();
 
