@@ -211,8 +211,8 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 dataSet2 = employees.LoadEmployeeById();
-                                this.dgvInventory.Rows[num5].Cells[nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190872784 - 234649681) ^ -43754125)].Value = (object)dataSet2.Tables[0].Rows[index3][nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(563149697 ^ 563112451)].ToString();
-                                this.dgvInventory.Rows[num5].Cells[nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1242324669 ^ -1242312469)].Value = (object)dataSet2.Tables[0].Rows[index3][nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-466986250 >> 3 ^ -58365844)].ToString();
+                                this.dgvInventory.Rows[num5].Cells[nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190872784 - 234649681) ^ -43754125)].Value = (object)dataSet2.Tables[0].Rows[0][nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(563149697 ^ 563112451)].ToString();
+                                this.dgvInventory.Rows[num5].Cells[nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1242324669 ^ -1242312469)].Value = (object)dataSet2.Tables[0].Rows[0][nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-466986250 >> 3 ^ -58365844)].ToString();
                                 this.dgvInventory.Rows[num5].Cells[nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(2052627076 + 1401580388) ^ -840731584)].Tag = (object)dataSet1.Tables[0].Rows[index3][nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(122046380 >> 4 ^ 7664912)].ToString();
                             }
                             catch (Exception ex)
