@@ -274,7 +274,7 @@ namespace JalroNia.Inventory.Transactions
                     double AcQty = General.Val(dgvInventory.Rows[i].Cells["ActualQty"].FormattedValue);
                     double UnitConversion = General.Val(dgvInventory.Rows[i].Cells["UnitConversionRate"].FormattedValue);
                     double CostPrice = General.Val(dgvInventory.Rows[i].Cells["CostPrice"].FormattedValue);
-                    if (AcQty * UnitConversion > CostPrice && AcQty > 0)
+                    if (RATE * UnitConversion > CostPrice && AcQty > 0)
                     {
                         General.ShowMessageBox("Rategreaterthancostsellingpricefor" + (i + 1) + "Au", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
