@@ -184,8 +184,8 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.AccountsSettings.SalesmanIncentive > 0)
                     InvMaster.SalesManIncentive = General.Val(lblGrandTotal.Text) * (General.Val(Settings.AccountsSettings.SalesmanIncentive) / 100);
 
-                InvMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                InvMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                InvMaster.CashAmt = General.Val(txtCashRcvd.Text);
+                InvMaster.BankAmt = General.Val(txtCardAmt.Text);
                 if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue)))
                 {
                     InvMaster.CreditAmt = Convert.ToDouble(lblGrandTotal.Text) - InvMaster.CashAmt - InvMaster.BankAmt;
