@@ -84,10 +84,10 @@ namespace JalroNia.Inventory.Transactions
 
                 if (General.Val(txtCashRcvd.Text) > 0)
                 {
-                    // Links the cash receipt to the sales bill for the amount received. Both ids
-                    // are passed minus one, matching the one-higher values kept in the form
-                    // fields.
-                    AM.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
+                    // Links the cash receipt to the sales bill for the amount received. The cash
+                    // receipt id is passed minus one, matching the one-higher value kept in its
+                    // form field.
+                    AM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
                 }
 
                 // A null data set means no open bills were picked for settlement.
@@ -467,7 +467,7 @@ namespace JalroNia.Inventory.Transactions
                 //added for point of sales 20 jul 2018
                 if (vRate == 0)
                 {
-                    vRate = General.Val(dgvInventory.Rows[Current_Row].Cells["CostPrice"].FormattedValue.ToString());
+                    vRate = General.Val(dgvInventory.Rows[Current_Row].Cells["Rate"].FormattedValue.ToString());
                 }
 
                 vLocalAmount = General.Round(vQty * vRate, 5);
@@ -528,8 +528,8 @@ namespace JalroNia.Inventory.Transactions
                     SGSTAmount = vLineTotal * vSpecialDiscountAmount / 100;
                     CGSTAmount = vLineTotal * vExciseDutyAmount / 100;
                     IGSTAmount = vLineTotal * vLocalTaxAmount / 100;
-                    CessAmount = vLineTotal * vAddCessAmount / 100;
-                    AddCessAmount = vLineTotal * vCessAmount / 100;
+                    CessAmount = vLineTotal * vCessAmount / 100;
+                    AddCessAmount = vLineTotal * vAddCessAmount / 100;
 
                     // This is the per-unit price after the discount percent plus every tax
                     // percent.
