@@ -132,7 +132,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsInvTransactionMaster.Tables[0].Rows[0]["DeliveryManID"].ToString());
                     txtGatePassNo.Text = DsInvTransactionMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsInvTransactionMaster.Tables[0].Rows[0]["DeliverDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + DsInvTransactionMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = DsInvTransactionMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     cbWarehouse.SelectedValue = DsInvTransactionMaster.Tables[0].Rows[0]["Warehouse"].ToString();
                     cbParty.SelectedValue = DsInvTransactionMaster.Tables[0].Rows[0]["PartyLedgerID"].ToString();
