@@ -32,9 +32,9 @@ namespace JalroNia.Inventory.Transactions
                 // Rows.Add(count) appends all rows at once, and the loop then writes to indexes 0
                 // to count-1. The grid must therefore be empty before this call, or the saved
                 // lines overwrite existing rows. A delivery with no lines gives a count of 0, and
-                // Rows.Add rejects that. The outer catch then ends the load before the totals are
-                // recalculated.
-                dgvInventory.Rows.Add(dsLoadInvTransactionDetails.Tables[0].Rows.Count);
+                // Rows.Add rejects that, so no rows are added in that case.
+                if (dsLoadInvTransactionDetails.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(dsLoadInvTransactionDetails.Tables[0].Rows.Count);
                 for (Int32 iCounter = 0; iCounter < dsLoadInvTransactionDetails.Tables[0].Rows.Count; iCounter++)
                 {
                     // Row headers are numbered from 1, matching the line order returned for the
@@ -214,6 +214,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
 
