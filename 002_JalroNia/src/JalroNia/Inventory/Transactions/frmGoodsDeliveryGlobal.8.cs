@@ -158,7 +158,7 @@ namespace JalroNia.Inventory.Transactions
             // free row moves the cursor back to that row in the same column.
             if (e.RowIndex > dgvInventory.FirstFreeRow)
             {
-                dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow];
+                BeginInvoke((MethodInvoker)(() => dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow]));
             }
         }
         #endregion
