@@ -72,7 +72,7 @@ namespace JalroNia.Inventory.Transactions {
                     myDv.RowFilter = (StringTable.Get(-(1032776971) ^ -1032762905) + ZenbeVia.General.Val(this.dgvInventory.CurrentRow.Cells[StringTable.Get(1780845287 ^ 1780863541)].Value.ToString()).ToString());
                 }
                 else {
-                    myDv.RowFilter = (StringTable.Get(854637977 ^ 854648489) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(-617325163 ^ -617347759)].Value.ToString() + "'");
+                    myDv.RowFilter = (StringTable.Get(854637977 ^ 854648489) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(-617325163 ^ -617347759)].Value.ToString().Replace("'", "''") + "'");
                 }
                 System.Data.DataTable dtGridProducts = myDv.ToTable();
                 // When searching by code, an empty result or an unpicked warehouse under
@@ -105,7 +105,7 @@ namespace JalroNia.Inventory.Transactions {
                 // start from the full view.
                 if ((dtGridProducts.Rows.Count == 0)) {
                     myDv.RowFilter = "";
-                    myDv.RowFilter = (StringTable.Get(1710744623 ^ 1710735231) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(-(1360328099) ^ -1360309617)].Value.ToString() + "'");
+                    myDv.RowFilter = (StringTable.Get(1710744623 ^ 1710735231) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(-(1360328099) ^ -1360309617)].Value.ToString().Replace("'", "''") + "'");
                     dtGridProducts = myDv.ToTable();
                     if ((dtGridProducts.Rows.Count > 0)) {
                         PriceNotFoundForParty = true;
@@ -113,17 +113,17 @@ namespace JalroNia.Inventory.Transactions {
                 }
                 if ((dtGridProducts.Rows.Count == 0)) {
                     myDv.RowFilter = "";
-                    myDv.RowFilter = (StringTable.Get(~783117117 ^ -783101966) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(366508486 ^ 927279345 ^ 580717029)].Value.ToString() + StringTable.Get(~783117117 ^ -783100984));
+                    myDv.RowFilter = (StringTable.Get(~783117117 ^ -783101966) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(366508486 ^ 927279345 ^ 580717029)].Value.ToString().Replace("'", "''") + StringTable.Get(~783117117 ^ -783100984));
                     dtGridProducts = myDv.ToTable();
                 }
                 if ((dtGridProducts.Rows.Count == 0)) {
                     myDv.RowFilter = "";
-                    myDv.RowFilter = (StringTable.Get((1906668682 + -561083772) ^ 1345561468) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(122046380 >> 4 ^ 7617704)].Value.ToString() + StringTable.Get(1279623877 ^ 1279641039));
+                    myDv.RowFilter = (StringTable.Get((1906668682 + -561083772) ^ 1345561468) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(122046380 >> 4 ^ 7617704)].Value.ToString().Replace("'", "''") + StringTable.Get(1279623877 ^ 1279641039));
                     dtGridProducts = myDv.ToTable();
                 }
                 if ((dtGridProducts.Rows.Count == 0)) {
                     myDv.RowFilter = "";
-                    myDv.RowFilter = (StringTable.Get(1561635062 ^ 1561654370) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(736677858 + 1999655556 ^ -1558611276)].Value.ToString() + StringTable.Get(-1014409550 + 671832952 ^ -342559456));
+                    myDv.RowFilter = (StringTable.Get(1561635062 ^ 1561654370) + this.dgvInventory.CurrentRow.Cells[StringTable.Get(736677858 + 1999655556 ^ -1558611276)].Value.ToString().Replace("'", "''") + StringTable.Get(-1014409550 + 671832952 ^ -342559456));
                     dtGridProducts = myDv.ToTable();
                 }
                 bool IsCodeSearchFromPopup = false;
@@ -233,9 +233,9 @@ namespace JalroNia.Inventory.Transactions {
                                 this.dgvInventory.CurrentRow.Cells[StringTable.Get((-27657778 + -558395309) ^ -586034187)].Value = itemDs.Tables[0].Rows[0][StringTable.Get(421787108 ^ 421768196)].ToString();
                                 UnitConversionQty = System.Convert.ToDouble(itemDs.Tables[0].Rows[0][StringTable.Get((-455190427 - 377902438) ^ -833069563)].ToString());
                             }
-                            // This line reads Tables[0].Rows[0] even when the count check above
-                            // found no rows, so an empty unit result throws here.
-                            if ((System.Convert.ToDouble(itemDs.Tables[0].Rows[0][StringTable.Get(59820040 ^ 59812422)]) > 0)) {
+                            // This line reads Tables[0].Rows[0] only when the unit result has
+                            // rows.
+                            if (((itemDs.Tables[0].Rows.Count > 0) && (System.Convert.ToDouble(itemDs.Tables[0].Rows[0][StringTable.Get(59820040 ^ 59812422)]) > 0))) {
                                 this.dgvInventory.CurrentRow.Cells[StringTable.Get((1326206921 + -619857602) ^ 706353649)].Value = System.Convert.ToDouble(itemDs.Tables[0].Rows[0][StringTable.Get(418748919 ^ 418773945)]).ToString(ZenbeVia.General.GetNumericFormat());
                             }
                             else {
