@@ -265,9 +265,9 @@ namespace JalroNia.Inventory.Transactions {
 					}
 					CD.Narration = "";
 					CD.ParticularsLedgerID = CD.RelatedLedgerID;
-					// Only the result of the last charge row is returned, so a failure on an
-					// earlier row is not reported.
+					// A failure on any charge row stops the loop and is reported as 0.
 					ret_val = CD.Save();
+					if(ret_val==0) return 0;
 				}
 			}
 			return ret_val;
