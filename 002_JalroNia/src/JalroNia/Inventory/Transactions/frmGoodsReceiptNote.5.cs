@@ -181,7 +181,7 @@ namespace JalroNia.Inventory.Transactions
                 General.SaveUserActions("Load " + VOUCHERTYPE + " Form " + FORMTYPE + " VoucherNo " + this.txtVrPrefix.Text + this.txtVrNumber.Text, ZenbeVia.General.UserAction.Open, this.VOUCHERTYPE, this.txtVrPrefix.Text + this.txtVrNumber.Text);
                 data = invTransMaster.LoadInvTransactionMasterByVouchNo(false, 0);
             }
-            else if (LoadVType == "PI")
+            else if (LoadVType == "InvTransactionMasterID")
             {
                 data = invTransMaster.LoadInvTransactionMasterByMasterID(this.PDTInvTransMasterID);
             }
@@ -238,7 +238,7 @@ namespace JalroNia.Inventory.Transactions
                     this.cbDeliveryman.SelectedValue = Convert.ToInt32("0" + data.Tables[0].Rows[0]["DeliverymanID"].ToString());
                     this.txtGatePassNo.Text = data.Tables[0].Rows[0]["GatePassNo"].ToString();
                     this.dtpDueDate.Value = Convert.ToDateTime(data.Tables[0].Rows[0]["DueDate"].ToString());
-                    this.cbVehicle.SelectedValue = Convert.ToInt32("0" + this.cbVehicle.SelectedValue);
+                    this.cbVehicle.SelectedValue = Convert.ToInt32("0" + data.Tables[0].Rows[0]["VehicleID"].ToString());
                     this.txtSalesmanInc.Text = data.Tables[0].Rows[0]["SalesManInc"].ToString();
                     this.cbWarehouse.SelectedValue = data.Tables[0].Rows[0]["WarehouseID"].ToString();
                     this.isPostedTransaction = Convert.ToBoolean(data.Tables[0].Rows[0]["IsPosted"].ToString());
