@@ -34,7 +34,8 @@ namespace JalroNia.Inventory.Transactions
                 // All rows are added in one call before the loop, so every index from 0 to Count-1
                 // exists when the cells are filled by index. With an empty table nothing is added
                 // and the loop does not run.
-                dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                if (ds.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
 				for(int x = 0; x < ds.Tables[0].Rows.Count; x++)
 				{
 
