@@ -160,6 +160,7 @@ namespace JalroNia.Inventory.Transactions
                         break;
                     }
 
+                    dgvInventory.Rows.Insert(n + i, 1);
                     for (int j = 0; j < dgvInventory.Columns.Count; j++)
                     {
                         dgvInventory.Rows[n + i].Cells[j].Value = dgvInventory.Rows[n - 1 + i].Cells[j].Value;
