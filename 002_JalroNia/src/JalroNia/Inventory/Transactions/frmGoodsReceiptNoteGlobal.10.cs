@@ -62,9 +62,11 @@ public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
                     warehouseId.ToString())
                 .DefaultView;
         showAutoSummary = dgvInventory.ShowAutoSummary;
-        // Summary recalculation stays off while the row is being filled. It is restored only on
-        // the single-match path, so every other exit leaves it off.
+        // Summary recalculation stays off while the row is being filled. It is restored on every
+        // exit from the method.
         dgvInventory.ShowAutoSummary = false;
+        try
+        {
         // Cleared when the match comes from the unit-barcode table, whose rows already carry their
         // own multiplication factor.
         var checkUnitConversion = true;
@@ -203,7 +205,7 @@ public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
         {
             dataTable = new Products().GetProducts_UnitsForBarCode(
                 dgvInventory.CurrentRow.Cells["Barcode"].FormattedValue.ToString(),
-                cbWarehouse.SelectedValue.ToString());
+                warehouseId.ToString());
             switch (dataTable.Rows.Count)
             {
                 case 1:
@@ -450,6 +452,11 @@ public partial class frmGoodsReceiptNoteGlobal : ZenbeVia.Windows.Forms.Form
                 dgvInventory.CurrentCell = dgvInventory["ProductCode", dgvInventory.CurrentCell.RowIndex];
             else
                 dgvInventory.CurrentCell = dgvInventory["PRODUCT", dgvInventory.CurrentCell.RowIndex];
+        }
+        }
+        finally
+        {
+            dgvInventory.ShowAutoSummary = showAutoSummary;
         }
     }
 }
