@@ -99,8 +99,8 @@ namespace JalroNia.Inventory.Transactions
         {
             if (StrPendingOrdListMasterIDs != "")
             {
-                // The trailing comma makes Split yield a final empty entry; note
-                // Convert.ToInt64("") throws, so every entry must be a number.
+                // The trailing comma makes Split yield a final empty entry; empty
+                // entries are skipped below, every other entry must be a number.
                 StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs + ",";
                 // Master IDs and branch IDs are matched by position: entry i of one list pairs
                 // with entry i of the other.
@@ -116,7 +116,7 @@ namespace JalroNia.Inventory.Transactions
                     i++;
                     // Only positive IDs are loaded; zero or negative entries are skipped but still
                     // advance the index i.
-                    if (Convert.ToInt64(strID) > 0)
+                    if (strID != "" && Convert.ToInt64(strID) > 0)
                     {
                         try
                         {
