@@ -388,8 +388,8 @@ namespace JalroNia.Inventory.Transactions
                 else if (rate > 0 && this.dgvInventory.Columns[this.dgvInventory.CurrentCell.ColumnIndex].Name == "DiscAmt")
                 {
                     // Reverse case: DiscAmt 25 on a gross of 500 gives DiscPerc 5. The rate > 0
-                    // test only guards the rate; a zero quantity still makes the gross zero.
-                    discPerc = General.Round(100 * discAmt / netAmt, 5);
+                    // test only guards the rate; a zero gross leaves the percentage at zero.
+                    discPerc = netAmt != 0 ? General.Round(100 * discAmt / netAmt, 5) : 0;
                 }
                 else
                 {
