@@ -144,7 +144,7 @@ namespace JalroNia.Inventory.Transactions
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["TransGatePassNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
 
-                        cbVehicle.SelectedValue = Convert.ToInt32(JalroNia.AppConfigureClass.SuffixCenterIDwiseSL + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32(JalroNia.AppConfigureClass.SuffixCenterIDwiseSL + ds.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesManInc"].ToString();
 
                         cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["AgentCode"].ToString();
