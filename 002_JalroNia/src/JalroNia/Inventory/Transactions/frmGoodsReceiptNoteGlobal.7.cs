@@ -31,9 +31,10 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = false;
 
                 // Rows are added in one call, one per data row, so Rows[i] exists for each i in
-                // the loop. With zero data rows Rows.Add(int) throws ArgumentOutOfRangeException;
-                // the catch below swallows it, so totals and the cursor move are skipped.
-                dgvInventory.Rows.Add(dsTransDetails.Tables[0].Rows.Count);
+                // the loop. With zero data rows no rows are added, since Rows.Add(int) rejects a
+                // count below one.
+                if (dsTransDetails.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(dsTransDetails.Tables[0].Rows.Count);
                 for (int i = 0; i < dsTransDetails.Tables[0].Rows.Count; i++)
                 {
 
@@ -152,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
                 }
 
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
         }
 
