@@ -222,11 +222,10 @@ namespace JalroNia.Inventory.Transactions
             {
 
                 System.Data.DataSet dsProductBatches = new DataSet();
-                // The warehouse id sent to GetProductBatches is "11" followed by the selected
-                // warehouse value, parsed as a long; with no selection this is just "11" and
-                // parses to 11, and a non-numeric value makes Convert throw, which the catch below
-                // turns into a false return.
-                dsProductBatches = new Products().GetProductBatches(ProductID, Convert.ToInt64("11" + cbWarehouse.SelectedValue?.ToString()));
+                // The warehouse id sent to GetProductBatches is the selected warehouse value,
+                // parsed as a long; with no selection this parses to 0, and a non-numeric value
+                // makes Convert throw, which the catch below turns into a false return.
+                dsProductBatches = new Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue?.ToString()));
 
                 if (dsProductBatches.Tables.Count > 0)
                 {
@@ -262,7 +261,7 @@ namespace JalroNia.Inventory.Transactions
             {
 
 
-                dgvInventory.CurrentRow.Cells["BatchNo"].Value = "Select Batch No";
+                dgvInventory.CurrentRow.Cells["BatchNo"].Value = dgvProductBatches.CurrentRow.Cells["BatchNo"].Value;
                 // Dates are copied as their displayed text, so the inventory grid receives
                 // whatever format the batch grid shows.
                 dgvInventory.CurrentRow.Cells["ExpDate"].Value = dgvProductBatches.CurrentRow.Cells["FormattedExpDate"].FormattedValue.ToString();
