@@ -376,7 +376,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // frmobj is late-bound, so the calling form must expose txtAdditionalAmount and
                 // dtTemp. If a member is missing, the runtime binder throws. The catch below
-                // swallows it, and Close is never reached.
+                // reports it, and Close is never reached.
                 if (Vtype == General.VTYPESALESINVOICE || Vtype == General.VTYPEPURCHASEINVOICE)
                 {
                     ((dynamic)this.frmobj).txtAdditionalAmount.Text = txtTotal.Text;
@@ -411,7 +411,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -423,6 +423,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dgvTrans.Columns[e.ColumnIndex].Name == "Dei")
                 {
                     DeleteRow(e.RowIndex);
+                    IsRowEdit = false;
                 }
                 else
                 {
@@ -446,7 +447,9 @@ namespace JalroNia.Inventory.Transactions
                         }
                         cbLedger.SelectedValue = dgvTrans.CurrentRow.Cells["LedgerID"].Value;
                         txtRemarks.Text = dgvTrans.CurrentRow.Cells["Remarks"].Value.ToString();
-                        chkisIncome.Checked = (bool)dgvTrans.CurrentRow.Cells["isIncome"].Value;
+                        object incomeValue = dgvTrans.CurrentRow.Cells["isIncome"].Value;
+                        bool isIncome;
+                        chkisIncome.Checked = incomeValue is bool ? (bool)incomeValue : (bool.TryParse(Convert.ToString(incomeValue), out isIncome) && isIncome);
                         // From here on, the next Add overwrites this row instead of appending one.
                         IsRowEdit = true;
                     }
