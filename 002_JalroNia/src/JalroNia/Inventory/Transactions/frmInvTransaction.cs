@@ -332,28 +332,35 @@ namespace JalroNia.Inventory.Transactions
             // Item rows are taken from the top of the grid until the first row with no product
             // name. The grid holds pre-added blank rows, so filled rows must stay contiguous at
             // the top, or the rows after a gap are not saved.
-            for (int i = 0; i < dgvInventory.Rows.Count; i++)
+            try
             {
-                if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
-                    break;
-                InvSlave.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Tag.ToString());
-                InvSlave.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["Product"].Tag.ToString());
-                InvSlave.Quantity = Convert.ToDouble(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
-                InvSlave.UnitPrice = Convert.ToDouble(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
-                InvSlave.UnitID = 1;
-                InvSlave.DiscountPer1 = Convert.ToDouble(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
-                InvSlave.DiscountAmt1 = Convert.ToDouble(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
-                InvSlave.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["Unit"].Tag.ToString());
-                InvSlave.VatPercentage = Convert.ToDouble(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
-                InvSlave.TotalVatAmount = Convert.ToDouble(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
-                InvSlave.GrossValue = Convert.ToDouble(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
-                InvSlave.NetValue = Convert.ToDouble(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
-                InvSlave.NetAmount = Convert.ToDouble(dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
-                InvSlave.ProductDescription = "";
-                InvSlave.InvStatus = "";
-                // Only the result of the last line is returned. A grid with no filled rows returns
-                // 0, so Save fails and a voucher with no items is never committed.
-                RetVal = InvSlave.SaveDetails();
+                for (int i = 0; i < dgvInventory.Rows.Count; i++)
+                {
+                    if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
+                        break;
+                    InvSlave.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Tag.ToString());
+                    InvSlave.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["Product"].Tag.ToString());
+                    InvSlave.Quantity = Convert.ToDouble(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString());
+                    InvSlave.UnitPrice = Convert.ToDouble(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
+                    InvSlave.UnitID = 1;
+                    InvSlave.DiscountPer1 = Convert.ToDouble(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
+                    InvSlave.DiscountAmt1 = Convert.ToDouble(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
+                    InvSlave.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["Unit"].Tag.ToString());
+                    InvSlave.VatPercentage = Convert.ToDouble(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
+                    InvSlave.TotalVatAmount = Convert.ToDouble(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
+                    InvSlave.GrossValue = Convert.ToDouble(dgvInventory.Rows[i].Cells["Gross"].FormattedValue.ToString());
+                    InvSlave.NetValue = Convert.ToDouble(dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString());
+                    InvSlave.NetAmount = Convert.ToDouble(dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
+                    InvSlave.ProductDescription = "";
+                    InvSlave.InvStatus = "";
+                    // Only the result of the last line is returned. A grid with no filled rows returns
+                    // 0, so Save fails and a voucher with no items is never committed.
+                    RetVal = InvSlave.SaveDetails();
+                }
+            }
+            catch (Exception Ex)
+            {
+                RetVal = 0;
             }
 
             return RetVal;
@@ -643,6 +650,12 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
 
+            if (cbProduct.SelectedValue == null || cbUnit.SelectedValue == null)
+            {
+                General.ShowMessageBox("Please select Product and Unit", "Validation Error");
+                return;
+            }
+
             int RowNo;
             // In row-edit mode the selected grid row is overwritten. Otherwise the line goes into
             // the first free row.
@@ -854,7 +867,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                if (dgvInventory.Columns[e.ColumnIndex].HeaderText == "Remove")
+                if (e.ColumnIndex >= 0 && dgvInventory.Columns[e.ColumnIndex].HeaderText == "Remove")
                 {
                     if (dgvInventory.CurrentRow.Cells["Code"].FormattedValue.ToString() != "")
                     {
@@ -867,6 +880,7 @@ namespace JalroNia.Inventory.Transactions
                     txtCode.Text = dgvInventory.CurrentRow.Cells["Code"].Value.ToString();
                     txtBarcode.Text = dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString();
                     cbProduct.SelectedValue = dgvInventory.CurrentRow.Cells["Product"].Tag;
+                    _ProductBatchID = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductBatchID"].Tag);
                     txtQty.Text = dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString();
                     txtUnitPrice.Text = dgvInventory.CurrentRow.Cells["UnitPrice"].FormattedValue.ToString();
                     cbUnit.SelectedValue = dgvInventory.CurrentRow.Cells["Unit"].Tag.ToString();
@@ -1351,7 +1365,7 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (cbProduct.SelectedIndex != 1)
+                if (cbProduct.SelectedIndex != -1)
                 {
                     // If the product has no batches to show, price, discount and VAT are zeroed
                     // and the barcode cleared, so manual entry starts from zero.
