@@ -86,8 +86,10 @@ dtExcel.Rows.Add(r);
 if (wb != null) ((Excel._Workbook)wb).Close(Missing.Value, Missing.Value, Missing.Value);
 if (excel != null) excel.Quit();
 }
-catch (Exception)
+catch (Exception ex)
 {
+ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+return;
 }
 try
 {
@@ -122,7 +124,7 @@ if (dgvInventory.CurrentRow.Cells["AutoBarcode_Col"].Value.ToString() != "")
 LoadProductDetailsByAutoBarcode(
 false);
 // A quantity of zero or less keeps whatever quantity loading the product set.
-if (Convert.ToDouble(strRowCount.ToString()) > 0)
+if (strRowCount.Trim() != "" && Convert.ToDouble(strRowCount.ToString()) > 0)
 {
 dgvInventory.
 CurrentRow
@@ -160,8 +162,11 @@ General
   MessageBoxOptions.DefaultDesktopOnly,
   false);
 }
-catch (Exception)
+catch (Exception ex)
 {
+dgvInventory.ShowAutoSummary = true;
+dgvInventory.CalculateAutoSummary();
+ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 }
 
 }
