@@ -322,11 +322,11 @@ namespace JalroNia.Inventory.Transactions
                             this.dgvInventory.Rows[j].Cells["clQuantity"].Value = (ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value) - ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clReturnedQty"].Value));
 
                             // The quantity typed in the "Qty to Return" column replaces the full
-                            // open quantity only when it is above zero and not above the invoiced
+                            // open quantity only when it is above zero and not above the open
                             // quantity; otherwise the open quantity set just above stays. For
                             // example, invoiced 10 and already returned 3 gives 7; typing 4 gives
                             // 4, while typing 12 or 0 leaves 7.
-                            if (ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQtyToReturn"].Value) <= ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value) && ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQtyToReturn"].Value) > 0)
+                            if (ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQtyToReturn"].Value) <= (ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value) - ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clReturnedQty"].Value)) && ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQtyToReturn"].Value) > 0)
                             {
                                 dgvInventory.Rows[j].Cells["clQuantity"].Value = ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQtyToReturn"].Value);
                             }
