@@ -251,9 +251,9 @@ namespace JalroNia.Inventory.Transactions
                             // The target quantity starts as the unreturned balance, Quantity -
                             // ReturnedQty, e.g. 10 sold and 3 returned gives 7.
                             dgvInventory.Rows[count].Cells["Quantity"].Value = (General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ReturnedQty"].Value));
-                            // A positive QtyToReturn no larger than the sold Quantity replaces the
-                            // balance; a blank or zero value keeps the balance.
-                            if (General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) <= General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) && General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) > 0)
+                            // A positive QtyToReturn no larger than the unreturned balance replaces
+                            // the balance; a blank or zero value keeps the balance.
+                            if (General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) <= (General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ReturnedQty"].Value)) && General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value) > 0)
                             {
 
                                 dgvInventory.Rows[count].Cells["Quantity"].Value = General.Val(dgvSalesInv.Rows[i].Cells["QtyToReturn"].Value);
@@ -310,7 +310,7 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.Rows[count].Cells["ValuationPrice"].Value = dgvSalesInv.Rows[i].Cells["ValuationPrice"].Value;
                                 dumgrno = (General.Val(dgvSalesInv.Rows[i].Cells["UnitPrice"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ValuationPrice"].Value));
                                 dgvInventory.Rows[count].Cells["Discount"].Value = dumgrno.ToString();
-                                dgvInventory.Rows[count].Cells["Discount"].Value = (dumgrno * General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value)).ToString();
+                                dgvInventory.Rows[count].Cells["Discount"].Value = (dumgrno * General.Val(dgvInventory.Rows[count].Cells["Quantity"].Value)).ToString();
                             }
                             // The database ID "6" selects the alternative calculation even in this
                             // general path.
@@ -408,9 +408,9 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[count].Cells["AutoBarcode"].Value = dgvSalesInv.Rows[i].Cells["AutoBarcode"].Value;
                         dgvInventory.Rows[count].Cells["ProductName"].Value = dgvSalesInv.Rows[i].Cells["ProductName"].Value;
                         dgvInventory.Rows[count].Cells["ProductID"].Value = dgvSalesInv.Rows[i].Cells["ProductID"].Value;
-                        // The return variant copies the full sold quantity, ignoring ReturnedQty
-                        // and QtyToReturn.
-                        dgvInventory.Rows[count].Cells["Quantity"].Value = General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value);
+                        // The return variant copies the unreturned balance, Quantity - ReturnedQty,
+                        // ignoring QtyToReturn.
+                        dgvInventory.Rows[count].Cells["Quantity"].Value = (General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value) - General.Val(dgvSalesInv.Rows[i].Cells["ReturnedQty"].Value));
                         dgvInventory.Rows[count].Cells["Free"].Value = dgvSalesInv.Rows[i].Cells["Free"].Value;
                         dgvInventory.Rows[count].Cells["UnitName"].Value = dgvSalesInv.Rows[i].Cells["UnitName"].Value;
                         dgvInventory.Rows[count].Cells["UnitID"].Value = dgvSalesInv.Rows[i].Cells["UnitID"].Value;
