@@ -20,7 +20,7 @@ namespace JalroNia.Inventory.Transactions
             txtData = txtdata;
             QtyDesc += "Mann";
             ShowQtyFactorMultivalues();
-            string[] substrings = Qtydesc.Split(new[] { "...", "Kg" }, StringSplitOptions.None);
+            string[] substrings = Qtydesc.Split(new[] { "...Kg", "...Nos", "...", "Kg" }, StringSplitOptions.None);
 
             // If the description splits into fewer parts, the assignments stop at the first
             // missing index and the later boxes keep their designer defaults of 0, 0 and 1.
@@ -39,7 +39,10 @@ namespace JalroNia.Inventory.Transactions
         {
             // N3 keeps three decimals with group separators, e.g. 1,234.500, and Quantity receives
             // this same string.
-            txtData.Text = CalculateTotal().ToString("N3");
+            double total = CalculateTotal();
+            if (double.IsNaN(total) || double.IsInfinity(total))
+                return;
+            txtData.Text = total.ToString("N3");
             // The grid needs a current row and columns named Quantity and QtyDesc.
             dgvInventory.CurrentRow.Cells["Quantity"].Value = txtData.Text;
             dgvInventory.CurrentRow.Cells["QtyDesc"].Value = txtMann.Text + "...Kg" + txtKg.Text + "...Nos" + txtNOs.Text;
