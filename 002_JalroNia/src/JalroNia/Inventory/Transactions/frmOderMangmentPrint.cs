@@ -19,6 +19,7 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmOderMangmentPrint : ZenbeVia.Windows.Forms.Form
     {
         CancellationTokenSource _cancellationPrintToken = null;
+        Task _printTask = null;
 
 
         private DataSet dsDetails;
@@ -94,9 +95,19 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                if (dgvPendingOrderList.Rows.Count > 0)
+                // The grid's cell text is copied on the UI thread before printing starts, so later
+                // changes to the grid do not affect this batch.
+                List<string[]> rowValues = new List<string[]>();
+                Invoke(new Action(() =>
                 {
-                    foreach (DataGridViewRow ggvrow in dgvPendingOrderList.Rows)
+                    foreach (DataGridViewRow gridRow in dgvPendingOrderList.Rows)
+                    {
+                        rowValues.Add(new string[] { gridRow.Cells["Select"].FormattedValue.ToString(), gridRow.Cells["MasterID"].FormattedValue.ToString(), gridRow.Cells["VoucherNumber"].FormattedValue.ToString(), gridRow.Cells["FormType"].FormattedValue.ToString(), gridRow.Cells["Prefix"].FormattedValue.ToString(), gridRow.Cells["CUSTOMER_TYPE"].FormattedValue.ToString() });
+                    }
+                }));
+                if (rowValues.Count > 0)
+                {
+                    foreach (string[] ggvrow in rowValues)
                     {
                         // Cancellation is checked only between rows, so Stop never interrupts the
                         // invoice already printing. It takes effect before the next ticked row.
@@ -107,15 +118,15 @@ namespace JalroNia.Inventory.Transactions
 
                         // The ticked state is read from the formatted cell text. This converts
                         // "True" or "False", and an unticked new cell formats as False.
-                        if (Convert.ToBoolean(ggvrow.Cells["Select"].FormattedValue.ToString()))
+                        if (Convert.ToBoolean(ggvrow[0]))
                         {
                             // These locals hide the form fields of the same names, so the fields
                             // are never set by a batch print.
-                            long MasterID = Convert.ToInt64(ggvrow.Cells["MasterID"].FormattedValue.ToString());
-                            long VoucherNumber = Convert.ToInt64(ggvrow.Cells["VoucherNumber"].FormattedValue.ToString());
-                            string FormType = ggvrow.Cells["FormType"].FormattedValue.ToString();
-                            string Prefix = ggvrow.Cells["Prefix"].FormattedValue.ToString();
-                            string customerType = ggvrow.Cells["CUSTOMER_TYPE"].FormattedValue.ToString();
+                            long MasterID = Convert.ToInt64(ggvrow[1]);
+                            long VoucherNumber = Convert.ToInt64(ggvrow[2]);
+                            string FormType = ggvrow[3];
+                            string Prefix = ggvrow[4];
+                            string customerType = ggvrow[5];
                             // PrintVoucher runs on the UI thread through Invoke because it reads
                             // chkPrintPreview and may open message boxes and the authorisation
                             // dialog. Each call blocks this worker until that invoice is done,
@@ -150,11 +161,10 @@ namespace JalroNia.Inventory.Transactions
                 InventoryTransactionMaster inventoryTransactionMaster = new InventoryTransactionMaster();
                 dsDetails = inventoryTransactionMaster.SelectPendingInvoiceToPrint("1", FromDate, ToDate, SelectedpartyLedgerID, RouteID, salesManID);
 
-                // When the query returns no rows, the grid keeps whatever was loaded before,
-                // because ClearControls runs only when there are results.
+                // The grid is cleared before every load, so a query with no rows leaves it empty.
+                ClearControls();
                 if (dsDetails.Tables[0].Rows.Count > 0)
                 {
-                    ClearControls();
                     DataView oDataView = new DataView();
                     oDataView = dsDetails.Tables[0].DefaultView;
                     // ToTable binds a copy, so edits in the grid, including the Select ticks,
@@ -214,10 +224,15 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                // Each click creates a new source, and Stop cancels only the most recent one. An
-                // earlier run that is still going keeps printing.
-                _cancellationPrintToken = new CancellationTokenSource();
-                Task.Run(() => ProcessInvoicePrint(_cancellationPrintToken.Token));
+                // A click while a batch is still running is ignored, so Stop always cancels the
+                // running batch.
+                if (_printTask != null && !_printTask.IsCompleted)
+                {
+                    return;
+                }
+                CancellationTokenSource printTokenSource = new CancellationTokenSource();
+                _cancellationPrintToken = printTokenSource;
+                _printTask = Task.Run(() => ProcessInvoicePrint(printTokenSource.Token));
             }
             catch (Exception)
             {
