@@ -197,7 +197,7 @@ namespace JalroNia.Inventory.Transactions
                 Int64 WarehouseID = 0;
                 
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
-                WarehouseID = Convert.ToInt64("-1" + cbWarehouse.SelectedValue);
+                WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 ds = new Products().GetProductBatches(ProductID, WarehouseID);
                 if (ds.Tables.Count > 0)
                 {
@@ -234,7 +234,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 int WarehouseID = -1;
                 WarehouseID = Convert.ToInt32(cbWarehouse.SelectedValue);
-                if (SearchCriteria == "AutoBarCode" || SearchCriteria == "ProductCode")
+                if (string.Equals(SearchCriteria, "AutoBarCode", StringComparison.OrdinalIgnoreCase) || SearchCriteria == "ProductCode")
                     new frmItemPopupSelection(txtData.Text, "", "", VOUCHERTYPE, WarehouseID, chkInSearch.Checked).ShowDialog();
                 else if (SearchCriteria == "ProductName")
                     new frmItemPopupSelection("", txtData.Text, "", VOUCHERTYPE, WarehouseID, chkInSearch.Checked).ShowDialog();
