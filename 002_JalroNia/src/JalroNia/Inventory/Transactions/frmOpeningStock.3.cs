@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dv.RowFilter = dgvInvoiceItemColumns.ItemCode.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString() + "'";
+                dv.RowFilter = dgvInvoiceItemColumns.ItemCode.Name + "='" + Convert.ToString(dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value) + "'";
             }
 
             DataTable dt = dv.ToTable();
