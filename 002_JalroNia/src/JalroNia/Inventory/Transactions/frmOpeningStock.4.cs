@@ -12,7 +12,7 @@ namespace JalroNia.Inventory.Transactions
         /// Fills the grid with the lines of the voucher identified by InvTransMasterID. Batch,
         /// manufacture date and expiry date are always reset to the framework defaults, not taken
         /// from the saved line. Any failure, such as a missing column or an unconvertible number,
-        /// is swallowed and leaves the grid partly filled.
+        /// restores the summary and total and is reported to the user.
         /// </summary>
         private void loadInvTransactionDetails(string strDrCr = "")
         {
@@ -74,6 +74,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
 
