@@ -555,12 +555,13 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, Row];
-                // Auto summary is turned on only around the recalculation, and CellValueChanged
-                // recalculates row amounts only while it is on.
+                // Auto summary is turned on around the recalculation and then restored to its prior
+                // state, and CellValueChanged recalculates row amounts only while it is on.
+                bool prevAutoSummary = dgvInventory.ShowAutoSummary;
                 dgvInventory.ShowAutoSummary = true;
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
-                dgvInventory.ShowAutoSummary = false;
+                dgvInventory.ShowAutoSummary = prevAutoSummary;
             }
             catch (Exception)
             {
