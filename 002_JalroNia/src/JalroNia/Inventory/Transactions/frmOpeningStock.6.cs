@@ -38,6 +38,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnLoadExcel_Click(object sender, EventArgs e)
         {
             var dataTable = new DataTable();
+            Microsoft.Office.Interop.Excel._Application excel = null;
+            Microsoft.Office.Interop.Excel.Workbook wb = null;
             try
             {
                 var _OpenFileDialog = new OpenFileDialog();
@@ -45,8 +47,9 @@ namespace JalroNia.Inventory.Transactions
                 var path = "";
                 _OpenFileDialog.Filter = SalesConstants.productFolder.exceldocument;
                 if (_OpenFileDialog.ShowDialog() == DialogResult.OK) path = _OpenFileDialog.FileName;
-                Microsoft.Office.Interop.Excel._Application excel = new Application();
-                Microsoft.Office.Interop.Excel.Workbook wb = excel.Workbooks.Open(path);
+                else return;
+                excel = new Application();
+                wb = excel.Workbooks.Open(path);
                 Microsoft.Office.Interop.Excel.Worksheet ws = wb.Sheets[SalesConstants.clientSummaryFormColumns.sheetname1];
                 Microsoft.Office.Interop.Excel.Range r = ws.UsedRange;
                 dynamic data = r.Value2;
@@ -60,8 +63,8 @@ namespace JalroNia.Inventory.Transactions
                     if (iColCnt != 0)
                     {
                         // The first used row of the sheet supplies the column names, so a blank or
-                        // repeated header throws here. Any exception in this block is caught, and
-                        // the grid step below still runs with whatever rows were already added.
+                        // repeated header throws here. Any exception in this block is caught and
+                        // reported, and the grid step below is skipped.
                         for (j = 1; j <= iColCnt; j++) dataTable.Columns.Add(new DataColumn((string)data[1, j]));
                         // Starts at 2 to skip the header row. Each cell is copied into the column
                         // named by that row's header.
@@ -74,11 +77,16 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                if (wb != null) ((Microsoft.Office.Interop.Excel._Workbook)wb).Close();
-                if (excel != null) excel.Quit();
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
+            finally
+            {
+                if (wb != null) ((Microsoft.Office.Interop.Excel._Workbook)wb).Close();
+                if (excel != null) excel.Quit();
             }
 
             try
@@ -122,6 +130,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private void dgvInventory_Resize(object sender, EventArgs e)
