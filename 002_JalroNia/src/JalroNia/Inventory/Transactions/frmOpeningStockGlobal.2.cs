@@ -165,11 +165,11 @@ namespace JalroNia.Inventory.Transactions
 										this.dgvInventory.CurrentRow.Cells["CDAsW5mfE1qB1o2W_HGRJJB"].Value = this.dgvProduct.Rows[index].Cells["FHza4sfANE6Jl9F9_zvu"].Value;
 										this.dgvInventory.CurrentRow.Cells["nmNyYM30T007SgLc_BPF"].Value = this.dgvProduct.Rows[index].Cells["nmNyYM30T007SgLc_BPF"].Value;
 										productID = Convert.ToInt64(this.dgvProduct.Rows[index].Cells["nmNyYM30T007SgLc_BPF"].Value);
-										this.LoadProductBatchGrid(productID);
+										bool hasBatches = this.LoadProductBatchGrid(productID);
 										this.dgvInventory.CurrentRow.Cells["CDAsW5mfE1qB1o2W_HGRJJB"].Value = value;
 										// The batch panel opens only when the product has batches.
 										// Otherwise the product list stays visible.
-										if (this.dgvProductBatches.Rows.Count > 0)
+										if (hasBatches)
 										{
 											this.pnlProductBatches.Visible = true;
 											this.dgvProductBatches.Visible = true;
