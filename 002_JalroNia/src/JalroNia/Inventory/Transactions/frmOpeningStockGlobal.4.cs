@@ -205,7 +205,7 @@ namespace JalroNia.Inventory.Transactions
                     return;
                 }
                 Rate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colKGRate"].FormattedValue.ToString());
-                MultiFactor = Convert.ToDouble(1 + dgvInventory.CurrentRow.Cells["colMultiFactor"].FormattedValue.ToString());
+                MultiFactor = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["colMultiFactor"].FormattedValue.ToString());
                
                 // Gross and total are both set to the same product. No tax is added at this point.
                 Total = Rate * MultiFactor;
