@@ -207,9 +207,9 @@ namespace JalroNia.Inventory.Transactions
                 IDetails.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ItemCode"].Value.ToString());
                 IDetails.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
                 IDetails.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                // The "0" prefix makes an empty quantity read as 0, for example "" becomes "0" and
-                // "5" becomes "05", which is 5.
-                IDetails.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
+                // Val makes an empty quantity read as 0, and a formatted or fractional quantity is
+                // converted to a whole number.
+                IDetails.QtyInNumbers = Convert.ToInt64(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString()));
                 IDetails.UnitPrice = 0;
                 IDetails.UnitID = 1;
                 IDetails.DiscountPer1 = 0;
@@ -224,7 +224,6 @@ namespace JalroNia.Inventory.Transactions
                 IDetails.MarginPer = 0;
                 IDetails.StdSalesPrice = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["MRP"].FormattedValue.ToString());
                 IDetails.Specification = "";
-                IDetails.CostPerItem = 0;
                 IDetails.TotalProfit = 0;
                 IDetails.BarcodeQty = 0;
                 IDetails.ProductDescription = dgvInventory.Rows[i].Cells["Description"].FormattedValue.ToString();
