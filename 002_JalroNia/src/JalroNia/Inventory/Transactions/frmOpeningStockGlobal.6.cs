@@ -30,6 +30,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     FilePath = openFileDialog.FileName; //will return the user choosed file name
                 }
+                else return;
 
 
                 //Create COM Objects. Create a COM object for everything that is used for Excel.
@@ -77,7 +78,11 @@ namespace JalroNia.Inventory.Transactions
                 if (excelWorkbook != null) ((Microsoft.Office.Interop.Excel._Workbook)excelWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
                 if (excelApp != null) excelApp.Quit();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox("Stock Data Loading Failed. " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
             try
             {
                 // The quantity and price are passed on as text, exactly as read from the sheet
@@ -121,8 +126,11 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 ZenbeVia.General.ShowMessageBox("Stock Data Loading Completed.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                ZenbeVia.General.ShowMessageBox("Stock Data Loading Failed. " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
