@@ -79,6 +79,8 @@ namespace JalroNia.Inventory.Transactions
                     if (colCount != 19)
                     { 
                         XtraMessageBox.Show("Invalid Excel File",BriterelGlobals.MessageCaption);
+                        workbook.Close(false, misValue, misValue);
+                        excel.Quit();
                         return;
                     }
 
@@ -119,41 +121,57 @@ namespace JalroNia.Inventory.Transactions
                         if (products.ProductCode == null || products.ProductCode.Length <= 0)
                         {
                             XtraMessageBox.Show("PCODE No. in sequence Is Required at line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.AutoBarcode == null || products.AutoBarcode.Length <= 0)
                         {
                             XtraMessageBox.Show("Auto Barcode Is Required at line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.MBarcode == null || products.MBarcode.Length <= 0)
                         {
                             XtraMessageBox.Show("MBarcode  Is Required at line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.PName == null || products.PName.Length <= 0)
                         {
                             XtraMessageBox.Show("Product Name  Is Required at line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.GroupName == null || products.GroupName.Length <= 0)
                         {
                             XtraMessageBox.Show("Group  Name Is Required at line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.PCategory == null || products.PCategory.Length <= 0)
                         {
                             XtraMessageBox.Show("Product Category is required at line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.Unit == null || products.Unit.Length <= 0)
                         {
                             XtraMessageBox.Show("Unit is required At line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
                         if (products.TaxCategory == null || products.TaxCategory.Length <= 0)
                         {
                             XtraMessageBox.Show("TaxCategory is Required At line No " + (i), "Excel Import Failed " + System.Environment.NewLine + " Import Canceled");
+                            workbook.Close(false, misValue, misValue);
+                            excel.Quit();
                             return;
                         }
 
