@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -312,7 +312,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         #endregion
