@@ -90,6 +90,7 @@ namespace JalroNia.Inventory.Transactions
         {
             InitializeComponent();
             objFrmGSTsales = obj;
+            objFrmsales = obj;
             SelectedpartyLedgerID = PartyLedgerID;
 
             FromDate = DateTime.Today.AddMonths(-1).Date;
