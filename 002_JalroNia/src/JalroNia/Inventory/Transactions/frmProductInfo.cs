@@ -196,8 +196,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Product Info", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void frmProductInfo_KeyDown(object sender, KeyEventArgs e)
