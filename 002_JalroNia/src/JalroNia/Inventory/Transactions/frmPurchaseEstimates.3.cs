@@ -99,8 +99,11 @@ namespace JalroNia.Inventory.Transactions
                 // they use the loaded line values.
                 CalculateTotal();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
             }
         }
 
