@@ -51,7 +51,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                dv.RowFilter = "Barcode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value) + "'";
                 dt = dv.ToTable();
             }
 
@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                dv.RowFilter = "ProductCode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value) + "'";
                 dt = dv.ToTable();
             }
             // With no match, both key cells are cleared and focus moves to a cell where the user
