@@ -40,15 +40,18 @@ namespace JalroNia.Inventory.Transactions
                 }
                 if (isOKToPrint)
                 {
-                    // When every row passes, only the current row is labelled. Answering No leaves
-                    // without printing anything.
+                    // When every row passes, Yes labels all rows and No labels only the current
+                    // row.
                     fromrow = dgvInventory.CurrentRow.Index;
                     toRow = fromrow + 1;
                     if (ZenbeVia.General.ShowMessageBox("Do you want to Print the All Rows [YES] OR Current Row [NO] ?",
                             "Print Labels", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk,
                             MessageBoxDefaultButton.Button1,
-                            MessageBoxOptions.DefaultDesktopOnly) == DialogResult.No)
-                        return;
+                            MessageBoxOptions.DefaultDesktopOnly) == DialogResult.Yes)
+                    {
+                        fromrow = 0;
+                        toRow = dgvInventory.Rows.Count;
+                    }
                 }
                 // When the check failed, the range stays 0 to Rows.Count. Rows with a name are
                 // skipped, so only unnamed rows are labelled. The walk stops at the first row with
