@@ -107,8 +107,9 @@ namespace JalroNia.Inventory.Transactions
                     objPrint.EndPrinting();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "Barcode Generation", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -118,7 +119,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void PrintBarcode(int Row)
         {
-            System.IO.StreamWriter objWriter = new System.IO.StreamWriter("\\Reports\\temlab1.lab");
+            System.IO.StreamWriter objWriter = new System.IO.StreamWriter(Application.StartupPath + "\\Reports\\temlab1.lab");
             System.IO.StreamReader objReader = new System.IO.StreamReader(Application.StartupPath + "\\Reports\\lab1.lab");
             string aLine = "";
             int labelCount = 1;
