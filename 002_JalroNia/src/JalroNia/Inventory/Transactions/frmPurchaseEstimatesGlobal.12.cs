@@ -423,9 +423,9 @@ namespace JalroNia.Inventory.Transactions
                                 // The row amount is worked out before any check, so it reflects
                                 // the new rate even when the user is sent back to edit it.
                                 CalculateRowAmount();
-                                // Both settings compare Price with SalesPrice and skip when
-                                // SalesPrice is zero. COMPARE WITH SALES RATE asks first; COMPARE
-                                // WITH MRP returns to the overlay with no message.
+                                // COMPARE WITH SALES RATE compares Price with SalesPrice and
+                                // COMPARE WITH MRP compares Price with MRP. Each skips when the
+                                // compared value is zero and asks before going on.
                                 if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == "COMPARE WITH SALES RATE")
                                 {
                                     if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SalesPrice"].Value) > 0)
@@ -446,9 +446,16 @@ namespace JalroNia.Inventory.Transactions
                                     }
 
                                 }
-                                else if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == "COMPARE WITH MRP" && ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SalesPrice"].Value) > 0)
+                                else if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == "COMPARE WITH MRP" && ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MRP"].Value) > 0)
                                 {
-                                    if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Price"].Value) > ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SalesPrice"].Value))
+                                    if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Price"].Value) > ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MRP"].Value)
+                                        && ZenbeVia.General.ShowMessageBox("Alert.PRateMoreThanMRP|Rate of this Item Entered  in the Bill is Greater Than MRP, Continue..  ?",
+                                                         System.Windows.Forms.Application.ProductName,
+                                                        System.Windows.Forms.MessageBoxButtons.YesNo,
+                                                        System.Windows.Forms.MessageBoxIcon.Warning,
+                                                        System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                                                        System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false)
+                                        == System.Windows.Forms.DialogResult.No)
                                     {
                                         txtData.Select();
                                         txtData.Visible = true;
@@ -458,9 +465,9 @@ namespace JalroNia.Inventory.Transactions
                                 }
                                 // This check runs whatever the rate-warning setting is. With SHOW
                                 // ALERT the user may go on; with ALERT AND RESTRICT the cursor
-                                // always stays in the cell. With no MRP (Val 0) any positive sales
-                                // price trips it.
-                                if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SalesPrice"].Value) > ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MRP"].Value))
+                                // always stays in the cell. It is skipped when there is no MRP
+                                // (Val 0).
+                                if (ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MRP"].Value) > 0 && ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SalesPrice"].Value) > ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["MRP"].Value))
                                 {
                                     if (ZenbeVia.Settings.InventorySettings.MRPLessThanSalesPrice == "SHOW ALERT")
                                     {
