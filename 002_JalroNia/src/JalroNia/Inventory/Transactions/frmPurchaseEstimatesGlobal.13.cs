@@ -189,9 +189,9 @@ namespace JalroNia.Inventory.Transactions
             if (pnlSize.Visible == true)
             {
                 txtData.Visible = false;
-                // The margin box is seeded from the current line's MRP. btnSizeGenerate reads this
+                // The margin box is seeded from the current line's applied margin. btnSizeGenerate reads this
                 // value as a percentage.
-                txtSizeMargin.Text = dgvInventory.CurrentRow.Cells["dgvtxtMRP"].FormattedValue.ToString();
+                txtSizeMargin.Text = dgvInventory.CurrentRow.Cells["dgvtxtM1AppliedMargin"].FormattedValue.ToString();
                 dgvSize.Rows.Clear();
                 cbSizeTypes.Focus();
             }
@@ -362,7 +362,7 @@ namespace JalroNia.Inventory.Transactions
                     newRowsApplied = newRowsApplied + 1;
                 }
 
-                dgvInventory.Rows[currentRow].Cells["dgvcbProduct"].Value = dgvSize.Rows[0].Cells["dgvtxtDesc"].Value.ToString();
+                dgvInventory.Rows[currentRow].Cells["dgvtxtDescription"].Value = dgvSize.Rows[0].Cells["dgvtxtDesc"].Value.ToString();
                 dgvInventory.Rows[currentRow].Cells["dgvtxtMRP"].Value = dgvSize.Rows[0].Cells["dgvtxtRate"].Value.ToString();
                 dgvInventory.Rows[currentRow].Cells["dgvtxtSize"].Value = dgvSize.Rows[0].Cells["dgvcbSize"].Value.ToString();
                 dgvInventory.Rows[currentRow].Cells["dgvtxtM1AppliedMargin"].Value = dgvSize.Rows[0].Cells["dgvtxtM1MarginPercent"].Value.ToString();
