@@ -100,15 +100,17 @@ namespace JalroNia.Inventory.Transactions
 				if (RowCollection.Count > 0)
 				{
 					var res = RowCollection.OrderBy(dr => Convert.ToInt64(dr.Cells["rwno"].Value)).ToList();
+					var ro = dgvInventory.Rows.Cast<DataGridViewRow>().Where(x => x.ReadOnly && !x.IsNewRow).ToArray();
 
 					int r = dgvInventory.Rows.Count;
 					// Clearing detaches every row, so the collected rows can be added back in
-					// sorted order; read-only rows are not in RowCollection and do not come back.
+					// sorted order; read-only rows are kept aside and added back ahead of them.
 					dgvInventory.Rows.Clear();
 
 					// Pads the grid back to its old row count with blank rows, e.g. 20 rows with 5
 					// items gives 15 blanks after the sorted five.
-					int o = r - RowCollection.Count;
+					int o = r - RowCollection.Count - ro.Length;
+					dgvInventory.Rows.AddRange(ro);
 					dgvInventory.Rows.AddRange(res.ToArray());
 					dgvInventory.Rows.Add(o);
 
