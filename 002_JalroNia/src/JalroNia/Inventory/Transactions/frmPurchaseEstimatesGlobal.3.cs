@@ -60,32 +60,30 @@ namespace JalroNia.Inventory.Transactions
                 ritm1.SalesManID = ritm1.EmployeeID;
                 ritm1.EmployeeIncentive = 0;
 
-                // Prefixing "1" turns an empty selection into ID 1. A selected value is changed
-                // too: "5" becomes 15, "12" becomes 112. The same rule applies to every "1" + ...
-                // conversion in this file.
+                // An empty selection gives ID 0. A selected value is stored as it is.
                 if (cbWarehouse.Text != "")
-                    ritm1.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                    ritm1.FromWarehouseID = Convert.ToInt64(cbWarehouse.SelectedValue?.ToString());
                 else ritm1.FromWarehouseID = 0;
                 ritm1.DespatchDate = dtpDespatch.Value;
 
                 // When dummy transactions are enabled, this field holds the checkbox state as the
                 // text "True" or "False" instead of the despatch number.
                 ritm1.DespatchDocumentNumber = ZenbeVia.Settings.InventorySettings.EnableDummyTransation ? Convert.ToString(chkDummyBillWithInventory.Checked) : txtDespatchNo.Text;
-                ritm1.DriverID = Convert.ToInt64("1" + cbDriver.SelectedValue?.ToString());
-                // An empty order number becomes 1. An entry of 250 is stored as 1250.
-                ritm1.OrderNumber = Convert.ToInt64("1" + txtOrderNo.Text);
+                ritm1.DriverID = Convert.ToInt64(cbDriver.SelectedValue?.ToString());
+                // An empty order number becomes 0. An entry of 250 is stored as 250.
+                ritm1.OrderNumber = Convert.ToInt64(ZenbeVia.General.Val(txtOrderNo.Text));
                 ritm1.OrderDate = dtpOrder.Value.Date;
-                ritm1.QuotationNumber = Convert.ToInt64("1" + txtQuotationNo.Text);
+                ritm1.QuotationNumber = Convert.ToInt64(ZenbeVia.General.Val(txtQuotationNo.Text));
                 ritm1.QuotationDate = dtpQuotation.Value.Date;
                 ritm1.PurchaseInvoiceNumber = txtRefNo.Text;
                 ritm1.PurchaseInvoiceDate = dtpPurchase.Value.Date;
                 ritm1.DeliveryNoteNumber = txtDeliveryNo.Text;
                 ritm1.DeliveryDate = dtpDelivery.Value.Date;
-                ritm1.DeliveryManID = Convert.ToInt64("1" + cbDeliveryman.SelectedValue?.ToString());
+                ritm1.DeliveryManID = Convert.ToInt64(cbDeliveryman.SelectedValue?.ToString());
                 ritm1.GatePassNo = txtGatePassNo.Text;
                 ritm1.DueDays = ZenbeVia.General.Val(txtDueDays.Text);
                 ritm1.DueDate = dtpDueDate.Value.Date;
-                ritm1.VehicelID = Convert.ToInt64("1" + cbVehicle.SelectedValue?.ToString());
+                ritm1.VehicelID = Convert.ToInt64(cbVehicle.SelectedValue?.ToString());
                 ritm1.SalesManIncentive = ZenbeVia.General.Val(txtSalesmanInc.Text);
                 ritm1.VoucherNumber = txtVrNumber.Text;
                 ritm1.VoucherPrefix = txtVrPrefix.Text;
@@ -193,9 +191,8 @@ namespace JalroNia.Inventory.Transactions
 
                        ritd.BarcodeQty = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["BarCodeQty"].FormattedValue.ToString());
 
-                       // An empty goods-receipt link becomes 1, the same as the "1" prefix rule
-                       // above.
-                       ritd.GRTransDetailID = Convert.ToInt64("1" + dgvInventory.Rows[i].Cells["gr_id"].FormattedValue.ToString());
+                       // An empty goods-receipt link becomes 0.
+                       ritd.GRTransDetailID = Convert.ToInt64(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["gr_id"].FormattedValue.ToString()));
 
                        ritd.ModelNo = dgvInventory.Rows[i].Cells["ModelNo"].FormattedValue.ToString();
 
@@ -204,7 +201,7 @@ namespace JalroNia.Inventory.Transactions
                        // lives in the cell's Tag, and a missing Tag is ignored.
                        if (ZenbeVia.Settings.InventorySettings.CarryForwardPurchaseOrderQtyToPurchase)
                        {
-                           ritd.POTransDetailID = Convert.ToInt64("1" + dgvInventory.Rows[i].Cells["POTransDetailID"].FormattedValue.ToString());
+                           ritd.POTransDetailID = Convert.ToInt64(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["POTransDetailID"].FormattedValue.ToString()));
                        }
                        else
                        {
@@ -220,7 +217,7 @@ namespace JalroNia.Inventory.Transactions
                        // Without warehouse tracking, every line goes to warehouse 1.
                        if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                        {
-                           ritd.WareHouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                           ritd.WareHouseID = Convert.ToInt64(cbWarehouse.SelectedValue?.ToString());
 
                        }
                        else ritd.WareHouseID = 1;
@@ -308,10 +305,9 @@ namespace JalroNia.Inventory.Transactions
                            // One ProductPrices object is reused for every entry. All fields used
                            // by Save are set again on each pass.
                            Prod.ProductBatchID = ProductBatID1;
-                           // The "1" prefix applies here too, so a category field of "" becomes 1
-                           // and "3" becomes 13.
-                           Prod.PriceCategoryID = Convert.ToInt32("1" + s[4].ToString());
-                           Prod.UnitID = Convert.ToInt32("1" + s[5].ToString());
+                           // A category field of "" becomes 0 and "3" stays 3.
+                           Prod.PriceCategoryID = Convert.ToInt32(ZenbeVia.General.Val(s[4].ToString()));
+                           Prod.UnitID = Convert.ToInt32(ZenbeVia.General.Val(s[5].ToString()));
                            Prod.SalesPrice = ZenbeVia.General.Val(s[3]);
                            // An empty MRP field falls back to the row's MRP.
                            if (s[8] != "") Prod.MRP = ZenbeVia.General.Val(s[8]);
