@@ -58,6 +58,7 @@ namespace JalroNia.Inventory.Transactions
             // value is kept only until the first inventory row posts, because each row overwrites
             // AccTransID.
             AccTransID = SavePartyAccountDetails(ref TD);
+            if (AccTransID == 0) return 0;
 
             // With no rows in dtTemp, the method returns the result of the party postings alone.
             if (dtTemp.Rows.Count > 0)
@@ -113,6 +114,10 @@ namespace JalroNia.Inventory.Transactions
                     dtTemp.Rows[k][lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-466986250 >> 3 ^ -58559860)] = InvAccTrans.Save();
 
                     amt = InvAccTrans.Debit - InvAccTrans.Credit;
+
+                    // A row with neither a debit nor a credit has nothing to post to the accounts.
+                    if (!(InvAccTrans.Debit > 0) && !(InvAccTrans.Credit > 0))
+                        continue;
 
                     #region INVENTORY ACCOUNT POSTING DETAILS SAVING
                     /////POSTING DR ENTRY
