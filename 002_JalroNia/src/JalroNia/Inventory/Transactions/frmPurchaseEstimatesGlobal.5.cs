@@ -40,8 +40,8 @@ namespace JalroNia.Inventory.Transactions
                         batch.BrandID = Convert.ToInt64(dgvInventory.Rows[a].Cells["cBrandID"].Value);
                         batch.MfgDate = Convert.ToDateTime(dgvInventory.Rows[a].Cells["Mfg_Date"].Value);
                         batch.ExpiryDate = Convert.ToDateTime(dgvInventory.Rows[a].Cells["Expiry"].Value);
-                        batch.BatchNo = dgvInventory.Rows[a].Cells["BatchNo"].Value.ToString();
-                        batch.MannualBarcode = dgvInventory.Rows[a].Cells["Barcode"].Value.ToString();
+                        batch.BatchNo = Convert.ToString(dgvInventory.Rows[a].Cells["BatchNo"].Value);
+                        batch.MannualBarcode = Convert.ToString(dgvInventory.Rows[a].Cells["Barcode"].Value);
                         batch.OpeningDate = DateTime.Today;
                         batch.WarrantyPeriod = "";
                         batch.PartNumber = "";
@@ -173,10 +173,10 @@ namespace JalroNia.Inventory.Transactions
                     igstamount = amount * igstrate / 100;
                     sgstamount = amount * cgstrate / 100;
                     cgstamount = amount * sgstrate / 100;
-                    cessamount = amount * stcessrate / 100;
-                    stcessamount = amount * cessrate / 100;
+                    cessamount = amount * cessrate / 100;
+                    stcessamount = amount * stcessrate / 100;
 
-                    totaltax = rate - rate * discpecrate / 100 + rate * (igstrate + sgstrate + cgstrate + stcessrate) / 100;
+                    totaltax = amount1 + amount1 * (igstrate + sgstrate + cgstrate + cessrate + stcessrate) / 100;
                     dgvInventory.Rows[Current_Row].Cells["isTaxAmount"].Value = totaltax.ToString(DecimalPoints);
                     dgvInventory.Rows[Current_Row].Cells["TaxableAmt"].Value = igstamount.ToString(DecimalPoints);
                     dgvInventory.Rows[Current_Row].Cells["SGSTATax"].Value = cgstamount.ToString(DecimalPoints);
