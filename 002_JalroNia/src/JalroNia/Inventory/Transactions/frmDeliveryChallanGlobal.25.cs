@@ -74,11 +74,11 @@ namespace JalroNia.Inventory.Transactions
 					this.OldLedgerID = Convert.ToInt64(dataSet.Tables[0].Rows[0]["PartyAccountID"].ToString());
 					this.txtCardAmt.Text = dataSet.Tables[0].Rows[0]["CardAmount"].ToString();
 					this.isPostedTransaction = Convert.ToBoolean(dataSet.Tables[0].Rows[0]["IPosted"].ToString());
-					this.PrivilageCardID = Convert.ToInt32("-" + dataSet.Tables[0].Rows[0]["PrivilageCardID"].ToString());
+					this.PrivilageCardID = Convert.ToInt32(ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["PrivilageCardID"].ToString()));
 					this.txtAddPrvAmount.Text = ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["PrivilageCardRedeemAmount"].ToString()).ToString();
 					this.txtRedeem.Text = ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["PrivilageCardRedeemValue"].ToString()).ToString();
-					// Only a positive card id loads a card holder. A negated id never does, and
-					// the redeem amounts are still shown.
+					// Only a positive card id loads a card holder. An empty id reads as zero and
+					// loads none, and the redeem amounts are still shown.
 					if (this.PrivilageCardID > 0)
 					{
 						this.LoadPrivilageCardHolder();
