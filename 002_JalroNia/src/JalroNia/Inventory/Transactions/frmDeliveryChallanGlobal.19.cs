@@ -98,9 +98,8 @@ namespace JalroNia.Inventory.Transactions
                             Msg = "";
                         lblChecking.Text = "Comitting Inventory Transactions...";
 
-                        // A new note needs an id above 1. The edit path below accepts any id above
-                        // 0.
-                        if (NewMasterID > 1 && IsSavedDetails)
+                        // A new note needs an id above 0, as on the edit path below.
+                        if (NewMasterID > 0 && IsSavedDetails)
                         {
 
                             #region Save JobTrack Print Details
@@ -341,7 +340,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                         else
                         {
-                            // Save returned an id of 1 or less, so the whole transaction is
+                            // Save returned an id of 0 or less, so the whole transaction is
                             // undone.
                             DB.RollbackTrans();
                             if (Msg != "") General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk,
