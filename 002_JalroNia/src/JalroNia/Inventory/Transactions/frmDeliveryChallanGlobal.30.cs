@@ -142,13 +142,15 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
             }
-            // All rows complete means only the current row, after a Yes answer.
+            // Same range rule as the Windows printer path: all rows complete asks whether to print
+            // all rows, and No prints only the current row.
             if (allRowsFilled)
             {
-                qtyRow = this.dgvInventory.CurrentRow.Index;
-                rowCount = qtyRow + 1;
                 if (ZenbeVia.General.ShowMessageBox("Do You Want To Print All ", "Do You Want To Print All ", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
-                    return;
+                {
+                    qtyRow = this.dgvInventory.CurrentRow.Index;
+                    rowCount = qtyRow + 1;
+                }
             }
             int row = qtyRow;
             while (row < rowCount)
