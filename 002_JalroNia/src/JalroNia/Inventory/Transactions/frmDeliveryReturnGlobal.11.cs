@@ -518,7 +518,8 @@ namespace JalroNia.Inventory.Transactions
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            int endVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for (int i = endVrNumber - 50; i < endVrNumber; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 LoadInvTransMaster(false, true, 0, "", "", "", "", false);
