@@ -236,10 +236,10 @@ namespace JalroNia.Inventory.Transactions
             isInvokingTrans = true;
             GetNextVrNo();
             // The form is left in add mode, so delete, edit and print stay off, and save is
-            // enabled only when the user holds the add right.
+            // enabled only when the user holds the add right and inventory entry is switched on.
             isEdit = false;
             btnDelete.Enabled = btnEdit.Enabled = btnPrint.Enabled = false;
-            if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            if (ZenbeVia.UserRights.HasAddRight(FormCode) && ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry) btnSave.Enabled = true;
             EnableControls();
             txtData.Visible = false;
             pnlProductBatches.Visible = false;
