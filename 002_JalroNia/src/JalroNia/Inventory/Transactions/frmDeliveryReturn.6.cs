@@ -23,8 +23,8 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Fills the inventory grid from the voucher identified by InvTransMasterID. If LoadVType
         /// is non-empty and the voucher has rows, it opens the sales-return picker instead and
-        /// returns early. strDrCr is not used. Any failure is swallowed and leaves the grid partly
-        /// filled.
+        /// returns early. strDrCr is not used. Any failure ends the load with a message, leaving the
+        /// grid partly filled with its summary and totals recalculated.
         /// </summary>
         private void loadInvTransactionDetails(string strDrCr="",string LoadVType="")
         {
@@ -140,6 +140,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
 
