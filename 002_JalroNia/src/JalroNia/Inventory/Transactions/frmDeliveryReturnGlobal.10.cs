@@ -130,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                                                         // standard unit price comes first. A non-zero
                                                         // price-category price replaces it. A positive last
                                                         // rate for this party replaces both, and only when
-                                                        // LoadCustomerLastRate is on. Example: standard 50,
+                                                        // LoadCustomerLastRate is on and a party is picked. Example: standard 50,
                                                         // category 48, party last rate 45 gives 45. With the
                                                         // party rate at 0 it gives 48.
                                                         this.dgvInventory.CurrentRow.Cells["colRate"].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
@@ -139,7 +139,7 @@ namespace JalroNia.Inventory.Transactions
                                                         {
                                                             this.dgvInventory.CurrentRow.Cells["colRate"].Value = productPriceCategorySalesPrice;
                                                         }
-                                                        if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate)
+                                                        if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate && this.cbParty.SelectedValue != null)
                                                         {
                                                             double partyLastSalesRate = new Products().GetPartyLastSalesRate(this.dgvInventory.CurrentRow.Cells["colSNo"].Value.ToString(), this.cbParty.SelectedValue.ToString(), this.dgvInventory.CurrentRow.Cells["colUnitID"].Value.ToString());
                                                             if (ZenbeVia.General.Val(partyLastSalesRate) > 0.0)
