@@ -577,13 +577,12 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtRedeem_TextChanged(object sender, EventArgs e)
         {
-            // The guard keeps Val(txtRedeem) above zero, so the division below never divides by
-            // zero. A redeem of 50 on a total of 1000 gives 20 added points. The balance is then
-            // previous + 20 - 50.
+            // A redeem of 50 on a total of 1000 at 2 percent gives 20 added points. The balance is
+            // then previous + 20 - 50.
             if (ZenbeVia.General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
             }
         }
@@ -632,10 +631,11 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Return)
             {
                 // The "-1" prefix turns blank input into -1 rather than an exception. Typed digits
-                // end up as a negative number, for example "42" becomes -142. Text that is not
-                // digits still throws here, because this handler has no try block.
-                int INVTransID = Convert.ToInt32("-1" + txtOrderCardNo.Text);
-                LoadOrderCardNo(INVTransID);
+                // end up as a negative number, for example "42" becomes -142. Card text that is
+                // not a valid integer is ignored.
+                int INVTransID;
+                if (int.TryParse("-1" + txtOrderCardNo.Text, out INVTransID))
+                    LoadOrderCardNo(INVTransID);
             }
         }
 
