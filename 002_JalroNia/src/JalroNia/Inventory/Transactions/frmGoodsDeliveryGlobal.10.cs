@@ -241,7 +241,11 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // The voucher and its pending-order links are deleted in one transaction,
                         // so if deletion fails both are kept.
-                        ZenbeVia.DB.BeginTrans("");
+                        if (!ZenbeVia.DB.BeginTrans(""))
+                        {
+                            ZenbeVia.General.ShowMessageBox(ZenbeVia.Messages.CANNOT_BEGIN_SAVE, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            return;
+                        }
                         if (DeleteInvTransaction() == true)
                         {
                             invTranMas.DeleteConvertedTransactions(InvTransMasterID);
