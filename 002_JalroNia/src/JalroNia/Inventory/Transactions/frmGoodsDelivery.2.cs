@@ -502,8 +502,8 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.AccountsSettings.SalesmanIncentive > 0)
                     clsGodownTransactionMaster.SalesManIncentive = ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.General.Val(Settings.AccountsSettings.SalesmanIncentive) / 100);
 
-                clsGodownTransactionMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                clsGodownTransactionMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text) ;
+                clsGodownTransactionMaster.CashAmt = ZenbeVia.General.Val(txtCashRcvd.Text);
+                clsGodownTransactionMaster.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text) ;
 
                 // Ledgers under cash or bank are settled on the spot. For them, all three payment
                 // split amounts are zeroed instead of splitting the total.
