@@ -569,7 +569,7 @@ namespace JalroNia.Inventory.Transactions
                 // When a card amount was posted, the party line is reduced by whatever cash plus
                 // card exceeds the grand total. Example: cash 600, card 500, total 1000 gives an
                 // excess of 100, so the party amount is 600 - 100 = 500.
-                BankMinus = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
+                BankMinus = General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
                 TD.Amount = General.Val(txtCashRcvd.Text) - BankMinus;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
