@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
 							}
 							bool isLastRate;
 							isLastRate = false;
-							if (InventorySettings.LoadCustomerLastRate)
+							if (InventorySettings.LoadCustomerLastRate && cbParty.SelectedValue != null)
 							{
 								double argratel = 0;
 								argratel = tmpProducts.GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells["colItemID"].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells["colItemUnitID"].Value.ToString());
