@@ -38,8 +38,10 @@ namespace JalroNia.Inventory.Transactions
                 // on every cell assignment.
                 dgvInventory.ShowAutoSummary = false;
                 // Rows are added in one call and then filled by index from 0, so the loop writes
-                // into the first N rows and expects the grid to start empty.
-                dgvInventory.Rows.Add(dsInvTrans.Tables[0].Rows.Count);
+                // into the first N rows and expects the grid to start empty. Rows.Add rejects a
+                // count of 0, so no rows are added in that case.
+                if (dsInvTrans.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(dsInvTrans.Tables[0].Rows.Count);
 
                 for (int i = 0; i < dsInvTrans.Tables[0].Rows.Count; i++)
                 {
@@ -135,8 +137,12 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
 
