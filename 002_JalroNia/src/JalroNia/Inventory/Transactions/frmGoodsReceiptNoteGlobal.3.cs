@@ -372,9 +372,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                     pAccTDetails.Narration = "";
                     pAccTDetails.ParticularsLedgerID = pAccTDetails.RelatedLedgerID;
-                    // Only the last extra-charge save result is returned. A failed save earlier in
-                    // the loop is not detected.
+                    // A failure on any extra-charge row stops the loop and is reported as 0.
                     pResult2 = pAccTDetails.Save();
+                    if (pResult2 == 0) return 0;
                 }
             }
             return pResult2;
