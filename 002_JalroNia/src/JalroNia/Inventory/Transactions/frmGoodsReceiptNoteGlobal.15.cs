@@ -178,11 +178,12 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (dgvSize.Rows[rr].Cells[sizeName.Name].Value == null)
                         break;
+                    dgvInventory.Rows.Insert(currentRow + rr, 1);
                     for (int rc = 0; rc < dgvInventory.Columns.Count; rc++)
                     {
-                        // Each size row after the first copies every column from the inventory row
-                        // just above it, so rows below the current one are overwritten, not
-                        // inserted. Size row 1 writes to currentRow + 1, which copies currentRow.
+                        // Each size row after the first gets a new row inserted below the one
+                        // above it, so the rows that follow move down and are kept. The new row
+                        // copies every column from the row above: size row 1 copies currentRow.
                         dgvInventory.Rows[currentRow + rr].Cells[rc].Value = dgvInventory.Rows[currentRow - 1 + rr].Cells[rc].Value;
                     }
                     dgvInventory.Rows[currentRow + rr].Cells[Size.Name].Value = dgvSize.Rows[rr].Cells[sizeName.Name].Value.ToString();
