@@ -47,8 +47,11 @@ namespace JalroNia.Inventory.Transactions
             oView = new IxdeNex.Masters.Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString(), str, lWarehouse.ToString()).DefaultView;
 
             bool bSaveShowAutoSummary = dgvInventory.ShowAutoSummary;
-            // Auto summary is turned off while the cells are written.
+            // Auto summary is turned off while the cells are written, and put back on every
+            // exit from the method.
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
 
             bool bUnitTry = true;
 
@@ -160,7 +163,7 @@ namespace JalroNia.Inventory.Transactions
                 // This is the last lookup, by unit barcode. Exactly one row supplies the unit, and
                 // several rows leave the line untouched. Clearing bUnitTry keeps the unit
                 // conversion below from running for a row found this way.
-                oTable = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[ManualBarcode.Index].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                oTable = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[ManualBarcode.Index].FormattedValue.ToString(), lWarehouse.ToString());
                 if (oTable.Rows.Count == 1) nUOM = ZenbeVia.General.Val(oTable.Rows[0]["iUnitID"].ToString());
                 else if (oTable.Rows.Count > 1)
                 {
@@ -344,6 +347,11 @@ namespace JalroNia.Inventory.Transactions
                     else
                         dgvInventory.CurrentCell = dgvInventory[dgvInventory.Columns[PCode.Index].Index, dgvInventory.CurrentCell.RowIndex];
                 }
+            }
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = bSaveShowAutoSummary;
             }
         }
     }
