@@ -252,9 +252,9 @@ namespace JalroNia.Inventory.Transactions
                 }
                 if (Rate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == XtraMsgBox.ObfuscateString("RElTQw=="))
                 {
-                    // NetTotal can be zero here even when Rate > 0, because Qty can be zero. The
-                    // division then gives infinity or NaN rather than throwing.
-                    TaxPer = ZenbeVia.General.Round(100 * Disc / NetTotal, 5);
+                    // NetTotal can be zero here even when Rate > 0, because Qty can be zero; the
+                    // percent then stays at zero.
+                    TaxPer = NetTotal != 0 ? ZenbeVia.General.Round(100 * Disc / NetTotal, 5) : 0;
                 }
 
             
