@@ -132,11 +132,11 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.CurrentRow.Cells["AutoBarcode"].Value = dgvProduct.Rows[i].Cells["AutoBarcode"].Value;
                                     dgvInventory.CurrentRow.Cells["ProductName"].Value = dgvProduct.Rows[i].Cells["ProductName"].Value;
                                     cb = Convert.ToInt64(dgvProduct.Rows[i].Cells["ProductID"].Value);
-                                    LoadProductBatchGrid(cb);
+                                    bool hasBatches = LoadProductBatchGrid(cb);
                                     dgvInventory.CurrentRow.Cells["AutoBarcode"].Value = u;
                                     // The batch panel opens and takes focus only if the product
                                     // has batches. Otherwise the product list stays visible.
-                                    if (dgvProductBatches.Rows.Count > 0)
+                                    if (hasBatches)
                                     {
                                         pnlProductBatches.Visible = true;
                                         dgvProductBatches.Visible = true;
