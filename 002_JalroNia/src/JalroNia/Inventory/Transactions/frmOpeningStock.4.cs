@@ -166,8 +166,7 @@ namespace JalroNia.Inventory.Transactions
                     // The batch list is shown only when the product has at least one batch.
                     // Otherwise the product list stays visible and nothing changes.
                     iProductID = Convert.ToInt64(dgvProduct.CurrentRow.Cells[DBTables.ProductsTable.fldProductID].Value);
-                    LoadProductBatchGrid(iProductID);
-                    if (dgvProductBatches.Rows.Count > 0)
+                    if (LoadProductBatchGrid(iProductID))
                     {
                         pnlProductBatches.Visible = true;
                         dgvProductBatches.Visible = true;
