@@ -166,8 +166,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     long productID = 0;
                     productID = Convert.ToInt64(dgvProduct.CurrentRow.Cells["ProductID"].Value);
-                    LoadProductBatchGrid(productID);
-                    if (dgvProductBatches.Rows.Count > 0)
+                    if (LoadProductBatchGrid(productID))
                     {
                         pnlProductBatches.Visible = true;
                         dgvProductBatches.Visible = true;
