@@ -278,9 +278,6 @@ namespace JalroNia.Inventory.Transactions
                 InvTranD.MarginPer = 0;
                 InvTranD.StdSalesPrice = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["ProductSelPrice"].FormattedValue.ToString());
                 InvTranD.Specification = "";
-                // CostPerItem read from the grid above is reset to 0 here, so the stored cost per
-                // item is always 0.
-                InvTranD.CostPerItem = 0;
                 InvTranD.TotalProfit = 0;
                 InvTranD.BarcodeQty = 0;
                 InvTranD.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
