@@ -17,6 +17,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnLoadExcel_Click(object sender, EventArgs e)
         {
             DataTable excelData = new DataTable();
+            Microsoft.Office.Interop.Excel._Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook excelWorkbook = null;
             try
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -34,10 +36,10 @@ namespace JalroNia.Inventory.Transactions
 
 
                 //Create COM Objects. Create a COM object for everything that is used for Excel.
-                Microsoft.Office.Interop.Excel._Application excelApp = ((Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
+                excelApp = ((Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(
                             System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(
                                     new Guid("00024500-0000-0000-C000-000000000046"))));
-                Microsoft.Office.Interop.Excel.Workbook excelWorkbook = excelApp.Workbooks.Open(FilePath, 
+                excelWorkbook = excelApp.Workbooks.Open(FilePath, 
                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, 
                     Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, 
                     Type.Missing, Type.Missing, Type.Missing, Type.Missing);
@@ -73,15 +75,17 @@ namespace JalroNia.Inventory.Transactions
                         excelData.Rows.Add(row);
                     }
                 }
-
-                //Close the workbook and quit Excel.
-                if (excelWorkbook != null) ((Microsoft.Office.Interop.Excel._Workbook)excelWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
-                if (excelApp != null) excelApp.Quit();
             }
             catch (Exception ex)
             {
                 ZenbeVia.General.ShowMessageBox("Stock Data Loading Failed. " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;
+            }
+            finally
+            {
+                //Close the workbook and quit Excel.
+                if (excelWorkbook != null) ((Microsoft.Office.Interop.Excel._Workbook)excelWorkbook).Close(Type.Missing, Type.Missing, Type.Missing);
+                if (excelApp != null) excelApp.Quit();
             }
             try
             {
