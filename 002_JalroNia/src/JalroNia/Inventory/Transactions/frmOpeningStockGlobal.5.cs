@@ -484,12 +484,13 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
                 }
                 dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, Row];
-                // ShowAutoSummary is switched on only while the summary and totals are
-                // recalculated. Cell edits trigger CalculateRowAmount only while it is on.
+                // ShowAutoSummary is switched on around the recalculation and then restored to its
+                // prior state. Cell edits trigger CalculateRowAmount only while it is on.
+                bool prevAutoSummary = dgvInventory.ShowAutoSummary;
                 dgvInventory.ShowAutoSummary = true;
                 dgvInventory.CalculateAutoSummary();
                 CalculateTotal();
-                dgvInventory.ShowAutoSummary = false;
+                dgvInventory.ShowAutoSummary = prevAutoSummary;
             }
             catch (Exception ExceptioN)
             {
