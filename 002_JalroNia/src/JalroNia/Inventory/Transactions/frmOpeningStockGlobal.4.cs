@@ -12,8 +12,9 @@ namespace JalroNia.Inventory.Transactions
 		/// <summary>
 		/// Loads the saved lines of transaction InvTransMasterID into the grid, one grid row per
 		/// row of the first result table. Rows are appended to whatever the grid already holds, but
-		/// values are written from index 0, so existing rows are overwritten first. Any failure is
-		/// swallowed and leaves the rows filled so far in place.
+		/// values are written from index 0, so existing rows are overwritten first. Any failure
+		/// leaves the rows filled so far in place, restores the summary and total and is reported
+		/// to the user.
 		/// </summary>
 		void loadInvTransactionDetails(string strDrCr="")
 		{
@@ -72,8 +73,12 @@ namespace JalroNia.Inventory.Transactions
 				CalculateTotal();
 
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				dgvInventory.ShowAutoSummary = true;
+				dgvInventory.CalculateAutoSummary();
+				CalculateTotal();
+				System.Windows.Forms.MessageBox.Show(ex.Message);
 			}
 
 		}
