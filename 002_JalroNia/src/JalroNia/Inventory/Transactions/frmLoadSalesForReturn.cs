@@ -378,7 +378,7 @@ namespace JalroNia.Inventory.Transactions
                                 // 4 gives 20.
                                 g = ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clUnitPrice"].Value) - ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["ClDiscountedAmount"].Value);
                                 this.dgvInventory.Rows[j].Cells["clRate_GARRIREL"].Value = g.ToString();
-                                this.dgvInventory.Rows[j].Cells["clDiscount_VAT"].Value = (g * ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value)).ToString();
+                                this.dgvInventory.Rows[j].Cells["clDiscount_VAT"].Value = (g * ZenbeVia.General.Val(dgvInventory.Rows[j].Cells["clQuantity"].Value)).ToString();
                             }
 
                             // Which row calculation runs depends on the database ID. The
@@ -483,9 +483,9 @@ namespace JalroNia.Inventory.Transactions
                         this.dgvInventory.Rows[j].Cells["clBarcode"].Value = dgvSalesInv.Rows[i].Cells["clBarcode"].Value;
                         this.dgvInventory.Rows[j].Cells["clProductName"].Value = dgvSalesInv.Rows[i].Cells["clProductName"].Value;
                         this.dgvInventory.Rows[j].Cells["clProductID"].Value = dgvSalesInv.Rows[i].Cells["clProductID"].Value;
-                        // In this return path the full invoiced quantity is copied. The
-                        // already-returned quantity and the typed quantity are not used.
-                        this.dgvInventory.Rows[j].Cells["clQuantity"].Value = ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value);
+                        // In this return path the unreturned balance, invoiced minus already
+                        // returned, is copied. The typed quantity is not used.
+                        this.dgvInventory.Rows[j].Cells["clQuantity"].Value = (ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value) - ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clReturnedQty"].Value));
                         this.dgvInventory.Rows[j].Cells["clFree"].Value = dgvSalesInv.Rows[i].Cells["clFree"].Value;
                         this.dgvInventory.Rows[j].Cells["clUnitName"].Value = dgvSalesInv.Rows[i].Cells["clUnitName"].Value;
                         this.dgvInventory.Rows[j].Cells["clUnitID"].Value = dgvSalesInv.Rows[i].Cells["clUnitID"].Value;
@@ -508,8 +508,8 @@ namespace JalroNia.Inventory.Transactions
                             g = (ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clUnitPrice"].Value) - ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["ClDiscountedAmount"].Value));
                             this.dgvInventory.Rows[j].Cells["clRate_GARRIREL"].Value = g.ToString();
                             // The same cell is written twice, so it ends up holding the line value
-                            // g times the quantity, not the unit value g.
-                            this.dgvInventory.Rows[j].Cells["clRate_GARRIREL"].Value = (g * ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["clQuantity"].Value)).ToString();
+                            // g times the copied quantity, not the unit value g.
+                            this.dgvInventory.Rows[j].Cells["clRate_GARRIREL"].Value = (g * ZenbeVia.General.Val(dgvInventory.Rows[j].Cells["clQuantity"].Value)).ToString();
                         }
                         CalculateRowAmount_GARRIREL(j);
 
