@@ -429,7 +429,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[count].Cells["ValuationPrice"].Value = dgvSalesInv.Rows[i].Cells["ValuationPrice"].Value;
                             dumgrno = ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["UnitPrice"].Value) - ZenbeVia.General.Val(dgvSalesInv.Rows[i].Cells["ValuationPrice"].Value);
                             dgvInventory.Rows[count].Cells["Discount"].Value = dumgrno.ToString();
-                            dgvInventory.Rows[count].Cells["Discount"].Value = (dumgrno * General.Val(dgvSalesInv.Rows[i].Cells["Quantity"].Value)).ToString();
+                            dgvInventory.Rows[count].Cells["Discount"].Value = (dumgrno * General.Val(dgvInventory.Rows[count].Cells["Quantity"].Value)).ToString();
                         }
                         CalculateRowAmount_GARRIREL(count);
 
