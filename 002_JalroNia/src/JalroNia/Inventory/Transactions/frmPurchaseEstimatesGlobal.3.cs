@@ -265,7 +265,7 @@ namespace JalroNia.Inventory.Transactions
                            if (ritd.ProductDescription != "")
                            {
                                double MRP = Convert.ToDouble(Convert.ToString(dgvInventory.Rows[i].Cells["MRP"].Value));
-                               SaveMultiRates(ritd.ProductDescription, ritd.ProductBatchID, MRP, ritd.UnitID, (ritd.ProductID), Convert.ToInt64("1" + dgvInventory.Rows[i].Cells["unitid"].Value?.ToString()));
+                               SaveMultiRates(ritd.ProductDescription, ritd.ProductBatchID, MRP, ritd.UnitID, (ritd.ProductID), Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["unitid"].Value?.ToString()));
                            }
                    }
 
