@@ -98,7 +98,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             txtDespatchNo.Text = DsInvTransMaster.Tables[0].Rows[0]["InvList_DocketNo"].ToString();
                         }
-                        cbDriver.SelectedValue = Convert.ToInt32("1" + DsInvTransMaster.Tables[0].Rows[0]["InvList_Driver"]);
+                        cbDriver.SelectedValue = Convert.ToInt32("0" + DsInvTransMaster.Tables[0].Rows[0]["InvList_Driver"]);
 
                         txtOrderNo.Text = DsInvTransMaster.Tables[0].Rows[0]["InvList_OrderNo"].ToString();
                         dtpOrder.Value = Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0]["InvList_OrderDate"].ToString());
@@ -112,11 +112,11 @@ namespace JalroNia.Inventory.Transactions
                         txtDeliveryNo.Text = DsInvTransMaster.Tables[0].Rows[0]["InvList_DeliveryNo"].ToString();
                         dtpDelivery.Value = Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0]["InvList_DeliveryDate"].ToString());
 
-                        cbDeliveryman.SelectedValue = Convert.ToInt32("1" + DsInvTransMaster.Tables[0].Rows[0]["InvList_Deliveryman"]);
+                        cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsInvTransMaster.Tables[0].Rows[0]["InvList_Deliveryman"]);
 
                         txtGatePassNo.Text = DsInvTransMaster.Tables[0].Rows[0]["InvList_GatepassNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0]["InvList_DueDate"].ToString());
-                        cbVehicle.SelectedValue = Convert.ToInt32("1" + cbVehicle.SelectedValue?.ToString());
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
                         txtSalesmanInc.Text = DsInvTransMaster.Tables[0].Rows[0]["InvList_VehicleCharge"].ToString();
                         cbWarehouse.SelectedValue = DsInvTransMaster.Tables[0].Rows[0]["InvList_WarehouseID"].ToString();
                         // Read here but acted on only after the buttons are set, so the posted
