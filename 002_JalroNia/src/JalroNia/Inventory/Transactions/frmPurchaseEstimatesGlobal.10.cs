@@ -353,11 +353,10 @@ namespace JalroNia.Inventory.Transactions
                     pro.BatchNo = dgvInventory.Rows[j].Cells[BatchNo.Name].Value.ToString();
                     pro.MannualBarcode = dgvInventory.Rows[j].Cells[barcode.Name].Value.ToString();
                     pro.OpeningDate = DateTime.Today;
-                    // The supplier ledger ID is made by putting "-111" in front of the selected
-                    // party value as text. When nothing is selected, only "-111" is converted.
-                    pro.SupplierLedgerID = Convert.ToInt64("-111" + cbParty.SelectedValue?.ToString());
+                    // The "0" in front lets an empty selection convert to 0.
+                    pro.SupplierLedgerID = Convert.ToInt64("0" + cbParty.SelectedValue?.ToString());
                     if (cbWarehouse.Text != "")
-                        pro.WarehouseID = Convert.ToInt64("-11100" + cbWarehouse.SelectedValue?.ToString());
+                        pro.WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                     pro.IsActive = true;
                     pro.Specification = dgvInventory.Rows[j].Cells["dgvpSN"].FormattedValue.ToString();
                     pro.TransDate = dtpTransDate.Value.Date;
