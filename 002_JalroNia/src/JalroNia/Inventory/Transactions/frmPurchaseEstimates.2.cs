@@ -46,9 +46,9 @@ namespace JalroNia.Inventory.Transactions
                         objProducts.OpeningDate = DateTime.Today;
                         objProducts.WarrantyPeriod = "";
                         objProducts.PartNumber = "";
-                        objProducts.SupplierLedgerID = Convert.ToInt64("-1" + cbParty.SelectedValue);
+                        objProducts.SupplierLedgerID = Convert.ToInt64("0" + cbParty.SelectedValue);
                         if (cbWarehouse.Text != "")
-                            objProducts.WarehouseID = Convert.ToInt64("-1" + cbWarehouse.SelectedValue);
+                            objProducts.WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                         objProducts.IsActive = true;
                         objProducts.Specification = dgvInventory.Rows[CurrentRow].Cells["Specification"].FormattedValue.ToString();
 
@@ -377,7 +377,7 @@ namespace JalroNia.Inventory.Transactions
                     txtGatePassNo.Text = DsData.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsData.Tables[0].Rows[0]["DueDate"].ToString());
 
-                    cbVehicle.SelectedValue = Convert.ToInt32("-1" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
                     txtSalesmanInc.Text = DsData.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
 
                     cbWarehouse.SelectedValue = DsData.Tables[0].Rows[0]["WarehouseName"].ToString();
