@@ -27,8 +27,7 @@ namespace JalroNia.Inventory.Transactions
                 dsInvTransaction = objInvTransMaster.LoadInvTransactionDetailsInvTransactionMasterID();
 
                 // The auto summary is off while the cells are filled and is turned back on and
-                // recalculated once after the loop. If an exception occurs, the catch below leaves
-                // it off.
+                // recalculated once after the loop, or in the catch below when an exception occurs.
                 dgvInventory.ShowAutoSummary = false;
                 // All rows are added in one call before the loop, so the row index i matches the
                 // record index i. This holds only if the grid has no rows yet when the method is
@@ -132,6 +131,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
             }
         }
 
