@@ -104,14 +104,14 @@ namespace JalroNia.Inventory.Transactions
             if (ProductsTable.Rows.Count == 0)
             {
                 ProductsView.RowFilter = "";
-                ProductsView.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["dgvtxtProductID"].Value.ToString().Replace("'", "''") + "'";
+                ProductsView.RowFilter = "ProductCode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["dgvtxtProductID"].Value).Replace("'", "''") + "'";
                 ProductsTable = ProductsView.ToTable();
             }
 
             if (ProductsTable.Rows.Count == 0)
             {
                 ProductsView.RowFilter = "";
-                ProductsView.RowFilter = "AlternateCode='" + dgvInventory.CurrentRow.Cells["dgvtxtProductID"].Value.ToString().Replace("'", "''") + "'";
+                ProductsView.RowFilter = "AlternateCode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["dgvtxtProductID"].Value).Replace("'", "''") + "'";
                 ProductsTable = ProductsView.ToTable();
             }
             // Several matches, for example the same barcode on more than one product, are not
