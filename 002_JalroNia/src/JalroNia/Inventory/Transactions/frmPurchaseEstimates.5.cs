@@ -15,7 +15,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 // Every exit from this handler runs inside the try, so a conversion failure on any
-                // row ends labelling silently.
+                // row ends labelling with a message.
                 CreateBatch();
                 bool printed = false;
                 var labels = new General.BarCode();
@@ -117,8 +117,9 @@ namespace JalroNia.Inventory.Transactions
                 else
                     labels.EndPrinting();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "Print Labels", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         private void PrintBarcode(int Row)
