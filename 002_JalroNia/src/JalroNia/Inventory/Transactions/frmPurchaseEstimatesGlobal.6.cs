@@ -76,9 +76,9 @@ namespace JalroNia.Inventory.Transactions
                     {
                         break;
                     }
-                    // In full mode a row is printed only when its ProductID is empty. In
+                    // In full mode a row is printed only when its ProductID is set. In
                     // single-row mode the current row is always considered.
-                    if ((dgvInventory.Rows[Index].Cells["ProductID"].FormattedValue.ToString() == "") || IsISASelected)
+                    if ((dgvInventory.Rows[Index].Cells["ProductID"].FormattedValue.ToString() != "") || IsISASelected)
                     {
                         int Qty = 0;
                         // Rows marked "Selected" keep Qty at 0, so the Qty > 0 check below skips
