@@ -37,11 +37,11 @@ namespace JalroNia.Inventory.Transactions
 
             var WarehouseID = 1L;
             if (InventorySettings.MaintainWarehouse)
-                WarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
 
             if (InventorySettings.EnableMultiWarehouseBilling)
-                if (Convert.ToInt64("1" + dgvInventory.CurrentRow.Cells["TransactionWarehouseID"].Tag) > 0)
-                    WarehouseID = Convert.ToInt64("1" + dgvInventory.CurrentRow.Cells["TransactionWarehouseID"].Tag);
+                if (Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["TransactionWarehouseID"].Tag) > 0)
+                    WarehouseID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["TransactionWarehouseID"].Tag);
 
             ProductFilter = new Products().GetProductsForPurchaseTransactionsByCode(
                     dgvInventory.CurrentRow.Cells["ProductSearch"].FormattedValue.ToString(), Code, WarehouseID.ToString())
@@ -90,7 +90,7 @@ namespace JalroNia.Inventory.Transactions
                 // next field is tried.
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter = "Barcode='" +
-                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
             }
 
@@ -99,7 +99,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter = "ProductAlias='" +
-                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
                 // Marks the match as an alias so that alias unit, unit code and conversion replace
                 // the primary ones below.
@@ -110,7 +110,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter = "AliasName='" +
-                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
                 if (ProductsDt.Rows.Count > 0) IsAliasFilter = true;
             }
@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter = "SecondUnitCode='" +
-                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
                 // Marks a second-unit match so that its unit and its multiple of the primary unit
                 // are used below.
@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter = "SecondUnitBarcode='" +
-                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                                          dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
                 if (ProductsDt.Rows.Count > 0) IsSecondUnitFilter = true;
             }
@@ -140,7 +140,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter =
-                    "ProductName='" + dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                    "ProductName='" + dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
             }
 
@@ -148,7 +148,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter =
-                    "Description='" + dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                    "Description='" + dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
             }
 
@@ -156,7 +156,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 ProductFilter.RowFilter = "";
                 ProductFilter.RowFilter =
-                    "ProductCode='" + dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString() + "'";
+                    "ProductCode='" + dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString().Replace("'", "''") + "'";
                 ProductsDt = ProductFilter.ToTable();
             }
 
