@@ -65,8 +65,8 @@ namespace JalroNia.Inventory.Transactions
             // value.
             if (isAllowToPrintwholeGrid)
             {
-                strtIndx = dgvInventory.CurrentRow.Index;
-                endIndx = strtIndx + 1;
+                strtIndx = 0;
+                endIndx = dgvInventory.Rows.Count;
                 DialogResult rsltx = ZenbeVia.General.ShowMessageBox("Do you want to print whole grid for this new printer configuration in barcode print?", "Confirmation", MessageBoxButtons.YesNo,
                 MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 if (rsltx == DialogResult.No)
@@ -75,7 +75,7 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
 
-            // When the grid passed validation the range is only the current row, and every row in
+            // When the grid passed validation the range is the whole grid, and every row in
             // it prints even if already marked; otherwise every row prints that has no "Printed"
             // mark in SINoCol.
             for (int i = strtIndx; i < endIndx; i++)
