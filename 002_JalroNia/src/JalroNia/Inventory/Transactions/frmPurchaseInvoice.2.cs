@@ -60,11 +60,10 @@ namespace JalroNia.Inventory.Transactions
             }
             this.FormCode = FormCode + FormType;
             // The comparison ignores case. The "DONT TALLY" form shares one rights code instead of
-            // voucher type plus form type, which this constructor spells "DONT TALLY" while the
-            // other two use "PH DONT TALLY".
+            // voucher type plus form type. All three constructors spell it "PH DONT TALLY".
             if (FormType.ToUpper() == "DONT TALLY")
             {
-                this.UserRightsFormCode = "DONT TALLY";
+                this.UserRightsFormCode = "PH DONT TALLY";
             }
             else
             {
