@@ -581,7 +581,7 @@ namespace JalroNia.Inventory.Transactions
         {
             CalculateTotal();
 
-            if (Convert.ToDouble(txtAdditionalAmount.Text) >= 0)
+            if (ZenbeVia.General.Val(txtAdditionalAmount.Text) >= 0)
             {
                 btnAdditionalAmtPlusMinus.Text = "(+)";
             }
