@@ -104,8 +104,8 @@ namespace JalroNia.Inventory.Transactions
                             }
                             else
                             {
-                                dgvInventory.Rows[J].Cells["SERIALNOs"].Value = "ST8";
-                                dgvInventory.Rows[J].Cells["Date"].Value = "12";
+                                dgvInventory.Rows[J].Cells["SERIALNOs"].Value = ClDataSet.Tables[0].Rows[i]["RequiredQuantity"].ToString();
+                                dgvInventory.Rows[J].Cells["Date"].Value = ClDataSet.Tables[0].Rows[i]["ActualQuantity"].ToString();
                             }
                             dgvInventory.Rows[J].Cells["DataQty"].Value = ClDataSet.Tables[0].Rows[i]["ProductCode"].ToString();
                             dgvInventory.Rows[J].Cells["DataUOM"].Value = ClDataSet.Tables[0].Rows[i]["HSNCode"].ToString();
@@ -127,13 +127,18 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[J].Cells["OrgBatchId"].Value = "0";
                             dgvInventory.Rows[J].Cells["ReferenceNo"].Value = "";
                             dgvInventory.Rows[J].Cells["OrgBatchNumber"].Value = "";
-                            dgvInventory.Rows[J].Cells["PendingOrderDetailID"].Value = ClDataSet.Tables[0].Rows[i]["PendingOrderDetailID"].ToString();
+                            if (VoucherTYPE == "ORD")
+                                dgvInventory.Rows[J].Cells["PendingOrderDetailID"].Value = ClDataSet.Tables[0].Rows[i]["PendingOrderDetailID"].ToString();
                             dgvInventory.Rows[J].Cells["RequiredQuantity"].Value = ClDataSet.Tables[0].Rows[i]["RequiredQuantity"].ToString();
                             // Falls back to the lot number only when the source line has no batch
                             // number.
                             if (ClDataSet.Tables[0].Rows[i]["BatchNo"].ToString() == "")
                             {                                  
                                 dgvInventory.Rows[J].Cells["BatchNo"].Value = ClDataSet.Tables[0].Rows[i]["LotNo"].ToString();
+                            }
+                            else
+                            {
+                                dgvInventory.Rows[J].Cells["BatchNo"].Value = ClDataSet.Tables[0].Rows[i]["BatchNo"].ToString();
                             }
                             dgvInventory.Rows[J].Cells["ScannedBarcode"].Value = ClDataSet.Tables[0].Rows[i]["ScannedBarcode"].ToString();
                             // The total quantity is the original quantity times the container
@@ -231,7 +236,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             catch (Exception E)
                             { }
-                            dgvInventory.Rows[J].Cells["TaxGroupID"].Value = "2";
+                            dgvInventory.Rows[J].Cells["TaxGroupID"].Value = ClDataSet.Tables[0].Rows[i]["TaxGroupID"].ToString();
                             DataSet Dst;
                             Dst = new DataSet();
 
@@ -243,11 +248,10 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 Dst = EMP.LoadEmployeeById();
-                                // The employee dataset is indexed with the pending line's row
-                                // index i, not 0. When i is past the end of that result, the catch
-                                // leaves the employee cells blank.
-                                dgvInventory.Rows[J].Cells["EmployeeName"].Value = Dst.Tables[0].Rows[i]["EmployeeName"].ToString();
-                                dgvInventory.Rows[J].Cells["EmployeeID"].Value = Dst.Tables[0].Rows[i]["EmployeeID"].ToString();
+                                // The employee dataset is read from its first row. When that
+                                // result is empty, the catch leaves the employee cells blank.
+                                dgvInventory.Rows[J].Cells["EmployeeName"].Value = Dst.Tables[0].Rows[0]["EmployeeName"].ToString();
+                                dgvInventory.Rows[J].Cells["EmployeeID"].Value = Dst.Tables[0].Rows[0]["EmployeeID"].ToString();
                                 dgvInventory.Rows[J].Cells["EmployeeName"].Tag = ClDataSet.Tables[0].Rows[i]["EmployeeInformation"].ToString();
                             }
                             catch (Exception E)
