@@ -345,7 +345,7 @@ namespace JalroNia.Inventory.Transactions
 
 			// Details, accounts and bill-wise entries are saved only in this order, each one only
 			// if the previous succeeded.
-			if (InvTranMasterID > 1)
+			if (InvTranMasterID > 0)
 			{
 				Debug.Print("frmPurchase4: Started " + DateTime.Now);
 				SaveInvTransDetailsBool = SaveInvTransDetails(InvTranMasterID);
