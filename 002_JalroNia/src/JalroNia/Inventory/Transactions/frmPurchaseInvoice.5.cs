@@ -145,7 +145,7 @@ namespace JalroNia.Inventory.Transactions
                         dtTemp.Rows[i]["InvTransAccountsID"] = IA.Save();
                         // A row that has both a debit and a credit ends up posted as the credit
                         // leg, since the credit block runs second and overwrites TD; a row with
-                        // neither is posted with the values left in TD from the row before.
+                        // neither is not posted to the accounts.
                         if (IA.Debit > 0)
                         {
                             TD.LedgerID = Convert.ToInt64("0" + dtTemp.Rows[i]["ExpenseLedgerID"].ToString());
@@ -164,6 +164,8 @@ namespace JalroNia.Inventory.Transactions
                             TD.Amount = Math.Abs(IA.Credit);
                             TD.isDr = false;
                         }
+                        if (IA.Debit <= 0 && IA.Credit <= 0)
+                            continue;
                         TD.Narration = IA.Remarks + "/INVENTORY";
                         TD.ParticularsLedgerID = TD.RelatedLedgerID;
                         partyTransID = TD.Save_SingleEntry(TD.LedgerID, TD.RelatedLedgerID, TD.Debit, TD.Credit);
@@ -314,7 +316,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // A leftover of up to half a unit either way is absorbed by one extra ROUND
                     // DIFF. leg; for example net 1000.00, tax 50.00 and party credit 1049.70 leave
-                    // 0.30, which is debited to the round-off account and brings the sum back to
+                    // 0.30, which is credited to the round-off account and brings the sum back to
                     // zero. A larger gap stops the save with the amount written to Msg.
                     if (TotalDifference >= Convert.ToDecimal(-0.5) & TotalDifference <= Convert.ToDecimal(0.5))
                     {
@@ -325,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
                         if (RoundAmount != 0)
                         {
                             TD.Narration = "ROUND DIFF.";
-                            if (RoundAmount > 0)
+                            if (RoundAmount < 0)
                             {
                                 long LedgerID1 = Convert.ToInt64(InventorySettings.DefaultRoundOffAccount);
                                 TD.Credit = 0;
