@@ -276,6 +276,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                ClearControls();
+                dgvInventory.ClearGridView();
+                InvTransMasterID = 0;
                 return false;
             }
         }
