@@ -95,9 +95,8 @@ namespace JalroNia.Inventory.Transactions
                         this.cbDeliveryman.SelectedValue = Convert.ToInt32("" + Ds.Tables[0].Rows[0][""].ToString());
                         this.txtGatePassNo.Text = Ds.Tables[0].Rows[0][""].ToString();
                         this.dtpDueDate.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0][""].ToString());
-                        // This reads the combo's own current value, not a column of the loaded
-                        // row, so the vehicle selection is kept as it was.
-                        this.cbVehicle.SelectedValue = Convert.ToInt32("" + cbVehicle.SelectedValue?.ToString());
+                        // The vehicle is taken from the loaded row.
+                        this.cbVehicle.SelectedValue = Convert.ToInt32("" + Ds.Tables[0].Rows[0][""].ToString());
                         this.txtSalesmanInc.Text = Ds.Tables[0].Rows[0][""].ToString();
                         this.cbWarehouse.SelectedValue = Ds.Tables[0].Rows[0][""].ToString();
                         this.isPostedTransaction = Convert.ToBoolean(Ds.Tables[0].Rows[0][""].ToString());
@@ -163,6 +162,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                InvTransMasterID = 0;
+                ClearControls(false);
                 return false;
             }
         }
