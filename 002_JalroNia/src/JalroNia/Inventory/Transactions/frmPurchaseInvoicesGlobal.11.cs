@@ -117,9 +117,10 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                // Prefixing "1" makes an empty ProdBatID1 cell parse as 1 rather than throw; a
-                // non-empty value gets a leading digit, so "25" becomes 125.
-                long ProdBatID1 = Convert.ToInt64("1" + dgvInventory.CurrentRow.Cells["ProdBatID1"].FormattedValue.ToString());
+                // An empty ProdBatID1 cell is read as 1 rather than throw; a non-empty value is
+                // used as it is.
+                string strProdBatID1 = dgvInventory.CurrentRow.Cells["ProdBatID1"].FormattedValue.ToString();
+                long ProdBatID1 = strProdBatID1 == "" ? 1 : Convert.ToInt64(strProdBatID1);
                 new Masters.frmMultiRate(ref dgvInventory, dgvInventory.CurrentRow.Cells["ProductID"].FormattedValue.ToString(), dgvInventory.CurrentRow.Cells["BatchNo"].FormattedValue.ToString(), ProdBatID1, dgvInventory.CurrentRow.Cells["UnitName"].FormattedValue.ToString(), Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].FormattedValue.ToString()), General.Val(dgvInventory.CurrentRow.Cells["Quantity"].FormattedValue), General.Val(dgvInventory.CurrentRow.Cells["SalesPrice"].FormattedValue), General.Val(dgvInventory.CurrentRow.Cells["MRP"].FormattedValue), false);
              }
             catch (Exception ex) { General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false); }
@@ -144,12 +145,12 @@ namespace JalroNia.Inventory.Transactions
                         // already saved.
                         string[] strArray = str3.Split(',');
                         objPrices.ProductBatchID = ProductBatID1;
-                        // Prefixing "1" turns an empty category field into 1, which is the
-                        // category the batch-update checks below look for; "2" becomes 12.
-                        objPrices.PriceCategoryID = Convert.ToInt32("1" + strArray[4].ToString());
-                        // Prefixing "1000000" maps an empty unit field to 1000000, the id that
-                        // UpdateBatchformPI treats as the base unit; "5" becomes 10000005.
-                        objPrices.UnitID = Convert.ToInt32("1000000" + strArray[5].ToString());                     
+                        // An empty category field is read as 1, which is the category the
+                        // batch-update checks below look for; other values are used as they are.
+                        objPrices.PriceCategoryID = strArray[4] == "" ? 1 : Convert.ToInt32(strArray[4].ToString());
+                        // An empty unit field is read as 1000000, the id that UpdateBatchformPI
+                        // treats as the base unit; other values are used as they are.
+                        objPrices.UnitID = strArray[5] == "" ? 1000000 : Convert.ToInt32(strArray[5].ToString());                     
                         objPrices.SalesPrice = General.Val(strArray[3]);
                         // An empty ninth field falls back to the MRP passed in for the row.
                         if (strArray[8] != "") objPrices.MRP = General.Val(strArray[8]); else objPrices.MRP = MRP;
