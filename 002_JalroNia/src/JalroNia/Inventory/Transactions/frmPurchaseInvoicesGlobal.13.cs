@@ -201,7 +201,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     dtpOrder.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["InvTransOrderDate"].ToString());
                     txtQuotationNo.Text = ds.Tables[0].Rows[0]["InvTransQuotationNo"].ToString();
-                    dtpQuotation.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["InvTransEwayBillGenDate"].ToString());
+                    dtpQuotation.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["InvTransQuotationDate"].ToString());
                     AllowStockUpdate = Convert.ToBoolean(ds.Tables[0].Rows[0]["InvTransAllowStockUpdate"].ToString());
                     if (Convert.ToInt32("0" + ds.Tables[0].Rows[0]["CurrencyID"].ToString()) > 0)
                     {
@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
                     txtExchangeRate.Text = (Convert.ToDouble("0" + ds.Tables[0].Rows[0]["CurrencyRate"].ToString())).ToString();
                     txtPINo.Text = ds.Tables[0].Rows[0]["InvTransTransporterCode"].ToString();
                     dtpPurchase.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["InvTransTransporterDate"].ToString());
-                    txtDeliveryNo.Text = ds.Tables[0].Rows[0]["InvTransTransporterCode"].ToString();
+                    txtDeliveryNo.Text = ds.Tables[0].Rows[0]["InvTransDocumentNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["InvTransDocumentDate"].ToString());
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["InvTransDeliveryManID"].ToString());
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["InvTransTransportMode"].ToString();
