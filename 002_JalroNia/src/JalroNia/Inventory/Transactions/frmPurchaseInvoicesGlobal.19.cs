@@ -13,7 +13,7 @@ namespace JalroNia.Inventory.Transactions
     {
 
         /// <summary>
-        /// Returns true only when an earlier row has the same barcode and the user answers Yes.
+        /// Returns true only when an earlier row has the same barcode and the user answers No.
         /// </summary>
         private bool CheckDuplicateItem(string AutoBarcode, string unitiD) {
             bool result = false;
@@ -29,7 +29,7 @@ row += 1) {
                     // A null Barcode cell throws here, and the empty catch then reports "no
                     // duplicate".
                     if (dgvInventory.Rows[row].Cells["Barcode"].Value.ToString() == AutoBarcode) {
-                        if (ShowMessageBox("Barcode Already Added in Row : " + (row + 1).ToString() + System.Environment.NewLine + "Do you wish to add Same Barcode?", "Duplicate Product!", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes) {
+                        if (ShowMessageBox("Barcode Already Added in Row : " + (row + 1).ToString() + System.Environment.NewLine + "Do you wish to add Same Barcode?", "Duplicate Product!", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No) {
                             // A true result means the user chose to jump to the existing row
                             // rather than add a new line, so the typed entry is cleared and
                             // hidden.
@@ -42,7 +42,7 @@ row += 1) {
                             // entered.
                             dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(this.dgvInventory.Columns["BatchNumber"].Index, row));
                         }
-                        // Only the first match is reported; answering No also stops the scan and
+                        // Only the first match is reported; answering Yes also stops the scan and
                         // returns false.
                         break;
                     }
