@@ -175,10 +175,8 @@ namespace JalroNia.Inventory.Transactions
         {
             InitializeComponent();
             this.Text = Title + ZenbeVia.General.separator + FormType + ZenbeVia.General.suffix;
-            // In this overload the form code has the form type appended, so "INV" with "Import"
-            // gives "INVImport". This differs from the new-entry constructor, which uses FormCode
-            // as passed.
-            this.FormCode = FormCode+ FormType;
+            // As in the new-entry constructor, FormCode is used as passed.
+            this.FormCode = FormCode;
             if (FormType.ToUpper() == "LINK_INVOICE")
                 UserRightsFormCode = ZenbeVia.General.PRESALE;
             else
