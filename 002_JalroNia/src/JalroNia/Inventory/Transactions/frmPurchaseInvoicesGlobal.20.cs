@@ -104,10 +104,12 @@ namespace JalroNia.Inventory.Transactions
             {
                 long lMasterID = Save();
                 bool lValueCheck = false;  //Financial values check
-                // On edit, lValueCheck is true only in global mode. Otherwise the save is always
-                // rolled back with the mismatch message.
+                // On edit, global mode skips the check of the invoice total against the ledger
+                // total.
                 if (General.IS_APP_GLOBAL)
                     lValueCheck = true;
+                else
+                    lValueCheck = General.CheckTransactionValuesCorrect(General.BRANCHID, lMasterID);
 
                 if (!lValueCheck && lMasterID > 0)
                     Msg = " Invoice total does not match the sum of accounting ledger total...Invoice saving will be aborted...Please check with support..";
