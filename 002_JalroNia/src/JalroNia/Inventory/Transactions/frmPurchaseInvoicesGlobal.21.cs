@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dgvInventory.Rows[i].Cells["ProductID_U2"].FormattedValue.ToString() == "")
                     break;
 
-                if (dgvInventory.Rows[i].Cells["ProductID_U2"].FormattedValue.ToString() == "" || _validRecord)
+                if (dgvInventory.Rows[i].Cells["ProductID_U2"].FormattedValue.ToString() != "Total" || _validRecord)
                 {
 
                     int qty = 0;
