@@ -25,7 +25,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Prints each qualifying grid line immediately through WinBarCode, one PrintLabel call per
-        /// line. The grid's BarCode cell doubles as the "still to print" flag.
+        /// line. The Tag of the grid's BarCode cell marks lines already printed.
         /// </summary>
         private void PrintWinBarcode2()
         {
@@ -47,7 +47,7 @@ namespace JalroNia.Inventory.Transactions
                     blnBarcode = false;
                     break;
                 }
-                if (dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "" && dgvInventory.Rows[iRowIndex].Cells["BarCode"].Tag == null)
                 {
                     blnBarcode = false;
                     break;
@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // blnBarcode forces printing of the current row even though its BarCode cell is
                 // filled. Otherwise only lines with an empty BarCode are printed.
-                if (dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "" || blnBarcode == true)
+                if ((dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "" && dgvInventory.Rows[iRowIndex].Cells["BarCode"].Tag == null) || blnBarcode == true)
                 {
                     int iQty = 0;
                     // Only the exact text "0" is skipped here. Other non-positive or truncated
@@ -95,8 +95,8 @@ namespace JalroNia.Inventory.Transactions
 
                     if (iQty > 0)
                     {
-                        // The prefix is added to whatever the BarCode cell holds, so this must be
-                        // read before the cell is overwritten with "Printed" further down.
+                        // The prefix is added to whatever the BarCode cell holds. The marking
+                        // further down sets only the cell's Tag.
                         objBarCode.AutoBarCode = "SAR" + dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString();
                         objBarCode.Unit2Barcode = dgvInventory.Rows[iRowIndex].Cells["PackingBarCode"].FormattedValue.ToString();
                         objBarCode.PackingQty2 = dgvInventory.Rows[iRowIndex].Cells["PackingQty"].FormattedValue.ToString();
@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Transactions
                         // Marking the cell means a later run treats this line as already having a
                         // barcode. Once all lines are marked, only the current row can be
                         // reprinted.
-                        dgvInventory.Rows[iRowIndex].Cells["BarCode"].Value = "Printed";
+                        dgvInventory.Rows[iRowIndex].Cells["BarCode"].Tag = "Printed";
                         blnPrinted = true;
                     }
 
@@ -183,7 +183,7 @@ namespace JalroNia.Inventory.Transactions
                     blnBarcode = false;
                     break;
                 }
-                if (dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "")
+                if (dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "" && dgvInventory.Rows[iRowIndex].Cells["BarCode"].Tag == null)
                 {
                     blnBarcode = false;
                     break;
@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
                 // blnBarcode overrides the empty-BarCode test for the single confirmed row.
-                if (dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "" || blnBarcode == true)
+                if ((dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString() == "" && dgvInventory.Rows[iRowIndex].Cells["BarCode"].Tag == null) || blnBarcode == true)
                 {
                     int iQty = 0;
                     if (dgvInventory.Rows[iRowIndex].Cells["Qty"].FormattedValue.ToString() == "0")
@@ -226,7 +226,7 @@ namespace JalroNia.Inventory.Transactions
 
                     if (iQty > 0)
                     {
-                        // Read before the cell is set to "Printed" below.
+                        // The marking below sets only the cell's Tag, not its value.
                         objBarCode.AutoBarCode = "SAR" + dgvInventory.Rows[iRowIndex].Cells["BarCode"].FormattedValue.ToString();
                         objBarCode.Unit2Barcode = dgvInventory.Rows[iRowIndex].Cells["PackingBarCode"].FormattedValue.ToString();
                         objBarCode.PackingQty2 = dgvInventory.Rows[iRowIndex].Cells["PackingQty"].FormattedValue.ToString();
@@ -266,7 +266,7 @@ namespace JalroNia.Inventory.Transactions
                         // PrintLabel below.
                         objBarCode.AddLabels(iQty);
                         // This marks the line as printed before the batch is actually sent.
-                        dgvInventory.Rows[iRowIndex].Cells["BarCode"].Value = "Printed";
+                        dgvInventory.Rows[iRowIndex].Cells["BarCode"].Tag = "Printed";
                         blnPrinted = true;
                     }
 
