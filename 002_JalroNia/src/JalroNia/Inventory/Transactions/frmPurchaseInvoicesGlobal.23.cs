@@ -40,10 +40,10 @@ namespace JalroNia.Inventory.Transactions
                             double rate = 0, emp = 1, amt = 0;
                             rate = General.Val(dgvInventory.CurrentRow.Cells["gQty"].Value);
                             amt = General.Val(dgvInventory.CurrentRow.Cells["gcostPerCategory"].Value);
-                            emp = System.Convert.ToDouble(txtExchangeRate.Text);
-                            // Example: qty 5 and exchange rate 3.5 write 17.50 into
+                            emp = General.Val(txtExchangeRate.Text);
+                            // Example: cost 5 and exchange rate 3.5 write 17.50 into
                             // gCostPerCategoryFC.
-                            dgvInventory.CurrentRow.Cells["gCostPerCategoryFC"].Value = (rate * emp).ToString("0.00");
+                            dgvInventory.CurrentRow.Cells["gCostPerCategoryFC"].Value = (amt * emp).ToString("0.00");
                             dgvInventory.CurrentRow.Cells["gDiscountFC"].Value = (rate * amt).ToString("0.00");
                         }
                     }
