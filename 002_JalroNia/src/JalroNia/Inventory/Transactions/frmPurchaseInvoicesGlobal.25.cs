@@ -240,8 +240,8 @@ namespace JalroNia.Inventory.Transactions
                                     ProductName = dgvProduct.Rows[Pos].Cells["ItemName"].Value.ToString();
                                     txtData.Text = ProductName;
                                     dgvInventory.CurrentRow.Cells["ProductCode"].Value = dgvProduct.Rows[Pos].Cells["Code"].Value;
-                                    // Productname is filled from the Code cell, not from ItemName.
-                                    dgvInventory.CurrentRow.Cells["Productname"].Value = dgvProduct.Rows[Pos].Cells["Code"].Value;
+                                    // Productname is filled from the ItemName cell.
+                                    dgvInventory.CurrentRow.Cells["Productname"].Value = dgvProduct.Rows[Pos].Cells["ItemName"].Value;
                                     ProductBatchID = Convert.ToInt64(dgvProduct.Rows[Pos].Cells["ProductBatchID"].Value);
                                     // The batch panel opens only when the chosen product has at
                                     // least one batch. Otherwise the search grid stays visible.
