@@ -119,7 +119,8 @@ namespace JalroNia.Inventory.Transactions
                 // gr counts the steps between the first and last size. For example, 36 to 44 with
                 // step 2 gives 4. A step of 0 throws DivideByZeroException, which the empty catch
                 // swallows, so the size grid is left empty.
-                gr = ((ToSize - FromSize) / StepSize);
+                if (cbSizeTypes.Text == "Chudi Customized") gr = 5;
+                else gr = ((ToSize - FromSize) / StepSize);
 
                 // These named size sets override the computed step count, because their bounds are
                 // not numeric ranges.
