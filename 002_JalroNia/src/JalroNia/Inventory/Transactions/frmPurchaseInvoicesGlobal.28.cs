@@ -58,12 +58,12 @@ namespace JalroNia.Inventory.Transactions
 
                 InventoryTransactionMaster ol = new InventoryTransactionMaster();
 
-                // Convert.ToInt64 throws on an empty or non-numeric entry, so the trailing empty
-                // entry from Split reaches this test and throws before it can be skipped. Any
-                // entry that does convert to zero or below is skipped.
+                // Empty entries, such as the trailing one from Split, are skipped before
+                // conversion. Convert.ToInt64 still throws on a non-numeric entry. Any entry that
+                // does convert to zero or below is skipped.
                 foreach (var item in arrsplit)
                 {
-                    if (Convert.ToInt64(item) > 0)
+                    if (!string.IsNullOrWhiteSpace(item) && Convert.ToInt64(item) > 0)
 
 
                     {
