@@ -104,9 +104,9 @@ namespace JalroNia.Inventory.Transactions
       long transactiondetailid = 0L;
       long Accounttransactionid = 0L;
       // Expense cost and batches are set before the master is written, so the saved lines carry
-      // them.
+      // them. A batch that cannot be created stops the save, with its error in Msg.
       SetCommonExpenseCost();
-      CreateBatch();
+      if (!CreateBatch()) return 0;
       if (Settings.InventorySettings.AllowUpdateSalesPriceFromPurchase && this.dgvInventory.Columns["dgvcolSalesPrice"].Visible)
       {
         if (Settings.MainSettings.BusinessType != "R")

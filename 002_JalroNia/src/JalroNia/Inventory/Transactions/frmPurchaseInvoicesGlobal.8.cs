@@ -324,7 +324,13 @@ namespace JalroNia.Inventory.Transactions
                 // Fetched last, after the rest of the form has been reset.
                 if (LoadNextVrNo) GetNextVrNo();
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                // A step that throws still leaves no old voucher id or edit flag behind.
+                InvTransMasterID = 0;
+                isEdit = false;
+                IsRowEdit = false;
+            }
 
         }
 
@@ -355,21 +361,21 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
         }
-        private void CreateBatch()
+        private bool CreateBatch()
         {
 
             // A dummy bill creates no product batches at all.
             if (chkDummyBill.Checked)
-                return;
+                return true;
             // Skips batch creation on a client database that synchronises by M2M or by scheduler.
             // In that setup batches are not created from this screen on the client side.
             if (ZenbeVia.Settings.MainSettings.MaintainSynchronization && !ZenbeVia.General.IsSyncServerDB && (ZenbeVia.Settings.MainSettings.SyncMethod == ZenbeVia.SYNC_METHOD.M2M || ZenbeVia.Settings.MainSettings.SyncMethod == ZenbeVia.SYNC_METHOD.Scheduler))
-                return;
+                return true;
 
             // A branch other than the first, working on the sync server while using main-branch
             // inventory, creates no batches here either.
             if (ZenbeVia.General.BRANCHID > 1 && ZenbeVia.General.IsSyncServerDB && ZenbeVia.General.UseMainBranchInventory)
-                return;
+                return true;
 
             try
             {
@@ -442,8 +448,13 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception) { }
-
+            catch (Exception ex)
+            {
+                // The caller is told: the error goes to Msg and false is returned.
+                Msg += ex.Message + Environment.NewLine;
+                return false;
+            }
+            return true;
         }
     }
 }
