@@ -29,8 +29,8 @@ namespace JalroNia.Inventory.Transactions
 
 /// <summary>
 /// Writes each filled batch row of the inventory grid back to its product batch record. It does
-/// nothing for a dummy bill. Errors are caught and dropped, so a bad cell ends the whole pass with
-/// no message, and rows already written stay written.
+/// nothing for a dummy bill. Errors are caught and shown, so a bad cell ends the whole pass with
+/// a message, and rows already written stay written.
 /// </summary>
 private void UpdateBatch()
 {
@@ -105,6 +105,7 @@ ObjPro.Specification = dgvInventory.Rows[i].Cells["Specification"].FormattedValu
     }
     catch (Exception ex)
     {
+        System.Windows.Forms.MessageBox.Show(ex.Message);
     }
 
 
@@ -288,9 +289,8 @@ if (DiscountPerc > 0)
                     if (chkTaxOnMRP.Checked)
                     {
                         double Vamt = 0;
-                        // This reads the MRP from the current row, which can differ from
-                        // Current_Row when a row index is passed in.
-                        Vamt = Val(dgvInventory.CurrentRow.Cells["MRP"].FormattedValue.ToString()) / (1 + ((IGSTPerc + CessPerc + TCSPerc) / 100));
+                        // This reads the MRP from the row being calculated.
+                        Vamt = Val(dgvInventory.Rows[Current_Row].Cells["MRP"].FormattedValue.ToString()) / (1 + ((IGSTPerc + CessPerc + TCSPerc) / 100));
 
                         // If free items are taxed, free quantity is added to the quantity that the
                         // MRP-based tax applies to.
@@ -368,11 +368,11 @@ if (DiscountPerc > 0)
                             if (FreeQuantity > 0)
                             {
                                 double _TotalQnty = 0;
-                                // The free quantity is valued at the unit rate. The whole-line
-                                // discount is then taken off it again, and the free-item taxes are
+                                // The free quantity is valued at the unit rate. The line discount
+                                // percentage is then applied to it, and the free-item taxes are
                                 // added on top of the line's taxes.
                                 _TotalQnty = (FreeQuantity * UnitRate);
-                                TotalTaxableAmtForFreeProd = _TotalQnty - Discount;
+                                TotalTaxableAmtForFreeProd = _TotalQnty - _TotalQnty * DiscountPerc / 100;
                                 FreeItemTaxAmt = TotalTaxableAmtForFreeProd * IGSTPerc / 100;
                                 FreeItemCess = TotalTaxableAmtForFreeProd * CessPerc / 100;
                                 FreeItemTCS = TotalTaxableAmtForFreeProd * TCSPerc / 100;
@@ -431,9 +431,9 @@ if (DiscountPerc > 0)
                     TotalNetAmount = TotalNetAmount + VatAmount;
                 }
                 TotalNetAmount = Round(TotalNetAmount,4);
-                // The UnitRate cell is overwritten with the gross line amount, not the per-unit
-                // rate. If this row is recalculated later, that cell is read as the rate.
-                dgvInventory.Rows[Current_Row].Cells["UnitRate"].Value = GetFormattedValue(TotalAmount);
+                // The UnitRate cell keeps the per-unit rate. If this row is recalculated later,
+                // that cell is read as the rate.
+                dgvInventory.Rows[Current_Row].Cells["UnitRate"].Value = GetFormattedValue(UnitRate);
                 dgvInventory.Rows[Current_Row].Cells["TotalAmount"].Value = TotalNetAmount.ToString(GetNumericFormat());
                 CalculateMarginPerRow();
                 double SalesRateForMargin = 0;
