@@ -369,7 +369,7 @@ namespace JalroNia.Inventory.Transactions
 			{
 				CydaVo.Transactions.AccTransactionMaster TM = new CydaVo.Transactions.AccTransactionMaster();
 				if (ZenbeVia.General.Val(txtCashRcvd.Text) > 0)
-					TM.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
+					TM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
 				if (DsBillWiseTrans != null)
 				{
 					if (DsBillWiseTrans.Tables[0].Rows.Count > 0)
