@@ -430,7 +430,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesManInch"].ToString();
                     cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
                     cbParty.SelectedValue = ds.Tables[0].Rows[0]["PartyLedgerID"].ToString();
