@@ -79,7 +79,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["LOC5"].Value.ToString().Replace("'", "''") + "'";
+                dv.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
@@ -267,8 +267,8 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 continue;
                             }
-                            // The earlier row's uid is compared with the new product's barcode.
-                            if (dgvInventory.Rows[i].Cells["uid"].FormattedValue.ToString() == sBarCode)
+                            // The earlier row's barcode is compared with the new product's barcode.
+                            if (dgvInventory.Rows[i].Cells["Barcode"].FormattedValue.ToString() == sBarCode)
                             {
                                 // With an empty product code, the earlier row gains 1 in Qty. Its
                                 // amount is recalculated while it is current, because
