@@ -24,8 +24,8 @@ namespace JalroNia.Inventory.Transactions
     {
         /// <summary>
         /// Handles keys typed in the grid's text cell editor; what each key does depends on the
-        /// column the current cell is in. Any exception in any branch is swallowed, so a failed
-        /// lookup or conversion just leaves the cell as it was.
+        /// column the current cell is in. Any exception in any branch is shown to the user in a
+        /// message box, so a failed lookup or conversion does not pass unnoticed.
         /// </summary>
         private void txtData_KeyDown(object sender, KeyEventArgs e)
         {
@@ -375,7 +375,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message);
             }
         }
 
