@@ -521,9 +521,9 @@ namespace JalroNia.Inventory.Transactions
                 // The redeemed amount also becomes the bill discount, so the discount follows
                 // every keystroke while the value stays above zero.
                 txtBillDiscount.Text = txtRedeem.Text;
-                // Grand total divided by the redeemed amount; the guard above keeps the divisor
-                // above zero. Example: total 1000, redeem 50 gives 20.
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) / General.Val(txtRedeem.Text)).ToString();
+                // Added privilege amount is the privilege card percentage of the grand total.
+                // Example: total 1000 at 2 % gives 20.
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // New card balance = previous balance + added amount - redeemed amount. Example:
                 // 100 + 20 - 50 = 70.
                 txtPBalance.Text = (General.Val(txtPrevOldBalance.Text) + General.Val(txtAddPrvAmount.Text) - General.Val(txtRedeem.Text)).ToString();
