@@ -168,9 +168,8 @@ namespace JalroNia.Inventory.Transactions
                 InventoryTransactionMaster its = new InventoryTransactionMaster();
                 double balancelimit = 0;
                 double paymentpending = 0;
-                // The party id is prefixed with the digit "1" before conversion, so a party value
-                // of 25 gives LedgerID 125.
-                its.LedgerID = Convert.ToInt64("1" + cbParty.SelectedValue);
+                // The party id is converted directly, so a party value of 25 gives LedgerID 25.
+                its.LedgerID = Convert.ToInt64(cbParty.SelectedValue);
                 ds = its.LoadSalesRouteCreditLimit();
 
                 if (ds.Tables.Count > 0)
@@ -178,10 +177,9 @@ namespace JalroNia.Inventory.Transactions
                     // Only the first row of the first table is read. If the table is empty,
                     // Rows[0] throws.
                     paymentpending = General.Val(ds.Tables[0].Rows[0]["pendingbill"].ToString());
-                    // The limit text is also prefixed with "1", so a stored limit of 5000 is read
-                    // as 15000 and an empty limit as 1. Because of this, balancelimit is positive
-                    // whenever the query returns a table.
-                    balancelimit = General.Val("1" + ds.Tables[0].Rows[0]["salesroutecreditlimit"].ToString());
+                    // The stored limit is read as is, so an empty limit gives 0 and skips the
+                    // check below.
+                    balancelimit = General.Val(ds.Tables[0].Rows[0]["salesroutecreditlimit"].ToString());
                 }
 
                 if (balancelimit > 0)
