@@ -126,8 +126,8 @@ namespace JalroNia.Inventory.Transactions
                     cMaster.CreditAmt = Convert.ToDouble(lblGrandTotal.Text) - cMaster.CashAmt - cMaster.BankAmt;
                     if (cMaster.CreditAmt < 0) cMaster.CreditAmt = 0;
                 }
-
-                cMaster.CashAmt = cMaster.BankAmt = cMaster.CreditAmt = 0;
+                else
+                    cMaster.CashAmt = cMaster.BankAmt = cMaster.CreditAmt = 0;
 
 
 
