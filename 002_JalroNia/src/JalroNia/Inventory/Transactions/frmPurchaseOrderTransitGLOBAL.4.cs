@@ -522,9 +522,9 @@ namespace JalroNia.Inventory.Transactions
                 // The grid summaries must already be current, so callers run CalculateAutoSummary
                 // first.
                 Amount = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("TotalAmount"));
-                // Both tax branches above are overridden here: the tax label finally shows the
-                // SaleTaxAmount summary.
-                NetAmountAfterTaxAndCharges = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("SaleTaxAmount"));
+                // Outside global mode the tax label finally shows the SaleTaxAmount summary.
+                if (!(ZenbeVia.General.IS_APP_GLOBAL && FORMTYPE != ""))
+                    NetAmountAfterTaxAndCharges = ZenbeVia.General.Val(dgvInventory.GetSummaryValue("SaleTaxAmount"));
                 SRAmount = ZenbeVia.General.Val(txtSRAmount.Text);
                 BillDiscount = ZenbeVia.General.Val(txtBillDiscount.Text);
                 AdditionalAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
