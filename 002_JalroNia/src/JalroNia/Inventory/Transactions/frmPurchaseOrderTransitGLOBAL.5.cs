@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Transactions
 
                     // In the global build with a form type set, margin, other cost and serial
                     // number are read from the order. The fixed "0", "0" and "" written after this
-                    // branch still overwrite them, so the saved values never remain in those
+                    // branch are skipped in that case, so the saved values remain in those
                     // cells.
                     if (General.IS_APP_GLOBAL && FORMTYPE != "")
                     {
@@ -93,11 +93,14 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["dgvtxtExpiryDate"].Value = dsTran.Tables[0].Rows[i]["dExpiryDate"].ToString();
                     dgvInventory.Rows[i].Cells["dgvtxtDiscount"].Value = dsTran.Tables[0].Rows[i]["nDiscount"].ToString();
                     dgvInventory.Rows[i].Cells["dgvtxtNetAmount"].Value = dsTran.Tables[0].Rows[i]["nItemNetAmount"].ToString();
-                    // These three defaults run for every row on both branches and replace any
-                    // value written above.
-                    dgvInventory.Rows[i].Cells["dgvtxtMargin"].Value = "0";
-                    dgvInventory.Rows[i].Cells["dgvtxtOtherCost"].Value = "0";
-                    dgvInventory.Rows[i].Cells["dgvtxtSerialNo"].Value = "";
+                    // These three defaults run for every row except in the global build with a
+                    // form type set, where the saved values written above are kept.
+                    if (!(General.IS_APP_GLOBAL && FORMTYPE != ""))
+                    {
+                        dgvInventory.Rows[i].Cells["dgvtxtMargin"].Value = "0";
+                        dgvInventory.Rows[i].Cells["dgvtxtOtherCost"].Value = "0";
+                        dgvInventory.Rows[i].Cells["dgvtxtSerialNo"].Value = "";
+                    }
                     dgvInventory.Rows[i].Cells["dgvtxtTaxID"].Value = dsTran.Tables[0].Rows[i]["TaxID"].ToString();
                     dgvInventory.Rows[i].Cells["dgvtxtTaxName"].Value = dsTran.Tables[0].Rows[i]["sTaxName"].ToString();
 
