@@ -32,10 +32,11 @@ namespace JalroNia.Inventory.Transactions {
             else {
                 productView = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["hCode"].FormattedValue.ToString(), barcode, warehouseId, VOUCHERTYPE, false).DefaultView;
             }
-            // Auto summary is switched off while cells are written one by one. It is switched back
-            // on only on the single-match path that reaches the end; early returns leave it off.
+            // Auto summary is switched off while cells are written one by one. It is restored to
+            // its previous value however the lookup ends.
             bool showAutoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try {
 
 
             if (!UseProductCode) {
@@ -44,7 +45,7 @@ namespace JalroNia.Inventory.Transactions {
                 productView.RowFilter = "Code ='" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["hCode"].Value.ToString()) + "' ";
             }
             else {
-                productView.RowFilter = "ShortName = '" + dgvInventory.CurrentRow.Cells["hShortName"].Value.ToString() + "'";
+                productView.RowFilter = "ShortName = '" + dgvInventory.CurrentRow.Cells["hShortName"].Value.ToString().Replace("'", "''") + "'";
             }
 
             DataTable products = productView.ToTable();
@@ -72,27 +73,27 @@ namespace JalroNia.Inventory.Transactions {
             // while the result is still empty.
             if (products.Rows.Count == 0) {
                 productView.RowFilter = "";
-                productView.RowFilter = "Code ='" + dgvInventory.CurrentRow.Cells["hShortName"].Value.ToString() + "' ";
+                productView.RowFilter = "Code ='" + dgvInventory.CurrentRow.Cells["hShortName"].Value.ToString().Replace("'", "''") + "' ";
                 products = productView.ToTable();
             }
 
             if (products.Rows.Count == 0) {
                 productView.RowFilter = "";
-                productView.RowFilter = "ShortName ='" + dgvInventory.CurrentRow.Cells["hBarcode"].Value.ToString() + "' "; ;
+                productView.RowFilter = "ShortName ='" + dgvInventory.CurrentRow.Cells["hBarcode"].Value.ToString().Replace("'", "''") + "' "; ;
                 products = productView.ToTable();
             }
 
 
             if (products.Rows.Count == 0) {
                 productView.RowFilter = "";
-                productView.RowFilter = "ShortName ='" + dgvInventory.CurrentRow.Cells["hCode"].Value.ToString() + "' ";
+                productView.RowFilter = "ShortName ='" + dgvInventory.CurrentRow.Cells["hCode"].Value.ToString().Replace("'", "''") + "' ";
                 products = productView.ToTable();
             }
 
             // Repeats the previous filter unchanged, so it finds nothing new.
             if (products.Rows.Count == 0) {
                 productView.RowFilter = "";
-                productView.RowFilter = "ShortName ='" + dgvInventory.CurrentRow.Cells["hCode"].Value.ToString() + "' ";
+                productView.RowFilter = "ShortName ='" + dgvInventory.CurrentRow.Cells["hCode"].Value.ToString().Replace("'", "''") + "' ";
                 products = productView.ToTable();
             }
 
@@ -208,8 +209,10 @@ namespace JalroNia.Inventory.Transactions {
                 double categoryPrice = 0;
                 categoryPrice = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["hCode"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["WarehouseID"].Value));
                 // A non-zero price-category price overrides the list or unit price worked out
-                // above, and brings its category discount with it.
-                if (!(categoryPrice == 0)) {
+                // above, except on free-of-charge and return lines, and brings its category
+                // discount with it.
+                bool zeroRateLine = ZenbeVia.General.IS_APP_GLOBAL && FORMTYPE != "" && VOUCHERTYPE != "SALES QUOTATION" && (FORMTYPE.ToLower() == "FOC SALES INVOICE".ToLower() || FORMTYPE.ToLower() == "SALES RETURN".ToLower());
+                if (!(categoryPrice == 0) && !zeroRateLine) {
                     dgvInventory.CurrentRow.Cells["SalesRate"].Value = categoryPrice;
                     double categoryDiscount = 0;
                     categoryDiscount = new IxdeNex.Masters.Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["hCode"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["WarehouseID"].Value));
@@ -333,6 +336,10 @@ namespace JalroNia.Inventory.Transactions {
                     else
                         dgvInventory.CurrentCell = dgvInventory["hShortName", dgvInventory.CurrentCell.RowIndex];
                 }
+            }
+            }
+            finally {
+                dgvInventory.ShowAutoSummary = showAutoSummary;
             }
         }
 
