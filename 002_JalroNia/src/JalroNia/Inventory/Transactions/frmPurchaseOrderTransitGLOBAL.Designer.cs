@@ -205,7 +205,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["Deliveryman"]);
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatepassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["Vehicle"]);
 
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
