@@ -413,6 +413,7 @@ namespace JalroNia.Inventory.Transactions
 			cbSalesMan.RefreshEmployees();
 			SetUserRights();
 			setdatatable();
+			LoadTransitStatus();
 			// isInvokingTrans is set to true before the load, so the load can tell it is running
 			// from this constructor. It is set to true again afterwards, so it stays true once the
 			// constructor finishes.
