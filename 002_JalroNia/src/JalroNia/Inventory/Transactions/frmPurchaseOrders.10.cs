@@ -121,8 +121,8 @@ namespace JalroNia.Inventory.Transactions
         #region DataGridV Events
 
         /// <summary>
-        /// Reorders imported lines by their header number, then pads the grid back to its former
-        /// row count with empty rows.
+        /// Reorders imported lines by their header number, keeps the lines entered by hand after
+        /// them, then pads the grid back to its former row count with empty rows.
         /// </summary>
         private void btnSortByRowNumber_Click(object sender, EventArgs e)
         {
@@ -150,13 +150,18 @@ namespace JalroNia.Inventory.Transactions
                 // The count is taken before clearing, so the padding restores the original grid
                 // size.
                 int iTotalCount = dgvInventory.Rows.Count;
+                // Lines entered by hand carry no SO quantity but must be kept after the sorted rows
+                List<DataGridViewRow> manualRows = dgvInventory.Rows.Cast<DataGridViewRow>()
+                                                               .Where(r => !r.IsNewRow && r.Cells[ColumnSOQty.Name].Value == null && r.Cells[ColumnProductCode.Name].Value != null && r.Cells[ColumnProductCode.Name].Value.ToString() != "")
+                                                               .ToList();
                 // Clear the grid
                 dgvInventory.Rows.Clear();
 
-                int iCount = iTotalCount - specialRows.Count;
+                int iCount = iTotalCount - specialRows.Count - manualRows.Count;
 
                 // Add sorted rows
                 dgvInventory.Rows.AddRange(sortedDgvRows.ToArray());
+                dgvInventory.Rows.AddRange(manualRows.ToArray());
 
                 // Add empty rows
                 dgvInventory.Rows.Add(iCount);
