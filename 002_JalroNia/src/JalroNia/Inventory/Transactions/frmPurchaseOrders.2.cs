@@ -345,6 +345,10 @@ namespace JalroNia.Inventory.Transactions
             // One details object is passed by reference to both writers. The tax line reuses every
             // field not set again in SaveTaxAccountDetails, including isDr.
             EntryType = SavePartyAccountDetails(ref AccDetail);
+            if (EntryType <= 0)
+            {
+                return EntryType;
+            }
             // A tax line is posted only when the total tax is positive.
             if (General.Val(lblTotTax.Text) > 0)
             {
@@ -352,7 +356,7 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // Returns the result of the last line written, which is the tax line when there is
-            // tax. A failed party line is therefore hidden if the tax line saves.
+            // tax. A failed party line returns at once, before any tax line is written.
             return EntryType;
         }
 
