@@ -71,9 +71,12 @@ namespace JalroNia.Tests
 
                 // Read back by its number as the screen loads it, and pending, line by line, for a purchase invoice.
                 number.Text = vno;
-                Assert.True((bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { false }));
+                bool loaded = false;
+                string[] said = PurchaseTests.Said(() => loaded = (bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { false }));
+                Assert.True(loaded);
                 // The header is loaded (the test reads the loaded voucher), and its first line up to the load's stop
-                // (AddLessInValueOnCostPrice: README).
+                // (AddLessInValueOnCostPrice: README), which the screen tells the user.
+                Assert.Contains("AddLessInValueOnCostPrice", Assert.Single(said));
                 Assert.Equal(id, (long)StockTests.Field(form, "InvTransMasterID"));
                 Assert.Equal(new[] { "PX0", "Paper PX", "20", "5", "10", "10", "BX0" }, new[] { "PCode", "Product", "Qty", "UnitPrice", "DiscPerc", "VatPerc", "BatchNumber" }
                     .Select(c => grid.Rows[0].Cells[c].FormattedValue.ToString()).ToArray());

@@ -133,6 +133,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
