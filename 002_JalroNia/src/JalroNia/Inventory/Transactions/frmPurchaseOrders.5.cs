@@ -44,7 +44,7 @@ namespace JalroNia.Inventory.Transactions
       if (!UseProductCode)
         defaultView.RowFilter = StringHelper.Decrypt(unchecked(1951249684 - -1740156704) ^ -603570394) + ZenbeVia.General.Val(this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-261701108 ^ -261711138)].Value.ToString()).ToString();
       else
-        defaultView.RowFilter = StringHelper.Decrypt(~-1007458912 ^ 1007468911) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-(-1347619565) ^ 1347637801)].Value.ToString() + StringHelper.Decrypt(-27657778 + -558395309 ^ -586035925);
+        defaultView.RowFilter = StringHelper.Decrypt(~-1007458912 ^ 1007468911) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-(-1347619565) ^ 1347637801)].Value.ToString().Replace("'", "''") + StringHelper.Decrypt(-27657778 + -558395309 ^ -586035925);
       DataTable table = defaultView.ToTable();
       if (UseProductCode)
       {
@@ -69,19 +69,19 @@ namespace JalroNia.Inventory.Transactions
       if (table.Rows.Count == 0)
       {
         defaultView.RowFilter = "";
-        defaultView.RowFilter = StringHelper.Decrypt(-397537090 ^ -397521938) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-1193181301 ^ -1193203879)].Value.ToString() + StringHelper.Decrypt(202634353 ^ 202617723);
+        defaultView.RowFilter = StringHelper.Decrypt(-397537090 ^ -397521938) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-1193181301 ^ -1193203879)].Value.ToString().Replace("'", "''") + StringHelper.Decrypt(202634353 ^ 202617723);
         table = defaultView.ToTable();
       }
       if (table.Rows.Count == 0)
       {
         defaultView.RowFilter = "";
-        defaultView.RowFilter = StringHelper.Decrypt(-1747223275 ^ -1747246745) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-1670894660 ^ -1670876306)].Value.ToString() + StringHelper.Decrypt(59820040 ^ 59805442);
+        defaultView.RowFilter = StringHelper.Decrypt(-1747223275 ^ -1747246745) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(-1670894660 ^ -1670876306)].Value.ToString().Replace("'", "''") + StringHelper.Decrypt(59820040 ^ 59805442);
         table = defaultView.ToTable();
       }
       if (table.Rows.Count == 0)
       {
         defaultView.RowFilter = "";
-        defaultView.RowFilter = StringHelper.Decrypt(unchecked(-1101388757 + -792891739) ^ -1894265276) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(563149697 ^ 563127123)].Value.ToString() + StringHelper.Decrypt(262680825 ^ 262698995);
+        defaultView.RowFilter = StringHelper.Decrypt(unchecked(-1101388757 + -792891739) ^ -1894265276) + this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(563149697 ^ 563127123)].Value.ToString().Replace("'", "''") + StringHelper.Decrypt(262680825 ^ 262698995);
         table = defaultView.ToTable();
       }
       double treeClickedRowNumber = 0.0;
