@@ -292,6 +292,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception Ex)
             {
+                ZenbeVia.General.ShowMessageBox(Ex.Message, "Barcode", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
                        
         }
@@ -302,7 +303,7 @@ namespace JalroNia.Inventory.Transactions
         private void PrintBarcode(int Row)
         {
             System.IO.StreamWriter dataFile = new System.IO.StreamWriter("temp.prn");
-            System.IO.StreamReader Labelfile = new System.IO.StreamReader(Application.StartupPath + "BarcodeLayout.txt");
+            System.IO.StreamReader Labelfile = new System.IO.StreamReader(System.IO.Path.Combine(Application.StartupPath, "BarcodeLayout.txt"));
             string l_strline = "";
             int noOfLines = 2;            
             int Label = 1;
@@ -350,7 +351,7 @@ namespace JalroNia.Inventory.Transactions
             }
             dataFile.Close();
             Labelfile.Close();
-            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(Application.StartupPath + "lpr.exe");
+            System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(System.IO.Path.Combine(Application.StartupPath, "lpr.exe"));
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = true;
             System.Diagnostics.Process.Start(startInfo);
