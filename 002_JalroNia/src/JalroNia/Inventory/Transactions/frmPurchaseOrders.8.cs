@@ -623,6 +623,7 @@ namespace JalroNia.Inventory.Transactions
                 for (int i = 1; i < dgvSize.Rows.Count; i++)
                 {
                     if (dgvSize.Rows[i].Cells["SizeSize"].Value == null) break;
+                    if (rwIndex + i >= dgvInventory.Rows.Count) dgvInventory.Rows.Add(1);
 
                     for (int c = 0; c < dgvInventory.Columns.Count; c++)
                     {
@@ -630,8 +631,8 @@ namespace JalroNia.Inventory.Transactions
                         // Each new line first copies every column from the line above it, which is
                         // the current line or the one just filled. Then the size-specific cells
                         // are overwritten, so product IDs, units and quantities carry down the
-                        // chain. This needs enough grid rows below the current one; when an index
-                        // is out of range the catch stops the copy part way through.
+                        // chain. A grid row is added first when there are too few below the
+                        // current one.
                         dgvInventory.Rows[rwIndex + i].Cells[c].Value = dgvInventory.Rows[rwIndex - 1 + i].Cells[c].Value;
 
                     }
@@ -659,6 +660,7 @@ namespace JalroNia.Inventory.Transactions
 
                 // Moves to the first writable cell of the row after the last generated line, ready
                 // for the next entry.
+                if (rwIndex + rwAdded + 1 >= dgvInventory.Rows.Count) dgvInventory.Rows.Add(1);
                 dgvInventory.CurrentCell = dgvInventory.Rows[rwIndex + rwAdded + 1].Cells[dgvInventory.FirstVisibleWritableColumnIndex];
 
                 dgvInventory.CalculateAutoSummary();
