@@ -303,6 +303,18 @@ namespace JalroNia.Inventory.Transactions
                                             Convert.ToDouble(dgvInventory.Rows[i2].Cells[clmCaseQty.Name].Value)
                                             + Convert.ToDouble(dsDB.Tables[0].Rows[i1]["CASEQTY"].ToString())).ToString();
                                         dgvInventory.Rows[i2].Cells[clmCaseQty.Name].Tag = dgvInventory.Rows[i2].Cells[clmCaseQty.Name].Value;
+                                        dgvInventory.Rows[i2].Cells[clmQty.Name].Value = Convert.ToDouble(
+                                            Convert.ToDouble(dgvInventory.Rows[i2].Cells[clmQty.Name].Value)
+                                            + Convert.ToDouble(dsDB.Tables[0].Rows[i1]["PENDINGQTY"].ToString())).ToString();
+                                        dgvInventory.Rows[i2].Cells[clmDiscountAmt.Name].Value = Convert.ToDouble(
+                                            Convert.ToDouble(dgvInventory.Rows[i2].Cells[clmDiscountAmt.Name].Value)
+                                            + Convert.ToDouble(dsDB.Tables[0].Rows[i1]["DISCOUNTPERAMOUNT"].ToString())).ToString();
+                                        dgvInventory.Rows[i2].Cells[clmamount.Name].Value = Convert.ToDouble(
+                                            Convert.ToDouble(dgvInventory.Rows[i2].Cells[clmamount.Name].Value)
+                                            + Convert.ToDouble(dsDB.Tables[0].Rows[i1]["AMOUNT"].ToString())).ToString();
+                                        dgvInventory.Rows[i2].Cells[clmNetAmount.Name].Value = Convert.ToDouble(
+                                            Convert.ToDouble(dgvInventory.Rows[i2].Cells[clmNetAmount.Name].Value)
+                                            + Convert.ToDouble(dsDB.Tables[0].Rows[i1]["PENDING_NETAMOUNT"].ToString())).ToString();
                                         RCounter--;
                                         add = true;
                                         break;
