@@ -39,7 +39,7 @@ namespace JalroNia.Inventory.Transactions
                     ij++;
                     // Only positive master IDs load pending lines. A non-positive entry still
                     // advances ij, so the pairing with strBranchIDs stays in step.
-                    if (Convert.ToInt64(s) > 0)//because here only temp data will be decided for the indent 
+                    if (s.Trim() != "" && Convert.ToInt64(s) > 0)//because here only temp data will be decided for the indent 
                     {
                         try
                         {
