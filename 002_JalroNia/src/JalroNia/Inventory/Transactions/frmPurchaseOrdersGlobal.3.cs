@@ -85,11 +85,11 @@ namespace JalroNia.Inventory.Transactions
                 // Otherwise every row goes to warehouse 1.
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    objInvDetails.WareHouseID = Convert.ToInt64("-1" + cbWarehouse.SelectedValue?.ToString());
+                    objInvDetails.WareHouseID = Convert.ToInt64(string.IsNullOrEmpty(cbWarehouse.SelectedValue?.ToString()) ? "-1" : cbWarehouse.SelectedValue.ToString());
                 }
                 else
                     objInvDetails.WareHouseID = 1;
-                objInvDetails.RefBranchID = Convert.ToInt32("-1" + dgvInventory.Rows[rowCnt].Cells["RefBranchID"].FormattedValue.ToString());
+                objInvDetails.RefBranchID = Convert.ToInt32(dgvInventory.Rows[rowCnt].Cells["RefBranchID"].FormattedValue.ToString() == "" ? "-1" : dgvInventory.Rows[rowCnt].Cells["RefBranchID"].FormattedValue.ToString());
                 objInvDetails.PO_PITransDetailIDs = dgvInventory.Rows[rowCnt].Cells["PO_PITransDetailIDs"].FormattedValue.ToString();
                 // Tag may be null, and the exception is swallowed. Because objInvDetails is reused
                 // for every row, PO_PITransDetailQtys then keeps whatever the previous row set.
@@ -530,9 +530,10 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.ShowAutoSummary = false;
                                 dgvInventory.Rows[cnt].Cells["AutoBarcode"].Value = tmpProdClass.AutoBarcode.ToString();
                                 dgvInventory.Rows[cnt].Cells["BarcodeID"].Value = tmpProdClass.ProductBatchID.ToString();
-                                // Quantity is forced to 1 for each newly created batch, replacing
-                                // whatever was entered.
-                                dgvInventory.Rows[cnt].Cells["Quantity"].Value = 1;
+                                // Quantity defaults to 1 for each newly created batch when no
+                                // quantity was entered.
+                                if (General.Val(dgvInventory.Rows[cnt].Cells["Quantity"].FormattedValue) == 0)
+                                    dgvInventory.Rows[cnt].Cells["Quantity"].Value = 1;
                                 dgvInventory.ShowAutoSummary = true;
                             }
                         }
