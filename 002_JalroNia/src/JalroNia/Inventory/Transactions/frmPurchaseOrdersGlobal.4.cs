@@ -175,9 +175,8 @@ namespace JalroNia.Inventory.Transactions
             decimal TotalBillDiscountAmount = decimal.Zero;
 
             TaxAmount = ZenbeVia.General.ValDecimal(dgvInventory.GetSummaryValue("TaxA0"));
-            // The leading space is prepended before conversion. Text that is not numeric throws
-            // here, and that exception escapes this method.
-            TotalBillDiscountAmount = Convert.ToDecimal(" " + txtBillDiscount.Text);
+            // The discount text is read the same way CalculateTotal reads it.
+            TotalBillDiscountAmount = ZenbeVia.General.ValDecimal(txtBillDiscount.Text);
 
             if (TotalBillDiscountAmount <= decimal.Zero)
                 return decimal.Zero;
