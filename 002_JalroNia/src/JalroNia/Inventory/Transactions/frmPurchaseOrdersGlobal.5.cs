@@ -18,8 +18,8 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Fills dgvInventory from the detail lines of the order InvTransMasterID, one grid row per
         /// line, then recomputes row and order totals. Any exception, including a missing column or
-        /// a non-numeric amount, stops the fill silently at that row with no message. strDrCr is
-        /// not read here.
+        /// a non-numeric amount, stops the fill at that row, shows the error message and still
+        /// recomputes the totals of the rows loaded so far. strDrCr is not read here.
         /// </summary>
         private void loadInvTransactionDetails(string strDrCr = "")
         {
@@ -152,7 +152,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
 
