@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                 // equals the line's AltQty1 value.
                 dvProducts.RowFilter = "ConversionRate=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["AltQty1"].Value.ToString()).ToString();
             }
-            else { dvProducts.RowFilter = "AlternateProductCode like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'"; }
+            else { dvProducts.RowFilter = ""; }
             dt = dvProducts.ToTable();
             if (UseProductCode)
             {
@@ -95,34 +95,34 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before being set again so the new pattern applies to the
                 // full product view, not to what the previous filter left.
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "AlternateProductCode like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProducts.RowFilter = "AlternateProductCode like '%" + Convert.ToString(dgvInventory.CurrentRow.Cells["ProductCode"].Value).Replace("'", "''") + "%'";
                 dt = dvProducts.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "AlternateProductCode1 like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProducts.RowFilter = "AlternateProductCode1 like '%" + Convert.ToString(dgvInventory.CurrentRow.Cells["ProductCode"].Value).Replace("'", "''") + "%'";
                 dt = dvProducts.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "AlternateProductCode2 like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProducts.RowFilter = "AlternateProductCode2 like '%" + Convert.ToString(dgvInventory.CurrentRow.Cells["ProductCode"].Value).Replace("'", "''") + "%'";
                 dt = dvProducts.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dvProducts.RowFilter = "";
-                dvProducts.RowFilter = "AlternateProductCode3 like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProducts.RowFilter = "AlternateProductCode3 like '%" + Convert.ToString(dgvInventory.CurrentRow.Cells["ProductCode"].Value).Replace("'", "''") + "%'";
                 dt = dvProducts.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 // Last resort is the unit barcode table. It uses cbWarehouse directly, not the
-                // prefixed warehouse id above, and it throws if no warehouse is selected. A single
+                // prefixed warehouse id above, and it is skipped if no warehouse is selected. A single
                 // hit carries its own conversion rate and suppresses the default alternate unit
                 // further down. More than one hit leaves the row untouched.
-                dt = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["ItemBarCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                dt = cbWarehouse.SelectedValue == null ? dt : new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["ItemBarCode"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
                 if (dt.Rows.Count == 1)
                 {
                     dblConversionRate = ZenbeVia.General.Val(dt.Rows[0]["ConversionRate"].ToString());
