@@ -287,9 +287,9 @@ namespace JalroNia.Inventory.Transactions
                 ds = ZenbeVia.DB.ExecuteQuery_SP("USP_GetMaster_InvTrans", param);
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    // Only the first returned row is used. Its ExpenseTypeID is written as text
-                    // into the combo.
-                    cbStatus.Text = ds.Tables[0].Rows[0]["ExpenseTypeID"].ToString();
+                    // Only the first returned row is used. Its ExpenseTypeID is set as the
+                    // combo's selected value.
+                    cbStatus.SelectedValue = ds.Tables[0].Rows[0]["ExpenseTypeID"];
                 }
                 else
                 {
@@ -407,9 +407,9 @@ namespace JalroNia.Inventory.Transactions
             GetNextVrNo();
             isEdit = false;
             // Delete, edit and print stay off until the entry has been saved. Save is turned on
-            // only when the user holds the add right for this form.
+            // only when the financial year is open and the user holds the add right for this form.
             btnDelete.Enabled = btnEdit.Enabled = btnPrint.Enabled = false;
-            if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            if (ZenbeVia.General.FINACIALYEARSTATUS != "CLOSED" && ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
             EnableControls();
             txtData.Visible = false;
             dgvProduct.Visible = false;
