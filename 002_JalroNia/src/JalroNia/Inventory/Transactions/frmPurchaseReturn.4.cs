@@ -128,7 +128,7 @@ namespace JalroNia.Inventory.Transactions
             decimal maxTaxPerc;
             maxTaxPerc = 0;
             dVatAmt = ZenbeVia.General.ValDecimal(dgvInventory.GetSummaryValue("TaxAmount"));
-            decimal lDiscAmt = Convert.ToDecimal("0.00" + txtBillDiscount.Text);
+            decimal lDiscAmt = ZenbeVia.General.ValDecimal(txtBillDiscount.Text);
 
             if (lDiscAmt <= 0) return 0;
 
