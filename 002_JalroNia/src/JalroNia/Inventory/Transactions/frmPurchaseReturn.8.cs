@@ -475,7 +475,7 @@ namespace JalroNia.Inventory.Transactions
                             objBarCodeForm.MRP = Convert.ToDouble("" + dgvInventory.Rows[row].Cells[colMRP.Index].FormattedValue.ToString());
                             // The serial number is the 1-based position of the row in the grid.
                             objBarCodeForm.SINo = (row + 1).ToString();
-                            objBarCodeForm.Qty = Convert.ToInt32(dgvInventory.Rows[row].Cells[colQty.Index].FormattedValue.ToString());
+                            objBarCodeForm.Qty = Convert.ToInt32(Convert.ToDouble(dgvInventory.Rows[row].Cells[colQty.Index].FormattedValue.ToString()));
                             objBarCodeForm.PartyCode = PartyCode;
                             objBarCodeForm.Unit = dgvInventory.Rows[row].Cells[colUnitName.Index].FormattedValue.ToString();
                             objBarCodeForm.Batch = "";
@@ -495,6 +495,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "BriterelWinERP", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
         }
         
