@@ -252,7 +252,7 @@ namespace JalroNia.Inventory.Transactions
 
 						
 
-                        if (Settings.InventorySettings.AdvancedProductSearching)
+                        if (Settings.InventorySettings.AdvancedProductSearching && !(chkInSearch.Checked && txtData.Text.Length>2))
                         {
                             cmdText = cmdText.Replace("'", "");
                         }
