@@ -190,9 +190,11 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception Ex)
             {
             }
-            // General.BRANCHID is put back only when the try block runs to its end or an exception
-            // is swallowed; every return inside the try leaves it as the load and save left it.
-            General.BRANCHID = prevBranch;
+            finally
+            {
+                // General.BRANCHID is put back on every path out of the try block, returns included.
+                General.BRANCHID = prevBranch;
+            }
             // TrID is never assigned, so this path always returns 0.
             return TrID;
         }
