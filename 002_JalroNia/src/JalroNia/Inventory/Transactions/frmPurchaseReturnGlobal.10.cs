@@ -80,11 +80,12 @@ namespace JalroNia.Inventory.Transactions
                                                                      sBarcode, iWarehouseId.ToString()).DefaultView;
             }
 
-            // Auto summary is switched off while the row is filled and restored near the end. Note
-            // that only the single-match path restores it; the early returns and the multi-match
-            // and no-match paths leave it off.
+            // Auto summary is switched off while the row is filled and restored when the method
+            // leaves, on every path.
             bool bShowSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
 
             // Set filter based on Product ID or Barcode
             DtView.RowFilter = !UseProductCode
@@ -146,10 +147,9 @@ namespace JalroNia.Inventory.Transactions
             double dConversionRatio = 0;
             if (DtBC.Rows.Count == 0)
             {
-                // Last lookup is by an alternate-unit barcode. cbWarehouse.SelectedValue is
-                // dereferenced without a null check here, unlike the warehouse read above.
+                // Last lookup is by an alternate-unit barcode, in the warehouse resolved above.
                 DtBC = new IxdeNex.Masters.Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["Barcode"].FormattedValue.ToString(),
-                                                                                                   cbWarehouse.SelectedValue.ToString());
+                                                                                                   iWarehouseId.ToString());
                 // A single unit match supplies the ratio used to scale stock quantity further
                 // down. If more than one unit matches, the method returns and the row is left as
                 // it is.
@@ -360,6 +360,11 @@ namespace JalroNia.Inventory.Transactions
                 {
                     dgvInventory.CurrentCell = dgvInventory["Barcode", dgvInventory.CurrentCell.RowIndex];
                 }
+            }
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = bShowSummary;
             }
         }
 
