@@ -274,7 +274,7 @@ namespace JalroNia.Inventory.Transactions
                     // Scanning stops at the first row with an empty barcode. Rows after it are
                     // never labelled.
                     if (dgvInventory.Rows[i].Cells["Bar Code"].FormattedValue.ToString() == "") break;
-                    if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() == "")
+                    if (dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString() != "")
                     {
                         int labels = 0;
                         if (labels == 0)
