@@ -31,9 +31,9 @@ namespace JalroNia.Inventory.Transactions
                     CalculateRowAmount(-1);
                     break;
                 case "Remarks":
-                    // Text typed in the Remarks column is written into the HSNCode cell of the
-                    // same row, not into Remarks.
-                    dgvInventory.CurrentRow.Cells["HSNCode"].Value = txtData.Text;
+                    // Text typed in the Remarks column is written into the Remarks cell of the
+                    // same row.
+                    dgvInventory.CurrentRow.Cells["Remarks"].Value = txtData.Text;
                     break;
                 case "Quantity":
                     
