@@ -143,8 +143,7 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[nStartSlno + i].Cells[j].Value = dgvInventory.Rows[nStartSlno - 1 + i].Cells[j].Value;
                     }
                     dgvInventory.Rows[nStartSlno + i].Cells["SlNo"].Value = dgvSize.Rows[i].Cells["colSize"].Value.ToString();
-                    // The quantity column is set to the new rate, the same as both rate columns.
-                    dgvInventory.Rows[nStartSlno + i].Cells[clQty.Index].Value = dgvSize.Rows[i].Cells["colSizeNewRate"].Value.ToString();
+                    // The quantity column keeps the value carried down from the row above. Both rate columns take the new rate.
                     dgvInventory.Rows[nStartSlno + i].Cells[clRateBeforeTax.Index].Value = dgvSize.Rows[i].Cells["colSizeNewRate"].Value.ToString();
                     dgvInventory.Rows[nStartSlno + i].Cells[clRateWithTax.Index].Value = dgvSize.Rows[i].Cells["colSizeNewRate"].Value.ToString();
 
@@ -155,7 +154,6 @@ namespace JalroNia.Inventory.Transactions
                 // The current row is written last. The copies above still read its old values, but
                 // the columns they override are set again anyway.
                 dgvInventory.Rows[nStartSlno].Cells["SlNo"].Value = dgvSize.Rows[0].Cells["colSize"].Value.ToString();
-                dgvInventory.Rows[nStartSlno].Cells[clQty.Index].Value = dgvSize.Rows[0].Cells["colSizeNewRate"].Value.ToString();
                 dgvInventory.Rows[nStartSlno].Cells[clRateBeforeTax.Index].Value = dgvSize.Rows[0].Cells["colSizeNewRate"].Value.ToString();
                 dgvInventory.Rows[nStartSlno].Cells[clRateWithTax.Index].Value = dgvSize.Rows[0].Cells["colSizeNewRate"].Value.ToString();
 
