@@ -353,9 +353,9 @@ namespace JalroNia.Inventory.Transactions
                         DiscAmt5 = 0;
                         Dis5AmtPerc = 0;
                     }
-                    // These extra discount amounts are added to TotalAmt, and this replaces the
+                    // These extra discount amounts are subtracted from TotalAmt, and this replaces the
                     // Amount written above. Tax is not included in this Amount.
-                    NetAmt = TotalAmt + DiscAmt1 + DiscAmt2 + DiscAmt3 + DiscAmt5 + DiscAmt4;
+                    NetAmt = TotalAmt - DiscAmt1 - DiscAmt2 - DiscAmt3 - DiscAmt5 - DiscAmt4;
                     dgvInventory.Rows[Current_Row].Cells["Dis1Amount"].Value = DiscAmt1.ToString(DecimalPoints);
                     dgvInventory.Rows[Current_Row].Cells["Dis2Amount"].Value = DiscAmt2.ToString(DecimalPoints);
                     dgvInventory.Rows[Current_Row].Cells["Dis3Amount"].Value = DiscAmt3.ToString(DecimalPoints);
