@@ -94,13 +94,16 @@ namespace JalroNia.Inventory.Transactions
                     ds = iTran.LoadInvTransactionMasterByReferenceNumber();
                     // A reference-number search can return rows for several parties. Rows with
                     // another PartyID are removed one at a time until a single row is left. If
-                    // every remaining row matches the party, Select returns an empty array and
-                    // indexing it throws outside the try.
+                    // every remaining row matches the party, the loop stops and those rows are
+                    // kept.
                     if (ds.Tables[0].Rows.Count > 1)
                     {
                         do
                         {
-                            ds.Tables[0].Rows.Remove(ds.Tables[0].Select("PartyID<>" + PartyID)[0]);
+                            DataRow[] otherPartyRows = ds.Tables[0].Select("PartyID<>" + PartyID);
+                            if (otherPartyRows.Length == 0)
+                                break;
+                            ds.Tables[0].Rows.Remove(otherPartyRows[0]);
                         } while (ds.Tables[0].Rows.Count > 1);
                     }
                 }
