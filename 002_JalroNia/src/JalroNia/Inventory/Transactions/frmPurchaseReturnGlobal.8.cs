@@ -166,7 +166,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
                     // This runs for every row whatever the branch, so a null NetLbtaxAmount throws
-                    // here and the outer catch stops loading the remaining rows without a message.
+                    // here and the outer catch stops loading the remaining rows and shows a message.
                     dgvInventory.Rows[i].Cells["NetLbtaxAmount"].Value =ZenbeVia.General.GetFormattedValue(Convert.ToDouble(tblInventory.Tables[0].Rows[i]["NetLbtaxAmount"].ToString()));
                     dgvInventory.Rows[i].Cells["dgvtxtDtlBatchno"].Value = tblInventory.Tables[0].Rows[i]["InvTransRowBatchCode"].ToString();
 
@@ -224,8 +224,10 @@ namespace JalroNia.Inventory.Transactions
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.dgvInventory.ShowAutoSummary = true;
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
         }
