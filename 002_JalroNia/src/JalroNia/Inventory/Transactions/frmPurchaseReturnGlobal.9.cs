@@ -31,7 +31,7 @@ namespace JalroNia.Inventory.Transactions
             // column.
             if (e.RowIndex > dgvInventory.FirstFreeRow)
             {
-                dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow];
+                BeginInvoke(new Action(() => dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow]));
             }
         }
 
