@@ -287,8 +287,8 @@ namespace JalroNia.Inventory.Transactions
             btnEdit.Enabled = false;
             btnDelete.Enabled = false;
             btnPrint.Enabled = false;
-            // Save is enabled only for users with add rights on this form code.
-            if (ZenbeVia.UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
+            // Save is enabled only for users with add rights on this form code, in an open year with inventory entry allowed.
+            if (ZenbeVia.General.FINACIALYEARSTATUS != "CLOSED" && Settings.MainSettings.MaintainInventoryTransactionsEntry && ZenbeVia.UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
             EnableControls();
             this.txtData.Visible = false;
             this.pnlProductBatches.Visible = false;
