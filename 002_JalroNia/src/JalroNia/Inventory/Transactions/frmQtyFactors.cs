@@ -154,8 +154,8 @@ namespace JalroNia.Inventory.Transactions
 
 		private void btnApplyAll_Click(object sender, EventArgs e)
 		{
-			// Any failure, such as too few rows below the current one, is dropped silently; rows
-			// already changed stay changed and the dialog stays open.
+			// Any failure is reported in a message; rows already changed stay changed and the
+			// dialog stays open.
 			try
 			{
 				int i = 0;
@@ -164,12 +164,18 @@ namespace JalroNia.Inventory.Transactions
 				// row just filled, so all of them carry the current row's values.
 				for (int j = 1; j < dgvValues.FirstFreeRow; j++)
 				{
+					dgvInventory.Rows.Insert(i + j, 1);
 					for (int c = 0; c < dgvInventory.Columns.Count; c++)
 					{
 						dgvInventory.Rows[i + j].Cells[c].Value = dgvInventory.Rows[i - 1 + j].Cells[c].Value;
 					}
 					dgvInventory.Rows[i + j].HeaderCell.Value = (i + j + 1).ToString();
 
+				}
+				for (int r = i + dgvValues.FirstFreeRow; r < dgvInventory.Rows.Count; r++)
+				{
+					if (dgvInventory.Rows[r].HeaderCell.Value != null)
+						dgvInventory.Rows[r].HeaderCell.Value = (r + 1).ToString();
 				}
 				// Overwrites the quantity and factor cells with each set in order, beginning at
 				// the current row.
@@ -185,9 +191,9 @@ namespace JalroNia.Inventory.Transactions
 				Close();
 
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
-
+				System.Windows.Forms.MessageBox.Show(ex.Message);
 
 			}
 		}
