@@ -84,9 +84,8 @@ namespace JalroNia.Inventory.Transactions
                     DataTable dt1 = dv.ToTable();
                     if (dt1.Rows.Count > 0)
                     {
-                        // For "PV" the ID is kept positive. btnShow_Click passes "SI" or "SR",
-                        // never "RV" or "PV", so neither branch runs from that call and
-                        // PartyAccTransactionID stays as it was.
+                        // For "PV" the ID is kept positive. btnShow_Click passes "RV" for sales
+                        // and "PV" for sales returns.
                         PartyAccTransactionID = Convert.ToInt64("" + dt1.Rows[0]["AccTransactionDetailsID"]?.ToString());
                     }
                 }
@@ -168,12 +167,16 @@ namespace JalroNia.Inventory.Transactions
 
                     // Needs LedgerID and InvTransactionMasterID set just above, because both are
                     // part of the row filter.
-                    SetPartyAccTransactionID(VrType, dsInventoryTransaction.Tables[1]);
+                    SetPartyAccTransactionID(VrType == "SI" ? "RV" : "PV", dsInventoryTransaction.Tables[1]);
                     CalculateBalance();
                     btnSendPOS.Enabled = true;
                 }
                 else
                 {
+                    InvTransactionMasterID = 0;
+                    LedgerID = 0;
+                    PartyAccTransactionID = 0;
+                    btnSave.Enabled = false;
                     lblMessage.Text = "Source Voucher Not Found!";
                 }
             }
@@ -559,8 +562,8 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Posts a separate receipt voucher for the card part. TotalCredit is taken from the cash
-        /// amount, while the detail line uses the card amount.
+        /// Posts a separate receipt voucher for the card part. TotalCredit and the detail line
+        /// both use the card amount.
         /// </summary>
         private bool SaveBankReceipt()
         {
@@ -580,7 +583,7 @@ namespace JalroNia.Inventory.Transactions
             objAccTransMaster.VoucherNumber = lngVP;
             objAccTransMaster.VoucherPrefix = testVP;
 
-            objAccTransMaster.TotalCredit = ZenbeVia.General.Val(txtCashAmount.Text);
+            objAccTransMaster.TotalCredit = ZenbeVia.General.Val(txtBankAmount.Text);
             objAccTransMaster.ReferenceDate = Convert.ToDateTime(lblDate.Text);
             objAccTransMaster.Remarks = "Sales " + this.txtVrPrefix.Text + "  No: " + txtVoucherNumber.Text;
             objAccTransMaster.CommonNarration = "Counter " + ZenbeVia.General.COUNTERNAME + "  By " + ZenbeVia.General.LOGGED_USERNAME;
