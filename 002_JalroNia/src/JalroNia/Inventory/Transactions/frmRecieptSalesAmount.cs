@@ -26,7 +26,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Entry point the terminal integration calls with a status string; any exception from
-        /// handling it is swallowed here, so a failed save shows nothing from this path.
+        /// handling it is shown to the cashier here, so a failed save is not silent.
         /// </summary>
         public void BankPOSCallback(string status)
         {
@@ -36,6 +36,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Payment approved but bill not saved: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                      MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         /// <summary>
