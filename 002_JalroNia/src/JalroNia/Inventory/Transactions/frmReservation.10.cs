@@ -366,9 +366,10 @@ namespace JalroNia.Inventory.Transactions
         private void button1_Click_1(object sender, EventArgs e)
         {
             // Steps through the 50 voucher numbers below the current one, loading, unlocking and
-            // re-saving each. The loop bound is read again from txtVrNumber on every pass, and the
-            // body overwrites that box.
-            for (int i = Convert.ToInt32(txtVrNumber.Text) - 50; i < Convert.ToInt32(txtVrNumber.Text); i++)
+            // re-saving each. The loop bound is read once from txtVrNumber before the body
+            // overwrites that box.
+            int LastVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for (int i = LastVrNumber - 50; i < LastVrNumber; i++)
             {
                 txtVrNumber.Text = i.ToString();
                 LoadInvTransMaster(false, true, 0, "", "", "");
