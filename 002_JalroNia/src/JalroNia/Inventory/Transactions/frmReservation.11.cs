@@ -59,14 +59,12 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells[Cols.ProjectTaskID.ToString()].Value = string.Empty;
                     dgvInventory.Rows[i].Cells[Cols.ProjectCode.ToString()].Value = EzDbnullfield + IntC+EzDbnullfield;
                     DataSet dsEmployee = new DataSet();
-                    // SalesmanID must convert to a whole number; an empty or non-numeric value
-                    // throws here, outside the inner try, and the outer catch stops filling every
-                    // later row.
-                    objEmployee.EmployeeID = Convert.ToInt64(dsInventory.Tables[0].Rows[i][Cols.SalesmanID.ToString()].ToString());
-                    // An employee lookup that throws, for example when no employee row comes back,
+                    // SalesmanID must convert to a whole number; an empty or non-numeric value, or an
+                    // employee lookup that throws, for example when no employee row comes back,
                     // leaves that line's salesman cells empty and goes on to the next line.
                     try 
                     {
+                        objEmployee.EmployeeID = Convert.ToInt64(dsInventory.Tables[0].Rows[i][Cols.SalesmanID.ToString()].ToString());
                         dsEmployee = objEmployee.LoadEmployeeById();
                         dgvInventory.Rows[i].Cells[Cols.SalesmanName.ToString()].Value = dsEmployee.Tables[0].Rows[0][Cols.EmployeeName.ToString()].ToString();
                         dgvInventory.Rows[i].Cells[Cols.EmployeeCode.ToString()].Value = dsEmployee.Tables[0].Rows[0][Cols.EmployeeCode.ToString()].ToString();
@@ -86,6 +84,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                this.dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
