@@ -302,8 +302,8 @@ namespace JalroNia.Inventory.Transactions
                 if (ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0) IM.SalesManIncentive = ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.General.Val(ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100);
 
                 //Payment
-                IM.CashAmt =Convert.ToDouble( txtCashRcvd.Text); 
-                IM.BankAmt = Convert.ToDouble(txtCardAmt.Text); 
+                IM.CashAmt =ZenbeVia.General.Val( txtCashRcvd.Text); 
+                IM.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text); 
                 if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank (Convert.ToInt64(cbParty.SelectedValue)))
                 {
                     // Only a party that is not itself a cash or bank ledger carries a credit
