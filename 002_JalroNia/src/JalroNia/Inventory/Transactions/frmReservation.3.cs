@@ -181,10 +181,10 @@ namespace JalroNia.Inventory.Transactions
                 AccTransactionMaster TM = new AccTransactionMaster();
 
                 // The cash received is settled against the party posting only when it is positive.
-                // Both stored IDs are reduced by one, which matches the offset added in
+                // The cash-received ID is reduced by one, which matches the offset added in
                 // SaveCashRcvdDetails.
                 if (General.Val(txtCashRcvd.Text) > 0)
-                    TM.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
+                    TM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
 
                 // Each row of the first table in DsBillWiseTrans settles its amount against the
                 // party posting. A null data set or an empty table adds nothing.
