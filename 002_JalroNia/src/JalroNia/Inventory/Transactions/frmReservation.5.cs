@@ -75,11 +75,11 @@ namespace JalroNia.Inventory.Transactions
                     try
                     {
                         dsSalesManDetails = objEmp.LoadEmployeeById();
-                        // The employee name is read from row i of the lookup result, not row 0.
+                        // The employee name is read from row 0 of the lookup result.
                         // When that row is missing the exception is swallowed, and SalesMan,
                         // EmployeeCode and the EmployeeID tag stay empty for this line.
-                        dgvInventory.Rows[i].Cells["SalesMan"].Value = dsSalesManDetails.Tables[0].Rows[i]["Name"].ToString();
-                        dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsSalesManDetails.Tables[0].Rows[i]["EmployeeCode"].ToString();
+                        dgvInventory.Rows[i].Cells["SalesMan"].Value = dsSalesManDetails.Tables[0].Rows[0]["Name"].ToString();
+                        dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsSalesManDetails.Tables[0].Rows[0]["EmployeeCode"].ToString();
                         dgvInventory.Rows[i].Cells["EmployeeID"].Tag = dsInvTransactmtDetail.Tables[0].Rows[i]["EmployeeID"].ToString();
                     }
                     catch (Exception ex)
