@@ -46,10 +46,12 @@ namespace JalroNia.Inventory.Transactions
  
             dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), Name, warehouse, VOUCHERTYPE).DefaultView;
 
-            // Auto summary is switched off while the row is filled and restored at the end of the
-            // single-match branch only; the early returns and the no-match branch leave it off.
+            // Auto summary is switched off while the row is filled and restored when the method
+            // ends, on every path.
             bool autoSummaryOrder = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
 
             if (!UseProductCode)
             {
@@ -72,25 +74,25 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before each new one so the next lookup searches the full
                 // view, not the previous result.
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode1 = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dv.RowFilter = "BarCode1 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode2 = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dv.RowFilter = "BarCode2 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode3 = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dv.RowFilter = "BarCode3 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode4 = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dv.RowFilter = "BarCode4 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
@@ -211,13 +213,12 @@ namespace JalroNia.Inventory.Transactions
 
                 double nTax = 0, nt = 0;
 
-                // The tax percentage is read as the fraction after "1.", e.g. "5" gives 1.5, not
-                // 5.
-                nt = Convert.ToDouble("1." + dgvInventory.CurrentRow.Cells["TaxPercentage"].Value.ToString());
+                // The tax percentage is read as a number, e.g. "5.00" gives 5.
+                nt = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["TaxPercentage"].Value.ToString());
                 if (nt > 0)
                 {
-                    // The taxable value is taken out of MRP using nt, e.g. MRP 100 with nt 1.5
-                    // gives 100 / 1.015 ≈ 98.52.
+                    // The taxable value is taken out of MRP using nt, e.g. MRP 105 with nt 5
+                    // gives 105 / 1.05 = 100.
                     nTax = (Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["MRP"].Value.ToString()) / (1 + ((nt / 100))));
                     dgvInventory.CurrentRow.Cells["TaxableValue"].Value = nTax.ToString(ZenbeVia.General.GetNumericFormat());
                 }
@@ -275,9 +276,9 @@ namespace JalroNia.Inventory.Transactions
                                 {
                                     // With a Qty value, the batch list is checked. A new value
                                     // adds 1 and is appended to the list. A value already listed
-                                    // shows a message and drops the scan. IndexOf matches
-                                    // substrings, so "12" counts as present in "112".
-                                    if (dgvInventory.Rows[incCode].Cells["txtBatchNumber"].FormattedValue.ToString().IndexOf(qtyValue) == -1)
+                                    // shows a message and drops the scan. Listed values are
+                                    // compared whole, so "12" is not present in "112".
+                                    if (!dgvInventory.Rows[incCode].Cells["txtBatchNumber"].FormattedValue.ToString().Split(',').Contains(qtyValue))
                                     {
                                         int rr = dgvInventory.CurrentRow.Index;
                                         dgvInventory.Rows[incCode].Cells["txtQty"].Value = (Convert.ToDouble("0" + dgvInventory.Rows[incCode].Cells["txtQty"].Value?.ToString()) + 1).ToString();
@@ -348,6 +349,11 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentCell = dgvInventory["BarCode", dgvInventory.CurrentCell.RowIndex];
                     }
                 }
+            }
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = autoSummaryOrder;
             }
 
 
