@@ -244,9 +244,9 @@ namespace JalroNia.Inventory.Transactions
         private void btnEdit_Click(object sender, EventArgs e)
         {
             InventoryTransactionMaster oINVTM = new InventoryTransactionMaster();
-            // The lock check here uses the type SALES ORDER, while Delete uses RESERVATION, so the
-            // two buttons look up different lock records.
-            oINVTM.TType = "SALES ORDER";
+            // The lock check here uses the type RESERVATION, as Delete does, so the two buttons
+            // look up the same lock record.
+            oINVTM.TType = "RESERVATION";
             oINVTM.InvTransactionMasterID = InvTransMasterID;
             string IsLocked = "";
             IsLocked = oINVTM.SelectTransactionEditMode();
