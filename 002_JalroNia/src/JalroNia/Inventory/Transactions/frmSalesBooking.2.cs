@@ -63,9 +63,9 @@ namespace JalroNia.Inventory.Transactions
                 IM.InventoryLedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount); ;
                 IM.LedgerID = Convert.ToInt64(cbParty.SelectedValue.ToString());
                 IM.OrderNumber = 0;
-                // Prefixing "0" turns an empty reference box into 0 instead of a parse error.
-                // Non-numeric text still throws, and the catch below then returns 0.
-                IM.OrderNumber = Convert.ToInt32("0" + txtRefNo.Text);
+                // An empty reference box, or one that does not hold a whole number, leaves the order number at 0.
+                int RefOrderNumber;
+                if (int.TryParse(txtRefNo.Text, out RefOrderNumber)) IM.OrderNumber = RefOrderNumber;
                 IM.PurchaseInvoiceNumber = "";
                 IM.QuotationNumber = 0;
                 IM.ReferalAgentID = 0;
@@ -261,7 +261,7 @@ namespace JalroNia.Inventory.Transactions
 
 
         /// <summary>
-        /// Writes the party entry, then a tax entry when tax is positive. Both use the same details
+        /// Writes the party entry, then a tax entry when tax is positive and the party entry saved. Both use the same details
         /// object, so the tax entry inherits every field the party entry set except the ones it
         /// overwrites, such as narration and amount. The value returned is the tax entry's ID when
         /// tax was posted, otherwise the party entry's ID.
@@ -289,7 +289,7 @@ namespace JalroNia.Inventory.Transactions
             TD.ProjectSiteID                                = 0;
             Result_AccTransID2                              = SavePartyAccountDetails(ref TD);
             // When tax is zero or negative, no tax ledger entry is written.
-            if (General.Val(lblTotTax.Text) > 0)
+            if (Result_AccTransID2 > 0 && General.Val(lblTotTax.Text) > 0)
             {
                 Result_AccTransID2                          = SaveTaxAccountDetails(ref TD);
             }
