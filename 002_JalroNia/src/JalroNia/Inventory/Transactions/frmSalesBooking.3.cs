@@ -115,10 +115,9 @@ namespace JalroNia.Inventory.Transactions
             dUnitPrice = General.Val(dgvInventory.CurrentRow.Cells["Rate"].FormattedValue.ToString());
             dGrossAmount = General.Val(dgvInventory.CurrentRow.Cells["FGrossAmount"].FormattedValue.ToString());
             dQty = General.Val(dgvInventory.CurrentRow.Cells["Qty"].FormattedValue.ToString());
-            if (dGrossAmount > 0)
+            if (dGrossAmount > 0 && dQty != 0)
             {
-                // With Qty at zero the division yields infinity, so the rate is replaced by a
-                // non-numeric value.
+                // With Qty at zero no rate is derived, so the current rate is left as it is.
                 if (dGrossAmount / dQty != dUnitPrice)
                 {
                     dUnitPrice = dGrossAmount / dQty;
