@@ -13,7 +13,7 @@ namespace JalroNia.Inventory.Transactions
                 DataView dvParty = new DataView();
                 DataTable dtParty = new DataTable();
                 dvParty = dsPartyMaster.Tables[0].DefaultView;
-                dvParty.RowFilter = "AccGroupID='" + cbParty.SelectedValue.ToString();
+                dvParty.RowFilter = "AccGroupID='" + cbParty.SelectedValue.ToString() + "'";
                 dtParty = dvParty.ToTable();
                 // This takes the first matching row. If nothing matches, or any step throws, the
                 // method returns "".
