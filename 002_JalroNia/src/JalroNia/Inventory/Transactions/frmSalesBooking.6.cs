@@ -259,7 +259,7 @@ namespace JalroNia.Inventory.Transactions
                 long ProductID = Convert.ToInt64("" + dgvInventory.CurrentRow.Cells["ProductID"].Value);
                 // This value is read from the Qty cell of the current row and passed to the
                 // summary report.
-                long QtyColumnIndex = Convert.ToInt64("" + dgvInventory.CurrentRow.Cells["Qty"].Value);
+                long QtyColumnIndex = Convert.ToInt64(ZenbeVia.General.Val("" + dgvInventory.CurrentRow.Cells["Qty"].Value));
                 if (Settings.InventorySettings.MaintainWarehouse)
                 {
                     WarehouseId = Convert.ToInt64("" + cbWarehouse.SelectedValue);
