@@ -379,7 +379,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (int i = 0; i < j; i++)
                 {
-                    if (General.Val(this.dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString()) == 0.0)
+                    if (General.Val(this.dgvInventory.Rows[i].Cells["NetValue"].FormattedValue.ToString()) == 0.0)
                     {
                         // Answering Yes continues to the next row, so the operator can be asked
                         // once for each matching row. No moves the current cell to that row and
