@@ -315,20 +315,20 @@ namespace JalroNia.Inventory.Transactions
 
                     dgvInventory.CurrentRow.Cells["Discount"].Value = disc;
                 }
-                // With schemes enabled, Discount is always reset to the plain scheme discount.
-                // That overwrites the larger of category and scheme discount stored just before.
+                // With schemes enabled and no price-category rate, Discount is set to the plain
+                // scheme discount. A category discount stored just before is kept.
                 if (ZenbeVia.Settings.InventorySettings.MaintainSchemes)
                 {
                     LoadSchemeDiscount(Convert.ToInt64(dt.Rows[0]["ProductID"].ToString()));
-                    dgvInventory.CurrentRow.Cells["Discount"].Value = SchemeDiscount;
+                    if (Rate == 0)
+                        dgvInventory.CurrentRow.Cells["Discount"].Value = SchemeDiscount;
                     if (SchemeDiscount == 0)
                     {
                         double amt = 0;
                         // A special scheme price is tried only when there is no scheme discount,
-                        // and a quantity-discount scheme only when that price is 0. The Unit cell
-                        // is passed as an integer here, so it must hold a numeric unit value or
-                        // the conversion throws.
-                        amt = LoadSpecialSchemePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit"].Value));
+                        // and a quantity-discount scheme only when that price is 0. The unit ID
+                        // held in BaseUnitID is passed as an integer here.
+                        amt = LoadSpecialSchemePrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells["BaseUnitID"].Value));
                         if (amt > 0)
                             dgvInventory.CurrentRow.Cells["Rate"].Value = amt.ToString(ZenbeVia.General.GetNumericFormat());
 
@@ -336,7 +336,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             //Check Quantity Discount
                             DataTable DiscountTable = new DataTable();
-                            DiscountTable = LoadQtyDiscountScheme(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit"].Value));
+                            DiscountTable = LoadQtyDiscountScheme(Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductID"].Value), Convert.ToInt32(dgvInventory.CurrentRow.Cells["BaseUnitID"].Value));
                             if (DiscountTable.Rows.Count > 0)
                             {
                                 dgvInventory.CurrentRow.Cells["Rate"].Value = DiscountTable.Rows[0]["Amount"].ToString();
