@@ -115,7 +115,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("3" + ds.Tables[0].Rows[0]["deliveryManID"]);
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["gatePassNumber"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["dueDate"].ToString());
-                        cbVehicle.SelectedValue = Convert.ToInt32("6" + cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["vehicleID"]);
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["salesmanIncentive"].ToString();
                         txtCashPaid.Text = ds.Tables[0].Rows[0]["cashPaid"].ToString();
                         if (InvTransMasterID > 0)
@@ -282,6 +282,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                throw;
             }
         }
 
