@@ -338,9 +338,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 DataSet ds = new DataSet();
                 Products products = new Products();
-                // The warehouse ID is appended to the digits "-99999" to form a single number, so
-                // with no warehouse selected the value becomes -99999.
-                ds = products.GetProductBatches(ProductID, Convert.ToInt64("-99999" + cbWarehouse.SelectedValue?.ToString()));
+                // The selected warehouse ID is passed, and with no warehouse selected the value
+                // becomes -99999.
+                ds = products.GetProductBatches(ProductID, Convert.ToInt64(string.IsNullOrEmpty(cbWarehouse.SelectedValue?.ToString()) ? "-99999" : cbWarehouse.SelectedValue.ToString()));
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
