@@ -126,7 +126,7 @@ namespace JalroNia.Inventory.Transactions
                 // and 3 gives 9 and does not.
                 if (PurchasedQty >= QtyLimit)
                 {
-                    dgvInventory.CurrentRow.Cells["Qty"].Value = "&Yes";
+                    dgvInventory.CurrentRow.Cells["IsFree"].Value = "&Yes";
                     dgvInventory.CurrentRow.Cells["Freeqty"].Value = Freeqty.ToString();
                     // This loop runs up to and including RowNumber, unlike the summing loop above,
                     // so the current row is checked too.
