@@ -159,6 +159,7 @@ namespace JalroNia.Inventory.Transactions
                     // The IDs passed to the sales edit form depend on which filters are checked.
                     // When tax or category filtering is off, the row's InvTransactionDetailID is
                     // passed instead.
+                    TaxCategoryIDs = 0; CategoryIDs = 0; InvDetilesID = 0;
                     if (chktaxtype.Checked)
                     {
                         TaxCategoryIDs = Convert.ToInt64("" + dgvInventory.CurrentRow.Cells["TaxCategoryID"].FormattedValue.ToString());
