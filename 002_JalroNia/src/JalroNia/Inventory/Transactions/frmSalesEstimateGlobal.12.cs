@@ -14,12 +14,13 @@ namespace JalroNia.Inventory.Transactions
         void SyncServer3()
         {
             ZenbeVia.frmSyncProgress frmSyncPrgrss = null;
+            bool ownsSyncStatus = false;
             try
             {
                 if (General.IsSyncServerDB) return;
                 if (General.BRANCHID == 1) return;
-                // A non-empty SYNCSTATUS marks a sync in progress; the finally block clears it, so
-                // every exit path releases the flag.
+                // A non-empty SYNCSTATUS marks a sync in progress; the finally block clears it once
+                // this call has set it, so every exit path releases the flag.
                 if (!string.IsNullOrEmpty(General.SYNCSTATUS))
                 {
                     this.Invoke(new Action(() => General.ShowMessageBox(Localization.Previouswaswases, "", MessageBoxButtons.OK, MessageBoxIcon.Information)));
@@ -29,6 +30,7 @@ namespace JalroNia.Inventory.Transactions
                 // Set before the window opens so a second call made meanwhile sees the sync as
                 // running.
                 General.SYNCSTATUS = Localization.frmSync;
+                ownsSyncStatus = true;
                 this.Invoke(new Action(() =>
                 {
                     frmSyncPrgrss = new ZenbeVia.frmSyncProgress("Sync & Backup", "Please Wait...", "Database");
@@ -83,7 +85,8 @@ namespace JalroNia.Inventory.Transactions
             finally
             {
                 this.Invoke(new Action(() => frmSyncPrgrss?.Close()));
-                General.SYNCSTATUS = "";
+                if (ownsSyncStatus)
+                    General.SYNCSTATUS = "";
             }
         }
 
