@@ -103,8 +103,8 @@ namespace JalroNia.Inventory.Transactions
                 TM.TotalDiscount = dgvInventory.CalculateColumnSum("Discount");
                 TM.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
                 TM.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
-                TM.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                TM.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                TM.CashAmt = ZenbeVia.General.Val(txtCashRcvd.Text);
+                TM.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text);
                 TM.FinancialYearID = Convert.ToInt32(ZenbeVia.General.FINANCIALYEARID);
 
                 functionReturnValue = TM.SaveMaster();
@@ -504,6 +504,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception Ex)
             {
+                functionReturnValue = 0;
+                MessageBox.Show(Ex.Message);
             }
 
             PartyBankRcvdTransDetailID = functionReturnValue;
