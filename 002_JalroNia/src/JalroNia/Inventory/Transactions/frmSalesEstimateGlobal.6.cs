@@ -79,8 +79,8 @@ namespace JalroNia.Inventory.Transactions
 					if (InventorySettings.EnableDummyTransation)
 					{
 						// The value is checked only when dummy transactions are enabled. Only the
-						// text "1" reaches Convert.ToBoolean; anything else gives false.
-						chkDummyBill.Checked = Ds.Tables[0].Rows.Count > 0 && Ds.Tables[0].Rows[0]["ISDUMMY"].ToString() == "1" ? Convert.ToBoolean(Ds.Tables[0].Rows[0]["ISDUMMY"].ToString()) : false;
+						// text "1" gives true; anything else gives false.
+						chkDummyBill.Checked = Ds.Tables[0].Rows.Count > 0 && Ds.Tables[0].Rows[0]["ISDUMMY"].ToString() == "1";
 					}
 					else
 					{
@@ -88,9 +88,9 @@ namespace JalroNia.Inventory.Transactions
 						// with them on the field keeps whatever ClearControls left.
 						txtDespatchNo.Text = Ds.Tables[0].Rows[0]["DESPATCHNO"].ToString();
 					}
-					// A "1" is prefixed to the stored driver value before Int32 conversion, so an
-					// empty column yields 1 rather than a format error. A value "5" becomes 15.
-					cbDriver.SelectedValue = Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["DRIVER"].ToString());
+					// The stored driver value is read through General.Val before Int32 conversion,
+					// so an empty column does not give a format error.
+					cbDriver.SelectedValue = Convert.ToInt32(General.Val(Ds.Tables[0].Rows[0]["DRIVER"]));
 					txtOrderNo.Text = Ds.Tables[0].Rows[0]["ORDERNO"].ToString();
 					dtpOrder.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["ORDERDATE"].ToString());
 					txtQuotationNo.Text = Ds.Tables[0].Rows[0]["QUOTATIONNO"].ToString();
@@ -101,12 +101,12 @@ namespace JalroNia.Inventory.Transactions
 					dtpPurchase.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["PURCHASEORDERDATE"].ToString());
 					txtDeliveryNo.Text = Ds.Tables[0].Rows[0]["DELIVERYNOTENUMBER"].ToString();
 					dtpDelivery.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["DELIVERYNOTEDATE"].ToString());
-					cbDeliveryman.SelectedValue = Convert.ToInt32("1" + Ds.Tables[0].Rows[0]["DELIVERYMAN"].ToString());
+					cbDeliveryman.SelectedValue = Convert.ToInt32(General.Val(Ds.Tables[0].Rows[0]["DELIVERYMAN"]));
 					txtGatePassNo.Text = Ds.Tables[0].Rows[0]["GATEPASSNUMBER"].ToString();
 					dtpDueDate.Value = Convert.ToDateTime(Ds.Tables[0].Rows[0]["GATEPASSDATE"].ToString());
-					// Reads the vehicle combo's own current value, not a column of the loaded row,
-					// and prefixes "1" before converting. If nothing is selected, the result is 1.
-					cbVehicle.SelectedValue = Convert.ToInt32("1"+cbVehicle.SelectedValue?.ToString());
+					// Reads the stored vehicle from the loaded row through General.Val before
+					// converting, so an empty column does not give a format error.
+					cbVehicle.SelectedValue = Convert.ToInt32(General.Val(Ds.Tables[0].Rows[0]["VehicleCode"]));
 					txtSalesmanInc.Text = Ds.Tables[0].Rows[0]["SALESINCENTIVEPERCENT"].ToString();
 					txtCardAmt.Text = Ds.Tables[0].Rows[0]["CARDAMOUNT"].ToString();
 					txtCashRcvd.Text = General.Val(Ds.Tables[0].Rows[0]["CASHPAID"]).ToString(General.GetNumericFormat());
