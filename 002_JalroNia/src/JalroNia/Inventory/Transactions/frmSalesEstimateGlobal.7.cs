@@ -92,7 +92,7 @@ namespace JalroNia.Inventory.Transactions
                         // The tax-inclusive price is the unit price grossed up by the summed
                         // percentages and rounded to 2 places. For example, 100 with percentages
                         // adding up to 18 gives 100 * 1.18 = 118.00.
-                        dgvInventory.Rows[i].Cells["MRPWithTax"].Value = Math.Round(System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["UnitPrice"].ToString()) * (1 + (System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["SGST"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["CGST"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["AdditionalCess"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["Cess"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["TotalTaxPercentage"].ToString())) / 100), 2);
+                        dgvInventory.Rows[i].Cells["MRPWithTax"].Value = Math.Round(System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["UnitPrice"].ToString()) * (1 + (System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["SGST"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["CGST"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["AdditionalCess"].ToString()) + System.Convert.ToDouble(dsTranDetails.Tables[0].Rows[i]["Cess"].ToString())) / 100), 2);
                     }
                     else
                     {
@@ -363,9 +363,9 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 DataSet dsProBatches = new DataSet();
-                // The warehouse argument is built by concatenating "1" with the selected value's
-                // text and then parsing it. With no selection the text is just "1".
-                dsProBatches = new Products().GetProductBatches(ProductID, System.Convert.ToInt64(1 + cbWarehouse.SelectedValue?.ToString()));
+                // The warehouse argument is the selected value's text parsed as a number. With no
+                // selection the text is null, which parses as 0.
+                dsProBatches = new Products().GetProductBatches(ProductID, System.Convert.ToInt64(cbWarehouse.SelectedValue?.ToString()));
 
                 if (dsProBatches.Tables.Count > 0)
                 {
