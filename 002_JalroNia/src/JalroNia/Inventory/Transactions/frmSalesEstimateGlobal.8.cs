@@ -32,12 +32,12 @@ namespace JalroNia.Inventory.Transactions
                 dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[13].FormattedValue.ToString(), barcode, WarehouseId, VOUCHERTYPE, false).DefaultView;
             }
             // The auto summary is switched off while cells are written one by one and restored
-            // only on the single-match path further down.
+            // on every path further down.
             var __tempShow = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             if (!UseProductCode)
             {
-                dv.RowFilter = "product_name=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[13].Value.ToString()).ToString();
+                dv.RowFilter = "product_name='" + dgvInventory.CurrentRow.Cells[13].Value.ToString().Replace("'", "''") + "'";
             }
             else
             {
@@ -66,6 +66,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(dt.Rows[0]["product_id"].ToString()),
                     dt.Rows[0]["product_name"].ToString() + " (" + dt.Rows[0]["fast_moving_code"].ToString());
+                dgvInventory.ShowAutoSummary = __tempShow;
             }
             else
             {
@@ -135,7 +136,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ZenbeVia.Settings.InventorySettings.LoadCustomerLastRate)
                     {
                         double LastRate = 0.0;
-                        LastRate = new Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[24].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[11].Value.ToString());
+                        LastRate = new Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[24].Value.ToString(), Convert.ToString(cbParty.SelectedValue), dgvInventory.CurrentRow.Cells[11].Value.ToString());
                         // Only a positive last rate replaces the rate in cell 9; zero means no
                         // earlier sale was found.
                         if (ZenbeVia.General.Val(LastRate) > 0)
@@ -196,6 +197,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         dgvInventory.CurrentCell = dgvInventory["product_code", dgvInventory.CurrentCell.RowIndex];
                     }
+                    dgvInventory.ShowAutoSummary = __tempShow;
                 }
                 // Row amounts are recalculated after every lookup except the multi-match case,
                 // which returns before this point.
