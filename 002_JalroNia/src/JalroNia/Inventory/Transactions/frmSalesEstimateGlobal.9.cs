@@ -76,7 +76,7 @@ namespace JalroNia.Inventory.Transactions
         }
         /// <summary>
         /// Returns 0 when saving must be blocked, 1 when saving may go ahead, and -1 when the check
-        /// itself threw. The caller stops only on 0, so a -1 still lets the save continue.
+        /// itself threw. The caller stops on both 0 and -1.
         /// </summary>
         private int Blockcreditcostomer()
         {
@@ -132,7 +132,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (Tender() == 1)
                 {
-                    if (Blockcreditcostomer() == 0)
+                    if (Blockcreditcostomer() <= 0)
                     {
                         return;
                     }
