@@ -338,9 +338,9 @@ namespace JalroNia.Inventory.Transactions
                     double div = (TaxPer / 100) + 1;
                     dgvInventory.CurrentRow.Cells["UnitPrice"].Value = (Math.Round(NetAmount / div, 3)).ToString();
                 }
-                else
+                else if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "NetValue")
                 {
-                    // Otherwise the unit price is rebuilt from NetValue with tax added. For
+                    // When NetValue itself is edited, the unit price is rebuilt from it with tax added. For
                     // example, 100 at 18% gives 118.00.
                     double div = (TaxPer / 100) + 1;
                     dgvInventory.CurrentRow.Cells["UnitPrice"].Value = Math.Round(General.Val(dgvInventory.CurrentRow.Cells["NetValue"].FormattedValue.ToString()) * div, 2).ToString();
