@@ -23,7 +23,7 @@ namespace JalroNia.Tests
                 InventoryMasterProductTests.SignIn(1);
                 long pen = SalesInvoiceTests.Product("Pen SEF"), ink = SalesInvoiceTests.Product("Ink SEF");
                 SalesInvoiceTests.Batch(pen); SalesInvoiceTests.Batch(ink);
-                // Items numbered as the item master numbers them, with a basic unit (the lookup takes the code for the item's id: README).
+                // Items numbered as the item master numbers them, with a basic unit.
                 ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET ProductCode = CAST(ProductID AS NVARCHAR(20)), BasicUnitID = 1 WHERE ProductID IN (" + pen + ", " + ink + ")");
                 long Ledger(string name)
                 {
@@ -96,6 +96,40 @@ namespace JalroNia.Tests
                         Assert.Equal((35.0, -35.0), (new CydaVo.Masters.AccountLedgers().GetLedgerBalance(buyer), new CydaVo.Masters.AccountLedgers().GetLedgerBalance(sales)));
                     }
                     finally { timer.Stop(); form.Close(); ZenbeVia.Settings.InventorySettings.defaultSalesAccount = salesAccount; }
+                }
+            });
+        }
+
+        // An item whose code is not its id (the item master's own code), picked by key entry: the line takes the item's id.
+        [Fact]
+        public void AnEstimateLinePickedByNameTakesTheItemsIdNotItsCode()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long bag = SalesInvoiceTests.Product("Bag SEC");
+                SalesInvoiceTests.Batch(bag);
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE Master_Products SET BasicUnitID = 1 WHERE ProductID = " + bag);
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimates1("SE", "", "", "SEST", "SE"))
+                {
+                    try
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        T Field<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                        void Call(string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                        var grid = Field<DataGridView>("dgvInventory");
+                        var editor = Field<TextBox>("txtData");
+                        ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;   // (as above: Mono's CellValueChanged)
+                        var cells = grid.Rows[0].Cells;
+                        grid.CurrentCell = cells["Barcodes"];
+                        editor.Text = "Bag SEC";
+                        Call("txtData_KeyDown", editor, new KeyEventArgs(Keys.Return));
+                        Call("dgvProductBatches_KeyDown", Field<DataGridView>("dgvProductBatches"), new KeyEventArgs(Keys.Return));
+                        Assert.Equal(("Bag SEC", bag.ToString()), (cells["dgvProduct"].Value, cells["ProductID"].Value?.ToString()));
+                    }
+                    finally { form.Close(); }
                 }
             });
         }

@@ -33,14 +33,14 @@ namespace JalroNia.Inventory.Transactions
 
             dvProduct=new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[Cols.BatchBarCode].FormattedValue.ToString(),
                 batchCode, WarehouseID, VOUCHERTYPE, false).DefaultView;
-            // Auto summary is switched off while cells are filled one by one and restored only on
-            // the single-match path. The multi-match and no-match paths return with it still off.
+            // Auto summary is switched off while cells are filled one by one and restored before
+            // each path returns.
             bool showSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             // The first filter uses the row's ProductID, or the typed code when UseProductCode is
             // set. Barcode and then Code are each tried only if the earlier filter found nothing.
             if (!UseProductCode)
-                dvProduct.RowFilter = "ProductID=" + General.Val( dgvInventory.CurrentRow.Cells[Cols.ProductID].Value.ToString()).ToString();
+                dvProduct.RowFilter = "ProductID=" + General.Val( Convert.ToString(dgvInventory.CurrentRow.Cells[Cols.ProductID].Value)).ToString();
             else
                 dvProduct.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString() + "'";
             DataTable dtProduct = dvProduct.ToTable();
@@ -64,6 +64,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(dtProduct.Rows[0]["ProductID"].ToString()),
                     dtProduct.Rows[0]["Code"].ToString() + " - " + dtProduct.Rows[0]["ProductName"].ToString());
+                dgvInventory.ShowAutoSummary = showSummary;
                 return;
             }
             else if (dtProduct.Rows.Count == 1)
@@ -75,9 +76,9 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.Cells[Cols.Unit].Value = dtProduct.Rows[0]["Unit"].ToString();
                 dgvInventory.CurrentRow.Cells[Cols.UnitID].Value = dtProduct.Rows[0]["UnitID"].ToString();
                 dgvInventory.CurrentRow.Cells[Cols.BatchBarCode].Value = dtProduct.Rows[0]["Code"].ToString();
-                // ProductID is filled from the Code column, the same value written to
-                // BatchBarCode, and the price lookups below convert this cell to Int64.
-                dgvInventory.CurrentRow.Cells[Cols.ProductID].Value = dtProduct.Rows[0]["Code"].ToString();
+                // ProductID is filled from the ProductID column, and the price lookups below
+                // convert this cell to Int64.
+                dgvInventory.CurrentRow.Cells[Cols.ProductID].Value = dtProduct.Rows[0]["ProductID"].ToString();
                 if (InventorySettings.SetDefaultQty)
                 {
                     if (dgvInventory.CurrentRow.Cells[Cols.Qty].FormattedValue.ToString() == "")
@@ -106,7 +107,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     double priceLastVal = 0;
                     priceLastVal = new Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells[Cols.BatchBarCode].Value.ToString(),
-                        cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells[Cols.Qty].Value.ToString());
+                        Convert.ToString(cbParty.SelectedValue), Convert.ToString(dgvInventory.CurrentRow.Cells[Cols.Qty].Value));
                     if (General.Val(priceLastVal) > 0)
                     {
                         dgvInventory.CurrentRow.Cells[Cols.SalesRate].Value = priceLastVal;
@@ -169,6 +170,7 @@ namespace JalroNia.Inventory.Transactions
                     else
                         dgvInventory.CurrentCell = dgvInventory[Cols.Code, dgvInventory.CurrentCell.RowIndex];
                 }
+                dgvInventory.ShowAutoSummary = showSummary;
             }
         }
 
