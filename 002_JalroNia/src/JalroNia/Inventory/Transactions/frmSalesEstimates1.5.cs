@@ -389,12 +389,12 @@ namespace JalroNia.Inventory.Transactions
 
                         case "ReportQuantity":
                             // When ShowRateWarnings is "TRUE" (in any letter case) and the line
-                            // has a positive barcode rate, a lower value asks for confirmation.
+                            // has a positive barcode rate, a lower line rate asks for confirmation.
                             // Answering No keeps the user in the textbox without writing the
                             // value.
                             if (MainSettings.ShowRateWarnings.ToUpper() == "TRUE" && General.Val(dgvInventory.CurrentRow.Cells["BarcodeRate"].Value) > 0)
                             {
-                                if (General.Val(txtData.Text) < General.Val(dgvInventory.CurrentRow.Cells["BarcodeRate"].Value))
+                                if (General.Val(dgvInventory.CurrentRow.Cells["Rate"].Value) < General.Val(dgvInventory.CurrentRow.Cells["BarcodeRate"].Value))
                                     if (General.ShowMessageBox("Rate is less than the Barcode Rate,Do you want to continue", Application.ProductName, System.Windows.Forms.MessageBoxButtons.YesNo,
                                         System.Windows.Forms.MessageBoxIcon.Warning, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                                 {
@@ -405,7 +405,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             else if (MainSettings.ShowRateWarnings.ToUpper() == "EXTREME" && General.Val(dgvInventory.CurrentRow.Cells["BarcodeRate"].Value) > 0)
                             {
-                                if (General.Val(txtData.Text) < General.Val(dgvInventory.CurrentRow.Cells["BarcodeRate"].Value))
+                                if (General.Val(dgvInventory.CurrentRow.Cells["Rate"].Value) < General.Val(dgvInventory.CurrentRow.Cells["BarcodeRate"].Value))
                                 {
                                     txtData.Select();
                                     txtData.Visible = true;
