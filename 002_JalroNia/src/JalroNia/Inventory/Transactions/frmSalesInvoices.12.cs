@@ -201,7 +201,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     try
                     {
-                        dgvInventory.Rows[i].Cells["SENo"].Tag = ds.Tables[0].Rows[0]["SerialNos"].ToString();
+                        dgvInventory.Rows[i].Cells["SENo"].Tag = ds.Tables[0].Rows[i]["SerialNos"].ToString();
                     }
                     catch (Exception exp)
                     {
