@@ -27,6 +27,7 @@ namespace JalroNia.Inventory.Transactions
     {
         void LoadGiftOnProductDetailsToGrid()
         {
+            bool isShowAutoSum = dgvInventory.ShowAutoSummary;
             try
             {
                 DataSet dsGiftOnProduct = new DataSet();
@@ -39,9 +40,8 @@ namespace JalroNia.Inventory.Transactions
                 {
                     double totalAmt = General.Val(dsGiftOnProduct.Tables[0].Rows[0]["TOTALAMOUNT"].ToString());
                     // The grid's auto summary is switched off while cells are filled one by one.
-                    // Its earlier state is kept so it can be put back once the gift row is
-                    // complete.
-                    bool isShowAutoSum = dgvInventory.ShowAutoSummary;
+                    // Its earlier state is kept before the try so it can be put back when the
+                    // method ends.
                     dgvInventory.ShowAutoSummary = false;
                     // The batch code from the procedure is prefixed with "1" before parsing, so a
                     // code of "25" becomes 125 and an empty code becomes 1. A non-numeric or
@@ -102,6 +102,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = isShowAutoSum;
+            }
         }
 
         /// <summary>
@@ -110,6 +114,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         void LoadGiftOnProductWithPriceDetailsToGrid()
         {
+            bool isShowAutoSum = dgvInventory.ShowAutoSummary;
             try
             {
                 string productQtyNumDigits = ZenbeVia.General.GetNumericFormat();
@@ -123,7 +128,6 @@ namespace JalroNia.Inventory.Transactions
                 {
                     double totalAmt = General.Val(dsGiftOnProduct.Tables[0].Rows[0]["TOTALAMOUNT"].ToString());
                     GiftProductPrice = General.Val(dsGiftOnProduct.Tables[0].Rows[0]["PRODUCTPRICE"].ToString());
-                    bool isShowAutoSum = dgvInventory.ShowAutoSummary;
                     dgvInventory.ShowAutoSummary = false;
                     GiftProductBatchID = Convert.ToInt64("1" + dsGiftOnProduct.Tables[0].Rows[0]["GiftProductBatchCode"].ToString());
                     DataTable dataTable = new DataTable();
@@ -178,9 +182,8 @@ namespace JalroNia.Inventory.Transactions
                             }
                             dgvInventory.CurrentCell = dgvInventory[AppConstants.COL_ITEMDESCRIPTION, dgvInventory.CurrentRow.Index + 1];
                             dgvInventory.ShowAutoSummary = isShowAutoSum;
-                            // The amount is recalculated for the row that was current before the
-                            // gift was inserted.
-                            CalculateRowAmount(firstRow);
+                            // The amount is recalculated for the gift row.
+                            CalculateRowAmount(curIndex);
                             GiftClaimed = true;
                         }
                     }
@@ -189,6 +192,10 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception ex)
             {
                 General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = isShowAutoSum;
             }
         }
 
