@@ -35,7 +35,7 @@ namespace JalroNia.Inventory.Transactions
 
                 DataSet product_batches_ds = new DataSet();
                 product_batches_ds = new Products().GetProductBatches(ProductID,
-                    Convert.ToInt64(DBFieldConstants.FLDWAREHOUSEID + cbWarehouse.SelectedValue));
+                    Convert.ToInt64(cbWarehouse.SelectedValue));
                 string condition = "";
                
                     DataTable dtProdBatches = new DataTable();
@@ -126,7 +126,7 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Return)
             {
                 ProductBatchDetailsToGrid();
-                long row = System.Convert.ToInt64(DBFieldConstants.FLDPRODUCTID + "=" +
+                long row = System.Convert.ToInt64(
                 dgvInventory.CurrentRow.Cells[DBFieldConstants.FLDPRODUCTID].FormattedValue?.ToString()
                 );
 
