@@ -104,9 +104,11 @@ namespace JalroNia.Inventory.Transactions
                 // which code type was scanned.
                 dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString(), RateType, WarehouseID, VOUCHERTYPE).DefaultView;
                 bool oldShowAutoSummary = dgvInventory.ShowAutoSummary;
-                // The auto summary is switched off while cells are rewritten and restored only at
-                // the end of the single-match branch. The early returns leave it off.
+                // The auto summary is switched off while cells are rewritten and restored when
+                // the method leaves this block, including on the early returns.
                 dgvInventory.ShowAutoSummary = false;
+                try
+                {
                 if (UseProductCode == false)
                 {
                     // This filter is unquoted and numeric. General.Val turns non-numeric text into
@@ -223,11 +225,11 @@ namespace JalroNia.Inventory.Transactions
                     dv.RowFilter = "";
                     dv.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
                     dt = dv.ToTable();
-                    // The flags are derived only for a single ProductCode match. Convert.ToInt32
-                    // throws on non-numeric BarCode, ProductID or ProductCode values.
+                    // The flags are derived only for a single ProductCode match. The conversions
+                    // throw on non-numeric BarCode, ProductID or ProductCode values.
                     if(dt.Rows.Count == 1)
                     {
-                        if (Convert.ToInt32(dt.Rows[0]["BarCode"].ToString()) == Convert.ToInt32(dt.Rows[0]["ProductCode"].ToString()))
+                        if (Convert.ToInt64(dt.Rows[0]["BarCode"].ToString()) == Convert.ToInt64(dt.Rows[0]["ProductCode"].ToString()))
                         {
                             HSNFound = true;
                         }
@@ -278,7 +280,7 @@ namespace JalroNia.Inventory.Transactions
                         // wqty > 0.
                         if (wqty == 0d)
                             wqty = 1d;
-                        dgvInventory.CurrentRow.Cells["Qty"].Value = Barcode;
+                        dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                     }
                     else if (Barcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "WBUYPO1DY07 - MIXED AMIRTHAM")
                     {
@@ -296,14 +298,14 @@ namespace JalroNia.Inventory.Transactions
                         if (PFix>=0 && PFix <6)
                         {
                             General.GetQtyAndBarcodeWhegingBarcode(ref Barcode, ref wqty);
-                            dgvInventory.CurrentRow.Cells["Rate"].Value = Barcode;
+                            dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                         }
                         else if (PFix >= 6 && PFix < 10)
                         {
                             General.GetPriceAndBarcodeWhegingBarcode(ref Barcode, ref wprice, true, ref wqty);
                             if (wqty == 0d)
                                 wqty = 1d;
-                            dgvInventory.CurrentRow.Cells["Qty"].Value = Barcode;
+                            dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                         }
                     }
                     else if (Barcode.Length == 13 && ZenbeVia.Settings.InventorySettings.WeighingScaleBarcodeType == "WBSRODC01 - BRHEARTBAKES")
@@ -311,24 +313,24 @@ namespace JalroNia.Inventory.Transactions
                             General.GetPriceAndBarcodeWeighingBarcodeWithoutStartBit(ref Barcode, ref wprice, true, ref wqty);
                             if (wqty == 0d)
                                 wqty = 1d;
-                            dgvInventory.CurrentRow.Cells["BatchCode"].Value = Barcode;
+                            dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                     }
                     else if (Barcode.Length == 14 && Barcode.Substring(0, 3) == "284")
                     {
                         General.GetQtyAndBarcodeWhegingBarcode(ref Barcode, ref wqty, false);
-                        dgvInventory.CurrentRow.Cells["BatchRef"].Value = Barcode;
+                        dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                     }
                     else if (Barcode.Length == 14 && Barcode.Substring(0, 2) == "29")
                     {
                         General.GetPriceAndBarcodeWhegingBarcode(ref Barcode, ref wprice, false, ref wqty);
                         if (wqty == 0d)
                             wqty = 1d;
-                        dgvInventory.CurrentRow.Cells["ProductName"].Value = Barcode;
+                        dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                     }
                     else if (Barcode.Length == 13 && Barcode.Substring(0, 2) == "28")
                     {
                         General.GetQtyAndBarcodeWhegingBarcode(ref Barcode, ref wqty, false);
-                        dgvInventory.CurrentRow.Cells["Qty"].Value = Barcode;
+                        dgvInventory.CurrentRow.Cells["ProductCode"].Value = Barcode;
                     }
                     else if (Barcode.Length == 13 && Barcode.Substring(0, 1) == "2")
                     {
@@ -484,7 +486,7 @@ namespace JalroNia.Inventory.Transactions
                     if (CategoryCodeFound)
                     {
                         dgvInventory.CurrentRow.Cells["Location"].Value = dt.Rows[0]["CSRate"].ToString();
-                        dgvInventory.CurrentRow.Cells["Unit"].Value = dt.Rows[0]["GRate"].ToString();
+                        dgvInventory.CurrentRow.Cells["Unit"].Value = dt.Rows[0]["UnitID"].ToString();
                         QtyVal = General.Val(dt.Rows[0]["HSN"].ToString());
                         dgvInventory.CurrentRow.Cells["Stdsalesrate"].Value = General.Val(dt.Rows[0]["Rate"].ToString()).ToString(General.GetNumericFormat());
                     }
@@ -568,8 +570,8 @@ namespace JalroNia.Inventory.Transactions
                                 double sr = General.Val(dt.Rows[0]["Rate"].ToString());
                                 double sr1 = General.Val(dt.Rows[0]["GRate"].ToString());
                                 dgvInventory.CurrentRow.Cells["Basic_MRP"].Value = sr * QtyVal;
-                                dgvInventory.CurrentRow.Cells["Qty"].Value = sr1 * QtyVal;
-                                dgvInventory.CurrentRow.Cells["RowNumber"].Value = QtyVal.ToString();
+                                dgvInventory.CurrentRow.Cells["Sec_sales_rate"].Value = sr1 * QtyVal;
+                                dgvInventory.CurrentRow.Cells["Qty"].Value = QtyVal.ToString();
                             }
                         }
                     }
@@ -585,20 +587,20 @@ namespace JalroNia.Inventory.Transactions
                         {
                             double sr = General.Val(dt.Rows[0]["Rate"].ToString());
                             double sr1 = General.Val(dt.Rows[0]["CSRate"].ToString());
-                            dgvInventory.CurrentRow.Cells["Qty"].Value = sr * QtyVal;
+                            dgvInventory.CurrentRow.Cells["Basic_MRP"].Value = sr * QtyVal;
                             dgvInventory.CurrentRow.Cells["Amount"].Value = sr1 * QtyVal;
                             // Under database ZCC12 the computed price is also kept in
                             // nla_Stdsalesprice, which is written to Stdsalesrate on the
                             // quantity-after-barcode path.
                             if (ZenbeVia.General.DBID_VALUE == "ZCC12")
                                 nla_Stdsalesprice = sr * QtyVal;
-                            dgvInventory.CurrentRow.Cells["MRP"].Value = QtyVal.ToString();
+                            dgvInventory.CurrentRow.Cells["Qty"].Value = QtyVal.ToString();
                         }
                         else
                         {
                             dgvInventory.CurrentRow.Cells["Basic_MRP"].Value = General.GetFormattedValue(General.Val(dt.Rows[0]["Rate"].ToString())).ToString();
                             if (ZenbeVia.General.DBID_VALUE == "ZCC12")
-                                nla_Stdsalesprice = General.Val(dt.Rows[0]["BatchCode"].ToString());
+                                nla_Stdsalesprice = General.Val(dt.Rows[0]["Rate"].ToString());
                         }
                     }
 
@@ -606,7 +608,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         double sr = General.Val(dt.Rows[0]["Rate"].ToString());
                         double sr1 = General.Val(dt.Rows[0]["CostPrice"].ToString());
-                        dgvInventory.CurrentRow.Cells["Discount"].Value=sr1* QtyVal;
+                        dgvInventory.CurrentRow.Cells["Sec_sales_rate"].Value=sr1* QtyVal;
                         dgvInventory.CurrentRow.Cells["Check_QTY"].Value=sr* QtyVal;
                         dgvInventory.CurrentRow.Cells["Discount"].Value=QtyVal;
                     }
@@ -646,17 +648,17 @@ namespace JalroNia.Inventory.Transactions
                     // sales forms Weight is simply zeroed.
                     if (ZenbeVia.General.DBID_VALUE == "BMC002")
                     {
-                        dgvInventory.CurrentRow.Cells["ewb1"].Value = Convert.ToDouble(dt.Rows[0]["CessAmount"]).ToString("2");
+                        dgvInventory.CurrentRow.Cells["ewb1"].Value = Convert.ToDouble(dt.Rows[0]["CessAmount"]).ToString(ZenbeVia.General.GetNumericFormat());
                     }
                     else
                     {
                         if (FORMTYPE == "Quotation" || InitialFormType == "BMC QUOTATION")
                         {
                             dgvInventory.CurrentRow.Cells["Taxd"].Value = Convert.ToDouble(dt.Rows[0]["MRP"]).ToString(ZenbeVia.General.GetNumericFormat());
-                            dgvInventory.CurrentRow.Cells["KFCP"].Value = Convert.ToDouble(dt.Rows[0]["CessAmount"]).ToString("2");
+                            dgvInventory.CurrentRow.Cells["KFCP"].Value = Convert.ToDouble(dt.Rows[0]["CessAmount"]).ToString(ZenbeVia.General.GetNumericFormat());
                             if (ZenbeVia.General.DBID_VALUE == "KAM01" && OldQuoteVatPercentage > 0)
                             {
-                                dgvInventory.CurrentRow.Cells["Check_Taxd"].Value = OldQuoteVatPercentage.ToString("2");
+                                dgvInventory.CurrentRow.Cells["Check_Taxd"].Value = OldQuoteVatPercentage.ToString(ZenbeVia.General.GetNumericFormat());
                             }
                         }
                         else
@@ -1061,6 +1063,11 @@ namespace JalroNia.Inventory.Transactions
                             simpleSound.Play();
                         }
                     }
+                }
+                }
+                finally
+                {
+                    dgvInventory.ShowAutoSummary = oldShowAutoSummary;
                 }
             }
         }
