@@ -68,9 +68,10 @@ namespace JalroNia.Inventory.Transactions
         }
         /// <summary>
         /// Returns the special scheme price for the batch and unit, or 0 when nothing is found or
-        /// the call fails. A result of 0 cannot be told apart from a real zero price.
+        /// the call fails; with PassOnFailure a failed call is passed on to the caller instead.
+        /// A result of 0 cannot be told apart from a real zero price.
         /// </summary>
-        private double LoadSpecialSchemePrice(long ProductBatchID,int UnitID)
+        private double LoadSpecialSchemePrice(long ProductBatchID,int UnitID, bool PassOnFailure = false)
         {
             double retvalue = 0;
             try
@@ -87,6 +88,7 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception)
             {
                 retvalue = 0;
+                if (PassOnFailure) throw;
             }
             return retvalue;
         }
@@ -282,8 +284,8 @@ namespace JalroNia.Inventory.Transactions
                 // exactly. Totals above or below it leave prices unchanged and return false.
                 if (TotalQty == QtyLimit)
                 {
+                    double SchemePrice = LoadSpecialSchemePrice(pbatchid, UnitID, true);
                     retvalue = true;
-                    double SchemePrice = LoadSpecialSchemePrice(pbatchid, UnitID);
                     // Prefixing "0" turns an empty tax cell into 0 instead of a parse failure;
                     // "18" becomes "018", which is still 18.
                     double TaxAmount = Convert.ToDouble("0"+dgvInventory.Rows[RowNumber].Cells["TAXAmount"].Value.ToString());
