@@ -110,14 +110,12 @@ namespace JalroNia.Inventory.Transactions
                             if (Settings.MainSettings.CountryID == 1)
                             {
                                 // When CountryID is 1, a tax number must be exactly 15 characters,
-                                // start with "10" and end with "03". The return after the warning
-                                // skips the price category, the balance label, the credit-stop
-                                // flag and the credit-limit check, so those keep the previous
-                                // party's values.
+                                // start with "10" and end with "03". After the warning, the price
+                                // category, the balance label, the credit-stop flag and the
+                                // credit-limit check are still refreshed for the new party.
                                 if (txtVatNumber.Text.Length != 15 || !txtVatNumber.Text.StartsWith("10") || !txtVatNumber.Text.EndsWith("03"))
                                 {
                                     General.ShowMessageBox("Invalid VAT Number", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
-                                    return;
                                 }
                             }
                         }
@@ -175,7 +173,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // IsCSI invoices bypass the old-bill stop. CreditStopped is recomputed on every
                 // party change, so it never carries over from the previous party.
-                if (Convert.ToBoolean(dtblPartyDetails.Rows[0]["OldRefStop"]) && !IsCSI)
+                if (dtblPartyDetails.Rows.Count > 0 && Convert.ToBoolean(dtblPartyDetails.Rows[0]["OldRefStop"]) && !IsCSI)
                 {
                     General.ShowMessageBox("This Customer Does not allow further sales, due to Balance or Old bill is not cleared", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     CreditStopped = true;
