@@ -20,14 +20,16 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void SetUserRights()
         {
-            // When the year matches this status, only save, edit and delete are turned off; the
-            // rights checks below are skipped, so the summary buttons and print keep their current
-            // state whatever the user's rights.
+            // When the year matches this status, save, edit and delete are turned off; the
+            // summary buttons and print still follow the user's rights.
             if (ZenbeVia.General.FINACIALYEARSTATUS == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1993958352 - 1906237759) ^ 87814887))
             {
                 btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
                 btnSave.Enabled = false;
+                if (!ZenbeVia.UserRights.HasShowRight(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-521263519 << 4 ^ 249988324))) tsbProductSummary.Visible = false;
+                if (!ZenbeVia.UserRights.HasShowRight(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(1326206921 + -619857602) ^ 706663289))) tsbPartySummary.Visible = false;
+                if (!ZenbeVia.UserRights.HasPrintRight(FormCode)) btnPrint.Enabled = false;
             }
             else
             {
