@@ -111,7 +111,7 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int OrderCardNo = Convert.ToInt32("OC" + txtOrderCardNo.Text);
+                int OrderCardNo = Convert.ToInt32(txtOrderCardNo.Text);
                 LoadOrderCardNo(OrderCardNo);
             }
         }
