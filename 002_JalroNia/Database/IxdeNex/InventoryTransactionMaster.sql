@@ -620,7 +620,7 @@ BEGIN
         M.TransactionDate AS QuotationDate, M.IsLocked, M.StockUpdate AS StockPosted, M.SalesManIncentive AS SalesmanInc,
         M.SalesManIncentive AS SMIncentive, M.FromWarehouseID AS FromLocationID, M.ToWarehouseID AS ToLocationID,
         CAST(0 AS FLOAT) AS FreightAmt, CAST(0 AS FLOAT) AS ManufactureRateAmt, CAST(0 AS BIGINT) AS ClubID,
-        M.PriceCategoryID AS StdPriceListMID, CAST(0 AS BIT) AS StoreClosed
+        M.PriceCategoryID AS StdPriceListMID, CAST(0 AS BIT) AS StoreClosed, M.VehicelID AS VehicleID
     FROM tb_InvTransactionMaster M
     WHERE M.BranchID = @BRANCHID AND M.VoucherType = 'SQ' AND M.VoucherNumber = @QUATENO
       AND ISNULL(M.VoucherPrefix, '') = ISNULL(@VOUCHERPREFIX, '') AND ISNULL(M.Status, '') <> 'D'

@@ -82,7 +82,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32( "8000"+ dsInvTrans.Tables[0].Rows[0]["DeliveryMan"].ToString());
                     txtGatePassNo.Text = dsInvTrans.Tables[0].Rows[0]["GatepassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsInvTrans.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("5020" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInvTrans.Tables[0].Rows[0]["VehicleID"].ToString());
                     
                     txtSalesmanInc.Text = dsInvTrans.Tables[0].Rows[0]["SMIncentive"].ToString();
                     cbWarehouse.SelectedValue = dsInvTrans.Tables[0].Rows[0]["FromLocationID"].ToString();
