@@ -114,7 +114,10 @@ namespace JalroNia.Inventory.Transactions
         {
             ZenbeVia.Windows.Forms.Button btn = (ZenbeVia.Windows.Forms.Button)sender;
             // Cleared first so a failed or cancelled verification leaves no redeemed points shown.
+            txtBillDiscount.Text = "0";
+            lblRedeemPoints.Text = "";
             txtRedeem.Text = "0";
+            RedeemAmt = 0;
             // A redemption needs the previous balance to cover the button's ButtonValue and a
             // positive Tag; otherwise every redeem field is cleared and RedeemAmt returns to 0.
             if (General.Val(txtPrevOldBalance.Text) >= General.Val(btn.ButtonValue) && General.Val(btn.Tag) > 0)
@@ -342,9 +345,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 InventoryTransactionMaster inventoryTransactionMaster = new InventoryTransactionMaster();
                 // The branch prefix is put in front of each ID before converting; a blank entry,
-                // such as one from splitting an empty list, gives a value that is not above zero
-                // and is skipped.
-                if (Convert.ToInt64(General.BRANCHPREFIX + StrPendingOrdListMasterIDsArray[i]) > 0)
+                // such as one from splitting an empty list, is skipped.
+                if (StrPendingOrdListMasterIDsArray[i].Trim() != "" && Convert.ToInt64(General.BRANCHPREFIX + StrPendingOrdListMasterIDsArray[i]) > 0)
                 {
                     if (StrPendingOrdListBranchIDs != "")
                         BranchId = Convert.ToInt32(General.BRANCHPREFIX + StrPendingOrdListBranchIDsArray[i]);
