@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions
 		{
 			if (StrPendingOrdListMasterIDs != "")
 			{
-				StrPendingOrdListMasterIDs += ",";
+				StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs.TrimEnd(',');
 				string[] masterids = StrPendingOrdListMasterIDs.Split(',');
 				string[] branchids = StrPendingOrdListBranchIDs.Split(',');
 				DataSet ds = new DataSet();
@@ -59,9 +59,8 @@ namespace JalroNia.Inventory.Transactions
 				lblSoTotalAdvance.Visible = false;
 				if (masterids[0] != "")
 				{
-					// "-1" is prepended to the first ID's text before conversion, so "25" becomes
-					// -125. Only this first order supplies the advance shown.
-					DataSet dsSO = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(Convert.ToInt64("-1" + masterids[0]));
+					// Only the first order supplies the advance shown.
+					DataSet dsSO = new InventoryTransactionMaster().LoadInvTransactionMasterByMasterID(Convert.ToInt64(masterids[0]));
 					txtCashRcvd.Text = txtCardAmt.Text = "0.00";
 					// The advance is that order's BILL_AMOUNT plus NET_OTHER_AMOUNT. Cash and card
 					// are zeroed just before it so they do not add to it.
@@ -148,9 +147,9 @@ namespace JalroNia.Inventory.Transactions
 							catch (Exception ex) { }
 
 							DataSet tpds = new DataSet();
-							// The staff ID gets the same "-1" text prefix as the order ID. One
+							// An empty staff ID converts to 0. One
 							// Employees object is reused for every line of the order.
-							EMP.EmployeeID = Convert.ToInt64("-1" + ds.Tables[0].Rows[i]["Tran_Resource_ID"].ToString());
+							EMP.EmployeeID = Convert.ToInt64("0" + ds.Tables[0].Rows[i]["Tran_Resource_ID"].ToString());
 							// If the lookup fails or returns no row, the staff and resource cells
 							// stay empty and loading continues.
 							try
