@@ -147,9 +147,9 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice && FORMTYPE == "CASH SALES TRANSACTIONS")
             {
 
-                // Compares the transaction date at midnight with the current date and time. Any
-                // date of today or later is rejected, so only earlier dates pass this check.
-                if (dtpTransDate.Value.Date >= DateTime.Now)
+                // Compares the transaction date at midnight with today's date. Any date other
+                // than today is rejected, so only today passes this check.
+                if (dtpTransDate.Value.Date != DateTime.Today)
                 {
                     ZenbeVia.General.ShowMessageBox("Back dated Transaction is not Allowed.", "",
                         MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
@@ -739,9 +739,8 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                // Quantity is parsed as a whole number. A formatted decimal such as "1.5" makes
-                // Convert.ToInt32 throw.
-                var ColQuantity = Convert.ToInt32("0" + dgvInventory.Rows[i].Cells[3].FormattedValue?.ToString());
+                // Quantity is parsed as a decimal number, so a value such as "1.5" is accepted.
+                var ColQuantity = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[3].FormattedValue?.ToString());
                 var ColRate = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[4].FormattedValue?.ToString());
 
                 if (ColQuantity == 0)
