@@ -263,7 +263,7 @@ namespace JalroNia.Inventory.Transactions
                     // same happens for a row whose amount is zero, so the loop still runs.
                     amtPer = amnt / totalAmnt * 100;
                     discAmt = billDiscount * amtPer / 100; //To display in UI in Aditional Discount
-                    perc = discAmt / amnt * 100; //In this percentage total amount for particular product is same
+                    perc = (amnt == 0 || totalAmnt == 0) ? 0 : discAmt / amnt * 100; //In this percentage total amount for particular product is same
                     dgvInventory.Rows[i].Cells["DiscountApplied"].Value = perc;
                     if (perc == 0)
                         dgvInventory.Rows[i].Cells["DiscountApplied"].Value = "";
