@@ -285,8 +285,7 @@ namespace JalroNia.Inventory.Transactions
 
             }
 
-            // Row selection matches PrintBarcode, with one difference: there is no fallback to
-            // InvQty below.
+            // Row selection matches PrintBarcode, including the fallback to InvQty below.
             for (int i = currentRow; i < rowCount; i++)
             {
                 if (dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString() == "")
@@ -301,8 +300,12 @@ namespace JalroNia.Inventory.Transactions
                     q = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Qty"].FormattedValue.ToString()));
                     bc.InvQty = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["InvQty"].FormattedValue.ToString()));
 
-                    // With no InvQty fallback, a row whose Qty is empty or 0 prints nothing here
-                    // and is not marked as printed.
+                    // Falls back to the invoice quantity when Qty is blank or parses to 0.
+                    if (q == 0)
+                    {
+                        q = Convert.ToInt32(ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["InvQty"].FormattedValue.ToString()));
+                    }
+
                     if (q > 0)
                     {
                         // Every AutoBarCode here starts with "K" ahead of the grid barcode, so
