@@ -38,18 +38,19 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
             }
-            // When every row is filled, the print range shrinks to the current row alone; the loop
-            // below otherwise runs from row 0 to Rows.Count. Answering No to the prompt leaves
-            // without printing anything.
+            // When every row is filled, answering No to the prompt shrinks the print range to the
+            // current row alone, and answering Yes prints every row; the loop below otherwise runs
+            // from row 0 to Rows.Count.
             if (flag2)
             {
                 num = dgvInventory.CurrentRow.Index;
                 num2 = num + 1;
                 if (ZenbeVia.General.ShowMessageBox("Print All Barcodes in the Bill", "Print Barcodes",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
+                        MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
-                    return;
+                    num = 0;
+                    num2 = dgvInventory.Rows.Count;
                 }
             }
             // With the full range, this loop reaches the placeholder row too, so the empty-cell
@@ -174,20 +175,21 @@ namespace JalroNia.Inventory.Transactions
                 num2 = num + 1;
                 if (ZenbeVia.General.ShowMessageBox("Print All Barcodes in the Bill", "Print Barcodes",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
-                        MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
+                        MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
-                    return;
+                    num = 0;
+                    num2 = dgvInventory.Rows.Count;
                 }
             }
             for (var i2 = num; i2 < num2; i2++)
             {
-                // Here an empty Qty ends the run, while an empty BarCode selects the row when
-                // flag2 is false. These roles are swapped compared with PrintWinBarcode2.
+                // Here an empty Qty ends the run, while a non-empty BarCode selects the row when
+                // flag2 is false. Rows whose BarCode was cleared by an earlier run are skipped.
                 if (dgvInventory.Rows[i2].Cells["Qty"].FormattedValue.ToString() == "")
                 {
                     break;
                 }
-                if (dgvInventory.Rows[i2].Cells["BarCode"].FormattedValue.ToString() == "" | flag2)
+                if (dgvInventory.Rows[i2].Cells["BarCode"].FormattedValue.ToString() != "" | flag2)
                 {
                     var num3 = 0;
                     if (dgvInventory.Rows[i2].Cells["VatPerc"].FormattedValue.ToString() != "/"+"/")
