@@ -30,10 +30,7 @@ namespace JalroNia.Inventory.Transactions
 			}
 			if (allRowsFilled)
 			{
-				// When every row is filled, only the current row is visited. Its PrintBarCodes
-				// cell then need not be blank to be printed.
-				rowIndex = this.dgvInventory.CurrentRow.Index;
-				endRow = rowIndex + 1;
+				// When every row is filled, every row is visited once the user confirms.
 				if (ZenbeVia.General.ShowMessageBox("Print barcode for all items?", "Print Barcode", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.No)
 				{
 					return;
@@ -50,7 +47,7 @@ namespace JalroNia.Inventory.Transactions
 				}
 				// The non-short-circuit | evaluates both sides, and either one lets the row
 				// through.
-				if (this.dgvInventory.Rows[rowIndex].Cells["PrintBarCodes"].FormattedValue.ToString() == "" | allRowsFilled)
+				if (this.dgvInventory.Rows[rowIndex].Cells["PrintBarCodes"].FormattedValue.ToString() != "" | allRowsFilled)
 				{
 					int labelCount = 0;
 					// A row marked "FALSE" has already been printed, and only a count above zero
