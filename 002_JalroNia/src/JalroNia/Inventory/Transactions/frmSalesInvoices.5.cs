@@ -161,7 +161,13 @@ namespace JalroNia.Inventory.Transactions
                 // Kit components are written only after the kit row itself has saved. The kit's
                 // NetAmount becomes the target total its components are priced against.
                 if (dgvInventory.Rows[RowCount].Cells[ZenbeVia.Settings.TextBoxDescriptions.ItemCodeDescription + "Status"].FormattedValue.ToString() == "Kit")
-                    SaveKITProductsToInvTransDetails(MasterID, Trans.ProductID, Trans.Quantity, Trans.WareHouseID, Trans.NetAmount);
+                {
+                    if (!SaveKITProductsToInvTransDetails(MasterID, Trans.ProductID, Trans.Quantity, Trans.WareHouseID, Trans.NetAmount))
+                    {
+                        Msg = Msg + "An error has occured when Saving Detail for item " + (RowCount + 1).ToString();
+                        return 0;
+                    }
+                }
 
                 lblChecking.Text = clsVariables.REM_SAVE_INVTRANS_DETAILS;
             }
@@ -173,8 +179,8 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Writes the component products of one kit as extra detail lines under the same master.
         /// Component unit prices are scaled by one common percentage so their total moves toward
-        /// the kit's sold amount. Always returns true, and any exception is swallowed, so the
-        /// caller cannot tell whether components were saved.
+        /// the kit's sold amount. Returns false when a component save fails or an exception
+        /// occurs, otherwise true.
         /// </summary>
         private bool SaveKITProductsToInvTransDetails(long MasterID, long ProductID, double qty, long WarehouseID, double Total)
         {
@@ -226,7 +232,7 @@ namespace JalroNia.Inventory.Transactions
                                     TotalVatPer = General.Val(res.Rows[i1]["VatPer"].ToString());
                                     Trans.NetValue = Trans.GrossValue;
                                     PerItemVatAmount = (TotalPrice * TotalVatPer) / 100;
-                                    TotalValueOFKit = TotalValueOFKit + TotalPrice + PerItemVatAmount;
+                                    TotalValueOFKit = TotalValueOFKit + TotalPrice;
                                 }
                                 catch (Exception ex)
                                 {
@@ -342,8 +348,10 @@ namespace JalroNia.Inventory.Transactions
                             else
                                 Trans.WareHouseID = 1;
 
-                            // The component save result is not checked.
+                            // A failed component save stops the remaining components.
                             RetVal = Trans.SaveDetails();
+                            if (RetVal <= 0 || DB.DBConnectionCloseCount > 0)
+                                return false;
 
                         }
 
@@ -353,7 +361,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                return false;
             }
 
             return true;
