@@ -219,9 +219,9 @@ namespace JalroNia.Inventory.Transactions
             TD.RelatedLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
             // A selected credit account overrides the default sales account. A non-cash/bank party
             // then overrides both as the related ledger.
-            if (Convert.ToInt32("11" + this.cbCreditAccount.SelectedValue) > 0)
+            if (Convert.ToInt64(this.cbCreditAccount.SelectedValue) > 0)
             {
-                TD.RelatedLedgerID = Convert.ToInt32("11" + this.cbCreditAccount.SelectedValue);
+                TD.RelatedLedgerID = Convert.ToInt64(this.cbCreditAccount.SelectedValue);
             }
             if (!(new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(cbParty.SelectedValue))))
             {
@@ -241,9 +241,9 @@ namespace JalroNia.Inventory.Transactions
         {
             long Result = 0;
             TD.RelatedLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
-            if (Convert.ToInt32("11" + cbCreditAccount.SelectedValue) > 0)
+            if (Convert.ToInt64(cbCreditAccount.SelectedValue) > 0)
             {
-                TD.RelatedLedgerID = Convert.ToInt32("11" + cbCreditAccount.SelectedValue);
+                TD.RelatedLedgerID = Convert.ToInt64(cbCreditAccount.SelectedValue);
             }
             TD.LedgerID = Convert.ToInt64(this.cbParty.SelectedValue);
             double creditAmt = 0;
@@ -254,7 +254,7 @@ namespace JalroNia.Inventory.Transactions
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
 
             Result = TD.Save();
-            PartyAccTransDetailID = Result - 1;
+            PartyAccTransDetailID = Result;
             return Result;
         }
         #endregion
