@@ -292,7 +292,7 @@ namespace JalroNia.Inventory.Transactions
                 discount = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnDiscount].FormattedValue.ToString());
                 bonusQty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnBonus].FormattedValue.ToString());
                 discPercent = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnDiscPercentage].FormattedValue.ToString());
-                qty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnPackSize].FormattedValue.ToString());
+                qty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnQty].FormattedValue.ToString());
                 PackQty = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnPackCalc].FormattedValue.ToString());
 
                 taxPerc = General.Val(dgvInventory.Rows[Current_Row].Cells[dgvInventory.ColumnTaxPercent].FormattedValue.ToString());
