@@ -31,8 +31,8 @@ namespace JalroNia.Inventory.Transactions
         private void loadInvTransactionDetails(string strDrCr = "")
         {
             string NFormat = General.GetNumericFormat();
-            // Any failure while loading stops the fill silently. Rows added before the failure
-            // stay in the grid, and the totals are not recalculated.
+            // Any failure while loading stops the fill and shows the error. Rows added before the
+            // failure stay in the grid, and the auto summary is switched back on.
             try
             {
 
@@ -67,7 +67,7 @@ namespace JalroNia.Inventory.Transactions
                     // rounded to 4 places. Code that needs the unrounded quantity should read the
                     // tag.
                     dgvInventory.Rows[i].Cells["dgvtxtQty"].Tag = ds.Tables[0].Rows[i]["Qty"].ToString();
-                    dgvInventory.Rows[i].Cells["dgvtxtProductUnitID"].Value = ds.Tables[0].Rows[i]["dgvtxtProductUnits"].ToString();
+                    dgvInventory.Rows[i].Cells["dgvtxtProductUnitID"].Value = ds.Tables[0].Rows[i]["UnitID"].ToString();
 
                     dgvInventory.Rows[i].Cells["dgvtxtFreeQty"].Value = ds.Tables[0].Rows[i]["FreeQty"].ToString();
                     dgvInventory.Rows[i].Cells["dgvtxtFreeValue"].Value = ds.Tables[0].Rows[i]["FreeValue"].ToString();
@@ -90,7 +90,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["dgvtxtReferenceNo"].Value = ds.Tables[0].Rows[i]["ReferenceNo"].ToString();
                     dgvInventory.Rows[i].Cells["dgvtxtHSNCode"].Value = ds.Tables[0].Rows[i]["HSNCode"].ToString();
 
-                    double Price = new Products().GetProductPriceCategoryMSP(Convert.ToInt64(dgvInventory.Rows[i].Cells["dgvtxtProduct"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[i].Cells["dgvtxtProductUnitID"].Value));
+                    double Price = new Products().GetProductPriceCategoryMSP(Convert.ToInt64(ds.Tables[0].Rows[i]["ProductID"].ToString()), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[i].Cells["dgvtxtProductUnitID"].Value));
                     if (Price > 0)
                     {
                         dgvInventory.Rows[i].Cells["dgvtxtPrice"].Value = Price;
@@ -141,9 +141,10 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                dgvInventory.ShowAutoSummary = true;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
 
