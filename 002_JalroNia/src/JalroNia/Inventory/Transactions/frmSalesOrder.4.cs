@@ -65,8 +65,8 @@ namespace JalroNia.Inventory.Transactions
 
 
             dvwProducts = dTable.DefaultView;
-            // The auto summary is switched off while the line is filled and put back only at the
-            // end of the single-match path.
+            // The auto summary is switched off while the line is filled and put back before the
+            // method returns.
             bool bEr = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             if (UseProductCode == false)
@@ -75,7 +75,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dvwProducts.RowFilter = "AUTOBARCODE='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "AUTOBARCODE='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
             }
 
             dTable = dvwProducts.ToTable();
@@ -89,6 +89,7 @@ namespace JalroNia.Inventory.Transactions
                     if (Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                     {
                         ShowProductSearchPopupWindow("cpode");
+                        dgvInventory.ShowAutoSummary = bEr;
                         return;
                     }
 
@@ -102,6 +103,7 @@ namespace JalroNia.Inventory.Transactions
                         if (General.LastSelectedWarehouseIDOfItemPopupsSearch == 0 && txtData.Text.Trim() != "")
                         {
                             ShowProductSearchPopupWindow("snoh");
+                            dgvInventory.ShowAutoSummary = bEr;
                             return;
                         }
                     }
@@ -117,7 +119,7 @@ namespace JalroNia.Inventory.Transactions
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(CPRODUCTCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(CPRODUCTCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
                 // bSBP marks a product-code match; it later keeps the base-unit reload block from
                 // running.
@@ -129,7 +131,7 @@ namespace JalroNia.Inventory.Transactions
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(HSNCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(HSNCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
                 if (dTable.Rows.Count > 0) bSBH = true;
             }
@@ -137,7 +139,7 @@ namespace JalroNia.Inventory.Transactions
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(ALTERNATEBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(ALTERNATEBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
                 // An alternate-barcode match sets the same flag as an HSN match, so both take the
                 // UNITID and UNITCONVERTIONRATE path.
@@ -149,7 +151,7 @@ namespace JalroNia.Inventory.Transactions
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(UNITBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(UNITBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
                 // bSBPU marks a match on a unit-level barcode; the line then takes PRODUCTUNITID
                 // as its unit.
@@ -159,7 +161,7 @@ namespace JalroNia.Inventory.Transactions
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(UNITALTERNATEBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(UNITALTERNATEBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
                 if (dTable.Rows.Count > 0) bSBPU = true;
             }
@@ -167,14 +169,14 @@ namespace JalroNia.Inventory.Transactions
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(AUTOBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(AUTOBARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
             }
 
             if (dTable.Rows.Count == 0)
             {
                 dvwProducts.RowFilter = "";
-                dvwProducts.RowFilter = "isnull(BARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString() + "'";
+                dvwProducts.RowFilter = "isnull(BARCODE,'')='" + dgvInventory.CurrentRow.Cells["CPODE"].Value.ToString().Replace("'", "''") + "'";
                 dTable = dvwProducts.ToTable();
 
                 // The unit flags are set here only when exactly one row matches the plain barcode.
@@ -197,7 +199,7 @@ namespace JalroNia.Inventory.Transactions
             // conversion rate.
             if (dTable.Rows.Count == 0)
             {
-                dTable = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["CPODE"].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                dTable = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells["CPODE"].FormattedValue.ToString(), (cbWarehouse.SelectedValue ?? 0).ToString());
 
                 if (dTable.Rows.Count == 1)
                 {
@@ -207,6 +209,7 @@ namespace JalroNia.Inventory.Transactions
                 else if (dTable.Rows.Count > 1)
                 {
                     // More than one unit row leaves the line unchanged.
+                    dgvInventory.ShowAutoSummary = bEr;
                     return;
                 }
             }
@@ -302,6 +305,7 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                 {
                     ShowProductSearchPopupWindow("caut");
+                    dgvInventory.ShowAutoSummary = bEr;
                     return;
                 }
 
@@ -318,7 +322,10 @@ namespace JalroNia.Inventory.Transactions
                 // written.
                 if (chkDuplicationMessage.Checked)
                     if (CheckDuplicateItem(dTable.Rows[0]["PRODUCTID"].ToString(), dTable.Rows[0]["PARTICULARS"].ToString()))
+                    {
+                        dgvInventory.ShowAutoSummary = bEr;
                         return;
+                    }
 
                 dgvInventory.CurrentRow.Cells["cpcode"].Value = dTable.Rows[0]["PARTICULARS"].ToString();
                 dgvInventory.CurrentRow.Cells["SNO"].Value = dTable.Rows[0]["PRODUCTID"].ToString();
@@ -431,9 +438,8 @@ namespace JalroNia.Inventory.Transactions
 
 
                 // The unit details reload runs only for a plain match (no flag set) whose unit
-                // differs from the base unit. Convert.ToInt32 throws on an empty or fractional
-                // CONVERTIONRATE.
-                if (Convert.ToInt32(dTable.Rows[0]["CONVERTIONRATE"].ToString()) > 0 && bSBP == false && bSBU == false && bSBH == false && bSBPU == false && dTable.Rows[0]["UNIT"].ToString() != dTable.Rows[0]["BASEUNIT"].ToString())
+                // differs from the base unit. An empty CONVERTIONRATE counts as 0.
+                if (General.Val(dTable.Rows[0]["CONVERTIONRATE"].ToString()) > 0 && bSBP == false && bSBU == false && bSBH == false && bSBPU == false && dTable.Rows[0]["UNIT"].ToString() != dTable.Rows[0]["BASEUNIT"].ToString())
                 {
                     DataSet dsUnitDetails = new DataSet();
                     dsUnitDetails = new UnitofMeasures().LoadUnitDetails(dTable.Rows[0]["UOM"].ToString(), dTable.Rows[0]["PRODUCTID"].ToString());
@@ -456,11 +462,11 @@ namespace JalroNia.Inventory.Transactions
                     }
 
 
-                    dgvInventory.CurrentRow.Cells["CConvertion"].Value = dTable.Rows[0]["COSTPRICE"].ToString();
+                    dgvInventory.CurrentRow.Cells["CConvertion"].Value = General.Val(dTable.Rows[0]["CONVERTIONRATE"].ToString()).ToString(General.GetNumericFormat());
                     dgvInventory.CurrentRow.Cells["CMRP"].Value = dTable.Rows[0]["PURCHASERATE"].ToString();
                     if (rate > 0)
                     {
-                        dgvInventory.CurrentRow.Cells["CEPU"].Value = (General.Val(dTable.Rows[0]["BARCODE"].ToString()) * rate);
+                        dgvInventory.CurrentRow.Cells["CEPU"].Value = (General.Val(dTable.Rows[0]["COSTPRICE"].ToString()) * rate);
                         dgvInventory.CurrentRow.Cells["CAmount"].Value = (General.Val(dTable.Rows[0]["CONVERTIONRATE"].ToString()) * rate);
                     }
                 }
@@ -608,6 +614,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else if (dTable.Rows.Count > 1)
             {
+                dgvInventory.ShowAutoSummary = bEr;
                 return;
             }
             else if (dTable.Rows.Count == 0)
@@ -625,6 +632,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory["CPODE", dgvInventory.CurrentCell.RowIndex];
                 }
             }
+            dgvInventory.ShowAutoSummary = bEr;
         }
     }
 }
