@@ -35,10 +35,11 @@ namespace JalroNia.Inventory.Transactions
         };
         DataSet ds = new DataSet();
         DataSet dataSet = DB.ExecuteQuery_SP("MSP_InventoryGetSchemeDiscount", Params);
+        this.SchemeDiscount = 0.0;
         if (dataSet.Tables[0].Rows.Count <= 0)
           return;
-        // Only the first row's "Vals" is used. With no rows, SchemeDiscount keeps its previous
-        // value instead of being reset; only an exception resets it to 0.
+        // Only the first row's "Vals" is used. With no rows, SchemeDiscount is reset to 0, as it
+        // is on an exception.
         this.SchemeDiscount = General.Val(dataSet.Tables[0].Rows[0]["Vals"].ToString());
       }
       catch (Exception ex)
