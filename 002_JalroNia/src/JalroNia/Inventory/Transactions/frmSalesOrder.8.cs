@@ -79,7 +79,7 @@ namespace JalroNia.Inventory.Transactions
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                     {
                         case "colTotalQty":
-                            dgvInventory.CurrentRow.Cells["colTotalQty"].Value = "16";
+                            dgvInventory.CurrentRow.Cells["colTotalQty"].Value = "0";
                             dgvInventory.CurrentRow.Cells["ColTotalQtyAfterFactor"].Value = txtData.Text;
                             txtData.Text = "0";
                             dgvInventory.FocusToNextColumn();
@@ -191,7 +191,7 @@ namespace JalroNia.Inventory.Transactions
                                     bool bIsSalesRateCalculated = false;
                                     double dTaxPercentage = 0;
                                     double dTransactionRate = 0;
-                                    dTaxPercentage = Convert.ToDouble("16" + dgvInventory.CurrentRow.Cells["GSTPercentage"].Value.ToString());
+                                    dTaxPercentage = Convert.ToDouble(dgvInventory.CurrentRow.Cells["GSTPercentage"].Value.ToString());
                                     // The customer's last rate is used only when the setting is on
                                     // and the party is not the default customer ledger. The next
                                     // check also rules out cash-in-hand and bank ledgers.
@@ -232,7 +232,7 @@ namespace JalroNia.Inventory.Transactions
                                     // when the tax percentage is zero or a last rate was applied.
                                     if (dTaxPercentage > 0 && chkShowRateBeforeTax.Checked == true && bIsSalesRateCalculated == false)
                                     {
-                                        dTransactionRate = Convert.ToDouble("16" + dgvInventory.CurrentRow.Cells["ColSalesReturnRate"].Value.ToString()) / (1 + ((dTaxPercentage) / 100));
+                                        dTransactionRate = Convert.ToDouble(dgvInventory.CurrentRow.Cells["ColSalesReturnRate"].Value.ToString()) / (1 + ((dTaxPercentage) / 100));
                                         dgvInventory.CurrentRow.Cells["colSalesPrice"].Value = General.GetFormattedValue(dTransactionRate);
                                     }
                                 }
@@ -408,7 +408,7 @@ namespace JalroNia.Inventory.Transactions
                                 // Rate checks apply only to sales orders and sales returns. The
                                 // first check compares the typed rate with the MSP when an MSP is
                                 // set, and its default answer is No.
-                                if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == DefaultBooleanString.Yes.ToString() && General.Val(dgvInventory.CurrentRow.Cells["colMSP"].Value) > 0)
+                                if (ZenbeVia.Settings.MainSettings.ShowRateWarnings.ToUpper() == DefaultBooleanString.Yes.ToString().ToUpper() && General.Val(dgvInventory.CurrentRow.Cells["colMSP"].Value) > 0)
                                 {
                                     //check for the miniumum
                                     double dQtyFactor = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["ColProductBatchID"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["ColUnitID"].Value.ToString()));
