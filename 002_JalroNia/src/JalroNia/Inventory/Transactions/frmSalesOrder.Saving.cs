@@ -126,7 +126,7 @@ namespace JalroNia.Inventory.Transactions
                                     General.ShowMessageBox("Discount should not be greater than rate at line no : " + (i + 1).ToString() + "\n\n", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, Convert.ToBoolean(0));
                                     return false;
                                 }
-                                else if ((StandardRate * Qty) > Rate && ItemDiscount == 0)
+                                else if (StandardRate > Rate && ItemDiscount == 0)
                                 {
                                     General.ShowMessageBox("Line amount should not be less than standard rate at line no : " + (i + 1).ToString() + "\n\n", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, Convert.ToBoolean(0));
                                     return false;
@@ -262,13 +262,18 @@ namespace JalroNia.Inventory.Transactions
                 {
                     TransMasterID = Voucherid;
 
-                    // The payment is saved only when cash plus card is above zero. The id returned
-                    // is the same whether SaveAccounts succeeds or not.
+                    // The payment is saved only when cash plus card is above zero. If SaveAccounts
+                    // fails, 0 is returned.
                     if (General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) > 0)
                     {
                         if (SaveAccounts(Voucherid) == true)
                         {
                             TransMasterID = Voucherid;
+                        }
+                        else
+                        {
+                            Msg = Msg + "Saving payment accounts failed." + System.Environment.NewLine;
+                            return 0;
                         }
                     }
                     else
