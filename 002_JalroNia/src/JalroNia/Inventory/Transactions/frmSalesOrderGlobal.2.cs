@@ -115,10 +115,10 @@ namespace JalroNia.Inventory.Transactions
                 cbParty.Focus();
                 return false;
             }
-            else if (cbEmployee.SelectedIndex == -1)
+            else if (chkEnableSalesMan.Checked == true && cbEmployee.SelectedIndex == -1)
             {
-                // This second salesperson check shows no message and runs whether or not
-                // chkEnableSalesMan is ticked, so an empty cbEmployee always fails here.
+                // This second salesperson check shows no message and runs only when
+                // chkEnableSalesMan is ticked, so an empty cbEmployee then fails here.
                 cbEmployee.Focus();
                 return false;
             }
@@ -289,10 +289,10 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 // The && binds tighter than ||. So this branch is taken when the
                                 // shift date equals the software date, or when the shift started
-                                // at or after the software date and the software date is no later
+                                // at or before the software date and the software date is no later
                                 // than dateto.
                                 if (shiftFromdate.Date == ZenbeVia.General.SoftwareDate.Date ||
-                                    shiftFromdate >= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= dateto)
+                                    shiftFromdate <= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= dateto)
                                 {
                                     if (ZenbeVia.General.USERTYPECODE != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-6258476 + 1426700704) ^ 1420432112) && ZenbeVia.General.USERTYPECODE != lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769273921))
                                     {
