@@ -83,6 +83,11 @@ namespace JalroNia.Inventory.Transactions
                         {
                             retVal = InventoryTransMasterID;
                         }
+                        else
+                        {
+                            Msg = Msg + "Sales order advance could not be saved to accounts." + Environment.NewLine;
+                            retVal = 0;
+                        }
                     }
                     else
                     {
