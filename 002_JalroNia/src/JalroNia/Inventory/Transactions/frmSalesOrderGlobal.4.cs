@@ -139,7 +139,9 @@ namespace JalroNia.Inventory.Transactions
             billDisc = ZenbeVia.General.Val(txtBillDiscount.Text);
             additionalAmount = ZenbeVia.General.Val(txtAdditionalAmount.Text);
 
-            lblTotTax.Text = TotalTaxable.ToString(General.GetTaxFormat());
+            if (Settings.MainSettings.MaintainKSAEInvoice &&
+                    Settings.MainSettings.EnableTaxOnBillDiscount && IsPosted)
+                lblTotTax.Text = TotalTaxable.ToString(General.GetTaxFormat());
             txtNetAmount.Text = Total.ToString(General.GetNumericFormat());
 
             // Example: Total 1000, additional 20, bill discount 100, SR 50 and DiscTax 15 give
