@@ -114,11 +114,11 @@ namespace JalroNia.Inventory.Transactions
                     double dblReedem = 0;
                     if (General.IS_APP_GLOBAL)
                     {
-                        dblReedem = General.Val(dgvInventory.CurrentRow.Cells["BillExpenses"].Value.ToString());
-                        dblReedem = dblReedem + General.Val(dgvInventory.CurrentRow.Cells["LineDiscAmount"].Value.ToString());
-                        dblReedem = dblReedem + General.Val(dgvInventory.CurrentRow.Cells["BillDiscAmount"].Value.ToString());
-                        dblReedem = dblReedem + General.Val(dgvInventory.CurrentRow.Cells["DiscAmount"].Value.ToString());
-                        dblReedem = dblReedem + General.Val(dgvInventory.CurrentRow.Cells["RoundOff"].Value.ToString());
+                        dblReedem = General.Val(dgvInventory.Rows[cntLoop].Cells["BillExpenses"].Value.ToString());
+                        dblReedem = dblReedem + General.Val(dgvInventory.Rows[cntLoop].Cells["LineDiscAmount"].Value.ToString());
+                        dblReedem = dblReedem + General.Val(dgvInventory.Rows[cntLoop].Cells["BillDiscAmount"].Value.ToString());
+                        dblReedem = dblReedem + General.Val(dgvInventory.Rows[cntLoop].Cells["DiscAmount"].Value.ToString());
+                        dblReedem = dblReedem + General.Val(dgvInventory.Rows[cntLoop].Cells["RoundOff"].Value.ToString());
                     }
                     // Bill-level expenses and discount are reset to zero on every loaded row
                     // before the row amount is worked out. Each row is therefore calculated
@@ -149,7 +149,11 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstDisplayedScrollingColumnIndex, dgvInventory.FirstFreeRow];
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                dgvInventory.ShowAutoSummary = true;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
