@@ -179,9 +179,9 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.CurrentRow.Cells["MRP"].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
                                 dgvInventory.CurrentRow.Cells["PurchaseRate"].Value = cbProductUnits.GetProductStandardUnitPurchasePrice;
                                 dgvInventory.CurrentRow.Cells["SalesRate"].Value = dgvInventory.CurrentRow.Cells["MRP"].Value;
-                                // The unit's minimum sales price is written into the Discount cell
-                                // here, not into the MSP cell that the rate warnings read.
-                                dgvInventory.CurrentRow.Cells["Discount"].Value = cbProductUnits.GetProductStandardUnitMSP;
+                                // The unit's minimum sales price is written into the MSP cell
+                                // that the rate warnings read.
+                                dgvInventory.CurrentRow.Cells["MSP"].Value = cbProductUnits.GetProductStandardUnitMSP;
 
                                 double t = 0;
                                 // Prices are applied in rising priority: standard unit price, then
