@@ -346,7 +346,7 @@ namespace JalroNia.Inventory.Transactions
                 invTransMaster.SRAmount = ZenbeVia.General.Val(txtSRAmount.Text);
 
                 invTransMaster.TotalGross = dgvInventory.CalculateColumnSum("GrossValue");
-                invTransMaster.TotalDiscount = dgvInventory.CalculateColumnSum("DiscountPer");
+                invTransMaster.TotalDiscount = dgvInventory.CalculateColumnSum("DiscHead1");
                 invTransMaster.VatAmount = ZenbeVia.General.Val(lblTotTax.Text);
                 invTransMaster.GrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 // CashReturned is overwritten below. Only the value computed from cash and card
@@ -364,8 +364,8 @@ namespace JalroNia.Inventory.Transactions
                 // gives 20.
                 if (ZenbeVia.Settings.AccountsSettings.SalesmanIncentive > 0)
                     invTransMaster.SalesManIncentive = ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.General.Val((object)ZenbeVia.Settings.AccountsSettings.SalesmanIncentive) / 100);
-                invTransMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                invTransMaster.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                invTransMaster.CashAmt = ZenbeVia.General.Val(txtCashRcvd.Text);
+                invTransMaster.BankAmt = ZenbeVia.General.Val(txtCardAmt.Text);
 
                 // Credit is recorded only for a party ledger that is not under cash or bank. It is
                 // the total less cash and card, floored at 0. For example, a total of 500 with 200
