@@ -111,6 +111,7 @@ namespace JalroNia.Inventory.Transactions
             td.isDr = true;
             td.Narration = txtRemarks.Text;
             td.ProjectSiteID = 0L;
+            IsBoth = false;
             // The card line is posted only when a bank account is chosen and a card amount is
             // entered; it sets IsBoth, which changes how the party amount is worked out.
             if (Convert.ToDouble(cbBankAccount.SelectedIndex) > -1.0 && General.Val(txtCardAmt.Text) > 0.0)
@@ -129,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                 if (cashRcvdDetails == 0L)
                     return 0L;
             }
-            if (AccountsSettings.SalesmanIncentive > 0.0 && AccountsSettings.DefaultIncentiveLedgerID > 0L)
+            if (AccountsSettings.SalesmanIncentive > 0.0 && AccountsSettings.DefaultIncentiveLedgerID > 0L && Convert.ToInt64("0" + cbSalesMan.SelectedValue) > 0L)
             {
                 cashRcvdDetails = SaveSalesmanIncentive_AccDetails(ref td);
                 if (cashRcvdDetails == 0L)
@@ -176,7 +177,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 double excessAmount = 0.0;
-                excessAmount = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
+                excessAmount = General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
                 TD.Amount = General.Val(txtCashRcvd.Text) - excessAmount;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
@@ -237,8 +238,8 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Runs only for bill-wise ledgers. First links the cash receipt to the party line, using
-        /// the same minus-one offsets applied when the ids were stored, then applies each
+        /// Runs only for bill-wise ledgers. First links the cash receipt to the party line, undoing
+        /// the plus-one offset applied when the cash receipt id was stored, then applies each
         /// adjustment row from DsBillWiseTrans to the party line. Always returns 0.
         /// </summary>
         private long SaveBillwiseDetails()
@@ -247,7 +248,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 var accTransactionMaster = new AccTransactionMaster();
                 if (General.Val(txtCashRcvd.Text) > 0.0)
-                    accTransactionMaster.SaveBillwiseDetails(PartyAccTransDetailID - 1L, PartyCashRcvdTransDetailID - 1L, General.Val(txtCashRcvd.Text));
+                    accTransactionMaster.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1L, General.Val(txtCashRcvd.Text));
                 if (DsBillWiseTrans != null && DsBillWiseTrans.Tables[0].Rows.Count > 0)
                 {
                     for (var index = 0; index < DsBillWiseTrans.Tables[0].Rows.Count; ++index)
