@@ -367,6 +367,7 @@ namespace JalroNia.Inventory.Transactions
                         discountperc = 0;
                         txtBillDiscount.Text = "0";
                         m_taxable = 0;
+                        TotalTax = 0;
                     }
                     else
                     {                        
