@@ -206,7 +206,7 @@ SELECT M.InvTransactionMasterID AS InventoryTransactionMasterID, M.InvTransactio
     M.IsLocked, M.StockUpdate AS AllowStockUpdate, M.DespatchDate, M.DespatchDocumentNumber AS DespatchNumber,
     M.DriverID AS DriverCode, M.MannualInvoiceNumber, M.QuotationNumber, M.QuotationDate,
     M.PurchaseInvoiceNumber AS PurchaseNumber, M.PurchaseInvoiceDate AS PurchaseDate, M.DeliveryManID AS DeliverymanCode,
-    M.GatePassNo AS GatePassNumber, M.DueDate, M.VehicelID AS VehicleCode, M.SalesManIncentive AS SalesManIncharge,
+    M.GatePassNo AS GatePassNumber, M.DueDate, M.VehicelID AS VehicleCode, M.VehicelID AS VehicleID, M.SalesManIncentive AS SalesManIncharge,
     M.IsInvoiced AS ISMASTERSETTLED, M.EmployeeID AS EMPLOYEEa_MASTERID, M.PriceCategoryID AS P_CATEGORYID,
     M.VoucherNumber AS REFNO, M.VoucherNumber AS SERIALNUMBER, M.OrderDate AS REFDATE, M.OrderNumber AS INVENTORYBILLNUMBER,
     ISNULL(M.ModifiedDate, M.CreatedDate) AS MODIFIEDDATETIME, M.Address4 AS PARTYMOBILENO, M.Address1 AS PartyAddress,

@@ -127,9 +127,8 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["DeliveryID"].ToString());
                     txtGatePassNo.Text = DsInvMaster.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsInvMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    // The vehicle is re-set from its own current selection, not from the loaded
-                    // row.
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                    // The vehicle is set from the loaded row.
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = DsInvMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     txtTaxOnDisc.Text = ZenbeVia.General.Val(DsInvMaster.Tables[0].Rows[0]["TaxOnDisc"]).ToString(ZenbeVia.General.GetNumericFormat());
                     // OldLedgerID holds the party as loaded, and the bill-wise lookup below is
