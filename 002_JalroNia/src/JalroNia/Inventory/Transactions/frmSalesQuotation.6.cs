@@ -47,12 +47,12 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["VATAmt"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsDescription.Tables[0].Rows[i]["VATAmt"].ToString()));
                     dgvInventory.Rows[i].Cells["NetAmt"].Value = dsDescription.Tables[0].Rows[i]["NetAmt"].ToString();
                     dgvInventory.Rows[i].Cells["Total"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsDescription.Tables[0].Rows[i]["InvTotal"].ToString()));
-                    dgvInventory.Rows[i].Cells["ExpiryDate"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsDescription.Tables[0].Rows[i]["ProductExpiryDate"].ToString()));
+                    dgvInventory.Rows[i].Cells["ExpiryDate"].Value = dsDescription.Tables[0].Rows[i]["ProductExpiryDate"].ToString();
                     dgvInventory.Rows[i].Cells["_5_SlNo"].Value = dsDescription.Tables[0].Rows[i]["Slno"].ToString();
                     dgvInventory.Rows[i].Cells["SalesmanRemarks"].Value = dsDescription.Tables[0].Rows[i]["DiscRemarks"].ToString();
                     dgvInventory.Rows[i].Cells["AbatementItems"].Value = dsDescription.Tables[0].Rows[i]["AbatementItems"].ToString();
                     dgvInventory.Rows[i].Cells["AbatementPercentage"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsDescription.Tables[0].Rows[i]["AbatementPercentage"].ToString()));
-                    dgvInventory.Rows[i].Cells["SalesPerson"].Value = ZenbeVia.General.GetFormattedValue(System.Convert.ToDouble(dsDescription.Tables[0].Rows[i]["SalesPersonName"].ToString()));
+                    dgvInventory.Rows[i].Cells["SalesPerson"].Value = dsDescription.Tables[0].Rows[i]["SalesPersonName"].ToString();
                     dgvInventory.Rows[i].Cells["Project"].Value = dsDescription.Tables[0].Rows[i]["ProjectDescription"].ToString();
                     dgvInventory.Rows[i].Cells["LineDiscountPercent"].Value = ZenbeVia.BriterelParameters.LineDiscount2Decimal;
                     dgvInventory.Rows[i].Cells["LineDiscountAmt"].Value = ZenbeVia.BriterelParameters.LineDiscount2Decimal;
