@@ -51,8 +51,8 @@ namespace JalroNia.Inventory.Transactions
             if (Settings.InventorySettings.MaintainWarehouse)
                 WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
             dv = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[enumPSReport.ProductId].FormattedValue.ToString(), PCode, WarehouseID, VOUCHERTYPE, false).DefaultView;
-            // Auto-summary is switched off while the cells are filled, and restored at the end of
-            // the single-match branch.
+            // Auto-summary is switched off while the cells are filled, and restored before the
+            // method returns.
             bool ASbackup = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             if (!UseProductCode)
@@ -76,6 +76,7 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                 {
                     ShowProductSearchPopupWindow(enumProductSearchType.Description);
+                    dgvInventory.ShowAutoSummary = ASbackup;
                     return;
                 }
             }
@@ -155,7 +156,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // This is the last lookup, against unit-level barcodes. One row gives the pack
                 // quantity as Rate and marks the line as unit data. More than one row returns at
-                // once, leaving the line unfilled and auto-summary still off.
+                // once, leaving the line unfilled.
                 dt = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[enumPSReport.ProductId].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
                 if (dt.Rows.Count == 1)
                 {
@@ -164,6 +165,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else if (dt.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = ASbackup;
                     return;
                 }
             }
@@ -175,6 +177,7 @@ namespace JalroNia.Inventory.Transactions
                 if (Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                 {
                     ShowProductSearchPopupWindow(enumProductSearchType.Description);
+                    dgvInventory.ShowAutoSummary = ASbackup;
                     return;
                 }
             }
@@ -184,13 +187,14 @@ namespace JalroNia.Inventory.Transactions
                 // Several matches are not filled in. They are shown in the batch grid so one can
                 // be picked.
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(dt.Rows[0]["PId"].ToString()), dt.Rows[0]["Code"].ToString() + " - " + dt.Rows[0]["PName"].ToString());
+                dgvInventory.ShowAutoSummary = ASbackup;
             }
             else if (dt.Rows.Count == 1)
             {
                 // The duplicate check is skipped when auto-increment is on, because a repeated
                 // item is then merged into its existing line further down.
                 if (chkDuplicationMessage.Checked && !chkAutoIncrement.Checked)
-                         if (CheckDuplicateItem(dt.Rows[0]["Pr_Id"].ToString(), dt.Rows[0]["UOM_Id"].ToString())) return;
+                         if (CheckDuplicateItem(dt.Rows[0]["Pr_Id"].ToString(), dt.Rows[0]["UOM_Id"].ToString())) { dgvInventory.ShowAutoSummary = ASbackup; return; }
                 dgvInventory.CurrentRow.Cells[enumPSReport.ProductCode].Value = dt.Rows[0]["Code"].ToString();
                 dgvInventory.CurrentRow.Cells[enumPSReport.ProductDescription].Value = dt.Rows[0]["PName"].ToString();
                 dgvInventory.CurrentRow.Cells[enumPSReport.Amount].Value = dt.Rows[0]["PId"].ToString();
@@ -433,6 +437,7 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.ClearRow(CRIndex);
                                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, CRIndex];
                                     txtData.Text = "";
+                                    dgvInventory.ShowAutoSummary = ASbackup;
 
                                     return;
                                 }
@@ -445,6 +450,7 @@ namespace JalroNia.Inventory.Transactions
                                     CalculateRowAmount(-1);
                                     dgvInventory.ClearRow(CRIndex);
                                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.CurrentCell.ColumnIndex, CRIndex];
+                                    dgvInventory.ShowAutoSummary = ASbackup;
                                     return;
                                 }
                                 else if (dgvInventory.Rows[i].Cells[enumPSReport.BatchNo].FormattedValue.ToString().IndexOf(BatchNo) >= 0)
@@ -452,6 +458,7 @@ namespace JalroNia.Inventory.Transactions
                                     ZenbeVia.General.ShowMessageBox("Already Exists On Row " + (i + 1).ToString(), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                                     dgvInventory.ClearRow(dgvInventory.CurrentRow.Index);
                                     txtData.Text = "";
+                                    dgvInventory.ShowAutoSummary = ASbackup;
                                     return;
                                 }
                             }
@@ -493,6 +500,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
+                dgvInventory.ShowAutoSummary = ASbackup;
                 if (dt.Rows.Count > 1)
                 {
                     return;
