@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
                         dtpDespatch.Value = Convert.ToDateTime(DsInvTransMaster.Tables[0].Rows[0]["InvList_Despatch_Date"].ToString());
                         if (InventorySettings.EnableDummyTransation)
                         {
-                            if (DsInvTransMaster.Tables[0].Rows.Count > 0 && DsInvTransMaster.Tables[0].Rows[0]["InvList_DocketNo"].ToString() == "")
+                            if (DsInvTransMaster.Tables[0].Rows.Count > 0 && DsInvTransMaster.Tables[0].Rows[0]["InvList_DocketNo"].ToString() != "")
                                 chkDummyBillWithInventory.Checked = Convert.ToBoolean(DsInvTransMaster.Tables[0].Rows[0]["InvList_DocketNo"].ToString());
                             else
                                 chkDummyBillWithInventory.Checked = false;
