@@ -78,11 +78,10 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.Rows[i].Cells["AdditionalCess"].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransaction.Tables[0].Rows[i]["AdditionalCess"].ToString()));
                     }
 
-                    // NetAmount is Quantity times the MRP cell as it stands now, so when
-                    // chkshowTaxInclusive is checked the MRP cell is not refilled from the record
-                    // and whatever value it already holds is used. Example: Quantity 4 and MRP 25
-                    // give 100.
-                    dgvInventory.Rows[i].Cells["NetAmount"].Value = (Convert.ToDouble(dgvInventory.Rows[i].Cells["Quantity"].Value) * Convert.ToDouble(dgvInventory.Rows[i].Cells["MRP"].Value));
+                    // NetAmount is Quantity times the record's MRP, so it does not depend on
+                    // whether chkshowTaxInclusive lets the MRP cell be filled above. Example:
+                    // Quantity 4 and MRP 25 give 100.
+                    dgvInventory.Rows[i].Cells["NetAmount"].Value = (Convert.ToDouble(dgvInventory.Rows[i].Cells["Quantity"].Value) * Convert.ToDouble(dsInvTransaction.Tables[0].Rows[i]["MRP"].ToString()));
                     dgvInventory.Rows[i].Cells["taxable"].Value = dsInvTransaction.Tables[0].Rows[i]["taxable"].ToString();
                     dgvInventory.Rows[i].Cells["taxablePecent"].Value = dsInvTransaction.Tables[0].Rows[i]["Tax"].ToString(); // Tax
                     // Cess and AdditionalCess are written again here from the record on every row,
