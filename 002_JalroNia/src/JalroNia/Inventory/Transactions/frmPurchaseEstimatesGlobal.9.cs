@@ -77,8 +77,8 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // The auto summary is switched off while many cells are written, so it is not
-            // recalculated once per cell. It is only restored on the single-match path; when
-            // several rows or no rows match, it stays off.
+            // recalculated once per cell. It is restored once the lookup finishes, whatever
+            // the number of matches.
             bool ShowAutoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
 
@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Val turns non-numeric input into a number, so the filter expression stays valid
                 // even when a code rather than an ID was typed.
-                ProductsView.RowFilter = "ProductID=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["dgvtxtProductID"].Value.ToString());
+                ProductsView.RowFilter = "ProductID=" + ZenbeVia.General.Val(Convert.ToString(dgvInventory.CurrentRow.Cells["dgvtxtProductID"].Value));
             }
             else
             {
@@ -338,6 +338,8 @@ namespace JalroNia.Inventory.Transactions
                 CalculateRowAmount(-1);
                 GetdefaultMargin();
             }
+
+            dgvInventory.ShowAutoSummary = ShowAutoSummary;
         }
     }
 }
