@@ -39,7 +39,7 @@ namespace JalroNia.Inventory.Transactions
                 // Cash received is matched between the two detail IDs minus one, so both IDs must
                 // already hold the values set when the voucher was posted.
                 if (ZenbeVia.General.Val(txtCashRcvd.Text) > 0)
-                    objAccTransaction.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
+                    objAccTransaction.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
 
                 if (DsBillWiseTrans != null)
                 {
