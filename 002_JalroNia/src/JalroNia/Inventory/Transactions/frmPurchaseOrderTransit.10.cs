@@ -484,9 +484,10 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                // Here the added amount is grand total ÷ redeem. For example, 2000 / 50 gives 40.
-                // The balance is then old + added − redeemed, so 200 + 40 − 50 = 190.
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                // Here the added amount is the privilege card percentage of the grand total. For
+                // example, 2000 at 2 % gives 40. The balance is then old + added − redeemed, so
+                // 200 + 40 − 50 = 190.
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
             }
         }
