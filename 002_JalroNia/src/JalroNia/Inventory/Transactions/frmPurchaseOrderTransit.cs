@@ -336,8 +336,7 @@ namespace JalroNia.Inventory.Transactions
             }
             InitializeSummaryColumns();
             txtPartyName.Text = txtAddress.Text = "";
-            // Of the parameterised constructors, only this one binds cbStatus. The voucher-number
-            // constructor never calls LoadTransitStatus.
+            // The voucher-number constructor binds cbStatus too, before its load.
             LoadTransitStatus(); // Load Transit Status
         }
         public frmPurchaseOrderTransit(string VoucherType, string VouchePrefix, string FormType, string FormCode, string Title, long VoucherNo, bool InvokeUsingVoucherNumber = true)
@@ -365,6 +364,7 @@ namespace JalroNia.Inventory.Transactions
             cbSalesMan.RefreshEmployees();
             SetUserRights();
             setdatatable();
+            LoadTransitStatus();
             isInvokingTrans = true;
             // txtVrNumber, the grid rows, salesmen and user rights are all set up before this
             // call. Moving it earlier would load into a half-built form.
