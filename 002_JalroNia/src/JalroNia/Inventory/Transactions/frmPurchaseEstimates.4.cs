@@ -30,7 +30,7 @@ namespace JalroNia.Inventory.Transactions
             dv = new Products().GetProductsForPurchaseTransactionsByCode(dgvInventory.CurrentRow.Cells["Barcode"].FormattedValue.ToString(), ProductCode, FORMTYPE).DefaultView;
 
             // Auto summary is switched off while many cells are written one by one, and restored
-            // at the end. An early return on no match leaves it off.
+            // at the end, also on the early return when nothing matches.
             bool isShowAutoSummary = this.dgvInventory.ShowAutoSummary;
             this.dgvInventory.ShowAutoSummary = false;
 
@@ -38,7 +38,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The barcode cell's value is read as a number and matched against ProductAutoId.
                 // Non-numeric text becomes whatever General.Val returns for it.
-                dv.RowFilter = "ProductAutoId=" + General.Val(dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString()).ToString();
+                dv.RowFilter = "ProductAutoId=" + General.Val(Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value)).ToString();
             }
             else
             {
@@ -73,6 +73,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory["ProductName", dgvInventory.CurrentCell.RowIndex];
                 else
                     dgvInventory.CurrentCell = dgvInventory["Barcode", dgvInventory.CurrentCell.RowIndex];
+                dgvInventory.ShowAutoSummary = isShowAutoSummary;
                 return;
             }
 
