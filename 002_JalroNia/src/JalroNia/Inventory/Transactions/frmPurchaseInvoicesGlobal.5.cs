@@ -133,9 +133,9 @@ namespace JalroNia.Inventory.Transactions
         return 0;
       }
 
-      // Only a master id above 1 goes on to save details. Otherwise the final check below forces a
-      // result of 0.
-      if (num > 1)
+      // Only a saved master (id above 0) goes on to save details. Otherwise the final check below
+      // forces a result of 0.
+      if (num > 0)
       {
         transactiondetailid = SaveInvTransDetails(num);
         if (transactiondetailid > 0)
