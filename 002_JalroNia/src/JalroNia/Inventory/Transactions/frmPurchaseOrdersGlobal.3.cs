@@ -256,6 +256,10 @@ namespace JalroNia.Inventory.Transactions
             objDetails.ProjectSiteID = 0;
 
             tmpLedgerID = SavePartyAccountDetails(ref objDetails);
+            if (tmpLedgerID <= 0)
+            {
+                return tmpLedgerID;
+            }
 
             // The tax line is posted only when the total tax is positive. A zero or negative tax
             // posts the party line alone.
@@ -265,7 +269,8 @@ namespace JalroNia.Inventory.Transactions
             }
 
             // Returns the tax line's ID when one was posted, otherwise the party line's ID. A
-            // result of 0 signals failure to SaveAccounts.
+            // failed party line returns at once, before any tax line is written. A result of 0
+            // signals failure to SaveAccounts.
             return tmpLedgerID;
         }
 
