@@ -477,7 +477,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception err)
             {
-
+                ZenbeVia.General.ShowMessageBox(err.Message, "Barcode", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
