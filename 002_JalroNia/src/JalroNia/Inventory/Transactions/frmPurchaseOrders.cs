@@ -341,9 +341,9 @@ namespace JalroNia.Inventory.Transactions
             GetNextVrNo();
             isEdit = false;
             btnDelete.Enabled = btnEdit.Enabled = btnPrint.Enabled = false;
-            // Save is turned on only when the user has add rights. Without them it keeps whatever
-            // state it had before.
-            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            // Save is turned on only when the financial year is open and the user has add rights.
+            // Otherwise it keeps whatever state it had before.
+            if (General.FINACIALYEARSTATUS != "CLOSED" && UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
             EnableControls();
             txtData.Visible = false;
             dgvProduct.Visible = false;
