@@ -89,8 +89,9 @@ namespace JalroNia.Inventory.Transactions
       if (table.Rows.Count == 0)
       {
         // This is the last lookup, by unit barcode. Exactly one match supplies both the row and
-        // its multiplier. More than one match leaves the row untouched.
-        DataTable uwForBarCode = new Products().GetProducts_UnitsForBarCode(this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(~-1956491969 ^ 1956506130)].FormattedValue.ToString(), this.cbWarehouse.SelectedValue.ToString());
+        // its multiplier. More than one match leaves the row untouched. It is skipped when no
+        // warehouse is selected.
+        DataTable uwForBarCode = this.cbWarehouse.SelectedValue == null ? new DataTable() : new Products().GetProducts_UnitsForBarCode(this.dgvInventory.CurrentRow.Cells[StringHelper.Decrypt(~-1956491969 ^ 1956506130)].FormattedValue.ToString(), this.cbWarehouse.SelectedValue.ToString());
         if (uwForBarCode.Rows.Count == 1)
         {
           treeClickedRowNumber = ZenbeVia.General.Val(uwForBarCode.Rows[0][StringHelper.Decrypt(-1756183266 ^ -1756194332)].ToString());
