@@ -417,15 +417,18 @@ namespace JalroNia.Inventory.Transactions
                             }
                         }
                     }
-                    // When the voucher was found but could not be moved, the method returns here
-                    // without reaching the branch id restore below.
+                    // When the voucher was found but could not be moved, the method returns here;
+                    // the finally below still restores the branch id.
                     return 0;
                 }
             }
             catch (Exception)
             {
             }
-            ZenbeVia.General.BRANCHID = intCurrBranchID;
+            finally
+            {
+                ZenbeVia.General.BRANCHID = intCurrBranchID;
+            }
             return InvTransMasterIDNew;
         }
 
