@@ -63,5 +63,34 @@ namespace JalroNia.Tests
                 form.Close();
             });
         }
+
+        // Handheld scans opened as a new return (frmPDTTransactionsGlobal calls ShowPDTTransactions before Show) while
+        // inventory transaction entry is switched off: Save stays off, as the load leaves it.
+        [Fact]
+        public void HandheldScansOpenedAsAReturnKeepSaveOffWhileInventoryEntryIsOff()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long supplier = PosTests.Ledger("Supplier PDT", 13);
+                long pen = SalesInvoiceTests.Product("Pen PDT");
+                long scans = SalesInvoiceTests.Save(0, "PDT", "PDT1", supplier, (pen, 2, 2));
+                ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry = false;
+                try
+                {
+                    var form = new JalroNia.Inventory.Transactions.frmPurchaseReturn("PRN", "", "", "New", "PR");
+                    form.ShowPDTTransactions(scans);
+                    form.Show();
+                    FormTests.Pump();
+                    Assert.False(((ToolStripItem)StockTests.Field(form, "btnSave")).Enabled);
+                    form.Close();
+                }
+                finally
+                {
+                    ZenbeVia.Settings.MainSettings.MaintainInventoryTransactionsEntry = true;
+                }
+            });
+        }
     }
 }

@@ -87,7 +87,7 @@ namespace JalroNia.Inventory.Transactions
             btnEdit.Enabled = false;
             btnDelete.Enabled = false;
             btnPrint.Enabled = false;
-            if (UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
+            if (General.FINACIALYEARSTATUS != "CLOSED" && Settings.MainSettings.MaintainInventoryTransactionsEntry && UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
             EnableControls();
             this.txtData.Visible = false;
             this.pnlProductBatches.Visible = false;
