@@ -85,8 +85,8 @@ namespace JalroNia.Inventory.Transactions
                 if (_Amount > 0)
                 {
                     // UPI and card rows are posted only when txtCardAmt is above zero, even if the
-                    // grids hold rows. A non-numeric txtCardAmt throws here.
-                    if (Convert.ToDouble(txtCardAmt.Text) > 0)
+                    // grids hold rows. A blank txtCardAmt reads as 0.
+                    if (General.Val(txtCardAmt.Text) > 0)
                     {
                         #region UPI Settlemet posting
 
@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
 
                     }
                     // Cash is posted only while something is still unsettled after UPI and card.
-                    if (_Amount > 0 && Convert.ToDouble(txtCashRcvd.Text) > 0)
+                    if (_Amount > 0 && General.Val(txtCashRcvd.Text) > 0)
                     {
                         #region posting Cash Received
                         // A party that is a cash-in-hand ledger receives the cash itself.
