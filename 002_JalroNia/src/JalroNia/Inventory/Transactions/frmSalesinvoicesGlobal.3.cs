@@ -370,13 +370,15 @@ namespace JalroNia.Inventory.Transactions
         private void SetUserRights()
         {
             // In a closed financial year, saving, editing and deleting are blocked regardless of
-            // rights, and the rest of the rights checks are skipped. As a result, print and the
-            // summary buttons keep their earlier state.
+            // rights; print and the summary buttons still follow the user's rights.
             if (ZenbeVia.General.FINACIALYEARSTATUS == "Closed")
             {
                 btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
                 btnSave.Enabled = false;
+                if (!ZenbeVia.UserRights.HasShowRight(ZenbeVia.Windows.Forms.ProductSummaryContainer.RightCode)) tsbProductSummary.Visible = false;
+                if (!ZenbeVia.UserRights.HasShowRight(ZenbeVia.Windows.Forms.PartySummaryContainer.RightCode)) tsbPartySummary.Visible = false;
+                if (!ZenbeVia.UserRights.HasPrintRight(FormCode)) btnPrint.Enabled = false;
             }
             else
             {
