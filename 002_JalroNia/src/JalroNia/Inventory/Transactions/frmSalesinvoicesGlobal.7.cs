@@ -154,7 +154,11 @@ namespace JalroNia.Inventory.Transactions
                 // with the sold net amount as the target total.
                 if (dgvInventory.Rows[I].Cells["dgvType"].FormattedValue.ToString() == "Master")
                 {
-                    SaveKITProductsToInvTransDetails(MasterID, objInvDetails.ProductID, objInvDetails.Quantity, objInvDetails.WareHouseID, objInvDetails.NetAmount);
+                    if (!SaveKITProductsToInvTransDetails(MasterID, objInvDetails.ProductID, objInvDetails.Quantity, objInvDetails.WareHouseID, objInvDetails.NetAmount))
+                    {
+                        Msg = Msg + "\n" + "Error While Saving Details Data At Row" + (I + 1).ToString();
+                        return 0;
+                    }
                 }
                 lblChecking.Text = "Details Saved";
             }
@@ -371,10 +375,11 @@ namespace JalroNia.Inventory.Transactions
                               }
                                          else
                                             objInvDetails.WareHouseID = 1;
-                            // The result is not checked, and any exception in this method is
-                            // swallowed, so the method always returns true and the caller cannot
-                            // tell if components failed to save.
+                            // A failed component save, or any exception in this method, returns
+                            // false, so the caller stops the save.
                             SaveKITResult = objInvDetails.SaveDetails();
+                            if (SaveKITResult == 0 || ZenbeVia.DB.DBConnectionCloseCount > 0)
+                                return false;
 
                         }
                         
@@ -383,7 +388,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception e)
             {
-
+                return false;
             }
             return true;
         }
