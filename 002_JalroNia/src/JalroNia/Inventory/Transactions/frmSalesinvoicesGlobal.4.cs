@@ -208,6 +208,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void LoadGiftOnProductDetailsToGrid()
         {
+            bool autosum = dgvInventory.ShowAutoSummary;
             try
             {
                 DataSet ds = new DataSet();
@@ -219,8 +220,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     var tktAmt = ZenbeVia.General.Val(ds.Tables[0].Rows[0][5].ToString());
                     // The auto summary is switched off while the gift row is filled and put back
-                    // once the row is done.
-                    bool autosum = dgvInventory.ShowAutoSummary;
+                    // when the method ends.
                     dgvInventory.ShowAutoSummary = false;
                     GiftProductBatchID = Convert.ToInt64("/" + ds.Tables[0].Rows[0]["BATCHID"].ToString());
                     DataTable dtgift = new DataTable();
@@ -301,6 +301,10 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception ex)
             {
                 ZenbeVia.General.ShowMessageBox(ex.Message);
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = autosum;
             }
         }
     }
