@@ -35,6 +35,7 @@ namespace JalroNia.Inventory.Transactions
         /// </summary>
         private void LoadGiftOnProductWithPriceDetailsToGrid()
         {
+            bool nsummary = dgvInventory.ShowAutoSummary;
             try
             {
                 DataSet ds = new DataSet();
@@ -49,9 +50,8 @@ namespace JalroNia.Inventory.Transactions
                     double qty = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["Qty"].ToString());
                     GiftProductPrice = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["ProductPrice"].ToString());
 
-                    // The auto summary is turned off while cells are filled, and restored once the
-                    // row is complete.
-                    bool nsummary = dgvInventory.ShowAutoSummary;
+                    // The auto summary is turned off while cells are filled, and restored when the
+                    // method ends.
                     dgvInventory.ShowAutoSummary = false;
 
                     // The batch ID from the procedure is appended as text to the prefix, so "12"
@@ -73,8 +73,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         if (ZenbeVia.General.ShowMessageBox("Do You want to Add FreeQty Item " + dt1.Rows[0]["ProductName"].ToString() + " at rate " + GiftProductPrice.ToString(), ZenbeVia.General.Caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.OK)
                         {
-                            // rt keeps the row that was current before the jump, and it is the row
-                            // passed to CalculateRowAmount.
+                            // The gift row r is the row passed to CalculateRowAmount.
                             int r = dgvInventory.FirstFreeRow;
                             int rt = dgvInventory.CurrentRow.Index;
                             dgvInventory.CurrentCell = dgvInventory[Columns.ProductName, r];
@@ -140,7 +139,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentRow.Cells[Columns.Rate].Value = dgvInventory.CurrentRow.Cells[Columns.RateAfterDiscount].Value;
                             dgvInventory.CurrentCell = dgvInventory[Columns.ProductName, dgvInventory.CurrentRow.Index + 1];
                             dgvInventory.ShowAutoSummary = nsummary;
-                            CalculateRowAmount(rt);
+                            CalculateRowAmount(r);
                             // Marks the gift as taken for this invoice, once the user confirms and
                             // the row is filled.
                             GiftClaimed = true;
@@ -151,6 +150,10 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception e)
             {
                 ZenbeVia.General.ShowMessageBox(e.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = nsummary;
             }
         }
         /// <summary>
