@@ -102,8 +102,8 @@ namespace JalroNia.Inventory.Transactions
                 if (AccountsSettings.SalesmanIncentive > 0)
                     clsIM.SalesManIncentive = General.Val(lblGrandTotal.Text) * (General.Val(AccountsSettings.SalesmanIncentive) / 100);
 
-                clsIM.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
-                clsIM.BankAmt = Convert.ToDouble(txtCardAmt.Text);
+                clsIM.CashAmt = General.Val(txtCashRcvd.Text);
+                clsIM.BankAmt = General.Val(txtCardAmt.Text);
 
                 AccountLedgers clsLedger = new AccountLedgers();
                 
@@ -375,6 +375,7 @@ namespace JalroNia.Inventory.Transactions
             clsTD.isDr = true;
             clsTD.Narration = txtRemarks.Text;
             clsTD.ProjectSiteID = 0;
+            IsBoth = false;
 
             // The card line is posted only when a bank account is selected and the card amount is
             // positive. It is written before the party line.
@@ -383,8 +384,8 @@ namespace JalroNia.Inventory.Transactions
                 if (General.Val(txtCardAmt.Text) > 0)
                 {
                     detailID = SavePartyBankAccountDetails(ref clsTD);
-                    // IsBoth switches the party posting to the cash-minus-change amount. Nothing
-                    // in this method sets it back to false.
+                    // IsBoth switches the party posting to the cash-minus-change amount. It is
+                    // set back to false above for each save.
                     IsBoth = true;
                     if (detailID == 0)
                         return 0;
@@ -400,8 +401,8 @@ namespace JalroNia.Inventory.Transactions
                 if (detailID == 0)
                     return 0;
             }
-            // The incentive line needs both a percentage and an incentive ledger configured.
-            if (AccountsSettings.SalesmanIncentive > 0 && AccountsSettings.DefaultIncentiveLedgerID > 0)
+            // The incentive line needs a percentage, an incentive ledger and a chosen salesman.
+            if (AccountsSettings.SalesmanIncentive > 0 && AccountsSettings.DefaultIncentiveLedgerID > 0 && Convert.ToInt64("0" + cbSalesMan.SelectedValue) > 0)
             {
                 detailID = SaveSalesmanIncentive_AccDetails(ref clsTD);
                 if (detailID == 0)
@@ -456,7 +457,7 @@ namespace JalroNia.Inventory.Transactions
                 // 80, card 50 and total 100 give a return of 30 and a party amount of 50. When
                 // there is no overpayment, ReturnAmt is zero or negative, so the amount is cash
                 // plus any shortfall.
-                ReturnAmt = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
+                ReturnAmt = General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) - General.Val(lblGrandTotal.Text);
                 TD.Amount = General.Val(txtCashRcvd.Text) - ReturnAmt;
             }
             
