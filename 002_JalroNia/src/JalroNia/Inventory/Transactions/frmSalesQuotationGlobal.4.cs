@@ -31,10 +31,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 AccTransactionMaster ACCTRANS = new AccTransactionMaster();
 
-                // Cash received is settled only when it is positive. It uses the detail IDs one
-                // below the stored party and cash IDs.
+                // Cash received is settled only when it is positive. It uses the stored party ID
+                // and the cash ID one below the stored one (stored one past the saved row).
                 if (General.Val(txtCashRcvd.Text) > 0)
-                    ACCTRANS.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
+                    ACCTRANS.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(txtCashRcvd.Text));
 
                 // A null bill-wise set or an empty first table writes nothing.
                 if (DsBillWiseTrans != null)
