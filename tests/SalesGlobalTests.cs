@@ -46,6 +46,33 @@ namespace JalroNia.Tests
                     }
             });
         }
+
+        // An item under no scheme, taken after one under a running scheme, gets no discount on the global order.
+        [Fact]
+        public void TheGlobalOrderGivesAnItemWithoutASchemeNoDiscount()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long scheme = Convert.ToInt64(new IxdeNex.Masters.Schems { SchemeCode = "Spring SG", SchemeName = "Spring SG",
+                    DateFrom = DateTime.Today.AddDays(-1).ToString(), DateTo = DateTime.Today.AddDays(5).ToString(), SchemeType = "Discount", DiscPerc = 15 }.Save());
+                long iron = SalesInvoiceTests.Product("Iron SG"), fan = SalesInvoiceTests.Product("Fan SG");
+                ZenbeVia.DB.ExecuteScalar_SP("SP_AddSchemeProducts", new object[,] { { "@CompanyID", 1 }, { "@ProdGroupID", 0 },
+                    { "@SchemeID", scheme }, { "@ItemID", iron } });
+                using (var screen = new JalroNia.Inventory.Transactions.frmSalesOrderGlobal(ZenbeVia.VoucherTypes.RequestForQuotation,
+                    "", ZenbeVia.Controls.BriterelComboBox.Modes.ShowSalesTypeLedgersOnly, ZenbeVia.VoucherTypes.RequestForQuotation,
+                    ZenbeVia.Controls.BriterelComboBox.Modes.ShowSalesTypeLedgersOnly))
+                {
+                    double Discount(long product)
+                    {
+                        screen.GetType().GetMethod("LoadSchemeDiscount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { product });
+                        return (double)screen.GetType().GetField("SchemeDiscount", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                    }
+                    Assert.Equal((15.0, 0.0), (Discount(iron), Discount(fan)));
+                }
+            });
+        }
         // Opened as frmMainGlobal's menu opens it (IS_APP_GLOBAL), with a salesman made and the message boxes answered
         // with their first button (Yes/OK) and recorded; the body gets the form's fields, a method caller and the messages.
         static void Open(Func<Form> open, Action<Form, Func<string, object>, Func<string, object[], object>, List<string>> body)

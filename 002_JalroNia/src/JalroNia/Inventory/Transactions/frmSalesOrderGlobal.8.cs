@@ -15,8 +15,7 @@ namespace JalroNia.Inventory.Transactions
         #region Form_Events
         /// <summary>
         /// Loads the scheme discount percentage for the product, for today, in the current branch.
-        /// If no row comes back, SchemeDiscount keeps its previous value. Only an exception resets
-        /// it to 0.
+        /// If no row comes back, SchemeDiscount is reset to 0, as it is on an exception.
         /// </summary>
         private void LoadSchemeDiscount(long PID)
         {
@@ -29,6 +28,7 @@ namespace JalroNia.Inventory.Transactions
 
                 DataSet dsDiscount = new DataSet();
                 dsDiscount = DB.ExecuteQuery_SP("sp_TM_GetSchemeDiscount", paramList);
+                SchemeDiscount = 0;
                 if (dsDiscount.Tables[0].Rows.Count > 0)
                 {
                     SchemeDiscount = General.Val(dsDiscount.Tables[0].Rows[0]["DiscountPercentage"].ToString());
