@@ -96,6 +96,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                     {
                         ShowProductSearchPopupWindow("tag");
+                        dgvInventory.ShowAutoSummary = bAutoSummary;
                         return;
                     }
                 }
@@ -106,6 +107,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && ZenbeVia.Settings.InventorySettings.EnableMultiWarehouseBilling && General.LastSelectedWarehouseIDOfItemPopupsSearch == 0 && txtData.Text.Trim() != "")
                     {
                         ShowProductSearchPopupWindow("tag");
+                        dgvInventory.ShowAutoSummary = bAutoSummary;
                         return;
                     }
 
@@ -293,7 +295,7 @@ namespace JalroNia.Inventory.Transactions
                 // This is the last lookup: a barcode assigned to a unit of a product. A single hit
                 // takes that unit's DefaultCounter as the quantity multiplier. More than one hit
                 // is ambiguous, so the method returns and leaves the row unchanged.
-                dtbl = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[enumSalesOrderGlobalDetails.ItemName.ToString()].FormattedValue.ToString(), cbWarehouse.SelectedValue.ToString());
+                dtbl = new Products().GetProducts_UnitsForBarCode(dgvInventory.CurrentRow.Cells[enumSalesOrderGlobalDetails.ItemName.ToString()].FormattedValue.ToString(), (cbWarehouse.SelectedValue ?? 0).ToString());
                 if (dtbl.Rows.Count == 1)
                 {
                     NewQty = General.Val(dtbl.Rows[0][enumSalesOrderGlobalDetails.DefaultCounter.ToString()].ToString());
@@ -301,6 +303,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else if (dtbl.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = bAutoSummary;
                     return;
                 }
             }
@@ -310,6 +313,7 @@ namespace JalroNia.Inventory.Transactions
                 if (ZenbeVia.Settings.InventorySettings.UsePopupWindowForItemSearch && txtData.Text.Trim() != "")
                 {
                     ShowProductSearchPopupWindow("tag");
+                    dgvInventory.ShowAutoSummary = bAutoSummary;
                     return;
                 }
             }
@@ -640,7 +644,7 @@ namespace JalroNia.Inventory.Transactions
                         btnDelete.Enabled = false;
                     }
                     // The auto summary was switched off during the row update and is turned back
-                    // on only on this single-match path.
+                    // on here and before the method returns.
                     dgvInventory.ShowAutoSummary = bAutoSummary;
                 }
                 else if (dtbl.Rows.Count == 0)
@@ -661,6 +665,7 @@ namespace JalroNia.Inventory.Transactions
                 // Row totals are recalculated on the single, multiple and no-match paths alike.
                 CalculateRowAmount(-1);
             }
+            dgvInventory.ShowAutoSummary = bAutoSummary;
         }
     }
 }
