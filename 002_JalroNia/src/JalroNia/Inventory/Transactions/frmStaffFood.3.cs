@@ -387,7 +387,7 @@ namespace JalroNia.Inventory.Transactions
 
                 //save party amount for cash
                 if (ZenbeVia.General.Val(txtCashRcvd.Text) > 0)
-                    TM.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
+                    TM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, ZenbeVia.General.Val(txtCashRcvd.Text));
 
                 if (DsBillWiseTrans != null)
                 {
