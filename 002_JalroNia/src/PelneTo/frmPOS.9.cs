@@ -128,10 +128,10 @@ namespace PelneTo
             if (new AccountLedgers().IsLedgerBillwiseApplicable(cbParty.SelectedValue.ToString()))
             {
                 AccTransactionMaster AM = new AccTransactionMaster();
-                // The cash received is matched against the party's sale line. The -1 offsets undo
-                // the +1 stored when the IDs were captured.
+                // The cash received is matched against the party's sale line. The -1 undoes the +1
+                // stored when the cash receipt ID was captured.
                 if (General.Val(lblFinalCashRcvd.Text) > 0)
-                    AM.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, General.Val(lblFinalCashRcvd.Text));
+                    AM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(lblFinalCashRcvd.Text));
 
                 // Each row of the adjustment table settles part of an earlier bill against this
                 // party line, using the row's detail ID and the adjusted amount. A null or empty
