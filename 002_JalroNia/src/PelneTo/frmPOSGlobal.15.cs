@@ -316,9 +316,9 @@ namespace PelneTo
             {
                 AccTransactionMaster TM = new AccTransactionMaster();
 
-                // Cash received is linked against the party entry and the cash entry, each taken
-                // back by one.
-                if (General.Val(lblFinalCashRcvd.Text) > 0) TM.SaveBillwiseDetails(PartyAccTransDetailID - 1, PartyCashRcvdTransDetailID - 1, General.Val(lblFinalCashRcvd.Text));
+                // Cash received is linked against the party entry and the cash entry, the cash entry
+                // taken back by one to undo its stored offset.
+                if (General.Val(lblFinalCashRcvd.Text) > 0) TM.SaveBillwiseDetails(PartyAccTransDetailID, PartyCashRcvdTransDetailID - 1, General.Val(lblFinalCashRcvd.Text));
 
                 if (DsBillWiseTrans != null)
                 {
