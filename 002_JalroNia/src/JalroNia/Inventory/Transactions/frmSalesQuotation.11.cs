@@ -506,10 +506,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Add RedeemValue
                 txtBillDiscount.Text = txtRedeem.Text;
-                // The added amount is the grand total divided by the redeem value, so a redeem of
-                // 100 on a 2000 bill gives 20. The greater-than-zero check above prevents division
-                // by zero.
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) / General.Val(txtRedeem.Text)).ToString();
+                // The added amount is the privilege card percentage of the grand total, so a 2000
+                // bill at 1% gives 20.
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (MainSettings.PrivilegeCardPercentage / 100)).ToString();
 
                 // Balance Amount
                 txtPBalance.Text = (General.Val(txtPrevOldBalance.Text) + General.Val(txtAddPrvAmount.Text) - General.Val(txtRedeem.Text)).ToString();
