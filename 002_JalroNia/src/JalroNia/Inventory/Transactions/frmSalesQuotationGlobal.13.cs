@@ -555,12 +555,12 @@ namespace JalroNia.Inventory.Transactions
         {
             if ((ZenbeVia.General.Val(txtRedeem.Text)) > 0)
             {
-                // The redeemed amount becomes the bill discount. The added amount is the grand
-                // total divided by the redeemed amount, and the new balance is old + added -
-                // redeemed. For example, 1000 total, 50 redeemed and 200 old give 20 added and a
-                // balance of 170.
+                // The redeemed amount becomes the bill discount. The added amount is the privilege
+                // card percentage of the grand total, and the new balance is old + added -
+                // redeemed. For example, 1000 total at 2%, 50 redeemed and 200 old give 20 added and
+                // a balance of 170.
                 this.txtBillDiscount.Text = this.txtRedeem.Text;
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
             }
         }
