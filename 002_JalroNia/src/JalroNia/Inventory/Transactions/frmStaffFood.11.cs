@@ -547,9 +547,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 txtBillDiscount.Text = txtRedeem.Text;
 
-                // Added amount here is the grand total divided by the redeem amount. For example,
-                // 500 / 50 gives 10.
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) / General.Val(txtRedeem.Text)).ToString();
+                // Added amount here is the privilege card percentage of the grand total. For
+                // example, 500 at 2% gives 10.
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // New balance = previous balance + added amount - redeem. For example, 150 + 10 -
                 // 50 gives 110.
                 txtPBalance.Text = (General.Val(txtPrevOldBalance.Text) + General.Val(txtAddPrvAmount.Text) - General.Val(txtRedeem.Text)).ToString();
