@@ -350,15 +350,15 @@ namespace JalroNia.Inventory.Transactions
         /// The redeemed amount is copied into the bill discount. The card balance is recomputed as
         /// previous balance plus added points minus redemption. For example, with a previous
         /// balance of 50, 10 added and 20 redeemed, the card balance is 40. The added amount here
-        /// is grand total divided by redemption, e.g. 1000 / 20 = 50. Zero or empty input leaves
-        /// every field unchanged, and the guard also keeps the division away from zero.
+        /// is the privilege card percentage of the grand total, e.g. 1000 at 5% = 50. Zero or
+        /// empty input leaves every field unchanged.
         /// </summary>
         private void txtRedeem_TextChanged(object sender, EventArgs e)
         {
             if (General.Val(txtRedeem.Text) > 0)
             {
                 txtBillDiscount.Text = txtRedeem.Text;
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) / General.Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 txtPBalance.Text = (General.Val(txtPrevOldBalance.Text) + General.Val(txtAddPrvAmount.Text) - General.Val(txtRedeem.Text)).ToString();
             }
         }
