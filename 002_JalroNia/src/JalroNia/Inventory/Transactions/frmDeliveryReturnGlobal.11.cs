@@ -288,13 +288,12 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtRedeem_TextChanged(object sender, EventArgs e)
         {
-            // Only a positive redemption is applied, which also keeps the division below from
-            // dividing by zero.
+            // Only a positive redemption is applied.
             if (ZenbeVia.General.Val(txtRedeem.Text) > 0)
             {
                 // The redeemed amount is taken as the bill discount.
                 txtBillDiscount.Text = txtRedeem.Text;
-                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) / ZenbeVia.General.Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (ZenbeVia.General.Val(lblGrandTotal.Text) * (SettingsClass.MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // New card balance is old balance plus the amount added minus the amount redeemed,
                 // e.g. 150 + 40 - 50 gives 140.
                 txtPBalance.Text = (ZenbeVia.General.Val(txtPrevOldBalance.Text) + ZenbeVia.General.Val(txtAddPrvAmount.Text) - ZenbeVia.General.Val(txtRedeem.Text)).ToString();
