@@ -46,5 +46,40 @@ namespace JalroNia.Tests
                 Assert.Equal((2.0, 30.0), (Convert.ToDouble(saved.Rows[0]["Quantity"]), Convert.ToDouble(saved.Rows[0]["NetAmount"])));
             });
         }
+
+        [Fact]
+        public void ARedeemOnThePrivilegeCardAddsTheCardPercentageOfTheTotal()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                bool allow = ZenbeVia.Settings.MainSettings.AllowPrivilegeCard;
+                double percentage = ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage;
+                try
+                {
+                    // Privilege cards at 2 % of the bill, as a user sets them in the settings window.
+                    ZenbeVia.Settings.MainSettings.AllowPrivilegeCard = true;
+                    ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage = 2;
+                    using (var form = new JalroNia.Inventory.Transactions.frmReservation("PRS", "", "", "1", "RESERVATION"))
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        Get<Control>(form, "txtAdditionalAmount").Text = "1000";
+                        ((Button)Get<Control>(form, "btnPrivilageCard")).PerformClick();
+                        Get<Control>(form, "txtRedeem").Text = "40";
+                        double total = ZenbeVia.General.Val(Get<Control>(form, "lblGrandTotal").Text);
+                        Assert.Equal(1000.0, total);
+                        // 2 % of 1000 is added to the card, not 1000 / 40.
+                        Assert.Equal(20.0, ZenbeVia.General.Val(Get<Control>(form, "txtAddPrvAmount").Text));
+                    }
+                }
+                finally
+                {
+                    ZenbeVia.Settings.MainSettings.AllowPrivilegeCard = allow;
+                    ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage = percentage;
+                }
+            });
+        }
     }
 }

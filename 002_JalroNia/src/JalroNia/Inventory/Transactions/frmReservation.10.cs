@@ -115,9 +115,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Redeemed points are applied one for one as the bill discount amount.
                 txtBillDiscount.Text = txtRedeem.Text;
-                // Grand total divided by the redeemed points, e.g. 1000 / 50 gives 20 added
+                // Privilege card percentage of the grand total, e.g. 1000 at 2% gives 20 added
                 // points.
-                txtAddPrvAmount.Text = (Val(lblGrandTotal.Text) / Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (Val(lblGrandTotal.Text) * (MainSettings.PrivilegeCardPercentage / 100)).ToString();
                 // New balance is previous points plus added points minus redeemed points, e.g. 150
                 // + 20 - 50 = 120.
                 txtPBalance.Text = (Val(txtPrevOldBalance.Text) + Val(txtAddPrvAmount.Text) - Val(txtRedeem.Text)).ToString();
