@@ -192,7 +192,7 @@ namespace JalroNia.Inventory.Transactions
                                 // software date.
                                 if (!ZenbeVia.Settings.AccountsSettings.Enable24Hours)
                                 {
-                                    if (ShiftStartDateTime.Date == General.SoftwareDate.Date || (ShiftStartDateTime >= General.SoftwareDate && General.SoftwareDate <= ShiftEndDate))
+                                    if (ShiftStartDateTime.Date == General.SoftwareDate.Date || (ShiftStartDateTime <= General.SoftwareDate && General.SoftwareDate <= ShiftEndDate))
                                     {
                                         if (General.USERTYPECODE != "USTY1" && General.USERTYPECODE != "USTY3")
                                         {
