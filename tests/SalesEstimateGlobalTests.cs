@@ -97,5 +97,63 @@ namespace JalroNia.Tests
                 finally { ZenbeVia.General.IS_APP_GLOBAL = global; }
             });
         }
+
+        // At a sales counter that keeps shifts (24-hour mode off), a shift whose business date is later than the software
+        // date brings the prompt to move the software date to the shift's date on a save.
+        [Fact]
+        public void AGlobalEstimateOnAShiftOfALaterDayOffersToMoveTheDate()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
+                    }
+                };
+                bool global = ZenbeVia.General.IS_APP_GLOBAL, minimum = ZenbeVia.Settings.AccountsSettings.AllowMinimumShiftDuration,
+                    day24 = ZenbeVia.Settings.AccountsSettings.Enable24Hours;
+                DateTime software = ZenbeVia.General.SoftwareDate;
+                ZenbeVia.General.IS_APP_GLOBAL = true;   // as frmMainGlobal sets it
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO CounterShift (BranchID, CounterID, ShiftID, DateBs, UserID) VALUES (" + ZenbeVia.General.BRANCHID + ", "
+                    + ZenbeVia.General.COUNTERID + ", 1, '" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "', " + ZenbeVia.General.USERID + ")");
+                try
+                {
+                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(CounterShiftID) FROM CounterShift"));
+                    ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = true;   // the settings window's choices
+                    ZenbeVia.Settings.AccountsSettings.AllowMinimumShiftDuration = ZenbeVia.Settings.AccountsSettings.Enable24Hours = false;
+                    ZenbeVia.General.SoftwareDate = DateTime.Today;
+                    using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimateGlobal("SE", "", "", "SE", ""))
+                    {
+                        timer.Start();
+                        try
+                        {
+                            form.Show();
+                            FormTests.Pump();
+                            void Call(string method, params object[] args) => form.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+                            Call("btnNew_Click", null, EventArgs.Empty);
+                            var party = (ComboBox)form.GetType().GetField("cbParty", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                            party.SelectedIndex = party.SelectedIndex = -1;   // (a bound combo clears on the second -1)
+                            Call("btnSave_Click", null, EventArgs.Empty);
+                            Assert.Contains(shown, m => m.StartsWith("This Day Open Shift was created on"));
+                            Assert.Equal(DateTime.Today.AddDays(1), ZenbeVia.General.SoftwareDate);   // answered Yes
+                        }
+                        finally { timer.Stop(); form.Close(); }
+                    }
+                }
+                finally
+                {
+                    ZenbeVia.General.IS_APP_GLOBAL = global; ZenbeVia.Settings.AccountsSettings.AllowMinimumShiftDuration = minimum; ZenbeVia.Settings.AccountsSettings.Enable24Hours = day24;
+                    ZenbeVia.Settings.AccountsSettings.AllowSalesCounter = false; ZenbeVia.General.COUNTERSHIFTID = 0; ZenbeVia.General.SoftwareDate = software;
+                    ZenbeVia.DB.ExecuteNonQuery("DELETE FROM CounterShift WHERE DateBs = '" + DateTime.Today.AddDays(1).ToString("yyyy-MM-dd") + "'");
+                }
+            });
+        }
     }
 }

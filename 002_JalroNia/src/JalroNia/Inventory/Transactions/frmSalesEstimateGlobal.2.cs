@@ -136,7 +136,7 @@ namespace JalroNia.Inventory.Transactions
                         if (!Settings.AccountsSettings.Enable24Hours)
                         {
 
-                            if (sfdatetime.Date == ZenbeVia.General.SoftwareDate.Date || sfdatetime >= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= sfdate2)
+                            if (sfdatetime.Date == ZenbeVia.General.SoftwareDate.Date || sfdatetime <= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= sfdate2)
                             {
                                 if (ZenbeVia.General.USERTYPECODE != "ADM" && ZenbeVia.General.USERTYPECODE != "USR")
                                 {
