@@ -143,9 +143,9 @@ namespace JalroNia.Inventory.Transactions
                         if (ZenbeVia.Settings.AccountsSettings.Enable24Hours == false)
                         {
                             // The && binds tighter than ||, so this reads as: same calendar day as
-                            // the software date, or (log start at or after the software date and
+                            // the software date, or (log start at or before the software date and
                             // the software date within 24 hours of the log start day).
-                            if (date.Date == ZenbeVia.General.SoftwareDate.Date || date >= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= dt24Hours)
+                            if (date.Date == ZenbeVia.General.SoftwareDate.Date || date <= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= dt24Hours)
                             {
                                 if (ZenbeVia.General.USERTYPECODE != ZenbeVia.General.USERTYPE_ADMIN && ZenbeVia.General.USERTYPECODE != ZenbeVia.General.BILLINGADMINISTRATORS)
                                 {
