@@ -532,7 +532,7 @@ namespace JalroNia.Inventory.Transactions
                             endtime = endtime.AddHours(24.0);
                             if (!ZenbeVia.Settings.AccountsSettings.Enable24Hours)
                             {
-                                if (shiftstartdate3.Date == ZenbeVia.General.SoftwareDate.Date || (shiftstartdate3 >= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= endtime))
+                                if (shiftstartdate3.Date == ZenbeVia.General.SoftwareDate.Date || (shiftstartdate3 <= ZenbeVia.General.SoftwareDate && ZenbeVia.General.SoftwareDate <= endtime))
                                 {
                                     if (ZenbeVia.General.USERTYPECODE != "0002" && ZenbeVia.General.USERTYPECODE != "0001" && ZenbeVia.General.USERID != Convert.ToInt64(shift.Tables[0].Rows[0]["UserID"].ToString()))
                                     {
