@@ -425,8 +425,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                         }
                     }
-                    // Early returns skip the BRANCHID restore below, so that restore only runs
-                    // when the source dataset has no tables or an exception was caught.
+                    // Early returns still pass through the finally below, which restores BRANCHID.
                     return 0;
                 }
             }
@@ -434,7 +433,10 @@ namespace JalroNia.Inventory.Transactions
             {
 
             }
-            ZenbeVia.General.BRANCHID = OwnBranchID;
+            finally
+            {
+                ZenbeVia.General.BRANCHID = OwnBranchID;
+            }
             return lngReturnVoucherMasterID;
         }
 
