@@ -397,10 +397,11 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception exp)
             {
             }
-            // Only reached when the load finds no tables or an exception is swallowed. Every path
-            // that returns from inside the try skips this restore, so the global branch ID is put
-            // back only on these fall-through paths.
-            ZenbeVia.General.BRANCHID = lCurrentBranchID;
+            finally
+            {
+                // Every path out of the try, returns included, puts the global branch ID back.
+                ZenbeVia.General.BRANCHID = lCurrentBranchID;
+            }
             return returnValue;
         }
         /// <summary>
