@@ -12,8 +12,7 @@ namespace JalroNia.Inventory.Transactions
 	{
 		/// <summary>
 		/// Reads the scheme discount for the product on the current software date. SchemeDiscount
-		/// changes only when a row comes back or when the query fails (then it becomes 0); an empty
-		/// result leaves the previous product's value in place.
+		/// takes the row's value, or 0 when no row comes back or the query fails.
 		/// </summary>
 		private void LoadSchemeDiscount(Int64 PID)
 		{
@@ -28,6 +27,7 @@ namespace JalroNia.Inventory.Transactions
 				array[2, 1] = General.SoftwareDate;
 				DataSet dataSet = new DataSet();
 				dataSet = DB.ExecuteQuery_SP("usp_R_SchemeDiscount", array);
+				SchemeDiscount = 0.0;
 				if (dataSet.Tables[0].Rows.Count > 0)
 				{
 					SchemeDiscount = Convert.ToDouble(dataSet.Tables[0].Rows[0]["SchemeDiscount"].ToString());
