@@ -15,8 +15,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Sets SchemeDiscount from the first row for this ledger, branch and software date. When
-        /// no row comes back, the previous value is kept; it is reset to zero only when an
-        /// exception is raised.
+        /// no row comes back or an exception is raised, it is reset to zero.
         /// </summary>
         private void LoadSchemeDiscount(long PID)
         {
@@ -28,6 +27,7 @@ namespace JalroNia.Inventory.Transactions
 
                 DataSet dscheme = new DataSet();
                 dscheme = DB.ExecuteQuery_SP("spInventorySchemeDiscount", vParms);
+                SchemeDiscount = 0;
                 if (dscheme.Tables[0].Rows.Count > 0)
                 {
 
