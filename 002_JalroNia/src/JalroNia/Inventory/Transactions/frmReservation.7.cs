@@ -15,7 +15,7 @@ namespace JalroNia.Inventory.Transactions
     {
         /// <summary>
         /// SchemeDiscount takes the third column of the first row for this party, branch and
-        /// today's date. It is left unchanged when no row comes back and set to zero on any error.
+        /// today's date. It is set to zero when no row comes back and on any error.
         /// </summary>
         private void LoadSchemeDiscount(long PID)
         {
@@ -24,6 +24,7 @@ namespace JalroNia.Inventory.Transactions
                 object[,] parameters = { { "@BranchID", General.BRANCHID }, { "@PID", PID }, { "@VRDate", DateTime.Today } };
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP("MST_LOAD_SP_SCHEME_DISCOUNT", parameters);
+                SchemeDiscount = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     SchemeDiscount = Convert.ToDouble(ds.Tables[0].Rows[0][2].ToString());
