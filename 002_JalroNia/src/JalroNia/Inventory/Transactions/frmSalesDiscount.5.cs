@@ -26,11 +26,12 @@ namespace JalroNia.Inventory.Transactions
                 object[,] objParam = new object[3, 2] { { "@BranchID", General.BRANCHID }, { "@PID", PID }, { "@Date", General.SoftwareDate } };
                 DataSet dsTemp = new DataSet();
                 dsTemp = DB.ExecuteQuery_SP("Select_SchemeDiscount", objParam);
+                SchemeDiscount = 0;
 
                 if (dsTemp.Tables[0].Rows.Count > 0)
                 {
                     // Only the first returned row is used. When no row comes back, SchemeDiscount
-                    // keeps whatever value it already had; it is reset to 0 only on an exception.
+                    // stays at 0, as it is on an exception.
                     SchemeDiscount = Convert.ToDouble(dsTemp.Tables[0].Rows[0]["ApplicableRate"].ToString());
                 }
             }
