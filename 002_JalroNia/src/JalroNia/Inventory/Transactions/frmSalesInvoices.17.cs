@@ -23,8 +23,7 @@ namespace JalroNia.Inventory.Transactions
         #endregion variables
         /// <summary>
         /// Sets SchemeDiscount from the first row's Disc for this batch and branch on the software
-        /// date. An empty result leaves the previous SchemeDiscount value in place, while any error
-        /// resets it to 0.
+        /// date. An empty result or any error resets it to 0.
         /// </summary>
         private void LoadSchemeDiscount(long PID)
         {
@@ -33,6 +32,7 @@ namespace JalroNia.Inventory.Transactions
                 Object[,] arr = new object[,] { { "@BranchID", ZenbeVia.General.BRANCHID },{ "@ProductBatchID", PID },{ "@SoftwareDate", ZenbeVia.General.SoftwareDate } };
                 DataSet ds = new DataSet();
                 ds = ZenbeVia.DB.ExecuteQuery_SP("InvGetSchemeDiscount", arr);
+                SchemeDiscount = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     SchemeDiscount =Convert.ToDouble(ds.Tables[0].Rows[0]["Disc"].ToString());
