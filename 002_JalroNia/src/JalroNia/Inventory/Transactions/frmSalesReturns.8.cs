@@ -20,8 +20,8 @@ namespace JalroNia.Inventory.Transactions
         #region LoadSchemedDiscount
         /// <summary>
         /// Sets SchemeDiscount from the first row returned for this product at the branch and
-        /// software date. When no row comes back, the previous SchemeDiscount stays in place. A
-        /// query or conversion failure resets it to 0.
+        /// software date. When no row comes back, or on a query or conversion failure, it is reset
+        /// to 0.
         /// </summary>
         private void LoadSchemeDiscount(Int64 PID)
         {
@@ -35,6 +35,7 @@ namespace JalroNia.Inventory.Transactions
                 };
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP("[IxdeNex.ProductMaster.SelectCurrentSchemedDiscount]", sp_params);
+                SchemeDiscount = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
 
