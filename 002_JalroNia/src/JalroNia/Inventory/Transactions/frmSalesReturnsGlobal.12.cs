@@ -16,8 +16,7 @@ namespace JalroNia.Inventory.Transactions
     {        
         /// <summary>
         /// Reads the first discount percentage for the product at the branch on the software date;
-        /// with no rows SchemeDiscount keeps its earlier value, and only an exception resets it to
-        /// 0.
+        /// with no rows, or on an exception, SchemeDiscount is reset to 0.
         /// </summary>
         private void LoadSchemeDiscount(long PID)
         {
@@ -26,6 +25,7 @@ namespace JalroNia.Inventory.Transactions
                 Object[,] Param = { { "@SCHME_BRANCH_ID", General.BRANCHID }, { "@PRODUCT_ID", PID }, { "@DATE", General.SoftwareDate } };
                 DataSet dsSchemes = new DataSet();
                 dsSchemes = DB.ExecuteQuery_SP("spGetProductDiscountScheme", Param);
+                SchemeDiscount = 0;
                 if (dsSchemes.Tables[0].Rows.Count > 0)
                 {
                     SchemeDiscount = Convert.ToDouble(dsSchemes.Tables[0].Rows[0]["DISCOUNT_PERCENTAGE"].ToString());
