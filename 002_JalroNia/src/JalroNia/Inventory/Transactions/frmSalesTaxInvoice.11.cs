@@ -25,8 +25,8 @@ namespace JalroNia.Inventory.Transactions
                             };
 
                 SchemeDS = ZenbeVia.DB.ExecuteQuery_SP("inv_tblSchemeDiscounts_Mng_GetProductDiscount", args);
-                // When no scheme row is found, SchemeDiscount keeps its earlier value. It is reset
-                // to zero only when the lookup throws.
+                this.SchemeDiscount = 0;
+                // When no scheme row is found, or the lookup throws, SchemeDiscount is reset to zero.
                 if (SchemeDS.Tables[0].Rows.Count > 0)
                 {
                     this.SchemeDiscount = Convert.ToDouble(SchemeDS.Tables[0].Rows[0]["SchemeDiscount"].ToString());
