@@ -356,6 +356,7 @@ namespace JalroNia.Inventory.Transactions
                 object[,] objParameters = { { "@BRANCHID", General.BRANCHID }, { "@PID", PID }, { "@ASONDATE", General.SoftwareDate } };
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP("InvoicePEP005SCParamResult",objParameters );
+                SchemeDiscount = 0;
                 // Only the first result row is used when several schemes match.
                 if (ds.Tables[0].Rows.Count > 0)
                 {
