@@ -21,6 +21,7 @@ namespace JalroNia.Inventory.Transactions
                 DataSet ds = new DataSet();
 
                 ds = DB.ExecuteQuery_SP("ProducGetSchemeByBranch", values);
+                SchemeDiscount = 0;
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
