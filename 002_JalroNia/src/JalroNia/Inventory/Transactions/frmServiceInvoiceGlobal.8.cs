@@ -18,6 +18,7 @@ namespace JalroNia.Inventory.Transactions
                 object[,] Param = { { "@strBranchCode", General.BRANCHID }, { "@productID", PID }, { "@DateVal", DateTime.Today } };
                 DataSet ds = new DataSet();
                 ds = DB.ExecuteQuery_SP("SPGetScheme", Param);
+                SchemeDiscount = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     SchemeDiscount = General.Val(ds.Tables[0].Rows[0]["SDPer"].ToString());
