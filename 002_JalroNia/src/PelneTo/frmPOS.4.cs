@@ -147,7 +147,7 @@ namespace PelneTo
         /// <summary>
         /// Sets the form-level SchemeDiscount from the first scheme row. Unlike the other lookups,
         /// this one is keyed on today's system date, not the software date. When no row is found
-        /// the previous value stays, and it is reset to 0 only on an error.
+        /// or on an error, it is reset to 0.
         /// </summary>
         private void LoadSchemeDiscount(Int64 PID)
         {
@@ -162,6 +162,7 @@ namespace PelneTo
 
                 DataSet ds = new DataSet();
                 ds = ZenbeVia.DB.ExecuteQuery_SP(_QueryCollection.FillSpecialScheme, Param);
+                SchemeDiscount = 0;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     SchemeDiscount = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["ADISCOUNT"].ToString());
