@@ -234,7 +234,7 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.RowIndex > dgvInventory.FirstFreeRow)
             {
-                dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow];
+                BeginInvoke(new Action(() => dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow]));
             }
         }
 
