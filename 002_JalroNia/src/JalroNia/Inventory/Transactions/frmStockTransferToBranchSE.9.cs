@@ -262,7 +262,7 @@ namespace JalroNia.Inventory.Transactions
             // gaps above them.
             if (e.RowIndex > dgvInventory.FirstFreeRow)
             {
-                dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow];
+                BeginInvoke(new Action(() => dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow]));
             }
         }
         private void cbJVDebitCredit_MarginChanged(object sender, EventArgs e)
