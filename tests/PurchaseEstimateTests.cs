@@ -69,5 +69,42 @@ namespace JalroNia.Tests
                 form.Close();
             });
         }
+
+        [Fact]
+        public void AnEstimatesVehicleIsShownAgainWhenItIsOpenedByItsNumber()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long supplier = PosTests.Ledger("Supplier PEV", 13);
+                ZenbeVia.Settings.InventorySettings.defaultPurchaseAccount = PosTests.Ledger("Purchases PEV", 6);
+                new IxdeNex.Masters.Vehicles { VehicleName = "Van PEV", VehicleNumber = "KL 72" }.Save();
+                int van = Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT MAX(VehicleID) FROM Vehicles"));
+                var form = new JalroNia.Inventory.Transactions.frmPurchaseEstimates("PE", "", "", "PEST", ZenbeVia.FrameworkParams.VoucherTypePurchaseEstimate);
+                form.Show();
+                FormTests.Pump();
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'PEV', 'Tape PEV')");
+                long item = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                var row = ((DataGridView)StockTests.Field(form, "dgvInventory")).Rows[0];
+                row.Cells["ProductID"].Value = item;
+                row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(item);
+                row.Cells["Product"].Value = "Tape PEV";
+                row.Cells["UnitID"].Value = 1;
+                row.Cells["Qty"].Value = 2.0;
+                row.Cells["UnitPrice"].Value = 4.0;
+                row.Cells["Gross"].Value = 8.0;
+                ((ComboBox)StockTests.Field(form, "cbParty")).SelectedValue = supplier;
+                var vehicle = (ComboBox)StockTests.Field(form, "cbVehicle");
+                vehicle.SelectedValue = van;
+                Assert.Empty(PurchaseTests.Said(() => StockTests.Call(form, "btnSave_Click", null, EventArgs.Empty)));
+                string number = ZenbeVia.DB.ExecuteScalar("SELECT VoucherNumber FROM tb_InvTransactionMaster WHERE LedgerID = " + supplier).ToString();
+                // Opened again by its number: the vehicle it was saved with is selected (it had been left cleared).
+                ((Control)StockTests.Field(form, "txtVrNumber")).Text = number;
+                Assert.True((bool)form.GetType().GetMethod("LoadInvTransMaster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, null));
+                Assert.Equal(van, Convert.ToInt32(vehicle.SelectedValue));
+                form.Close();
+            });
+        }
     }
 }

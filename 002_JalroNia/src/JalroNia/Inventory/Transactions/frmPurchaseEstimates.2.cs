@@ -377,7 +377,7 @@ namespace JalroNia.Inventory.Transactions
                     txtGatePassNo.Text = DsData.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsData.Tables[0].Rows[0]["DueDate"].ToString());
 
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + DsData.Tables[0].Rows[0]["VehicleCode"].ToString());
                     txtSalesmanInc.Text = DsData.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
 
                     cbWarehouse.SelectedValue = DsData.Tables[0].Rows[0]["WarehouseName"].ToString();
