@@ -89,7 +89,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("" + ds.Tables[0].Rows[0]["DeliveryBy"]);
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime("" + ds.Tables[0].Rows[0]["DueDate"]);
-                    cbVehicle.SelectedValue = Convert.ToInt32("" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicelID"]);
                     txtSalesmanInc.Text =   ds.Tables[0].Rows[0][21].ToString();
                     cbWarehouse.SelectedValue = ds.Tables[0].Rows[0][30].ToString();
                     isPostedTransaction = Convert.ToBoolean(ds.Tables[0].Rows[0]["IsPosted"].ToString());
