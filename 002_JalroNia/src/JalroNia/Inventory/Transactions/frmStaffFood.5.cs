@@ -124,9 +124,8 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("1100" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNumber"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                        // Unlike driver and deliveryman, the vehicle is set from the combo's own
-                        // current value with "1100" in front, not from the row.
-                        cbVehicle.SelectedValue = Convert.ToInt32("1100" + cbVehicle.SelectedValue?.ToString());
+                        // The vehicle is set from the row's stored id, as the save writes it.
+                        cbVehicle.SelectedValue = Convert.ToInt32(ds.Tables[0].Rows[0]["VehicleCode"].ToString());
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                         cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
                         cbParty.SelectedValue = ds.Tables[0].Rows[0]["PartyID"].ToString();
