@@ -80,7 +80,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32(StringConstants.zero + ds.Tables[0].Rows[0]["DeliveryManID"].ToString());
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32(StringConstants.zero + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32(StringConstants.zero + ds.Tables[0].Rows[0]["VehicleCode"].ToString());
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesManIncentive"].ToString();
                     cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
                     // IsRcmDone marks the voucher as posted and controls the Posted label below.
