@@ -156,7 +156,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("1500" + DsInvMaster.Tables[0].Rows[0]["DeliveryManID"].ToString());
                     txtGatePassNo.Text = DsInvMaster.Tables[0].Rows[0]["GatepassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsInvMaster.Tables[0].Rows[0]["GatePassDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("1000" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["VehicleCode"].ToString());
                     txtSalesmanInc.Text = DsInvMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     txtCashPaid.Text = DsInvMaster.Tables[0].Rows[0]["ActualCashPaid"].ToString();
                     // Buttons, e-invoice and e-way-bill state and the details are handled only for
