@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("XX" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                        cbVehicle.SelectedValue = Convert.ToInt32("XX" + cbVehicle.SelectedValue?.ToString());
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicleCode"].ToString());
                         txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesManInc"].ToString();
                         // Cash-paid stays ticked only while the tax amount is at least the net
                         // amount; otherwise it is cleared before the paid amount is shown.
