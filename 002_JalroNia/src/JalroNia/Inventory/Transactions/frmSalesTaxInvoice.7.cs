@@ -162,7 +162,7 @@ namespace JalroNia.Inventory.Transactions
                     this.cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0][DBInventoryTransactionMaster.DELIVERYMAN].ToString());
                     this.txtGatePassNo.Text = dsInvTransMaster.Tables[0].Rows[0][DBInventoryTransactionMaster.INVGATEPASSNO].ToString();
                     this.dtpDueDate.Value = Convert.ToDateTime(dsInvTransMaster.Tables[0].Rows[0][DBInventoryTransactionMaster.INVGATEPASSDATE].ToString());
-                    this.cbVehicle.SelectedValue = Convert.ToInt32("0" + this.cbVehicle.SelectedValue?.ToString());
+                    this.cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["VehicleCode"].ToString());
                     this.txtSalesmanInc.Text = dsInvTransMaster.Tables[0].Rows[0][DBInventoryTransactionMaster.SALESMANINCENTIVE].ToString();
 
                     // isInvokingTrans is set before the warehouse and cost centre are assigned, so
