@@ -189,9 +189,8 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("" + ds.Tables[0].Rows[0]["DeliveryID"].ToString());
                     txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
-                    // Keeps the vehicle already selected; the row gives no value for it here. A
-                    // null selection gives 0.
-                    cbVehicle.SelectedValue = Convert.ToInt32("" + cbVehicle.SelectedValue?.ToString());
+                    // The vehicle is taken from the row; an empty value gives 0.
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicleCode"].ToString());
                     txtSalesmanInc.Text = ds.Tables[0].Rows[0]["SalesmanIncentiveAmount"].ToString();
                     cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["WarehouseID"].ToString();
                     isPostedTransaction = Convert.ToBoolean(ds.Tables[0].Rows[0]["IsPosted"].ToString());
