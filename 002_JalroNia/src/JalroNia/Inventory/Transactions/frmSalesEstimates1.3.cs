@@ -97,7 +97,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsInv.Tables[0].Rows[0]["TransporterID"].ToString());
                     txtGatePassNo.Text= dsInv.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value= Convert.ToDateTime(dsInv.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInv.Tables[0].Rows[0]["VehicleCode"].ToString());
                     txtSalesmanInc.Text = dsInv.Tables[0].Rows[0]["OrderRefNo"].ToString();
 
                     // Buttons are switched and details loaded only for a positive master ID;
