@@ -585,9 +585,8 @@ namespace JalroNia.Inventory.Transactions
                         txtGatePassNo.Text = dsInventory.Tables[0].Rows[0]["GatePassNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(dsInventory.Tables[0].Rows[0]["DueDate"].ToString());
 
-                        // The vehicle is not read from the quotation; the current selection is
-                        // kept.
-                        cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                        // The vehicle is read from the quotation.
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInventory.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = dsInventory.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                         cbWarehouse.SelectedValue = dsInventory.Tables[0].Rows[0]["WarehouseID"].ToString();
                         cbParty.SelectedValue = dsInventory.Tables[0].Rows[0]["PartyID"].ToString();
