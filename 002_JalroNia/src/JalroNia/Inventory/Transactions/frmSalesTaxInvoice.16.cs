@@ -263,10 +263,8 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("14" + dsTransMaster.Tables[0].Rows[0]["DeliveryMenID"].ToString());
                     txtGatePassNo.Text = dsTransMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsTransMaster.Tables[0].Rows[0]["DueDate"].ToString());
-                    // The vehicle value is built from the combo's current selection, not from the
-                    // loaded row; with nothing selected the "?." yields null and the value becomes
-                    // 23.
-                    cbVehicle.SelectedValue = Convert.ToInt32("23" + cbVehicle.SelectedValue?.ToString());
+                    // The vehicle is read from the loaded row.
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + dsTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                     txtSalesmanInc.Text = dsTransMaster.Tables[0].Rows[0]["Incentive"].ToString();
                     cbWarehouse.SelectedValue = dsTransMaster.Tables[0].Rows[0]["WarehouseID"].ToString();
                     cbParty.SelectedValue = dsTransMaster.Tables[0].Rows[0]["LedgerID"].ToString();
