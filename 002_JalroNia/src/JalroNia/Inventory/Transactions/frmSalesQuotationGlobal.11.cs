@@ -351,10 +351,8 @@ namespace JalroNia.Inventory.Transactions
                             dt = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsView(SearchCriteria, false, VOUCHERTYPE, false);
                         }
                         string xyz = "";
-                        // The empty column name passed here must match a column of the query
-                        // result, or ToTable throws. Rows are made distinct over the chosen
-                        // columns.
-                        dgvProduct.DataSource = dt.DefaultView.ToTable(true, "ID", "Name", "Barcode", xyz, "Size");
+                        // Rows are made distinct over the chosen columns.
+                        dgvProduct.DataSource = dt.DefaultView.ToTable(true, "ID", "Name", "Barcode", "Size");
                         // The product list panel is placed just under the current cell. Name takes
                         // 60% of its width, Size 20%, and the ID stays hidden.
                         pnlProductBatches.Top = dgvInventory.Top +
@@ -396,7 +394,7 @@ namespace JalroNia.Inventory.Transactions
                         DataTable dt = new DataTable();
                         dt = new IxdeNex.Masters.Products().GetProductsForSalesTransactions(SearchCriteria, true, "");
                         string xyz = "";
-                        dgvProduct.DataSource = dt.DefaultView.ToTable(true, "ID", "Name", "Code", xyz, "Size");
+                        dgvProduct.DataSource = dt.DefaultView.ToTable(true, "ID", "Name", "Code", "Size");
                         pnlProductBatches.Top = dgvInventory.Top +
                             dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Bottom;
                         pnlProductBatches.Left = dgvInventory.GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex, dgvInventory.CurrentCell.RowIndex, true).Left;
@@ -419,13 +417,14 @@ namespace JalroNia.Inventory.Transactions
         /// <param name="e">Event information.</param>
         private void txtData_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // All the overlay-edited columns run the shared numeric key filter.
+            // The numeric overlay-edited columns run the shared numeric key filter.
             switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
             {
                 case "colInNotes":
                 case "colInDescription":
                 case "colInWarehouse":
                 case "colInCode":
+                    break;
                 case "colInTradeDiscountPer":
                 case "colInPriceRate":
                 case "colInQuantity":
