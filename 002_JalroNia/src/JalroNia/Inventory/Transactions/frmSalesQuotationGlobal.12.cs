@@ -63,13 +63,13 @@ namespace JalroNia.Inventory.Transactions
                 {
                     pnlProductBatches.Visible = false;
                 }
-                else if (e.KeyCode == Keys.F)
+                else if (e.KeyCode == Keys.F && e.Control)
                 {
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                     {
                         case "BatchNo":
                             {
-                                // F in BatchNo fills the row with "-" and the fixed expiry
+                                // Ctrl+F in BatchNo fills the row with "-" and the fixed expiry
                                 // "1900-01-01" in place of a real batch. It then moves on and
                                 // recalculates the row.
                                 dgvInventory.CurrentRow.Cells["BatchNo"].Value = "-";
@@ -213,6 +213,7 @@ namespace JalroNia.Inventory.Transactions
                                             {
                                                 dgvInventory.CurrentRow.Cells["Rate"].Value = dbLastSalesRate;
                                             }
+                                            dgvInventory.CurrentRow.Cells["RateBeforeTax"].Value = dbLastSalesRate;
                                         }
                                     }
 
