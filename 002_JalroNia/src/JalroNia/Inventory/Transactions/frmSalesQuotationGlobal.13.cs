@@ -589,10 +589,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // The leading "0" makes an empty box load card 0; non-digit text still throws, and
-                // no handler here catches it.
-                int OrderCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                // The leading "0" makes an empty box load card 0; non-digit text loads nothing.
+                int OrderCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }     
         }
         private void SetNewBillStartingFocus()
@@ -803,7 +803,8 @@ namespace JalroNia.Inventory.Transactions
         {
             // Re-saves the 50 vouchers numbered below the current one, loading each into edit mode
             // first. A non-numeric voucher number throws here.
-            for(int j=Convert.ToInt32(txtVrNumber.Text)-50;j<Convert.ToInt32(txtVrNumber.Text);j++)
+            int lastVrNumber = Convert.ToInt32(txtVrNumber.Text);
+            for(int j=lastVrNumber-50;j<lastVrNumber;j++)
             {
             txtVrNumber.Text = j.ToString();
             LoadInvTransMaster(false, true);
