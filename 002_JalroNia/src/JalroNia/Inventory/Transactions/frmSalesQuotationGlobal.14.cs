@@ -134,8 +134,9 @@ namespace JalroNia.Inventory.Transactions
         private void btnLoadRFQ_Click(object sender, EventArgs e)
         {
             // The "0" prefix makes an empty box parse as zero rather than throw. A non-numeric
-            // entry still throws, and that is not caught here.
-            if (Convert.ToInt64("0"+txtRFQNo.Text) > 0)
+            // entry does not parse and is treated as zero.
+            long rfqNo;
+            if (long.TryParse("0"+txtRFQNo.Text, out rfqNo) && rfqNo > 0)
             {
                 LoadInvTransMaster(false, true, 0, true, "", "","", false);
             }
