@@ -367,16 +367,15 @@ namespace JalroNia.Inventory.Transactions
                 if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Rate" && !chkShowRateBeforeTax.Checked)
                 {
                      
-                    // Editing Rate refreshes TaxableAmt as the rate plus the tax amounts already
-                    // stored on the row. For example, rate 100 with CGST 9 and SGST 9 gives 118.
-                    // The amounts are the old ones, since they are only recomputed further down.
-                    double taxableRate = rndAmt + cgstamt + sgstamt + utgstamt + compmarginamt;
+                    // Editing Rate refreshes TaxableAmt as the rate plus its per-unit tax at the
+                    // row's component percentages. For example, rate 100 with CGST 9 and SGST 9 gives 118.
+                    double taxableRate = rateBeforeTax * (igstper + cgstper + sgstper + utgstper + compmarginper) / 100;
                     double rate2=Math.Round(taxableRate + rateBeforeTax,3);
                     dgvInventory.CurrentRow.Cells["TaxableAmt"].Value = rate2.ToString();
                 }
                 if (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "Rate" && chkShowRateBeforeTax.Checked)
                 {
-                    double taxableRate = rndAmt + cgstamt + sgstamt + utgstamt + compmarginamt;
+                    double taxableRate = rateBeforeTax * (igstper + cgstper + sgstper + utgstper + compmarginper) / 100;
                     double rate2 = Math.Round(taxableRate + rateBeforeTax,3);
                     dgvInventory.Rows[Current_Row].Cells["TaxableAmt"].Value = rate2.ToString();
                 }
