@@ -226,10 +226,11 @@ namespace JalroNia.Inventory.Transactions
                         discVat = 0;
                     }
 
-                    // Tax is recalculated only on what remains at the top rate, so lines at lower
-                    // rates drop out of the tax total here. It is rounded first to 3 places, then
+                    // Tax at the top rate is recalculated on what remains at that rate, and the tax
+                    // of lines at lower rates is kept. It is rounded first to 3 places, then
                     // to the configured decimal places.
-                    AccessableVal = (double)Math.Round(TotalTaxable * maxTax / 100, 3, MidpointRounding.AwayFromZero);
+                    decimal lowerRateTax = (decimal)AccessableVal - GetTotalTaxable(maxTax) * maxTax / 100;
+                    AccessableVal = (double)Math.Round(lowerRateTax + TotalTaxable * maxTax / 100, 3, MidpointRounding.AwayFromZero);
 
                     AccessableVal = Math.Round(AccessableVal, MainSettings.decimalPoints);
                     txtTaxOnDisc.Text = discVat.ToString(General.GetNumericFormat());
