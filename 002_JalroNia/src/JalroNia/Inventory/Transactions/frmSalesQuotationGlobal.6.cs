@@ -82,9 +82,8 @@ namespace JalroNia.Inventory.Transactions {
                     chkIsLocked.Checked = System.Convert.ToBoolean(dsMaster.Tables[0].Rows[0]["IsLocked"].ToString());
                     dtpDespatch.Value = System.Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["Despatch_Date"].ToString());
                     txtDespatchNo.Text = dsMaster.Tables[0].Rows[0]["Despatch_No"].ToString();
-                    // A digit is prefixed to the stored value before conversion, so for a stored
-                    // "7" SelectedValue becomes 47; an empty column gives 4.
-                    cbDriver.SelectedValue = System.Convert.ToInt32("4" + dsMaster.Tables[0].Rows[0]["Despatch_Driver"].ToString());
+                    // The stored value is converted as is; an empty column gives 0.
+                    cbDriver.SelectedValue = System.Convert.ToInt32(ZenbeVia.General.Val(dsMaster.Tables[0].Rows[0]["Despatch_Driver"].ToString()));
                     txtMannualInvoiceNumber.Text = dsMaster.Tables[0].Rows[0]["MannualInvoiceNumber"].ToString();
                     dtpOrder.Value = System.Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["Order_Date"].ToString());
                     txtQuotationNo.Text = dsMaster.Tables[0].Rows[0]["Quotation_No"].ToString();
@@ -93,26 +92,26 @@ namespace JalroNia.Inventory.Transactions {
                     dtpPurchase.Value = System.Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["PurchaseInvoice_Date"].ToString());
                     txtDeliveryNo.Text = dsMaster.Tables[0].Rows[0]["Delivery_No"].ToString();
                     dtpDelivery.Value = System.Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["Delivery_Date"].ToString());
-                    cbDeliveryman.SelectedValue = System.Convert.ToInt32("4" + dsMaster.Tables[0].Rows[0]["Delivery_DeliveryMan"].ToString());
+                    cbDeliveryman.SelectedValue = System.Convert.ToInt32(ZenbeVia.General.Val(dsMaster.Tables[0].Rows[0]["Delivery_DeliveryMan"].ToString()));
                     txtGatePassNo.Text = dsMaster.Tables[0].Rows[0]["GatePass_No"].ToString();
                     dtpDueDate.Value = System.Convert.ToDateTime(dsMaster.Tables[0].Rows[0]["DueDate"].ToString());
                     // The new value comes from the combo's own current selection, not from the
-                    // dataset; with nothing selected the result is 15.
-                    cbVehicle.SelectedValue = System.Convert.ToInt32("15" + cbVehicle.SelectedValue?.ToString());
+                    // dataset; with nothing selected the result is 0.
+                    cbVehicle.SelectedValue = System.Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
                     txtSalesmanInc.Text = dsMaster.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
                     txtTaxOnDisc.Text = ZenbeVia.General.Val(dsMaster.Tables[0].Rows[0]["TaxOnDiscAmt"]).ToString(ZenbeVia.General.GetNumericFormat());
                     OldLedgerID = System.Convert.ToInt64(dsMaster.Tables[0].Rows[0]["PartyLedgerID"].ToString());
                     txtCardAmt.Text = dsMaster.Tables[0].Rows[0]["CardAmount"].ToString();
                     isPostedTransaction = System.Convert.ToBoolean(dsMaster.Tables[0].Rows[0]["IsAccounted"].ToString());
-                    // With the "16" prefix the result is always at least 16, so the
-                    // PrivilageCardID > 0 check below always passes once this line succeeds.
-                    PrivilageCardID = System.Convert.ToInt32("16" + dsMaster.Tables[0].Rows[0]["PriviledgeCardHolderID"].ToString());
+                    // An empty or zero card holder ID gives 0, so the PrivilageCardID > 0 check
+                    // below skips loading a card holder.
+                    PrivilageCardID = System.Convert.ToInt32(ZenbeVia.General.Val(dsMaster.Tables[0].Rows[0]["PriviledgeCardHolderID"].ToString()));
                     txtAddPrvAmount.Text = ZenbeVia.General.Val(dsMaster.Tables[0].Rows[0]["PriviledgeAmt"].ToString()).ToString();
                     txtRedeem.Text = ZenbeVia.General.Val(dsMaster.Tables[0].Rows[0]["Redeem"].ToString()).ToString();
                     if (PrivilageCardID > 0) LoadPrivilageCardHolder();
                     // This overwrites the TransactionNumber and VoucherPrefix assigned above with
-                    // the Number and Prefix columns; a stored Number of 103 shows as 25103.
-                    txtVrNumber.Text = System.Convert.ToInt64("25" + dsMaster.Tables[0].Rows[0]["Number"].ToString()).ToString();
+                    // the Number and Prefix columns.
+                    txtVrNumber.Text = System.Convert.ToInt64(dsMaster.Tables[0].Rows[0]["Number"].ToString()).ToString();
                     txtVrPrefix.Text = dsMaster.Tables[0].Rows[0]["Prefix"].ToString();
                     if (InvTransMasterID > 0) {
                         btnSave.Enabled = false;
