@@ -98,12 +98,11 @@ namespace JalroNia.Inventory.Transactions
                     DataSet dsEmployee = new DataSet();
                     // Concatenating with "" turns the field into a string before conversion, so a
                     // null field reaches Convert.ToInt64 as an empty string.
-                    employees.EmployeeID = Convert.ToInt64("" + dsProducts.Tables[0].Rows[i]["EmployeeID"]);
                     // A failed employee lookup is swallowed. The employee cells stay empty and the
                     // row is still calculated.
                     try
                     {
-
+                        employees.EmployeeID = Convert.ToInt64("" + dsProducts.Tables[0].Rows[i]["EmployeeID"]);
                         dsEmployee = employees.LoadEmployeeById();
                         dgvInventory.Rows[i].Cells["EmployeeCode"].Value = dsEmployee.Tables[0].Rows[0]["EmployeeCode"].ToString();
                         dgvInventory.Rows[i].Cells["EmployeeID"].Value = dsEmployee.Tables[0].Rows[0]["EmployeeName"].ToString();
@@ -130,6 +129,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
