@@ -368,7 +368,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         // Cash and bank parties are skipped, since the customer's last rate is
                         // only looked up for real party ledgers.
-                        if ((new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue))) == false && (new CydaVo.Masters.AccountLedgers().IsBankLedger(Convert.ToInt64(cbParty.SelectedValue))) == false)
+                        if (cbParty.SelectedValue != null && (new CydaVo.Masters.AccountLedgers().IsCashInHandLedger(Convert.ToInt64(cbParty.SelectedValue))) == false && (new CydaVo.Masters.AccountLedgers().IsBankLedger(Convert.ToInt64(cbParty.SelectedValue))) == false)
                         {
                             double _lastRate = 0;
                             _lastRate = new IxdeNex.Masters.Products().GetPartyLastSalesRate(dgvInventory.CurrentRow.Cells["ProductId"].Value.ToString(), cbParty.SelectedValue.ToString(), dgvInventory.CurrentRow.Cells["Unit Id"].Value.ToString());
