@@ -225,7 +225,7 @@ namespace JalroNia.Inventory.Transactions
                 rate = General.Val(dgvInventory.CurrentRow.Cells["Item_Rate"].FormattedValue.ToString());
                 totAmount = qty * rate;
                 taxAmount = General.Val(dgvInventory.CurrentRow.Cells["Discount"].FormattedValue.ToString());
-                taxPer = General.Val(dgvInventory.CurrentRow.Cells["Tax_Amt"].FormattedValue.ToString());
+                taxPer = General.Val(dgvInventory.CurrentRow.Cells["Tax_Per"].FormattedValue.ToString());
 
                 // Tax_Amt is recomputed from the percent on every edit except when the current
                 // column is Col_Tax_Amt, so a typed amount there is kept. For example, qty 2 at
