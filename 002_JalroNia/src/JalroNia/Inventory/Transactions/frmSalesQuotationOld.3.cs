@@ -17,8 +17,8 @@ namespace JalroNia.Inventory.Transactions
         private void loadInvTransactionDetails(string strDrCr= "")
         {
             string strNumericFormat = General.GetNumericFormat();
-            // Any failure leaves the grid partly filled with no message, and the summary may stay
-            // switched off.
+            // Any failure stops the load with a message and may leave the grid partly filled; the
+            // summary and totals are still rebuilt.
             try
             {
                 DataSet ds = new DataSet();
@@ -67,7 +67,12 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
             }
             catch (Exception ex)
-            { }
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
+            }
         }
 
         #endregion --------------------------------------------------------------------
@@ -269,7 +274,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 DataSet ds = new DataSet();
-                ds = new Products().GetProductBatches(ProductID, Convert.ToInt64(General.WarehouseID + cbWarehouse.SelectedValue?.ToString()));
+                ds = new Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue?.ToString() ?? General.WarehouseID.ToString()));
                 // True only when a table with at least one batch row came back. An empty result or
                 // any exception returns false and leaves the batch grid as it was.
                 if (ds.Tables.Count > 0)
