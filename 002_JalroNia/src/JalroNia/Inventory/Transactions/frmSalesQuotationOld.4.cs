@@ -95,7 +95,7 @@ namespace JalroNia.Inventory.Transactions
                 double UnitRate = 0;
                 // The price-category rate is read for the unit just written to the row, so UnitID
                 // must be set before this call.
-                UnitRate = new Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[(int)Tables.Products.ProductID].Value),
+                UnitRate = new Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.CurrentRow.Cells[(int)Tables.InventoryDT.ProductID].Value),
                     Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells[(int)Tables.InventoryDT.UnitID].Value));
 
                 // A zero rate means no price-category price, and the row keeps its current rate
