@@ -112,6 +112,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     TempReturnIDs = "";
                     CurrentReturnIDs = "";
+                    pnlReturn.Controls.Clear();
                 }
             }
             catch (System.Exception)
@@ -444,6 +445,10 @@ namespace JalroNia.Inventory.Transactions
             catch (System.Exception)
             {
 
+            }
+            finally
+            {
+                ZenbeVia.General.BRANCHID = tempBranchID;
             }
         }
 
