@@ -147,6 +147,7 @@ namespace JalroNia.Inventory.Transactions
         }
         private long saveInvTransMaster()
         {
+            bool swapped = false;
             try
             {
                 bool ifGrant = true;
@@ -182,6 +183,7 @@ namespace JalroNia.Inventory.Transactions
                     // shared globals so the update and ledger posting below run under the
                     // voucher's own context; every exit from this iteration must restore the four
                     // saved values.
+                    tempBranchID = ZenbeVia.General.BRANCHID; tempCounterID = ZenbeVia.General.COUNTERID; tempFinancialYearID = ZenbeVia.General.FINANCIALYEARID; tempUserID = ZenbeVia.General.USERID; swapped = true;
                     tempBranchID = ZenbeVia.General.BRANCHID; ZenbeVia.General.BRANCHID = TransBranchID;
                     tempCounterID = ZenbeVia.General.COUNTERID; ZenbeVia.General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["CounterID"].Value.ToString());
                     tempFinancialYearID = ZenbeVia.General.FINANCIALYEARID; ZenbeVia.General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["FinancialYearID"].Value.ToString());
@@ -246,6 +248,13 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                if (swapped)
+                {
+                    ZenbeVia.General.BRANCHID = tempBranchID;
+                    ZenbeVia.General.COUNTERID = tempCounterID;
+                    ZenbeVia.General.FINANCIALYEARID = tempFinancialYearID;
+                    ZenbeVia.General.USERID = tempUserID;
+                }
                 return 0;
             }
 
@@ -405,10 +414,10 @@ namespace JalroNia.Inventory.Transactions
             TD.ProjectSiteID = 0;
 
             // Row 0 gives the party line; the tax line is read from row 2, so it is posted only
-            // when at least three rows come back. Only the last result is returned.
+            // when at least three rows come back and the party line saved.
             ret = SavePartyAccountDetails(ref TD, ds);
             //Tax account entries
-            if(ds.Tables[0].Rows.Count > 2)
+            if(ds.Tables[0].Rows.Count > 2 && ret > 0)
                 ret = SaveTaxAccountDetails(ref TD, ds);
 
             return ret;
