@@ -93,6 +93,25 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // The sales receipt's return amount box emptied with the keypad's Clear and stepped into again: it stays empty
+        // for typing (its handler read the empty box as a number and threw).
+        [Fact]
+        public void TheSalesReceiptsReturnAmountCanBeEnteredAgainOnceCleared()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceipt())
+                {
+                    form.Show();
+                    Call(form, "txtReturnAmount_Enter", null, EventArgs.Empty);
+                    Call(form, "btnKeypadClear_Click", null, EventArgs.Empty);
+                    Call(form, "txtReturnAmount_Enter", null, EventArgs.Empty);
+                    Assert.Equal("", Get<TextBox>(form, "txtReturnAmount").Text);
+                }
+            });
+        }
         // The warehouse's delivery confirmation (frmWarehouseDeliveryConfirmation) lists the day's invoices going out of
         // its warehouse as not delivered; a number that is not among them is refused with the form's message, and one among
         // them is delivered.

@@ -375,7 +375,7 @@ namespace JalroNia.Inventory.Transactions
       this.ActiveTextbox = this.txtReturnAmount;
       // A zero return amount is cleared on entry so that typed digits replace it rather than
       // follow it.
-      if ((double) System.Convert.ToDecimal(this.txtReturnAmount.Text) != 0.0)
+      if (this.txtReturnAmount.Text != "" && (double) System.Convert.ToDecimal(this.txtReturnAmount.Text) != 0.0)
         return;
       this.txtReturnAmount.Text = "";
     }
