@@ -17,6 +17,8 @@ namespace JalroNia.Inventory.Transactions
                 double DiscTotal = 0;
 
                 dgvCollectionReport.DataSource = null;
+                txtTotalCollectionDiscount.Text = "0";
+                txtTotalCollectionAmount.Text = "0.00";
 
                 DataSet ExSet = new DataSet();
 
@@ -83,8 +85,7 @@ namespace JalroNia.Inventory.Transactions
 
                         // The discount total comes from the second result table, and it is read
                         // only when the first table has rows. If that table is absent or empty,
-                        // the exception is swallowed and the total textboxes keep their previous
-                        // values.
+                        // the exception is swallowed and the total textboxes stay at zero.
                         DiscTotal = Convert.ToDouble(ExSet.Tables[1].Rows[0][0].ToString());
                         txtTotalCollectionDiscount.Text = DiscTotal.ToString("0.##");
 
@@ -114,6 +115,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (txtBillDiscPerc.Text != "")
             {
+                double Perc;
+                if (!double.TryParse(txtBillDiscPerc.Text, out Perc))
+                    return;
                 // A percentage above 100 is rewritten to "100", which raises this event again and
                 // computes the discount on that second pass.
                 if (Convert.ToDouble(txtBillDiscPerc.Text) > 100)
@@ -179,7 +183,7 @@ namespace JalroNia.Inventory.Transactions
                             // the same bill number on another day resolves to a different
                             // SalesMasterID.
                             object[,] Param = { { "@DocNumber", Convert.ToInt64(txtPrintReceipt.Text) }, { "@TransactionDate", null } };
-                            Param[1, 1] = dtpTransactionDate.Value.Date;
+                            Param[1, 1] = dtpReportDate.Value.Date;
 
                             SalesMasterID = Convert.ToInt64(DB.ExecuteScalar_SP("api.sParamSalesReceipt_GetSalesMasterID", Param));                            
                             
