@@ -394,6 +394,7 @@ namespace JalroNia.Inventory.Transactions
                     // result then differs from "" and forces a rebuild.
                     TempReturnIDsOtherBranches = "";
                     CurrentReturnIDsOtherBranches = "";
+                    pnlReturnOtherBranch.Controls.Clear();
                 }
             }
             catch (Exception)
@@ -496,6 +497,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     TempSalesIDsOtherBranches = "";
                     CurrentSalesIDsOtherBranches = "";
+                    pnlSalesViewOtherBranch.Controls.Clear();
                 }
             }
             catch (Exception)
@@ -588,6 +590,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     TempSalesIDs = "";
                     CurrentSalesIDs = "";
+                    pnlSalesView.Controls.Clear();
                 }
             }
             catch (Exception)
