@@ -114,7 +114,7 @@ namespace JalroNia.Inventory.Transactions
                     if (AccountsSettings.SalesmanIncentive > 0) ITMaster.SalesManIncentive = General.Val(lblGrandTotal.Text) *
                             (General.Val(AccountsSettings.SalesmanIncentive) / 100);
 
-                    ITMaster.CashAmt = Convert.ToDouble(txtCashRcvd.Text);
+                    ITMaster.CashAmt = General.Val(txtCashRcvd.Text);
                     ITMaster.BankAmt = 0;
                     if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank((Convert.ToInt64
                                 (Dt.Tables[0].Rows[0]["LedgerID"]))))
@@ -233,7 +233,7 @@ namespace JalroNia.Inventory.Transactions
                 ITDetails.VatPercentage = General.Val(ds.Tables[0].Rows[i]["CSTPerc"].ToString());
                 ITDetails.CSTPerc = General.Val(ds.Tables[0].Rows[i]["CSTPerc"].ToString());
                 ITDetails.CSTAmt = General.Val(ds.Tables[0].Rows[i]["CSTAmt"].ToString());
-                ITDetails.TotalVatAmount = General.Val(ds.Tables[0].Rows[i]["CSTPerc"].ToString()); ;
+                ITDetails.TotalVatAmount = General.Val(ds.Tables[0].Rows[i]["CSTAmt"].ToString()); ;
                 ITDetails.GrossValue = General.Val(ds.Tables[0].Rows[i]["GrossValue"].ToString());
                 ITDetails.NetValue = General.Val(ds.Tables[0].Rows[i]["NetValue"].ToString());
                 ITDetails.NetAmount = General.Val(ds.Tables[0].Rows[i]["NetAmount"].ToString());
