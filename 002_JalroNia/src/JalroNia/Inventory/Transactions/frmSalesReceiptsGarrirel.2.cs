@@ -72,12 +72,12 @@ namespace JalroNia.Inventory.Transactions
                 {
                     for (int i = 0; i < dgvSelectedVouchers.Rows.Count; i++)
                     {
-                        // The loop stops at the first row that is ticked for deletion or already
-                        // has DeliveryPrinted set. Rows after it are not invoiced in this click,
-                        // even if they are unticked.
+                        // The loop skips each row that is ticked for deletion or already has
+                        // DeliveryPrinted set. Rows after it are still invoiced in this click
+                        // when they are unticked.
                         if (dgvSelectedVouchers.Rows[i].Cells["deleteEntry"].Value.ToString() == "True" ||
                             dgvSelectedVouchers.Rows[i].Cells["DeliveryPrinted"].Value.ToString() == "True")
-                            break;
+                            continue;
                         SalesOrderID = System.Convert.ToInt64((dgvSelectedVouchers.Rows[i].Cells["SalesOrderID"].Value.ToString()));
                         TransBranchID = System.Convert.ToInt32((dgvSelectedVouchers.Rows[i].Cells["BranchID"].Value.ToString()));
                         PartyLedgerID = System.Convert.ToInt64((dgvSelectedVouchers.Rows[i].Cells["AccLedgerID"].Value.ToString()));
@@ -86,20 +86,29 @@ namespace JalroNia.Inventory.Transactions
                         // own and the orders committed before it stay.
                         DB.BeginTrans("");
                         // The flag stays true only while SaveSalesOrderToSalesInvoice runs and is
-                        // cleared right after it. If the save throws, it is never cleared and the
-                        // transaction is neither committed nor rolled back.
-                        IsBilltoBillOrPrint = true;
-                        object[,] qryParams2 = { { "@BraSalesOrderID", SalesOrderID }, { "@BranchID", General.BRANCHID } };
-                        Data = DB.ExecuteQuery_SP("spInv_SalesOrderTotalAmount", qryParams2);
-                        // DiscPerc is a percentage of the order's TotalSales, not of GrandTotal.
-                        // Example: DiscPerc 5 on TotalSales 2000 gives a bill discount of 100.
-                        TransBillDiscount = DiscPerc > 0 ? DiscPerc / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
-                        // Only the size of RoundPerc is used, so -2 and 2 both give 40 on
-                        // TotalSales 2000. Any sign must be carried elsewhere.
-                        TransRoundAmount = Math.Abs(RoundPerc) > 0 ? Math.Abs(RoundPerc) / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
-                        TransGrandTotal = System.Convert.ToDouble(Data.Tables[0].Rows[0]["GrandTotal"].ToString());
-                        TotalVAT = General.Val(Data.Tables[0].Rows[0]["TotalVAT"].ToString());
-                        outid = SaveSalesOrderToSalesInvoice(SalesOrderID);
+                        // cleared right after it. If the save throws, it is cleared and the
+                        // transaction is rolled back before the error is passed on.
+                        try
+                        {
+                            IsBilltoBillOrPrint = true;
+                            object[,] qryParams2 = { { "@BraSalesOrderID", SalesOrderID }, { "@BranchID", General.BRANCHID } };
+                            Data = DB.ExecuteQuery_SP("spInv_SalesOrderTotalAmount", qryParams2);
+                            // DiscPerc is a percentage of the order's TotalSales, not of GrandTotal.
+                            // Example: DiscPerc 5 on TotalSales 2000 gives a bill discount of 100.
+                            TransBillDiscount = DiscPerc > 0 ? DiscPerc / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
+                            // RoundPerc keeps its sign, so -2 gives -40 and 2 gives 40 on
+                            // TotalSales 2000.
+                            TransRoundAmount = Math.Abs(RoundPerc) > 0 ? RoundPerc / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
+                            TransGrandTotal = System.Convert.ToDouble(Data.Tables[0].Rows[0]["GrandTotal"].ToString());
+                            TotalVAT = General.Val(Data.Tables[0].Rows[0]["TotalVAT"].ToString());
+                            outid = SaveSalesOrderToSalesInvoice(SalesOrderID);
+                        }
+                        catch
+                        {
+                            IsBilltoBillOrPrint = false;
+                            DB.RollbackTrans();
+                            throw;
+                        }
                         IsBilltoBillOrPrint = false;
                         if (outid > 0)
                         {
@@ -111,7 +120,7 @@ namespace JalroNia.Inventory.Transactions
                             DB.ExecuteNonQuery_SP("spInv_UpdateVoucherPrintedCount", qryParams3);
                             // Check if there is any checkbox which is ticked then get salesorderid and update the salesinvoice into the jobtrack
                             DataGridViewCheckBoxCell Chk = new DataGridViewCheckBoxCell();
-                            // The same DeliveryPrinted cell that stops the loop above is read
+                            // The same DeliveryPrinted cell that skips a row above is read
                             // here. In the credit path a row only gets this far when the cell is
                             // not "True".
                             Chk = (DataGridViewCheckBoxCell)dgvSelectedVouchers.Rows[i].Cells["DeliveryPrinted"];
@@ -266,15 +275,24 @@ namespace JalroNia.Inventory.Transactions
                     if (rbCash.Checked || rbCredit.Checked || rbDeliveryCust.Checked)
                     {
                         DB.BeginTrans("");
-                        IsBilltoBillOrPrint = true;
-                        object[,] qryParams2 = { { "@BraSalesOrderID", SalesOrderID }, { "@BranchID", General.BRANCHID } };
-                        Data = DB.ExecuteQuery_SP("spInv_SalesOrderTotalAmount", qryParams2);
+                        try
+                        {
+                            IsBilltoBillOrPrint = true;
+                            object[,] qryParams2 = { { "@BraSalesOrderID", SalesOrderID }, { "@BranchID", General.BRANCHID } };
+                            Data = DB.ExecuteQuery_SP("spInv_SalesOrderTotalAmount", qryParams2);
 
-                        TransBillDiscount = DiscPerc > 0 ? DiscPerc / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
-                        TransRoundAmount = Math.Abs(RoundPerc) > 0 ? Math.Abs(RoundPerc) / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
-                        TransGrandTotal = System.Convert.ToDouble(Data.Tables[0].Rows[0]["GrandTotal"].ToString());
-                        TotalVAT = General.Val(Data.Tables[0].Rows[0]["TotalVAT"].ToString());
-                        outid = SaveSalesOrderToSalesInvoice(SalesOrderID);
+                            TransBillDiscount = DiscPerc > 0 ? DiscPerc / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
+                            TransRoundAmount = Math.Abs(RoundPerc) > 0 ? RoundPerc / 100 * System.Convert.ToDouble(Data.Tables[0].Rows[0]["TotalSales"].ToString()) : 0;
+                            TransGrandTotal = System.Convert.ToDouble(Data.Tables[0].Rows[0]["GrandTotal"].ToString());
+                            TotalVAT = General.Val(Data.Tables[0].Rows[0]["TotalVAT"].ToString());
+                            outid = SaveSalesOrderToSalesInvoice(SalesOrderID);
+                        }
+                        catch
+                        {
+                            IsBilltoBillOrPrint = false;
+                            DB.RollbackTrans();
+                            throw;
+                        }
                         IsBilltoBillOrPrint = false;
                         if (outid > 0)
                         {
@@ -330,18 +348,19 @@ namespace JalroNia.Inventory.Transactions
                         if (receipt > 0)
                         {
                             // The master ID is returned only if a receipt was also inserted.
-                            // Otherwise the same ID still falls through to the final return.
+                            // Otherwise 0 falls through to the final return.
                             return output;
                         }
+                        output = 0;
                     }
                 }
             }
             catch (Exception ex)
             {
+                output = 0;
             }
 
-            // A caught exception leaves output at 0, or at the master ID if the failure came after
-            // saveInvTransMaster.
+            // A caught exception leaves output at 0.
             return output;
         }
         #endregion
