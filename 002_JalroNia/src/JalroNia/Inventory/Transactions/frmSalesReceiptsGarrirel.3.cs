@@ -48,7 +48,7 @@ namespace JalroNia.Inventory.Transactions
                     TM.AdjustMentType = "Add";
                     TM.StockUpdate = true;
                     TM.Amount = 0;
-                    TM.BillDiscount = General.Val(dsetSO.Tables[0].Rows[0]["SOM_TotalAmt"].ToString());
+                    TM.BillDiscount = 0;
                     TM.CashReceived = General.Val(dsetSO.Tables[0].Rows[0]["SOM_CashRcvd"].ToString());
                     TM.CashReturned = 0;
                     TM.PriceCategoryID = Convert.ToInt32(dsetSO.Tables[0].Rows[0]["SOM_PriceCategory"]);
