@@ -25,6 +25,10 @@ namespace JalroNia.Inventory.Transactions
             Boolean saveACR;
             string InvoiceNos = "";
             SelectedInvoices = "";
+            tempBranchID = ZenbeVia.General.BRANCHID;
+            tempCounterID = ZenbeVia.General.COUNTERID;
+            tempFinancialYearID = ZenbeVia.General.FINANCIALYEARID;
+            tempUserID = ZenbeVia.General.USERID;
             try
             {
                 saveACR = true;
@@ -86,9 +90,9 @@ namespace JalroNia.Inventory.Transactions
                     else
                         TransBillDiscount = DiscPerc > 0 ? DiscPerc / 100 * System.Convert.ToDouble(dsRetVal.Tables[0].Rows[0]["NetTotal"].ToString()) : 0;
 
-                    // Rounding is spread by its absolute percentage, so the stored share has no
-                    // sign even when the rounding reduced the bill.
-                    TransRoundAmount = System.Math.Abs(RoundPerc) > 0 ? System.Math.Abs(RoundPerc) / 100 * System.Convert.ToDouble(dsRetVal.Tables[0].Rows[0]["GrandTotalAmt"].ToString()) : 0;
+                    // Rounding is spread by its percentage, so the stored share keeps its sign
+                    // when the rounding reduced the bill.
+                    TransRoundAmount = System.Math.Abs(RoundPerc) > 0 ? RoundPerc / 100 * System.Convert.ToDouble(dsRetVal.Tables[0].Rows[0]["GrandTotalAmt"].ToString()) : 0;
                     TransGrandTotal = System.Convert.ToDouble(dsRetVal.Tables[0].Rows[0]["TransGrandTotal"].ToString());
                     // With several rows, each document counts as paid in full and nothing is
                     // returned; only a single row uses the typed cash and balance.
@@ -103,12 +107,15 @@ namespace JalroNia.Inventory.Transactions
                     PrevAmount = ZenbeVia.General.Val(dgvSelectedVouchers.Rows[j].Cells["balanceAmt"].Value.ToString());
                     salesordermasterID = System.Convert.ToInt64(dsRetVal.Tables[0].Rows[0]["refTransId"].ToString());
                     // In these modes an order is first turned into an invoice; a result of 0
-                    // aborts the whole receipt, and the globals switched above are not restored.
+                    // aborts the whole receipt after the globals switched above are restored.
                     if (rbCash.Checked || rbCredit.Checked || rbDeliveryCust.Checked)
                     {
                         r_InvTransactionID = SaveSalesOrderToSalesInvoice(InvTransactionMasterID);
                         if (r_InvTransactionID == 0)
+                        {
+                            RestoreTransContext();
                             return r_InvTransactionID;
+                        }
                     }
                     DataGridViewCheckBoxCell chkCol = new DataGridViewCheckBoxCell();
                     chkCol = (DataGridViewCheckBoxCell)dgvSelectedVouchers.Rows[j].Cells["chkSelect"];
@@ -128,7 +135,10 @@ namespace JalroNia.Inventory.Transactions
                         // the run. The second update's result is not checked.
                         dsRetVal = ZenbeVia.DB.ExecuteQuery_SP("spInvSalesTransactionMasterModification", objValue);
                         if (System.Convert.ToDouble(dsRetVal.Tables[0].Rows[0][0].ToString()) == 0)
+                        {
+                            RestoreTransContext();
                             return 0;
+                        }
 
                         if (r_InvTransactionID > 0)
                         {
@@ -136,8 +146,8 @@ namespace JalroNia.Inventory.Transactions
                             dsRetVal = ZenbeVia.DB.ExecuteQuery_SP("spInvSalesTransactionMasterModification", objValuetemp);
                         }
                     }
-                    // The globals are restored only on this path; a return or exception earlier in
-                    // the loop body leaves them set to the last row's values.
+                    // The globals are restored here; a return or exception earlier in the loop
+                    // body restores them before leaving.
                     ZenbeVia.General.BRANCHID = tempBranchID;
                     ZenbeVia.General.COUNTERID = tempCounterID;
                     ZenbeVia.General.FINANCIALYEARID = tempFinancialYearID;
@@ -145,11 +155,12 @@ namespace JalroNia.Inventory.Transactions
 
                     if (txtCashRcvd.Text != "")
                     {
-                        saveACR = SaveAccounts_Receipt(PartyLedgerID);
+                        saveACR = SaveAccounts_Receipt(PartyLedgerID) && saveACR;
 
                         // The ledger recorded on the originating order is looked up so a payment
                         // for an outstanding balance can go to that party when it differs from the
                         // receipt's party.
+                        LedID = 0;
                         if (salesordermasterID > 0)
                         {
                             object[,] objVæluefgprev = { { "@TransactionMasterID", salesordermasterID }, { "@BranchID", General.BRANCHID } };
@@ -170,11 +181,11 @@ namespace JalroNia.Inventory.Transactions
                             // Whenever the order's ledger differs from the party, the payment goes
                             // to the order's ledger for the previous balance.
                             if (salesordermasterID > 0 && LedID > 0 && LedID != PartyLedgerID)// outstanding entry (Payment) while previous balance exists
-                                saveACR = SaveAccounts_Payment(LedID, PrevAmount);
+                                saveACR = SaveAccounts_Payment(LedID, PrevAmount) && saveACR;
                             else if (salesordermasterID > 0 && LedID > 0 && LedID != PartyLedgerID && PrevAmount != General.Val(TransGrandTotal))
-                                saveACR = SaveAccounts_Payment(LedID, General.Val(TransGrandTotal));
+                                saveACR = SaveAccounts_Payment(LedID, General.Val(TransGrandTotal)) && saveACR;
                             else
-                                saveACR = SaveAccounts_Payment(PartyLedgerID, PrevAmount);
+                                saveACR = SaveAccounts_Payment(PartyLedgerID, PrevAmount) && saveACR;
                         }
 
                     }
@@ -210,8 +221,8 @@ namespace JalroNia.Inventory.Transactions
                         PrintVoucher(r_InvTransactionID);
                 }
 
-                // Only the outcome of the last row's account posting decides the result; failures
-                // on earlier rows are overwritten.
+                // A failed account posting on any row decides the result; failures on earlier
+                // rows are kept.
                 if (saveACR)
                 {
                     if (rbEditedInvoices.Checked)
@@ -234,8 +245,16 @@ namespace JalroNia.Inventory.Transactions
                 }
 
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { RestoreTransContext(); r_InvTransactionID = 0; }
             return r_InvTransactionID;
+        }
+
+        private void RestoreTransContext()
+        {
+            ZenbeVia.General.BRANCHID = tempBranchID;
+            ZenbeVia.General.COUNTERID = tempCounterID;
+            ZenbeVia.General.FINANCIALYEARID = tempFinancialYearID;
+            ZenbeVia.General.USERID = tempUserID;
         }
 
         /// <summary>
@@ -258,9 +277,11 @@ namespace JalroNia.Inventory.Transactions
                         r_AccTransID = SaveSalesAccMaster(r_InvTransMasterID);
                         if (r_AccTransID > 0)
                         {
-                            // This result is discarded; the inventory master ID is returned even
-                            // when the accounts details fail.
+                            // A failed accounts details save returns 0; otherwise the inventory
+                            // master ID is returned.
                             r_InvTransactionID = SaveSalesAccDetails(r_AccTransID, 0);
+                            if (r_InvTransactionID <= 0)
+                                return 0;
                             r_InvTransactionID = r_InvTransMasterID;
                             return r_InvTransactionID;
                         }
