@@ -166,7 +166,7 @@ namespace JalroNia.Tests
                 {
                     Func<long, Control> button = id => Get<Panel>(form, "pnlVouchers").Controls.Cast<Control>().Single(b => b.Tag.ToString() == id.ToString());
                     Assert.StartsWith("7441" + Environment.NewLine + "30.00" + Environment.NewLine + "Party 31", button(credit).Text);
-                    Assert.Contains("Ref Amt: 30", button(credit).Text);
+                    Assert.Contains("Bal Amt: 30", button(credit).Text);
                     // Two of the party's invoices pressed make the receipt; another party's is refused.
                     Call(form, "ActiveButton_Click", button(credit), EventArgs.Empty);
                     Call(form, "ActiveButton_Click", button(second), EventArgs.Empty);

@@ -350,7 +350,7 @@ namespace JalroNia.Inventory.Transactions
                     // "0.005".
                     if (ActiveTextbox.Text != "")
                     {
-                        if (Convert.ToDouble(ActiveTextbox.Text) == 0)
+                        if (Convert.ToDouble(ActiveTextbox.Text) == 0 && (!ActiveTextbox.Text.Contains(".") || ActiveTextbox.Text == "0.00"))
                             ActiveTextbox.Text = "";
                     }
                     ActiveTextbox.Text += value;
@@ -468,7 +468,7 @@ namespace JalroNia.Inventory.Transactions
                                     // total of 500 with a balance of 120 gives 380.
                                     RefAmount = Convert.ToDouble(Ds.Tables[0].Rows[i]["TotalSaleAmount"].ToString()) - BalAmount;
 
-                                    BTN.Text = Ds.Tables[0].Rows[i]["BillNumber"].ToString() + System.Environment.NewLine + NetAmount.ToString("0.00") + System.Environment.NewLine + Ds.Tables[0].Rows[i]["LedgerName"].ToString() + System.Environment.NewLine + "Ref Amt: " + BalAmount.ToString() + System.Environment.NewLine + "Bal Amt: " + RefAmount.ToString();
+                                    BTN.Text = Ds.Tables[0].Rows[i]["BillNumber"].ToString() + System.Environment.NewLine + NetAmount.ToString("0.00") + System.Environment.NewLine + Ds.Tables[0].Rows[i]["LedgerName"].ToString() + System.Environment.NewLine + "Ref Amt: " + RefAmount.ToString() + System.Environment.NewLine + "Bal Amt: " + BalAmount.ToString();
                                     //Set the font format
 
                                     BTN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Bold);
@@ -484,7 +484,7 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 RefAmount = Convert.ToDouble(Ds.Tables[0].Rows[i]["TotalSaleAmount"].ToString()) - BalAmount;
 
-                                BTN.Text = Ds.Tables[0].Rows[i]["SalesTransactionID"].ToString() + System.Environment.NewLine + NetAmount.ToString("0.00") + System.Environment.NewLine + Ds.Tables[0].Rows[i]["LedgerName"].ToString() + System.Environment.NewLine + "Ref Amt: " + BalAmount.ToString() + System.Environment.NewLine + "Bal Amt: " + RefAmount.ToString();
+                                BTN.Text = Ds.Tables[0].Rows[i]["SalesTransactionID"].ToString() + System.Environment.NewLine + NetAmount.ToString("0.00") + System.Environment.NewLine + Ds.Tables[0].Rows[i]["LedgerName"].ToString() + System.Environment.NewLine + "Ref Amt: " + RefAmount.ToString() + System.Environment.NewLine + "Bal Amt: " + BalAmount.ToString();
                                 //Set the font format
                                 BTN.Font = new System.Drawing.Font("Microsoft Sans Serif", 8f, System.Drawing.FontStyle.Bold);
                             }
