@@ -80,10 +80,12 @@ namespace JalroNia.Inventory.Transactions
                     txtTotal.Text = Convert.ToDouble(txtNetTotal.Text).ToString("0.00");
 
                 // 20170120 - adding roundoff amount
-                txtCashRcvd.Text = txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) + ZenbeVia.General.Val(txtRoundAmount.Text)).ToString("0.00");
+                txtGrandTotal.Text = (Convert.ToDouble(txtTotal.Text) + ZenbeVia.General.Val(txtRoundAmount.Text)).ToString("0.00");
+                if (chkTotalCashAsReceived.Checked && rbCash.Checked)
+                    txtCashRcvd.Text = txtGrandTotal.Text;
 
-                    // Cash received has just been set to the grand total, so the balance comes out
-                    // 0.00 on every call.
+                    // Cash received follows the grand total only when the option is ticked and
+                    // cash is the payment mode; otherwise the balance reflects the entered amount.
                     if (txtCashRcvd.Text != "")
                         txtBalanceToPay.Text = (Convert.ToDouble(txtCashRcvd.Text) - Convert.ToDouble(txtGrandTotal.Text)).ToString("0.00");
                     else
