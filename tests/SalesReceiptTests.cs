@@ -184,6 +184,26 @@ namespace JalroNia.Tests
             });
         }
 
+        // On the Cash Tender screen a customer's name typed and entered picks that customer's invoices into the receipt.
+        [Fact]
+        public void TheCashTenderScreenPicksTheInvoicesOfANameEntered()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7481, 'Party 7481', 400102)");
+                SalesInvoiceTests.Save(0, "SAL", "7481", 7481, (SalesInvoiceTests.Product("Salt GN"), 2, 15));
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceiptsGarrirel())
+                {
+                    Call(form, "txtCustomerName_Enter", null, EventArgs.Empty);
+                    Get<TextBox>(form, "txtCustomerName").Text = "party 7481";
+                    Call(form, "txtCustomerName_KeyPress", null, new KeyPressEventArgs('\r'));
+                    Assert.Equal(new[] { "7481" }, Get<DataGridView>(form, "dgvSelectedVouchers").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["cInvoiceNo"].Value.ToString()));
+                }
+            });
+        }
+
         // A receipt opened for editing (frmEditSalesReceipt, as the collection report's double click opens it): the user
         // steps into the bill discount (its 0.00 is cleared for typing), on to the return amount and back again.
         [Fact]

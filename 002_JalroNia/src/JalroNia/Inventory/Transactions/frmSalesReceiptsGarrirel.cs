@@ -227,8 +227,8 @@ namespace JalroNia.Inventory.Transactions
         {
             if (txtBillDiscPerc.Text != "")
             {
-                if (Convert.ToDouble(txtBillDiscPerc.Text) > 100) txtBillDiscPerc.Text = "100.00";
-                else if (Convert.ToDouble(txtBillDiscPerc.Text) == 0) txtBillDisc.Text = "0.00";
+                if (General.Val(txtBillDiscPerc.Text) > 100) txtBillDiscPerc.Text = "100.00";
+                else if (General.Val(txtBillDiscPerc.Text) == 0) txtBillDisc.Text = "0.00";
             }
         }
 
@@ -405,8 +405,8 @@ namespace JalroNia.Inventory.Transactions
             double price = 0;
             string closeyn = "";
             // Each selected row is handled in turn: its job-track print details are saved with
-            // InvoiceGenerated true, the order is linked to the invoice ID, and the invoice is
-            // printed. The same invoice is therefore printed once per selected row.
+            // InvoiceGenerated true and the order is linked to the invoice ID. The invoice is
+            // printed once after all rows are handled.
             for (int i = 0; i < dgvSelectedVouchers.Rows.Count; i++)
             {
                 // The ID column holds the order number used by the job-track procedures. A null
@@ -427,8 +427,8 @@ namespace JalroNia.Inventory.Transactions
                 DB.ExecuteQuery_SP("SP_SaveJobTrackPrintDetails", Parameters);
 
                 UpdateSalesOrderIDToSalesInvoiceIDInJobTrack(so_no, conv_inv_mid);
-                PrintVoucher(conv_inv_mid, false);
             }
+            if (dgvSelectedVouchers.Rows.Count > 0) PrintVoucher(conv_inv_mid, false);
 
             
         }
@@ -551,7 +551,7 @@ namespace JalroNia.Inventory.Transactions
                             // The search term is the part of this string after its last comma,
                             // compared without regard to case. Example: typing "Smith, John"
                             // searches for " JOHN", including the leading space.
-                            string TempName = "@CUSTOMERDETAILS:" + ActiveTextbox.Text;
+                            string TempName = "@CUSTOMERDETAILS:," + ActiveTextbox.Text;
 
                             // Every control in the voucher panel is cast to a button, so the panel
                             // must hold buttons only or the cast throws. The exception is then
