@@ -214,6 +214,8 @@ namespace JalroNia.Inventory.Transactions
                             // Each sales order gets its own transaction, so an order that fails to
                             // convert is rolled back without undoing orders already committed.
                             ZenbeVia.DB.BeginTrans("");
+                            try
+                            {
                             // IsBilltoBillOrPrint is true only while SaveSalesOrderToSalesInvoice
                             // runs for this row.
                             IsBilltoBillOrPrint = true;
@@ -234,6 +236,16 @@ namespace JalroNia.Inventory.Transactions
                             TransGrandTotal = Convert.ToDouble(dsTemp.Tables[0].Rows[0]["TransPayableAmount"].ToString());
                             TotalVAT = ZenbeVia.General.Val(dsTemp.Tables[0].Rows[0]["VAT"].ToString());
                             tSInvoiceTransID = SaveSalesOrderToSalesInvoice(tSOrderTransID);
+                            }
+                            catch (Exception)
+                            {
+                                ZenbeVia.DB.RollbackTrans();
+                                throw;
+                            }
+                            finally
+                            {
+                                IsBilltoBillOrPrint = false;
+                            }
                             IsBilltoBillOrPrint = false;
                             {
                                 // A non-positive ID from SaveSalesOrderToSalesInvoice means
@@ -438,8 +450,8 @@ namespace JalroNia.Inventory.Transactions
         }
 
         /// <summary>
-        /// Returns 0 only when the receipt insert returns a non-positive value. Every other path,
-        /// including no rows, a false result from SaveAccounts_Receipt, or an exception, returns 1.
+        /// Returns 0 when the receipt insert returns a non-positive value or an exception is thrown.
+        /// Every other path, including no rows or a false result from SaveAccounts_Receipt, returns 1.
         /// </summary>
         private Int64 Save()
         {
@@ -462,7 +474,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return 0; }
             return result;
         }
       
