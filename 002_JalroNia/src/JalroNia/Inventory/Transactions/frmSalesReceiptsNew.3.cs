@@ -20,11 +20,11 @@ namespace JalroNia.Inventory.Transactions
                 if (General.ShowMessageBox("Do you want to clear the selected Vouchers", "Briterel", MessageBoxButtons.YesNo,
                         MessageBoxIcon.Information) == DialogResult.Yes)
                 {
-                    // Tenders are deleted for every row in the grid, each under the current branch
-                    // rather than the row's own branch.
+                    // Tenders are deleted for every row in the grid, each under the row's own
+                    // branch.
                     for (var i = 0; i < dgvSelectedVouchers.Rows.Count; i++)
                     {
-                        DB.ExecuteQuery("DELETE tTransTenders WHERE BranchID=" + General.BRANCHID +
+                        DB.ExecuteQuery("DELETE tTransTenders WHERE BranchID=" + Convert.ToInt32(dgvSelectedVouchers.Rows[i].Cells["cBranchID"].Value.ToString()) +
                                         " AND  TransMasterID=" +
                                         Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["cTransMasterID"].Value.ToString()));
                     }
@@ -59,11 +59,11 @@ namespace JalroNia.Inventory.Transactions
         }
         private void btnSendToBankPOS_Click(object sender, EventArgs e)
         {
-            // The bank amount is the grand total less cash, ignoring txtReceivedAmt, unlike the
+            // The bank amount is the grand total less cash and txtReceivedAmt, as in the
             // double-click and checkbox handlers. The terminal is sent the rounded text value, not
             // the raw difference.
-            txtBankAmount.Text = (General.Val(txtGrandTotal.Text) -
-                                   General.Val(txtCashRcvd.Text)).ToString(General.GetNumericFormatWithoutComma());
+            txtBankAmount.Text = (General.Val(txtGrandTotal.Text) - General.Val(txtCashRcvd.Text) -
+                                   General.Val(txtReceivedAmt.Text)).ToString(General.GetNumericFormatWithoutComma());
 
             // The card terminal is used only when the POS-PINE add-on is installed. Otherwise only
             // the field is filled.
@@ -164,15 +164,17 @@ namespace JalroNia.Inventory.Transactions
                     ds = DB.ExecuteQuery_SP("frmSalesRecepitsNew_saveInvTransMaster", ParRet);
                     // The global branch, counter, financial year and user are switched to the
                     // bill's own values so the saves below post under that bill's context. They
-                    // are put back only at the end of each pass, so an exception or early return
-                    // in between leaves the globals holding the bill's values.
+                    // are put back at the end of that part of each pass, also on an exception or
+                    // early return.
                     tempBranchID = General.BRANCHID;
-                    General.BRANCHID = TransBranchID;
                     tempCounterID = General.COUNTERID;
-                    General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["cCounterID"].Value.ToString());
                     tempFinancialYearID = General.FINANCIALYEARID;
-                    General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["cFinancialYearID"].Value.ToString());
                     tempUserID = General.USERID;
+                    try
+                    {
+                    General.BRANCHID = TransBranchID;
+                    General.COUNTERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["cCounterID"].Value.ToString());
+                    General.FINANCIALYEARID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["cFinancialYearID"].Value.ToString());
                     General.USERID = Convert.ToInt64(dgvSelectedVouchers.Rows[i].Cells["cUserID"].Value.ToString());
 
                     // A retail invoice gets a discount share only when it is the only selected
@@ -189,9 +191,9 @@ namespace JalroNia.Inventory.Transactions
                     else
                         TransBillDiscount = DiscPerc > 0 ? DiscPerc / 100 * Convert.ToDouble(ds.Tables[0].Rows[0]["BillAmount"].ToString()) : 0;
 
-                    // The rounding sign is dropped, so a negative round amount is stored as a
-                    // positive share. Example: RoundPerc -0.2 on a bill amount of 500 gives 1.
-                    TransRoundAmount = Math.Abs(RoundPerc) > 0 ? Math.Abs(RoundPerc) / 100 * Convert.ToDouble(ds.Tables[0].Rows[0]["BillAmount"].ToString()) : 0;
+                    // The rounding keeps its sign, so a negative round amount is stored as a
+                    // negative share. Example: RoundPerc -0.2 on a bill amount of 500 gives -1.
+                    TransRoundAmount = Math.Abs(RoundPerc) > 0 ? RoundPerc / 100 * Convert.ToDouble(ds.Tables[0].Rows[0]["BillAmount"].ToString()) : 0;
                     TransGrandTotal = Convert.ToDouble(ds.Tables[0].Rows[0]["GrandTotal"].ToString());
                     // With several bills each one is treated as fully paid in cash with no change.
                     // The typed cash and balance figures apply only when a single bill is
@@ -239,10 +241,14 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
 
-                    General.BRANCHID = tempBranchID;
-                    General.COUNTERID = tempCounterID;
-                    General.FINANCIALYEARID = tempFinancialYearID;
-                    General.USERID = tempUserID;
+                    }
+                    finally
+                    {
+                        General.BRANCHID = tempBranchID;
+                        General.COUNTERID = tempCounterID;
+                        General.FINANCIALYEARID = tempFinancialYearID;
+                        General.USERID = tempUserID;
+                    }
                     if (txtCashRcvd.Text != "")
                     {
                         Result = SaveAccounts_Receipt(PartyLedgerID);
@@ -316,6 +322,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception EX)
             {
+                TransID = 0;
             }
             return TransID;
         }
@@ -323,7 +330,7 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// This chains master, details, account master and account details. Each step runs only if
         /// the previous one returned a positive ID. The result is the new sales master ID, or 0
-        /// when an early step fails. The account details result is overwritten and not checked.
+        /// when an early step fails. A failed account details step also gives 0.
         /// </summary>
         private long SaveSalesOrderToSalesInvoice(long m_TransID)
         {
@@ -341,7 +348,7 @@ namespace JalroNia.Inventory.Transactions
                         if (SaleAccMasterID > 0)
                         {
                             MasterID = SaveSalesAccDetails(SaleAccMasterID);
-                            MasterID = SaleTransID;
+                            MasterID = MasterID > 0 ? SaleTransID : 0;
                             return MasterID;
                         }
                     }
@@ -361,8 +368,8 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// When reprint authorisation is on and the voucher was printed before, the user must
         /// authorise in a dialog. The dialog is expected to set IsAuthorised, which is reset to
-        /// false first so that closing it counts as a refusal. Any exception, including VrNumber
-        /// not parsing as a number, ends the method without printing.
+        /// false first so that closing it counts as a refusal. Any exception ends the method
+        /// without printing. An empty VrNumber is read as 0 for the reprint count.
         /// </summary>
         private void PrintVoucher(long InvTransMasterID, bool isReprint = false, string DesignType = "", string FORMTYPE = "VAT",string prefix="",string VrNumber="")
         {
@@ -373,7 +380,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     DataSet ds = new DataSet();
                     // BILLNO is still empty at this point, so @TRANSDATE gets an empty string.
-                    object[,] param = { { "@TRANSDATE", BILLNO }, { "@TRANSNO", Convert.ToInt64(VrNumber) }, { "@BRANCHID", General.BRANCHID } };
+                    object[,] param = { { "@TRANSDATE", BILLNO }, { "@TRANSNO", Convert.ToInt64(General.Val(VrNumber)) }, { "@BRANCHID", General.BRANCHID } };
                     ds = DB.ExecuteQuery_SP("frmPurchInvoiceNew_GetReprintedCount", param);
                     if (Convert.ToInt32(ds.Tables[0].Rows[0]["CountofRePrint"]) > 0)
                     {
