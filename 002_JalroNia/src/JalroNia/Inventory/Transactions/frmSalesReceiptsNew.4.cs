@@ -316,9 +316,9 @@ namespace JalroNia.Inventory.Transactions
 
             #region Bill Discount
 
-            // The discount line is saved only when the voucher type is "Receipt". A "Contra
-            // Transfer" call never posts it, so the discount is booked once even when both cash
-            // and bank are paid.
+            // The discount line is saved when the voucher type is "Receipt". A "Contra
+            // Transfer" call posts it only when no cash is received, so the discount is booked
+            // once even when both cash and bank are paid.
             if (TD.Discount > 0)
             {
                 if (VoucherType == "Receipt")
@@ -332,7 +332,7 @@ namespace JalroNia.Inventory.Transactions
                     long I = TD.Save();
                     if (I == 0) return 0;
                 }
-                else if (VoucherType == "Payment" && ZenbeVia.General.Val(txtCashRcvd.Text) == 0)
+                else if (VoucherType == "Contra Transfer" && ZenbeVia.General.Val(txtCashRcvd.Text) == 0)
                 {
                     TD.LedgerID = ZenbeVia.Settings.InventorySettings.defaultBillDiscGivenAccount;
                     TD.RelatedLedgerID = PartyLedgerID;
