@@ -142,10 +142,10 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else if (value == "Enter")
                 {
-                    // Adds a point to a non-zero value or to one with a minus sign. The check does
-                    // not look for an existing point, so a second one can be added.
-                    if ((this.ActiveTextbox.Text != "" && Convert.ToDouble(this.ActiveTextbox.Text) != 0) || this.ActiveTextbox.Text.Contains("-") == true)
-                        this.ActiveTextbox.Text += ".";
+                    // Adds a point to a non-zero value or to one with a minus sign, unless the
+                    // value already has a point. A lone minus sign becomes "-0.".
+                    if (!this.ActiveTextbox.Text.Contains(".") && (this.ActiveTextbox.Text.Contains("-") == true || (this.ActiveTextbox.Text != "" && Convert.ToDouble(this.ActiveTextbox.Text) != 0)))
+                        this.ActiveTextbox.Text += (this.ActiveTextbox.Text == "-" ? "0." : ".");
                 }
                 else if (this.ActiveTextbox.Name == this.txtGrandTotal.Name)
                     this.ActiveTextbox.Text += value;
@@ -349,7 +349,8 @@ namespace JalroNia.Inventory.Transactions
                 else
                 {
                     // An empty result resets both signatures, so the next non-empty result always
-                    // rebuilds. Panel buttons from the previous list are not removed here.
+                    // rebuilds. Panel buttons from the previous list are removed here.
+                    pnlVouchers.Controls.Clear();
                     TempSalesIDs = "";
                     CurrentSalesIDs = "";
                 }
@@ -420,9 +421,8 @@ namespace JalroNia.Inventory.Transactions
                         {
                             this.txtNetTotal.Text = (Convert.ToDouble(this.txtNetTotal.Text) + (Convert.ToDouble(this.dgvSelectedVouchers.Rows[i].Cells["BillToBillAmount"].Value.ToString()))).ToString(General.GetNumericFormat());
                         }
-                        // The discount is overwritten rather than added, so with several rows only
-                        // the last checked row's discount stays.
-                        this.txtBillDisc.Text = (Convert.ToDouble(this.dgvSelectedVouchers.Rows[i].Cells["Discount"].Value.ToString())).ToString(General.GetNumericFormat());
+                        // The discount of each checked row is added to the total discount.
+                        this.txtBillDisc.Text = (General.Val(this.txtBillDisc.Text) + (Convert.ToDouble(this.dgvSelectedVouchers.Rows[i].Cells["Discount"].Value.ToString()))).ToString(General.GetNumericFormat());
                         this.txtRoundAmount.Text = (Convert.ToDouble(this.txtRoundAmount.Text) + (Convert.ToDouble(this.dgvSelectedVouchers.Rows[i].Cells["RoundOffAmount"].Value.ToString()))).ToString(General.GetNumericFormat());
                         this.txtReceivedAmt.Text = (Convert.ToDouble(this.txtReceivedAmt.Text) + (Convert.ToDouble(this.dgvSelectedVouchers.Rows[i].Cells["SettledAmount"].Value.ToString()))).ToString(General.GetNumericFormat());
                         // Only unsettled rows add to the total and grand total. Part-settled rows
