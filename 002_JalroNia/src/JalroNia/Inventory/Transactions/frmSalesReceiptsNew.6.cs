@@ -201,7 +201,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error,
+                   MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
