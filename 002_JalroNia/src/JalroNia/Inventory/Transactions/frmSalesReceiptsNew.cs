@@ -279,11 +279,11 @@ namespace JalroNia.Inventory.Transactions
         {
             if (txtBillDiscPerc.Text != "")
             {
-                // Percentages above 100 are clamped to 100; a zero percentage zeroes the discount
-                // amount. A non-numeric value throws, since this handler has no try block.
-                if (Convert.ToDouble(txtBillDiscPerc.Text) > 100)
+                // Percentages above 100 are clamped to 100; a zero or non-numeric percentage zeroes
+                // the discount amount.
+                if (General.Val(txtBillDiscPerc.Text) > 100)
                     txtBillDiscPerc.Text = "100";
-                else if (Convert.ToDouble(txtBillDiscPerc.Text) == 0)
+                else if (General.Val(txtBillDiscPerc.Text) == 0)
                     txtBillDisc.Text = "0";
             }
         }
@@ -508,12 +508,14 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            bool inTrans = false;
             try
             {
                 // Save is expected to open the database transaction: a positive return commits it
                 // and anything else rolls it back, so Save must not commit or roll back by itself.
                 if (ValidateControls())
                 {
+                    inTrans = true;
                     long ret = Save();
                     if (ret > 0)
                     {
@@ -521,6 +523,7 @@ namespace JalroNia.Inventory.Transactions
                         // keeps the selected party for the next attempt.
                         PartyLedgerID = 0;
                         DB.CommitTrans();
+                        inTrans = false;
                         // The drawer opens only after the commit, so a rolled-back save never
                         // opens it.
                         if (chkOpenCashDrawer.Checked)
@@ -535,14 +538,21 @@ namespace JalroNia.Inventory.Transactions
                     }
                     else
                     {
+                        inTrans = false;
                         DB.RollbackTrans();
                         General.ShowMessageBox("Voucher Save Failed...", "BRITEREL ERP", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
-                General.ShowMessageBox("Please enter valid Paid Amount...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                if (inTrans)
+                {
+                    DB.RollbackTrans();
+                    General.ShowMessageBox("Voucher Save Failed... " + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                }
+                else
+                    General.ShowMessageBox("Please enter valid Paid Amount...", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
