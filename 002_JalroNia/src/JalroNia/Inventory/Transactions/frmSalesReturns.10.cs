@@ -404,7 +404,7 @@ namespace JalroNia.Inventory.Transactions
                 case "DiscountPercentage":
                     // A blocked discount right sets the whole column read-only, not just this
                     // cell, and it stays that way for the rest of the form's life.
-                    if (UserRights.HasBlockedDiscountRight(FormCode))
+                    if (dgvInventory.Columns[e.ColumnIndex].Name == "DiscountPercentage" && UserRights.HasBlockedDiscountRight(FormCode))
                     {
                         dgvInventory.Columns[e.ColumnIndex].ReadOnly = true;
                     }
