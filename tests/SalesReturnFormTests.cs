@@ -162,6 +162,37 @@ namespace JalroNia.Tests
                 Assert.Equal((2.0, 3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
             });
 
+        // A return whose cash paid box the user leaves empty (nothing paid back) is saved, the empty box read as nothing
+        // paid (its save stopped on converting the empty text).
+        [Fact]
+        public void TheSalesReturnIsSavedWithItsCashPaidBoxLeftEmpty() =>
+            Open(() =>
+            {
+                new ValraTo.Masters.Employees { EmployeeCode = "SRC1", EmployeeName = "Salesman SRC", IsActive = true, DOJ = DateTime.Today,
+                    DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                return new JalroNia.Inventory.Transactions.frmSalesReturns("SLR", "", "", "New", "SR");
+            }, (form, field) =>
+            {
+                long pen = SalesInvoiceTests.Product("Pen SRC");
+                var grid = (DataGridView)field("dgvInventory");
+                var cells = grid.Rows[0].Cells;
+                cells["ProductID"].Value = pen; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(pen);
+                cells["UnitID"].Value = 1; cells["Quantity"].Value = 2; cells["UnitPrice"].Value = 10;
+                grid.CurrentCell = cells["UnitPrice"];
+                form.GetType().GetMethod("CalculateRowAmount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                var party = (ComboBox)field("cbParty");
+                party.SelectedIndex = Enumerable.Range(0, party.Items.Count).First(i => party.GetItemText(party.Items[i]) == "Cash");
+                var salesman = (ComboBox)field("cbEmployee");
+                salesman.SelectedIndex = Enumerable.Range(0, salesman.Items.Count).First(i => salesman.GetItemText(salesman.Items[i]).Contains("Salesman SRC"));
+                ((Control)field("txtVrNumber")).Text = "6621";
+                ((Control)field("txtCashPaid")).Text = "";
+                ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = true;
+                try { Answering(() => form.GetType().GetMethod("btnSave_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })); }
+                finally { ZenbeVia.Settings.AccountsSettings.DoNotPostAccountsForEachCashSales = false; }
+                Assert.Equal(20.0, Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT GrandTotal FROM tb_InvTransactionMaster WHERE VoucherType = 'SLR' AND VoucherNumber = '6621'")));
+                Assert.Equal(2.0, SalesInvoiceTests.Stock(pen));
+            });
+
         // Runs a step that may show message boxes: each is read and answered with its first button.
         static List<string> Answering(Action step)
         {

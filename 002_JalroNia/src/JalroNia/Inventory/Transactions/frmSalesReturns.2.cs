@@ -99,9 +99,9 @@ namespace JalroNia.Inventory.Transactions
 				IM.StockUpdate = AllowStockUpdate;
 				IM.IsInvoiced = false;
 				IM.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue?.ToString());
-				// Unlike the other numeric fields, this has no "0" prefix, so an empty or
-				// non-numeric cash box throws here and the whole save returns 0.
-				IM.CashAmt = Convert.ToDouble(txtCashPaid.Text);
+				// As with the other numeric fields, a "0" prefix lets an empty cash box read as
+				// zero; a non-numeric value still throws here and the whole save returns 0.
+				IM.CashAmt = Convert.ToDouble("0" + txtCashPaid.Text);
 				// Cash paid back is capped at the grand total, e.g. cash 1200 against a total of
 				// 1000 is stored as 1000.
 				if (IM.CashAmt > Convert.ToDouble(lblGrandTotal.Text)) IM.CashAmt = Convert.ToDouble(lblGrandTotal.Text);
