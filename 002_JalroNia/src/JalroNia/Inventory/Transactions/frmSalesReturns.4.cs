@@ -481,6 +481,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                retVal = false;
             }
 
             return retVal;
