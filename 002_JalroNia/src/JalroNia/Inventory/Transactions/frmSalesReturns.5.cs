@@ -21,13 +21,13 @@ namespace JalroNia.Inventory.Transactions
                 inventoryTransactionMaster.InvTransactionMasterID = InvTransMasterID;
                 dsGetTransDetails = inventoryTransactionMaster.LoadInvTransactionDetailsInvTransactionMasterID();
                 // The auto summary stays off while cells are written and is computed once after
-                // the loop. If anything in the loop throws, it is never turned back on.
+                // the loop. If anything in the loop throws, the catch turns it back on and shows
+                // the error.
                 dgvInventory.ShowAutoSummary = false;
                 
                 // Adds all the rows at once and then fills them by index from 0, so the grid must
                 // be empty beforehand or existing rows get overwritten. With zero detail rows,
-                // Rows.Add(0) throws. The outer catch swallows that, so no rows appear,
-                // CalculateTotal is skipped and ShowAutoSummary stays false.
+                // Rows.Add(0) throws, so no rows appear and the catch shows the error.
                 dgvInventory.Rows.Add(dsGetTransDetails.Tables[0].Rows.Count);
                 for (int r = 0; r < dsGetTransDetails.Tables[0].Rows.Count; r++)
                 {
@@ -98,7 +98,12 @@ namespace JalroNia.Inventory.Transactions
                 CalculateTotal();
             }
             catch (Exception ex2)
-            {}
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex2.Message);
+            }
         }
 
         private void GetNextSIVrNo()
