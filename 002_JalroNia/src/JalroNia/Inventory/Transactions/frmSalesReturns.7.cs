@@ -320,7 +320,8 @@ namespace JalroNia.Inventory.Transactions
 
                 // The scheme steps run in priority order. A scheme discount is tried first, then a
                 // special price if that is zero, then buy and free quantities if that is also
-                // zero. With schemes off, the discount amount is cleared.
+                // zero. With schemes off, the discount amount is cleared when a category rate
+                // was applied.
                 if(InventorySettings.MaintainSchemes)
                 {
                     LoadSchemeDiscount(System.Convert.ToInt64(DTable.Rows[0][ColItemId.Name].ToString()));
@@ -350,7 +351,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    dgvInventory.CurrentRow.Cells[ColDiscount.Index].Value = "";
+                    if(Rt1 != 0) dgvInventory.CurrentRow.Cells[ColDiscount.Index].Value = "";
                 }
 
                 dgvInventory.CurrentRow.Cells[ColDiscountFlag.Index].Value = DTable.Rows[0][ColDiscountFlag.Name].ToString();
@@ -379,7 +380,7 @@ namespace JalroNia.Inventory.Transactions
                 // becomes 100.
                 dgvInventory.CurrentRow.Cells[ColGrossPPercent.Index].Value = dgvInventory.CurrentRow.Cells[ColIndRateIncTax.Index].Value;
                 double Sdv = 0, Sv = 0;
-                Sdv = System.Convert.ToDouble("" + dgvInventory.CurrentRow.Cells[ColTotal.Index].Value);
+                Sdv = ZenbeVia.General.Val("" + dgvInventory.CurrentRow.Cells[ColTotal.Index].Value);
                 if(Sdv > 0 && chkShowRateBeforeTax.Checked)
                 {
                     Sv = System.Convert.ToDouble("" + dgvInventory.CurrentRow.Cells[ColGrossPPercent.Index].Value) / (1 + Sdv / 100);
