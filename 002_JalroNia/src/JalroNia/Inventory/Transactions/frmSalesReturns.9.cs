@@ -336,11 +336,9 @@ namespace JalroNia.Inventory.Transactions
             if (General.DBID_VALUE == "3919")
             {
                 lblReturnPayable.Visible = cbReturnPayable.Visible = true;
-                DataSet dsParty = new DataSet();
                 // Selects the highest active ledger whose date range covers today as the return
                 // payable account.
-                dsParty = DB.ExecuteQuery("SELECT MAX(LedgerID) as LedgerID FROM Ledger WHERE Deactivated='False' AND @Today BETWEEN FromDate AND ToDate");
-                cbReturnPayable.SelectedValue = Convert.ToInt64(dsParty.Tables[0].Rows[0]["LedgerID"]);
+                cbReturnPayable.SelectedValue = Convert.ToInt64(DB.ExecuteScalar("SELECT MAX(LedgerID) as LedgerID FROM Ledger WHERE Deactivated='False' AND @Today BETWEEN FromDate AND ToDate", new object[,] { { "Today", DateTime.Today } }));
             }
            
             // The default customer is applied only to fresh entries, not to entries filled from
