@@ -76,7 +76,7 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before it is reassigned, so each attempt starts from the
                 // full lookup result and not from the previous filtered view.
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "BarCode = '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "BarCode = '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
                 // ProductMatchBarCode blocks weighing-barcode decoding below and the
                 // unit-conversion block further down.
@@ -86,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtbl.Rows.Count == 0)
             {
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "BarCode1 = '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "BarCode1 = '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
                 // Productmatchpcd makes the row take its unit and price from the UOM,
                 // proCategoryProductId, PricingwithoutTax and mrp columns.
@@ -95,7 +95,7 @@ namespace JalroNia.Inventory.Transactions
             if (dtbl.Rows.Count == 0)
             {
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "BarcodeId = '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "BarcodeId = '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
                 if (dtbl.Rows.Count > 0) Productmatchpcd = true;
             }
@@ -105,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
                 drvProducts.RowFilter = "";
                 // LIKE is used without wildcards added here, so it matches only wildcards the user
                 // typed. Otherwise it acts as an exact, case-insensitive compare.
-                drvProducts.RowFilter = "ProductName like '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "ProductName like '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
                 // ProductmatchName makes the row take its unit and price from the BarcodeUOM,
                 // purwholesalepriceid, PriceWithoutTax and RetailPrice columns.
@@ -114,26 +114,26 @@ namespace JalroNia.Inventory.Transactions
             if (dtbl.Rows.Count == 0)
             {
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "ProductGroup like '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "ProductGroup like '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
                 if (dtbl.Rows.Count > 0) ProductmatchName = true;
             }
             if (dtbl.Rows.Count == 0)
             {
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "ProductCode = '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
             }
             if (dtbl.Rows.Count == 0)
             {
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "ProductName = '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "ProductName = '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
             }
             if (dtbl.Rows.Count == 0)
             {
                 drvProducts.RowFilter = "";
-                drvProducts.RowFilter = "ProductDescription = '" + dgvInventory.CurrentRow.Cells[colBarCode.Name].Value.ToString().Replace("'", "''") + "'";
+                drvProducts.RowFilter = "ProductDescription = '" + Convert.ToString(dgvInventory.CurrentRow.Cells[colBarCode.Name].Value).Replace("'", "''") + "'";
                 dtbl = drvProducts.ToTable();
                 // A description match sets a flag only when exactly one row is found. Which flag
                 // is set depends on CategoryProductId equalling one of the two id columns, and
