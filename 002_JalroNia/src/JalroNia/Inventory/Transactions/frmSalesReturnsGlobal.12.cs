@@ -356,7 +356,7 @@ namespace JalroNia.Inventory.Transactions
                 return;
             }            
             // E-invoice status is checked only for these return form types; a cancelled IRN locks
-            // save, delete and edit, but the checks below still run.
+            // save, delete and edit, and edit mode is not entered.
             if (Settings.InventorySettings.EnableEInvoice && (FORMTYPE.ToUpper() == "SALESRETURN" || FORMTYPE.ToUpper() == "KSA_SALESRETURN" || FORMTYPE.ToUpper() == "KSA_INV_SALESRETURN"))
             {                
                 DataTable ITable = EwayBill.GetEInvoiceDetailsByID(InvTransMasterID).Tables[0];
@@ -376,6 +376,7 @@ namespace JalroNia.Inventory.Transactions
                     lblsalesreturnsubmition.Text = "E-invoice Return Cancelled";
                     lblsalesreturnsubmition.BackColor = Color.LightYellow;
                     btnSave.Enabled = btnDelete.Enabled = btnEdit.Enabled = false;
+                    return;
                 }
             }            
             InventoryTransactionMaster objTransmast = new InventoryTransactionMaster();
