@@ -163,13 +163,13 @@ namespace JalroNia.Inventory.Transactions
 
                                     // In global mode, on a form with a form type, for anything
                                     // except a credit note, the rate is rebuilt as the sum of the
-                                    // tax amount, cess and state cess cells, and the value read
+                                    // tax rate, cess and state cess cells, and the value read
                                     // above is discarded.
                                     if (ZenbeVia.General.IS_APP_GLOBAL
                                                     && this.FORMTYPE != ""
                                                     && this.VOUCHERTYPE != Voucher.CREDIT_NOTE)
                                     {
-                                        taxrate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Cols.SALES_TAX_AMOUNT].Value.ToString());
+                                        taxrate = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Cols.SALES_TAXRATE].Value.ToString());
                                         taxrate += ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Cols.SALES_CESSRATE].Value.ToString());
                                         taxrate += ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Cols.SALES_CESS_ACT_VALUEPERQTY].Value.ToString());
                                         taxrate += ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[Cols.SALES_STATECESSRATE].Value.ToString());
