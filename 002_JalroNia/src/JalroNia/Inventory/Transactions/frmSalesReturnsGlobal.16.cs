@@ -115,20 +115,25 @@ namespace JalroNia.Inventory.Transactions
             return 1;
         }
 
+        private static long ToIdOrMinusTwo(string Value)
+        {
+            return string.IsNullOrEmpty(Value) ? -2 : Convert.ToInt64(Value);
+        }
+
         private void btnProdSummary_Click(object sender, EventArgs e)
         {
 
             try
             {
                 long WarehouseId = -1;
-                // Prefixing "-2" means an empty cell value still parses: it gives -2, which the
+                // An empty cell value gives -2, which the
                 // check below treats as no product.
-                long ProductID = Convert.ToInt64("-2" + dgvInventory.CurrentRow.Cells["ProdProductId"].Value.ToString());
-                long UOMID = Convert.ToInt64("-2" + dgvInventory.CurrentRow.Cells["UOM"].Value.ToString());
+                long ProductID = ToIdOrMinusTwo(dgvInventory.CurrentRow.Cells["ProdProductId"].Value.ToString());
+                long UOMID = ToIdOrMinusTwo(dgvInventory.CurrentRow.Cells["UOM"].Value.ToString());
                 // Without warehouse tracking the warehouse stays -1 and is passed on that way.
                 if (InventorySettings.MaintainWarehouse)
                 {
-                    WarehouseId = Convert.ToInt64("-2" + cbWarehouse.SelectedValue?.ToString());
+                    WarehouseId = ToIdOrMinusTwo(cbWarehouse.SelectedValue?.ToString());
                 }
                 if (ProductID > 0)
                 {
@@ -147,7 +152,7 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 // An empty or null selection gives -2, so no report opens.
-                long PartyLedgerID = Convert.ToInt64("-2" + cbParty.SelectedValue?.ToString());
+                long PartyLedgerID = ToIdOrMinusTwo(cbParty.SelectedValue?.ToString());
                 if (PartyLedgerID > 0)
                 {
                     frmPartySummaryReport Frm = new frmPartySummaryReport(PartyLedgerID);
