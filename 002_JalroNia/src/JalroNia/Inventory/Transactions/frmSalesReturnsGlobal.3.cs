@@ -236,7 +236,7 @@ namespace JalroNia.Inventory.Transactions
                 ITM.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue?.ToString());
                 // Cash is capped at the grand total. For example, 500 cash paid on a 400 return is
                 // stored as 400.
-                ITM.CashAmt = Convert.ToDouble(txtCashPaid.Text);
+                ITM.CashAmt = Convert.ToDouble("0" + txtCashPaid.Text);
                 if (ITM.CashAmt > Convert.ToDouble(lblGrandTotal.Text))
                     ITM.CashAmt = Convert.ToDouble(lblGrandTotal.Text);
                 if (new AccountLedgers().CheckIsLedgerUnderBank(Convert.ToInt64(cbParty.SelectedValue)))
