@@ -372,7 +372,7 @@ namespace JalroNia.Inventory.Transactions
                 totalTax = GetTotalTaxable(maxTaxPercOfAllItems);
                 // The discount is taken off the base of the top-rate rows only, and tax on the
                 // discount uses that rate. Example: base 1000, discount 100 at 15% gives tax 15 on
-                // the discount and TotalVat 135.
+                // the discount and TotalVat 150.
                 if (totalTax >= totalDisc)
                 {
                     totalTax = totalTax - totalDisc;
@@ -398,9 +398,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                // TotalVat here covers only the top-rate rows that remain after the discount. Tax
-                // on rows at other rates is dropped from the totals.
-                TotalVat = (double)Math.Round(totalTax * maxTaxPercOfAllItems / 100, Settings.MainSettings.decimalPoints, MidpointRounding.AwayFromZero);
+                // TotalVat here covers only the top-rate rows, with the tax on the discount added
+                // back. Tax on rows at other rates is dropped from the totals.
+                TotalVat = (double)Math.Round(totalTax * maxTaxPercOfAllItems / 100 + taxOnBillDiscount, Settings.MainSettings.decimalPoints, MidpointRounding.AwayFromZero);
                 TotalVat = Math.Round(TotalVat, Settings.MainSettings.decimalPoints);
                 txtTaxOnDisc.Text = taxOnBillDiscount.ToString(General.GetNumericFormat());
             }
