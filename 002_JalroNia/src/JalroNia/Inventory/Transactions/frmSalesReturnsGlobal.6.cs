@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                     }
                     catch (Exception Ex)
                     {
-                        General.ShowMessageBox("Bill Submitted", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        General.ShowMessageBox(Ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
 
