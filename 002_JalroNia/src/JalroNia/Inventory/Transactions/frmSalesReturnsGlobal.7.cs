@@ -89,11 +89,11 @@ namespace JalroNia.Inventory.Transactions
                     cbParty.SelectedValue = dsInvMaster.Tables[0].Rows[0]["LEDGER_ID"].ToString();
                     if (LoadVType == "SAR")
                         cbDebitLedger.SelectedValue = dsInvMaster.Tables[0].Rows[0]["DEBIT_LEDGER"].ToString();
-                    // A "1" is prefixed so that an empty or null CC_ID still converts. An empty
-                    // value gives 1, and a value of 5 gives 15.
-                    cbCostCentre.SelectedValue = Convert.ToInt32("1" + dsInvMaster.Tables[0].Rows[0]["CC_ID"].ToString());
+                    // A "0" is prefixed so that an empty or null CC_ID still converts. An empty
+                    // value gives 0, and a value of 5 stays 5.
+                    cbCostCentre.SelectedValue = Convert.ToInt32("0" + dsInvMaster.Tables[0].Rows[0]["CC_ID"].ToString());
                     LoadSupplyType(InvTransMasterID);
-                    if (Convert.ToInt32("1" + dsInvMaster.Tables[0].Rows[0]["CC_ID"].ToString()) == 0)
+                    if (Convert.ToInt32("0" + dsInvMaster.Tables[0].Rows[0]["CC_ID"].ToString()) == 0)
                     {
                         cbCostCentre.SelectedValue = Settings.AccountsSettings.DefaultCostCenterID;
                         if (General.PRESET_COSTCENTER_ID > 0)
@@ -104,13 +104,13 @@ namespace JalroNia.Inventory.Transactions
                     }
                     try
                     {
-                        cbProject.SelectedValue = Convert.ToInt32("1" + dsInvMaster.Tables[0].Rows[0]["PROJECT_ID"].ToString());
+                        cbProject.SelectedValue = Convert.ToInt32("0" + dsInvMaster.Tables[0].Rows[0]["PROJECT_ID"].ToString());
                     }
                     catch (Exception) { }
 
-                    // The stored date is applied only for delivery returns. For other types the
-                    // on-screen date stays and becomes PrevTransDate.
-                    if (LoadVType == "DR") dtpTransDate.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["TRANS_DATE"].ToString());
+                    // The stored date is applied only for delivery returns and saved sales returns.
+                    // For other types the on-screen date stays and becomes PrevTransDate.
+                    if (LoadVType == "DR" || LoadVType == "SR") dtpTransDate.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["TRANS_DATE"].ToString());
                     PrevTransDate = dtpTransDate.Value.Date;
                     txtPartyName.Text = dsInvMaster.Tables[0].Rows[0]["CMPY_NAME"].ToString();
                     txtAddress.Text = dsInvMaster.Tables[0].Rows[0]["ADDRS"].ToString();
@@ -136,13 +136,13 @@ namespace JalroNia.Inventory.Transactions
 
                     if (Settings.InventorySettings.EnableDummyTransation)
                     {
-                        chkDummyBill.Checked = (dsInvMaster.Tables[0].Rows.Count > 0 && dsInvMaster.Tables[0].Rows[0]["DUMMY_BILL"].ToString() == "T" ? Convert.ToBoolean(dsInvMaster.Tables[0].Rows[0]["DUMMY_BILL"].ToString()) : false);
+                        chkDummyBill.Checked = (dsInvMaster.Tables[0].Rows.Count > 0 && dsInvMaster.Tables[0].Rows[0]["DUMMY_BILL"].ToString() == "T" ? true : false);
                     }
                     else
                     {
                         txtDespatchNo.Text = dsInvMaster.Tables[0].Rows[0]["DESPATCH_NO"].ToString();
                     }
-                    cbDriver.SelectedValue = Convert.ToInt32("1" + dsInvMaster.Tables[0].Rows[0]["DRIVER_ID"].ToString());
+                    cbDriver.SelectedValue = Convert.ToInt32("0" + dsInvMaster.Tables[0].Rows[0]["DRIVER_ID"].ToString());
                     txtOrderNo.Text = dsInvMaster.Tables[0].Rows[0]["ORDER_NO"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["ORDER_DATE"].ToString());
                     txtQuotationNo.Text = dsInvMaster.Tables[0].Rows[0]["QUOT_NO"].ToString();
@@ -151,10 +151,10 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["PI_DATE"].ToString());
                     txtSalesInvoiceNumber.Text = txtDeliveryNo.Text = dsInvMaster.Tables[0].Rows[0]["DELIV_NO"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["DELIV_DATE"].ToString());
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("1" + dsInvMaster.Tables[0].Rows[0]["DELIVERYMAN_ID"].ToString());
+                    cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsInvMaster.Tables[0].Rows[0]["DELIVERYMAN_ID"].ToString());
                     txtGatePassNo.Text = dsInvMaster.Tables[0].Rows[0]["GATEPASS_NO"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsInvMaster.Tables[0].Rows[0]["DUE_DATE"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("1" + cbVehicle.SelectedValue?.ToString());
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue?.ToString());
                     txtSalesmanInc.Text = dsInvMaster.Tables[0].Rows[0]["SALESMAN_INCENTIVE"].ToString();
                     txtCashPaid.Text = dsInvMaster.Tables[0].Rows[0]["CASH_PAID"].ToString();
 
