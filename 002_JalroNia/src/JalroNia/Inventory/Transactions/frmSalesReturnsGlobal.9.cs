@@ -186,8 +186,10 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstDisplayedScrollingColumnIndex, dgvInventory.FirstFreeRow];
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         /// <summary>
