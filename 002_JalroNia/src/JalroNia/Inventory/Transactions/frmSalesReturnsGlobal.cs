@@ -121,8 +121,8 @@ namespace JalroNia.Inventory.Transactions
             dgvInventory.Rows.Add(1000);
             // This runs after the e-invoice and e-way bill checkboxes are created but before the
             // settings block at the end of the constructor. That block re-checks and re-enables
-            // those boxes when the settings are on, so for a return estimate they stay hidden but
-            // can end up checked.
+            // those boxes when the settings are on, but not for a return estimate, which keeps
+            // them hidden and unchecked.
             IsSetAsRetrunEstimate();
             // Loading happens after the warehouse default is chosen, so a loaded voucher can
             // replace that selection. SetUserRights comes afterwards so its button states are not
@@ -140,7 +140,7 @@ namespace JalroNia.Inventory.Transactions
                 btnEdit.Enabled = false;
                 btnDelete.Enabled = false;
             }
-            if (ZenbeVia.Settings.InventorySettings.EnableEWB)
+            if (ZenbeVia.Settings.InventorySettings.EnableEWB && !IsRetrunEstimate)
             {
                 chkEWayBill.Checked = true;
                 chkEWayBill.Enabled = true;
@@ -154,7 +154,7 @@ namespace JalroNia.Inventory.Transactions
                 chkAutoEWayBill.Checked = false;
                 chkAutoEWayBill.Enabled = false;
             }
-            if (ZenbeVia.Settings.InventorySettings.EnableEInvoice)
+            if (ZenbeVia.Settings.InventorySettings.EnableEInvoice && !IsRetrunEstimate)
             {
                 chkEInvoice.Checked = true;
                 chkEInvoice.Enabled = true;
