@@ -88,8 +88,8 @@ namespace JalroNia.Inventory.Transactions
 			{
 				// This blank row, added before binding, becomes the last grid row and receives the
 				// totals.
-				DataRow dataRow = ds.Tables[0].NewRow();
-				ds.Tables[0].Rows.Add(dataRow);
+				DataRow dataRow = ds.Tables[this.rdSales.Checked ? 0 : 1].NewRow();
+				ds.Tables[this.rdSales.Checked ? 0 : 1].Rows.Add(dataRow);
 				if (this.rdSales.Checked)
 				{
 					this.dgvCashSales.DataSource = ds.Tables[0];
