@@ -235,10 +235,16 @@ namespace JalroNia.Inventory.Transactions
 				}
 				else if (productTable.Rows.Count > 1)
 				{
-					// Several matches open the picker grid seeded from the first row. This sound
-					// is not wrapped in try/catch, unlike the others.
+					// Several matches open the picker grid seeded from the first row. A missing or
+					// unplayable sound file is ignored.
 					LoadBatchGridToShowMultiProducts(Convert.ToInt64(productTable.Rows[0][StringTable.Get(-1911658935 ^ -1911655195)].ToString()), productTable.Rows[0][StringTable.Get(-887520324 << 3 ^ 1489781958)].ToString() + StringTable.Get(563149697 ^ 563144669) + productTable.Rows[0][StringTable.Get(1096465002 ^ -278913827 ^ -1371891213)].ToString());
-					new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + StringTable.Get(-755190306 ^ -2003241532 ^ 1516510970)).Play();
+					try
+					{
+						new System.Media.SoundPlayer(Environment.CurrentDirectory.ToString() + StringTable.Get(-755190306 ^ -2003241532 ^ 1516510970)).Play();
+					}
+					catch (Exception)
+					{
+					}
 				}
 				else if (productTable.Rows.Count == 1)
 				{
