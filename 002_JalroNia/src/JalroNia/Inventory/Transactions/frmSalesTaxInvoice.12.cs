@@ -392,14 +392,15 @@ namespace JalroNia.Inventory.Transactions
 		{
 			switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
 			{
+				case "itemname":
+				case "colDescription":
+				case "colprodcode":
+				case "dgvcolProductCode":
+					break;
 				case "dgvcolPrimaryQty":
 				case "dgvcolSecondaryQty":
 				case "dgvcolFocQty":
-				case "itemname":
-				case "colDescription":
 				case "colonnetrate":
-				case "colprodcode":
-				case "dgvcolProductCode":
 				case "dgvcolUnitName":
 				case "dgvcolMrp":
 					ZenbeVia.General.IsNumeric(sender, e);
