@@ -61,10 +61,9 @@ namespace JalroNia.Inventory.Transactions
                 {
                     pnlProductBatches.Visible = false;
                 }
-                else if (e.KeyCode == Keys.F)
+                else if (e.KeyCode == Keys.F && e.Control)
                 {
-                    // F is acted on only in the Product column. Elsewhere it is not marked
-                    // handled, so it is typed as usual.
+                    // Ctrl+F is acted on only in the Product column.
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                     {
                         case "Product":
@@ -414,7 +413,7 @@ namespace JalroNia.Inventory.Transactions
                                 double MQty = General.Val(dgvInventory.CurrentRow.Cells["Qty"].Tag);
                                 qty = qty - MQty;
 
-                                double cf = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["ddlQty"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["BatchUnitID"].Value.ToString()));
+                                double cf = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["BatchUnitID"].Value.ToString()));
                                 qty = qty * cf;
 
                                 if ((qty) > General.Val(dgvInventory.CurrentRow.Cells["AvlblQty"].FormattedValue))
@@ -431,7 +430,7 @@ namespace JalroNia.Inventory.Transactions
                                 double qty = General.Val(txtData.Text);
                                 double MQty = General.Val(dgvInventory.CurrentRow.Cells["Qty"].Tag);
                                 qty = qty - MQty;
-                                double cf = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["ddlQty"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["BatchUnitID"].Value.ToString()));
+                                double cf = new Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit"].Value.ToString()), Convert.ToInt32(dgvInventory.CurrentRow.Cells["BatchUnitID"].Value.ToString()));
                                 qty = qty * cf;
 
                                 if ((qty) > General.Val(dgvInventory.CurrentRow.Cells["AvlblQty"].FormattedValue))
