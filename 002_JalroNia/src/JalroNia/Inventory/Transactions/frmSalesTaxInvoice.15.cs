@@ -687,7 +687,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Enter)
             {
-                int OrderCardNo = Convert.ToInt32("0" + this.txtOrderCardNo.Text);
+                int OrderCardNo;
+                if (!int.TryParse("0" + this.txtOrderCardNo.Text, out OrderCardNo))
+                    return;
                 LoadOrderCardNo(OrderCardNo);
             }
         }
