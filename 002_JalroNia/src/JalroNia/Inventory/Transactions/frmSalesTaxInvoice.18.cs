@@ -114,8 +114,8 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 dsEmployee = employee.LoadEmployeeById();
-                                unchecked { dgvInventory.Rows[intActualRow].Cells[StringDecryptor.Decrypt(-1101388757 + -792891739 ^ -1894265892)].Value = dsEmployee.Tables[0].Rows[i][StringDecryptor.Decrypt(1766477426 - -238587437 ^ 2005028125)].ToString(); }
-                                dgvInventory.Rows[intActualRow].Cells[StringDecryptor.Decrypt(-887520324 << 3 ^ 1489792072)].Value = dsEmployee.Tables[0].Rows[i][StringDecryptor.Decrypt(-335091477 >> 5 ^ -10480523)].ToString();
+                                unchecked { dgvInventory.Rows[intActualRow].Cells[StringDecryptor.Decrypt(-1101388757 + -792891739 ^ -1894265892)].Value = dsEmployee.Tables[0].Rows[0][StringDecryptor.Decrypt(1766477426 - -238587437 ^ 2005028125)].ToString(); }
+                                dgvInventory.Rows[intActualRow].Cells[StringDecryptor.Decrypt(-887520324 << 3 ^ 1489792072)].Value = dsEmployee.Tables[0].Rows[0][StringDecryptor.Decrypt(-335091477 >> 5 ^ -10480523)].ToString();
                                 // This tag comes from the order details, not the employee data,
                                 // yet it is set only when the two lines above succeed.
                                 dgvInventory.Rows[intActualRow].Cells[StringDecryptor.Decrypt(366508486 ^ 927279345 ^ 580722847)].Tag = dsMasterDetails.Tables[0].Rows[i][StringDecryptor.Decrypt(-1242324669 ^ -1242353623)].ToString();
