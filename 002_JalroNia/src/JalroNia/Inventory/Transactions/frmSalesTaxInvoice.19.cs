@@ -17,10 +17,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (StrPendingOrdListMasterIDs != "")
             {
-                // A trailing comma is added before splitting, so the split array always ends with
-                // an empty element.
+                // A trailing comma is added before splitting, and empty elements are dropped by
+                // the split.
                 StrPendingOrdListMasterIDs = StrPendingOrdListMasterIDs + ",";
-                string[] _MasterIDs = StrPendingOrdListMasterIDs.Split(',');
+                string[] _MasterIDs = StrPendingOrdListMasterIDs.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 DataSet dsPendingItems = new DataSet();
                 IxdeNex.Transaction.InventoryTransactionMaster objInventoryTransactionMaster = new IxdeNex.Transaction.InventoryTransactionMaster();
                 foreach (string _MasterID in _MasterIDs)
@@ -93,8 +93,8 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 dsEmployee = objEmployee.LoadEmployeeById();
-                                dgvInventory.Rows[_RowID].Cells["empName"].Value = dsEmployee.Tables[0].Rows[j]["Name"].ToString();
-                                dgvInventory.Rows[_RowID].Cells["transDetailsID"].Value = dsEmployee.Tables[0].Rows[j]["TransDetailsID"].ToString();
+                                dgvInventory.Rows[_RowID].Cells["empName"].Value = dsEmployee.Tables[0].Rows[0]["Name"].ToString();
+                                dgvInventory.Rows[_RowID].Cells["transDetailsID"].Value = dsPendingItems.Tables[0].Rows[j]["TransDetailsID"].ToString();
                                 dgvInventory.Rows[_RowID].Cells["transDetailsID"].Tag = dsPendingItems.Tables[0].Rows[j]["TransDetailsID"].ToString();
                             }
                             catch (Exception ex)
