@@ -234,9 +234,9 @@ namespace JalroNia.Inventory.Transactions
                     double sellingRate = General.Val(dgvInventory.Rows[iRow].Cells["GridRate"].FormattedValue);
                     double standRate = General.Val(dgvInventory.Rows[iRow].Cells["GridStdRate"].FormattedValue);
                     double amt = General.Val(dgvInventory.Rows[iRow].Cells["GridAmount"].FormattedValue);
-                    // The standard rate is compared against the line amount, not the rate. A
+                    // The standard rate is compared against the selling rate. A
                     // standard rate of 0 skips this check and falls to the rate test below.
-                    if (standRate > amt && standRate > 0)
+                    if (standRate > sellingRate && standRate > 0)
                     {
                         General.ShowMessageBox("Kindly Verify Rate of Row " + (iRow + 1).ToString() + ", Cost price greater than selling price ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                             MessageBoxOptions.DefaultDesktopOnly, false);
@@ -399,9 +399,9 @@ namespace JalroNia.Inventory.Transactions
             // A zero master ID while editing adds a message to Msg for the caller to show, rather
             // than showing it here.
             if (isEdit && lInvMasterID == 0) { Msg = Msg + "Unable To Save As Invoice Is Already Billed " + Environment.NewLine; }
-            // Only master IDs greater than 1 go on to save details. Zero signals an invoice that
+            // Only master IDs greater than 0 go on to save details. Zero signals an invoice that
             // is already billed while editing.
-            if (lInvMasterID > 1)
+            if (lInvMasterID > 0)
             {
                 result1 = SaveInvTransDetails(lInvMasterID);
                 if (result1 > 0)
