@@ -196,7 +196,6 @@ namespace JalroNia.Inventory.Transactions
 				D.RateWithTax = General.Val(dgvInventory.Rows[i].Cells["RateWithTax"].FormattedValue.ToString());
 				if (D.RateWithTax == 0d)
 					D.RateWithTax = D.UnitPrice;
-				D.RateWithTax = D.UnitPrice;                
 				D.DiscountPer1 = General.Val(dgvInventory.Rows[i].Cells["DiscPer"].FormattedValue.ToString());
 				D.DiscountAmt1 = General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
 				D.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
