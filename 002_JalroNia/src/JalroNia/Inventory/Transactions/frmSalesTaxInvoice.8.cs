@@ -105,8 +105,8 @@ namespace JalroNia.Inventory.Transactions
                         Double dgvCbMRP = 0;
                         Double MRPValue = FrameworkGeneral.Val(dgvInventory.Rows[i].Cells["dgvtbcProductMRP"].Value);
                         Double QtyValue = FrameworkGeneral.Val(dgvInventory.Rows[i].Cells["dgvtbcQuantity"].Value);
-                        Double VALValue = FrameworkGeneral.Val(dgvInventory.Rows[i].Cells["dgvtbcVAT"].FormattedValue.ToString());
-                        dgvCbMRP = MRPValue - QtyValue * VALValue;
+                        Double VALValue = FrameworkGeneral.Val(ds.Tables[0].Rows[i]["VATPerc"].ToString());
+                        dgvCbMRP = MRPValue * 100 / (100 + VALValue);
                         dgvInventory.Rows[i].Cells["dgvtbcProductMRPBT"].Value = dgvCbMRP.ToString(FrameworkGeneral.GetNumericFormat());
                     }
 
@@ -130,11 +130,11 @@ namespace JalroNia.Inventory.Transactions
                     {
                         dsEmp = Emp.LoadEmployeeById();
 
-                        // The employee row is read at index i, the invoice row position, not 0; a
-                        // lookup by one ID returning fewer than i+1 rows throws and the empty
-                        // catch leaves the salesperson cells blank for that row.
-                        dgvInventory.Rows[i].Cells["empName"].Value = dsEmp.Tables[0].Rows[i]["EmployeeName"].ToString();
-                        dgvInventory.Rows[i].Cells["dgvTbcSalesMan"].Value = dsEmp.Tables[0].Rows[i]["EmployeeCode"].ToString();
+                        // The employee row is read at index 0, the single row of a lookup by one
+                        // ID; a lookup returning no rows throws and the empty catch leaves the
+                        // salesperson cells blank for that row.
+                        dgvInventory.Rows[i].Cells["empName"].Value = dsEmp.Tables[0].Rows[0]["EmployeeName"].ToString();
+                        dgvInventory.Rows[i].Cells["dgvTbcSalesMan"].Value = dsEmp.Tables[0].Rows[0]["EmployeeCode"].ToString();
                         dgvInventory.Rows[i].Cells["dgvTbcSalesMan"].Tag = ds.Tables[0].Rows[i]["EmployeeID"].ToString();
 
                     }
