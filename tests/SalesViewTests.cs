@@ -35,5 +35,42 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        // A booking is picked in the list and the cash is typed: a lone decimal point (the first keystroke of ".5") throws
+        // no error, and a discount typed after the cash works the change due out again (a stale negative change makes
+        // Save do nothing).
+        [Fact]
+        public void TheChangeDueFollowsTheCashAndTheDiscount()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long cup = SalesInvoiceTests.Product("Cup SV");
+                SalesInvoiceTests.Save(0, "SalesBooking", "914", 77, (cup, 2, 15));
+
+                using (var view = new JalroNia.Inventory.Transactions.frmSalesView())
+                {
+                    view.Show();
+                    FormTests.Pump();
+                    Func<string, object> field = n => view.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                    Action<string, object[]> call = (n, a) => view.GetType().GetMethod(n, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, a);
+                    call("btnView_Click", new object[] { null, EventArgs.Empty });
+                    var grid = (DataGridView)field("dgvSalesView");
+                    int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["VoucherNo"].Value.ToString() == "914").Index;
+                    grid.CurrentCell = grid.Rows[row].Cells["VoucherNo"];
+                    grid.Rows[row].Selected = true;
+                    call("dgvSalesView_CellClick", new object[] { grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row) });
+                    var cash = (TextBox)field("txtCashRcvd");
+                    var change = (TextBox)field("txtBalanceToPay");
+                    cash.Text = ".";              // the first keystroke of ".5"
+                    cash.Text = "25";
+                    Assert.Equal("-5.00", change.Text);
+                    ((TextBox)field("txtBillDisc")).Text = "5";
+                    Assert.Equal("0.00", change.Text);
+                    view.Close();
+                }
+            });
+        }
     }
 }

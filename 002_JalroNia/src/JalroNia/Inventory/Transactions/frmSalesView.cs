@@ -176,15 +176,16 @@ namespace JalroNia.Inventory.Transactions
 
         private void txtBillDisc_TextChanged(object sender, EventArgs e)
         {
-            // Editing the discount recomputes the grand total only. The change due is worked out
-            // again only when the cash box changes.
+            // Editing the discount recomputes the grand total and then the change due.
             calculateTotal();
+            txtCashRcvd_TextChanged(sender, e);
         }
 
         private void txtCashRcvd_TextChanged(object sender, EventArgs e)
         {
-            if (txtCashRcvd.Text != "")
-                txtBalanceToPay.Text = (Convert.ToDouble(txtCashRcvd.Text) - Convert.ToDouble(txtGrandTotal.Text)).ToString("f2");
+            double cash;
+            if (txtCashRcvd.Text != "" && double.TryParse(txtCashRcvd.Text, out cash))
+                txtBalanceToPay.Text = (cash - Convert.ToDouble(txtGrandTotal.Text)).ToString("f2");
             else
                 txtBalanceToPay.Text = "0.00";
         }
@@ -295,6 +296,7 @@ namespace JalroNia.Inventory.Transactions
                 txtBillDisc.Text = dgvSalesView.SelectedRows[0].Cells["BillDiscount"].Value.ToString();
                 txtRoundOff.Text = dgvSalesView.SelectedRows[0].Cells["RoundOff"].Value.ToString();
                 txtGrandTotal.Text = dgvSalesView.SelectedRows[0].Cells["GrandTotal"].Value.ToString();
+                txtCashRcvd_TextChanged(sender, e);
                 // Changing the party fires cbParty_SelectedIndexChanged, which refreshes the
                 // ledger balance label.
                 cbParty.SelectedValue = dgvSalesView.SelectedRows[0].Cells["AccLedgerId"].Value.ToString();
