@@ -56,7 +56,7 @@ namespace JalroNia.Inventory.Transactions
             // replaces it below and locks the combo.
             cbCostCentre.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCostCenterID;
             //New added for setting same credit account 
-            cbCreditAccount.SelectedValue = Convert.ToInt32("1002003001" + ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
+            cbCreditAccount.SelectedValue = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
             if (ZenbeVia.General.PRESET_COSTCENTER_ID > 0)
             {
                 cbCostCentre.SelectedValue = ZenbeVia.General.PRESET_COSTCENTER_ID;
