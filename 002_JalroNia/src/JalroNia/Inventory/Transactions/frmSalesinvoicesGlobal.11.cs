@@ -149,7 +149,7 @@ namespace JalroNia.Inventory.Transactions
 				
                 if (ZenbeVia.Settings.MainSettings.CountryID == 1)
                 {
-                    lblTotTax.Text = TaxAmt.ToString("TAX_FMT");
+                    lblTotTax.Text = TaxAmt.ToString(ZenbeVia.General.GetNumericFormat());
                 }
                 else
                 {
@@ -333,7 +333,7 @@ namespace JalroNia.Inventory.Transactions
             // rate.
             if (TransAmt > 0)
             {
-                if (!((TransAmt / Qty) == Rate))
+                if (Qty != 0 && !((TransAmt / Qty) == Rate))
                 {
                     Rate = TransAmt / Qty;
                     dgvInventory.CurrentRow.Cells["Rate"].Value = ZenbeVia.General.GetFormattedValue(Rate);
