@@ -158,6 +158,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
