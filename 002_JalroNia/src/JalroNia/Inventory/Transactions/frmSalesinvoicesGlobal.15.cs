@@ -272,7 +272,7 @@ namespace JalroNia.Inventory.Transactions
                             // total, advance and their difference. For example, a 1000 total with
                             // a 300 advance shows "balance: 700".
                             txtCashRcvd.Text = txtCardAmt.Text = "0";
-                            ADVANCE_AMT_FROM_SO = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["AdvanceAmount"].ToString()) + ZenbeVia.General.Val(ds.Tables[0].Rows[0]["AdvanceAmount"].ToString());
+                            ADVANCE_AMT_FROM_SO = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["AdvanceAmount"].ToString());
                             var totAmt = 0.00;
                             if (ADVANCE_AMT_FROM_SO > 0)
                             {
