@@ -67,11 +67,11 @@ namespace JalroNia.Inventory.Transactions
 						this.dgvInventory.Rows[i].Cells[PRIMARYQTY].Value = ((primaryqty) * Convert.ToDouble(ds.Tables[0].Rows[i]["ACTUALQUANTITY"].ToString()));
 						this.dgvInventory.Rows[i].Cells[UNITMULTIPLIERRATE].Value = primaryqty.ToString();
 					} else {
-						// Without a voucher type, PRIMARYQTY is overwritten with the bare unit
-						// factor, not multiplied by quantity, so the rounded value set a few lines
+						// Without a voucher type, PRIMARYQTY is likewise rebuilt as the unit
+						// factor times the saved ACTUALQUANTITY, so the rounded value set a few lines
 						// above does not survive.
 						double primaryqty = new Products().GetProductUnitQty(Convert.ToInt32(this.dgvInventory.Rows[i].Cells[INVENTORYID].Value.ToString()), Convert.ToInt32(this.dgvInventory.Rows[i].Cells[UNITID].Value.ToString()));
-						this.dgvInventory.Rows[i].Cells[PRIMARYQTY].Value = primaryqty.ToString();
+						this.dgvInventory.Rows[i].Cells[PRIMARYQTY].Value = (primaryqty * Convert.ToDouble(ds.Tables[0].Rows[i]["ACTUALQUANTITY"].ToString())).ToString();
 					}
 					if (ZenbeVia.Settings.InventorySettings.SetMagininSales) {
 						this.dgvInventory.Rows[i].Cells[MRP.Name].Value = ZenbeVia.General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["COSTRATE"].ToString()));
@@ -259,6 +259,9 @@ namespace JalroNia.Inventory.Transactions
 
 				if (ZenbeVia.Settings.InventorySettings.AllowSalesDetailedEdit) { GetSalesEdit(); }
 			} catch (Exception ex) {
+				ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+				this.dgvInventory.ShowAutoSummary = true;
+				this.dgvInventory.CalculateAutoSummary();
 			}
 		}
 	}
