@@ -20,7 +20,7 @@ namespace JalroNia.Inventory.Transactions
                 // The batch is copied to the invoice line before the flavour check, so the line is
                 // filled even when no picker opens.
                 ProductBatchDetailsToGrid();
-                long speciesId = Convert.ToInt64("SpecieId=" + dgvInventory.CurrentRow.Cells["ProductSysID"].FormattedValue?.ToString());
+                long speciesId = Convert.ToInt64(dgvInventory.CurrentRow.Cells["ProductSysID"].FormattedValue?.ToString());
                 var spcParam = new object[,]
                    {
                 { "@SpecieId", speciesId },
