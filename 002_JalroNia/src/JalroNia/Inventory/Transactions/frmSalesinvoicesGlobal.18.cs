@@ -108,9 +108,11 @@ namespace JalroNia.Inventory.Transactions
                 }       
 
                 // Auto summary is switched off while cells are filled one by one. It is restored
-                // at the end of the single-match path.
+                // when the method leaves, on every path.
                 bool _oldSummaryMode = dgvInventory.ShowAutoSummary;
                 dgvInventory.ShowAutoSummary = false;
+                try
+                {
 
                 if (!UseProductCode)
                 {
@@ -120,7 +122,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    _dvEpi.RowFilter = "colIA_Lvl_Barcode='" + dgvInventory.CurrentRow.Cells["colIA_Code"].Value.ToString() + "' ";
+                    _dvEpi.RowFilter = "colIA_Lvl_Barcode='" + dgvInventory.CurrentRow.Cells["colIA_Code"].Value.ToString().Replace("'", "''") + "' ";
                 }
                 DataTable dt = _dvEpi.ToTable();
                 // In product-code mode an empty result opens the item popup straight away. A hit
@@ -156,7 +158,7 @@ namespace JalroNia.Inventory.Transactions
                     // The filter is cleared before it is reassigned, so the new expression
                     // replaces the old one and is not applied on top of it.
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIA_Lvl_Barcode='" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString() + "' ";
+                    _dvEpi.RowFilter = "colIA_Lvl_Barcode='" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString().Replace("'", "''") + "' ";
                     dt = _dvEpi.ToTable();
                     if (dt.Rows.Count > 0)
                     {
@@ -170,7 +172,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIA_Lvl = '" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString() + "' and (colIB_SelectCode Like '%" + dgvInventory.CurrentRow.Cells["colIB_SelectCode"].Value.ToString() + "%' or colIB_PackingCode Like '%" + dgvInventory.CurrentRow.Cells["colIB_SelectCode"].Value.ToString() + "%')";
+                    _dvEpi.RowFilter = "colIA_Lvl = '" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString().Replace("'", "''") + "' and (colIB_SelectCode Like '%" + dgvInventory.CurrentRow.Cells["colIB_SelectCode"].Value.ToString().Replace("'", "''") + "%' or colIB_PackingCode Like '%" + dgvInventory.CurrentRow.Cells["colIB_SelectCode"].Value.ToString().Replace("'", "''") + "%')";
                     dt = _dvEpi.ToTable();
                     // These matches are treated as multi-unit rows, so their quantity and base
                     // quantity come from the matched unit (see the block at 398).
@@ -179,33 +181,33 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIA_Name = '" + dgvInventory.CurrentRow.Cells["colIA_Name"].Value.ToString() + "'";
+                    _dvEpi.RowFilter = "colIA_Name = '" + dgvInventory.CurrentRow.Cells["colIA_Name"].Value.ToString().Replace("'", "''") + "'";
                     dt = _dvEpi.ToTable();
                     if (dt.Rows.Count > 0) Ismulti = true;
                 }
                 if (dt.Rows.Count == 0)
                 {
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIA_Code = '" + dgvInventory.CurrentRow.Cells["colIA_Code"].Value.ToString() + "'";
+                    _dvEpi.RowFilter = "colIA_Code = '" + dgvInventory.CurrentRow.Cells["colIA_Code"].Value.ToString().Replace("'", "''") + "'";
                     dt = _dvEpi.ToTable();
                     if (dt.Rows.Count > 0) Ismulti = true;
                 }
                 if (dt.Rows.Count == 0)
                 {
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIB_SelectCode = '" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString() + "' and colIA_Code Like '%" + dgvInventory.CurrentRow.Cells["colIA_Code"].Value.ToString() + "%'";
+                    _dvEpi.RowFilter = "colIB_SelectCode = '" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString().Replace("'", "''") + "' and colIA_Code Like '%" + dgvInventory.CurrentRow.Cells["colIA_Code"].Value.ToString().Replace("'", "''") + "%'";
                     dt = _dvEpi.ToTable();
                 }
                 if (dt.Rows.Count == 0)
                 {
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIA_Name Like '%" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString() + "%'";
+                    _dvEpi.RowFilter = "colIA_Name Like '%" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString().Replace("'", "''") + "%'";
                     dt = _dvEpi.ToTable();
                 }
                 if (dt.Rows.Count == 0)
                 {
                     _dvEpi.RowFilter = "";
-                    _dvEpi.RowFilter = "colIA_ShortName Like '%" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString() + "%'";
+                    _dvEpi.RowFilter = "colIA_ShortName Like '%" + dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value.ToString().Replace("'", "''") + "%'";
                     dt = _dvEpi.ToTable();
                     // A single short-name match counts as multi-unit only when these id pairs are
                     // equal.
@@ -300,12 +302,12 @@ namespace JalroNia.Inventory.Transactions
                         {
                             General.GetPriceAndBarcodeWhegingBarcode(ref Data, ref PriceTmpW, false, ref tmpw);
                             if (tmpw == 0) tmpw = 1;
-                            dgvInventory.CurrentRow.Cells["colIA_Code"].Value = Data;
+                            dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value = Data;
                         }
                         else if (Data.Length == 13 && Data.Substring(0, 2) == "27")
                         {
                             General.GetQtyAndBarcodeWhegingBarcode(ref Data, ref tmpw, false);
-                            dgvInventory.CurrentRow.Cells["colIA_Name"].Value = Data;
+                            dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value = Data;
 
                         }
                         else if (Data.Length == 13 && Data.Substring(0, 1) == "7")
@@ -318,7 +320,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             General.GetPriceAndBarcodeWhegingBarcode(ref Data, ref PriceTmpW, false, ref tmpw);
                             if (tmpw == 0) tmpw = 1;
-                            dgvInventory.CurrentRow.Cells["colIA_Description"].Value = Data;
+                            dgvInventory.CurrentRow.Cells["colIA_Lvl"].Value = Data;
                         }
 
                         // The product is looked up again with the decoded barcode now in
@@ -578,7 +580,7 @@ namespace JalroNia.Inventory.Transactions
                         // this unit.
                         if (_qty == 0)
                         {
-                            _selectQty = new Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["colIA_ID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["colIB_Barcode"].Value));
+                            _selectQty = new Products().GetProductPriceCategorySalesDiscount(Convert.ToInt64(dgvInventory.CurrentRow.Cells["colIA_ID"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.CurrentRow.Cells["colIB_PackingCode"].Value));
                             dgvInventory.CurrentRow.Cells["colIG_MRP"].Value = _selectQty;
                         }
                         _colDis = 0;
@@ -722,7 +724,7 @@ namespace JalroNia.Inventory.Transactions
                                         if (_Autocount == dgvInventory.CurrentRow.Index)
                                         {
                                         }
-                                        else if (dgvInventory.Rows[_Autocount].Cells["colIB_Description"].FormattedValue.ToString() == _AutoIncSubStreateid && _AutoIncItemId == dgvInventory.Rows[_Autocount].Cells["colIA_ID"].FormattedValue.ToString())
+                                        else if (dgvInventory.Rows[_Autocount].Cells["colIB_PackingCode"].FormattedValue.ToString() == _AutoIncSubStreateid && _AutoIncItemId == dgvInventory.Rows[_Autocount].Cells["colIA_ID"].FormattedValue.ToString())
                                         {
                                             // With no batch, the earlier row's bill quantity grows
                                             // by 1, or by the weight. That row is then moved to
@@ -762,7 +764,7 @@ namespace JalroNia.Inventory.Transactions
                                                 // list as ",batch" and merged. A batch already
                                                 // listed is refused with the row number shown, and
                                                 // the scan row is cleared.
-                                                if (dgvInventory.Rows[_Autocount].Cells["colIG_BatchDescription"].FormattedValue.ToString().IndexOf(_AutoIncBatchCode) == -1)
+                                                if (Array.IndexOf(dgvInventory.Rows[_Autocount].Cells["colIG_BatchDescription"].FormattedValue.ToString().Split(','), _AutoIncBatchCode) == -1)
                                                 {
                                                     double _conFact = 1;
                                                     if (tmpw > 0) _conFact = tmpw;
@@ -1058,6 +1060,11 @@ namespace JalroNia.Inventory.Transactions
                     catch (Exception)
                     {
                     }
+                }
+                }
+                finally
+                {
+                    dgvInventory.ShowAutoSummary = _oldSummaryMode;
                 }
             }
         }
