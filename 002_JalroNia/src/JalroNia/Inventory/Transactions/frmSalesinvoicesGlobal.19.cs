@@ -323,7 +323,7 @@ namespace JalroNia.Inventory.Transactions
                 sum = dgvInventory.Rows
                       .Cast<System.Windows.Forms.DataGridViewRow>()
                       .Where(r => r.Cells["SCHVALIDATE"].Value != null && r.Cells["SCHVALIDATE"].Value.ToString().Equals("T")
-                      && r.Cells["ITEMREFERENCE"].Value.ToString().Equals("SC"))
+                      && Convert.ToString(r.Cells["Foc_tag_A"].Value).Equals("SC"))
                       .Sum(r => Convert.ToDouble(r.Cells["QTY"].Value));
                 // An exact match is required. Both too little and too much free quantity trigger
                 // the warning.
