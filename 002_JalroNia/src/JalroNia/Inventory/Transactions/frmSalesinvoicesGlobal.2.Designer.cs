@@ -183,7 +183,7 @@ namespace JalroNia.Inventory.Transactions
                     if (chkTaxOnMRP.Checked == true)
                     {
                         var taxPerc = 0.0;
-                        taxPerc = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["TotalAmt"].FormattedValue.ToString()) / (1 + (cgstPerc + cessPerc + IGSTPerc) / 100.0);
+                        taxPerc = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["TotalAmt"].FormattedValue.ToString()) / (1 + (cgstPerc + cessPerc + IGSTPerc) / 100.0);
                         if (chkTaxOnFreeItem.Checked == true)
                         {
                             otax = (Quantity + FCharge) * taxPerc * cgstPerc / 100.0;
@@ -259,12 +259,12 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 FreeChargesAmt = FCharge * ActualSaleRate;
 
-                                atax = (FreeChargesAmt - DiscountAmt) * cgstPerc / 100.0;
-                                acess = (FreeChargesAmt - DiscountAmt) * cessPerc / 100.0;
-                                aigst = (FreeChargesAmt - DiscountAmt) * IGSTPerc / 100.0;
-                                asrc = (FreeChargesAmt - DiscountAmt) * adCessPerc / 100.0;
+                                atax = FreeChargesAmt * cgstPerc / 100.0;
+                                acess = FreeChargesAmt * cessPerc / 100.0;
+                                aigst = FreeChargesAmt * IGSTPerc / 100.0;
+                                asrc = FreeChargesAmt * adCessPerc / 100.0;
                                 if (otherCharges > 0)
-                                    acsc = (FreeChargesAmt - DiscountAmt) * otherCharges / 100.0;
+                                    acsc = FreeChargesAmt * otherCharges / 100.0;
 
                                 otax = otax + atax;
                                 ocess = ocess + acess;
