@@ -278,7 +278,7 @@ namespace JalroNia.Inventory.Transactions
                     // repriced. A QtySlabOfferApplied value of "#" also keeps a row out of the
                     // list.
                     List<DataGridViewRow> list = new List<DataGridViewRow>(dgvInventory.Rows.Cast<DataGridViewRow>().Where(x => x.Cells["ProductBatchID"].Value.ToString() == dgvInventory.CurrentRow.Cells["ProductBatchID"].Value.ToString()
-                    && Convert.ToBoolean(x.Cells["QtySlabOfferApplied"].Value) == false && x.Cells["QtySlabOfferApplied"].Value.ToString() != "#"));
+                    && x.Cells["QtySlabOfferApplied"].Value.ToString() != "#" && Convert.ToBoolean(x.Cells["QtySlabOfferApplied"].Value) == false));
                     if (list.Count > 0)
                     {
                         int i = 0;
