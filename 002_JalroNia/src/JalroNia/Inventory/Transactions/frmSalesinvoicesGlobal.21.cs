@@ -25,10 +25,10 @@ namespace JalroNia.Inventory.Transactions
                 // The five scheme tax columns are added and used as one percentage in the
                 // base-rate division below.
                 TotalTaxPer = General.Val(dgvInventory.CurrentRow.Cells["ColSchemeSGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.CurrentRow.Cells["ColSchemeCGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.CurrentRow.Cells["ColSchemeIGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.CurrentRow.Cells["ColSchemeUTGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.CurrentRow.Cells["ColSchemeCessAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.CurrentRow.Cells["ColSchemeCGSTAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.CurrentRow.Cells["ColSchemeIGSTAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.CurrentRow.Cells["ColSchemeUTGSTAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.CurrentRow.Cells["ColSchemeCessAmt"].Value.ToString());
 
                 dgvInventory.CurrentRow.Cells["ColSchemeRate"].Value = General.GetFormattedValue(specialschemePrice);
                 dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value = specialschemePrice.ToString(General.GetNumericFormat());
@@ -41,7 +41,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // The rate is treated as tax-inclusive and divided back to a base rate. For
                     // example, 118 with a combined 18 percent gives 118 / 1.18 = 100.
-                    double baseNew = Convert.ToDouble("," + dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value.ToString()) / (1 + (TotalTaxPer / 100));
+                    double baseNew = Convert.ToDouble(dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value.ToString()) / (1 + (TotalTaxPer / 100));
                     dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value = General.GetFormattedValue(baseNew);
                     // Row amounts are recalculated only in the before-tax branch.
                     CalculateRowAmount();
@@ -67,10 +67,10 @@ namespace JalroNia.Inventory.Transactions
                 double specialschemePrice = LoadSpecialSchemePrice((long)refproductbatchID, (int)refUnitID);
                 var TotalTaxPer = 0.00;
                 TotalTaxPer = General.Val(dgvInventory.Rows[RowNumber].Cells["ColSchemeSGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.Rows[RowNumber].Cells["ColSchemeCGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.Rows[RowNumber].Cells["ColSchemeIGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.Rows[RowNumber].Cells["ColSchemeUTGSTAmt"].Value.ToString());
-                TotalTaxPer += General.Val("," + dgvInventory.Rows[RowNumber].Cells["ColSchemeCessAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.Rows[RowNumber].Cells["ColSchemeCGSTAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.Rows[RowNumber].Cells["ColSchemeIGSTAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.Rows[RowNumber].Cells["ColSchemeUTGSTAmt"].Value.ToString());
+                TotalTaxPer += General.Val(dgvInventory.Rows[RowNumber].Cells["ColSchemeCessAmt"].Value.ToString());
 
                 // Only lines up to RowNumber that match batch and unit and are still "N" count.
                 // Lines already settled in an earlier lot are not counted again.
@@ -97,7 +97,7 @@ namespace JalroNia.Inventory.Transactions
 
                         for (int i = 0; i <= RowNumber; i++)
                         {
-                            if (Convert.ToInt64(dgvInventory.Rows[i].Cells["ColProductBatchId"].Value) == refproductbatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["ColRefUnitIdNo"].Value) == refUnitID && dgvInventory.Rows[i].Cells["ColIsSchemeProcessed"].FormattedValue == "N")
+                            if (Convert.ToInt64(dgvInventory.Rows[i].Cells["ColProductBatchId"].Value) == refproductbatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["ColRefUnitIdNo"].Value) == refUnitID && dgvInventory.Rows[i].Cells["ColIsSchemeProcessed"].Value.ToString() == "N")
                             {
                                 // The previous rate is kept in ColProductSchemeDetails before the
                                 // special price replaces it.
@@ -107,7 +107,7 @@ namespace JalroNia.Inventory.Transactions
 
                                 if (TotalTaxPer > 0 && chkShowRateBeforeTax.Checked)
                                 {
-                                    double baseNew = Convert.ToDouble("," + dgvInventory.Rows[i].Cells["ColSchemeRATEWITHTAX"].Value.ToString()) / (1 + (TotalTaxPer / 100));
+                                    double baseNew = Convert.ToDouble(dgvInventory.Rows[i].Cells["ColSchemeRATEWITHTAX"].Value.ToString()) / (1 + (TotalTaxPer / 100));
                                     dgvInventory.Rows[i].Cells["ColSchemeRATEWITHTAX"].Value = General.GetFormattedValue(baseNew);
                                 }
 
@@ -129,16 +129,29 @@ namespace JalroNia.Inventory.Transactions
 
                             if (TotalTaxPer > 0 && chkShowRateBeforeTax.Checked)
                             {
-                                double baseNew = Convert.ToDouble("," + dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value.ToString()) / (1 + (TotalTaxPer / 100));
+                                double baseNew = Convert.ToDouble(dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value.ToString()) / (1 + (TotalTaxPer / 100));
                                 dgvInventory.CurrentRow.Cells["ColSchemeRATEWITHTAX"].Value = General.GetFormattedValue(baseNew);
                             }
 
                             int RowNo = dgvInventory.CurrentRow.Index;
                             CalculateRowAmount(RowNo);
-                            // The current line is overwritten with the whole-lot quantity (2 × 3 =
-                            // 6 in the example), summed across every matching unprocessed line,
-                            // not just this one. The remainder moves to a new line below.
-                            dgvInventory.CurrentRow.Cells["ColBaseQty"].Value = (value * QtyLimit).ToString();
+                            for (int i = 0; i < RowNo; i++)
+                            {
+                                if (Convert.ToInt64(dgvInventory.Rows[i].Cells["ColProductBatchId"].Value) == refproductbatchID && Convert.ToInt32(dgvInventory.Rows[i].Cells["ColRefUnitIdNo"].Value) == refUnitID && dgvInventory.Rows[i].Cells["ColIsSchemeProcessed"].Value.ToString() == "N")
+                                {
+                                    dgvInventory.Rows[i].Cells["ColProductSchemeDetails"].Value = dgvInventory.Rows[i].Cells["ColSchemeRATEWITHTAX"].Value;
+                                    dgvInventory.Rows[i].Cells["ColSchemeRATEWITHTAX"].Value = General.GetFormattedValue(specialschemePrice);
+                                    dgvInventory.Rows[i].Cells["ColSchemeRate"].Value = General.GetFormattedValue(specialschemePrice);
+                                    if (TotalTaxPer > 0 && chkShowRateBeforeTax.Checked)
+                                        dgvInventory.Rows[i].Cells["ColSchemeRATEWITHTAX"].Value = General.GetFormattedValue(specialschemePrice / (1 + (TotalTaxPer / 100)));
+                                    dgvInventory.Rows[i].Cells["ColIsSchemeProcessed"].Value = "Y";
+                                    CalculateRowAmount(i);
+                                }
+                            }
+                            // The current line keeps its own quantity less the remainder (6 in the
+                            // example), and earlier matching unprocessed lines are settled with it
+                            // above. The remainder moves to a new line below.
+                            dgvInventory.CurrentRow.Cells["ColBaseQty"].Value = (General.Val(dgvInventory.CurrentRow.Cells["ColBaseQty"].Value) - QtychangeValue).ToString();
 
 
                             string ProductDesc = dgvInventory.CurrentRow.Cells["ColProductDesc"].FormattedValue.ToString();
@@ -190,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
                 // This total covers every grid line with the same batch and unit, processed or not
                 // and at any position. The loop below only updates lines up to RowNumber.
                 qty = (from DataGridViewRow row in dgvInventory.Rows
-                       where ((long)row.Cells["ColProductBatchId"].Value == refProductBatchID && (int)row.Cells["ColRefUnitIdNo"].Value == refUnitID)
+                       where (Convert.ToInt64(row.Cells["ColProductBatchId"].Value) == refProductBatchID && Convert.ToInt64(row.Cells["ColRefUnitIdNo"].Value) == refUnitID)
                        select row).Sum(x => (double)General.Val(x.Cells["ColBaseQty"].Value));
                 if (QtyLimit <= qty)
                 {
@@ -232,7 +245,7 @@ namespace JalroNia.Inventory.Transactions
                 long refProductBatchID = Convert.ToInt64(refRow.Cells["ColProductBatchId"].Value);
                 long refUnitID = Convert.ToInt64(refRow.Cells["ColRefUnitIdNo"].Value);
                 qty = (from DataGridViewRow row in dgvInventory.Rows
-                       where ((long)row.Cells["ColProductBatchId"].Value == refProductBatchID && (int)row.Cells["ColRefUnitIdNo"].Value == refUnitID)
+                       where (Convert.ToInt64(row.Cells["ColProductBatchId"].Value) == refProductBatchID && Convert.ToInt64(row.Cells["ColRefUnitIdNo"].Value) == refUnitID)
                        select row).Sum(x => (double)General.Val(x.Cells["ColBaseQty"].Value));
 
                 // The remainder is zero when the total is an exact multiple of QtyLimit. For
