@@ -345,6 +345,8 @@ namespace JalroNia.Inventory.Transactions
                                 ZenbeVia.General.ShowMessageBox("Invalid Customer Vat Number", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,false);
                                 // Returning here skips the price list, ledger balance, credit
                                 // checks and TCS loading for this customer.
+                                CreditStopped = Convert.ToBoolean(dt.Rows[0]["IsCreditStopped"]) && !IsCSI;
+                                TCSPerc = 0;
                                 return;
                                 }
                             }
@@ -388,7 +390,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 // A blocked credit flag is ignored when IsCSI is set. CreditStopped is reset on
                 // every pick, so it always reflects the latest customer.
-                if (Convert.ToBoolean(dt.Rows[0]["IsCreditStopped"]) == true && !IsCSI)
+                if (dt.Rows.Count > 0 && Convert.ToBoolean(dt.Rows[0]["IsCreditStopped"]) == true && !IsCSI)
                 {
                     ZenbeVia.General.ShowMessageBox("Customer Credit Stoped", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly,false);
 
