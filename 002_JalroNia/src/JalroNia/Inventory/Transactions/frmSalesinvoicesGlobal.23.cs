@@ -35,9 +35,9 @@ namespace JalroNia.Inventory.Transactions
                 // on the path that adds a new row; the other paths leave it off.
                 var showAutoSummary = dgvInventory.ShowAutoSummary;
                 dgvInventory.ShowAutoSummary = false;
-                // The lookup runs only with a positive MinQty and batch ID; otherwise the table
+                // The lookup runs only with a positive batch ID; otherwise the table
                 // stays empty and the method returns without touching the grid.
-                if (MinQty > 0 && FreeItemBatchID > 0)
+                if (FreeItemBatchID > 0)
                 {
                     IxdeNex.Masters.Products ObjFetchItem = new IxdeNex.Masters.Products();
                     // SelectedValue must be set on the warehouse combo, or ToString throws and the
@@ -59,15 +59,18 @@ namespace JalroNia.Inventory.Transactions
                     }
 
                     // Only rows above FirstFreeRow are scanned. An existing free row is one with
-                    // the same item code and a quantity of zero. Only the first match is used.
+                    // the same item code and a quantity of zero or a free quantity. Only the first
+                    // match is used.
                     for (var index1 = 0; index1 < FirstFreeRow; ++index1)
                     {
                         // Value.ToString() throws on a row whose item cell is null; the catch then
                         // reports it.
                         if (dgvInventory.Rows[index1].Cells[
                                 "cmbItemSalInvGbl"].Value.ToString() == tab.Rows[0]["ITEMCODE"].ToString() &&
-                            General.Val(
-                                dgvInventory.Rows[index1].Cells["txtQtySalInvGbl"].FormattedValue.ToString()) == 0.0)
+                            (General.Val(
+                                dgvInventory.Rows[index1].Cells["txtQtySalInvGbl"].FormattedValue.ToString()) == 0.0 ||
+                             General.Val(
+                                dgvInventory.Rows[index1].Cells["txtFreeQtywoPrice"].FormattedValue.ToString()) > 0.0))
                         {
                             // An existing free row gets the new total free quantity instead of a
                             // second row being added.
@@ -138,8 +141,8 @@ namespace JalroNia.Inventory.Transactions
                         this.dgvInventory.CurrentRow.Cells["txtTotalSalInvGbl"].Value = 0;
                         this.dgvInventory.CurrentRow.Cells["txtBaseAmountSalInvGbl"].Value = this.dgvInventory.CurrentRow.Cells["txtGrossAmountSalInvGbl"].Value;
                         // Quantity and packing quantity are 1 while the free amount sits in
-                        // txtFreeQtywoPrice. A later call therefore no longer sees this row as an
-                        // existing zero-quantity free row.
+                        // txtFreeQtywoPrice. A later call recognises this row by that free
+                        // quantity.
                         this.dgvInventory.CurrentRow.Cells["txtQtySalInvGbl"].Value = "1";
                         this.dgvInventory.CurrentRow.Cells["txtPackingQtySalInvGbl"].Value = "1";
                         // The item cell is selected again before the summary is restored, and then
