@@ -60,9 +60,9 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.FocusToUpperColumn();
                 else if (e.KeyCode == Keys.Escape)
                     pnlProductBatches.Visible = false;
-                else if (e.KeyCode == Keys.F)
+                else if (e.KeyCode == Keys.F && e.Control)
                 {
-                    // The F key only acts on the productCode column, and only when productName is
+                    // Ctrl+F only acts on the productCode column, and only when productName is
                     // visible. It clears code and name, moves on, and recalculates the current
                     // row.
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
@@ -311,7 +311,8 @@ namespace JalroNia.Inventory.Transactions
                                 if (vatrate > 0 && (chkShowRateBeforeTax.Checked == true) && (israteloadlastsalesrate == false))
                                 {
                                     double amt1 = 0;
-                                    amt1 = (Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["CaseSalesRate"].Value.ToString()) / (1 + vatrate / 100));
+                                    double baseRate = (ZenbeVia.General.DBID_VALUE == "MSP") ? Val(dgvInventory.CurrentRow.Cells["CaseSalesRate"].Value) : Val(dgvInventory.CurrentRow.Cells["salesRate"].Value);
+                                    amt1 = (baseRate / (1 + vatrate / 100));
                                     dgvInventory.CurrentRow.Cells["amount"].Value = ZenbeVia.General.GetFormattedValue(amt1);
                                 }
                                 // For a stock transfer to a branch priced at cost, the sales rate
