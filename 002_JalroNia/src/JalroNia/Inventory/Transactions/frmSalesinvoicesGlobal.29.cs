@@ -120,8 +120,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The configured print-format prefix is joined to the typed number as text before
                 // parsing. For example, prefix "12" and input "345" give 12345. A non-numeric or
-                // too-long result throws from Convert.ToInt32.
-                int OrderCardNo = Convert.ToInt32(ZenbeVia.Settings.InventorySettings.OrderCardPrintFormat + txtOrderCardNo.Text);
+                // too-long result is ignored and nothing is loaded.
+                int OrderCardNo;
+                if (!int.TryParse(ZenbeVia.Settings.InventorySettings.OrderCardPrintFormat + txtOrderCardNo.Text, out OrderCardNo)) return;
                 LoadOrderCardNo(OrderCardNo);
             }
         }
@@ -484,7 +485,7 @@ namespace JalroNia.Inventory.Transactions
             // Loads and re-saves each of the 50 voucher numbers just below the current one.
             // txtVrNumber is overwritten on every pass, but the range is computed once, when the
             // loop starts.
-            for (int s = Convert.ToInt32(txtVrNumber.Text) - 50; s < Convert.ToInt32(txtVrNumber.Text); s++)
+            for (int end = Convert.ToInt32(txtVrNumber.Text), s = end - 50; s < end; s++)
             {
                 txtVrNumber.Text = s.ToString();
                 LoadInvTransMaster(false, true, 0, "", "", "", null, 0, "");
