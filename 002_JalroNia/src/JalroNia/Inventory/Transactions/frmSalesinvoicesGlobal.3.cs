@@ -309,7 +309,7 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Loads a saved sales booking into this form, validates it and saves it as a new sales
         /// invoice. Returns the new invoice's master ID, or 0 if loading, validation or saving
-        /// fails; exceptions are swallowed and also give 0.
+        /// fails; exceptions are passed on to the caller.
         /// </summary>
         public long SaveSalesBookingToSalesInvoice(long SBInvTransMasterID, double billDiscount, double cashReceived, long savLedgerID)
         {
@@ -360,6 +360,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                ZenbeVia.General.BRANCHID = SB_Branch_ID;
+                throw;
             }
             // BRANCHID is restored to the value held on entry, but only when the body throws or
             // loads no tables; the paths that return early skip this.
