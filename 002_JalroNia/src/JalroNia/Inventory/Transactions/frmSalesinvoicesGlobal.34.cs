@@ -125,7 +125,7 @@ namespace JalroNia.Inventory.Transactions
         }
         /// <summary>
         /// This entry point caches the offer rules for batch BID, then applies them to the current
-        /// row. Only the BID argument, together with MinQt for new rules, affects the outcome.
+        /// row. Only the BID argument affects the outcome.
         /// </summary>
         private void MultiFOCCheckingList(long FBID = 0, double MinQt = 0, long BID = 0, double FreeNQty = 0)
         {
@@ -135,15 +135,14 @@ namespace JalroNia.Inventory.Transactions
                 if (FOCList.Where(x => x.BatchID == BID).ToList().Count == 0)
                 {
                     // Offer rules are read from the database only the first time a batch is seen.
-                    // After that the cached list is used. MinQty comes from the argument, not from
-                    // the table.
-                    DataTable dt = ZenbeVia.DB.ExecuteQuery(@"select FBatchID,FreeQty from MultiFOC where MinQty > 0 and BatchID=" + BID + " and BranchID=" + General.BRANCHID + "").Tables[0];
+                    // After that the cached list is used. MinQty comes from the table.
+                    DataTable dt = ZenbeVia.DB.ExecuteQuery(@"select FBatchID,FreeQty,MinQty from MultiFOC where MinQty > 0 and BatchID=" + BID + " and BranchID=" + General.BRANCHID + "").Tables[0];
                     foreach (DataRow foc in dt.Rows)
                     {
                         FOCList.Add(new FOCModel()
                         {
                             BatchID = BID,
-                            MinQty = MinQt,
+                            MinQty = General.Val(foc["MinQty"].ToString()),
                             FreeBatach = Convert.ToInt64(foc["FBatchID"].ToString()),
                             FreeQty = General.Val(foc["FreeQty"].ToString())
                         });
@@ -281,9 +280,9 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 // Here a free row is any row of the free batch whose basic rate is
                                 // zero or less and whose Tag matches the main batch.
-                                if (dgvInventory.Rows[i].Cells[Description.BATCHID].FormattedValue.ToString() == foc1.FreeBatach.ToString() && Convert.ToInt64(dgvInventory.Rows[i].Cells[Others.BASIC_RATE].FormattedValue.ToString()) <= 0 && dgvInventory.Rows[i].Cells[Description.BATCHID].Tag.ToString() == foc1.BatchID.ToString())
+                                if (dgvInventory.Rows[i].Cells[Description.BATCHID].FormattedValue.ToString() == foc1.FreeBatach.ToString() && General.Val(dgvInventory.Rows[i].Cells[Others.BASIC_RATE].Value) <= 0 && dgvInventory.Rows[i].Cells[Description.BATCHID].Tag != null && dgvInventory.Rows[i].Cells[Description.BATCHID].Tag.ToString() == foc1.BatchID.ToString())
                                 {
-                                    RowFreeQty += General.Val(dgvInventory.Rows[i].Cells[Quantity.QUANTITY].FormattedValue.ToString());
+                                    RowFreeQty += General.Val(dgvInventory.Rows[i].Cells[Others.FOC_QUANTITY].FormattedValue.ToString());
                                 }
                             }
                             double FreeQty1 = FreeQty - RowFreeQty;
@@ -320,9 +319,9 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 try
                                 {
-                                    // Every row with a positive BATCHID is a candidate, and the
+                                    // Every paid row of the free batch is a candidate, and the
                                     // candidates are walked from the newest row backwards.
-                                    var query = dgvInventory.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[Description.BATCHID].Value != null && General.Val(x.Cells[Description.BATCHID].Value) > 0).ToList();
+                                    var query = dgvInventory.Rows.Cast<DataGridViewRow>().Where(x => x.Cells[Description.BATCHID].Value != null && General.Val(x.Cells[Description.BATCHID].Value) > 0 && x.Cells[Description.BATCHID].FormattedValue.ToString() == foc1.FreeBatach.ToString() && General.Val(x.Cells[Others.BASIC_RATE].Value) > 0).ToList();
 
                                     if (query.Count > 0)
                                     {
