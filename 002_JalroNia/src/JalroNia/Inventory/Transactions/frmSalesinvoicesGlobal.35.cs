@@ -481,13 +481,13 @@ namespace JalroNia.Inventory.Transactions
                     _GrossAmount = General.Val(dgvInventory.Rows[_RowIndex].Cells["ItemTotal"].FormattedValue);
                     // This is the row's percentage share of the whole, for example 250 / 1000 *
                     // 100 = 25.
-                    _PerciantageOFItemBaseAmount = (_GrossAmount / _TotalFigureOfAllItems) * 100;
+                    _PerciantageOFItemBaseAmount = _GrossAmount == 0 ? 0 : (_GrossAmount / _TotalFigureOfAllItems) * 100;
                     // This is the row's part of the bill discount in money, for example 100 * 25 /
                     // 100 = 25.
                     _BillDiscForTheItem = (_BillDisc * _PerciantageOFItemBaseAmount) / 100;
                     // This turns the row's money discount back into a percent of that row, for
                     // example 25 / 250 * 100 = 10.
-                    _DiscounForItemInPrice = (_BillDiscForTheItem / _GrossAmount) * 100;
+                    _DiscounForItemInPrice = _GrossAmount == 0 ? 0 : (_BillDiscForTheItem / _GrossAmount) * 100;
                     dgvInventory.Rows[_RowIndex].Cells["Discount"].Value = _DiscounForItemInPrice.ToString(DecimalPoints);
                     dgvInventory.Rows[_RowIndex].Cells["DisInPrice"].Value = _BillDiscForTheItem.ToString(DecimalPoints);
                     // When the computed percent is exactly zero, DisInPrice is stored as a bare
