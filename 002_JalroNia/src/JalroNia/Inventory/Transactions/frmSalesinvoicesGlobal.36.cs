@@ -236,11 +236,11 @@ namespace JalroNia.Inventory.Transactions
             }
             if (allfilled == true)
             {
-                // When every row already has a description and a PrintLabel mark, only the current
-                // row is considered. It prints only if the user answers Yes. In that case
-                // allfilled also lets the row through even though it has been labelled before.
-                i = dgvInventory.CurrentRow.Index;
-                j = i + 1;
+                // When every row already has a description and a PrintLabel mark, the whole
+                // document is considered. It prints only if the user answers Yes. In that case
+                // allfilled also lets the rows through even though they have been labelled before.
+                i = 0;
+                j = dgvInventory.Rows.Count;
                 if (General.ShowMessageBox("Do you want to print barcodes for the entire document?", "Printer", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
                     return;
@@ -337,8 +337,8 @@ namespace JalroNia.Inventory.Transactions
             }
             if (allfilled == true)
             {
-                i = dgvInventory.CurrentRow.Index;
-                j = i + 1;
+                i = 0;
+                j = dgvInventory.Rows.Count;
                 if (General.ShowMessageBox("Do you want to print barcodes for the entire document?", "Printer", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
                     return;
