@@ -222,7 +222,7 @@ namespace JalroNia.Inventory.Transactions
                     // The auto summary is switched off while the gift row is filled and put back
                     // when the method ends.
                     dgvInventory.ShowAutoSummary = false;
-                    GiftProductBatchID = Convert.ToInt64("/" + ds.Tables[0].Rows[0]["BATCHID"].ToString());
+                    GiftProductBatchID = Convert.ToInt64(ds.Tables[0].Rows[0]["BATCHID"].ToString());
                     DataTable dtgift = new DataTable();
 
                     // Free products are fetched only when both the gift quantity and the batch are
