@@ -40,13 +40,14 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Runs off the UI thread, so every dialog and progress call is marshalled through Invoke.
-        /// The finally block always closes the progress display and clears SYNCSTATUS, even after
-        /// an exception.
+        /// The finally block always closes the progress display and, when this call set it, clears
+        /// SYNCSTATUS, even after an exception.
         /// </summary>
         private void RunDataSync()
         {
             frmSalesinvoicesGlobal.fe syncProgress = new frmSalesinvoicesGlobal.fe();
             syncProgress.frmSyncPrgrss = null;
+            bool ownsSyncStatus = false;
             try
             {
                 // Exits silently on the sync server database and on branch 1, so no exchange
@@ -67,6 +68,7 @@ namespace JalroNia.Inventory.Transactions
                             // connecting, so a second call made in the meantime hits the busy
                             // branch.
                             ZenbeVia.General.SYNCSTATUS = "Syncing...";
+                            ownsSyncStatus = true;
                             base.Invoke(new Action(syncProgress.cpr));
                             SyncFramework syncFramework = new SyncFramework();
                             if (syncFramework.IsServerConnected)
@@ -134,7 +136,10 @@ namespace JalroNia.Inventory.Transactions
             finally
             {
                 base.Invoke(new Action(() => syncProgress.cpu()));
-                ZenbeVia.General.SYNCSTATUS = "";
+                if (ownsSyncStatus)
+                {
+                    ZenbeVia.General.SYNCSTATUS = "";
+                }
             }
         }
 
