@@ -276,7 +276,7 @@ namespace JalroNia.Inventory.Transactions
                         if (result == 0)
                             return 0;
                     }
-                    // Collected-at-source tax is credited only on this path. It is already part of
+                    // Collected-at-source tax is credited here on this path. It is already part of
                     // the party's debit above.
                     if (General.Val(lblTotTCS.Text) > 0)
                     {
@@ -300,6 +300,15 @@ namespace JalroNia.Inventory.Transactions
                     if (result == 0)
                         return 0;
                 }
+            }
+            if (General.Val(lblTotTCS.Text) > 0 && !(General.Val(lblTotTax.Text) > 0 && General.IS_APP_GLOBAL && FORMTYPE != ""))
+            {
+                TD.Debit = 0;
+                TD.Credit = General.Val(lblTotTCS.Text);
+                netDeviationAmount += (decimal)(TD.Debit - TD.Credit);
+                result = this.SaveTCSAccount(ref TD);
+                if (result == 0)
+                    return 0;
             }
             //end of tax detail
             ////save bill discount detail
