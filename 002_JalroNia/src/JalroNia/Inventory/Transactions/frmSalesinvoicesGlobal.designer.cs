@@ -310,7 +310,7 @@ namespace JalroNia.Inventory.Transactions
                     InventoryTransactionMaster INVTransDal = new InventoryTransactionMaster();
                     double limit = 0.0;
                     double balance = 0.0;
-                    INVTransDal.LedgerID = Convert.ToInt64("-1" + cbParty.SelectedValue?.ToString());
+                    INVTransDal.LedgerID = Convert.ToInt64("0" + cbParty.SelectedValue?.ToString());
                     SalesRouteCreditLimit = INVTransDal.LoadSalesRouteCreditLimit();
                     if (SalesRouteCreditLimit.Tables.Count > 0)
                     {
@@ -436,7 +436,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
                 }
-                int tcount = 0;
+                double tcount = 0.0;
                 double tqty = 0.0;
                 for (int i = 0; i < gridcount; i++)
                 {
@@ -445,7 +445,7 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentCell = dgvInventory["itemname", i];
                         return false;
                     }
-                    tcount = Convert.ToInt32("0" + dgvInventory.Rows[i].Cells["qty"].FormattedValue?.ToString());
+                    tcount = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["qty"].FormattedValue?.ToString());
                     tqty = Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["rate"].FormattedValue?.ToString());
                     if (tcount == 0)
                     {
