@@ -173,6 +173,8 @@ namespace JalroNia.Inventory.Transactions
                 invDetails.ProductDescription = dgvInventory.Rows[i].Cells["Description"].FormattedValue.ToString();
                 invDetails.InvStatus = "";
                 invDetails.WareHouseID = 1;
+                if (this.cbWarehouse.Text != "")
+                    invDetails.WareHouseID = Convert.ToInt32("0" + this.cbWarehouse.SelectedValue?.ToString());
                 functionReturnValue = invDetails.SaveDetails();
 
                 // Any failed row save, or a closed database connection, aborts the loop and
