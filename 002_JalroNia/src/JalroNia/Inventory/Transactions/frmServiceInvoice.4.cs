@@ -26,9 +26,9 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = false;
                 // Rows are appended in one call and then filled by index from 0, so this assumes
                 // the grid starts empty. Rows.Add with a count below one throws, so an invoice
-                // with no lines lands in the catch. Auto summary then stays off and totals are not
-                // recalculated.
-                dgvInventory.Rows.Add(dsTransDetails.Tables[0].Rows.Count);
+                // with no lines skips the call.
+                if (dsTransDetails.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(dsTransDetails.Tables[0].Rows.Count);
                 for (int i = 0; i < dsTransDetails.Tables[0].Rows.Count; i++)
                 {
 
@@ -77,7 +77,10 @@ namespace JalroNia.Inventory.Transactions
                 }
             }
             catch (Exception exp)
-            { }
+            {
+                dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(exp.Message);
+            }
         }
         
        
@@ -144,7 +147,8 @@ namespace JalroNia.Inventory.Transactions
             // to that row, so no gaps form between item lines.
             if (e.RowIndex > dgvInventory.FirstFreeRow)
             {
-                dgvInventory.CurrentCell = dgvInventory[e.ColumnIndex, dgvInventory.FirstFreeRow];
+                int iColumn = e.ColumnIndex;
+                this.BeginInvoke(new Action(() => dgvInventory.CurrentCell = dgvInventory[iColumn, dgvInventory.FirstFreeRow]));
             }
            
         }
