@@ -118,15 +118,17 @@ namespace JalroNia.Inventory.Transactions
                 UnitFormattedValue = dgvInventory.CurrentRow.Cells["SUnit"].FormattedValue.ToString();
 
 
-            // The first lookup and the stock figure below both use warehouse 1, not cbWarehouse.
-            // Only the unit fallback lookup uses the selected warehouse.
+            // The lookups and the stock figure below all use the warehouse selected in cbWarehouse,
+            // or warehouse 1 when the combo shows none.
             long WarehouseId = 1;
+            if (this.cbWarehouse.Text != "")
+                WarehouseId = Convert.ToInt64("0" + this.cbWarehouse.SelectedValue?.ToString());
             dt = new Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["Barcode"].FormattedValue.ToString(), UnitFormattedValue, WarehouseId, VOUCHERTYPE, false);
             SortedView = dt.DefaultView;
 
             bool TempAutoSummary = dgvInventory.ShowAutoSummary;
             // Auto summary is switched off while cells are filled one by one, and the saved state
-            // is put back at the end of the single-match branch.
+            // is put back before the method leaves.
             dgvInventory.ShowAutoSummary = false;
 
             // The Barcode column is compared as a number, so the text goes through Val.
@@ -134,7 +136,7 @@ namespace JalroNia.Inventory.Transactions
             if (!UseProductCode)
                 SortedView.RowFilter = "Barcode=" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString());
             else
-                SortedView.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                SortedView.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
 
             dt = SortedView.ToTable();
 
@@ -145,7 +147,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 SortedView.RowFilter = "";
-                SortedView.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                SortedView.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
                 dt = SortedView.ToTable();
             }
 
@@ -155,7 +157,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 SortedView.RowFilter = "";
-                SortedView.RowFilter = "MRPBarCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                SortedView.RowFilter = "MRPBarCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
                 dt = SortedView.ToTable();
 
                 if (dt.Rows.Count > 0)
@@ -167,7 +169,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 SortedView.RowFilter = "";
-                SortedView.RowFilter = "BATCHNo='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                SortedView.RowFilter = "BATCHNo='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
                 dt = SortedView.ToTable();
 
                 if (dt.Rows.Count > 0)
@@ -179,7 +181,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 SortedView.RowFilter = "";
-                SortedView.RowFilter = "AlternateProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                SortedView.RowFilter = "AlternateProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
                 dt = SortedView.ToTable();
 
 
@@ -190,7 +192,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 SortedView.RowFilter = "";
-                SortedView.RowFilter = "AlternateBarCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "'";
+                SortedView.RowFilter = "AlternateBarCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "'";
                 dt = SortedView.ToTable();
 
                 if (dt.Rows.Count > 0)
@@ -201,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 SortedView.RowFilter = "";
                 // This is a substring search and can return many rows; those go to the chooser.
-                SortedView.RowFilter = "FullProductDescription like '%" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "%'";
+                SortedView.RowFilter = "FullProductDescription like '%" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "%'";
                 dt = SortedView.ToTable();
 
             }
@@ -218,6 +220,7 @@ namespace JalroNia.Inventory.Transactions
                     qty = ZenbeVia.General.Val(dt.Rows[0]["Qty"].ToString());
                 else if (dt.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = TempAutoSummary;
                     return;
                 }
 
@@ -229,6 +232,7 @@ namespace JalroNia.Inventory.Transactions
                 // The chooser is opened for the first matching row's FPID and
                 // description-with-size.
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(dt.Rows[0]["FPID"].ToString()), dt.Rows[0]["ProductDescription"].ToString() + " - " + dt.Rows[0]["Size"].ToString());
+                dgvInventory.ShowAutoSummary = TempAutoSummary;
             }
             else if (dt.Rows.Count == 1)
             {
@@ -468,6 +472,7 @@ namespace JalroNia.Inventory.Transactions
                         // barcode, or the Barcode cell when searching by product code.
                         dgvInventory.CurrentRow.Cells["ProductDescription"].Value = "";
                         dgvInventory.CurrentRow.Cells["ExpiryDateText"].Value = "";
+                        dgvInventory.ShowAutoSummary = TempAutoSummary;
 
                         if (!UseProductCode)
                             dgvInventory.CurrentCell = dgvInventory["ProductDescription", dgvInventory.CurrentCell.RowIndex];
