@@ -417,9 +417,9 @@ namespace JalroNia.Inventory.Transactions
                         MR = 0;
                     }
                     else
-                        MR = ((Mrg / SR) - 1) * 100;
+                        MR = SR + ((SR * Mrg) / 100);
 
-                    dgvInventory.CurrentRow.Cells["Rate"].Value = MR.ToString(DBINFO.AmtFormat);
+                    dgvInventory.CurrentRow.Cells["MRP"].Value = MR.ToString(DBINFO.AmtFormat);
 
                     break;
 
@@ -433,7 +433,7 @@ namespace JalroNia.Inventory.Transactions
                         if (chkInSearch.Checked)
                         {
                             if (txtData.Text.Length > 2)
-                                whereStr = " (ProductCode + ';' + ProductName) LIKE '%" + txtData.Text.Replace("'", "''");
+                                whereStr = " (ProductCode + ';' + ProductName) LIKE '%" + txtData.Text.Replace("'", "''") + "%'";
                             else
                                 whereStr = txtData.Text;
                         }
