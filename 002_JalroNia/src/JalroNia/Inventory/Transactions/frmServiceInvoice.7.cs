@@ -286,13 +286,13 @@ namespace JalroNia.Inventory.Transactions
                 {
                     pnlProductBatches.Visible = false;
                 }
-                else if (e.KeyCode == Keys.F)//Dissconnect with Combo
+                else if (e.KeyCode == Keys.F && e.Control)//Dissconnect with Combo
                 {
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                     {
                         case "ProductName":
                             {
-                                // The F key clears ProductID and ProductBatchID to 0, which
+                                // Ctrl+F clears ProductID and ProductBatchID to 0, which
                                 // unlinks the row from any product while keeping it editable, and
                                 // then the row amount is recomputed.
                                 this.dgvInventory.CurrentRow.Cells["ProductID"].Value = 0;
