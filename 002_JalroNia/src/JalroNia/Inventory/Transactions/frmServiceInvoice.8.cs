@@ -314,8 +314,8 @@ namespace JalroNia.Inventory.Transactions
                 // The "0" prefix makes an empty cell convert to 0 instead of throwing, so a blank
                 // row skips the report. A null cell value still throws, and the catch below
                 // swallows it.
-                Int64 ProductID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["Code"].Value.ToString());
-                Int64 ProductCode = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["ProductID"].Value.ToString());
+                Int64 ProductID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["ProductID"].Value.ToString());
+                Int64 ProductCode = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["Code"].Value.ToString());
 
                 if (Settings.InventorySettings.MaintainWarehouse)
                 {
