@@ -252,9 +252,11 @@ namespace JalroNia.Inventory.Transactions
                                 .Cells[StringTable.Get(
                                     -1954570351 ^ -1954560609)].FormattedValue.ToString());
                     }
-                    // Every line is stored against warehouse 1, whatever was picked in cbWarehouse
-                    // for the header.
+                    // Every line is stored against the warehouse picked in cbWarehouse for the
+                    // header, or warehouse 1 when no warehouse is shown.
                     ID.WareHouseID = 1;
+                    if (cbWarehouse.Text != "")
+                        ID.WareHouseID = Convert.ToInt32(cbWarehouse.SelectedValue);
                     ret = ID.SaveDetails();
                     // The save stops as soon as one row fails or the connection close count is
                     // above zero. Rows already saved before that point are not rolled back here.
