@@ -226,7 +226,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 try
                 {
-                    if (Convert.ToInt64("select ledgerID from mLedgers where ledgerName = '" + Convert.ToString(InventorySettings.defaultBillDiscGivenAccount)) == 0)
+                    if (Convert.ToInt64("0" + Convert.ToString(InventorySettings.defaultBillDiscGivenAccount)) == 0)
                     {
                         Msg = Msg + " Default Discount Account Has Not Been Set" + Environment.NewLine;
                         return 0;
@@ -254,6 +254,19 @@ namespace JalroNia.Inventory.Transactions
             {
                 long lngAdditionalAmount = 0;
 
+                try
+                {
+                    if (Convert.ToInt64("0" + Convert.ToString(InventorySettings.DefaultAdditionalAmountAccount)) == 0)
+                    {
+                        General.ShowMessageBox("Additional Amount Account Not Set", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                        return 0;
+                    }
+                }
+                catch (Exception ex)
+                {
+
+                }
+
                 long AdditionalAccount = Convert.ToInt64(InventorySettings.DefaultAdditionalAmountAccount);
 
                 TD.Narration = "Addntional Amt";
@@ -264,19 +277,6 @@ namespace JalroNia.Inventory.Transactions
 
                 ID = TD.Save_SingleEntry(AdditionalAccount, lngFromLedgerID, TD.Debit, TD.Credit);
                 if (ID == 0) return 0;
-
-                try
-                {
-                    if (Convert.ToInt64("select ledgerID from mLedgers where ledgerName = '" + Convert.ToString(InventorySettings.DefaultAdditionalAmountAccount)) == 0)
-                    {
-                        General.ShowMessageBox("Additional Amount Account Not Set", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
-                        return 0;
-                    }
-                }
-                catch (Exception ex)
-                {
-
-                }
             }
 
             decimal _dcmlRoundAmount = 0;
@@ -289,7 +289,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 try
                 {
-                    if (Convert.ToInt64("select ledgerID from mLedgers where ledgerName = '" + Convert.ToString(InventorySettings.DefaultRoundOffAccount)) == 0)
+                    if (Convert.ToInt64("0" + Convert.ToString(InventorySettings.DefaultRoundOffAccount)) == 0)
                     {
                         General.ShowMessageBox("Round off Account Not Set" + Environment.NewLine, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
