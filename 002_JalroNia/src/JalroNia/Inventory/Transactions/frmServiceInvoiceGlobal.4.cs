@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     // When the discount amount is being edited, the percentage is derived from it.
                     // An amount of 10 on 100 gives 10%.
-                    lnDiscountPer = General.Round(100 * lnDiscountAmount / lnUnitPrice, 5); ;
+                    lnDiscountPer = lnUnitPrice != 0 ? General.Round(100 * lnDiscountAmount / lnUnitPrice, 5) : lnDiscountPer; ;
                 }
                 else
                 {
