@@ -93,9 +93,11 @@ namespace JalroNia.Inventory.Transactions
             sSerialNoBarCode = dgvInventory.CurrentRow.Cells[iBARCODE].FormattedValue.ToString();
             if (sSerialNoBarCode == "") sSerialNoBarCode = dgvInventory.CurrentRow.Cells[iPRODUCTCODE].FormattedValue.ToString();
 
-            // The company id is fixed at 1 here. It is passed both to the product query and to the
-            // stock-balance query.
+            // The warehouse picked in cbWarehouse, or 1 when none is shown. It is passed both to
+            // the product query and to the stock-balance query.
             long longCID = 1;
+            if (cbWarehouse.Text != "")
+                longCID = Convert.ToInt64(cbWarehouse.SelectedValue);
             DataTable dtProdInfo = new DataTable();
             if (UseProductCode)
             {
@@ -107,9 +109,8 @@ namespace JalroNia.Inventory.Transactions
             }
             dv = dtProdInfo.DefaultView;
 
-            // The auto summary is turned off while cells are rewritten and restored once the
-            // single-match fill is done. If the method returns early, or when there is no match or
-            // more than one, the summary stays off.
+            // The auto summary is turned off while cells are rewritten and restored before the
+            // method leaves.
             bool ShowAotoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             if (!UseProductCode)
@@ -129,7 +130,7 @@ namespace JalroNia.Inventory.Transactions
                 dv.RowFilter = "";
                 // Exact barcode match on the packing unit, limited to rows where Altunits is 0 and
                 // BalanceStock is 1.
-                dv.RowFilter = "Altunits=0 AND BalanceStock=1  AND Barcode=" + dgvInventory.CurrentRow.Cells[iBARCODE].Value.ToString() + " AND Unit=Packing";
+                dv.RowFilter = "Altunits=0 AND BalanceStock=1  AND Barcode='" + dgvInventory.CurrentRow.Cells[iBARCODE].Value.ToString().Replace("'", "''") + "' AND Unit=Packing";
                 dtProdInfo = dv.ToTable();
             }
             // find marks an exact match on barcode or name. It later decides which columns fill
@@ -138,16 +139,15 @@ namespace JalroNia.Inventory.Transactions
             if (dtProdInfo.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                // The barcode is inserted into the filter without quotes. It only parses when the
-                // cell text is a valid number or a column name.
-                dv.RowFilter = "Unit=Packing AND Barcode=" + dgvInventory.CurrentRow.Cells[iBARCODE].Value.ToString();
+                // The barcode is inserted into the filter as a quoted string literal.
+                dv.RowFilter = "Unit=Packing AND Barcode='" + dgvInventory.CurrentRow.Cells[iBARCODE].Value.ToString().Replace("'", "''") + "'";
                 dtProdInfo = dv.ToTable();
                 if (dtProdInfo.Rows.Count > 0) find = true;
             }
             if (dtProdInfo.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Unit=Packing AND Name=" + dgvInventory.CurrentRow.Cells[iPRODUCTNAME].Value.ToString();
+                dv.RowFilter = "Unit=Packing AND Name='" + dgvInventory.CurrentRow.Cells[iPRODUCTNAME].Value.ToString().Replace("'", "''") + "'";
                 dtProdInfo = dv.ToTable();
                 if (dtProdInfo.Rows.Count > 0) find = true;
             }
@@ -175,13 +175,13 @@ namespace JalroNia.Inventory.Transactions
                 // Name lookups go from a prefix match to a contains match. Neither sets find or
                 // findPart, so the price is taken from SalesPriceCatC in the fallback branch
                 // below.
-                dv.RowFilter = "Unit=Packing AND Name LIKE '" + dgvInventory.CurrentRow.Cells[iPRODUCTNAME].Value.ToString() + "%'";
+                dv.RowFilter = "Unit=Packing AND Name LIKE '" + dgvInventory.CurrentRow.Cells[iPRODUCTNAME].Value.ToString().Replace("'", "''") + "%'";
                 dtProdInfo = dv.ToTable();
             }
             if (dtProdInfo.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Unit=Packing AND Name LIKE '%" + dgvInventory.CurrentRow.Cells[iPRODUCTNAME].Value.ToString() + "%'";
+                dv.RowFilter = "Unit=Packing AND Name LIKE '%" + dgvInventory.CurrentRow.Cells[iPRODUCTNAME].Value.ToString().Replace("'", "''") + "%'";
                 dtProdInfo = dv.ToTable();
             }
 
@@ -195,6 +195,7 @@ namespace JalroNia.Inventory.Transactions
                     salesrate = ZenbeVia.General.Val(dtProdInfo.Rows[0]["SalesRate"].ToString());
                 else if (dtProdInfo.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = ShowAotoSummary;
                     return;
                 }
             }
@@ -208,7 +209,7 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CurrentRow.Cells[iPRODUCTCODE].Value = dtProdInfo.Rows[0]["ProductCode"].ToString();
                 dgvInventory.CurrentRow.Cells[iBARCODE].Value = dtProdInfo.Rows[0]["Barcode"].ToString();
                 dgvInventory.CurrentRow.Cells[iSALESRATEAFTERTAX].Value = dtProdInfo.Rows[0]["SalesRateCatA"].ToString();
-                dgvInventory.CurrentRow.Cells[iPRODUCTID].Value = dtProdInfo.Rows[0]["Name"].ToString();
+                dgvInventory.CurrentRow.Cells[iPRODUCTID].Value = dtProdInfo.Rows[0]["ProductCode"].ToString();
                 dgvInventory.CurrentRow.Cells[iHSNCODE].Value = dtProdInfo.Rows[0]["HSNCode"].ToString();
                 dgvInventory.CurrentRow.Cells[iREMARKS].Value = dtProdInfo.Rows[0]["REMARKS"].ToString();
                 dgvInventory.CurrentRow.Cells[iCREDITTPDAYS].Value = dtProdInfo.Rows[0]["CREDITTPDAYS"].ToString();
@@ -444,6 +445,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 dgvInventory.ShowAutoSummary = ShowAotoSummary;
             }
+            dgvInventory.ShowAutoSummary = ShowAotoSummary;
             if (dtProdInfo.Rows.Count > 1)
             {
                 return;
