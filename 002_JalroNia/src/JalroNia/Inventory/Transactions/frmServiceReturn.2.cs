@@ -50,7 +50,8 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = false;
                 // All rows are added in one call before the loop, so Rows[i] exists for each
                 // record. The indices line up with the records only when the grid starts empty.
-                dgvInventory.Rows.Add(dsInvTransaction.Tables[0].Rows.Count);
+                if (dsInvTransaction.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(dsInvTransaction.Tables[0].Rows.Count);
 
                 for (int i = 0; i < dsInvTransaction.Tables[0].Rows.Count; i++)
                 {
@@ -89,6 +90,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
         private void GetNextSIVrNo()
@@ -181,7 +184,8 @@ namespace JalroNia.Inventory.Transactions
                 // Same pattern as the inventory loader: suspend the summary, add every row up
                 // front, fill the rows, then restore the summary and total.
                 dgvInventory.ShowAutoSummary = false;
-                dgvInventory.Rows.Add(dsSales.Tables[0].Rows.Count);
+                if (dsSales.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(dsSales.Tables[0].Rows.Count);
 
                 for (int i = 0; i < dsSales.Tables[0].Rows.Count; i++)
                 {
@@ -197,9 +201,9 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells[Table.Sales_Transaction.TaxableAmt].Value = dsSales.Tables[0].Rows[i][Table.Sales_Transaction.TaxableAmt].ToString();
                     dgvInventory.Rows[i].Cells[Table.Sales_Transaction.DiscPerc].Value = dsSales.Tables[0].Rows[i][Table.Sales_Transaction.DiscPerc].ToString();
                     dgvInventory.Rows[i].Cells[Table.Sales_Transaction.DiscAmt].Value = dsSales.Tables[0].Rows[i][Table.Sales_Transaction.DiscAmt].ToString();
-                    // This row total scales the stored TotalAmt by the VAT percent and rounds to
-                    // two places. For example, a stored 250 at 12 percent VAT gives 280.00.
-                    dgvInventory.Rows[i].Cells[Table.Sales_Transaction.TotalAmt].Value = Math.Round(Convert.ToDouble(dsSales.Tables[0].Rows[i][Table.Sales_Transaction.TotalAmt].ToString()) *
+                    // This row total scales the stored TaxableAmt by the VAT percent and rounds to
+                    // two places. For example, a taxable amount of 250 at 12 percent VAT gives 280.00.
+                    dgvInventory.Rows[i].Cells[Table.Sales_Transaction.TotalAmt].Value = Math.Round(Convert.ToDouble(dsSales.Tables[0].Rows[i][Table.Sales_Transaction.TaxableAmt].ToString()) *
                                     (1 + Convert.ToDouble(dsSales.Tables[0].Rows[i][Table.Sales_Transaction.VATPerc].ToString()) / 100), 2);
                     dgvInventory.Rows[i].Cells[Table.Sales_Transaction.SurchargePerc].Value = dsSales.Tables[0].Rows[i][Table.Sales_Transaction.SurchargePerc].ToString();
                     dgvInventory.Rows[i].Cells[Table.Sales_Transaction.SurchargeAmt].Value = dsSales.Tables[0].Rows[i][Table.Sales_Transaction.SurchargeAmt].ToString();
@@ -218,6 +222,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
         }
         private bool DeleteInvTransaction()
