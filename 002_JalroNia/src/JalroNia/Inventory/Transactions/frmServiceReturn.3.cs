@@ -137,7 +137,7 @@ namespace JalroNia.Inventory.Transactions
                                                                                                                 false
                                                                                                             ).DefaultView;
             // Auto-summary is switched off while the line is filled cell by cell. It is put back
-            // once a single product has been applied.
+            // before the method leaves.
             bool SummaryValue = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
             if (!UseProductCode)
@@ -184,6 +184,7 @@ namespace JalroNia.Inventory.Transactions
                     MultiUnitory = ZenbeVia.General.Val(Products.Rows[0]["MultiUnitory"].ToString());
                 else if (Products.Rows.Count > 1)
                 {
+                    dgvInventory.ShowAutoSummary = SummaryValue;
                     return;
                 }
             }
@@ -193,6 +194,7 @@ namespace JalroNia.Inventory.Transactions
             if (Products.Rows.Count > 1)
             {
                 LoadBatchGridToShowMultiProducts(Convert.ToInt64(Products.Rows[0]["ProductID"].ToString()), Products.Rows[0]["ProductCode"].ToString() + "-" + Products.Rows[0]["ProductName"].ToString());
+                dgvInventory.ShowAutoSummary = SummaryValue;
                 return;
             }
             else if (Products.Rows.Count == 1)
@@ -293,6 +295,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
+                dgvInventory.ShowAutoSummary = SummaryValue;
                 if (Products.Rows.Count > 1)
                 {
                     return;
