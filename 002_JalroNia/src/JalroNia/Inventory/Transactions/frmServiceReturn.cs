@@ -160,10 +160,10 @@ namespace JalroNia.Inventory.Transactions
 
                 }
             }
-            // Reached with accres still 0 on the non-inventory branch, since that branch never
-            // saves stock lines, so this check zeroes masterID there even when the accounts save
-            // succeeded. Any closed database connection during the save also zeroes masterID.
-            if ((accres == 0 || billwiseResult == 0) || ZenbeVia.DB.DBConnectionCloseCount > 0)
+            // The stock-lines result is checked only on the inventory branch, since the
+            // non-inventory branch never saves stock lines. Any closed database connection during
+            // the save also zeroes masterID.
+            if (((!chkNonInventoryService.Checked && accres == 0) || billwiseResult == 0) || ZenbeVia.DB.DBConnectionCloseCount > 0)
                 masterID = 0;
 
             return masterID;
@@ -205,10 +205,10 @@ namespace JalroNia.Inventory.Transactions
                 InvTranM.RoundAmount = 0;
                 InvTranM.SalesManID = InvTranM.EmployeeID;
                 InvTranM.EmployeeIncentive = 0;
-                // Prefixing "1" lets Convert.ToInt64 parse a null SelectedValue as 1. A selected
-                // value of 5 gives 15, so the stored value is not the raw selection.
+                // The "0" prefix turns a null SelectedValue into 0; otherwise the selection is
+                // stored as it is.
                 if (cbWarehouse.Text != "")
-                    InvTranM.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                    InvTranM.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 else
                     InvTranM.FromWarehouseID = 0;
                 InvTranM.VoucherNumber = txtVrNumber.Text;
@@ -218,20 +218,20 @@ namespace JalroNia.Inventory.Transactions
                 InvTranM.SRAmount = 0;
                 InvTranM.DespatchDate = dtpDespatch.Value;
                 InvTranM.DespatchDocumentNumber = txtDespatchNo.Text;
-                // The same "1" prefix is used, so an empty driver gives 1 and driver 7 gives 17.
-                InvTranM.DriverID = Convert.ToInt64("1" + cbDriver.SelectedValue);
+                // An empty driver gives 0.
+                InvTranM.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue);
                 InvTranM.OrderDate = dtpOrder.Value.Date;
-                // The "99" prefix lets an empty job card number parse as 99. Job card 12 gives
-                // 9912. A non-numeric job card number throws, so the method returns 0.
-                InvTranM.QuotationNumber = Convert.ToInt64("99" + txtJobCardNumber.Text);
+                // The "0" prefix lets an empty job card number parse as 0. A non-numeric job card
+                // number throws, so the method returns 0.
+                InvTranM.QuotationNumber = Convert.ToInt64("0" + txtJobCardNumber.Text);
                 InvTranM.QuotationDate = dtpQuotation.Value.Date;
                 InvTranM.PurchaseInvoiceNumber = txtPINo.Text;
                 InvTranM.PurchaseInvoiceDate = dtpPurchase.Value.Date;
-                InvTranM.DeliveryManID = Convert.ToInt64("1" + cbDeliveryman.SelectedValue);
+                InvTranM.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue);
                 InvTranM.GatePassNo = txtGatePassNo.Text;
                 InvTranM.DueDays = ZenbeVia.General.Val(txtDueDays.Text);
                 InvTranM.DueDate = dtpDueDate.Value.Date;
-                InvTranM.VehicelID = Convert.ToInt64("1" + cbVehicle.SelectedValue);
+                InvTranM.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue);
                 InvTranM.SalesManIncentive = ZenbeVia.General.Val(txtSalesmanInc.Text);
                 // Totals come from grid column sums, while VAT and the grand total are read back
                 // from the labels, so they stay correct only if those labels are current.
@@ -270,9 +270,8 @@ namespace JalroNia.Inventory.Transactions
                 ITD.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["BatchID"].Value.ToString());
                 ITD.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
                 ITD.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
-                // The same "1" prefix is used, so QtyInNumbers 3 is stored as 13 and an empty
-                // value as 1.
-                ITD.QtyInNumbers = Convert.ToInt64("1" + dgvInventory.Rows[i].Cells["QtyInNumbers"].FormattedValue.ToString());
+                // The QtyInNumbers value is stored as entered.
+                ITD.QtyInNumbers = Convert.ToInt64(dgvInventory.Rows[i].Cells["QtyInNumbers"].FormattedValue.ToString());
                 ITD.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 ITD.RateWithTax = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["RWithTax"].FormattedValue.ToString());
                 // When no tax-inclusive rate is entered, the unit price is used as the rate.
@@ -293,7 +292,7 @@ namespace JalroNia.Inventory.Transactions
                 ITD.ProductDescription = dgvInventory.Rows[i].Cells["Description"].FormattedValue.ToString();
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    ITD.WareHouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                    ITD.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 }
                 else
                     ITD.WareHouseID = 1;
@@ -499,9 +498,8 @@ namespace JalroNia.Inventory.Transactions
 
                 InitializeFormControls();
                 // The selected employee is captured before the list refresh and set again
-                // afterwards. The "1" prefix turns a null selection into 1, but a selected ID of 4
-                // is set back as 14.
-                Int32 EmployeeID = Convert.ToInt32("1" + cbEmployee.SelectedValue);
+                // afterwards. A null selection gives 0.
+                Int32 EmployeeID = Convert.ToInt32("0" + cbEmployee.SelectedValue);
                 cbEmployee.RefreshEmployees();
                 cbEmployee.SelectedValue = EmployeeID;
                 if (!Constructor)
