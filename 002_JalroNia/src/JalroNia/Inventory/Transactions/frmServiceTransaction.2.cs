@@ -40,16 +40,15 @@ namespace JalroNia.Inventory.Transactions
                 // job whose ID was loaded into lblServiceTransID.
                 if (!this.ckbIsEdit.Checked)
                 {
-                    // The "" prefix turns a null Text into an empty string, but Convert.ToInt64
-                    // still throws on empty or non-numeric input, so this check only separates
-                    // zero or negative numbers from valid ones.
-                    if (Convert.ToInt64("" + this.txtJobNo.Text) > 0L)
+                    // Empty or non-numeric input reads as zero, so this check separates zero,
+                    // negative and unreadable numbers from valid ones.
+                    if (this.ParseJobNoText() > 0L)
                     {
                         long Id = 0;
                         string WarStatus = "F";
                         if (this.chkIsWarrantyService.Checked)
                             WarStatus = "T";
-                        Id = this.Obj.Save(Convert.ToInt64(this.txtJobNo.Text), Convert.ToDateTime(this.dtpOrderDate.Text), Convert.ToInt64(this.cbCustomers.SelectedValue), this.txtCustomerName.Text, this.txtAddress1.Text, this.txtAddress2.Text, this.txtPhone.Text, this.txtMobile.Text, Convert.ToInt64(this.cbService.SelectedValue), this.txtProductRemarks.Text, this.txtSerialNo.Text, this.txtRecievedItems.Text, this.txtComplaints.Text, "T", Convert.ToDateTime(this.dtpExpectedDeliveryDate.Text), Convert.ToDouble(this.txtUnitRate.Text), Convert.ToDouble(this.txtAdvAmt.Text), WarStatus);
+                        Id = this.Obj.Save(Convert.ToInt64(this.txtJobNo.Text), Convert.ToDateTime(this.dtpOrderDate.Text), Convert.ToInt64(this.cbCustomers.SelectedValue), this.txtCustomerName.Text, this.txtAddress1.Text, this.txtAddress2.Text, this.txtPhone.Text, this.txtMobile.Text, Convert.ToInt64(this.cbService.SelectedValue), this.txtProductRemarks.Text, this.txtSerialNo.Text, this.txtRecievedItems.Text, this.txtComplaints.Text, "T", Convert.ToDateTime(this.dtpExpectedDeliveryDate.Text), ParseOptionalAmount(this.txtUnitRate.Text), ParseOptionalAmount(this.txtAdvAmt.Text), WarStatus);
                         // A zero or negative ID from Save means the insert failed; the failure is
                         // logged with action "E" before the message is shown.
                         if (Id > 0L)
@@ -83,7 +82,7 @@ namespace JalroNia.Inventory.Transactions
                         General.ShowMessageBox("Invalid Job Number, Unable to Save", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
-                else if (Convert.ToInt64("" + this.txtJobNo.Text) > 0L)
+                else if (this.ParseJobNoText() > 0L)
                 {
                     long Id = 0;
                     string WarStatus = "F";
@@ -91,7 +90,7 @@ namespace JalroNia.Inventory.Transactions
                         WarStatus = "T";
                     // Unlike a new job, an updated job is always printed, whatever chkOrderPrint
                     // says.
-                    Id = this.Obj.Update(Convert.ToInt64(this.lblServiceTransID.Text), Convert.ToInt64(this.txtJobNo.Text), Convert.ToDateTime(this.dtpOrderDate.Text), Convert.ToInt64(this.cbCustomers.SelectedValue), this.txtCustomerName.Text, this.txtAddress1.Text, this.txtAddress2.Text, this.txtPhone.Text, this.txtMobile.Text, Convert.ToInt64(this.cbService.SelectedValue), this.txtProductRemarks.Text, this.txtSerialNo.Text, this.txtRecievedItems.Text, this.txtComplaints.Text, "T", Convert.ToDateTime(this.dtpExpectedDeliveryDate.Text), Convert.ToDouble(this.txtUnitRate.Text), Convert.ToDouble(this.txtAdvAmt.Text), WarStatus);
+                    Id = this.Obj.Update(Convert.ToInt64(this.lblServiceTransID.Text), Convert.ToInt64(this.txtJobNo.Text), Convert.ToDateTime(this.dtpOrderDate.Text), Convert.ToInt64(this.cbCustomers.SelectedValue), this.txtCustomerName.Text, this.txtAddress1.Text, this.txtAddress2.Text, this.txtPhone.Text, this.txtMobile.Text, Convert.ToInt64(this.cbService.SelectedValue), this.txtProductRemarks.Text, this.txtSerialNo.Text, this.txtRecievedItems.Text, this.txtComplaints.Text, "T", Convert.ToDateTime(this.dtpExpectedDeliveryDate.Text), ParseOptionalAmount(this.txtUnitRate.Text), ParseOptionalAmount(this.txtAdvAmt.Text), WarStatus);
                     if (Id > 0L)
                     {
                         General.SaveUserActions("Voucher Type :" + this.VOUCHERTYPE + ", Form Type :" + this.FORMTYPE + ", #Sl No : " + this.txtJobNo.Text, "E", this.FormCode, "");
@@ -173,11 +172,22 @@ namespace JalroNia.Inventory.Transactions
             }
         }
 
+        private long ParseJobNoText()
+        {
+            long jobNo;
+            return long.TryParse("" + this.txtJobNo.Text, out jobNo) ? jobNo : 0L;
+        }
+
+        private static double ParseOptionalAmount(string text)
+        {
+            return ("" + text).Trim() == "" ? 0.0 : Convert.ToDouble(text);
+        }
+
         private void LoadDetails()
         {
-            // Same guard as on save: zero or negative job numbers load nothing, while empty or
-            // non-numeric text throws here rather than returning.
-            if (Convert.ToInt64("" + this.txtJobNo.Text) <= 0L)
+            // Same guard as on save: zero, negative, empty or non-numeric job numbers load
+            // nothing.
+            if (this.ParseJobNoText() <= 0L)
                 return;
             DataSet ds = Obj.SelectServiceTransByJobNo(Convert.ToInt64(this.txtJobNo.Text));
             if (ds.Tables[0].Rows.Count > 0)
