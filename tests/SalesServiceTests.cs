@@ -52,5 +52,60 @@ namespace JalroNia.Tests
                 (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE) = (from, to, type);
             });
         }
+
+        // A job card saved with its advance box left empty; on the service tab its charge shows and is saved back as entered.
+        // A service save that fails (its charge box emptied) leaves no transaction open: a job card taken in after it stays.
+        [Fact]
+        public void AJobWithoutAdvanceIsSavedAndItsServiceKeepsItsCharge()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var (from, to, type) = (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE);
+                ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddDays(-1);
+                ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddDays(1);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName, ItemType) VALUES (1, 'Lens fix SVA', 'Lens fix SVA', 'SERVICE')");
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice) SELECT MAX(ProductID), 1, 1, 180 FROM Master_Products");
+                var form = new JalroNia.Inventory.Transactions.frmServiceTransaction();
+                form.Show();
+                FormTests.Pump();
+                T C<T>(string name) where T : Control => (T)form.Controls.Find(name, true)[0];
+                void Run(string handler, EventArgs e) => form.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(form, new object[] { null, e });
+                string job = C<TextBox>("txtJobNo").Text;
+                C<CheckBox>("chkOrderPrint").Checked = false;
+                void JobCard(string serial, string advance)
+                {
+                    C<TabControl>("tabControl1").SelectedTab = C<TabPage>("Order");
+                    FormTests.Pump();
+                    C<ComboBox>("cbService").Text = "Lens fix SVA";
+                    C<TextBox>("txtUnitRate").Text = "180";
+                    (C<TextBox>("txtSerialNo").Text, C<TextBox>("txtComplaints").Text, C<TextBox>("txtMobile").Text) = (serial, "Blurred", "5550133");
+                    C<TextBox>("txtAdvAmt").Text = advance;
+                    StockTests.Answered(C<Button>("btnSaveOrder").PerformClick);
+                }
+                void Service(string rate, int status)
+                {
+                    C<TabControl>("tabControl1").SelectedTab = C<TabPage>("Service");
+                    FormTests.Pump();
+                    C<TextBox>("txtJobNoService").Text = job;
+                    Run("txtJobNoService_KeyDown", new KeyEventArgs(Keys.Enter));
+                    Assert.Equal("180", C<TextBox>("txtUnitRateServices").Text);
+                    C<TextBox>("txtUnitRateServices").Text = rate;
+                    C<ComboBox>("cbStatusServices").SelectedIndex = status;
+                    StockTests.Answered(() => Run("btnSaveService_Click", EventArgs.Empty));
+                }
+                JobCard("SN-SVA", "");
+                Assert.Equal((long.Parse(job) + 1).ToString(), C<TextBox>("txtJobNo").Text);
+                Service("", 1);   // Arrived
+                JobCard("SN-SVB", "0");
+                Service("180", 2);   // Checking
+                Assert.Equal(1, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM tb_InvServiceTransactions WHERE SerialNo = 'SN-SVB'")));
+                Assert.Equal(("Checking", 180.0), (ZenbeVia.DB.ExecuteScalar("SELECT Status FROM tb_InvServiceTransactions WHERE SerialNo = 'SN-SVA'").ToString(),
+                    Convert.ToDouble(ZenbeVia.DB.ExecuteScalar("SELECT UnitRate FROM tb_InvServiceTransactions WHERE SerialNo = 'SN-SVA'"))));
+                form.Close();
+                (ZenbeVia.General.FINANCIALPERIODFROM, ZenbeVia.General.FINANCIALPERIODTO, ZenbeVia.General.USERTYPECODE) = (from, to, type);
+            });
+        }
     }
 }

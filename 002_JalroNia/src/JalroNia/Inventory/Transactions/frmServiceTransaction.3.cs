@@ -41,13 +41,12 @@ namespace JalroNia.Inventory.Transactions
                     // Set again after the stored date is loaded, so PrevTransDate holds the date
                     // shown to the user rather than the one left over from the previous job.
                     PrevTransDate = dtpServiceDoneDate.Value.Date;
-                    // Prefixing "0.00" keeps an empty column parseable as zero; a stored value
-                    // such as "150" becomes "0.00150", so the shown charge depends on how the
-                    // column is formatted.
+                    // Prefixing "0" keeps an empty column parseable as zero; a stored value
+                    // such as "150" becomes "0150", which keeps its value.
                     txtUnitRateServices.Text =
-                        Convert.ToDouble("0.00" + ds.Tables[0].Rows[0]["ServiceCharge"].ToString()).ToString();
+                        Convert.ToDouble("0" + ds.Tables[0].Rows[0]["ServiceCharge"].ToString()).ToString();
                     txtCosumedQtyAmt.Text =
-                        Convert.ToDouble("0.00" + ds.Tables[0].Rows[0]["ConsumedQtyAmount"].ToString()).ToString();
+                        Convert.ToDouble("0" + ds.Tables[0].Rows[0]["ConsumedQtyAmount"].ToString()).ToString();
                     if (ds.Tables[0].Rows[0]["Status"].ToString() == "")
                     {
                         cbStatusServices.SelectedIndex = 0;
@@ -214,8 +213,9 @@ namespace JalroNia.Inventory.Transactions
                         }
                         else
                         {
-                            // Declining the prompt returns while the transaction begun above is
-                            // still open, with no rollback or commit.
+                            // Declining the prompt rolls back the transaction begun above before
+                            // returning.
+                            DB.RollbackTrans();
                             return;
                         }
                     }
@@ -235,9 +235,9 @@ namespace JalroNia.Inventory.Transactions
                     if (InvTransMaster < 0) InvTransMaster = -10;
                     Obj.InvTransMasterID = InvTransMaster;
                     string IsWarranty = "0";
-                    // This reads chkIsWarrantyService, while LoadServiceDetails sets
-                    // chkIsWarrantyServicesTab.
-                    if (chkIsWarrantyService.Checked) IsWarranty = "1";
+                    // A job loaded with its warranty flag (chkIsWarrantyServicesTab, set by
+                    // LoadServiceDetails) keeps it; the job card tab's box can also set it.
+                    if (chkIsWarrantyService.Checked || chkIsWarrantyServicesTab.Checked) IsWarranty = "1";
                     // The agent fields are sent as zero and today's date, so this save leaves
                     // agent details to the agent-transfer save.
                     var result = Obj.UpdateServices(Convert.ToInt64(txtJobNoService.Text), cbStatusServices.Text,
@@ -274,8 +274,12 @@ namespace JalroNia.Inventory.Transactions
                             MessageBoxOptions.DefaultDesktopOnly, false);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DB.RollbackTrans();
+                    General.ShowMessageBox("Unable to save! " + ex.Message, Application.ProductName, MessageBoxButtons.OK,
+                        MessageBoxIcon.Information, MessageBoxDefaultButton.Button1,
+                        MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
         }
@@ -368,17 +372,17 @@ namespace JalroNia.Inventory.Transactions
                             chkIsWarrantAgentTransfer.Checked = false;
                         }
                         txtAgentCosumedAmt.Text =
-                            Convert.ToDouble("0.00" + ds.Tables[0].Rows[0]["ConsumedQtyAmount"].ToString()).ToString();
+                            Convert.ToDouble("0" + ds.Tables[0].Rows[0]["ConsumedQtyAmount"].ToString()).ToString();
                         cbStatusAgent.Text = ds.Tables[0].Rows[0]["Status"].ToString();
                         txtUnitRateAgent.Text =
-                            Convert.ToDouble("0.00" + ds.Tables[0].Rows[0]["ServiceCharge"].ToString()).ToString();
+                            Convert.ToDouble("0" + ds.Tables[0].Rows[0]["ServiceCharge"].ToString()).ToString();
                         // SelectedValue is set as a string, so it matches only if the combo's
                         // values are strings; an empty ID becomes "0".
                         cbAgents.SelectedValue =
                             Convert.ToInt64("0" + ds.Tables[0].Rows[0]["ServiceAgentLedgerID"].ToString()).ToString();
                         dtpDespatchedRtnDate.Text =
                             Convert.ToDateTime(ds.Tables[0].Rows[0]["ReturnDateFromAgent"].ToString()).ToString();
-                        txtAgentCharge.Text = Convert.ToDouble("0.00" + ds.Tables[0].Rows[0]["AgentCharge"].ToString()).ToString();
+                        txtAgentCharge.Text = Convert.ToDouble("0" + ds.Tables[0].Rows[0]["AgentCharge"].ToString()).ToString();
                         dtpDespatchedDate.Text =
                             Convert.ToDateTime(ds.Tables[0].Rows[0]["DespatchedDate"].ToString()).ToString();
                         dtpAgentExpDeliveryDate.Text =
