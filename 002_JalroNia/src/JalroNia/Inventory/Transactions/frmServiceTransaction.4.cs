@@ -136,6 +136,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                btnSaveInvoice.Enabled = false;
             }
         }
 
@@ -283,14 +284,31 @@ namespace JalroNia.Inventory.Transactions
                 // The job is closed inside the transaction before the accounts entry is written.
                 // If the accounts entry fails, the job close is undone with it. An empty job
                 // number becomes 0 through the "0" prefix.
-                TransMasterID = Obj.UpdateToClosed(Convert.ToInt64("0" + txtJobNoinvoice.Text), cbClosingRemarks.Text,
-                    Convert.ToDouble(txtInvoiceUnitRate.Text), dtpInvoiceDate.Value.Date,
-                    Convert.ToInt32(cbInvoiceCustomers.SelectedValue), txtInvoiceRemarks.Text, txtInvoiceRemarks2.Text);
+                try
+                {
+                    TransMasterID = Obj.UpdateToClosed(Convert.ToInt64("0" + txtJobNoinvoice.Text), cbClosingRemarks.Text,
+                        Convert.ToDouble(txtInvoiceUnitRate.Text), dtpInvoiceDate.Value.Date,
+                        Convert.ToInt32(cbInvoiceCustomers.SelectedValue), txtInvoiceRemarks.Text, txtInvoiceRemarks2.Text);
+                }
+                catch (Exception)
+                {
+                    DB.RollbackTrans();
+                    throw;
+                }
                 // A zero or negative id means closing the job failed, so the transaction is rolled
                 // back and a warning is shown.
                 if (TransMasterID > 0)
                 {
-                    var OutVal = Save(TransMasterID);
+                    long OutVal;
+                    try
+                    {
+                        OutVal = Save(TransMasterID);
+                    }
+                    catch (Exception)
+                    {
+                        DB.RollbackTrans();
+                        throw;
+                    }
                     if (OutVal > 0)
                     {
                         // The commit comes before the action log and the print. Printing therefore
