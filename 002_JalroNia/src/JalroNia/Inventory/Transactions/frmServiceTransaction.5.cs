@@ -81,12 +81,12 @@ namespace JalroNia.Inventory.Transactions
                 Master.VoucherType = "INVOICE";
                 Master.UUID = Guid.NewGuid().ToString();
                 ID = Master.Save();
-                // Save returning -100 triggers another save, with the voucher number read again
-                // from the job number box. The loop repeats for as long as Save keeps returning
+                // Save returning -100 triggers another save, with the voucher number moved on by
+                // one. The loop repeats for as long as Save keeps returning
                 // -100.
                 while (ID == -100)
                 {
-                    Master.VoucherNumber = Convert.ToInt64(General.Val(txtJobNoinvoice.Text));
+                    Master.VoucherNumber = Master.VoucherNumber + 1;
                     ID = Master.Save();
                 }
             }
@@ -196,7 +196,7 @@ namespace JalroNia.Inventory.Transactions
                 ID = Master.Save();
                 while (ID == -100)
                 {
-                    Master.VoucherNumber = Convert.ToInt64(General.Val(txtJobNoinvoice.Text));
+                    Master.VoucherNumber = Master.VoucherNumber + 1;
                     ID = Master.Save();
                 }
             }
