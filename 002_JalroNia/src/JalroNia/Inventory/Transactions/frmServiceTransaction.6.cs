@@ -167,7 +167,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 if (dgvInventory.Rows[i].Cells["QTY"].FormattedValue.ToString() != "")
                 {
-                    RowTotalQty = RowTotalQty + Convert.ToDouble(dgvInventory.Rows[i].Cells["AMOUNT"].Value.ToString());
+                    RowTotalQty = RowTotalQty + ZenbeVia.General.Val(Convert.ToString(dgvInventory.Rows[i].Cells["AMOUNT"].Value));
                 }
                 else
                 {
@@ -210,6 +210,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                dgvProductBatches.DataSource = null;
             }
             return false;
         }
