@@ -56,21 +56,6 @@ namespace JalroNia.Inventory.Transactions
 					pnlProductBatches.Visible = false;
 				}
 
-				else if (e.KeyCode == Keys.F)
-				{
-					switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
-					{
-						case "txtqty":
-							dgvInventory.CurrentRow.Cells["txtqty"].Value = "727";
-							dgvInventory.CurrentRow.Cells["txtproduct_code"].Value = "I0003";
-							txtData.Text = "Filter Coffee";
-							dgvInventory.FocusToNextColumn();
-							CalculateRowAmount();
-							break;
-						default:
-							break;
-					}
-				}
 				else if ((e.KeyCode == Keys.F2) && e.Shift)
 				{
 					try
@@ -446,7 +431,9 @@ namespace JalroNia.Inventory.Transactions
 				}
 			}
 			catch (Exception ex)
-			{ }
+			{
+				ZenbeVia.General.ShowMessageBox(ex.Message, "Message", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly);
+			}
 		}
 	}
 }
