@@ -259,11 +259,8 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
-                // This writes the product info option to a file with the same name as the one read
-                // by ShowSearchPopupWindowAutomatically, apart from the case of the first letter.
-                // On Windows the file system ignores that difference, so both options share one
-                // file.
-                StreamWriter objStream = new StreamWriter("Config/" + FormCode + "_showSearchPopupWindowAutomatically.cfg");
+                // This writes the product info option to the file that ShowProductInfoPopus reads.
+                StreamWriter objStream = new StreamWriter("ShowProductInfo.txt");
 
                 objStream.WriteLine(chkShowProductInfoPopus.Checked.ToString());
                 objStream.Close();
