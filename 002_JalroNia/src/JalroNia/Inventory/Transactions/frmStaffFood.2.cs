@@ -139,11 +139,10 @@ namespace JalroNia.Inventory.Transactions
                 InventoryTransactionMaster inventoryTransactionMaster = new InventoryTransactionMaster();
                 double d = 0.0;
                 double d2 = 0.0;
-                inventoryTransactionMaster.LedgerID = Convert.ToInt64("" + this.cbParty.SelectedValue);
+                inventoryTransactionMaster.LedgerID = Convert.ToInt64(this.cbParty.SelectedValue);
                 dataSet = inventoryTransactionMaster.LoadSalesRouteCreditLimit();
-                // Only the table count is tested, so a returned table with no rows would fail on
-                // Rows[0].
-                if (dataSet.Tables.Count > 0)
+                // A missing table or a table with no rows leaves both values at 0.
+                if (dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
                 {
                     d2 = General.Val(dataSet.Tables[0].Rows[0]["CreditDays"].ToString());
                     d = General.Val("" + dataSet.Tables[0].Rows[0]["Limit"].ToString());
@@ -338,11 +337,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 inventoryTransactionMaster._GUID = this.GuId_Transaction;
                 // Per-item tax details are loaded from the grid before the other fields, only when
-                // this invoice setting is on. The leading space keeps the decimal conversion input
-                // from being empty.
+                // this invoice setting is on. An empty discount box is read as 0.
                 if (Settings.MainSettings.MaintainKSAEInvoice)
                 {
-                    inventoryTransactionMaster.LoadItemTaxDetails(ref inventoryTransactionMaster, ref this.dgvInventory, Convert.ToDecimal(" " + this.txtBillDiscount.Text), false);
+                    inventoryTransactionMaster.LoadItemTaxDetails(ref inventoryTransactionMaster, ref this.dgvInventory, Convert.ToDecimal(General.Val(this.txtBillDiscount.Text)), false);
                 }
                 // ID 0 marks a new master. An edit reuses the loaded ID so the existing record is
                 // updated.
@@ -395,9 +393,8 @@ namespace JalroNia.Inventory.Transactions
                 inventoryTransactionMaster.DriverID = Convert.ToInt64("" + this.cbDriver.SelectedValue);
                 inventoryTransactionMaster.MannualInvoiceNumber = this.txtMannualInvoiceNumber.Text;
                 inventoryTransactionMaster.OrderDate = this.dtpOrder.Value.Date;
-                // An empty quotation box becomes "" and fails Convert.ToInt64, which the catch
-                // turns into a failed save.
-                inventoryTransactionMaster.QuotationNumber = Convert.ToInt64("" + this.txtQuotationNo.Text);
+                // An empty quotation box is read as 0.
+                inventoryTransactionMaster.QuotationNumber = Convert.ToInt64(General.Val(this.txtQuotationNo.Text));
                 inventoryTransactionMaster.QuotationDate = this.dtpQuotation.Value.Date;
                 inventoryTransactionMaster.PurchaseInvoiceNumber = this.txtPINo.Text;
                 inventoryTransactionMaster.PurchaseInvoiceDate = this.dtpPurchase.Value.Date;
@@ -433,8 +430,8 @@ namespace JalroNia.Inventory.Transactions
                 {
                     inventoryTransactionMaster.SalesManIncentive = General.Val(this.lblGrandTotal.Text) * (General.Val((object)Settings.AccountsSettings.SalesmanIncentive) / 100.0);
                 }
-                inventoryTransactionMaster.CashAmt = Convert.ToDouble(this.txtCashRcvd.Text);
-                inventoryTransactionMaster.BankAmt = Convert.ToDouble(this.txtCardAmt.Text);
+                inventoryTransactionMaster.CashAmt = General.Val(this.txtCashRcvd.Text);
+                inventoryTransactionMaster.BankAmt = General.Val(this.txtCardAmt.Text);
                 if (!new AccountLedgers().CheckIsLedgerUnderCashOrBank(Convert.ToInt64(this.cbParty.SelectedValue)))
                 {
                     // For ledgers that are not cash or bank, credit is the total minus cash and
