@@ -484,7 +484,7 @@ namespace JalroNia.Inventory.Transactions
                             General.ShowMessageBox("Bill Discount has Become Greater than " + BillAmount.ToString());
                             BillDiscount = decimal.Zero;
                             txtBillDiscount.Text = "0.00000";
-                            totAmtInDiscTax = 0;
+                            TaxOnDisc = 0;
                         }
                         else
                         {
