@@ -111,9 +111,8 @@ namespace JalroNia.Inventory.Transactions
                         chkIsLocked.Checked = Convert.ToBoolean(ds.Tables[0].Rows[0]["IsLocked"].ToString());
                         dtpDespatch.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DespatchDate"].ToString());
                         txtDespatchNo.Text = ds.Tables[0].Rows[0]["DespatchNumber"].ToString();
-                        // The saved id is prefixed with "1100" to match the combo values; an empty
-                        // DriverID becomes 1100.
-                        cbDriver.SelectedValue = Convert.ToInt32("1100" + ds.Tables[0].Rows[0]["DriverID"].ToString());
+                        // The saved id is prefixed with "0" so an empty DriverID becomes 0.
+                        cbDriver.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DriverID"].ToString());
                         txtMannualInvoiceNumber.Text = ds.Tables[0].Rows[0]["MannualInvoiceNumber"].ToString();
                         dtpOrder.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["OrderDate"].ToString());
                         dtpQuotation.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["QuotationDate"].ToString());
@@ -121,7 +120,7 @@ namespace JalroNia.Inventory.Transactions
                         dtpPurchase.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["PIDate"].ToString());
                         txtDeliveryNo.Text = ds.Tables[0].Rows[0]["DeliveryNumber"].ToString();
                         dtpDelivery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                        cbDeliveryman.SelectedValue = Convert.ToInt32("1100" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
+                        cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNumber"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
                         // The vehicle is set from the row's stored id, as the save writes it.
@@ -134,9 +133,9 @@ namespace JalroNia.Inventory.Transactions
                         OldLedgerID = Convert.ToInt64(ds.Tables[0].Rows[0]["PartyID"].ToString());
                         txtCardAmt.Text = ds.Tables[0].Rows[0]["CardAmount"].ToString();
                         isPostedTransaction = Convert.ToBoolean(ds.Tables[0].Rows[0]["IsPosted"].ToString());
-                        // The card holder id gets a "110" prefix; with any stored value the result
-                        // is positive, so the holder is loaded.
-                        PrivilageCardID = Convert.ToInt32("110" + ds.Tables[0].Rows[0]["PrivilageCardHolderID"].ToString());
+                        // The card holder id gets a "0" prefix; an empty or zero stored value gives
+                        // 0, so no holder is loaded.
+                        PrivilageCardID = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["PrivilageCardHolderID"].ToString());
                         txtAddPrvAmount.Text = General.Val(ds.Tables[0].Rows[0]["AddPrvAmount"].ToString()).ToString();
                         txtRedeem.Text = General.Val(ds.Tables[0].Rows[0]["Redeem"].ToString()).ToString();
                         if (PrivilageCardID > 0) LoadPrivilageCardHolder();
@@ -197,6 +196,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                InvTransMasterID = 0;
                 return false;
             }
         }
