@@ -50,7 +50,7 @@ namespace JalroNia.Inventory.Transactions
                 for (int i = 0; i < tempDataSet.Tables[0].Rows.Count; i++)
                 {
                     dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
-                    dgvInventory.Rows[i].Cells["ProductCode"].Value = tempDataSet.Tables[0].Rows[i]["INVENTORY_TRANS_DETAILS_ID"].ToString();
+                    dgvInventory.Rows[i].Cells["ProductCode"].Value = tempDataSet.Tables[0].Rows[i]["PRODUCT_CODE"].ToString();
                     dgvInventory.Rows[i].Cells["ProductName"].Value = tempDataSet.Tables[0].Rows[i]["PRODUCT_NAME"].ToString();
                     dgvInventory.Rows[i].Cells["UOM"].Value = tempDataSet.Tables[0].Rows[i]["UOM"].ToString();
                     dgvInventory.Rows[i].Cells["Co"].Value = tempDataSet.Tables[0].Rows[i]["CONVERSION"].ToString();
