@@ -107,9 +107,9 @@ namespace JalroNia.Inventory.Transactions
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     PartyCreditLimit = General.Val(ds.Tables[0].Rows[0]["CreditAmount"].ToString());
-                    // A null or non-numeric CreditDays throws, and the catch then returns false,
-                    // so such a party is never blocked.
-                    NoofCreditdays = Convert.ToInt32(ds.Tables[0].Rows[0]["CreditDays"].ToString());
+                    // A null or non-numeric CreditDays is read as 0, so the limit check below
+                    // still runs and no overdue check is made.
+                    NoofCreditdays = (int)General.Val(ds.Tables[0].Rows[0]["CreditDays"].ToString());
                     if (PartyCreditLimit > 0)
                     {
                         PartyBalance = (new CydaVo.Masters.AccountLedgers()).GetLedgerBalance(PartyledID);
