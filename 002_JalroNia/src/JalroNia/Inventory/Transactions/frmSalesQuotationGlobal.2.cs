@@ -441,7 +441,7 @@ namespace JalroNia.Inventory.Transactions
 
             // Lines are saved only when the header returned an id; the id is returned only when
             // the lines also saved.
-            if (ChildId > 1)
+            if (ChildId > 0)
             {
                 TransactionId = SaveInvTransDetails(ChildId);
                 if (TransactionId > 0) { MasterId = ChildId; }
