@@ -77,8 +77,8 @@ namespace JalroNia.Inventory.Transactions
                         cbEmployee.SelectedValue = ds.Tables[0].Rows[0]["CreditEmployeeID"].ToString();
                         cbParty.SelectedValue = ds.Tables[0].Rows[0]["CreditLedgerID"].ToString();
                         cbDebitLedger.SelectedValue = ds.Tables[0].Rows[0]["DebitLedgerID"].ToString();
-                        cbCostCentre.SelectedValue = Convert.ToInt32("9999999999999999" + ds.Tables[0].Rows[0]["CostCentreID"].ToString());
-                        if (Convert.ToInt32("9999999999999999" + ds.Tables[0].Rows[0]["CostCentreID"].ToString()) == 0)
+                        cbCostCentre.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["CostCentreID"].ToString());
+                        if (Convert.ToInt32("0" + ds.Tables[0].Rows[0]["CostCentreID"].ToString()) == 0)
                         {
                             // With no cost centre on the record the default is used, and a preset
                             // cost centre above zero takes its place and locks the box.
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                         try
                         {
-                            cbProject.SelectedValue = Convert.ToInt32("XX" + ds.Tables[0].Rows[0]["ProjectID"].ToString());
+                            cbProject.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["ProjectID"].ToString());
                         }
                         catch (Exception) { }
 
@@ -122,7 +122,7 @@ namespace JalroNia.Inventory.Transactions
 
                         dtpDespatch.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DespatchDate"].ToString());
                         txtDespatchNo.Text = ds.Tables[0].Rows[0]["DespatchNo"].ToString();
-                        cbDriver.SelectedValue = Convert.ToInt32("XX" + ds.Tables[0].Rows[0]["DriverID"].ToString());
+                        cbDriver.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DriverID"].ToString());
                         txtOrderNo.Text = ds.Tables[0].Rows[0]["OrderNo"].ToString();
                         dtpOrder.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["OrderDate"].ToString());
                         txtQuotationNo.Text = ds.Tables[0].Rows[0]["QuotationNo"].ToString();
@@ -134,7 +134,7 @@ namespace JalroNia.Inventory.Transactions
                         // reference.
                         txtSalesInvoiceNumber.Text = txtDeliveryNo.Text = ds.Tables[0].Rows[0]["DeliveryNo"].ToString();
                         dtpDelivery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                        cbDeliveryman.SelectedValue = Convert.ToInt32("XX" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
+                        cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["DeliverymanID"].ToString());
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["GatePassNo"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["DueDate"].ToString());
                         cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["VehicleCode"].ToString());
