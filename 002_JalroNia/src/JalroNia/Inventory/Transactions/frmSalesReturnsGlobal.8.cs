@@ -85,13 +85,12 @@ namespace JalroNia.Inventory.Transactions
                     isInvokingTrans = true;
                     cbWarehouse.SelectedValue = DsInvMaster.Tables[0].Rows[0]["WareHouseID"].ToString();
                     cbParty.SelectedValue = DsInvMaster.Tables[0].Rows[0]["LedgerID"].ToString();
-                    // The combo values are the stored ID with "500" in front. A CostCenterID of
-                    // "7" gives 5007, and an empty one gives 500.
-                    cbCostCentre.SelectedValue = Convert.ToInt32("500" + DsInvMaster.Tables[0].Rows[0]["CostCenterID"].ToString());
+                    // A "0" is prefixed so that an empty CostCenterID still converts (to 0).
+                    cbCostCentre.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["CostCenterID"].ToString());
                     LoadSupplyType(InvTransMasterID);
-                    // When the prefixed value is 0, the default cost centre is selected. A preset
+                    // When the stored ID is 0 or empty, the default cost centre is selected. A preset
                     // cost centre takes precedence over it and also locks the combo.
-                    if (Convert.ToInt32("500" + DsInvMaster.Tables[0].Rows[0]["CostCenterID"].ToString()) == 0)
+                    if (ZenbeVia.General.Val(DsInvMaster.Tables[0].Rows[0]["CostCenterID"]) == 0)
                     {
                         cbCostCentre.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCostCenterID;
 
@@ -106,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
                     // continues with the other fields.
                     try
                     {
-                        cbProject.SelectedValue = Convert.ToInt32("500" + DsInvMaster.Tables[0].Rows[0]["ProjectID"].ToString());
+                        cbProject.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["ProjectID"].ToString());
                     }
                     catch (Exception ex)
                     {
@@ -133,15 +132,13 @@ namespace JalroNia.Inventory.Transactions
                     dtpDespatch.Value = Convert.ToDateTime(DsInvMaster.Tables[0].Rows[0]["DespatchDate"].ToString());
                     if (Settings.InventorySettings.EnableDummyTransation)
                     {
-                        chkDummyBill.Checked = DsInvMaster.Tables[0].Rows.Count > 0 && DsInvMaster.Tables[0].Rows[0]["IsDummySet"].ToString() == "N" ? Convert.ToBoolean(DsInvMaster.Tables[0].Rows[0]["IsDummySet"].ToString()) : false;
+                        chkDummyBill.Checked = DsInvMaster.Tables[0].Rows.Count > 0 && bool.TryParse(DsInvMaster.Tables[0].Rows[0]["IsDummySet"].ToString(), out bool IsDummySet) && IsDummySet;
                     }
                     else
                     {
                         txtDespatchNo.Text = DsInvMaster.Tables[0].Rows[0]["DespatchNo"].ToString();
                     }
-                    // Drivers use a "1000" prefix, so a DriverID of "3" gives 10003. Deliverymen
-                    // use "1500" instead.
-                    cbDriver.SelectedValue = Convert.ToInt32("1000" + DsInvMaster.Tables[0].Rows[0]["DriverID"].ToString());
+                    cbDriver.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["DriverID"].ToString());
                     txtOrderNo.Text = DsInvMaster.Tables[0].Rows[0]["OrderNo"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(DsInvMaster.Tables[0].Rows[0]["OrderDate"].ToString());
                     txtQuotationNo.Text = DsInvMaster.Tables[0].Rows[0]["QuotationNo"].ToString();
@@ -153,7 +150,7 @@ namespace JalroNia.Inventory.Transactions
                     // number field.
                     txtDeliveryNo.Text = txtSalesInvoiceNumber.Text = DsInvMaster.Tables[0].Rows[0]["DeliveryNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(DsInvMaster.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("1500" + DsInvMaster.Tables[0].Rows[0]["DeliveryManID"].ToString());
+                    cbDeliveryman.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["DeliveryManID"].ToString());
                     txtGatePassNo.Text = DsInvMaster.Tables[0].Rows[0]["GatepassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(DsInvMaster.Tables[0].Rows[0]["GatePassDate"].ToString());
                     cbVehicle.SelectedValue = Convert.ToInt32("0" + DsInvMaster.Tables[0].Rows[0]["VehicleCode"].ToString());
@@ -236,7 +233,7 @@ namespace JalroNia.Inventory.Transactions
                                 lblewbill.Text = "E-WayBill Generated";
                                 lblewbill.BackColor = Color.LightGreen;
                             }
-                            else if (dwQrcodeTable.Rows.Count > 0 && dwQrcodeTable.Rows[0]["ewbNo"].ToString() != "")
+                            else if (dwQrcodeTable.Rows.Count > 0 && dwQrcodeTable.Rows[0]["ewbNo"].ToString() == "")
                             {
                                 chkAutoEWayBill.Checked = true;
                                 lblewbill.Visible = true;
