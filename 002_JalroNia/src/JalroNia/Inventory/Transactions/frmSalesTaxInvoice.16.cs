@@ -246,10 +246,9 @@ namespace JalroNia.Inventory.Transactions
                     chkIsLocked.Checked = Convert.ToBoolean(dsTransMaster.Tables[0].Rows[0]["IsLocked"].ToString());
                     dtpDespatch.Value = Convert.ToDateTime(dsTransMaster.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = dsTransMaster.Tables[0].Rows[0]["DespatchNo"].ToString();
-                    // The stored driver ID is prefixed with "21" before conversion, so the combo's
-                    // values carry that prefix; an empty DriverID gives 21, and a non-numeric one
-                    // throws and the method returns false.
-                    cbDriver.SelectedValue = Convert.ToInt32("21" + dsTransMaster.Tables[0].Rows[0]["DriverID"].ToString());
+                    // The stored driver ID selects the driver; an empty DriverID gives 0, and a
+                    // non-numeric one throws and the method returns false.
+                    cbDriver.SelectedValue = Convert.ToInt32("0" + dsTransMaster.Tables[0].Rows[0]["DriverID"].ToString());
                     txtMannualInvoiceNumber.Text = dsTransMaster.Tables[0].Rows[0]["MannualInvoiceNumber"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(dsTransMaster.Tables[0].Rows[0]["OrderDate"].ToString());
                     txtQuotationNo.Text = dsTransMaster.Tables[0].Rows[0]["QuotationRefNo"].ToString();
@@ -258,9 +257,8 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value = Convert.ToDateTime(dsTransMaster.Tables[0].Rows[0]["PIDate"].ToString());
                     txtDeliveryNo.Text = dsTransMaster.Tables[0].Rows[0]["DeliveryRefNo"].ToString();
                     dtpDelivery.Value = Convert.ToDateTime(dsTransMaster.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                    // Same prefixing rule as the driver combo, here with "14"; a DeliveryMenID of
-                    // 5 selects the value 145.
-                    cbDeliveryman.SelectedValue = Convert.ToInt32("14" + dsTransMaster.Tables[0].Rows[0]["DeliveryMenID"].ToString());
+                    // Same rule as the driver combo; a DeliveryMenID of 5 selects the value 5.
+                    cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsTransMaster.Tables[0].Rows[0]["DeliveryMenID"].ToString());
                     txtGatePassNo.Text = dsTransMaster.Tables[0].Rows[0]["GatePassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsTransMaster.Tables[0].Rows[0]["DueDate"].ToString());
                     // The vehicle is read from the loaded row.
@@ -271,10 +269,9 @@ namespace JalroNia.Inventory.Transactions
                     OldLedgerID = Convert.ToInt64(dsTransMaster.Tables[0].Rows[0]["LedgerID"].ToString());
                     txtCardAmt.Text = dsTransMaster.Tables[0].Rows[0]["CardAmount"].ToString();
                     isPostedTransaction = Convert.ToBoolean(dsTransMaster.Tables[0].Rows[0]["PostedToAccounting"].ToString());
-                    // The card holder ID gets a "12" prefix, so PrivilageCardID is at least 12
-                    // even when the column is empty, and the holder is then always looked up
-                    // below.
-                    PrivilageCardID = Convert.ToInt32("12" + dsTransMaster.Tables[0].Rows[0]["PrivilageCardHolderID"].ToString());
+                    // An empty card holder column gives 0, so the holder is looked up below only
+                    // when one is stored.
+                    PrivilageCardID = Convert.ToInt32("0" + dsTransMaster.Tables[0].Rows[0]["PrivilageCardHolderID"].ToString());
                     txtAddPrvAmount.Text = General.Val(dsTransMaster.Tables[0].Rows[0]["AdditionalPriDiscount"].ToString()).ToString();
                     txtRedeem.Text = General.Val(dsTransMaster.Tables[0].Rows[0]["PrivilegePoints"].ToString()).ToString();
                     if (PrivilageCardID > 0)
