@@ -223,13 +223,13 @@ namespace JalroNia.Inventory.Transactions
                             try
                             {
                                 Rate = General.Val(tbl.Rows[j]["STDSALESPRICE"].ToString());
-                                SKITListPrice = General.Val((Rate * qty).ToString(General.GetCurrencyFormat()));
+                                SKITListPrice = General.Val((Rate * General.Val(tbl.Rows[j]["QUANTITY"].ToString()) * qty).ToString(General.GetCurrencyFormat()));
 
 
                                 iDiscount = General.Val(tbl.Rows[j]["DISCOUNTPER"].ToString());
-                                // This value is the list price times the discount figure as read,
-                                // not a reduced price; it is what the totals below are built from.
-                                SDiscount = General.Val((object)(SKITListPrice * iDiscount));
+                                // This value is the list price less the discount percentage; it is
+                                // what the totals below are built from.
+                                SDiscount = General.Val((object)(SKITListPrice - SKITListPrice * iDiscount / 100));
                                 SVat = General.Val(tbl.Rows[j]["VATPER"].ToString());
 
                                 // At this point GrossValue is still unset on this fresh object, so
@@ -346,7 +346,7 @@ namespace JalroNia.Inventory.Transactions
 
                           
                             objInvDetails.TotalVatAmount = 0;
-                            objInvDetails.GrossValue = General.Val((object)(objInvDetails.Quantity * objInvDetails.RateWithTax));
+                            objInvDetails.GrossValue = General.Val((object)(objInvDetails.Quantity * objInvDetails.UnitPrice));
 
                             objInvDetails.MRP = General.Val(tbl.Rows[i]["MRP"].ToString());
                             objInvDetails.NetValue = objInvDetails.GrossValue;
@@ -371,10 +371,10 @@ namespace JalroNia.Inventory.Transactions
                               objInvDetails.SalesManID = System.Convert.ToInt64("0" + cbSalesMan.SelectedValue?.ToString());
                               if (InventorySettings.MaintainWarehouse)
                                {
-                               objInvDetails.WareHouseID = System.Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
+                               objInvDetails.WareHouseID = WarehouseID;
                               }
                                          else
-                                            objInvDetails.WareHouseID = 1;
+                                            objInvDetails.WareHouseID = WarehouseID;
                             // A failed component save, or any exception in this method, returns
                             // false, so the caller stops the save.
                             SaveKITResult = objInvDetails.SaveDetails();
