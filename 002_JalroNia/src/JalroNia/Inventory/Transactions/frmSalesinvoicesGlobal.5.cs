@@ -54,10 +54,8 @@ namespace JalroNia.Inventory.Transactions
                     // method ends.
                     dgvInventory.ShowAutoSummary = false;
 
-                    // The batch ID from the procedure is appended as text to the prefix, so "12"
-                    // becomes 90000000012; an empty or non-numeric value throws and ends up in the
-                    // catch below.
-                    GiftProductBatchID = Convert.ToInt64("900000000" + ds.Tables[0].Rows[0]["ProductBatchID"].ToString());
+                    // An empty or non-numeric batch ID throws and ends up in the catch below.
+                    GiftProductBatchID = Convert.ToInt64(ds.Tables[0].Rows[0]["ProductBatchID"].ToString());
 
                     DataTable dt = new DataTable();
                     // The product is looked up only when quantity, batch and price are all
@@ -134,9 +132,10 @@ namespace JalroNia.Inventory.Transactions
                                 dgvInventory.CurrentRow.Cells[Columns.RateAfterDiscount].Value = rateafterdiscount.ToString(DecimalPoints);
                             }
                             dgvInventory.CurrentRow.Cells[Columns.TaxAmount].Value = 0;
-                            // The rate is replaced by the value in RateAfterDiscount, which is
-                            // only filled above when the percentage is positive.
-                            dgvInventory.CurrentRow.Cells[Columns.Rate].Value = dgvInventory.CurrentRow.Cells[Columns.RateAfterDiscount].Value;
+                            // The rate is replaced by the value in RateAfterDiscount only when
+                            // the percentage is positive, which is when it is filled above.
+                            if (gross > 0)
+                                dgvInventory.CurrentRow.Cells[Columns.Rate].Value = dgvInventory.CurrentRow.Cells[Columns.RateAfterDiscount].Value;
                             dgvInventory.CurrentCell = dgvInventory[Columns.ProductName, dgvInventory.CurrentRow.Index + 1];
                             dgvInventory.ShowAutoSummary = nsummary;
                             CalculateRowAmount(r);
@@ -266,6 +265,7 @@ namespace JalroNia.Inventory.Transactions
             if (cashcredit)
             {
                 pnlCashCredit.Visible = false;
+                BearerVoucherID = 0;
                 InvMasterID = SaveInvTranMaster();
                 if (InvMasterID == 0)
                 {
@@ -423,9 +423,9 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                // For GARDAVIO, only the stock lines and the connection state decide the result,
-                // because the SC path above never posts accounts.
-                if (InvTranSlnos == 0 || ZenbeVia.DB.DBConnectionCloseCount > 0) BearerVoucherID = 0;
+                // For GARDAVIO, the accounts are required only outside the SC path, because the
+                // SC path above never posts accounts.
+                if (InvTranSlnos == 0 || (VOUCHERTYPE != "SC" && AcTranSlnos == 0) || ZenbeVia.DB.DBConnectionCloseCount > 0) BearerVoucherID = 0;
             }
             return BearerVoucherID;
         }
