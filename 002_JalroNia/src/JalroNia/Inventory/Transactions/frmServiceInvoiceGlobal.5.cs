@@ -130,7 +130,8 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = false;
                 // All rows are added in one call, so the loop can index grid row i directly
                 // against data row i.
-                dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                if (ds.Tables[0].Rows.Count > 0)
+                    dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     dgvInventory.Rows[i].HeaderCell.Value = (i + 1).ToString();
@@ -182,6 +183,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
