@@ -313,7 +313,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 double x = 0;
-                x = Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
+                x = ZenbeVia.General.Val(txtCashRcvd.Text) + ZenbeVia.General.Val(txtCardAmt.Text) - ZenbeVia.General.Val(lblGrandTotal.Text);
                 TD.Amount = ZenbeVia.General.Val(txtCashRcvd.Text) - x;
             }
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
