@@ -103,7 +103,7 @@ namespace JalroNia.Inventory.Transactions
                     if (ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice)
                     {
                         // With e-invoicing on, the date must be earlier than the current date and
-                        // time. Since the date part is midnight, today's date is also refused.
+                        // time. The date part is midnight, so today's date passes; a later date is refused.
                         if (dtpTransDate.Value.Date >= DateTime.Now)
                         {
                             General.ShowMessageBox("E-Invoice Transaction date not Updated to Future Date or Current Date,Please Increase System date", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
