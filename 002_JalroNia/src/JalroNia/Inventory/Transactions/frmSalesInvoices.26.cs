@@ -64,11 +64,10 @@ namespace JalroNia.Inventory.Transactions
                     chkIsLocked.Checked = Convert.ToBoolean( dsInvTrans.Tables[0].Rows[0]["IsLocked"].ToString());
                     dtpDespatch.Value=Convert.ToDateTime( dsInvTrans.Tables[0].Rows[0]["DespatchDate"].ToString());
                     txtDespatchNo.Text = dsInvTrans.Tables[0].Rows[0]["DespatchNumber"].ToString();
-                    // The stored driver ID is appended to the digits "4000" before it is parsed,
-                    // so a DriverID of "12" selects value 400012. An empty DriverID gives 4000,
-                    // and a non-numeric one throws, which sends the method to its catch and makes
-                    // it return false.
-                    cbDriver.SelectedValue = Convert.ToInt32("4000" + dsInvTrans.Tables[0].Rows[0]["DriverID"].ToString());
+                    // The stored driver ID selects the driver. An empty DriverID gives 0, and a
+                    // non-numeric one throws, which sends the method to its catch and makes it
+                    // return false.
+                    cbDriver.SelectedValue = Convert.ToInt32("0" + dsInvTrans.Tables[0].Rows[0]["DriverID"].ToString());
                     txtMannualInvoiceNumber.Text = dsInvTrans.Tables[0].Rows[0]["ManualInvoiceNumber"].ToString();
                     dtpOrder.Value = Convert.ToDateTime(dsInvTrans.Tables[0].Rows[0]["PurchaseOrderDate"].ToString());
                     txtQuotationNo.Text= dsInvTrans.Tables[0].Rows[0]["QuotationNumber"].ToString();
@@ -77,9 +76,9 @@ namespace JalroNia.Inventory.Transactions
                     dtpPurchase.Value= Convert.ToDateTime(dsInvTrans.Tables[0].Rows[0]["PurchaseIndentDate"].ToString());
                     txtDeliveryNo.Text = dsInvTrans.Tables[0].Rows[0]["DeliveryNumber"].ToString();
                     dtpDelivery.Value=Convert.ToDateTime( dsInvTrans.Tables[0].Rows[0]["DeliveryDate"].ToString());
-                    // This is built the same way as the driver: a DeliveryMan of "7" becomes
-                    // "80007", which selects value 80007. An empty field still parses, to 8000.
-                    cbDeliveryman.SelectedValue = Convert.ToInt32( "8000"+ dsInvTrans.Tables[0].Rows[0]["DeliveryMan"].ToString());
+                    // This is read the same way as the driver: a DeliveryMan of "7" selects
+                    // value 7. An empty field still parses, to 0.
+                    cbDeliveryman.SelectedValue = Convert.ToInt32( "0"+ dsInvTrans.Tables[0].Rows[0]["DeliveryMan"].ToString());
                     txtGatePassNo.Text = dsInvTrans.Tables[0].Rows[0]["GatepassNo"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(dsInvTrans.Tables[0].Rows[0]["DueDate"].ToString());
                     cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInvTrans.Tables[0].Rows[0]["VehicleID"].ToString());
@@ -90,9 +89,9 @@ namespace JalroNia.Inventory.Transactions
                     OldLedgerID = Convert.ToInt64(dsInvTrans.Tables[0].Rows[0]["LedgerID"].ToString());
                     txtCardAmt.Text = dsInvTrans.Tables[0].Rows[0]["ManufactureRateAmt"].ToString();
                     isPostedTransaction = Convert.ToBoolean(dsInvTrans.Tables[0].Rows[0]["StockPosted"].ToString());
-                    // PrivilageCardID is always at least 3000 when this parse succeeds, because
-                    // the prefix digits come first. A ClubID of "5" gives 30005.
-                    PrivilageCardID = Convert.ToInt32("3000" + dsInvTrans.Tables[0].Rows[0]["ClubID"].ToString());
+                    // An empty ClubID gives 0, so a card holder is loaded below only when one is
+                    // stored. A ClubID of "5" gives 5.
+                    PrivilageCardID = Convert.ToInt32("0" + dsInvTrans.Tables[0].Rows[0]["ClubID"].ToString());
                     txtAddPrvAmount.Text = ZenbeVia.General.Val(dsInvTrans.Tables[0].Rows[0]["FreightAmt"].ToString()).ToString();
                     txtRedeem.Text = ZenbeVia.General.Val(dsInvTrans.Tables[0].Rows[0]["TotalTaxAmt"].ToString()).ToString();
 
@@ -193,10 +192,9 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["colNetAmt"].Value = "0.0000";
 
                     DataSet dsClub = new DataSet();
-                    // The employee key is the digits "61112" followed by the line's EmployeeID, so
-                    // "9" looks up 611129. The result must fit in a long, so a long EmployeeID
-                    // makes Convert.ToInt64 throw.
-                    clsEmp.EmployeeID = Convert.ToInt64("61112" + dsInvTrans.Tables[0].Rows[i]["EmployeeID"].ToString());
+                    // The employee key is the line's EmployeeID; an empty one gives 0, and a
+                    // non-numeric one makes Convert.ToInt64 throw.
+                    clsEmp.EmployeeID = Convert.ToInt64("0" + dsInvTrans.Tables[0].Rows[i]["EmployeeID"].ToString());
                     // A failed employee lookup, or one that returns no rows, only leaves this
                     // line's salesman cells empty. The loop still goes on to the next line.
                     try
