@@ -54,9 +54,8 @@ namespace JalroNia.Inventory.Transactions
             dtCouponDetails.Rows.Clear();
             pnlWarehouseStock.Visible = false;
             cbCostCentre.SelectedValue = Settings.AccountsSettings.DefaultCostCenterID;
-            // The credit account id is built by putting "7777" in front of the default sales
-            // account id. For example, a setting of 12 selects 777712.
-            cbCreditAccount.SelectedValue = Convert.ToInt32("7777" + Settings.InventorySettings.defaultSalesAccount.ToString());
+            // The default sales account is selected as the credit account.
+            cbCreditAccount.SelectedValue = Convert.ToInt64(Settings.InventorySettings.defaultSalesAccount.ToString());
             // A preset cost centre replaces the default one above and locks the box.
             if (General.PRESET_COSTCENTER_ID > 0)
             {
