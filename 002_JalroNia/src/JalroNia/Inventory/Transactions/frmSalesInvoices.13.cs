@@ -91,9 +91,8 @@ namespace JalroNia.Inventory.Transactions
         {
             dsPartyMaster = new CydaVo.Masters.Parties().LoadActiveParties();
             RefreshCombo();
-            // The "69" digits are prefixed as text before parsing, so a default sales account of
-            // 12 selects the value 6912.
-            cbCreditAccount.SelectedValue = Convert.ToInt32("69" + ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
+            // The default sales account is selected as the credit account.
+            cbCreditAccount.SelectedValue = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
         }
 
         private void txtLedgerCode_TextChanged(object sender, EventArgs e)
@@ -146,11 +145,9 @@ namespace JalroNia.Inventory.Transactions
                             double Price = General.Val(ds.Tables[0].Rows[0]["Price"].ToString());
                             GiftProductPrice = Price;
                             dgvInventory.ShowAutoSummary = false;
-                            // The "99" digits are prefixed to the batch ID from the offer before
-                            // converting, e.g. batch 45 becomes 9945. This prefixed value is what
-                            // gets stored in GiftBatchID and later matched against
-                            // colHiddenArrangedID.
-                            GiftProductBatchID = Convert.ToInt64("99" + ds.Tables[0].Rows[0]["ProductBatchID"].ToString());
+                            // The batch ID from the offer is what gets stored in GiftBatchID and
+                            // later matched against colHiddenArrangedID.
+                            GiftProductBatchID = Convert.ToInt64(ds.Tables[0].Rows[0]["ProductBatchID"].ToString());
                             DataTable dt = new DataTable();
                             // With a zero quantity or batch, dt stays an empty table and no offer
                             // is shown. GiftBatchID also keeps its previous value in that case.
