@@ -296,9 +296,9 @@ namespace JalroNia.Inventory.Transactions
                             if (Trans.RateWithTax == 0)
                                 Trans.RateWithTax = Trans.UnitPrice;
 
-                            // After scaling, RateWithTax is set to the scaled ex-VAT price, so
-                            // GrossValue below uses the ex-VAT rate, and VAT is added only in
-                            // NetAmount.
+                            // After scaling, RateWithTax is set to the scaled ex-VAT price.
+                            // GrossValue below uses the ex-VAT unit price, and VAT is added only
+                            // in NetAmount.
                             if (PerDiffinSalesTotalAndKitRawTotal > 0)
                             {
                                 Trans.UnitPrice = Trans.UnitPrice - (Trans.UnitPrice * PerDiffinSalesTotalAndKitRawTotal / 100);
@@ -317,7 +317,7 @@ namespace JalroNia.Inventory.Transactions
 
                             Trans.TotalVatAmount = 0;
 
-                            Trans.GrossValue = General.Val(Trans.Quantity * Trans.RateWithTax);
+                            Trans.GrossValue = General.Val(Trans.Quantity * Trans.UnitPrice);
                             Trans.MRP = General.Val(res.Rows[i]["MaxRetailSalePrice"].ToString());
                             Trans.NetValue = Trans.GrossValue;
                             double NetValuePercentageVat = Trans.NetValue * Trans.VatPercentage / 100;
@@ -340,13 +340,12 @@ namespace JalroNia.Inventory.Transactions
                             {
                                 Trans.TotalProfit = 0;
                             }
-                            // Components always use the header salesman and warehouse. Per-row
-                            // overrides on the kit row are not carried over.
+                            // Components use the header salesman and the kit row's warehouse.
                             Trans.SalesManID = Convert.ToInt64("0" + cbSalesMan.SelectedValue?.ToString());
                             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
-                                Trans.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
+                                Trans.WareHouseID = WarehouseID;
                             else
-                                Trans.WareHouseID = 1;
+                                Trans.WareHouseID = WarehouseID;
 
                             // A failed component save stops the remaining components.
                             RetVal = Trans.SaveDetails();
