@@ -378,9 +378,8 @@ namespace JalroNia.Inventory.Transactions
               cbCostCentre.SelectedValue = General.PRESET_COSTCENTER_ID;
               cbCostCentre.Enabled = false;
           }
-          // The credit account ID is "1000" joined in front of the default sales account as text,
-          // so account 5 becomes 10005. A result too large for an int throws.
-          cbCreditAccount.SelectedValue = Convert.ToInt32("1000" + ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
+          // The default sales account is selected as the credit account.
+          cbCreditAccount.SelectedValue = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount.ToString());
       }
 
         /// <summary>
