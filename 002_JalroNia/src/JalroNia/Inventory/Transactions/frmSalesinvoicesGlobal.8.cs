@@ -70,10 +70,9 @@ namespace JalroNia.Inventory.Transactions
                 objAccMaster.BankDate = DateTime.Today;
                 objAccMaster.CheckBouncedDate = DateTime.Today;
                 objAccMaster.CommonNarration = "";
-                // Prefixing "1" keeps an empty selection from failing Convert.ToInt32: no
-                // selection gives ID 1, but a selected value of 3 becomes 13, so the stored ID is
-                // never the raw combo value.
-                objAccMaster.CostCentreID = Convert.ToInt32("1" + cbCostCentre.SelectedValue);
+                // Prefixing "0" keeps an empty selection from failing Convert.ToInt32: no
+                // selection gives ID 0, and a selected value of 3 stays 3.
+                objAccMaster.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
                 objAccMaster.CreditNoteTransID = 0;
                 objAccMaster.CurrencyID = 1;
                 objAccMaster.CurrencyRate = 1;
@@ -157,12 +156,12 @@ namespace JalroNia.Inventory.Transactions
             objAccDetail.isDisplay = true;
             objAccDetail.isDr = true;
             objAccDetail.Narration = txtRemarks.Text;
-            objAccDetail.CostCentreID = Convert.ToInt32("1" + this.cbCostCentre.SelectedValue);
-            // Prefixing "9" makes an empty selection parse as 9, so this test is true even with no
-            // project chosen and ProjectID is then 9; a selected 4 becomes 94.
-            if (Convert.ToInt32("9" + this.cbProject.SelectedValue) > 0)
+            objAccDetail.CostCentreID = Convert.ToInt32("0" + this.cbCostCentre.SelectedValue);
+            // Prefixing "0" makes an empty selection parse as 0, so ProjectID is then 0; a
+            // selected 4 stays 4.
+            if (Convert.ToInt32("0" + this.cbProject.SelectedValue) > 0)
             {
-                objAccDetail.ProjectID = Convert.ToInt32("9" + this.cbProject.SelectedValue);
+                objAccDetail.ProjectID = Convert.ToInt32("0" + this.cbProject.SelectedValue);
             }
             else
             {
@@ -296,12 +295,11 @@ namespace JalroNia.Inventory.Transactions
             long lngAccDetailID = 0;
 
             TD.RelatedLedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount);
-            // The "9" prefix means an empty credit account yields 9, which is above zero, so the
-            // default sales account is overwritten whenever this runs; a selected value of 12
-            // becomes 912.
-            if (Convert.ToInt32("9" + this.cbCreditAccount.SelectedValue) > 0)
+            // The "0" prefix means an empty credit account yields 0, so the default sales account
+            // is kept; a selected value of 12 replaces it.
+            if (Convert.ToInt32("0" + this.cbCreditAccount.SelectedValue) > 0)
             {
-                TD.RelatedLedgerID = Convert.ToInt32("9" + this.cbCreditAccount.SelectedValue);
+                TD.RelatedLedgerID = Convert.ToInt32("0" + this.cbCreditAccount.SelectedValue);
             }
             // For a party that is not a cash or bank ledger, the party becomes the contra ledger
             // and replaces the sales or credit account chosen above.
@@ -324,11 +322,11 @@ namespace JalroNia.Inventory.Transactions
             long lngAccDetailID = 0;
 
             TD.RelatedLedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount);
-            // Same "9" prefix as the bank entry: no selection still gives 9 and replaces the
-            // default sales account.
-            if (Convert.ToInt32("9" + this.cbCreditAccount.SelectedValue) > 0)
+            // Same "0" prefix as the bank entry: no selection gives 0 and keeps the default
+            // sales account.
+            if (Convert.ToInt32("0" + this.cbCreditAccount.SelectedValue) > 0)
             {
-                TD.RelatedLedgerID = Convert.ToInt32("9" + this.cbCreditAccount.SelectedValue);
+                TD.RelatedLedgerID = Convert.ToInt32("0" + this.cbCreditAccount.SelectedValue);
             }
             TD.LedgerID = Convert.ToInt64(this.cbParty.SelectedValue);
 
