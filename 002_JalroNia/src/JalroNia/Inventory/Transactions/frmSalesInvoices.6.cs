@@ -30,10 +30,10 @@ namespace JalroNia.Inventory.Transactions
                 TM.CheckBouncedDate = System.DateTime.Today;
                 TM.CommonNarration = "";
 
-                // The cost centre ID is formed by prefixing "11" to the selected value as text.
-                // For example, a selected 5 gives 115. An empty selection gives 11, and a
-                // non-numeric value throws, which yields 0.
-                TM.CostCentreID = Convert.ToInt32("11" + cbCostCentre.SelectedValue);
+                // The cost centre ID is the selected value with "0" in front as text. For example,
+                // a selected 5 gives 5. An empty selection gives 0, and a non-numeric value
+                // throws, which yields 0.
+                TM.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
                 TM.CreditNoteTransID = 0;
                 TM.CurrencyID = 1;
                 TM.CurrencyRate = 1;
@@ -160,13 +160,12 @@ namespace JalroNia.Inventory.Transactions
             TD.isDisplay = true;
             TD.isDr = true;
             TD.Narration = txtRemarks.Text;
-            TD.CostCentreID = Convert.ToInt32("11" + cbCostCentre.SelectedValue);
-            // The "17" prefix makes the ID positive whenever the selected value is a digit string,
-            // so ProjectID is set from the combo. It falls back to 0 only when the concatenated
-            // text parses to zero or less.
-            if (Convert.ToInt32("17" + cbProject.SelectedValue) > 0)
+            TD.CostCentreID = Convert.ToInt32("0" + cbCostCentre.SelectedValue);
+            // ProjectID is set from the combo when a project is selected, and falls back to 0
+            // when none is.
+            if (Convert.ToInt32("0" + cbProject.SelectedValue) > 0)
             {
-                TD.ProjectID = Convert.ToInt32("17" + cbProject.SelectedValue);
+                TD.ProjectID = Convert.ToInt32("0" + cbProject.SelectedValue);
             }
             else
             {
