@@ -43,10 +43,9 @@ namespace JalroNia.Inventory.Transactions
                     // Its earlier state is kept before the try so it can be put back when the
                     // method ends.
                     dgvInventory.ShowAutoSummary = false;
-                    // The batch code from the procedure is prefixed with "1" before parsing, so a
-                    // code of "25" becomes 125 and an empty code becomes 1. A non-numeric or
-                    // over-long code throws here and is reported by the catch below.
-                    GiftProductBatchID = Convert.ToInt64("1" + dsGiftOnProduct.Tables[0].Rows[0]["GiftProductBatchCode"].ToString());
+                    // An empty, non-numeric or over-long batch code from the procedure throws here
+                    // and is reported by the catch below.
+                    GiftProductBatchID = Convert.ToInt64(dsGiftOnProduct.Tables[0].Rows[0]["GiftProductBatchCode"].ToString());
                     DataTable dataTable = new DataTable();
                     // A gift line is looked up only when the procedure returns a positive amount.
                     // Otherwise the table stays empty and the "no gifts" message is shown.
@@ -129,7 +128,7 @@ namespace JalroNia.Inventory.Transactions
                     double totalAmt = General.Val(dsGiftOnProduct.Tables[0].Rows[0]["TOTALAMOUNT"].ToString());
                     GiftProductPrice = General.Val(dsGiftOnProduct.Tables[0].Rows[0]["PRODUCTPRICE"].ToString());
                     dgvInventory.ShowAutoSummary = false;
-                    GiftProductBatchID = Convert.ToInt64("1" + dsGiftOnProduct.Tables[0].Rows[0]["GiftProductBatchCode"].ToString());
+                    GiftProductBatchID = Convert.ToInt64(dsGiftOnProduct.Tables[0].Rows[0]["GiftProductBatchCode"].ToString());
                     DataTable dataTable = new DataTable();
                     // Unlike the free variant, a gift price of zero or less means no gift is
                     // offered. In that case no message is shown either.
