@@ -181,10 +181,10 @@ namespace JalroNia.Inventory.Transactions
 
                     DataSet dsEmp = new DataSet();
 
-                    // The executive ID is read with "1" placed in front of the stored value. For
-                    // example, a stored value of 25 is looked up as 125, and an empty value is
-                    // looked up as 1.
-                    objEmployees.EmployeeID = Convert.ToInt64("1" + ds.Tables[0].Rows[i]["SalesExecutiveID"].ToString());
+                    // The executive ID is read with "0" placed in front of the stored value. For
+                    // example, a stored value of 25 is looked up as 25, and an empty value is
+                    // looked up as 0.
+                    objEmployees.EmployeeID = Convert.ToInt64("0" + ds.Tables[0].Rows[i]["SalesExecutiveID"].ToString());
                     // If the employee lookup fails, the executive ID, name, number and serial
                     // numbers for this row are all left unset, because they share one try block.
                     try
