@@ -562,11 +562,11 @@ namespace JalroNia.General
                 _TransMaster.Particulars = "Being Opening Balance Adjusted as on ";
                 _TransMaster.UUID = System.Guid.NewGuid().ToString();
                 Retval = _TransMaster.Save();
-                // A result of -100 makes Save run again with VoucherNumber reset to 0. The loop
-                // only ends when Save returns something else.
+                // A result of -100 makes Save run again with VoucherNumber moved on by one. The
+                // loop only ends when Save returns something else.
                 while (Retval == -100)
                 {
-                    _TransMaster.VoucherNumber = Convert.ToInt64(Val(0));
+                    _TransMaster.VoucherNumber = _TransMaster.VoucherNumber + 1;
                     Retval = _TransMaster.Save();
                 }
 
