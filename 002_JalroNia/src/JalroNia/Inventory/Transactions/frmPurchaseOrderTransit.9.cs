@@ -95,7 +95,7 @@ namespace JalroNia.Inventory.Transactions
                     // they are.
                     pnlProductBatches.Visible = false;
                 }
-                else if (e.KeyCode == Keys.F)
+                else if (e.KeyCode == Keys.F && e.Control)
                 {
                     switch (dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name)
                     {
