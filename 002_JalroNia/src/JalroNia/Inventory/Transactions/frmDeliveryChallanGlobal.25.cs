@@ -65,7 +65,7 @@ namespace JalroNia.Inventory.Transactions
 					this.cbDeliveryman.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["DeliveryEmployeeID"].ToString()));
 					this.txtGatePassNo.Text = dataSet.Tables[0].Rows[0]["GatePassNo"].ToString();
 					this.dtpDueDate.Value = Convert.ToDateTime(dataSet.Tables[0].Rows[0]["DueDate"].ToString());
-					this.cbVehicle.SelectedValue = Convert.ToInt32("-" + this.cbVehicle.SelectedValue?.ToString());
+					this.cbVehicle.SelectedValue = Convert.ToInt32(ZenbeVia.General.Val(dataSet.Tables[0].Rows[0]["VehicleID"].ToString()));
 					this.txtSalesmanInc.Text = dataSet.Tables[0].Rows[0]["SalesmanIncentive"].ToString();
 					this.cbWarehouse.SelectedValue = dataSet.Tables[0].Rows[0]["WarehouseID"].ToString();
 					this.cbParty.SelectedValue = dataSet.Tables[0].Rows[0]["PartyAccountID"].ToString();
