@@ -57,10 +57,8 @@ namespace JalroNia.Inventory.Transactions
             this.dtCouponDetails.Rows.Clear();
             this.pnlWarehouseStock.Visible = false;
             cbCostCentre.SelectedValue = ZenbeVia.Settings.AccountsSettings.DefaultCostCenterID;
-            // The sales account ledger value is built by putting "2" in front of the configured
-            // account number before converting it, so a configured 105 selects 2105; a non-numeric
-            // setting makes Convert.ToInt32 throw.
-            cbCreditAccount.SelectedValue = Convert.ToInt32("2" + ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
+            // The configured sales account is selected as the credit account.
+            cbCreditAccount.SelectedValue = Convert.ToInt32(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
 
             // A preset cost centre overrides the accounts default set just above and locks the
             // combo, so this check has to come after that assignment.
