@@ -79,10 +79,10 @@ namespace JalroNia.Inventory.Transactions
                         cbWarehouse.SelectedValue = ds.Tables[0].Rows[0]["warehouseID"].ToString();
                         cbEmployee.SelectedValue = ds.Tables[0].Rows[0]["employeeID"].ToString();
                         cbParty.SelectedValue = ds.Tables[0].Rows[0]["partyID"].ToString();
-                        // The combo's value is the digit 2 written in front of the stored ID, so
-                        // costCentreID 15 selects 215. An empty field gives 2. A non-numeric field
-                        // makes Convert.ToInt32 throw, and the method then returns false.
-                        cbCostCentre.SelectedValue = Convert.ToInt32("2" + ds.Tables[0].Rows[0]["costCentreID"]);
+                        // The stored ID is selected, so costCentreID 15 selects 15. An empty field
+                        // gives 0. A non-numeric field makes Convert.ToInt32 throw, and the method
+                        // then returns false.
+                        cbCostCentre.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["costCentreID"]);
                         dtpTransDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["trnasactionDate"].ToString());
                         // Keeps the loaded date so later code can compare it with a changed
                         // transaction date.
@@ -100,8 +100,7 @@ namespace JalroNia.Inventory.Transactions
                         txtAdditionalAmount.Text = ds.Tables[0].Rows[0]["additionalAmount"].ToString();
                         dtpDespatch.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["despatchedDate"].ToString());
                         txtDespatchNo.Text = ds.Tables[0].Rows[0]["despatchedNumber"].ToString();
-                        // Driver values carry a leading 3, so driverID 7 selects 37.
-                        cbDriver.SelectedValue = Convert.ToInt32("3" + ds.Tables[0].Rows[0]["driverID"]);
+                        cbDriver.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["driverID"]);
                         txtOrderNo.Text = ds.Tables[0].Rows[0]["orderNumber"].ToString();
                         dtpOrder.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["orderDate"].ToString());
                         txtQuotationNo.Text = ds.Tables[0].Rows[0]["quotationnumber"].ToString();
@@ -110,9 +109,7 @@ namespace JalroNia.Inventory.Transactions
                         dtpPurchase.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["pidate"].ToString());
                         txtDeliveryNo.Text = ds.Tables[0].Rows[0]["deliveryNumber"].ToString();
                         dtpDelivery.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["deliveryNoteDate"].ToString());
-                        // The delivery man uses the same leading 3 as the driver, so deliveryManID
-                        // 12 selects 312.
-                        cbDeliveryman.SelectedValue = Convert.ToInt32("3" + ds.Tables[0].Rows[0]["deliveryManID"]);
+                        cbDeliveryman.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["deliveryManID"]);
                         txtGatePassNo.Text = ds.Tables[0].Rows[0]["gatePassNumber"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["dueDate"].ToString());
                         cbVehicle.SelectedValue = Convert.ToInt32("0" + ds.Tables[0].Rows[0]["vehicleID"]);
