@@ -150,8 +150,7 @@ namespace JalroNia.Accounts.GridviewReports
             if (ckbCostCentre.Checked)
             {
 
-                // The "-2" is joined as text before parsing: a cost centre value of 5 becomes -25.
-                frmReportView.CostCentreID = Convert.ToInt32("-2" + cbCostCentre.SelectedValue);
+                frmReportView.CostCentreID = Convert.ToInt32(cbCostCentre.SelectedValue);
                 frmReportView.CostCenterName = cbCostCentre.Text;
             }
             else
@@ -159,9 +158,7 @@ namespace JalroNia.Accounts.GridviewReports
 
             if (chkPartyCategory.Checked)
             {
-                // Here the prefix is "-3": a category value of 5 becomes -35, and no selection
-                // gives -3.
-                frmReportView.PartyCategoryID = Convert.ToInt32("-3" + cbPartyCategory.SelectedValue);
+                frmReportView.PartyCategoryID = Convert.ToInt32(cbPartyCategory.SelectedValue);
                 frmReportView.PartyCategoryName = cbPartyCategory.Text;
             }
             else
