@@ -62,7 +62,7 @@ namespace JalroNia.Inventory.Transactions
                 ObjInvTransDet.InvStatus = "";
 
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
-                    ObjInvTransDet.WareHouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                    ObjInvTransDet.WareHouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                 else
                     ObjInvTransDet.WareHouseID = 1;
 
@@ -106,9 +106,9 @@ namespace JalroNia.Inventory.Transactions
             // A synchronised branch other than branch 1 that is not the sync server stops here
             // with only the inventory rows saved and posts no accounts.
             if (ZenbeVia.Settings.MainSettings.MaintainSynchronization && ZenbeVia.General.BRANCHID > 1 && !ZenbeVia.General.IsSyncServerDB) return ret;
-            // The voucher number is also prefixed with 1, e.g. voucher text 42 becomes 142; text
-            // that is not numeric makes Convert throw here.
-            AccMasterID = SaveAccMaster(ObjInvTransDet.InvTransactionMasterID, ObjInvTransDet.BranchID, VOUCHERTYPE, Convert.ToInt64("1" + txtVrNumber.Text));
+            // The voucher number is prefixed with 0, e.g. voucher text 42 stays 42; text that is
+            // not numeric makes Convert throw here.
+            AccMasterID = SaveAccMaster(ObjInvTransDet.InvTransactionMasterID, ObjInvTransDet.BranchID, VOUCHERTYPE, Convert.ToInt64("0" + txtVrNumber.Text));
             if (AccMasterID == 0) return 0;
             DataSet dRefBranches = new DataSet();
             CydaVo.Masters.BranchLedgers BranchLed = new CydaVo.Masters.BranchLedgers();
@@ -210,9 +210,9 @@ namespace JalroNia.Inventory.Transactions
                 ObjInvTransDet.CostPerItem = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells[Cost.Name].FormattedValue.ToString());
                 ObjInvTransDet.TotalProfit = ObjInvTransDet.NetValue - (ObjInvTransDet.CostPerItem * ObjInvTransDet.Quantity);
                 ObjInvTransDet.InvStatus = "";
-                // The receiving warehouse gets the same 1 prefix as the sending one; the check
-                // below covers a result that is not positive.
-                ObjInvTransDet.WareHouseID = Convert.ToInt64("1" + cbToBrWarehouse.SelectedValue?.ToString());
+                // The receiving warehouse is read as the sending one is; the check below covers a
+                // result that is not positive.
+                ObjInvTransDet.WareHouseID = Convert.ToInt64("0" + cbToBrWarehouse.SelectedValue?.ToString());
                 if (!(ObjInvTransDet.WareHouseID > 0)) ObjInvTransDet.WareHouseID = 1;
                 // Every row is saved under the branch picked in cbBranch, which must have a
                 // selection or this conversion throws.
@@ -243,11 +243,10 @@ namespace JalroNia.Inventory.Transactions
 
             DataSet dRefBranches = new DataSet();
             CydaVo.Masters.BranchLedgers BranchLed = new CydaVo.Masters.BranchLedgers();
-            // The reference branch ID is the receiving branch ID prefixed with 1, e.g. branch 3
-            // gives 13.
-            BranchLed.RefBranchID = Convert.ToInt32("1" + ObjInvTransDet.BranchID.ToString());
+            // The reference branch ID is the receiving branch ID, e.g. branch 3 gives 3.
+            BranchLed.RefBranchID = Convert.ToInt32("0" + ObjInvTransDet.BranchID.ToString());
             BranchLed.BranchID = 1;
-            // The lookup is done from branch 1 unless the prefixed ID is exactly 1, in which case
+            // The lookup is done from branch 1 unless the receiving ID is exactly 1, in which case
             // the current branch is used.
             if (BranchLed.RefBranchID == 1) BranchLed.BranchID = Convert.ToInt32(ZenbeVia.General.BRANCHID);
             dRefBranches = BranchLed.getLedgerofRefBranches();
