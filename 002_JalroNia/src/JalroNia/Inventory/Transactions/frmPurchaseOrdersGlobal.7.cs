@@ -46,10 +46,10 @@ namespace JalroNia.Inventory.Transactions
 
             strAutoBarCode = dgvInventory.CurrentRow.Cells["ItemBarCode"].FormattedValue.ToString();
             if (strAutoBarCode == "") strAutoBarCode = dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString();
-            // The warehouse id passed to the lookups is "1" prefixed to the selected value, so a
-            // selection of 23 becomes 123. With no warehouse selected it is 1, and it stays 1 when
-            // warehouses are not maintained.
-            if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse) lngWarehouse = Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+            // The warehouse id passed to the lookups is the selected value, so a selection of 23
+            // stays 23. With no warehouse selected it is 0, and it stays 1 when warehouses are not
+            // maintained.
+            if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse) lngWarehouse = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
             if (UseProductCode)
             {
                 dvProducts = new IxdeNex.Masters.Products().GetProductsForPurchaseTransactionsByCode("", strAutoBarCode, lngWarehouse.ToString()).DefaultView;
