@@ -256,16 +256,14 @@ namespace JalroNia.Accounts.Transactions
                     this.dgvAccounts.Rows[FirstRow].Cells["txtSeqNo"].Value = "0";
                     this.dgvAccounts.Rows[FirstRow].Cells["DebitCredit"].Value = this.cbDebitCredit.Text;
                     this.dgvAccounts.Rows[FirstRow].Cells["BillwiseDetails"].Value = txtBillWiseDetails.Text;
-                    // Prefixing "1" keeps the cost-centre id non-empty so the conversion succeeds
-                    // when nothing is selected: an empty selection yields 1, and id 5 is stored as
-                    // 15. Code that reads this cell back must strip the leading digit.
-                    this.dgvAccounts.Rows[FirstRow].Cells["CostCentreID"].Value = System.Convert.ToInt64("1" + cbCostCentre.SelectedValue?.ToString()).ToString();
+                    // Prefixing "0" keeps the cost-centre id non-empty so the conversion succeeds
+                    // when nothing is selected: an empty selection yields 0, and id 5 is stored as
+                    // 5, which editing the line selects again.
+                    this.dgvAccounts.Rows[FirstRow].Cells["CostCentreID"].Value = System.Convert.ToInt64("0" + cbCostCentre.SelectedValue?.ToString()).ToString();
                     if (cbProject.Visible)
                     {
-                        // Same encoding as the cost centre but with a two-digit "10" prefix: no
-                        // project stores 10 and project 7 stores 107. Readers of ProjectID must
-                        // strip the leading "10".
-                        this.dgvAccounts.Rows[FirstRow].Cells["ProjectID"].Value = System.Convert.ToInt64("10" + cbProject.SelectedValue?.ToString()).ToString();
+                        // Same as the cost centre: no project stores 0 and project 7 stores 7.
+                        this.dgvAccounts.Rows[FirstRow].Cells["ProjectID"].Value = System.Convert.ToInt64("0" + cbProject.SelectedValue?.ToString()).ToString();
                         this.dgvAccounts.Rows[FirstRow].Cells["ProjectName"].Value = cbProject.Text;
                     }
                     this.dgvAccounts.Rows[FirstRow].Cells["txtBankName"].Value = cbBankNames.Text;
