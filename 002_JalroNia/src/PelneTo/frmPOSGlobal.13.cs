@@ -337,7 +337,7 @@ namespace PelneTo
                             Det.CSTPerc = 0;
                             Det.CSTAmt = 0;
                             Det.TotalVatAmount = 0;
-                            Det.GrossValue = ZenbeVia.General.Val((object)(Det.Quantity * Det.RateWithTax));
+                            Det.GrossValue = ZenbeVia.General.Val((object)(Det.Quantity * Det.UnitPrice));
                             Det.MRP = ZenbeVia.General.Val(dt.Rows[i]["MRP"].ToString());
                             Det.NetValue = Det.GrossValue;
 
