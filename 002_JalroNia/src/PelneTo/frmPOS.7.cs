@@ -297,7 +297,7 @@ namespace PelneTo
                             ID.CSTPerc = 0;
                             ID.CSTAmt = 0;
                             ID.TotalVatAmount = 0;
-                            ID.GrossValue = Val(ID.Quantity * ID.RateWithTax);
+                            ID.GrossValue = Val(ID.Quantity * ID.UnitPrice);
                             ID.MRP = Val(dt2.Rows[j][BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(97)].ToString());
                             ID.NetValue = ID.GrossValue;
                             // NetAmount adds VAT back on top of NetValue. For example, NetValue
