@@ -314,7 +314,7 @@ namespace JalroNia.Inventory.Transactions
                             clsInv.CSTPerc = 0;
                             clsInv.CSTAmt = 0;
                             clsInv.TotalVatAmount = 0;
-                            clsInv.GrossValue = ZenbeVia.General.Val(clsInv.Quantity * clsInv.RateWithTax);
+                            clsInv.GrossValue = ZenbeVia.General.Val(clsInv.Quantity * clsInv.UnitPrice);
                             clsInv.MRP = ZenbeVia.General.Val(result.Rows[i]["ProdMRP"].ToString());
                             clsInv.NetValue = clsInv.GrossValue;
 
