@@ -353,7 +353,7 @@ namespace JalroNia.Inventory.Transactions
                             inv.Cess = 0;
                             inv.AdditionalCess = 0;
                             inv.CalamityCess = 0;
-                            inv.GrossValue = General.Val(inv.Quantity * inv.RateWithTax);
+                            inv.GrossValue = General.Val(inv.Quantity * inv.UnitPrice);
                             inv.MRP = General.Val(DT.Rows[k]["MRP"].ToString());
                             inv.NetValue = inv.GrossValue;
                             // This adds the SGST, CGST and IGST percentages to the net value.
