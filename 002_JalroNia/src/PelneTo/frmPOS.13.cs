@@ -102,12 +102,11 @@ namespace PelneTo
                     try
                     {
                         dsEmployeeById = Emp.LoadEmployeeById();
-                        // The employee result is read at row i, not row 0, so only when the lookup
-                        // returns at least i+1 rows are the employee cells filled. Otherwise the
+                        // The employee result is read at row 0. When the lookup returns no row the
                         // exception is swallowed and the cells stay blank for that line, while the
                         // rest of the row is kept.
-                        dgvInventory.Rows[i].Cells["ColStockUnit"].Value = dsEmployeeById.Tables[0].Rows[i]["EmployeeName"].ToString();
-                        dgvInventory.Rows[i].Cells["ColEmployeeID"].Value = dsEmployeeById.Tables[0].Rows[i]["EmployeeID"].ToString();
+                        dgvInventory.Rows[i].Cells["ColStockUnit"].Value = dsEmployeeById.Tables[0].Rows[0]["EmployeeName"].ToString();
+                        dgvInventory.Rows[i].Cells["ColEmployeeID"].Value = dsEmployeeById.Tables[0].Rows[0]["EmployeeID"].ToString();
                         // The raw EmployeeID from the transaction line is kept in the Tag,
                         // separate from the displayed value taken from the employee lookup.
                         dgvInventory.Rows[i].Cells["ColEmployeeID"].Tag = ds.Tables[0].Rows[i]["EmployeeID"].ToString();
