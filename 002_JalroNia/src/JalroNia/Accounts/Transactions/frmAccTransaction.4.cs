@@ -260,15 +260,14 @@ namespace JalroNia.Accounts.Transactions
                     dgvAccounts.Rows[index].Cells["BillWiseDetails"].Value = txtBillWiseDetails.Text;
 
 
-                    // The cost centre id is stored with "299" prefixed as text and then parsed.
-                    // For example, cost centre 5 becomes 2995. A selection too long for Int64
-                    // makes the parse fail.
-                    dgvAccounts.Rows[index].Cells["CostCentreID"].Value = Convert.ToInt64("299" + cbCostCentre.SelectedValue).ToString(); ;
+                    // The cost centre id is stored with "0" prefixed as text and then parsed.
+                    // For example, cost centre 5 stays 5 and no selection gives 0.
+                    dgvAccounts.Rows[index].Cells["CostCentreID"].Value = Convert.ToInt64("0" + cbCostCentre.SelectedValue).ToString(); ;
                     dgvAccounts.Rows[index].Cells["DgvLedgerCostCentre"].Value = cbCostCentre.Text;
 
                     if (cbProject.Visible)
                     {
-                        dgvAccounts.Rows[index].Cells["ProjectID"].Value = Convert.ToInt64("299" + cbProject.SelectedValue).ToString(); ;
+                        dgvAccounts.Rows[index].Cells["ProjectID"].Value = Convert.ToInt64("0" + cbProject.SelectedValue).ToString(); ;
                         dgvAccounts.Rows[index].Cells["DgvLedgerProject"].Value = cbProject.Text;
                     }
 
