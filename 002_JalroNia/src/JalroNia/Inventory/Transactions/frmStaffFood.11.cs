@@ -599,8 +599,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Enter)
             {
-                int OrderCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                int OrderCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
 
