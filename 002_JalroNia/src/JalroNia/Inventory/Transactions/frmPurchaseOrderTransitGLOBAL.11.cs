@@ -584,8 +584,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Enter)
             {
-                Int32 _OrderCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(_OrderCardNo);
+                Int32 _OrderCardNo;
+                if (Int32.TryParse("0" + txtOrderCardNo.Text, out _OrderCardNo))
+                    LoadOrderCardNo(_OrderCardNo);
             }
         }
         private void SetNewBillStartingFocus()
