@@ -396,8 +396,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int opCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(opCardNo);
+                int opCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out opCardNo))
+                    LoadOrderCardNo(opCardNo);
             }
         }
 
