@@ -324,10 +324,10 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                // The "0" prefix turns an empty card number into 0; non-numeric text still throws
-                // here, outside any try.
-                int TransCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(TransCardNo);
+                // The "0" prefix turns an empty card number into 0; non-numeric text loads nothing.
+                int TransCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out TransCardNo))
+                    LoadOrderCardNo(TransCardNo);
             }
         }
 
