@@ -158,8 +158,9 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Return)
             {
                 // An empty card number becomes 0 through the "0" prefix instead of throwing.
-                int OrderCardNo = Convert.ToInt32("0" + txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                int OrderCardNo;
+                if (int.TryParse("0" + txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
 
