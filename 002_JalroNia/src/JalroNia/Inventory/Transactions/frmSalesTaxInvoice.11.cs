@@ -303,7 +303,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dsPartyCreditLimit.Tables[0].Rows.Count > 0)
                 {
                     creditlimit = ZenbeVia.General.Val(dsPartyCreditLimit.Tables[0].Rows[0]["CreditLimit"].ToString());
-                    creditDays = Convert.ToInt32(dsPartyCreditLimit.Tables[0].Rows[0]["CreditDays"].ToString());
+                    creditDays = (int)ZenbeVia.General.Val(dsPartyCreditLimit.Tables[0].Rows[0]["CreditDays"].ToString());
                     if (creditlimit > 0)
                     {
                         ledgerBalance = new AccountLedgers().GetLedgerBalance(PartyledID);
