@@ -159,7 +159,7 @@ namespace PelneTo
                 if (dspartdetail.Tables[0].Rows.Count > 0)
                 {
                     partyto = ZenbeVia.General.Val(dspartdetail.Tables[0].Rows[0]["CreditLimit"].ToString());
-                    creditdays = Convert.ToInt32(dspartdetail.Tables[0].Rows[0]["CreditDays"].ToString());
+                    creditdays = (int)ZenbeVia.General.Val(dspartdetail.Tables[0].Rows[0]["CreditDays"].ToString());
 
                     if (partyto > 0)
                     {
