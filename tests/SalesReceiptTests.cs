@@ -223,5 +223,27 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        // The edited receipt's discount percentage: the user steps into it (its 0 is cleared for typing) and types a decimal
+        // point first, as for ".5"; the box makes it "0." and the point lands after the 0. No error is thrown.
+        [Fact]
+        public void TheEditedReceiptsPercentageTakesADecimalPointFirst()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                using (var form = new JalroNia.Inventory.Transactions.frmEditSalesReceipt { SalesReceiptMasterID = 1, TransactionDate = DateTime.Today })
+                {
+                    form.Show();
+                    Call(form, "txtBillDiscPerc_Enter", null, EventArgs.Empty);
+                    var perc = Get<ZenbeVia.Windows.Forms.NumericTextBox>(form, "txtBillDiscPerc");
+                    var key = new KeyPressEventArgs('.');
+                    perc.IsNumeric(perc, key);
+                    if (!key.Handled) perc.SelectedText = ".";
+                    Assert.Equal("0.00", Get<TextBox>(form, "txtBillDisc").Text);
+                }
+            });
+        }
     }
 }

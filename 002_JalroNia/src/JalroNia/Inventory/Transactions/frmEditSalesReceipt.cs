@@ -143,8 +143,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Values over 100 are clamped to 100, which fires this handler again. A value of 0
                 // sets the discount to zero.
-                if (Convert.ToDouble(txtBillDiscPerc.Text) > 100) txtBillDiscPerc.Text = "100";
-                else if (Convert.ToDouble(txtBillDiscPerc.Text) == 0) txtBillDisc.Text = "0.00";
+                if (General.Val(txtBillDiscPerc.Text) > 100) txtBillDiscPerc.Text = "100";
+                else if (General.Val(txtBillDiscPerc.Text) == 0) txtBillDisc.Text = "0.00";
                 else txtBillDisc.Text = (Convert.ToDouble(txtNetTotal.Text) * (Convert.ToDouble(txtBillDiscPerc.Text) / 100)).ToString("F" + ZenbeVia.Settings.MainSettings.decimalPoints);
             }
         }
