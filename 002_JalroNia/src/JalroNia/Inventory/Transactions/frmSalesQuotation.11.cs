@@ -543,9 +543,9 @@ namespace JalroNia.Inventory.Transactions
             if (e.KeyCode == Keys.Return)
             {
                 // The daily serial prefix is joined as text in front of the typed number before
-                // parsing. A long result can overflow Int32 and throw, and nothing here catches
-                // it.
-                Int32 OrderCardNo = Convert.ToInt32(SerialMaster.LOCALSERIALIZEDAILY.ToString() + txtOrderCardNo.Text);
+                // parsing. A non-numeric or too-long result is ignored and nothing is loaded.
+                Int32 OrderCardNo;
+                if (!Int32.TryParse(SerialMaster.LOCALSERIALIZEDAILY.ToString() + txtOrderCardNo.Text, out OrderCardNo)) return;
 
                 LoadOrderCardNo(OrderCardNo);
             }
