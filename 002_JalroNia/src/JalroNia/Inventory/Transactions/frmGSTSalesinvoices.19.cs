@@ -75,8 +75,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int CardNo = Convert.ToInt32(txtOrderCardNo.Text);
-                LoadOrderCardNo(CardNo);
+                int CardNo;
+                if (int.TryParse(txtOrderCardNo.Text, out CardNo))
+                    LoadOrderCardNo(CardNo);
             }
         }
         private void SetNewBillStartingFocus()
