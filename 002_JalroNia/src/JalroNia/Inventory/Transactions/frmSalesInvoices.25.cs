@@ -111,8 +111,9 @@ namespace JalroNia.Inventory.Transactions
         {
             if (e.KeyCode == Keys.Return)
             {
-                int OrderCardNo = Convert.ToInt32(txtOrderCardNo.Text);
-                LoadOrderCardNo(OrderCardNo);
+                int OrderCardNo;
+                if (int.TryParse(txtOrderCardNo.Text, out OrderCardNo))
+                    LoadOrderCardNo(OrderCardNo);
             }
         }
 
