@@ -192,11 +192,10 @@ namespace PelneTo
                             // are worked out. Its earlier state is kept in ShowAutoSummary.
                             bool ShowAutoSummary = dgvInventory.ShowAutoSummary;
                             dgvInventory.ShowAutoSummary = false;
-                            // The gift batch ID is built by putting the digit 1 in front of the
-                            // returned PRODUCTID and parsing the result as a long. For example,
-                            // PRODUCTID 245 becomes 1245. A non-numeric PRODUCTID makes Convert
+                            // The gift batch ID is the returned PRODUCTID (the offer's batch)
+                            // parsed as a long. A non-numeric PRODUCTID makes Convert
                             // throw, and the catch below reports the error.
-                            GiftProductBatchID = Convert.ToInt64("1" + dsProd.Tables[0].Rows[0]["PRODUCTID"].ToString());
+                            GiftProductBatchID = Convert.ToInt64(dsProd.Tables[0].Rows[0]["PRODUCTID"].ToString());
                             DataTable dtProducts = new DataTable();
 
                             // Free products are looked up only when the offer has a positive
