@@ -144,10 +144,9 @@ namespace PelneTo
                     // by cell.
                     dgvInventory.ShowAutoSummary = false;
                     Int64 GiftProductBatchID = 0;
-                    // The batch ID is built by prefixing the digit 1 to the text of
-                    // GiftProductsBatchID before parsing, so a stored value of "42" becomes 142. A
+                    // The batch ID is GiftProductsBatchID parsed as is. A
                     // non-numeric value throws and the method returns false.
-                    GiftProductBatchID = Convert.ToInt64("1" + ds.Tables[0].Rows[0]["GiftProductsBatchID"].ToString());
+                    GiftProductBatchID = Convert.ToInt64(ds.Tables[0].Rows[0]["GiftProductsBatchID"].ToString());
                     DataTable dt = new DataTable();
                     // Products are looked up only for a positive gift quantity. Otherwise dt stays
                     // empty and nothing is added.
