@@ -94,10 +94,9 @@ namespace PelneTo
                     dgvInventory.ShowAutoSummary = false;
 
                     Int64 ProductBatchid = 0;
-                    // The batch id passed on is the row's PRODUCTBATCHID with a "1" prefixed as
-                    // text, so 2045 becomes 12045; the lookup by code expects that form, and the
-                    // value is also kept in GiftBatchID.
-                    ProductBatchid = Convert.ToInt64("1" + ds.Tables[0].Rows[0]["PRODUCTBATCHID"].ToString());
+                    // The batch id passed on is the row's PRODUCTBATCHID; the value is also kept
+                    // in GiftBatchID.
+                    ProductBatchid = Convert.ToInt64(ds.Tables[0].Rows[0]["PRODUCTBATCHID"].ToString());
                     DataTable dtBatchNo = new DataTable();
 
                     // The free product is looked up only for a positive quantity in the selected
