@@ -278,10 +278,9 @@ namespace GarteFen.Transactions
                 objIM.CashReturned = 0;
                 objIM.PriceCategoryID = 1;
                 objIM.PartyName = PartyName;
-                // The waiter tag is prefixed with the digit 2 to build the employee ID, e.g. tag
-                // "15" becomes 215. A null tag or a non-numeric tag throws and the master save
-                // returns 0.
-                objIM.EmployeeID = Convert.ToInt64("2" + lblWaiter.Tag.ToString());
+                // The waiter tag is the employee ID; an empty tag gives 0. A null tag or a
+                // non-numeric tag throws and the master save returns 0.
+                objIM.EmployeeID = Convert.ToInt64("0" + lblWaiter.Tag.ToString());
                 objIM.InventoryLedgerID = Convert.ToInt64(InventorySettings.defaultSalesAccount);
                 objIM.LedgerID = PartyLedgerID;
                 objIM.ReferalAgentID = 0;
