@@ -250,9 +250,8 @@ namespace GarteFen.Transactions
                 invTransMaster.CashReturned = 0;
                 invTransMaster.PriceCategoryID = 1;
                 invTransMaster.PartyName = PartyName;
-                // The waiter Tag is prefixed with the digit "1" before conversion, so a Tag of
-                // "23" gives employee ID 123.
-                invTransMaster.EmployeeID = Convert.ToInt64("1" + lblWaiter.Tag.ToString());
+                // The waiter Tag is the employee ID; an empty Tag gives 0.
+                invTransMaster.EmployeeID = Convert.ToInt64("0" + lblWaiter.Tag.ToString());
                 invTransMaster.InventoryLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
                 invTransMaster.LedgerID = PartyLedgerID;
                 invTransMaster.ReferalAgentID = 0;
