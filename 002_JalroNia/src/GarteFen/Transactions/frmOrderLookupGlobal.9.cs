@@ -215,10 +215,9 @@ namespace GarteFen.Transactions
                 invTransactionMaster.CashReturned = 0;
                 invTransactionMaster.PriceCategoryID = 1;
                 invTransactionMaster.PartyName = this.PartyName;
-                // The waiter tag is prefixed with the digit 1 before parsing, so a tag of "23"
-                // gives employee ID 123; a null or non-numeric tag throws here and the catch turns
-                // the whole save into 0.
-                invTransactionMaster.EmployeeID = Convert.ToInt64("1" + this.lblWaiter.Tag.ToString());
+                // The waiter tag is the employee ID; a null or non-numeric tag throws here and
+                // the catch turns the whole save into 0.
+                invTransactionMaster.EmployeeID = Convert.ToInt64("0" + this.lblWaiter.Tag.ToString());
                 invTransactionMaster.InventoryLedgerID = Convert.ToInt64(ZenbeVia.Settings.InventorySettings.defaultSalesAccount);
                 invTransactionMaster.LedgerID = this.PartyLedgerID;
                 invTransactionMaster.ReferalAgentID = 0;
