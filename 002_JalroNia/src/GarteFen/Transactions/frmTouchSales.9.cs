@@ -168,10 +168,9 @@ namespace GarteFen.Transactions
                 ObjMasters.DespatchDate = dtpDate.Value;
                 ObjMasters.DespatchDocumentNumber = txtBillNum.Text;
                 ObjMasters.DriverID = Convert.ToInt64(0);
-                // A "1" is prefixed to the order number: "25" becomes 125 and an empty box becomes
-                // 1. Text that is not digits throws, the catch below returns 0, and nothing is
-                // saved.
-                ObjMasters.OrderNumber = Convert.ToInt64("1" + txtOrderNo.Text);
+                // An empty order number box gives 0. Text that is not digits throws, the catch
+                // below returns 0, and nothing is saved.
+                ObjMasters.OrderNumber = Convert.ToInt64("0" + txtOrderNo.Text);
                 ObjMasters.OrderDate = dtpDate.Value.Date;
 
                 ObjMasters.QuotationNumber = Convert.ToInt64(14);
@@ -180,9 +179,8 @@ namespace GarteFen.Transactions
                 ObjMasters.PurchaseInvoiceDate = dtpDate.Value.Date;
                 ObjMasters.DeliveryNoteNumber = "";
                 ObjMasters.DeliveryDate = dtpDate.Value.Date;
-                // A "3" is prefixed to the waiter id: waiter 7 becomes 37. A null selection leaves
-                // just "3", which gives 3.
-                ObjMasters.DeliveryManID = Convert.ToInt64("3" + cbwaiter.SelectedValue?.ToString());
+                // The delivery man is the selected waiter; a null selection gives 0.
+                ObjMasters.DeliveryManID = Convert.ToInt64("0" + cbwaiter.SelectedValue?.ToString());
                 ObjMasters.GatePassNo = "";
                 ObjMasters.DueDays = General.Val(0);
                 ObjMasters.DueDate = dtpDate.Value.Date;
