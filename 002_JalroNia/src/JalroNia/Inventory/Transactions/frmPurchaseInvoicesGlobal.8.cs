@@ -410,7 +410,7 @@ namespace JalroNia.Inventory.Transactions
                         objProducts.OpeningDate = DateTime.Today;
                         objProducts.WarrantyPeriod = dgvInventory.Rows[i].Cells["WarrantyMonths"].Value.ToString();
                         objProducts.PartNumber = dgvInventory.Rows[i].Cells["PartNumber"].Value.ToString();
-                        objProducts.SupplierLedgerID = Convert.ToInt64("2" + cbParty.SelectedValue?.ToString());
+                        objProducts.SupplierLedgerID = Convert.ToInt64("0" + cbParty.SelectedValue?.ToString());
                         objProducts.Location = dgvInventory.Rows[i].Cells["Location"].FormattedValue.ToString();
                         // The "0" prefix turns an empty SelectedUnit cell into 0 instead of a
                         // conversion error. For example, "" becomes "0" and then 0, and "3"
@@ -422,7 +422,7 @@ namespace JalroNia.Inventory.Transactions
                         // WarehouseID is set only when a warehouse is shown in the combo.
                         // Otherwise it keeps whatever value the Products object starts with.
                         if (cbWarehouse.Text != "")
-                            objProducts.WarehouseID = Convert.ToInt64("3" + cbWarehouse.SelectedValue?.ToString());
+                            objProducts.WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                         objProducts.IsActive = true;
                         objProducts.Specification = dgvInventory.Rows[i].Cells["SpecificationsUF"].FormattedValue.ToString();
 
