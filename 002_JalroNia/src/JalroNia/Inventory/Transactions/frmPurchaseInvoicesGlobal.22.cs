@@ -102,9 +102,7 @@ namespace JalroNia.Inventory.Transactions
                         objBarCode.PackingQty2 = dgvInventory.Rows[iRowIndex].Cells["PackingQty"].FormattedValue.ToString();
                         objBarCode.ProductCode = dgvInventory.Rows[iRowIndex].Cells["Code"].FormattedValue.ToString();
                         objBarCode.ProductName = dgvInventory.Rows[iRowIndex].Cells["ProductName"].FormattedValue.ToString();
-                        // The leading "1" keeps leading zeros as distinct digits in the Int64. For
-                        // example, "045" becomes 1045 rather than 45.
-                        objBarCode.ProductID = Convert.ToInt64("1" + dgvInventory.Rows[iRowIndex].Cells["ProductID"].FormattedValue.ToString());
+                        objBarCode.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[iRowIndex].Cells["ProductID"].FormattedValue.ToString());
                         objBarCode.ProductDescription = dgvInventory.Rows[iRowIndex].Cells["ProductDescription"].FormattedValue.ToString();
                         objBarCode.Size = dgvInventory.Rows[iRowIndex].Cells["Size"].FormattedValue.ToString();
                         // Prefixing "0" makes an empty cell parse as 0 and leaves a decimal
@@ -232,8 +230,7 @@ namespace JalroNia.Inventory.Transactions
                         objBarCode.PackingQty2 = dgvInventory.Rows[iRowIndex].Cells["PackingQty"].FormattedValue.ToString();
                         objBarCode.ProductCode = dgvInventory.Rows[iRowIndex].Cells["Code"].FormattedValue.ToString();
                         objBarCode.ProductName = dgvInventory.Rows[iRowIndex].Cells["ProductName"].FormattedValue.ToString();
-                        // The "1" prefix keeps leading zeros, so "007" becomes 1007.
-                        objBarCode.ProductID = Convert.ToInt64("1" + dgvInventory.Rows[iRowIndex].Cells["ProductID"].FormattedValue.ToString());
+                        objBarCode.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[iRowIndex].Cells["ProductID"].FormattedValue.ToString());
                         objBarCode.ProductDescription = dgvInventory.Rows[iRowIndex].Cells["ProductDescription"].FormattedValue.ToString();
                         objBarCode.Size = dgvInventory.Rows[iRowIndex].Cells["Size"].FormattedValue.ToString();
                         objBarCode.PPrice = Convert.ToDouble("0" + dgvInventory.Rows[iRowIndex].Cells["Cost"].FormattedValue.ToString());
