@@ -90,10 +90,7 @@ namespace JalroNia.Inventory.Transactions
                         b.PackingQty2 = dgvInventory.Rows[i].Cells["PackingQty2"].FormattedValue.ToString();
                         b.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                         b.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                        // The digits 700000 are joined in front of the ProductID text as a string,
-                        // not added. ID "42" gives 70000042. A non-numeric ID, or one long enough
-                        // to overflow Int64, throws.
-                        b.ProductID = Convert.ToInt64("700000" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString());
+                        b.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString());
                         b.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
 
                         b.Size = dgvInventory.Rows[i].Cells["Size"].FormattedValue.ToString();
@@ -209,9 +206,7 @@ namespace JalroNia.Inventory.Transactions
                         b.PackingQty2 = dgvInventory.Rows[i].Cells["PackingQty2"].FormattedValue.ToString();
                         b.ProductCode = dgvInventory.Rows[i].Cells["ProductCode"].FormattedValue.ToString();
                         b.ProductName = dgvInventory.Rows[i].Cells["ProductName"].FormattedValue.ToString();
-                        // The digits 700000 are joined in front of the ProductID text as a string;
-                        // ID "42" gives 70000042.
-                        b.ProductID = Convert.ToInt64("700000" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString());
+                        b.ProductID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["ProductID"].FormattedValue.ToString());
 
                         b.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
 
