@@ -311,13 +311,11 @@ namespace JalroNia.Inventory.Transactions
                             cbBrand.Visible = true;
                             if (cMucp.Value != null)
                             {
-                                // The brand is selected by a value built by putting "1000" in
-                                // front of the row's BrandId text and parsing it. For example,
-                                // BrandId 25 gives 1000 followed by 25, which is 100025. The
-                                // cell's own value only decides whether to select anything. A
+                                // The brand is selected by the row's BrandId; an empty one gives 0.
+                                // The cell's own value only decides whether to select anything. A
                                 // non-numeric BrandId makes Convert throw, and the outer catch
                                 // then ends the handler with the picker shown but not focused.
-                                cbBrand.SelectedValue = Convert.ToInt32("1000" + dgvInventory.CurrentRow.Cells["BrandId"].FormattedValue.ToString());
+                                cbBrand.SelectedValue = Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["BrandId"].FormattedValue.ToString());
                             }
                             else
                             {
