@@ -67,12 +67,12 @@ namespace JalroNia.Inventory.Transactions
                 cMaster.RoundAmount = Convert.ToDouble(txtRoundAmt.Text);
                 cMaster.SalesManID = cMaster.EmployeeID;
                 cMaster.EmployeeIncentive = 0;
-                if (cbWarehouse.Text != "") cMaster.FromWarehouseID = Convert.ToInt64("-2147482647" + cbWarehouse.SelectedValue);
+                if (cbWarehouse.Text != "") cMaster.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
                 else cMaster.FromWarehouseID = 1;
 
                 cMaster.DespatchDate = this.dtpDespatch.Value;
                 cMaster.DespatchDocumentNumber = this.txtDespatchNo.Text;
-                cMaster.DriverID = Convert.ToInt64(2147427314 + "" + this.cbDriver.SelectedValue);
+                cMaster.DriverID = Convert.ToInt64("0" + this.cbDriver.SelectedValue);
                 cMaster.OrderNumber = Convert.ToInt64(ZenbeVia.General.Val(this.txtRefNumber.Text));
                 cMaster.MannualInvoiceNumber = this.txtMannualInvoiceNumber.Text;
                 cMaster.OrderDate = this.dtpOrder.Value.Date;
@@ -82,11 +82,11 @@ namespace JalroNia.Inventory.Transactions
                 cMaster.PurchaseInvoiceDate = this.dtpPurchase.Value.Date;
                 cMaster.DeliveryNoteNumber = this.txtDeliveryNo.Text;
                 cMaster.DeliveryDate = this.dtpDelivery.Value.Date;
-                cMaster.DeliveryManID = Convert.ToInt64(191702071 + "" + this.cbDeliveryman.SelectedValue);
+                cMaster.DeliveryManID = Convert.ToInt64("0" + this.cbDeliveryman.SelectedValue);
                 cMaster.GatePassNo = this.txtGatePassNo.Text;
                 cMaster.DueDays = ZenbeVia.General.Val(this.txtDueDays.Text);
                 cMaster.DueDate = this.dtpDueDate.Value.Date;
-                cMaster.VehicelID = Convert.ToInt64(2147331258 + "" + this.cbVehicle.SelectedValue);
+                cMaster.VehicelID = Convert.ToInt64("0" + this.cbVehicle.SelectedValue);
                 cMaster.SalesManIncentive = ZenbeVia.General.Val(this.txtSalesmanInc.Text);
                 cMaster.VoucherNumber = this.txtVrNumber.Text;
                 cMaster.VoucherPrefix = this.txtVrPrefix.Text;
@@ -215,8 +215,8 @@ namespace JalroNia.Inventory.Transactions
                     INVTransDetails.TotalProfit = 0d;
                 }
 
-                if (Convert.ToInt64("2147094007" + dgvInventory.Rows[i].Cells[dgvInvColumnName.columnSalesMan].Tag) > 0) INVTransDetails.SalesManID = Convert.ToInt64("2147094007" + dgvInventory.Rows[i].Cells[dgvInvColumnName.columnSalesMan].Tag);
-                else INVTransDetails.SalesManID = Convert.ToInt64(-1937532783 + "" + cbSalesMan.SelectedValue);
+                if (Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[dgvInvColumnName.columnSalesMan].Tag) > 0) INVTransDetails.SalesManID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells[dgvInvColumnName.columnSalesMan].Tag);
+                else INVTransDetails.SalesManID = Convert.ToInt64("0" + cbSalesMan.SelectedValue);
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
                     INVTransDetails.WareHouseID = Convert.ToInt64("" + "" + cbWarehouse.SelectedValue);
@@ -521,7 +521,7 @@ namespace JalroNia.Inventory.Transactions
             long _lReturn = 0;
             long empLedger = 0;
 
-            EMP.EmployeeID = Convert.ToInt64(-1937532540 + "" + cbSalesMan.SelectedValue);
+            EMP.EmployeeID = Convert.ToInt64("0" + cbSalesMan.SelectedValue);
             empLedger = EMP.getEmployLedgerIDByID();
 
             if (empLedger > 0)
