@@ -142,10 +142,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 IxdeNex.Masters.Products objProducts = new IxdeNex.Masters.Products();
                 DataSet ds = new DataSet();
-                // The warehouse key is built by putting "-91" in front of the selected warehouse
-                // value, so warehouse 3 is sent as -913. With no warehouse selected the text is
-                // just "-91", which gives -91.
-                ds = objProducts.GetProductBatches(ProductID,Convert.ToInt64("-91"+cbWarehouse.SelectedValue?.ToString()));
+                // With no warehouse selected the warehouse key is 0.
+                ds = objProducts.GetProductBatches(ProductID,Convert.ToInt64("0"+cbWarehouse.SelectedValue?.ToString()));
                 string Filter = "";
                 DataTable dt = new DataTable();
                 dt = ds.Tables[0];
