@@ -475,11 +475,11 @@ namespace JalroNia.Inventory.Transactions
                 // Prefixing "0" makes an empty product cell parse as 0 instead of throwing, so
                 // the ProductID > 0 check below skips it.
                 long ProductID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["cProductID"].Value.ToString());
-                long BatchID = Convert.ToInt64("-1" + dgvInventory.CurrentRow.Cells["cBatchID"].Value.ToString());
+                long BatchID = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["cBatchID"].Value.ToString());
 
                 if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
                 {
-                    WarehouseID = Convert.ToInt64("-1" + cbWarehouse.SelectedValue?.ToString());
+                    WarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                 }
 
                 if (ProductID > 0)
