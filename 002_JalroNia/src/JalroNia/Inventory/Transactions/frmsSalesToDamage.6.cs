@@ -32,9 +32,9 @@ namespace JalroNia.Inventory.Transactions
                 objInvTransDtls.Quantity = General.Val(dgvInventory.Rows[i].Cells["LQty"].FormattedValue.ToString());
                 objInvTransDtls.UnitPrice = General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
                 objInvTransDtls.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
-                // A "1" is put in front of the loose quantity text before converting, so "5" is
-                // stored as 15 and an empty cell as 1.
-                objInvTransDtls.QtyInNumbers = Convert.ToInt64("1" + dgvInventory.Rows[i].Cells["LLooseQty"].FormattedValue.ToString());
+                // A "0" is put in front of the loose quantity text before converting, so "5" is
+                // stored as 5 and an empty cell as 0.
+                objInvTransDtls.QtyInNumbers = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["LLooseQty"].FormattedValue.ToString());
                 objInvTransDtls.DiscountPer1 = 0; //Not Applicable In Stock Transfer
                 objInvTransDtls.DiscountAmt1 = 0; //Not Applicable In Stock Transfer
                 objInvTransDtls.CostPerItem = General.Val(dgvInventory.Rows[i].Cells["CostPerItem"].FormattedValue.ToString());
@@ -272,9 +272,7 @@ namespace JalroNia.Inventory.Transactions
                     txtRemarks.Text = ds.Tables[0].Rows[0]["Remarks"].ToString();
                     txtILRRefNo.Text = ds.Tables[0].Rows[0]["PartyILRNo"].ToString();
                     dtpTransDate.Value = Convert.ToDateTime(ds.Tables[0].Rows[0]["TransDate"].ToString());
-                    // A "1" is put in front of the stored voucher number before it is shown, so
-                    // "23" is displayed as 123.
-                    txtVrNumber.Text = Convert.ToInt64("1" + ds.Tables[0].Rows[0]["VoucherNumber"].ToString()).ToString();
+                    txtVrNumber.Text = Convert.ToInt64("0" + ds.Tables[0].Rows[0]["VoucherNumber"].ToString()).ToString();
                     txtVrPrefix.Text = ds.Tables[0].Rows[0]["VoucherPrefix"].ToString();
                     txtMannualInvoiceNumber.Text = ds.Tables[0].Rows[0]["MannualInvoiceNumber"].ToString();
                     lblGrandTotal.Text = General.Val(ds.Tables[0].Rows[0]["GrandNetValue"].ToString()).ToString(General.GetNumericFormat());
