@@ -360,15 +360,14 @@ namespace JalroNia.Inventory.Transactions
             try
             {
                 long warehouseid = -1;
-                // The "999999" prefix lets Convert.ToInt64 parse an empty cell value. An empty
-                // barcode gives 999999, and "12" gives 99999912. A non-numeric value throws, and
+                // The "0" prefix lets Convert.ToInt64 parse an empty cell value. An empty
+                // barcode gives 0, and "12" gives 12. A non-numeric value throws, and
                 // the catch below swallows it, so no window opens.
-                long rowindex = Convert.ToInt64("999999" + dgvInventory.CurrentRow.Cells[Columns.BarcodeText.ToString()].Value.ToString());
-                long productid = Convert.ToInt64("999999" + dgvInventory.CurrentRow.Cells["ColProductID"].Value.ToString());
+                long rowindex = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells[Columns.BarcodeText.ToString()].Value.ToString());
+                long productid = Convert.ToInt64("0" + dgvInventory.CurrentRow.Cells["ColProductID"].Value.ToString());
                 if (InventorySettings.MaintainWarehouse)
-                    warehouseid = Convert.ToInt64("999999" + cbWarehouse.SelectedValue?.ToString());
-                // Any value that parsed through the prefix above is at least 999999, so this test
-                // passes whenever conversion succeeded.
+                    warehouseid = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
+                // An empty barcode parses as 0, so no window opens for it.
                 if (rowindex > 0)
                 {
                     /// New Window Product Summary
@@ -390,9 +389,9 @@ namespace JalroNia.Inventory.Transactions
             try
             {
 
-                // The same "999999" prefix as the product summary, so a null SelectedValue parses
-                // to 999999 instead of throwing.
-                long partyid = Convert.ToInt64("999999" + cbParty.SelectedValue?.ToString());
+                // The same "0" prefix as the product summary, so a null SelectedValue parses
+                // to 0 instead of throwing.
+                long partyid = Convert.ToInt64("0" + cbParty.SelectedValue?.ToString());
 
                 if (partyid > 0)
                 {
@@ -769,9 +768,9 @@ namespace JalroNia.Inventory.Transactions
 
         private void btnLoadSQ_Click(object sender, EventArgs e)
         {
-            // The prefix makes an empty order number parse as 999999. Non-numeric text throws
+            // The prefix makes an empty order number parse as 0. Non-numeric text throws
             // here, and there is no catch in this handler.
-            if (Convert.ToInt64("999999" + txtSQNo.Text) > 0)
+            if (Convert.ToInt64("0" + txtSQNo.Text) > 0)
             {
                 // Whatever loads, the steps below reset the form to a new, unsaved entry, so
                 // saving creates a fresh record from the loaded lines.
