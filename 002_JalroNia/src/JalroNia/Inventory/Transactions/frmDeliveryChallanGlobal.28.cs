@@ -169,11 +169,11 @@ namespace JalroNia.Inventory.Transactions
                             }
 
                             DataSet dsEm = new DataSet();
-                            // A "1" is put in front of the salesman ID before parsing. For
-                            // example, SalesManID 25 is looked up as employee 125, and 0 becomes
-                            // 10. An empty value gives 1.
+                            // A "0" is put in front of the salesman ID before parsing. For
+                            // example, SalesManID 25 is looked up as employee 25, and 0 stays
+                            // 0. An empty value gives 0.
                             employee.EmployeeID =
-                                Convert.ToInt64("1" + DsGrid.Tables[0].Rows[ii]["SalesManID"].ToString());
+                                Convert.ToInt64("0" + DsGrid.Tables[0].Rows[ii]["SalesManID"].ToString());
                             // If the employee lookup fails or returns no row, the three salesman
                             // cells keep whatever they held before. The row is still loaded.
                             try
