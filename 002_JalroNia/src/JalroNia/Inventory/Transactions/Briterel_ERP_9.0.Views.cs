@@ -58,9 +58,9 @@ namespace JalroNia.Inventory.Transactions
                 DataSet ds = new DataSet();
                 IxdeNex.Transaction.InventoryTransactionMaster inv = new IxdeNex.Transaction.InventoryTransactionMaster();
                 double limit = 0, cum = 0;
-                // The party ID is prefixed with the digits 11 by string concatenation, so party 42
-                // is looked up as 1142.
-                inv.LedgerID = Convert.ToInt64("11" + cbParty.SelectedValue);
+                // The party ID is prefixed with "0" by string concatenation, so no party is
+                // looked up as 0.
+                inv.LedgerID = Convert.ToInt64("0" + cbParty.SelectedValue);
                 ds = inv.LoadSalesRouteCreditLimit();
                 // With no rows returned both values stay 0, so the route limit check is skipped.
                 if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
@@ -265,20 +265,19 @@ namespace JalroNia.Inventory.Transactions
                 En.RoundAmount = Convert.ToDouble(txtRoundAmt.Text);
                 En.SalesManID = En.EmployeeID;
                 En.EmployeeIncentive = 0;
-                // Warehouse 7 becomes 337, and an empty warehouse text falls back to ID 1.
-                if (cbWarehouse.Text != "") En.FromWarehouseID = Convert.ToInt64("33" + cbWarehouse.SelectedValue?.ToString()); else En.FromWarehouseID = 1;
+                // An empty warehouse text falls back to ID 1.
+                if (cbWarehouse.Text != "") En.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString()); else En.FromWarehouseID = 1;
                 En.DespatchDate = dtpDespatch.Value;
                 En.DespatchDocumentNumber = txtDespatchNo.Text;
-                // A null selection concatenates to just "22", so no driver still stores 22 rather
-                // than 0.
-                En.DriverID = Convert.ToInt64("22" + cbDriver.SelectedValue?.ToString());
+                // A null selection concatenates to just "0", so no driver stores 0.
+                En.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue?.ToString());
                 En.OrderNumber = Convert.ToInt64(ZenbeVia.General.Val( txtRefNumber.Text)) ;
                 En.MannualInvoiceNumber = txtMannualInvoiceNumber.Text;
                 En.OrderDate = dtpOrder.Value.Date;
 
-                // An empty PO number stores 22, and text that is not digits throws into the catch,
+                // An empty PO number stores 0, and text that is not digits throws into the catch,
                 // so the master is not saved.
-                En.QuotationNumber = Convert.ToInt64("22" + txtPoNumber.Text);
+                En.QuotationNumber = Convert.ToInt64("0" + txtPoNumber.Text);
                 En.QuotationDate = dtpQuotation.Value.Date;
                 En.PurchaseInvoiceNumber = txtPINo.Text;
 
@@ -286,13 +285,13 @@ namespace JalroNia.Inventory.Transactions
                 En.DeliveryNoteNumber = txtDeliveryNo.Text;
 
                 En.DeliveryDate = dtpDelivery.Value.Date;
-                // As with the driver, no selection stores 33.
-                En.DeliveryManID = Convert.ToInt64("33" + cbDeliveryman.SelectedValue?.ToString());
+                // As with the driver, no selection stores 0.
+                En.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue?.ToString());
                 En.GatePassNo = txtGatePassNo.Text;
                 En.DueDays = ZenbeVia.General.Val(txtDueDays.Text);
                 En.DueDate = dtpDueDate.Value.Date;
-                // As with the driver, no selection stores 44.
-                En.VehicelID = Convert.ToInt64("44" + cbVehicle.SelectedValue?.ToString());
+                // As with the driver, no selection stores 0.
+                En.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue?.ToString());
                 En.SalesManIncentive = ZenbeVia.General.Val(txtSalesmanInc.Text);
                 En.VoucherNumber = txtVrNumber.Text;
                 En.VoucherPrefix = txtVrPrefix.Text;
