@@ -263,12 +263,10 @@ namespace JalroNia
                 Text = "Going surplus (ERP5) Branch - " + cbBranch.Text;
                 ZenbeVia.General.BRANCHNAME = cbBranch.Text;
                 SetupAllBranch();
-                // The user id is built by putting the digit 1 in front of the selected value's
-                // text. For example, a selected value of 25 gives "125", which becomes 125. If
-                // nothing is selected, the ?. yields null and the text is just "1", so USERID
-                // becomes 1. A value whose prefixed text exceeds the Int64 range makes Convert
-                // throw.
-                ZenbeVia.General.USERID = Convert.ToInt64("1"+cbUsers.SelectedValue?.ToString());
+                // The user id is the selected value with "0" in front of its text. For example,
+                // a selected value of 25 gives 25. If nothing is selected, the ?. yields null
+                // and the text is just "0", so USERID becomes 0.
+                ZenbeVia.General.USERID = Convert.ToInt64("0"+cbUsers.SelectedValue?.ToString());
                 LoadComboUsers();               
                 // The user button is enabled here and disabled again a few lines down. Its final
                 // state after a successful login is disabled.
