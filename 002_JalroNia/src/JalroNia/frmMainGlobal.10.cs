@@ -61,10 +61,10 @@ namespace JalroNia
             }
             else
             {
-                // The selected value gets a leading digit 9, so a selected value of 42 becomes
-                // USERID 942. A null selection converts to 0, skips the branch above, and yields
-                // USERID 9.
-                ZenbeVia.General.USERID = Convert.ToInt64("9" + (cbUsers.SelectedValue?.ToString()));
+                // The selected value gets a leading "0", so a selected value of 42 stays USERID
+                // 42. A null selection converts to 0, skips the branch above, and yields USERID
+                // 0.
+                ZenbeVia.General.USERID = Convert.ToInt64("0" + (cbUsers.SelectedValue?.ToString()));
             }
 
             // The button is disabled before the profile, menu and versions reload, so a second
