@@ -494,11 +494,9 @@ namespace JalroNia
 
         private void ShowUserNameAndPasswordForChangeBranch()
         {
-            // The branch ID passed to LoadComboUsers is the text "1" followed by the selected
-            // branch value, not the value itself. For example, a selected value of 5 gives user
-            // branch 15. A null selection gives "1", so branch 1. The combined number must fit in
-            // an int, or Convert.ToInt32 throws.
-            LoadComboUsers(Convert.ToInt32("1" + cbBranch.SelectedValue?.ToString()));
+            // The branch ID passed to LoadComboUsers is the selected branch value, with "0" in
+            // front so that a null selection gives branch 0.
+            LoadComboUsers(Convert.ToInt32("0" + cbBranch.SelectedValue?.ToString()));
             cbUsers.Focus();
             // The set-user button is enabled only when users were loaded. It is not disabled here
             // when the list is empty.
@@ -561,11 +559,9 @@ namespace JalroNia
                     dtCounterShift = cs.LoadCounterShift();
                     if (dtCounterShift.Rows.Count > 0)
                     {
-                        // The stored shift ID is the text "1" followed by the loaded
-                        // CounterShiftID, not the ID itself. For example, a shift ID of 7 becomes
-                        // 17. The number is built by string concatenation before it is converted
-                        // to Int64.
-                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64(1 + dtCounterShift.Rows[0]["CounterShiftID"].ToString());
+                        // The stored shift ID is the text "0" followed by the loaded
+                        // CounterShiftID, so a shift ID of 7 stays 7 and an empty one gives 0.
+                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("0" + dtCounterShift.Rows[0]["CounterShiftID"].ToString());
                     }
                 }
             }
