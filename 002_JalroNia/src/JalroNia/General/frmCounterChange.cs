@@ -52,10 +52,10 @@ namespace JalroNia.General
                         dt = cnts.LoadCounterShift();
                         if (dt.Rows.Count > 0)
                         {
-                            // The shift ID is the literal digits "101" followed by the shift's
-                            // Shiftid, parsed as one number: Shiftid 7 gives 1017. When the shift
-                            // table is empty, COUNTERSHIFTID keeps its previous counter's value.
-                            ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("101" + dt.Rows[0]["Shiftid"].ToString());
+                            // The shift ID is the shift's Shiftid with "0" in front: Shiftid 7
+                            // gives 7. When the shift table is empty, COUNTERSHIFTID keeps its
+                            // previous counter's value.
+                            ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("0" + dt.Rows[0]["Shiftid"].ToString());
                         }
                     }
                 }
