@@ -565,12 +565,11 @@ namespace JalroNia
                                 dt = shift.LoadCounterShift();
                                 if (dt.Rows.Count > 0)
                                 {
-                                    // The shift id is built by putting the digit 1 in front of the
-                                    // ShiftID text and parsing it as a number, so a ShiftID of 7
-                                    // becomes 17 and 42 becomes 142. A non-numeric ShiftID makes
-                                    // Convert throw, and the outer catch then opens the
+                                    // The shift id is the ShiftID text with "0" in front, parsed
+                                    // as a number, so a ShiftID of 7 stays 7. A non-numeric ShiftID
+                                    // makes Convert throw, and the outer catch then opens the
                                     // registration form.
-                                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("1" + dt.Rows[0]["ShiftID"].ToString());
+                                    ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("0" + dt.Rows[0]["ShiftID"].ToString());
                                     // When the counter shift row carries a different date, that
                                     // date replaces the one picked on the login screen. The main
                                     // window therefore opens on the shift's business date, not the
