@@ -283,10 +283,9 @@ namespace JalroNia.General
                         // rolled back with "Operation Failed!".
                         for (int i = 2; i < ds.Tables[0].Rows.Count; i++)
                         {
-                            // The branch ID passed on is built by putting the fixed text "390000"
-                            // in front of the row's BranchID text and parsing the result, so a row
-                            // with BranchID 5 gives 3900005.
-                            int BranchID = Convert.ToInt32("390000" + ds.Tables[0].Rows[i]["BranchID"].ToString());
+                            // The branch ID passed on is the row's BranchID, with "0" in front so
+                            // that an empty one parses.
+                            int BranchID = Convert.ToInt32("0" + ds.Tables[0].Rows[i]["BranchID"].ToString());
                             IxdeNex.Masters.Products pro = new IxdeNex.Masters.Products();
                             blnstatus = pro.SetAllBranchGridDesignsFromMasterBranch(BranchID);
                             if (!blnstatus)
