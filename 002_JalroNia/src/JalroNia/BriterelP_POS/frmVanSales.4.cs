@@ -178,10 +178,10 @@ namespace JalroNia.BriterelP_POS
                 // refer to the same device.
                 objBillNos.DeviceNameID = Convert.ToString(cbDevice_DeviceBillNos.SelectedValue?.ToString() ?? "");
                 dsSelectDeviceDetails = objDeviceMaster.LoadClientDeviceDetailsByID(objBillNos.DeviceNameID);
-                // Putting "1" in front of the ID before converting keeps any leading zeros as
-                // digits. For example, "007" becomes 1007. An empty ID gives 1, and a non-numeric
-                // ID throws, which the catch below absorbs.
-                objBillNos.DeviceID = Convert.ToInt32("1" + dsSelectDeviceDetails.Tables[0].Rows[0]["ID"]?.ToString());
+                // Putting "0" in front of the ID before converting lets an empty ID give 0. For
+                // example, "007" becomes 7. A non-numeric ID throws, which the catch below
+                // absorbs.
+                objBillNos.DeviceID = Convert.ToInt32("0" + dsSelectDeviceDetails.Tables[0].Rows[0]["ID"]?.ToString());
                 objBillNos.DeviceName = dsSelectDeviceDetails.Tables[0].Rows[0]["DeviceName"].ToString();
                 objBillNos.DeviceCode = dsSelectDeviceDetails.Tables[0].Rows[0]["DeviceCode"].ToString();
                 objBillNos.TransType = cbBillNos_TransType.Text;
@@ -221,10 +221,9 @@ namespace JalroNia.BriterelP_POS
             string TransType = "";
             com.briterel.ppos3.WebService objWebService = new com.briterel.ppos3.WebService();
             device = cbDevice_DeviceBillNos.Text;
-            // The bill number gets the same leading "1". For example, "0042" is sent as 10042, so
-            // the zero padding is not lost. An empty box sends 1. Non-digit text is rejected
-            // with a message and nothing is sent.
-            if (!Int64.TryParse("1" + txtBillNo.Text.ToString(), out lastcode))
+            // The bill number gets the same leading "0". For example, "0042" is sent as 42. An
+            // empty box sends 0. Non-digit text is rejected with a message and nothing is sent.
+            if (!Int64.TryParse("0" + txtBillNo.Text.ToString(), out lastcode))
             {
                 ZenbeVia.General.ShowMessageBox("Enter a valid Bill No", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return;
