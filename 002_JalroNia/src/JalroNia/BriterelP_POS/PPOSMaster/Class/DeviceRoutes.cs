@@ -100,10 +100,9 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                     // An unticked check cell is null or false. Both convert to false.
                     if (Convert.ToBoolean(dgv.Rows[i].Cells["Check"].Value))
                     {
-                        // The ID is built as text, for example RouteID 12 gives "6900012", which
-                        // is 6900012. A RouteID of 5 or more digits pushes the value past
-                        // Int32.MaxValue (2147483647), and Convert.ToInt32 then throws.
-                        intRouteID = Convert.ToInt32("69000" + dgv.Rows[i].Cells["RouteID"].Value.ToString());
+                        // The ID is built as text with "0" in front, for example RouteID 12
+                        // gives "012", which is 12.
+                        intRouteID = Convert.ToInt32("0" + dgv.Rows[i].Cells["RouteID"].Value.ToString());
 
                         objWS.Save_DevicesRoutes_New(ZenbeVia.General.VanSaleMasterDBID, Convert.ToInt32(ZenbeVia.General.VanSaleBranchID), DeviceNameID, intRouteID);
                     }
