@@ -103,10 +103,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
 
                         if (Convert.ToBoolean(dgv.Rows[i].Cells["Check"].Value))
                         {
-                            // Same prefixing as for routes: EmployeeID 7 gives 690007. An
-                            // EmployeeID of 5 or more digits overflows Int32 and makes this method
-                            // return 0.
-                            intEmployeeID = Convert.ToInt32("69000" + dgv.Rows[i].Cells["EmployeeID"].Value.ToString());
+                            // Same prefixing as for routes: EmployeeID 7 gives 7.
+                            intEmployeeID = Convert.ToInt32("0" + dgv.Rows[i].Cells["EmployeeID"].Value.ToString());
 
                             bool a = objWS.Save_DevicesEmployees_New(ZenbeVia.General.VanSaleMasterDBID, Convert.ToInt32(ZenbeVia.General.VanSaleBranchID), DeviceNameID, intEmployeeID);
                         }
