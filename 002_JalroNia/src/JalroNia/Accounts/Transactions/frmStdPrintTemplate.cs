@@ -145,8 +145,8 @@ namespace JalroNia.Accounts.Transactions
             {
                 General.PRINT_STD_TEMPLATE_SELECTED = dgvDesign.CurrentRow.Cells["TemplateName"].FormattedValue.ToString();
                 // The stored ID is turned into a selection ID by putting "70000" in front of its
-                // text and parsing the result. For example, ID 12 becomes 7000012. The Select,
-                // Remove and Escape paths build the ID the same way.
+                // text and parsing the result. For example, ID 12 becomes 7000012. The Select
+                // and Escape paths build the ID the same way; Remove deletes the stored ID.
                 General.PRINT_STD_TEMPLATE_ID_SELECTED = SelectionId(dgvDesign.CurrentRow.Cells["DataStoreID"].FormattedValue.ToString()); 
                 Close();                
             }
@@ -226,7 +226,7 @@ namespace JalroNia.Accounts.Transactions
             {
                 if (dgvDesign.SelectedRows.Count > 0)
                 {
-                    int DataStoreId = Convert.ToInt32("70000" + dgvDesign.SelectedRows[0].Cells["DataStoreID"].FormattedValue.ToString());
+                    int DataStoreId = Convert.ToInt32("0" + dgvDesign.SelectedRows[0].Cells["DataStoreID"].FormattedValue.ToString());
                     
                     if (General.ShowDeleteMessage() == System.Windows.Forms.DialogResult.Yes)
                     {
