@@ -471,10 +471,9 @@ namespace JalroNia.Accounts.GridviewReports
                 // into the TerminalType and CollectedBy positions of the closing report.
                 TerminalType = dgvReport.CurrentRow.Cells[ColumnName].Value.ToString();
                 CollectedBy = dgvReport.CurrentRow.Cells["CASH_VARIANCE"].Value.ToString();
-                // A "1" is put in front of the shift id text before converting, so id 25 becomes
-                // 125. An empty cell gives 1. Long ids can overflow Int32 and end up in the
-                // message box.
-                ShiftID = Convert.ToInt32("1" + dgvReport.CurrentRow.Cells["SHIFT_ID"].Value.ToString());
+                // A "0" is put in front of the shift id text before converting, so id 25 stays
+                // 25. An empty cell gives 0, and no report opens.
+                ShiftID = Convert.ToInt32("0" + dgvReport.CurrentRow.Cells["SHIFT_ID"].Value.ToString());
                 if (ShiftID > 0)
                 {
                     new JalroNia.General.frmCounterShiftClosingReport(ShiftID,true,IsTDBased, TerminalType, CollectedBy).Show();
