@@ -104,13 +104,13 @@ namespace JalroNia {
             // lists are still refreshed below.
             if (strRejecteBTIBO == "BTO") {
                 frmBranchTransfer objBTI = new frmBranchTransfer("BTO", dgvRejectedBTI.CurrentRow.Cells["colBTRejectRefNo"].FormattedValue.ToString(), "",
-                    "BTO", FormModifyStatus.View, Convert.ToInt64("1" + dgvRejectedBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString()));
+                    "BTO", FormModifyStatus.View, Convert.ToInt64("0" + dgvRejectedBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString()));
                 objBTI.SetViewRejectedTransMode();
                 ZenbeVia.General.SaveUserActions("Rejected BT-IN View, BTI NO: " + dgvRejectedBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString(), " NO: " + strRejecteBTIBO, FormCode, "");
                 objBTI.ShowDialog();
             } else if (strRejecteBTIBO == "BTI") {
                 frmBranchTransfer objBTI = new frmBranchTransfer("BTI", dgvRejectedBTI.CurrentRow.Cells["colDocNo"].FormattedValue.ToString(), "",
-                    "BTI", FormModifyStatus.View, Convert.ToInt64("1" + dgvRejectedBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString()));
+                    "BTI", FormModifyStatus.View, Convert.ToInt64("0" + dgvRejectedBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString()));
                 objBTI.SetViewRejectedTransMode();
                 ZenbeVia.General.SaveUserActions("Rejected BT-Return View, BTI NO: " + dgvRejectedBTI.CurrentRow.Cells["colBTid"].FormattedValue.ToString(), " NO: " + strRejecteBTIBO, FormCode, "");
                 objBTI.ShowDialog();
