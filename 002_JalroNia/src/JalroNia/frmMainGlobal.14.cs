@@ -89,10 +89,9 @@ namespace JalroNia
                         ZenbeVia.General.BRANCHID = Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["TransCode"].FormattedValue.ToString());
                         ZenbeVia.General.BRANCHNAME = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
 
-                        // In this edition the voucher number is built by prefixing "60005" to the
-                        // text of VchNo, so "15" becomes 6000515, not 15. An empty VchNo gives
-                        // 60005. A long VchNo can overflow Int64 and throw.
-                        frmBranchTransfer _frm = new frmBranchTransfer("BranchTransferIBT", dgvPendingBTO.CurrentRow.Cells["VchCode"].FormattedValue.ToString(), "", "New", "", Convert.ToInt64("60005" + dgvPendingBTO.CurrentRow.Cells["VchNo"].FormattedValue.ToString()));
+                        // In this edition the voucher number is VchNo with "0" in front, so "15"
+                        // stays 15 and an empty VchNo gives 0.
+                        frmBranchTransfer _frm = new frmBranchTransfer("BranchTransferIBT", dgvPendingBTO.CurrentRow.Cells["VchCode"].FormattedValue.ToString(), "", "New", "", Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["VchNo"].FormattedValue.ToString()));
                         _frm.IsIBTTransfer = true;
                         _frm.FromBranchID = Convert.ToInt64("0" + dgvPendingBTO.CurrentRow.Cells["TransCode"].FormattedValue.ToString());
                         _frm.FromBranchName = dgvPendingBTO.CurrentRow.Cells["From_Branch"].FormattedValue.ToString();
