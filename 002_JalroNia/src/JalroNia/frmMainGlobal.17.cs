@@ -361,16 +361,15 @@ namespace JalroNia
         private void DgvPendingSO_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // Opens the selected pending sales order as a modal dialog. The voucher key is built
-            // by putting "92" in front of the row's VchNo and parsing the result as a long, so a
-            // VchNo of "1045" becomes 921045. A VchNo that is empty or not numeric makes
-            // Convert.ToInt64 throw, and so does one long enough to push the joined digits past
-            // Int64.MaxValue.
+            // by putting "0" in front of the row's VchNo and parsing the result as a long, so a
+            // VchNo of "1045" stays 1045 and an empty one gives 0. A VchNo that is not numeric
+            // makes Convert.ToInt64 throw.
             Inventory.Transactions.frmSalesOrder objNewForm =
                new Inventory.Transactions.frmSalesOrder(VoucherTypes.POS,
                    dgvPendingSO.CurrentRow.Cells["Code"].FormattedValue.ToString(), "",
                    VoucherTypes.POS,
                    ZenbeVia.Controls.BriterelComboBox.Modes.ReadOnlyMode,
-                   Convert.ToInt64("92" + dgvPendingSO.CurrentRow.Cells["VchNo"].FormattedValue.ToString()));
+                   Convert.ToInt64("0" + dgvPendingSO.CurrentRow.Cells["VchNo"].FormattedValue.ToString()));
             objNewForm.SetISOAcceptMode();
             // The action is logged before the dialog opens, so the view is recorded even if the
             // user cancels or the form fails later.
