@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             if (SaveInvTransDetails_RefBranch(RefInvTransactionMasterID1) <= 0)
                                 return 0;
-                            else if (Convert.ToInt32("1" + cbBranch.SelectedValue?.ToString()) != 1 && General.BRANCHID != 1)
+                            else if (Convert.ToInt32("0" + cbBranch.SelectedValue?.ToString()) != 1 && General.BRANCHID != 1)
                                 {
                                     long AccMasterID1 = SaveIBTAccMaster(RefInvTransactionMasterID, 0);
                                     if (AccMasterID1 > 0)
@@ -91,7 +91,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                         // This runs only when the other-branch master ID is not positive. Any
                         // check failure here returns 0.
-                        val = General.CheckTransactionValuesCorrect(Convert.ToInt32("2" + cbBranch.SelectedValue?.ToString()), RefInvTransactionMasterID1);
+                        val = General.CheckTransactionValuesCorrect(Convert.ToInt32("0" + cbBranch.SelectedValue?.ToString()), RefInvTransactionMasterID1);
                         if (!val && RefInvTransactionMasterID1 > 0)
                             Msg = "BTI Transasction";
                         if (!val)
@@ -167,7 +167,7 @@ namespace JalroNia.Inventory.Transactions
                 oMaster.SalesManID = oMaster.EmployeeID;
                 oMaster.EmployeeIncentive = 0;
                 if (InventorySettings.MaintainWarehouse)
-                    oMaster.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                    oMaster.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                 else
                     oMaster.FromWarehouseID = 1;
 
@@ -175,10 +175,10 @@ namespace JalroNia.Inventory.Transactions
                 oMaster.DespatchDocumentNumber = txtDespatchNo.Text;
                 // These ID fields use the same prefix pattern, so a blank combo or text box never
                 // throws on conversion.
-                oMaster.DriverID = Convert.ToInt64("11" + cbDriver.SelectedValue?.ToString());
-                oMaster.OrderNumber = Convert.ToInt64("11" + txtRefNo.Text);
+                oMaster.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue?.ToString());
+                oMaster.OrderNumber = Convert.ToInt64("0" + txtRefNo.Text);
                 oMaster.OrderDate = dtpOrder.Value.Date;
-                oMaster.QuotationNumber = Convert.ToInt64("12" + txtQuotationNo.Text);
+                oMaster.QuotationNumber = Convert.ToInt64("0" + txtQuotationNo.Text);
                 oMaster.QuotationDate = dtpQuotation.Value.Date;
                 oMaster.PurchaseInvoiceNumber = (txtPINo.Text != "" || txtPINo.Text != "") ? txtPINo.Text : txtRefNo.Text;
                 oMaster.PurchaseInvoiceDate = dtpPurchase.Value.Date;
@@ -194,11 +194,11 @@ namespace JalroNia.Inventory.Transactions
                     oMaster.DeliveryNoteNumber = "";
                 }
                 oMaster.DeliveryDate = dtpDelivery.Value.Date;
-                oMaster.DeliveryManID = Convert.ToInt64("13" + cbDeliveryman.SelectedValue?.ToString());
+                oMaster.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue?.ToString());
                 oMaster.GatePassNo = txtGatePassNo.Text;
                 oMaster.DueDays = General.Val(txtDueDays.Text);
                 oMaster.DueDate = dtpDueDate.Value.Date;
-                oMaster.VehicelID = Convert.ToInt64("15" + cbToBrWarehouse.SelectedValue?.ToString());
+                oMaster.VehicelID = Convert.ToInt64("0" + cbToBrWarehouse.SelectedValue?.ToString());
                 // A result that is not positive falls back to 1.
                 if(!(oMaster.VehicelID > 0))
                     oMaster.VehicelID = 1;
@@ -326,24 +326,24 @@ namespace JalroNia.Inventory.Transactions
 
                 oMaster.EmployeeIncentive = 0;
 
-                // An empty selection gives "2" and therefore warehouse 2. A result that is not
+                // An empty selection gives 0, and a result that is not
                 // positive becomes 1.
-                oMaster.FromWarehouseID = Convert.ToInt64("2" + cbToBrWarehouse.SelectedValue?.ToString());
+                oMaster.FromWarehouseID = Convert.ToInt64("0" + cbToBrWarehouse.SelectedValue?.ToString());
                 if (!(oMaster.FromWarehouseID > 0))
                     oMaster.FromWarehouseID = 1;
 
                 oMaster.DespatchDate = dtpDespatch.Value;
                 oMaster.DespatchDocumentNumber = txtDespatchNo.Text;
-                oMaster.DriverID = Convert.ToInt64("11" + cbDriver.SelectedValue?.ToString());
-                oMaster.OrderNumber = Convert.ToInt64("12" + txtOrderNo.Text);
+                oMaster.DriverID = Convert.ToInt64("0" + cbDriver.SelectedValue?.ToString());
+                oMaster.OrderNumber = Convert.ToInt64("0" + txtOrderNo.Text);
                 oMaster.OrderDate = dtpOrder.Value.Date;
-                oMaster.QuotationNumber = Convert.ToInt64("12" + txtQuotationNo.Text);
+                oMaster.QuotationNumber = Convert.ToInt64("0" + txtQuotationNo.Text);
                 oMaster.QuotationDate = dtpQuotation.Value.Date;
                 oMaster.PurchaseInvoiceNumber = txtPINo.Text;
                 oMaster.PurchaseInvoiceDate = dtpPurchase.Value.Date;
                 oMaster.DeliveryNoteNumber = txtDeliveryNo.Text;
                 oMaster.DeliveryDate = dtpDelivery.Value.Date;
-                oMaster.DeliveryManID = Convert.ToInt64("13" + cbDeliveryman.SelectedValue?.ToString());
+                oMaster.DeliveryManID = Convert.ToInt64("0" + cbDeliveryman.SelectedValue?.ToString());
                 if (iSBTOModify == false)
                 {
                     oMaster.GatePassNo = "Inter Branch Transfer - Auto";
@@ -355,7 +355,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 oMaster.DueDays = General.Val(txtDueDays.Text);
                 oMaster.DueDate = dtpDueDate.Value.Date;
-                oMaster.VehicelID = Convert.ToInt64("14" + cbVehicle.SelectedValue?.ToString());
+                oMaster.VehicelID = Convert.ToInt64("0" + cbVehicle.SelectedValue?.ToString());
                 oMaster.SalesManIncentive = General.Val(txtSalesmanInc.Text);
                 oMaster.VoucherPrefix = GetNextBTIVrPrefix();
                 oMaster.VoucherForm = FORMTYPE;
@@ -416,7 +416,7 @@ namespace JalroNia.Inventory.Transactions
                 oMaster.RandomKey = RandomKey;
                 retVal = oMaster.SaveMaster();    //Call Save Here.
                 if (retVal > 0)
-                    AccMasterID = SaveAccMaster(retVal, oMaster.BranchID, oMaster.VoucherType, Convert.ToInt64("1" + oMaster.VoucherNumber));
+                    AccMasterID = SaveAccMaster(retVal, oMaster.BranchID, oMaster.VoucherType, Convert.ToInt64("0" + oMaster.VoucherNumber));
 
                 // AccMasterID is a field. If the master save failed, it keeps its earlier value,
                 // so this check can pass while retVal is still not positive.
