@@ -171,6 +171,64 @@ namespace JalroNia.Tests
         }
 
         [Fact]
+        public void ABranchTransferOutWithWarehousesMaintainedTakesItsItemsFromTheWarehouseChosen()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                // The settings window's "Maintain warehouse" box, ticked and saved.
+                string was = ZenbeVia.DB.ExecuteScalar("SELECT MAX(SettingsValue) FROM Settings WHERE SettingsName = 'INVENTORY_MAINTAINWAREHOUSE'")?.ToString();
+                ZenbeVia.DB.ExecuteNonQuery(string.IsNullOrEmpty(was) ? "INSERT INTO Settings (BranchID, SettingsName, SettingsValue) VALUES (1, 'INVENTORY_MAINTAINWAREHOUSE', 'True')"
+                    : "UPDATE Settings SET SettingsValue = 'True' WHERE SettingsName = 'INVENTORY_MAINTAINWAREHOUSE'");
+                try
+                {
+                    ZenbeVia.Settings.LoadAllSettings();
+                    Assert.True(ZenbeVia.Settings.InventorySettings.MaintainWarehouse);
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Branch (CompanyID, BranchCode, BranchName) VALUES (1, 'SW7', 'Warehouse Town')");
+                    long town = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(BranchID) FROM Branch"));
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Employees (BranchID, EmployeeCode, EmployeeName) VALUES (1, 'BWE', 'Store Clerk BW')");
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO WareHouses (BranchID, WarehouseName, IsStockWarehouse) VALUES (1, 'Store WT', 1)");
+                    long store = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(WarehouseID) FROM WareHouses"));
+                    ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (1, 'BW0', 'Brick BW0')");
+                    long brick = Convert.ToInt64(ZenbeVia.DB.ExecuteScalar("SELECT MAX(ProductID) FROM Master_Products"));
+                    var form = new JalroNia.Inventory.Transactions.frmBranchTransfer("BTO", "", "", "BTO", "Branch Transfer Out");
+                    form.Show();
+                    FormTests.Pump();
+                    var warehouse = (ComboBox)Field(form, "cbWarehouse");
+                    warehouse.SelectedValue = (int)store;
+                    Assert.Equal(store.ToString(), warehouse.SelectedValue?.ToString());
+                    var grid = (DataGridView)Field(form, "dgvInventory");
+                    var row = grid.Rows[0];
+                    row.Cells["ProductID"].Value = brick;
+                    row.Cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(brick);
+                    row.Cells["Product"].Value = "Brick BW0";
+                    row.Cells["UnitID"].Value = 1;
+                    row.Cells["Qty"].Value = 6;
+                    row.Cells["UnitPrice"].Value = 10;
+                    grid.CurrentCell = row.Cells["Qty"];
+                    Call(form, "dgvInventory_CellValidated_1", null, null);
+                    var salesman = (ComboBox)Field(form, "cbSalesMan");
+                    salesman.SelectedIndex = salesman.Items.Count - 1;
+                    ((ComboBox)Field(form, "cbBranch")).SelectedValue = (int)town;
+                    PurchaseTests.Said(() => Call(form, "btnSave_Click", null, EventArgs.Empty));
+                    // The voucher and its line leave the warehouse chosen (a "1" put before its id sent the line elsewhere: 1 -> 11).
+                    DataRow head = ZenbeVia.DB.ExecuteQuery("SELECT * FROM tb_InvTransactionMaster WHERE VoucherType = 'BTO' AND RefBranchID = " + town).Tables[0].Rows.Cast<DataRow>().Single();
+                    var line = ZenbeVia.DB.ExecuteQuery("SELECT WareHouseID, StockOut FROM tb_InvTransactionDetails WHERE InvTransactionMasterID = " + head["InvTransactionMasterID"])
+                        .Tables[0].Rows.Cast<DataRow>().Single();
+                    Assert.Equal((store, store, 6.0), (Convert.ToInt64(head["FromWarehouseID"]), Convert.ToInt64(line["WareHouseID"]), Convert.ToDouble(line["StockOut"])));
+                    form.Close();
+                }
+                finally
+                {
+                    ZenbeVia.DB.ExecuteNonQuery(string.IsNullOrEmpty(was) ? "DELETE FROM Settings WHERE SettingsName = 'INVENTORY_MAINTAINWAREHOUSE'"
+                        : "UPDATE Settings SET SettingsValue = '" + was + "' WHERE SettingsName = 'INVENTORY_MAINTAINWAREHOUSE'");
+                    ZenbeVia.Settings.LoadAllSettings();
+                }
+            });
+        }
+
+        [Fact]
         public void ABranchTransferInWaitingInThePanelIsApprovedFromItOrRejectedWithAReason()
         {
             lock (DatabaseTests.Gate)

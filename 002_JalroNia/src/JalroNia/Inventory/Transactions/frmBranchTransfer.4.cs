@@ -55,10 +55,9 @@ namespace JalroNia.Inventory.Transactions
                 aInvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells[Total.Name].FormattedValue.ToString());
                 aInvTransDetails.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
                 aInvTransDetails.InvStatus = "";
-                // With warehouses on, the ID is built as text by putting "1" in front of the
-                // selected value, so a selected value of 7 is stored as 17. Without warehouses
-                // every line goes to warehouse 1.
-                if (Settings.InventorySettings.MaintainWarehouse) aInvTransDetails.WareHouseID = Convert.ToInt64( "1"+cbWarehouse.SelectedValue?.ToString()); else aInvTransDetails.WareHouseID = 1;
+                // With warehouses on, the selected warehouse is stored (nothing selected gives
+                // 0). Without warehouses every line goes to warehouse 1.
+                if (Settings.InventorySettings.MaintainWarehouse) aInvTransDetails.WareHouseID = Convert.ToInt64( "0"+cbWarehouse.SelectedValue?.ToString()); else aInvTransDetails.WareHouseID = 1;
                 aInvTransDetails.BranchID= Convert.ToInt32(General.BRANCHID);
                 aInvTransDetails.Free = General.Val(dgvInventory.Rows[i].Cells[Free.Name].FormattedValue.ToString()); ;
                 aInvTransDetails.InvTransactionMasterID = MasterID;
@@ -107,9 +106,7 @@ namespace JalroNia.Inventory.Transactions
             if (dsLedgerRefBranch.Tables[0].Rows.Count > 0)
             {
                 LedgerID = Settings.InventorySettings.defaultSalesAccount;
-                // The referenced branch's ledger ID also gets the "1" text prefix: a ledger of 23
-                // becomes 123.
-                RelatedLedgerID = Convert.ToInt64("1" + dsLedgerRefBranch.Tables[0].Rows[0]["LedgerID"].ToString());
+                RelatedLedgerID = Convert.ToInt64("0" + dsLedgerRefBranch.Tables[0].Rows[0]["LedgerID"].ToString());
             }
             // This block always replaces the LedgerID set just above. An outgoing "Transfer" uses
             // the BTO account, or the sales account when BTO is 0. Any other voucher type uses the
@@ -190,9 +187,9 @@ namespace JalroNia.Inventory.Transactions
                 aInvTransDetails.NetAmount = General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
                 aInvTransDetails.ProductDescription = dgvInventory.Rows[i].Cells["ProductDescription"].FormattedValue.ToString();
                 aInvTransDetails.InvStatus = "";
-                // A missing target warehouse gives just "1", so warehouse 1. The check below only
-                // catches a non-positive result.
-                aInvTransDetails.WareHouseID = Convert.ToInt64("1" + cbToBrWarehouse.SelectedValue?.ToString());
+                // A missing target warehouse gives 0, which the check below turns into
+                // warehouse 1.
+                aInvTransDetails.WareHouseID = Convert.ToInt64("0" + cbToBrWarehouse.SelectedValue?.ToString());
                 if (!(aInvTransDetails.WareHouseID> 0)) aInvTransDetails.WareHouseID = 1;
 
                 // The lines belong to the branch picked in the combo, not the current branch. The
@@ -223,9 +220,8 @@ namespace JalroNia.Inventory.Transactions
 
             dsLedgerRefBranch = new DataSet();
             cBL = new BranchLedgers();
-            // The ref branch ID is built as "1" followed by the target branch ID: branch 2 gives
-            // 12. It equals 1 only if that text parses to 1.
-            cBL.RefBranchID = Convert.ToInt32("1" + aInvTransDetails.BranchID.ToString());
+            // The ref branch ID is the target branch ID: branch 2 gives 2.
+            cBL.RefBranchID = Convert.ToInt32("0" + aInvTransDetails.BranchID.ToString());
             cBL.BranchID = 1;
             if (cBL.RefBranchID == 1) cBL.BranchID = Convert.ToInt32(General.BRANCHID);
             dsLedgerRefBranch = cBL.getLedgerofRefBranches();            
@@ -235,8 +231,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 // Both ledger IDs come from the same row, so this entry posts a ledger against
                 // itself.
-                LedgerID = Convert.ToInt64("1" + dsLedgerRefBranch.Tables[0].Rows[0]["LedgerID"].ToString());
-                RelatedLedgerID = Convert.ToInt64("1" + dsLedgerRefBranch.Tables[0].Rows[0]["LedgerID"].ToString());
+                LedgerID = Convert.ToInt64("0" + dsLedgerRefBranch.Tables[0].Rows[0]["LedgerID"].ToString());
+                RelatedLedgerID = Convert.ToInt64("0" + dsLedgerRefBranch.Tables[0].Rows[0]["LedgerID"].ToString());
             }
             if (LedgerID > 0 && RelatedLedgerID > 0)
             {
@@ -436,8 +432,8 @@ namespace JalroNia.Inventory.Transactions
         DataSet GetBranchLedgerForIBTO()
         {
             long BRANCHID = General.BRANCHID;
-            // The target branch gets the "1" text prefix. With nothing selected this gives just 1.
-            long RefBranchID = Convert.ToInt64( "1" + cbBranch.SelectedValue?.ToString());
+            // The target branch; with nothing selected this gives 0.
+            long RefBranchID = Convert.ToInt64( "0" + cbBranch.SelectedValue?.ToString());
 
             DataSet ds = new DataSet();
             try
@@ -460,8 +456,8 @@ namespace JalroNia.Inventory.Transactions
 
             // The first table holds the related ledger and the second table the posting ledger.
             // Each needs at least one row.
-            SalesRelatedLedgerID = Convert.ToInt64("1" + dsbranchLedger.Tables[0].Rows[0]["BranchLedgerID"].ToString());
-            SalesAccLedgerID = Convert.ToInt64("1" + dsbranchLedger.Tables[1].Rows[0]["BranchLedgerID"].ToString());
+            SalesRelatedLedgerID = Convert.ToInt64("0" + dsbranchLedger.Tables[0].Rows[0]["BranchLedgerID"].ToString());
+            SalesAccLedgerID = Convert.ToInt64("0" + dsbranchLedger.Tables[1].Rows[0]["BranchLedgerID"].ToString());
             aAccDetails.AdjAmount = 0;
             aAccDetails.BankDate = Convert.ToDateTime("01-01-1753");
             aAccDetails.CheckStatus = "NA";
