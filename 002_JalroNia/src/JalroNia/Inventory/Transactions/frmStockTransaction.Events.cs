@@ -394,17 +394,17 @@ namespace JalroNia.Inventory.Transactions
                 long lngGodownID = 0;
 
                 if (cbFromGoDown.Enabled)
-                    lngGodownID = Convert.ToInt64("-1" + cbFromGoDown.SelectedValue?.ToString());
+                    lngGodownID = Convert.ToInt64("0" + cbFromGoDown.SelectedValue?.ToString());
                 else if (cbToGoDown.Enabled)
-                    lngGodownID = Convert.ToInt64("-1" + cbToGoDown.SelectedValue?.ToString());
+                    lngGodownID = Convert.ToInt64("0" + cbToGoDown.SelectedValue?.ToString());
                 else
-                    lngGodownID = Convert.ToInt64("-1" + cbFromGoDown.SelectedValue?.ToString());
+                    lngGodownID = Convert.ToInt64("0" + cbFromGoDown.SelectedValue?.ToString());
 
                 // Outgoing transfers always take batches from the source warehouse, whatever the
                 // enabled state of the warehouse combos chose above.
                 if (VOUCHERTYPE == "STOCK TRANSFER OUT")
                 {
-                    lngGodownID = Convert.ToInt64("-1" + cbFromGoDown.SelectedValue?.ToString());
+                    lngGodownID = Convert.ToInt64("0" + cbFromGoDown.SelectedValue?.ToString());
                 }
 
                  ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, lngGodownID);
