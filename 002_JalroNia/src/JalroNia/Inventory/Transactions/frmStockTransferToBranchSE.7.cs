@@ -34,7 +34,7 @@ namespace JalroNia.Inventory.Transactions
             string FinalManuBarcode = "";
             long lWareHouse = 1;
             if (ZenbeVia.Settings.InventorySettings.MaintainWarehouse)
-                lWareHouse = Convert.ToInt64("1" + cbWarehouse.SelectedValue);
+                lWareHouse = Convert.ToInt64("0" + cbWarehouse.SelectedValue);
 
 
             if (UseProductCode)
