@@ -385,9 +385,8 @@ namespace JalroNia.Inventory.Transactions
                 objInvMaster.RoundAmount = 0;
                 objInvMaster.SalesManID = objInvMaster.EmployeeID;
                 objInvMaster.EmployeeIncentive = 0;
-                // The id is built by putting "1" in front of the selected value's text. For
-                // example, a value of 5 gives 15, and no selection gives "1", which is 1.
-                objInvMaster.FromWarehouseID = Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                // The selected warehouse; no selection gives 0.
+                objInvMaster.FromWarehouseID = Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
                 objInvMaster.RefBranchID = ((_branchId).ToInt());
                 objInvMaster.DueDate = DateTime.Today;
                 objInvMaster.OrderDate = DateTime.Today;
@@ -479,7 +478,7 @@ namespace JalroNia.Inventory.Transactions
             objInvDetails.BarcodeQty = 0;
             objInvDetails.ProductDescription = "";
             if (InventorySettings.MaintainWarehouse)
-                objInvDetails.WareHouseID =Convert.ToInt64("1" + cbWarehouse.SelectedValue?.ToString());
+                objInvDetails.WareHouseID =Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString());
             else
                 objInvDetails.WareHouseID = 1;
             objInvDetails.RefBranchID = ((_branchid).ToInt());
