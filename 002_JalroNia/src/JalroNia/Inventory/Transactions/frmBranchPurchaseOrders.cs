@@ -158,12 +158,11 @@ namespace JalroNia.Inventory.Transactions
 
         private void ShowDetails()
         {
-            // The "1" prefix lets a null or DBNull cell convert to 1 instead of throwing; the
-            // cache therefore holds the prefixed value, e.g. ID 25 is stored as 125, and the same
-            // prefixed values go to SelectPendingTransProductDeatils.
-            if (ShowLastTransMasterID == Convert.ToInt64("1" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["TransMasterID"].Value)) return;
-            ShowLastTransMasterID = Convert.ToInt64("1" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["TransMasterID"].Value);
-            long BranchID = Convert.ToInt64("1" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["BranchID"].Value);
+            // The "0" prefix lets a null or DBNull cell convert to 0 instead of throwing; the IDs
+            // go to SelectPendingTransProductDeatils as they are.
+            if (ShowLastTransMasterID == Convert.ToInt64("0" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["TransMasterID"].Value)) return;
+            ShowLastTransMasterID = Convert.ToInt64("0" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["TransMasterID"].Value);
+            long BranchID = Convert.ToInt64("0" + dgvPendingOrderList.Rows[dgvPendingOrderList.CurrentRow.Index].Cells["BranchID"].Value);
             DataView dview = new DataView();
             //INVENTORY
             IxdeNex.Transaction.InventoryTransactionMaster _obj = new IxdeNex.Transaction.InventoryTransactionMaster();
