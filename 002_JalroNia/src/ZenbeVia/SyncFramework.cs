@@ -473,11 +473,8 @@ namespace ZenbeVia
                     Object[,] arrUpdate = { { "@PrivilageCardTable", dsTemp.Tables[0] } };
                     String TT = DB.ExecuteNonQuery_SP("spCRMInsertAndUpdatePrivilageCards", arrUpdate).ToString();
                     cnt = dsTemp.Tables[0].Rows.Count;
-                    // Next page starts after the last card ID of this batch, with "1" put in front
-                    // of its digits. Example: a last ID of "2045" gives 12045. The parse is Int32,
-                    // so a prefixed value past 2147483647 throws, and the empty catch below ends
-                    // the download.
-                    MaxIDFrom = Convert.ToInt32("1" + dsTemp.Tables[0].Rows[cnt - 1]["PrivilageCardID"].ToString());
+                    // Next page starts after the last card ID of this batch.
+                    MaxIDFrom = Convert.ToInt32("0" + dsTemp.Tables[0].Rows[cnt - 1]["PrivilageCardID"].ToString());
                     i = i + 1;
                     // Progress count is approximate: i starts at 1 and is multiplied by the size
                     // of the latest batch only.
@@ -492,7 +489,7 @@ namespace ZenbeVia
         }
         /// <summary>
         /// No try/catch here, so server or database errors reach the caller. The loop ends on an
-        /// empty batch or once the prefixed ID reaches 99999999999.
+        /// empty batch or once the ID reaches 99999999999.
         /// </summary>
         private Boolean DownloadPrevilageCardsOfOtherBranch(int BranchID)
         {
@@ -515,10 +512,9 @@ namespace ZenbeVia
                 Object[,] arrUpdate = { { "@BranchID", General.BRANCHID }, { "@PrivilageCardTable", dsTemp.Tables[0] } };
                 String TT = DB.ExecuteNonQuery_SP("spCRMInsertUpdateOtherBranchPrivilageCards", arrUpdate).ToString();
                 cnt = dsTemp.Tables[0].Rows.Count;
-                // Same "1"-prefix paging as the modified-card download. The parse is Int32 while
-                // MaxID1 is long, so a prefixed ID above int range throws here, and nothing in
-                // this method catches it.
-                MaxID1 = Convert.ToInt32("1" + dsTemp.Tables[0].Rows[cnt - 1]["PrivilageCardID"].ToString());
+                // Same paging as the modified-card download. The parse is Int32 while MaxID1 is
+                // long, so an ID above int range throws here, and nothing in this method catches it.
+                MaxID1 = Convert.ToInt32("0" + dsTemp.Tables[0].Rows[cnt - 1]["PrivilageCardID"].ToString());
                 i = i + 1;
                 SetProgressMessage("Download Privilage Cards of Other Branch..." + (i * cnt).ToString());
             }
