@@ -136,9 +136,7 @@ namespace JalroNia.Inventory.Transactions
             // that prefix.
             if (General.DBID_VALUE.Trim() == "ABC" && VOUCHERTYPE == DamageOut)
             {
-                // The selected warehouse ID is passed to the lookup negated, by prepending a minus
-                // sign.
-                string GoDownShortName = new IxdeNex.Masters.Warehouse().GetWarehouseShortname(Convert.ToInt32("-" + cbFromGoDown.SelectedValue?.ToString()));
+                string GoDownShortName = new IxdeNex.Masters.Warehouse().GetWarehouseShortname(Convert.ToInt32("0" + cbFromGoDown.SelectedValue?.ToString()));
                 txtVrPrefix.Text = GoDownShortName;
                 GetNextVrNo();
             }
