@@ -70,11 +70,9 @@ namespace JalroNia.Inventory.Transactions
                     DataTable dt1 = dv.ToTable();
                     if (dt1.Rows.Count > 0)
                     {
-                        // For "RV" the ID is stored negated by prefixing "-", e.g. 345 becomes
-                        // -345; the sign is part of what SaveBillwiseDetails receives. If the
-                        // column is null the text is just "-", Convert throws, and the catch
+                        // If the column is null the text is empty, Convert throws, and the catch
                         // leaves the ID unchanged.
-                        PartyAccTransactionID = Convert.ToInt64("-" + dt1.Rows[0]["AccTransactionDetailsID"]?.ToString());
+                        PartyAccTransactionID = Convert.ToInt64("" + dt1.Rows[0]["AccTransactionDetailsID"]?.ToString());
                     }
                 }
                 else if (Vtype == "PV")
@@ -84,8 +82,7 @@ namespace JalroNia.Inventory.Transactions
                     DataTable dt1 = dv.ToTable();
                     if (dt1.Rows.Count > 0)
                     {
-                        // For "PV" the ID is kept positive. btnShow_Click passes "RV" for sales
-                        // and "PV" for sales returns.
+                        // btnShow_Click passes "RV" for sales and "PV" for sales returns.
                         PartyAccTransactionID = Convert.ToInt64("" + dt1.Rows[0]["AccTransactionDetailsID"]?.ToString());
                     }
                 }
