@@ -93,9 +93,9 @@ namespace JalroNia
         }
         private void ShowUserNameAndPasswordForChangeBranch()
         {
-            // Prefixing "-1" to the selected value makes any empty selection still parse; a value
-            // of 5 becomes "-15", so the user list is requested for branch -15, not 5.
-            LoadComboUsers(Convert.ToInt32("-1" + cbBranch.SelectedValue));
+            // Prefixing "0" to the selected value makes any empty selection still parse; a value
+            // of 5 becomes "05", so the user list is requested for branch 5.
+            LoadComboUsers(Convert.ToInt32("0" + cbBranch.SelectedValue));
             cbUsers.Focus();
             if (cbUsers.Items.Count > 0) this.btnSetUser.Enabled = true;
         }
@@ -162,9 +162,9 @@ namespace JalroNia
 
                     if (dt.Rows.Count > 0)
                     {
-                        // The "-1" prefix means a shift id of 7 is stored as -17, and an empty
-                        // column becomes -1 rather than a parse failure.
-                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("-1" + dt.Rows[0]["COUNTERSHIFT_ID"].ToString());
+                        // The "0" prefix keeps a shift id of 7 as 7, and an empty column
+                        // becomes 0 rather than a parse failure.
+                        ZenbeVia.General.COUNTERSHIFTID = Convert.ToInt64("0" + dt.Rows[0]["COUNTERSHIFT_ID"].ToString());
                     }
                 }
             }
@@ -316,9 +316,9 @@ namespace JalroNia
         {
             if (Convert.ToInt64(cbUsers.SelectedValue) >= 0)
             {
-                // Reached only when the selected value parsed as zero or more; "-1" is prefixed,
-                // so user 12 is stored as -112 and user 0 as -10.
-                ZenbeVia.General.USERID = Convert.ToInt64("-1" + cbUsers.SelectedValue);
+                // Reached only when the selected value parsed as zero or more; "0" is prefixed,
+                // so user 12 is stored as 12 and an empty selection as 0.
+                ZenbeVia.General.USERID = Convert.ToInt64("0" + cbUsers.SelectedValue);
             }
             else
             {
