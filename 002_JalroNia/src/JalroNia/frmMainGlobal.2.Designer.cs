@@ -175,8 +175,8 @@ namespace JalroNia
                 vType = dgvPiList.CurrentRow.Cells["vType"].FormattedValue.ToString();
                 Ukeycode = dgvPiList.CurrentRow.Cells["vNo"].FormattedValue.ToString();
                 MYear = dgvPiList.CurrentRow.Cells["RefNo"].FormattedValue.ToString();
-                tranRefNo = Convert.ToInt64("1" + dgvPiList.CurrentRow.Cells["Pi_RefNo"].FormattedValue.ToString());
-                int YearMonth = Convert.ToInt32("1" + dgvPiList.CurrentRow.Cells["YearMonth"].FormattedValue.ToString());
+                tranRefNo = Convert.ToInt64("0" + dgvPiList.CurrentRow.Cells["Pi_RefNo"].FormattedValue.ToString());
+                int YearMonth = Convert.ToInt32("0" + dgvPiList.CurrentRow.Cells["YearMonth"].FormattedValue.ToString());
                 switch (vType)
                 {
                     case "CashPurchase":
