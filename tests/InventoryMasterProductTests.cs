@@ -191,6 +191,46 @@ namespace JalroNia.Tests
             }
         }
 
+        // A second unit's factor typed the other way round (how many of it make one base unit, the box beside the factor)
+        // gives the factor its inverse, and the item is saved with it: 4 quarters to the kilogram is a quarter of 0.25.
+        [Fact]
+        public void AUnitFactorTypedAsItsInverseIsSaved()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(6271);
+                foreach (var (code, name) in new[] { ("KG", "Kilogram"), ("QTR", "Quarter") })
+                    Assert.True(new IxdeNex.Masters.UnitofMeasures { UnitCode = code, UnitName = name }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductGroup { GroupName = "Grains" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.ProductCategory { ProductCategoryName = "Loose" }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.TaxCategory { TaxCategoryName = "VAT 0", SVatPerc = 0, PVatPerc = 0 }.Save() > 0);
+                Assert.True(new IxdeNex.Masters.Brands { BrandName = "Farm" }.Save() > 0);
+                OnUiThreadClosingMessageBoxes(() =>
+                {
+                    var form = new JalroNia.Inventory.Masters.frmItems();
+                    form.Show();
+                    Field<ComboBox>(form, "cbItemName").Text = "Lentils";
+                    foreach (var combo in new[] { "cbItemGroup", "cbCategory", "cbTaxCategory", "cbBrands" })
+                        Field<ComboBox>(form, combo).SelectedValue = ((DataRowView)Field<ComboBox>(form, combo).Items[0])[0];
+                    Field<ComboBox>(form, "cbUnit").SelectedIndex = Field<ComboBox>(form, "cbUnit").FindStringExact("KG");
+                    Field<ComboBox>(form, "cbUnit2").SelectedIndex = Field<ComboBox>(form, "cbUnit2").FindStringExact("QTR");
+                    Field<TextBox>(form, "txtInvUnit2").Text = "4";
+                    form.GetType().GetMethod("txtInvUnit2_KeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, new KeyEventArgs(Keys.D4) });
+                    Field<TextBox>(form, "txtUnitQty").Text = "1";
+                    Field<TextBox>(form, "txtSalesPrice").Text = "3";
+                    Field<TextBox>(form, "txtMinSalesPrice").Text = "0";
+                    Field<Button>(form, "btnSave").Enabled = true;
+                    Field<Button>(form, "btnSave").PerformClick();
+                    FormTests.Pump();
+                    form.Close();
+                });
+                DataRow item = new IxdeNex.Masters.Products().SelectProductsForListForItemSearch(0).Tables[0].Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "Kilogram|1", "Quarter|0.25" }, new IxdeNex.Masters.ProductUnits().GetProductUnits(Convert.ToInt64(item["ProductBatchID"]))
+                    .Tables[0].Rows.Cast<DataRow>().Select(r => r["UnitName"] + "|" + Convert.ToDouble(r["UnitCount"])));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // The edit path of the item master (frmItems.Edit): the item and its batch updated, its units and category prices
         // written again and read by the transaction forms' unit lookups; an item that is not in the branch is refused.
         [Fact]

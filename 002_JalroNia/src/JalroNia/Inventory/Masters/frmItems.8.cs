@@ -428,14 +428,13 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                // The "1" prefix means an empty box parses as 1, so the division below never sees
-                // zero and the inverse is 1. A typed 5 is read as 15, giving 1/15 = 0.066667 after
-                // rounding. Text that does not parse throws, and the catch leaves txtUnit2
-                // unchanged.
-                if (Convert.ToDouble("1" + txtInvUnit2.Text) > 0)
+                // The "0" prefix means an empty box parses as 0, and "> 0" keeps the division below
+                // from seeing zero. A typed 5 gives 1/5 = 0.2. Text that does not parse throws, and
+                // the catch leaves txtUnit2 unchanged.
+                if (Convert.ToDouble("0" + txtInvUnit2.Text) > 0)
                 {
                     double inverse = 0;
-                    inverse = 1 / Convert.ToDouble("1" + txtInvUnit2.Text);
+                    inverse = 1 / Convert.ToDouble("0" + txtInvUnit2.Text);
                     // This direction rounds to 6 decimal places, while txtUnit2_KeyUp rounds the
                     // reverse value to 2. Converting back and forth can therefore drift: 0.066667
                     // inverts to 15.00.
@@ -462,11 +461,10 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                // An empty box becomes "1" and gives 1; otherwise the typed digits follow the
-                // leading 1 before inverting.
-                if (Convert.ToDouble("1" + txtInvUnit3.Text) > 0)
+                // An empty box becomes "0" and is skipped; otherwise the typed value is inverted.
+                if (Convert.ToDouble("0" + txtInvUnit3.Text) > 0)
                 {
-                    txtUnit3.Text = Math.Round(Convert.ToDecimal(1 / Convert.ToDouble("1" + txtInvUnit3.Text)), 6).ToString();
+                    txtUnit3.Text = Math.Round(Convert.ToDecimal(1 / Convert.ToDouble("0" + txtInvUnit3.Text)), 6).ToString();
                 }
             }
             catch (Exception ex)
@@ -480,9 +478,9 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 // Same prefix rule as the other unit boxes, rounded to 6 places into txtUnit4.
-                if (Convert.ToDouble("1" + txtInvUnit4.Text) > 0)
+                if (Convert.ToDouble("0" + txtInvUnit4.Text) > 0)
                 {
-                    txtUnit4.Text = Math.Round(Convert.ToDecimal(1 / Convert.ToDouble("1" + txtInvUnit4.Text)), 6).ToString();
+                    txtUnit4.Text = Math.Round(Convert.ToDecimal(1 / Convert.ToDouble("0" + txtInvUnit4.Text)), 6).ToString();
                 }
             }
             catch (Exception ex)
@@ -495,12 +493,12 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
-                // Same "1" prefix as txtInvUnit2_KeyUp: empty text gives 1/1 = 1, and a typed 4
-                // gives 1/14, shown as 0.07.
-                if (Convert.ToDouble("1" + txtUnit2.Text) > 0)
+                // Same "0" prefix as txtInvUnit2_KeyUp: empty text is skipped, and a typed 4
+                // gives 1/4, shown as 0.25.
+                if (Convert.ToDouble("0" + txtUnit2.Text) > 0)
                 {
                     double inverse = 0;
-                    inverse = 1 / Convert.ToDouble("1" + txtUnit2.Text);
+                    inverse = 1 / Convert.ToDouble("0" + txtUnit2.Text);
                     txtInvUnit2.Text = Math.Round(Convert.ToDecimal(inverse), 2).ToString();
                 }
             }
@@ -515,10 +513,10 @@ namespace JalroNia.Inventory.Masters
             try
             {
                 // The reverse conversion, rounded to 2 places into txtInvUnit3.
-                if (Convert.ToDouble("1" + txtUnit3.Text) > 0)
+                if (Convert.ToDouble("0" + txtUnit3.Text) > 0)
                 {
                     double inverse = 0;
-                    inverse = 1 / Convert.ToDouble("1" + txtUnit3.Text);
+                    inverse = 1 / Convert.ToDouble("0" + txtUnit3.Text);
                     txtInvUnit3.Text = Math.Round(Convert.ToDecimal(inverse), 2).ToString();
                 }
             }
