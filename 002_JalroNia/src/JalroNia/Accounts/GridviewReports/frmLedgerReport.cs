@@ -159,9 +159,9 @@ namespace JalroNia.Accounts.GridviewReports
         {
             if (e.KeyCode ==Keys.Return)
             {
-                // Same "1" prefix: an empty selection yields 1, so this test only fails for a
-                // negative or unparsable value; Enter then moves focus to Show.
-                if (Convert.ToInt32("1"+cbLedger.SelectedValue?.ToString()) > 0)
+                // With "0" in front an empty selection yields 0, so Enter moves focus to Show
+                // only once a ledger is chosen.
+                if (Convert.ToInt32("0"+cbLedger.SelectedValue?.ToString()) > 0)
                 {
                     showButton1.Focus();
                 }
@@ -178,7 +178,7 @@ namespace JalroNia.Accounts.GridviewReports
                     // raises cbLedger_SelectedIndexChanged and syncs back. Any conversion error is
                     // swallowed.
                     cbLedger.SelectedValue = cbLedgerCode.SelectedValue;
-                    if (Convert.ToInt32("1" + cbLedgerCode.SelectedValue?.ToString()) > 0)
+                    if (Convert.ToInt32("0" + cbLedgerCode.SelectedValue?.ToString()) > 0)
                     {
                         showButton1.Focus();
                     }
