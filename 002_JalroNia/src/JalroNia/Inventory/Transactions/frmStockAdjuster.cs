@@ -308,6 +308,7 @@ namespace JalroNia.Inventory.Transactions
                 if (i > 0)
                 {
                     ZenbeVia.DB.CommitTrans();
+                    ExcessVrNo++;
                     // Clearing the grid after the excess commit does not touch the shortage rows,
                     // because dtShotrage was already filled and is saved next.
                     dgvStockAdjuster.Rows.Clear();
@@ -327,6 +328,7 @@ namespace JalroNia.Inventory.Transactions
                 if (i > 0)
                 {
                     ZenbeVia.DB.CommitTrans();
+                    ShortageVrNo++;
                     dgvStockAdjuster.Rows.Clear();
                 }
                 else
@@ -347,9 +349,16 @@ namespace JalroNia.Inventory.Transactions
             long InvMasterID = SaveInvTranMaster();
             if (InvMasterID > 0)
             {
-                if (SaveInvTransDetails(InvMasterID) > 0)
+                try
                 {
-                    lngReturn = InvMasterID;
+                    if (SaveInvTransDetails(InvMasterID) > 0)
+                    {
+                        lngReturn = InvMasterID;
+                    }
+                }
+                catch (Exception)
+                {
+                    lngReturn = -1;
                 }
             }
             return lngReturn;
@@ -422,9 +431,8 @@ namespace JalroNia.Inventory.Transactions
                     // value. If SelectedValue is null, the ?. operator makes the parse use the
                     // prefix alone.
                     objInvTranMaster.ToWarehouseID = Convert.ToInt64(sVv5MZ.PesJ5C(2885) + cbWareHouse.SelectedValue?.ToString());
-                    // The voucher numbers are read once, when the form loads, and are not changed
-                    // after a save in the code shown, so later saves from the same form instance
-                    // reuse the same numbers.
+                    // The voucher numbers are read once, when the form loads, and are advanced
+                    // after each committed save.
                     objInvTranMaster.VoucherNumber = ExcessVrNo.ToString();
                     objInvTranMaster.VoucherPrefix = "";
                     objInvTranMaster.VoucherType = sVv5MZ.PesJ5C(5314);
@@ -453,8 +461,8 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Writes one detail record for each row of the table chosen by StockType, reusing the same
-        /// details object for every line. The return value is the result of the last SaveDetails
-        /// call, so an earlier failed line is not reported. An empty table returns 0, and Save()
+        /// details object for every line. Stops at the first line that fails and returns its
+        /// result, otherwise the result of the last SaveDetails call. An empty table returns 0, and Save()
         /// treats that as a failure.
         /// </summary>
         private long SaveInvTransDetails(long MasterID)
@@ -484,7 +492,7 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
                 // Convert.ToInt64 on an empty or non-numeric string throws, and nothing in this
-                // method catches it, so the exception reaches the save button handler.
+                // method catches it, so the exception reaches Save().
                 objInvDetails.ProductBatchID = Convert.ToInt64(dt.Rows[iCounter][sVv5MZ.PesJ5C(4871)].ToString());
                 objInvDetails.ProductID = Convert.ToInt64(dt.Rows[iCounter][sVv5MZ.PesJ5C(3032)].ToString());
                 objInvDetails.Quantity = ZenbeVia.General.Val(dt.Rows[iCounter][sVv5MZ.PesJ5C(2268)].ToString());
@@ -527,6 +535,10 @@ namespace JalroNia.Inventory.Transactions
                 // stock moves.
                 objInvDetails.WareHouseID = WarehouseID;
                 lngReturn = objInvDetails.SaveDetails();
+                if (lngReturn <= 0)
+                {
+                    break;
+                }
             }
             return lngReturn;
         }
