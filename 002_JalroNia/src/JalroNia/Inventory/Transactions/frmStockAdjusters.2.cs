@@ -47,12 +47,11 @@ namespace JalroNia.Inventory.Transactions
             if (!UseProductCode)
             {
                 // Val turns a blank or non-numeric unit id into a number so the filter text stays
-                // valid. The other branch inserts the raw cell text, so there a blank unit id
-                // gives an invalid filter expression.
+                // valid. The other branch does the same.
                 DV.RowFilter = "UnitID =" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["txtUnitID"].Value.ToString()).ToString();
             }
             else
-                DV.RowFilter = "UnitID =" + dgvInventory.CurrentRow.Cells["txtUnitID"].Value.ToString() + " and QtyInHand > 0";
+                DV.RowFilter = "UnitID =" + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["txtUnitID"].Value.ToString()).ToString() + " and QtyInHand > 0";
             // The filters are tried in a fixed order: unit id, unit code, batch, then cost. Each
             // later one runs only when the earlier one matched nothing. Only the first matching
             // row is used, so when several rows pass a filter, the view's row order decides which
