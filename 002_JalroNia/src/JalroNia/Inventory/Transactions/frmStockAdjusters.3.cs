@@ -272,8 +272,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 for (int s_RowNo = 0; s_RowNo < CurrentRow; s_RowNo++)
                 {
-                    // The check fails when General.Val of the product name gives 0.
-                    if (General.Val(dgvInventory.Rows[s_RowNo].Cells["ProductName"].FormattedValue.ToString()) == 0)
+                    // The check fails when the product name is blank.
+                    if (dgvInventory.Rows[s_RowNo].Cells["ProductName"].FormattedValue.ToString().Trim() == "")
                     {
                         General.ShowMessageBox("Product name is empty at line No : " + (s_RowNo + 1) + "\r\nplease enter Product name", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                         return false;
@@ -381,16 +381,18 @@ namespace JalroNia.Inventory.Transactions
 
 
                 }
+                if (ret <= 0) return -1;
             }
             if (General.Val(dgvInventory.GetSummaryValue("Shortage")) > 0)
             {
                 VOUCHERTYPE = "StSS";
+                ret = -1;
                 InvTransMasterID = SaveInvTranMaster();
                 if (InvTransMasterID > 0)
                 {
                     // When both vouchers are written, ret is overwritten with the shortage master
-                    // ID. If the excess pair succeeded but this one returns 0 or less, ret still
-                    // holds the excess ID and the caller commits.
+                    // ID. If the excess pair succeeded but this one returns 0 or less, ret is
+                    // -1 and the caller rolls back.
                     if (SaveInvTransDetails(InvTransMasterID) > 0) ret = InvTransMasterID;
 
 
