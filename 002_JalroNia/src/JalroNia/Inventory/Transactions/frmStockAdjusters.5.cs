@@ -15,6 +15,8 @@ namespace JalroNia.Inventory.Transactions
         {
             Products objProducts = new Products();
             long Num = 0;
+            bool Saved = false;
+            bool Failed = false;
 
             // The positive and negative passes are independent. Each one opens, commits or rolls
             // back its own transaction, so both can run in a single click and one can succeed
@@ -39,6 +41,10 @@ namespace JalroNia.Inventory.Transactions
                         // negative stock under the physical stock adjustment voucher type.
                         VOUCHERTYPE = ZenbeVia.ProgramControl.STOCKADJUSTMENT_VOUCHERTYPE;
                         Num = Save1();
+                        if (Num > 0)
+                            Saved = true;
+                        else
+                            Failed = true;
                         // Save1 returns the new voucher number on success and -1 on failure. Only
                         // a positive value commits.
                         if (Num > 0)
@@ -64,6 +70,10 @@ namespace JalroNia.Inventory.Transactions
                         VOUCHERTYPE = ZenbeVia.ProgramControl.PHYSICALSTOCKADJUSTMENT_VOUCHERTYPE;
                         Num = Save1();
                         if (Num > 0)
+                            Saved = true;
+                        else
+                            Failed = true;
+                        if (Num > 0)
                             ZenbeVia.DB.CommitTrans();
                         else
                             ZenbeVia.DB.RollbackTrans();
@@ -72,9 +82,9 @@ namespace JalroNia.Inventory.Transactions
             }
             progressBar1.Visible = false;
             lblCount.Visible = false;
-            // The success message appears even when a pass rolled back, no rows were found, or the
-            // user declined both confirmations.
-            ZenbeVia.General.ShowMessageBox("Entered Succesfully", "Status", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            // The success message appears only when at least one pass saved and none rolled back.
+            if (Saved && !Failed)
+                ZenbeVia.General.ShowMessageBox("Entered Succesfully", "Status", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
         }
         /// <summary>
         /// Save1 posts one voucher from dsSet. It first reads the excess (DiscrepancyIn) and
@@ -386,6 +396,8 @@ namespace JalroNia.Inventory.Transactions
            
             
             DataTable dtaExcel = new DataTable();
+            Microsoft.Office.Interop.Excel._Application excel = null;
+            Microsoft.Office.Interop.Excel._Workbook workbook = null;
             try
             {
                 OpenFileDialog fileDialog = new OpenFileDialog();
@@ -397,11 +409,12 @@ namespace JalroNia.Inventory.Transactions
                 {
                     FilePath = fileDialog.FileName;
                 }
+                if (FilePath == "") return;
                 
                 // This creates Excel through its COM class id rather than through a typed
                 // constructor. Excel must be installed on the machine.
-                Microsoft.Office.Interop.Excel._Application excel = (Microsoft.Office.Interop.Excel._Application)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
-                Microsoft.Office.Interop.Excel._Workbook workbook = excel.Workbooks.Open(FilePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
+                excel = (Microsoft.Office.Interop.Excel._Application)System.Activator.CreateInstance(System.Runtime.InteropServices.Marshal.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
+                workbook = excel.Workbooks.Open(FilePath, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
                 Microsoft.Office.Interop.Excel._Worksheet worksheet = (Microsoft.Office.Interop.Excel._Worksheet)workbook.Sheets["Sheet1"];
                 Microsoft.Office.Interop.Excel.Range excelRange = worksheet.UsedRange;
 
@@ -437,16 +450,19 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
                 }
-
-                // The workbook is closed and Excel is quit only when every step before this
-                // succeeds. An exception earlier skips both calls and leaves the Excel process
-                // running.
-                if (workbook != null) workbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                if (excel != null) excel.Quit();
             }
             catch (Exception exp)
             {
+                ZenbeVia.General.ShowMessageBox(exp.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
 
+            }
+            finally
+            {
+                // The workbook is closed and Excel is quit whether or not reading succeeds, so no
+                // Excel process is left running.
+                if (workbook != null) workbook.Close(Type.Missing, Type.Missing, Type.Missing);
+                if (excel != null) excel.Quit();
             }
             try
             {
@@ -478,10 +494,8 @@ namespace JalroNia.Inventory.Transactions
 
                     if (dgvInventory.CurrentRow.Cells[2].Value.ToString() != "")
                     {
-                        // double.Parse throws on a blank or non-numeric stock cell. The outer
-                        // catch then ends the import at that row, and the grid summary stays
-                        // switched off.
-                        LoadProductDetailsByAutoBarcode(false, double.Parse(ProductBarcode));
+                        // A blank or non-numeric stock cell is read as zero by Val.
+                        LoadProductDetailsByAutoBarcode(false, ZenbeVia.General.Val(ProductBarcode));
 
                         // rowIndex moves forward only when a product was found for the barcode. An
                         // unknown barcode leaves its row to be overwritten by the next Excel row.
