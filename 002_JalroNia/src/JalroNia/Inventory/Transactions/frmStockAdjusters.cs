@@ -448,24 +448,25 @@ namespace JalroNia.Inventory.Transactions
         #region - LoadProductBatchGrid
         /// <summary>
         /// Fills the batch grid for one product and returns true only when at least one batch row
-        /// was loaded. Any failure returns false and leaves the grid as it was.
+        /// was loaded. The grid is emptied first, so a product without batches or a failed load
+        /// leaves no earlier product's batches in it.
         /// </summary>
         private bool LoadProductBatchGrid(Int64 ProductID)
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 Int64 warehouseId = 0;
 
                 if (cbWareHouse.Enabled)
-                    warehouseId = Convert.ToInt64(" AND PB.WarehouseID=" + cbWareHouse.SelectedValue?.ToString());
+                    warehouseId = Convert.ToInt64(cbWareHouse.SelectedValue);
                 else
-                    warehouseId = Convert.ToInt64(" AND PB.WarehouseID=" + cbWareHouse.SelectedValue?.ToString());
+                    warehouseId = Convert.ToInt64(cbWareHouse.SelectedValue);
 
                 ds = new Products().GetProductBatches(ProductID, warehouseId);
 
-                // Both the table and its rows are checked, so an empty result keeps the previous
-                // data source.
+                // Both the table and its rows are checked before the grid is filled.
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
