@@ -72,7 +72,7 @@ namespace JalroNia.Inventory.Transactions
                         // General.Val turns non-numeric input into a number, so free text typed in
                         // the Id cell still gives a valid numeric filter.
                         dvProducts.RowFilter = "Id=" +
-                                               General.Val(dgvInventory.CurrentRow.Cells["Id"].Value.ToString());
+                                               General.Val(Convert.ToString(dgvInventory.CurrentRow.Cells["Id"].Value));
                     }
                     else
                     {
@@ -145,7 +145,7 @@ namespace JalroNia.Inventory.Transactions
                         // This takes the Id cell text (the code or barcode typed) as a name
                         // prefix. For example, typing "sug" matches "Sugar 1kg".
                         dvProducts.RowFilter = "Itemname like('" +
-                                               dgvInventory.CurrentRow.Cells["Id"].Value.ToString().Replace("'", "''") + "%')";
+                                               Convert.ToString(dgvInventory.CurrentRow.Cells["Id"].Value).Replace("'", "''") + "%')";
                         dt = dvProducts.ToTable();
                     }
 
@@ -416,7 +416,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentRow.Cells["docqty"].Value = Wqty.ToString();
 
                         dgvInventory.CurrentRow.Cells["unitname"].Value =
-                            General.Val(dt.Rows[0]["unitname"].ToString()).ToString(General.GetNumericFormat());
+                            dt.Rows[0]["unitname"].ToString();
                         dgvInventory.CurrentRow.Cells["docunits"].Value =
                             General.Val(dt.Rows[0]["units"].ToString()).ToString(General.GetNumericFormat());
                         dgvInventory.CurrentRow.Cells["mrp"].Value =
@@ -501,8 +501,9 @@ namespace JalroNia.Inventory.Transactions
                         }
 
 
-                        // The Save button is only ever enabled here, never disabled.
-                        if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                        // The Save button is only ever enabled here, never disabled, and not in a
+                        // closed financial year.
+                        if (General.FINACIALYEARSTATUS != "1" && UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
                         dgvInventory.ShowAutoSummary = orgAutoSummary;
                     }
 
