@@ -422,8 +422,8 @@ namespace JalroNia.Inventory.Transactions
                 double grossAmount = InvTaxableAmount;
                 dgvInventory.Rows[RowNumber].Cells["GrossAmount"].Value = General.GetFormattedValue(InvGross);
                 dgvInventory.Rows[RowNumber].Cells["GrossAmount"].Value = General.GetFormattedValue(grossAmount);
-                // The difference total is quantity times altered quantity; 4 and 2 give 8.
-                double invDiff = Quantity * General.Val(dgvInventory.Rows[RowNumber].Cells["AlteredQuantity"].FormattedValue.ToString());
+                // The difference total is quantity minus altered quantity; 4 and 2 give 2.
+                double invDiff = Quantity - General.Val(dgvInventory.Rows[RowNumber].Cells["AlteredQuantity"].FormattedValue.ToString());
                 dgvInventory.Rows[RowNumber].Cells["DifferenceTotal"].Value = General.GetFormattedValue(invDiff);
 
                 dgvInventory.ShowAutoSummary = true;
