@@ -239,6 +239,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             ZenbeVia.DB.RollbackTrans();
                             if (Msg != "") ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                            return;
                         }
 
                         if (chkEwayBill.Checked)
@@ -509,8 +510,9 @@ namespace JalroNia.Inventory.Transactions
                 }
 
             }
-            catch (Exception)
+            catch (Exception _ex)
             {
+                Msg = Msg + _ex.Message + Environment.NewLine;
                 ID = 0;
             }
 
