@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[r].Cells["WarehouseLocation"].Value = ds.Tables[0].Rows[r]["WarehouseLocation"].ToString();
                     // Quantity is rounded to 4 places before display, so for example 2.123456 is
                     // shown as 2.1235.
-                    dgvInventory.Rows[r].Cells["Quantity"].Value = General.Round(Convert.ToDouble(ds.Tables[0].Rows[r]["QtyNormal"].ToString()), 4).ToString();
+                    dgvInventory.Rows[r].Cells["Quantity"].Value = General.Round(General.Val(ds.Tables[0].Rows[r]["QtyNormal"].ToString()), 4).ToString();
                     dgvInventory.Rows[r].Cells["ProductID"].Tag = ds.Tables[0].Rows[r]["ProductID"].ToString();
                     dgvInventory.Rows[r].Cells["SalesPrice"].Value = ds.Tables[0].Rows[r]["SP"].ToString();
                     dgvInventory.Rows[r].Cells["PurchasePrice"].Value = ds.Tables[0].Rows[r]["PP"].ToString();
@@ -55,13 +55,12 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[r].Cells["MRPRate"].Value = ds.Tables[0].Rows[r]["MRP"].ToString();
 
                     // This second assignment replaces the raw expiry text set earlier with the
-                    // formatted date. A null or unparsable date throws here and the catch below
-                    // ends the load, leaving the rest of the rows blank.
-                    dgvInventory.Rows[r].Cells["ExpiryDate"].Value = General.GetFormattedValue(Convert.ToDateTime(ds.Tables[0].Rows[r]["ExpiryDate"].ToString()));
+                    // formatted date. A null or unparsable date keeps its raw text.
+                    dgvInventory.Rows[r].Cells["ExpiryDate"].Value = FormatDateCell(ds.Tables[0].Rows[r]["ExpiryDate"]);
                     dgvInventory.Rows[r].Cells["WarehouseLocation"].Value = ds.Tables[0].Rows[r]["WarehouseLocation"].ToString();
-                    dgvInventory.Rows[r].Cells["MFGDate"].Value = General.GetFormattedValue(Convert.ToDateTime(ds.Tables[0].Rows[r]["MFGDate"].ToString()));
+                    dgvInventory.Rows[r].Cells["MFGDate"].Value = FormatDateCell(ds.Tables[0].Rows[r]["MFGDate"]);
                     dgvInventory.Rows[r].Cells["GodownId"].Value = ds.Tables[0].Rows[r]["GodownID"].ToString();
-                    dgvInventory.Rows[r].Cells["Amount"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[r]["Amount"].ToString()));
+                    dgvInventory.Rows[r].Cells["Amount"].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[r]["Amount"].ToString()));
                     // Only product-transaction loads recompute each row amount; other loads keep
                     // the stored Amount from the data set.
                     if (IsPDtTrans) CalculateRowAmount(r);
@@ -70,6 +69,11 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
             }
             catch (Exception) { }
+        }
+        private object FormatDateCell(object raw) {
+            DateTime dt;
+            if (DateTime.TryParse(raw.ToString(), out dt)) return General.GetFormattedValue(dt);
+            return raw.ToString();
         }
         private void ShowProductSerialForm() {
             // The serial count comes from the quantity cell, so a quantity of 3.6 gives
