@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Transactions
                     DataSet InvTransMaster = new DataSet();
                     InvTransMaster = ITM.LoadInvTransactionMasterByVouchNo(false, 0);
                     // Assumes the voucher exists; with no row, indexing Rows[0] throws and the
-                    // empty catch below leaves the screen unchanged.
+                    // catch below reports the error.
                     InvMasterID = long.Parse(InvTransMaster.Tables[0].Rows[0]["ID"].ToString());
                     ILRInvTransMasterID = InvMasterID;
                     // A "TO" location fills only the destination warehouse; any other type fills
@@ -145,13 +145,14 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.CurrentCell = dgvInventory[dgvInventory.FirstVisibleWritableColumnIndex, dgvInventory.FirstFreeRow];
 
 						// Save is enabled only after a successful load and only for users with add
-						// rights on this form.
-						if(ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+						// rights on this form, and not in a closed financial year.
+						if(ZenbeVia.General.FINACIALYEARSTATUS != "1" && ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
 						}
                     }
                 }
                 catch(Exception ex)
                 {
+                    ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
         }
@@ -163,11 +164,11 @@ namespace JalroNia.Inventory.Transactions
         private void cbFromGoDown_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (ZenbeVia.General.DBID_VALUE.Trim() == BriterelLibrary.Database.GMB_ID &&
-                VOUCHERTYPE == BriterelLibrary.Voucher.VOUCHER_ISSUE)
+                VOUCHERTYPE == BriterelLibrary.Voucher.VOUCHER_ISSUE &&
+                !string.IsNullOrEmpty("" + cbFromGoDown.SelectedValue))
             {
-                // The empty-string concatenation turns a null SelectedValue into "", which
-                // Convert.ToInt32 then rejects; the prefix is set only for this database ID on
-                // issue vouchers.
+                // The prefix is set only for this database ID on issue vouchers, once a source
+                // warehouse is selected.
                 string GPN = new Warehouse().GetWarehouseShortname(Convert.ToInt32("" + cbFromGoDown.SelectedValue));
                 txtVrPrefix.Text = GPN;
                 // The next voucher number is fetched after the prefix changes because numbering
@@ -181,6 +182,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnAddProduct_Click_1(object sender, EventArgs e)
         {
             System.Data.DataTable dt = new System.Data.DataTable();
+            _Application excel = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             try
             {
                 OpenFileDialog dlg = new OpenFileDialog();
@@ -188,15 +191,18 @@ namespace JalroNia.Inventory.Transactions
 
                 string fName = "";
                 dlg.Filter = "Excel File |*.xlsx| Excel 2003 File |*.xls";
-                // If the dialog is cancelled fName stays empty, Workbooks.Open fails, and the
-                // catch leaves dt with no rows, so the import loop adds nothing.
+                // If the dialog is cancelled the import stops before Excel is opened.
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     fName = dlg.FileName;
                 }
+                else
+                {
+                    return;
+                }
 
-                _Application excel = new Microsoft.Office.Interop.Excel.Application();
-                Microsoft.Office.Interop.Excel.Workbook workbook = excel.Workbooks.Open(fName);
+                excel = new Microsoft.Office.Interop.Excel.Application();
+                workbook = excel.Workbooks.Open(fName);
                 Microsoft.Office.Interop.Excel.Worksheet worksheet = (Worksheet)workbook.Sheets[1];
 
                 Microsoft.Office.Interop.Excel.Range range = worksheet.UsedRange;
@@ -235,13 +241,18 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                // The workbook is closed and Excel quit so no Excel process is left running. This
-                // runs only when reading succeeds.
-                if (workbook != null) workbook.Close(Type.Missing, Type.Missing, Type.Missing);
-                if (excel != null) excel.Quit();
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
+            finally
+            {
+                // The workbook is closed and Excel quit so no Excel process is left running. This
+                // runs whether or not reading succeeds.
+                if (workbook != null) workbook.Close(Type.Missing, Type.Missing, Type.Missing);
+                if (excel != null) excel.Quit();
             }
 
             try
@@ -290,6 +301,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 		}
 
@@ -403,7 +417,7 @@ namespace JalroNia.Inventory.Transactions
 
             EnableControls();
             GetNextVrNo();
-            if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            if (ZenbeVia.General.FINACIALYEARSTATUS != "1" && ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
         }
 	}
 }
