@@ -101,6 +101,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnLoadExcel_Click(object sender, EventArgs e)
         {
             var produktlegrow = new DataTable();
+            Microsoft.Office.Interop.Excel.Application app = null;
+            Microsoft.Office.Interop.Excel.Workbook products = null;
             try
             {
                 var fd = new OpenFileDialog();
@@ -111,10 +113,14 @@ namespace JalroNia.Inventory.Transactions
                 {
                     fluist = fd.FileName;
                 }
+                else
+                {
+                    return;
+                }
 
                 // Get the COM object application type
-                var app = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
-                var products = app.Workbooks.Open(fluist);
+                app = (Microsoft.Office.Interop.Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                products = app.Workbooks.Open(fluist);
                 // The sheet is looked up by the fixed name "Sheet1", so a workbook without a sheet
                 // of that name yields no rows to import.
                 var productsheet = (Microsoft.Office.Interop.Excel.Worksheet)products.Sheets["Sheet1"];
@@ -149,16 +155,20 @@ namespace JalroNia.Inventory.Transactions
                         }
                     }
                 }
-
-                // The workbook and the Excel process are closed only when the read above
-                // completes; any exception skips this and goes straight to the empty catch.
+            }
+            catch (Exception ex)
+            {
+                General.ShowMessageBox(ex.Message, "Alert!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
+            finally
+            {
+                // The workbook and the Excel process are closed whether or not the read above
+                // completes.
                 if (products != null)
                     ((Microsoft.Office.Interop.Excel._Workbook)products).Close();
                 if (app != null)
                     app.Quit();
-            }
-            catch (Exception)
-            {
             }
 
             try
@@ -203,11 +213,14 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.ShowAutoSummary = true;
                 dgvInventory.CalculateAutoSummary();
                 // This message shows whenever the loop ends without an exception, even if the
-                // sheet was empty or no file was chosen.
+                // sheet was empty.
                 ZenbeVia.General.ShowMessageBox("Products has imported successfully!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                General.ShowMessageBox(ex.Message, "Alert!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
