@@ -293,8 +293,8 @@ namespace JalroNia.Inventory.Transactions
             this.isEdit = false;
             // Edit, delete and print refer to a saved voucher, and there is none yet.
             this.btnEdit.Enabled = this.btnDelete.Enabled = this.btnPrint.Enabled = false;
-            // Save is turned on here from the add right alone.
-            if (ZenbeVia.UserRights.HasAddRight(this.FormCode)) this.btnSave.Enabled = true;
+            // Save is turned on here from the add right, unless the financial year is closed.
+            if (ZenbeVia.General.FINACIALYEARSTATUS != "1" && ZenbeVia.UserRights.HasAddRight(this.FormCode)) this.btnSave.Enabled = true;
             this.EnableControls();
             this.txtData.Visible = false;
             this.pnlProductBatches.Visible = false;
