@@ -34,10 +34,12 @@ namespace JalroNia.Inventory.Transactions
             {
                 dv = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells["clmSIdentifier"].FormattedValue.ToString(), strBarcode, wid, VOUCHERTYPE).DefaultView;
             }
-            // The grid summary is turned off while cells are filled and restored after the row is
-            // completed. This avoids a summary update on every cell write.
+            // The grid summary is turned off while cells are filled and restored whenever the
+            // method leaves, by any path. This avoids a summary update on every cell write.
             bool b = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
             if (!UseProductCode)
             {
                 // Without a product code, only the serial number typed into the identifier cell is
@@ -47,9 +49,9 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                // The barcode is placed into the filter without quotes. The match only works as a
-                // numeric comparison, and text containing filter syntax will make RowFilter throw.
-                dv.RowFilter = "BarCode=" + dgvInventory.CurrentRow.Cells["clmBarcode"].Value.ToString() + " and DC=0";
+                // The barcode is placed into the filter as a quoted text value, so letters and
+                // leading zeros are matched as typed.
+                dv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["clmBarcode"].Value.ToString().Replace("'", "''") + "' and DC=0";
             }
             DataTable dt = dv.ToTable();
             // In product-code mode, the popup search can take over before any fallback runs. It
@@ -81,7 +83,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Barcode=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].FormattedValue.ToString() + " and DC=0";
+                dv.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].FormattedValue.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
             }
             // When a match comes through SerialNo2 or CompanyCode, the row fill below takes the
@@ -90,7 +92,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "SerialNo2=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "SerialNo2='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     blnUseSerialNo2 = true;
@@ -98,7 +100,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "SerialNo2=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "SerialNo2='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     blnUseSerialNo2 = true;
@@ -108,7 +110,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "CompanyCode=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "CompanyCode='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     blnUseCompanyBarcode = true;
@@ -116,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "CompanyCode=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "CompanyCode='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     blnUseCompanyBarcode = true;
@@ -124,25 +126,26 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Barcode=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "ProductCode=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "model=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "model='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Title=" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString() + " and DC=0";
+                dv.RowFilter = "Title='" + dgvInventory.CurrentRow.Cells["clmSIdentifier"].Value.ToString().Replace("'", "''") + "' and DC=0";
+                dt = dv.ToTable();
                 if (dt.Rows.Count == 1)
                 {
                     if (Convert.ToInt32(dt.Rows[0]["BrandID"].ToString()) == Convert.ToInt32(dt.Rows[0]["CategoryID"].ToString()))
@@ -390,9 +393,9 @@ namespace JalroNia.Inventory.Transactions
                                 return;
                             }
                             // If a key is present, it is appended as ";#BS:key" only when the row
-                            // does not already contain it. A key that is already there is reported
+                            // does not already hold it as a key. A key that is already there is reported
                             // along with the one-based row number, and the scan is discarded.
-                            if (dgvInventory.Rows[i].Cells["clmBatchAndSerialNo"].FormattedValue.ToString().IndexOf(strUSN) == -1)
+                            if (Array.IndexOf(dgvInventory.Rows[i].Cells["clmBatchAndSerialNo"].FormattedValue.ToString().Split(new string[] { ";#BS:" }, StringSplitOptions.None), strUSN) == -1)
                             {
                                 int iMRow = dgvInventory.CurrentRow.Index;
                                 dgvInventory.Rows[i].Cells["clmQty"].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["clmQty"].Value?.ToString()) + 1).ToString();
@@ -443,6 +446,11 @@ namespace JalroNia.Inventory.Transactions
                     else
                         dgvInventory.CurrentCell = dgvInventory["clmSIdentifier", dgvInventory.CurrentCell.RowIndex];
                 }
+            }
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = b;
             }
         }
     }
