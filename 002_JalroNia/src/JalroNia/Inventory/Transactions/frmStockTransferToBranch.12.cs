@@ -145,9 +145,9 @@ namespace JalroNia.Inventory.Transactions
                 isEdit = true;
                 EnableControls();
 
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 // SATO vouchers can be opened for edit but never saved, even when the user has the
-                // add right.
+                // edit right.
                 if (VOUCHERTYPE == "SATO") btnSave.Enabled = false;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
 
@@ -237,12 +237,13 @@ namespace JalroNia.Inventory.Transactions
 
                 IsSaveClicked = true;// To avoid multiple save click
                 // BeginTrans returns false while another transaction is running on this voucher
-                // type. The save then stops before anything is written. IsSaveClicked has already
-                // been set, so it stays true.
+                // type. The save then stops before anything is written, and IsSaveClicked is
+                // cleared so the user can save again.
                 if (DB.BeginTrans("") == false)
                 {
                     General.ShowMessageBox("Sorry...Transaction is going on in this Vouchertype..Please wait.", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.DefaultDesktopOnly, false);
+                    IsSaveClicked = false;
                     return;
                 }
                 else
@@ -347,6 +348,7 @@ namespace JalroNia.Inventory.Transactions
                             else
                             {
                                 ZenbeVia.DB.RollbackTrans();
+                                IsSaveClicked = false;
                                 if (Msg != "") ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                                 MessageBoxOptions.DefaultDesktopOnly, false);
                             }
@@ -354,6 +356,7 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                                 MessageBoxOptions.DefaultDesktopOnly, false);
                         }
@@ -433,6 +436,7 @@ namespace JalroNia.Inventory.Transactions
                             else
                             {
                                 ZenbeVia.DB.RollbackTrans();
+                                IsSaveClicked = false;
                                 if (Msg != "") ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                                 MessageBoxOptions.DefaultDesktopOnly, false);
                             }
@@ -440,6 +444,7 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "") ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                                 MessageBoxOptions.DefaultDesktopOnly, false);
                         }
