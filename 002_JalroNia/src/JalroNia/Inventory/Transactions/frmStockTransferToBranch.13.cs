@@ -123,7 +123,7 @@ namespace JalroNia.Inventory.Transactions
                     // The cell was just set from the text box, so this reads the value the user is
                     // typing.
                     double dbl_LineTotal = General.Val(dgvInventory.CurrentRow.Cells["colGrossTotal"].Value);
-                    double dblQuantity = General.Val(dgvInventory.CurrentRow.Cells["colQuantity"].Value);
+                    double dblQuantity = General.Val(dgvInventory.CurrentRow.Cells["colQty"].Value);
                     double dblRate = General.Val(dgvInventory.CurrentRow.Cells["colRate"].Value);
                     // A zero or blank quantity is treated as 1, so the typed total counts as the
                     // unit rate and there is no division by zero.
