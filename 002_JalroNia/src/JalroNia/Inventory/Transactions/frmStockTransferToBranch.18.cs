@@ -169,7 +169,7 @@ namespace JalroNia.Inventory.Transactions
 
                 try
                 {
-                    if (Convert.ToInt64("DefaultBillDiscGivenAccount" + Settings.InventorySettings.defaultBillDiscGivenAccount.ToString()) == 0)
+                    if (Convert.ToInt64(Settings.InventorySettings.defaultBillDiscGivenAccount.ToString()) == 0)
                     {
                         Msg = Msg + "Default Bill Discount Given Account Not Set" + Environment.NewLine;
                         return 0;
@@ -195,7 +195,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 try
                 {
-                    if (Convert.ToInt64("Round" + Settings.InventorySettings.DefaultRoundOffAccount.ToString()) == 0)
+                    if (Convert.ToInt64(Settings.InventorySettings.DefaultRoundOffAccount.ToString()) == 0)
                     {
                         Msg = Msg + "Round off Not Set" + Environment.NewLine;
                         return 0;
