@@ -30,10 +30,10 @@ namespace JalroNia.Inventory.Transactions
                 if (AuthTokenResp.IsSuccess)
                     updateTaxPro();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // A bare throw keeps the original stack trace of the failure.
-                throw;
+                // The failure is reported here, since an async void method cannot pass it to the caller.
+                MessageBox.Show(ex.Message);
             }
         }
     }
