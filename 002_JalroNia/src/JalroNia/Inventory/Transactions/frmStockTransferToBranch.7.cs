@@ -83,7 +83,7 @@ namespace JalroNia.Inventory.Transactions
                         DiscountAmount = General.Round(DiscPercent * GrossAmount / 100, 5);
                     }
                 }
-                else if (MRP > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "DiscAmount")
+                else if (MRP > 0 && GrossAmount != 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "DiscAmount")
                 {
                     DiscPercent = General.Round(100 * DiscountAmount / GrossAmount, 5);
                 }
