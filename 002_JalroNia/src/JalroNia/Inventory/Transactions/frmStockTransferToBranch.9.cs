@@ -117,10 +117,10 @@ namespace JalroNia.Inventory.Transactions
                 if (LoadedFromPI)
                 {
                     double enteredQty = Convert.ToDouble(txttotQty.Text);
-                    double sumE_Qty = dgvInventory.Rows.Cast<DataGridViewRow>().Sum(c => c.GetDouble("Qty"));
-                    // Exact double comparison: totals such as 0.1 + 0.2 compare unequal to 0.3, so
-                    // fractional quantities can fail this check even when they look equal.
-                    if (enteredQty != sumE_Qty)
+                    decimal sumE_Qty = dgvInventory.Rows.Cast<DataGridViewRow>().Sum(c => Convert.ToDecimal(c.GetDouble("Qty")));
+                    // Quantities are summed and compared as decimals, so totals such as 0.1 + 0.2
+                    // compare equal to 0.3.
+                    if (Convert.ToDecimal(enteredQty) != sumE_Qty)
                         return false;
                 }
                 return true;
@@ -250,6 +250,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet _Ds = new DataSet();
                 // The initial 1 is overwritten at once, so it never serves as a fallback.
                 // Convert.ToInt32 throws on a non-numeric selected value, and the catch makes the
@@ -349,7 +350,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     if (dgvInventory.Rows[i].Cells["AutoBarcode"].Value.ToString() == AutoBarcode && dgvInventory.Rows[i].Cells["ProductUnitID"].Value.ToString() == unitiD)
                     {
-                        if (ZenbeVia.General.ShowMessageBox("This Item Is Already Added In The Row No." + " " + (i + 1) + " ," + "\r\n\r\n" + " " + "Do You Want To Add Again ?", "Stop", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                        if (ZenbeVia.General.ShowMessageBox("This Item Is Already Added In The Row No." + " " + (i + 1) + " ," + "\r\n\r\n" + " " + "Do You Want To Add Again ?", "Stop", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                         {
                             IsDuplicate = true;
                             txtData.Text = "";
@@ -360,7 +361,7 @@ namespace JalroNia.Inventory.Transactions
                             // from code is not relied on to run the same row-entry logic.
                             dgvInventory_CellEnter_1(null, new DataGridViewCellEventArgs(this.dgvInventory.Columns["ProductName"].Index, i));
                         }
-                        // Only the first matching row is reported. Answering No leaves IsDuplicate
+                        // Only the first matching row is reported. Answering Yes leaves IsDuplicate
                         // false, so the caller treats the item as new and adds it again.
                         break;
                     }
