@@ -98,7 +98,7 @@ namespace JalroNia.Inventory.Transactions
                     cbDeliveryman.SelectedValue = Convert.ToInt32("0" + sourceData.Tables[0].Rows[0]["Deliveryman"].ToString());
                     txtGatePassNo.Text = sourceData.Tables[0].Rows[0]["GatePassNumber"].ToString();
                     dtpDueDate.Value = Convert.ToDateTime(sourceData.Tables[0].Rows[0]["DueDate"].ToString());
-                    cbVehicle.SelectedValue = Convert.ToInt32("0" + cbVehicle.SelectedValue);
+                    cbVehicle.SelectedValue = Convert.ToInt32("0" + sourceData.Tables[0].Rows[0]["Vehicle"].ToString());
                     txtSalesmanInc.Text = sourceData.Tables[0].Rows[0]["SalemanIncentive"].ToString();
                     cbWarehouse.SelectedValue = sourceData.Tables[0].Rows[0]["WareHouse"].ToString();
                     string ApprovedStatus = "0";
