@@ -42,10 +42,11 @@ namespace JalroNia.Inventory.Transactions
                 dataView = new IxdeNex.Masters.Products().GetProductsForSalesTransactionsByCode(dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(604916215 - 1413454190) ^ -808523685)].FormattedValue.ToString(), text, wareHouseId, VOUCHERTYPE, false).DefaultView;
             }
             // The grid's summary setting is saved and switched off while cells are written. It is
-            // put back only at the end of the single-match branch, so every earlier return leaves
-            // it off.
+            // put back whenever the method leaves, by any path.
             bool showAutoSummary = dgvInventory.ShowAutoSummary;
             dgvInventory.ShowAutoSummary = false;
+            try
+            {
             if (!UseProductCode)
             {
                 // General.Val turns the cell text into a number before it goes into the filter.
@@ -54,7 +55,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1800436463 ^ 1800413663) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(-1667425760) ^ 1667415332)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190872784 - 234649681) ^ -43760779);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1800436463 ^ 1800413663) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(-1667425760) ^ 1667415332)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190872784 - 234649681) ^ -43760779);
             }
             // ToTable takes a snapshot of the rows that pass the current filter. Each later step
             // reassigns dataTable from a new filter, so only the last snapshot is used.
@@ -85,7 +86,7 @@ namespace JalroNia.Inventory.Transactions
                 // RowFilter is cleared before the new expression is set, so no earlier condition
                 // carries over.
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1014409550 + 671832952) ^ -342562438) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(278896136 ^ 278906586)].FormattedValue.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(1016583541) ^ -1016566399);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1014409550 + 671832952) ^ -342562438) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(278896136 ^ 278906586)].FormattedValue.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(1016583541) ^ -1016566399);
                 dataTable = dataView.ToTable();
             }
             // flag marks a match on one of the next two filters. It later decides which extra
@@ -94,7 +95,7 @@ namespace JalroNia.Inventory.Transactions
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~783117117 ^ -783102028) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1911658935 ^ -1911669093)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-692532868 ^ 446132648 ^ -869269538);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~783117117 ^ -783102028) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1911658935 ^ -1911669093)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-692532868 ^ 446132648 ^ -869269538);
                 dataTable = dataView.ToTable();
                 if (dataTable.Rows.Count > 0)
                 {
@@ -104,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(789150892 << 5 ^ -517436478) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-191598498 ^ -191616884)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166731960);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(789150892 << 5 ^ -517436478) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-191598498 ^ -191616884)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-1844429539 + -1283821419) ^ 1166731960);
                 dataTable = dataView.ToTable();
                 if (dataTable.Rows.Count > 0)
                 {
@@ -117,7 +118,7 @@ namespace JalroNia.Inventory.Transactions
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-27657778 + -558395309) ^ -586034731) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1242345974 << 3 ^ -1348851582)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1031552717 ^ 1031567815);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-27657778 + -558395309) ^ -586034731) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1242345974 << 3 ^ -1348851582)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1031552717 ^ 1031567815);
                 dataTable = dataView.ToTable();
                 if (dataTable.Rows.Count > 0)
                 {
@@ -127,7 +128,7 @@ namespace JalroNia.Inventory.Transactions
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(493489197 - 1843547559) ^ -1350049066) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(59820040 ^ 59805914)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(366508486 ^ 927279345 ^ 580720189);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(493489197 - 1843547559) ^ -1350049066) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(59820040 ^ 59805914)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(366508486 ^ 927279345 ^ 580720189);
                 dataTable = dataView.ToTable();
                 if (dataTable.Rows.Count > 0)
                 {
@@ -138,19 +139,19 @@ namespace JalroNia.Inventory.Transactions
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1812836950 ^ -1268641849 ^ 663756319) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(-1347619565) ^ 1347637823)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-1007458912 ^ 1007476053);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1812836950 ^ -1268641849 ^ 663756319) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-(-1347619565) ^ 1347637823)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(~-1007458912 ^ 1007476053);
                 dataTable = dataView.ToTable();
             }
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1800436463 ^ 1800414843) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-2052138431 ^ -2052160877)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(659049525 ^ 659032895);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1800436463 ^ 1800414843) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-2052138431 ^ -2052160877)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(659049525 ^ 659032895);
                 dataTable = dataView.ToTable();
             }
             if (dataTable.Rows.Count == 0)
             {
                 dataView.RowFilter = "";
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1689007410 ^ 1689021954) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(39388003 ^ 39410609)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-258839518 ^ -258856152);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1689007410 ^ 1689021954) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(39388003 ^ 39410609)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-258839518 ^ -258856152);
                 dataTable = dataView.ToTable();
             }
             if (dataTable.Rows.Count == 0)
@@ -159,7 +160,7 @@ namespace JalroNia.Inventory.Transactions
                 // On this last filter, the flags are set by comparing columns inside the single
                 // matched row, not by which filter matched. Each Convert.ToInt32 throws if its
                 // column is not numeric.
-                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769246297) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-8560699 ^ -8583401)].Value.ToString() + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(418748919 ^ 418766589);
+                dataView.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1433399309 ^ -1008411330 ^ -1769246297) + dgvInventory.CurrentRow.Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-8560699 ^ -8583401)].Value.ToString().Replace("'", "''") + lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(418748919 ^ 418766589);
                 dataTable = dataView.ToTable();
                 // The flags are set only when exactly one row matched. With several rows they stay
                 // false and the batch grid takes over.
@@ -365,7 +366,7 @@ namespace JalroNia.Inventory.Transactions
                             // A new batch value is appended to the existing row with a separator,
                             // and the quantity is raised by one. The same batch already present
                             // falls through to the message below.
-                            if (dgvInventory.Rows[num4].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-97206266 << 6 ^ -1926209222)].FormattedValue.ToString().IndexOf(text2) == -1)
+                            if (Array.IndexOf(dgvInventory.Rows[num4].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-97206266 << 6 ^ -1926209222)].FormattedValue.ToString().Split(new string[] { lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-1670894660 ^ -1670897690) }, StringSplitOptions.None), text2) == -1)
                             {
                                 int index2 = dgvInventory.CurrentRow.Index;
                                 dgvInventory.Rows[num4].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1561635062 ^ 1561639508)].Value = (Convert.ToDouble(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(59820040 ^ 59825432) + dgvInventory.Rows[num4].Cells[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(563149697 ^ 563144995)].Value?.ToString()) + 1.0).ToString();
@@ -429,6 +430,11 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CurrentCell = dgvInventory[lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1780845287 ^ 1780863541), dgvInventory.CurrentCell.RowIndex];
                     }
                 }
+            }
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = showAutoSummary;
             }
         }
     }
