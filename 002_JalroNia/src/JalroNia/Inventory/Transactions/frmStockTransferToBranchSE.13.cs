@@ -364,10 +364,9 @@ namespace JalroNia.Inventory.Transactions
                         // CellValueChanged only recalculates when ShowAutoSummary is true. This
                         // stops a full row recalculation for every cell set during the bulk load.
                         dgvInventory.ShowAutoSummary = false;
-                        // The rows are added in one call, and row i is then filled from data row
-                        // i. This assumes the grid starts empty; if it already has rows, the
-                        // existing rows are overwritten and the blank rows are left at the end.
-                        dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                        // The rows are inserted at the top in one call, and row i is then filled
+                        // from data row i. Rows already in the grid move down below them.
+                        dgvInventory.Rows.Insert(0, ds.Tables[0].Rows.Count);
                         dgvInventory.ShowAutoSummary = false;
                         for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                         {
@@ -417,6 +416,9 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ER)
             {
+                dgvInventory.ShowAutoSummary = true;
+                ZenbeVia.General.ShowMessageBox("Load products failed: " + ER.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
         }
@@ -475,9 +477,16 @@ namespace JalroNia.Inventory.Transactions
                         DB.RollbackTrans();
                     }
                 }
+                else
+                {
+                    DB.RollbackTrans();
+                }
             }
             catch (Exception ER)
             {
+                DB.RollbackTrans();
+                ZenbeVia.General.ShowMessageBox("Refresh failed: " + ER.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
         private bool RefreshAllBranches(int BranchID)
