@@ -258,11 +258,11 @@ namespace JalroNia.Inventory.Transactions
                 // Convert.ToInt64 throws on empty or non-numeric input. The empty catch below then
                 // swallows it, so a bad voucher number does nothing and shows no message.
                 ZenbeVia.General.Conv_VoucherNumber = Convert.ToInt64(this.txtPIVno.Text);
-                // This button loads a "BTO" voucher, but the conversion check uses "STB" to "STR".
-                // The pair checked here is not the pair loaded at line 228.
-                ZenbeVia.General.Conv_Vouchertype = "STB";
+                // This button loads a "BTO" voucher, so the conversion check uses "BTO" to "STB".
+                // The pair checked here matches the voucher loaded at line 228.
+                ZenbeVia.General.Conv_Vouchertype = "BTO";
                 ZenbeVia.General.Conv_VoucherPrefix = "";
-                ZenbeVia.General.Conv_VoucherTypeTo = "STR";
+                ZenbeVia.General.Conv_VoucherTypeTo = "STB";
                 ZenbeVia.General.Conv_VoucherForm = "";
                 // A result of 0 means no conversion is recorded for this source-to-target pair.
                 // Any other value blocks the load.
