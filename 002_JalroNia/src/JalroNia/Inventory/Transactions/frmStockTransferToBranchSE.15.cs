@@ -325,7 +325,7 @@ namespace JalroNia.Inventory.Transactions
                     if (UserRights.HasAddRight(FormCode))
                         btnSave.Enabled = true;
                     btnSave.Visible = true;
-                    btnSave.Enabled = true;
+                    btnSave.Enabled = UserRights.HasAddRight(FormCode);
                     btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                     // The lock is stamped with machine, user and local time so another session's
                     // refusal message can name who holds it.
