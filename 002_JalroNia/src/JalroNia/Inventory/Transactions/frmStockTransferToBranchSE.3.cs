@@ -390,7 +390,7 @@ namespace JalroNia.Inventory.Transactions
                         SBTrefBranchID = SaveInvTranMaster_RefBranch();
                         if (SBTrefBranchID > 0)
                         {
-                            if (SaveInvTransDetails_RefBranch(SBTrefBranchID) > 0)                              
+                            if (SaveInvTransDetails_RefBranch(SBTrefBranchID) <= 0) return 0;
                                 if (Convert.ToInt32("" + cbBranch.SelectedValue) != 1 && General.BRANCHID != 1)
                                 {
                                     long SCTMasterID = SaveIBTAccMaster(RefInvTransactionMasterID, 0);
@@ -408,6 +408,7 @@ namespace JalroNia.Inventory.Transactions
                                         return 0;
 
                                     }
+                                    return 0;
                                 }
                             return RefInvTransactionMasterID;
 
