@@ -141,7 +141,7 @@ namespace JalroNia.Inventory.Transactions
                 long ACC_TRANS_ID = SaveAccMaster(InvTransMasterID, BranchID, VType.StockTransfer, 1);
 
                 if (ACC_TRANS_ID > 0)
-                    return false;
+                    return true;
             }
             catch (Exception ex)
             {
@@ -298,7 +298,7 @@ namespace JalroNia.Inventory.Transactions
             AccTransactionDetails D = new AccTransactionDetails();
             D.AccTransactionMasterID = MasterID;
             D.AdjAmount = 0;
-            D.BankDate = Convert.ToDateTime("");
+            D.BankDate = DateTime.Today;
             D.CheckStatus = "--";
             D.ChequeNumber = "";
             D.CurrencyID = 1;
@@ -452,7 +452,7 @@ namespace JalroNia.Inventory.Transactions
 
 
             D.AdjAmount = 0;
-            D.BankDate = Convert.ToDateTime("");
+            D.BankDate = DateTime.Today;
             D.CheckStatus = "--";
             D.ChequeNumber = "";
             D.CurrencyID = 1;
