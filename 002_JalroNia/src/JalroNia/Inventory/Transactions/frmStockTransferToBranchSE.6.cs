@@ -189,6 +189,9 @@ namespace JalroNia.Inventory.Transactions
                 Qty = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["PQty"].FormattedValue.ToString());
                 Rate = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["PRate"].FormattedValue.ToString());
                 TaxAmt = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["PTaxAmt"].FormattedValue.ToString());
+                var taxTag = dgvInventory.Rows[Current_Row].Cells["PTaxAmt"].Tag as Tuple<string, double>;
+                if (taxTag != null && taxTag.Item1 == dgvInventory.Rows[Current_Row].Cells["PTaxAmt"].FormattedValue.ToString())
+                    TaxAmt = taxTag.Item2;
                 SalesRate = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["PSalesRate"].FormattedValue.ToString());
                 double Cess = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["Cess1"].FormattedValue.ToString());
                 double Cess1 = ZenbeVia.General.Val(dgvInventory.Rows[Current_Row].Cells["Cess0"].FormattedValue.ToString());
@@ -221,10 +224,8 @@ namespace JalroNia.Inventory.Transactions
                         Discamt = ZenbeVia.General.Round((Discper * Amount) / 100, 5);
                     }
                 }
-                else if (Rate > 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "PDiscAmt")
+                else if (Rate > 0 && Amount != 0 && dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name == "PDiscAmt")
                 {
-                    // If the rate is nonzero but the quantity is zero, the amount is zero and this
-                    // division yields infinity or NaN.
                     Discper = ZenbeVia.General.Round((100 * (Discamt) / (Amount)), 5);
                 }
                 else
@@ -259,10 +260,11 @@ namespace JalroNia.Inventory.Transactions
                 else
                 {
                     // Otherwise PTaxAmt holds a tax percentage when read but is overwritten with
-                    // the tax amount. A second recalculation of the same line therefore reads the
-                    // amount back as a percentage.
+                    // the tax amount. The percentage is kept in the cell's Tag so that a second
+                    // recalculation of the same line reuses it.
                     row_tax_amt = ZenbeVia.General.Round(taxableamount * TaxAmt / 100, 4);
                     dgvInventory.Rows[Current_Row].Cells["PTaxAmt"].Value = ZenbeVia.General.GetFormattedValue(row_tax_amt);
+                    dgvInventory.Rows[Current_Row].Cells["PTaxAmt"].Tag = Tuple.Create(dgvInventory.Rows[Current_Row].Cells["PTaxAmt"].FormattedValue.ToString(), TaxAmt);
                     row_tax_amt = ZenbeVia.General.Round((taxableamount + row_tax_amt));
                 }
                 dgvInventory.Rows[Current_Row].Cells["NetFCAmount"].Value = ZenbeVia.General.GetFormattedValue(Amount);
