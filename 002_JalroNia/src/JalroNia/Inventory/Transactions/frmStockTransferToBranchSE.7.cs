@@ -316,11 +316,13 @@ namespace JalroNia.Inventory.Transactions
                 }
 
                 // A non-zero price-category price overrides both IRate and BatchCost, whatever the
-                // MSP or sales-price options set. The item code cell must hold a number for
-                // Convert.ToInt64 to succeed.
+                // MSP or sales-price options set. The lookup is skipped when the item code cell
+                // does not hold a number.
                 var dPrice = 0.00;
 
-                dPrice = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(Convert.ToInt64(dgvInventory.Rows[i].Cells["IItemCode"].Value), Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[i].Cells["ProductID"].Value));
+                long lItemCode;
+                if (long.TryParse(Convert.ToString(dgvInventory.Rows[i].Cells["IItemCode"].Value), out lItemCode))
+                    dPrice = new IxdeNex.Masters.Products().GetProductPriceCategorySalesPrice(lItemCode, Convert.ToInt32(cbPriceCategory.SelectedValue), Convert.ToInt32(dgvInventory.Rows[i].Cells["ProductID"].Value));
                 if (dPrice != 0)
                 {
                     dgvInventory.Rows[i].Cells["IRate"].Value = dPrice;
