@@ -104,7 +104,7 @@ namespace JalroNia.Inventory.Transactions
                         {
                             if (General.IS_APP_GLOBAL)
                             {
-                                dgvInventory.Rows[i].Cells[InventoryTransactionDetail.Barcode].Value = General.GetFormattedValue(Convert.ToDouble(dsInvTransactionDetails.Tables[0].Rows[i][InventoryTransactionDetail.Barcode].ToString()));
+                                dgvInventory.Rows[i].Cells[InventoryTransactionDetail.Barcode].Value = dsInvTransactionDetails.Tables[0].Rows[i][InventoryTransactionDetail.Barcode].ToString();
                             }
                             else
                             {
