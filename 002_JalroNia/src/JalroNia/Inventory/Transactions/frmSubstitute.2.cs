@@ -47,7 +47,7 @@ namespace JalroNia.Inventory.Transactions
                 ds = InvTran.LoadSalesRouteCreditLimit();
                 // Only the first row of the first table is read. When no table comes back, both
                 // limits stay 0 and the credit prompt below is skipped.
-                if (ds.Tables.Count > 0)
+                if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0)
                 {
                     SRCreditLimit = ZenbeVia.General.Val(ds.Tables[0].Rows[0]["CreditLimit"].ToString());
                     PartyCreditLimit = ZenbeVia.General.Val("" + ds.Tables[0].Rows[0]["Credit_Limit"].ToString());
@@ -303,8 +303,9 @@ namespace JalroNia.Inventory.Transactions
 
 
             // Rows are saved until the first row with an empty Product, and every row after that
-            // is ignored. The result is the last SaveDetails return, so a grid with no products
-            // returns 0 and Save fails.
+            // is ignored. Saving stops at the first row that fails and returns its result, otherwise
+            // the result is the last SaveDetails return, so a grid with no products returns 0 and
+            // Save fails.
             for (int i = 0; i < dgvInventory.Rows.Count; i++)
             {
                 if (dgvInventory.Rows[i].Cells["Product"].FormattedValue.ToString() == "")
@@ -345,6 +346,8 @@ namespace JalroNia.Inventory.Transactions
                     InvTDetails.WareHouseID = 1;
 
                 retRow = InvTDetails.SaveDetails();
+                if (retRow <= 0)
+                    return retRow;
 
             }
             return retRow;
@@ -481,6 +484,8 @@ namespace JalroNia.Inventory.Transactions
             AccTD.Narration = txtRemarks.Text;
             AccTD.ProjectSiteID = 0;
             RetOutRowNo = SavePartyAccountDetails(ref AccTD);
+            if (RetOutRowNo <= 0)
+                return RetOutRowNo;
 
             // Tax is posted only when the total tax label parses to a positive amount.
             if (ZenbeVia.General.Val(lblTotTax.Text) > 0)
