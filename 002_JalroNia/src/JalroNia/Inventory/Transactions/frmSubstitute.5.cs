@@ -189,7 +189,7 @@ namespace JalroNia.Inventory.Transactions
 			}
 			else
 			{
-				dv.RowFilter = "code='" + dgvInventory.CurrentRow.Cells[(int)DgvColumns.Name].Value.ToString() + "'";
+				dv.RowFilter = "code='" + dgvInventory.CurrentRow.Cells[(int)DgvColumns.Name].Value.ToString().Replace("'", "''") + "'";
 			}
 			DataTable dt = dv.ToTable();
 
@@ -207,14 +207,14 @@ namespace JalroNia.Inventory.Transactions
 			if (dt.Rows.Count == 0)
 			{
 				dv.RowFilter = "";
-				dv.RowFilter = "code='" + dgvInventory.CurrentRow.Cells[(int)DgvColumns.Autobarcode].Value.ToString() + "'";
+				dv.RowFilter = "code='" + dgvInventory.CurrentRow.Cells[(int)DgvColumns.Autobarcode].Value.ToString().Replace("'", "''") + "'";
 				dt = dv.ToTable();
 			}
 			//Search by Name
 			if (dt.Rows.Count == 0)
 			{
 				dv.RowFilter = "";
-				dv.RowFilter = "name='" + dgvInventory.CurrentRow.Cells[(int)DgvColumns.Autobarcode].Value.ToString() + "'";
+				dv.RowFilter = "name='" + dgvInventory.CurrentRow.Cells[(int)DgvColumns.Autobarcode].Value.ToString().Replace("'", "''") + "'";
 				dt = dv.ToTable();
 			}
 			if (dt.Rows.Count == 0)
