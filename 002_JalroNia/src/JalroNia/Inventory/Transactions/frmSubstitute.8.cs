@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The redeemed amount is applied as the bill discount.
                 txtBillDiscount.Text = txtRedeem.Text;
-                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) /General.Val(txtRedeem.Text)).ToString();
+                txtAddPrvAmount.Text = (General.Val(lblGrandTotal.Text) * (ZenbeVia.Settings.MainSettings.PrivilegeCardPercentage / 100)).ToString();
 
                 // Remaining balance is previous balance plus earned minus redeemed; with 300, 100
                 // and 50 it is 350.
