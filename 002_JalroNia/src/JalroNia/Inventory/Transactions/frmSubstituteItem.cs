@@ -63,6 +63,7 @@ namespace JalroNia.Inventory.Transactions
             ProductID = Productid;
             WarehouseID = WareHouseid;
             frmGSTSales = obj;
+            frmObj = obj;
             dgvInventory = dgv;
             Formtype = "TaxInvoice";
             LoadSubstituteItems();
@@ -126,7 +127,7 @@ namespace JalroNia.Inventory.Transactions
                    
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
 
         private void txtSubSearch_KeyDown(object sender, KeyEventArgs e)
