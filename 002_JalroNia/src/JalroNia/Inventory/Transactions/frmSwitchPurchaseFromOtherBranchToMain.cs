@@ -78,6 +78,9 @@ namespace JalroNia.Inventory.Transactions
             for (int i = 0; i < dgvSwitch.Rows.Count; i++)
             {
                 DB.BeginTrans("");
+                bool transOpen = true;
+                try
+                {
                 voucherNumber = Convert.ToInt64(dgvSwitch.Rows[i].Cells["VoucherNumber"].Value.ToString());
                 voucherTypeId = Convert.ToInt32(dgvSwitch.Rows[i].Cells["VoucherTypeId"].Value.ToString());
                 narration = dgvSwitch.Rows[i].Cells["Narration"].Value.ToString();
@@ -112,6 +115,7 @@ namespace JalroNia.Inventory.Transactions
                     // Commit follows the branch transfer so the move and the transfer are saved
                     // together.
                     DB.CommitTrans();
+                    transOpen = false;
                     // Logged only after a commit, so rolled-back rows leave no entry.
                     ZenbeVia.General.SaveUserActions("Invoice changed voucherTypeId " + voucherTypeId.ToString() + " Date" + narration + "Number" + voucherNumber.ToString() + "New" + newVoucherNumber.ToString(),
                "Invoice Switch", "", "");
@@ -119,6 +123,13 @@ namespace JalroNia.Inventory.Transactions
                 else
                 {
                     DB.RollbackTrans();
+                    transOpen = false;
+                }
+                }
+                catch
+                {
+                    if (transOpen) DB.RollbackTrans();
+                    throw;
                 }
                 // One step per row, whether committed or rolled back, so the bar reaches its
                 // maximum at the end.
