@@ -139,12 +139,12 @@ namespace JalroNia.Inventory.Transactions
                                         dgvInventory.CurrentRow.Cells["ProductCode"].Value = dgvProduct.Rows[CurRow].Cells["ProductCode"].Value;
                                         dgvInventory.CurrentRow.Cells["PartNo"].Value = dgvProduct.Rows[CurRow].Cells["PartNo"].Value;
                                         ProductID = Convert.ToInt64(dgvProduct.Rows[CurRow].Cells["ProductID"].Value);
-                                        LoadProductBatchGrid(ProductID);
+                                        bool BatchesLoaded = LoadProductBatchGrid(ProductID);
                                         dgvInventory.CurrentRow.Cells["Serial"].Value = BatchName;
                                         // The batch panel replaces the product list only when the
                                         // product has batches in the chosen warehouse. Otherwise
                                         // the list stays as it is.
-                                        if (dgvProductBatches.Rows.Count > 0)
+                                        if (BatchesLoaded && dgvProductBatches.Rows.Count > 0)
                                         {
                                             pnlProductBatches.Visible = true;
                                             dgvProductBatches.Visible = true;
