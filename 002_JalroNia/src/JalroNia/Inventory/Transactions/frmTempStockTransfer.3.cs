@@ -46,7 +46,7 @@ namespace JalroNia.Inventory.Transactions
             if (UseProductCode == false)
                 DV.RowFilter = FormConstants.AUTOBARCODE + " = " + General.Val(dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString()).ToString();
             else
-                DV.RowFilter = FormConstants.PRODUCTCODE + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.BARCODE].Value.ToString() + "'";
+                DV.RowFilter = FormConstants.PRODUCTCODE + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.BARCODE].Value.ToString().Replace("'", "''") + "'";
             DataTable tDT = DV.ToTable();
             // Fallback order when nothing matched: BARCODE, then PRODUCTCODE, then Product, each
             // tried only while the previous filter returned no rows, so the first non-empty match
@@ -56,28 +56,28 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before the new one is set, so each fallback runs against
                 // the full fetched view and not a narrowed one.
                 DV.RowFilter = "";
-                DV.RowFilter = "BARCODE" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString() + "'";
+                DV.RowFilter = "BARCODE" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString().Replace("'", "''") + "'";
                 tDT = DV.ToTable();
             }
 
             if (tDT.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "BARCODE" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString() + "'";
+                DV.RowFilter = "BARCODE" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString().Replace("'", "''") + "'";
                 tDT = DV.ToTable();
             }
 
             if (tDT.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "PRODUCTCODE" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString() + "'";
+                DV.RowFilter = "PRODUCTCODE" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString().Replace("'", "''") + "'";
                 tDT = DV.ToTable();
             }
 
             if (tDT.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "Product" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString() + "'";
+                DV.RowFilter = "Product" + " = '" + dgvInventory.CurrentRow.Cells[FormConstants.AUTOBARCODE].Value.ToString().Replace("'", "''") + "'";
                 tDT = DV.ToTable();
             }
             double tBarcodeUnits = 0;
@@ -405,10 +405,10 @@ namespace JalroNia.Inventory.Transactions
                     long tProductCode = 0;
                     tProductCode = Convert.ToInt64(dgvProduct.CurrentRow.Cells["PRODUCTCODE"].Value);
                     txtData.Text = dgvProduct.CurrentRow.Cells["PRODUCTNAME"].Value.ToString();
-                    LoadProductBatchGrid(tProductCode);
+                    bool BatchesLoaded = LoadProductBatchGrid(tProductCode);
                     // The batch list is shown only when the product has batches; otherwise the
                     // product list stays visible.
-                    if (dgvProductBatches.Rows.Count > 0)
+                    if (BatchesLoaded && dgvProductBatches.Rows.Count > 0)
                     {
                         pnlProductBatches.Visible = true;
                         dgvProductBatches.Visible = true;
