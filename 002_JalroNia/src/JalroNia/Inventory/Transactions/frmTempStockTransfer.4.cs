@@ -42,9 +42,9 @@ namespace JalroNia.Inventory.Transactions
             if (ZenbeVia.General.ShowMessageBox("Are you sure to clear", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
             {
                 ClearControls(true);
+                // A new voucher number is fetched only when the user confirms the clear.
+                GetNextVrNo();
             }
-            // A new voucher number is fetched even when the user declines to clear.
-            GetNextVrNo();
         }
         private void ClearControls(Boolean ClearMannualInviceNumber = true)
         {
@@ -415,9 +415,11 @@ namespace JalroNia.Inventory.Transactions
                 InvDetail.ProductDescription = dgvInventory.Rows[i].Cells[COLUMNS.ProductDescription].FormattedValue.ToString();
                 InvDetail.WareHouseID = warehouse;
                 InvDetail.ModelNo = dgvInventory.Rows[i].Cells[COLUMNS.ModelNumber].FormattedValue.ToString();
-                // Each row overwrites retValue, so the method returns the result of the last row
-                // saved. Save uses that value to decide whether the voucher counts as saved.
+                // A row that fails to save stops the loop and its result is returned. Save uses
+                // that value to decide whether the voucher counts as saved.
                 retValue = InvDetail.SaveDetails();
+                if (retValue <= 0)
+                    return retValue;
                 // Stock alerts are refreshed per row only when alerts were loaded. The old alert
                 // for the batch is deleted first and then recomputed. Both calls run inside the
                 // transaction opened in btnSave_Click.
@@ -439,8 +441,8 @@ namespace JalroNia.Inventory.Transactions
         {
             isEdit = true;
             EnableControls();
-            // Save is enabled again only for users with the add right on this form.
-            if (ZenbeVia.UserRights.HasAddRight(FormCode))
+            // Save is enabled again only for users with the edit right on this form.
+            if (ZenbeVia.UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
             // Print, delete and edit stay off while an edit is pending.
             btnPrint.Enabled = btnDelete.Enabled= btnEdit.Enabled = false;
