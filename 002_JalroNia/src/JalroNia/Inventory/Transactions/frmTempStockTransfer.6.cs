@@ -284,7 +284,7 @@ namespace JalroNia.Inventory.Transactions
 
         /// <summary>
         /// Saves one detail record per filled grid row against MasterID. The returned status is the
-        /// result of the last SaveDetails call.
+        /// result of the first failed SaveDetails call, or of the last call when all succeed.
         /// </summary>
         private long SaveStockTransferInvTransDetails(long MasterID)
         {
@@ -293,7 +293,7 @@ namespace JalroNia.Inventory.Transactions
             // SaveDetails call, so no value carries over from the previous row.
             InventoryTransactionsDetails dbtransactions = new InventoryTransactionsDetails();
             dbtransactions.InvTransactionMasterID = MasterID;
-            dbtransactions.VoucherType = "Temp Stock Transfer";
+            dbtransactions.VoucherType = "Stock Transfer";
             for (int i = 0; i < dgvInventory.Rows.Count; i++)
             {
                 // The first row with an empty product name ends the list. Rows after it are never
@@ -302,7 +302,7 @@ namespace JalroNia.Inventory.Transactions
                 {
                     break;
                 }
-                dbtransactions.ProductBatchID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value.ToString());
+                dbtransactions.ProductBatchID = Convert.ToInt64("0" + dgvInventory.Rows[i].Cells["ProductBatchID"].Value?.ToString());
                 dbtransactions.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
                 dbtransactions.Quantity = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["Quantity"].FormattedValue.ToString());
                 dbtransactions.UnitPrice = ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["UnitPrice"].FormattedValue.ToString());
@@ -343,6 +343,8 @@ namespace JalroNia.Inventory.Transactions
                 dbtransactions.WareHouseID = warehouseid;
 
                 outstatus = dbtransactions.SaveDetails();
+                if (outstatus <= 0)
+                    return outstatus;
 
                 // Each row with a batch ID also runs spSaveStockTransferFormVATChallan for that
                 // batch and branch, inside the same transaction as the details.
