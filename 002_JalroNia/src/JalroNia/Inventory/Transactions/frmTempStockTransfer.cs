@@ -191,10 +191,11 @@ namespace JalroNia.Inventory.Transactions
                 btnLoadList.Enabled = false;
             }
 
-            // This runs after the rights check inside InitializeForm, and this constructor does
-            // not call SetUserRights again. So Edit ends up enabled here whatever the user's edit
-            // right or the year status.
+            // This runs after the rights check inside InitializeForm, so SetUserRights is called
+            // again below. Edit stays disabled when the user's edit right or the year status
+            // forbids it.
             btnEdit.Enabled = true;
+            SetUserRights();
         }
         #endregion
 
@@ -318,8 +319,8 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 // Rights only ever disable buttons here, so a button disabled elsewhere stays
-                // disabled. This method is called both from InitializeForm and from the first two
-                // constructors.
+                // disabled. This method is called both from InitializeForm and from each
+                // constructor.
                 if (!UserRights.HasAddRight(FormCode))
                     btnSave.Enabled = false;
 
