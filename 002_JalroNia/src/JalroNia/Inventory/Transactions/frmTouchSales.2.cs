@@ -587,9 +587,9 @@ namespace JalroNia.Inventory.Transactions
             TD.Amount = General.Val(txtCashRcvd.Text);
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
             _functionReturnValue = TD.Save();
-            // The stored ID is one more than the ID Save returned; the returned value is not
+            // The stored ID is the ID Save returned; the returned value is not
             // changed.
-            PartyCashRcvdTransDetailID = _functionReturnValue + 1;
+            PartyCashRcvdTransDetailID = _functionReturnValue;
             return _functionReturnValue;
         }
 
