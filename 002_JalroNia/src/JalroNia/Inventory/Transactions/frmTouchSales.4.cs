@@ -262,15 +262,17 @@ namespace JalroNia.Inventory.Transactions
         {
             isEdit = true;
             EnableControls();
-            // Save is enabled only for users with add rights on FormCode. Print, Edit and Delete
+            // Save is enabled only for users with edit rights on FormCode. Print, Edit and Delete
             // are disabled either way, so a user without that right is left with no save action
             // until the form is reset.
-            if (UserRights.HasAddRight(FormCode))
+            if (UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
             btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
         }
         private void dgvItems_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             // Clicks in every column except this one update activeItemGridRow. This reads
             // CurrentRow, not e.RowIndex.
             if (dgvItems.Columns[e.ColumnIndex].Name != ResolveString(-521263519 << 4 ^ 249695142))
@@ -285,8 +287,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 calculate();
             }
-            // A negative ColumnIndex (a header click) is checked only here. The earlier lookups
-            // already index Columns with e.ColumnIndex.
+            // A negative ColumnIndex (a header click) is also checked at the start of this
+            // handler, before any lookup indexes Columns with e.ColumnIndex.
             if (e.ColumnIndex > -1)
             {
                 if (dgvItems.Columns[e.ColumnIndex].Name == ResolveString(-126446096 ^ -126420922))
