@@ -266,7 +266,10 @@ namespace JalroNia.Inventory.Transactions
             // Every keystroke is copied into the current cell. This is the cell the overlay was
             // placed over in dgvItems_CellEnter.
             dgvItems.CurrentCell.Value = txtGridItemData.Text;
-            dgvItems.CurrentRow.Cells["Amount"].Value = (Convert.ToDouble(dgvItems.CurrentRow.Cells["Qty"].Value?.ToString()) * Convert.ToDouble(dgvItems.CurrentRow.Cells["MRP"].Value?.ToString())).ToString();
+            double _qty, _mrp;
+            double.TryParse(dgvItems.CurrentRow.Cells["Qty"].Value?.ToString(), out _qty);
+            double.TryParse(dgvItems.CurrentRow.Cells["MRP"].Value?.ToString(), out _mrp);
+            dgvItems.CurrentRow.Cells["Amount"].Value = (_qty * _mrp).ToString();
             // The grid's summary is refreshed before calculate() runs.
             dgvItems.CalculateAutoSummary();
             calculate();
