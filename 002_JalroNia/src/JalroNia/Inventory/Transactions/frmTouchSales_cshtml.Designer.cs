@@ -64,13 +64,13 @@ namespace JalroNia.Inventory.Transactions
                         double total = qty * General.Val(dgvItemToSplit.Rows[i].Cells["split_Rate"].Value.ToString());
                         dgvItems.Rows[iRow].Cells["sno"].Value = (iRow + 1).ToString();
                         dgvItems.Rows[iRow].Cells["ItemCode"].Value = dgvItemToSplit.Rows[i].Cells["split_ItemCode"].Value.ToString();
-                        dgvItems.Rows[iRow].Cells["ItemName"].Value = qty.ToString();
-                        dgvItems.Rows[iRow].Cells["ASTCode"].Value = dgvItemToSplit.Rows[i].Cells["split_ItemName"].Value.ToString();
-                        dgvItems.Rows[iRow].Cells["Unit"].Value = total;
-                        dgvItems.Rows[iRow].Cells["Rate"].Value = dgvItemToSplit.Rows[i].Cells["split_Tax"].Value.ToString();
-                        dgvItems.Rows[iRow].Cells["Qty"].Value = dgvItemToSplit.Rows[i].Cells["split_Dis"].Value.ToString();
-                        dgvItems.Rows[iRow].Cells["Tax"].Value = dgvItemToSplit.Rows[i].Cells["split_Unit"].Value.ToString();
-                        dgvItems.Rows[iRow].Cells["Discount"].Value = dgvItemToSplit.Rows[i].Cells["split_Qty"].Value.ToString();
+                        dgvItems.Rows[iRow].Cells["ItemName"].Value = dgvItemToSplit.Rows[i].Cells["split_ItemName"].Value.ToString();
+                        dgvItems.Rows[iRow].Cells["Unit"].Value = dgvItemToSplit.Rows[i].Cells["split_Unit"].Value.ToString();
+                        dgvItems.Rows[iRow].Cells["Rate"].Value = dgvItemToSplit.Rows[i].Cells["split_Rate"].Value.ToString();
+                        dgvItems.Rows[iRow].Cells["Qty"].Value = qty.ToString();
+                        dgvItems.Rows[iRow].Cells["Tax"].Value = dgvItemToSplit.Rows[i].Cells["split_Tax"].Value.ToString();
+                        dgvItems.Rows[iRow].Cells["Discount"].Value = dgvItemToSplit.Rows[i].Cells["split_Dis"].Value.ToString();
+                        dgvItems.Rows[iRow].Cells["Sub-Total"].Value = total.ToString();
 
                         calculate();
                     }
@@ -84,13 +84,13 @@ namespace JalroNia.Inventory.Transactions
                             double total = qty * General.Val(dgvItemToSplit.Rows[i].Cells["split_Rate"].Value.ToString());
                             dgvItems.Rows[iRow].Cells["sno"].Value = (iRow + 1).ToString();
                             dgvItems.Rows[iRow].Cells["ItemCode"].Value = dgvItemToSplit.Rows[i].Cells["split_ItemCode"].Value.ToString();
-                            dgvItems.Rows[iRow].Cells["ItemName"].Value = qty.ToString();
-                            dgvItems.Rows[iRow].Cells["ASTCode"].Value = dgvItemToSplit.Rows[i].Cells["split_ItemName"].Value.ToString();
-                            dgvItems.Rows[iRow].Cells["Unit"].Value = total;
-                            dgvItems.Rows[iRow].Cells["Rate"].Value = dgvItemToSplit.Rows[i].Cells["split_Tax"].Value.ToString();
-                            dgvItems.Rows[iRow].Cells["Qty"].Value = dgvItemToSplit.Rows[i].Cells["split_Dis"].Value.ToString();
-                            dgvItems.Rows[iRow].Cells["Tax"].Value = dgvItemToSplit.Rows[i].Cells["split_Unit"].Value.ToString();
-                            dgvItems.Rows[iRow].Cells["Discount"].Value = dgvItemToSplit.Rows[i].Cells["split_Qty"].Value.ToString();
+                            dgvItems.Rows[iRow].Cells["ItemName"].Value = dgvItemToSplit.Rows[i].Cells["split_ItemName"].Value.ToString();
+                            dgvItems.Rows[iRow].Cells["Unit"].Value = dgvItemToSplit.Rows[i].Cells["split_Unit"].Value.ToString();
+                            dgvItems.Rows[iRow].Cells["Rate"].Value = dgvItemToSplit.Rows[i].Cells["split_Rate"].Value.ToString();
+                            dgvItems.Rows[iRow].Cells["Qty"].Value = qty.ToString();
+                            dgvItems.Rows[iRow].Cells["Tax"].Value = dgvItemToSplit.Rows[i].Cells["split_Tax"].Value.ToString();
+                            dgvItems.Rows[iRow].Cells["Discount"].Value = dgvItemToSplit.Rows[i].Cells["split_Dis"].Value.ToString();
+                            dgvItems.Rows[iRow].Cells["Sub-Total"].Value = total.ToString();
 
 
                             calculate();
@@ -185,7 +185,7 @@ namespace JalroNia.Inventory.Transactions
         private void btnNumDeleteTbBill_Click_1(object sender, EventArgs e)
         {
             if (ActiveTextBox.Text.Length > 0)
-                ActiveTextBox.Text = ActiveTextBox.Text.Substring(1);
+                ActiveTextBox.Text = ActiveTextBox.Text.Substring(0, ActiveTextBox.Text.Length - 1);
         }
 
         #endregion
