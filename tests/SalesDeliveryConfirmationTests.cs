@@ -85,5 +85,44 @@ namespace JalroNia.Tests
                 }
             });
         }
+
+        // The warehouse's delivery confirmation (frmWarehouseDeliveryConfirmation) with Datewise ticked lists the day picked:
+        // another day's invoices replace the first day's, as many as they are; a number cut short after its series' dash
+        // is refused with the form's message.
+        [Fact]
+        public void TheWarehouseListFollowsTheDayPickedAndRefusesANumberCutShort()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(7476);
+                ZenbeVia.Settings.InventorySettings.defaultWareHouse = 1;
+                long tea = SalesInvoiceTests.Product("Tea WD");
+                SalesInvoiceTests.Save(0, "SAL", "7476", 31, (tea, 1, 10));
+                long earlier = SalesInvoiceTests.Save(0, "SAL", "7477", 31, (tea, 2, 10));
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET TransactionDate = '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "' WHERE InvTransactionMasterID = " + earlier);
+                using (var form = new JalroNia.Inventory.Transactions.frmWarehouseDeliveryConfirmation())
+                {
+                    form.Show();
+                    Func<string[]> pending = () => ((System.Data.DataTable)SalesReceiptTests.Get<DataGridView>(form, "dgvNonDelivered").DataSource)
+                        .Rows.Cast<System.Data.DataRow>().Select(r => r["ReferenceNo"].ToString()).ToArray();
+                    SalesReceiptTests.Get<CheckBox>(form, "chkDatewise").Checked = true;
+                    Assert.Equal(new[] { "7476" }, pending());
+                    SalesReceiptTests.Get<DateTimePicker>(form, "dtpTransactionDate").Value = DateTime.Today.AddDays(-1);
+                    Assert.Equal(new[] { "7477" }, pending());
+                }
+                // At the main branch, whose user's code is known.
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.Settings.InventorySettings.defaultWareHouse = 1;
+                using (var form = new JalroNia.Inventory.Transactions.frmWarehouseDeliveryConfirmation())
+                {
+                    form.Show();
+                    SalesReceiptTests.Get<TextBox>(form, "txtInvoiceNumber").Text = "S1-12";
+                    SalesReceiptTests.Get<TextBox>(form, "txtAuthorizationCode").Text = "admin";
+                    Assert.Contains("invoice number does not exists", AccountsMasterTests.Answering(() => StockTests.Call(form, "btnUpdate_Click", null, EventArgs.Empty)));
+                }
+            });
+        }
+
     }
 }

@@ -66,9 +66,9 @@ namespace JalroNia.Inventory.Transactions {
                 dv.RowFilter="Status=0";
                 System.Data.DataTable dt = new System.Data.DataTable();
                 dt= dv.ToTable();
-                // A grid is rebound only when its row count differs from the filtered result. A
-                // change that keeps the count the same is not shown.
-                if(dgvNonDelivered.Rows.Count!=dt.Rows.Count){
+                // Both grids are rebound on every load, so a change is shown even when the row
+                // count stays the same.
+                {
                     dgvNonDelivered.DataSource = dt;
                     // The columns exist only after binding, so they are hidden after DataSource is
                     // assigned.
@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions {
                 dv=thelist.Tables[0].DefaultView;
                 dv.RowFilter="Status=1";
                 dt= dv.ToTable();
-                if(dgvDelivered.Rows.Count!=dt.Rows.Count){
+                {
                     dgvDelivered.DataSource = dt;
                     dgvDelivered.Columns["Status"].Visible = false;
                     dgvDelivered.Columns["SaleMasterID"].Visible = false;
@@ -167,9 +167,10 @@ namespace JalroNia.Inventory.Transactions {
                     lbillSeries = txtInvoiceNumber.Text.Substring(0, index);
                     // The text before the first dash is the bill series, and the number starts
                     // three characters after the dash. For example, "S1-INV1001" gives series "S1"
-                    // and number "1001". At least three characters must follow the dash, or
-                    // Substring throws.
-                    lInvoiceNumber = txtInvoiceNumber.Text.Substring(index + 1 + 3);
+                    // and number "1001". With fewer than three characters after the dash, the
+                    // full text is kept and no row matches.
+                    if (index + 1 + 3 <= txtInvoiceNumber.Text.Length)
+                        lInvoiceNumber = txtInvoiceNumber.Text.Substring(index + 1 + 3);
                 }
             }
             bool b = false;
