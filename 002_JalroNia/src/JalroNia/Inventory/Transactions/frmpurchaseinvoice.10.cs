@@ -16,7 +16,7 @@ namespace JalroNia.Inventory.Transactions
         /// Reloads the saved line items of the transaction InvTransMasterID into dgvInventory, one
         /// grid row per detail row, then recalculates each row and the invoice totals. BranchID 0
         /// selects the overload without a branch. Any exception inside the method is caught and
-        /// dropped, so a bad value stops the fill at that row with no message.
+        /// shown, so a bad value stops the fill at that row and the totals are still recalculated.
         /// </summary>
         private void loadInvTransactionDetails(int BranchID = 0, string Vtype = "")
         {
@@ -204,6 +204,10 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                MessageBox.Show(ex.Message);
             }
         }
     }
