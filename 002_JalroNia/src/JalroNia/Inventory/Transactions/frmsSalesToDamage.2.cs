@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Transactions
                                 // The cell is only updated when the next unit differs from the
                                 // current one, so a product with a single unit leaves the row
                                 // untouched.
-                                if (Convert.ToInt32(dgvInventory.CurrentRow.Cells["Unit"].Value.ToString()) != nextUnitID)
+                                if (Convert.ToInt32(dgvInventory.CurrentRow.Cells["UnitID"].Value.ToString()) != nextUnitID)
                                 {
                                     cbProductUnits.UnitID = nextUnitID;
                                     dgvInventory.CurrentRow.Cells["UnitID"].Value = nextUnitID;
@@ -294,6 +294,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsBatches = new DataSet();
                 Int64 iGoDownID = 0;
                 if (cbFromGoDown.Enabled)
