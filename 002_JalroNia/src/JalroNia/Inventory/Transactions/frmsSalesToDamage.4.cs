@@ -217,7 +217,7 @@ namespace JalroNia.Inventory.Transactions
                             // one product with several batches shows once.
                             dgvProduct.DataSource = dt.DefaultView.ToTable(true, "ProductCode", "HSNCODE", "ProductName",
                                 "PRICE",
-                                "AutoBarCode", "UQCCode");
+                                "AutoBarCode", "UQCCode", "ProductID");
                             // The panel is placed directly under the current cell, relative to the
                             // grid's top edge, so the list drops down from the cell being edited.
                             pnlProductBatches.Top = dgvInventory.Top +
@@ -236,6 +236,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvProduct.Columns["ProductName"].Width = Convert.ToInt32(dgvProduct.Width * 0.6);
                             dgvProduct.Columns["ProductCode"].Width = Convert.ToInt32(dgvProduct.Width * 0.2);
                             dgvProduct.Columns["AutoBarCode"].Visible = false;
+                            dgvProduct.Columns["ProductID"].Visible = false;
                             SetProductPanelSize();
                             dgvProduct.LoadGridViewDesignSettings();
                         }
@@ -285,7 +286,7 @@ namespace JalroNia.Inventory.Transactions
                             }
                             dgvProduct.DataSource = dt.DefaultView.ToTable(true, "ProductCode", "HSNCODE", "ProductName",
                                 "PRICE",
-                                "AutoBarCode", "UQCCode");
+                                "AutoBarCode", "UQCCode", "ProductID");
                             pnlProductBatches.Top = dgvInventory.Top +
                                                     dgvInventory
                                                         .GetCellDisplayRectangle(dgvInventory.CurrentCell.ColumnIndex,
@@ -300,6 +301,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvProduct.Columns["ProductName"].Width = Convert.ToInt32(dgvProduct.Width * 0.6);
                             dgvProduct.Columns["ProductCode"].Width = Convert.ToInt32(dgvProduct.Width * 0.2);
                             dgvProduct.Columns["AutoBarCode"].Visible = false;
+                            dgvProduct.Columns["ProductID"].Visible = false;
                             SetProductPanelSize();
                             dgvProduct.LoadGridViewDesignSettings();
                         }
