@@ -386,6 +386,7 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception ex)
             {
                 _InvTransMasterId = 0;
+                Msg = Msg + ex.Message + System.Environment.NewLine;
             }
             return _InvTransMasterId;
         }
