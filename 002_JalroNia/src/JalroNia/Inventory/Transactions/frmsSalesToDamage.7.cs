@@ -51,17 +51,17 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.Rows[i].Cells["SGSTAmount"].Value = ds.Tables[0].Rows[i]["SGSTAmt"].ToString();
                     dgvInventory.Rows[i].Cells["ProdDiscountAmt"].Value = ds.Tables[0].Rows[i]["ProdDiscountAmt"].ToString();
                     dgvInventory.Rows[i].Cells["CGSTAmount"].Value = ds.Tables[0].Rows[i]["CGSTAmt"].ToString();
-                    // These amount columns are converted to double and passed through the shared
-                    // formatter, so a stored value that is empty or not numeric throws here and
-                    // ends the whole load through the catch below, leaving any later rows blank.
-                    dgvInventory.Rows[i].Cells["WarrantyValue"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["WarrantyAmt"].ToString()));
+                    // These amount columns are read through General.Val and passed through the shared
+                    // formatter, so a stored value that is empty or not numeric is taken as zero
+                    // instead of ending the whole load.
+                    dgvInventory.Rows[i].Cells["WarrantyValue"].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[i]["WarrantyAmt"].ToString()));
                     dgvInventory.Rows[i].Cells["ActualRate"].Value = ds.Tables[0].Rows[i]["AcRate"].ToString();
-                    dgvInventory.Rows[i].Cells["TaxableValue"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["TaxableAmt"].ToString()));
+                    dgvInventory.Rows[i].Cells["TaxableValue"].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[i]["TaxableAmt"].ToString()));
 
                     dgvInventory.Rows[i].Cells["OperatorID"].Value = ds.Tables[0].Rows[i]["OperatorID"].ToString();
                     dgvInventory.Rows[i].Cells["Commision"].Value = ds.Tables[0].Rows[i]["Commision"].ToString();
-                    dgvInventory.Rows[i].Cells["Commision_Amt"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["Commision_Amt"].ToString()));
-                    dgvInventory.Rows[i].Cells["NetValue"].Value = General.GetFormattedValue(Convert.ToDouble(ds.Tables[0].Rows[i]["Amount"].ToString()));
+                    dgvInventory.Rows[i].Cells["Commision_Amt"].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[i]["Commision_Amt"].ToString()));
+                    dgvInventory.Rows[i].Cells["NetValue"].Value = General.GetFormattedValue(General.Val(ds.Tables[0].Rows[i]["Amount"].ToString()));
                     // Every loaded line is marked "Damaged" no matter what the stored line held.
                     dgvInventory.Rows[i].Cells["StockStatus"].Value = "Damaged";
 
@@ -76,6 +76,8 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception)
             {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
             }
         }
         private void ShowProductSerialForm()
