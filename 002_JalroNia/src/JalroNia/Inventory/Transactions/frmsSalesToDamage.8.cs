@@ -41,8 +41,12 @@ namespace JalroNia.Inventory.Transactions
                     DataSet ds2 = new DataSet();
                     ds2 = inventoryTransactionMaster.LoadInvTransactionMasterByVouchNo(false, 0);
                     // Only the first master row is used. An unknown voucher number leaves the
-                    // table empty, and the exception is swallowed by the catch below, so nothing
-                    // loads and no message appears.
+                    // table empty, so the user is told and nothing loads.
+                    if (ds2.Tables.Count == 0 || ds2.Tables[0].Rows.Count == 0)
+                    {
+                        General.ShowMessageBox("Load request not found", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
                     InvTranactionMasterID = long.Parse(ds2.Tables[0].Rows[0]["InvTransactionMasterID"].ToString());
 
                     ILRInvTransMasterID = InvTranactionMasterID;
@@ -145,6 +149,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnAddProduct_Click_1(object sender, EventArgs e)
         {
             System.Data.DataTable excelTable = new System.Data.DataTable(); ;
+            Excel.Application app = null;
+            Excel.Workbook workbook = null;
 
             try
             {
@@ -156,11 +162,14 @@ namespace JalroNia.Inventory.Transactions
                 {
                     Path = dialog.FileName;
                 }
+                else
+                {
+                    return;
+                }
 
-                // If the dialog is cancelled, Path stays empty, Open fails, and the catch skips
-                // the import. The second block then finds no rows and still reports completion.
-                Excel.Application app = new Excel.Application();
-                Excel.Workbook workbook = app.Workbooks.Open(Path);
+                // If the dialog is cancelled, the import stops before Excel is started.
+                app = new Excel.Application();
+                workbook = app.Workbooks.Open(Path);
                 Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Sheets[1];
 
                 Excel.Range range = worksheet.UsedRange;
@@ -189,12 +198,18 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
-                // Excel is closed only on success. If an exception happens after Excel starts, the
-                // catch skips these lines.
+            }
+            catch (Exception ex)
+            {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            finally
+            {
+                // Excel is closed whether the read succeeds or fails.
                 if (workbook != null) ((Excel._Workbook)workbook).Close(Type.Missing, Type.Missing, Type.Missing);
                 if (app != null) app.Quit();
             }
-            catch (Exception ex) { }
 
             try
             {
@@ -233,7 +248,12 @@ namespace JalroNia.Inventory.Transactions
 
                 General.ShowMessageBox("Excel.Import Complete", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
         }
 
         private void acceptToolStripMenuItem_Click(object sender, EventArgs e)
