@@ -48,6 +48,8 @@ namespace JalroNia.Inventory.Transactions
         private void btnLoadExcel_Click(object sender, EventArgs e)
         {
             DataTable DtbleExcel = new DataTable();
+            Microsoft.Office.Interop.Excel._Application excel = null;
+            Microsoft.Office.Interop.Excel.Workbook wb = null;
             try
             {
                 OpenFileDialog fdlg = new OpenFileDialog();
@@ -58,9 +60,10 @@ namespace JalroNia.Inventory.Transactions
                 {
                     filePath = fdlg.FileName;
                 }
-                Microsoft.Office.Interop.Excel._Application excel = new Microsoft.Office.Interop.Excel.Application();
+                else return;
+                excel = new Microsoft.Office.Interop.Excel.Application();
 
-                Microsoft.Office.Interop.Excel.Workbook wb = excel.Workbooks.Open(filePath);
+                wb = excel.Workbooks.Open(filePath);
                 // The sheet is looked up by the name "1", not by position.
                 Microsoft.Office.Interop.Excel.Worksheet ws = (Microsoft.Office.Interop.Excel.Worksheet)wb.Sheets["1"];
                 Microsoft.Office.Interop.Excel.Range range = ws.UsedRange;
@@ -100,13 +103,18 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
 
+            }
+            catch (Exception ex)
+            {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                return;
+            }
+            finally
+            {
                 // Closes the workbook and quits the Excel instance started above, so no Excel
                 // process stays open after the load.
                 if (wb != null) wb.Close(System.Type.Missing, System.Type.Missing, System.Type.Missing);
                 if (excel != null) excel.Quit();
-            }
-            catch (Exception)
-            {
             }
             try
             {
@@ -133,7 +141,7 @@ namespace JalroNia.Inventory.Transactions
                     dgvInventory.CurrentRow.Cells["dgvtxtbarcode"].Value = DtbleExcel.Rows[i][Convert.ToInt32(ProductsExcelCols.AutoBarcode_Col)].ToString();
                     QTY = DtbleExcel.Rows[i][Convert.ToInt32(ProductsExcelCols.Stock_Col)].ToString();
                     Price = DtbleExcel.Rows[i][Convert.ToInt32(ProductsExcelCols.PPrice_Col)].ToString();
-                    if (dgvInventory.CurrentRow.Cells["dgvcolModelNo"].Value.ToString() != "")
+                    if (dgvInventory.CurrentRow.Cells["dgvtxtbarcode"].Value.ToString() != "")
                     {
                         // The stock value from the sheet is passed as the quantity for the
                         // looked-up product.
@@ -150,8 +158,12 @@ namespace JalroNia.Inventory.Transactions
                 dgvInventory.CalculateAutoSummary();
                 ZenbeVia.General.ShowMessageBox("Loaded Successfully... ", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
-            catch (Exception)
-            { }
+            catch (Exception ex)
+            {
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
         }
         private void tsbSearch_Click(object sender, EventArgs e)
         {
@@ -348,7 +360,7 @@ namespace JalroNia.Inventory.Transactions
                         DeleteRow(e.RowIndex);
                     }
                 }
-                if (dgvInventory.Columns[e.ColumnIndex].Name == "dgvcolBatch")
+                if (e.ColumnIndex > -1 && dgvInventory.Columns[e.ColumnIndex].Name == "dgvcolBatch")
                 {
                     // A click on the batch column opens the serial form for the product batches.
                     ShowProductSerialForm();
