@@ -204,7 +204,7 @@ namespace JalroNia.Inventory.Transactions
             btnEdit.Enabled = btnDelete.Enabled = btnPrint.Enabled = false;
             // Save is re-enabled only with the add right. Edit, delete and print stay off because
             // the voucher is not yet stored.
-            if (ZenbeVia.UserRights.HasAddRight(FormCode))
+            if (ZenbeVia.General.FINACIALYEARSTATUS != "N" && ZenbeVia.UserRights.HasAddRight(FormCode))
                 btnSave.Enabled = true;
 
             EnableControls();
