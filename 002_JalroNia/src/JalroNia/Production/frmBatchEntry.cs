@@ -42,12 +42,16 @@ namespace JalroNia.Production
 
         private void txtExpDays_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // The leading "0" turns an empty box into 0, so the date is left alone. This runs on
-            // every key, before the pressed key reaches the text.
-            if (Convert.ToInt32("0" + txtExpDays.Text) > 0)
+            // An empty or non-numeric box leaves the date alone. This runs on every key, so the
+            // update is posted to run after the pressed key reaches the text.
+            txtExpDays.BeginInvoke((Action)(() =>
             {
-                dtpExpDate.Value = ZenbeVia.General.SoftwareDate.AddDays(Convert.ToInt32("0" + txtExpDays.Text));
-            }
+                int days;
+                if (int.TryParse(txtExpDays.Text, out days) && days > 0)
+                {
+                    dtpExpDate.Value = ZenbeVia.General.SoftwareDate.AddDays(days);
+                }
+            }));
         }
     }
 }
