@@ -12,6 +12,21 @@ namespace JalroNia.Production
 {
     public partial class frmProduction : ZenbeVia.Windows.Forms.Form
     {
+        private System.Collections.Generic.List<object[]> createdBatchRows = new System.Collections.Generic.List<object[]>();
+        private bool batchCreateFailed = false;
+
+        private void RestoreCreatedBatchRows()
+        {
+            foreach (object[] row in createdBatchRows)
+            {
+                int rowIdx = (int)row[0];
+                dgvFGood.Rows[rowIdx].Cells["Barcode"].Value = row[1];
+                dgvFGood.Rows[rowIdx].Cells["BatchID"].Value = row[2];
+                dgvFGood.Rows[rowIdx].Cells["batchNew"].Value = row[3];
+            }
+            createdBatchRows.Clear();
+        }
+
         private bool Validate()
         {
             // A zero result from the date check rejects the save before any stock check runs.
@@ -39,7 +54,7 @@ namespace JalroNia.Production
                     double conFactor = pro.GetProductUnitQty(System.Convert.ToInt32(dgvRawMat.Rows[rwCnt].Cells["ProdID"].Value.ToString()), System.Convert.ToInt32(dgvRawMat.Rows[rwCnt].Cells["Unit"].Value.ToString()));
                     ToneStock = ToneStock*conFactor;
                     double KgStock = ZenbeVia.General.Val(dgvRawMat.Rows[rwCnt].Cells["Qty"].FormattedValue);
-                    if (ToneStock > KgStock)
+                    if (ToneStock < KgStock)
                     {
 
                         ZenbeVia.General.ShowMessageBox($"Stock Not available on Row {rwCnt + 1}" , "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
@@ -67,7 +82,7 @@ namespace JalroNia.Production
                     // fills in.
                     CreateBatch();
 
-                    Int64 result = Save();
+                    Int64 result = batchCreateFailed ? -1 : Save();
                     if (result > 0)
                     {
                         ZenbeVia.DB.CommitTrans();
@@ -81,6 +96,7 @@ namespace JalroNia.Production
                     else
                     {
                         ZenbeVia.DB.RollbackTrans();
+                        RestoreCreatedBatchRows();
                     }
                 }
                 else
@@ -148,10 +164,12 @@ namespace JalroNia.Production
         /// <summary>
         /// Creates a batch for each finished-goods row marked "NEW". On success it writes the
         /// generated barcode and batch ID back into the row and clears the marker, so the row is
-        /// not treated as new again. Failures are swallowed here, so the save carries on.
+        /// not treated as new again. A failure is reported and stops the save.
         /// </summary>
         private void CreateBatch()
         {
+            createdBatchRows.Clear();
+            batchCreateFailed = false;
             try
             {
                 // Rows.Count - 1 leaves out the grid's last row. The loop also stops at the first
@@ -193,6 +211,7 @@ namespace JalroNia.Production
 
                         if (pro.SaveBatch() > 0)
                         {
+                            createdBatchRows.Add(new object[] { cnt, dgvFGood.Rows[cnt].Cells["Barcode"].Value, dgvFGood.Rows[cnt].Cells["BatchID"].Value, dgvFGood.Rows[cnt].Cells["batchNew"].Value });
                             dgvFGood.Rows[cnt].Cells["Barcode"].Value = pro.AutoBarcode.ToString();
                             dgvFGood.Rows[cnt].Cells["BatchID"].Value = pro.ProductBatchID.ToString();
                             dgvFGood.Rows[cnt].Cells["batchNew"].Value= "";
@@ -202,6 +221,8 @@ namespace JalroNia.Production
                 }
             }
             catch (Exception er) {
+                batchCreateFailed = true;
+                ZenbeVia.General.ShowMessageBox("Batch creation failed : " + er.Message, "Validation", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
             }
         }
