@@ -214,11 +214,13 @@ namespace JalroNia.Production
                 {
                     // tag and frm default to 0 and the row count, so when some row is incomplete
                     // the loop below walks the whole grid from the top. When every row is
-                    // complete, the range is narrowed to the current row only.
-                    tag = dgvFGood.CurrentRow.Index;
-                    frm = tag + 1;
+                    // complete and the user declines printing all rows, the range is narrowed to
+                    // the current row only.
                     if (ZenbeVia.General.ShowMessageBox("Do you want to print all rows", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
-                    { return; }
+                    {
+                        tag = dgvFGood.CurrentRow.Index;
+                        frm = tag + 1;
+                    }
                 }
                 for (int row = tag; row < frm; row++) //GRID LOOP
                 {
@@ -356,7 +358,7 @@ namespace JalroNia.Production
         {
             isEdit = true;
             EnableControls();
-            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
             btnEdit.Enabled = btnDelete.Enabled = false;
         }
 
