@@ -79,10 +79,9 @@ namespace JalroNia.Production
                             dgvRawMat.Rows[iRawMatRow].Cells["colS_Stock"].Value = dtBillOfMaterials.Rows[dr]["inv_StockProduct_code"].ToString();
                             // colS_TotAmt receives the unscaled bill quantity.
                             dgvRawMat.Rows[iRawMatRow].Cells["colS_TotAmt"].Value = dtBillOfMaterials.Rows[dr]["inv_StockProduct_Qty"].ToString();
-                            // colS_Qty is the already-scaled value read back from colS_Rate, times
-                            // the bill quantity again. With the numbers above this gives 10 × 4 =
-                            // 40, and rounding from the currency format carries into it.
-                            dgvRawMat.Rows[iRawMatRow].Cells["colS_Qty"].Value = (ZenbeVia.General.Val(dgvRawMat.Rows[iRawMatRow].Cells["colS_Rate"].Value) * ZenbeVia.General.Val(dtBillOfMaterials.Rows[dr]["inv_StockProduct_Qty"].ToString())).ToString();
+                            // colS_Qty is the bill quantity multiplied by the scale factor. With
+                            // the numbers above this gives 4 × 2.5 = 10.
+                            dgvRawMat.Rows[iRawMatRow].Cells["colS_Qty"].Value = (dQty * dDgdfgp).ToString();
                             dgvRawMat.Rows[iRawMatRow].Cells["colS_masunit"].Value = dtBillOfMaterials.Rows[dr]["inv_StockProduct_masterUnit"].ToString();
                             dgvRawMat.Rows[iRawMatRow].Cells["colS_Count"].Value = dtBillOfMaterials.Rows[dr]["Unit_Count"].ToString();
                             dgvRawMat.Rows[iRawMatRow].Cells["colS_Pack"].Value = dtBillOfMaterials.Rows[dr]["Packing"].ToString();
@@ -127,6 +126,7 @@ namespace JalroNia.Production
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
 
             // These totals run even when the load above threw part way, so they are computed over
@@ -371,11 +371,10 @@ namespace JalroNia.Production
                                         // load, because the cell is briefly overwritten with the
                                         // picked product's name and id.
                                         strProdCode = dgvByProducts.Rows[iRow].Cells["colBP_Product"].Value.ToString();
-                                        // The popup list is indexed by the by-product grid's
-                                        // current row number, not by the popup's own selection.
-                                        dgvByProducts.CurrentRow.Cells["colBP_Product"].Value = dgvBYProduct.Rows[iRow].Cells["colByProdName"].Value;
-                                        dgvByProducts.CurrentRow.Cells["colBP_ProdCode"].Value = dgvBYProduct.Rows[iRow].Cells["colBYProdId"].Value;
-                                        iProdID = Convert.ToInt64(dgvBYProduct.Rows[iRow].Cells["colBYProdId"].Value);
+                                        // The popup list is read at the popup's own selection.
+                                        dgvByProducts.CurrentRow.Cells["colBP_Product"].Value = dgvBYProduct.CurrentRow.Cells["colByProdName"].Value;
+                                        dgvByProducts.CurrentRow.Cells["colBP_ProdCode"].Value = dgvBYProduct.CurrentRow.Cells["colBYProdId"].Value;
+                                        iProdID = Convert.ToInt64(dgvBYProduct.CurrentRow.Cells["colBYProdId"].Value);
 
                                         LoadProdBratchBYGrid(iProdID);
                                         dgvByProducts.CurrentRow.Cells["colBP_Product"].Value = strProdCode;
