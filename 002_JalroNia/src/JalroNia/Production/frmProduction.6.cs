@@ -97,7 +97,7 @@ namespace JalroNia.Production
                 if (table.Rows.Count == 0)
                 {
                     view.RowFilter = "";
-                    view.RowFilter = "(ManualBarCode = " + str2;
+                    view.RowFilter = "(ManualBarCode = '" + str2.Replace("'", "''") + "')";
                     table = view.ToTable();
                 }
             }
