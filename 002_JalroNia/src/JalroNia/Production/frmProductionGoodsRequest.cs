@@ -72,16 +72,16 @@ namespace JalroNia.Production
                                 this.dgvRawMat.CurrentRow.Cells["colSelectMaterialCode"].Value = dgvRmProduct.Rows[idx].Cells["colSelectMaterialName"].Value;
                                 intProductBatchID = Convert.ToInt64(dgvRmProduct.Rows[idx].Cells["colSelectProductID"].Value);
 
-                                LoadProdBratchRmGrid(intProductBatchID);
+                                bool blnBatchLoaded = LoadProdBratchRmGrid(intProductBatchID);
 
 
                                 this.dgvRawMat.CurrentRow.Cells["colSelectRMBatchCode"].Value = sBatchCode;
 
-                                if (dgvRmPrdBatch.Rows.Count == 1)
+                                if (blnBatchLoaded && dgvRmPrdBatch.Rows.Count == 1)
                                 { // No need to show batch selection popup
                                     ProductBatchToRawMaterialGrid();
                                 }
-                                else if (dgvRmPrdBatch.Rows.Count > 1)
+                                else if (blnBatchLoaded && dgvRmPrdBatch.Rows.Count > 1)
                                 {
                                     pnlProducts.Visible = true;
                                     dgvRmPrdBatch.Visible = true;
@@ -129,6 +129,7 @@ namespace JalroNia.Production
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProduct = new DataSet();
                 dsProduct = new Products().GetProductBatches(ProductID, Convert.ToInt64(ZenbeVia.General.Val(this.cbWarehouse.SelectedValue?.ToString())));
                 if (dsProduct.Tables.Count > 0)
@@ -247,6 +248,8 @@ namespace JalroNia.Production
             string Pcd = dgvFGood.CurrentRow.Cells["colSelectProductCode"].FormattedValue.ToString();
             if (Pcd == "") Pcd = Brcd;
             dvRow = new Products().GetProductsForManufacture(false, true, Pcd, Brcd).DefaultView;
+            Pcd = Pcd.Replace("'", "''");
+            Brcd = Brcd.Replace("'", "''");
             Boolean ShowAutoSmy;
 
             ShowAutoSmy = this.dgvFGood.ShowAutoSummary;
@@ -327,6 +330,7 @@ namespace JalroNia.Production
             {
                 this.dgvFGood.CurrentRow.Cells["colSelectProductName"].Value = "";
                 this.dgvFGood.CurrentCell = this.dgvFGood["colSelectProductName", this.dgvFGood.CurrentCell.RowIndex];
+                this.dgvFGood.ShowAutoSummary = ShowAutoSmy;
             }
         }
     }
