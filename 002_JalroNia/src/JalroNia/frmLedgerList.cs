@@ -263,6 +263,7 @@ namespace JalroNia
                 // In name-and-address mode the chosen row is copied into the calling form by
                 // member name through reflection. A renamed member on that form raises
                 // MissingMemberException here.
+                if (dgvLedgerList.CurrentRow == null) return;
                 if (LoadNameAndAddressOnly == true && ZenbeVia.General.DBID_VALUE.Trim() == ZenbeVia.EncryptionProvider.Decrypt("cBaPGCyHr/YsdP1wgiwUes0+xJNl6u+s"))
                 {
                     SetMemberValue(GetMemberValue(frmObj, ZenbeVia.EncryptionProvider.Decrypt("qOSHfZmqifcvPFsgLC0PXA==")), ZenbeVia.EncryptionProvider.Decrypt("pl27owZWo3g="), dgvLedgerList.CurrentRow.Cells[ZenbeVia.EncryptionProvider.Decrypt("0eUAYfzOL3ZFVNkR/Sx9aA==")].FormattedValue.ToString());
@@ -402,8 +403,13 @@ namespace JalroNia
                 {
                     long ledgerId = 0;
                     ledgerId = Convert.ToInt64(dgvLedgerList.Rows[0].Cells[ZenbeVia.EncryptionProvider.Decrypt("3qqYs5lbXfe67EYaEPorCg==")  ].Value);
-                    this.Combo.refreshAccountLedgers();
-                    this.Combo.SelectedValue = ledgerId;
+                    ZenbeVia.General.LastCreatedPartyLedgerID = (int)ledgerId;
+                    if (this.Combo != null)
+                    {
+                        this.Combo.refreshAccountLedgers();
+                        this.Combo.SelectedValue = ledgerId;
+                    }
+                    if (this.txt != null) this.txt.Text = ledgerId.ToString();
                     this.Close();
 
                 }
@@ -427,8 +433,13 @@ namespace JalroNia
                 {
                     long ledgerId = 0;
                     ledgerId = Convert.ToInt64(dgvLedgerList.CurrentRow.Cells[ZenbeVia.EncryptionProvider.Decrypt("3qqYs5lbXfe67EYaEPorCg==")  ].Value);
-                    this.Combo.refreshAccountLedgers();
-                    this.Combo.SelectedValue = ledgerId;
+                    ZenbeVia.General.LastCreatedPartyLedgerID = (int)ledgerId;
+                    if (this.Combo != null)
+                    {
+                        this.Combo.refreshAccountLedgers();
+                        this.Combo.SelectedValue = ledgerId;
+                    }
+                    if (this.txt != null) this.txt.Text = ledgerId.ToString();
                     this.Close();
                 }
                 else
