@@ -383,6 +383,8 @@ namespace JalroNia
 
         private void dgvPendingBTO_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvPendingBTO.CurrentRow == null)
+                return;
             try
             {
                 // The grid Tag is "bto" only after a non-empty pending BTO list has been bound
@@ -394,6 +396,8 @@ namespace JalroNia
                     // ShowDialog returns, because every later query in this form reads BRANCHID.
                     long lFromBranchID = ZenbeVia.General.BRANCHID;
                     string strFromBranch = ZenbeVia.General.BRANCHNAME;
+                    try
+                    {
 
                     // The "0" prefix lets an empty cell convert to 0 instead of throwing, and it
                     // does not change a number that is present: "" becomes "0", which is 0, and
@@ -414,12 +418,15 @@ namespace JalroNia
                     // even if the user closes the dialog without saving.
                     ZenbeVia.General.SaveUserActions("BTO/BTI Transfer: " + dgvPendingBTO.CurrentRow.Cells["BTO No"].FormattedValue.ToString(), "I", "0.00", "");
                     f.ShowDialog();
-
+                    }
+                    finally
+                    {
                     // This restores the logged-in branch before the list is reloaded.
                     // ShowPendingBTOAndOtherTrans sends BRANCHID as @HOID and @BranchID, so it
                     // must see the original branch again.
                     ZenbeVia.General.BRANCHID = lFromBranchID;
                     ZenbeVia.General.BRANCHNAME = strFromBranch;
+                    }
 
                     ShowPendingBTOAndOtherTrans();
                 }
