@@ -301,8 +301,11 @@ namespace JalroNia
 			if (mnuStartStopZatcaAutoSync.Checked)
 			{
 				mnuStartStopZatcaAutoSync.Text = "Stop ZATCA Auto Sync";
-				// RunWorkerAsync throws if the worker is still busy from an earlier start.
-				bgWorkedKsaEinvoiceSync.RunWorkerAsync();
+				// RunWorkerAsync is called only when the worker is not still busy from an earlier start.
+				if (!bgWorkedKsaEinvoiceSync.IsBusy)
+				{
+					bgWorkedKsaEinvoiceSync.RunWorkerAsync();
+				}
 			}
 			else
 			{
