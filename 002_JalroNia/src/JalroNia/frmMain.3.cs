@@ -131,10 +131,10 @@ namespace JalroNia
                 string FormText = "Briterel";
                 string sql = "";
                 DataSet dsBranch = new DataSet();
-                // This assumes the branch row exists. An empty result throws, and the catch skips
-                // the rest of the load.
+                // Takes the branch row when the lookup returns one.
                 dsBranch = new ZenbeVia.Branch().LoadBranchByID(ZenbeVia.General.BRANCHID);
-                FormText += dsBranch.Tables[0].Rows[0]["BranchName"].ToString();
+                if (dsBranch.Tables.Count > 0 && dsBranch.Tables[0].Rows.Count > 0)
+                    FormText += dsBranch.Tables[0].Rows[0]["BranchName"].ToString();
                 this.Text = "Briterel ERP" + FormText;
                 this.WindowState = FormWindowState.Maximized;
                 if (!MainSettings.MaintainTaxes)
@@ -238,9 +238,8 @@ namespace JalroNia
                 {
                     lblProductActivationDetails.Visible = true;
                     // Drop the first four characters of the serial. A 12-character serial shows
-                    // its last 8. A serial shorter than four characters throws here, and the outer
-                    // catch then skips every later step of the load.
-                    lblProductActivationDetails.Text = "Your Product Code" + "-" + ZenbeVia.General.PRODUCTSERIAL.Substring(4, ZenbeVia.General.PRODUCTSERIAL.Length - 4);
+                    // its last 8. A serial shorter than four characters is shown as it is.
+                    lblProductActivationDetails.Text = "Your Product Code" + "-" + (ZenbeVia.General.PRODUCTSERIAL.Length >= 4 ? ZenbeVia.General.PRODUCTSERIAL.Substring(4) : ZenbeVia.General.PRODUCTSERIAL);
                     btnSync.Left = lblProductActivationDetails.Right + 50;
                     btnPendingBTO.Left = btnSync.Right + 10;
                 }
@@ -282,8 +281,9 @@ namespace JalroNia
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
             // This call sits outside the try, so it runs even after a failed load. Its spacing
             // replaces the +50 and +10 offsets set above.
