@@ -187,10 +187,9 @@ namespace JalroNia
             {
                     if (ZenbeVia.General.DBID_VALUE == "INSSCHOOL")
                     {
-                        // The non-tax variant passes an empty prefix and "PINVOICE" as the voucher
-                        // type, where the tax variant above uses "SI" and the sales-invoice
-                        // voucher type.
-                        JalroNia.Inventory.Transactions.frmSalesInvoices f = new JalroNia.Inventory.Transactions.frmSalesInvoices("S", "", "", "","PINVOICE");
+                        // The non-tax variant passes an empty prefix, where the tax variant above
+                        // uses "SI". Both pass the sales-invoice code "SI" as the window title.
+                        JalroNia.Inventory.Transactions.frmSalesInvoices f = new JalroNia.Inventory.Transactions.frmSalesInvoices("S", "", "", "", FrameworkParams.VoucherTypeSalesInvoice);
                         f.MdiParent = this;
                         f.Show();
                     }
