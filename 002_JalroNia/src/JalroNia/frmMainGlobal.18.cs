@@ -10,6 +10,8 @@ namespace JalroNia
     {
         private void dgvPendingBTI_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvPendingBTI.CurrentRow == null)
+                return;
             if (ZenbeVia.General.IS_APP_GLOBAL)
             {
                 // The grid shows a two-digit-year date, and prefixing "20" turns it into a full
@@ -121,6 +123,8 @@ namespace JalroNia
 
         private void dgvRejectedBTI_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvRejectedBTI.CurrentRow == null)
+                return;
             string strReplyStatus = dgvRejectedBTI.CurrentRow.Cells["ReplyExtended2"].FormattedValue.ToString();
 
             // ReplyExtended2 decides whether the transfer reopens as BTI or BTO. Any other value
