@@ -160,9 +160,9 @@ namespace JalroNia
                 DataSet dsBr = new DataSet();
                 General.Classes.Branch OBranch = new General.Classes.Branch();
                 dsBr = OBranch.LoadBranchByID(ZenbeVia.General.BRANCHID);
-                // Takes the first row of the branch lookup. An empty result throws here, and the
-                // rest of startup is then skipped.
-                BranchName += dsBr.Tables[0].Rows[0]["Name"].ToString();
+                // Takes the first row of the branch lookup when the lookup returns one.
+                if (dsBr.Tables.Count > 0 && dsBr.Tables[0].Rows.Count > 0)
+                    BranchName += dsBr.Tables[0].Rows[0]["Name"].ToString();
                 SetText(BranchName);
                 this.WindowState = FormWindowState.Maximized;
 
@@ -292,8 +292,8 @@ namespace JalroNia
                 {
                     lblProductActivationDetails.Visible = true;
                     // Drops the first four characters of the serial. A serial shorter than 4
-                    // characters throws and ends the startup sequence.
-                    lblProductActivationDetails.Text = " Serial No : " + ZenbeVia.General.PRODUCTSERIAL.Substring(4);
+                    // characters is shown as it is.
+                    lblProductActivationDetails.Text = " Serial No : " + (ZenbeVia.General.PRODUCTSERIAL.Length >= 4 ? ZenbeVia.General.PRODUCTSERIAL.Substring(4) : ZenbeVia.General.PRODUCTSERIAL);
                     btnSync.Left = lblProductActivationDetails.Right + 50;
                     btnPendingBTO.Left = btnSync.Right + 10;
                 }
@@ -369,6 +369,7 @@ namespace JalroNia
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
 
             // Button positions are recomputed here, which overrides the +50 and +10 offsets set
