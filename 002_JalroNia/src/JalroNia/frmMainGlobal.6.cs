@@ -278,7 +278,7 @@ namespace JalroNia
         {           
             // Supervisor (SUP) and administrator (ADM) user types may open the form even without
             // the show right for its code.
-            if (UserRights.HasShowRight("20037") || (ZenbeVia.General.USERTYPECODE == "SUP") || ZenbeVia.General.USERTYPECODE == "ADM")
+            if (UserRights.HasShowRight("20022") || (ZenbeVia.General.USERTYPECODE == "SUP") || ZenbeVia.General.USERTYPECODE == "ADM")
             {
                 // The selector is created and not kept; it is given this window as owner and the
                 // form code to open.
