@@ -262,7 +262,7 @@ namespace JalroNia
             public string AdditionalInfo { get; set; }
         }
 
-        private void btnLogin_Click(object sender, EventArgs e)
+        private async void btnLogin_Click(object sender, EventArgs e)
         {
             // The ID is trimmed, so an ID made only of whitespace counts as blank.
             if (txtMyId.Text.Trim().Length == 0)
@@ -272,9 +272,9 @@ namespace JalroNia
             }
             _hubProxy.Invoke("Login", txtMyId.Text.Trim());
 
-            // Wait blocks the click handler until the start attempt finishes, so the connection ID
-            // dialog appears before the handler returns.
-            startConnectionsAsync().Wait();
+            // The start attempt is awaited, so the UI thread stays free while it completes and
+            // the connection ID dialog appears once it finishes.
+            await startConnectionsAsync();
         }
 
         private async Task startConnectionsAsync()
