@@ -76,6 +76,8 @@ namespace JalroNia
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(446, 286);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.label1);
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.Name = "frmReceiptVoucher";
