@@ -36,6 +36,7 @@ namespace JalroNia {
 			v3.DpiX = 72.0f;
 			v3.DpiY = 72.0f;
 			v3.Module = (float)2;
+			pictureBox1.Image = v3.BarCodeImage;
 		}
 		private void button2_Click(object sender, EventArgs e) {
 			string v1 = "[{\"FirstName\":\"anita1\",\"LastName\":\"abc1\"},{\"FirstName\":\"anita2\",\"LastName\":\"abc2\"},{\"FirstName\":\"anita3\",\"LastName\":\"abc3\"},{\"FirstName\":\"anita4\",\"LastName\":\"abc4\"},{\"FirstName\":\"anita5\",\"LastName\":\"abc5\"},{\"FirstName\":\"anita6\",\"LastName\":\"abc6\"},{\"FirstName\":\"anita7\",\"LastName\":\"abc7\"},{\"FirstName\":\"anita8\",\"LastName\":\"abc8\"},{\"FirstName\":\"anita9\",\"LastName\":\"abc9\"},{\"FirstName\":\"anita10\",\"LastName\":\"abc10\"}]";
