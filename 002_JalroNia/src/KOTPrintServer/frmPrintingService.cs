@@ -218,10 +218,11 @@ namespace KOTPrintServer
         }
         private void btnSetBranch_Click(object sender, EventArgs e)
         {
+            string selectedBranch = cbBranch.SelectedValue.ToString();
             StreamWriter writer = new StreamWriter("POS_KOTPrintBranch.xml");
             // Stores the selected branch as the file's first line, which
             // GetDefaultPrintServiceBranch reads back on the next start.
-            writer.WriteLine(cbBranch.SelectedValue.ToString());
+            writer.WriteLine(selectedBranch);
             writer.Close();
             General.ShowMessageBox("Settings saved successfully! Please restart application.", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             this.Close();
