@@ -36,6 +36,8 @@ namespace PelneTo
                 lblCustomerType.Text = this.CUSTOMER_TYPE = "COMPANY";
             else
                 lblCustomerType.Text = this.CUSTOMER_TYPE = "";
+            if (cbParty.SelectedValue == null)
+                return;
             // Any ledger that is not under Cash or Bank is treated as a credit sale. Only credit
             // parties get their balance shown, contact details filled in and the credit-stop flag
             // set.
@@ -55,7 +57,7 @@ namespace PelneTo
                     dsPartyMaster = new Parties().LoadActiveParties();
                 dvParty = dsPartyMaster.Tables[0].DefaultView;
                     // The filter is built from SelectedValue, so it must be numeric. A null
-                    // selection throws here.
+                    // selection returns at the start of the handler.
                     dvParty.RowFilter = "[ledger id]=" + cbParty.SelectedValue.ToString();
                     partynames = dvParty.ToTable();
                 if (partynames.Rows.Count == 0)
@@ -94,16 +96,13 @@ namespace PelneTo
                             if (txtGstNo.Length > 0)
                             {
                                 // The format check runs only for country 1: exactly 15 characters,
-                                // starting "32" and ending "1Z5". On failure the method returns
-                                // early, so the price category and the credit-stop flag are not
-                                // updated, and the credit-limit check at the end is skipped for
-                                // this selection.
+                                // starting with a two-digit state code. On failure a message is
+                                // shown and the party setup goes on.
                                 if (MainSettings.CountryID == 1)
                                 {
-                                    if (txtGstNo.Length != 15 || !txtGstNo.StartsWith("32") || !txtGstNo.EndsWith("1Z5"))
+                                    if (txtGstNo.Length != 15 || !char.IsDigit(txtGstNo[0]) || !char.IsDigit(txtGstNo[1]))
                                     {
                                         General.ShowMessageBox("Check GST UIN for Party");
-                                        return;
                                     }
                                 }
                             }
@@ -176,9 +175,8 @@ namespace PelneTo
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     creditLimit = General.Val(ds.Tables[0].Rows[0]["Credit Limit"].ToString());
-                    // Convert.ToInt32 throws on an empty Credit Days value. That exception lands
-                    // in the catch and returns false.
-                    CreditDays = Convert.ToInt32(ds.Tables[0].Rows[0]["Credit Days"].ToString());
+                    // An empty Credit Days value reads as 0.
+                    CreditDays = (int)General.Val(ds.Tables[0].Rows[0]["Credit Days"].ToString());
                     // A credit limit of 0 means no limit. The projected balance includes the
                     // current bill: for example, a balance of 800 plus a grand total of 300 gives
                     // 1100, which exceeds a limit of 1000.
