@@ -153,6 +153,10 @@ namespace PelneTo
                     bool IsCardFound = false;
                     if (cbCardNo.Text.Trim().Length == 0)
                         txtDiscount.Focus();
+                    if (RedeemAmt > 0)
+                        txtDiscount.Text = "0.00";
+                    RedeemAmt = 0;
+                    lblRedeemPoints.Text = "";
                     ds = new CydaVo.Masters.PrivilageCard().LoadLoyaltyCardByCardNoAllBranch(cbCardNo.Text.ToString());
                     if (ds.Tables[0].Rows.Count > 0)
                     {
@@ -217,7 +221,7 @@ namespace PelneTo
                 polsms.PrevilegeCardNumber = cbCardNo.Text;
                 polsms.CustomerName = lblCustomerName.Text;
                 polsms.SendSMS("PN", MobileNumber, true);
-                if (General.ShowMessageBox("An One Time Password(OTP) is Sent to the Customer's Requested Number \r\n Last 6 digits of OTP is " + OTP + "  Are you sure to use the Points? ", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes)
+                if (General.ShowMessageBox("An One Time Password(OTP) is Sent to the Customer's Requested Number \r\n Are you sure to use the Points? ", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes && PromptOtp() == OTP)
                 {
                     txtDiscount.Text = btn.Tag.ToString();
                     lblRedeemPoints.Text = btn.Text;
@@ -230,6 +234,27 @@ namespace PelneTo
                 txtDiscount.Text = "0.00";
                 lblRedeemPoints.Text = "";
                 RedeemAmt = 0;
+            }
+        }
+
+        private static string PromptOtp()
+        {
+            using (System.Windows.Forms.Form dlg = new System.Windows.Forms.Form())
+            {
+                System.Windows.Forms.TextBox txt = new System.Windows.Forms.TextBox();
+                System.Windows.Forms.Button ok = new System.Windows.Forms.Button();
+                dlg.Text = "Enter OTP";
+                dlg.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+                dlg.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+                dlg.ClientSize = new System.Drawing.Size(220, 75);
+                txt.SetBounds(10, 10, 200, 22);
+                ok.Text = "OK";
+                ok.DialogResult = System.Windows.Forms.DialogResult.OK;
+                ok.SetBounds(135, 42, 75, 25);
+                dlg.Controls.Add(txt);
+                dlg.Controls.Add(ok);
+                dlg.AcceptButton = ok;
+                return dlg.ShowDialog() == System.Windows.Forms.DialogResult.OK ? txt.Text.Trim() : "";
             }
         }
 
