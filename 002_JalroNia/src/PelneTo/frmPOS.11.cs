@@ -83,7 +83,7 @@ namespace PelneTo
                             General.ShowMessageBox("Rate is greater than MRP at serial " + (i + 1) + ". Correct the Amounts to proceed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return false;
                         }
-                        else if (Rate2 * MRPRate > MRR && CostRate == 0 && dgvInventory.CurrentRow.Cells["IsServiceItem"].FormattedValue.ToString() != "1")
+                        else if (Rate2 * MRPRate > MRR && CostRate == 0 && dgvInventory.Rows[i].Cells["IsServiceItem"].FormattedValue.ToString() != "1")
                         {
                             General.ShowMessageBox("Rate is greater than MRP at serial " + (i + 1) + ". Correct the Amounts to proceed", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                             return false;
@@ -196,7 +196,7 @@ namespace PelneTo
                     // The voucher is committed only when Save returned a master ID and the
                     // branch-level value check agrees. Otherwise the whole transaction is rolled
                     // back and nothing below runs.
-                    if (j > 1 & CheckRes)
+                    if (j > 0 & CheckRes)
                     {
                         if (DB.CommitTrans())
                         {
