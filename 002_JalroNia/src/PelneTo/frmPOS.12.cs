@@ -199,7 +199,7 @@ namespace PelneTo
                     PrivilageCardID = Convert.ToInt32("0" + dsTransLocal.Tables[0].Rows[0]["PrivilageCardID"].ToString());
                     lblAddPrvAmount.Text = General.Val(dsTransLocal.Tables[0].Rows[0]["AdditionalCard"].ToString()).ToString(General.GetNumericFormat());
                     txtRedeem.Text = General.Val(dsTransLocal.Tables[0].Rows[0]["Redeem"].ToString()).ToString(General.GetNumericFormat());
-                    RedeemPoint = General.Val(dsTransLocal.Tables[0].Rows[0]["PriceCategoryID"].ToString());
+                    RedeemPoint = General.Val(dsTransLocal.Tables[0].Rows[0]["Redeem"].ToString());
                     lblCouponAmountTotal.Text = dsTransLocal.Tables[0].Rows[0]["CouponAmount"].ToString();
 
                     CUSTOMER_TYPE = lblCustomerType.Text = dsTransLocal.Tables[0].Rows[0]["CustomerType"].ToString();
