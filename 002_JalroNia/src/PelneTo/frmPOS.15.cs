@@ -406,18 +406,20 @@ namespace PelneTo
                         if (!IsAuthorised)
                             return;
 
-                        // The count is decremented here and again inside SetHoldButtonText, so
-                        // closing a bill lowers OpenedFormCount by two.
-                        OpenedFormCount--;
+                        // The count is decremented once, inside SetHoldButtonText, which
+                        // frmPOS_FormClosing runs on this path once it is authorised.
                         this.Close();
-                        SetHoldButtonText();
                     }
                     else
                     {
-                        OpenedFormCount--;
                         this.Close();
                         SetHoldButtonText();
                     }
+                }
+                else
+                {
+                    this.Close();
+                    SetHoldButtonText();
                 }
             }
             // Runs even when the close prompt is declined; when no windows are counted as open,
