@@ -226,7 +226,7 @@ namespace PelneTo
                 int firstFreeRow = this.dgvInventory.FirstFreeRow;
                 for (int i = 0; i < firstFreeRow; i++)
                 {
-                    if (this.dgvInventory.Rows[i].Cells["Barcode"].FormattedValue.ToString() == ScannedBarcode && this.dgvInventory.Rows[i].Cells["ItemName"].FormattedValue.ToString() != "" && this.dgvInventory.Rows[i].Cells["ItemName"].FormattedValue == (object)"")
+                    if (this.dgvInventory.Rows[i].Cells["Barcode"].FormattedValue.ToString() == ScannedBarcode && this.dgvInventory.Rows[i].Cells["ItemName"].FormattedValue.ToString() != "" && this.dgvInventory.Rows[i].Cells["ItemName"].FormattedValue != (object)"")
                     {
                         double num = General.Val(this.dgvInventory.Rows[i].Cells["Qty"].Value);
                         // Auto summary stays off during the edit and row move, is switched on for
@@ -309,9 +309,9 @@ namespace PelneTo
             {
                 return;
             }
-            // The cast assumes the cell holds a string or null. Convert.ToInt32 throws if Qty is
-            // not numeric text.
-            if ((string)this.dgvInventory.Rows[this.LastSelectedRowNumber].Cells["ItemName"].Value == "" && Convert.ToInt32(this.dgvInventory.Rows[this.LastSelectedRowNumber].Cells["Qty"].Value) > 0)
+            // An item cell that is null or empty marks an empty line. Convert.ToInt32 throws if
+            // Qty is not numeric text.
+            if (Convert.ToString(this.dgvInventory.Rows[this.LastSelectedRowNumber].Cells["ItemName"].Value) == "" && Convert.ToInt32(this.dgvInventory.Rows[this.LastSelectedRowNumber].Cells["Qty"].Value) >= 0)
             {
                 General.ShowMessageBox("Select Item", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 this.txtBarcode.Focus();
