@@ -351,7 +351,12 @@ namespace PelneTo
                 sms.SendSMS("SMS_FOR_REDEEM_POINTS", txtMobileNo.Text, true);
 
 
-                if (General.ShowMessageBox("Please Confirm with OTP\r\n As Received From Customer\r\n OTP:" + otpText + "\r\n Do you Want To Redeem Loyalty Point?", "Redeem Loyalty Points",
+                if (frmAllinOnePayment.PromptOtp() != otpText)
+                {
+                    General.ShowMessageBox("Invalid OTP", "Redeem Loyalty Points", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    return;
+                }
+                if (General.ShowMessageBox("Do you Want To Redeem Loyalty Point?", "Redeem Loyalty Points",
                  MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
 
