@@ -436,9 +436,9 @@ namespace PelneTo
                 }
                 else
                 {
-                    // In manual-ledger mode this still checks the card selection, not the ledger
-                    // selection, before reading cbledgerbank. If the card selection is null, the
-                    // whole settlement panel is disabled.
+                    // In manual-ledger mode this checks the card selection before reading
+                    // cbledgerbank; BankCardValidations refuses an add with no ledger chosen. If
+                    // the card selection is null, the whole settlement panel is disabled.
                     if (cbBankcards.SelectedValue != null)
                     {
                         BankCardledger = Convert.ToInt64(cbledgerbank.SelectedValue);
@@ -642,6 +642,17 @@ namespace PelneTo
                     txtcardTotal.Text = General.Val(lblCardPnlBalance.Text).ToString();
                     return false;
                 }
+                if (chkledger.Checked && cbledgerbank.SelectedValue == null)
+                {
+                    General.ShowMessageBox("Selecting Ledger is must.",
+                       "",
+                       MessageBoxButtons.OK,
+                       MessageBoxIcon.Asterisk,
+                       MessageBoxDefaultButton.Button1,
+                       MessageBoxOptions.DefaultDesktopOnly,
+                       false);
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -654,7 +665,7 @@ namespace PelneTo
                        false);
             }
             // Parse failures and exceptions still return true, so only an amount above the balance
-            // blocks the add.
+            // or a manual ledger not chosen blocks the add.
             return true;
         }
 
