@@ -197,9 +197,9 @@ namespace PelneTo
                             if (grossrate > 0)
                             {
                                 pval = General.Val(dgvInventory.Rows[GiftProductRow].Cells["dgvtxtRate"].Value.ToString()) / (1 + grossrate / 100.00);
-                                // Stores the tax-exclusive rate in the MRP cell, e.g. rate 236 at
+                                // Stores the tax-exclusive rate in the net rate cell, e.g. rate 236 at
                                 // 18% gives 200.
-                                dgvInventory.Rows[GiftProductRow].Cells["dgvtxtMRP"].Value = pval.ToString(DecimalPoints);
+                                dgvInventory.Rows[GiftProductRow].Cells["dgvtxtNetRate"].Value = pval.ToString(DecimalPoints);
                             }
                             CalculateRowAmount(GiftProductRow);
                             // Marks the bill as holding a claimed gift so the "Info" path will not
