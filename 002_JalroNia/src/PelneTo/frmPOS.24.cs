@@ -21,6 +21,7 @@ namespace PelneTo
         private bool LoadGiftOnProductDetailsToGrid(long ProducTBatchid = 0)
         {
             DataSet dSend;
+            var showAutSum = dgvInventory.ShowAutoSummary;
 
 
             try
@@ -89,8 +90,8 @@ namespace PelneTo
 
                     // Auto summary is switched off while the row is filled so totals are not
                     // recomputed on every cell write, and is restored before CalculateRowAmount.
-                    // If the user cancels the message box below, it stays off.
-                    var showAutSum = dgvInventory.ShowAutoSummary;
+                    // On every other path it is restored when the method leaves.
+                    showAutSum = dgvInventory.ShowAutoSummary;
                     dgvInventory.ShowAutoSummary = false;
                     long giftBatchId = 0;
                     // Throws FormatException when GiftBatchId is empty or DBNull, which lands in
@@ -186,6 +187,10 @@ namespace PelneTo
             {
                 General.ShowMessageBox(Exp.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
 
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = showAutSum;
             }
             return true;
         }
