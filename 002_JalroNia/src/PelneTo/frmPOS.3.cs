@@ -37,6 +37,7 @@ namespace PelneTo
                 // even one that later fails.
                 pnlLastBillDetails.Visible = false;
 
+                var ShowAutoSummaryResetValue = dgvInventory.ShowAutoSummary;
                 try
                 {
                     double Qty = 0;
@@ -99,9 +100,9 @@ namespace PelneTo
                     dtProductDetails = dvProducts.ToTable();
 
                     // The summary row is switched off while the cells are written. The previous
-                    // setting is captured here so it can be put back on the single-match path
-                    // further down.
-                    var ShowAutoSummaryResetValue = dgvInventory.ShowAutoSummary;
+                    // setting is captured here so it can be put back when the scan ends, on
+                    // every path.
+                    ShowAutoSummaryResetValue = dgvInventory.ShowAutoSummary;
                     dgvInventory.ShowAutoSummary = false;
                     // With UseProductCode false, the scanned text goes through Val before it is
                     // put in the filter. Leading zeros and any trailing non-numeric text are lost,
@@ -118,7 +119,7 @@ namespace PelneTo
                     }
                     else
                     {
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(1793992259 << 1 ^ -706996298) + txtBarcode.Text + StringProtection.Decoder.Get(-466986250 >> 3 ^ -58389420);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(1793992259 << 1 ^ -706996298) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(-466986250 >> 3 ^ -58389420);
                     }
 
                     dtExactMatch = dvProducts.ToTable();
@@ -129,7 +130,7 @@ namespace PelneTo
                         // dvProducts.ToTable() again from the full result of the first query,
                         // never from the previous pass's subset.
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(1031552717 ^ 1031562653) + txtBarcode.Text + StringProtection.Decoder.Get(1433399309 ^ -1008411330 ^ -1769248199);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(1031552717 ^ 1031562653) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(1433399309 ^ -1008411330 ^ -1769248199);
                         dtExactMatch = dvProducts.ToTable();
                         // The flag is set only when this pass actually found rows. A later pass
                         // that finds nothing leaves it false, and the discount and unit logic
@@ -144,7 +145,7 @@ namespace PelneTo
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(-258839518 ^ -258853036) + txtBarcode.Text + StringProtection.Decoder.Get(~910394460 ^ -910410583);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(-258839518 ^ -258853036) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(~910394460 ^ -910410583);
                         dtExactMatch = dvProducts.ToTable();
                         if (dtExactMatch.Rows.Count > 0)
                             isSuperBarcode = true;
@@ -153,7 +154,7 @@ namespace PelneTo
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(-8560699 ^ -8584169) + txtBarcode.Text + StringProtection.Decoder.Get(-335091477 >> 5 ^ -10457011);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(-8560699 ^ -8584169) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(-335091477 >> 5 ^ -10457011);
                         dtExactMatch = dvProducts.ToTable();
                         if (dtExactMatch.Rows.Count > 0)
                             isSuperBarcode = true;
@@ -164,7 +165,7 @@ namespace PelneTo
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(1366586573 ^ 1366568761) + txtBarcode.Text + StringProtection.Decoder.Get(unchecked(-96740235 + 902581806) ^ 805858729);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(1366586573 ^ 1366568761) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(unchecked(-96740235 + 902581806) ^ 805858729);
                         dtExactMatch = dvProducts.ToTable();
                         if (dtExactMatch.Rows.Count > 0)
                             isCorporateBarcode = true;
@@ -174,7 +175,7 @@ namespace PelneTo
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(-755190306 ^ -2003241532 ^ 1516510282) + txtBarcode.Text + StringProtection.Decoder.Get(unchecked(-(952653700)) ^ -952635530);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(-755190306 ^ -2003241532 ^ 1516510282) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(unchecked(-(952653700)) ^ -952635530);
                         dtExactMatch = dvProducts.ToTable();
                         if (dtExactMatch.Rows.Count > 0)
                             isCorporateBarcode = true;
@@ -183,20 +184,20 @@ namespace PelneTo
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(~1949540789 ^ -1949563526) + txtBarcode.Text + StringProtection.Decoder.Get(unchecked(-(1360328099)) ^ -1360310953);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(~1949540789 ^ -1949563526) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(unchecked(-(1360328099)) ^ -1360310953);
                         dtExactMatch = dvProducts.ToTable();
                     }
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(-824420023 >> 3 ^ -103032997) + txtBarcode.Text + StringProtection.Decoder.Get(79750235 ^ 79733585);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(-824420023 >> 3 ^ -103032997) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(79750235 ^ 79733585);
                         dtExactMatch = dvProducts.ToTable();
                     }
 
                     if (dtExactMatch.Rows.Count == 0)
                     {
                         dvProducts.RowFilter = "";
-                        dvProducts.RowFilter = StringProtection.Decoder.Get(unchecked(-232493870 - 168314871) ^ -400787377) + txtBarcode.Text + StringProtection.Decoder.Get(unchecked(-1792884296 + -1810018764) ^ 692078822);
+                        dvProducts.RowFilter = StringProtection.Decoder.Get(unchecked(-232493870 - 168314871) ^ -400787377) + txtBarcode.Text.Replace("'", "''") + StringProtection.Decoder.Get(unchecked(-1792884296 + -1810018764) ^ 692078822);
                         dtExactMatch = dvProducts.ToTable();
                         // This pass marks super or corporate status only when exactly one row
                         // matches. It does so by comparing two columns of that row. With zero or
@@ -1074,6 +1075,10 @@ namespace PelneTo
                     catch (Exception ex2)
                     {
                     }
+                }
+                finally
+                {
+                    dgvInventory.ShowAutoSummary = ShowAutoSummaryResetValue;
                 }
             }
         }
