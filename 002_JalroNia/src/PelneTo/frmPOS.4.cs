@@ -214,7 +214,7 @@ namespace PelneTo
                     for (int i = 0; i <= RowNumber; i++)
                     {
                         if (Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == BatchId &&
-                          Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitId && dgvInventory.Rows[i].Cells["ISREGULARSCHEME"].FormattedValue == (object)"N")
+                          Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitId && Convert.ToString(dgvInventory.Rows[i].Cells["ISREGULARSCHEME"].FormattedValue) == "N")
                         {
 
                             // Both rates get the scheme price first; the branches below then
@@ -276,7 +276,7 @@ namespace PelneTo
                 for (int i = 0; i <= RowNumber; i++)
                 {
                     if (Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductBatchID"].Value) == BatchId &&
-                       Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitId && dgvInventory.Rows[i].Cells["ISREGULARSCHEME"].FormattedValue == (object)"N")
+                       Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value) == UnitId && Convert.ToString(dgvInventory.Rows[i].Cells["ISREGULARSCHEME"].FormattedValue) == "N")
                     {
                         GrandTotalQty = GrandTotalQty + ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["txtQty"].Value);
                     }
@@ -294,7 +294,7 @@ namespace PelneTo
                     for (int j = 0; j <= RowNumber; j++)
                     {
                         if (Convert.ToInt64(dgvInventory.Rows[j].Cells["ProductBatchID"].Value) == BatchId &&
-                            Convert.ToInt32(dgvInventory.Rows[j].Cells["UnitID"].Value) == UnitId && dgvInventory.Rows[j].Cells["ISREGULARSCHEME"].FormattedValue == (object)"N")
+                            Convert.ToInt32(dgvInventory.Rows[j].Cells["UnitID"].Value) == UnitId && Convert.ToString(dgvInventory.Rows[j].Cells["ISREGULARSCHEME"].FormattedValue) == "N")
                         {
                             dgvInventory.Rows[j].Cells["ISREGULARSCHEME"].Value = "Y";
                         }
