@@ -349,6 +349,7 @@ namespace PelneTo
                     {
                         General.ShowMessageBox("Bill discount exceeds total taxable amount (" + totalNetAmount.ToString());
                         billdiscount = 0;
+                        BillDiscount = 0;
                         lblBillDiscount.Text = ("0");
                         total = 0;
                         RedeemPoint = 0; RedeemDiscountAmt = 0;
@@ -545,7 +546,7 @@ namespace PelneTo
                         // setting is on. The dialog sets IsAuthorised, and the change is dropped
                         // if it is not granted.
                         if (InventorySettings.SetAuthorizationinSales &&
-                        Convert.ToDouble("" + dgvInventory.CurrentRow.Cells["col_Quantity"].Value?.ToString()) > Convert.ToDouble("" + txtQty.Text))
+                        General.Val("" + dgvInventory.CurrentRow.Cells["col_Quantity"].Value?.ToString()) > General.Val("" + txtQty.Text))
                         {
                             IsAuthorised = false;
                             string itemName = "Item Name : " + dgvInventory.CurrentRow.Cells["col_AutoBarcode"].Value?.ToString();
