@@ -29,7 +29,7 @@ namespace PelneTo
             {
                 // Reset first, so closing the dialog without approving leaves the line in place.
                 IsAuthorised = false;
-                string Msg = "Delete " + dgvInventory.Rows[RowNumber].Cells["Product"].FormattedValue.ToString() + " of qty : " + dgvInventory.Rows[RowNumber].Cells["Quantity"].FormattedValue.ToString();
+                string Msg = "Delete " + dgvInventory.Rows[Row].Cells["Product"].FormattedValue.ToString() + " of qty : " + dgvInventory.Rows[Row].Cells["Quantity"].FormattedValue.ToString();
                 frmAuthorisations AUTHWIN = new frmAuthorisations(this, Msg, "Inventory");
                 AUTHWIN.ShowDialog();
                 if (IsAuthorised == false) return;
@@ -212,8 +212,8 @@ namespace PelneTo
                 Msg = Msg + System.Environment.NewLine + "Invoice Not Updated";
             }
 
-            // Only a master ID above 1 lets the rest of the save run.
-            if (InventoryTransDetailsRetVal > 1)
+            // Only a master ID above 0 lets the rest of the save run.
+            if (InventoryTransDetailsRetVal > 0)
             {
                 // Marks the source sales order or orders as invoiced once the master exists.
                 if (SalesOrderVchNo > 0)
