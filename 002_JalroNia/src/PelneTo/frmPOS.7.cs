@@ -81,10 +81,10 @@ namespace PelneTo
                     if (ID.Quantity + ID.Free > 0)
                     {
                         double convunts = new  IxdeNex.Masters.Products().GetProductUnitQty(Convert.ToInt32(dgvInventory.Rows[q].Cells[BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(93)].Value.ToString()), Convert.ToInt32(dgvInventory.Rows[q].Cells[BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(96)].Value.ToString()));
-                        // Profit here is net value minus cost times quantity, with no unit
-                        // conversion. For one voucher type the sign is flipped so that the profit
+                        // Profit here is net value minus cost converted by the unit factor, times
+                        // quantity. For one voucher type the sign is flipped so that the profit
                         // is recorded as negative.
-                        ID.TotalProfit = ID.NetValue - ID.CostPerItem * ID.Quantity;
+                        ID.TotalProfit = ID.NetValue - ID.CostPerItem * convunts * ID.Quantity;
                         if (VOUCHERTYPE == BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(81)) ID.TotalProfit = -1 * ID.TotalProfit;
 
                     }
@@ -122,7 +122,7 @@ namespace PelneTo
                         ID.InvStatus = "";
                     }
 
-                    if (dgvInventory.Rows[q].Cells[BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(114)].FormattedValue == BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(34))
+                    if (dgvInventory.Rows[q].Cells[BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(114)].FormattedValue?.ToString() == BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(34))
                     {
 
                         ID.InvStatus = BriterelERPFrameWork.FormStyles.FormStyles.tbCPxGYqgGx(30);
