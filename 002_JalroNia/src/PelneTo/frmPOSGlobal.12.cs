@@ -121,7 +121,7 @@ namespace PelneTo
             if (InventorySettings.SetAuthorizationinSales & ShowAuthenitcation)
             {
                 IsAuthorised = false;
-                string sDescription = "Delete Product " + dgvInventory.Rows[RowNumber].Cells["dgvcmItemId"].FormattedValue.ToString() + " and Qty " + dgvInventory.Rows[RowNumber].Cells["dgvcmQty"].FormattedValue.ToString();
+                string sDescription = "Delete Product " + dgvInventory.Rows[Row].Cells["dgvcmItemId"].FormattedValue.ToString() + " and Qty " + dgvInventory.Rows[Row].Cells["dgvcmQty"].FormattedValue.ToString();
 
                 frmAuthorisations objNewFrm = new frmAuthorisations(this, sDescription, "FULL AUTHORIZATION");
                 objNewFrm.ShowDialog();
@@ -188,6 +188,7 @@ namespace PelneTo
             }
             catch (Exception ex)
             {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -339,7 +340,7 @@ namespace PelneTo
                 Msg = Msg + Environment.NewLine + "Transaction master not created";
             }
             //Save Master
-            if (InvTransMasterID > 1)
+            if (InvTransMasterID > 0)
             {
                 // Marks the sales order this sale was made from as invoiced.
                 if(SalesOrderVchNo > 0)
