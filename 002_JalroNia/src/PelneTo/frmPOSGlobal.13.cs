@@ -350,7 +350,7 @@ namespace PelneTo
                             Det.InvStatus = "";
                             if (Det.Quantity + Det.Free > 0)
                             {
-                                double productUnitQty = new IxdeNex.Masters.Products().GetProductUnitQty(System.Convert.ToInt32(dt.Rows[i]["ProductID"].ToString()), System.Convert.ToInt32(dt.Rows[i]["UnitID"].ToString()));
+                                double productUnitQty = new IxdeNex.Masters.Products().GetProductUnitQty(System.Convert.ToInt32(dt.Rows[i]["ChildProductID"].ToString()), System.Convert.ToInt32(dt.Rows[i]["UnitID"].ToString()));
                                 // Profit is the net amount per unit, including free units, minus
                                 // the cost scaled by the unit conversion, times the quantity that
                                 // was sold.
@@ -377,9 +377,9 @@ namespace PelneTo
             }
             catch (Exception ex)
             {
+                return false;
             }
-            // This returns true even when the query or a save failed, because every exception is
-            // caught without being reported.
+            // This returns false when the query or a save throws an exception.
             return true;
         }
 
