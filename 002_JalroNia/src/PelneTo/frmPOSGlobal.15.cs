@@ -268,7 +268,7 @@ namespace PelneTo
                 {
 
                     // Rows whose Amount cell is blank are skipped.
-                    if (dgvSettlement.Rows[iCtr].Cells["Amount"].Value?.ToString() != "")
+                    if (!string.IsNullOrEmpty(dgvSettlement.Rows[iCtr].Cells["Amount"].Value?.ToString()))
                     {
                         TD.LedgerID = Convert.ToInt64(General.Val(dgvSettlement.Rows[iCtr].Cells["LedgerID"].Value));
                         TD.Amount = General.Val(dgvSettlement.Rows[iCtr].Cells["Amount"].Value);
