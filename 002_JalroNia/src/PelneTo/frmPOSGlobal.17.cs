@@ -81,7 +81,7 @@ namespace PelneTo
                 if (checkthePartyCreditLimit(Convert.ToInt64(cbParty.SelectedValue), ref CreditMsg))
                 {
                     General.ShowMessageBox("Can NOT Save the Bill... Because the Party has Exceeded Credit Limit!!!", "BRITEREL ERPnext", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
-
+                    return false;
                 }
             }
 
@@ -330,14 +330,14 @@ namespace PelneTo
 
             // Check quantity is greater than zero, if there is No Rows
 
-            int iRow = dgvInventory.FirstFreeRow; int pQty = 0; double pAmnt = 0;
+            int iRow = dgvInventory.FirstFreeRow; double pQty = 0; double pAmnt = 0;
             // Rows from zero up to, but not including, FirstFreeRow are treated as filled item
             // rows.
             for (int i = 0; i < iRow; i++)
             {
-                // The "0" prefix turns an empty or null quantity cell into 0 instead of a parse
-                // error. For example, "5" becomes "05", which is 5.
-                pQty = Convert.ToInt32("0" + dgvInventory.Rows[i].Cells[QUANTITY].FormattedValue?.ToString());
+                // An empty or null quantity cell reads as 0 instead of a parse
+                // error, and decimal quantities are kept as they are.
+                pQty = General.Val(dgvInventory.Rows[i].Cells[QUANTITY].FormattedValue);
                 pAmnt = General.Val(dgvInventory.Rows[i].Cells[AMOUNT].FormattedValue);
 
                 if (pQty == 0)
