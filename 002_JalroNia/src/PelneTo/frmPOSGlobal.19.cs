@@ -266,9 +266,9 @@ namespace PelneTo
                 {
 
                 }
-                // Convert.ToDecimal throws on text that does not parse, and it is outside the try
-                // above, so a non-numeric entry raises the exception out of this handler.
-                if (Convert.ToDecimal(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(286761954 ^ 286766834) + txtPnlDisc.Text) > 0)
+                // Text that does not parse as a number is treated as no discount.
+                decimal enteredDisc;
+                if (decimal.TryParse(lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(286761954 ^ 286766834) + txtPnlDisc.Text, out enteredDisc) && enteredDisc > 0)
                 {
                     lblDiscAuthPwsd.Visible = true;
                     txtDiscAuthenticationPswd.Visible = true;
