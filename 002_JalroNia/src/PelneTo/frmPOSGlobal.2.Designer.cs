@@ -568,7 +568,6 @@ namespace PelneTo
 
         private void SetHoldButtonText()
         {
-            OpenedFormCount--;
             if (this.Tag =="Hold2" )
             {                
                 pos2 = null;
