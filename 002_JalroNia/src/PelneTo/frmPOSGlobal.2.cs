@@ -314,9 +314,9 @@ namespace PelneTo
                 lblVchrPrefix.Text = PrefixMaintain;
                 lblVoucherNum.Text = NextVrNo.ToString();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Unable to fetch the next voucher number: " + ex.Message, "Voucher Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
