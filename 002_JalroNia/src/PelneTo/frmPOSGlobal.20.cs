@@ -446,14 +446,18 @@ namespace PelneTo
                             return;
                         }
 
-                        // The limit check reads quantities already in the grid, not the new txtQty
-                        // value. It runs before the edited quantity is written.
-                        if (ProductQtyLimitinSales() == false)
+                        // The new txtQty value is placed in the row only for the limit check, and
+                        // the old value is put back before the edited quantity is written.
+                        object OldBillQty = dgvInventory.CurrentRow.Cells["colBillQty"].Value;
+                        dgvInventory.CurrentRow.Cells["colBillQty"].Value = txtQty.Text;
+                        bool IsWithinLimit = ProductQtyLimitinSales();
+                        dgvInventory.CurrentRow.Cells["colBillQty"].Value = OldBillQty;
+                        if (IsWithinLimit == false)
                         {
                             return;
                         }
 
-                        if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales == true && Convert.ToDouble(dgvInventory.CurrentRow.Cells["colBillQty"].Value?.ToString()) > Convert.ToDouble(txtQty.Text))
+                        if (ZenbeVia.Settings.InventorySettings.SetAuthorizationinSales == true && Convert.ToDouble(txtQty.Text) > Convert.ToDouble(dgvInventory.CurrentRow.Cells["colBalStk"].Value?.ToString()))
                         {
                             IsAuthorised = false;
                             string Msg = "Authorisation for Billing Quantity More than available stock : " + dgvInventory.CurrentRow.Cells["colBalStk"].Value?.ToString();
@@ -558,10 +562,10 @@ namespace PelneTo
                                 TotalQtyOfProduct = TotalQtyOfProduct + ZenbeVia.General.Val(dgvInventory.Rows[j].Cells["colBillQty"].FormattedValue.ToString());
                             }
                         }
-                        // The final test uses >=, so a total exactly equal to the limit is
-                        // rejected. With a limit of 5, lines of 2 and 3 make a total of 5, and the
-                        // bill fails here.
-                        if (TotalQtyOfProduct >= ConfigQty)
+                        // The final test uses >, so a total exactly equal to the limit is
+                        // allowed. With a limit of 5, lines of 2 and 3 make a total of 5, and the
+                        // bill passes here.
+                        if (TotalQtyOfProduct > ConfigQty)
                         {
                             ZenbeVia.General.ShowMessageBox("Qty limited per item. Kindly configure for unlimited number of items.", "Alert", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                             return false;
