@@ -136,11 +136,11 @@ namespace PelneTo
                     dsCreditNo = objInvTran.LoadInvTransactionMasterByVouchNo(false, 0);
                     if (dsCreditNo.Tables[0].Rows.Count > 0)
                     {
-                        // The transaction ID is stored before the cancel check, so it is set even
-                        // when the note turns out to be cancelled.
-                        CrediNoteTransID = Convert.ToInt64(dsCreditNo.Tables[0].Rows[0]["InvTransMasterID"].ToString());
+                        // The transaction ID is stored only after the cancel check, together with
+                        // the note's amount.
                         if (!Convert.ToBoolean(dsCreditNo.Tables[0].Rows[0]["IsCancel"].ToString()))
                         {
+                            CrediNoteTransID = Convert.ToInt64(dsCreditNo.Tables[0].Rows[0]["InvTransMasterID"].ToString());
                             // The credit note is loaded at its full net amount; no partial use of
                             // the note is computed here.
                             double TotalAmt = General.Val(dsCreditNo.Tables[0].Rows[0]["NetAmount"].ToString());
@@ -355,10 +355,14 @@ namespace PelneTo
             {
                 if (General.ShowMessageBox("Close this form", "POS form", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
-                    // The form is disposed before Close. The bill-details reset below runs
-                    // whatever the answer, even after disposal.
-                    this.Dispose(true);
+                    // The form is closed first and disposed once the close goes ahead. The
+                    // bill-details reset below runs only while the form stays open.
                     this.Close();
+                    if (this.IsDisposed || !this.Visible)
+                    {
+                        this.Dispose(true);
+                        return;
+                    }
                 }
                 SDBillDetailsTimer = 0;
                 CloneBillDetails(false);
