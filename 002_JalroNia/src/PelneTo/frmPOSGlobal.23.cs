@@ -71,8 +71,8 @@ namespace PelneTo {
                     // remaining lines still load.
                     try {
                         dsEmo = objemp.LoadEmployeeById();
-                        dgvInventory.Rows[i].Cells[EmployeeCode.Index].Value = dsEmo.Tables[0].Rows[ik]["EmployeeCode"].ToString();
-                        dgvInventory.Rows[i].Cells[SalesMan.Index].Value = dsEmo.Tables[0].Rows[ik]["EmployeeDescription"].ToString();
+                        dgvInventory.Rows[i].Cells[EmployeeCode.Index].Value = dsEmo.Tables[0].Rows[0]["EmployeeCode"].ToString();
+                        dgvInventory.Rows[i].Cells[SalesMan.Index].Value = dsEmo.Tables[0].Rows[0]["EmployeeDescription"].ToString();
                         dgvInventory.Rows[i].Cells[SalesMan.Index].Tag = dsSo.Tables[0].Rows[ik]["EmployeeID"].ToString();
                     }
                     catch (Exception ex) {
@@ -88,6 +88,8 @@ namespace PelneTo {
                 CalculateTotal();
             }
             catch (Exception ex) {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
+                   MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
@@ -162,15 +164,15 @@ namespace PelneTo {
                     Msg = "";
                     if (ZenbeVia.General.ShowMessageBox("Do You Want To Save", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
                     MessageBoxOptions.DefaultDesktopOnly, false) == System.Windows.Forms.DialogResult.Yes) {
-                        // Save() runs inside this transaction, so the commit or rollback below
-                        // covers everything it writes.
-                        ZenbeVia.DB.BeginTrans("");
                         if (isEdit == false) {
+                            // Save() runs inside this transaction, so the commit or rollback below
+                            // covers everything it writes.
+                            ZenbeVia.DB.BeginTrans("");
                             long RetVal = Save();
                             InvMasterIDForReprint = RetVal;
-                            // Only a return value above 1 counts as success. Any other value rolls
+                            // Only a return value above 0 counts as success. Any other value rolls
                             // back and shows Msg.
-                            if (RetVal > 1) {
+                            if (RetVal > 0) {
                                 // Logging, printing and clearing happen only after the commit
                                 // succeeds, so a failed commit leaves the bill on screen.
                                 if (ZenbeVia.DB.CommitTrans()) {
