@@ -84,11 +84,10 @@ namespace PelneTo
                         {
                             if (ZenbeVia.Settings.MainSettings.CountryID == 1)
                             {
-                                // For country 1 the GSTIN must be 15 characters and match the
-                                // fixed prefix and suffix; otherwise a message is shown and the
-                                // method returns early, so the price category and credit limit
-                                // checks below are skipped.
-                                if (GSTIN.Length != 15 || !GSTIN.StartsWith("27") || !GSTIN.EndsWith("1ZD"))
+                                // For country 1 the GSTIN must be 15 characters; otherwise a
+                                // message is shown and the method returns early, so the price
+                                // category and credit limit checks below are skipped.
+                                if (GSTIN.Length != 15)
                                 {
                                     ZenbeVia.General.ShowMessageBox("Enter Valid GSTIN No Of Customer", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                                     return;
@@ -541,9 +540,8 @@ namespace PelneTo
                 {
                     if (dgvInventory.Rows[j].Cells["colBarcode"].FormattedValue.ToString() == ScannedBarcode)
                     {
-                        // The two tests on colItem compare the same cell, one as text and one by
-                        // reference to an empty string.
-                        if (dgvInventory.Rows[j].Cells["colItem"].FormattedValue.ToString() != "" & dgvInventory.Rows[j].Cells["colItem"].FormattedValue == "")
+                        // The matched row is only updated when its item cell is not empty.
+                        if (dgvInventory.Rows[j].Cells["colItem"].FormattedValue.ToString() != "")
                         {
                             double dblQty = 0;
 
