@@ -194,7 +194,7 @@ namespace PelneTo
             dgvInventory.Rows[RowIndex].Cells["Rate"].Value = cbProductUnits.GetProductStandardUnitSalesPrice;
             dgvInventory.Rows[RowIndex].Cells["PurchaseRate"].Value = cbProductUnits.GetProductStandardUnitPurchasePrice;
             dgvInventory.Rows[RowIndex].Cells["ProdMSP"].Value = cbProductUnits.GetProductStandardUnitMSP;
-            dgvInventory.Rows[RowIndex].Cells["BaseQty"].Value = dgvInventory.Rows[RowIndex].Cells["Qty"].Value.ToString() + @"1";
+            dgvInventory.Rows[RowIndex].Cells["BaseQty"].Value = General.Val(dgvInventory.Rows[RowIndex].Cells["Qty"].Value.ToString()) * 1;
             TaxPercentage = General.Val(dgvInventory.Rows[RowIndex].Cells["ProductTaxPercent"].Value.ToString());
             // Only one of these two tax adjustments runs. When rates include tax, Rate is grossed
             // up from Rate1. When rates are shown before tax, NewRate is netted down. For example,
@@ -241,7 +241,7 @@ namespace PelneTo
                     if (TaxPercentage > 0 && chkShowRateBeforeTax.Checked)
                     {
                         double _Price = 0;
-                        _Price = General.Val(dgvInventory.Rows[RowIndex].Cells["Rate"].Value.ToString()) / (1 + TaxPercentage / 100);
+                        _Price = General.Val(dgvInventory.Rows[RowIndex].Cells["Rate1"].Value.ToString()) / (1 + TaxPercentage / 100);
                         dgvInventory.Rows[RowIndex].Cells["NewRate"].Value = _Price.ToString(General.GetNumericFormat());
                     }
                 }
