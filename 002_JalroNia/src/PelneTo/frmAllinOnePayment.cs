@@ -237,7 +237,7 @@ namespace PelneTo
             }
         }
 
-        private static string PromptOtp()
+        internal static string PromptOtp()
         {
             using (System.Windows.Forms.Form dlg = new System.Windows.Forms.Form())
             {

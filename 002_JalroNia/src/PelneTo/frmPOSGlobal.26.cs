@@ -382,7 +382,7 @@ namespace PelneTo
 
                 ObjphoneSMS.SendSMS(TranXType.PointRedemption, txtMobileNo.Text, true);
 
-                if (General.ShowMessageBox("Enter the specified OTP " + OTPGenerated + " sent to Your Entered Mobile No to Confirm, Sir", "Alert Message", MessageBoxButtons.YesNo, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                if (frmAllinOnePayment.PromptOtp() == OTPGenerated)
                 {
 
 
