@@ -87,14 +87,16 @@ namespace PelneTo
         {
             new IxdeNex.Masters.Products().RefreshStocks();
             // The delete runs before the inserts so the new opening stock does not stack on old
-            // rows. Any failure here is swallowed, and the inserts still run.
+            // rows. Any failure here is reported, and the inserts are skipped.
             try
             {
                 //delete opening stock before calculation
                 DB.ExecuteNonQuery("EXEC PRCDELETEOPENINGSTOCK");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
+                return;
             }
             try
             {
@@ -120,8 +122,9 @@ namespace PelneTo
                     strInsertCount = DB.ExecuteNonQuery_SP("PRCSYNCINVENTORYSTOCK", prmb).ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);
             }
         }
 
