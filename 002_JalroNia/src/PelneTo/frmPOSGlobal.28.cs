@@ -89,6 +89,7 @@ namespace PelneTo
 		 /// </summary>
 		 private bool LoadGiftOnProductWithPriceDetailsToGrid(long ProducTBatchid=0)
         {
+            bool sholAutosum = dgvInventory.ShowAutoSummary;
             try
             {
                 DataSet ds = new DataSet();
@@ -139,7 +140,6 @@ namespace PelneTo
                     this.GiftProductQty = GiftProductQty;
                     double GiftProductPrice = General.Val(ds.Tables[0].Rows[0]["GiftPrice"].ToString());
                     this.GiftProductPrice = GiftProductPrice;
-                    bool sholAutosum = dgvInventory.ShowAutoSummary;
                     // The grid's running summary is switched off while the gift row is filled cell
                     // by cell.
                     dgvInventory.ShowAutoSummary = false;
@@ -158,7 +158,7 @@ namespace PelneTo
                     }
                     if (dt.Rows.Count > 0)
                     {
-                        if (MessageBox.Show("MyGift: " + dt.Rows[0]["ProductName"].ToString() + "\n Qty:" + GiftProductPrice.ToString() , General.Caption , MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                        if (MessageBox.Show("MyGift: " + dt.Rows[0]["ProductName"].ToString() + "\n Qty:" + GiftProductQty.ToString() , General.Caption , MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                         {
                             // The gift always goes into the grid's first free row. That row is
                             // remembered in GiftProductRow.
@@ -227,6 +227,10 @@ namespace PelneTo
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = sholAutosum;
             }
         } //LoadGiftOnProductWithPriceDetailsToGrid
 
