@@ -27,6 +27,7 @@ namespace PelneTo
         /// </summary>
         bool LoadGiftOnProductDetailsToGrid(long ProducTBatchid = 0)
         {
+            bool f = dgvInventory.ShowAutoSummary;
             try
             {
                 DataSet ds = new DataSet();
@@ -88,9 +89,7 @@ namespace PelneTo
                     double totAMT = General.Val(ds.Tables[0].Rows[0]["TOTAMTSELECTED"].ToString());
                     GiftProductPrice = totAMT;
                     // Auto summary is turned off while the cells are filled and restored before
-                    // the row is recalculated; if the cashier declines or no stock is found, it
-                    // stays off.
-                    bool f = dgvInventory.ShowAutoSummary;
+                    // the row is recalculated, and again as the method ends on any path.
                     dgvInventory.ShowAutoSummary = false;
 
                     Int64 ProductBatchid = 0;
@@ -176,6 +175,10 @@ namespace PelneTo
             catch (Exception ex)
             {
                 General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
+            finally
+            {
+                dgvInventory.ShowAutoSummary = f;
             }
             return true;
         }
@@ -321,9 +324,9 @@ namespace PelneTo
                 b.Text = UPIs.Tables[0].Rows[i]["ACCOUNTNAME"].ToString();
                 b.Font = new Font("SegoeUI", 8, FontStyle.Bold);
                 b.ForeColor = Color.White;
-                // The tag holds UPIID even for bank cards, and the card click handler matches it
-                // against BANKCARDID.
-                b.Tag = UPIs.Tables[0].Rows[i]["UPIID"].ToString();
+                // The tag holds BANKCARDID for card buttons and UPIID otherwise, matching what each
+                // click handler looks up.
+                b.Tag = UPIs.Tables[0].Rows[i][pnl == pnlcardin ? "BANKCARDID" : "UPIID"].ToString();
                 b.Width = wid;
                 b.Height = hi;
                 b.FlatStyle = FlatStyle.Flat;
@@ -469,12 +472,12 @@ namespace PelneTo
                         if (dr.Cells["GRC_DESCRIPTION_H"].Value.ToString() == Description && dr.Cells["GRC_TYPE_H"].Value.ToString() == type)
                         {
                             FoundrwInd = true;
-                            // For SBIG and ROFG the new amount replaces the value in GRC_ID_H
-                            // instead of adding to the amount; other types accumulate into
+                            // For SBIG and ROFG the new amount replaces the value in GRC_AMT_H
+                            // instead of adding to it; other types accumulate into
                             // GRC_AMT_H, so two 500 cash entries give one row of 1000.
                             if (type == "SBIG" || type == "ROFG")
                             {
-                                dr.Cells["GRC_ID_H"].Value = Amt.ToString(DecimalPoints);
+                                dr.Cells["GRC_AMT_H"].Value = Amt.ToString(DecimalPoints);
                                 if (Amt == 0)
                                 {
                                     dgvSettlement.Rows.RemoveAt(i);
