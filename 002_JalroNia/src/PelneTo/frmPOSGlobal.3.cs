@@ -34,7 +34,7 @@ namespace PelneTo
                     dgvInventory.Rows[RowNumber].Cells["TaxType"].Value = dtbl.Rows[i]["TaxType"].ToString();
                     dgvInventory.Rows[RowNumber].Cells["TaxableRate"].Value = dtbl.Rows[i]["TaxableRate"].ToString();
                     dgvInventory.Rows[RowNumber].Cells["Taxable"].Value = dtbl.Rows[i]["Taxable"].ToString();
-                    dgvInventory.Rows[RowNumber].Cells["BatchNo"].Value = dtbl.Rows[0]["BatchNo"].ToString();
+                    dgvInventory.Rows[RowNumber].Cells["BatchNo"].Value = dtbl.Rows[i]["BatchNo"].ToString();
                     dgvInventory.Rows[RowNumber].Cells["SlNo"].Value = dtbl.Rows[i]["Sl_No"].ToString();
                     dgvInventory.Rows[RowNumber].Cells["CGSTAmount"].Value = dtbl.Rows[i]["CGSTAmount"].ToString();
                     dgvInventory.Rows[RowNumber].Cells["NetRate"].Value =ZenbeVia.General.Val(dtbl.Rows[i]["NetRate"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
