@@ -102,10 +102,11 @@ namespace PelneTo
                     // grid.
                     foreach (DataGridViewRow row in productRows)
                     {
-                        dgvInventory.Rows.RemoveAt(row.Index);
+                        int removedIndex = row.Index;
+                        dgvInventory.Rows.RemoveAt(removedIndex);
                         // Every removed row shifts later rows up by one, so the form-level
-                        // RowNumber is decremented to keep pointing at the same line.
-                        RowNumber--;
+                        // RowNumber is decremented when the removed row lay above it.
+                        if (removedIndex < RowNumber) RowNumber--;
                     }
                 }
             }
@@ -135,8 +136,9 @@ namespace PelneTo
                         int rowsToRemove = batch.Rows.Count - (int)count;
                         foreach (var row in batch.Rows.Take(rowsToRemove))
                         {
-                            dgvInventory.Rows.RemoveAt(row.Index);
-                            RowNumber--;
+                            int removedIndex = row.Index;
+                            dgvInventory.Rows.RemoveAt(removedIndex);
+                            if (removedIndex < RowNumber) RowNumber--;
                         }
                     }
                 }
@@ -269,6 +271,7 @@ namespace PelneTo
                 string totalstock = "";
                 //Products Getting
                 productID = Convert.ToInt64("" + dgvInventory.Rows[RowNumber].Cells["ProductID"].FormattedValue.ToString());
+                UnitID = Convert.ToInt32(dgvInventory.Rows[RowNumber].Cells["UNITID"].Value);
                 strworth = dgvInventory.Rows[RowNumber].Cells["TradeName"].Value.ToString();
                 totalstock = dgvInventory.Rows[RowNumber].Cells["BuyOneGetOneProductName"].FormattedValue.ToString();
                 //Quantity Checking
