@@ -148,14 +148,14 @@ namespace PelneTo
 
                             //* هنا التاكد من تكرار كمية الفري فى عدد من السطور
                             double preFreeQty = 0;
-                            // Unlike the scan in the isMain false branch, this one reads the Tag
-                            // without a null check.
+                            // Like the scan in the isMain false branch, this one null-checks the
+                            // Tag before reading it.
                             for (int i = 0; i < Count; i++)
                             {
                                 //* check if there is a free product in the same grid and the qty 
                                 //* exceeds the required qty in the main product
                                 if (dgvInventory.Rows[i].Cells["Batch"].FormattedValue.ToString() == item.FreeBatach.ToString()
-                                    && dgvInventory.Rows[i].Cells["DicountPercent"].FormattedValue.ToString() == "15" && dgvInventory.Rows[i].Cells["DicountPercent"].Tag.ToString() == item.BatchID.ToString())
+                                    && dgvInventory.Rows[i].Cells["DicountPercent"].FormattedValue.ToString() == "15" && dgvInventory.Rows[i].Cells["DicountPercent"].Tag != null && dgvInventory.Rows[i].Cells["DicountPercent"].Tag.ToString() == item.BatchID.ToString())
                                 {
                                     preFreeQty = preFreeQty + ZenbeVia.General.Val(dgvInventory.Rows[i].Cells["FreeQty1"].FormattedValue.ToString());
                                 }
