@@ -88,12 +88,12 @@ namespace PelneTo
                             dgvInventory.CurrentRow.Cells["SchemeFollowingLimit"].Value = "";
                             dgvInventory.CurrentRow.Cells["SchemeFollowingOffer"].Value = "";
                         }
-                        // "" + value turns a null cell into "" before conversion. An empty
-                        // SchemeFollowingLimit would still throw in Convert.ToInt32, and the catch
-                        // reports that as a message.
-                        if (dgvInventory.CurrentRow.Cells["QmsNo"].Value.ToString().Equals("") && Convert.ToInt32("" + dgvInventory.CurrentRow.Cells["SchemeFollowingLimit"].Value) > 0)
+                        // "0" + value turns a null or empty cell into a number before conversion,
+                        // so an empty SchemeFollowingLimit counts as no limit and does not throw
+                        // in Convert.ToInt32.
+                        if (dgvInventory.CurrentRow.Cells["QmsNo"].Value.ToString().Equals("") && Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["SchemeFollowingLimit"].Value) > 0)
                         {
-                            if (CheckSpecialSpriceLimitReached(Convert.ToInt32("" + dgvInventory.CurrentRow.Cells["SchemeFollowingLimit"].Value), dgvInventory.CurrentRow.Index))
+                            if (CheckSpecialSpriceLimitReached(Convert.ToInt32("0" + dgvInventory.CurrentRow.Cells["SchemeFollowingLimit"].Value), dgvInventory.CurrentRow.Index))
                             {
                                 SPriceFound = true;
                                 SchemeFound = true;
@@ -320,9 +320,9 @@ namespace PelneTo
 
                             double Qty1 = 0;
                             Qty1 = System.Math.Abs(AmntInv - Mod1);
-                            dgvInventory.CurrentRow.Cells["Quantity"].Value = SchemeDiscount;
+                            dgvInventory.CurrentRow.Cells["Quantity"].Value = Qty1;
                             dgvInventory.CurrentRow.Cells["BottleQty"].Value = Qty1;
-                            QtyText = dgvInventory.CurrentRow.Cells["Quantity"].FormattedValue.ToString();
+                            QtyText = Mod1.ToString();
 
                             // Read before the new row is loaded. The later jump uses FirstFreeRow
                             // again after LoadProductDetailsByAutoBarcode has filled this row.
