@@ -42,7 +42,7 @@ namespace PelneTo
                         int LastRowIndex = dgvInventory.FirstFreeRow - 1;
                         // Only rows with a minimum quantity above zero count, since those are the
                         // lines that carry the scheme.
-                        for (int i = 0; i < LastRowIndex; i++)
+                        for (int i = 0; i <= LastRowIndex; i++)
                         {
                             if (dgvInventory.Rows[i].Cells[this.SchemeQtyLimit.Index].Value != null)
                             {
@@ -119,7 +119,7 @@ namespace PelneTo
                 if (FOCList.Where(p => p.BatchID == BID).ToList().Count == 0)
                 {
 
-                    DataTable dtSdt = ZenbeVia.DB.ExecuteQuery("SELECT FreeBatch,FreeNos FROM PRD_Scheme WHERE TxnCategory=7 AND Active='YES' AND OrderId IS NULL AND DeleteStatus=0 AND BranchID=" + BID.ToString() + " AND @SoftwareDate BETWEEN ValidFrom AND ValidTo AND FreeBatch<>Batch AND " + General.BRANCHID.ToString()).Tables[0];
+                    DataTable dtSdt = ZenbeVia.DB.ExecuteQuery("SELECT FreeBatch,FreeNos FROM PRD_Scheme WHERE TxnCategory=7 AND Active='YES' AND OrderId IS NULL AND DeleteStatus=0 AND Batch=" + BID.ToString() + " AND @SoftwareDate BETWEEN ValidFrom AND ValidTo AND FreeBatch<>Batch AND BranchID=" + General.BRANCHID.ToString()).Tables[0];
                     foreach (DataRow item in dtSdt.Rows)
                     {
                         // Each scheme row adds one free batch with its free count. This lets one
