@@ -131,7 +131,7 @@ namespace PelneTo
                     {
                         if (Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value) == PID
                             && Convert.ToInt32(dgvInventory.Rows[i].Cells[this.UnitID.Name].Value) == UnitID
-                            && dgvInventory.Rows[i].Cells[ColSchemeName.Name].FormattedValue == "1")
+                            && Convert.ToString(dgvInventory.Rows[i].Cells[ColSchemeName.Name].FormattedValue) == "1")
                         {
                             dgvInventory.Rows[i].Cells["colsaleprice"].Value = Special_Sale_Price.ToString("F2");
                             dgvInventory.Rows[i].Cells["ColRate"].Value = Special_Sale_Price.ToString("F2");
@@ -189,7 +189,7 @@ namespace PelneTo
                 {
                     if (Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value) == PID
                         && Convert.ToInt32(dgvInventory.Rows[i].Cells[this.UnitID.Name].Value) == UnitID
-                        && dgvInventory.Rows[i].Cells[ColSchemeName.Name].FormattedValue == "1")
+                        && Convert.ToString(dgvInventory.Rows[i].Cells[ColSchemeName.Name].FormattedValue) == "1")
                     {
                         Qty += General.Val(dgvInventory.Rows[i].Cells["ColQty"].Value);
                     }
@@ -202,7 +202,7 @@ namespace PelneTo
                     {
                         if (Convert.ToInt64(dgvInventory.Rows[i].Cells[ProductBatchID.Name].Value) == PID
                             && Convert.ToInt32(dgvInventory.Rows[i].Cells[this.UnitID.Name].Value) == UnitID
-                            && dgvInventory.Rows[i].Cells[ColSchemeName.Name].FormattedValue == "1")
+                            && Convert.ToString(dgvInventory.Rows[i].Cells[ColSchemeName.Name].FormattedValue) == "1")
                         {
                             dgvInventory.Rows[i].Cells[ColSchemeName.Name].Value = "QtyDiscount";
                         }
