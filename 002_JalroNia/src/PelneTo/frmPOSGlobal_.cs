@@ -72,8 +72,8 @@ namespace PelneTo
             try
             {
                 // The settled check reads row 0 before the row count is checked below. If an order
-                // load comes back empty, it throws, and the catch makes the method return false
-                // without a message.
+                // load comes back empty, it throws, and the catch shows the error and makes the
+                // method return false.
                 if (IsLoadFromSO)
                     if (Convert.ToBoolean(DtsTransMaster.Tables[0].Rows[0]["ISMASTERSETTLED"].ToString()) == true)
                     {
@@ -197,6 +197,7 @@ namespace PelneTo
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 return false;
             }
         }
