@@ -127,14 +127,14 @@ namespace PelneTo
                     {
 
 
-                        DB.BeginTrans();
                         if (!isEdit)
                         {
+                            DB.BeginTrans();
                             long InvMasterIDReturn = Save();
                             InvMasterIDForReprint = InvMasterIDReturn;
-                            // Only an ID above 1 counts as a saved invoice; anything else rolls
+                            // Only an ID above 0 counts as a saved invoice; anything else rolls
                             // back.
-                            if (InvMasterIDReturn > 1)
+                            if (InvMasterIDReturn > 0)
                             {
                                 // Printing and clearing happen only after the commit succeeds; a
                                 // failed commit is rolled back and Msg is shown.
@@ -279,9 +279,9 @@ namespace PelneTo
                 dgvInventory.ShowAutoSummary = false;
                 CalculateTotal();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
         #endregion
@@ -318,9 +318,9 @@ namespace PelneTo
                     txtAddress.Text = dgvMultiSO.Rows[i].Cells["dtvAddress"].FormattedValue.ToString();
                     if (SOMasterID > 0)
                     {
-                        // The branch ID read from the row is passed in as the warehouse argument,
+                        // The combo's selected warehouse is passed in as the warehouse argument,
                         // and the combo's earlier warehouse is put back right after.
-                        loadInvTransactionDetailsForMultiSO(SOMasterID, BranchID);
+                        loadInvTransactionDetailsForMultiSO(SOMasterID, _WarehouseID);
                         cbWarehouse.SelectedValue = _WarehouseID;
                     }
                 }
