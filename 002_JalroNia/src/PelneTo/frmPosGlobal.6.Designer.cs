@@ -406,7 +406,7 @@ namespace PelneTo
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(84, 19);
             this.label39.TabIndex = 165;
-            this.label39.Text = "Balance :";
+            this.label39.Text = "Cash Received :";
             // 
             // lblLastBillCashRecvd
             // 
