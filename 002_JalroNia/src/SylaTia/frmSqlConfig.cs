@@ -551,9 +551,9 @@ namespace SylaTia
                         loadCombo();
                         loadDBLoginCombo();
                         DbCreated = "True";
-                        // FindString matches by prefix, so a longer name that sorts earlier can be
-                        // selected instead.
-                        cbDbList.SelectedIndex = cbDbList.FindString(System.IO.Path.GetFileNameWithoutExtension(dlgSaveFile.FileName));
+                        // FindStringExact matches the whole name, so only the new database is
+                        // selected.
+                        cbDbList.SelectedIndex = cbDbList.FindStringExact(System.IO.Path.GetFileNameWithoutExtension(dlgSaveFile.FileName));
                         string RstrPath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\briterel.bak";
                         //Get Data and Log file path
                         dataFile = getDbFilePath(long.Parse(cbDbList.SelectedValue.ToString()), 1);
@@ -787,9 +787,8 @@ namespace SylaTia
                         drLogged["IP"] = strMachine;
                         drLogged["DBName"] = strDBName;
                         dtlogged.Rows.Add(drLogged);
-                        // The relative path resolves against the current working directory, which
-                        // can differ from BaseDirectory used for reading.
-                        DsLoggedInfo.WriteXml("LoggedInDB.xml");
+                        // The file is written to BaseDirectory, the same folder it is read from.
+                        DsLoggedInfo.WriteXml(AppDomain.CurrentDomain.BaseDirectory + "LoggedInDB.xml");
                     }
                 }
             }
@@ -989,8 +988,9 @@ namespace SylaTia
 
         /// <summary>
         /// Derives the Windows service name from the server text. "HOST\INST" gives the text after
-        /// the backslash, cut at the first dot. A name without a backslash maps to the default
-        /// MSSQLSERVER service. For example, PC\SQLEXPRESS gives SQLEXPRESS.
+        /// the backslash, cut at the first dot and prefixed with MSSQL$. A name without a backslash
+        /// maps to the default MSSQLSERVER service. For example, PC\SQLEXPRESS gives
+        /// MSSQL$SQLEXPRESS.
         /// </summary>
         private void btnRestartSQL_Click(object sender, EventArgs e)
         {
@@ -1006,6 +1006,7 @@ namespace SylaTia
                 // j > 0 keeps the whole text when it starts with a dot.
                 if(j>0)
                     tmpText = tmpText.Substring(0, j);
+                tmpText = "MSSQL$" + tmpText;
             }
             else
             {
