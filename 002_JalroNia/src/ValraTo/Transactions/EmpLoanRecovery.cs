@@ -98,6 +98,7 @@ namespace ValraTo.Transactions
                    if (UpdatePaidAmount()!=1)
                    {
                        DB.RollbackTrans();
+                       return 0;
                    }
                   
                }
