@@ -121,10 +121,10 @@ namespace ValraTo.Transactions
             DataSet dslo = new DataSet();
             try
             {
-                // The branch parameter is built but not passed, so the list procedure receives no
+                // The branch parameter is passed, so the list procedure receives the current
                 // branch filter from here.
                 object[,] param = { { "@BranchId", General.BRANCHID } };
-                dslo = DB.ExecuteQuery_SP("Sp_PLeaveEntryMaster");
+                dslo = DB.ExecuteQuery_SP("Sp_PLeaveEntryMaster", param);
                 if (dslo.Tables.Count > 0)
                 {
                     dgv.DataSource = dslo.Tables[0];
