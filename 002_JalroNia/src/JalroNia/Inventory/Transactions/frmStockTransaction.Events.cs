@@ -390,6 +390,9 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                // The grid is emptied first, so no earlier product's batches stay when this one
+                // has none or its load fails.
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 long lngGodownID = 0;
 
@@ -459,8 +462,7 @@ namespace JalroNia.Inventory.Transactions
             catch (Exception _ex)
             {
             }
-            // Any failure while loading, including a missing table or column, ends here as false,
-            // with the grid left as it was.
+            // Any failure while loading, including a missing table or column, ends here as false.
             return false;
         }
 
