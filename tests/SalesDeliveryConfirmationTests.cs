@@ -124,5 +124,29 @@ namespace JalroNia.Tests
             });
         }
 
+        // The delivery's tender (frmTender, as frmGoodsDelivery opens it without a bank account): the card amount the
+        // delivery already holds stays in the dialog, so the rest paid in cash settles the bill and the card amount is kept.
+        [Fact]
+        public void TheTenderKeepsTheCardAmountOfTheDelivery()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var discount = new ZenbeVia.Windows.Forms.NumericTextBox { Text = "0" };
+                var cash = new ZenbeVia.Windows.Forms.NumericTextBox { Text = "0" };
+                var card = new ZenbeVia.Windows.Forms.NumericTextBox { Text = "40" };
+                var party = new ZenleTo.AccLedgerCombo();
+                using (var tender = new JalroNia.Inventory.Transactions.frmTender("100", ref discount, ref cash, ref card, ref party))
+                {
+                    tender.Show();
+                    FormTests.Pump();
+                    SalesReceiptTests.Get<TextBox>(tender, "txtCashRcvd").Text = "60";
+                    Assert.Equal("", AccountsMasterTests.Answering(() => StockTests.Call(tender, "btnApply_Click", null, EventArgs.Empty)));
+                    Assert.Equal((40.0, 60.0), (ZenbeVia.General.Val(card.Text), ZenbeVia.General.Val(cash.Text)));
+                    Assert.Equal("SUCCESS", tender.ReturnValue1);
+                }
+            });
+        }
     }
 }

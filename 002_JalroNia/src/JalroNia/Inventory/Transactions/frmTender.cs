@@ -84,7 +84,7 @@ namespace JalroNia.Inventory.Transactions
             lblTotal.Text = TotalAmt;
             txtDisc.Text = txtDiscAmt.Text;
             txtCashRcvd.Text = txtcashRcvd.Text;
-            txtcardAmt.Text = txtcardAmt.Text;
+            CardAmt = General.Val(txtcardAmt.Text);
             cbParty = cbPartyLedger;
             CalculateNetToal();
             txt_disc = txtDiscAmt;
@@ -308,7 +308,7 @@ namespace JalroNia.Inventory.Transactions
             // Apply. A sale with no payment at all passes this check.
             if (!Creditable)
             {
-                if (Convert.ToDouble(lblBalance.Text) < 0 && Convert.ToDouble(txtCashRcvd.Text) + Convert.ToDouble(txtCardAmt.Text) > 0)
+                if (Convert.ToDouble(lblBalance.Text) < 0 && General.Val(txtCashRcvd.Text) + General.Val(txtCardAmt.Text) > 0)
                 {
                     General.ShowMessageBox("Amount Paid is greater than billed amount!" + Environment.NewLine + "Please verify.", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
                     txtCashRcvd.Focus();
@@ -318,9 +318,9 @@ namespace JalroNia.Inventory.Transactions
 
             // Cash above 0 with card: the bank account is copied to the caller. If that assignment
             // throws, the caller's first ledger is selected instead.
-            if (Convert.ToDouble(txtCashRcvd.Text) > 0)
+            if (General.Val(txtCashRcvd.Text) > 0)
             {
-                if (chkCrCard1.Checked && Convert.ToDouble(txtCardAmt.Text) > 0)
+                if (chkCrCard1.Checked && General.Val(txtCardAmt.Text) > 0)
                 {
                     try
                     {
@@ -336,7 +336,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 cbBankAccount1.SelectedValue = cbBankAccount.SelectedValue;
             }
-            else if (Convert.ToDouble(txtCashRcvd.Text) == 0)
+            else if (General.Val(txtCashRcvd.Text) == 0)
             {
                 if (Creditable && General.IS_APP_GLOBAL)
                 {
@@ -457,7 +457,7 @@ namespace JalroNia.Inventory.Transactions
             if (chkCrCard1.Checked)
             {
                 txtCardAmt.Enabled = true;
-                txtCardAmt.Text = (Convert.ToDouble(lblNetTotal.Text) - Convert.ToDouble(txtCashRcvd.Text)).ToString();
+                txtCardAmt.Text = (Convert.ToDouble(lblNetTotal.Text) - General.Val(txtCashRcvd.Text)).ToString();
             }
             else
             {
