@@ -126,8 +126,8 @@ namespace JalroNia.Inventory.Transactions
             //l.0 Set the Boolean Variable
             isEdit = true;
             EnableControls();
-            // Save is gated by the add right, not the edit right.
-            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            // Save is gated by the edit right.
+            if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
         }
 
@@ -205,8 +205,7 @@ namespace JalroNia.Inventory.Transactions
             //Store the Voucher Number
             string VoucherNumber = txtVrNumber.Text;
             // The warehouse short name is fetched only for this database with "ST" vouchers. The
-            // second prefix assignment checks a different database, so there it writes an empty
-            // Shortname.
+            // second prefix assignment restores it after the form is cleared.
             if (General.DBID_VALUE.Trim() == "" + "" + "n4" + "" + "" && VOUCHERTYPE == "" + "" + "ST" + "" + "")
             {
                 Shortname = new Warehouse().GetWarehouseShortname(Convert.ToInt32("" + cbFromGoDown.SelectedValue));
@@ -219,7 +218,7 @@ namespace JalroNia.Inventory.Transactions
 
             txtVrNumber.Text = VoucherNumber;
 
-            if (General.DBID_VALUE.Trim() == "" + "" + "o_is" + "" + "" && VOUCHERTYPE == "" + "" + "ST" + "" + "")
+            if (General.DBID_VALUE.Trim() == "" + "" + "n4" + "" + "" && VOUCHERTYPE == "" + "" + "ST" + "" + "")
             {
                 txtVrPrefix.Text = Shortname;
             }
@@ -314,7 +313,7 @@ namespace JalroNia.Inventory.Transactions
                                 btnEdit.Enabled = btnDelete.Enabled = false;
                                 lblApprovalStatus.Text = "" + "" + "Approved" + "" + "";
                             }
-                            if (GatePassNo == "" + "" + "" + "" + "")
+                            else if (GatePassNo == "" + "" + "" + "" + "")
                             {
                                 btnEdit.Enabled = btnDelete.Enabled = false;
                                 lblApprovalStatus.Text = "" + "" + "Rejected" + "" + "";
