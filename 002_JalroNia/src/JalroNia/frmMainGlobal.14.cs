@@ -25,8 +25,12 @@ namespace JalroNia
         /// </summary>
         private void dgvPendingBTO_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvPendingBTO.CurrentRow == null)
+                return;
             // Any exception, including a null Tag or no current row, is swallowed. If it is thrown
-            // after the branch globals are switched, they are not restored.
+            // after the branch globals are switched, they are put back in the catch.
+            Int64 _SavedBranchID = ZenbeVia.General.BRANCHID;
+            string _SavedBranchName = ZenbeVia.General.BRANCHNAME;
             try
             {
                 if (ZenbeVia.General.IS_APP_GLOBAL)
@@ -107,7 +111,11 @@ namespace JalroNia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                ZenbeVia.General.BRANCHID = _SavedBranchID;
+                ZenbeVia.General.BRANCHNAME = _SavedBranchName;
+            }
         }
 
         /// <summary>
