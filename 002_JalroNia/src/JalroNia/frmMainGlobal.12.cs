@@ -635,6 +635,7 @@ namespace JalroNia
                             ZenbeVia.General.SYNCSTATUS = "";
                             ZenbeVia.General.SYNCSERVERCONNECTED = false;
                             Thread.Sleep(Convert.ToInt32(SyncInterval));
+                            continue;
                         }
 
                         // Download and upload each have their own try, so an upload is still
