@@ -33,8 +33,8 @@ namespace PelneTo
             CydaVo.Transactions.AccTransactionDetails TD = new CydaVo.Transactions.AccTransactionDetails();
             TD.AccTransactionMasterID = MasterID;
             TD.AdjAmount = 0;
-            TD.BankDate = Convert.ToDateTime("");
-            TD.CheckBouncedDate = Convert.ToDateTime("");
+            TD.BankDate = DateTime.Today;
+            TD.CheckBouncedDate = DateTime.Today;
             TD.CheckStatus = "";
             TD.ChequeNumber = "";
             TD.CurrencyID = 1;
