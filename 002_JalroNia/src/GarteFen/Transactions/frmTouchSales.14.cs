@@ -233,7 +233,7 @@ namespace GarteFen.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(VOUCHERTYPE))
+                if (ZenbeVia.UserRights.HasEditRight(VOUCHERTYPE))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
             }
@@ -244,6 +244,8 @@ namespace GarteFen.Transactions
         #region Update Quantity
         private void dgvItems_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             // Clicking any column other than @Delete copies that row into the quantity panel
             // fields. It also records the row in activeItemGridRow, which the description buttons
             // write back to.
