@@ -201,11 +201,13 @@ namespace GarteFen.Transactions
             }
             isEdit = true;
             EnableControls();
-            if (UserRights.HasAddRight(VOUCHERTYPE)) btnSave.Enabled = true;
+            if (UserRights.HasEditRight(VOUCHERTYPE)) btnSave.Enabled = true;
             btnPrint.Enabled= btnDelete.Enabled = btnEdit.Enabled = false;
         }
         private void dgvItems_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.ColumnIndex < 0)
+                return;
             if (dgvItems.Columns[e.ColumnIndex].Name != "_description")
             {
                 txtCodeTbBill.Text = dgvItems.CurrentRow.Cells["_itemCode"].FormattedValue.ToString();
@@ -221,8 +223,8 @@ namespace GarteFen.Transactions
             {
                 CalculateTotal();
             }
-            // ColumnIndex is -1 for row-header clicks. The checks above index Columns before this
-            // guard, so the guard only protects the delete branch.
+            // ColumnIndex is -1 for row-header clicks; the start of this handler already returns
+            // for them, before any lookup indexes Columns.
             if (e.ColumnIndex > -1)
             {
                 if (dgvItems.Columns[e.ColumnIndex].Name == "_delete")
