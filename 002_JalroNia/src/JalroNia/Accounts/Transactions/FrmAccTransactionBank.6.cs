@@ -234,7 +234,7 @@ namespace JalroNia.Accounts.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (UserRights.HasAddRight(FORMCODE))
+                if (UserRights.HasEditRight(FORMCODE))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // The edit mode is claimed only after the local controls switch to editing; the
