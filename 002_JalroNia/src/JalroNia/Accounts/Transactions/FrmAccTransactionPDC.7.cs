@@ -248,7 +248,7 @@ namespace JalroNia.Accounts.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (UserRights.HasAddRight(FORMCODE) == true)
+                if (UserRights.HasEditRight(FORMCODE) == true)
                     btnSave.Enabled = true;
                 btnPrint.Enabled = btnDelete.Enabled = btnEdit.Enabled = false;
 
