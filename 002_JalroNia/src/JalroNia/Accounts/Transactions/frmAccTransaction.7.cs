@@ -397,9 +397,9 @@ namespace JalroNia.Accounts.Transactions
                     isEdit = true;
                     EnableControls();
 
-                    // Save is re-enabled only for users with add rights on this form, so others
+                    // Save is re-enabled only for users with edit rights on this form, so others
                     // can open edit mode but not save.
-                    if (UserRights.HasAddRight(FORMCODE))
+                    if (UserRights.HasEditRight(FORMCODE))
                         btnSave.Enabled = true;
 
                     btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
