@@ -127,9 +127,9 @@ namespace JalroNia.Accounts.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                // Save is enabled in edit mode only for users with add rights; print, edit and
+                // Save is enabled in edit mode only for users with edit rights; print, edit and
                 // delete stay off until the edit ends.
-                if(UserRights.HasAddRight(FORMCODE)) btnSave.Enabled = true;
+                if(UserRights.HasEditRight(FORMCODE)) btnSave.Enabled = true;
                 btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
 
                 // Records this machine, user and current time as the lock holder, so another
