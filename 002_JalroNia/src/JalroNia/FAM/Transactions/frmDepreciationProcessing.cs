@@ -489,8 +489,8 @@ namespace JalroNia.FAM.Transactions
             isEdit = true;
             disbleButton();
             EnableControl();
-            // Editing reuses the add right for the Save button, not the edit right.
-            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            // Save is gated by the edit right.
+            if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
         }
 
         private void BtnDelete_Click(object sender, EventArgs e)
