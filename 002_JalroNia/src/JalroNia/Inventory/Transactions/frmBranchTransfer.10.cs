@@ -153,10 +153,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (FrameWork.UserRights.HasAddRight(this.FormCode))
+                if (FrameWork.UserRights.HasEditRight(this.FormCode))
                     btnSave.Enabled = true;
 
-                // Outgoing IBT vouchers stay read-only here even for users with add rights. This
+                // Outgoing IBT vouchers stay read-only here even for users with edit rights. This
                 // overrides the rights check just above.
                 if (VOUCHERTYPE == "IBTOUT")
                     btnSave.Enabled = false;
