@@ -96,7 +96,7 @@ namespace JalroNia.Inventory.Transactions
             if (result == "") {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 if (VOUCHERTYPE == "C") btnSave.Enabled = false;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 clsInvTransMaster.EditRemarks = Environment.MachineName + "/" + ZenbeVia.General.LOGGED_USERNAME + "/" + DateTime.Now.ToString();
