@@ -349,7 +349,7 @@ namespace JalroNia.Inventory.Transactions
                 // edited voucher is saved.
                 PreviouseGrandTotal = General.Val(lblGrandTotal.Text);
                 EnableControls();
-                if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
                 // Marks the voucher as in use by this machine and user so other sessions refuse to
                 // edit or delete it.
