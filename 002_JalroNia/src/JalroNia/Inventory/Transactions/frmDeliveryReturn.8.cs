@@ -248,7 +248,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // This stamps the record as being edited, so other sessions get the "being edited"
                 // message from SelectTransactionEditMode.
