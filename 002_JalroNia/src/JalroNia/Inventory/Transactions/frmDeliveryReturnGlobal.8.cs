@@ -254,9 +254,9 @@ namespace JalroNia.Inventory.Transactions
                 {
                     isEdit = true;
                     EnableControls();
-                    // Save is enabled only for users with the add right. Delete, print and edit
+                    // Save is enabled only for users with the edit right. Delete, print and edit
                     // stay disabled until the edit ends.
-                    if (UserRights.HasAddRight(FormCode))
+                    if (UserRights.HasEditRight(FormCode))
                         btnSave.Enabled = true;
                     btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                     // The remarks are stored as machine/user/time. Another session reads them back
