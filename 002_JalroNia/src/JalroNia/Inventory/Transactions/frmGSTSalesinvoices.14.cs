@@ -187,7 +187,7 @@ namespace JalroNia.Inventory.Transactions
                     // compared with it later.
                     PreviouseGrandTotal = General.Val(lblGrandTotal.Text);
                     EnableControls();
-                    if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                    if (ZenbeVia.UserRights.HasEditRight(FormCode))
                         btnSave.Enabled = true;
                     // Delete, print and edit stay off while editing so the voucher cannot be
                     // removed or reprinted in a half-edited state.
