@@ -327,7 +327,7 @@ namespace JalroNia.Inventory.Transactions
                 PreviouseGrandTotal = General.Val(lblGrandTotal.Text);
                 EnableControls();
 
-                if (UserRights.HasAddRight(FormCode))
+                if (UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
 
                 btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
