@@ -293,7 +293,7 @@ namespace JalroNia.Inventory.Transactions
                 // change.
                 PreviouseGrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // Marks the voucher as being edited by this machine and user, which
                 // SelectTransactionEditMode then reports to others.
