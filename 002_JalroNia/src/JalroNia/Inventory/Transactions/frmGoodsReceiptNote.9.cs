@@ -271,9 +271,9 @@ MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.Defa
             {
                 isEdit = true;
                 EnableControls();
-                // Save is re-enabled only for users holding the add right on this form. Delete,
+                // Save is re-enabled only for users holding the edit right on this form. Delete,
                 // print and edit stay disabled until the form is cleared.
-                if (UserRights.HasAddRight(FormCode))
+                if (UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
             }
