@@ -214,7 +214,7 @@ namespace JalroNia.Inventory.Transactions
             }
             isEdit = true;
             EnableControls();
-            if (ZenbeVia.UserRights.HasAddRight(FormCode))
+            if (ZenbeVia.UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
         }
