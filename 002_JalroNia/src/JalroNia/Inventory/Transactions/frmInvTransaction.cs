@@ -1469,10 +1469,10 @@ namespace JalroNia.Inventory.Transactions
         private void btnEdit_Click(object sender, EventArgs e)
         {
             // Edit mode makes the next save reuse the loaded master id. Save is enabled only with
-            // add rights.
+            // edit rights.
             isEdit = true;
             EnableControls();
-            if (UserRights.HasAddRight(this.FORMCODE))
+            if (UserRights.HasEditRight(this.FORMCODE))
                 btnSave.Enabled = true;
             btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
         }
