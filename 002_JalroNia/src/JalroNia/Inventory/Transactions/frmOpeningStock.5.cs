@@ -482,9 +482,9 @@ namespace JalroNia.Inventory.Transactions
         {
             isEdit = true;
             EnableControls();
-            // Saving an edit needs the add right; without it the voucher is editable but cannot be
+            // Saving an edit needs the edit right; without it the voucher is editable but cannot be
             // saved.
-            if (ZenbeVia.UserRights.HasAddRight(FormCode))
+            if (ZenbeVia.UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
 
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
