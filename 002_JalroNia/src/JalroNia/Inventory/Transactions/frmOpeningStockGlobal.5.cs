@@ -416,14 +416,14 @@ namespace JalroNia.Inventory.Transactions
         #region Load and Clear
 
         /// <summary>
-        /// Switches to edit mode. Save is enabled only for users with the add right for this form,
+        /// Switches to edit mode. Save is enabled only for users with the edit right for this form,
         /// and Delete, Print and Edit are disabled until the edit is saved or cleared.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
             isEdit = true;
             EnableControls();
-            if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
         }
         private void btnNew_Click(object sender, EventArgs e)
