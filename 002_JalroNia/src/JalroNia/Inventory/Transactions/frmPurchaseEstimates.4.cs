@@ -42,7 +42,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString() + "'";
+                dv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString().Replace("'", "''") + "'";
             }
 
             DataTable dt = dv.ToTable();
@@ -51,7 +51,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Barcode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value) + "'";
+                dv.RowFilter = "Barcode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value).Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "ProductCode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value) + "'";
+                dv.RowFilter = "ProductCode='" + Convert.ToString(dgvInventory.CurrentRow.Cells["Barcode"].Value).Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             // With no match, both key cells are cleared and focus moves to a cell where the user
@@ -317,7 +317,7 @@ namespace JalroNia.Inventory.Transactions
         {
             isEdit = true;
             EnableControls();
-            if (ZenbeVia.UserRights.HasAddRight(FormCode))
+            if (ZenbeVia.UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
 
             btnEdit.Enabled = btnDelete.Enabled = btnPrint.Enabled = false;
