@@ -174,7 +174,7 @@ namespace JalroNia.Inventory.Transactions
             // Vouchers that come from a transfer keep their controls locked, and only saving is
             // allowed.
             if (!IsVoucherFromTransfer) { EnableControls(); }
-            if(UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            if(UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
 
 
