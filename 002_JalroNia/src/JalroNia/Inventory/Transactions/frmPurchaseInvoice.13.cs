@@ -437,9 +437,9 @@ namespace JalroNia.Inventory.Transactions
  
 
                 EnableControls();
-                // Save is enabled only for users with the add right. Delete, Edit and Print are
+                // Save is enabled only for users with the edit right. Delete, Edit and Print are
                 // disabled either way until the form is cleared.
-                if (ZenbeVia.UserRights.HasAddRight(UserRightsFormCode))
+                if (ZenbeVia.UserRights.HasEditRight(UserRightsFormCode))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnEdit.Enabled = btnPrint.Enabled = false;
 
