@@ -351,7 +351,7 @@ row += 1) {
                 if (IsVoucherFromTransfer == false) {
                     EnableControls();
                 }
-                if (UserRights.HasAddRight(this.UserRightsFormCode)) 
+                if (UserRights.HasEditRight(this.UserRightsFormCode)) 
                     btnSave.Enabled = true;
                 // Delete, print and edit stay disabled until the edit session ends.
                 this.btnDelete.Enabled = this.btnPrint.Enabled = this.btnEdit.Enabled = false;
