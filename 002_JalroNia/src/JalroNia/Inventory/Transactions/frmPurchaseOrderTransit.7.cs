@@ -223,9 +223,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 this.isEdit = true;
                 this.EnableControls();
-                // The add right is required to re-enable Save, even when editing an existing
+                // The edit right is required to re-enable Save when editing an existing
                 // record.
-                if(UserRights.HasAddRight(FormCode) == true)
+                if(UserRights.HasEditRight(FormCode) == true)
                    btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // Claims the record for this machine so that other sessions see it as under edit
