@@ -218,8 +218,8 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                // Save is enabled only for users who hold the add right on this form.
-                if (UserRights.HasAddRight(FormCode))
+                // Save is enabled only for users who hold the edit right on this form.
+                if (UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled=false;
               
