@@ -66,7 +66,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (UserRights.HasAddRight(this.FormCode) == true) btnSave.Enabled = true;
+                if (UserRights.HasEditRight(this.FormCode) == true) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // The lock is written only after SelectTransactionEditMode returned empty. The
                 // check and this write are two separate calls.
