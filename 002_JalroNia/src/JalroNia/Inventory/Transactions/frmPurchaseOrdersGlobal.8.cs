@@ -202,9 +202,9 @@ namespace JalroNia.Inventory.Transactions
                 isEdit = true;
                 this.EnableControls();
 
-                // Save is enabled only for users who have the add right on this form. Print,
+                // Save is enabled only for users who have the edit right on this form. Print,
                 // delete and edit stay disabled until the form is cleared.
-                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                if (ZenbeVia.UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
 
                 btnPrint.Enabled = btnDelete.Enabled = btnEdit.Enabled = false;
