@@ -271,10 +271,10 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                if (ZenbeVia.UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 // While editing, print, edit and delete are turned off until the save clears the
-                // form. Save is only enabled for users with the add right.
+                // form. Save is only enabled for users with the edit right.
                 btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
                 // The lock text is in the form machine:user,time. It is stored so that another
                 // session's SelectTransactionEditMode sees this voucher as being edited.
