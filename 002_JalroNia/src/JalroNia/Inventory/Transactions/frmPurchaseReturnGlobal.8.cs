@@ -543,7 +543,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                if (ZenbeVia.UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
                 // The lock text (machine:user,time) marks the voucher as being edited.
