@@ -255,7 +255,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (UserRights.HasAddRight(FormCode))
+                if (UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 // During editing only Save stays usable, so the voucher cannot be printed or
                 // deleted halfway through an edit.
