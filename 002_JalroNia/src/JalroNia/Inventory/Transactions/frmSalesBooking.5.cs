@@ -124,7 +124,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnEdit.Enabled = btnPrint.Enabled = false;
 
                 // This takes the edit lock by recording machine, user and time. Other users'
