@@ -321,7 +321,7 @@ namespace JalroNia.Inventory.Transactions
                 isEdit = true;
                 EnableControls();
                 txtSalesInvoiceNumber.Enabled = false;
-                if (UserRights.HasAddRight(FormCode))
+                if (UserRights.HasEditRight(FormCode))
                     this.btnSave.Enabled = true;
 
                 // Delete, print and edit stay disabled until the form is cleared, so only one edit
