@@ -67,9 +67,9 @@ namespace JalroNia.Inventory.Transactions
             // voucher is saved again.
             PreviouseGrandTotal = General.Val(lblGrandTotal.Text);
             EnableControls();
-            // Save is re-enabled only for users with add rights. Print, edit and delete stay
+            // Save is re-enabled only for users with edit rights. Print, edit and delete stay
             // disabled while editing.
-            if (UserRights.HasAddRight(FormCode))
+            if (UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
             btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
 
