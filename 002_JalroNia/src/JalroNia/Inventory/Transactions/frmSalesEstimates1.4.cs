@@ -42,20 +42,20 @@ namespace JalroNia.Inventory.Transactions
             if (!UseProductCode)
                 dvProduct.RowFilter = "ProductID=" + General.Val( Convert.ToString(dgvInventory.CurrentRow.Cells[Cols.ProductID].Value)).ToString();
             else
-                dvProduct.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString() + "'";
+                dvProduct.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString().Replace("'", "''") + "'";
             DataTable dtProduct = dvProduct.ToTable();
             if (dtProduct.Rows.Count == 0)
             {
                 // Clearing the filter first means each fallback searches the full fetched set, not
                 // the rows left by the previous filter.
                 dvProduct.RowFilter = "";
-                dvProduct.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells[Cols.BatchBarCode].Value.ToString() + "'";
+                dvProduct.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells[Cols.BatchBarCode].Value.ToString().Replace("'", "''") + "'";
                 dtProduct = dvProduct.ToTable();
             }
             if (dtProduct.Rows.Count == 0)
             {
                 dvProduct.RowFilter = "";
-                dvProduct.RowFilter = "Code='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString() + "'";
+                dvProduct.RowFilter = "Code='" + dgvInventory.CurrentRow.Cells[Cols.Code].Value.ToString().Replace("'", "''") + "'";
                 dtProduct = dvProduct.ToTable();
             }
             // With more than one match the user picks from the batch grid, keyed on the first
@@ -302,13 +302,13 @@ namespace JalroNia.Inventory.Transactions
 
     /// <summary>
     /// Edit mode disables delete, print and edit until the voucher is saved or cleared. Save is
-    /// enabled only for users with the add right.
+    /// enabled only for users with the edit right.
     /// </summary>
     private void btnEdit_Click(object sender, EventArgs e)
     {
       isEdit = true;
       EnableControls();
-      if (UserRights.HasAddRight(this.FormCode))
+      if (UserRights.HasEditRight(this.FormCode))
         btnSave.Enabled = true;
       btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
     }
