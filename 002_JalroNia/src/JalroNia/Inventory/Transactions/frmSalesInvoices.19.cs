@@ -84,7 +84,7 @@ namespace JalroNia.Inventory.Transactions
                 PreviouseGrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 long.TryParse(Convert.ToString(cbParty.SelectedValue), out OldPartyledID);
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
 
                 // Marks the invoice as being edited, using machine, user and time. Other sessions
