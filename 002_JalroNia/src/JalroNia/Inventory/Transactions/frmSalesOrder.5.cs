@@ -346,12 +346,12 @@ namespace JalroNia.Inventory.Transactions
           {
             this.isEdit = true;
             this.EnableControls();
-            if (UserRights.HasAddRight(this.FormCode))
+            if (UserRights.HasEditRight(this.FormCode))
               this.btnSave.Enabled = true;
             ToolStripButton btnDelete = this.btnDelete;
             bool enabled;
             // Chained assignment: Print, Edit and Delete are all disabled while editing. Save is
-            // enabled only for users with the add right.
+            // enabled only for users with the edit right.
             this.btnPrint.Enabled = enabled = this.btnEdit.Enabled = false;
             btnDelete.Enabled = enabled;
             transactionMaster.EditRemarks = Environment.MachineName + " , " + General.LOGGED_USERNAME + " , " + DateTime.Now.ToString();
