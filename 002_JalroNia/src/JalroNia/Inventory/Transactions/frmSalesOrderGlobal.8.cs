@@ -306,9 +306,9 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                // Save is only enabled for users with the add right. Delete, print and edit stay
+                // Save is only enabled for users with the edit right. Delete, print and edit stay
                 // disabled until the form leaves edit mode.
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // Records who holds the edit lock. Note that this text joins its parts with "-@-",
                 // while the check above splits the stored status on ';'.
