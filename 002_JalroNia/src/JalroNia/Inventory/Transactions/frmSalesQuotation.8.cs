@@ -288,9 +288,9 @@ namespace JalroNia.Inventory.Transactions
                 EnableControls();
 
 
-                // Save is enabled only for users with the add right. Print, edit and delete stay
+                // Save is enabled only for users with the edit right. Print, edit and delete stay
                 // off while editing.
-                if (ZenbeVia.UserRights.HasAddRight(FormCode) == true)
+                if (ZenbeVia.UserRights.HasEditRight(FormCode) == true)
                     this.btnSave.Enabled = true;
                 btnPrint.Enabled = btnEdit.Enabled = btnDelete.Enabled = false;
 
