@@ -271,7 +271,7 @@ namespace JalroNia.Inventory.Transactions
         /// <summary>
         /// Takes the edit lock for this voucher. The remarks record the machine, the user and the
         /// time so that other sessions can show who holds it. Save is enabled only for users with
-        /// add rights, and delete, print and edit stay off until the form is cleared.
+        /// edit rights, and delete, print and edit stay off until the form is cleared.
         /// </summary>
         private void btnEdit_Click(object sender, EventArgs e)
         {
@@ -284,7 +284,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                if (ZenbeVia.UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 _IvtrnsMaster.EditRemarks = Environment.MachineName + " " + ZenbeVia.General.LOGGED_USERNAME + " " + DateTime.Now.ToString();
