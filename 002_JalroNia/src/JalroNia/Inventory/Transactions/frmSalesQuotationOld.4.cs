@@ -288,7 +288,7 @@ namespace JalroNia.Inventory.Transactions
         {
             isEdit = true;
             EnableControls();
-            if (ZenbeVia.UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true; ;
+            if (ZenbeVia.UserRights.HasEditRight(this.FormCode)) btnSave.Enabled = true; ;
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
         }
         private void btnSave_Click(object sender, EventArgs e)
