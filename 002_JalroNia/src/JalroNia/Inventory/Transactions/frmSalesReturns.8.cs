@@ -435,7 +435,7 @@ namespace JalroNia.Inventory.Transactions
                 EnableControls();
                 // The linked sales invoice number cannot be changed while editing.
                 txtSalesInvoiceNumber.Enabled = false;
-                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                if (ZenbeVia.UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
 
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
