@@ -391,9 +391,9 @@ namespace JalroNia.Inventory.Transactions
                 isEdit = true;
                 EnableControls();
                 txtSalesInvoiceNumber.Enabled = false;
-                // Save is enabled only for users with add rights; edit, print and delete stay off
+                // Save is enabled only for users with edit rights; edit, print and delete stay off
                 // while editing.
-                if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnEdit.Enabled = btnPrint.Enabled = btnDelete.Enabled = false;
                 objTransmast.EditRemarks = System.Environment.MachineName + "-" + General.LOGGED_USERNAME + "-" + System.DateTime.Now.ToString();
                 objTransmast.UpdateTransactionEditMode();
