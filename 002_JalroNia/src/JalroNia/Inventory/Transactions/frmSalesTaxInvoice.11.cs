@@ -478,9 +478,9 @@ namespace JalroNia.Inventory.Transactions
                 // new total while the invoice is being changed.
                 PreviouseGrandTotal = ZenbeVia.General.Val(lblGrandTotal.Text);
                 EnableControls();
-                // Save is enabled only for users with add rights. Print, delete and edit stay off
+                // Save is enabled only for users with edit rights. Print, delete and edit stay off
                 // until the edit is finished.
-                if (ZenbeVia.UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnPrint.Enabled = btnDelete.Enabled = btnEdit.Enabled = false;
                 // The edit mark records machine, user and time. Other screens read it back through
                 // SelectTransactionEditMode as "user;item;time", which is the order the else
