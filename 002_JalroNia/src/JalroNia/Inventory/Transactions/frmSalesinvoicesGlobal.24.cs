@@ -71,7 +71,7 @@ namespace JalroNia.Inventory.Transactions {
                     // total against it.
                     this.PreviouseGrandTotal = General.Val(this.lblGrandTotal.Text);
                     this.EnableControls();
-                    if (ZenbeVia.UserRights.HasAddRight(base.FormCode)) this.btnSave.Enabled = true;
+                    if (ZenbeVia.UserRights.HasEditRight(base.FormCode)) this.btnSave.Enabled = true;
                     // Delete, print and edit stay off while editing, so the only way out is to
                     // save or clear.
                     this.btnDelete.Enabled = this.btnPrint.Enabled = this.btnEdit.Enabled = false;
