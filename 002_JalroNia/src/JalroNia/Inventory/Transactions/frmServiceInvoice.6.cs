@@ -195,7 +195,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (UserRights.HasAddRight(FormCode))
+                if (UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
 
