@@ -185,7 +185,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(this.FormCode)) btnSave.Enabled = true;
+                if (ZenbeVia.UserRights.HasEditRight(this.FormCode)) btnSave.Enabled = true;
                 btnEdit.Enabled = btnDelete.Enabled = btnPrint.Enabled = false;
                 tm.EditRemarks = System.Environment.MachineName + " on " + ZenbeVia.General.LOGGED_USERNAME + "as on :" + DateTime.Now.ToString();
                 tm.UpdateTransactionEditMode();
