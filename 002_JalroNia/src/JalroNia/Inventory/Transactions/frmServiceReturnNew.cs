@@ -114,7 +114,7 @@ namespace JalroNia.Inventory.Transactions
                 // The job card number stays locked while editing an existing voucher.
                 txtJobCardNumber.Enabled = false;
 
-                if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // The lock text records the machine, the user and the time the edit started. Other
                 // users see it when SelectTransactionEditMode returns it.
