@@ -279,7 +279,7 @@ namespace JalroNia.Inventory.Transactions
                 // already holds in the ledger balance.
                 PreviouseGrandTotal = General.Val(lblGrandTotal.Text);
                 EnableControls();
-                if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+                if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
                 btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
                 // Lock text is computer name, user and time, which other sessions show when they
                 // are refused the voucher.
