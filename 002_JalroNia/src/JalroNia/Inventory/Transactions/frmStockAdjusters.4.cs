@@ -257,9 +257,9 @@ namespace JalroNia.Inventory.Transactions
             isEdit = true;
 
             this.EnableControls();
-            // Save is re-enabled only for users with the add right. Delete, print and edit stay
+            // Save is re-enabled only for users with the edit right. Delete, print and edit stay
             // off until the form is reset.
-            if (ZenbeVia.UserRights.HasAddRight(this.FormCode))
+            if (ZenbeVia.UserRights.HasEditRight(this.FormCode))
                 this.btnSave.Enabled = true;
             this.btnDelete.Enabled = this.btnPrint.Enabled = this.btnEdit.Enabled = false;
         }
