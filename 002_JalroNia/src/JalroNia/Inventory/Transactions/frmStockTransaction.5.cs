@@ -135,7 +135,7 @@ namespace JalroNia.Inventory.Transactions
             }
             isEdit = true;
             EnableControls();
-            if (UserRights.HasAddRight(FormCode))
+            if (UserRights.HasEditRight(FormCode))
                 btnSave.Enabled = true;
             btnEdit.Enabled = btnDelete.Enabled = btnPrint.Enabled = false;
         }
