@@ -136,7 +136,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 isEdit = true;
                 EnableControls();
-                if (ZenbeVia.UserRights.HasAddRight(FormCode))
+                if (ZenbeVia.UserRights.HasEditRight(FormCode))
                     btnSave.Enabled = true;
                 if (VOUCHERTYPE == "BTC")
                     btnSave.Enabled = false;
@@ -195,6 +195,7 @@ namespace JalroNia.Inventory.Transactions
                 if (!ZenbeVia.DB.BeginTrans(""))
                 {
                     ZenbeVia.General.ShowMessageBox("BeginTrans", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+                    IsSaveClicked = false;
                     return;
                 }
 
@@ -232,6 +233,7 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "")
                                 ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
@@ -239,6 +241,7 @@ namespace JalroNia.Inventory.Transactions
                     else
                     {
                         ZenbeVia.DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "")
                             ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
@@ -264,6 +267,7 @@ namespace JalroNia.Inventory.Transactions
                         else
                         {
                             ZenbeVia.DB.RollbackTrans();
+                            IsSaveClicked = false;
                             if (Msg != "")
                                 ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                         }
@@ -271,6 +275,7 @@ namespace JalroNia.Inventory.Transactions
                     else
                     {
                         ZenbeVia.DB.RollbackTrans();
+                        IsSaveClicked = false;
                         if (Msg != "")
                             ZenbeVia.General.ShowMessageBox(Msg, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                     }
