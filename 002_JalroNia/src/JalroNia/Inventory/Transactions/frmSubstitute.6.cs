@@ -85,8 +85,8 @@ namespace JalroNia.Inventory.Transactions
             isEdit = true;
             EnableControls();
 
-            // Save is enabled only for users with the add right on this form.
-            if (UserRights.HasAddRight(FormCode)) btnSave.Enabled = true;
+            // Save is enabled only for users with the edit right on this form.
+            if (UserRights.HasEditRight(FormCode)) btnSave.Enabled = true;
             btnDelete.Enabled = btnPrint.Enabled = btnEdit.Enabled = false;
         }
         /// <summary>
