@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dv.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'"; 
+                dv.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'"; 
             }
 
             
@@ -74,25 +74,25 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before each new one so the next lookup searches the full
                 // view, not the previous result.
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode1 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
+                dv.RowFilter = "BarCode1 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode2 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
+                dv.RowFilter = "BarCode2 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode3 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
+                dv.RowFilter = "BarCode3 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarCode4 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString() + "'";
+                dv.RowFilter = "BarCode4 = '" + dgvInventory.CurrentRow.Cells[UseProductCode ? "ProductCode" : "BarCode"].FormattedValue.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
