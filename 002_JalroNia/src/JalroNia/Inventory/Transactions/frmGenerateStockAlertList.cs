@@ -277,6 +277,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsPBatches = new DataSet();
                 // The second argument works out to 1 after string concatenation ("0" + "1" becomes
                 // 1).
@@ -390,7 +391,7 @@ namespace JalroNia.Inventory.Transactions
             if( !UseProductCode )
                 DV.RowFilter = "AutoBarCode = " + General.Val( dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() ).ToString();
             else
-                DV.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
             // ToTable copies only the rows that pass the current filter. From here on, dt holds
             // the filtered result and DV still views the full query result.
             dt = DV.ToTable();
@@ -399,7 +400,7 @@ namespace JalroNia.Inventory.Transactions
                 // The filter is cleared before the next one is set, so each step searches the full
                 // query result again rather than the previous empty match.
                 DV.RowFilter = ""; 
-                DV.RowFilter="ProductCode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter="ProductCode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = DV.ToTable();
 
             }
@@ -407,7 +408,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "ProductName = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter = "ProductName = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = DV.ToTable();
                 // A match by product name or PCode sets this flag. The flag later takes Unit,
                 // UnitID and the stock factor from the alternate-unit columns (Unit, AlterUnitID,
@@ -418,7 +419,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "PCode = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter = "PCode = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = DV.ToTable();
                 if (dt.Rows.Count > 0) p_SalesRateNCurrMargin = true;
 			}
@@ -427,7 +428,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "Barcode1 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter = "Barcode1 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = DV.ToTable();
                 // A match on Barcode1 or Barcode2 sets the second flag. It takes the alternate
                 // unit and also copies Rate into UnitPrice. A Barcode3 match sets neither flag.
@@ -437,7 +438,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "Barcode2 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter = "Barcode2 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = DV.ToTable();
                 if (dt.Rows.Count > 0) IsCurrMargNRateTypeSel = true;
             }
@@ -445,7 +446,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 DV.RowFilter = "";
-                DV.RowFilter = "Barcode3 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                DV.RowFilter = "Barcode3 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = DV.ToTable();
             }
 
