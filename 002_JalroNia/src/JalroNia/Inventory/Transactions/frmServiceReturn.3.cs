@@ -28,6 +28,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProducts = new DataSet();
                 // The "0" prefix turns a null selection into "0", which converts to 0. A value
                 // such as 5 becomes "05", which still converts to 5.
@@ -148,7 +149,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dvProduct.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCodeColumn"].Value.ToString() + "'";
+                dvProduct.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCodeColumn"].Value.ToString().Replace("'", "''") + "'";
             }
 
             DataTable Products = dvProduct.ToTable();
@@ -159,19 +160,19 @@ namespace JalroNia.Inventory.Transactions
             if (Products.Rows.Count == 0)
             {
                 dvProduct.RowFilter = "";
-                dvProduct.RowFilter = "ProductBarcode = '" + dgvInventory.CurrentRow.Cells["BarcodeData"].Value.ToString() + "'";
+                dvProduct.RowFilter = "ProductBarcode = '" + dgvInventory.CurrentRow.Cells["BarcodeData"].Value.ToString().Replace("'", "''") + "'";
                 Products = dvProduct.ToTable();
             }
             if (Products.Rows.Count == 0)
             {
                 dvProduct.RowFilter = "";
-                dvProduct.RowFilter = "ProductBarcode like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "%'";
+                dvProduct.RowFilter = "ProductBarcode like '%" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "%'";
                 Products = dvProduct.ToTable();
             }
             if (Products.Rows.Count == 0)
             {
                 dvProduct.RowFilter = "";
-                dvProduct.RowFilter = "ProductCode like '%" + dgvInventory.CurrentRow.Cells["ProductCodeColumn"].Value.ToString() + "%'";
+                dvProduct.RowFilter = "ProductCode like '%" + dgvInventory.CurrentRow.Cells["ProductCodeColumn"].Value.ToString().Replace("'", "''") + "%'";
                 Products = dvProduct.ToTable();
             }
 
