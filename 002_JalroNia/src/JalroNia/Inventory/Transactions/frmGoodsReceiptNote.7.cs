@@ -57,7 +57,7 @@ namespace JalroNia.Inventory.Transactions
             else
             {
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(95414978 ^ 95416248) +
-                    dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString() +
+                    dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString().Replace("'", "''") +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(453444786)) ^ -453420270);
             }
             DataTable dt = dvSalesman.ToTable();
@@ -69,7 +69,7 @@ namespace JalroNia.Inventory.Transactions
                 // combined.
                 dvSalesman.RowFilter = "";
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(553106932 ^ 553097064) +
-                    dgvInventory.CurrentRow.Cells[Product.Index].Value.ToString() +
+                    dgvInventory.CurrentRow.Cells[Product.Index].Value.ToString().Replace("'", "''") +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(1165694004 ^ 1165686152);
                 dt = dvSalesman.ToTable();
             }
@@ -85,7 +85,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 dvSalesman.RowFilter = "";
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(348227625 ^ 348216661) +
-                    dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString() +
+                    dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(-(1248669755)) ^ -1248671867);
                 dt = dvSalesman.ToTable();
             }
@@ -93,7 +93,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 dvSalesman.RowFilter = "";
                 dvSalesman.RowFilter = lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(343485791 ^ 467273695) +
-                    dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString() +
+                    dgvInventory.CurrentRow.Cells[PCode.Index].Value.ToString().Replace("'", "''") +
                        lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(unchecked(190473492 + 441519067) ^ 613971156);
                 dt = dvSalesman.ToTable();
             }
