@@ -123,7 +123,7 @@ namespace JalroNia.Inventory.Transactions
 				}
 				else
 				{
-					productView.RowFilter = StringTable.Get(1880535598 ^ 1880549662) + dgvInventory.CurrentRow.Cells[StringTable.Get(1484560439 ^ 856860539 ^ 1802397576)].Value.ToString() + StringTable.Get(-1807952099 >> 6 ^ -28265386);
+					productView.RowFilter = StringTable.Get(1880535598 ^ 1880549662) + dgvInventory.CurrentRow.Cells[StringTable.Get(1484560439 ^ 856860539 ^ 1802397576)].Value.ToString().Replace("'", "''") + StringTable.Get(-1807952099 >> 6 ^ -28265386);
 				}
 				// Each fallback below first clears RowFilter, then applies a new filter to the
 				// same fetched view. The server is queried once, and each step narrows that one
@@ -132,7 +132,7 @@ namespace JalroNia.Inventory.Transactions
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(1096465002 ^ -278913827 ^ -1371865625) + dgvInventory.CurrentRow.Cells[StringTable.Get(-91424430 ^ -91446912)].Value.ToString() + StringTable.Get(1510450214 ^ 1510466348);
+					productView.RowFilter = StringTable.Get(1096465002 ^ -278913827 ^ -1371865625) + dgvInventory.CurrentRow.Cells[StringTable.Get(-91424430 ^ -91446912)].Value.ToString().Replace("'", "''") + StringTable.Get(1510450214 ^ 1510466348);
 					productTable = productView.ToTable();
 				}
 				// unitMatch and altUnitMatch record which fallback found the row. Later steps use
@@ -142,7 +142,7 @@ namespace JalroNia.Inventory.Transactions
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(854637977 ^ 854648559) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(493489197 - 1843547559) ^ -1350048172)].Value.ToString() + StringTable.Get(-1784514076 >> 4 ^ -111517548);
+					productView.RowFilter = StringTable.Get(854637977 ^ 854648559) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(493489197 - 1843547559) ^ -1350048172)].Value.ToString().Replace("'", "''") + StringTable.Get(-1784514076 >> 4 ^ -111517548);
 					productTable = productView.ToTable();
 					if (productTable.Rows.Count > 0)
 					{
@@ -152,7 +152,7 @@ namespace JalroNia.Inventory.Transactions
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(1433399309 ^ -1008411330 ^ -1769196687) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(733999192 + 1746245247) ^ -1814700539)].Value.ToString() + StringTable.Get(-1193181301 ^ -1193199487);
+					productView.RowFilter = StringTable.Get(1433399309 ^ -1008411330 ^ -1769196687) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(733999192 + 1746245247) ^ -1814700539)].Value.ToString().Replace("'", "''") + StringTable.Get(-1193181301 ^ -1193199487);
 					productTable = productView.ToTable();
 					if (productTable.Rows.Count > 0)
 					{
@@ -163,7 +163,7 @@ namespace JalroNia.Inventory.Transactions
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(-397537090 ^ -397522102) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(493489197 - 1843547559) ^ -1350048172)].Value.ToString() + StringTable.Get(-1807952099 >> 6 ^ -28265386);
+					productView.RowFilter = StringTable.Get(-397537090 ^ -397522102) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(493489197 - 1843547559) ^ -1350048172)].Value.ToString().Replace("'", "''") + StringTable.Get(-1807952099 >> 6 ^ -28265386);
 					productTable = productView.ToTable();
 					if (productTable.Rows.Count > 0)
 					{
@@ -173,7 +173,7 @@ namespace JalroNia.Inventory.Transactions
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(~-1007458912 ^ 1007470095) + dgvInventory.CurrentRow.Cells[StringTable.Get(-417510666 ^ -417525212)].Value.ToString() + StringTable.Get(-1058078017 ^ -1058060875);
+					productView.RowFilter = StringTable.Get(~-1007458912 ^ 1007470095) + dgvInventory.CurrentRow.Cells[StringTable.Get(-417510666 ^ -417525212)].Value.ToString().Replace("'", "''") + StringTable.Get(-1058078017 ^ -1058060875);
 					productTable = productView.ToTable();
 					if (productTable.Rows.Count > 0)
 					{
@@ -183,19 +183,19 @@ namespace JalroNia.Inventory.Transactions
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(-887520324 << 3 ^ 1489782480) + dgvInventory.CurrentRow.Cells[StringTable.Get(358047161 - -1257956819 ^ 1615993694)].Value.ToString() + StringTable.Get(unchecked(733999192 + 1746245247) ^ -1814707747);
+					productView.RowFilter = StringTable.Get(-887520324 << 3 ^ 1489782480) + dgvInventory.CurrentRow.Cells[StringTable.Get(358047161 - -1257956819 ^ 1615993694)].Value.ToString().Replace("'", "''") + StringTable.Get(unchecked(733999192 + 1746245247) ^ -1814707747);
 					productTable = productView.ToTable();
 				}
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(-1911658935 ^ -1911670213) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(-455190427 - 377902438) ^ -833070547)].Value.ToString() + StringTable.Get(-1625176894 ^ -1625193528);
+					productView.RowFilter = StringTable.Get(-1911658935 ^ -1911670213) + dgvInventory.CurrentRow.Cells[StringTable.Get(unchecked(-455190427 - 377902438) ^ -833070547)].Value.ToString().Replace("'", "''") + StringTable.Get(-1625176894 ^ -1625193528);
 					productTable = productView.ToTable();
 				}
 				if (productTable.Rows.Count == 0)
 				{
 					productView.RowFilter = "";
-					productView.RowFilter = StringTable.Get(-258839518 ^ -258854730) + dgvInventory.CurrentRow.Cells[StringTable.Get(-466986250 >> 3 ^ -58387572)].Value.ToString() + StringTable.Get(-8560699 ^ -8578865);
+					productView.RowFilter = StringTable.Get(-258839518 ^ -258854730) + dgvInventory.CurrentRow.Cells[StringTable.Get(-466986250 >> 3 ^ -58387572)].Value.ToString().Replace("'", "''") + StringTable.Get(-8560699 ^ -8578865);
 					productTable = productView.ToTable();
 				}
 				// This is the last resort, a separate query by unit barcode. Exactly one hit
@@ -537,7 +537,7 @@ namespace JalroNia.Inventory.Transactions
 										txtData.Text = "";
 										return;
 									}
-									if (dgvInventory.Rows[rowIndex].Cells[StringTable.Get(-1102995385 ^ -1102987011)].FormattedValue.ToString().IndexOf(serialNo) == -1)
+									if (Array.IndexOf(dgvInventory.Rows[rowIndex].Cells[StringTable.Get(-1102995385 ^ -1102987011)].FormattedValue.ToString().Split(new[] { StringTable.Get(~2146179255 ^ -2146184430) }, StringSplitOptions.None), serialNo) == -1)
 									{
 										int currentIndex = dgvInventory.CurrentRow.Index;
 										dgvInventory.Rows[rowIndex].Cells[StringTable.Get(1366586573 ^ 1366582895)].Value = (Convert.ToDouble(StringTable.Get(-91424430 ^ -91427774) + dgvInventory.Rows[rowIndex].Cells[StringTable.Get(-2052138431 ^ -2052142877)].Value?.ToString()) + 1.0).ToString();
