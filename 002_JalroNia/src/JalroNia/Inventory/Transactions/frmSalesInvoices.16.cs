@@ -117,7 +117,7 @@ namespace JalroNia.Inventory.Transactions
                 }
                 else
                 {
-                    dv.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                 }
 
                  System.Data.DataTable dt = dv.ToTable();
@@ -165,7 +165,7 @@ namespace JalroNia.Inventory.Transactions
                     // The filter is cleared before it is replaced, so a failed earlier filter
                     // never combines with the new one.
                     dv.RowFilter = "";
-                    dv.RowFilter = "BCF = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "BCF = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                     if (dt.Rows.Count > 0)
                         PopupOpened = true;
@@ -175,7 +175,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "HSN = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "HSN = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                     if (dt.Rows.Count > 0)
                         HSNFound = true;
@@ -184,7 +184,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "PermanentID = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "PermanentID = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                     if (dt.Rows.Count > 0)
                         HSNFound = true;
@@ -194,7 +194,7 @@ namespace JalroNia.Inventory.Transactions
                    if (dt.Rows.Count == 0)
                    {
                        dv.RowFilter = "";
-                       dv.RowFilter = "CategoryCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                       dv.RowFilter = "CategoryCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                        dt = dv.ToTable();
                        if (dt.Rows.Count > 0)
                            CategoryCodeFound = true;
@@ -203,7 +203,7 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "ExternalCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "ExternalCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                     if (dt.Rows.Count > 0)
                         CategoryCodeFound = true;
@@ -211,19 +211,19 @@ namespace JalroNia.Inventory.Transactions
                 if (dt.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "Barcode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                 }
                 if (dt.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "BatchCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "BatchCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                 }
                 if(dt.Rows.Count == 0)
                 {
                     dv.RowFilter = "";
-                    dv.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                    dv.RowFilter = "ProductCode = '" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
                     dt = dv.ToTable();
                     // The flags are derived only for a single ProductCode match. The conversions
                     // throw on non-numeric BarCode, ProductID or ProductCode values.
