@@ -59,7 +59,7 @@ namespace JalroNia.Inventory.Transactions
                     "ProductID=" + General.Val(dgvInventory.CurrentRow.Cells["ProductSearch"].Value.ToString());
             else
                 ProductFilter.RowFilter = "ProductCode='" +
-                                          dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString() +
+                                          dgvInventory.CurrentRow.Cells["ProductCode"].FormattedValue.ToString().Replace("'", "''") +
                                           "'";
             var ProductsDt = ProductFilter.ToTable();
 
