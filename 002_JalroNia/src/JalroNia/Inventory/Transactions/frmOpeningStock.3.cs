@@ -60,7 +60,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dv.RowFilter = dgvInvoiceItemColumns.ItemCode.Name + "='" + Convert.ToString(dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value) + "'";
+                dv.RowFilter = dgvInvoiceItemColumns.ItemCode.Name + "='" + Convert.ToString(dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value).Replace("'", "''") + "'";
             }
 
             DataTable dt = dv.ToTable();
@@ -98,27 +98,27 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = dgvInvoiceItemColumns.ItemCode.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString() + "'";
+                dv.RowFilter = dgvInvoiceItemColumns.ItemCode.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = dgvInvoiceItemColumns.OldItemCode.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString() + "'";
+                dv.RowFilter = dgvInvoiceItemColumns.OldItemCode.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = dgvInvoiceItemColumns.BarCode1.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString() + "'";
+                dv.RowFilter = dgvInvoiceItemColumns.BarCode1.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = dgvInvoiceItemColumns.BarCode2.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString() + "'";
+                dv.RowFilter = dgvInvoiceItemColumns.BarCode2.Name + "='" + dgvInventory.CurrentRow.Cells[dgvInvoiceItemColumns.ItemCode.Name].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
 
