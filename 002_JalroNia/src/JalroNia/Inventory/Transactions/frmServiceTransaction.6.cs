@@ -85,25 +85,25 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dv.RowFilter = "CODE ='" + dgvInventory.CurrentRow.Cells["PRODUCT-CODE"].Value.ToString() + "'";
+                dv.RowFilter = "CODE ='" + dgvInventory.CurrentRow.Cells["PRODUCT-CODE"].Value.ToString().Replace("'", "''") + "'";
             }
             DataTable dt = dv.ToTable();
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "CODE ='" + dgvInventory.CurrentRow.Cells["BARCODE"].Value.ToString() + "'";
+                dv.RowFilter = "CODE ='" + dgvInventory.CurrentRow.Cells["BARCODE"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BATCH='" + dgvInventory.CurrentRow.Cells["BARCODE"].Value.ToString() + "'";
+                dv.RowFilter = "BATCH='" + dgvInventory.CurrentRow.Cells["BARCODE"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "UPC='" + dgvInventory.CurrentRow.Cells["BARCODE"].Value.ToString() + "'";
+                dv.RowFilter = "UPC='" + dgvInventory.CurrentRow.Cells["BARCODE"].Value.ToString().Replace("'", "''") + "'";
                 dt = dv.ToTable();
             }
             if (dt.Rows.Count > 1)
