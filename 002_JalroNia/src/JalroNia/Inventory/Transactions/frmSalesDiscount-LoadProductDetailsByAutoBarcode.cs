@@ -105,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
             }
             // From here each barcode column is tried in turn, and only while nothing has matched
             // yet. The first column that hits decides which flags are set, so reordering these
@@ -114,7 +114,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeWithTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeWithTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
             }
 
@@ -122,7 +122,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeWholeSaleWithTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeWholeSaleWithTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     WholeSaleBarcode = true;
@@ -131,7 +131,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeWholeSaleWithoutTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeWholeSaleWithoutTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
                 // A match on BarcodeWholeSaleWithoutTax also sets WholeSaleBarcode, so it is
                 // priced as wholesale with tax. DistributorBarcode is left false here.
@@ -143,7 +143,7 @@ namespace JalroNia.Inventory.Transactions
             {
 
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeDistributorWithTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeDistributorWithTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     DistributorBarcode = true;
@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Transactions
             {
 
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeDistributorWithoutTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeDistributorWithoutTax='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
                 if (dt.Rows.Count > 0)
                     DistributorBarcode = true;
@@ -165,14 +165,14 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeRepuctUnit2='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeRepuctUnit2='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
 
             }
             if (dt.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "BarcodeRepuctUnit3='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString() + "' and Active='1'";
+                dv.RowFilter = "BarcodeRepuctUnit3='" + dgvInventory.CurrentRow.Cells["Barcode"].Value.ToString().Replace("'", "''") + "' and Active='1'";
                 dt = dv.ToTable();
 
             }
