@@ -53,7 +53,7 @@ namespace JalroNia.Inventory.Transactions
             }
             else
             {
-                dtv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["ProductCode"].Value.ToString().Replace("'", "''") + "'";
 
             }
             DataTable dt = dtv.ToTable();
@@ -81,14 +81,14 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["BarCode"].FormattedValue.ToString() + "'";
+                dtv.RowFilter = "ProductCode='" + dgvInventory.CurrentRow.Cells["BarCode"].FormattedValue.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
             }
             bool isproductidexists = false;
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "Barcode100 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "Barcode100 = '" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
                 if (dt.Rows.Count > 0)
                     isproductidexists = true;
@@ -96,7 +96,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
                 if (dt.Rows.Count > 0)
                     isproductidexists = true;
@@ -105,7 +105,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "Barcode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
                 if (dt.Rows.Count > 0)
                     isbarcodeexists = true;
@@ -113,7 +113,7 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "BarCode1='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode1='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
                 if (dt.Rows.Count > 0)
                     isbarcodeexists = true;
@@ -121,28 +121,28 @@ namespace JalroNia.Inventory.Transactions
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "BarCode2='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode2='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
 
             }
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "BarCode3='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode3='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
 
             }
             if (dt.Rows.Count == 0)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 dt = dtv.ToTable();
 
             }
             if (dt.Rows.Count == 1)
             {
                 dtv.RowFilter = "";
-                dtv.RowFilter = "BarCode3='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString() + "'";
+                dtv.RowFilter = "BarCode3='" + dgvInventory.CurrentRow.Cells["BarCode"].Value.ToString().Replace("'", "''") + "'";
                 if (dt.Rows.Count == 1)
                 {
                     int parsedCode;
