@@ -63,7 +63,7 @@ namespace JalroNia.Inventory.Transactions
             {
                 // The typed code must equal product code, a dot and batch number. For example,
                 // "P100.B7" matches a row with cProductCode "P100" and cBatchNumber "B7".
-                oView.RowFilter = "cProductCode+'.'+cBatchNumber='" + dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString() + "'";
+                oView.RowFilter = "cProductCode+'.'+cBatchNumber='" + dgvInventory.CurrentRow.Cells[PCode.Index].FormattedValue.ToString().Replace("'", "''") + "'";
             }
             DataTable oTable;
             oTable = oView.ToTable();
@@ -92,7 +92,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
             }
 
@@ -100,7 +100,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cProductCode='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
                 // USECODE drives the tax category fill-in below. It is set for a product-code
                 // match on the barcode or an alternate-code match on the auto barcode.
@@ -110,7 +110,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
                 if (oTable.Rows.Count > 0) USECODE = true;
             }
@@ -121,7 +121,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
                 if (oTable.Rows.Count > 0) USEALTCODE = true;
             }
@@ -129,7 +129,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
                 if (oTable.Rows.Count > 0) USEALTCODE = true;
             }
@@ -137,14 +137,14 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode2='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
             }
 
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[ManualBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
 
             }
@@ -152,7 +152,7 @@ namespace JalroNia.Inventory.Transactions
             if (oTable.Rows.Count == 0)
             {
                 oView.RowFilter = "";
-                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString() + "'";
+                oView.RowFilter = "cAlternateCode3='" + dgvInventory.CurrentRow.Cells[BarCode.Index].Value.ToString().Replace("'", "''") + "'";
                 oTable = oView.ToTable();
 
             }
