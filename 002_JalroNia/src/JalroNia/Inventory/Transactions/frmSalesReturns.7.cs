@@ -50,7 +50,7 @@ namespace JalroNia.Inventory.Transactions
             // id. Val turns a non-numeric code into a number, so text codes normally miss here and
             // fall through to the alternate lookups below.
             if(!UseProductCode) { DView.RowFilter = ColProductId.Name + " = " + ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString()); }
-            else { DView.RowFilter = ColProductCode.Name + " ='" + dgvInventory.CurrentRow.Cells[ColProductCode.Index].Value.ToString() + "'"; }
+            else { DView.RowFilter = ColProductCode.Name + " ='" + dgvInventory.CurrentRow.Cells[ColProductCode.Index].Value.ToString().Replace("'", "''") + "'"; }
             DataTable DTable = DView.ToTable();
             // A product-code miss with popup search enabled hands over to the search window and
             // skips every alternate lookup.
@@ -61,7 +61,7 @@ namespace JalroNia.Inventory.Transactions
             if(DTable.Rows.Count == 0)//search product alternative code
             {
                 DView.RowFilter = "";
-                DView.RowFilter = ColAltCode.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColAltCode.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 if(DTable.Rows.Count > 0) wf = true;
             }
@@ -75,14 +75,14 @@ namespace JalroNia.Inventory.Transactions
                 // The QR code and barcode filters use a leading wildcard, so they match any stored
                 // value that ends with the scanned text. A short scan can therefore match several
                 // products.
-                DView.RowFilter = ColQRCode.Name + " LIKE '%" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColQRCode.Name + " LIKE '%" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 if(DTable.Rows.Count > 0) IfProductIsWeighingScaleProduct = true;
             }
             if(DTable.Rows.Count == 0)//use product partno
             {
                 DView.RowFilter = "";
-                DView.RowFilter = ColPartNo.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColPartNo.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 if(DTable.Rows.Count > 0) IfProductIsWeighingScaleProduct = true;
             }
@@ -92,14 +92,14 @@ namespace JalroNia.Inventory.Transactions
             if(DTable.Rows.Count == 0)//search product alternate code 3
             {
                 DView.RowFilter = "";
-                DView.RowFilter = ColAlternateCode3.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColAlternateCode3.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 if(DTable.Rows.Count > 0) wf1 = true;
             }
             if(DTable.Rows.Count == 0)
             {
                 DView.RowFilter = "";
-                DView.RowFilter = ColAlternateCode4.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColAlternateCode4.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 if(DTable.Rows.Count > 0) wf1 = true;
             }
@@ -110,7 +110,7 @@ namespace JalroNia.Inventory.Transactions
                 DView.RowFilter = "";
                 // The scanned text is kept only on a barcode view hit and is later used to look up
                 // the last price sold for that serial.
-                DView.RowFilter = ColBarcodenew.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColBarcodenew.Name + " ='" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 if(DTable.Rows.Count > 0)
                 {
@@ -120,7 +120,7 @@ namespace JalroNia.Inventory.Transactions
             if(DTable.Rows.Count == 0)
             {
                 DView.RowFilter = "";
-                DView.RowFilter = ColBarcode.Name + " LIKE '%" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString() + "'";
+                DView.RowFilter = ColBarcode.Name + " LIKE '%" + dgvInventory.CurrentRow.Cells[ColBarcode.Index].Value.ToString().Replace("'", "''") + "'";
                 DTable = DView.ToTable();
                 // For a single suffix match, the default unit id in the MRP quantity column picks
                 // the alternate unit. It selects unit 2 when it equals the second alternate unit
