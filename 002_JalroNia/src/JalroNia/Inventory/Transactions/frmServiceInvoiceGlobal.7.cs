@@ -157,14 +157,14 @@ namespace JalroNia.Inventory.Transactions
             if (dtProdInfo.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Unit=Packing AND Barcode LIKE '%" + dgvInventory.CurrentRow.Cells[iBARCODE].Value.ToString() + "%'";
+                dv.RowFilter = "Unit=Packing AND Barcode LIKE '%" + dgvInventory.CurrentRow.Cells[iBARCODE].Value.ToString().Replace("'", "''") + "%'";
                 dtProdInfo = dv.ToTable();
                 if (dtProdInfo.Rows.Count > 0) findPart = true;
             }
             if (dtProdInfo.Rows.Count == 0)
             {
                 dv.RowFilter = "";
-                dv.RowFilter = "Unit=Packing AND ProductCode LIKE '" + dgvInventory.CurrentRow.Cells[iPRODUCTCODE].Value.ToString() + "%'";
+                dv.RowFilter = "Unit=Packing AND ProductCode LIKE '" + dgvInventory.CurrentRow.Cells[iPRODUCTCODE].Value.ToString().Replace("'", "''") + "%'";
                 dtProdInfo = dv.ToTable();
                 if (dtProdInfo.Rows.Count > 0) findPart = true;
             }
