@@ -29,7 +29,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		}
 		else
 		{
-			dataView.RowFilter = EncryptedStrings.Get(1780845287 ^ 1780863447) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(~-1956491969 ^ 1956506116)].Value.ToString() + EncryptedStrings.Get(unchecked(-(1609997132)) ^ -1610013762);
+			dataView.RowFilter = EncryptedStrings.Get(1780845287 ^ 1780863447) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(~-1956491969 ^ 1956506116)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(unchecked(-(1609997132)) ^ -1610013762);
 		}
 		DataTable dataTable = dataView.ToTable();
 		// Each fallback filter runs only while nothing has matched yet. The first filter that
@@ -40,7 +40,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 			// The filter is cleared before the new one is assigned, so the view is never left with
 			// the previous expression if the new assignment throws.
 			dataView.RowFilter = "";
-			dataView.RowFilter = EncryptedStrings.Get(~-1956491969 ^ 1956506000) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(59820040 ^ 59805914)].Value.ToString() + EncryptedStrings.Get(659049525 ^ 659032895);
+			dataView.RowFilter = EncryptedStrings.Get(~-1956491969 ^ 1956506000) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(59820040 ^ 59805914)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(659049525 ^ 659032895);
 			dataTable = dataView.ToTable();
 		}
 		// Set when the match came from the first alternate set of barcode fields. That row is
@@ -49,7 +49,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		if (dataTable.Rows.Count == 0)
 		{
 			dataView.RowFilter = "";
-			dataView.RowFilter = EncryptedStrings.Get(-987591182 ^ -987572604) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-1254842356 ^ -1254819618)].Value.ToString() + EncryptedStrings.Get(-387304420 ^ -387288298);
+			dataView.RowFilter = EncryptedStrings.Get(-987591182 ^ -987572604) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-1254842356 ^ -1254819618)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(-387304420 ^ -387288298);
 			dataTable = dataView.ToTable();
 			if (dataTable.Rows.Count > 0)
 			{
@@ -59,7 +59,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		if (dataTable.Rows.Count == 0)
 		{
 			dataView.RowFilter = "";
-			dataView.RowFilter = EncryptedStrings.Get(unchecked(170055332 - -1946696551) ^ 2116815945) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-1625176894 ^ -1625187312)].Value.ToString() + EncryptedStrings.Get(-987591182 ^ -987575560);
+			dataView.RowFilter = EncryptedStrings.Get(unchecked(170055332 - -1946696551) ^ 2116815945) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-1625176894 ^ -1625187312)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(-987591182 ^ -987575560);
 			dataTable = dataView.ToTable();
 			if (dataTable.Rows.Count > 0)
 			{
@@ -71,7 +71,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		if (dataTable.Rows.Count == 0)
 		{
 			dataView.RowFilter = "";
-			dataView.RowFilter = EncryptedStrings.Get(1906668682 + -561083772 ^ 1345561850) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(1793992259 << 1 ^ -706997164)].Value.ToString() + EncryptedStrings.Get(-(1672068166) ^ -1672084304);
+			dataView.RowFilter = EncryptedStrings.Get(1906668682 + -561083772 ^ 1345561850) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(1793992259 << 1 ^ -706997164)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(-(1672068166) ^ -1672084304);
 			dataTable = dataView.ToTable();
 			if (dataTable.Rows.Count > 0)
 			{
@@ -81,7 +81,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		if (dataTable.Rows.Count == 0)
 		{
 			dataView.RowFilter = "";
-			dataView.RowFilter = EncryptedStrings.Get(-1254842356 ^ -1254818724) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-192522735 ^ -192540989)].Value.ToString() + EncryptedStrings.Get(-387304420 ^ -387288298);
+			dataView.RowFilter = EncryptedStrings.Get(-1254842356 ^ -1254818724) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-192522735 ^ -192540989)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(-387304420 ^ -387288298);
 			dataTable = dataView.ToTable();
 			if (dataTable.Rows.Count > 0)
 			{
@@ -91,7 +91,7 @@ public partial class frmBarcodePrint : ZenbeVia.Windows.Forms.Form
 		if (dataTable.Rows.Count == 0)
 		{
 			dataView.RowFilter = "";
-			dataView.RowFilter = EncryptedStrings.Get(~2146179255 ^ -2146190372) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-27657778 + -558395309 ^ -586034445)].Value.ToString() + EncryptedStrings.Get(-(-1347619565) ^ 1347636711);
+			dataView.RowFilter = EncryptedStrings.Get(~2146179255 ^ -2146190372) + dgvInventory.CurrentRow.Cells[EncryptedStrings.Get(-27657778 + -558395309 ^ -586034445)].Value.ToString().Replace("'", "''") + EncryptedStrings.Get(-(-1347619565) ^ 1347636711);
 			dataTable = dataView.ToTable();
 			// Only a single row is examined. Comparing the two column pairs tells which alternate
 			// detail set the match belongs to, and both flags can end up set.
