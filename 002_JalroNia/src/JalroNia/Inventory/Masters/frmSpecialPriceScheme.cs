@@ -243,10 +243,9 @@ namespace JalroNia.Inventory.Masters
                         if (dt.Rows.Count == 0)
                         {
                             dvTemp.RowFilter = "";
-                            // Barcode is compared as raw text, not through General.Val. The text
-                            // goes into the filter unescaped, so a quote in the input makes the
-                            // filter throw, and the catch ends the lookup silently.
-                            dvTemp.RowFilter = "Barcode = '" + txtBarcode.Text + "'";
+                            // Barcode is compared as raw text, not through General.Val. Quotes in
+                            // the text are doubled so they stay literal inside the filter.
+                            dvTemp.RowFilter = "Barcode = '" + txtBarcode.Text.Replace("'", "''") + "'";
                             dt = dvTemp.ToTable();
                         }
 
@@ -283,7 +282,7 @@ namespace JalroNia.Inventory.Masters
                         if (dt.Rows.Count == 0)
                         {
                             dvTemp.RowFilter = "";
-                            dvTemp.RowFilter = "FossilCode = '" + txtBarcode.Text + "'";
+                            dvTemp.RowFilter = "FossilCode = '" + txtBarcode.Text.Replace("'", "''") + "'";
                             dt = dvTemp.ToTable();
                             if (dt.Rows.Count > 0)
                                 IsBarcode1 = true;
@@ -291,7 +290,7 @@ namespace JalroNia.Inventory.Masters
                         if (dt.Rows.Count == 0)
                         {
                             dvTemp.RowFilter = "";
-                            dvTemp.RowFilter = "FossilBarcode = '" + txtBarcode.Text + "'";
+                            dvTemp.RowFilter = "FossilBarcode = '" + txtBarcode.Text.Replace("'", "''") + "'";
                             dt = dvTemp.ToTable();
 
                             if (dt.Rows.Count != 0)
@@ -835,6 +834,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+                    dgvProductBatch.DataSource = null;
                     DataSet dsLoad = new DataSet();
                     dsLoad = new IxdeNex.Masters.Products().GetProductBatchSearchDetails(ProductID);
                     DataTable DTab = new DataTable();
