@@ -81,7 +81,7 @@ namespace JalroNia.Inventory.Masters
                             dv.RowFilter = "";
                             // Unlike the ID filters, this one quotes the raw text, so a barcode
                             // with leading zeros or letters is matched exactly as typed.
-                            dv.RowFilter = "ProductBatchBarCode= '" + txtBarcode.Text + "'";
+                            dv.RowFilter = "ProductBatchBarCode= '" + txtBarcode.Text.Replace("'", "''") + "'";
                             dt = dv.ToTable();
                         }
                         #endregion
