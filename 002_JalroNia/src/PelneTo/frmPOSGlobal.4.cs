@@ -90,7 +90,7 @@ namespace PelneTo
                         // The scanned text goes into the filter expression inside quotes. A code
                         // that contains a quote character makes the RowFilter expression invalid,
                         // and the outer catch then treats the scan as a wrong barcode.
-                        dv.RowFilter = "ProductCode='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "ProductCode='" + txtBarcode.Text.Replace("'", "''") + "'";
                     }
                     dt1 = dv.ToTable();
                     bool BatchWise = false;
@@ -102,7 +102,7 @@ namespace PelneTo
                         // BatchWiseNB) is raised, and those flags later decide which columns
                         // supply the rate, quantity and barcode. Moving a lookup changes how a
                         // code that matches more than one column gets priced.
-                        dv.RowFilter = "BatchNo='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "BatchNo='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                         if (dt1.Rows.Count > 0) BatchWise = true;
                     }
@@ -110,14 +110,14 @@ namespace PelneTo
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "ProductId='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "ProductId='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                         if (dt1.Rows.Count > 0) ProductWise = true;
                     }
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "newbarcode='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "newbarcode='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                         if (dt1.Rows.Count > 0) ProductWise = true;
                     }
@@ -125,33 +125,33 @@ namespace PelneTo
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "BatchNoNonBarCoded='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "BatchNoNonBarCoded='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                         if (dt1.Rows.Count > 0) BatchWiseNB = true;
                     }
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "BatchCode='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "BatchCode='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                         if (dt1.Rows.Count > 0) BatchWiseNB = true;
                     }
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "ProductId='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "ProductId='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                     }
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "SalesProductId='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "SalesProductId='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                     }
                     if (dt1.Rows.Count == 0)
                     {
                         dv.RowFilter = "";
-                        dv.RowFilter = "ProductCode='" + txtBarcode.Text + "'";
+                        dv.RowFilter = "ProductCode='" + txtBarcode.Text.Replace("'", "''") + "'";
                         dt1 = dv.ToTable();
                         if (dt1.Rows.Count == 1)
                         {
