@@ -76,11 +76,11 @@ namespace ZenbeVia.Windows.Forms
                     // prefix and suffix.
                     if (cbSearchType.Text.IndexOf(' ') > 0)
                     {
-                        dv.RowFilter = EncodedStrings.Get(39388003 ^ 39494461) + cbSearchType.Text + EncodedStrings.Get(~-1956491969 ^ 1956516532) + inOrEq + searchText + EncodedStrings.Get(278896136 ^ 278883650);
+                        dv.RowFilter = EncodedStrings.Get(39388003 ^ 39494461) + cbSearchType.Text + EncodedStrings.Get(~-1956491969 ^ 1956516532) + inOrEq + searchText.Replace("'", "''") + EncodedStrings.Get(278896136 ^ 278883650);
                     }
                     else
                     {
-                        dv.RowFilter = EncodedStrings.Get(-1000773528 ^ -1000683326) + cbSearchType.Text + EncodedStrings.Get(1561635062 ^ 1561790536) + inOrEq + searchText + EncodedStrings.Get(-192522735 ^ -192502437);
+                        dv.RowFilter = EncodedStrings.Get(-1000773528 ^ -1000683326) + cbSearchType.Text + EncodedStrings.Get(1561635062 ^ 1561790536) + inOrEq + searchText.Replace("'", "''") + EncodedStrings.Get(-192522735 ^ -192502437);
                     }
 
                     // The filtered rows are copied into a new table for the grid, while the filter
