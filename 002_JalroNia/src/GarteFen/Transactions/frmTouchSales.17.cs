@@ -480,7 +480,7 @@ namespace GarteFen.Transactions
 
                 if (dtproducts.Rows.Count == 0)
                 {
-                    dv.RowFilter = "code = '" + strFilter + "' ";
+                    dv.RowFilter = "code = '" + strFilter.Replace("'", "''") + "' ";
                     dtproducts = dv.ToTable();
                     hitfrom = "CODE";
                     if (dtproducts.Rows.Count > 0)
@@ -508,7 +508,7 @@ namespace GarteFen.Transactions
                 {
                     try
                     {
-                        dv.RowFilter = "pCode like '" + strFilter + "'";
+                        dv.RowFilter = "pCode like '" + strFilter.Replace("'", "''") + "'";
                         dtproducts = dv.ToTable();
                         hitfrom = "PRODUCTCODE";
                         LastSelectedGroupID = Convert.ToInt32(dtproducts.Rows[0]["xGroup"].ToString());
@@ -521,7 +521,7 @@ namespace GarteFen.Transactions
                 {
                     try
                     {
-                        dv.RowFilter = "pCode like '" + strFilter + "%'";
+                        dv.RowFilter = "pCode like '" + strFilter.Replace("'", "''") + "%'";
                         dtproducts = dv.ToTable();
 
                         hitfrom = "PRODUCTCODE";
