@@ -497,6 +497,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+                dgvProductBatch.DataSource = null;
                 DataSet dset = new DataSet();
                 dset = new Products().GetProductBatchSearchDetails(ProductID);
                 DataTable dSource = new DataTable();
