@@ -493,6 +493,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+                dgv.DataSource = null;
                 DataSet ds = new DataSet();
                 ds = new Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString()));
                 if (ds.Tables.Count > 0)
