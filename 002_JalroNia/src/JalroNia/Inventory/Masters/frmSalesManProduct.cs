@@ -476,6 +476,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+                dgvProductBatch.DataSource = null;
                 DataSet ds = new DataSet();
 
                 ds = new Products().GetProductBatchSearchDetails(ProductID);
