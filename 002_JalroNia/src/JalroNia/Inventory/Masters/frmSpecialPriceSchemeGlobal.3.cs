@@ -139,6 +139,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+                dgvProductBatch.DataSource = null;
                 System.Data.DataSet DS = new System.Data.DataSet();
                 DS = new IxdeNex.Masters.Products().GetProductBatchSearchDetails(ProductID);
                 System.Data.DataTable DT = new System.Data.DataTable();
