@@ -365,6 +365,7 @@ namespace JalroNia.Inventory.Masters
         {
             try
             {
+                this.dgvProductBatch.DataSource = null;
                 DataSet productBatchSearchDetails = new DataSet();
                 productBatchSearchDetails = new Products().GetProductBatchSearchDetails(ProductID);
                 DataTable table = new DataTable();
