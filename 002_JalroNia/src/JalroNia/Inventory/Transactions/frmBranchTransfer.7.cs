@@ -393,6 +393,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet() ;
                 Products p = new Products();
                 long WarehouseID = 1;
