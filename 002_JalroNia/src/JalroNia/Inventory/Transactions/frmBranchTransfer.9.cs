@@ -345,7 +345,7 @@ namespace JalroNia.Inventory.Transactions
                                 txtData.Text = "";
                                 return;
                             }
-                            else if (dgvInventory.Rows[i].Cells["colBarCode"].FormattedValue.ToString().IndexOf(barcode) == -1)
+                            else if (Array.IndexOf(dgvInventory.Rows[i].Cells["colBarCode"].FormattedValue.ToString().Split(' '), barcode) == -1)
                             {
                                 int currentrowindex = dgvInventory.CurrentRow.Index;
                                 dgvInventory.Rows[i].Cells["colQty"].Value = (System.Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["colQty"].Value?.ToString()) + 1).ToString();
