@@ -86,6 +86,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // The initial value of 1 is always overwritten by the next line. If the selected
                 // warehouse value can't be converted, the catch returns false.
@@ -93,7 +94,7 @@ namespace JalroNia.Inventory.Transactions
                 BranchID = Convert.ToInt32(cbWarehouse.SelectedValue);
                 ds = new Products().GetProductBatches(ProductID, BranchID);
                 // Returns true only when at least one batch row was loaded. An empty result or any
-                // exception leaves the grid as it was and returns false.
+                // exception leaves the grid empty and returns false.
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
