@@ -447,6 +447,7 @@ namespace JalroNia.Inventory.Transactions
 		{
 			try
 			{
+				dgvProductBatches.DataSource = null;
 				DataSet ds = new DataSet();
 
 				// The selected warehouse value is converted to an ID before the batches are
