@@ -348,6 +348,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProductBatches = new DataSet();
                 dsProductBatches = new Products().GetProductBatches(ProductID,Convert.ToInt64(""+cbWarehouse.SelectedValue));
                 string batchID = "";
