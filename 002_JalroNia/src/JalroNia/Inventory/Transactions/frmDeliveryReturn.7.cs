@@ -361,10 +361,9 @@ namespace JalroNia.Inventory.Transactions
                                 return;
                             }
                             // A batch not yet listed on the earlier row is appended to its
-                            // comma-separated batches along with the quantity increment. This is a
-                            // substring test, so a batch that is contained in a listed one counts
-                            // as present.
-                            if (dgvInventory.Rows[i].Cells["BatchNo"].FormattedValue.ToString().IndexOf(batchNo) == -1)
+                            // comma-separated batches along with the quantity increment. Only a
+                            // whole listed batch counts as present.
+                            if (Array.IndexOf(dgvInventory.Rows[i].Cells["BatchNo"].FormattedValue.ToString().Split(','), batchNo) == -1)
                             {
                                 int currentIndex = dgvInventory.CurrentRow.Index;
                                 dgvInventory.Rows[i].Cells["Qty"].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells["Qty"].Value?.ToString()) + 1).ToString();
