@@ -404,6 +404,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsGrid = new DataSet();
                 // A missing warehouse selection becomes warehouse 0 through the "0" prefix; the ?.
                 // keeps a null SelectedValue from throwing.
