@@ -323,6 +323,7 @@ namespace JalroNia.Inventory.Transactions
 
 			try
 			{
+                dgvProductBatches.DataSource = null;
                 DataSet dtProductBatches = new DataSet();
                 // The warehouse ID is built by joining a string prefix to the selected value; a
                 // null selection adds nothing to that prefix before conversion.
@@ -343,7 +344,7 @@ namespace JalroNia.Inventory.Transactions
 				}
 
 				// Returns true only when at least one batch is left to show; an empty result or
-				// any error returns false and leaves the grid empty or unchanged.
+				// any error returns false and leaves the grid empty.
 				if (dt.Rows.Count > 0)
 				{
 					dgvProductBatches.DataSource = dt;
