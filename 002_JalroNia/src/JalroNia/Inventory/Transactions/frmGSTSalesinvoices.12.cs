@@ -879,7 +879,7 @@ Do you want to proceed?"
                                     txtData.Text = "";
                                     return;
                                 }
-                                else if (dgvInventory.Rows[i].Cells["Bar Code"].FormattedValue.ToString().IndexOf(UQ) == -1)
+                                else if (Array.IndexOf(dgvInventory.Rows[i].Cells["Bar Code"].FormattedValue.ToString().Split(','), UQ) == -1)
                                 {
                                     double nq = 1;
                                     if (BatchNo > 0) nq = BatchNo;
