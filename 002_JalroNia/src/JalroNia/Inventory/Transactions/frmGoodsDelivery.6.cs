@@ -140,6 +140,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 IxdeNex.Masters.Products objProducts = new IxdeNex.Masters.Products();
                 DataSet ds = new DataSet();
                 // With no warehouse selected the warehouse key is 0.
