@@ -358,6 +358,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet _DS = new DataSet();
                 
                 // The "0" prefix makes a missing warehouse selection parse as warehouse 0 instead
