@@ -384,10 +384,9 @@ namespace JalroNia.Inventory.Transactions {
                                             return;
                                         }
                                         else {
-                                            // IndexOf is a substring test, so a batch number
-                                            // contained within another batch number in the list
-                                            // counts as already present.
-                                            if ((this.dgvInventory.Rows[i].Cells[StringTable.Get(-1650514389 ^ -1650506095)].FormattedValue.ToString().IndexOf(BatchNo) == -1)) {
+                                            // The list is split on its commas, so only a whole
+                                            // batch number in it counts as already present.
+                                            if ((Array.IndexOf(this.dgvInventory.Rows[i].Cells[StringTable.Get(-1650514389 ^ -1650506095)].FormattedValue.ToString().Split(','), BatchNo) == -1)) {
                                                 long CurrentRowIndex1 = this.dgvInventory.CurrentRow.Index;
                                                 this.dgvInventory.Rows[i].Cells[StringTable.Get(1780845287 ^ 1780848709)].Value = (System.Convert.ToDouble(StringTable.Get(-1625176894 ^ -1625173550) + this.dgvInventory.Rows[i].Cells[StringTable.Get(-91424430 ^ -91427856)].Value?.ToString()) + 1).ToString();
                                                 this.dgvInventory.Rows[i].Cells[StringTable.Get(1561635062 ^ 1561643084)].Value = this.dgvInventory.Rows[i].Cells[StringTable.Get((183129106 - 1692083001) ^ -1508945821)].Value?.ToString() + "," + BatchNo;
