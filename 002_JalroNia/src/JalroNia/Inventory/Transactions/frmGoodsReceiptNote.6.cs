@@ -335,6 +335,7 @@ namespace JalroNia.Inventory.Transactions
 		{
 			try
 			{
+				dgvProductBatches.DataSource = null;
 				DataSet Dataset=new DataSet();
 				IxdeNex.Masters.Products ProdObj=new IxdeNex.Masters.Products();
 				// "0" is prefixed so a null or empty warehouse selection parses as 0 instead of
