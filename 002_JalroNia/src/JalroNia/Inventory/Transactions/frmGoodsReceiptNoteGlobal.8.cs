@@ -220,6 +220,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
 
                 System.Data.DataSet dsProductBatches = new DataSet();
                 // The warehouse id sent to GetProductBatches is the selected warehouse value,
