@@ -321,6 +321,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // Prefixing with 0 makes an empty or missing warehouse selection convert to 0
                 // instead of throwing; for example a null SelectedValue gives "0" and a value of
