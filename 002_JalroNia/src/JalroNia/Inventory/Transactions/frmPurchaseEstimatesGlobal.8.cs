@@ -317,6 +317,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProductBatches = new DataSet();
                 // Prefixing "0" makes an empty warehouse selection convert to 0 rather than throw.
                 // Example: "" becomes "0" and "7" becomes "07", which is 7.
