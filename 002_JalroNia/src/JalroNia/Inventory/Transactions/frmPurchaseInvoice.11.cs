@@ -274,6 +274,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                this.dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("0" + this.cbWarehouse.SelectedValue));
                 // Returns true only when the first table has rows. An empty table hides the batch
