@@ -428,6 +428,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsBatch = new DataSet();
                 // Prefixing "0" turns a null or empty warehouse selection into 0 rather than a
                 // FormatException, so no selection asks for batches in warehouse 0. A selected
