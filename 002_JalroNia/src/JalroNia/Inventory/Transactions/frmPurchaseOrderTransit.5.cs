@@ -53,6 +53,7 @@ namespace JalroNia.Inventory.Transactions
             ////Load the grid
             try
             {
+                dgvProductBatches.DataSource = null;
                 // The "0" prefix makes a null or empty selection convert to 0 instead of throwing;
                 // e.g. "7" becomes "07", which is 7.
                 DataSet ds = new DataSet();
