@@ -274,7 +274,7 @@ namespace JalroNia.Inventory.Transactions {
                                     txtData.Text = "";
                                     return;
                                 }
-                                else if (dgvInventory.Rows[rowIndex].Cells["SalesBarcode"].FormattedValue.ToString().IndexOf(scannedBarcode) == -1) {
+                                else if (Array.IndexOf(dgvInventory.Rows[rowIndex].Cells["SalesBarcode"].FormattedValue.ToString().Split(new string[] { " || " }, StringSplitOptions.None), scannedBarcode) == -1) {
                                     int currentIndex = dgvInventory.CurrentRow.Index;
                                     dgvInventory.Rows[rowIndex].Cells["Qty"].Value = (Convert.ToDouble("0" + dgvInventory.Rows[rowIndex].Cells["Qty"].Value?.ToString()) + 1).ToString();
                                     dgvInventory.Rows[rowIndex].Cells["SalesBarcode"].Value = dgvInventory.Rows[rowIndex].Cells["SalesBarcode"].Value?.ToString() + " || " + scannedBarcode;
