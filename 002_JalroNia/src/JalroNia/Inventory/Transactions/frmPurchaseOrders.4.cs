@@ -372,6 +372,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 System.Data.DataSet dsProductBatch = new System.Data.DataSet();
 
                 // "0 + value" is string concatenation. A null warehouse gives "0", which parses to
