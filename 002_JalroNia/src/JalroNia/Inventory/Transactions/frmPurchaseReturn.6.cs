@@ -408,6 +408,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProductBatches = new DataSet();
 
                 // The account ID is built by joining the purchase default account and the selected
