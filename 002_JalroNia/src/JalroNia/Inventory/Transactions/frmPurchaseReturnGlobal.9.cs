@@ -239,6 +239,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ProductBatchList = new DataSet();
                 // Prefixing "0" turns a null or empty warehouse into 0 for Convert.ToInt64, e.g.
                 // "" gives "0" and "5" gives "05" = 5.
