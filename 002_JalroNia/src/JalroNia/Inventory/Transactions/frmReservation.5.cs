@@ -341,6 +341,7 @@ namespace JalroNia.Inventory.Transactions
 
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ProductBatches = new DataSet();
                 // The "0" prefix turns a null warehouse selection into warehouse 0.
                 ProductBatches = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue));
