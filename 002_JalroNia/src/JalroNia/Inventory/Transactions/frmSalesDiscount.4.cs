@@ -336,6 +336,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 Products products = new Products();
                 // The selected warehouse ID is passed, and with no warehouse selected the value
