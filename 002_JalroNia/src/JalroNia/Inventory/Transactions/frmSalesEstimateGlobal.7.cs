@@ -362,6 +362,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProBatches = new DataSet();
                 // The warehouse argument is the selected value's text parsed as a number. With no
                 // selection the text is null, which parses as 0.
