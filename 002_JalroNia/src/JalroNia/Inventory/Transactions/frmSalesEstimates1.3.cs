@@ -400,12 +400,13 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // A missing warehouse selection becomes 0 through the "0" prefix, and batches are
                 // then requested for warehouse 0.
                 ds = new Products().GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString()));
                 // The method returns true only when at least one batch row came back; otherwise
-                // the grid keeps its previous source.
+                // the grid stays empty.
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
