@@ -32,6 +32,7 @@ namespace JalroNia.Inventory.Transactions
 
             try
             {
+                dgvProductBatches.DataSource = null;
 
                 DataSet product_batches_ds = new DataSet();
                 product_batches_ds = new Products().GetProductBatches(ProductID,
