@@ -366,6 +366,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // Prefixing "0" turns a null warehouse selection into 0 rather than a conversion
                 // error. A value of 5 becomes "05", which is still 5.
