@@ -23,6 +23,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet DS = new DataSet();
 
                 // Prefixing "0" makes a null or empty warehouse selection convert to 0 instead of
