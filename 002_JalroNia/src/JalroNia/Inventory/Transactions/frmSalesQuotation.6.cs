@@ -311,6 +311,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsBatches = new DataSet();
                 // An unselected warehouse gives an empty string, and the "0" prefix makes that
                 // warehouse 0.
