@@ -441,7 +441,7 @@ namespace JalroNia.Inventory.Transactions
 
                                     return;
                                 }
-                                else if (dgvInventory.Rows[i].Cells[enumPSReport.BatchNo].FormattedValue.ToString().IndexOf(BatchNo) == -1)
+                                else if (Array.IndexOf(dgvInventory.Rows[i].Cells[enumPSReport.BatchNo].FormattedValue.ToString().Split(','), BatchNo) == -1)
                                 {
                                     int CRIndex = dgvInventory.CurrentRow.Index;
                                     dgvInventory.Rows[i].Cells[enumPSReport.Qty].Value = (Convert.ToDouble("0" + dgvInventory.Rows[i].Cells[enumPSReport.Qty].Value?.ToString()) + 1).ToString();
@@ -453,7 +453,7 @@ namespace JalroNia.Inventory.Transactions
                                     dgvInventory.ShowAutoSummary = ASbackup;
                                     return;
                                 }
-                                else if (dgvInventory.Rows[i].Cells[enumPSReport.BatchNo].FormattedValue.ToString().IndexOf(BatchNo) >= 0)
+                                else if (Array.IndexOf(dgvInventory.Rows[i].Cells[enumPSReport.BatchNo].FormattedValue.ToString().Split(','), BatchNo) >= 0)
                                 {
                                     ZenbeVia.General.ShowMessageBox("Already Exists On Row " + (i + 1).ToString(), "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
                                     dgvInventory.ClearRow(dgvInventory.CurrentRow.Index);
