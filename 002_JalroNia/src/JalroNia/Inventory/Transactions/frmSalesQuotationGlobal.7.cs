@@ -373,6 +373,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsBatches = new DataSet();
 
                 DataTable dtp = new DataTable();
