@@ -453,7 +453,7 @@ namespace JalroNia.Inventory.Transactions
                                         txtData.ResetText();
                                         return;
                                     }
-                                    else if (dgvInventory.Rows[_i].Cells["Barcodes"].FormattedValue.ToString().IndexOf(_barCodeTemp) == -1)
+                                    else if (Array.IndexOf(dgvInventory.Rows[_i].Cells["Barcodes"].FormattedValue.ToString().Split(','), _barCodeTemp) == -1)
                                     {
                                         int _temp1 = dgvInventory.CurrentRow.Index;
                                         dgvInventory.Rows[_i].Cells["Qty"].Value = (Convert.ToDouble("0" + dgvInventory.Rows[_i].Cells["Qty"].Value?.ToString()) + 1).ToString();
