@@ -273,10 +273,11 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 ds = new Products().GetProductBatches(ProductID, Convert.ToInt64(cbWarehouse.SelectedValue?.ToString() ?? General.WarehouseID.ToString()));
                 // True only when a table with at least one batch row came back. An empty result or
-                // any exception returns false and leaves the batch grid as it was.
+                // any exception returns false and leaves the batch grid empty.
                 if (ds.Tables.Count > 0)
                 {
                     if (ds.Tables[0].Rows.Count > 0)
