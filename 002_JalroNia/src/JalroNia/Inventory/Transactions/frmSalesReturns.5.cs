@@ -448,6 +448,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                this.dgvProductBatches.DataSource = null;
                 DataSet dsStockDetail = new DataSet();
                 dsStockDetail = (new IxdeNex.Masters.Products())
                     .GetProductBatches(ProductID, Convert.ToInt64("0" + cbWarehouse.SelectedValue?.ToString()));
