@@ -475,6 +475,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // Prefixing "0" turns a null or missing warehouse selection into "0", which parses
                 // to warehouse 0 instead of throwing. A numeric ID stays the same, for example "0"
