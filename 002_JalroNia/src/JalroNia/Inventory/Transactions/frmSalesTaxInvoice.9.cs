@@ -47,6 +47,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // A "0" is put in front so that an empty or missing warehouse selection converts
                 // to 0 instead of throwing.
