@@ -286,6 +286,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsProductBatches = new DataSet();
                 // The "0" prefix turns a null or empty selection into "0", which parses as
                 // warehouse 0. A real value such as "12" becomes "012", which still parses as 12.
@@ -295,7 +296,7 @@ namespace JalroNia.Inventory.Transactions
                     if (dsProductBatches.Tables[0].Rows.Count > 0)
                     {
                         // The grid is bound only when batches exist. Otherwise false is returned,
-                        // and any earlier batch list stays bound.
+                        // and the grid stays empty.
                         dgvProductBatches.DataSource = dsProductBatches.Tables[0];
                         dgvProductBatches.Width = pnlProductBatches.Width;
                         dgvProductBatches.Left = 0;
