@@ -387,6 +387,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 System.Data.DataSet ds = new System.Data.DataSet();
                 ds = new Products().GetProductBatches(ProductID, Convert.ToInt64("" + cbWarehouse.SelectedValue?.ToString()));
 
