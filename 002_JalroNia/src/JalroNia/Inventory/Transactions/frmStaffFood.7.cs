@@ -83,6 +83,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet productBatchDs = new DataSet();
                 // The "0" prefix lets an empty or null warehouse selection parse as zero instead
                 // of throwing.
