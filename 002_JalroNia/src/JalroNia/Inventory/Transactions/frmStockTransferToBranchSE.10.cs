@@ -29,6 +29,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet dsBatchtDetails = new DataSet();
                 long lLocationID = 1;
 
