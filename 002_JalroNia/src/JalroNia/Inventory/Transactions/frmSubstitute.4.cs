@@ -422,6 +422,7 @@ namespace JalroNia.Inventory.Transactions
         {
             try
             {
+                dgvProductBatches.DataSource = null;
                 DataSet ds = new DataSet();
                 // With no warehouse selected, the warehouse id becomes 0.
                 ds = new IxdeNex.Masters.Products().GetProductBatches(ProductID, Convert.ToInt64(StringConstants.zero + cbWarehouse.SelectedValue?.ToString()));
