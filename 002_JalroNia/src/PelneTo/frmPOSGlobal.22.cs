@@ -335,7 +335,7 @@ namespace PelneTo
                         // Each selected order's lines are loaded into the one invoice grid in row
                         // order. Party name and address are overwritten on every pass, so the last
                         // row's party is what stays on the invoice.
-                        loadInvTransactionDetailsForMultiSO(transId, branchId);
+                        loadInvTransactionDetailsForMultiSO(transId, wareHouse);
                         // The warehouse is read once before the loop and put back after each order
                         // loads, because loading an order can change the warehouse selection.
                         cbWarehouse.SelectedValue = wareHouse;
