@@ -143,10 +143,14 @@ namespace PelneTo
             {
                 if (General.ShowMessageBox(StringDecoder.Decode(19786), StringDecoder.Decode(9934), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                 {
-                    this.Dispose(true);
                     this.Close();
+                    if (this.IsDisposed || !this.Visible)
+                    {
+                        this.Dispose(true);
+                        return;
+                    }
                 }
-                // The bill-details reset runs whether the close was confirmed or not.
+                // The bill-details reset runs only while the form stays open.
                 this.SDBillDetailsTimer = 0;
                 this.CloneBillDetails(false);
                 return;
