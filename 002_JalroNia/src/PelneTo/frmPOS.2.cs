@@ -319,6 +319,7 @@ namespace PelneTo
             }
             catch (Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox("Unable to fetch the next voucher number: " + ex.Message, "Voucher Number", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
