@@ -136,10 +136,9 @@ namespace PelneTo
                     // message is never set. Only the master ID decides between commit and
                     // rollback.
                     if (!IsTransSaveSuccess && InvMasterID > 0) Msg = "Problem in updating Balance. Please contact Briterel";
-                    // A new bill needs a master ID greater than 1, while an edit below only needs
-                    // one greater than 0. The non-short-circuit & evaluates both sides, but both
-                    // are plain bools here.
-                    if (InvMasterID > 1 & IsTransSaveSuccess)
+                    // A new bill, like an edit below, needs a master ID greater than 0. The
+                    // non-short-circuit & evaluates both sides, but both are plain bools here.
+                    if (InvMasterID > 0 & IsTransSaveSuccess)
                     {
                         if (DB.CommitTrans())
                         {
