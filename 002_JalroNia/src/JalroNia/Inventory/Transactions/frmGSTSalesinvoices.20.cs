@@ -261,7 +261,7 @@ namespace JalroNia.Inventory.Transactions
                 SMS.PrevilegeCardNumber = txtCardNo.Text;
                 SMS.CustomerName = txtPCardCustomer.Text;
                 SMS.SendSMS("OTPMessage", txtPCardMobileNo.Text, true);
-                if (ZenbeVia.General.ShowMessageBox("An OTP " + OTP + " Has Been Sent To Your Number.\r\n Do You Want To Continue?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                if (ZenbeVia.General.ShowMessageBox("An OTP Has Been Sent To Your Number.\r\n Do You Want To Continue?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes && PelneTo.frmAllinOnePayment.PromptOtp() == OTP)
                 {
                     txtBillDiscount.Text = Btn.Tag.ToString();
                     lblRedeemPoints.Text = "Redeem P : " + Btn.Text;
