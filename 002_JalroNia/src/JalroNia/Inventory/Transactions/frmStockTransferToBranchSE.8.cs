@@ -311,9 +311,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["DELIVERYMANID"].ToString());
                         txtGatePassNo.Text = dsInvTransMaster.Tables[0].Rows[0]["DUENUMBER"].ToString();
                         dtpDueDate.Value = Convert.ToDateTime(dsInvTransMaster.Tables[0].Rows[0]["DUEDATE"].ToString());
-                        // This reassigns the combo's current value instead of reading a column
-                        // from the record.
-                        cbVehicle.SelectedValue = Convert.ToInt32("0" + this.cbVehicle.SelectedValue);
+                        cbVehicle.SelectedValue = Convert.ToInt32("0" + dsInvTransMaster.Tables[0].Rows[0]["VEHICLEID"].ToString());
                         txtSalesmanInc.Text = dsInvTransMaster.Tables[0].Rows[0]["TOTDISCOUNT"].ToString();
                         cbWarehouse.SelectedValue = dsInvTransMaster.Tables[0].Rows[0]["WAREHOUSEID"].ToString();
 
