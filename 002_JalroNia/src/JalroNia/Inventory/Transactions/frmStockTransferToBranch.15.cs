@@ -447,10 +447,9 @@ namespace JalroNia.Inventory.Transactions
                         // only recalculates while ShowAutoSummary is true, so this skips a
                         // per-cell recalculation for every value set in the loop.
                         dgvInventory.ShowAutoSummary = false;
-                        // Rows are added in one call, and indexes 0 to n-1 are then filled. This
-                        // assumes the grid starts empty, because existing rows would be
-                        // overwritten.
-                        dgvInventory.Rows.Add(ds.Tables[0].Rows.Count);
+                        // Rows are inserted at the top in one call, and indexes 0 to n-1 are then
+                        // filled. Rows already in the grid move down below them.
+                        dgvInventory.Rows.Insert(0, ds.Tables[0].Rows.Count);
                         dgvInventory.ShowAutoSummary = false;
                         for (int IntRow = 0; IntRow < ds.Tables[0].Rows.Count; IntRow++)
                         {
@@ -501,6 +500,7 @@ namespace JalroNia.Inventory.Transactions
             }
             catch (Exception ex)
             {
+                dgvInventory.ShowAutoSummary = true;
                 ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
@@ -525,8 +525,6 @@ namespace JalroNia.Inventory.Transactions
                 DataSet dsBranch = new DataSet();
                 ZenbeVia.Branch Branch = new ZenbeVia.Branch();
                 dsBranch = Branch.LoadBranch();
-                // If LoadBranch returns no rows, the transaction is neither committed nor rolled
-                // back in this method.
                 if (dsBranch.Tables[0].Rows.Count > 0)
                 {
                     // Rows are read starting from index 2, so the first two branch rows returned
@@ -555,9 +553,14 @@ namespace JalroNia.Inventory.Transactions
                         ZenbeVia.DB.RollbackTrans();
                     }
                 }
+                else
+                {
+                    ZenbeVia.DB.RollbackTrans();
+                }
             }
             catch (Exception ex)
             {
+                ZenbeVia.DB.RollbackTrans();
                 ZenbeVia.General.ShowMessageBox(ex.ToString());
             }
         }
