@@ -261,8 +261,8 @@ namespace JalroNia.Inventory.Transactions
             return ret;
         }
         /// <summary>
-        /// Opens an account master of type "SI" with voucher number 1 for the current branch; every
-        /// path returns false, even when the master is saved.
+        /// Opens an account master of type "SI" with voucher number 1 for the current branch;
+        /// returns true only when the master is saved.
         /// </summary>
         private bool SaveAccounts(long InvTransMasterID)
         {
@@ -273,7 +273,7 @@ namespace JalroNia.Inventory.Transactions
                 int BranchID = Convert.ToInt32(ZenbeVia.General.BRANCHID);
                 long MasterID = SaveAccMaster(InvTransMasterID, BranchID, "SI", 1);
                 if (MasterID > 0)
-                    return false;
+                    return true;
 
             }
             catch (Exception err)
