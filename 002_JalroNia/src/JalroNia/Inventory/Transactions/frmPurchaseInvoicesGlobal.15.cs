@@ -38,8 +38,8 @@ namespace JalroNia.Inventory.Transactions
             // FORMATSTRING formats quantity and promotion quantity the same way throughout the
             // load.
             string FORMATSTRING = General.GetNumericFormat();
-            // Any exception in the load stops the remaining rows and is swallowed here. The grid
-            // keeps the rows filled so far, and the summaries and totals below are not run.
+            // Any exception in the load stops the remaining rows and is shown. The grid keeps the
+            // rows filled so far, and the summaries and totals are still worked out.
             try
             {
             DataSet dts = new DataSet();
@@ -441,7 +441,10 @@ namespace JalroNia.Inventory.Transactions
         }
             catch(Exception ex)
             {
-
+                dgvInventory.ShowAutoSummary = true;
+                dgvInventory.CalculateAutoSummary();
+                CalculateTotal();
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
     }
 
