@@ -490,7 +490,7 @@ namespace GarteFen.Transactions
             lPartyCashAccId = TD.Save();
             // The bank save below writes the same field. When both cash and card are posted, the
             // card entry's value is the one kept.
-            PartyCashRcvdTransDetailID = lPartyCashAccId + 1;
+            PartyCashRcvdTransDetailID = lPartyCashAccId;
             return lPartyCashAccId;
         }
 
@@ -507,7 +507,7 @@ namespace GarteFen.Transactions
             TD.ParticularsLedgerID = TD.RelatedLedgerID;
             TD.Narration = "Amount received";
             lPartyCashAccId = TD.Save();
-            PartyCashRcvdTransDetailID = lPartyCashAccId + 1;
+            PartyCashRcvdTransDetailID = lPartyCashAccId;
             return lPartyCashAccId;
         }
 
