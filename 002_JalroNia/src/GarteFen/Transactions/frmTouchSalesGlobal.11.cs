@@ -449,8 +449,8 @@ namespace GarteFen.Transactions
            
             TD.Narration = "";
             TransDetID = TD.Save();
-            // Stores one more than the id just saved.
-            PartyCashRcvdTransDetailID = TransDetID + 1;
+            // Stores the id just saved.
+            PartyCashRcvdTransDetailID = TransDetID;
             return TransDetID;
         }
 
@@ -472,7 +472,7 @@ namespace GarteFen.Transactions
             TransDetID = TD.Save();
             // Writes the same field as the cash entry, so when both run, the card entry's value
             // replaces the cash one.
-            PartyCashRcvdTransDetailID = TransDetID + 1;
+            PartyCashRcvdTransDetailID = TransDetID;
             return TransDetID;
         }
 
