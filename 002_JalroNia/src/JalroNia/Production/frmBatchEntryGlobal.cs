@@ -96,10 +96,11 @@ namespace JalroNia.Production
         {
             try
             {
-                // Zero or empty days leave the expiry date unchanged.
-                if (Convert.ToInt32("0" + txtExpDays.Text) > 0)
+                // Zero, empty or non-numeric days leave the expiry date unchanged.
+                int days;
+                if (int.TryParse(txtExpDays.Text, out days) && days > 0)
                 {
-                    dtpExpDate.Value = General.SoftwareDate.AddDays(Convert.ToInt32("0" + txtExpDays.Text));
+                    dtpExpDate.Value = General.SoftwareDate.AddDays(days);
                 }
             }
             catch (Exception)
