@@ -41,8 +41,8 @@ namespace JalroNia.Production
             if (ProductCode == "")
                 ProductCode = ProductGroupCode;
             d = new Products().GetProductsForManufacture(true, true, ProductCode, ProductGroupCode).DefaultView;
-            // The summary row stays hidden while cells are filled. It is restored only when a
-            // product is found; on no match it is left hidden.
+            // The summary row stays hidden while cells are filled. It is restored whether or not a
+            // product is found.
             bool ShowSummaryRow = this.dgvDamage.ShowAutoSummary;
             this.dgvDamage.ShowAutoSummary = false;
             DataTable dt = new DataTable();
@@ -55,10 +55,9 @@ namespace JalroNia.Production
                 if (dt.Rows.Count == 0)
                 {
                     d.RowFilter = "";
-                    // The product code goes in unquoted, so ProductCode is compared as a number. A
-                    // non-numeric code makes the filter expression throw. That exception is
+                    // The product code is compared as text. If the filter throws, the exception is
                     // swallowed, dt stays empty, and the barcode filter below is applied again.
-                    d.RowFilter = "ProductCode=" + ProductCode;
+                    d.RowFilter = "ProductCode='" + ProductCode + "'";
                     dt = d.ToTable();
                 }
             }
@@ -113,6 +112,7 @@ namespace JalroNia.Production
                 // again.
                 this.dgvDamage.CurrentRow.Cells["ProductCode"].Value = "";
                 this.dgvDamage.CurrentCell = this.dgvDamage["ProductCode", this.dgvDamage.CurrentCell.RowIndex];
+                this.dgvDamage.ShowAutoSummary = ShowSummaryRow;
             }
         }
 
