@@ -38,7 +38,7 @@ namespace JalroNia.Production
             dvProducts = new Products().GetProductsForManufacture(true, false, _strSKU, _strProductCode).DefaultView;
 
             // Auto summary is turned off while cells are filled so that each cell write does not
-            // trigger a summary recalculation; it is not switched back on here.
+            // trigger a summary recalculation; it is switched back at the end.
             bool _boolAutoSum = dgvRawMat.ShowAutoSummary;
             dgvRawMat.ShowAutoSummary = false;
 
@@ -122,6 +122,7 @@ namespace JalroNia.Production
                 dgvRawMat.CurrentRow.Cells[RmItemCode.Name].Value = "";
                 dgvRawMat.CurrentCell = dgvRawMat[RmItemName.Name, dgvRawMat.CurrentCell.RowIndex];
             }
+            dgvRawMat.ShowAutoSummary = _boolAutoSum;
 
         }// End LoadRawMaterialByAutoBarcode(bool UseProductCode = false)
       
