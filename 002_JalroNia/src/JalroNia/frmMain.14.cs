@@ -19,6 +19,8 @@ namespace JalroNia
 
         private void dgvTempStockTransfer_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvTempStockTransfer.CurrentRow == null)
+                return;
             // The item id and the raised-at value are each appended as text to the
             // STOCK_TEMP_RECEIVE prefix, and the combined text is parsed as Int64. The cells must
             // therefore hold digits only, and the combined text must fit in a long, or Convert
