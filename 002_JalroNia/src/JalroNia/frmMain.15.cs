@@ -470,6 +470,8 @@ namespace JalroNia
         /// </summary>
         private void DgvPendingST_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvPendingST.CurrentRow == null)
+                return;
             string type = dgvPendingST.CurrentRow.Cells["STK_TRANS_TYPE"].FormattedValue.ToString();
             Inventory.Transactions.frmStockTransaction frmStockTransaction = new Inventory.Transactions.frmStockTransaction(
                 type, dgvPendingST.CurrentRow.Cells["STK_TRANS_NO"].FormattedValue.ToString(), type, type, "TRANS_BY_APPLICATION",
@@ -532,6 +534,8 @@ namespace JalroNia
         /// </summary>
         private void dgvRejectedSt_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvRejectedSt.CurrentRow == null)
+                return;
 
             string type = dgvRejectedSt.CurrentRow.Cells["STK_TRANS_TYPE"].FormattedValue.ToString();
             Inventory.Transactions.frmStockTransaction frmStockTransaction = new Inventory.Transactions.frmStockTransaction(
