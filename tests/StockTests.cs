@@ -270,7 +270,7 @@ namespace JalroNia.Tests
                         }
                 };
                 timer.Start();
-                Call(main, "dgvPendingBTI_CellDoubleClick", null, null);
+                Call(main, "dgvPendingBTI_CellDoubleClick", null, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, grid.CurrentCell.RowIndex));
                 timer.Stop();
                 Assert.Equal("7104 Main Branch, two cartons", shown);
                 Assert.Equal("Voucher Approved Successfully !", messages.Last());

@@ -20,6 +20,8 @@ namespace JalroNia {
     public partial class frmMain : ZenbeVia.Windows.Forms.Form {
 
         private void dgvPendingBTI_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex < 0 || dgvPendingBTI.CurrentRow == null)
+                return;
 
             // The cell must hold digits only or Convert.ToInt64 throws.
             frmBranchTransfer objBTI = new frmBranchTransfer("BTI", dgvPendingBTI.CurrentRow.Cells["colDocNo"].FormattedValue.ToString(), "",
@@ -99,6 +101,8 @@ namespace JalroNia {
         }
 
         private void dgvRejectedBTI_CellDoubleClick(object sender, DataGridViewCellEventArgs e) {
+            if (e.RowIndex < 0 || dgvRejectedBTI.CurrentRow == null)
+                return;
             string strRejecteBTIBO = dgvRejectedBTI.CurrentRow.Cells["colBTType"].FormattedValue.ToString();
             // Only rows typed BTO or BTI open a form. Any other colBTType opens nothing, but the
             // lists are still refreshed below.
