@@ -438,6 +438,8 @@ namespace JalroNia
 
         private void dgvTempStockTransfer_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvTempStockTransfer.CurrentRow == null)
+                return;
 
             // Both ids use the "0" prefix, so an empty cell becomes 0, for example "" gives 0 and
             // "345" gives 345. The Voucher# text is passed once as a string and once as a number.
