@@ -382,6 +382,8 @@ namespace JalroNia
 
         private void DgvPendingST_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvPendingST.CurrentRow == null)
+                return;
             // The row's Code is passed as the voucher type and also in two other voucher
             // positions, and the row's Type fills the second argument. The grid row alone decides
             // which stock transaction screen opens.
@@ -445,6 +447,8 @@ namespace JalroNia
 
         private void dgvRejectedSt_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvRejectedSt.CurrentRow == null)
+                return;
             // Uses the same constructor arguments as the pending stock transfer handler. Only the
             // mode set afterwards differs, which shows the rejected transaction for viewing.
             string strSTCode = dgvRejectedSt.CurrentRow.Cells["Code"].FormattedValue.ToString();
