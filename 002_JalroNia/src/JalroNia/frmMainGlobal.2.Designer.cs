@@ -167,6 +167,8 @@ namespace JalroNia
 
         private void dgvPiList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dgvPiList.CurrentRow == null)
+                return;
             try
             {
                 string vType, Ukeycode, MYear;
