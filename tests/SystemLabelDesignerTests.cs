@@ -63,6 +63,39 @@ namespace JalroNia.Tests
             }
         }
 
+        // With the Windows printer chosen, the save writes the printer's template into Bin_win, and the design opened
+        // again shows the label's own settings.
+        [Fact]
+        public void AnAddressLabelDesignKeepsItsLabelSettingsAndWritesItsTemplate()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                string folder = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Sy_LableDesign");
+                string design = Path.Combine(folder, "addr29.Txt");
+                if (File.Exists(design)) File.Delete(design);
+                if (Directory.Exists(Path.Combine(folder, "Bin_win"))) Directory.Delete(Path.Combine(folder, "Bin_win"), true);
+                FormTests.OnUiThread(() =>
+                {
+                    var designer = new ZenbeVia.AddressLabelDesigner();
+                    designer.Show();
+                    Place(designer, 30);
+                    Field<ComboBox>(designer, "cbPrinterLanguage").SelectedItem = "Windows Printer";
+                    Field<TextBox>(designer, "txtLabelWidth").Text = "380";
+                    WithPath(designer, "btnSave_Click", "addr29.Txt");
+                    designer.Close();
+                    Assert.True(File.Exists(Path.Combine(folder, "Bin_win", "addr29_win.Txt")));
+
+                    designer = new ZenbeVia.AddressLabelDesigner();
+                    designer.Show();
+                    WithPath(designer, "btnOpen_Click", design);
+                    Assert.Equal("380", Field<TextBox>(designer, "txtLabelWidth").Text);
+                    designer.Close();
+                });
+                File.Delete(design);
+            }
+        }
+
         [Fact]
         public void ALabelDesignIsSavedAndOpenedAgain()
         {

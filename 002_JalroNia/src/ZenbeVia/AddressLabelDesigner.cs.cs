@@ -261,13 +261,14 @@ namespace ZenbeVia
                     }
                     else
                     {
+                        Directory.CreateDirectory(FilePath + "\\Bin_win");
                         GenerateWinBarcodeDesign(FilePath, @"Bin_win\" + OpenedFile);
                     }
                 }
             }
             catch (Exception ex)
             {
-
+                if (FileName != "") MessageBox.Show("Label Design Not Saved ! " + ex.Message);
             }
         }
         /// <summary>
@@ -921,10 +922,10 @@ namespace ZenbeVia
                 {
                     line = str.ReadLine();
                     // Blank lines and "-" separator lines are ignored. Only lines starting with
-                    // "Comm" go to ReadCommonSettings, and every other line goes to ReadControls.
+                    // "Comm" or "Label^" go to ReadCommonSettings, and every other line goes to ReadControls.
                     if (line != "" && line.Substring(0, 1) != "-")
                     {
-                        if (line.Substring(0, 4) == "Comm")
+                        if (line.Substring(0, 4) == "Comm" || line.StartsWith("Label^"))
                             ReadCommonSettings(line);
                         else
                             ReadControls(line);
@@ -936,7 +937,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// Lines starting with "T" or "L" are skipped, which covers the design header, the
-        /// "LTop^..." column list, the "Label^" settings line and the "Lableproperties" marker.
+        /// "LTop^..." column list and the "Lableproperties" marker.
         /// Only the field lines written by saveLabelDesign reach the parsing below.
         /// </summary>
         private void ReadControls(string line)
@@ -1028,11 +1029,11 @@ namespace ZenbeVia
                 if (txtImage.Text != "")
                 {
                     // The panel size is converted from twips to pixels, and the background bitmap
-                    // is rescaled to that size. The image path is taken from the column after the
-                    // printer language.
+                    // is rescaled to that size. The image path is taken from the image column read
+                    // into txtImage above.
                     int BgWidth = GraphicExtensions.ConvertTwipsToXPixels(this.CreateGraphics(), pnlDesigner.Width);
                     int BgHeight = GraphicExtensions.ConvertTwipsToXPixels(this.CreateGraphics(), pnlDesigner.Height);
-                    Bitmap ImageBackground = (Bitmap)Image.FromFile(line.Split(new char[] { '^' })[CurIndex]);
+                    Bitmap ImageBackground = (Bitmap)Image.FromFile(txtImage.Text);
                     Bitmap newImage = new Bitmap(ImageBackground, new Size(BgWidth, BgHeight));
                     pnlDesigner.BackgroundImage = newImage;
                     pnlDesigner.BackgroundImageLayout = ImageLayout.None;
