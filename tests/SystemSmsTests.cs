@@ -38,5 +38,29 @@ namespace JalroNia.Tests
                 SystemUserTests.SignIn();
             }
         }
+
+        // A text with a space, an ampersand, a plus and a hash reaches the gateway whole.
+        [Fact]
+        public void AnSmsTextWithAnAmpersandReachesTheGatewayWhole()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                var probe = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+                using (var gateway = new HttpListener())
+                {
+                    gateway.Prefixes.Add("http://127.0.0.1:" + port + "/");
+                    gateway.Start();
+                    ZenbeVia.Settings.MainSettings.SMSURL = "http://127.0.0.1:" + port + "/send?to=[@MOBILENUMBER]&text=[@MESSAGE]";
+                    new ZenbeVia.BriterelSMS().SendTextSMS("9876500029", "Tea & cake 2+1 at #29");
+                    var call = gateway.GetContextAsync();
+                    Assert.True(call.Wait(10000));
+                    Assert.Equal("Tea & cake 2+1 at #29", call.Result.Request.QueryString["text"]);
+                    call.Result.Response.Close();
+                }
+            }
+        }
     }
 }

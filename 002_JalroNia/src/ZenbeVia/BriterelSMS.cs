@@ -128,8 +128,8 @@ namespace ZenbeVia
                 URL = Settings.MainSettings.SMSURL;
                 // The gateway URL comes from settings, and the number and text are put in place of
                 // its placeholders.
-                URL = URL.Replace("[@MOBILENUMBER]", MobileNumber);
-                URL = URL.Replace("[@MESSAGE]", Message);
+                URL = URL.Replace("[@MOBILENUMBER]", Uri.EscapeDataString(MobileNumber ?? ""));
+                URL = URL.Replace("[@MESSAGE]", Uri.EscapeDataString(Message ?? ""));
 
                 WebRequest request = WebRequest.Create(URL);
 
