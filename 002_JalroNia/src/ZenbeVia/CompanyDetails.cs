@@ -62,6 +62,7 @@ namespace ZenbeVia
             {
                 var ParamsValue = new object[,] {
                         {"@pCompanyID", CompanyID},
+                        {"@pCompanyName", CompanyName},
                {"@pRegistrationName", RegistrationName},
                         {"@pAddress1", Address1},
                         {"@pAddress2", Address2},
