@@ -40,5 +40,33 @@ namespace JalroNia.Tests
                 Assert.All(messages, m => Assert.Contains("Saved", m));
             }
         }
+
+        // Two branches' profiles saved without a logo: the first branch's window shows its own Country Sub Entity again.
+        [Fact]
+        public void EachBranchShowsItsOwnCountrySubEntity()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                {
+                    foreach (long branch in new long[] { 2901, 2902 })
+                    {
+                        ZenbeVia.General.BRANCHID = branch;   // branches of their own
+                        var form = new JalroNia.General.frmCompanyProfile();
+                        form.Show();
+                        Field<TextBox>(form, "txtRegisteredName").Text = "Sys " + branch;
+                        Field<TextBox>(form, "txtCountrySubEntity").Text = "Region " + branch;
+                        Click(form, "btnSave_Click");
+                        form.Close();
+                    }
+                    ZenbeVia.General.BRANCHID = 2901;
+                    var shown = new JalroNia.General.frmCompanyProfile();
+                    Assert.Equal("Region 2901", Field<TextBox>(shown, "txtCountrySubEntity").Text);
+                    shown.Dispose();
+                });
+                SignIn();
+            }
+        }
     }
 }

@@ -81,9 +81,9 @@ namespace ZenbeVia
                 EmailAddress = CompanyProfileDs.Tables[0].Rows[0]["EmailAddress"].ToString();
                 Telephone = CompanyProfileDs.Tables[0].Rows[0]["Telephone"].ToString();
                 Mobile = CompanyProfileDs.Tables[0].Rows[0]["Mobile"].ToString();
-                // The cast throws when the logo column is DBNull, so a profile without a logo
-                // leaves CountrySubEntity unloaded because it is assigned after this line.
-                CompanyLogo = (byte[])CompanyProfileDs.Tables[0].Rows[0]["CompanyLogo"];
+                // A DBNull logo column yields null, so a profile without a logo clears any
+                // earlier logo and CountrySubEntity still loads.
+                CompanyLogo = CompanyProfileDs.Tables[0].Rows[0]["CompanyLogo"] as byte[];
                 CountrySubEntity = CompanyProfileDs.Tables[0].Rows[0]["CountrySubEntity"].ToString();
             }
             catch (Exception)
