@@ -108,5 +108,13 @@ namespace JalroNia.Tests
                 }
             }
         }
+
+        // The backup's compression of a file that could not be read reports a failure, so the backup keeps its file.
+        [Fact]
+        public void CompressingABackupThatCannotBeReadReportsAFailure()
+        {
+            string missing = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "kot-backup-" + Guid.NewGuid().ToString("N") + ".bak");
+            Assert.False(ZenbeVia.CompressDecompress.CompressFile(missing));
+        }
     }
 }

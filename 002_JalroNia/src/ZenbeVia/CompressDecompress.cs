@@ -11,8 +11,8 @@ namespace ZenbeVia
     {
       
         /// <summary>
-        /// Returns true unless building the path throws. Errors inside CompressFileLZMA are
-        /// swallowed there and never reach this method.
+        /// Returns true unless building the path or compressing throws. Errors inside
+        /// CompressFileLZMA are passed on to this method.
         /// </summary>
         public static bool CompressFile(string SourceFileName, string DestinationFolder)
         {
@@ -109,6 +109,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         /// <summary>
