@@ -64,8 +64,8 @@ namespace ZenbeVia
             SetEmailFormat(dtTranMaster, dtTransDetails);
         }
         /// <summary>
-        /// Any failure in either query is swallowed here. The tables then keep their earlier
-        /// values, or stay null, and the later steps fail on them instead.
+        /// Any failure in either query is passed on to the caller, so no later step runs on
+        /// stale or missing tables.
         /// </summary>
         void LoadInvData(long InvTransMasterID, string VOUCHERTYPE)
         {
@@ -96,6 +96,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
         /// <summary>
@@ -302,13 +303,13 @@ namespace ZenbeVia
                 objMailMessage.Body = Body;
                 try
                 {
-                    // SendAsync returns before delivery. The catch only sees errors raised at
-                    // start, and a failed delivery is never reported.
-                    objSmtpClient.SendAsync(objMailMessage, 10);
+                    // Send waits until the server accepts the message, and any failure is
+                    // passed on to the caller.
+                    objSmtpClient.Send(objMailMessage);
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
             }
         }
