@@ -202,10 +202,9 @@ namespace ZenbeVia
                 {
 
 
-                    // The plain text files are read only when Password.BT is absent, so the
-                    // fallbacks to Password.BT inside this block open a missing file, and the
-                    // exception is swallowed by the outer catch.
-                    if (!File.Exists("C:/Temp/Password.BT"))
+                    // The plain text files are read only when Password.BT is absent and both plain
+                    // files exist; otherwise the values already held are kept.
+                    if (!File.Exists("C:/Temp/Password.BT") && File.Exists("C:/Temp/DB1.BT") && File.Exists("C:/Temp/DB.BT"))
                     {
                         StreamReader DBSRE;
                         if (File.Exists("C:/Temp/DB1.BT"))
@@ -507,7 +506,7 @@ namespace ZenbeVia
         /// </summary>
         public static System.Data.DataSet ExecuteProcedure_DataTable(string ProcName, object[,] ParamArrayName)
         {
-            using (SqlConnection DBCon = new SqlConnection(SQLCON.ConnectionString))
+            using (SqlConnection DBCon = (SqlConnection)((ICloneable)SQLCON).Clone())
             {
                 using (SqlDataAdapter SQLCommand = new SqlDataAdapter())
                 {
