@@ -25,7 +25,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// Builds the connection string from local settings files and opens the connection; it
-        /// always returns true, so callers cannot tell a failed open from a successful one.
+        /// returns false when reading the settings or opening the connection fails.
         /// </summary>
         public bool OPenDBConnection()
         {
@@ -124,6 +124,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -375,7 +376,7 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// All errors are swallowed, so the caller gets no signal that the statement failed.
+        /// Errors are rethrown, so the caller learns that the statement failed.
         /// </summary>
         public void ExecuteNonQuery(String QueryString)
         {
@@ -395,7 +396,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -415,17 +416,19 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Requires an open connection; if none is open the call fails silently and sqltrans keeps
-        /// its previous value, so later commands run outside a transaction.
+        /// Opens the connection if needed; a failure to start the transaction is rethrown to the
+        /// caller.
         /// </summary>
         public void BeginTrans()
         {
             try
             {
+                if (SQLCON.State != ConnectionState.Open) OPenDBConnection();
                 sqltrans = SQLCON.BeginTransaction();
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
@@ -441,6 +444,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
