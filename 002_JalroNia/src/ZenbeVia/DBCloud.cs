@@ -23,8 +23,7 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Always returns true; a missing file, a short file or a failed open is swallowed and only
-        /// shows up as later commands failing.
+        /// Returns false when a missing file, a short file or a failed open is swallowed.
         /// </summary>
         public bool OPenDBConnection()
         {
@@ -120,6 +119,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -374,7 +374,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                throw;
             }
         }
 
@@ -393,21 +393,24 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Needs an already open connection; a failure leaves the previous sqltrans in place.
+        /// Opens the connection if needed; a failure to start the transaction is passed on to the
+        /// caller.
         /// </summary>
         public void BeginTrans()
         {
             try
             {
+                if (SQLCON.State != ConnectionState.Open) OPenDBConnection();
                 sqltrans = SQLCON.BeginTransaction();
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
         /// <summary>
-        /// A failed commit is swallowed, so the caller cannot tell whether the changes were saved.
+        /// A failed commit is passed on to the caller, so it can tell whether the changes were saved.
         /// </summary>
         public void CommitTrans()
         {
@@ -417,6 +420,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
     }
