@@ -16,7 +16,7 @@ namespace ZenbeVia
     {
         /// <summary>
         /// Fname is a file path; Attachment opens the file and throws if it is missing. All errors,
-        /// including send failures, are swallowed, so the caller gets no signal.
+        /// including send failures, are passed on to the caller.
         /// </summary>
         public void SendEmailVoucher(string Fname)
         {
@@ -40,11 +40,12 @@ namespace ZenbeVia
             }
             catch
             {
+                throw;
             }
         }
 
         /// <summary>
-        /// Unlike the voucher senders, this does not catch, so SMTP and file errors propagate.
+        /// Like the voucher senders, this lets SMTP and file errors propagate.
         /// </summary>
         public void SendEmail()
         {
@@ -98,7 +99,7 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// The image resource is attached only to the text/plain view, and the text/html view has
+        /// The image resource is attached to the text/html views, and the text/plain view has
         /// every tag removed by the first regex.
         /// </summary>
         public static void SendMessageWithEmbeddedImages()
@@ -114,11 +115,11 @@ namespace ZenbeVia
                "recipient@mail.example");
             AlternateView plainView =
                AlternateView.CreateAlternateViewFromString
-               (mailbody, System.Text.Encoding.UTF8, "text/plain");
+               (Regex.Replace(mailbody, "<(.|\n)*?>", string.Empty), System.Text.Encoding.UTF8, "text/plain");
 
             AlternateView htmlView =
                AlternateView.CreateAlternateViewFromString(
-               Regex.Replace(mailbody, "<(.|\n)*?>", string.Empty),
+               mailbody,
                System.Text.Encoding.UTF8, "text/html");
             AlternateView imageView =
                AlternateView.CreateAlternateViewFromString(
@@ -136,7 +137,12 @@ namespace ZenbeVia
             // ContentLink and ContentId both name "myImageID", matching the cid reference in
             // mailbody.
             lk.ContentLink = new Uri("cid:" + lk.ContentId);
-            plainView.LinkedResources.Add(lk);
+            htmlView.LinkedResources.Add(lk);
+            LinkedResource lkImage = new LinkedResource(@"C:\Briterel\Images\LIC.PNG", MediaType);
+            lkImage.ContentId = lk.ContentId;
+            lkImage.TransferEncoding = TransferEncoding.Base64;
+            lkImage.ContentType.Name = lk.ContentId;
+            imageView.LinkedResources.Add(lkImage);
 
             message.AlternateViews.Add(htmlView);
             message.AlternateViews.Add(plainView);
@@ -150,7 +156,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// The stream is read from its current Position, so callers writing a PDF into it must
-        /// rewind to 0 first. Failures are swallowed, as in the file-path overload.
+        /// rewind to 0 first. Failures are passed on, as in the file-path overload.
         /// </summary>
         public  void SendEmailVoucher(MemoryStream pdfStream,string fname)
         {
@@ -174,6 +180,7 @@ namespace ZenbeVia
             }
             catch
             {
+                throw;
             }
         }
 
