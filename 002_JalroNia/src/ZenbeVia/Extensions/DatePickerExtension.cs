@@ -107,16 +107,18 @@ namespace ZenbeVia.Extensions
                 {
 
                     foreach (DataColumn col in table.Columns)
-                        writer.WriteField(col.ColumnName);
+                        if (excludedColumns == null || !excludedColumns.Contains(col.ColumnName))
+                            writer.WriteField(col.ColumnName);
 
                     writer.NextRecord();
 
                     foreach (DataRow row in table.Rows)
                     {
-                        // The fields are written in ItemArray order, which matches the header
+                        // The fields are written in column order, which matches the header
                         // order above.
-                        foreach (var field in row.ItemArray)
-                            writer.WriteField(field);
+                        foreach (DataColumn col in table.Columns)
+                            if (excludedColumns == null || !excludedColumns.Contains(col.ColumnName))
+                                writer.WriteField(row[col]);
 
                         writer.NextRecord();
                     }
