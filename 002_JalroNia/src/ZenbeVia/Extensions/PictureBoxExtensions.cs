@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 
 namespace ZenbeVia.Extensions
@@ -12,9 +13,9 @@ namespace ZenbeVia.Extensions
                
             using (var ms = new MemoryStream())
             {
-                 // The RawFormat of the source is kept. An image created in memory may have no
-                 // encoder for that format.
-                 img.Save(ms, img.RawFormat);
+                 // The RawFormat of the source is kept. An image created in memory has no
+                 // encoder for that format and is saved as PNG.
+                 img.Save(ms, img.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : img.RawFormat);
                   return ms.ToArray();
             }
         }
@@ -25,7 +26,7 @@ namespace ZenbeVia.Extensions
 
             using (var ms = new MemoryStream())
             {
-                img.Save(ms, img.RawFormat);
+                img.Save(ms, img.RawFormat.Guid == ImageFormat.MemoryBmp.Guid ? ImageFormat.Png : img.RawFormat);
                 return Convert.ToBase64String(ms.ToArray());
             }
         }
@@ -35,10 +36,10 @@ namespace ZenbeVia.Extensions
             if ((pic == null)) return null;
           
 
-            using (var ms = new MemoryStream(pic))
+            var ms = new MemoryStream(pic);
             {
                 // GDI+ may need the stream for the whole life of the image. This stream is
-                // disposed on return.
+                // left open for the image to use.
                 return Image.FromStream(ms);
             }
         }
