@@ -79,5 +79,32 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // A quantity typed as ".5" in a line's box: the point first makes it "0.", the 5 follows.
+        [Fact]
+        public void AQuantityTypedFromItsDecimalPointReadsZeroPointFive()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(Branch);
+                using (var form = new JalroNia.HR.Transactions.frmJobWorkEntry())
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    var grid = InventoryMasterProductTests.Field<DataGridView>(form, "dgvJobWorks");
+                    grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                    var box = InventoryMasterProductTests.Field<TextBox>(form, "txtData");
+                    foreach (char c in ".5")
+                    {
+                        var key = new KeyPressEventArgs(c);
+                        Call(form, "txtData_KeyPress", box, key);
+                        if (!key.Handled) box.SelectedText = c.ToString();
+                    }
+                    Assert.Equal("0.5", box.Text);
+                }
+                ZenbeVia.General.BRANCHID = 1;
+            });
+        }
     }
 }

@@ -1496,7 +1496,7 @@ namespace ZenbeVia
                         retAmt = 0;
                     }
                 }
-                else
+                else if (transDate.Date > General.SoftwareDate.Date)
                 {
                     General.ShowMessageBox("Based On settings postdated transactions are not allowed on this date.");
                     retAmt = 0;
@@ -1520,7 +1520,7 @@ namespace ZenbeVia
                         retAmt = 0;
                     }
                 }
-                else
+                else if (transDate.Date < General.SoftwareDate.Date)
                 {
                     General.ShowMessageBox("Based On settings predated transactions are not allowed on this date.");
                     retAmt = 0;
@@ -1722,7 +1722,7 @@ namespace ZenbeVia
                 {
                     if (Val(tb.Text) == 0 || tb.Text == tb.SelectedText)
                     {
-                        tb.Text = "0.";
+                        tb.Text = "0";
                         tb.SelectionStart = 1;
                         e.Handled = false;
                         return;
@@ -1825,7 +1825,7 @@ namespace ZenbeVia
         {
             try
             {
-                object[,] ProcPrams = new object[,] {{ "@BranchID", BRANCHID }, { "@voucherType", voucherType }, { "@VoucherForm", formType }, { "@VoucherPrefix", VoucherPrefix }, { "@IsVoucherPrefix", true }, { "@FinancialYearID", FINANCIALYEARID } };
+                object[,] ProcPrams = new object[,] {{ "@BranchID", BRANCHID }, { "@voucherType", voucherType }, { "@VoucherForm", formType }, { "@VoucherPrefix", VoucherPrefix }, { "@IsVoucherPrefix", isVoucherPrefix }, { "@FinancialYearID", FINANCIALYEARID } };
 
                 DataSet DsVrType = new DataSet();
                 DsVrType = DB.ExecuteQuery_SP("spGetLastVoucherNumberByBranchIDNew", ProcPrams);
@@ -2499,7 +2499,7 @@ namespace ZenbeVia
                 for (int i = 0; i < number.Length; i++)
                 {
                     s = number.Substring(i, 1);
-                    if (s != "0" && s != "." && s != "-")
+                    if (s != "." && s != "-")
                     {
                         l = Convert.ToInt32(number.Substring(i, 1));
                         Ret = Ret + WesternDigits[l];
@@ -2783,7 +2783,7 @@ namespace ZenbeVia
         {
             string killerStr = "";
 
-            var DT = new DBCloud().ExecuteQuery("SELECT 'spid',SPID FROM SYS.SYSPROCESSES WHERE DBID=DB_ID('" + DB.Dbname.Replace("'", "''") + "') AND CMD='AWAITING COMMAND'");
+            var DT = new DBCloud().ExecuteQuery("SELECT 'KILL ' + CAST(SPID AS VARCHAR(10)) + ';',SPID FROM SYS.SYSPROCESSES WHERE DBID=DB_ID('" + DB.Dbname.Replace("'", "''") + "') AND CMD='AWAITING COMMAND'");
             if (DT.Tables[0].Rows.Count > 0)
             {
                 for (int ii = 0; ii < DT.Tables[0].Rows.Count; ii++)
@@ -2909,7 +2909,7 @@ namespace ZenbeVia
         public static string Convert_From_Gregorian_To_Hijri(DateTime GregDate)
         {
             System.Globalization.CultureInfo arSA = new System.Globalization.CultureInfo("ar-SA");            
-            System.Globalization.DateTimeFormatInfo ci = new System.Globalization.CultureInfo("en-US", false).DateTimeFormat;
+            System.Globalization.DateTimeFormatInfo ci = arSA.DateTimeFormat;
 
             ci.Calendar = new System.Globalization.HijriCalendar();
             ci.ShortDatePattern = "dd/MM/yyyy";
