@@ -12,7 +12,7 @@ namespace ZenbeVia
     {
         private void saveInvoiceDesign()
         {
-            // Any failure while saving, including file access errors, ends here without a message
+            // Any failure while saving, including file access errors, ends here and is reported
             // to the user.
             try
             {
@@ -214,8 +214,9 @@ namespace ZenbeVia
                     LoadDesignsToCombo();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                General.ShowMessageBox("Design could not be saved: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
     }
