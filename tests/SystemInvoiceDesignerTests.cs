@@ -46,5 +46,37 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        [Fact]
+        public void ChangingTheVoucherTypeListsEachFieldOnceAndScrollingKeepsTheFieldsApart()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                string shipped = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Design"), looked = AppDomain.CurrentDomain.BaseDirectory + "Design";
+                System.IO.Directory.CreateDirectory(looked);
+                foreach (var file in System.IO.Directory.GetFiles(shipped))
+                    System.IO.File.Copy(file, System.IO.Path.Combine(looked, System.IO.Path.GetFileName(file)), true);
+                FormTests.OnUiThread(() =>
+                {
+                    var designer = new ZenbeVia.InvoiceDesigner();
+                    designer.Show();
+                    Invoke(designer, "refreshControls");
+                    Field<ComboBox>(designer, "cbVoucherType").SelectedItem = "Sales Note";
+                    Field<ComboBox>(designer, "cbVoucherType").SelectedItem = "Sales Return";
+                    var fields = Field<ComboBox>(designer, "cbField").Items.Cast<object>().ToList();
+                    Assert.Single(fields, "ProductName");
+                    Assert.Contains("Text", fields);
+                    var page = Field<Panel>(designer, "pnlDesigner");
+                    foreach (var x in new[] { 40, 200 })
+                        Invoke(designer, "pnlDesigner_MouseDoubleClick", page, new MouseEventArgs(MouseButtons.Left, 2, x, 150, 0));
+                    Field<ScrollBar>(designer, "hScrollMaster").Value = 100;
+                    Invoke(designer, "hScrollMaster_Scroll", null, new ScrollEventArgs(ScrollEventType.ThumbPosition, 100));
+                    var placed = page.Controls.Cast<Control>().Where(c => c.GetType().Name == "DesignerTextBox").Select(c => c.Left);
+                    Assert.Equal(new[] { 40, 200 }, placed);
+                    designer.Close();
+                });
+            }
+        }
     }
 }

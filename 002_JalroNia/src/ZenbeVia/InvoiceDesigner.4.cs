@@ -35,10 +35,11 @@ namespace ZenbeVia
                 {
                     line = sr.ReadLine();
 
-                    // Lines starting with "*" are skipped. Any other line is sent by its first
-                    // four characters: "Prop" holds page and printer settings, "Cord" holds
-                    // section marker positions, and anything else is one placed field.
-                    if (line.Substring(0, 1) != "*")
+                    // Lines starting with "*" and lines shorter than four characters are skipped.
+                    // Any other line is sent by its first four characters: "Prop" holds page and
+                    // printer settings, "Cord" holds section marker positions, and anything else
+                    // is one placed field.
+                    if (line.Length >= 4 && line.Substring(0, 1) != "*")
                     {
                         if (line.Substring(0, 4) == "Prop")
                             ReadCommonSettings(line);
@@ -244,7 +245,7 @@ namespace ZenbeVia
                 if (bgimgfile != "")
                 {
                     int W = this.CreateGraphics().ConvertTwipsToXPixels(pnlDesigner.Width);
-                    int H = this.CreateGraphics().ConvertTwipsToXPixels(pnlDesigner.Height);
+                    int H = this.CreateGraphics().ConvertTwipsToYPixels(pnlDesigner.Height);
                     try
                     {
 
@@ -280,7 +281,7 @@ namespace ZenbeVia
             foreach (Control c in pnlDesigner.Controls)
                 if (c.GetType().Name == "DesignerTextBox")
                 {
-                    c.Left = (0) + hScrollMaster.Value;
+                    c.Left = Convert.ToInt32(((DesignerTextBox)c).left);
                 }
         }
 
@@ -423,7 +424,7 @@ namespace ZenbeVia
                     {
                         line = sr.ReadLine();
 
-                        if (line.Substring(0, 1) != "*")
+                        if (line.Length >= 4 && line.Substring(0, 1) != "*")
                         {
                             if (line.Substring(0, 4) == "Prop")
                                 ReadCommonSettings(line);
