@@ -21,12 +21,22 @@ namespace ZenbeVia
             LoadFields();
         }
 
+        // The fields the list holds before a type is first chosen (its own and FieldNames.ff's).
+        private object[] fixedFields;
+
         /// <summary>
         /// Fills cbField for the selected document type. General fields are always added first and
         /// the type-specific fields are appended after them.
         /// </summary>
         private void LoadFields()
         {
+            if (fixedFields == null)
+            {
+                fixedFields = new object[cbField.Items.Count];
+                cbField.Items.CopyTo(fixedFields, 0);
+            }
+            cbField.Items.Clear();
+            cbField.Items.AddRange(fixedFields);
             LoadGeneralFields();
             // Everything below compares against the upper-cased text of the selected type, so each
             // name it is tested against must be upper case to ever match.
