@@ -142,8 +142,8 @@ namespace ZenbeVia
                 // These two entries come first so they are present even when the printer reports
                 // no paper sizes or an exception stops the loop. "Custom" maps to "0,0" and
                 // carries no real size.
-                ht.Add("Default", "640,880");
-                ht.Add("Custom", "0,0");
+                ht.Add("640,880", "Default");
+                ht.Add("0,0", "Custom");
                 
                 foreach (PaperSize objSize in Prn.PaperSizes)
                 {
@@ -268,8 +268,9 @@ namespace ZenbeVia
                     objTL.TemplateName = txtTemplateName.Text;
                     objTL.Save();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    General.ShowMessageBox("Template could not be saved: " + ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
                 }
             }
         }
@@ -305,13 +306,11 @@ namespace ZenbeVia
                     while (!r.EndOfStream)
                     {
                         fromFile = r.ReadLine();
-                        // Lines starting with "*" are skipped. Other lines are routed by their
-                        // first four characters: "Left" goes to the common settings, "Page" to the
-                        // position settings, and anything else is read as a control. An empty
-                        // line, or one shorter than four characters that does not start with "*",
-                        // makes Substring throw. The catch then stops loading, leaving only the
-                        // fields read up to that point.
-                        if (fromFile.Substring(0, 1) != "*")
+                        // Lines starting with "*" and lines shorter than four characters are
+                        // skipped. Other lines are routed by their first four characters: "Left"
+                        // goes to the common settings, "Page" to the position settings, and
+                        // anything else is read as a control.
+                        if (fromFile.Length >= 4 && fromFile.Substring(0, 1) != "*")
                         {
                             if (fromFile.Substring(0, 4) == "Left")
                                 ReadCommonSettings(fromFile);
