@@ -644,7 +644,7 @@ namespace ZenbeVia
             if (od.ShowDialog() == DialogResult.OK)
             {
                 int w = this.CreateGraphics().ConvertTwipsToXPixels(pnlDesigner.Width);
-                int h = this.CreateGraphics().ConvertTwipsToXPixels(pnlDesigner.Height);
+                int h = this.CreateGraphics().ConvertTwipsToYPixels(pnlDesigner.Height);
                 try
                 {
                     w = (int)(w * Convert.ToDouble(cbZoomPercentage.Text) / 100);
