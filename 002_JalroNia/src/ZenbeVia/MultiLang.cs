@@ -305,7 +305,7 @@ namespace ZenbeVia
                     {
                         if (LanguageName.Trim().ToLower() != "english")
                         {
-                            strLang = loDT.Rows[0]["item_name"].ToString();
+                            strLang = loDT.Rows[0]["StringDescription"].ToString();
                         }
                         else
                         {
@@ -349,7 +349,7 @@ namespace ZenbeVia
                 {
                     if (LanguageName.Trim().ToLower() != "english")
                     {
-                        strLang = loDT.Rows[0]["item_name"].ToString();
+                        strLang = loDT.Rows[0]["StringDescription"].ToString();
                     }
                     else
                     {
