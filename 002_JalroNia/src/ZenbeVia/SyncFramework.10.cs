@@ -260,8 +260,8 @@ namespace ZenbeVia {
         }
 
         /// <summary>
-        /// Uploads service transactions. The result of the insert call is ignored, so the cursor
-        /// always moves forward and a batch the server rejects is skipped. There is no try/catch
+        /// Uploads service transactions. A batch the server rejects stops the upload without
+        /// moving the cursor past it, and the method returns false. There is no try/catch
         /// here.
         /// </summary>
         private bool UploadServiceTransactionMaster() {
@@ -279,7 +279,7 @@ namespace ZenbeVia {
             int started = 1;
             while (MaxID > ServerMaxID) {
                 myDS = Get_ServiceTransactionMasterForUpLoad(General.BRANCHID, ServerMaxID);
-                objSync.Insert_InvServiceTransactionMaster(myDS);
+                if (!objSync.Insert_InvServiceTransactionMaster(myDS)) return false;
                 noOfRows = myDS.Tables[0].Rows.Count;
                 // This table resumes on ID, not FromID.
                 ServerMaxID = Convert.ToInt64("0" + myDS.Tables[0].Rows[noOfRows - 1]["ID"].ToString());
@@ -329,8 +329,8 @@ namespace ZenbeVia {
             return true;
         }
         /// <summary>
-        /// Bounded version of UploadServiceTransactionMaster. Like that method, it ignores the
-        /// insert result and has no progress message and no exception handling.
+        /// Bounded version of UploadServiceTransactionMaster. Like that method, it stops and returns
+        /// false when the insert fails, and has no progress message and no exception handling.
         /// </summary>
         public bool UploadServiceTransactionMaster(long ServerMaxID, long MaxID) {
             DataSet myDS = new DataSet();
@@ -338,7 +338,7 @@ namespace ZenbeVia {
             int started = 1;
             while (MaxID > ServerMaxID) {
                 myDS = Get_ServiceTransactionMasterForUpLoad(General.BRANCHID, ServerMaxID);
-                objSync.Insert_InvServiceTransactionMaster(myDS);
+                if (!objSync.Insert_InvServiceTransactionMaster(myDS)) return false;
                 noOfRows = myDS.Tables[0].Rows.Count;
                 ServerMaxID = Convert.ToInt64("0" + myDS.Tables[0].Rows[noOfRows - 1]["ID"].ToString());
                 started++;
