@@ -191,8 +191,8 @@ namespace ZenbeVia
         }
 
         /// <summary>
-        /// Same batching as the TransactionAcceptReject upload, but the service call's result is
-        /// not checked. The cursor advances whether or not the server stored the rows.
+        /// Same batching as the TransactionAcceptReject upload. A batch the server rejects ends
+        /// the upload with false, so the cursor never moves past it.
         /// </summary>
         private bool UploadBillwiseMaster()
         {
@@ -217,7 +217,7 @@ namespace ZenbeVia
                 {
 
                     dsSrv = Get_BillwiseMasterForUpload(General.BRANCHID, ServerMaxID);
-                    objSync.Insert_BillwiseMaster(dsSrv);
+                    if (!objSync.Insert_BillwiseMaster(dsSrv)) return false;
 
                     i = dsSrv.Tables[0].Rows.Count;
                     // The upload procedure returns the local row ID as LocalMaxID. The last row
@@ -303,8 +303,7 @@ namespace ZenbeVia
                 {
                     BillwiseUpdated = false;
                     dsSrv = Get_BillwiseDetailsForUpload(General.BRANCHID, ServerMaxID);
-                    // The return value of the service insert is not read here.
-                    objSync.Insert_BillwiseDetails(dsSrv);
+                    if (!objSync.Insert_BillwiseDetails(dsSrv)) return false;
 
                     i = dsSrv.Tables[0].Rows.Count;
                     ServerMaxID = Convert.ToInt64("0" + dsSrv.Tables[0].Rows[i - 1]["LocalMaxID"].ToString());
@@ -382,9 +381,9 @@ namespace ZenbeVia
 
             if (LocalMaxID > ServerMaxID)
             {
-                // The local query is given LocalMaxID as its starting ID, unlike the batched
-                // uploads, which pass ServerMaxID.
-                dsSrv = Get_AccGroups(General.BRANCHID, LocalMaxID);
+                // The local query is given ServerMaxID as its starting ID, like the batched
+                // uploads.
+                dsSrv = Get_AccGroups(General.BRANCHID, ServerMaxID);
                 objSync.Insert_AccGroups(dsSrv);
             }
             return true;
