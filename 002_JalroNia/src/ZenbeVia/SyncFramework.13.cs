@@ -118,8 +118,8 @@ namespace ZenbeVia
             int iRecCnt = 0;
             int iNumFetch = 1;
             // Fetches in batches until the local mark catches up with the server's. Each batch
-            // moves SMaxID forward, so the loop ends only when batches keep returning rows with
-            // larger MaxID values.
+            // moves SMaxID forward, so the loop ends when the marks meet or a batch comes back
+            // empty.
             while (SMaxID < SMinID)
             {
                 DsTemp = objSync.Get_ProductUnits(General.BRANCHID, SMaxID);
@@ -131,9 +131,10 @@ namespace ZenbeVia
                 string sResult = DB.ExecuteNonQuery_SP("Proc_Post_ProductsAndUnits", Params).ToString();
 
                 iRecCnt = DsTemp.Tables[0].Rows.Count;
+                if (iRecCnt == 0)
+                    break;
                 // The next request starts from the MaxID of the last row in this batch, so that
-                // row must be the highest in the batch. An empty batch makes iRecCnt - 1 equal -1,
-                // and Rows[-1] throws.
+                // row must be the highest in the batch. An empty batch has already ended the loop.
                 SMaxID = Convert.ToInt64("0" + DsTemp.Tables[0].Rows[iRecCnt - 1]["MaxID"].ToString());
                 iNumFetch = iNumFetch + 1;
                 // The count shown is the fetch counter times the size of the latest batch. For
