@@ -125,7 +125,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// Uploads privilege cards in batches until the two cached max IDs meet. It returns false
-        /// only after two failed inserts.
+        /// after two failed inserts or when an exception is thrown.
         /// </summary>
         public bool UploadPrivilageCards()
         {
@@ -183,11 +183,10 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
-
+                return false;
             }
             // Any exception thrown above, including a missing "PrivilageCards" row, ends the
-            // upload and still returns true.
+            // upload and returns false.
             return true;
 
         }
@@ -228,8 +227,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
-
+                return false;
             }
             return true;
 
