@@ -103,6 +103,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -145,6 +146,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -212,8 +214,7 @@ namespace ZenbeVia
                     //Update Sync Flag
                     for (int i = 0; i < dsTemp.Tables[0].Rows.Count; i++)
                     {
-                        // A RECID beyond Int32 range throws here, which the catch below swallows.
-                        lngServerID = Convert.ToInt32("0" + dsTemp.Tables[0].Rows[i]["RECID"].ToString());
+                        lngServerID = Convert.ToInt64("0" + dsTemp.Tables[0].Rows[i]["RECID"].ToString());
                         // Rows are flagged SYNCSTATUS=1 only after the server accepted the whole
                         // set. An exception part way through leaves the remaining rows unflagged,
                         // so they are sent again next run.
@@ -223,15 +224,15 @@ namespace ZenbeVia
                 }
                 else
                 {
-                    // Count is local and starts at 0 here, so a single rejection leaves it at 1
-                    // and the method still returns true.
+                    // Count is local and starts at 0 here, so a single rejection returns false.
                     Count += 1;
-                    if (Count > 1)
+                    if (Count > 0)
                         return false;
                 }
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -297,7 +298,7 @@ namespace ZenbeVia
                     //Update Sync Flag
                     for (int i = 0; i < dsTemp.Tables[0].Rows.Count; i++)
                     {
-                        lngServerID = Convert.ToInt32("0" + dsTemp.Tables[0].Rows[i]["RECID"].ToString());
+                        lngServerID = Convert.ToInt64("0" + dsTemp.Tables[0].Rows[i]["RECID"].ToString());
                         // Rows are flagged SYNCED=1 one at a time, only after the server accepted
                         // the set. Any row not reached stays unflagged and is resent next run.
                         DB.ExecuteNonQuery("UPDATE TRN_CONVERTEDTRANSACTION SET SYNCED=1 WHERE BRANCHID= " + General.BRANCHID.ToString() + " AND RECID=" + lngServerID.ToString());
@@ -306,15 +307,15 @@ namespace ZenbeVia
                 }
                 else
                 {
-                    // Count starts at 0 on each call, so one rejection still ends in a true
-                    // return.
+                    // Count starts at 0 on each call, so one rejection returns false.
                     Count += 1;
-                    if (Count > 1)
+                    if (Count > 0)
                         return false;
                 }
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -357,6 +358,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -400,6 +402,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -443,6 +446,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -484,6 +488,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -525,6 +530,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
