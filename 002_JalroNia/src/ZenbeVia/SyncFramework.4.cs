@@ -8,7 +8,8 @@ namespace ZenbeVia
         /// <summary>
         /// Each Upload method follows the same pattern. It reads the server's highest uploaded ID
         /// and the local highest ID for one table, then sends batches until the server catches up.
-        /// It returns false only after a second failed insert. Any exception ends the method with
+        /// It returns false after a second failed insert. Any exception ends the cost centre,
+        /// employee, party, account group and barcode uploads with false, and the others with
         /// true.
         /// </summary>
         private bool UploadCostCentre()
@@ -23,7 +24,7 @@ namespace ZenbeVia
 
                 // dsServerMaxIDs and dsMaxIDs must already hold a row for each table name before
                 // this runs. If no row matches the filter, Rows[0] throws, and the catch below
-                // turns that into a true return.
+                // turns that into a false return.
                 dv = dsServerMaxIDs.Tables[0].DefaultView;
                 // RowFilter changes the shared DefaultView of the table, so this filter is still
                 // in place for anyone who uses that view later.
@@ -75,9 +76,9 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
-            // This is also reached after any exception, so true does not by itself mean every row
-            // reached the server.
+            // This is reached only when the loop finished without an exception.
             return true;
         }
 
@@ -146,6 +147,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -195,6 +197,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -264,6 +267,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -612,6 +616,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
