@@ -16,7 +16,7 @@ namespace ZenbeVia
        private bool UploadFinancialYears()
        {
            // Any exception here, including a missing row in either max-ID table, ends the method
-           // with true, so callers cannot tell it apart from a completed upload.
+           // with false, so callers can tell it apart from a completed upload.
            try
            {
 
@@ -30,7 +30,7 @@ namespace ZenbeVia
                // ahead of the server's.
                DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
                dv.RowFilter = VSb8aYHvXo(262680825 ^ 262829719);
-               // Rows[0] must exist after the filter, or the IndexOutOfRangeException is swallowed
+               // Rows[0] must exist after the filter, or the IndexOutOfRangeException is caught
                // by the outer catch and nothing is uploaded.
                min = Convert.ToInt64(VSb8aYHvXo(-(1032776971) ^ -1032779803) + dv.ToTable().Rows[0][VSb8aYHvXo(59820040 ^ 59958728)].ToString());
                dv = dsMaxIDs.Tables[0].DefaultView;
@@ -49,7 +49,7 @@ namespace ZenbeVia
                    {
                        dataLength = ds.Tables[0].Rows.Count;
                        // If the chunk came back empty, dataLength is 0 and Rows[-1] throws. The
-                       // catch then ends the loop and reports success.
+                       // catch then ends the loop and reports failure.
                        min = Convert.ToInt64(VSb8aYHvXo(-192522735 ^ -192527615) + ds.Tables[0].Rows[dataLength - 1][VSb8aYHvXo(~783117117 ^ -783122954)].ToString());
                        i++;
                        // i starts at 1 and is raised before the message is shown, so the count is
@@ -69,6 +69,7 @@ namespace ZenbeVia
            }
            catch (Exception)
            {
+               return false;
            }
            return true;
        }
@@ -103,7 +104,7 @@ namespace ZenbeVia
                    {
                        dataLength = ds.Tables[0].Rows.Count;
                        // Relies on Get_Users ordering by ID. An empty successful chunk throws here
-                       // and is swallowed as success.
+                       // and is reported as failure.
                        min = Convert.ToInt64(VSb8aYHvXo(202634353 ^ 202629473) + ds.Tables[0].Rows[dataLength - 1][VSb8aYHvXo(1800436463 ^ 1800427579)].ToString());
                        i++;
                        SetProgressMessage(VSb8aYHvXo(-514144322 ^ -514227372) + (i * dataLength).ToString());
@@ -119,6 +120,7 @@ namespace ZenbeVia
            }
            catch (Exception)
            {
+               return false;
            }
            return true;
        }
@@ -201,7 +203,7 @@ namespace ZenbeVia
                 dv.RowFilter = VSb8aYHvXo(286761954 ^ 286625398); 
                 max = Convert.ToInt64(VSb8aYHvXo(-358080708 ^ -358086100) + dv.ToTable().Rows[0][VSb8aYHvXo(-1242324669 ^ -1242461053)].ToString());
                 // A null dsModifiedDate or a missing table throws here. The outer catch then
-                // returns true with nothing downloaded.
+                // returns false with nothing downloaded.
                 DateTime modifiedDate = Convert.ToDateTime(dsModifiedDate.Tables[0].Rows[0][VSb8aYHvXo(~-1007458912 ^ 1007596817)].ToString());
 
 
@@ -244,7 +246,7 @@ namespace ZenbeVia
                     string result = DB.ExecuteNonQuery_SP(VSb8aYHvXo(308414799 ^ 308291453), np).ToString();
                     dataLength = ds.Tables[0].Rows.Count;
                     // Convert.ToInt32 caps vertex at Int32.MaxValue while max is Int64. A key
-                    // beyond that range throws and ends the download as success.
+                    // beyond that range throws and ends the download as failure.
                     vertex =  Convert.ToInt32(VSb8aYHvXo(unchecked(-96740235 + 902581806) ^ 805846963) + ds.Tables[0].Rows[dataLength - 1][VSb8aYHvXo(-2052138431 ^ -2052142867)].ToString());
                     i++;
                     SetProgressMessage(VSb8aYHvXo(-1812836950 ^ -1268641849 ^ 663908147) + (i * dataLength).ToString());
@@ -252,6 +254,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -294,6 +297,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -372,6 +376,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -419,6 +424,7 @@ namespace ZenbeVia
         }
         catch (Exception)
         {
+            return false;
         }
         return true;
     }
@@ -463,13 +469,14 @@ namespace ZenbeVia
         }
         catch (Exception)
         {
+            return false;
         }
         return true;
     }
 
 		/// <summary>
-		/// This is public, unlike the other sync steps. It returns false only after two failed
-		/// inserts. Every exception returns true.
+		/// This is public, unlike the other sync steps. It returns false after two failed
+		/// inserts. Every exception returns false.
 		/// </summary>
 		public bool UploadModifiedPrivilageCards()
 		{
@@ -517,6 +524,7 @@ namespace ZenbeVia
 			}
 			catch (Exception)
 			{
+				return false;
 			}
 			return true;
 		}
