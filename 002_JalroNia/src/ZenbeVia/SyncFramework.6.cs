@@ -7,8 +7,8 @@ namespace ZenbeVia
     public partial class SyncFramework
     {
         /// <summary>
-        /// Uploads changed privilege cards in batches. It returns false only after two failed
-        /// inserts.
+        /// Uploads changed privilege cards in batches. It returns false after two failed
+        /// inserts or when an exception is raised.
         /// </summary>
         public bool UploadModifiedPrivilageCardsFromPOS()
         {
@@ -44,7 +44,7 @@ namespace ZenbeVia
                         // Prefixing "0" makes an empty StartID parse as 0 rather than throw: ""
                         // gives "0" and 0, "125" gives "0125" and 125. A negative value such as
                         // "-5" becomes "0-5" and throws a FormatException, which the outer catch
-                        // swallows.
+                        // turns into false.
                         BatchStart = Convert.ToInt32("0" + ds.Tables[0].Rows[batchSize - 1]["StartID"].ToString());
                         batchNumber++;                       
                     }
@@ -63,10 +63,10 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-           
+                return false;
             }
-            // Because the catch is empty, any exception, including bad IDs or a failed service
-            // call, still ends in true. Only two failed inserts return false.
+            // Any exception, including bad IDs or a failed service call, returns false from the
+            // catch. Two failed inserts also return false.
             return true;
         }
 
@@ -87,7 +87,7 @@ namespace ZenbeVia
                 DataView dvview = dsServerMaxIDs.Tables[0].DefaultView;
                 dvview.RowFilter = "TableName='Products'";
                 // The filtered view must contain a Products row. If it does not, Rows[0] throws
-                // and the outer catch returns true without uploading anything.
+                // and the outer catch returns false without uploading anything.
                 currID = Convert.ToInt64("0" + dvview.ToTable().Rows[0]["CurrID"].ToString());
                 
                 dvview = dsMaxIDs.Tables[0].DefaultView;
@@ -168,7 +168,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-                
+                return false;
             }
             return true;
            
@@ -263,7 +263,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
 
