@@ -200,8 +200,8 @@ namespace ZenbeVia
 
         private bool DownloadInvTransactionSerial()
         {
-            // Any exception, including a missing snapshot row or an empty batch, is swallowed and
-            // the method still returns true. The caller cannot tell a partial download from a
+            // Any exception, including a missing snapshot row or an empty batch, is caught and
+            // the method returns false, so the caller can tell a partial download from a
             // complete one.
             try
             {
@@ -238,13 +238,13 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
 
         /// <summary>
-        /// This overload has explicit bounds and no progress message. Its errors are swallowed like
+        /// This overload has explicit bounds and no progress message. Its errors are handled like
         /// those of the parameterless version.
         /// </summary>
         public bool DownloadInvTransactionSerial(long ServerMaxID, long MaxID)
@@ -272,7 +272,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -316,7 +316,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
@@ -346,7 +346,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
@@ -499,10 +499,10 @@ namespace ZenbeVia
 
                 }
                 // Marks stock as needing no refresh only when every chunk succeeded. The return
-                // value reflects only the last chunk sent.
+                // value is true only when every chunk succeeded.
                 stockUpdated = (noOfExceptions == 0);
 
-                return boolInserted;
+                return boolInserted && noOfExceptions == 0;
             }
             catch (Exception ex)
             {
@@ -573,7 +573,7 @@ namespace ZenbeVia
 
                 stockUpdated = (noOfExceptions == 0);
 
-                return boolInserted;
+                return boolInserted && noOfExceptions == 0;
             }
             catch (Exception ex)
             {
@@ -627,16 +627,16 @@ namespace ZenbeVia
                     {
                         i++;
                         // If the first failure leaves ServerMaxID unchanged, the same batch is
-                        // retried. A second failure ends the upload, which still reports true.
+                        // retried. A second failure ends the upload, which then reports false.
                         if (i > 1)
-                            return true;
+                            return false;
                     }
                     SetProgressMessage("Updated " + (j * recordCount) + " records...");
                 }
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
@@ -685,14 +685,14 @@ namespace ZenbeVia
                     {
                         i++;
                         if (i > 1)
-                            return true;
+                            return false;
                     }
                     SetProgressMessage("Updated " + (j * recordCount) + " records...");
                 }
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
