@@ -531,6 +531,10 @@ namespace ZenbeVia
                 object[,] objArray = new object[,] { { General.Base64Decode("QGRzTW9kaWZpZWRQcm9kdWN0c1R5cGU="), dsModifiedProductsType.Tables[0] } };
                 string text = DB.ExecuteNonQuery_SP(General.Base64Decode("U3BfUHJvZHVjdF9Eb3dubG9hZA=="), objArray).ToString();
                 rowCount = dsModifiedProductsType.Tables[0].Rows.Count;
+                if (rowCount == 0)
+                {
+                    break;
+                }
                 // The next start point is the key of the last row in this page. Convert.ToInt32 is
                 // used even though maxID is a long, so keys must stay within the int range. The
                 // row access needs at least one row in the page.
@@ -1563,7 +1567,7 @@ namespace ZenbeVia
             while (maxID > serverMaxID)
             {
                 dsModifyBillwiseMasterType = this.Get_BillwiseMaster(General.BRANCHID, maxID);
-                this.objSync.Insert_BillwiseMaster(dsModifyBillwiseMasterType);
+                if (!this.objSync.Insert_BillwiseMaster(dsModifyBillwiseMasterType)) return false;
                 rowCount = dsModifyBillwiseMasterType.Tables[0].Rows.Count;
                 serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyBillwiseMasterType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
@@ -1617,7 +1621,7 @@ namespace ZenbeVia
             while (maxID > serverMaxID)
             {
                 dsModifyAccounts_TransactionDetailsType = this.Get_BillwiseDetails(General.BRANCHID, maxID);
-                this.objSync.Insert_BillwiseDetails(dsModifyAccounts_TransactionDetailsType);
+                if (!this.objSync.Insert_BillwiseDetails(dsModifyAccounts_TransactionDetailsType)) return false;
                 rowCount = dsModifyAccounts_TransactionDetailsType.Tables[0].Rows.Count;
                 serverMaxID = Convert.ToInt64(General.Base64Decode("MA==") + dsModifyAccounts_TransactionDetailsType.Tables[0].Rows[rowCount - 1][General.Base64Decode("U2xObw==")].ToString());
                 batchNo++;
