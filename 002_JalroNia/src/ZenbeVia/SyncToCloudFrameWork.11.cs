@@ -67,9 +67,10 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
-            // The result is always true, whether every batch was sent, the upload stopped after
-            // failures or an exception was caught, so callers cannot use it to detect failure.
+            // The result is true when every batch was sent or the upload stopped after failures;
+            // an exception caught above gives false.
             return true;
         }
         /// <summary>
@@ -120,6 +121,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
+                return false;
             }
             return true;
         }
@@ -413,8 +415,8 @@ namespace ZenbeVia
             return true;
         }
         /// <summary>
-        /// There is no failure count and no catch. The result of the insert is ignored, so the
-        /// boundary advances even if the server rejected the batch.
+        /// There is no failure count and no catch. If the server rejects a batch, the boundary
+        /// does not advance and false is returned.
         /// </summary>
         private bool UploadServiceTransactionMaster()
         {
@@ -432,7 +434,8 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 ds = Get_ServiceTransactionMasterForUpLoad(General.HO_BRANCHID, ServerMaxID);
-                objSync.Insert_InvServiceTransactionMaster(ds);
+                if (!objSync.Insert_InvServiceTransactionMaster(ds))
+                    return false;
                 Temp = ds.Tables[0].Rows.Count;
                 // An empty batch throws here, and nothing in this method catches it.
                 ServerMaxID = Convert.ToInt64("0" + ds.Tables[0].Rows[Temp - 1]["TransactionMasterID"].ToString());
@@ -487,7 +490,7 @@ namespace ZenbeVia
         }
         /// <summary>
         /// This is an overload with the bounds supplied by the caller. Like
-        /// UploadServiceTransactionMaster it ignores the insert result and does not catch
+        /// UploadServiceTransactionMaster it returns false on a rejected batch and does not catch
         /// exceptions.
         /// </summary>
         public bool UploadServiceTransactionMaster(long ServerMaxID, long MaxID)
@@ -498,7 +501,8 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 ds = Get_ServiceTransactionMasterForUpLoad(General.HO_BRANCHID, ServerMaxID);
-                objSync.Insert_InvServiceTransactionMaster(ds);
+                if (!objSync.Insert_InvServiceTransactionMaster(ds))
+                    return false;
                 Temp = ds.Tables[0].Rows.Count;
                 ServerMaxID = Convert.ToInt64("0" + ds.Tables[0].Rows[Temp - 1]["TransactionMasterID"].ToString());
                 counter = counter + 1;
