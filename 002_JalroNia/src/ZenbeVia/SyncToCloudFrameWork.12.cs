@@ -153,8 +153,8 @@ namespace ZenbeVia
             return true;
         }
         /// <summary>
-        /// The insert result is not checked, so ServerMaxID moves past every fetched batch whether
-        /// or not the server accepted it.
+        /// ServerMaxID moves past a fetched batch only after the server accepts it; a rejected
+        /// batch ends the upload.
         /// </summary>
         private bool UploadInvTransactionSerial()
         {
@@ -175,7 +175,7 @@ namespace ZenbeVia
                 {
                     stockUpdated = false;
                     dsTemp = Get_InvTransactionSerialForUpLoad(General.HO_BRANCHID, ServerMaxID);
-                    objSync.Insert_InvTransactionSerial(dsTemp);
+                    if (!objSync.Insert_InvTransactionSerial(dsTemp)) break;
                     CurrentPostedCount = dsTemp.Tables[0].Rows.Count;
                     // The batch must be non-empty and ordered by ID. An exception here is
                     // swallowed by the catch below.
@@ -202,7 +202,7 @@ namespace ZenbeVia
                 {
                     stockUpdated = false;
                     dsTemp = Get_InvTransactionSerialForUpLoad(General.HO_BRANCHID, ServerMaxID);
-                    objSync.Insert_InvTransactionSerial(dsTemp);
+                    if (!objSync.Insert_InvTransactionSerial(dsTemp)) return false;
                     CurrentPostedCount = dsTemp.Tables[0].Rows.Count;
                     ServerMaxID = Convert.ToInt64("0" + dsTemp.Tables[0].Rows[CurrentPostedCount - 1]["ID"].ToString());
                     TransCount++;
@@ -212,8 +212,8 @@ namespace ZenbeVia
             return true;
         }
         /// <summary>
-        /// Uploads master records through the _BTI procedure, keyed on MasterID. The insert result
-        /// is not checked, and there is no try/catch.
+        /// Uploads master records through the _BTI procedure, keyed on MasterID. A rejected batch
+        /// ends the upload, and there is no try/catch.
         /// </summary>
         private bool UploadInvTransactionMasterBTI()
         {
@@ -231,7 +231,7 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 dsTemp = Get_InvTransactionMasterForUpLoad_BTI(General.HO_BRANCHID, ServerMaxID);
-                objSync.Insert_InvTransactionMaster(dsTemp);
+                if (!objSync.Insert_InvTransactionMaster(dsTemp)) break;
                 CurrentPostedCount = dsTemp.Tables[0].Rows.Count;
                 // The next batch starts after the last MasterID, so the rows must be ordered by
                 // MasterID.
@@ -261,7 +261,7 @@ namespace ZenbeVia
             while (MaxID > ServerMaxID)
             {
                 dsTemp = Get_InvTransactionDetailsForUpLoad_BTI(General.HO_BRANCHID, ServerMaxID);
-                objSync.Insert_InvTransactionDetails(dsTemp);
+                if (!objSync.Insert_InvTransactionDetails(dsTemp)) break;
                 CurrentPostedCount = dsTemp.Tables[0].Rows.Count;
                 // The next batch starts after the last ID, and each batch must hold at least one
                 // row.
