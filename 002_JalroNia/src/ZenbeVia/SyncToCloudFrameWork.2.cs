@@ -295,12 +295,14 @@ namespace ZenbeVia
             int TotalRecordsDownloaded = 1;
 
             // Each pass uses the last ProductID of the page as the next MaxID. This only moves
-            // forward if the service returns rows in ascending ProductID order. An empty page
-            // makes Rows[NoOfRecord - 1] throw, and nothing in this method catches it.
+            // forward if the service returns rows in ascending ProductID order. A page with no
+            // rows (nothing left on the server past MaxID) ends the loop.
             while (MaxID < ServeMaxID)
             {
 
                 dsTemp = objSync.Get_Products(General.HO_BRANCHID, MaxID);
+                if (dsTemp.Tables[0].Rows.Count == 0)
+                    break;
 
                 try
                 {
@@ -566,7 +568,7 @@ namespace ZenbeVia
 				    { "@BranchID", BranchID },
                     { "@MaxID", MaxID }
 		    };
-            DataSet dsTemp = DB.ExecuteQuery_SP("sp_Get_PDCStatus", Params);
+            DataSet dsTemp = DB.ExecuteQuery_SP("sp_Get_PriceCategory", Params);
 
             return dsTemp;
         }
