@@ -271,6 +271,9 @@ namespace ZenbeVia
             while (MaxID > ServerID)
             {
                 dsUpload = Get_ProductBatches(General.HO_BRANCHID, ServerID);
+                // The server position comes from intProdBatchID in the last row, read before the
+                // loop below zeroes it.
+                long LastBatchID = Convert.ToInt64("0" + dsUpload.Tables[0].Rows[dsUpload.Tables[0].Rows.Count - 1]["intProdBatchID"].ToString());
 
                 // Any exception from the column writes is ignored, and the chunk is sent as
                 // fetched or partly changed.
@@ -278,13 +281,13 @@ namespace ZenbeVia
                 {
                     for (int j = 0; j < dsUpload.Tables[0].Rows.Count; j++)
                     {
-                        dsUpload.Tables[0].Rows[i]["intSerial"] = 0;
-                        dsUpload.Tables[0].Rows[i]["intProdBatchID"] = 0;
-                        dsUpload.Tables[0].Rows[i]["intSupplierID"] = 0;
-                        dsUpload.Tables[0].Rows[i]["strAgentRefNo"] = 0;
-                        dsUpload.Tables[0].Rows[i]["intMfgYear"] = 0;
-                        dsUpload.Tables[0].Rows[i]["intMfgMonth"] = 0;
-                        dsUpload.Tables[0].Rows[i]["intMfgDay"] = 0;
+                        dsUpload.Tables[0].Rows[j]["intSerial"] = 0;
+                        dsUpload.Tables[0].Rows[j]["intProdBatchID"] = 0;
+                        dsUpload.Tables[0].Rows[j]["intSupplierID"] = 0;
+                        dsUpload.Tables[0].Rows[j]["strAgentRefNo"] = 0;
+                        dsUpload.Tables[0].Rows[j]["intMfgYear"] = 0;
+                        dsUpload.Tables[0].Rows[j]["intMfgMonth"] = 0;
+                        dsUpload.Tables[0].Rows[j]["intMfgDay"] = 0;
                     }
                 }
                 catch (Exception)
@@ -297,9 +300,7 @@ namespace ZenbeVia
                 if (retVal)
                 {
                     SyncCount = dsUpload.Tables[0].Rows.Count;
-                    // The server position comes from intProdBatchID in the last row, read after
-                    // the loop above has run.
-                    ServerID = Convert.ToInt64("0" + dsUpload.Tables[0].Rows[SyncCount - 1]["intProdBatchID"].ToString());
+                    ServerID = LastBatchID;
                     i++;
                     SetProgressMessage("Prod. Batches Uploading" + (i * SyncCount).ToString());
                 }
