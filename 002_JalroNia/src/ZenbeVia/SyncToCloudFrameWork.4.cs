@@ -15,8 +15,8 @@ namespace ZenbeVia
         /// <summary>
         /// Batched upload pattern shared by every Upload* master method here: the server's highest
         /// stored ID is the starting point and the local highest ID is the target, and batches are
-        /// sent until the starting point reaches the target. Any exception ends the loop silently
-        /// and the method still returns true.
+        /// sent until the starting point reaches the target. Any exception ends the loop and the
+        /// method returns false.
         /// </summary>
         private bool UploadPDCStatus()
         {
@@ -29,7 +29,7 @@ namespace ZenbeVia
                 dv.RowFilter = "TableName ='PDCStatus'";
                 // Prefixing "0" makes an empty MaxID parse as zero, so a table the server has
                 // never received starts from the beginning. "12" becomes "012", which is 12. A
-                // missing PDCStatus row in the filtered view throws and lands in the empty catch.
+                // missing PDCStatus row in the filtered view throws and the catch returns false.
                 fromTransID = Convert.ToInt64(0 + dv.ToTable().Rows[0]["MaxID"].ToString());
                 dv = dsMaxIDs.Tables[0].DefaultView;
                 dv.RowFilter = "TableName = 'qsnPDCStatus'";
@@ -37,7 +37,7 @@ namespace ZenbeVia
                 int RecordCount = 0, ProgressCount = 1, ErrorCount = 0;
                 // The loop only ends when the last ID of an accepted batch reaches toTransID. If a
                 // batch comes back empty, Rows[RecordCount - 1] throws and the upload stops while
-                // still reporting success.
+                // reporting failure.
                 while (toTransID > fromTransID)
                 {
                     dsPDCStatus = Get_PDCStatus(General.HO_BRANCHID, fromTransID);
@@ -63,7 +63,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -131,10 +131,9 @@ namespace ZenbeVia
                 {
                     for (int i = 0; i < dsUpdateTransMasters.Tables[0].Rows.Count; i++)
                     {
-                        // Convert.ToInt32 overflows on numbers above Int32.MaxValue even though
-                        // TransID is a long. The exception lands in the empty catch and the method
-                        // returns true.
-                        TransID = Convert.ToInt32(0 + dsUpdateTransMasters.Tables[0].Rows[i]["OldNumber"].ToString());
+                        // Int64 conversion, matching the long TransID, so values above
+                        // Int32.MaxValue do not overflow.
+                        TransID = Convert.ToInt64(0 + dsUpdateTransMasters.Tables[0].Rows[i]["OldNumber"].ToString());
                         // The update is limited to BookID 92. The row is marked by storing the
                         // negative of the branch ID, so a branch ID of 5 becomes -5.
                         DB.ExecuteNonQuery("Update hoTransMasters Set BranchID=-" + General.HO_BRANCHID.ToString() + " where BookID=92 and TransNumber=" + TransID.ToString());
@@ -143,13 +142,13 @@ namespace ZenbeVia
                 }
                 else
                 {
-                    // ErrorCount is local and there is no loop, so it never passes 1. A rejected
-                    // upload still returns true.
+                    // ErrorCount is local and there is no loop, so a single rejected upload
+                    // returns false.
                     ErrorCount++;
-                    if (ErrorCount > 1) return false;
+                    if (ErrorCount > 0) return false;
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -205,9 +204,9 @@ namespace ZenbeVia
                 {
                     for (int i = 0; i < dsConvertedTransactions.Tables[0].Rows.Count; i++)
                     {
-                        // Int32 conversion, as in UploadUpdatedTransMasters. Values above
-                        // Int32.MaxValue are swallowed by the empty catch.
-                        TransID = Convert.ToInt32(0 + dsConvertedTransactions.Tables[0].Rows[i]["OldNumber"].ToString());
+                        // Int64 conversion, matching the long TransID, so values above
+                        // Int32.MaxValue do not overflow.
+                        TransID = Convert.ToInt64(0 + dsConvertedTransactions.Tables[0].Rows[i]["OldNumber"].ToString());
                         // Marks only BookID 2 rows, using the same negated-branch convention as
                         // the BookID 92 marking.
                         DB.ExecuteNonQuery("Update hoTransMasters Set BranchID=-" + General.HO_BRANCHID.ToString() + " where BookID=2 and TransNumber=" + TransID.ToString());
@@ -217,10 +216,10 @@ namespace ZenbeVia
                 else
                 {
                     ErrorCount++;
-                    if (ErrorCount > 1) return false;
+                    if (ErrorCount > 0) return false;
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
 
         }
@@ -268,7 +267,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -314,7 +313,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -324,7 +323,7 @@ namespace ZenbeVia
 
         /// <summary>
         /// The server table is named WarehouseMasters while the local entry is qsnWarehouses. If
-        /// these names drift, Rows[0] throws and the upload is skipped silently.
+        /// these names drift, Rows[0] throws and the upload is skipped with false returned.
         /// </summary>
         private bool UploadWarehouses()
         {
@@ -359,7 +358,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -403,7 +402,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -447,7 +446,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -491,7 +490,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
@@ -546,7 +545,7 @@ namespace ZenbeVia
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { return false; }
             return true;
         }
 
