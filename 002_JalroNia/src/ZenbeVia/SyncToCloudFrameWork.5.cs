@@ -28,8 +28,8 @@ namespace ZenbeVia
 
         /// <summary>
         /// Uploads new ledger rows to the head office in batches. It pages by HO_ID from the
-        /// server's highest known ID up to this branch's highest ID, and returns false only after
-        /// two rejected inserts in a row.
+        /// server's highest known ID up to this branch's highest ID, and returns false after
+        /// two rejected inserts in a row or when any step throws.
         /// </summary>
         private bool UploadParties()
         {
@@ -75,7 +75,7 @@ namespace ZenbeVia
                         RecCount = ResultSet.Tables[0].Rows.Count;
                         // The new watermark is taken from the last row of the batch. If a batch
                         // came back empty, RecCount - 1 would be -1 and the indexer would throw,
-                        // which the catch below swallows, so the method would still return true.
+                        // which the catch below turns into a return of false.
                         ServerMaxID = Convert.ToInt64(General.HO_BRANCHID + ResultSet.Tables[0].Rows[RecCount - 1]["HO_ID"].ToString());
                         tRecords = tRecords + 1;
                         // This count assumes every batch has the same size as the current one, and
@@ -96,9 +96,9 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
-            // This is reached on success and also after any exception, so callers get true even
-            // when reading a watermark or a batch failed partway.
+            // This is reached only when every batch was uploaded without an exception.
             return true;
         }
 
@@ -171,6 +171,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -222,6 +223,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -273,6 +275,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -324,6 +327,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -375,6 +379,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -427,13 +432,14 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
 
         /// <summary>
         /// Uploads m_ProductPrices rows in batches. Unlike the others, it writes the exception to
-        /// the console, but it still returns true afterwards.
+        /// the console before returning false.
         /// </summary>
         private bool UploadProductPrices()
         {
@@ -479,6 +485,7 @@ namespace ZenbeVia
             catch (System.Exception ex)
             {
                 Console.Write(ex.ToString());
+                return false;
             }
             return true;
         }
@@ -530,6 +537,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -581,6 +589,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
@@ -630,6 +639,7 @@ namespace ZenbeVia
             }
             catch (System.Exception ex)
             {
+                return false;
             }
             return true;
         }
