@@ -26,14 +26,13 @@ namespace ZenbeVia
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             long serveLastID, clientLastID;
             dv.RowFilter = "TableName = 'Product'";
-            // The stored LastID is prefixed with a minus sign before parsing, so a stored "250"
-            // becomes -250. A stored value that already starts with "-" gives "--250", which
-            // Convert.ToInt64 rejects with a FormatException.
-            serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            // Prefixing "0" makes an empty LastID parse as 0; a stored "250" becomes "0250",
+            // which is 250.
+            serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
             dv.RowFilter = "TableName = 'Product'";
-            clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             Int64 DbchangeId = 0;
             
@@ -52,7 +51,7 @@ namespace ZenbeVia
             {
                  // DbchangeId keeps 0 when the change-id row or column is missing, because the
                  // exception is swallowed here.
-                 DbchangeId = Convert.ToInt64("-" + dsProductDbChangeIds.Tables[0].Rows[0]["LastProductDbChangeId"].ToString());
+                 DbchangeId = Convert.ToInt64("0" + dsProductDbChangeIds.Tables[0].Rows[0]["LastProductDbChangeId"].ToString());
             }
             catch (Exception ex)
             {
@@ -95,9 +94,9 @@ namespace ZenbeVia
                 if (status)
                 {
                     recordsProcessedCount = dsX.Tables[0].Rows.Count;
-                    // The last row's OQuantity, negated in the same way, becomes the start of the
+                    // The last row's OQuantity, parsed in the same way, becomes the start of the
                     // next chunk. The chunk is therefore expected to be ordered by that column.
-                    int MaxOfLocalDB = Convert.ToInt32("-"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
+                    int MaxOfLocalDB = Convert.ToInt32("0"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
                     counter = MaxOfLocalDB;
                     lastRecordSerialNumberProcessed = lastRecordSerialNumberProcessed + 1;
                     // The count shown is an estimate: chunk number times the size of the latest
@@ -135,11 +134,11 @@ namespace ZenbeVia
                 DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
                 long serveLastID, clientLastID;
                 dv.RowFilter = "TableName = 'ProductBatches'";
-                serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+                serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
                 dv = dsMaxIDs.Tables[0].DefaultView;
                 dv.RowFilter = "TableName = 'ProductBatches'";
-                clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+                clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
                 Int64 DbchangeId = 0;
 
@@ -155,7 +154,7 @@ namespace ZenbeVia
                 try
                 {
                     // Left at 0 if the batch change-id row is missing.
-                    DbchangeId = Convert.ToInt64("-" + dsProductDbChangeIds.Tables[1].Rows[0]["LastProductBatchDbId"].ToString());
+                    DbchangeId = Convert.ToInt64("0" + dsProductDbChangeIds.Tables[1].Rows[0]["LastProductBatchDbId"].ToString());
                 }
                 catch (Exception ex)
                 {
@@ -191,7 +190,7 @@ namespace ZenbeVia
                     if (status)
                     {
                         recordsProcessedCount = dsX.Tables[0].Rows.Count;
-                        int MaxOfLocalDB = Convert.ToInt32("-" + dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
+                        int MaxOfLocalDB = Convert.ToInt32("0" + dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
                         counter = MaxOfLocalDB;
                         lastRecordSerialNumberProcessed = lastRecordSerialNumberProcessed + 1;
                         SetProgressMessage("Uploading Batch List : " + (lastRecordSerialNumberProcessed * recordsProcessedCount).ToString());
@@ -224,11 +223,11 @@ namespace ZenbeVia
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             long serveLastID, clientLastID;
             dv.RowFilter = "TableName = 'Party'";
-            serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
             dv.RowFilter = "TableName = 'Party'";
-            clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             DateTime modifiedDate = Convert.ToDateTime(dsModifiedDate.Tables[4].Rows[0]["LastSyncDate"].ToString());
 
@@ -250,7 +249,7 @@ namespace ZenbeVia
                 {
                     recordsProcessedCount = dsX.Tables[0].Rows.Count;
                      // Parties take the next chunk start from OCounter rather than OQuantity.
-                     int MaxOfLocalDB = Convert.ToInt32("-"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OCounter"].ToString());
+                     int MaxOfLocalDB = Convert.ToInt32("0"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OCounter"].ToString());
                     counter = MaxOfLocalDB;
                     lastRecordSerialNumberProcessed = lastRecordSerialNumberProcessed + 1;
                     SetProgressMessage("Uploading Party List : " +(lastRecordSerialNumberProcessed * recordsProcessedCount).ToString());
@@ -283,11 +282,11 @@ namespace ZenbeVia
                 DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
                 long serveLastID, clientLastID;
                 dv.RowFilter = "TableName = 'AccLedger'";
-                serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+                serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
                 dv = dsMaxIDs.Tables[0].DefaultView;
                 dv.RowFilter = "TableName = 'AccLedger'";
-                clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+                clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
                 DateTime modifiedDate = Convert.ToDateTime(dsModifiedDate.Tables[5].Rows[0]["LastSyncDate"].ToString());
 
@@ -309,7 +308,7 @@ namespace ZenbeVia
                     {
                         recordsProcessedCount = dsX.Tables[0].Rows.Count;
                         // The next chunk start is taken from OQuantity of the last row.
-                        int MaxOfLocalDB = Convert.ToInt32("-"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
+                        int MaxOfLocalDB = Convert.ToInt32("0"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
                         counter = MaxOfLocalDB;
                         lastRecordSerialNumberProcessed = lastRecordSerialNumberProcessed + 1;
                         SetProgressMessage("Uploading Ledger List : " + (lastRecordSerialNumberProcessed * recordsProcessedCount).ToString());
@@ -341,11 +340,11 @@ namespace ZenbeVia
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             long serveLastID, clientLastID;
             dv.RowFilter = "TableName = 'ProductBatches'";
-            serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
             dv.RowFilter = "TableName = 'ProductBatches'";
-            clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             // When ReloadProducts is set, clientLastID is reset to 0 so that every batch is
             // fetched again, not only those after the local last ID.
@@ -387,9 +386,9 @@ namespace ZenbeVia
                 string message = DB.ExecuteNonQuery_SP("[API].[Action_Toledo_ProductBatches]", param).ToString();
                     
                 recordsProcessedCount = dsX.Tables[0].Rows.Count;
-                // The next request starts from the negated OQuantity of the last row. If this
+                // The next request starts from the OQuantity of the last row. If this
                 // value does not pass serveLastID, the loop keeps requesting.
-                clientLastID = Convert.ToInt64("-"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
+                clientLastID = Convert.ToInt64("0"+dsX.Tables[0].Rows[recordsProcessedCount - 1]["OQuantity"].ToString());
                 lastRecordSerialNumberProcessed = lastRecordSerialNumberProcessed + 1;
                 
                 SetProgressMessage("Downloading Batch List : " +(lastRecordSerialNumberProcessed * recordsProcessedCount).ToString());
@@ -406,11 +405,11 @@ namespace ZenbeVia
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             long serveLastID, clientLastID;
             dv.RowFilter = "TableName = 'ProductGroup'";
-            serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
             dv.RowFilter = "TableName = 'ProductGroup'";
-            clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             if (clientLastID < serveLastID)
             {
@@ -435,11 +434,11 @@ namespace ZenbeVia
                 DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
                 long serveLastID, clientLastID;
                 dv.RowFilter = "TableName = 'PDCStatus'";
-                serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+                serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
                 dv = dsMaxIDs.Tables[0].DefaultView;
                 dv.RowFilter = "TableName = 'PDCStatus'";
-                clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+                clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
                 if (clientLastID < serveLastID)
                 {
@@ -467,11 +466,11 @@ namespace ZenbeVia
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             long serveLastID, clientLastID;
             dv.RowFilter = "TableName = 'GroupCategory'";
-            serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
             dv.RowFilter = "TableName = 'GroupCategory'";
-            clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             if (clientLastID < serveLastID)
             {
@@ -494,11 +493,11 @@ namespace ZenbeVia
             DataView dv = dsServerMaxIDs.Tables[0].DefaultView;
             long serveLastID, clientLastID;
             dv.RowFilter = "TableName = 'Section'";
-            serveLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            serveLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             dv = dsMaxIDs.Tables[0].DefaultView;
             dv.RowFilter = "TableName = 'Section'";
-            clientLastID = Convert.ToInt64("-" + dv.ToTable().Rows[0]["LastID"].ToString());
+            clientLastID = Convert.ToInt64("0" + dv.ToTable().Rows[0]["LastID"].ToString());
 
             if (clientLastID < serveLastID)
             {
