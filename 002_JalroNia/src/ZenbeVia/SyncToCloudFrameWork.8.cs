@@ -142,7 +142,7 @@ namespace ZenbeVia
                     i = ds.Tables[0].Rows.Count;
                     // The cursor advances to the last row's MaxID, so the procedure's rows must
                     // come back in ascending MaxID order. An empty batch makes i - 1 equal -1, the
-                    // indexer throws, and the catch below ends the loop silently.
+                    // indexer throws, and the catch below ends the loop with false.
                     MaxID = Convert.ToInt64(General.HO_BRANCHID + ds.Tables[0].Rows[i - 1]["MaxID"].ToString());
                     j += 1;
                     // The count shown is an estimate, rows in the last batch times the number of
@@ -152,7 +152,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -182,7 +182,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -289,7 +289,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -336,7 +336,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -383,7 +383,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
@@ -493,7 +493,7 @@ namespace ZenbeVia
             }
             catch (Exception)
             {
-
+                return false;
             }
             return true;
         }
