@@ -16,7 +16,7 @@ namespace ZenbeVia
         private bool DownloadAccTransactionDetails()
         {
             // Any exception, including one from a missing TableName row or an empty batch, is
-            // caught here. The method then returns true, so a caller cannot tell a partial
+            // caught here. The method then returns false, so a caller can tell a partial
             // download from a complete one.
             try
             {
@@ -61,14 +61,14 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
- 
+                return false;
             }
             return true;
         }
         /// <summary>
         /// Same download loop as the parameterless overload, but the caller supplies both cursors
-        /// and there are no progress messages. Exceptions are swallowed and the method returns
-        /// true.
+        /// and there are no progress messages. Exceptions are caught and the method returns
+        /// false.
         /// </summary>
         public bool DownloadAccTransactionDetails(long ServerMaxID, long MaxID)
         {
@@ -93,7 +93,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
@@ -188,9 +188,9 @@ namespace ZenbeVia
                 ServerMaxID = Convert.ToInt64("1" + dt.Rows[0]["MaxID"].ToString());
 
                 dv = dsMaxIDs.Tables[0].DefaultView;
-                // The local bound is read from the AccTransactions row, while the server bound is
-                // read from AccTransactionDetails. Both rows must exist.
-                dv.RowFilter = "TableName='AccTransactions'";
+                // The local bound and the server bound are both read from the AccTransactionDetails
+                // rows. Both rows must exist.
+                dv.RowFilter = "TableName='AccTransactionDetails'";
                 dt = dv.ToTable();
                 MaxID = Convert.ToInt64("1" + dt.Rows[0]["MaxID"].ToString());
 
@@ -219,9 +219,9 @@ namespace ZenbeVia
                         ErrCount++;
                     }
 
-                    // A second failure ends the upload and the method returns true. Neither this
-                    // exit nor the one from the catch is reported as a failure.
-                    if (ErrCount > 1) return true;
+                    // A second failure ends the upload and the method returns false. The exit
+                    // from the catch is also reported as a failure.
+                    if (ErrCount > 1) return false;
                     // num_Rows keeps the last successful batch size, so after a failure the
                     // message repeats the previous figure.
                     SetProgressMessage("Uploading accounting details..." + (j * num_Rows).ToString());
@@ -229,7 +229,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
@@ -276,13 +276,13 @@ namespace ZenbeVia
                         ErrCount++;
                     }
 
-                    if (ErrCount > 1) return true;
+                    if (ErrCount > 1) return false;
                     SetProgressMessage("Uploading Inventory Accounting Details..." + (j * num_Rows).ToString());
                 }
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
@@ -304,7 +304,7 @@ namespace ZenbeVia
                 ServerMaxID = Convert.ToInt64("1" + dt.Rows[0]["MaxID"].ToString());
 
                 dv = dsMaxIDs.Tables[0].DefaultView;
-                dv.RowFilter = "TableName='AccTransactions'";
+                dv.RowFilter = "TableName='AccTransactionDetails'";
                 dt = dv.ToTable();
                 MaxID = Convert.ToInt64("1" + dt.Rows[0]["MaxID"].ToString());
 
@@ -330,13 +330,13 @@ namespace ZenbeVia
                         ErrCount++;
                     }
 
-                    if (ErrCount > 1) return true;
+                    if (ErrCount > 1) return false;
                     SetProgressMessage("Uploading modified accounting details..." + (j * num_Rows).ToString());
                 }
             }
             catch (Exception ex)
             {
-
+                return false;
             }
             return true;
         }
