@@ -32,7 +32,7 @@ namespace ZenbeVia
             }
             else
             {
-                IsServerConnected = true;
+                IsServerConnected = false;
             }
 
             // get the initial maximum IDs
