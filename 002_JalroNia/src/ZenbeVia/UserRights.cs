@@ -295,9 +295,9 @@ namespace ZenbeVia
         /// </summary>
         public static bool HasBlockedRight(string FormCode)
         {
-            // Starts as true, so a matching row always counts as blocked, whether or not it holds
-            // 'B'. The same holds in the per-user query branch.
-            bool Right = true;
+            // Starts as false, so only a matching row that holds 'B' counts as blocked. The same
+            // holds in the per-user query branch.
+            bool Right = false;
             if (General.USERTYPECODE == "000" || General.USERTYPECODE == "001")
                 return false;
 
@@ -344,7 +344,7 @@ namespace ZenbeVia
             }
             catch (Exception ex)
             {
-                // On failure the user is treated as not blocked, the opposite of the starting
+                // On failure the user is treated as not blocked, the same as the starting
                 // value.
                 Right = false;
             }
