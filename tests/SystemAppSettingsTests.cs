@@ -34,5 +34,31 @@ namespace JalroNia.Tests
                 });
             }
         }
+
+        // A ledger name that the list lacks, typed in a ledger combo, keeps the user in the combo when the next box is chosen.
+        [Fact]
+        public void ALedgerNameTheListLacksKeepsTheUserInTheCombo()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                FormTests.OnUiThread(() =>
+                {
+                    JalroNia.General.frmAppSettings form = null;
+                    Answering(() => { form = new JalroNia.General.frmAppSettings(); form.Show(); });
+                    var tree = Get<TreeView>(form, "tvSettings");
+                    tree.SelectedNode = tree.Nodes.Find("nodeInventorySettings0", true).Single();
+                    var sales = Get<ComboBox>(form, "cbDefaultSalesAccount");
+                    sales.Focus();
+                    FormTests.Pump();
+                    sales.SelectedIndex = -1;   // the text typed over the chosen ledger matches none (Mono's combo keeps the index)
+                    sales.Text = "Sales Acount";
+                    Get<ComboBox>(form, "cbDefaultSalesReturnAccount").Focus();
+                    FormTests.Pump();
+                    Assert.True(sales.Focused);
+                    form.Close();
+                });
+            }
+        }
     }
 }

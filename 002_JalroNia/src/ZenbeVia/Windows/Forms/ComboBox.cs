@@ -153,7 +153,10 @@ namespace ZenbeVia.Windows.Forms
             // Text that matches no list item takes focus back while AllowNonListItem is false;
             // empty text is always let go.
             if (this.SelectedIndex == -1 && this.allowNonListItem == false && this.Text.Length != 0)
-                this.Focus();
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.Focus(); }));
+                return;
+            }
 
             this.BackColor = Color.White;
 
