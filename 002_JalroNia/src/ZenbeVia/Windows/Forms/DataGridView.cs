@@ -105,6 +105,7 @@ namespace ZenbeVia.Windows.Forms
                 // Only text box editors are handled. For other editors, such as a combo box, the
                 // cast throws and is ignored.
                 TextBox textBox = (TextBox)e.Control;
+                textBox.TextChanged -= new EventHandler(cellTextBox_TextChanged);
                 textBox.TextChanged += new EventHandler(cellTextBox_TextChanged);
             }
             catch (Exception ex)
@@ -272,13 +273,14 @@ namespace ZenbeVia.Windows.Forms
             {
                 try
                 {
-                    // The loop walks columns by their own index, not by display order, and tests
-                    // only Visible and Width. ReadOnly is not checked here.
+                    // The loop walks columns in display order and tests only Visible and Width.
+                    // ReadOnly is not checked here.
                     for (int j = 0; j < DisplayColumns.Count; j++)
                     {
-                        if (Columns[(int)DisplayColumns[j]].Visible && Columns[(int)DisplayColumns[j]].Width > 0)
+                        int c = GetColumnIndexByDisplayIndex(j);
+                        if (Columns[c].Visible && Columns[c].Width > 0)
                         {
-                            firstVisibileWritableColumnIndex = (int)DisplayColumns[j];
+                            firstVisibileWritableColumnIndex = c;
                             return firstVisibileWritableColumnIndex;
                         }
                     }
@@ -1192,7 +1194,8 @@ namespace ZenbeVia.Windows.Forms
                     DataTable dt = new DataTable();
                     DataSource = dt;
                 }
-                for (Int32 i = 0; i < FirstFreeRow; ++i)
+                Int32 freeRow = FirstFreeRow;
+                for (Int32 i = 0; i < freeRow; ++i)
                 {
                     Rows[i].HeaderCell.Value = "";
                     for (Int32 j = 0; j < Columns.Count; ++j)
@@ -1386,10 +1389,10 @@ namespace ZenbeVia.Windows.Forms
                 oDXL.ActiveSheet.Cells[rowcount + 6, 1].EntireRow.Font.Bold = true;
                 oDXL.ActiveSheet.Cells[rowcount + 6, 1].EntireRow.Font.Color = System.Drawing.Color.Red;
                 oDXL.ActiveSheet.Cells[5, 1].EntireRow.Font.Color = System.Drawing.Color.Red;
-                // The whole array goes to the sheet in one range assignment, starting at A5 and
+                // The whole array goes to the sheet in one range assignment, starting at A1 and
                 // sized by the visible row and column counts, rather than one interop call per
                 // cell as in ToExcel.
-                oDXL.ActiveSheet.Range["A5"].Resize[rowcount + 6, columncount].Value = rtval;
+                oDXL.ActiveSheet.Range["A1"].Resize[rowcount + 6, columncount].Value = rtval;
                 oDXL.Visible = true;
             }
             catch (Exception ex) { }
@@ -1456,7 +1459,7 @@ namespace ZenbeVia.Windows.Forms
 
         public void ToPDF()
         {
-            iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(this.ColumnCount);
+            iTextSharp.text.pdf.PdfPTable table = new iTextSharp.text.pdf.PdfPTable(this.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Count(c => c.Visible && c.Width > 0));
             table.DefaultCell.Padding = 3;
             table.WidthPercentage = 30;
             table.HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT;
@@ -1469,7 +1472,7 @@ namespace ZenbeVia.Windows.Forms
             foreach (System.Windows.Forms.DataGridViewColumn column in this.Columns)
             {
                 columnIndex = GetColumnIndexByDisplayIndex(i);
-                if (column.Visible && column.Width > 0)
+                if (Columns[columnIndex].Visible && Columns[columnIndex].Width > 0)
                 {
                     iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(this.Columns[columnIndex].HeaderText));
                     cell.BackgroundColor = new iTextSharp.text.BaseColor(240, 240, 240);
@@ -1550,11 +1553,15 @@ namespace ZenbeVia.Windows.Forms
                 stOutput += stLine + "\r\n";
             }
 
-            System.IO.FileStream fs = new System.IO.FileStream(@"D:\abc.txt", System.IO.FileMode.Create);
-            System.IO.StreamWriter w = new System.IO.StreamWriter(fs);
-            w.Write(stOutput);
-
-            w.Close();
+            System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
+            sfd.Filter = "Text document(*.txt)|*.txt|All Files(*.*)|*.*";
+            sfd.FileName = "Export.txt";
+            if (sfd.ShowDialog() != System.Windows.Forms.DialogResult.OK) return;
+            using (System.IO.FileStream fs = new System.IO.FileStream(sfd.FileName, System.IO.FileMode.Create))
+            using (System.IO.StreamWriter w = new System.IO.StreamWriter(fs))
+            {
+                w.Write(stOutput);
+            }
 
         }
 
