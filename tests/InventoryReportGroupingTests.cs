@@ -99,6 +99,58 @@ namespace JalroNia.Tests
             }
         }
 
+        // The grid format's filter box over its Total (a figure) keeps the rows whose total starts with the typed text.
+        [Fact]
+        public void TheGridFormatFiltersByItsTotal()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var pen = Item("Pen GF", 6, 10);
+                var ink = Item("Ink GF", 2, 3);
+                DateTime day = new DateTime(1996, 6, 17);   // a period of its own
+                Save("SAL", "7993", 42, day, (pen, 4, 10), (ink, 7, 3));
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new JalroNia.Inventory.Reports.GridviewReports.frmGroupingSalesSummaryReportValueBased())
+                    {
+                        report.Show();
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(report, "dtpDateFrom").Value = day;
+                        AccountsMasterTests.Get<System.Windows.Forms.DateTimePicker>(report, "dtpTo").Value = day;
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        var grid = AccountsMasterTests.Get<System.Windows.Forms.DataGridView>(report, "dgvReport");
+                        report.txtSearchBox[grid.Columns["Total"].Index].Text = "2";
+                        Assert.Equal(new[] { "Ink GF", "" }, grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Select(r => "" + r.Cells["ItemName"].Value));
+                    }
+                });
+            }
+        }
+
+        // Print on the grid format's toolbar (a click on its button part raises ButtonClick and Click) opens one Print Options
+        // window, which holds the print options.
+        [Fact]
+        public void PrintOpensOnePrintOptionsWindow()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(1);
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new JalroNia.Inventory.Reports.GridviewReports.frmGroupingSalesSummaryReportValueBased())
+                    {
+                        report.Show();
+                        foreach (var handler in new[] { "btnPrint_ButtonClick", "btnPrint_Click" })
+                            typeof(ZenbeVia.Windows.Forms.GroupReportForm).GetMethod(handler, System.Reflection.BindingFlags.Instance
+                                | System.Reflection.BindingFlags.NonPublic).Invoke(report, new object[] { null, EventArgs.Empty });
+                        var windows = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Text == "  Print Options  ").ToList();
+                        var held = windows.Select(f => f.Controls.Count).ToList();
+                        windows.ForEach(f => f.Close());
+                        Assert.Equal(new[] { 1 }, held);
+                    }
+                });
+            }
+        }
+
         // The month-wise sales pivot (shortcut O20, frmMonthwiseReport): the period's sales lines with their party and month.
         [Fact]
         public void TheMonthwisePivotListsTheSalesLinesByPartyAndMonth()

@@ -1042,7 +1042,7 @@ namespace ZenbeVia.Windows.Forms
 
             if (e.KeyCode == Keys.F3)
             {
-                txtSearchBox[0].Focus();
+                ForcustoSearchTextBox();
             }
 
         }
@@ -1152,7 +1152,7 @@ namespace ZenbeVia.Windows.Forms
                             case DataGridViewContentAlignment.TopRight:
                             case DataGridViewContentAlignment.MiddleRight:
                             case DataGridViewContentAlignment.BottomRight:
-                                tmpstr = sp + dgvReport.Columns[prnColNum].HeaderText;
+                                tmpstr = (sp + dgvReport.Columns[prnColNum].HeaderText).PadLeft(colnum);
                                 // Keeps the last colnum characters, so the text lines up with the
                                 // right edge of the column.
                                 tmpstr = tmpstr.Substring(tmpstr.Length - colnum, colnum);
@@ -1160,11 +1160,11 @@ namespace ZenbeVia.Windows.Forms
                             case DataGridViewContentAlignment.TopCenter:
                             case DataGridViewContentAlignment.MiddleCenter:
                             case DataGridViewContentAlignment.BottomCenter:
-                                tmpstr = dgvReport.Columns[prnColNum].HeaderText + sp; 
+                                tmpstr = (dgvReport.Columns[prnColNum].HeaderText + sp).PadRight(colnum); 
                                 tmpstr = tmpstr.Substring(0, colnum);
                                 break;
                             default:
-                                tmpstr = dgvReport.Columns[prnColNum].HeaderText + sp;
+                                tmpstr = (dgvReport.Columns[prnColNum].HeaderText + sp).PadRight(colnum);
                                 tmpstr = tmpstr.Substring(0, colnum);
                                 break;
                         }
@@ -1175,7 +1175,7 @@ namespace ZenbeVia.Windows.Forms
                         Locx = Locx + colnum + 1;
                     }
                 }
-                drafPrinting.Write(lineText.Substring(0, Locx), 0);
+                drafPrinting.Write(lineText.PadRight(Locx, '-').Substring(0, Locx), 0);
 
                 drafPrinting.Bold = false;
                 for (int r = 0; r < dgvReport.Rows.Count; r++)
@@ -1202,17 +1202,17 @@ namespace ZenbeVia.Windows.Forms
                                     case DataGridViewContentAlignment.TopRight:
                                     case DataGridViewContentAlignment.MiddleRight:
                                     case DataGridViewContentAlignment.BottomRight:
-                                        tmpstr = sp + dgvReport.RowColValues(r, actualCol)?.ToString();
+                                        tmpstr = (sp + dgvReport.RowColValues(r, k)?.ToString()).PadLeft(colnum);
                                         tmpstr = tmpstr.Substring(tmpstr.Length - colnum, colnum);
                                         break;
                                     case DataGridViewContentAlignment.TopCenter:
                                     case DataGridViewContentAlignment.MiddleCenter:
                                     case DataGridViewContentAlignment.BottomCenter:
-                                        tmpstr = dgvReport.RowColValues(r, actualCol)?.ToString() + sp;
+                                        tmpstr = (dgvReport.RowColValues(r, k)?.ToString() + sp).PadRight(colnum);
                                         tmpstr = tmpstr.Substring(0, colnum);
                                         break;
                                     default:
-                                        tmpstr = dgvReport.RowColValues(r, actualCol)?.ToString() + sp;
+                                        tmpstr = (dgvReport.RowColValues(r, k)?.ToString() + sp).PadRight(colnum);
                                         tmpstr = tmpstr.Substring(0, colnum);
                                         break;
                                 }
@@ -1280,11 +1280,12 @@ namespace ZenbeVia.Windows.Forms
         }
 
         /// <summary>
-        /// Each call builds a new window and moves the shared options panel into it. It is shown
+        /// Unless one is already shown, each call builds a new window and moves the shared options panel into it. It is shown
         /// modeless at 350 by 350 pixels.
         /// </summary>
         private void ShowPrintOptionForm()
         {
+            if (frmPrintOption != null && frmPrintOption.Visible) return;
             frmPrintOption = new Form();
             frmPrintOption.Controls.Add(pnlPrintOptions);
             pnlPrintOptions.Visible = true;
@@ -1370,12 +1371,19 @@ namespace ZenbeVia.Windows.Forms
             printDialog1.Document = printDocument1;
             printDialog1.AllowSomePages = true;
             Result = printDialog1.ShowDialog();
+            if (Result != DialogResult.OK)
+                return;
             if (txtLeftMargin.Text == "")
                 txtLeftMargin.Text = "0";
             if (txtTopMargin.Text == "")
                 txtTopMargin.Text = "0";
-            int Left = Convert.ToInt32((Convert.ToDouble(txtLeftMargin.Text) * 100));
-            int top = Convert.ToInt32((Convert.ToDouble(txtTopMargin.Text) * 100));
+            double dLeft, dTop;
+            if (!double.TryParse(txtLeftMargin.Text, out dLeft))
+                dLeft = 0;
+            if (!double.TryParse(txtTopMargin.Text, out dTop))
+                dTop = 0;
+            int Left = Convert.ToInt32((dLeft * 100));
+            int top = Convert.ToInt32((dTop * 100));
             if (Left <= 0)
                 Left = 0;
             if (top <= 0)
@@ -1586,17 +1594,17 @@ namespace ZenbeVia.Windows.Forms
                     {
                         if (rdStartsWith.Checked)
                         {
-                            strFilter = strFilter + " and " + txtSearchBox[i].Tag.ToString() + " like '" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
+                            strFilter = strFilter + " and Convert([" + txtSearchBox[i].Tag.ToString() + "], 'System.String') like '" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
                         }
                         else if (rdContains.Checked)
                         {
-                            strFilter = strFilter + " and " + txtSearchBox[i].Tag.ToString() + " like '%" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
+                            strFilter = strFilter + " and Convert([" + txtSearchBox[i].Tag.ToString() + "], 'System.String') like '%" + EscapeLikeValue(txtSearchBox[i].Text) + "%'";
                         }
                         else if (rdExactMatch.Checked)
                         {
                             // An equality test has no wildcards, so only the quotes need doubling
                             // here.
-                            strFilter = strFilter + " and " + txtSearchBox[i].Tag.ToString() + " = '" + txtSearchBox[i].Text.Replace("'", "''") + "'";
+                            strFilter = strFilter + " and [" + txtSearchBox[i].Tag.ToString() + "] = '" + txtSearchBox[i].Text.Replace("'", "''") + "'";
                         }
                     }
                 }
