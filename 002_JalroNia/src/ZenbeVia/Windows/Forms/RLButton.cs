@@ -37,12 +37,12 @@ namespace ZenbeVia.Windows.Forms
         {
             if (OldValue < Value)
             {
-                // Raising an event with no subscriber throws, so both events need handlers.
-                RightClick(sender, "Right");
+                // An event with no subscriber is skipped, so either event may be left without a handler.
+                RightClick?.Invoke(sender, "Right");
             }
             else if (OldValue > Value)
             {
-                LeftClick(sender, "Left");
+                LeftClick?.Invoke(sender, "Left");
             }
             // OldValue is kept in step so that only the direction of the latest change matters.
             OldValue = Value;
