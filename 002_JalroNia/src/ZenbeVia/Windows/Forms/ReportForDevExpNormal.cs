@@ -104,12 +104,13 @@ namespace ZenbeVia.Windows.Forms
             {
 
                 isEdit = value;
-                // Edit mode copies the selected template's name and key. SelectedValue must be
-                // non-null and numeric, or int.Parse throws inside the setter.
+                // Edit mode copies the selected template's name and key. The key is read only
+                // when SelectedValue is non-null, and it must be numeric for int.Parse.
                 if (isEdit == true)
                 {
                     txtTempName.Text = cbTemplates.Text;
-                    DefaultID = int.Parse(cbTemplates.SelectedValue.ToString());
+                    if (cbTemplates.SelectedValue != null)
+                        DefaultID = int.Parse(cbTemplates.SelectedValue.ToString());
                 }
             }
         }
@@ -206,12 +207,16 @@ namespace ZenbeVia.Windows.Forms
                 DefaultID = Convert.ToInt32(dt.Rows[0][0].ToString());
                 bindTemplate();
                 cbTemplates.SelectedValue = DefaultID;
-                // Reattached only on success. If the stored procedure throws, the catch below
-                // skips this line, so later template picks no longer restore layouts.
+                // Reattached here on success. If the stored procedure throws, the catch below
+                // reattaches it and keeps the panel open.
                 cbTemplates.SelectedIndexChanged += CbTemplates_SelectedIndexChanged;
             }
             catch (Exception ex)
             {
+                cbTemplates.SelectedIndexChanged -= CbTemplates_SelectedIndexChanged;
+                cbTemplates.SelectedIndexChanged += CbTemplates_SelectedIndexChanged;
+                MessageBox.Show(ex.Message);
+                return;
             }
             panelSaveAs.Visible = false;
             btnSaveLayout.Enabled = true;
