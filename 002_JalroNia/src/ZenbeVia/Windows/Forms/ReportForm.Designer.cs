@@ -119,7 +119,7 @@ namespace ZenbeVia.Windows.Forms
                     if (chkInSearch.Checked) additionalInCharacter = "%";
                     if (cbSearchType.Text.IndexOf(' ')>0)
                     {
-                        dataView.RowFilter = "Convert(" + cbSearchType.Text  + ", 'System.String') Like '" + additionalInCharacter + searchText.Replace("'", "''") + "%'";
+                        dataView.RowFilter = "Convert([" + cbSearchType.Text  + "], 'System.String') Like '" + additionalInCharacter + searchText.Replace("'", "''") + "%'";
                     }
                     else
                     {
@@ -1256,17 +1256,17 @@ namespace ZenbeVia.Windows.Forms
                             case DataGridViewContentAlignment.TopRight:
                             case DataGridViewContentAlignment.MiddleRight:
                             case DataGridViewContentAlignment.BottomRight:
-                                m = tb + dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(i)].HeaderText;
+                                m = tb + dgvReport.Columns[i].HeaderText;
                                 m = m.Substring(m.Length - tw, tw);
                                 break;
                             case DataGridViewContentAlignment.TopCenter:
                             case DataGridViewContentAlignment.MiddleCenter:
                             case DataGridViewContentAlignment.BottomCenter:
-                                m = dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(i)].HeaderText + tb;
+                                m = dgvReport.Columns[i].HeaderText + tb;
                                 m = m.Substring(0, tw);
                                 break;
                             default:
-                                m = dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(i)].HeaderText + tb;
+                                m = dgvReport.Columns[i].HeaderText + tb;
                                 m = m.Substring(0, tw);
                                 break;
                         }
@@ -1275,7 +1275,7 @@ namespace ZenbeVia.Windows.Forms
                         dp = dp + tw + 1;
                     }
                 }
-                rpt.Write(tb2.Substring(0, dp), 0);
+                rpt.Write(tb2.PadRight(dp, '#').Substring(0, dp), 0);
                 rpt.Bold = false;
 
                 int rowIndex = 0;
@@ -1300,17 +1300,17 @@ namespace ZenbeVia.Windows.Forms
                                     case DataGridViewContentAlignment.TopRight:
                                     case DataGridViewContentAlignment.MiddleRight:
                                     case DataGridViewContentAlignment.BottomRight:
-                                        m = tb + dgvReport.RowColValues(rowIndex, colIndex);
+                                        m = tb + dgvReport.RowColValues(rowIndex, c);
                                         m = m.Substring(m.Length - tw, tw);
                                         break;
                                     case DataGridViewContentAlignment.TopCenter:
                                     case DataGridViewContentAlignment.MiddleCenter:
                                     case DataGridViewContentAlignment.BottomCenter:
-                                        m = dgvReport.RowColValues(rowIndex, colIndex) + tb;
+                                        m = dgvReport.RowColValues(rowIndex, c) + tb;
                                         m = m.Substring(0, tw);
                                         break;
                                     default:
-                                        m = dgvReport.RowColValues(rowIndex, colIndex) + tb;
+                                        m = dgvReport.RowColValues(rowIndex, c) + tb;
                                         m = m.Substring(0, tw);
                                         break;
 
@@ -1374,6 +1374,7 @@ namespace ZenbeVia.Windows.Forms
 
         private void ShowPrintOptionForm()
         {
+            if (frmPrintOption != null && frmPrintOption.Visible) return;
             frmPrintOption = new Form();
 
             frmPrintOption.Controls.Add(pnlPrintOptions);
