@@ -268,6 +268,34 @@ namespace JalroNia.Tests
             }
         }
 
+        // The report's filter box over a numeric column whose name has a space keeps the rows that start with the text.
+        [Fact]
+        public void ThePeriodwiseOutstandingFiltersByItsPeriodwiseBalance()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                Setup(2147);
+                long a = V.Ledger("Acc PF Anil", 12), b = V.Ledger("Acc PF Bina", 12), sales = V.Ledger("Acc PF Sales", 5);
+                DateTime to = new DateTime(2022, 6, 30);
+                V.Voucher("Sales", 1, to.AddDays(-20), a, sales, 500);
+                V.Voucher("Sales", 2, to.AddDays(-10), b, sales, 80);
+                FormTests.OnUiThread(() =>
+                {
+                    using (var report = new JalroNia.Accounts.GridviewReports.frmPeriodwiseARReport())
+                    {
+                        report.Show();
+                        report.dtpFrom.Value = new DateTime(2022, 6, 1);
+                        report.dtpTo.Value = to;
+                        AccountsMasterTests.Click(report, "btnShow_Click");
+                        var grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
+                        report.txtSearchBox[grid.Columns["Periodwise Balance"].Index].Text = "8";
+                        Assert.Equal(new[] { "Acc PF Bina", "" }, Cells(grid, "LEDGERNAME"));   // and the grid's totals row
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         [Fact]
         public void TheIncomeAndExpenseStatementGroupsTheLedgersAndGivesTheGrossProfit()
         {

@@ -520,24 +520,22 @@ namespace ZenbeVia.Windows.Forms
                                 case DataGridViewContentAlignment.BottomRight:
                                     // Right alignment pads with one leading space and then keeps
                                     // the last Width characters. Example: Width 5 with "Amount"
-                                    // gives " Amount", and the last 5 are "mount". A text shorter
-                                    // than Width - 1 makes Substring throw. The header lookup maps
-                                    // ActIntIndex through GetColumnIndexByDisplayIndex a second
-                                    // time.
-                                    Tstr = CH + dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(ActIntIndex)].HeaderText;
+                                    // gives " Amount", and the last 5 are "mount". A shorter text
+                                    // is first padded on the left to Width.
+                                    Tstr = (CH + dgvReport.Columns[ActIntIndex].HeaderText).PadLeft(Width);
                                     Tstr = Tstr.Substring(Tstr.Length - Width, Width);
                                     break;
                                 case DataGridViewContentAlignment.TopCenter:
                                 case DataGridViewContentAlignment.MiddleCenter:
                                 case DataGridViewContentAlignment.BottomCenter:
-                                    Tstr = dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(ActIntIndex)].HeaderText + CH;
+                                    Tstr = (dgvReport.Columns[ActIntIndex].HeaderText + CH).PadRight(Width);
                                     // Center and left alignment both append one space and keep the
-                                    // first Width characters. A text shorter than Width - 1 throws
-                                    // here as well.
+                                    // first Width characters. A shorter text is padded on the
+                                    // right to Width first.
                                     Tstr = Tstr.Substring(0, Width);
                                     break;
                                 default:
-                                    Tstr = dgvReport.Columns[dgvReport.GetColumnIndexByDisplayIndex(ActIntIndex)].HeaderText + CH;
+                                    Tstr = (dgvReport.Columns[ActIntIndex].HeaderText + CH).PadRight(Width);
                                     Tstr = Tstr.Substring(0, Width);
                                     break;
                             }
@@ -548,7 +546,7 @@ namespace ZenbeVia.Windows.Forms
                             startPos += Width +1;
                         }
                 }
-                DflPrn.Write(ST.Substring(0, startPos), 0);
+                DflPrn.Write(ST.Substring(0, Math.Min(startPos, ST.Length)), 0);
 
                 DflPrn.Bold = false;
                 for (int i = 0; i < dgvReport.Rows.Count; i++)
@@ -575,19 +573,20 @@ namespace ZenbeVia.Windows.Forms
                                     case DataGridViewContentAlignment.TopRight:
                                     case DataGridViewContentAlignment.MiddleRight:
                                     case DataGridViewContentAlignment.BottomRight:
-                                        // RowColValues supplies the cell text. It goes through the
-                                        // same pad-and-cut rules as the headers.
-                                        Tstr = CH + dgvReport.RowColValues(i, ActDispIndex);
+                                        // RowColValues takes the display position j and supplies
+                                        // the cell text. It goes through the same pad-and-cut
+                                        // rules as the headers.
+                                        Tstr = (CH + dgvReport.RowColValues(i, j)).PadLeft(Width);
                                         Tstr = Tstr.Substring(Tstr.Length - Width, Width);
                                         break;
                                     case DataGridViewContentAlignment.TopCenter:
                                     case DataGridViewContentAlignment.MiddleCenter:
                                     case DataGridViewContentAlignment.BottomCenter:
-                                        Tstr = dgvReport.RowColValues(i, ActDispIndex) + CH;
+                                        Tstr = (dgvReport.RowColValues(i, j) + CH).PadRight(Width);
                                         Tstr = Tstr.Substring(0, Width);
                                         break;
                                     default:
-                                        Tstr = dgvReport.RowColValues(i, ActDispIndex) + CH;
+                                        Tstr = (dgvReport.RowColValues(i, j) + CH).PadRight(Width);
                                         Tstr = Tstr.Substring(0, Width);
                                         break;
                                 }
@@ -657,11 +656,12 @@ namespace ZenbeVia.Windows.Forms
             frmPrintOption.Hide();
         }
         /// <summary>
-        /// Each call creates a new host form and moves the shared panel into it. A control can have
+        /// Unless one is already shown, each call creates a new host form and moves the shared panel into it. A control can have
         /// only one parent, so the panel leaves this form while the host is shown.
         /// </summary>
         private void ShowPrintOptionForm()
         {
+            if (frmPrintOption != null && frmPrintOption.Visible) return;
             frmPrintOption = new Form();
             frmPrintOption.Controls.Add(pnlPrintOptions);
             pnlPrintOptions.Visible = true;
@@ -968,15 +968,15 @@ namespace ZenbeVia.Windows.Forms
                     {
                         if (rdStartsWith.Checked)
                             srchstr += " and "
-                                + txtSearchBox[i].Tag.ToString() + " like '" + EscapeFilterText(txtSearchBox[i].Text, true) + "%'";
+                                + "Convert([" + txtSearchBox[i].Tag.ToString() + "], 'System.String') like '" + EscapeFilterText(txtSearchBox[i].Text, true) + "%'";
                         else
                             if (rdContains.Checked)
                             srchstr += " and "
-                                + txtSearchBox[i].Tag.ToString() + " like '%" + EscapeFilterText(txtSearchBox[i].Text, true) + "%'";
+                                + "Convert([" + txtSearchBox[i].Tag.ToString() + "], 'System.String') like '%" + EscapeFilterText(txtSearchBox[i].Text, true) + "%'";
                         else
                                 if (rdExactMatch.Checked)
                             srchstr +=
-                                " and " + txtSearchBox[i].Tag.ToString() + " = '" + EscapeFilterText(txtSearchBox[i].Text, false) + "'";
+                                " and [" + txtSearchBox[i].Tag.ToString() + "] = '" + EscapeFilterText(txtSearchBox[i].Text, false) + "'";
                     }
                 }
             }
