@@ -214,9 +214,10 @@ namespace ZenbeVia.Windows.Forms
             Parameters[2, 1] = design;
             try
             {
-                // Failures are swallowed here, and MnuSaveLayout_Click shows no message either
-                // way, so a failed save goes unreported.
-                DB.ExecuteNonQuery_SP("PosLinePosistion_Save_SP", Parameters);
+                // DB reports a failure as false, which is shown here; MnuSaveLayout_Click shows
+                // no message on success.
+                if (!DB.ExecuteNonQuery_SP("PosLinePosistion_Save_SP", Parameters))
+                    General.ShowMessageBox("Could not save the layout", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
             }
             catch (Exception ex)
@@ -226,7 +227,7 @@ namespace ZenbeVia.Windows.Forms
 
         }
 
-        private void ResetDesign()
+        private bool ResetDesign()
         {
            
             object[,] Parameters = new object[,] { { "@BranchID", General.BRANCHID }, { "@GridCode", this.GridViewCode },             
@@ -236,14 +237,15 @@ namespace ZenbeVia.Windows.Forms
 
             try
             {
-                // Any failure is swallowed, so the caller's "Layout Reset Done" message is shown
-                // even if the procedure failed.
-                DB.ExecuteNonQuery_SP("PosLinePosistion_Reset_SP", Parameters);
+                // A failure returns false, and the caller then shows it instead of the "Layout
+                // Reset Done" message.
+                return DB.ExecuteNonQuery_SP("PosLinePosistion_Reset_SP", Parameters);
             }
             catch (Exception ex)
             {
 
             }
+            return false;
 
         }
 
@@ -309,9 +311,9 @@ namespace ZenbeVia.Windows.Forms
 
                 if (pivotDesign != "")
                 {
-                    // The layout is turned back into bytes as ASCII, so any non-ASCII character in
-                    // the stored text (for example in a caption) comes back as '?'.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(pivotDesign);
+                    // The layout is turned back into bytes as UTF-8, matching how it was read when
+                    // saved, so non-ASCII characters (for example in a caption) are kept.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(pivotDesign);
                     MemoryStream FileStream = new MemoryStream(byteArray);
                     dGrid.RestoreLayoutFromStream(FileStream, DevExpress.Utils.OptionsLayoutBase.FullLayout);
                     FileStream.Seek(0, SeekOrigin.Begin);
@@ -534,8 +536,10 @@ namespace ZenbeVia.Windows.Forms
             }
             else
             {
-                ResetDesign();
-                General.ShowMessageBox("Layout Reset Done", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                if (ResetDesign())
+                    General.ShowMessageBox("Layout Reset Done", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                else
+                    General.ShowMessageBox("Could not reset the layout", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             
         }
