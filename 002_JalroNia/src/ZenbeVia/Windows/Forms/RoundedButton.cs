@@ -14,6 +14,7 @@ namespace ZenbeVia.Windows.Forms
         {
             try
             {
+                this.Paint += RoundedButton_Paint;
                
             }
             catch (Exception ex)
@@ -34,8 +35,6 @@ namespace ZenbeVia.Windows.Forms
 
                 // Subtracting 1 keeps the right and bottom strokes inside the clip rectangle.
                 DrawRoundRect(g, p, e.ClipRectangle.Left, e.ClipRectangle.Top, e.ClipRectangle.Width - 1, e.ClipRectangle.Height - 1, 15);
-
-                base.OnPaint(e);
             }
             catch (Exception ex)
             {
