@@ -22,7 +22,7 @@ namespace ZenbeVia.Windows.Forms
             // Setting Text here raises TextChanged again; the second pass assigns the same value,
             // so it settles.
             if (MultiLang.LangSettings.LangName == "Malayalam")
-                this.Text = "ഡിലീറ്റ്";
+                this.Text = "സെറ്റിങ്സ്";
 
             this.Tag = "Settings";
         }
