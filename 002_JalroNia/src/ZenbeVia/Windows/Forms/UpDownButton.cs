@@ -41,12 +41,12 @@ namespace ZenbeVia.Windows.Forms
             // reports Up.
             if (OldValue < Value)
             {
-                // Raising an event with no subscriber throws, so both events need handlers.
-                DownClick(sender, "Down");
+                // Either event may have no subscriber, so each is raised only when one is attached.
+                DownClick?.Invoke(sender, "Down");
             }
             else if (OldValue > Value)
             {
-                UpClick(sender, "Up");
+                UpClick?.Invoke(sender, "Up");
             }
             // OldValue is kept in step so that only the direction of the latest change matters.
             OldValue = Value;
