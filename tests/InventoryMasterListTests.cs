@@ -152,5 +152,31 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // A list's layout saved with a caption outside ASCII (a Tamil caption) opens again with that caption.
+        [Fact]
+        public void AListsSavedLayoutKeepsATamilCaption()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2276);
+                var mdi = JalroNia.GeneralClass.frmMdi;
+                JalroNia.GeneralClass.frmMdi = null;
+                string shown = null;
+                foreach (bool save in new[] { true, false })
+                    InventoryMasterProductTests.OnUiThreadClosingMessageBoxes(() =>
+                    {
+                        var list = new JalroNia.Inventory.Masters.frmMasterViewAdvanced("Brand", "", 1000, 650);
+                        list.Show();
+                        var column = InventoryMasterProductTests.Field<DevExpress.XtraGrid.Views.Grid.GridView>(list, "dgvMaster").Columns["BrandName"];
+                        if (save) { column.Caption = "பிராண்ட்"; list.SaveLayout(); }
+                        shown = column.Caption;
+                        list.Close();
+                    });
+                Assert.Equal("பிராண்ட்", shown);
+                JalroNia.GeneralClass.frmMdi = mdi;
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -254,9 +254,9 @@ namespace ZenbeVia.Windows.Forms
                 text = ds.Tables[0].Rows[0]["DESIGN_LAYOUT"].ToString();
                 if (text != "")
                 {
-                    // The text is converted to bytes as ASCII, so any character above 127 becomes
-                    // '?' before the grid reads it back.
-                    byte[] bArray = Encoding.ASCII.GetBytes(text);
+                    // The text is converted to bytes as UTF-8, so every character is kept
+                    // before the grid reads it back.
+                    byte[] bArray = Encoding.UTF8.GetBytes(text);
                     MemoryStream stream = new MemoryStream(bArray);
                     //Use a memory stream directly
                     dgvMaster.RestoreLayoutFromStream(stream);
