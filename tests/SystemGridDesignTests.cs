@@ -75,5 +75,29 @@ namespace JalroNia.Tests
                 Assert.Equal(0, Convert.ToInt32(ZenbeVia.DB.ExecuteScalar("SELECT COUNT(*) FROM ErpModuleGridViewColumns")));
             }
         }
+
+        [Fact]
+        public void AColumnMarkedReadOnlyStaysReadOnly()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                FormTests.OnUiThread(() =>
+                {
+                    InventoryMasterProductTests.CloseMessageBoxes();
+                    ZenbeVia.General.USERTYPECODE = "ADM";
+                    var grid = OpenGrid();
+                    Design(grid, (f, preview) =>
+                    {
+                        preview.Rows[2].Cells["ReadOnly"].Value = true;
+                        Click(f, "btnApply_Click");
+                    });
+                    Assert.True(grid.Columns["Amount"].ReadOnly);
+                    Design(grid, (f, preview) => Click(f, "button1_Click"));
+                    grid.FindForm().Close();
+                });
+                ZenbeVia.General.USERTYPECODE = "001";
+            }
+        }
     }
 }

@@ -110,7 +110,7 @@ namespace ZenbeVia
                 if (chkBold.Checked)
                     fs = FontStyle.Bold;
 
-                Font ft = new Font(dgvGridDesign.DefaultCellStyle.Font.FontFamily
+                Font ft = new Font(cbFontName.Text
                     , float.Parse(txtFontSize.Text), fs);
 
                 dgvGridDesign.DefaultCellStyle.Font = ft;
@@ -511,10 +511,10 @@ namespace ZenbeVia
                 for (int i = 0; i < dgvGridDesign.Rows.Count; i++)
                 {
                     Columnindex = Convert.ToInt32(dgvGridDesign.Rows[i].Cells["ColumnIndex"].FormattedValue.ToString());
-                    DisplayIndex = Convert.ToInt32(dgvGridDesign.Rows[i].Cells["DisplayOrder"].FormattedValue.ToString());
+                    DisplayIndex = i;
 
-                    // Columns are addressed by their real index, so the row order of the preview
-                    // does not matter here.
+                    // Columns are addressed by their real index; the row's position in the
+                    // preview, which reflects Up and Down moves, is the display index.
                     dgv.Columns[Columnindex].DisplayIndex = DisplayIndex;
                     dgv.Columns[Columnindex].Width = Convert.ToInt32(dgvGridDesign.Rows[i].Cells["Width"].FormattedValue.ToString());
                     // Check-box cells format as "True" or "False", so the string compare yields
@@ -623,7 +623,7 @@ namespace ZenbeVia
                     dgvGridDesign.Rows[rowIndex].Cells["Width"].Value = dgvGridDesign.Rows[rowIndex].Cells["Width"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["Width"].Value;
                     dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value = dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["FontBold"].Value;
                     dgvGridDesign.Rows[rowIndex].Cells["Align"].Value = dgvGridDesign.Rows[rowIndex].Cells["Align"].Value == null ? 0 : dgvGridDesign.Rows[rowIndex].Cells["Align"].Value;
-                    dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value = dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value == null ? false : false;
+                    dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value = dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value == null ? false : dgvGridDesign.Rows[rowIndex].Cells["ReadOnly"].Value;
                     GridDesign gridDesign = new GridDesign();
                     
 
@@ -687,7 +687,8 @@ namespace ZenbeVia
         /// </summary>
         private void txtRowHeight_Leave(object sender, EventArgs e)
         {
-            if (Convert.ToInt32(txtRowHeight.Text) < 10)
+            int height;
+            if (int.TryParse(txtRowHeight.Text, out height) && height < 10)
                 General.ShowMessageBox("Row height should be more than 10.", "",
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
