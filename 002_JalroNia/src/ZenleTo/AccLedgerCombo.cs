@@ -158,9 +158,10 @@ namespace ZenleTo
                 // A local variable is needed because 'this' cannot be passed by ref.
                 ZenbeVia.Windows.Forms.ComboBox cbAccledger = this;
                 // While application settings are loading, the cached branch table is used instead
-                // of the accounts module. On that path ledgerID only matters when the fallback
-                // runs.
-                if (!General.IS_LOADING_APPSETTINGS)
+                // of the accounts module, except for the indirect expense and income types, whose
+                // flags the cached table does not hold. On that path ledgerID only matters when
+                // the fallback runs.
+                if (!General.IS_LOADING_APPSETTINGS || type == "Indirect_Expenses" || type == "Indirect_Income")
                 {
                     new AccountLedgers().LoadAccLedgersToDropdown(ref cbAccledger, type, ledgerID);
                 }
