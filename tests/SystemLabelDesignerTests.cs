@@ -129,5 +129,33 @@ namespace JalroNia.Tests
                 File.Delete(Path.ChangeExtension(file, ".tag"));
             }
         }
+
+        // Barcode Print's label combo lists the designs of the Barcode folder; choosing one copies it over PrintDesign.trdp.
+        [Fact]
+        public void AChosenBarcodeLabelDesignIsCopiedToThePrintDesign()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                string folder = AppDomain.CurrentDomain.BaseDirectory + "Barcode", design = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "PrintDesign.trdp");
+                Directory.CreateDirectory(folder);
+                foreach (var name in new[] { "shelf28.trdp", "rack28.trdp" })
+                    File.WriteAllText(Path.Combine(folder, name), name);
+                File.Delete(design);
+                string chosen = null;
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.General.frmBarcodePrint();
+                    form.Show();
+                    var labels = Field<ComboBox>(form, "barcodeLabelCombo1");
+                    labels.SelectedIndex = 1;
+                    chosen = labels.Text;
+                    form.Close();
+                });
+                Assert.Equal(chosen, File.ReadAllText(design));
+                foreach (var name in new[] { "shelf28.trdp", "rack28.trdp", design })
+                    File.Delete(Path.Combine(folder, name));
+            }
+        }
     }
 }

@@ -33,10 +33,9 @@ namespace ZenleTo
 		{
 			try
 			{
-				// Builds the source path from BarcodeLabelStickers beside the executable, yet the
-				// list is filled from the Barcode folder under the base directory, so a chosen
-				// design is only copied if a file of that name exists in both.
-				string sourceFile = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\BarcodeLabelStickers\\" + this.Text;
+				// Builds the source path from the Barcode folder under the base directory, the
+				// same folder the list is filled from.
+				string sourceFile = AppDomain.CurrentDomain.BaseDirectory + @"Barcode\" + this.Text;
 				string destinationFile =  Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\PrintDesign.trdp";
 				
 
