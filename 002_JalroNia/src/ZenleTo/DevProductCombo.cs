@@ -16,6 +16,7 @@ namespace ZenleTo
 
         public void RefreshProducts()
         {
+            this.Properties.DataSource = null;
             LoadProducts();
         }
 
@@ -23,8 +24,8 @@ namespace ZenleTo
         {
             try
             {
-                // Loads only when no data source is set yet, so RefreshProducts does nothing after
-                // the first successful load.
+                // Loads only when no data source is set yet; RefreshProducts clears it first so
+                // the list is reloaded.
                 if (this.Properties.DataSource == null)
                 {
                     LookUpEdit cboProduct = this;
