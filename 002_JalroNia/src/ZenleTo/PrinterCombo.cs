@@ -38,8 +38,7 @@ namespace ZenleTo
 
 
 
-            // Must run before LoadPrinters, because LoadPrinters binds to cbPrinter, which this
-            // call creates.
+            // Must run before LoadPrinters, which binds the printer names to this control.
             InitializeComponent();
 
 
@@ -184,8 +183,8 @@ namespace ZenleTo
 
 
 
-                // The names are bound to the inner cbPrinter, not to this control's own items.
-                cbPrinter.DataSource = cbPrinterItems;
+                // The names are bound to this control's own items.
+                this.DataSource = cbPrinterItems;
 
             }
 
