@@ -61,18 +61,12 @@ namespace ZenleTo
             try
             {
                 ZenbeVia.Windows.Forms.ComboBox Combo = this;
-                // The constructor calls LoadUnits before any ProductBatchID can be set, so the
-                // first load always takes this branch. Units are loaded only while ProductBatchID
-                // is 0; for any other value the list is left as it is.
-                if (ProductBatchID == 0)
-                {
-                    IxdeNex.Masters.UnitofMeasures Unit = new IxdeNex.Masters.UnitofMeasures();
-                    Unit.ProductBatchID = ProductBatchID;
-                    Unit.LoadUnitToDropdown(ref Combo);
-                }
-                else
-                {
-                }
+                // Units are loaded for the current ProductBatchID: the branch's units while it is
+                // 0, as in the constructor, which runs before any ProductBatchID can be set, and
+                // the batch's own units for any other value.
+                IxdeNex.Masters.UnitofMeasures Unit = new IxdeNex.Masters.UnitofMeasures();
+                Unit.ProductBatchID = ProductBatchID;
+                Unit.LoadUnitToDropdown(ref Combo);
 
             }
             catch (Exception)
