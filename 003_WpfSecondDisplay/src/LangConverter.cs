@@ -10,7 +10,9 @@ namespace WpfSecondDisplay
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            // A null value throws here, because ToString is called before the lookup.
+            // A null value yields empty text; ToString would throw on it.
+            if (value == null)
+                return string.Empty;
             return AppParams.GetLangText(value.ToString());
         }
 
