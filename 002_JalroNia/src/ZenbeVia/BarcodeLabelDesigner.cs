@@ -941,11 +941,10 @@ namespace ZenbeVia
                 if (txtImage.Text != "")
                 {
                     // The background is resized to the panel size before use. Any failure while
-                    // loading it, including an out-of-range index, shows "Image not Found" and
-                    // leaves no background.
+                    // loading it shows "Image not Found" and leaves no background.
                     int width = this.CreateGraphics().ConvertTwipsToXPixels(pnlDesigner.Width);
                     int height = this.CreateGraphics().ConvertTwipsToXPixels(pnlDesigner.Height);
-                    Bitmap bmp = (Bitmap)Image.FromFile(line.Split("^"[0])[y]);
+                    Bitmap bmp = (Bitmap)Image.FromFile(txtImage.Text);
                     Bitmap tmp = new Bitmap(bmp, new Size(width, height));
                     pnlDesigner.BackgroundImage = tmp;
                     pnlDesigner.BackgroundImageLayout = ImageLayout.None;
