@@ -225,7 +225,7 @@ namespace JalroNia.Tests
         }
 
         // The edited receipt's discount percentage: the user steps into it (its 0 is cleared for typing) and types a decimal
-        // point first, as for ".5"; the box makes it "0." and the point lands after the 0. No error is thrown.
+        // point first, as for ".5"; the box makes it "0" and the point lands after the 0: "0.". No error is thrown.
         [Fact]
         public void TheEditedReceiptsPercentageTakesADecimalPointFirst()
         {
@@ -241,6 +241,7 @@ namespace JalroNia.Tests
                     var key = new KeyPressEventArgs('.');
                     perc.IsNumeric(perc, key);
                     if (!key.Handled) perc.SelectedText = ".";
+                    Assert.Equal("0.", perc.Text);
                     Assert.Equal("0.00", Get<TextBox>(form, "txtBillDisc").Text);
                 }
             });

@@ -42,7 +42,7 @@ namespace ZenbeVia.Windows.Forms
                 {
                     if (General.Val(txtBox.Text) == 0 || txtBox.Text == txtBox.SelectedText)
                     {
-                        txtBox.Text = "0.";
+                        txtBox.Text = "0";
                         txtBox.SelectionStart = 1;
                         e.Handled = false;
                         return;
