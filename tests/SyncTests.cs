@@ -95,5 +95,39 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // frmMain's sync (its G shortcut: SyncFramework(true, true)) reloads the items: a server of its own that holds no
+        // other branch's item hands back an empty page, and the rest still comes down.
+        [Fact]
+        public void ASyncThatReloadsItemsFromAServerWithoutThemStillBringsALedger()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                var free = new TcpListener(IPAddress.Loopback, 0);
+                free.Start();
+                int port = ((IPEndPoint)free.LocalEndpoint).Port;
+                free.Stop();
+                string standIn = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/SyncServer/bin/Debug/net10.0/SyncServer.dll");
+                using (var server = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("dotnet", "\"" + standIn + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true }))
+                {
+                    try
+                    {
+                        server.StandardOutput.ReadLine();
+                        SignIn(3821, port);
+                        long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Reload Ledger", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true, IsCommon = true }.Save();
+                        Assert.True(new ZenbeVia.SyncFramework(true).Upload());
+                        ZenbeVia.DB.ExecuteNonQuery("DELETE FROM Ledgers WHERE LedgerID = " + ledger);
+                        SignIn(3822, port);
+                        Assert.True(new ZenbeVia.SyncFramework(true, true).Download());
+                        Assert.Single(new CydaVo.Masters.AccountLedgers().LoadAccLedgers().Tables[0].Select("LedgerName = 'Sync Reload Ledger'"));
+                    }
+                    finally
+                    {
+                        server.Kill();
+                        ZenbeVia.General.BRANCHID = 1;
+                    }
+                }
+            }
+        }
     }
 }

@@ -753,11 +753,12 @@ namespace ZenbeVia
 
             int cnt = 0;
             int i = 1;
-            // No empty-batch check here. If the server returns no rows, cnt is 0 and Rows[cnt - 1]
-            // throws, so callers must expect an exception from this loop.
+            // A page with no rows (nothing left on the server past MaxID) ends the loop.
             while (MaxID < ServerMaxID)
             {
                 dsTemp = objSync.Get_Products(General.BRANCHID, MaxID);
+                if (dsTemp.Tables[0].Rows.Count == 0)
+                    break;
                 try
                 {
                     // Four MRP columns are set to 0 before the local store sees them. If any
