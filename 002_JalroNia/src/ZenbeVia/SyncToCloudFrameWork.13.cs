@@ -354,7 +354,7 @@ namespace ZenbeVia
                     // Paging advances on srvMaxID, the server's high-water mark, so each batch
                     // starts just past the last row the server is known to have.
                     dsCloudData = Get_BillwiseMasterForUpload(General.HO_BRANCHID, srvMaxID);
-                    objSync.Insert_BillwiseMaster(dsCloudData);
+                    if (!objSync.Insert_BillwiseMaster(dsCloudData)) return false;
                     totRows = dsCloudData.Tables[0].Rows.Count;
                     // The next lower bound is the BillwiseMaster_ID of the last uploaded row; it
                     // must grow on each pass for the loop to reach localMaxID.
@@ -457,7 +457,7 @@ namespace ZenbeVia
                     // download path.
                     BillwiseUpdated = false;
                     dsCloudData = Get_BillwiseDetailsForUpload(General.HO_BRANCHID, srvMaxID);
-                    objSync.Insert_BillwiseDetails(dsCloudData);
+                    if (!objSync.Insert_BillwiseDetails(dsCloudData)) return false;
                     totRows = dsCloudData.Tables[0].Rows.Count;
                     // The server high-water mark advances to the last uploaded BillwiseDetails_ID,
                     // e.g. a batch ending at ID 5400 makes the next request start after 5400.
