@@ -1652,9 +1652,9 @@ namespace JalroNia.Accounts.Masters
 
                 if (designFromDB != "")
                 {
-                    // Encoding.ASCII turns every non-ASCII character in the stored layout into
-                    // '?'. Captions with such characters do not come back as they were saved.
-                    byte[] rawData = System.Text.Encoding.ASCII.GetBytes(designFromDB);
+                    // Encoding.UTF8 keeps every character in the stored layout, so captions come
+                    // back as they were saved.
+                    byte[] rawData = System.Text.Encoding.UTF8.GetBytes(designFromDB);
 
                     System.IO.MemoryStream stream = new System.IO.MemoryStream(rawData);
 
