@@ -1182,9 +1182,8 @@ namespace JalroNia.Accounts.Masters
                 layoutDesign = ds.Tables[0].Rows[0]["LAYOUTDESIGN"].ToString();
                 if (layoutDesign != "")
                 {
-                    // ASCII encoding keeps only 7-bit characters, so a saved layout holding other
-                    // characters turns them into '?' before being parsed.
-                    byte[] b = System.Text.Encoding.ASCII.GetBytes(layoutDesign);
+                    // UTF-8 keeps every character of the saved layout before it is parsed.
+                    byte[] b = System.Text.Encoding.UTF8.GetBytes(layoutDesign);
                     MemoryStream ms = new MemoryStream(b);
                     dgvMaster.RestoreLayoutFromStream(ms);
                 }
