@@ -442,9 +442,8 @@ namespace JalroNia.FAM.Masters
                 Design = ds.Tables[0].Rows[0]["GridDesign"].ToString();
                 if (Design != "")
                 {
-                    // ASCII encoding turns any character above 127 into '?', so the stored design
-                    // must be plain ASCII text to restore intact.
-                    byte[] byteArray = Encoding.ASCII.GetBytes(Design);
+                    // UTF-8 keeps every character of the stored design, so it restores intact.
+                    byte[] byteArray = Encoding.UTF8.GetBytes(Design);
                     MemoryStream stream = new MemoryStream(byteArray);
                     dgvMaster.RestoreLayoutFromStream(stream);
                 }
