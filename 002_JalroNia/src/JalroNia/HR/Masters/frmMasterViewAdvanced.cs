@@ -746,9 +746,9 @@ namespace JalroNia.HR.Masters
                 str = dscmd.Tables[0].Rows[0][L_S_125.Text].ToString();
                 if (str != "")
                 {
-                    // The saved layout is stored as text and turned back into bytes with ASCII, so
-                    // any character outside ASCII becomes '?' before the grid parses it.
-                    byte[] array2 = Encoding.ASCII.GetBytes(str);
+                    // The saved layout is stored as text and turned back into bytes with UTF-8, so
+                    // every character comes back before the grid parses it.
+                    byte[] array2 = Encoding.UTF8.GetBytes(str);
                     var stream = new System.IO.MemoryStream(array2);
                     dgvMaster.RestoreLayoutFromStream(stream);
                 }
