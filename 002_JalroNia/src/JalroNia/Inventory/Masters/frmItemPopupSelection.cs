@@ -502,7 +502,7 @@ namespace JalroNia.Inventory.Masters
         }
         /// <summary>
         /// Rows[0] throws when no design is stored, and the catch then keeps the columns that
-        /// InitializeGrid set up. The saved text is turned back into bytes as ASCII, the same
+        /// InitializeGrid set up. The saved text is turned back into bytes as UTF-8, the same
         /// encoding SaveDesign relies on when it reads the stream.
         /// </summary>
         private void RestoreDesign()
@@ -516,7 +516,7 @@ namespace JalroNia.Inventory.Masters
                 s = ds.Tables[0].Rows[0]["Design"].ToString();
                 if (s != "")
                 {
-                    byte[] strArr = System.Text.Encoding.ASCII.GetBytes(s);
+                    byte[] strArr = System.Text.Encoding.UTF8.GetBytes(s);
                     System.IO.MemoryStream stream = new System.IO.MemoryStream(strArr);
                     dgvMaster.RestoreLayoutFromStream(stream);
                 }
