@@ -227,9 +227,10 @@ namespace ZenbeVia
                     };
                 string strM = DB.ExecuteNonQuery_SP("Sp_Sync_ProductUnits_Insert", objValues).ToString();
                 intRecordCount = ds.Tables[0].Rows.Count;
+                if (intRecordCount == 0)
+                    break;
                 // The last row's ProductUnitID is the next lower bound, so batches must be ordered
-                // by ProductUnitID. An empty batch makes intRecordCount - 1 equal -1 and throws,
-                // and this method has no catch, so the exception reaches the caller.
+                // by ProductUnitID. An empty batch has already ended the loop.
                 MaxAccountID = Convert.ToInt64("0" + ds.Tables[0].Rows[intRecordCount - 1]["ProductUnitID"].ToString());
                 intTotalRecs++;
                 SetProgressMessage("Downloading Products/Units: " + (intTotalRecs * intRecordCount).ToString());
