@@ -153,7 +153,7 @@ namespace JalroNia.Tests
                     view.Close();
 
                     // Rights of the cashier's type by menu item: the screen's tree holds a menu group, its forms and their
-                    // rights (the first commit's designer holds no nodes: the group and two forms are made here as the
+                    // rights (the designer holds no nodes: the group and two forms are made here as the
                     // screen walks them; the rights checks filter by a numeric form code).
                     var rights = new JalroNia.General.frmUserRightsGlobal();
                     rights.Show();

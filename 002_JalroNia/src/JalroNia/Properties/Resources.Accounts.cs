@@ -1,4 +1,4 @@
-// String resources frmCashFlowDetailedViewRpt reads (entries in Resources.resx, not in the first commit). Values:
+// String resources frmCashFlowDetailedViewRpt reads (Resources.resx holds no entries for them). Values:
 // a procedure parameter is "@" + the name after PARA, the grand-total caption and the month-year format are what the
 // twin frmCashFlowMonthWiseViewRpt writes in the same place ("Grand Total", "MMM-yyyy"), the date format is the one
 // the accounts report views use most ("dd/MM/yyyy"); the others hold their own names.

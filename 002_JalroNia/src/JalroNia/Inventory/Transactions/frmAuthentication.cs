@@ -1,4 +1,4 @@
-// Dialog frmEWayBillEntry opens when the e-way bill service refuses the branch's login (not in the first commit):
+// Dialog frmEWayBillEntry opens when the e-way bill service refuses the branch's login:
 // it shows the service's answer so the user can correct the saved login.
 using System;
 using System.Drawing;

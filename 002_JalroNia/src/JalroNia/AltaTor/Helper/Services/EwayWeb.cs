@@ -1,4 +1,4 @@
-// Sign-in check of the e-way bill service that frmEWayBillEntry runs before it uploads (not in the first commit).
+// Sign-in check of the e-way bill service that frmEWayBillEntry runs before it uploads.
 // It reads the branch's saved service settings and login (M_TaxPro, as the form's LoadTaxProData does) and signs in.
 using Newtonsoft.Json;
 using System;
