@@ -1,5 +1,5 @@
-// Names frmProfitAndLossByCostCentre reads and the first commit does not hold: where the log notes which form and
-// method is running (Attributes.LogInfo), its grid layout code and its report procedure (each its own name, rule 2).
+// Names frmProfitAndLossByCostCentre reads: where the log notes which form and
+// method is running (Attributes.LogInfo), its grid layout code and its report procedure (each its own name).
 namespace JalroNia.Accounts.GridviewReports
 {
     internal static class Attributes

@@ -1,4 +1,4 @@
-// Voucher types, titles and code prefixes the party-wise summary report and its dialog use (not in the first commit).
+// Voucher types, titles and code prefixes the party-wise summary report and its dialog use.
 // Values: the voucher types the main menus open the dialog with ("SI" sales, "PI" purchase); the rest hold their names.
 namespace JalroNia.Inventory.Reports.GridviewReports
 {

@@ -1,4 +1,4 @@
-// Names PrintTrans reads and the first commit does not hold: the accounts voucher types with their stored text
+// Names PrintTrans reads: the accounts voucher types with their stored text
 // (JournalVoucher and Contra, as FrmAccTransactionBank sets and compares them before it calls PrintTrans), the
 // KOT print procedures' parameter names ("@" + name) and the column names of the KOT master row (the name).
 using System;

@@ -1,9 +1,0 @@
-// The report type frmOutstandingReport compares against for the purchase (payable) outstanding report, not in the
-// first commit: "PS", which frmMainGlobal's payables menu passes to it.
-namespace JalroNia.Accounts.GridviewReports
-{
-    internal static class Transactions
-    {
-        public const string PurchaseOutstandingReport = "PS";
-    }
-}
