@@ -1,4 +1,4 @@
-// The voucher types frmBarcodePrint's options set GetFormType to; not in the first commit. Values: the code each
+// The voucher types frmBarcodePrint's options set GetFormType to. Values: the code each
 // option passes to cbFormType.RefreshFormTypeAsVouchers, as the sales and other-type options do with one value.
 using System.Windows.Forms;
 
@@ -15,7 +15,7 @@ namespace JalroNia.General
         }
     }
 
-    // Grid columns PrintDevExpressBarcode/PrintDevExpressBarcode2 (frmBarcodePrint.6.cs) read under names the designer
+    // Grid columns PrintDevExpressBarcode/PrintDevExpressBarcode2 (frmBarcodePrint.DevExpressPrinting.cs) read under names the designer
     // does not give them. Where the designer holds the same column under another name, the name points at it; the
     // rest are the columns of that name the form's other print code indexes (Qty, TotQty, ReQty, Specification,
     // SNo), else a column of the name itself, added hidden to dgvInventory the first time it is read.
