@@ -1,4 +1,4 @@
-// The caption of frmMasterView's "Could not delete" messages; not in the first commit. Value rule: its name.
+// The caption of frmMasterView's "Could not delete" messages. Its value is its name.
 namespace JalroNia.General
 {
     public partial class frmMasterView
