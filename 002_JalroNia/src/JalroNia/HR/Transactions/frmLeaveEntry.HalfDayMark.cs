@@ -1,5 +1,5 @@
-// The mark frmLeaveEntry's report grid shows for a half-day flag stored as "True"; not in the first commit.
-// Value rule: its name.
+// The mark frmLeaveEntry's report grid shows for a half-day flag stored as "True".
+// Its value is its name.
 namespace JalroNia.HR.Transactions
 {
     public partial class frmLeaveEntry
