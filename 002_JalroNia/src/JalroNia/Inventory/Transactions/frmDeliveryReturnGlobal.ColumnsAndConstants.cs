@@ -1,4 +1,4 @@
-// Grid-column names frmDeliveryReturnGlobal reads and nothing declared: each takes the Name of the dgvInventory
+// Grid-column names frmDeliveryReturnGlobal reads: each takes the Name of the dgvInventory
 // designer column it indexes (Quantity/ALTQTY is Qty, ItemName is Product, Rate is UnitPrice, Amount is Total, ...);
 // one with no such column holds its own name (the key switches need them all distinct).
 namespace JalroNia.Inventory.Transactions
