@@ -1,4 +1,4 @@
-// Names the purchase return (global) pieces read and nothing declared. Grid columns: the designer's column where the
+// Names the purchase return (global) pieces read. Grid columns: the designer's column where the
 // grid has one for the same value, else a column the grid does not show holding its own name; other constants hold
 // their own names unless the code gives the value (noted).
 using System;
