@@ -325,7 +325,7 @@ public static class Common
     public static string HM(string hash) { return Placeholder.Of(hash); }
 }
 
-// The hidden tables frmSalesinvoicesGlobal's GetSalesEdit (frmFormNO18Global.SelectSalesInvForA4.cs) reads its grid
+// The hidden tables frmSalesinvoicesGlobal's GetSalesEdit (frmSalesinvoicesGlobal.SalesEditAndFormLoad.cs) reads its grid
 // column names (text) and indexes (numbers) through: a text gives its placeholder, a hidden number is handed back
 // as given, as trwbGcdhW4WPnuWKJT does.
 namespace jfxCrAB9KGd67Fr1tWs

@@ -1,4 +1,4 @@
-// Names the sales invoice (global) pieces read and nothing declared. Grid-column names: the designer's column
+// Names the sales invoice (global) pieces read. Grid-column names: the designer's column
 // Name where the grid has that column, else the constant's own name; columns the grid lacks are columns it
 // does not show, holding their own names.
 using System.Windows.Forms;
