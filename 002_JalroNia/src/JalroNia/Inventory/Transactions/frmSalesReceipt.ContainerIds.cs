@@ -1,4 +1,4 @@
-// Start values frmSalesReceipt reads and nothing declared. Its twin frmSalesReceiptsGarrirel starts the
+// Start values frmSalesReceipt reads. Its twin frmSalesReceiptsGarrirel starts the
 // same ID strings as "" (each refresh rebuilds its panel when the IDs it builds differ).
 namespace JalroNia.Inventory.Transactions
 {
