@@ -1,4 +1,4 @@
-// Names the sales return (global) pieces read and nothing declared. Grid columns and column names: the
+// Names the sales return (global) pieces read. Grid columns and column names: the
 // designer's column where the grid has it, else a column the grid does not show holding its own name;
 // other constants hold their own names unless the code gives the value (noted).
 using System.Windows.Forms;
