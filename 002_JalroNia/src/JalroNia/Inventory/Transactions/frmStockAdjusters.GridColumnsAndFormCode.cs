@@ -1,4 +1,4 @@
-// Names frmStockAdjusters reads and the first commit does not declare. POSColumnList indexes dgvInventory by
+// Names frmStockAdjusters reads. POSColumnList indexes dgvInventory by
 // position: a member takes the index of the designer column that holds its value (the auto barcode the index 2
 // the form itself writes it to, Code the PCode column, the counted quantity Qty, the stock on record Stock, the
 // difference Shortage when the record exceeds the count and Excess otherwise); members the grid has no column
