@@ -1,4 +1,4 @@
-// Names frmsSalesToDamage reads and the first commit does not declare (helper stk). Values: the literal the code
+// Names frmsSalesToDamage reads. Values: the literal the code
 // itself gives (the "Accepted" status this form saves, frmOpeningStockGlobal's "0" start values); else a name holds
 // its own name, a procedure is named as its constant.
 namespace JalroNia.Inventory.Transactions
