@@ -1,5 +1,5 @@
-// Grid column names and the stock type frmProduction writes into its lines; not in the first commit.
-// Value rule: a column is named as its constant; the stock type is an enum.
+// Grid column names and the stock type frmProduction writes into its lines.
+// A column is named as its constant; the stock type is an enum.
 namespace JalroNia.Production
 {
     public partial class frmProduction
