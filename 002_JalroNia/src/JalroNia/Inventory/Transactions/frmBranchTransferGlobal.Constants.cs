@@ -1,7 +1,7 @@
-// Names frmBranchTransferGlobal reads and nothing declared. The branch-transfer voucher type is "BTO" as in the twin
+// Names frmBranchTransferGlobal reads. The branch-transfer voucher type is "BTO" as in the twin
 // frmStockTransferToBranch; the pending list is given this form's own voucher type as its target, as the other
 // forms pass their own ("GD", "GR", "PI"); the quantity format is the framework's numeric format; every other string
-// holds its own name (rule 2).
+// holds its own name.
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmBranchTransferGlobal
