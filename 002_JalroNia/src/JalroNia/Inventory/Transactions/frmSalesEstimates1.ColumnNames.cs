@@ -1,4 +1,4 @@
-// Grid-column names frmSalesEstimates1 reads and nothing declared: each takes the Name of the dgvInventory designer
+// Grid-column names frmSalesEstimates1 reads: each takes the Name of the dgvInventory designer
 // column it indexes (Code is PCode, ProductName is dgvProduct, SalesRate is SalesPrice, ...; the designer's columns are
 // named as the line calculation and the save read them: dgvProduct, Barcode, DiscountPer, VatAmt, NetAmount, ...); a name with no such column
 // (Stock, BasicRate) holds itself, as do the action names. The unit's id goes where the save reads it (Unit), its name
