@@ -1,4 +1,4 @@
-// Names the tax invoice's pieces read and nothing declared. Grid columns: the designer's column where
+// Names the tax invoice's pieces read. Grid columns: the designer's column where
 // the grid has it, else a column holding its own name that the grid does not show; master-row and
 // privilege-card fields and other constants hold their own names.
 using System.Windows.Forms;
