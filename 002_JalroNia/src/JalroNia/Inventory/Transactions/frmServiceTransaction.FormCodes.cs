@@ -1,4 +1,4 @@
-// Form code frmServiceTransaction checks rights under and nothing declared; it holds its own name.
+// Form code frmServiceTransaction checks rights under; it holds its own name.
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmServiceTransaction
