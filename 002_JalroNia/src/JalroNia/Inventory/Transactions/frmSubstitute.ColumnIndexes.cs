@@ -1,4 +1,4 @@
-// Names frmSubstitute reads and the first commit does not declare. DgvColumns indexes dgvInventory by position: a
+// Names frmSubstitute reads. DgvColumns indexes dgvInventory by position: a
 // member takes the index of the designer column that holds its value (Autobarcode/Code the "Code" column PCode,
 // Name the Product column, ItemCode the ProductID that the price look-ups parse, Amount the rate with tax that
 // the rate before tax is worked back from); members the grid has no column for follow the last column in order.
