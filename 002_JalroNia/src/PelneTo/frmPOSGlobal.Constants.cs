@@ -1,9 +1,9 @@
-// Names frmPOSGlobal reads and the first commit does not hold. Values: the literal frmPOSGlobal itself compares
+// Names frmPOSGlobal reads. Values: the literal frmPOSGlobal itself compares
 // the same voucher with ("SALES", "Sales Return"; the POS order as its order panel loads it back, "INVOICE-ORDER");
 // the sales order is the model's (IxdeNex.SalesGlobals);
 // the retail sales-return prefix is the POS sales-return prefix setting; else a string constant holds its own
-// name. The grid-column names of the bill checks (frmPOSGlobal.17) point at the designer's columns: quantity, price,
-// serial numbers. The sales-order and gift loaders (.23, .28) name the bill grid's columns under another design's
+// name. The grid-column names of the bill checks (frmPOSGlobal.Validation) point at the designer's columns: quantity, price,
+// serial numbers. The sales-order and gift loaders (.SalesOrderLoading, .GiftProducts) name the bill grid's columns under another design's
 // names; those whose meaning is plain stand for the designer's column (the order's batch is the bill's ProductBatchID),
 // the rest are hidden columns of their own name at the end of the grid. The bill check's AMOUNT is the line Total
 // (as in the delivery-return twin) and its BATCH the BatchCode column. The special quantity-price scheme code is "SQP" beside its sibling code "MultiFOC".
