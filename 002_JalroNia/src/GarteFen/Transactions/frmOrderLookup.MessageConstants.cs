@@ -1,4 +1,4 @@
-// Names frmOrderLookup compares its last selected order's eat type with (not in the first commit); a string
+// Names frmOrderLookup compares its last selected order's eat type with; a string
 // constant holds its own name.
 namespace GarteFen.Transactions
 {
