@@ -88,7 +88,7 @@ BEGIN
 END
 GO
 
--- frmMain's transfer poll (SelectBTOBTINotification, frmMain.11.cs; nothing starts it): the branch transfers that wait
+-- frmMain's transfer poll (SelectBTOBTINotification, frmMain.MasterListMenus.cs; nothing starts it): the branch transfers that wait
 -- for the branch, out of another branch to it (BTO) and its own transfers in (BTI).
 CREATE PROCEDURE PrcBTIBTOSelect @pnBranchId BIGINT
 AS
@@ -103,7 +103,7 @@ BEGIN
 END
 GO
 
--- frmMain's approval panel (ShowPendingBTOAndOtherTrans, frmMain.12.cs): the branch transfers and stock transactions
+-- frmMain's approval panel (ShowPendingBTOAndOtherTrans, frmMain.PendingTransfers.cs): the branch transfers and stock transactions
 -- that wait for this branch. A branch transfer out (BTO) is a tb_InvTransactionMaster row of the sending branch with
 -- the receiving branch in RefBranchID; a transfer in (BTI) is the receiving branch's row. A voucher waits until
 -- p_AcceptOrRejectTransactions sets its ApprovalStatus (Accept or Reject).
@@ -187,7 +187,7 @@ BEGIN
 END
 GO
 
--- frmMain's in-transit panel (tmrInitiatedStockTransfer_Tick, frmMain.13.cs): the branch's temporary stock transfers
+-- frmMain's in-transit panel (tmrInitiatedStockTransfer_Tick, frmMain.GoodsAndCounterMenus.cs): the branch's temporary stock transfers
 -- (frmTempStockTransfer, saved as TempStockTransfer or 700) not yet accepted at the receiving end.
 CREATE PROCEDURE spr_GetStockTransferTransitlist @BRANCHID BIGINT, @EMPLOYEEID BIGINT = 0
 AS

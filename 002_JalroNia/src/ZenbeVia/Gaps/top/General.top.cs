@@ -1,7 +1,7 @@
 // Constants of ZenbeVia.General that the main menus (frmMain, frmMainGlobal) read and the first commit does not hold.
-// Value rule: the twin form's literal (frmMain.9's shortcut switch gives frmMainGlobal.11's codes, rights, messages and
-// arguments; frmMainGlobal.1x gives frmMain.14's menu rights and message procedures), else the constant's own name.
-// PRODUCTVERSIONNUMBER is the number frmMain.8 gives the product registration.
+// Value rule: the twin form's literal (frmMain.ShortcutKeys's shortcut switch gives frmMainGlobal.11's codes, rights, messages and
+// arguments; frmMainGlobal.1x gives frmMain.UserMessagesAndAlerts's menu rights and message procedures), else the constant's own name.
+// PRODUCTVERSIONNUMBER is the number frmMain.BranchAndCompanySwitch gives the product registration.
 namespace ZenbeVia
 {
     public static partial class General

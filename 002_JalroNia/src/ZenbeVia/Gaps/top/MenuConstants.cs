@@ -104,7 +104,7 @@ namespace ZenbeVia
 
     public static partial class ReportEnum
     {
-        // frmMain.7 opens the same balance sheet dialog with "BalanceSheet".
+        // frmMain.ReportMenus opens the same balance sheet dialog with "BalanceSheet".
         public const string BalanceSheet = "BalanceSheet";
     }
 
@@ -240,7 +240,7 @@ namespace ZenbeVia
 
     public static partial class AddonType
     {
-        // The refresh-all-branches menu that PARALLEL gates is enabled by this add-on in frmMain.2.
+        // The refresh-all-branches menu that PARALLEL gates is enabled by this add-on in frmMain.MenuVisibility.
         public const string PARALLEL = "RefreshAllInBranches";
         public const string CUSTOM = "CUSTOM";
         public const string NEW_COLLECTION_REPORT = "NEW_COLLECTION_REPORT";
@@ -263,7 +263,7 @@ namespace ZenbeVia
     {
         public static partial class CODE
         {
-            // frmMain.9 lets "SUP" and "ADM" into the logins that frmMainGlobal.11 guards with SALES and ADMIN.
+            // frmMain.ShortcutKeys lets "SUP" and "ADM" into the logins that frmMainGlobal.11 guards with SALES and ADMIN.
             public const string ADMIN = General.USERTYPE_ADMIN;
             public const string SALES = "SUP";
             public const string USER = "USER";

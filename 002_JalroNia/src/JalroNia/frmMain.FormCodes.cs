@@ -1,4 +1,4 @@
-// The master and voucher codes that frmMain's menu handlers (frmMain.11) read and the first commit does not hold.
+// The master and voucher codes that frmMain's menu handlers (frmMain.MasterListMenus) read.
 // Value rule: the literal that frmMainGlobal's handler of the same name passes in the same place; the account masters'
 // codes are the cases of Acc.frmMasterViewAdvanced, the list frmMain opens them in (its own codes differ from the global one's).
 namespace JalroNia
