@@ -1,4 +1,4 @@
-// Names frmDeliveryChallanGlobal reads and nothing declared. The entry separator is the "," the same code splits the
+// Names frmDeliveryChallanGlobal reads. The entry separator is the "," the same code splits the
 // joined ids on; FormName is the form's own name; the three option flags are off until something sets them; every
 // other string holds its own name (the grid-column names have no designer column of that name to take).
 namespace JalroNia.Inventory.Transactions
