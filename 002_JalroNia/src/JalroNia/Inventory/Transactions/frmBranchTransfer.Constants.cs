@@ -1,4 +1,4 @@
-// Names frmBranchTransfer reads and the first commit does not declare. Voucher types take the form's own literals
+// Names frmBranchTransfer reads. Voucher types take the form's own literals
 // (VOUCHERTYPE "BTO"/"BTI") or, for purchase and sales invoices, the model layer's ("PUR"/"SAL" in
 // InventoryTransactionMaster); the rest (messages, conversion targets, search criteria) take their names, the
 // default search criterion being the "Code" that ShowProductSearchPopupWindow defaults to.
