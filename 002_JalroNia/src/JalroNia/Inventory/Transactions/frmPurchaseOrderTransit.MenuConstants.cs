@@ -1,4 +1,4 @@
-// Constants the main menu (frmMain) reads on frmPurchaseOrderTransit and nothing declared. The voucher type
+// Constants the main menu (frmMain) reads on frmPurchaseOrderTransit. The voucher type
 // takes the literal frmMainGlobal's same handler passes ("PURCHASE ORDER").
 namespace JalroNia.Inventory.Transactions
 {
