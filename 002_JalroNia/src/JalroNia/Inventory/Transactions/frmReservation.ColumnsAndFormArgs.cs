@@ -1,4 +1,4 @@
-// Names frmReservation reads and nothing declared. Grid-column names take the Name of the designer column of
+// Names frmReservation reads. Grid-column names take the Name of the designer column of
 // dgvInventory they index (Product, Qty, Gross, NetValue, Total, ...); Cols is an enum whose names the code reads
 // with ToString; "Briterel ERP" and "Closed" are the literals the same/twin code uses for the caption and the
 // closed-year status; every other string holds its own name.
