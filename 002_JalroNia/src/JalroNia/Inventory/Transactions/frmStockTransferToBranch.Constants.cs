@@ -1,8 +1,8 @@
-// Names frmStockTransferToBranch reads and nothing declared. Voucher types and result columns take the literal the
+// Names frmStockTransferToBranch reads. Voucher types and result columns take the literal the
 // twin frmStockTransferToBranchSE uses in the same place ("STB", "PUR", "BTO", "OS", "GRN", "INVTRANSMASTERID",
 // "NARRATION", "REFERENCE", "Remarks", "ItemCode", "GUID", "T", its branch-ledger query); grid columns take the Name
 // of the designer column they index; the branch-to-office type is "BTO" as the form's own save compares; the product
-// information right is "ProductInfo" as frmSalesOrder checks; every other string holds its own name (rule 2), stored
+// information right is "ProductInfo" as frmSalesOrder checks; every other string holds its own name, stored
 // procedure parameters are "@" + the name, procedures are named as their constants.
 using System.Windows.Forms;
 
