@@ -1,4 +1,4 @@
-// Names frmTouchSalesGlobal reads and the first commit does not hold. Values: a grid-column name is the Name of
+// Names frmTouchSalesGlobal reads. Values: a grid-column name is the Name of
 // the designer column it indexes; where the twin frmTouchSales does the same step, its literal ("SAL"/"EDIT"
 // for the KSA cash/credit invoices, "VAT INVOICE", the direct-billing message, the table screen "TouchScreen");
 // where this form's own code compares the same value, that literal ("Cash"/"Card" settlement types and pay
