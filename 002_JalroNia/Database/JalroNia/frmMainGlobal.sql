@@ -125,7 +125,7 @@ BEGIN
 END
 GO
 
--- frmMainGlobal's transfer poll (SelectBTOBTINotification, frmMainGlobal.13.cs; nothing starts it): every branch
+-- frmMainGlobal's transfer poll (SelectBTOBTINotification, frmMainGlobal.MastersAndTransferPoll.cs; nothing starts it): every branch
 -- transfer out that waits (no synchronisation), or those that wait for the branch.
 CREATE PROCEDURE SP_BTI_OTIPENDINGNOTIFICATIONS_S
 AS
@@ -151,7 +151,7 @@ BEGIN
 END
 GO
 
--- frmMainGlobal's in-transit panel (frmMainGlobal.15.cs): as spr_GetStockTransferTransitlist (frmMain.sql), under
+-- frmMainGlobal's in-transit panel (frmMainGlobal.TransitAndStockAlerts.cs): as spr_GetStockTransferTransitlist (frmMain.sql), under
 -- the names its double-click reads.
 CREATE PROCEDURE Sales_BookingsFetchForTransitModeStockTransfer @BRANCHID BIGINT, @EMPLOYEEID BIGINT = 0
 AS
