@@ -1,4 +1,4 @@
-// Names frmPurchaseEstimatesGlobal reads and the first commit does not declare. A grid column takes the designer
+// Names frmPurchaseEstimatesGlobal reads. A grid column takes the designer
 // column that holds the same value (PCode, UnitPrice, SalesPrice, MinSalePrice, ExpDate, ManualBarcode, ...); the
 // pending-list values with no such column have hidden designer columns of their own (PO...). The pending-list
 // voucher types are the codes the form passes to LoadMultiPendingList ("PO", "GRE"); the product-type code joined
