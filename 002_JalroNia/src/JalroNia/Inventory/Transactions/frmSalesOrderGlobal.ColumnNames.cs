@@ -1,4 +1,4 @@
-// Members frmSalesOrderGlobal uses and nothing declared. Grid names take the designer column Name they index
+// Members frmSalesOrderGlobal uses. Grid names take the designer column Name they index
 // (BarcodeText is BarCode, ProductName is Product, Price is UnitPrice); the form-type codes are an enum read by
 // name; the other strings hold their own names. txtData_TextChanged, which the designer wires, does what the
 // twin forms' handlers do: the overlay box's text goes into the grid cell being edited.
