@@ -1,4 +1,4 @@
-// Names frmPurchaseOrdersGlobal reads and the first commit does not declare. Its designer hides its column names,
+// Names frmPurchaseOrdersGlobal reads. Its designer hides its column names,
 // so a grid-column constant takes the name the twin frmPurchaseOrders gives the same designer column (PCode,
 // Product, Qty, UnitPrice, ...; the minimum sale price a hidden MinSalePrice column as in frmPurchaseInvoice); the
 // product list's name column is "NAME" as the form fills it; the next-column direction is the grid's own "R".
