@@ -1,4 +1,4 @@
-// Names frmPurchaseOrders reads and the first commit does not declare. Grid columns point at the designer column
+// Names frmPurchaseOrders reads. Grid columns point at the designer column
 // that holds the same value (PCode for the product code, RefBranchID for the source branch, UnitPrice for the
 // vendor rate, ...); the pending-order result columns take the names the form's other load of the same procedure
 // reads (PRODUCTCODE, PENDINGQTY, ...). The menu constants take the menu's text and the form's own voucher-type
