@@ -1,4 +1,4 @@
-// Members frmSalesDiscount uses and nothing declared. The flags and RefreshCombo are as the twin forms have them
+// Members frmSalesDiscount uses. The flags and RefreshCombo are as the twin forms have them
 // (frmGoodsDelivery's Constructor and IsRowEdit fields, frmSalesQuotationGlobal's RefreshCombo); the log names are
 // an enum read by name; FormFileName is the form's own name; the TType holds its own name.
 namespace JalroNia.Inventory.Transactions
