@@ -1,4 +1,4 @@
-// Column names frmTempStockTransfer reads through constants the first commit does not declare. A constant that
+// Column names frmTempStockTransfer reads through constants. A constant that
 // indexes dgvInventory takes the Name of its designer column; PBBarcode/PBItemCode take the batch list's columns
 // (BarCode, PCode, as frmStockAdjusters reads the same GetProductBatches list); a constant that also names a
 // DataView column takes its own name (PRODUCTCODE as the form's own "PRODUCTCODE" filter). The line's numbers, cost
