@@ -1,4 +1,4 @@
-// Constants frmEditSalesReceipt reads and nothing declared. Voucher types take the values its twin
+// Constants frmEditSalesReceipt reads. Voucher types take the values its twin
 // frmSalesReceipt compares the same "VoucherType" column against ("Sales", "SalesReturn"), the others
 // their own names; the messages take the twin's texts ("Data Has Not Saved !" under "Message").
 namespace JalroNia.Inventory.Transactions
