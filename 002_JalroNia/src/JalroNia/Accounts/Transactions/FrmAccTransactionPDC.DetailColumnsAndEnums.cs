@@ -1,5 +1,5 @@
-// Names loadAccTransactionDetails (FrmAccTransactionPDC.6.cs) reads and neither the first commit nor the designer
-// holds: the detail-grid columns it fills (each named as its field; the designer's grid has none of them, so they
+// Names loadAccTransactionDetails (FrmAccTransactionPDC.DetailLoading.cs) reads and the designer does not
+// hold: the detail-grid columns it fills (each named as its field; the designer's grid has none of them, so they
 // stand outside it) and the voucher type, Dr/Cr side and cheque status names it compares by their enum names.
 namespace JalroNia.Accounts.Transactions
 {
