@@ -1,4 +1,4 @@
-// Names frmTaxOnExpensesTransaction reads and the first commit does not hold. The grid-column constants take the
+// Names frmTaxOnExpensesTransaction reads. The grid-column constants take the
 // designer's column Names they index; the voucher type names (Request) hold their own names, and its date format
 // is the one the other voucher forms show cheque dates in (General.GetDateFormat()); the audit action names take
 // what the twin voucher forms log in the same place (FrmAccTransactionBank's print, frmAccTransaction's load).
