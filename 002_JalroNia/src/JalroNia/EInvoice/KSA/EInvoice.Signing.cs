@@ -1,4 +1,4 @@
-// Members of the KSA e-invoice that EInvoice.cs and EInvoiceKSA.cs call and the first commit does not hold:
+// Members of the KSA e-invoice that EInvoice.cs and EInvoice.InvoiceXml.cs call:
 // the template update, the phase-2 signing (invoice hash, ECDSA signature, XAdES block in the UBL extension)
 // and the TLV QR code. The steps follow ZATCA's published e-invoice security features standard.
 using System;
