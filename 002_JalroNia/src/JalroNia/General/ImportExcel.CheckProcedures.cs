@@ -1,4 +1,4 @@
-// The "check by name" procedures ImportExcel calls; not in the first commit. Value rule: a procedure is named as
+// The "check by name" procedures ImportExcel calls. Value rule: a procedure is named as
 // its constant.
 namespace JalroNia.General
 {
