@@ -1,5 +1,5 @@
-// The encoded report and form codes frmEmployeeDocuments passes through ZenbeVia.General.Base64Decode; not in the
-// first commit. They are hidden strings: each holds the Base64 form of its placeholder ("<name>"), never the text.
+// The encoded report and form codes frmEmployeeDocuments passes through ZenbeVia.General.Base64Decode. They
+// are hidden strings: each holds the Base64 form of its placeholder ("<name>"), never the text.
 namespace JalroNia.HR.GridViewReports
 {
     public partial class frmEmployeeDocuments
