@@ -1,4 +1,4 @@
-// Names the GST invoice's pieces read and nothing declared: grid-column names (the designer's column
+// Names the GST invoice's pieces read: grid-column names (the designer's column
 // Name where the grid has that column, else the constant's own name), form codes and database ids
 // (their own names).
 namespace JalroNia.Inventory.Transactions
