@@ -1,4 +1,4 @@
-// Grid-column names frmGoodsDelivery reads and nothing declared. dgvInventory names take the designer column
+// Grid-column names frmGoodsDelivery reads. dgvInventory names take the designer column
 // Name they index (mPName is Product, mBARCODE is BarCode, mUnitPrice is UnitPrice, mPBARCODE the Qty cell that
 // takes the default quantity "1"); dgvProductBatches names the column the twin forms read from the same batch
 // table (ProductID, ProductName), else the name after the PBC_ prefix.
