@@ -1,4 +1,4 @@
-// Names frmGoodsReceiptNoteGlobal reads and the first commit does not declare; an enum member's name is the
+// Names frmGoodsReceiptNoteGlobal reads; an enum member's name is the
 // grid column name its ToString() gives, a message's value is its name.
 namespace JalroNia.Inventory.Transactions
 {
