@@ -1,4 +1,4 @@
-// Grid-column, table-column, message and procedure names frmOpeningStock reads and the first commit does not declare.
+// Grid-column, table-column, message and procedure names frmOpeningStock reads.
 // Values: the literal the form itself or a twin uses for the same cell (frmStockAdjusters, frmOpeningStockGlobal), else the name itself.
 namespace JalroNia.Inventory.Transactions
 {
