@@ -1,4 +1,4 @@
-// Names the purchase invoice (global) pieces read and nothing declared. Grid columns: the designer's column of
+// Names the purchase invoice (global) pieces read. Grid columns: the designer's column of
 // dgvInventory where the grid has one for the same value, else a column the grid does not show holding its own
 // name; column-name constants likewise; other constants hold their own names unless the code gives the value (noted).
 using System.Windows.Forms;
@@ -8,7 +8,7 @@ namespace JalroNia.Inventory.Transactions
     public partial class frmPurchaseInvoicesGlobal
     {
         /// <summary>
-        /// Stands in for the hidden text table the second designer piece reads by key (a hash): it returns a
+        /// Stands in for the hidden text table InitializeComponent reads by key (a hash): it returns a
         /// placeholder made from the key, never the text; nothing decodes. Distinct keys give distinct names.
         /// </summary>
         private static string I18N(string key)
