@@ -1,4 +1,4 @@
-// Names frmSalesQuotation reads and nothing declared. The enumPSReport grid names hold their own names (the
+// Names frmSalesQuotation reads. The enumPSReport grid names hold their own names (the
 // designer's column names are hidden strings, so there is no plain name to take). The dgvInvCol columns the line
 // calculation uses are the designer columns under the names this code gives them: the quantity times rate cell is
 // Gross, the amount after discount NetValue, the amount with tax Total, its per-unit rate RatePlusTax, the delete,
