@@ -1,4 +1,4 @@
-// Constants frmSalesReceiptsNew reads and nothing declared; each string takes its own name as value
+// Constants frmSalesReceiptsNew reads; each string takes its own name as value
 // (no literal in the code compares the same thing).
 namespace JalroNia.Inventory.Transactions
 {
