@@ -1,4 +1,4 @@
-// Names the sales return's pieces read and nothing declared. Grid columns (the designer gives the grid
+// Names the sales return's pieces read. Grid columns (the designer gives the grid
 // none): columns the grid does not show, named as the product field their Name is read as (the
 // constant's name without "Col"). Other constants hold their own names.
 using System.Windows.Forms;
