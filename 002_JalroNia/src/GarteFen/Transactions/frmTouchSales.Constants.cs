@@ -1,4 +1,4 @@
-// Names frmTouchSales reads and the first commit does not hold. Values: a string constant holds its own name,
+// Names frmTouchSales reads. Values: a string constant holds its own name,
 // except where the code gives one: the card type column is the privilege card model's "CardType"; the seat
 // and number splitters and the settings folder are what the twin frmTouchSalesGlobal uses for the same steps;
 // a code used as a number is an enum, values in order.
