@@ -1,4 +1,4 @@
-// Names frmPOS reads and the first commit does not hold. Values: a grid-column name is the Name of the designer
+// Names frmPOS reads. Values: a grid-column name is the Name of the designer
 // column it indexes (MRP), else its own name; a procedure is named as its constant and its parameters are "@" +
 // the name; a string constant holds its own name; the authentication action codes are numbers, in order.
 // PosCols/PosSettings: the voucher and customer types are the literals the sibling pieces compare ("SINV", "RETAIL"),
