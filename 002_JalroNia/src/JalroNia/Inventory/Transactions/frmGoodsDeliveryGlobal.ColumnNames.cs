@@ -1,4 +1,4 @@
-// Names frmGoodsDeliveryGlobal reads and nothing declared. IND holds grid-column names, each the Name of the
+// Names frmGoodsDeliveryGlobal reads. IND holds grid-column names, each the Name of the
 // dgvInventory designer column it indexes (Quantity is Qty, CostPerItem is Cost, QtyInNos the AdjQty cell saved as
 // AdjQty, ...). GCF21 is the form's hidden string table: like the HiddenStrings stand-in it returns a placeholder
 // made from the number, never the text.
