@@ -1,4 +1,4 @@
-// Names frmSalesEstimateGlobal reads and nothing declared. The inv_ grid names take the Name of the dgvInventory
+// Names frmSalesEstimateGlobal reads. The inv_ grid names take the Name of the dgvInventory
 // designer column they index (Qty, Stock, SalesPrice, MRP); the sync texts are what the twin frmSalesOrderGlobal
 // shows and sets in the same place (its busy message, SYNCSTATUS "1"); every other string holds its own name
 // (procedures are named as their constants, as in ZenbeVia/ProcedureNames.cs).
