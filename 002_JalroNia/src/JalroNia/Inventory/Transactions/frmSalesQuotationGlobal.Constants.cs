@@ -1,4 +1,4 @@
-// Names frmSalesQuotationGlobal reads and nothing declared. The party-search values are the literals
+// Names frmSalesQuotationGlobal reads. The party-search values are the literals
 // frmSalesBooking sets on the same lookup ("SUNDRY DEBTORS", "SALES ACCOUNT"); the others hold their own names.
 namespace JalroNia.Inventory.Transactions
 {
