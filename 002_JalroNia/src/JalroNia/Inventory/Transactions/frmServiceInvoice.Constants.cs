@@ -1,4 +1,4 @@
-// Members frmServiceInvoice calls and nothing declared. The party-search values follow frmSalesBooking's
+// Members frmServiceInvoice calls. The party-search values follow frmSalesBooking's
 // literal ("SUNDRY DEBTORS") or their own names; the action text follows this form's other SaveUserActions
 // calls ("Voucher Type:... FormType:... (" before the voucher number).
 namespace JalroNia.Inventory.Transactions
