@@ -1,4 +1,4 @@
-// Names frmServiceInvoiceGlobal reads and nothing declared. Grid-column names take the Name of the designer column
+// Names frmServiceInvoiceGlobal reads. Grid-column names take the Name of the designer column
 // of dgvInventory they index (iBARCODE is BarCode, iCID the UnitID cell the price-category discount takes, the
 // Inv_Detail rate column UnitPrice, ...); one with no such column holds its own name (Inv_Detail's, as in a typed
 // data table, without the "Column" suffix). The unique-code prefixes are the "0" the twin forms put before a number
