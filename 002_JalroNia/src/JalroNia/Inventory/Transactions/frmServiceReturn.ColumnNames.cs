@@ -1,4 +1,4 @@
-// Table and column names frmServiceReturn reads its grid cells and data rows by and nothing declared; a name
+// Table and column names frmServiceReturn reads its grid cells and data rows by; a name
 // holds itself (the same code reads "Qty", "UnitID" and "InvRemark" rows by their plain names).
 namespace JalroNia.Inventory.Transactions
 {
