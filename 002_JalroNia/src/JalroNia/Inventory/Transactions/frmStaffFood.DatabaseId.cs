@@ -1,4 +1,4 @@
-// The database id frmStaffFood compares DBID_VALUE against to fix the salesman, not declared; it holds its own name.
+// The database id frmStaffFood compares DBID_VALUE against to fix the salesman; it holds its own name.
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmStaffFood
