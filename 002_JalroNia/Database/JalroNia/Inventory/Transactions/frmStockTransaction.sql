@@ -1,4 +1,4 @@
--- frmStockTransaction (txtILRRefNo_KeyUp, frmStockTransaction.7.cs): the item load requests (StockTransferIn vouchers,
+-- frmStockTransaction (txtILRRefNo_KeyUp, frmStockTransaction.LoadRequests.cs): the item load requests (StockTransferIn vouchers,
 -- saved by frmVANItemLoadRequestGlobal) already entered under a reference number, with their state: issued once a
 -- stock transfer was made against it (POL_SP_Sel_InsertConvertedILRSTTransactions), else pending.
 CREATE PROCEDURE spGETILRINFO @REFNO NVARCHAR(50), @BRANCHID BIGINT, @COMPANYID NVARCHAR(10) = '1'

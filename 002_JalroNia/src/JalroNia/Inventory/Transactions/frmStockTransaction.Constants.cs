@@ -1,4 +1,4 @@
-// Names frmStockTransaction and frmMain read from it and the first commit does not declare (helper stk).
+// Names frmStockTransaction and frmMain read from it.
 // Values: the voucher type names TransactionInvoker opens the voucher forms under, the status "Accepted"
 // frmsSalesToDamage passes to AcceptOrRejectTransactions; else a string constant holds its own name.
 namespace JalroNia.Inventory.Transactions
