@@ -1,4 +1,4 @@
-// Members of EGSCertifiacate that the KSA e-invoice signing (EInvoice.cs) reads and the first commit does not hold.
+// Members of EGSCertifiacate that the KSA e-invoice signing (EInvoice.cs) reads.
 using System.Linq;
 
 namespace JalroNia.EInvoice.KSA
