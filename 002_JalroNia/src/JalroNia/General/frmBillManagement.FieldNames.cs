@@ -1,4 +1,4 @@
-// The procedure parameter and column names frmBillManagement reads; not in the first commit.
+// The procedure parameter and column names frmBillManagement reads.
 // Value rule: each is named as its constant (the form writes its other parameters without "@" too).
 namespace JalroNia.General
 {
