@@ -1,4 +1,4 @@
-// The report, form and grid codes frmSalaryReport casts to int; not in the first commit.
+// The report, form and grid codes frmSalaryReport casts to int.
 // Value rule: codes used as numbers are enums, values in order.
 namespace JalroNia.HR.GridViewReports
 {
