@@ -1,4 +1,4 @@
-// Text lookup frmSalesView calls and nothing declared: a key is looked up in the application's
+// Text lookup frmSalesView calls: a key is looked up in the application's
 // resources and shown as the key itself where no such resource exists.
 namespace JalroNia.Inventory.Transactions
 {
