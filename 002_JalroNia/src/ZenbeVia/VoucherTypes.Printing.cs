@@ -1,5 +1,5 @@
-// Voucher type codes PrintTrans compares its voucher type against (ZenbeVia.VoucherTypes, not in the first
-// commit; helper acc's part); a string constant holds its own name (rule 2).
+// Voucher type codes PrintTrans compares its voucher type against (ZenbeVia.VoucherTypes);
+// a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class VoucherTypes

@@ -1,8 +1,8 @@
 // Voucher type names FrmAccTransactionBank switches and compares its VOUCHERTYPE on (ZenbeVia.Data.VoucherTypeConstants
-// and ZenbeVia.DevComponents.ComboBoxItems, not in the first commit). A value is the literal the form itself compares
+// and ZenbeVia.DevComponents.ComboBoxItems). A value is the literal the form itself compares
 // the same voucher type against ("CASHPAYMENT", "CASHRECEIPT", "BankPayment", "BankReceipt", "Purchase", "Sales",
 // "RECEIPT", "PAYMENT", "Contra", "JournalVoucher", "JOURNALVOUCHER"; "ACCTRANS" is the edit-mode TType it sets),
-// else its own name (rule 2).
+// else its own name.
 namespace ZenbeVia.Data
 {
     public static partial class VoucherTypeConstants

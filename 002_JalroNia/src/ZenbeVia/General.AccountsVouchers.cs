@@ -1,4 +1,4 @@
-// ZenbeVia.General and Settings members the accounts vouchers read and nothing declared (helper acc).
+// ZenbeVia.General and Settings members the accounts vouchers read.
 // COUNTERCASHLEDGERCODE and POSTerminalMessage take what the twin FrmAccTransactionPDC.SetupGarvitorPOSReceipts
 // writes in their place ("BH-POS", "Counter No"); STOREID is a session value like COUNTERNAME and starts empty.
 namespace ZenbeVia

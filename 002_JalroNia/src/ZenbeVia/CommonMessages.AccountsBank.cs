@@ -1,5 +1,5 @@
-// Message texts FrmAccTransactionBank shows through ZenbeVia.CommonMessages and ZenbeVia.MessageRepository and
-// nothing declared; each holds its own name (no literal in the code gives the text).
+// Message texts FrmAccTransactionBank shows through ZenbeVia.CommonMessages and ZenbeVia.MessageRepository;
+// each holds its own name (no literal in the code gives the text).
 namespace ZenbeVia
 {
     public static partial class CommonMessages

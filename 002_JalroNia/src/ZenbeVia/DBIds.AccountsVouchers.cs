@@ -1,5 +1,5 @@
 // Database IDs the accounts vouchers compare General.DBID_VALUE against (ZenbeVia.DBIds and
-// ZenbeVia.DatabaseEnviNames, not in the first commit); a string constant holds its own name (rule 2).
+// ZenbeVia.DatabaseEnviNames); a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class DBIds

@@ -1,5 +1,5 @@
-// Voucher type names frmAccTransaction compares its string VoucherType against (ZenbeVia.VoucherType, not in
-// the first commit); a string constant holds its own name (rule 2).
+// Voucher type names frmAccTransaction compares its string VoucherType against (ZenbeVia.VoucherType);
+// a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class VoucherType

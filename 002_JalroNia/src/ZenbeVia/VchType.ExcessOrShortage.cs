@@ -1,5 +1,5 @@
-// Voucher type names frmExcessOrShortageTransactions reads from ZenbeVia.VchType (helper top writes the class's
-// other members) and the action names it logs (ZenbeVia.Actions); a string constant holds its own name (rule 2).
+// Voucher type names frmExcessOrShortageTransactions reads from ZenbeVia.VchType
+// and the action names it logs (ZenbeVia.Actions); a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class VchType

@@ -1,5 +1,5 @@
-// Voucher type names frmAccTransaction switches its VOUCHERTYPE on (ZenbeVia.clsVoucherType, not in the first
-// commit); a string constant holds its own name (rule 2).
+// Voucher type names frmAccTransaction switches its VOUCHERTYPE on (ZenbeVia.clsVoucherType);
+// a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class clsVoucherType

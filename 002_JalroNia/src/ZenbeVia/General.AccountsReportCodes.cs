@@ -1,5 +1,5 @@
-// Report, grid and procedure codes the accounts report views read and nothing declared: codes used as numbers are
-// enums (values in order); string codes hold their own names, a procedure is named as its constant (rule 2).
+// Report, grid and procedure codes the accounts report views read: codes used as numbers are
+// enums (values in order); string codes hold their own names, a procedure is named as its constant.
 namespace ZenbeVia
 {
     public static partial class General
