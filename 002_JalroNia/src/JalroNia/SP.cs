@@ -1,4 +1,4 @@
-// Codes, procedure and parameter names that frmEmployeeDetailsView reads from JalroNia.SP; not in the first commit.
+// Codes, procedure and parameter names that frmEmployeeDetailsView reads from JalroNia.SP.
 // Value rule: a code or procedure is named as its constant, a parameter is "@" + its name.
 namespace JalroNia
 {

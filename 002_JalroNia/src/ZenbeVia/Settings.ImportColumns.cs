@@ -1,5 +1,5 @@
-// Column/parameter names, procedure names and codes of ZenbeVia.Settings that ImportExcel reads; not in the first
-// commit. Value rule: each is named as its constant (ImportExcel passes them to ZenbeVia.DB as they are).
+// Column/parameter names, procedure names and codes of ZenbeVia.Settings that ImportExcel reads.
+// Value rule: each is named as its constant (ImportExcel passes them to ZenbeVia.DB as they are).
 namespace ZenbeVia
 {
     public static partial class Settings

@@ -1,4 +1,4 @@
-// Action texts ImportExcel logs through SaveUserActions; not in the first commit. Value rule: each its name.
+// Action texts ImportExcel logs through SaveUserActions. Value rule: each its name.
 namespace ZenbeVia
 {
     public static partial class HelpFormCodes

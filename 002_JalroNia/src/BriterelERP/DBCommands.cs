@@ -1,4 +1,4 @@
-// Stored-procedure names that frmOnlinePaidService passes to ZenbeVia.DB; not in the first commit.
+// Stored-procedure names that frmOnlinePaidService passes to ZenbeVia.DB.
 // Value rule: a procedure is named as its constant.
 namespace BriterelERP
 {

@@ -1,4 +1,4 @@
-// Kitchen print types that KitchenPrint compares the queued PrintType against; not in the first commit.
+// Kitchen print types that KitchenPrint compares the queued PrintType against.
 // Values: "KOT" as the print queue's callers write it, the others their name (the print layouts KitchenPrint names).
 namespace Attributes_SSENTERPRISE
 {

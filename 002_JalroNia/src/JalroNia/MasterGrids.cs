@@ -1,5 +1,5 @@
-// The list codes JalroNia.General.frmMasterView switches its FormCode on, and the search columns it preselects;
-// not in the first commit. Value rule: the name, upper-cased for the list codes, because the view compares
+// The list codes JalroNia.General.frmMasterView switches its FormCode on, and the search columns it preselects.
+// Value rule: the name, upper-cased for the list codes, because the view compares
 // them against FormCode.ToUpper() (its own comment says they must be upper-case).
 // BranchList (the view's branch list) and FormsList (its Add/Edit opening the branch form frmBranch) are the one list
 // that frmMain's Branch Settings menu opens with the code "MASTER".

@@ -1,4 +1,4 @@
-// Form code, voucher type names and message caption that frmDepreciationProcessing reads; not in the first commit.
+// Form code, voucher type names and message caption that frmDepreciationProcessing reads.
 // Values: the journal voucher's type is "JV", as the accounts forms set AccTransactionMaster.VoucherType; the
 // others their name.
 namespace BriterelClasses

@@ -1,5 +1,5 @@
-// Table names passed as the voucher type of ZenbeVia.General.getLastVoucherNumber (frmLeaveEntry); not in the
-// first commit. Value rule: the table is named as its class (its key column is EmpLeaveEntryMasterID).
+// Table names passed as the voucher type of ZenbeVia.General.getLastVoucherNumber (frmLeaveEntry).
+// Value rule: the table is named as its class (its key column is EmpLeaveEntryMasterID).
 namespace ZenbeVia
 {
     public static partial class DataBaseTables

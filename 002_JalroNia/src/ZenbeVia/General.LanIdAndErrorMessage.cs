@@ -1,4 +1,4 @@
-// Members of ZenbeVia.General that the General/HR/production forms read and the first commit does not declare.
+// Members of ZenbeVia.General that the General/HR/production forms read.
 // Strings named only by their constant take their name as value.
 using System.Linq;
 using System.Net;
