@@ -1,5 +1,5 @@
-// ZenbeVia.Settings.InventorySettings members the global sales invoice reads and nothing declared (helper grn).
-// Settings a user sets are empty until set; the message holds its own name (rule 2).
+// ZenbeVia.Settings.InventorySettings members the global sales invoice reads.
+// Settings a user sets are empty until set; the message holds its own name.
 namespace ZenbeVia
 {
     public static partial class Settings

@@ -1,4 +1,4 @@
-// ZenbeVia.Windows.Forms.DataGridView member the delivery return sets and nothing declared (helper grn).
+// ZenbeVia.Windows.Forms.DataGridView member the delivery return sets.
 namespace ZenbeVia.Windows.Forms
 {
     public partial class DataGridView

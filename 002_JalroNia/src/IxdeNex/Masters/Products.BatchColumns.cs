@@ -1,5 +1,5 @@
 // Columns of Products.GetProductBatches' result (Sp_P_T_POS_GetProductsBatches) that the goods receipt note hides
-// by name; frmProductionGoodsRequest hides the same two of that result as "ID" and "ProductID" (rule 1). (helper grn)
+// by name; frmProductionGoodsRequest hides the same two of that result as "ID" and "ProductID".
 using System.Data;
 
 namespace IxdeNex.Masters

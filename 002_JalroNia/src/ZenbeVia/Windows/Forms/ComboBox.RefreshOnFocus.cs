@@ -1,4 +1,4 @@
-// ZenbeVia.Windows.Forms.ComboBox member the delivery return's designer sets and nothing declared (helper grn).
+// ZenbeVia.Windows.Forms.ComboBox member the delivery return's designer sets.
 namespace ZenbeVia.Windows.Forms
 {
     public partial class ComboBox

@@ -1,4 +1,4 @@
-// Members of the free-quantity offer model that the global sales invoice reads and nothing declared (helper grn):
+// Members of the free-quantity offer model that the global sales invoice reads:
 // the grid row an offer was applied on and whether a multi-offer was applied there. Nothing sets them yet, so an
 // offer reads as not applied (row 0, false).
 namespace JalroNia.Inventory.Transactions.Class
