@@ -1,4 +1,4 @@
-// Saved-layout codes and titles of the DevExpress inventory reports (not in the first commit). Value: the name.
+// Saved-layout codes and titles of the DevExpress inventory reports. Value: the name.
 namespace ZenbeVia
 {
     public static partial class GridDevExpViewCodes

@@ -1,4 +1,4 @@
-// Report types the stock report compares its ReportType with (not in the first commit). Value: the name.
+// Report types the stock report compares its ReportType with. Value: the name.
 namespace ZenbeVia
 {
     public static partial class ReportTypes

@@ -1,4 +1,4 @@
-// ZenbeVia.General members the inventory masters and reports read that the first commit does not declare.
+// ZenbeVia.General members the inventory masters and reports read.
 // Values: what the code gives (VCH_FORM3 = "" as the register's "no form filter", the menus' register codes), else
 // the name (VT_ names without the prefix); EN_Datetimeformat goes through the hidden-string decoder, so it is a placeholder.
 namespace ZenbeVia

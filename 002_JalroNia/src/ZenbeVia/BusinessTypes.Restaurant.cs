@@ -1,4 +1,4 @@
-// Business type names the code compares MainSettings.BusinessType against (not in the first commit).
+// Business type names the code compares MainSettings.BusinessType against.
 // Values: the literal the code compares the same setting with (frmMainGlobal: "RESTAURANT").
 namespace ZenbeVia
 {

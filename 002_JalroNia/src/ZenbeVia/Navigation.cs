@@ -1,5 +1,5 @@
-// User-right and layout codes of the inventory screens the inventory status report checks (not in the first
-// commit). Value: the name.
+// User-right and layout codes of the inventory screens the inventory status report checks.
+// Value: the name.
 namespace ZenbeVia
 {
     public static partial class Navigation

@@ -1,4 +1,4 @@
-// Document types and report/control/grid codes the inventory report dialogs use (not in the first commit).
+// Document types and report/control/grid codes the inventory report dialogs use.
 // Values: DocType.Purchase is the voucher type the GST dialog compares with ("Purchase"); the rest hold their names.
 namespace ZenbeVia
 {

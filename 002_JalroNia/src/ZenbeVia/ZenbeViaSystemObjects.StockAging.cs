@@ -1,4 +1,4 @@
-// Report codes and procedure names the stock aging report uses (not in the first commit).
+// Report codes and procedure names the stock aging report uses.
 // Values: the name (a procedure is named as its constant).
 namespace ZenbeVia
 {

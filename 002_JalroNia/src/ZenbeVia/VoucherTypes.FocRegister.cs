@@ -1,4 +1,4 @@
-// Voucher type codes and texts the FOC register dialog uses (not in the first commit).
+// Voucher type codes and texts the FOC register dialog uses.
 // Values: the codes are what the dialog reads back from its own items ("1: ...", "2: ..." split at ':');
 // the texts hold their names.
 namespace ZenbeVia

@@ -1,4 +1,4 @@
-// Grid view codes on ZenbeVia.Windows.Forms.DataGridView that the inventory masters set (not in the first commit).
+// Grid view codes on ZenbeVia.Windows.Forms.DataGridView that the inventory masters set.
 // Values: the name (no code gives one).
 namespace ZenbeVia.Windows.Forms
 {

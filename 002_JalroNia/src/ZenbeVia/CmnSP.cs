@@ -1,4 +1,4 @@
-// Stored-procedure and parameter names the month-wise sales report passes to ZenbeVia.DB (not in the first commit).
+// Stored-procedure and parameter names the month-wise sales report passes to ZenbeVia.DB.
 // Values as ZenbeVia/ProcedureNames.cs: a parameter is "@" + the name after PARA_, a procedure is named as its constant.
 namespace ZenbeVia
 {

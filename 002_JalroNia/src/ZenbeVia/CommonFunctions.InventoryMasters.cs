@@ -1,4 +1,4 @@
-// Shared helpers and names the inventory masters read from CommonFunctions (not in the first commit).
+// Shared helpers and names the inventory masters read from CommonFunctions.
 // Values: a string constant's value is its name; the DataError handler does what the forms' own handlers do.
 using System.Windows.Forms;
 
