@@ -1,4 +1,4 @@
-// ZenbeVia.General members the KSA e-invoice (JalroNia/EInvoice/KSA/EInvoice.cs) reads and nothing declared (helper ksa).
+// ZenbeVia.General members the KSA e-invoice (JalroNia/EInvoice/KSA/EInvoice.cs) reads.
 namespace ZenbeVia
 {
     public static partial class General
