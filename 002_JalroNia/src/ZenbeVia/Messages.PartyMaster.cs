@@ -1,4 +1,4 @@
-// Message texts the party master (frmNewParties) shows through ZenbeVia.Messages and nothing declared; each
+// Message texts the party master (frmNewParties) shows through ZenbeVia.Messages; each
 // holds its own name (no literal in the code gives the text).
 namespace ZenbeVia
 {

@@ -1,5 +1,5 @@
-// Helper frmNewParties calls for the folder the program runs from (where it keeps its Documents folder) and
-// nothing declared: the application's startup path.
+// Helper frmNewParties calls for the folder the program runs from (where it keeps its Documents folder):
+// the application's startup path.
 namespace ZenbeVia
 {
     public static partial class BriterelFunctions

@@ -1,4 +1,4 @@
-// Members frmMonthWiseInventorySummary reads to pick its grid's design code and nothing declared: the grid's
+// Members frmMonthWiseInventorySummary reads to pick its grid's design code: the grid's
 // index (0 unless a form sets it) and the code made from it, under which DataGridView stores its design.
 namespace ZenbeVia.Windows.Forms
 {

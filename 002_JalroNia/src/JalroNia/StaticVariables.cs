@@ -1,5 +1,5 @@
 // The static holder two report forms (frmWarehouseStockAlert, JobTrackDisplayReport) hand themselves to as they
-// are built; nothing declared it. It keeps the form being built as the one its static variables refer to.
+// are built. It keeps the form being built as the one its static variables refer to.
 namespace JalroNia
 {
     public static partial class StaticVariables
