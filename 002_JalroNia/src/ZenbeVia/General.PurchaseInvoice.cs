@@ -1,5 +1,5 @@
 // Members of ZenbeVia.General, ZenbeVia.Settings and small ZenbeVia constant classes that the purchase invoice and
-// purchase return (global) forms read and nothing declared. Values: what the code gives where it gives one, else
+// purchase return (global) forms read. Values: what the code gives where it gives one, else
 // the member's own name.
 namespace ZenbeVia
 {
