@@ -1,5 +1,5 @@
-// Codes frmPurchaseOrdersGlobal hands on (helper po). Print layouts: a layout's RepToUse is the design-type suffix
-// PrintTrans joins to the template name, holding its name (rule 2). Edit-lock types: the values the twin
+// Codes frmPurchaseOrdersGlobal hands on. Print layouts: a layout's RepToUse is the design-type suffix
+// PrintTrans joins to the template name, holding its name. Edit-lock types: the values the twin
 // frmPurchaseOrders sets on InventoryTransactionMaster.TType in the same place ("O" on delete, "E" on edit).
 namespace BriterelPrint
 {

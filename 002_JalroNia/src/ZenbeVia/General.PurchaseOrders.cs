@@ -1,5 +1,5 @@
-// Members of ZenbeVia.General and Settings that the purchase order/estimate forms read and the first commit does
-// not declare (helper po). A database ID code holds its name (the forms compare DBID_VALUE with it); the rest is
+// Members of ZenbeVia.General and Settings that the purchase order/estimate forms read.
+// A database ID code holds its name (the forms compare DBID_VALUE with it); the rest is
 // noted beside each member.
 namespace ZenbeVia
 {

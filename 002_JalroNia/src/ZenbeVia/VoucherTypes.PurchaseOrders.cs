@@ -1,4 +1,4 @@
-// Voucher type codes the purchase order/estimate forms switch on (helper po); a code holds its own name (rule 2).
+// Voucher type codes the purchase order/estimate forms switch on; a code holds its own name.
 namespace ZenbeVia
 {
     public static partial class VoucherTypes

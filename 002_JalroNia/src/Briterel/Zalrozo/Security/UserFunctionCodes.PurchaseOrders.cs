@@ -1,4 +1,4 @@
-// Action and form codes frmPurchaseOrders logs its voucher loads under (helper po); a code holds its name (rule 2).
+// Action and form codes frmPurchaseOrders logs its voucher loads under; a code holds its name.
 namespace Briterel.Zalrozo.Security
 {
     public static partial class UserFunctionCodes
