@@ -1,4 +1,4 @@
-// CommonFunctions.NoNull, which frmTouchSales reads a voucher number through (not in the first commit).
+// CommonFunctions.NoNull, which frmTouchSales reads a voucher number through.
 namespace ZenbeVia
 {
     public static partial class CommonFunctions

@@ -1,4 +1,4 @@
-// Add-on codes the POS forms check (not in the first commit); a string constant holds its own name.
+// Add-on codes the POS forms check; a string constant holds its own name.
 namespace JalroNia.General
 {
     public partial class Addons

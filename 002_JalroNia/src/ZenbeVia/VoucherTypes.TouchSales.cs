@@ -1,4 +1,4 @@
-// Voucher type frmTouchSalesGlobal keeps order mode for (not in the first commit); a string constant holds its
+// Voucher type frmTouchSalesGlobal keeps order mode for; a string constant holds its
 // own name.
 namespace ZenbeVia
 {

@@ -1,5 +1,5 @@
-// Weighing-scale barcode layouts frmTouchSales compares Settings.InventorySettings.WeighingScaleBarcodeType with
-// (not in the first commit); values are the literals its twin frmTouchSalesGlobal compares in the same order.
+// Weighing-scale barcode layouts frmTouchSales compares Settings.InventorySettings.WeighingScaleBarcodeType with.
+// Values are the literals its twin frmTouchSalesGlobal compares in the same order.
 namespace ZenbeVia
 {
     public static partial class Settings

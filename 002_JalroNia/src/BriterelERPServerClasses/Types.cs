@@ -1,4 +1,4 @@
-// Voucher types frmTouchSalesGlobal loads a bill under (BriterelERPServerClasses.Types, not in the first commit);
+// Voucher types frmTouchSalesGlobal loads a bill under (BriterelERPServerClasses.Types);
 // values are the literals frmTouchSalesGlobal itself uses for the same vouchers ("INVOICE", "KOT").
 namespace BriterelERPServerClasses
 {

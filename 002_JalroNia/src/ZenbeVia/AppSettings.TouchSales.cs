@@ -1,4 +1,4 @@
-// AppSettings members frmTouchSalesGlobal reads (not in the first commit): the folder its print-settlement file
+// AppSettings members frmTouchSalesGlobal reads: the folder its print-settlement file
 // goes under (the program's folder, where the twin frmTouchSales keeps that file) and the table screen's layout
 // (the twin frmTouchSales passes "TouchScreen" to frmTableView).
 using System.Collections.Generic;

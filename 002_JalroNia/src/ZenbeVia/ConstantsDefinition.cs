@@ -1,5 +1,5 @@
 // Menu codes the KOT's other-menus form checks rights with and opens the cash vouchers with
-// (ZenbeVia.ConstantsDefinition, not in the first commit); a string constant holds its own name.
+// (ZenbeVia.ConstantsDefinition); a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class ConstantsDefinition

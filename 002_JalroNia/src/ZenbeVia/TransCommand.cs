@@ -1,4 +1,4 @@
-// Action name frmTouchSalesGlobal logs its loads under (ZenbeVia.TransCommand, not in the first commit); a
+// Action name frmTouchSalesGlobal logs its loads under (ZenbeVia.TransCommand); a
 // string constant holds its own name.
 namespace ZenbeVia
 {

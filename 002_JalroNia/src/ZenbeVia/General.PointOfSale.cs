@@ -1,4 +1,4 @@
-// General members the KOT/POS forms read and the first commit does not hold. Values: the database codes hold
+// General members the KOT/POS forms read. Values: the database codes hold
 // their own names; the voucher types are the ones frmTouchSales itself settles bills (SB) and orders (SO)
 // under; the button fonts are the font its twin frmTouchSalesGlobal uses for the same buttons. The order
 // lookup's names: service and order types are the twins' (frmOrderLookup's) literals, the dine-in order and

@@ -1,5 +1,5 @@
 // Eat types, voucher types and result codes the KOT order lookup (frmOrderLookup) compares as numbers
-// (ZenbeVia.Entities, not in the first commit); codes used as numbers are enums, values in order.
+// (ZenbeVia.Entities); codes used as numbers are enums, values in order.
 namespace ZenbeVia.Entities
 {
     public enum EatingType

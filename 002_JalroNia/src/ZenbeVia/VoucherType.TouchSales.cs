@@ -1,5 +1,5 @@
-// Voucher type codes frmTouchSales turns into one character with Convert.ToChar (ZenbeVia.VoucherType, not in
-// the first commit); codes used as numbers take their values in order.
+// Voucher type codes frmTouchSales turns into one character with Convert.ToChar (ZenbeVia.VoucherType);
+// codes used as numbers take their values in order.
 namespace ZenbeVia
 {
     public static partial class VoucherType

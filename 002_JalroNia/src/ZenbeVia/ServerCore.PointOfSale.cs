@@ -1,4 +1,4 @@
-// User-action label frmPOS logs a voucher load under (ZenbeVia.ServerCore, not in the first commit); a code
+// User-action label frmPOS logs a voucher load under (ZenbeVia.ServerCore); a code
 // used as a name is an enum, and DNOTE, the voucher type frmPOS looks return vouchers up under, holds its name.
 namespace ZenbeVia
 {
