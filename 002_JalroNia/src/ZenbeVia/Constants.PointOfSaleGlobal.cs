@@ -1,4 +1,4 @@
-// ZenbeVia constants frmPOSGlobal reads (not in the first commit). Values: the literal frmPOSGlobal itself compares
+// ZenbeVia constants frmPOSGlobal reads. Values: the literal frmPOSGlobal itself compares
 // VOUCHERTYPE with or stores for the same voucher ("SO", "SALES", "Sales POS", "Sales Return"), "Dr"/"Cr" as the
 // account forms set DrCr, "RETAIL" as the twin frmPOS compares BusinessType with; else the constant's own name.
 namespace ZenbeVia
