@@ -1,4 +1,4 @@
-// Members of shared classes that the purchase and stock forms read and the first commit does not declare (helper pur).
+// Members of shared classes that the purchase and stock forms read.
 // Values: the literal the code itself gives (a twin's literal, the designer column a name indexes, the model layer's
 // code); ID prefixes that the forms join to an ID before parsing it add nothing; everything else takes its name.
 namespace ZenbeVia
