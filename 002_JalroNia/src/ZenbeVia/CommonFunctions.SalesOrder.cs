@@ -1,5 +1,5 @@
-// Voucher types and tax labels frmSalesOrderGlobal reads from CommonFunctions (not in the first commit); a string
-// constant holds its own name (rule 2).
+// Voucher types and tax labels frmSalesOrderGlobal reads from CommonFunctions; a string
+// constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class CommonFunctions

@@ -1,4 +1,4 @@
-// Missing helper the sales-receipt form calls as ZenbeVia.clsDatabase.NegitiveCurrency: formats an amount
+// Helper the sales-receipt form calls as ZenbeVia.clsDatabase.NegitiveCurrency: formats an amount
 // text with the currency format, keeping the minus sign of a negative amount (the caller parses it back).
 using System;
 

@@ -1,4 +1,4 @@
-// Message texts the sales/service forms show through ZenbeVia.Messages and nothing declared; each holds
+// Message texts the sales/service forms show through ZenbeVia.Messages; each holds
 // its own name (no literal in the code gives the text).
 namespace ZenbeVia
 {

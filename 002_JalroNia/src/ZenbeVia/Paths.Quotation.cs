@@ -1,6 +1,6 @@
-// Folders and names the quotation form reads from ZenbeVia.FormAssets and ZenbeVia.Paths (not in the first
-// commit). The folders are the application folder, where the other settings and preset files lie; the short
-// application name holds its own name (rule 2).
+// Folders and names the quotation form reads from ZenbeVia.FormAssets and ZenbeVia.Paths.
+// The folders are the application folder, where the other settings and preset files lie; the short
+// application name holds its own name.
 namespace ZenbeVia
 {
     public static partial class Paths

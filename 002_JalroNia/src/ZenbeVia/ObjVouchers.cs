@@ -1,5 +1,5 @@
-// Voucher types frmGoodsDelivery switches its VOUCHERTYPE on (ZenbeVia.ObjVouchers, not in the first commit);
-// a string constant holds its own name (rule 2).
+// Voucher types frmGoodsDelivery switches its VOUCHERTYPE on (ZenbeVia.ObjVouchers);
+// a string constant holds its own name.
 namespace ZenbeVia
 {
     public static partial class ObjVouchers

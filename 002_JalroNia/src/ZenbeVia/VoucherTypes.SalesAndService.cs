@@ -1,5 +1,5 @@
-// Voucher type codes the sales/service forms read from ZenbeVia.VoucherTypes (helper sal's part); a code
-// holds its own name (rule 2). IxdeNex.BaseClass.VoucherTypes holds the service-job type likewise.
+// Voucher type codes the sales/service forms read from ZenbeVia.VoucherTypes; a code
+// holds its own name. IxdeNex.BaseClass.VoucherTypes holds the service-job type likewise.
 namespace ZenbeVia
 {
     public static partial class VoucherTypes

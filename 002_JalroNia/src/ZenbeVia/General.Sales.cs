@@ -1,14 +1,14 @@
-// ZenbeVia.General members the sales forms call and nothing declared (helper sal).
+// ZenbeVia.General members the sales forms call.
 namespace ZenbeVia
 {
     public static partial class General
     {
         /// <summary>The voucher type the order-management form lists pending orders and opens invoices under;
-        /// it holds its own name (rule 2).</summary>
+        /// it holds its own name.</summary>
         public static string SalesVoucherPrefix = "SalesVoucherPrefix";
 
         /// <summary>The message shown when a blocked inventory voucher is opened for change; it holds its own
-        /// name (rule 2).</summary>
+        /// name.</summary>
         public static string InvTransBlockedText = "InvTransBlockedText";
 
         /// <summary>Digits the goods-delivery history puts before a party id to key the company's parties;
@@ -16,7 +16,7 @@ namespace ZenbeVia
         public static string CompanyPrefix = "";
 
         /// <summary>Account type of the asset ledgers in the party lookup: "ASSET", as the sales invoice sets
-        /// frmLedgerList.AccType; the liability type holds its own name (rule 2).</summary>
+        /// frmLedgerList.AccType; the liability type holds its own name.</summary>
         public const string LEDGERASSETS = "ASSET";
         public const string LEDGERLIABILITY = "LEDGERLIABILITY";
 
@@ -30,7 +30,7 @@ namespace ZenbeVia
         /// <summary>Voucher type of a sales quotation: "SQ", as frmSalesOrderGlobal loads a quotation.</summary>
         public const string CON_V_SALES_QUOTE = "SQ";
 
-        /// <summary>Database ids compared with DBID_VALUE; each holds its own name (rule 2).</summary>
+        /// <summary>Database ids compared with DBID_VALUE; each holds its own name.</summary>
         public const string TESALADBID = "TESALADBID";
         public const string VALRAVEXDBID = "VALRAVEXDBID";
 
@@ -44,7 +44,7 @@ namespace ZenbeVia
         /// the same LoadActiveParties table.</summary>
         public const string strLedger_Id = "Ledger_ID =";
 
-        /// <summary>The text a VAT/GST number box holds for an unregistered party; it holds its own name (rule 2).</summary>
+        /// <summary>The text a VAT/GST number box holds for an unregistered party; it holds its own name.</summary>
         public const string GSTUnregistered = "GSTUnregistered";
 
         /// <summary>Folder of the option files (LogTimeSettings.xml): the application folder.</summary>
@@ -53,7 +53,7 @@ namespace ZenbeVia
             get { return APPLICATIONFOLDER; }
         }
 
-        /// <summary>Message line a failed save adds; it holds its own name (rule 2).</summary>
+        /// <summary>Message line a failed save adds; it holds its own name.</summary>
         public const string ERROR_SAVING = "ERROR_SAVING";
 
         /// <summary>True when Text is a number (decimals allowed), as the scanned text of a grid cell is tested.</summary>
@@ -63,7 +63,7 @@ namespace ZenbeVia
             return decimal.TryParse(Text, out value);
         }
 
-        /// <summary>Voucher type of a pending material order; it holds its own name (rule 2).</summary>
+        /// <summary>Voucher type of a pending material order; it holds its own name.</summary>
         public const string PENDINGMATERIAL_ORDER = "PENDINGMATERIAL_ORDER";
 
         /// <summary>The settings file whose first line frmServiceInvoice reads as a boolean; it lies in the
@@ -86,7 +86,7 @@ namespace ZenbeVia
             get { return System.DateTime.Now; }
         }
 
-        /// <summary>Message texts the service forms show; each holds its own name (rule 2).</summary>
+        /// <summary>Message texts the service forms show; each holds its own name.</summary>
         public static partial class Constants
         {
             public static partial class MessageTypes
@@ -96,7 +96,7 @@ namespace ZenbeVia
         }
 
         /// <summary>Batch criteria names the forms compare Settings.InventorySettings.BatchCriteria against; each
-        /// holds its own name (rule 2).</summary>
+        /// holds its own name.</summary>
         public static partial class ProductBatchCriteria
         {
             public const string BatchNumber = "BatchNumber";

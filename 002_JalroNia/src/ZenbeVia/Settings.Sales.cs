@@ -1,4 +1,4 @@
-// ZenbeVia.Settings values the sales forms read and nothing declared or loads (helper sal).
+// ZenbeVia.Settings values the sales forms read and nothing loads.
 namespace ZenbeVia
 {
     public static partial class Settings

@@ -1,4 +1,4 @@
-// Grid-column names frmStaffFood reads through ZenbeVia.Settings.DGVColumns (not in the first commit). A name takes
+// Grid-column names frmStaffFood reads through ZenbeVia.Settings.DGVColumns. A name takes
 // the Name of the frmStaffFood dgvInventory designer column it indexes (ColQty is Qty, ColRate is UnitPrice, ...); one
 // with no such column holds its own name (the key-press switch needs them all distinct).
 namespace ZenbeVia

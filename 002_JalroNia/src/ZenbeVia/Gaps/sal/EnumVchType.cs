@@ -1,9 +1,0 @@
-// Voucher type names the delivery-return form compares its VOUCHERTYPE against by name (ZenbeVia.EnumVchType, not
-// in the first commit); the code reads them with ToString, so they are an enum.
-namespace ZenbeVia
-{
-    public enum EnumVchType
-    {
-        Sales_Orders
-    }
-}
