@@ -1,4 +1,4 @@
-// ZenbeVia names the global sales invoice reads and nothing declared (helper sig2). Values: the code's own literals
+// ZenbeVia names the global sales invoice reads. Values: the code's own literals
 // (twin forms and this form's reset); the edition test from the business types the code compares against.
 namespace ZenbeVia
 {
