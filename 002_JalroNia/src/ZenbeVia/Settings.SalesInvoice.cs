@@ -1,5 +1,5 @@
 // Members of ZenbeVia.Settings (TextBoxDescriptions, MainSettings, InventorySettings) that the sales forms
-// read and nothing declared. Values: grid column names as the invoice designer names them, a file in the
+// read. Values: grid column names as the invoice designer names them, a file in the
 // local system folder, the code's own mode values; texts hold their own names.
 namespace ZenbeVia
 {

@@ -1,5 +1,5 @@
 // Members of ZenbeVia.General, and small ZenbeVia constant classes, that the sales invoice/return, tax
-// invoice and cash-counter forms read and nothing declared. Values: what the code gives where it gives one
+// invoice and cash-counter forms read. Values: what the code gives where it gives one
 // (a twin literal such as "SALES INVOICE", a format the branch names, a path), else the member's own name.
 namespace ZenbeVia
 {

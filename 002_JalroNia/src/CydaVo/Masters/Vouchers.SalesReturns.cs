@@ -1,4 +1,4 @@
-// Members of CydaVo.Masters.Vouchers and Parties that the sales returns read and nothing declared: voucher type
+// Members of CydaVo.Masters.Vouchers and Parties that the sales returns read: voucher type
 // names the account posting switches VOUCHERTYPE on, and the party return voucher type; each holds its own name.
 namespace CydaVo.Masters
 {
