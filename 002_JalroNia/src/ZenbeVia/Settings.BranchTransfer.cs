@@ -1,5 +1,5 @@
-// ZenbeVia.Settings values frmStockTransferToBranchSE compares General.DBID_VALUE against and nothing declared or
-// loads (helper stb); each holds its own name (rule 2).
+// ZenbeVia.Settings values frmStockTransferToBranchSE compares General.DBID_VALUE against and nothing
+// loads; each holds its own name.
 namespace ZenbeVia
 {
     public static partial class Settings

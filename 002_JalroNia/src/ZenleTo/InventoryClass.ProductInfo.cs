@@ -1,4 +1,4 @@
-// ZenleTo.InventoryClass form code the branch-transfer forms check before opening frmProductInfo (helper stb):
+// ZenleTo.InventoryClass form code the branch-transfer forms check before opening frmProductInfo:
 // "ProductInfo", the code frmSalesOrder checks before opening the same form.
 namespace ZenleTo
 {

@@ -1,6 +1,6 @@
-// ZenbeVia.General members the branch-transfer forms read and nothing declared (helper stb). INSERT,
+// ZenbeVia.General members the branch-transfer forms read. INSERT,
 // ACCCONTRAID_SALES, the settings-file name PSYS_SKIPBTO_MANDATORY, the database ids CynevioMBZ_ERP and SVCOMDB and
-// the voucher type STOCK_TRANSFER_TO_BRANCH_SE hold their own names (rule 2); SEPERATOR is the
+// the voucher type STOCK_TRANSFER_TO_BRANCH_SE hold their own names; SEPERATOR is the
 // " , " that frmServiceInvoice puts between the parts of the same user-action text; DATASET is the folder (with its
 // trailing separator) of the settings files, the application folder like INTERNAL_STORAGE_PATH.
 namespace ZenbeVia

@@ -1,4 +1,4 @@
-// ZenbeVia.Messages.GetMessage(int) that frmStockTransferToBranch shows (helper stb). The numbered message table is
+// ZenbeVia.Messages.GetMessage(int) that frmStockTransferToBranch shows. The numbered message table is
 // not in the project: like the HiddenStrings stand-in it returns a placeholder made from the number, never the text.
 namespace ZenbeVia
 {
