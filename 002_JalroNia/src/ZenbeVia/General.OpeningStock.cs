@@ -1,4 +1,4 @@
-// Members of ZenbeVia.General that the stock forms (frmOpeningStock) call and the first commit does not declare (helper stk).
+// Members of ZenbeVia.General that the stock forms (frmOpeningStock) call.
 // Values: the literal a twin form compares the same thing against, else the method's own default.
 namespace ZenbeVia
 {

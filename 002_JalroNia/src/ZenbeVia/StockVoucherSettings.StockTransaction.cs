@@ -1,4 +1,4 @@
-// Constants and settings frmStockTransaction reads from ZenbeVia and the first commit does not declare (helper stk).
+// Constants and settings frmStockTransaction reads from ZenbeVia.
 // Values: the literal the code itself gives (TransactionInvoker's voucher type names, the form's own grid cell names,
 // the "0" the form's own negative-stock checks compare the same setting with, frmsSalesToDamage's "Accepted");
 // else a string constant holds its own name; settings that nothing loads start empty.
@@ -107,7 +107,7 @@ namespace ZenbeVia
     }
 }
 
-// Members frmOpeningStockGlobal reads (helper stk): the product's own quantity decimals are off until set; the POS
+// Members frmOpeningStockGlobal reads: the product's own quantity decimals are off until set; the POS
 // thermal printing style is the "Thermal 76" the code compares InvoicePrintingStyle with elsewhere.
 namespace ZenbeVia
 {

@@ -1,4 +1,4 @@
-// User-action names the stock forms log through General.SaveUserActions (helper stk). Value rule: a string constant is its name.
+// User-action names the stock forms log through General.SaveUserActions. Value rule: a string constant is its name.
 namespace ZenbeVia.Globalization
 {
     public static partial class Resources

@@ -1,4 +1,4 @@
-// Names frmsSalesToDamage reads from ZenbeVia and the first commit does not declare (helper stk). Values: the
+// Names frmsSalesToDamage reads from ZenbeVia. Values: the
 // voucher type names TransactionInvoker switches on ("Sales", "StockTransfer"), numbered in order; the message
 // text the code shows elsewhere for the same refusal.
 namespace ZenbeVia
