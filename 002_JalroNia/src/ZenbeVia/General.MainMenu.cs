@@ -1,6 +1,7 @@
-// Constants of ZenbeVia.General that the main menus (frmMain, frmMainGlobal) read and the first commit does not hold.
-// Value rule: the twin form's literal (frmMain.ShortcutKeys's shortcut switch gives frmMainGlobal.11's codes, rights, messages and
-// arguments; frmMainGlobal.1x gives frmMain.UserMessagesAndAlerts's menu rights and message procedures), else the constant's own name.
+// Constants of ZenbeVia.General that the main menus (frmMain, frmMainGlobal) read.
+// Value rule: the twin form's literal (the shortcut switch in frmMain.ShortcutKeys gives the codes, rights, messages and
+// arguments of frmMainGlobal.ShortcutCodes; frmMainGlobal's menus give the menu rights and message procedures of
+// frmMain.UserMessagesAndAlerts), else the constant's own name.
 // PRODUCTVERSIONNUMBER is the number frmMain.BranchAndCompanySwitch gives the product registration.
 namespace ZenbeVia
 {

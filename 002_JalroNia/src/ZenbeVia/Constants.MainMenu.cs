@@ -1,4 +1,4 @@
-// Small constant classes that the main menus (frmMain, frmMainGlobal) read and the first commit does not hold.
+// Small constant classes that the main menus (frmMain, frmMainGlobal) read.
 // Value rule, per member: the literal that the called form compares the same value against or that the twin menu
 // (frmMain <-> frmMainGlobal) passes in the same place (noted beside the member); else the constant's own name.
 namespace ZenbeVia
@@ -44,7 +44,7 @@ namespace ZenbeVia
 
     public static partial class Invoices
     {
-        // frmMainGlobal.16 passes these literals in the same menus.
+        // frmMainGlobal.EstimateReportMenus passes these literals in the same menus.
         public const string TEMP_JOURNAL2 = "700";
         public const string STOCK_TAKING_TEMP = "7305";
         public const string INVENTORY_JOURNAL = "STOCK TRANSFER TO BRANCH";
@@ -95,7 +95,7 @@ namespace ZenbeVia
 
     public static partial class Constants
     {
-        // Prefixes of the pending-grid voucher keys: frmMainGlobal.17 puts "92" before a sales order's number and
+        // Prefixes of the pending-grid voucher keys: frmMainGlobal.UserMessagesAndClosing puts "92" before a sales order's number and
         // VoucherTypes.STOCKIN before a stock transaction's.
         public const string ORDER_LOCATION_NO = "92";
         public const string STOCK_TRANS_NO = VoucherTypes.STOCKIN;
@@ -263,7 +263,7 @@ namespace ZenbeVia
     {
         public static partial class CODE
         {
-            // frmMain.ShortcutKeys lets "SUP" and "ADM" into the logins that frmMainGlobal.11 guards with SALES and ADMIN.
+            // frmMain.ShortcutKeys lets "SUP" and "ADM" into the logins that frmMainGlobal.ShortcutCodes guards with SALES and ADMIN.
             public const string ADMIN = General.USERTYPE_ADMIN;
             public const string SALES = "SUP";
             public const string USER = "USER";
