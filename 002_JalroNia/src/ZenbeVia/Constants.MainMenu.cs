@@ -44,7 +44,7 @@ namespace ZenbeVia
 
     public static partial class Invoices
     {
-        // frmMainGlobal.EstimateReportMenus passes these literals in the same menus.
+        // frmMainGlobal.UserMessagesAndClosing passes these literals in the same menus.
         public const string TEMP_JOURNAL2 = "700";
         public const string STOCK_TAKING_TEMP = "7305";
         public const string INVENTORY_JOURNAL = "STOCK TRANSFER TO BRANCH";
@@ -95,7 +95,7 @@ namespace ZenbeVia
 
     public static partial class Constants
     {
-        // Prefixes of the pending-grid voucher keys: frmMainGlobal.UserMessagesAndClosing puts "92" before a sales order's number and
+        // Prefixes of the pending-grid voucher keys: frmMainGlobal.TaxOnExpenseAndAssets puts "92" before a sales order's number and
         // VoucherTypes.STOCKIN before a stock transaction's.
         public const string ORDER_LOCATION_NO = "92";
         public const string STOCK_TRANS_NO = VoucherTypes.STOCKIN;
