@@ -1,8 +1,8 @@
 namespace GarteFen.Transactions
 {
     /// <summary>
-    /// The part of the touch sales layout that InitializeComponent calls as parts 2, 6 and 7 and that no
-    /// file held: the settings of the controls no other part sets, as the touch sales form of the
+    /// The part of the touch sales layout that InitializeComponent calls as its parts 2, 6 and 7:
+    /// the settings of the controls no other part sets, as the touch sales form of the
     /// main application (JalroNia.Inventory.Transactions.frmTouchSales) and then frmTouchSalesGlobal
     /// set them, limited to this form's controls and handlers.
     /// </summary>

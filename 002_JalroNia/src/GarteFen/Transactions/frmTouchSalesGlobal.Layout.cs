@@ -3,7 +3,7 @@ namespace GarteFen.Transactions
     partial class frmTouchSalesGlobal
     {
         /// <summary>
-        /// The part of the layout that InitializeComponent calls as part 8 and that no file held:
+        /// The part of the layout that InitializeComponent calls as InitializeComponentPart8:
         /// the bill keypad, the merge and pending-order grids, as the touch sales form of the main
         /// application (JalroNia.Inventory.Transactions.frmTouchSales) sets them, limited to this
         /// form's controls and handlers.
