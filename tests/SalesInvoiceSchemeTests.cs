@@ -6,7 +6,7 @@ using Xunit;
 
 namespace JalroNia.Tests
 {
-    // The sales invoice's scheme lookups (frmSalesInvoices.17.cs), on a price scheme saved through the scheme master's
+    // The sales invoice's scheme lookups (frmSalesInvoices.SchemeDiscounts.cs), on a price scheme saved through the scheme master's
     // model with a batch's special price: the item's scheme discount, and two lines of the batch whose quantities reach
     // the scheme's limit repriced to the special price (ApplySpecialSpriceExactQtyLimitReached), one short of it not. The
     // item lookup that calls them writes the found item under other cells (README), so they are called as it calls them.

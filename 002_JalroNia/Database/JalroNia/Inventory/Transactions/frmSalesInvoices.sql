@@ -20,7 +20,7 @@ BEGIN
     FROM CounterShift WHERE CounterShiftID = @CounterShiftID AND BranchID = @BranchID
 END
 GO
--- The line lookups of the sales invoice's item entry (frmSalesInvoices.17.cs, .13.cs, .14.cs, .10.cs, .15.cs, .23.cs).
+-- The line lookups of the sales invoice's item entry (frmSalesInvoices.SchemeDiscounts.cs, .GridKeyEvents.cs, .GiftProductsAndLoad.cs, .TotalCalculation.cs, .BatchGridEvents.cs, .GridEntryKeyDown.cs).
 -- The discount of the scheme the batch's item is put under (frmSchemeSettings), while that scheme runs on the date.
 CREATE PROCEDURE InvGetSchemeDiscount @BranchID INT, @ProductBatchID BIGINT, @SoftwareDate DATETIME
 AS

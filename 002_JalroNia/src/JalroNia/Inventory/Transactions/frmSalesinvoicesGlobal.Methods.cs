@@ -1,6 +1,6 @@
 // Methods of the global sales invoice that its pieces call and that were missing from it: the receipt, billwise,
 // gift-coupon and print steps of the save, the form set-up and the edit-mode release (written from the sales
-// invoice's own versions, frmSalesInvoices.8.cs, for this form's controls), and the holders RunDataSync passes to
+// invoice's own versions, frmSalesInvoices.ReceiptsAndInitialize.cs, for this form's controls), and the holders RunDataSync passes to
 // the UI thread.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Names the sales invoice's pieces read and nothing declared. Grid-column names: the designer's column Name
+// Names the sales invoice's pieces read. Grid-column names: the designer's column Name
 // where the grid has that column, else the constant's own name; a value the code gives is noted; the other
 // constants hold their own names (procedure names likewise).
 using System.Collections.Generic;
