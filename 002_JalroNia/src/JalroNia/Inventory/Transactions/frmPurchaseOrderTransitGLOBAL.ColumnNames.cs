@@ -1,4 +1,4 @@
-// Names frmPurchaseOrderTransitGLOBAL reads and the first commit does not declare. A grid column takes the designer
+// Names frmPurchaseOrderTransitGLOBAL reads. A grid column takes the designer
 // column that holds the same value, as the built twin frmPurchaseOrderTransit names them in the same places (its
 // summary and entry columns Qty, Free, Gross, NetValue, Total, VatAmount, RatePlusTax, PurchasePrice, SalesPrice);
 // the foreign-currency amounts, which the designer lacks, have hidden columns of their own (FCNetAmount,
