@@ -1,4 +1,4 @@
-// Codes frmSalesOrder compares against and nothing declared. Voucher types hold their own names (the
+// Codes frmSalesOrder compares against. Voucher types hold their own names (the
 // menus open this form with VoucherTypes.* names); the setting answers are an enum read by name.
 namespace JalroNia.Inventory.Transactions
 {
