@@ -561,7 +561,7 @@ BEGIN
 END
 GO
 
--- IxdeNex.Masters.Products.LoadProductsForItemLoadRequest (Products.9.cs), for the item load request
+-- IxdeNex.Masters.Products.LoadProductsForItemLoadRequest (Products.PriceUpdatesAndMerge.cs), for the item load request
 -- (frmVANItemLoadRequestGlobal): the branch's active items, one row a batch, with the rate a load is valued at (the
 -- batch's sales price) and the stock in hand in the warehouse the van loads from (its lines' stock in less out).
 CREATE PROCEDURE Master_ProductsForItemLoadRequest_LoadData @BRANCHID BIGINT, @WarehouseID BIGINT
@@ -734,7 +734,7 @@ BEGIN
 END
 GO
 
--- The price lookups of the transaction lines (Products.7.cs, Products.6.cs, Products.10.cs, ZenleTo.ProductUnitCombo).
+-- The price lookups of the transaction lines (Products.PricesAndStock.cs, Products.DropdownsAndGrids.cs, Products.UnitPricesAndNutrients.cs, ZenleTo.ProductUnitCombo).
 -- A batch's price in a price category and unit (GetProductPriceCategorySalesPrice / ...SalesDiscount): the first table
 -- holds the category's price of the item when one is kept (SalesMargin the price itself, no percentage), else the
 -- category's margin on the unit's price when the category has one (SalesMargin the amount, SalesMarginPerc the
