@@ -682,7 +682,7 @@ BEGIN
 END
 GO
 
--- IxdeNex.Transaction.InventoryTransactionMaster (InventoryTransactionMaster.3.cs): the approval of a voucher that
+-- IxdeNex.Transaction.InventoryTransactionMaster (InventoryTransactionMaster.TaxAndOrderStatus.cs): the approval of a voucher that
 -- another branch or user must accept (branch transfers, stock transactions and transfers to branches). A voucher waits
 -- while ApprovalStatus is empty; accepting or rejecting it keeps the status, the user (WaiterID), the time
 -- (ModifiedDate) and the reason, and turns on the notification that the main windows' panels show.
@@ -716,7 +716,7 @@ BEGIN
 END
 GO
 
--- InventoryTransactionMaster.GetVoucherPrefix (InventoryTransactionMaster.4.cs): the prefixes the branch's vouchers of
+-- InventoryTransactionMaster.GetVoucherPrefix (InventoryTransactionMaster.VoucherAndOrderLookups.cs): the prefixes the branch's vouchers of
 -- a type and form carry in the financial year, for the prefix combo (its value, VoucherSeriesTypeID, is the first
 -- voucher saved under the prefix).
 CREATE PROCEDURE SP_SelectVoucherWisePurchasePrefix @PBranchID BIGINT, @PFinancialYearID INT, @PVoucherType NVARCHAR(50),
@@ -733,7 +733,7 @@ BEGIN
 END
 GO
 
--- IxdeNex.Transaction.InventoryTransactionMaster.LoadItemLoadRequestDetails (InventoryTransactionMaster.5.cs): the lines
+-- IxdeNex.Transaction.InventoryTransactionMaster.LoadItemLoadRequestDetails (InventoryTransactionMaster.DeletesAndTableLoads.cs): the lines
 -- of an item load request (or any voucher) with its products, under the names its readers use
 -- (frmVANItemLoadRequestGlobal shows them, frmStockTransaction and frmsSalesToDamage copy them into their grids).
 CREATE PROCEDURE POS_SP_SelectTransferAcceptItemwise @Branch_ID BIGINT, @InvTransactionMasterID BIGINT
@@ -757,7 +757,7 @@ BEGIN
 END
 GO
 
--- IxdeNex.Transaction.InventoryTransactionMaster.LoadPendingTransitPurchaseOrderProducts (InventoryTransactionMaster.6.cs)
+-- IxdeNex.Transaction.InventoryTransactionMaster.LoadPendingTransitPurchaseOrderProducts (InventoryTransactionMaster.VoucherLoading.cs)
 -- for the purchase order transit screens (frmPurchaseOrderTransit and its global twin): the order's lines still to be
 -- received (ordered less what purchases made from it took, AdjQty), under the names the screens read.
 CREATE PROCEDURE SP_GET_PENDINGTRANSITPURCHASEORDERPRODUCTS @INVTRANSACTIONMASTERID BIGINT, @BRANCHID BIGINT
@@ -818,7 +818,7 @@ BEGIN
 END
 GO
 
--- IxdeNex.Transaction.InventoryTransactionMaster.InsertConvertedILRSTTransactions (InventoryTransactionMaster.7.cs):
+-- IxdeNex.Transaction.InventoryTransactionMaster.InsertConvertedILRSTTransactions (InventoryTransactionMaster.PendingTransactions.cs):
 -- the stock transfer made against an item load request (frmStockTransaction, frmsSalesToDamage) keeps the request it
 -- issued in RefInvTransactionMasterID; spGETILRINFO then reports the request as issued.
 CREATE PROCEDURE POL_SP_Sel_InsertConvertedILRSTTransactions @BranchID BIGINT, @MaterialIssueToStockInvTransMasterID BIGINT,
