@@ -1,4 +1,4 @@
-// Names frmPurchaseInvoice reads and the first commit does not declare. A grid-column constant takes the name of
+// Names frmPurchaseInvoice reads. A grid-column constant takes the name of
 // the designer column it indexes (Qty, UnitPrice, SalesPrice for the unit's standard sales rate, MinSalePrice for
 // the minimum sale price, PCode for the item code, ...); the product list's columns are ProductID/ProductName as the
 // other purchase forms read them. Voucher types take the pending-order list's codes ("GR", "PO") and, for the
