@@ -1,5 +1,5 @@
 // Grid columns the goods receipt note's line loaders write or its save reads and its designer lacked: each is a hidden column
-// named as the code calls it, appended to dgvInventory after the designer's 56 columns (frmGoodsReceiptNote.4.Designer.cs).
+// named as the code calls it, appended to dgvInventory after the designer's 56 columns (frmGoodsReceiptNote.ItemGridColumns.Designer.cs).
 // GReceiptNote_Section indexes these cells by number, so each member's value is the position of its column there.
 using System.Windows.Forms;
 
