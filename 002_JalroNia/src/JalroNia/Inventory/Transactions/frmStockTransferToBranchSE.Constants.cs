@@ -1,8 +1,8 @@
-// Names frmStockTransferToBranchSE reads and nothing declared. Grid-column names take the Name of the dgvInventory
+// Names frmStockTransferToBranchSE reads. Grid-column names take the Name of the dgvInventory
 // designer column they index (columns the grid lacked were added to it under their own names); the branch transfer
 // out/in types are "BTO"/"BTI" as the twin frmStockTransferToBranch writes the reverse type for the receiving branch;
 // the stock-invoice source is "Branch Order", the type frmBranchTransferGlobal checks in the same MSP pricing; the
-// request loader's type is "PE", Getdatas' own default; every other string holds its own name (rule 2).
+// request loader's type is "PE", Getdatas' own default; every other string holds its own name.
 namespace JalroNia.Inventory.Transactions
 {
     public partial class frmStockTransferToBranchSE
