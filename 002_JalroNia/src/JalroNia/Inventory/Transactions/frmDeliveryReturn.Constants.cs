@@ -1,4 +1,4 @@
-// Names frmDeliveryReturn reads and nothing declared. Data-column names hold the name after their c/g prefix,
+// Names frmDeliveryReturn reads. Data-column names hold the name after their c/g prefix,
 // except where the twin forms read the same voucher master under another literal (InvTransactionMasterID,
 // CashReceived, PrivilageCardID); grid names take the designer column Name (BarCode, PCode); DelReturn is the
 // voucher type the main menu opens this form with; CA is the "" that the twin forms put before a number they
