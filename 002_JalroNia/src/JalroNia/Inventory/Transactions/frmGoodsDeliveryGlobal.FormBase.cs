@@ -1,4 +1,0 @@
-namespace JalroNia.Inventory.Transactions {
-    public partial class frmGoodsDeliveryGlobal : ZenbeVia.Windows.Forms.Form {
-    }
-}
