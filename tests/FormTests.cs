@@ -29,7 +29,10 @@ namespace JalroNia.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the form did not finish in time");
+            // A guard against a form that never returns, not a measure of speed: under Mono a voucher form's 1,000-row grid
+            // cleared after a save or on opening invalidates cell by cell (each walking the rows above it), which on two
+            // cores late in a run takes more than a minute.
+            Assert.True(thread.Join(TimeSpan.FromMinutes(5)), "the form did not finish in time");
             // A main window opened on that thread (kept hidden) would stay the MDI parent of later tests' reports, which
             // then never show (an MDI child of a hidden parent waits): it ends with its thread. Its Load started a thread
             // that reads the language dictionary a second later over the program's one connection: the test (holding the
