@@ -160,9 +160,9 @@ namespace JalroNia.Accounts.GridviewReports
             {
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    cbGroupUnder.DataSource = ds.Tables[0];
                     cbGroupUnder.DisplayMember = "AccGroupName";
                     cbGroupUnder.ValueMember = "AccGroupID";
+                    cbGroupUnder.DataSource = ds.Tables[0];
                 }
 
             }
