@@ -166,6 +166,31 @@ namespace JalroNia.Tests
                 Assert.Equal(-15, master.SaveBillwiseDetails(receiptLine, receiptLine + 1000, 10));
                 Assert.Equal(2, master.RollBackOldBillwiseMasterForAdjustment(receiptLine));
                 Assert.True(master.SaveBillwiseDetails(receiptLine, billLine, 800) > 0);
+
+                // The party's ledger report: Bill Wise Details on the receipt's row opens the bill-wise list for that receipt.
+                ZenbeVia.General.objFrmMain = null;
+                string title = null;
+                FormTests.OnUiThread(() =>
+                {
+                    using (var view = new JalroNia.Accounts.GridviewReports.frmLedgerReportView(false)
+                    { LedgerID = party, LedgerName = "Acc B Party", FromDate = day, ToDate = day.AddDays(1), ShowOpeningBal = true, CostCentreID = -1, ProjectID = -1 })
+                    {
+                        view.Show();
+                        var grid = AccountsMasterTests.Get<DataGridView>(view, "dgvReport");
+                        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => "" + r.Cells["Particulars"].Value == "Cash").Cells["Particulars"];
+                        var timer = new Timer { Interval = 100 };
+                        timer.Tick += (s, e) =>
+                        {
+                            foreach (var list in Application.OpenForms.OfType<JalroNia.Accounts.DevExpressReports.frmBillwiseAdjustedList>().ToList())
+                            { title = list.Controls.OfType<Label>().First().Text; list.Close(); }
+                        };
+                        timer.Start();
+                        view.tsBtnMore.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Bill Wise Details").PerformClick();
+                        timer.Stop();
+                    }
+                });
+                Assert.StartsWith("Cash - ", title);
+                Assert.EndsWith(" - " + 900.0.ToString(ZenbeVia.General.GetNumericFormat()), title);
                 ZenbeVia.General.BRANCHID = 1;
             }
         }

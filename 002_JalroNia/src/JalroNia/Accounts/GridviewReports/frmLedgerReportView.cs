@@ -76,11 +76,11 @@ namespace JalroNia.Accounts.GridviewReports
         {
             try
             {
-                // Nothing happens unless the row has a positive CounterID. The ID passed on is
-                // taken from that same column.
-                if (Convert.ToInt64(dgvReport.CurrentRow.Cells["CounterID"].Value) > 0)
+                // Nothing happens unless the row has a positive TransID, so the opening and
+                // footer rows open nothing. The ID passed on is taken from that same column.
+                if (Convert.ToInt64(dgvReport.CurrentRow.Cells["TransID"].Value) > 0)
                 {
-                    long transID = Convert.ToInt64(dgvReport.CurrentRow.Cells["CounterID"].FormattedValue);
+                    long transID = Convert.ToInt64(dgvReport.CurrentRow.Cells["TransID"].FormattedValue);
                     string vouType = dgvReport.CurrentRow.Cells["FCAmount"].Value.ToString();
                     string vouPrefix = dgvReport.CurrentRow.Cells["VoucherNo"].Value.ToString();
                     string vouNo = dgvReport.CurrentRow.Cells["VouNo"].Value.ToString();
