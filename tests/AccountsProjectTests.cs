@@ -50,5 +50,45 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // The party master opened for editing with projects kept (the MaintainProjectSite setting's own branch): the projects
+        // saved on its projects tab are listed in its grid, and the row picked fills the project's boxes.
+        [Fact]
+        public void ThePartyMastersProjectsTabListsItsProjectsAndLoadsThePickedOne()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2148);
+                bool kept = ZenbeVia.Settings.AccountsSettings.MaintainProjectSite;
+                ZenbeVia.Settings.AccountsSettings.MaintainProjectSite = true;
+                var client = new Parties { PartyName = "Acc PJT Client", DisplayName = "Acc PJT Client", LedgerID = AccountsReportPaymentTests.Ledger("Acc PJT Client", 12),
+                    PartyType = "Customer", PartyCategoryID = 1, PartyCode = "", IsActive = true, StartDate = DateTime.Today, ExpiryDate = DateTime.Today.AddYears(1),
+                    CreditAmount = -1, CitySub = "New" };
+                client.PartyID = client.Save();
+                string[] listed = null;
+                string picked = null;
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.Accounts.Masters.frmNewParties(client, "Customer"))
+                    {
+                        form.Show();
+                        foreach (var name in new[] { "Acc PJT Tower", "Acc PJT Mall" })
+                        {
+                            AccountsMasterTests.Get<System.Windows.Forms.TextBox>(form, "txtProjectName").Text = name;
+                            AccountsMasterTests.Click(form, "btnSaveProject_Click");
+                        }
+                        var view = AccountsMasterTests.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "dgvProject");
+                        listed = Enumerable.Range(0, view.RowCount).Select(i => "" + view.GetRowCellValue(i, "ProjectName")).ToArray();
+                        var rows = AccountsMasterTests.Get<System.Windows.Forms.Control>(form, "gdProject").Controls.OfType<System.Windows.Forms.DataGridView>().Single();
+                        rows.CurrentCell = rows.Rows[1].Cells[0];   // the second row clicked
+                        picked = AccountsMasterTests.Get<System.Windows.Forms.TextBox>(form, "txtProjectName").Text;
+                    }
+                });
+                ZenbeVia.Settings.AccountsSettings.MaintainProjectSite = kept;
+                Assert.Equal(new[] { "Acc PJT Mall", "Acc PJT Tower" }, listed);
+                Assert.Equal("Acc PJT Tower", picked);
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

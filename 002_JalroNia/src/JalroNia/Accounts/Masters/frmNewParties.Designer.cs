@@ -159,6 +159,7 @@ namespace JalroNia.Accounts.Masters
             this.label30 = new ZenbeVia.Windows.Forms.Label();
             this.txtProjectName = new ZenbeVia.Windows.Forms.TextBox();
             this.label31 = new ZenbeVia.Windows.Forms.Label();
+            this.gdProject = new DevExpress.XtraGrid.GridControl();
             this.dgvProject = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.tabMain.SuspendLayout();
             this.tbCustomer.SuspendLayout();
@@ -167,6 +168,7 @@ namespace JalroNia.Accounts.Masters
             this.tabPage2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.PbPartyImg)).BeginInit();
             this.tabProjects.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gdProject)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvProject)).BeginInit();
             this.SuspendLayout();
             // 
@@ -2129,6 +2131,7 @@ namespace JalroNia.Accounts.Masters
             this.tabProjects.Controls.Add(this.btnClearProject);
             this.tabProjects.Controls.Add(this.btnSaveProject);
             this.tabProjects.Controls.Add(this.btnDeleteProject);
+            this.tabProjects.Controls.Add(this.gdProject);
             this.tabProjects.Controls.Add(this.txtProjectAddress2);
             this.tabProjects.Controls.Add(this.label28);
             this.tabProjects.Controls.Add(this.txtProjectAddress1);
@@ -2306,8 +2309,19 @@ namespace JalroNia.Accounts.Masters
             this.label31.Tag = "";
             this.label31.Text = "Project  Name";
             // 
+            // gdProject
+            // 
+            this.gdProject.Location = new System.Drawing.Point(481, 6);
+            this.gdProject.MainView = this.dgvProject;
+            this.gdProject.Name = "gdProject";
+            this.gdProject.Size = new System.Drawing.Size(427, 379);
+            this.gdProject.TabIndex = 201;
+            this.gdProject.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.dgvProject});
+            // 
             // dgvProject
             // 
+            this.dgvProject.GridControl = this.gdProject;
             this.dgvProject.HorzScrollVisibility = DevExpress.XtraGrid.Views.Base.ScrollVisibility.Always;
             this.dgvProject.Name = "dgvProject";
             this.dgvProject.OptionsBehavior.AutoExpandAllGroups = true;
@@ -2362,6 +2376,7 @@ namespace JalroNia.Accounts.Masters
             ((System.ComponentModel.ISupportInitialize)(this.PbPartyImg)).EndInit();
             this.tabProjects.ResumeLayout(false);
             this.tabProjects.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gdProject)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvProject)).EndInit();
             this.ResumeLayout(false);
 

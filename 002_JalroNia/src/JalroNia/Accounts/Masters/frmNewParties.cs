@@ -308,6 +308,7 @@ namespace JalroNia.Accounts.Masters
         private void LoadProjects(Int64 _PartyID)
         {
             System.Data.DataSet ds = new Projects().LoadProjects(_PartyID);
+            gdProject.DataSource = ds.Tables[0];
         }
 
         private void loadAccountGroups()
