@@ -130,7 +130,7 @@ namespace IxdeNex.Masters
                                   };
                 // Whatever the procedure returns, or an empty DataSet after an error, is passed
                 // back, so callers must check Tables.Count.
-                ds = DB.ExecuteQuery_SP("spShifts_GetAll", param);
+                ds = DB.ExecuteQuery_SP("spShifts_GetByID", param);
                 if (ds.Tables.Count > 0)
                 {
                     return ds;
