@@ -108,10 +108,10 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
                 // 12, and a purely numeric "15" is ignored.
                 sqlNextNo = "SELECT  MAX(CONVERT(int,SUBSTRING(LedgerCode,PATINDEX('%[0-9]%', LedgerCode),LEN(LedgerCode)))) FROM    Ledgers WHERE CostcentreID=" + General.VanSaleBranchID.ToString() + " and branchid=" + General.VanSaleBranchID.ToString() + " AND patindex('%[^0-9]%', LedgerCode) != 0";
                 // This runs outside the try block. If the database call fails, the exception
-                // reaches the caller instead of the method returning 0. No matching code gives 0.
+                // reaches the caller instead of the method returning 0. No matching code gives code 1.
                 string maxLedNo = "" + DB.ExecuteQuery(sqlNextNo).Tables[0].Rows[0][0].ToString();
                 Int64 tempLedNo = maxLedNo == "" ? 0 : Convert.ToInt64(maxLedNo);
-                model.LedgerCode = tempLedNo.ToString();
+                model.LedgerCode = (tempLedNo + 1).ToString();
             }
             try
             {
