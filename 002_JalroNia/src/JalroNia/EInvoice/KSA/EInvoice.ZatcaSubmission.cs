@@ -181,7 +181,7 @@ namespace JalroNia.EInvoice.KSA
             string uriString = "https://gw-fatoora.zatca.gov.sa/e-invoicing/developer-portal/compliance/invoices";
             if (EGSCertifiacate.IsSimulation == true)
             {
-                uriString = "https://gw-fatoora.zatca.gov.sa/e-invoicing/developer-portal/compliance/invoices";
+                uriString = "https://gw-fatoora.zatca.gov.sa/e-invoicing/simulation/compliance/invoices";
             }
             else
             {
@@ -255,7 +255,7 @@ namespace JalroNia.EInvoice.KSA
             string uriString = "https://gw-fatoora.zatca.gov.sa/e-invoicing/core/invoices/clearance/single";
             if (EGSCertifiacate.IsSimulation == true)
             {
-                uriString = "https://gw-fatoora.zatca.gov.sa/e-invoicing/core/invoices/clearance/single";
+                uriString = "https://gw-fatoora.zatca.gov.sa/e-invoicing/simulation/invoices/clearance/single";
             }
             else
             {
