@@ -244,8 +244,7 @@ namespace JalroNia.EInvoice.KSA
             string cannonicalizedXml = GetXSLTXml(_SingedXmlstr);
 
             // The invoice is re-signed only when the given hash matches the fixed value or a
-            // failed sync is being retried. Otherwise the hash already held in
-            // Current_Invoice_Hash is sent.
+            // failed sync is being retried. Otherwise the given hash is sent.
             if (CurrentInvHash == lCDAsW5mfE1qB1o2W5.nLvrU8AQJDKRRZAB7e.VSb8aYHvXo(-323466725 << 4 ^ -339570828) || IsSyncAfterFailed == true)
             {
                 EInvoice eNew;
@@ -292,6 +291,10 @@ namespace JalroNia.EInvoice.KSA
 
 
                 
+            }
+            else
+            {
+                Current_Invoice_Hash = CurrentInvHash;
             }
 
             // Publishes the current hash globally so the next invoice can use it as its previous
