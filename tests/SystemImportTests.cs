@@ -167,5 +167,46 @@ namespace JalroNia.Tests
                 Assert.Equal(new[] { "Global basmati 28|Primary|0402", "Global dal 28|Grains 28G|0402" }, items.Select(r => r[0] + "|" + r[1] + "|" + r[2]));
             }
         }
+
+        // With Enable Product Import on, the edit option imports whole items by the headers of the sheet's second row: a code
+        // already on file (here from the sheet's row before) adds its batch to that item, whatever the ProductID cell holds (here blank).
+        [Fact]
+        public void TheGlobalFullImportAddsASecondBatchToTheItemItsCodeFinds()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                string[] Row(string batch, string manual) => new[] { "1", "GLB241", "", manual, "Global oats 24", "Grains 24G", "Dry 24G", "KG24G", "5", "Farm 24G",
+                    "40", "30", "45", "2", "0", batch, "", "", "", "", "", "", "", "", "", "", "", "0402", "", "", "" };
+                string[] headers = { "SlNo", "ProductCode", "AutomaticBarcode", "ManualBarcode", "ProductName", "ProductGroupName", "ProductCategoryName",
+                    "BasicUnit", "TaxPercentage", "BrandName", "StdSalesPrice", "StdPurchasePrice", "MRP", "Stock", "StockNOs", "BatchNo", "ExpiryDate",
+                    "Specification", "AliasName", "SecondName", "BatchCriteria", "Unit2", "Unit2Conv", "Unit2Price", "Unit3", "Unit3Conv", "Unit3Price",
+                    "HSNCode", "PluCode", "ItemType", "ProductID" };
+                var file = Sheet("Sheet1", 31, headers, Row("B241", "M241A"), Row("B242", "M241B"));
+                var messages = new System.Collections.Generic.List<string>();
+                bool import = ZenbeVia.Settings.InventorySettings.EnableProductImport;
+                ZenbeVia.Settings.InventorySettings.EnableProductImport = true;   // the settings window's choice that this test exercises
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        messages = InventoryMasterProductTests.CloseMessageBoxes();
+                        var form = new JalroNia.General.ImportExcelGlobal();
+                        form.Show();
+                        Field<CheckBox>(form, "chkeditProduct").Checked = true;
+                        Field<TextBox>(form, "txtFilePath").Text = file;
+                        Click(form, "btnimport_Click");
+                        FormTests.Pump();
+                        form.Close();
+                    });
+                }
+                finally { ZenbeVia.Settings.InventorySettings.EnableProductImport = import; }
+                File.Delete(file);
+                Assert.Single(messages);
+                var batches = ZenbeVia.DB.ExecuteQuery("SELECT B.BatchNo FROM Master_ProductBatch B JOIN Master_Products P ON P.ProductID = B.ProductID " +
+                    "WHERE P.ProductCode = 'GLB241' ORDER BY B.BatchNo").Tables[0].Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "B241", "B242" }, batches.Select(r => r[0].ToString()));
+            }
+        }
     }
 }

@@ -814,9 +814,8 @@ namespace JalroNia.General
                         {
 
                         }
-                        // Replaces the ProdID found by code with the sheet's ProductID column. The
-                        // batch below is saved against that value.
-                        c.ProductID = rowData["ProductID"].ToLong();
+                        // The batch below is saved against the ProdID found by code.
+                        c.ProductID = ProdID;
 
                         c.AutoBarcode = rowData["AutomaticBarcode"].ToLong();
                         c.MannualBarcode = rowData["ManualBarcode"].ToString();
