@@ -227,10 +227,10 @@ namespace JalroNia.General
         }
 
         /// <summary>
-        /// Being async void, callers cannot await this method, so the static fields it fills may
-        /// still be empty when PostGenerateToken reads them.
+        /// Returns a Task, so a caller can await it before PostGenerateToken reads the static fields
+        /// it fills.
         /// </summary>
-        public static async void FetchXML()
+        public static async Task FetchXML()
         {
             // Location fields are loaded from the local registration before the remote lookup, so
             // they are set even when the lookup fails.
