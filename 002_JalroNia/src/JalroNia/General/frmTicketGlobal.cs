@@ -338,7 +338,7 @@ namespace JalroNia.General
             try
             {
                 ClearFields();
-                TicketClass.FetchXML();
+                await TicketClass.FetchXML();
                 lblDate.Text = TicketClass.amcExpiryDate;
                 lblRegion.Text = TicketClass.CITY;
                 string responseBodyPost = await TicketClass.PostGenerateToken();
