@@ -133,6 +133,7 @@ namespace JalroNia.Tests
                 long rent = AccountsReportPaymentTests.Ledger("Acc VB9 Rent", 8), party = AccountsReportPaymentTests.Ledger("Acc VB9 Party", 12),
                     bank = AccountsReportPaymentTests.Ledger("Acc VB9 Bank", 11);
                 string shown = "";
+                bool mandatory = ZenbeVia.Settings.AccountsSettings.BillwiseMandatory;
                 try
                 {
                     FormTests.OnUiThread(() =>
@@ -142,6 +143,14 @@ namespace JalroNia.Tests
                             new JalroNia.General.frmVoucherSelector(type, null, "", "");
                             var form = Application.OpenForms.OfType<FrmAccTransactionBank>().Single();
                             AccountsMasterTests.Get<ComboBox>(form, "cbMasterAccount").SelectedValue = bank;
+                            // With bill-wise made mandatory (that setting's own branch), Add pressed before a ledger is picked asks
+                            // for the ledger (the bill-wise check read the empty ledger's value and threw).
+                            if (type == BankTypes.BankPayment)
+                            {
+                                ZenbeVia.Settings.AccountsSettings.BillwiseMandatory = true;
+                                shown += AccountsMasterTests.Answering(() => AccountsMasterTests.Click(form, "btnAdd_Click"));
+                                ZenbeVia.Settings.AccountsSettings.BillwiseMandatory = mandatory;
+                            }
                             foreach (var (ledger, amount) in lines)
                             {
                                 AccountsMasterTests.Get<ComboBox>(form, "cbLedger").SelectedValue = ledger;
@@ -154,10 +163,11 @@ namespace JalroNia.Tests
                     });
                     var ledgers = new CydaVo.Masters.AccountLedgers();
                     Assert.Equal(new[] { 300.0, -250, -50 }, new[] { ledgers.GetLedgerBalance(rent), ledgers.GetLedgerBalance(party), ledgers.GetLedgerBalance(bank) });
-                    Assert.Equal("JalroNia|Enter Amount  ;", shown);
+                    Assert.Equal("JalroNia|Select Ledger  ;JalroNia|Enter Amount  ;", shown);
                 }
                 finally
                 {
+                    ZenbeVia.Settings.AccountsSettings.BillwiseMandatory = mandatory;
                     ZenbeVia.General.SoftwareDate = soft; ZenbeVia.General.BRANCHID = 1; ZenbeVia.General.IS_APP_GLOBAL = global;
                     ZenbeVia.General.USERTYPECODE = userType; ZenbeVia.General.FINANCIALPERIODFROM = from; ZenbeVia.General.FINANCIALPERIODTO = to;
                 }

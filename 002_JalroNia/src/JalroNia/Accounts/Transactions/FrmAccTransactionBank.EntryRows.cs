@@ -107,7 +107,7 @@ namespace JalroNia.Accounts.Transactions
                 {
                     if (txtBillWiseDetails.Text == "")
                     {
-                        if (IsBillwiseTransAdjustmentExists(cbLedger.SelectedValue.ToString()))
+                        if (cbLedger.SelectedValue != null && IsBillwiseTransAdjustmentExists(cbLedger.SelectedValue.ToString()))
                         {
                             btnBillWise_Click(null, null);
                             return;
@@ -118,7 +118,7 @@ namespace JalroNia.Accounts.Transactions
                 {
                     if (txtAmount.Enabled == true)
                     {
-                        if (IsBillwiseTransAdjustmentExists(cbLedger.SelectedValue.ToString()))
+                        if (cbLedger.SelectedValue != null && IsBillwiseTransAdjustmentExists(cbLedger.SelectedValue.ToString()))
                         {
                             btnBillWise_Click(null, null);
                             return;
