@@ -166,10 +166,9 @@ namespace JalroNia.Accounts.Transactions
                     // row's status.
                     ChequeStatus = dsAccTransactionDetails.Tables[0].Rows[i]["CHEQUESTATUS"].ToString();
 
-                    // The ledger ID cell is appended to the LEDGERID constant's text before
-                    // conversion, so the bill-wise check receives that combined number rather than
-                    // the bare cell value.
-                    ldgrId = Convert.ToInt64(AccountLedgers.Tables.LEDGERID + dgvAccounts.Rows[i].Cells["dgcLedgerID"].Value?.ToString());
+                    // Prefixing "0" makes an empty ledger cell parse as 0 instead of throwing, and
+                    // "0" + "123" still parses as 123.
+                    ldgrId = Convert.ToInt64("0" + dgvAccounts.Rows[i].Cells["dgcLedgerID"].Value?.ToString());
 
                     if (ZenbeVia.Settings.AccountsSettings.MaintainBillwiseAccount)
                     {
