@@ -85,6 +85,16 @@ namespace JalroNia.Tests
                         Assert.Equal(new[] { "Purchase|1|500|300|200|CR", "Payment|2|40|0|40|DR" }, rows);
                     }
                     screen.Dispose();
+                    // As the voucher screen's bill-wise button opens it for a payment (side Dr): 150 auto-posted against the bill
+                    // and saved goes back to the screen (the net of a debit line against credit bills came out negative and the
+                    // save refused it).
+                    ZenbeVia.General.IS_APP_GLOBAL = false;
+                    using (var payment = new JalroNia.Accounts.Transactions.frmAccTransaction("PaymentBank", "", "", "PaymentBank", "InterBranchPaymentBankToPaymentBank", "Bank", 0))
+                    using (var window = new JalroNia.Accounts.Transactions.frmBillwise(payment, "", 150, supplier.ToString(), "Dr", "Acc BW Supplier", 0))
+                    {
+                        AccountsMasterTests.Answering(() => { AccountsMasterTests.Click(window, "btnAutoPost_Click"); AccountsMasterTests.Click(window, "saveButton1_Click"); });
+                        Assert.StartsWith(Detail("Purchase", 1) + "^150|", payment.txtBillWiseDetails.Text);
+                    }
                 });
                 ZenbeVia.General.BRANCHID = 1;
             }

@@ -387,13 +387,14 @@ namespace JalroNia.Accounts.Transactions
                     }
                 }
         
-                // Net allocation as seen from the voucher's own side: rows on the voucher's side
-                // count positive and rows on the other side count negative. Example: voucher DR
-                // with DR rows 100 and CR rows 30 gives 70. Any row whose DrCrCol is not "DR" is
-                // counted as CR.
+                // Net allocation as seen from the voucher's own side: a DR voucher settles CR
+                // rows, so they count positive and DR rows count negative. Example: voucher DR
+                // with CR rows 100 and DR rows 30 gives 70. Any other side counts CR rows positive
+                // too, as the screens that pass no side expect. Any row whose DrCrCol is not "DR"
+                // is counted as CR.
                 if (DRCR.ToUpper() == "DR")
                 {
-                    BalanceAmt = TotalDR - TotalCR;
+                    BalanceAmt = TotalCR - TotalDR;
                 }
                 else
                 {
@@ -785,8 +786,9 @@ namespace JalroNia.Accounts.Transactions
             Double netAdjustment = dgvBillwise.CalculateColumnSum("AmountToSet");
             decimal AmtToSet = GetTotalAmountToSet();
             // Both sides are rounded before comparing, so tiny differences from mixing double and
-            // decimal don't trigger the warning. The net from GetTotalAmountToSet can only exceed
-            // amt when same-side rows inflated the running amount.
+            // decimal don't trigger the warning. The net from GetTotalAmountToSet exceeds amt
+            // when rows after the last one filled still hold amounts set before, or, for a voucher
+            // side other than DR, when same-side rows inflated the running amount.
             if (General.Round(AmtToSet) > General.Round((decimal)amt))
             {
                 General.ShowMessageBox("Could not adjust remaining amount, No more bills available for adjustment", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
