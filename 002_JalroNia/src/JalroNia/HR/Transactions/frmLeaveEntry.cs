@@ -346,9 +346,9 @@ namespace JalroNia.HR.Transactions
                     // The same branch-prefix joining as the lookup parameter, so the stored ID
                     // matches what the details query receives.
                     EmpLeaveEntryMasterID = Convert.ToInt64(ZenbeVia.General.BRANCHID + dsLeaveMaster.Tables[0].Rows[0]["EmpLeaveEntryMasterID"].ToString());
-                    dtpDate.Text = dsLeaveMaster.Tables[0].Rows[0]["Date1"].ToString();
-                    dtpFrom.Text = dsLeaveMaster.Tables[0].Rows[0]["LeaveFrom"].ToString();
-                    dtpTo.Text = dsLeaveMaster.Tables[0].Rows[0]["LeaveTo"].ToString();
+                    dtpDate.Value = Convert.ToDateTime(dsLeaveMaster.Tables[0].Rows[0]["Date1"]);
+                    dtpFrom.Value = Convert.ToDateTime(dsLeaveMaster.Tables[0].Rows[0]["LeaveFrom"]);
+                    dtpTo.Value = Convert.ToDateTime(dsLeaveMaster.Tables[0].Rows[0]["LeaveTo"]);
                     lblNoDays.Text = dsLeaveMaster.Tables[0].Rows[0]["NoDays"].ToString();
                     LoadLeaveDetails();
                     return true;
@@ -436,9 +436,9 @@ namespace JalroNia.HR.Transactions
                 if (dsLVMaster.Tables[0].Rows.Count > 0)
                 {
                     EmpLeaveEntryMasterID = long.Parse(dsLVMaster.Tables[0].Rows[0]["EmpLeaveEntryMasterID"].ToString());
-                    dtpDate.Text = dsLVMaster.Tables[0].Rows[0]["Date1"].ToString();                    
-                    dtpFrom.Text = dsLVMaster.Tables[0].Rows[0]["LeaveFrom"].ToString();
-                    dtpTo.Text = dsLVMaster.Tables[0].Rows[0]["LeaveTo"].ToString();
+                    dtpDate.Value = Convert.ToDateTime(dsLVMaster.Tables[0].Rows[0]["Date1"]);                    
+                    dtpFrom.Value = Convert.ToDateTime(dsLVMaster.Tables[0].Rows[0]["LeaveFrom"]);
+                    dtpTo.Value = Convert.ToDateTime(dsLVMaster.Tables[0].Rows[0]["LeaveTo"]);
                     lblNoofDays.Text = dsLVMaster.Tables[0].Rows[0]["NoDays"].ToString();  
                     txtDescription.Text = dsLVMaster.Tables[0].Rows[0]["Description"].ToString();
                     LoadLeaveDetails();
