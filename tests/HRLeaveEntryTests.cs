@@ -62,5 +62,53 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // A saved entry loaded again: the administrator may edit and delete it, a user type without rights on the form may not.
+        [Fact]
+        public void ALoadedEntryOffersEditAndDeleteOnlyByTheUsersRights()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2705);
+                ZenbeVia.General.FINANCIALPERIODFROM = DateTime.Today.AddYears(-1);
+                ZenbeVia.General.FINANCIALPERIODTO = DateTime.Today.AddYears(1);
+                foreach (string name in new[] { "Chitra", "Deepa" })
+                    new ValraTo.Masters.Employees { EmployeeCode = name, EmployeeName = name, IsActive = true, DOJ = DateTime.Today, DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                try
+                {
+                    foreach (string userType in new[] { ZenbeVia.General.USERTYPECODE, "L70" })
+                    {
+                        bool allowed = userType != "L70";
+                        ZenbeVia.General.USERTYPECODE = userType;
+                        ZenbeVia.UserRights.LoadUserRightsByUserType();
+                        FormTests.OnUiThread(() =>
+                        {
+                            using (var form = new JalroNia.HR.Transactions.frmLeaveEntry())
+                            {
+                                form.Show();
+                                FormTests.Pump();
+                                var number = Field<NumericUpDown>(form, "btnUpDown");
+                                if (allowed)
+                                {
+                                    Tick(form, Field<DataGridView>(form, "dgvEmployee"), 0, 2);
+                                    Click(form, "btnSave_Click");
+                                }
+                                // The entry is number 1: the user steps the number up and back to load it.
+                                number.UpButton();
+                                number.DownButton();
+                                Assert.Equal(new[] { allowed, allowed }, new[] { Field<Button>(form, "btnEdit").Enabled, Field<Button>(form, "btnDelete").Enabled });
+                                form.Close();
+                            }
+                        });
+                    }
+                }
+                finally
+                {
+                    ZenbeVia.General.USERTYPECODE = "001";
+                    ZenbeVia.UserRights.LoadUserRightsByUserType();
+                    ZenbeVia.General.BRANCHID = 1;
+                }
+            }
+        }
     }
 }

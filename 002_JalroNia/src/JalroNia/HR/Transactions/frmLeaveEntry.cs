@@ -162,8 +162,8 @@ namespace JalroNia.HR.Transactions
         }
         private void enableButtons()
         {
-            btnEdit.Enabled = true;
-            btnDelete.Enabled = true; 
+            btnEdit.Enabled = ZenbeVia.UserRights.HasEditRight(this.FormCode);
+            btnDelete.Enabled = ZenbeVia.UserRights.HasDeleteRight(this.FormCode); 
             btnSave.Enabled = false;
         }
 
@@ -405,8 +405,8 @@ namespace JalroNia.HR.Transactions
 
         /// <summary>
         /// Changing the number looks up an existing entry. If one is found, Edit and Delete become
-        /// available and the grid is locked. If none is found, the form goes back to new-entry mode
-        /// and is cleared.
+        /// available as far as the user's rights allow, and the grid is locked. If none is found,
+        /// the form goes back to new-entry mode and is cleared.
         /// </summary>
         private void btnUpDown_ValueChanged(object sender, EventArgs e)
         {
