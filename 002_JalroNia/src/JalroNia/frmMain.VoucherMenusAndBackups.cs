@@ -199,12 +199,10 @@ namespace JalroNia
                 frm.Show();
             }
         }
-        /// <summary>
-        /// Unlike the other sales and purchase entries, this one opens without a rights check.
-        /// </summary>
         private void salesInvoiceToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            
+            if (UserRights.HasShowRight("Menu_Inv_Trans_SaleInvoice_Vouchers") || (ZenbeVia.General.USERTYPECODE == "E")
+                || ZenbeVia.General.USERTYPECODE == "A")
                 ShowSalesInvoice("");
         }
         private void ShowSalesInvoice(string FormType)
