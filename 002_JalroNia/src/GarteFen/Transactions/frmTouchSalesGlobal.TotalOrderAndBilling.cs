@@ -23,14 +23,14 @@ namespace GarteFen.Transactions
             double redeemAmt = 0;
             try
             {
-                QtyTotal = ZenbeVia.General.Val(dgvItems.CalculateColumnSum(Strings.QtyColName, 4));
+                QtyTotal = ZenbeVia.General.Val(dgvItems.CalculateColumnSum(Strings.TotalColName, 4));
                 RateTotal = ZenbeVia.General.Val(dgvItems.CalculateColumnSum(Strings.RateColName, 4));
                 TaxTotal = ZenbeVia.General.Val(dgvItems.CalculateColumnSum(Strings.GSTColName, 4));
 
-                // In this total, QtyTotal holds the sum of the Qty column, and it becomes the base
-                // of the grand total below. When it does not equal net plus tax and both KSA
-                // e-invoice settings are on, it is replaced by net plus tax rounded to the
-                // configured decimals. This keeps the grand total consistent with the taxable
+                // In this total, QtyTotal holds the sum of the Amount column (the line totals), and
+                // it becomes the base of the grand total below. When it does not equal net plus tax
+                // and both KSA e-invoice settings are on, it is replaced by net plus tax rounded to
+                // the configured decimals. This keeps the grand total consistent with the taxable
                 // lines. Example: net 100.00 and tax 15.00 against a column sum of 115.004 gives
                 // 115.00.
                 if ((RateTotal + TaxTotal) != QtyTotal)
@@ -128,8 +128,8 @@ namespace GarteFen.Transactions
                 GrandAmt = ZenbeVia.General.Val(this.txtAdAmt1TbBill.Text);
                 this.txtGrossTotal.Text = General.GetFormattedValue(TotalValue);
                 this.txtTaxValue.Text = TaxTotal.ToString(ZenbeVia.General.GetNumericFormat());
-                // The grand total is the Qty-column total plus the additional amount, minus the
-                // bill discount and the tax on discount. It is then rounded by the POS rounding
+                // The grand total is the line total plus the additional amount, minus the bill
+                // discount and the tax on discount. It is then rounded by the POS rounding
                 // rule.
                 GrandTotal = (QtyTotal + GrandAmt) - BillDisc - (double)DisAmtOnTax;
 
