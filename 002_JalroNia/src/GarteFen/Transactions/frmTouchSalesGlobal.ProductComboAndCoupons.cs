@@ -19,8 +19,7 @@ namespace GarteFen.Transactions
         {
             if (e.KeyCode.Equals(Keys.Enter))
             {
-                // Short codes are matched after upper-casing, so "BankPayment" and "BankReceipt"
-                // can never match and those screens do not open from here.
+                // Short codes are matched after upper-casing, so each label is written in capitals.
                 switch (txtShortCode.Text.ToUpper())
                 {
                     case "CD":
@@ -48,24 +47,24 @@ namespace GarteFen.Transactions
                             break;
                         }
 
-                    case "BankPayment":
+                    case "BANKPAYMENT":
                         {
                             if (ZenbeVia.UserRights.HasShowRight("FrmAccTransactionBank".ToString()))
                             {
                                 // The first argument picks the voucher type of the shared bank
                                 // form; the last is passed through as given.
                                 JalroNia.Accounts.Transactions.FrmAccTransactionBank theForm = new JalroNia.Accounts.Transactions.FrmAccTransactionBank("BP", "", "", "Bank Payment", "ActBankPaymentEntry", "952");
-                                theForm.MdiParent = this;
+                                theForm.Owner = this;
                                 theForm.Show();
                             }
                             break;
                         }
-                    case "BankReceipt":
+                    case "BANKRECEIPT":
                         {
                             if (ZenbeVia.UserRights.HasShowRight("FrmAccTransactionBank".ToString()))
                             {
                                 JalroNia.Accounts.Transactions.FrmAccTransactionBank theForm = new JalroNia.Accounts.Transactions.FrmAccTransactionBank("BR", "", "", "Bank Receipt", "ActBankReceiptEntry", "953");
-                                theForm.MdiParent = this;
+                                theForm.Owner = this;
                                 theForm.Show();
                             }
                             break;
@@ -76,7 +75,7 @@ namespace GarteFen.Transactions
                             if (ZenbeVia.UserRights.HasShowRight("FrmAccTransactionBank".ToString()))
                             {
                                 JalroNia.Accounts.Transactions.FrmAccTransactionBank theForm = new JalroNia.Accounts.Transactions.FrmAccTransactionBank("CP", "", "", "Cheque Payment", "ActChequePaymentEntry", "954");
-                                theForm.MdiParent = this;
+                                theForm.Owner = this;
                                 theForm.Show();
                             }
                             break;
