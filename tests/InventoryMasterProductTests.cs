@@ -523,6 +523,40 @@ namespace JalroNia.Tests
             }
         }
 
+        // The item list that Shift+F2 opens on a line's cell (frmItemListSearch(txtData, column)): a double-clicked item
+        // gives its code to a code column (frmPurchaseEstimates' ProductCode) and its barcode to a barcode column
+        // (frmPurchaseReturnGlobal's BarCode).
+        [Fact]
+        public void TheItemListGivesACodeColumnTheCodeAndABarcodeColumnTheBarcode()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn(7231);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Master_Products (BranchID, ProductCode, ProductName) VALUES (7231, 'RICE7', 'Rice ItemList'); "
+                    + "INSERT INTO Master_ProductBatch (ProductID, BranchID, UnitID, StdSalesPrice, MannualBarcode) SELECT MAX(ProductID), 7231, 1, 5, '7231001' FROM Master_Products");
+                var typed = new List<string>();
+                try
+                {
+                    FormTests.OnUiThread(() =>
+                    {
+                        foreach (string column in new[] { "ProductCode", "BarCode" })
+                        {
+                            var cell = new TextBox();
+                            var search = new JalroNia.Inventory.Masters.frmItemListSearch(cell, column);
+                            search.Show();
+                            FormTests.Pump();
+                            var grid = AccountsMasterTests.Get<DataGridView>(search, "dgvReport");
+                            grid.CurrentCell = grid.Rows[0].Cells["ProductName"];
+                            StockTests.Call(search, "dgvReport_MouseDoubleClick", grid, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0));
+                            typed.Add(cell.Text);
+                        }
+                    });
+                }
+                finally { ZenbeVia.General.BRANCHID = 1; }
+                Assert.Equal(new[] { "RICE7", "7231001" }, typed);
+            }
+        }
+
         // An item's flavours (frmProductFlavor, as the item master's Flavour button opens it): one entered and saved (the
         // grid's blank new line skipped), a second added and saved (the list written again, not doubled); the sales screens'
         // choice lists them. (Under Mono a bound grid keeps only the first line typed before a save.)

@@ -144,7 +144,7 @@ namespace JalroNia.Inventory.Masters
             }
             else if (txtData != null)
             {
-                if (SearchType == "ProductCode")
+                if (SearchType == "BarCode")
                 {
                     txtData.Text = dgvReport.CurrentRow.Cells["Barcode"].Value.ToString();
                 }
