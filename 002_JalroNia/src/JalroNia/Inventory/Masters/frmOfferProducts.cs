@@ -174,17 +174,17 @@ namespace JalroNia.Inventory.Masters
             {
                 try
                 {
-                    if (Placing == "LEFT")
+                    if (Placing == "RIGHT")
                     {
                         cbProductBatchOffer.SelectedValue = Convert.ToInt64(dgvProductBatches.CurrentRow.Cells["ProductBatchID"].Value.ToString());
                         dgvProductBatches.Visible = false;
-                        txtQty.Focus();
+                        txtQtyOffer.Focus();
                     }
                     else
                     {
                         cbProductBatch.SelectedValue = Convert.ToInt64(dgvProductBatches.CurrentRow.Cells["ProductBatchID"].Value.ToString());
                         dgvProductBatches.Visible = false;
-                        txtQtyOffer.Focus();
+                        txtQty.Focus();
                     }
                 }
                 catch (Exception)
