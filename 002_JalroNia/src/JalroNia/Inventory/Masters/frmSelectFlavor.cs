@@ -91,17 +91,18 @@ namespace JalroNia.Inventory.Masters
                     if (this.dgvPSFlavor.Rows[i].Cells["PFlavor"].Value != null && this.dgvPSFlavor.Rows[i].Cells["Qty"].Value != null && !(this.dgvPSFlavor.Rows[i].Cells["Qty"].Value is DBNull))
                     {
                         // A target line whose cost price text is longer than two characters is
-                        // left untouched, and that flavor is not written.
+                        // left untouched; the flavor goes to the first line after it that is not.
                         if (rowAdd > 0)
-                            if (this.dgvInventory.Rows[cri + j].Cells["PCostPrice"].FormattedValue.ToString().Length > 2)
-                                continue;
-                            else
-                                for (int k = 0; k < this.dgvInventory.Columns.Count; k++)
-                                {
-                                    // Each added line first copies every cell of the line above
-                                    // it, so it inherits the first line's product data.
-                                    this.dgvInventory.Rows[cri + j].Cells[k].Value = dgvInventory.Rows[cri - 1 + j].Cells[k].Value;
-                                }
+                        {
+                            while (this.dgvInventory.Rows[cri + j].Cells["PCostPrice"].FormattedValue.ToString().Length > 2)
+                                j++;
+                            for (int k = 0; k < this.dgvInventory.Columns.Count; k++)
+                            {
+                                // Each added line first copies every cell of the first line, so it
+                                // inherits the first line's product data.
+                                this.dgvInventory.Rows[cri + j].Cells[k].Value = dgvInventory.Rows[cri].Cells[k].Value;
+                            }
+                        }
                         this.dgvInventory.Rows[cri + j].Cells["PFlavor"].Value = this.dgvPSFlavor.Rows[i].Cells["PFlavor"].Value.ToString();
                         this.dgvInventory.Rows[cri + j].Cells["Qty"].Value = this.dgvPSFlavor.Rows[i].Cells["Qty"].Value.ToString();
                         this.dgvInventory.Rows[cri + j].HeaderCell.Value = (cri + j + 1).ToString();
