@@ -46,6 +46,9 @@ namespace JalroNia.Tests
                     grid = AccountsMasterTests.Get<DataGridView>(report, "dgvReport");
                     Assert.Equal(new[] { "Cap AD|7|7.00||Party 91|1.00", "Total Qty:|7||||" }, grid.Rows.Cast<DataGridViewRow>()
                         .Where(r => !r.IsNewRow).Select(r => string.Join("|", Enumerable.Range(1, 6).Select(c => "" + r.Cells[c].Value))));
+                    InventoryReportStockTests.Save("SAL", "7703", 92, day.AddDays(2), (cap, 7, 2));   // the cap sells too: nothing is left unsold
+                    ((frmUnsoldProducts)report).btnRefresh.PerformClick();
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => !r.IsNewRow);
                     report.Close();
                 });
             }

@@ -88,11 +88,11 @@ namespace JalroNia.Inventory.Reports.GridviewReports
 
 
 
-            // Only the first table is read. When it has no rows the grid is not cleared of earlier
-            // rows, so a refresh with no results keeps showing the previous report.
+            // Only the first table is read. The grid is cleared of earlier rows first, so a
+            // refresh with no results shows an empty report.
+            dgvReport.Rows.Clear();
             if (ds.Tables[0].Rows.Count > 0)
             {
-                dgvReport.Rows.Clear();
                 formatReport(ds);
                 calculateSummary();
                
