@@ -99,9 +99,9 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                     iyear = iyear + 1;
                 }
 
-                // The date string is parsed with the current culture, so the reading of
-                // "1/month/year" as day or month first follows the machine's regional settings.
-                dtpk = Convert.ToDateTime("" + "1" + "" + "/" + "" + "" + "" + imonth + "" + "" + "/" + "" + "" + "" + iyear + "");
+                // The month's first day, whichever way the machine's regional settings order a
+                // date.
+                dtpk = new DateTime(iyear, imonth, 1);
                 // Month holds the year, Year holds the formatted date and Order holds the month
                 // number. SetColumnsWiseAmount builds its filters from these cells as filled here,
                 // so they must change together.
@@ -153,7 +153,7 @@ namespace JalroNia.Inventory.Reports.GridviewReports
                             iyear = iyear + 1;
                         }
 
-                        dtpk = Convert.ToDateTime("" + "1" + "" + "/" + "" + "" + "" + imonth + "" + "" + "/" + "" + "" + "" + iyear + "");
+                        dtpk = new DateTime(iyear, imonth, 1);
                         dgvReport.Rows[irow].Cells["" + "M" + "" + "o" + "" + "n" + "" + "t" + "" + "h" + "" + ""].Value = iyear;
                         dgvReport.Rows[irow].Cells["" + "Y" + "" + "e" + "" + "a" + "" + "r" + "" + ""].Value = dtpk.ToString("" + "y" + "" + "y" + "" + "y" + "" + "y" + "" + "/" + "" + "M" + "" + "M" + "" + "/" + "" + "d" + "" + "d" + "");
                         dgvReport.Rows[irow].Cells["" + "O" + "" + "r" + "" + "d" + "" + "e" + "" + "r" + "" + ""].Value = imonth;
