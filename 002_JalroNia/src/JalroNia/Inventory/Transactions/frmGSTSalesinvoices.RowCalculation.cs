@@ -447,8 +447,8 @@ namespace JalroNia.Inventory.Transactions
                     txtPartyName.Text = txtPCardCustomer.Text;
                     txtAddress.Text = txtPCardAddress.Text;
                     txtMobileNo.Text = txtPCardMobileNo.Text;
-                    // The SalesPersonID column from this row is stored back into PrivilageCardID.
-                    PrivilageCardID = Convert.ToInt32(ds.Tables[0].Rows[0]["SalesPersonID"].ToString());
+                    // The card's own PrivilageCardID from this row is stored back into PrivilageCardID.
+                    PrivilageCardID = Convert.ToInt32(ds.Tables[0].Rows[0]["PrivilageCardID"].ToString());
                 }
             }
             catch (Exception ex)
