@@ -118,8 +118,8 @@ namespace JalroNia.Inventory.Transactions
 						txtPartyName.Text = ds.Tables[0].Rows[0]["LedgerName"].ToString();
 						txtAddress.Text = ds.Tables[0].Rows[0]["LedgerAddress"].ToString();
 						txtMobileNo.Text = ds.Tables[0].Rows[0]["LedgerMobile"].ToString();
-                        Address2 = ds.Tables[0].Rows[0]["LedgerMobile"].ToString();
-                        Address3 = ds.Tables[0].Rows[0]["LedgerMobile"].ToString();
+                        Address2 = ds.Tables[0].Rows[0]["LedgerAddressLine2"].ToString();
+                        Address3 = ds.Tables[0].Rows[0]["LedgerAddressLine3"].ToString();
 
                         dtpOrder.Value = System.Convert.ToDateTime(ds.Tables[0].Rows[0]["OrderDate"].ToString());
 						dtpRefDate.Value = System.Convert.ToDateTime(ds.Tables[0].Rows[0]["ReferenceDate"].ToString());
