@@ -63,19 +63,20 @@ namespace JalroNia.Inventory.Transactions
             // Each printed label carries two codes, so the copy count is halved and rounded up.
             int halfValue = 2;
             int copies = 1;
-            string partyCode = GetPartyCode(cbParty.SelectedIndex);
+            string partyCode = GetPartyCode();
             while (!sr.EndOfStream)
             {
                 Lin = sr.ReadLine();
                 Lin = Lin.Replace("product_name", dgvInventory.Rows[Row].Cells["ProductName"].Value.ToString());
+                // The placeholders that hold a shorter one ("Code", "Price") are filled first.
+                Lin = Lin.Replace("PriceWithoutPriceCode", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Price"].Value.ToString()));
+                Lin = Lin.Replace("PriceWithPriceCode", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Price"].Value.ToString()));
+                Lin = Lin.Replace("SupplierCode", partyCode);
                 Lin = Lin.Replace("Code", dgvInventory.Rows[Row].Cells["ProductCode"].Value.ToString());
                 Lin = Lin.Replace("Network SoftwareNetwork", dgvInventory.Rows[Row].Cells["AutoBarcode"].Value.ToString());
                 Lin = Lin.Replace("Size_variant1", dgvInventory.Rows[Row].Cells["Size"].Value.ToString());
                 Lin = Lin.Replace("Price", dgvInventory.Rows[Row].Cells["PurchasePriceCode"].Value.ToString());
                 Lin = Lin.Replace("Store", dgvInventory.Rows[Row].Cells["Store"].Value.ToString());
-                Lin = Lin.Replace("PriceWithoutPriceCode", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Price"].Value.ToString()));
-                Lin = Lin.Replace("PriceWithPriceCode", ZenbeVia.General.GetPurchasePriceCode(dgvInventory.Rows[Row].Cells["Price"].Value.ToString()));
-                Lin = Lin.Replace("SupplierCode", partyCode);
                 Lin = Lin.Replace("product_name", "");
                 Lin = Lin.Replace("Code", "");
                 Lin = Lin.Replace("Size_variant1", "");
