@@ -72,7 +72,7 @@ namespace JalroNia.Inventory.Transactions
             string PrnCommands = "";
             int itemsPerBarcode = 2;
             int noOflabels = 1;
-            string supplierCode = GetPartyCode(cbParty.SelectedIndex);
+            string supplierCode = GetPartyCode();
             while (!AllLinesTemplate.EndOfStream)
             {
 
