@@ -66,5 +66,38 @@ namespace JalroNia.Tests
                 ZenbeVia.General.BRANCHID = 1;
             }
         }
+
+        // A loan edited (its Edit link) to another number of months is saved with the months chosen.
+        [Fact]
+        public void AnEditedLoanKeepsTheMonthsChosen()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(7221);
+                new ValraTo.Masters.Employees { EmployeeCode = "LMRia", EmployeeName = "Ria", IsActive = true, DOJ = DateTime.Today, DOB = DateTime.Today, ResignDate = DateTime.Today, PassportExpDate = DateTime.Today, VisaExpDate = DateTime.Today }.Save();
+                FormTests.OnUiThread(() =>
+                {
+                    using (var form = new JalroNia.HR.Masters.frmLoanMaster())
+                    {
+                        form.Show();
+                        FormTests.Pump();
+                        T Field<T>(string name) => InventoryMasterProductTests.Field<T>(form, name);
+                        void Call(string handler, object e) => form.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new[] { null, e });
+                        var months = Field<ComboBox>("cbMonths");
+                        DataGridView grid = Field<DataGridView>("dgvEmployeeLoanList");
+                        months.SelectedIndex = months.FindStringExact("3");
+                        Field<ComboBox>("cbEmployee").SelectedIndex = Field<ComboBox>("cbEmployee").FindStringExact("LMRia - Ria");
+                        Field<TextBox>("txtAmount").Text = "3000";
+                        Call("txtAmount_KeyDown", new KeyEventArgs(Keys.Enter));
+                        Call("dgvEmployeeList_CellContentClick", new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, 0));
+                        months.SelectedIndex = months.FindStringExact("6");
+                        Call("txtAmount_KeyDown", new KeyEventArgs(Keys.Enter));
+                        Assert.Equal(new object[] { "Ria", "3000", "6" }, new[] { grid.Rows[0].Cells["LEmployee"].Value, Convert.ToDouble(grid.Rows[0].Cells["LAmount"].Value).ToString(), grid.Rows[0].Cells["Months"].Value });
+                        form.Close();
+                    }
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
     }
 }

@@ -209,7 +209,7 @@ namespace JalroNia.HR.Masters
 								{"ALTEREDBY", General.USERID},
                                 {"ALTEREDDATE",dtpTransDate.Value},
                                 {"USERID", General.USERID},
-                                {"MONTH","" }
+                                {"MONTH",Convert.ToInt32(cbMonths.Text) }
                                 
                                 
                                 
