@@ -83,16 +83,15 @@ namespace JalroNia.General
                                     progressBar1.Minimum = 1;
                                     progressBar1.Maximum = dsChkDt.Tables[0].Rows.Count;
                                     progressBar1.Value = 1;
-                                    progressBar1.Step = 10;
+                                    progressBar1.Step = 1;
                                     lblCount.Text = "Last Processed Dates Adjusting";
-                                    for (int i = 0; i < dsChkDt.Tables[0].Rows.Count; i += 10)
+                                    for (int i = 0; i < dsChkDt.Tables[0].Rows.Count; i++)
                                     {
                                         progressBar1.PerformStep();
                                         lblCount.Text = (i + 1).ToString() + " Of " + progressBar1.Maximum.ToString();
-                                        // Only every tenth row is examined, because the loop
-                                        // advances by 10 to match the bar's Step. With 25 rows,
-                                        // rows 0, 10 and 20 are read. Only dates earlier than the
-                                        // chosen closing date are re-processed.
+                                        // Every row is examined, and the UI is pumped every tenth
+                                        // row. Only dates earlier than the chosen closing date are
+                                        // re-processed.
                                         if (Convert.ToDateTime(dsChkDt.Tables[0].Rows[i][0].ToString()).Date < dtpTransDate.Value.Date)
                                         {
                                             object[,] parameters3 = { { "@BranchID", BRANCHID },
@@ -175,11 +174,9 @@ namespace JalroNia.General
                                     progressBar1.Minimum = 1;
                                     progressBar1.Maximum = dsChkDt.Tables[0].Rows.Count;
                                     progressBar1.Value = 1;
-                                    progressBar1.Step = 30;
+                                    progressBar1.Step = 1;
                                     lblCount.Text = "Last Processed Dates Adjusting";
-                                    // Only every thirtieth row is read here, matching Step = 30.
-                                    // With 70 rows, rows 0, 30 and 60 are processed.
-                                    for (int i = 0; i < dsChkDt.Tables[0].Rows.Count; i += 30)
+                                    for (int i = 0; i < dsChkDt.Tables[0].Rows.Count; i++)
                                     {
                                         progressBar1.PerformStep();
                                         lblCount.Text = (i + 1).ToString() + " Of " + progressBar1.Maximum.ToString();
