@@ -16,16 +16,15 @@ namespace JalroNia.General {
             LoadRecentDBToDs();
         }
         /// <summary>
-        /// Writes recent.p2s beside the executable as two lines, path (Tag) then database name
-        /// (Text). The current connection is closed and cleared before Dbname changes, so the
-        /// reopen uses the chosen database.
+        /// Writes the recent list back to recent.p2s beside the executable, as the DataSet XML that
+        /// LoadRecentDBToDs reads; the chosen database is one of its rows. The current connection
+        /// is closed and cleared before Dbname changes, so the reopen uses the chosen database.
         /// </summary>
         private void btnDbs_Click(object sender, EventArgs e) {
             Button btnDb = (Button)sender;
             string f = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + @"\" + "recent.p2s";
             TextWriter tw = new StreamWriter(f);
-            tw.WriteLine(btnDb.Tag.ToString());
-            tw.WriteLine(btnDb.Text.ToString());
+            dt.DataSet.WriteXml(tw);
             tw.Close();
             DB.CloseDBConection();
             DB.SetConnectionStringBlank();
@@ -44,6 +43,7 @@ namespace JalroNia.General {
                 using (System.Xml.XmlReader xmlFile = System.Xml.XmlReader.Create("recent.p2s", xmlSettings)) {
                     ds.ReadXml(xmlFile);
                 }
+                dt = ds.Tables[0];
                 // A file with no tables makes Tables[0] throw, which lands in the catch and shows
                 // the message.
                 if (ds.Tables[0].Rows.Count > 0) {
