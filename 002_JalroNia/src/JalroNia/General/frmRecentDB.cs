@@ -18,7 +18,8 @@ namespace JalroNia.General {
         /// <summary>
         /// Writes the recent list back to recent.p2s beside the executable, as the DataSet XML that
         /// LoadRecentDBToDs reads; the chosen database is one of its rows. The current connection
-        /// is closed and cleared before Dbname changes, so the reopen uses the chosen database.
+        /// is closed and cleared before Dbname changes, so the reopen uses the chosen database:
+        /// OPenDBConnection reads the catalog from its files again and lets only SWITCHDB override it.
         /// </summary>
         private void btnDbs_Click(object sender, EventArgs e) {
             Button btnDb = (Button)sender;
@@ -28,7 +29,7 @@ namespace JalroNia.General {
             tw.Close();
             DB.CloseDBConection();
             DB.SetConnectionStringBlank();
-            DB.Dbname = btnDb.Text;
+            DB.Dbname = DB.SWITCHDB = btnDb.Text;
             DB.OPenDBConnection();
             this.Close();
         }
