@@ -56,6 +56,29 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // A party with one invoice to collect: the number entered lists it ticked, its amount is the received amount once, and
+        // the party's balance after the receipt is shown (the list's by-hand refresh threw before the balances were shown).
+        [Fact]
+        public void ATendersOnlyInvoiceIsTickedAndTheBalancesShown()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                ZenbeVia.DB.ExecuteNonQuery("INSERT INTO Ledgers (LedgerID, LedgerName, AccGroupID) VALUES (7402, 'Customer CT1', 400102)");
+                SalesInvoiceTests.Save(0, "SAL", "7414", 7402, (SalesInvoiceTests.Product("Soap CT1"), 2, 15));
+                double balance = new CydaVo.Masters.AccountLedgers().GetLedgerBalance(7402);
+                using (var form = new JalroNia.Inventory.Transactions.frmCashCounterTender())
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    Enter(form, "7414");
+                    Assert.Equal(true, Get<DataGridView>(form, "dgvInvoices").Rows.Cast<DataGridViewRow>().Single().Cells[0].Value);
+                    Assert.Equal(30.0, Convert.ToDouble(Get<TextBox>(form, "txtCashReceived").Text));
+                    Assert.Equal(Math.Abs(balance - 30) + (balance - 30 < 0 ? " Dr" : " Cr"), Get<Label>(form, "lblOldBalane").Text);
+                }
+            });
+        }
         // The sales receipt (frmSalesReceipt) shows the day's bills still to collect (sales) and to pay back (returns)
         // as buttons; a bill paid at the sale is not among them. The bills picked make the receipt's totals, and a bill pressed
         // again leaves it.

@@ -162,9 +162,9 @@ namespace JalroNia.Inventory.Transactions
                         dgvInvoices.AutoGenerateColumns = false;
                         dgvInvoices.DataSource = Dset.Tables[0];
 
-                        // A single matching invoice is ticked automatically, and the grid handlers
-                        // are run by hand because setting Value in code does not raise the
-                        // click-driven edit path.
+                        // A single matching invoice is ticked automatically. Setting Value in code
+                        // raises CellValueChanged, which adds the row's amount; the handlers run by
+                        // hand here name no cell, so they add nothing more.
                         if(Dset.Tables[0].Rows.Count == 1)
                         {
                             dgvInvoices.Rows[0].Cells[0].Value = true;
@@ -794,7 +794,7 @@ namespace JalroNia.Inventory.Transactions
 
         private void dgvInvoices_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if ( e.ColumnIndex == 0)
+            if (e != null && e.ColumnIndex == 0)
             {
                 try
                 {
