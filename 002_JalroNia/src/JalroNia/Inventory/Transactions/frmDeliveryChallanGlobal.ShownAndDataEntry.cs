@@ -282,8 +282,8 @@ namespace JalroNia.Inventory.Transactions
                         string strCodeFilter = "";
                         if (Settings.InventorySettings.ShowNonStockItemsinSales == false)
                         {
-                            // This row filter keeps only the rows the "False" expression allows.
-                            strCodeFilter = "False";
+                            // Service-only products are dropped; stock products stay.
+                            strCodeFilter = "TypeID in ('Stock','Both')";
                             DataView dtProSearchCodeView = new DataView();
                             dtProSearchCodeView = dtProSearch.DefaultView;
                             dtProSearchCodeView.RowFilter = strCodeFilter;
@@ -356,7 +356,7 @@ namespace JalroNia.Inventory.Transactions
                         string strFilter = "";
                         if (Settings.InventorySettings.ShowNonStockItemsinSales == false)
                         {
-                            strFilter = "False";
+                            strFilter = "TypeID in ('Stock','Both')";
                             DataView dtProSearchView = new DataView();
                             dtProSearchView = dtProSearch1.DefaultView;
                             dtProSearchView.RowFilter = strFilter;
