@@ -39,16 +39,14 @@ namespace JalroNia.Inventory.Transactions
                     break;
                 }
             }
-            // Fully valid grid means a selective print: range narrows to the current row, and
-            // answering No cancels printing entirely.
+            // Fully valid grid means a selective print: Yes prints every row's labels, and
+            // answering No narrows the range to the current row.
             if (_Allvalid)
             {
-                _startRow = dgvInventory.CurrentRow.Index;
-                _EndRow = _startRow + 1;
-
                 if (ZenbeVia.General.ShowMessageBox("Do you want to print all labels", "Selective Print", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
                 {
-                    return;
+                    _startRow = dgvInventory.CurrentRow.Index;
+                    _EndRow = _startRow + 1;
                 }
             }
             //Validate Rows - END -
