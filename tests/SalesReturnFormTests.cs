@@ -90,6 +90,33 @@ namespace JalroNia.Tests
                 Assert.Equal((2.0, 3.0), (SalesInvoiceTests.Stock(pen), SalesInvoiceTests.Stock(ink)));
             });
 
+        // With KSA e-invoicing chosen in the settings (set here for that branch alone), a delivery return's line makes its
+        // total, and a bill discount takes its tax share off the tax shown (the discount was read with "Tax Amount" glued
+        // before it and threw, and its tax from columns the lines never fill).
+        [Fact]
+        public void TheDeliveryReturnTotalsItsLineUnderKsaEInvoicing() =>
+            Open(() =>
+            {
+                ZenbeVia.Settings.MainSettings.MaintainKSAEInvoice = true;
+                return new JalroNia.Inventory.Transactions.frmDeliveryReturn("GoodsDeliveryReturn", "", "", "New", "NormalSave");
+            }, (form, field) =>
+            {
+                long pen = SalesInvoiceTests.Product("Pen DRK");
+                var grid = (ZenbeVia.Windows.Forms.DataGridView)field("dgvInventory");
+                grid.ShowAutoSummary = false;   // as in the test above
+                var cells = grid.Rows[0].Cells;
+                cells["ItemCode"].Value = cells["PCode"].Value = pen.ToString(); cells["Product"].Value = "Pen DRK";
+                cells["colProductID"].Value = cells["ProductID"].Value = pen; cells["ProductBatchID"].Value = SalesInvoiceTests.Batch(pen);
+                cells["colunitid"].Value = 1; cells["colQuantity"].Value = 2.0; cells["colRate"].Value = 100.0; cells["colVatper"].Value = 15.0;
+                grid.CurrentCell = cells["colRate"];
+                form.GetType().GetMethod("CalculateRowAmount").Invoke(form, new object[] { -1 });   // as the cell's validation does
+                Assert.Equal(230.0, ZenbeVia.General.Val(((Control)field("lblGrandTotal")).Text));
+                ((Control)field("txtBillDiscount")).Text = "23";   // 3 of it is tax at 15%
+                Assert.Equal((27.0, 207.0), (ZenbeVia.General.Val(((Control)field("lblTotTax")).Text), ZenbeVia.General.Val(((Control)field("lblGrandTotal")).Text)));
+                // Cleared with New (Yes), the window then closes without asking.
+                Answering(() => form.GetType().GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+            });
+
         // The sales return of frmMain's Sales menu (frmSalesReturns "SLR") opens on its next number and price category 1 (its
         // opening stopped on the salesman box's empty value) and takes an item line in its grid's cells, which it refuses
         // to save without an amount.

@@ -392,7 +392,7 @@ namespace JalroNia.Inventory.Transactions
                 "Code", "CustomTariffNo", "Disc %", "Disc Amt", "DiscountPerc", "FixedAsset", "FreeQty", "HSNCode",
                 "ITCAmount", "ITCTypeID", "Item Code", "ItemCode", "ItemDescription", "ItemName", "Net Amount",
                 "PriceMargin", "PriceMarginPercent", "ProductBatch", "ProductCode", "ProductGroupID", "Productname",
-                "Quantity", "Rate", "SellingPrice", "SoldToEmployee", "SurchargeTax", "Tax Amount", "Tax Rate",
+                "Quantity", "Rate", "SellingPrice", "SoldToEmployee", "SurchargeTax",
                 "TaxPerc", "Total Amt", "TotalAmount", "TransportDate", "TransportationMode", "Unit Rate",
                 "UnitCode", "VATTax", "WarehouseName", "colCSTAmt", "colCSTPer", "colCostPriceperitem",
                 "colDescription", "colDiscAmt1", "colDiscPercentage", "colFree", "colGRTransDetailID",

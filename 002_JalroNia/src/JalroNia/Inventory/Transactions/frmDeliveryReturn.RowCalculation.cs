@@ -149,8 +149,8 @@ namespace JalroNia.Inventory.Transactions
             decimal Vat = 0;
             decimal NetTotal = 0;
             decimal maxTaxRate = 0;
-            Vat = ZenbeVia.General.ValDecimal(dgvInventory.GetSummaryValue("Tax Amount"));
-            NetTotal = Convert.ToDecimal("Tax Amount" + txtBillDiscount.Text);
+            Vat = ZenbeVia.General.ValDecimal(dgvInventory.GetSummaryValue("colTotalVatAmount"));
+            NetTotal = Convert.ToDecimal("0" + txtBillDiscount.Text);
 
             if (NetTotal <= 0)
                 return 0;
@@ -161,9 +161,9 @@ namespace JalroNia.Inventory.Transactions
                 // rate found so far is kept.
                 for (int i = 0; i < dgvInventory.FirstFreeRow; i++)
                 {
-                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells["Tax Rate"].Value) > maxTaxRate)
+                    if (Convert.ToDecimal(dgvInventory.Rows[i].Cells["colVatper"].Value) > maxTaxRate)
                     {
-                        maxTaxRate = Convert.ToDecimal(dgvInventory.Rows[i].Cells["Tax Rate"].Value);
+                        maxTaxRate = Convert.ToDecimal(dgvInventory.Rows[i].Cells["colVatper"].Value);
                     }
                 }
             }
