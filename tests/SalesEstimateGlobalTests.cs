@@ -98,6 +98,43 @@ namespace JalroNia.Tests
             });
         }
 
+        // A line with a tax percentage (typed into the grid's TaxPercentage cell) and a rate without tax: its tax goes on
+        // top of the amount (1 at 100 with 18 percent: taxable 100, net 118).
+        [Fact]
+        public void AGlobalEstimateLineAddsItsTaxToTheAmount()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                bool global = ZenbeVia.General.IS_APP_GLOBAL;
+                ZenbeVia.General.IS_APP_GLOBAL = true;   // as frmMainGlobal sets it
+                try
+                {
+                    using (var form = new JalroNia.Inventory.Transactions.frmSalesEstimateGlobal("SE", "", "", "SE", ""))
+                    {
+                        try
+                        {
+                            form.Show();
+                            FormTests.Pump();
+                            T Field<T>(string name) => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                            form.GetType().GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                            var grid = Field<DataGridView>("dgvInventory");
+                            var editor = Field<TextBox>("txtData");
+                            var cells = grid.Rows[0].Cells;
+                            cells["Product"].Value = "Pen SEG";
+                            cells["TaxPercentage"].Value = "18";
+                            grid.CurrentCell = cells["Qty"]; editor.Text = "1";
+                            grid.CurrentCell = cells["Rate"]; editor.Text = "100";
+                            Assert.Equal((100.0, 118.0), (Convert.ToDouble(cells["PreTaxAmount"].Value), Convert.ToDouble(cells["NetAmount"].Value)));
+                        }
+                        finally { form.Close(); }
+                    }
+                }
+                finally { ZenbeVia.General.IS_APP_GLOBAL = global; }
+            });
+        }
+
         // At a sales counter that keeps shifts (24-hour mode off), a shift whose business date is later than the software
         // date brings the prompt to move the software date to the shift's date on a save.
         [Fact]

@@ -87,17 +87,17 @@ namespace JalroNia.Inventory.Transactions
                 {
                     Tax = 0;
                 }
-                // Tax is taken out of the amount, not added on top: Amount 100 at 5 percent gives
-                // PreTax 95.
-                PreTax = Amount - Tax;
+                // Rate is before tax (RateInclusive is Rate grossed up above), so the whole amount
+                // is the taxable value: Amount 100 at 5 percent gives PreTax 100 and Tax 5.
+                PreTax = Amount;
                 dgvInventory.Rows[Current_Row].Cells["PreTaxAmount"].Value =
              PreTax.ToString(General.GetTaxFormat());
                 dgvInventory.Rows[Current_Row].Cells["TaxPercentage"].Value =
                   TaxPercentage.ToString(General.GetTaxFormat());
                 dgvInventory.Rows[Current_Row].Cells["Tax"].Value =
                     Tax.ToString(General.GetTaxFormat());
-                // The percentage charge is applied to PreTax, not Amount. With PreTax 95 at 18
-                // percent, Gross is 17.1 and NetAmount is 112.1.
+                // The percentage charge is applied to PreTax. With PreTax 100 at 18 percent, Gross
+                // is 18 and NetAmount is 118.
                 GrossAmount = (PreTax * GrossPercentage) / 100;
                 dgvInventory.Rows[Current_Row].Cells["Gross"].Value =
                    GrossAmount.ToString(General.GetTaxFormat());
