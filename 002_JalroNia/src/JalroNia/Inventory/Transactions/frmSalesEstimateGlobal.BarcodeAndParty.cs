@@ -146,9 +146,9 @@ namespace JalroNia.Inventory.Transactions
                     }
                     dgvInventory.CurrentRow.Cells[LINE_TITLE.Index].Value = dt.Rows[0]["description"].ToString();
                     double Price = 0.0, Tax = 0.0;
-                    // Prefixing "0" lets an empty cell parse as zero instead of throwing; a
-                    // leading minus sign would no longer parse.
-                    Tax = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells[LINE_TITLE.Index].Value.ToString());
+                    // The line's tax percentage, the one CalculateRowAmount works the line out with;
+                    // an empty cell reads as zero.
+                    Tax = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["TaxPercentage"].FormattedValue.ToString());
                     if (Tax > 0)
                     {
                         // A positive Tax turns the Total cell into a pre-tax price by
