@@ -196,7 +196,7 @@ namespace JalroNia.Inventory.Transactions
 
                 clsTD.VatPercentage = General.Val(dgvInventory.Rows[i].Cells["colVatPer"].FormattedValue.ToString());
                 clsTD.CSTPerc = General.Val(dgvInventory.Rows[i].Cells["colCSTPer"].FormattedValue.ToString());
-                clsTD.CSTAmt = General.Val(dgvInventory.Rows[i].Cells["colDicountAmt1"].FormattedValue.ToString());
+                clsTD.CSTAmt = General.Val(dgvInventory.Rows[i].Cells[CST.Name].FormattedValue.ToString());
                 clsTD.TotalVatAmount = General.Val(dgvInventory.Rows[i].Cells["colVatAmt"].FormattedValue.ToString());
                 clsTD.GrossValue = General.Val(dgvInventory.Rows[i].Cells["colGross"].FormattedValue.ToString());
                 clsTD.NetValue = General.Val(dgvInventory.Rows[i].Cells["colNetTotalAmount"].FormattedValue.ToString());
