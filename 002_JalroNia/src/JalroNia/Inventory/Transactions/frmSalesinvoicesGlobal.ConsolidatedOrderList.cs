@@ -186,14 +186,14 @@ namespace JalroNia.Inventory.Transactions
                         dgvInventory.CalculateAutoSummary();
                         CalculateTotal();
                     }
-
-                    txtData.Visible = false;
-                    if (UserRights.HasAddRight(FormCode))
-                        btnSave.Enabled = true;
-                    // This runs on every pass of the loop, including the trailing "0" entry, after
-                    // the save button has been enabled for users with add rights.
-                    btnSave_Click(null, null);
                 }
+
+                txtData.Visible = false;
+                if (UserRights.HasAddRight(FormCode))
+                    btnSave.Enabled = true;
+                // This runs once, after the lines of every order are loaded, and after the save
+                // button has been enabled for users with add rights.
+                btnSave_Click(null, null);
                 dgvInventory.ResumeLayout();
             }
         }
