@@ -471,9 +471,6 @@ namespace JalroNia.Inventory.Transactions
                         }
                         else
                         {
-                            // The voucher number box is cleared before the load call, so the load
-                            // receives an empty voucher number.
-                            txtPIVno.Text = "";
                             LoadInvTransMasterByOtherVoucher(false, true, 0, Vchrtype, cbprefix.Text, txtPIVno.Text, null, 0, cbFormType.Text);
                             // Once a sales return has put rows in the grid, stock updates are
                             // turned off for this invoice.
@@ -494,10 +491,11 @@ namespace JalroNia.Inventory.Transactions
                                 isEdit = false;
                                 btnDelete.Enabled = btnPrint.Enabled = false;
                                 GetNextVrNo();
-                                // Built after txtPIVno was cleared, so the source voucher number
-                                // is empty in this remark.
                                 txtRemarks.Text = "Transfferred From Sales Return" + cbFormType.Text + "-" + cbprefix.Text + "-" + txtPIVno.Text + "";
                             }
+                            // The voucher number box is cleared once the load and the remark have
+                            // read it.
+                            txtPIVno.Text = "";
                         }
                         break;
 
