@@ -56,16 +56,15 @@ namespace JalroNia.Inventory.Transactions
                 ii = ii + 1;
             }
 
-            // When all rows are complete, the range shrinks to the current row only, and the user
-            // must answer Yes before anything prints. Otherwise the range is the whole grid.
+            // When all rows are complete, the user is asked: Yes prints the whole grid, No only
+            // the current row. Otherwise the range is the whole grid.
             if (SubmitOne)
             {
-                ind1 = dgvInventory.CurrentRow.Index;
-                ind2 = ind1 + 1;
                 if (ZenbeVia.General.ShowMessageBox("Print All ?", "Print", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk,
                                                        MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
-                    return;
+                    ind1 = dgvInventory.CurrentRow.Index;
+                    ind2 = ind1 + 1;
                 }
 
             }
@@ -186,12 +185,11 @@ namespace JalroNia.Inventory.Transactions
 
             if (SubmitOne)
             {
-                ind1 = dgvInventory.CurrentRow.Index;
-                ind2 = ind1 + 1;
                 if (ZenbeVia.General.ShowMessageBox("Print All ?", "Print", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk,
                                                        MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.No)
                 {
-                    return;
+                    ind1 = dgvInventory.CurrentRow.Index;
+                    ind2 = ind1 + 1;
                 }
 
             }
