@@ -45,7 +45,7 @@ namespace JalroNia.Inventory.Transactions {
                     // The flag is cleared first and only the authorisation dialog can set it
                     // again, so closing the dialog without approving stops the edit.
                     IsAuthorised = false;
-                    string whereCondition = " VOUCHERTYPE='" + VOUCHERTYPE + "' AND FORMTYPE='" + FORMTYPE + "' AND VOUCHERPREFIX='" + txtVrPrefix.Text.Replace("'", "''") + txtVrNumber.Text.Replace("'", "''");
+                    string whereCondition = " VOUCHERTYPE='" + VOUCHERTYPE + "' AND FORMTYPE='" + FORMTYPE + "' AND VOUCHERPREFIX='" + txtVrPrefix.Text.Replace("'", "''") + "' AND VOUCHERNUMBER='" + txtVrNumber.Text.Replace("'", "''") + "'";
                     PelneTo.frmAuthorisations frm = new PelneTo.frmAuthorisations(this, whereCondition, "SALES");
                     frm.ShowDialog();
                     if (!IsAuthorised) {
