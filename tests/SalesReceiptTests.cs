@@ -116,6 +116,32 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // With the all-branches box ticked, the sales receipt's second sales and returns panels list the other branches'
+        // bills of the day (they listed this branch's bills a second time).
+        [Fact]
+        public void TheSalesReceiptsAllBranchesPanelsListTheOtherBranchesBills()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long jam = SalesInvoiceTests.Product("Jam SR");
+                long here = SalesInvoiceTests.Save(0, "SAL", "7424", 31, (jam, 1, 15));
+                long there = SalesInvoiceTests.Save(0, "SAL", "7425", 31, (jam, 2, 15));
+                long back = SalesInvoiceTests.Save(0, "SLR", "7426", 31, (jam, 1, 15));
+                ZenbeVia.DB.ExecuteNonQuery("UPDATE tb_InvTransactionMaster SET BranchID = 2 WHERE InvTransactionMasterID IN (" + there + ", " + back + ")");
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesReceipt())
+                {
+                    form.Show();
+                    Get<CheckBox>(form, "chkAllBranches").Checked = true;
+                    Func<string, string[]> tags = panel => Get<Panel>(form, panel).Controls.Cast<Control>().Select(b => b.Tag.ToString()).ToArray();
+                    Assert.Contains(here.ToString(), tags("pnlSalesView"));
+                    Assert.Contains(there.ToString(), tags("pnlSalesViewOtherBranch"));
+                    Assert.DoesNotContain(here.ToString(), tags("pnlSalesViewOtherBranch"));
+                    Assert.Contains(back.ToString(), tags("pnlReturnOtherBranch"));
+                }
+            });
+        }
         // The sales receipt's return amount box emptied with the keypad's Clear and stepped into again: it stays empty
         // for typing (its handler read the empty box as a number and threw).
         [Fact]

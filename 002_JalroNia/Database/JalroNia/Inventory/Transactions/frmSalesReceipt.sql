@@ -2,8 +2,9 @@
 -- which a second press and the grid's click match against the button's first line, as Counter; and its amount): the
 -- branch's sales invoices whose amount was not received at the sale, and its sales returns not paid back. The grid
 -- view's click finds the button by the bill's number (DailyVoucherNumber) and branch (Locality, the button's value).
--- The same lists serve the current-branch and all-branches panels (both pass the branch).
-CREATE PROCEDURE PROCEDURE_GET_TODAYSSALESRECEIPT @DATE DATETIME, @BRANCHID BIGINT
+-- The same lists serve the current-branch and all-branches panels (both pass the branch; the all-branches panels, with
+-- @OTHERBRANCHES 1, list the other branches' bills).
+CREATE PROCEDURE PROCEDURE_GET_TODAYSSALESRECEIPT @DATE DATETIME, @BRANCHID BIGINT, @OTHERBRANCHES BIT = 0
 AS
 BEGIN
     SET NOCOUNT ON
@@ -14,20 +15,20 @@ BEGIN
     FROM tb_InvTransactionMaster M
         LEFT JOIN Counters C ON C.CounterID = M.CounterID
         LEFT JOIN Ledgers L ON L.LedgerID = M.LedgerID
-    WHERE M.BranchID = @BRANCHID AND M.VoucherType IN ('SAL', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
+    WHERE CASE WHEN M.BranchID = @BRANCHID THEN 0 ELSE 1 END = @OTHERBRANCHES AND M.VoucherType IN ('SAL', 'Sales Invoice') AND ISNULL(M.Status, '') <> 'D'
         AND M.TransactionDate >= CAST(@DATE AS DATE) AND M.TransactionDate < DATEADD(day, 1, CAST(@DATE AS DATE))
         AND ISNULL(M.CashReceived, 0) - ISNULL(M.CashReturned, 0) < ISNULL(M.GrandTotal, 0)
     ORDER BY M.InvTransactionMasterID
 END
 GO
-CREATE PROCEDURE PROCEDURE_GET_TODAYSRETURNRECEIPT @DATE DATETIME, @BRANCHID BIGINT
+CREATE PROCEDURE PROCEDURE_GET_TODAYSRETURNRECEIPT @DATE DATETIME, @BRANCHID BIGINT, @OTHERBRANCHES BIT = 0
 AS
 BEGIN
     SET NOCOUNT ON
     SELECT M.InvTransactionMasterID AS ID, M.InvTransactionMasterID AS SalesMasterID, M.VoucherPrefix + M.VoucherNumber AS SalesNumber,
         M.TransactionDate AS SalesDate, ISNULL(C.CounterName, '') AS Counter, M.GrandTotal, M.BranchID
     FROM tb_InvTransactionMaster M LEFT JOIN Counters C ON C.CounterID = M.CounterID
-    WHERE M.BranchID = @BRANCHID AND M.VoucherType IN ('SLR', 'Sales Return') AND ISNULL(M.Status, '') <> 'D'
+    WHERE CASE WHEN M.BranchID = @BRANCHID THEN 0 ELSE 1 END = @OTHERBRANCHES AND M.VoucherType IN ('SLR', 'Sales Return') AND ISNULL(M.Status, '') <> 'D'
         AND M.TransactionDate >= CAST(@DATE AS DATE) AND M.TransactionDate < DATEADD(day, 1, CAST(@DATE AS DATE))
         AND ISNULL(M.CashReturned, 0) < ISNULL(M.GrandTotal, 0)
     ORDER BY M.InvTransactionMasterID

@@ -320,7 +320,8 @@ namespace JalroNia.Inventory.Transactions
                 // Only the date part of the picker is sent, so the time of day on the picker never
                 // narrows the day's bills.
                 arryvalue = new object[,]{{"DATE",dt},
-                                            {"BRANCHID",General.BRANCHID}};
+                                            {"BRANCHID",General.BRANCHID},
+                                            {"OTHERBRANCHES",true}};
                 dsetReturns = DB.ExecuteQuery_SP("PROCEDURE_GET_TODAYSRETURNRECEIPT", arryvalue);
                 if (dsetReturns.Tables[0].Rows.Count > 0)
                 {
@@ -414,7 +415,8 @@ namespace JalroNia.Inventory.Transactions
                 object[,] arryvalue;
                 DateTime dt = dtpTransactionDate.Value.Date;
                 arryvalue = new object[,]{{"DATE",dt},
-                                            {"BRANCHID",General.BRANCHID}};
+                                            {"BRANCHID",General.BRANCHID},
+                                            {"OTHERBRANCHES",true}};
                 dsetSalesView = DB.ExecuteQuery_SP("PROCEDURE_GET_TODAYSSALESRECEIPT", arryvalue);
                 // The selected row index is read before the grid is rebound, because assigning a
                 // new DataSource discards the current selection.
