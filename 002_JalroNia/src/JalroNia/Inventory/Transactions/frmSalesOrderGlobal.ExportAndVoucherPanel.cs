@@ -265,14 +265,12 @@ namespace JalroNia.Inventory.Transactions
                     }
                     dataTable.Rows.Add(dataRow);
 
-                    // The loop stops at the first row with a non-empty invoicenumber. That row and
-                    // the rows before it are kept, and only that row gets the branch ID. This
-                    // requires a visible column whose header text is "invoicenumber"; otherwise
-                    // indexing by that name throws.
+                    // Every row is kept, and each row with a non-empty invoicenumber gets the
+                    // branch ID. This requires a visible column whose header text is
+                    // "invoicenumber"; otherwise indexing by that name throws.
                     if (!string.IsNullOrEmpty(dataRow["invoicenumber"].ToString()))
                     {
                         dataRow["dgvcmnBranchID"] = General.BRANCHID;
-                        break;
                     }
                 }
             }
