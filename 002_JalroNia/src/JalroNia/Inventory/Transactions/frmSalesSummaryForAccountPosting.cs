@@ -77,7 +77,7 @@ namespace JalroNia.Inventory.Transactions
 				}
 			};
 			parameters[1, 1] = this.dtpTransDate.Value.Date;
-			parameters[2, 0] = "@P_ROUTEID";
+			parameters[2, 0] = "@P_TODATE";
 			parameters[2, 1] = this.dtpTransDate.Value.Date;
 			return DB.ExecuteQuery_SP("SP_RPT_DC_SUMMARY", parameters);
 		}
