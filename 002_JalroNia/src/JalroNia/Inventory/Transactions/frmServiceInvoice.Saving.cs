@@ -154,14 +154,14 @@ namespace JalroNia.Inventory.Transactions
                 if (invDetails.RateWithTax == 0)
                     invDetails.RateWithTax = invDetails.UnitPrice;
                 invDetails.DiscountPer1 =
-                    General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
+                    General.Val(dgvInventory.Rows[i].Cells["DiscPerc"].FormattedValue.ToString());
                 invDetails.DiscountAmt1 =
                     General.Val(dgvInventory.Rows[i].Cells["Discount"].FormattedValue.ToString());
                 invDetails.UnitID = Convert.ToInt32(dgvInventory.Rows[i].Cells["UnitID"].Value.ToString());
                 invDetails.VatPercentage =
-                    General.Val(dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
+                    General.Val(dgvInventory.Rows[i].Cells["VatPerc"].FormattedValue.ToString());
                 invDetails.TotalVatAmount = General.Val(
-                    dgvInventory.Rows[i].Cells["VoucherNumber"].FormattedValue.ToString());
+                    dgvInventory.Rows[i].Cells["VatAmount"].FormattedValue.ToString());
                 invDetails.CostPerItem =
                     General.Val(dgvInventory.Rows[i].Cells["UnitPrice1"].FormattedValue.ToString());
                 invDetails.GrossValue =
@@ -169,7 +169,7 @@ namespace JalroNia.Inventory.Transactions
                 invDetails.NetValue =
                     General.Val(dgvInventory.Rows[i].Cells["NetAmount"].FormattedValue.ToString());
                 invDetails.NetAmount = General.Val(
-                    dgvInventory.Rows[i].Cells["VoucherNumber"].FormattedValue.ToString());
+                    dgvInventory.Rows[i].Cells["Total"].FormattedValue.ToString());
                 invDetails.ProductDescription = dgvInventory.Rows[i].Cells["Description"].FormattedValue.ToString();
                 invDetails.InvStatus = "";
                 invDetails.WareHouseID = 1;
