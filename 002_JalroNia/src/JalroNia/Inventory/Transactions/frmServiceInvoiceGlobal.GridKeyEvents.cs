@@ -199,13 +199,13 @@ namespace JalroNia.Inventory.Transactions
                                     // convertible, so it reads as 0 rather than throwing. A cell
                                     // holding null would still throw on ToString and end up in the
                                     // outer catch.
-                                    Amount = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["Amount"].Value.ToString());
+                                    Amount = Convert.ToDouble("0" + dgvInventory.CurrentRow.Cells["VatPerc"].Value.ToString());
                                     if (ZenbeVia.General.IS_APP_GLOBAL)
                                     {
                                         // On global builds the tax percentages CGST, SGST, IGST,
-                                        // CESS and TCS replace the Amount value read above and are
+                                        // CESS and TCS replace the value read above and are
                                         // added up into one percentage. Outside global builds the
-                                        // row Amount is used as that percentage instead.
+                                        // row's tax percentage (VatPerc) is that percentage.
                                         Amount = ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["CGST"].Value.ToString());
                                         Amount += ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["SGST"].Value.ToString());
                                         Amount += ZenbeVia.General.Val(dgvInventory.CurrentRow.Cells["IGST"].Value.ToString());
