@@ -222,14 +222,14 @@ namespace JalroNia.Inventory.Transactions
                         {
                             string Vrno = new IxdeNex.Transaction.InventoryTransactionMaster().SelectVoucherDetailsByInvMasterID(TransMasterID);
                             General.SaveUserActions(" SAVED NEW VRNO: " + Vrno, " ", FormCode, "");
-                            if (chkPrintAfterSave.Checked)
+                            if (!chkPrintAfterSave.Checked)
                             {
                                 if (ZenbeVia.General.ShowMessageBox("Do you want to Print..?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
                                 {
                                     PrintVoucher(TransMasterID, false);
                                 }
                             }
-                            if (!chkPrintAfterSave.Checked)
+                            if (chkPrintAfterSave.Checked)
                             {
                                 PrintVoucher(TransMasterID, false);
                             }
