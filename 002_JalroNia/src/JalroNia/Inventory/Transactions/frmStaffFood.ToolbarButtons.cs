@@ -365,12 +365,13 @@ namespace JalroNia.Inventory.Transactions
                                 string TransactionDetails = (new IxdeNex.Transaction.InventoryTransactionMaster()).SelectVoucherDetailsByInvMasterID(SavedTranId, ref Remarks);
                                 General.SaveUserActions("Saved transaction  " + TransactionDetails, "UserLog", VOUCHERTYPE, txtVrPrefix.Text + Remarks);
                                 if (Settings.MainSettings.SendSMS) SendSMS(Remarks);
-                                // Together with the unchecked case below, a new voucher is always
-                                // printed after a save.
+                                // A new voucher is printed when print-after-save is checked;
+                                // otherwise the user is asked whether to print it.
                                 if (chkPrintAfterSave.Checked) PrintVoucher(SavedTranId);
                                 if (chkPrintAfterSave.Checked == false)
                                 {
-                                    PrintVoucher(SavedTranId);
+                                    if (General.ShowMessageBox("Do you want to Print the Voucher?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false) == DialogResult.Yes)
+                                        PrintVoucher(SavedTranId);
                                 }
                                 ClearControls();
                                 isInvokingTrans = false;
