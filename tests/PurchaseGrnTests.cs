@@ -53,5 +53,32 @@ namespace JalroNia.Tests
                 form.Close();
             });
         }
+
+        // The global receipt's size panel (frmGoodsReceiptNoteGlobal) for the Clothing type, with the XS to XL range that
+        // leaving the type box fills in. The form is built as its designer builds it: the voucher constructor stops in
+        // InitializeSummaryColumns, whose code column is not in this grid.
+        [Fact]
+        public void TheGlobalReceiptsSizePanelGeneratesTheFiveClothingSizes()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                using (var form = new JalroNia.Inventory.Transactions.frmGoodsReceiptNoteGlobal())
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    var grid = (DataGridView)StockTests.Field(form, "dgvInventory");
+                    grid.Rows.Add(2);
+                    grid.Rows[0].Cells[((DataGridViewColumn)StockTests.Field(form, "Cost")).Name].Value = "100";
+                    grid.CurrentCell = grid.Rows[0].Cells["Qty"];
+                    ((ComboBox)StockTests.Field(form, "cbSizeTypes")).Text = "Clothing";
+                    StockTests.Call(form, "cbSizeTypes_Leave", null, EventArgs.Empty);
+                    StockTests.Call(form, "btnSizeGenerate_Click", null, EventArgs.Empty);
+                    var sizes = ((DataGridView)StockTests.Field(form, "dgvSize")).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
+                    Assert.Equal(new[] { "XS", "S", "M", "L", "XL" }, sizes.Select(r => Convert.ToString(r.Cells[0].Value)));
+                }
+            });
+        }
     }
 }

@@ -44,9 +44,10 @@ namespace JalroNia.Inventory.Transactions
                 // This is the number of steps between the sizes, not the number of sizes. Bra 28
                 // to 44 by 2 gives 8, while the numeric loop below makes 9 rows.
                 SizeCount = (SizeEnd - SizeStart) / SizeStep;
-                // The count is forced here, so the rate centring above follows this value and not
-                // the typed range.
-                if ((cbSizeTypes.Text) == "High Waisted Shorts")
+                // The count is forced here, so the rate centring below follows this value and not
+                // the typed range. Clothing's letter sizes read as 0, so its five sizes (XS to XL)
+                // are counted here.
+                if ((cbSizeTypes.Text) == "High Waisted Shorts" || (cbSizeTypes.Text) == "Clothing")
                     SizeCount = 5;
 
                 // Text sizes read as 0 through General.Val, so the range is given a fixed count
@@ -69,8 +70,7 @@ namespace JalroNia.Inventory.Transactions
 
                 int rowCounter = 0;
                 double Per = 0;
-                // Clothing rows are named by position, so only the first five rows get a code. Any
-                // row past index 4 gets an empty code.
+                // Clothing rows are named by position: its five rows get XS, S, M, L and XL.
                 if ((cbSizeTypes.Text) == "Clothing")
                 {
                     for (int rows = 0; rows < SizeCount; rows++)
