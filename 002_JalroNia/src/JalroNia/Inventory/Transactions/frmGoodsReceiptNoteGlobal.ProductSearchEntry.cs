@@ -274,7 +274,7 @@ namespace JalroNia.Inventory.Transactions
             string test = dgvInventory.Columns[dgvInventory.CurrentCell.ColumnIndex].Name;
             switch (test)
             {
-                case "dgvInventory_ProductCode":
+                case "dgvInventory_Quantity":
                     {
                         dgvInventory.CurrentCell.Value = txtData.Text;
                         CalculateRowAmount();
@@ -339,7 +339,7 @@ namespace JalroNia.Inventory.Transactions
                         }
                         break;
                     }
-                case "dgvInventory_Quantity":
+                case "dgvInventory_ProductCode":
                     {
                         // When popup search is enabled, searching is done by
                         // ShowProductSearchPopupWindow instead of this inline list.
