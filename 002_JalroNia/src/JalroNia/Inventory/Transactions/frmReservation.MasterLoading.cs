@@ -229,7 +229,7 @@ namespace JalroNia.Inventory.Transactions
                         cbDeliveryman.SelectedValue = Convert.ToInt32("<string 52>" + dsInvTransMaster.Tables[0].Rows[0]["<string 53>"].ToString());
                         txtGatePassNo.Text = (dsInvTransMaster.Tables[0].Rows[0]["<string 54>"].ToString());
                         dtpDueDate.Value = Convert.ToDateTime((dsInvTransMaster.Tables[0].Rows[0]["<string 55>"].ToString()));
-                        cbVehicle.SelectedValue = Convert.ToInt32("<string 56>" + cbVehicle.SelectedValue?.ToString());
+                        cbVehicle.SelectedValue = Convert.ToInt32("<string 56>" + dsInvTransMaster.Tables[0].Rows[0]["VehicleID"].ToString());
                         txtSalesmanInc.Text = (dsInvTransMaster.Tables[0].Rows[0]["<string 57>"].ToString());
 
                         cbWarehouse.SelectedValue=(dsInvTransMaster.Tables[0].Rows[0]["<string 58>"].ToString());
