@@ -67,5 +67,48 @@ namespace JalroNia.Tests
                 finally { form.Close(); timer.Stop(); }
             });
         }
+        // A quantity scheme (2 free once more than 3 are bought): the second line of the batch that takes the quantity past the
+        // limit becomes the free line, its quantity 0 and its free quantity 2, the cell the save reads as the line's free quantity.
+        [Fact]
+        public void ALinePassingTheQuantityLimitTakesTheFreeQuantity()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                long pen = SalesInvoiceTests.Product("Pen SIQ"), batch = SalesInvoiceTests.Batch(pen);
+                var shown = new System.Collections.Generic.List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
+                    }
+                };
+                timer.Start();
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesInvoices("SAL", "", "", "New", "SI"))
+                try
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    var grid = (DataGridView)form.GetType().GetField("dgvInventory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    form.GetType().GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
+                    foreach (int row in new[] { 0, 1 })
+                    {
+                        var cells = grid.Rows[row].Cells;
+                        cells["ProductID"].Value = pen; cells["ProductBatchID"].Value = batch; cells["UnitID"].Value = 1;
+                        cells["Qty"].Value = 2.0; cells["UnitPrice"].Value = 10.0; cells["SchemeItemType"].Value = "NORMAL";
+                        grid.CurrentCell = cells["Qty"];
+                    }
+                    form.GetType().GetMethod("ApplyQtyDiscount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { 3, 2, 1 });
+                    Assert.Empty(shown);
+                    Assert.Equal((0.0, 2.0), (ZenbeVia.General.Val(grid.Rows[1].Cells["Qty"].Value), ZenbeVia.General.Val(grid.Rows[1].Cells["Free"].Value)));
+                }
+                finally { form.Close(); timer.Stop(); }
+            });
+        }
     }
 }

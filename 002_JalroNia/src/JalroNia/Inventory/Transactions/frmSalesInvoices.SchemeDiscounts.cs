@@ -339,11 +339,11 @@ namespace JalroNia.Inventory.Transactions
                     }
                 }
                 // The discount applies only once the NORMAL total for this batch and unit is above
-                // QtyLimit. Then the current row's quantity is set to 0, the row is recalculated,
-                // and the counted rows are marked SPECIALSCHEME.
+                // QtyLimit. Then the current row gets Freeqty as its free quantity and 0 as its
+                // quantity, the row is recalculated, and the counted rows are marked SPECIALSCHEME.
                 if (TotalQty > QtyLimit)
                 {
-                    dgvInventory.CurrentRow.Cells["TaxableAmount"].Value = Freeqty.ToString();
+                    dgvInventory.CurrentRow.Cells["Free"].Value = Freeqty.ToString();
                     dgvInventory.CurrentRow.Cells["Qty"].Value = "0";
                     CalculateRowAmount(dgvInventory.CurrentRow.Index);
                     // Marking is done after the recalculation, so the same rows are not counted
