@@ -126,5 +126,47 @@ namespace JalroNia.Tests
                 }
             });
         }
+        // A discount amount typed on a line with a discount percent gives the line total it is that percent of (10% of the
+        // line is 2: the line is 20); on a line with no percent the line total is left as it was.
+        [Fact]
+        public void ADiscountAmountWithItsPercentGivesTheLineTotal()
+        {
+            lock (DatabaseTests.Gate)
+            FormTests.OnUiThread(() =>
+            {
+                InventoryMasterProductTests.SignIn(1);
+                var shown = new List<string>();
+                var timer = new Timer { Interval = 50 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        shown.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                        ((Button[])box.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box))[0].PerformClick();
+                    }
+                };
+                timer.Start();
+                using (var form = new JalroNia.Inventory.Transactions.frmSalesInvoices("SAL", "", "", "New", "SI"))
+                try
+                {
+                    form.Show();
+                    FormTests.Pump();
+                    var grid = (DataGridView)form.GetType().GetField("dgvInventory", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    form.GetType().GetMethod("btnNew_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    ((ZenbeVia.Windows.Forms.DataGridView)grid).ShowAutoSummary = false;
+                    foreach (var (row, percent) in new[] { (0, 10.0), (1, 0.0) })
+                    {
+                        var cells = grid.Rows[row].Cells;
+                        cells["Qty"].Value = 2.0; cells["UnitPrice"].Value = 10.0; cells["fDiscPer"].Value = percent; cells["fToDiscAmt"].Value = 2.0;
+                        grid.CurrentCell = cells["fToDiscAmt"];
+                        form.GetType().GetMethod("dgvInventory_CellLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { grid, null });
+                    }
+                    Assert.Empty(shown);
+                    Assert.Equal(20.0, Convert.ToDouble(grid.Rows[0].Cells["fLineTotal"].Value));
+                    Assert.Equal("", Convert.ToString(grid.Rows[1].Cells["fLineTotal"].Value));
+                }
+                finally { form.Close(); timer.Stop(); }
+            });
+        }
     }
 }

@@ -85,10 +85,13 @@ namespace JalroNia.Inventory.Transactions
                     {
                         discPer = General.Val(dgvInventory.CurrentRow.Cells["fDiscPer"].FormattedValue.ToString());
                         // Example: a discount amount of 50 with fDiscPer 10 gives a line total of
-                        // 5. A discount percent of zero gives infinity as a double, not an
-                        // exception, and that value is written to the cell.
-                        lineTotal = discAmt / discPer;
-                        dgvInventory.CurrentRow.Cells["fLineTotal"].Value = lineTotal;
+                        // 500. A discount percent of zero gives no line total, and the line total
+                        // is left as it was.
+                        if (discPer > 0)
+                        {
+                            lineTotal = discAmt * 100 / discPer;
+                            dgvInventory.CurrentRow.Cells["fLineTotal"].Value = lineTotal;
+                        }
                         // The -1 argument is passed through unchanged to CalculateRowAmount.
                         CalculateRowAmount(-1);
                     }
