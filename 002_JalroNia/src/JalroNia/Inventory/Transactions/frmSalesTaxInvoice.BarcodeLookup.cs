@@ -414,13 +414,15 @@ namespace JalroNia.Inventory.Transactions
 						}
 						dgvInventory.CurrentRow.Cells[StringTable.Get(1048395396 ^ 1048391248)].Value = categoryDiscount;
 					}
-					// Scheme handling runs in order: a plain scheme discount first, then a special
-					// price only when that discount is zero, then a quantity scheme only when the
-					// special price is also zero.
+					// Scheme handling runs in order: a plain scheme discount first (written only when
+					// no category price wrote the discount above), then a special price only when
+					// that discount is zero, then a quantity scheme only when the special price is
+					// also zero.
 					if (ZenbeVia.Settings.InventorySettings.MaintainSchemes)
 					{
 						LoadSchemeDiscount(Convert.ToInt64(productTable.Rows[0][StringTable.Get(-617325163 ^ -617328839)].ToString()));
-						dgvInventory.CurrentRow.Cells[StringTable.Get(916993058 ^ 916989174)].Value = SchemeDiscount;
+						if (categoryPrice == 0.0)
+							dgvInventory.CurrentRow.Cells[StringTable.Get(916993058 ^ 916989174)].Value = SchemeDiscount;
 						if (SchemeDiscount == 0.0)
 						{
 							double specialPrice = 0.0;
@@ -449,7 +451,7 @@ namespace JalroNia.Inventory.Transactions
 							}
 						}
 					}
-					else
+					else if (categoryPrice == 0.0)
 					{
 						dgvInventory.CurrentRow.Cells[StringTable.Get(1048395396 ^ 1048391248)].Value = StringTable.Get(916993058 ^ 916988210);
 					}
