@@ -391,7 +391,7 @@ namespace PelneTo
                     // row is repriced by a percent rather than by a fixed value.
                     dRowDiscPercent = dEveryRowApplyDisc / dRowDiscountValue * 100;
 
-                    dgvInventory.Rows[i].Cells["STPercentage"].Value = dRowDiscPercent;
+                    dgvInventory.Rows[i].Cells["col_Discount"].Value = dRowDiscPercent;
 
                     CalculateRowAmount(i);
                 }
