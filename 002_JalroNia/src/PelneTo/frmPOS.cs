@@ -184,10 +184,11 @@ namespace PelneTo
             // counter.
             if (PosCols.IsMultiCounterPOSInstalled && PosSettings.CounterCount > 1 && PosSettings.CounterCount <= 4 && OpenedFormCount < PosSettings.CounterCount)
             {
-                // OpenedFormCount is read before the increment below. The first form (count 0)
-                // matches no case and creates no child form. A count of n fills the static slot
-                // pos followed by n.
-                switch (OpenedFormCount)
+                // OpenedFormCount is read, then counted up before any child is built, so a child's
+                // constructor sees the new count and builds the next slot's counter, if any, rather
+                // than one into the same slot again. The first form (count 0) matches no case and
+                // creates no child form. A count of n fills the static slot pos followed by n.
+                switch (OpenedFormCount++)
                 {
                     case 1: creatingObject(ref pos1, ref btnGoToParent, ref btnGoToChild); break;
                     case 2: creatingObject(ref pos2, ref btnGoToParent, ref btnGoToChild); break;
@@ -195,13 +196,11 @@ namespace PelneTo
                     case 4: creatingObject(ref pos4, ref btnGoToParent, ref btnGoToChild); break;
                 }
 
-                // The count is incremented only after creatingObject returns, so the child's name
-                // and slot come from the value before this line.
-                OpenedFormCount++;
-                // Every constructor call that does not bring the count up to CounterCount returns
-                // here, so only the last call goes on to load products. With CounterCount 3, the
-                // calls made at counts 0 and 1 return, and the call made at count 2 (now 3)
-                // continues. Any step added after this block runs only on that last call.
+                // Every constructor call that leaves the count short of CounterCount returns here;
+                // a call whose counters brought it up to CounterCount goes on to load products.
+                // With CounterCount 3, the call made at count 0 returns (now 1), and the call made
+                // at count 1 builds the counters in slots 1 and 2 (now 3) and continues, as does the
+                // child built at count 2. Any step added after this block runs only on such calls.
                 if (OpenedFormCount != PosSettings.CounterCount)
                 {
                     if (POSForm.objPOSForm != null)
@@ -237,8 +236,9 @@ namespace PelneTo
             posForm.IsLoading = true;
             posForm.IsBoth = true;
             posForm.obParent = this;
-            // OpenedFormCount has not been incremented yet at this point, so case 1 names the
-            // child "POS1". This overwrites the "frmPOS" name set in the constructor.
+            // OpenedFormCount already counts this child and any counters its constructor built, so
+            // the child is named POS followed by that count. This overwrites the "frmPOS" name set
+            // in the constructor.
             posForm.Name = "POS" + Convert.ToString(OpenedFormCount);
             // The child takes this form's own button instances for both fields. The two forms then
             // refer to the same two controls, so a change made through either form shows on both.
