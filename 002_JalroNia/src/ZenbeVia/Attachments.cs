@@ -130,7 +130,7 @@ namespace ZenbeVia
                         {"@TransactionMasterId" , TransactionMasterId},
                     };
                 // Any failure here yields an empty list rather than an exception.
-                dt = ZenbeVia.DB.ExecuteQuery_SP("AttachmentInfo . Select", PValue);
+                dt = ZenbeVia.DB.ExecuteQuery_SP("Attachments_Select", PValue);
                 for (int recnum = 0; recnum < dt.Tables[0].Rows.Count; recnum++)
                 {
                     AttachmentList.Add(dt.Tables[0].Rows[recnum]["FileName"].ToString());
