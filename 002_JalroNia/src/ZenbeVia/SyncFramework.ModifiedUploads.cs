@@ -362,8 +362,8 @@ namespace ZenbeVia
                 
                 for (int BatchStart = 0; BatchStart < currID; )
                 {
-                    // Rows come from Get_ModifiedParties and are passed to Insert_AccLedgers.
-                    ds = Get_ModifiedParties(General.BRANCHID, BatchStart, currID, lastModifiedDate);
+                    // Rows come from Get_ModifiedAccLedgers and are passed to Insert_AccLedgers.
+                    ds = Get_ModifiedAccLedgers(General.BRANCHID, BatchStart, currID, lastModifiedDate);
                     if (ds.Tables[0].Rows.Count == 0)
                         break;
 
