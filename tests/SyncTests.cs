@@ -69,6 +69,40 @@ namespace JalroNia.Tests
             }
         }
 
+        // A sale deleted in one branch goes to the server as deleted from the deleted vouchers' own counter, though another
+        // branch has sent accounts vouchers numbered past it.
+        [Fact]
+        public void ASaleDeletedInOneBranchIsSentAsDeleted()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                int port = int.Parse(Environment.GetEnvironmentVariable("SYNCSERVER_STANDIN_PORT") ?? "5522");
+                SignIn(3891, port);
+                long ledger = new CydaVo.Masters.AccountLedgers { LedgerName = "Sync Deleted Sale Party", AccGroupID = 11, LedgerCode = "", AliasName = "", remarks = "", IsActive = true }.Save();
+                long sale = SalesInvoiceTests.Save(0, "SAL", "3891", ledger, (SalesInvoiceTests.Product("SYNC DELETED PEN"), 1, 10));
+                Assert.True(sale > 0);
+
+                SignIn(3892, port);
+                long voucher, made = 0;
+                do
+                {
+                    voucher = new CydaVo.Transactions.AccTransactionMaster { VoucherType = "Journal", VoucherNumber = 3892 + made, VoucherPrefix = "SD", TransactionDate = DateTime.Today,
+                        BankDate = DateTime.Today, ReferenceDate = DateTime.Today, DueDate = DateTime.Today, ReferenceNumber = "", Particulars = "", CommonNarration = "",
+                        Remarks = "", FormType = "", OnlineTrans = "", DrCr = "", UUID = Guid.NewGuid().ToString() }.Save();
+                    made++;
+                } while (voucher > 0 && voucher <= sale);
+                Assert.True(voucher > sale);
+                Assert.True(new ZenbeVia.SyncFramework(true).Upload());
+
+                SignIn(3891, port);
+                Assert.True(new IxdeNex.Transaction.InventoryTransactionMaster { InvTransactionMasterID = sale }.Delete());
+                Assert.True(new ZenbeVia.SyncFramework(true).Upload());
+                DataRow deleted = new ZenbeVia.SyncFramework(true).dsServerMaxIDs.Tables[0].Select("TableName='NONACTIVEINVTRANSACTIONMASTER'").Single();
+                Assert.Equal(sale, Convert.ToInt64(deleted["MaxID"]));
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         [Fact]
         public void WithNoServerTheSyncIsNotConnectedAndChangesNothing()
         {

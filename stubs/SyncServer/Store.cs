@@ -56,6 +56,7 @@ public class Store
         ("TableName", "TAXCATEGORY", "TaxCategory", false), ("TableName", "UNITOFMEASURES", "UnitOfMeasures", false),
         ("TableName", "BRANDS", "Brands", false), ("TableName", "ACCTRANSACTIONMASTER", "AccTransactionMaster", false),
         ("TableName", "NONACTIVEACCTRANSACTIONMASTER", "NonActiveAccTransactionMaster", true),
+        ("TableName", "NONACTIVEINVTRANSACTIONMASTER", "NonActiveInvTransactionMaster", true),
         ("TableName", "ACCTRANSACTIONDETAIL", "AccTransactionDetails", false),
         ("TableName", "Employees", "Employees", true), ("TableName", "AccPartyMaster", "Parties", true),
         ("TableName", "Accgroup", "AccGroups", true), ("TableName", "SalesRoute", "SalesRoutes", true),

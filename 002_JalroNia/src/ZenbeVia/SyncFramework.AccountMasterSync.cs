@@ -457,7 +457,7 @@ namespace ZenbeVia
                 dsData = new DataSet();
                 DataView dataView;
                 dataView = dsServerMaxIDs.Tables[0].DefaultView;
-                dataView.RowFilter = "TableName = 'ACCTRANSACTIONMASTER'";
+                dataView.RowFilter = "TableName = 'NONACTIVEINVTRANSACTIONMASTER'";
                 LocalMaxID = Convert.ToInt64("0" + dataView.ToTable().Rows[0]["MaxID"].ToString());
                 dsData = Get_NonActiveInvTransactionMaster(General.BRANCHID, LocalMaxID);
                 // Any deactivated rows clear stockUpdated. This happens before the upload call, so
