@@ -37,6 +37,30 @@ namespace JalroNia.Tests
             }
         }
 
+        // The counter box (CounterCombo, as in the counter change) gives the chosen counter's warehouse, not its cash ledger.
+        [Fact]
+        public void TheCounterBoxGivesTheChosenCountersWarehouse()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                SignIn();
+                ZenbeVia.General.BRANCHID = 2805;
+                Assert.True(new JalroNia.General.Classes.Counter { CounterName = "Till E", Description = "", VrPrefix = "TE", CashLedgerID = 7, WarehouseID = 3 }.Save() > 0);
+                int warehouse = 0;
+                FormTests.OnUiThread(() =>
+                {
+                    var form = new JalroNia.General.frmCounterChange();
+                    form.Show();
+                    var counters = Field<ZenleTo.CounterCombo>(form, "cbCounter");
+                    counters.SelectedIndex = counters.FindStringExact("Till E");
+                    warehouse = counters.GetWarehouseID();
+                    form.Close();
+                });
+                Assert.Equal(3, warehouse);
+                SignIn();
+            }
+        }
+
         // The counter shift report's options list the branch's shifts of the date chosen (Sp_Counters_SelectAll_ForCombo).
         [Fact]
         public void TheShiftReportOptionsListTheShiftsOfTheDate()

@@ -72,9 +72,7 @@ namespace ZenleTo
             int WarehseID = 0;
             if (Convert.ToInt32(this.SelectedValue) > 0)
             {
-                // This calls GetCashLedgerID, the same lookup as GetCashLedgerID above, so both
-                // methods return the same number for a given counter.
-                WarehseID = new ZenbeVia.Counter().GetCashLedgerID(Convert.ToInt32(this.SelectedValue));
+                WarehseID = new ZenbeVia.Counter().GetWarehouseID(Convert.ToInt32(this.SelectedValue));
             }
             return WarehseID;
         }
