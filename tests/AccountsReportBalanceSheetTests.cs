@@ -94,6 +94,30 @@ namespace JalroNia.Tests
             }
         }
 
+        // The vertical balance sheet of a branch with nothing posted and no closing stock entered: the procedure returns no
+        // row to read the closing stock from, and the report says it could not be built instead of showing a part as whole.
+        [Fact]
+        public void AVerticalBalanceSheetThatCannotBeBuiltSaysSo()
+        {
+            lock (DatabaseTests.Gate)
+            {
+                InventoryMasterProductTests.SignIn(2154);
+                ZenbeVia.General.IS_APP_GLOBAL = false;
+                ZenbeVia.General.objFrmMain = null;
+                FormTests.OnUiThread(() =>
+                {
+                    var dialog = new JalroNia.Accounts.GridviewReports.frmBalanceSheetDlg("BalanceSheet", "Company");
+                    dialog.Show();
+                    dialog.chkShowVertical.Checked = true;
+                    var before = Application.OpenForms.Cast<Form>().ToList();
+                    string shown = AccountsMasterTests.Answering(() => { AccountsMasterTests.Click(dialog, "btnShow_Click"); FormTests.Pump(); });
+                    Assert.Contains("position 0", shown);
+                    foreach (Form report in Application.OpenForms.Cast<Form>().Except(before).ToList()) report.Close();
+                });
+                ZenbeVia.General.BRANCHID = 1;
+            }
+        }
+
         // The branch-wise balance sheet (ReportOf AllBranch, as a login to branch 0 opens it by its shortcut) adds up the
         // postings of every branch: a ledger used in two branches shows both amounts together.
         [Fact]

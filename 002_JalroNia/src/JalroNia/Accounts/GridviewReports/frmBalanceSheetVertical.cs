@@ -386,8 +386,9 @@ namespace JalroNia.Accounts.GridviewReports
                 }
             }
 
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                ZenbeVia.General.ShowMessageBox(ex.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk, System.Windows.Forms.MessageBoxDefaultButton.Button1, System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
 
