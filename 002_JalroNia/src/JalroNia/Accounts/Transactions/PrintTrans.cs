@@ -577,7 +577,10 @@ namespace JalroNia.Accounts.Transactions
                 // between.
                 Print();
             }
-            catch (Exception ex){}
+            catch (Exception ex)
+            {
+                General.ShowMessageBox(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, false);
+            }
         }
     }
 }
