@@ -17,8 +17,8 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
         public string UserName;
         public string Pwd;
         /// <summary>
-        /// Any exception, including an unreachable service, is swallowed. In that case the grid
-        /// keeps its previous data source.
+        /// Any exception, including an unreachable service, is shown in a message box. In that
+        /// case the grid keeps its previous data source.
         /// </summary>
         public void LoadUsersFromServerToGrid(ref ZenbeVia.Windows.Forms.DataGridView dgv)
         {
@@ -37,6 +37,11 @@ namespace JalroNia.BriterelP_POS.PPOSMaster.Class
             }
             catch (Exception exc)
             {
+                ZenbeVia.General.ShowMessageBox(exc.Message, "",
+                        System.Windows.Forms.MessageBoxButtons.OK,
+                        System.Windows.Forms.MessageBoxIcon.Asterisk,
+                        System.Windows.Forms.MessageBoxDefaultButton.Button1,
+                        System.Windows.Forms.MessageBoxOptions.DefaultDesktopOnly, false);
             }
         }
     }
