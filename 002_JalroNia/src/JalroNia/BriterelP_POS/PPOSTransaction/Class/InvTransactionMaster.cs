@@ -188,8 +188,8 @@ namespace JalroNia.BriterelP_POS.PPOSTransaction.Class
 
         /// <summary>
         /// Normalises the dates, then sends the header to a stored procedure and returns the scalar
-        /// it produces, or 0 when anything throws. This changes TransactionDate, IsPosted and all
-        /// linked document dates on the instance itself.
+        /// it produces; any exception is passed to the caller. This changes TransactionDate,
+        /// IsPosted and all linked document dates on the instance itself.
         /// </summary>
         public long Save()
         {
@@ -302,7 +302,7 @@ namespace JalroNia.BriterelP_POS.PPOSTransaction.Class
                 if (ZenbeVia.General.IS_APP_GLOBAL)
                 {
                     // The scalar the procedure returns is converted to a long. A null or
-                    // non-numeric result throws here, and the catch below turns that into 0.
+                    // non-numeric result throws here, and the catch below passes it on.
                     ReturnValue = Convert.ToInt64(DB.ExecuteScalar_SP(StringDecryptor.Decrypt(1993958352 - 1906237759 ^ 87848993), json));
                 }
                 else
@@ -314,10 +314,9 @@ namespace JalroNia.BriterelP_POS.PPOSTransaction.Class
             }
             catch (Exception ex)
             {
-                // Any failure, including conversion, serialization or database errors, is
-                // swallowed and reported as 0. A caller therefore cannot tell a failure apart from
-                // a procedure that returned 0.
-                return 0;
+                // Failures, including conversion, serialization or database errors, are passed on
+                // so they are not mistaken for a procedure that returned 0.
+                throw;
             }
         }
 
