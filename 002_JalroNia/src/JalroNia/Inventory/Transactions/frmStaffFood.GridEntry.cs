@@ -208,7 +208,7 @@ namespace JalroNia.Inventory.Transactions
                     {
                         marginPercent = (reassignedPrice / unitCost - 1) * 100;
                     }
-                    dgvInventory.CurrentRow.Cells[BarCode.Name].Value = marginPercent.ToString(ZenbeVia.General.GetNumericFormat());
+                    dgvInventory.CurrentRow.Cells[Margin.Name].Value = marginPercent.ToString(ZenbeVia.General.GetNumericFormat());
                     break;
                 case "dgvGpItemCode":
                     // The pop-up opens automatically only after three characters, and only while
