@@ -158,6 +158,7 @@ namespace JalroNia.Inventory.Transactions
                 DetailsObje.ProductID = Convert.ToInt64(dgvInventory.Rows[i].Cells["ProductID"].Value.ToString());
 
 
+                DetailsObje.ProductDescription = "";
                 // The quantity column depends on the voucher type. OPENINGSTOCK reads Qty, EXCESS
                 // reads Free, and every other type reads FreeQty.
                 if (this.VOUCHERTYPE == "OPENINGSTOCK")
@@ -203,7 +204,6 @@ namespace JalroNia.Inventory.Transactions
                 // The line value is Quantity times UnitPrice with no discount or VAT. For example,
                 // 4 units at 2.5 gives 10 for NetAmount, GrossValue and NetValue.
                 DetailsObje.NetAmount = DetailsObje.GrossValue = DetailsObje.NetValue = DetailsObje.Quantity * DetailsObje.UnitPrice;
-                DetailsObje.ProductDescription = "";
                 DetailsObje.InvStatus = "";
                 DetailsObje.MarginPer = 0;
                 DetailsObje.MarginAmt = 0;
