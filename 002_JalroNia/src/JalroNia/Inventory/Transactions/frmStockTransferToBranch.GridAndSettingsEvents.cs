@@ -468,7 +468,7 @@ namespace JalroNia.Inventory.Transactions
                             dgvInventory.Rows[IntRow].Cells["AVBLQty"].Value = ds.Tables[0].Rows[IntRow]["OnHand"].ToString();
                             dgvInventory.Rows[IntRow].Cells["MRP"].Value = ZenbeVia.General.Val(ds.Tables[0].Rows[IntRow]["MRP"].ToString()).ToString(ZenbeVia.General.GetNumericFormat());
                             dgvInventory.Rows[IntRow].Cells["DiscPer"].Value = 0;
-                            dgvInventory.Rows[IntRow].Cells["DiscAmt"].Value = (Convert.ToDouble("" + dgvInventory.Rows[IntRow].Cells["MRP"].Value.ToString()) * Convert.ToDouble("" + dgvInventory.Rows[IntRow].Cells["AVBLQty"].Value.ToString()));
+                            dgvInventory.Rows[IntRow].Cells["DiscAmt"].Value = 0;
                             dgvInventory.Rows[IntRow].Cells["InclusiveTax"].Value = 0;
                             dgvInventory.Rows[IntRow].Cells["TaxAmount"].Value = 0;
 
