@@ -103,10 +103,10 @@ namespace JalroNia.Production
                     dtpExpDate.Value = General.SoftwareDate.AddDays(days);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
-                throw;
+                General.ShowMessageBox(ex.Message);
             }
         }
     }
